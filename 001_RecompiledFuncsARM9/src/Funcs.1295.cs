@@ -1,0 +1,135 @@
+using System;
+using LibRecomp;
+using LibRecomp.ARM9;
+
+#nullable disable
+#pragma warning disable CA1416
+
+namespace RecompiledFuncs.ARM9;
+
+public static partial class Funcs
+{
+    public static partial class Original
+    {
+        /// <summary>
+        /// Stores a type-table pointer at offset 0 of the object in R0, passes the word at offset 4
+        /// to FUN_02026CE8, then runs FUN_0205799C on the object. R0 holds the same object pointer
+        /// on return.
+        /// </summary>
+        public static unsafe void FUN_0205A56C(RecompContext ctx)
+        {
+            Recomp.NoteEntry(33924460u);
+            // Entry return address with the Thumb bit cleared. It is taken before the calls
+            // overwrite R14 and is compared at exit to tell a plain return from a redirected one.
+            uint num = ctx.R14 & 0xFFFFFFFEu;
+            int resumeStage = 0;
+            // A resume pending at one of the two call labels skips everything before that call.
+            // Stage 1 continues after FUN_02026CE8, and stage 2 continues after FUN_0205799C.
+            if (Recomp.HasPendingResume)
+            {
+                if (Recomp.TakePendingResume(33924474u))
+                {
+                    resumeStage = 1;
+                }
+                else if (Recomp.TakePendingResume(33924480u))
+                {
+                    resumeStage = 2;
+                }
+            }
+            if (resumeStage < 1)
+            {
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 7, hasCode32: true);
+                Recomp.NoteBlock(ctx, 33924460u);
+                if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
+                {
+                    Recomp.HandleEvents(ctx, 33924460u);
+                }
+                uint r = ctx.R13;
+                uint num2 = r - 8;
+                // Pushes R4 and then R14, so the epilogue can restore R4 from sp and read the
+                // return address from sp+4.
+                NTRModern.ARM9.Memory.Write32(num2, ctx.R4);
+                NTRModern.ARM9.Memory.Write32(num2 + 4, ctx.R14);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, hasCode32: true);
+                ctx.R13 = r - 8;
+                uint r2 = ctx.R0;
+                uint rhs = 0u;
+                uint num3 = r2 + rhs;
+                // Adding zero always leaves C and V false, while N and Z follow the copied value.
+                ctx.N = (int)num3 < 0;
+                ctx.Z = num3 == 0;
+                ctx.C = num3 < r2;
+                ctx.V = (int)(((r2 ^ num3) & (rhs ^ num3)) & 0x80000000u) != 0;
+                ctx.R4 = num3;
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33924484u);
+                ctx.R0 = 34600544u;
+                NTRModern.ARM9.Memory.Write32(ctx.R4, ctx.R0);
+                ctx.R0 = Loads.Word(ctx.R4 + 4);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, hasCode32: true);
+                // The return label plus one, so bit 0 marks a Thumb return.
+                ctx.R14 = 33924475u;
+                Recomp.PushActiveCall(33924474u);
+                Funcs.FUN_02026CE8(ctx);
+                Recomp.PopActiveCall();
+                // While unwinding, execution continues here only if the resume lands on this
+                // label.
+                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33924474u))
+                {
+                    return;
+                }
+            }
+            if (resumeStage < 2)
+            {
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 3, hasCode32: true);
+                uint r3 = ctx.R4;
+                uint rhs2 = 0u;
+                uint num4 = r3 + rhs2;
+                ctx.N = (int)num4 < 0;
+                ctx.Z = num4 == 0;
+                ctx.C = num4 < r3;
+                ctx.V = (int)(((r3 ^ num4) & (rhs2 ^ num4)) & 0x80000000u) != 0;
+                ctx.R0 = num4;
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33913244u, hasCode32: true);
+                ctx.R14 = 33924481u;
+                Recomp.PushActiveCall(33924480u);
+                Funcs.FUN_0205799C(ctx);
+                Recomp.PopActiveCall();
+                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33924480u))
+                {
+                    return;
+                }
+            }
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924480u, 2, hasCode32: true);
+            uint r4 = ctx.R4;
+            uint rhs3 = 0u;
+            uint num5 = r4 + rhs3;
+            ctx.N = (int)num5 < 0;
+            ctx.Z = num5 == 0;
+            ctx.C = num5 < r4;
+            ctx.V = (int)(((r4 ^ num5) & (rhs3 ^ num5)) & 0x80000000u) != 0;
+            ctx.R0 = num5;
+            uint r5 = ctx.R13;
+            uint num6 = r5;
+            ctx.R4 = NTRModern.ARM9.Memory.Read32(num6);
+            uint num7 = NTRModern.ARM9.Memory.Read32(num6 + 4);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num6, 2, hasCode32: false);
+            ctx.R13 = r5 + 8;
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1) != 0);
+            if ((num7 & 0xFFFFFFFEu) != num)
+            {
+                // Unsigned subtraction makes targets below 33924462 wrap to large values. Only
+                // 33924462 through 33924487 count as landing inside this routine and raise the
+                // error.
+                if ((num7 & 0xFFFFFFFEu) - 33924462 < 26)
+                {
+                    throw Recomp.JumpError("FUN_0205A56C", 33924482u, num7);
+                }
+                uint num8 = ctx.R14;
+                Recomp.IndirectJump(ctx, num7);
+                Recomp.TailJump(ctx, num8, num);
+            }
+            // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of R14.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+        }
+    }
+}

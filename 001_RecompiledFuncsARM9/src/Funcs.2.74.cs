@@ -1,0 +1,90 @@
+using System;
+using System.Runtime.CompilerServices;
+using LibRecomp;
+using static NTRModern.ARM9.Scheduler;
+using static NTRModern.ARM9.Memory;
+using static LibRecomp.ARM9.CPUTiming;
+using static LibRecomp.ARM9.Recomp;
+
+namespace RecompiledFuncs.ARM9;
+
+public static partial class Funcs
+{
+    public static unsafe partial class Original
+    {
+        /// <summary>
+        /// Takes an object pointer in R0, calls FUN_0202E040 on offset 4, and returns the original
+        /// pointer in R0.
+        /// </summary>
+        public static void OV3_FUN_022823B0(RecompContext ctx)
+        {
+            NoteEntry(0x022823B0);
+            uint RecompExitPC = ctx.R14 & ~1u;
+            uint R4;
+            uint R13;
+            uint R14;
+            uint R_sp;
+            // Resuming at 0x022823BA skips the prologue and the call. The continuation reads the
+            // object back from R4.
+            if (!HasPendingResume || !TakePendingResume(0x022823BA))
+            {
+                Cycles += FetchCycles(0x022823A0, 5, true);
+                NoteBlock(ctx, 0x022823B0);
+                if (Cycles >= NextEvent)
+                    HandleEvents(ctx, 0x022823B0);
+                R13 = ctx.R13;
+                R_sp = R13 - 8;
+                Write32(R_sp, ctx.R4);
+                Write32(R_sp + 4, ctx.R14);
+                Cycles -= SequentialSaving(R_sp, 2, true);
+                ctx.R13 = R13 - 8;
+                ctx.R4 = ctx.R0;
+                R4 = ctx.R4;
+                R14 = 0x00000004;
+                R13 = R4 + R14;
+                // The flags follow an ADDS of R4 and 4. C is set only on unsigned wrap. V is set
+                // only when a non-negative R4 yields a negative result, e.g. 0x7FFFFFFC gives
+                // 0x80000000.
+                ctx.N = (int)R13 < 0;
+                ctx.Z = R13 == 0;
+                ctx.C = R13 < R4;
+                ctx.V = (int)((R4 ^ R13) & (R14 ^ R13)) < 0;
+                ctx.R0 = R13;
+                Cycles += JumpCycles((0x0202E040 & ~1u), true);
+                // Bit 0 is set so the return lands in Thumb state. The active-call record uses the
+                // even address.
+                ctx.R14 = 0x022823BB;
+                PushActiveCall(0x022823BA);
+                Funcs.FUN_0202E040(ctx);
+                PopActiveCall();
+                if (IsUnwinding && !TryResumeAt(0x022823BA))
+                    return;
+            }
+            Cycles += 1 + FetchCycles(0x022823A0, 2, true);
+            R4 = ctx.R4;
+            R14 = 0x00000000;
+            R13 = R4 + R14;
+            ctx.N = (int)R13 < 0;
+            ctx.Z = R13 == 0;
+            ctx.C = R13 < R4;
+            ctx.V = (int)((R4 ^ R13) & (R14 ^ R13)) < 0;
+            ctx.R0 = R13;
+            R_sp = ctx.R13;
+            ctx.R4 = Read32(R_sp);
+            R14 = Read32(R_sp + 4);
+            Cycles -= SequentialSaving(R_sp, 2, false);
+            ctx.R13 = R_sp + 0x8;
+            Cycles += JumpCycles(R14, (R14 & 1) != 0);
+            if ((R14 & ~1u) != RecompExitPC)
+            {
+                // This covers 0x022823B2 through 0x022823BF, and lower targets wrap past 0xE.
+                if ((R14 & ~1u) - 0x022823B2 < 0xE)
+                    throw JumpError("OV3_FUN_022823B0", 0x022823BC, R14);
+                uint RecompReturnLR = ctx.R14;
+                IndirectJump(ctx, R14);
+                TailJump(ctx, RecompReturnLR, RecompExitPC);
+            }
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+        }
+    }
+}

@@ -1,0 +1,234 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.Intrinsics;
+using System.Runtime.Intrinsics.X86;
+using NTRModern;
+using LibRecomp;
+using static LibRecomp.RecompRuntime;
+
+namespace RecompiledFuncs.ARM9;
+public static partial class Funcs
+{
+    /// <summary>
+    /// Each entry in this class is a one-line forward to the Patches member with the same name. The
+    /// names are matched only by hand. If an entry pointed at a different Patches member that also
+    /// exists, it would still compile and would silently run the wrong routine, so a rename has to
+    /// change both sides together.
+    /// </summary>
+    public static void FUN_020B2FF4(RecompContext ctx) => Patches.FUN_020B2FF4.Invoke(ctx);
+    public static void FUN_020B301C(RecompContext ctx) => Patches.FUN_020B301C.Invoke(ctx);
+    public static void FUN_020B30B4(RecompContext ctx) => Patches.FUN_020B30B4.Invoke(ctx);
+    public static void FUN_020B3120(RecompContext ctx) => Patches.FUN_020B3120.Invoke(ctx);
+    public static void FUN_020B312C(RecompContext ctx) => Patches.FUN_020B312C.Invoke(ctx);
+    public static void FUN_020B3200(RecompContext ctx) => Patches.FUN_020B3200.Invoke(ctx);
+    public static void FUN_020B322C(RecompContext ctx) => Patches.FUN_020B322C.Invoke(ctx);
+    public static void FUN_020B3278(RecompContext ctx) => Patches.FUN_020B3278.Invoke(ctx);
+    public static void FUN_020B333C(RecompContext ctx) => Patches.FUN_020B333C.Invoke(ctx);
+    public static void FUN_020B33F0(RecompContext ctx) => Patches.FUN_020B33F0.Invoke(ctx);
+    public static void FUN_020B346C(RecompContext ctx) => Patches.FUN_020B346C.Invoke(ctx);
+    public static void FUN_020B3484(RecompContext ctx) => Patches.FUN_020B3484.Invoke(ctx);
+    public static void FUN_020B3504(RecompContext ctx) => Patches.FUN_020B3504.Invoke(ctx);
+    public static void FUN_020B35B0(RecompContext ctx) => Patches.FUN_020B35B0.Invoke(ctx);
+    public static void FUN_020B3680(RecompContext ctx) => Patches.FUN_020B3680.Invoke(ctx);
+    public static void FUN_020B3878(RecompContext ctx) => Patches.FUN_020B3878.Invoke(ctx);
+    public static void FUN_020B392C(RecompContext ctx) => Patches.FUN_020B392C.Invoke(ctx);
+    public static void FUN_020B3958(RecompContext ctx) => Patches.FUN_020B3958.Invoke(ctx);
+    public static void FUN_020B3A5C(RecompContext ctx) => Patches.FUN_020B3A5C.Invoke(ctx);
+    public static void FUN_020B3BDC(RecompContext ctx) => Patches.FUN_020B3BDC.Invoke(ctx);
+    public static void FUN_020B3BE8(RecompContext ctx) => Patches.FUN_020B3BE8.Invoke(ctx);
+    public static void FUN_020B3CA8(RecompContext ctx) => Patches.FUN_020B3CA8.Invoke(ctx);
+    public static void FUN_020B3FB4(RecompContext ctx) => Patches.FUN_020B3FB4.Invoke(ctx);
+    public static void FUN_020B3FC8(RecompContext ctx) => Patches.FUN_020B3FC8.Invoke(ctx);
+    public static void FUN_020B4088(RecompContext ctx) => Patches.FUN_020B4088.Invoke(ctx);
+    public static void FUN_020B40C0(RecompContext ctx) => Patches.FUN_020B40C0.Invoke(ctx);
+    public static void FUN_020B4694(RecompContext ctx) => Patches.FUN_020B4694.Invoke(ctx);
+    public static void FUN_020B46A0(RecompContext ctx) => Patches.FUN_020B46A0.Invoke(ctx);
+    public static void FUN_020B46F8(RecompContext ctx) => Patches.FUN_020B46F8.Invoke(ctx);
+    public static void FUN_020B4744(RecompContext ctx) => Patches.FUN_020B4744.Invoke(ctx);
+    public static void FUN_020B475C(RecompContext ctx) => Patches.FUN_020B475C.Invoke(ctx);
+    public static void FUN_020B485C(RecompContext ctx) => Patches.FUN_020B485C.Invoke(ctx);
+    public static void FUN_020B499C(RecompContext ctx) => Patches.FUN_020B499C.Invoke(ctx);
+    public static void FUN_020B49B0(RecompContext ctx) => Patches.FUN_020B49B0.Invoke(ctx);
+    public static void FUN_020B4A38(RecompContext ctx) => Patches.FUN_020B4A38.Invoke(ctx);
+    public static void FUN_020B4A44(RecompContext ctx) => Patches.FUN_020B4A44.Invoke(ctx);
+    public static void FUN_020B4A58(RecompContext ctx) => Patches.FUN_020B4A58.Invoke(ctx);
+    public static void FUN_020B4A68(RecompContext ctx) => Patches.FUN_020B4A68.Invoke(ctx);
+    public static void FUN_020B4A84(RecompContext ctx) => Patches.FUN_020B4A84.Invoke(ctx);
+    public static void FUN_020B4AA4(RecompContext ctx) => Patches.FUN_020B4AA4.Invoke(ctx);
+    public static void FUN_020B4AC0(RecompContext ctx) => Patches.FUN_020B4AC0.Invoke(ctx);
+    public static void FUN_020B4AF4(RecompContext ctx) => Patches.FUN_020B4AF4.Invoke(ctx);
+    public static void FUN_020B4B0C(RecompContext ctx) => Patches.FUN_020B4B0C.Invoke(ctx);
+    public static void FUN_020B4B60(RecompContext ctx) => Patches.FUN_020B4B60.Invoke(ctx);
+    public static void FUN_020B4BDC(RecompContext ctx) => Patches.FUN_020B4BDC.Invoke(ctx);
+    public static void FUN_020B4C00(RecompContext ctx) => Patches.FUN_020B4C00.Invoke(ctx);
+    public static void FUN_020B4C24(RecompContext ctx) => Patches.FUN_020B4C24.Invoke(ctx);
+    public static void FUN_020B4C30(RecompContext ctx) => Patches.FUN_020B4C30.Invoke(ctx);
+    public static void FUN_020B4DE8(RecompContext ctx) => Patches.FUN_020B4DE8.Invoke(ctx);
+    public static void FUN_020B4E14(RecompContext ctx) => Patches.FUN_020B4E14.Invoke(ctx);
+    public static void FUN_020B4E58(RecompContext ctx) => Patches.FUN_020B4E58.Invoke(ctx);
+    public static void FUN_020B4FF4(RecompContext ctx) => Patches.FUN_020B4FF4.Invoke(ctx);
+    public static void FUN_020B4FF8(RecompContext ctx) => Patches.FUN_020B4FF8.Invoke(ctx);
+    public static void FUN_020B5670(RecompContext ctx) => Patches.FUN_020B5670.Invoke(ctx);
+    public static void FUN_020B5674(RecompContext ctx) => Patches.FUN_020B5674.Invoke(ctx);
+    public static void FUN_020B5678(RecompContext ctx) => Patches.FUN_020B5678.Invoke(ctx);
+    public static void FUN_020B567C(RecompContext ctx) => Patches.FUN_020B567C.Invoke(ctx);
+    public static void FUN_020B5680(RecompContext ctx) => Patches.FUN_020B5680.Invoke(ctx);
+    public static void FUN_020B56A8(RecompContext ctx) => Patches.FUN_020B56A8.Invoke(ctx);
+    public static void FUN_020B56FC(RecompContext ctx) => Patches.FUN_020B56FC.Invoke(ctx);
+    public static void FUN_020B5720(RecompContext ctx) => Patches.FUN_020B5720.Invoke(ctx);
+    public static void FUN_020B5748(RecompContext ctx) => Patches.FUN_020B5748.Invoke(ctx);
+    public static void FUN_020B5788(RecompContext ctx) => Patches.FUN_020B5788.Invoke(ctx);
+    public static void FUN_020B5820(RecompContext ctx) => Patches.FUN_020B5820.Invoke(ctx);
+    public static void FUN_020B5888(RecompContext ctx) => Patches.FUN_020B5888.Invoke(ctx);
+    public static void FUN_020B58B4(RecompContext ctx) => Patches.FUN_020B58B4.Invoke(ctx);
+    public static void FUN_020B5920(RecompContext ctx) => Patches.FUN_020B5920.Invoke(ctx);
+    public static void FUN_020B5968(RecompContext ctx) => Patches.FUN_020B5968.Invoke(ctx);
+    public static void FUN_020B596C(RecompContext ctx) => Patches.FUN_020B596C.Invoke(ctx);
+    public static void FUN_020B5970(RecompContext ctx) => Patches.FUN_020B5970.Invoke(ctx);
+    public static void FUN_020B5974(RecompContext ctx) => Patches.FUN_020B5974.Invoke(ctx);
+    public static void FUN_020B5978(RecompContext ctx) => Patches.FUN_020B5978.Invoke(ctx);
+    public static void FUN_020B597C(RecompContext ctx) => Patches.FUN_020B597C.Invoke(ctx);
+    public static void FUN_020B59C4(RecompContext ctx) => Patches.FUN_020B59C4.Invoke(ctx);
+    public static void FUN_020B5A24(RecompContext ctx) => Patches.FUN_020B5A24.Invoke(ctx);
+    public static void FUN_020B5B14(RecompContext ctx) => Patches.FUN_020B5B14.Invoke(ctx);
+    public static void FUN_020B5B38(RecompContext ctx) => Patches.FUN_020B5B38.Invoke(ctx);
+    public static void FUN_020B5B78(RecompContext ctx) => Patches.FUN_020B5B78.Invoke(ctx);
+    public static void FUN_020B5BB0(RecompContext ctx) => Patches.FUN_020B5BB0.Invoke(ctx);
+    public static void FUN_020B5C1C(RecompContext ctx) => Patches.FUN_020B5C1C.Invoke(ctx);
+    public static void FUN_020B5D50(RecompContext ctx) => Patches.FUN_020B5D50.Invoke(ctx);
+    public static void FUN_020B5F88(RecompContext ctx) => Patches.FUN_020B5F88.Invoke(ctx);
+    public static void FUN_020B5FAC(RecompContext ctx) => Patches.FUN_020B5FAC.Invoke(ctx);
+    public static void FUN_020B5FE0(RecompContext ctx) => Patches.FUN_020B5FE0.Invoke(ctx);
+    public static void FUN_020B6008(RecompContext ctx) => Patches.FUN_020B6008.Invoke(ctx);
+    public static void FUN_020B605C(RecompContext ctx) => Patches.FUN_020B605C.Invoke(ctx);
+    public static void FUN_020B60CC(RecompContext ctx) => Patches.FUN_020B60CC.Invoke(ctx);
+    public static void FUN_020B60F8(RecompContext ctx) => Patches.FUN_020B60F8.Invoke(ctx);
+    public static void FUN_020B6118(RecompContext ctx) => Patches.FUN_020B6118.Invoke(ctx);
+    public static void FUN_020B612C(RecompContext ctx) => Patches.FUN_020B612C.Invoke(ctx);
+    public static void FUN_020B6170(RecompContext ctx) => Patches.FUN_020B6170.Invoke(ctx);
+    public static void FUN_020B6354(RecompContext ctx) => Patches.FUN_020B6354.Invoke(ctx);
+    public static void FUN_020B63AC(RecompContext ctx) => Patches.FUN_020B63AC.Invoke(ctx);
+    public static void FUN_020B640C(RecompContext ctx) => Patches.FUN_020B640C.Invoke(ctx);
+    public static void FUN_020B6418(RecompContext ctx) => Patches.FUN_020B6418.Invoke(ctx);
+    public static void FUN_020B642C(RecompContext ctx) => Patches.FUN_020B642C.Invoke(ctx);
+    public static void FUN_020B6470(RecompContext ctx) => Patches.FUN_020B6470.Invoke(ctx);
+    public static void FUN_020B6504(RecompContext ctx) => Patches.FUN_020B6504.Invoke(ctx);
+    public static void FUN_020B654C(RecompContext ctx) => Patches.FUN_020B654C.Invoke(ctx);
+    public static void FUN_020B6558(RecompContext ctx) => Patches.FUN_020B6558.Invoke(ctx);
+    public static void FUN_020B65D0(RecompContext ctx) => Patches.FUN_020B65D0.Invoke(ctx);
+    public static void FUN_020B6668(RecompContext ctx) => Patches.FUN_020B6668.Invoke(ctx);
+    public static void FUN_020B6670(RecompContext ctx) => Patches.FUN_020B6670.Invoke(ctx);
+    public static void FUN_020B6788(RecompContext ctx) => Patches.FUN_020B6788.Invoke(ctx);
+    public static void FUN_020B67FC(RecompContext ctx) => Patches.FUN_020B67FC.Invoke(ctx);
+    public static void FUN_020B6810(RecompContext ctx) => Patches.FUN_020B6810.Invoke(ctx);
+    public static void FUN_020B687C(RecompContext ctx) => Patches.FUN_020B687C.Invoke(ctx);
+    public static void FUN_020B6994(RecompContext ctx) => Patches.FUN_020B6994.Invoke(ctx);
+    public static void FUN_020B6A3C(RecompContext ctx) => Patches.FUN_020B6A3C.Invoke(ctx);
+    public static void FUN_020B6A54(RecompContext ctx) => Patches.FUN_020B6A54.Invoke(ctx);
+    public static void FUN_020B6A60(RecompContext ctx) => Patches.FUN_020B6A60.Invoke(ctx);
+    public static void FUN_020B6A8C(RecompContext ctx) => Patches.FUN_020B6A8C.Invoke(ctx);
+    public static void FUN_020B6C74(RecompContext ctx) => Patches.FUN_020B6C74.Invoke(ctx);
+    public static void FUN_020B6C88(RecompContext ctx) => Patches.FUN_020B6C88.Invoke(ctx);
+    public static void FUN_020B6C8C(RecompContext ctx) => Patches.FUN_020B6C8C.Invoke(ctx);
+    /// <summary>
+    /// This entry uses the static_0_ prefix instead of FUN_, and its Patches member carries the
+    /// same prefix. The two names must stay identical, because a forward to Patches.FUN_020B6C94
+    /// would refer to a different member or fail to compile. Its place in the list still follows
+    /// its hex suffix, between 020B6C8C and 020B6CA8.
+    /// </summary>
+    public static void static_0_020B6C94(RecompContext ctx) => Patches.static_0_020B6C94.Invoke(ctx);
+    public static void FUN_020B6CA8(RecompContext ctx) => Patches.FUN_020B6CA8.Invoke(ctx);
+    public static void FUN_020B6CD8(RecompContext ctx) => Patches.FUN_020B6CD8.Invoke(ctx);
+    public static void FUN_020B6D44(RecompContext ctx) => Patches.FUN_020B6D44.Invoke(ctx);
+    public static void FUN_020B6D68(RecompContext ctx) => Patches.FUN_020B6D68.Invoke(ctx);
+    public static void FUN_020B6D7C(RecompContext ctx) => Patches.FUN_020B6D7C.Invoke(ctx);
+    public static void FUN_020B6DC8(RecompContext ctx) => Patches.FUN_020B6DC8.Invoke(ctx);
+    public static void FUN_020B6DE0(RecompContext ctx) => Patches.FUN_020B6DE0.Invoke(ctx);
+    public static void FUN_020B6DEC(RecompContext ctx) => Patches.FUN_020B6DEC.Invoke(ctx);
+    public static void FUN_020B6E24(RecompContext ctx) => Patches.FUN_020B6E24.Invoke(ctx);
+    public static void FUN_020B719C(RecompContext ctx) => Patches.FUN_020B719C.Invoke(ctx);
+    public static void FUN_020B7374(RecompContext ctx) => Patches.FUN_020B7374.Invoke(ctx);
+    public static void FUN_020B73A8(RecompContext ctx) => Patches.FUN_020B73A8.Invoke(ctx);
+    public static void FUN_020B73BC(RecompContext ctx) => Patches.FUN_020B73BC.Invoke(ctx);
+    public static void FUN_020B73EC(RecompContext ctx) => Patches.FUN_020B73EC.Invoke(ctx);
+    public static void FUN_020B7414(RecompContext ctx) => Patches.FUN_020B7414.Invoke(ctx);
+    public static void FUN_020B7420(RecompContext ctx) => Patches.FUN_020B7420.Invoke(ctx);
+    public static void FUN_020B7448(RecompContext ctx) => Patches.FUN_020B7448.Invoke(ctx);
+    public static void FUN_020B76C8(RecompContext ctx) => Patches.FUN_020B76C8.Invoke(ctx);
+    public static void FUN_020B7748(RecompContext ctx) => Patches.FUN_020B7748.Invoke(ctx);
+    public static void FUN_020B7768(RecompContext ctx) => Patches.FUN_020B7768.Invoke(ctx);
+    public static void FUN_020B779C(RecompContext ctx) => Patches.FUN_020B779C.Invoke(ctx);
+    public static void FUN_020B79D0(RecompContext ctx) => Patches.FUN_020B79D0.Invoke(ctx);
+    public static void FUN_020B7A74(RecompContext ctx) => Patches.FUN_020B7A74.Invoke(ctx);
+    public static void FUN_020B7AA4(RecompContext ctx) => Patches.FUN_020B7AA4.Invoke(ctx);
+    public static void FUN_020B7AD8(RecompContext ctx) => Patches.FUN_020B7AD8.Invoke(ctx);
+    public static void FUN_020B7B68(RecompContext ctx) => Patches.FUN_020B7B68.Invoke(ctx);
+    public static void FUN_020B7BDC(RecompContext ctx) => Patches.FUN_020B7BDC.Invoke(ctx);
+    public static void FUN_020B7C08(RecompContext ctx) => Patches.FUN_020B7C08.Invoke(ctx);
+    public static void FUN_020B7C60(RecompContext ctx) => Patches.FUN_020B7C60.Invoke(ctx);
+    public static void FUN_020B7FD4(RecompContext ctx) => Patches.FUN_020B7FD4.Invoke(ctx);
+    public static void FUN_020B80AC(RecompContext ctx) => Patches.FUN_020B80AC.Invoke(ctx);
+    public static void FUN_020B8100(RecompContext ctx) => Patches.FUN_020B8100.Invoke(ctx);
+    public static void FUN_020B815C(RecompContext ctx) => Patches.FUN_020B815C.Invoke(ctx);
+    public static void FUN_020B82C4(RecompContext ctx) => Patches.FUN_020B82C4.Invoke(ctx);
+    public static void FUN_020B8348(RecompContext ctx) => Patches.FUN_020B8348.Invoke(ctx);
+    public static void FUN_020B83A0(RecompContext ctx) => Patches.FUN_020B83A0.Invoke(ctx);
+    public static void FUN_020B83F8(RecompContext ctx) => Patches.FUN_020B83F8.Invoke(ctx);
+    public static void FUN_020B85BC(RecompContext ctx) => Patches.FUN_020B85BC.Invoke(ctx);
+    public static void FUN_020B8694(RecompContext ctx) => Patches.FUN_020B8694.Invoke(ctx);
+    public static void FUN_020B86E8(RecompContext ctx) => Patches.FUN_020B86E8.Invoke(ctx);
+    public static void FUN_020B8740(RecompContext ctx) => Patches.FUN_020B8740.Invoke(ctx);
+    public static void FUN_020B892C(RecompContext ctx) => Patches.FUN_020B892C.Invoke(ctx);
+    public static void FUN_020B8A04(RecompContext ctx) => Patches.FUN_020B8A04.Invoke(ctx);
+    public static void FUN_020B8A58(RecompContext ctx) => Patches.FUN_020B8A58.Invoke(ctx);
+    public static void FUN_020B8A8C(RecompContext ctx) => Patches.FUN_020B8A8C.Invoke(ctx);
+    public static void FUN_020B8B2C(RecompContext ctx) => Patches.FUN_020B8B2C.Invoke(ctx);
+    public static void FUN_020B8B84(RecompContext ctx) => Patches.FUN_020B8B84.Invoke(ctx);
+    public static void FUN_020B8BB0(RecompContext ctx) => Patches.FUN_020B8BB0.Invoke(ctx);
+    public static void FUN_020B8BEC(RecompContext ctx) => Patches.FUN_020B8BEC.Invoke(ctx);
+    public static void FUN_020B8C40(RecompContext ctx) => Patches.FUN_020B8C40.Invoke(ctx);
+    public static void FUN_020B8CB4(RecompContext ctx) => Patches.FUN_020B8CB4.Invoke(ctx);
+    public static void FUN_020B8D10(RecompContext ctx) => Patches.FUN_020B8D10.Invoke(ctx);
+    public static void FUN_020B8D48(RecompContext ctx) => Patches.FUN_020B8D48.Invoke(ctx);
+    public static void FUN_020B8D6C(RecompContext ctx) => Patches.FUN_020B8D6C.Invoke(ctx);
+    public static void FUN_020B8D7C(RecompContext ctx) => Patches.FUN_020B8D7C.Invoke(ctx);
+    public static void FUN_020B8D9C(RecompContext ctx) => Patches.FUN_020B8D9C.Invoke(ctx);
+    public static void FUN_020B8DB0(RecompContext ctx) => Patches.FUN_020B8DB0.Invoke(ctx);
+    public static void FUN_020B8E30(RecompContext ctx) => Patches.FUN_020B8E30.Invoke(ctx);
+    public static void FUN_020B91B4(RecompContext ctx) => Patches.FUN_020B91B4.Invoke(ctx);
+    public static void FUN_020B92F8(RecompContext ctx) => Patches.FUN_020B92F8.Invoke(ctx);
+    public static void FUN_020B9304(RecompContext ctx) => Patches.FUN_020B9304.Invoke(ctx);
+    public static void FUN_020B9318(RecompContext ctx) => Patches.FUN_020B9318.Invoke(ctx);
+    public static void FUN_020B9398(RecompContext ctx) => Patches.FUN_020B9398.Invoke(ctx);
+    public static void FUN_020B9608(RecompContext ctx) => Patches.FUN_020B9608.Invoke(ctx);
+    public static void FUN_020B97E0(RecompContext ctx) => Patches.FUN_020B97E0.Invoke(ctx);
+    public static void FUN_020B97EC(RecompContext ctx) => Patches.FUN_020B97EC.Invoke(ctx);
+    public static void FUN_020B9800(RecompContext ctx) => Patches.FUN_020B9800.Invoke(ctx);
+    public static void FUN_020B9844(RecompContext ctx) => Patches.FUN_020B9844.Invoke(ctx);
+    public static void FUN_020B9A60(RecompContext ctx) => Patches.FUN_020B9A60.Invoke(ctx);
+    public static void FUN_020B9AB8(RecompContext ctx) => Patches.FUN_020B9AB8.Invoke(ctx);
+    public static void FUN_020B9AC4(RecompContext ctx) => Patches.FUN_020B9AC4.Invoke(ctx);
+    public static void FUN_020B9B14(RecompContext ctx) => Patches.FUN_020B9B14.Invoke(ctx);
+    public static void FUN_020B9BC4(RecompContext ctx) => Patches.FUN_020B9BC4.Invoke(ctx);
+    public static void FUN_020B9C64(RecompContext ctx) => Patches.FUN_020B9C64.Invoke(ctx);
+    public static void FUN_020B9CAC(RecompContext ctx) => Patches.FUN_020B9CAC.Invoke(ctx);
+    public static void FUN_020B9CE8(RecompContext ctx) => Patches.FUN_020B9CE8.Invoke(ctx);
+    public static void FUN_020B9D3C(RecompContext ctx) => Patches.FUN_020B9D3C.Invoke(ctx);
+    public static void FUN_020B9D94(RecompContext ctx) => Patches.FUN_020B9D94.Invoke(ctx);
+    public static void FUN_020B9E1C(RecompContext ctx) => Patches.FUN_020B9E1C.Invoke(ctx);
+    public static void FUN_020B9E54(RecompContext ctx) => Patches.FUN_020B9E54.Invoke(ctx);
+    public static void FUN_020B9E84(RecompContext ctx) => Patches.FUN_020B9E84.Invoke(ctx);
+    public static void FUN_020B9EA0(RecompContext ctx) => Patches.FUN_020B9EA0.Invoke(ctx);
+    public static void FUN_020B9EC8(RecompContext ctx) => Patches.FUN_020B9EC8.Invoke(ctx);
+    public static void FUN_020B9EE8(RecompContext ctx) => Patches.FUN_020B9EE8.Invoke(ctx);
+    public static void FUN_020B9F48(RecompContext ctx) => Patches.FUN_020B9F48.Invoke(ctx);
+    public static void FUN_020B9FC8(RecompContext ctx) => Patches.FUN_020B9FC8.Invoke(ctx);
+    public static void FUN_020B9FCC(RecompContext ctx) => Patches.FUN_020B9FCC.Invoke(ctx);
+    /// <summary>
+    /// The entries in this file run in ascending order of their hex suffix, from 020B2FF4 up to
+    /// 020BA2CC, with no suffix repeated. A new entry keeps that order by going where its suffix
+    /// sorts. That keeps lookups by suffix to a single forward scan and makes an accidental
+    /// duplicate sit next to the original, where it is easy to spot.
+    /// </summary>
+    public static void FUN_020BA2CC(RecompContext ctx) => Patches.FUN_020BA2CC.Invoke(ctx);
+}

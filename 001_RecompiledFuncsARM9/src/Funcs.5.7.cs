@@ -1,0 +1,42 @@
+using NTRModern.ARM9;
+using LibRecomp.ARM9;
+
+namespace RecompiledFuncs.ARM9;
+
+public static partial class Funcs {
+    public static partial class Original {
+        /// <summary>
+        /// Leaf routine: R0 becomes the halfword at R0+32. The flags are left unchanged and no
+        /// frame is built.
+        /// </summary>
+        public static void FUN_020CB654(LibRecomp.RecompContext ctx) {
+            Recomp.NoteEntry(34387540u);
+            uint return_address = ctx.R14 & ~1u;
+            Scheduler.Cycles += CPUTiming.FetchCycles(34387520u, 2, true);
+            Recomp.NoteBlock(ctx, 34387540);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34387540);
+            uint opL = ctx.R0;
+            uint opM = 32;
+            // The sum wraps modulo 2^32, and the mask changes nothing on a uint. For example, R0 =
+            // 0xFFFFFFF0 reads from 0x10.
+            uint effective = (opL + opM) & 0xFFFFFFFFu;
+            uint value2 = Loads.Halfword(effective);
+            ctx.R0 = value2;
+            // No line here writes R14, so this normally matches the entry value and takes the
+            // plain return.
+            uint returnTarget = ctx.R14;
+            Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0);
+            // bx target
+            if ((returnTarget & ~1u) == return_address) {
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            }
+            // The other address inside this routine has no label and raises JumpError.
+            switch (returnTarget & ~1u) {
+                case 34387542:
+                case 34387543: throw Recomp.JumpError("FUN_020CB654", 34387542, returnTarget);
+                default: goto indirect_jump;
+            }
+            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+        }
+    }
+}

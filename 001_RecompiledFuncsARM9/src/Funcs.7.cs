@@ -1,0 +1,225 @@
+using LibRecomp;
+
+namespace RecompiledFuncs.ARM9;
+
+public static partial class Funcs
+{
+    /// <summary>
+    /// Each entry point only forwards. It passes ctx unchanged to the Funcs.Patches member of the
+    /// same name and adds no logic of its own, so to change what a routine does, change that
+    /// member, not this file.
+    /// </summary>
+    public static void FUN_0200A8B4(RecompContext ctx) => Funcs.Patches.FUN_0200A8B4.Invoke(ctx);
+    public static void FUN_0200A8D8(RecompContext ctx) => Funcs.Patches.FUN_0200A8D8.Invoke(ctx);
+    public static void FUN_0200A92C(RecompContext ctx) => Funcs.Patches.FUN_0200A92C.Invoke(ctx);
+    public static void FUN_0200A938(RecompContext ctx) => Funcs.Patches.FUN_0200A938.Invoke(ctx);
+    public static void FUN_0200A964(RecompContext ctx) => Funcs.Patches.FUN_0200A964.Invoke(ctx);
+    public static void FUN_0200A994(RecompContext ctx) => Funcs.Patches.FUN_0200A994.Invoke(ctx);
+    public static void FUN_0200A9C4(RecompContext ctx) => Funcs.Patches.FUN_0200A9C4.Invoke(ctx);
+    public static void FUN_0200A9E0(RecompContext ctx) => Funcs.Patches.FUN_0200A9E0.Invoke(ctx);
+    public static void FUN_0200AB40(RecompContext ctx) => Funcs.Patches.FUN_0200AB40.Invoke(ctx);
+    public static void FUN_0200AB88(RecompContext ctx) => Funcs.Patches.FUN_0200AB88.Invoke(ctx);
+    public static void FUN_0200AB98(RecompContext ctx) => Funcs.Patches.FUN_0200AB98.Invoke(ctx);
+    public static void FUN_0200ABE0(RecompContext ctx) => Funcs.Patches.FUN_0200ABE0.Invoke(ctx);
+    public static void FUN_0200AC54(RecompContext ctx) => Funcs.Patches.FUN_0200AC54.Invoke(ctx);
+    public static void FUN_0200AC9C(RecompContext ctx) => Funcs.Patches.FUN_0200AC9C.Invoke(ctx);
+    public static void FUN_0200ACA8(RecompContext ctx) => Funcs.Patches.FUN_0200ACA8.Invoke(ctx);
+    public static void FUN_0200ACBC(RecompContext ctx) => Funcs.Patches.FUN_0200ACBC.Invoke(ctx);
+    public static void FUN_0200ACE8(RecompContext ctx) => Funcs.Patches.FUN_0200ACE8.Invoke(ctx);
+    public static void FUN_0200AD38(RecompContext ctx) => Funcs.Patches.FUN_0200AD38.Invoke(ctx);
+    public static void FUN_0200AFD8(RecompContext ctx) => Funcs.Patches.FUN_0200AFD8.Invoke(ctx);
+    /// <summary>
+    /// Entries are kept in ascending order of name across the whole list. Following that order when
+    /// adding one makes it easy to see whether a routine is already present. An exact duplicate
+    /// would fail to compile, because all parts of this partial class share one set of members.
+    /// </summary>
+    public static void FUN_020D9C3C(RecompContext ctx) => Funcs.Patches.FUN_020D9C3C.Invoke(ctx);
+    public static void FUN_020D9C60(RecompContext ctx) => Funcs.Patches.FUN_020D9C60.Invoke(ctx);
+    public static void FUN_020D9C84(RecompContext ctx) => Funcs.Patches.FUN_020D9C84.Invoke(ctx);
+    public static void FUN_020D9CA8(RecompContext ctx) => Funcs.Patches.FUN_020D9CA8.Invoke(ctx);
+    public static void FUN_020D9CD0(RecompContext ctx) => Funcs.Patches.FUN_020D9CD0.Invoke(ctx);
+    public static void FUN_020D9CF4(RecompContext ctx) => Funcs.Patches.FUN_020D9CF4.Invoke(ctx);
+    public static void FUN_020D9D1C(RecompContext ctx) => Funcs.Patches.FUN_020D9D1C.Invoke(ctx);
+    public static void FUN_020D9D40(RecompContext ctx) => Funcs.Patches.FUN_020D9D40.Invoke(ctx);
+    public static void FUN_020D9D64(RecompContext ctx) => Funcs.Patches.FUN_020D9D64.Invoke(ctx);
+    public static void FUN_020D9D88(RecompContext ctx) => Funcs.Patches.FUN_020D9D88.Invoke(ctx);
+    public static void FUN_020D9DAC(RecompContext ctx) => Funcs.Patches.FUN_020D9DAC.Invoke(ctx);
+    public static void FUN_020D9DD0(RecompContext ctx) => Funcs.Patches.FUN_020D9DD0.Invoke(ctx);
+    public static void FUN_020D9DF8(RecompContext ctx) => Funcs.Patches.FUN_020D9DF8.Invoke(ctx);
+    public static void FUN_020D9E1C(RecompContext ctx) => Funcs.Patches.FUN_020D9E1C.Invoke(ctx);
+    public static void FUN_020D9E44(RecompContext ctx) => Funcs.Patches.FUN_020D9E44.Invoke(ctx);
+    public static void FUN_020D9E68(RecompContext ctx) => Funcs.Patches.FUN_020D9E68.Invoke(ctx);
+    public static void FUN_020D9E8C(RecompContext ctx) => Funcs.Patches.FUN_020D9E8C.Invoke(ctx);
+    public static void FUN_020D9EB0(RecompContext ctx) => Funcs.Patches.FUN_020D9EB0.Invoke(ctx);
+    public static void FUN_020D9ED4(RecompContext ctx) => Funcs.Patches.FUN_020D9ED4.Invoke(ctx);
+    public static void FUN_020D9EF8(RecompContext ctx) => Funcs.Patches.FUN_020D9EF8.Invoke(ctx);
+    public static void FUN_020D9F20(RecompContext ctx) => Funcs.Patches.FUN_020D9F20.Invoke(ctx);
+    public static void FUN_020D9F44(RecompContext ctx) => Funcs.Patches.FUN_020D9F44.Invoke(ctx);
+    public static void FUN_020D9F70(RecompContext ctx) => Funcs.Patches.FUN_020D9F70.Invoke(ctx);
+    public static void FUN_020D9F94(RecompContext ctx) => Funcs.Patches.FUN_020D9F94.Invoke(ctx);
+    public static void FUN_020D9FBC(RecompContext ctx) => Funcs.Patches.FUN_020D9FBC.Invoke(ctx);
+    public static void FUN_020D9FC8(RecompContext ctx) => Funcs.Patches.FUN_020D9FC8.Invoke(ctx);
+    public static void FUN_020D9FDC(RecompContext ctx) => Funcs.Patches.FUN_020D9FDC.Invoke(ctx);
+    public static void FUN_020D9FE8(RecompContext ctx) => Funcs.Patches.FUN_020D9FE8.Invoke(ctx);
+    public static void FUN_020DA004(RecompContext ctx) => Funcs.Patches.FUN_020DA004.Invoke(ctx);
+    public static void FUN_020DA084(RecompContext ctx) => Funcs.Patches.FUN_020DA084.Invoke(ctx);
+    public static void FUN_020DA0D8(RecompContext ctx) => Funcs.Patches.FUN_020DA0D8.Invoke(ctx);
+    public static void FUN_020DA358(RecompContext ctx) => Funcs.Patches.FUN_020DA358.Invoke(ctx);
+    public static void FUN_020DA384(RecompContext ctx) => Funcs.Patches.FUN_020DA384.Invoke(ctx);
+    public static void FUN_020DA3AC(RecompContext ctx) => Funcs.Patches.FUN_020DA3AC.Invoke(ctx);
+    public static void FUN_020DA3E8(RecompContext ctx) => Funcs.Patches.FUN_020DA3E8.Invoke(ctx);
+    public static void FUN_020DA428(RecompContext ctx) => Funcs.Patches.FUN_020DA428.Invoke(ctx);
+    public static void FUN_020DA5F0(RecompContext ctx) => Funcs.Patches.FUN_020DA5F0.Invoke(ctx);
+    public static void FUN_020DA61C(RecompContext ctx) => Funcs.Patches.FUN_020DA61C.Invoke(ctx);
+    public static void FUN_020DAB48(RecompContext ctx) => Funcs.Patches.FUN_020DAB48.Invoke(ctx);
+    public static void FUN_020DAC5C(RecompContext ctx) => Funcs.Patches.FUN_020DAC5C.Invoke(ctx);
+    public static void FUN_020DAD44(RecompContext ctx) => Funcs.Patches.FUN_020DAD44.Invoke(ctx);
+    public static void FUN_020DAE74(RecompContext ctx) => Funcs.Patches.FUN_020DAE74.Invoke(ctx);
+    public static void FUN_020DAE94(RecompContext ctx) => Funcs.Patches.FUN_020DAE94.Invoke(ctx);
+    public static void FUN_020DAF44(RecompContext ctx) => Funcs.Patches.FUN_020DAF44.Invoke(ctx);
+    public static void FUN_020DAF4C(RecompContext ctx) => Funcs.Patches.FUN_020DAF4C.Invoke(ctx);
+    public static void FUN_020DAF58(RecompContext ctx) => Funcs.Patches.FUN_020DAF58.Invoke(ctx);
+    public static void FUN_020DAF64(RecompContext ctx) => Funcs.Patches.FUN_020DAF64.Invoke(ctx);
+    public static void FUN_020DAF70(RecompContext ctx) => Funcs.Patches.FUN_020DAF70.Invoke(ctx);
+    public static void FUN_020DAF80(RecompContext ctx) => Funcs.Patches.FUN_020DAF80.Invoke(ctx);
+    public static void FUN_020DAFB8(RecompContext ctx) => Funcs.Patches.FUN_020DAFB8.Invoke(ctx);
+    public static void FUN_020DB000(RecompContext ctx) => Funcs.Patches.FUN_020DB000.Invoke(ctx);
+    public static void FUN_020DB010(RecompContext ctx) => Funcs.Patches.FUN_020DB010.Invoke(ctx);
+    public static void FUN_020DB03C(RecompContext ctx) => Funcs.Patches.FUN_020DB03C.Invoke(ctx);
+    public static void FUN_020DB064(RecompContext ctx) => Funcs.Patches.FUN_020DB064.Invoke(ctx);
+    public static void FUN_020DB070(RecompContext ctx) => Funcs.Patches.FUN_020DB070.Invoke(ctx);
+    public static void FUN_020DB084(RecompContext ctx) => Funcs.Patches.FUN_020DB084.Invoke(ctx);
+    public static void FUN_020DB0D0(RecompContext ctx) => Funcs.Patches.FUN_020DB0D0.Invoke(ctx);
+    public static void FUN_020DB0DC(RecompContext ctx) => Funcs.Patches.FUN_020DB0DC.Invoke(ctx);
+    public static void FUN_020DB170(RecompContext ctx) => Funcs.Patches.FUN_020DB170.Invoke(ctx);
+    public static void FUN_020DB17C(RecompContext ctx) => Funcs.Patches.FUN_020DB17C.Invoke(ctx);
+    public static void FUN_020DB1A0(RecompContext ctx) => Funcs.Patches.FUN_020DB1A0.Invoke(ctx);
+    public static void FUN_020DB1A4(RecompContext ctx) => Funcs.Patches.FUN_020DB1A4.Invoke(ctx);
+    public static void FUN_020DB1A8(RecompContext ctx) => Funcs.Patches.FUN_020DB1A8.Invoke(ctx);
+    public static void FUN_020DB1B8(RecompContext ctx) => Funcs.Patches.FUN_020DB1B8.Invoke(ctx);
+    public static void FUN_020DB1CC(RecompContext ctx) => Funcs.Patches.FUN_020DB1CC.Invoke(ctx);
+    public static void FUN_020DB1D8(RecompContext ctx) => Funcs.Patches.FUN_020DB1D8.Invoke(ctx);
+    public static void FUN_020DB1F4(RecompContext ctx) => Funcs.Patches.FUN_020DB1F4.Invoke(ctx);
+    public static void FUN_020DB294(RecompContext ctx) => Funcs.Patches.FUN_020DB294.Invoke(ctx);
+    public static void FUN_020DB2B8(RecompContext ctx) => Funcs.Patches.FUN_020DB2B8.Invoke(ctx);
+    public static void FUN_020DB2D8(RecompContext ctx) => Funcs.Patches.FUN_020DB2D8.Invoke(ctx);
+    public static void FUN_020DB360(RecompContext ctx) => Funcs.Patches.FUN_020DB360.Invoke(ctx);
+    public static void FUN_020DB4A4(RecompContext ctx) => Funcs.Patches.FUN_020DB4A4.Invoke(ctx);
+    public static void FUN_020DB4D0(RecompContext ctx) => Funcs.Patches.FUN_020DB4D0.Invoke(ctx);
+    public static void FUN_020DB4F0(RecompContext ctx) => Funcs.Patches.FUN_020DB4F0.Invoke(ctx);
+    public static void FUN_020DB584(RecompContext ctx) => Funcs.Patches.FUN_020DB584.Invoke(ctx);
+    public static void FUN_020DB624(RecompContext ctx) => Funcs.Patches.FUN_020DB624.Invoke(ctx);
+    public static void FUN_020DB674(RecompContext ctx) => Funcs.Patches.FUN_020DB674.Invoke(ctx);
+    public static void FUN_020DB6C4(RecompContext ctx) => Funcs.Patches.FUN_020DB6C4.Invoke(ctx);
+    public static void FUN_020DB72C(RecompContext ctx) => Funcs.Patches.FUN_020DB72C.Invoke(ctx);
+    public static void FUN_020DB784(RecompContext ctx) => Funcs.Patches.FUN_020DB784.Invoke(ctx);
+    public static void FUN_020DB814(RecompContext ctx) => Funcs.Patches.FUN_020DB814.Invoke(ctx);
+    public static void FUN_020DB900(RecompContext ctx) => Funcs.Patches.FUN_020DB900.Invoke(ctx);
+    public static void FUN_020DB984(RecompContext ctx) => Funcs.Patches.FUN_020DB984.Invoke(ctx);
+    public static void FUN_020DBA84(RecompContext ctx) => Funcs.Patches.FUN_020DBA84.Invoke(ctx);
+    public static void FUN_020DBB2C(RecompContext ctx) => Funcs.Patches.FUN_020DBB2C.Invoke(ctx);
+    public static void FUN_020DBD34(RecompContext ctx) => Funcs.Patches.FUN_020DBD34.Invoke(ctx);
+    public static void FUN_020DBDB4(RecompContext ctx) => Funcs.Patches.FUN_020DBDB4.Invoke(ctx);
+    public static void FUN_020DBDD4(RecompContext ctx) => Funcs.Patches.FUN_020DBDD4.Invoke(ctx);
+    public static void FUN_020DBE08(RecompContext ctx) => Funcs.Patches.FUN_020DBE08.Invoke(ctx);
+    public static void FUN_020DBE5C(RecompContext ctx) => Funcs.Patches.FUN_020DBE5C.Invoke(ctx);
+    public static void FUN_020DBEA8(RecompContext ctx) => Funcs.Patches.FUN_020DBEA8.Invoke(ctx);
+    public static void FUN_020DC218(RecompContext ctx) => Funcs.Patches.FUN_020DC218.Invoke(ctx);
+    public static void FUN_020DC2E8(RecompContext ctx) => Funcs.Patches.FUN_020DC2E8.Invoke(ctx);
+    public static void FUN_020DC334(RecompContext ctx) => Funcs.Patches.FUN_020DC334.Invoke(ctx);
+    public static void FUN_020DC39C(RecompContext ctx) => Funcs.Patches.FUN_020DC39C.Invoke(ctx);
+    public static void FUN_020DC3A8(RecompContext ctx) => Funcs.Patches.FUN_020DC3A8.Invoke(ctx);
+    public static void FUN_020DC3C4(RecompContext ctx) => Funcs.Patches.FUN_020DC3C4.Invoke(ctx);
+    public static void FUN_020DC3E8(RecompContext ctx) => Funcs.Patches.FUN_020DC3E8.Invoke(ctx);
+    public static void FUN_020DC468(RecompContext ctx) => Funcs.Patches.FUN_020DC468.Invoke(ctx);
+    public static void FUN_020DC47C(RecompContext ctx) => Funcs.Patches.FUN_020DC47C.Invoke(ctx);
+    public static void FUN_020DC480(RecompContext ctx) => Funcs.Patches.FUN_020DC480.Invoke(ctx);
+    public static void FUN_020DC498(RecompContext ctx) => Funcs.Patches.FUN_020DC498.Invoke(ctx);
+    public static void FUN_020DC4C4(RecompContext ctx) => Funcs.Patches.FUN_020DC4C4.Invoke(ctx);
+    public static void FUN_020DC504(RecompContext ctx) => Funcs.Patches.FUN_020DC504.Invoke(ctx);
+    public static void FUN_020DC510(RecompContext ctx) => Funcs.Patches.FUN_020DC510.Invoke(ctx);
+    public static void FUN_020DC600(RecompContext ctx) => Funcs.Patches.FUN_020DC600.Invoke(ctx);
+    public static void FUN_020DC864(RecompContext ctx) => Funcs.Patches.FUN_020DC864.Invoke(ctx);
+    public static void FUN_020DC86C(RecompContext ctx) => Funcs.Patches.FUN_020DC86C.Invoke(ctx);
+    public static void FUN_020DC874(RecompContext ctx) => Funcs.Patches.FUN_020DC874.Invoke(ctx);
+    public static void FUN_020DC884(RecompContext ctx) => Funcs.Patches.FUN_020DC884.Invoke(ctx);
+    public static void FUN_020DC894(RecompContext ctx) => Funcs.Patches.FUN_020DC894.Invoke(ctx);
+    public static void FUN_020DC8B0(RecompContext ctx) => Funcs.Patches.FUN_020DC8B0.Invoke(ctx);
+    public static void FUN_020DC8E8(RecompContext ctx) => Funcs.Patches.FUN_020DC8E8.Invoke(ctx);
+    public static void FUN_020DC908(RecompContext ctx) => Funcs.Patches.FUN_020DC908.Invoke(ctx);
+    public static void FUN_020DC938(RecompContext ctx) => Funcs.Patches.FUN_020DC938.Invoke(ctx);
+    public static void FUN_020DC980(RecompContext ctx) => Funcs.Patches.FUN_020DC980.Invoke(ctx);
+    public static void FUN_020DC9FC(RecompContext ctx) => Funcs.Patches.FUN_020DC9FC.Invoke(ctx);
+    public static void FUN_020DCA30(RecompContext ctx) => Funcs.Patches.FUN_020DCA30.Invoke(ctx);
+    public static void FUN_020DCAA0(RecompContext ctx) => Funcs.Patches.FUN_020DCAA0.Invoke(ctx);
+    public static void FUN_020DCB80(RecompContext ctx) => Funcs.Patches.FUN_020DCB80.Invoke(ctx);
+    public static void FUN_020DCBBC(RecompContext ctx) => Funcs.Patches.FUN_020DCBBC.Invoke(ctx);
+    public static void FUN_020DCC68(RecompContext ctx) => Funcs.Patches.FUN_020DCC68.Invoke(ctx);
+    public static void FUN_020DCCCC(RecompContext ctx) => Funcs.Patches.FUN_020DCCCC.Invoke(ctx);
+    public static void FUN_020DCE0C(RecompContext ctx) => Funcs.Patches.FUN_020DCE0C.Invoke(ctx);
+    public static void FUN_020DCE50(RecompContext ctx) => Funcs.Patches.FUN_020DCE50.Invoke(ctx);
+    public static void FUN_020DCED4(RecompContext ctx) => Funcs.Patches.FUN_020DCED4.Invoke(ctx);
+    public static void FUN_020DCEE4(RecompContext ctx) => Funcs.Patches.FUN_020DCEE4.Invoke(ctx);
+    public static void FUN_020DCEEC(RecompContext ctx) => Funcs.Patches.FUN_020DCEEC.Invoke(ctx);
+    public static void FUN_020DCEF0(RecompContext ctx) => Funcs.Patches.FUN_020DCEF0.Invoke(ctx);
+    public static void FUN_020DCEF4(RecompContext ctx) => Funcs.Patches.FUN_020DCEF4.Invoke(ctx);
+    public static void FUN_020DCF64(RecompContext ctx) => Funcs.Patches.FUN_020DCF64.Invoke(ctx);
+    public static void FUN_020DD048(RecompContext ctx) => Funcs.Patches.FUN_020DD048.Invoke(ctx);
+    public static void FUN_020DD0F0(RecompContext ctx) => Funcs.Patches.FUN_020DD0F0.Invoke(ctx);
+    public static void FUN_020DD148(RecompContext ctx) => Funcs.Patches.FUN_020DD148.Invoke(ctx);
+    public static void FUN_020DD190(RecompContext ctx) => Funcs.Patches.FUN_020DD190.Invoke(ctx);
+    public static void FUN_020DD1A0(RecompContext ctx) => Funcs.Patches.FUN_020DD1A0.Invoke(ctx);
+    public static void FUN_020DD1C4(RecompContext ctx) => Funcs.Patches.FUN_020DD1C4.Invoke(ctx);
+    public static void FUN_020DD21C(RecompContext ctx) => Funcs.Patches.FUN_020DD21C.Invoke(ctx);
+    public static void FUN_020DD258(RecompContext ctx) => Funcs.Patches.FUN_020DD258.Invoke(ctx);
+    public static void FUN_020DD2AC(RecompContext ctx) => Funcs.Patches.FUN_020DD2AC.Invoke(ctx);
+    public static void FUN_020DD3BC(RecompContext ctx) => Funcs.Patches.FUN_020DD3BC.Invoke(ctx);
+    public static void FUN_020DD3E0(RecompContext ctx) => Funcs.Patches.FUN_020DD3E0.Invoke(ctx);
+    public static void FUN_020DD420(RecompContext ctx) => Funcs.Patches.FUN_020DD420.Invoke(ctx);
+    public static void FUN_020DD4D8(RecompContext ctx) => Funcs.Patches.FUN_020DD4D8.Invoke(ctx);
+    public static void FUN_020DD4FC(RecompContext ctx) => Funcs.Patches.FUN_020DD4FC.Invoke(ctx);
+    public static void FUN_020DD5D0(RecompContext ctx) => Funcs.Patches.FUN_020DD5D0.Invoke(ctx);
+    public static void FUN_020DD6BC(RecompContext ctx) => Funcs.Patches.FUN_020DD6BC.Invoke(ctx);
+    public static void FUN_020DD6E0(RecompContext ctx) => Funcs.Patches.FUN_020DD6E0.Invoke(ctx);
+    public static void FUN_020DD730(RecompContext ctx) => Funcs.Patches.FUN_020DD730.Invoke(ctx);
+    public static void FUN_020DD9B8(RecompContext ctx) => Funcs.Patches.FUN_020DD9B8.Invoke(ctx);
+    public static void FUN_020DD9E4(RecompContext ctx) => Funcs.Patches.FUN_020DD9E4.Invoke(ctx);
+    public static void FUN_020DDA08(RecompContext ctx) => Funcs.Patches.FUN_020DDA08.Invoke(ctx);
+    public static void FUN_020DDA2C(RecompContext ctx) => Funcs.Patches.FUN_020DDA2C.Invoke(ctx);
+    public static void FUN_020DDAC4(RecompContext ctx) => Funcs.Patches.FUN_020DDAC4.Invoke(ctx);
+    public static void FUN_020DDAE0(RecompContext ctx) => Funcs.Patches.FUN_020DDAE0.Invoke(ctx);
+    public static void FUN_020DDB18(RecompContext ctx) => Funcs.Patches.FUN_020DDB18.Invoke(ctx);
+    public static void FUN_020DDB44(RecompContext ctx) => Funcs.Patches.FUN_020DDB44.Invoke(ctx);
+    public static void FUN_020DDB74(RecompContext ctx) => Funcs.Patches.FUN_020DDB74.Invoke(ctx);
+    public static void FUN_020DDB98(RecompContext ctx) => Funcs.Patches.FUN_020DDB98.Invoke(ctx);
+    public static void FUN_020DDBBC(RecompContext ctx) => Funcs.Patches.FUN_020DDBBC.Invoke(ctx);
+    public static void FUN_020DDBD4(RecompContext ctx) => Funcs.Patches.FUN_020DDBD4.Invoke(ctx);
+    /// <summary>
+    /// These entries follow the same forwarding rule as those above. Their names are used exactly
+    /// as they stand, so the matching Patches members must carry the same spelling, letter case
+    /// included.
+    /// </summary>
+    public static void FUN_020E67F2(RecompContext ctx) => Funcs.Patches.FUN_020E67F2.Invoke(ctx);
+    public static void FUN_020E6D4E(RecompContext ctx) => Funcs.Patches.FUN_020E6D4E.Invoke(ctx);
+    public static void FUN_020EF9B0(RecompContext ctx) => Funcs.Patches.FUN_020EF9B0.Invoke(ctx);
+    public static void FUN_020FA894(RecompContext ctx) => Funcs.Patches.FUN_020FA894.Invoke(ctx);
+    public static void FUN_020FB190(RecompContext ctx) => Funcs.Patches.FUN_020FB190.Invoke(ctx);
+    public static void FUN_020FB264(RecompContext ctx) => Funcs.Patches.FUN_020FB264.Invoke(ctx);
+    public static void FUN_020FB298(RecompContext ctx) => Funcs.Patches.FUN_020FB298.Invoke(ctx);
+    public static void FUN_020FB334(RecompContext ctx) => Funcs.Patches.FUN_020FB334.Invoke(ctx);
+    public static void FUN_020FB4F8(RecompContext ctx) => Funcs.Patches.FUN_020FB4F8.Invoke(ctx);
+    public static void FUN_020FB528(RecompContext ctx) => Funcs.Patches.FUN_020FB528.Invoke(ctx);
+    public static void FUN_020FB634(RecompContext ctx) => Funcs.Patches.FUN_020FB634.Invoke(ctx);
+    public static void FUN_020FB6EA(RecompContext ctx) => Funcs.Patches.FUN_020FB6EA.Invoke(ctx);
+    public static void FUN_020FB7C8(RecompContext ctx) => Funcs.Patches.FUN_020FB7C8.Invoke(ctx);
+    public static void FUN_020FB8BC(RecompContext ctx) => Funcs.Patches.FUN_020FB8BC.Invoke(ctx);
+    public static void FUN_020FB9D0(RecompContext ctx) => Funcs.Patches.FUN_020FB9D0.Invoke(ctx);
+    public static void FUN_020FC19A(RecompContext ctx) => Funcs.Patches.FUN_020FC19A.Invoke(ctx);
+    public static void FUN_020FC346(RecompContext ctx) => Funcs.Patches.FUN_020FC346.Invoke(ctx);
+    public static void FUN_020FC3F2(RecompContext ctx) => Funcs.Patches.FUN_020FC3F2.Invoke(ctx);
+    public static void FUN_020FC8BE(RecompContext ctx) => Funcs.Patches.FUN_020FC8BE.Invoke(ctx);
+    public static void FUN_020FCAA6(RecompContext ctx) => Funcs.Patches.FUN_020FCAA6.Invoke(ctx);
+    public static void FUN_020FCC2A(RecompContext ctx) => Funcs.Patches.FUN_020FCC2A.Invoke(ctx);
+    public static void FUN_020FCE4C(RecompContext ctx) => Funcs.Patches.FUN_020FCE4C.Invoke(ctx);
+
+}

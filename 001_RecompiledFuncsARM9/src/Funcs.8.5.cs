@@ -1,0 +1,95 @@
+using LibRecomp;
+using LibRecomp.ARM9;
+using Loads = LibRecomp.ARM9.Loads;
+using Intrinsics = LibRecomp.ARM9.Intrinsics;
+using Stores = LibRecomp.ARM9.Stores;
+using MMIO = NTRModern.ARM9.MMIO;
+using Scheduler = NTRModern.ARM9.Scheduler;
+using Memory = NTRModern.ARM9.Memory;
+using NTRModern.ARM9;
+namespace RecompiledFuncs.ARM9;
+
+public static partial class Funcs
+{
+    public static partial class Original
+    {
+        // Function at 0x0202D1E0, size 0x1C
+        public static void FUN_0202D1E0(RecompContext ctx)
+        {
+            Recomp.NoteEntry(0x0202D1E0);
+            // The caller's return address with bit 0 cleared; reaching it is a plain return.
+            uint tailTarget_0x0202D1E0 = ctx.R14 & ~1u;
+            Scheduler.Cycles += 2 + CPUTiming.FetchCycles(0x0202D1E0, 9, true); // block cycles
+            Recomp.NoteBlock(ctx, 0x0202D1E0);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x0202D1E0); }
+            // 0x0202D1E0: push { r2 }
+            {
+                uint _sp = ctx.R13;
+                // r2 is parked while it holds the 0xFFFFFFB0 literal.
+                Memory.Write32(_sp - 0x4, ctx.R2);
+                ctx.R13 = _sp - 0x4;
+            }
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202D1F4);
+            // 0x0202D1E2: ldr r2                          , =0xFFFFFFB0
+            ctx.R2 = 4294967216u;
+            // 0x0202D1E4: add r0, r0, r2
+            {
+                // 0xFFFFFFB0 is -0x50, so r0 drops by 0x50. For example, 0x02100090 becomes
+                // 0x02100040.
+                uint _a = ctx.R2;
+                uint _b = ctx.R0;
+                uint _r = _a + _b;
+                ctx.N = (int)_r < 0;
+                ctx.Z = _r == 0;
+                // C is set unless r0 was below 0x50 and the sum wrapped.
+                ctx.C = _r < _a;
+                ctx.V = (int)((_a ^ _r) & (_b ^ _r)) < 0;
+                ctx.R0 = _r;
+            }
+            // 0x0202D1E6: pop { r2 }
+            {
+                uint _sp = ctx.R13;
+                ctx.R2 = Memory.Read32(_sp);
+                ctx.R13 = _sp + 4;
+            }
+            // 0x0202D1E8: mov r12                         , r2
+            ctx.R12 = ctx.R2;
+            // r12 carries the caller's r2 while r2 pushes the target.
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202D1F8);
+            // 0x0202D1EA: ldr r2                          , =0x0202D04D
+            ctx.R2 = 33738829u;
+            // 0x0202D1EC: push { r2 }
+            {
+                uint _sp = ctx.R13;
+                Memory.Write32(_sp - 0x4, ctx.R2);
+                ctx.R13 = _sp - 0x4;
+            }
+            // 0x0202D1EE: mov r2                          , r12
+            ctx.R2 = ctx.R12;
+            // 0x0202D1F0: pop { pc }
+            {
+                uint _sp = ctx.R13;
+                // The popped word is always the 0x0202D04D pushed above, so this is a Thumb tail
+                // jump with r1 and r2 unchanged.
+                uint _tc0 = Memory.Read32(_sp);
+                ctx.R13 = _sp + 4;
+                Scheduler.Cycles += CPUTiming.JumpCycles(_tc0, (_tc0 & 1) != 0);
+                if ((_tc0 & ~1u) != tailTarget_0x0202D1E0)
+                {
+                    // Targets from 0x0202D1E2 to 0x0202D1FB lie inside this routine and throw. The
+                    // wrap lets one compare cover both ends.
+                    if ((_tc0 & ~1u) - 0x0202D1E2u < 0x1Au)
+                        throw Recomp.JumpError("FUN_0202D1E0", 0x0202D1F0, _tc0);
+                    uint _return = ctx.R14;
+                    Recomp.IndirectJump(ctx, _tc0);
+                    Recomp.TailJump(ctx, _return, tailTarget_0x0202D1E0);
+                }
+            }
+            // The Thumb bit is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            return;
+            // 0x0202D1F4: .word 0xFFFFFFB0
+            // 0x0202D1F8: .word 0x0202D04D
+        }
+    }
+}

@@ -1,0 +1,99 @@
+using System;namespace RecompiledFuncs.ARM9{public static partial class Funcs{public static partial class Original{public static void FUN_0200DE3C(LibRecomp.RecompContext ctx){LibRecomp.ARM9.Recomp.NoteEntry(33611324U);uint retAddr=ctx.R14 & 4294967294U;if(LibRecomp.ARM9.Recomp.HasPendingResume){if(LibRecomp.ARM9.Recomp.TakePendingResume(33611334U))goto L_0200de46;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611350U))goto L_0200de56;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611372U))goto L_0200de6c;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611378U))goto L_0200de72;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611384U))goto L_0200de78;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611388U))goto L_0200de7c;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611400U))goto L_0200de88;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611412U))goto L_0200de94;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611418U))goto L_0200de9a;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611434U))goto L_0200deaa;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611444U))goto L_0200deb4;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611448U))goto L_0200deb8;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611454U))goto L_0200debe;if(LibRecomp.ARM9.Recomp.TakePendingResume(33611458U))goto L_0200dec2;}NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611296U,2,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611328U,3,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611324U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611324U);uint r13_old=ctx.R13;uint r13_new=r13_old - 16U;NTRModern.ARM9.Memory.Write32(r13_new,ctx.R4);NTRModern.ARM9.Memory.Write32(r13_new + 4U,ctx.R5);NTRModern.ARM9.Memory.Write32(r13_new + 8U,ctx.R6);NTRModern.ARM9.Memory.Write32(r13_new + 12U,ctx.R14);NTRModern.ARM9.Scheduler.Cycles-=LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_new,4,true);ctx.R13=r13_old - 16U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611460U);ctx.R6=34698052U;uint lhs=ctx.R6;uint rhs=0U;uint result=lhs+rhs;
+// Adding 0 can neither carry nor overflow, so C and V always end up clear. R0 is passed to
+// FUN_020039CC as the R6 constant. The return address is the call site plus 1, with the low bit
+// marking a Thumb-state return. If an unwind is in progress and resuming does not land at this
+// call site, the function returns at once so the unwind keeps going outward.
+ctx.N=(int)result<0;ctx.Z=result==0;ctx.C=result<lhs;ctx.V=(int)((lhs^result)&(rhs^result))<0;ctx.R0=result;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33569228U,true);ctx.R14=33611335U;LibRecomp.ARM9.Recomp.PushActiveCall(33611334U);Funcs.FUN_020039CC(ctx);LibRecomp.ARM9.Recomp.PopActiveCall();if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611334U))return;
+// R0 now holds FUN_020039CC's result. If it is zero, the word at [[base+4]+108] is copied into the
+// slot at 34698052-72 and execution joins the path that sets the counter to 1. A nonzero result
+// goes to L_0200de56.
+L_0200de46:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611328U,2,true);ctx.Z=ctx.R0==0;if(!ctx.Z)NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611350U,true); else{NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611328U,6,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611464U);ctx.R0=34683552U;
+ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R0+4U);ctx.R1=LibRecomp.ARM9.Loads.Word(ctx.R0+108U);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611468U);ctx.R0=34697980U;NTRModern.ARM9.Memory.Write32(ctx.R0,ctx.R1);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611384U,true);goto L_0200de78;}
+L_0200de56:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611328U,5,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,2,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611464U);ctx.R4=34683552U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611468U);ctx.R5=34697980U;
+// Only Z is needed for this branch, so the other flags keep their old values. If the saved slot
+// equals the current word, the counter is incremented and no call is made.
+ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R4+4U);ctx.R1=LibRecomp.ARM9.Loads.Word(ctx.R5);ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R0+108U);uint result2=ctx.R1-ctx.R0;ctx.Z=result2==0;if(!ctx.Z)NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611372U,true); else{NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,4,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611472U);
+// Example: a stored counter of 2 becomes 3 and is written back at L_0200de7c.
+ctx.R0=34698016U;ctx.R1=LibRecomp.ARM9.Loads.Word(ctx.R0);ctx.R1=ctx.R1+1U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611388U,true);goto L_0200de7c;}
+L_0200de6c:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,3,true);lhs=ctx.R6;rhs=0U;result=lhs+rhs;
+// The saved word differs from the current one. FUN_02003948 is called with the same R6 constant.
+ctx.N=(int)result<0;ctx.Z=result==0;ctx.C=result<lhs;ctx.V=(int)((lhs^result)&(rhs^result))<0;ctx.R0=result;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33569096U,true);ctx.R14=33611379U;LibRecomp.ARM9.Recomp.PushActiveCall(33611378U);Funcs.FUN_02003948(ctx);LibRecomp.ARM9.Recomp.PopActiveCall();if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611378U))return;
+// The current word is loaded again after the call rather than reused, and is then saved through
+// R5, which survives the call.
+L_0200de72:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,3,true);ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R4+4U);ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R0+108U);NTRModern.ARM9.Memory.Write32(ctx.R5,ctx.R0);
+L_0200de78:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,2,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611472U);ctx.R0=34698016U;ctx.R1=1U;
+// All three paths meet here. R0 is always the counter address, and R1 holds either 1 or the old
+// count plus 1.
+L_0200de7c:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611360U,2,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611392U,3,true);NTRModern.ARM9.Memory.Write32(ctx.R0,ctx.R1);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611476U);ctx.R5=34697708U;
+// Z || N!=V is a signed less-or-equal test, so a count of zero or below skips the loop.
+ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R5+8U);uint lhs2=ctx.R0;uint rhs2=0U;uint result3=lhs2-rhs2;ctx.N=(int)result3<0;ctx.Z=result3==0;ctx.V=(int)((lhs2^rhs2)&(lhs2^result3))<0;if(ctx.Z || ctx.N!=ctx.V){NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611418U,true);goto L_0200de9a;}NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611392U,1,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611480U);ctx.R4=34697724U;
+// The count is decremented and stored before each call, so entries run from the highest index down
+// to 0 and each callee sees the reduced count. Example: a count of 3 stores 2 and calls the word
+// at R4+8. C receives bit 30 of the new count, which LSL #2 shifts out. Events are checked once
+// per pass. Unlike direct calls, this indirect call pushes no active-call record.
+L_0200de88:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611392U,6,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611400U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611400U);ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R5+8U);uint lhs3=ctx.R0;uint rhs3=1U;uint result4=lhs3-rhs3;ctx.V=(int)((lhs3^rhs3)&(lhs3^result4))<0;ctx.R0=result4;NTRModern.ARM9.Memory.Write32(ctx.R5+8U,ctx.R0);uint result5=ctx.R0 << 2;ctx.N=(int)result5<0;ctx.Z=result5==0;ctx.C=(ctx.R0&1073741824U)!=0;ctx.R0=result5;ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R4+ctx.R0);uint targetPc=ctx.R0;ctx.R14=33611413U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc,(targetPc&1)!=0);ctx.R14=33611413U;LibRecomp.ARM9.Recomp.LookupFunc(targetPc)(ctx);if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611412U))return;
+// The count is reloaded from memory, so a callee that changes it also changes how many entries
+// remain. The loop continues while the count is signed greater than 0.
+L_0200de94:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611392U,3,true);ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R5+8U);uint lhs4=ctx.R0;uint rhs4=0U;uint result6=lhs4-rhs4;ctx.N=(int)result6<0;ctx.Z=result6==0;ctx.V=(int)((lhs4^rhs4)&(lhs4^result6))<0;if(!ctx.Z && ctx.N==ctx.V){NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611400U,true);goto L_0200de88;}
+// The decremented counter is always written back. Example: 1 becomes 0, Z is set, and FUN_02003984
+// runs. A counter of 0 wraps to 0xFFFFFFFF and makes no call.
+L_0200de9a:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611392U,3,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,2,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611472U);ctx.R0=34698016U;ctx.R1=LibRecomp.ARM9.Loads.Word(ctx.R0);uint lhs5=ctx.R1;uint rhs5=1U;uint result7=lhs5-rhs5;
+ctx.N=(int)result7<0;ctx.Z=result7==0;ctx.C=lhs5>=rhs5;ctx.V=(int)((lhs5^rhs5)&(lhs5^result7))<0;ctx.R1=result7;NTRModern.ARM9.Memory.Write32(ctx.R0,ctx.R1);if(!ctx.Z)NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611434U,true); else{NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,3,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611460U);ctx.R0=34698052U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33569156U,true);ctx.R14=33611435U;LibRecomp.ARM9.Recomp.PushActiveCall(33611434U);Funcs.FUN_02003984(ctx);LibRecomp.ARM9.Recomp.PopActiveCall();if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611434U))return;}
+// The pointer slot at 34697708 is read separately from the loop's block fields.
+L_0200deaa:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,4,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611476U);ctx.R4=34697708U;
+// A zero pointer skips the call. Any other value is called, then the slot is cleared, which
+// overwrites whatever the callee stored there.
+ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R4);uint lhs6=ctx.R0;uint rhs6=0U;uint result8=lhs6-rhs6;ctx.N=(int)result8<0;ctx.Z=result8==0;ctx.C=lhs6>=rhs6;ctx.V=(int)((lhs6^rhs6)&(lhs6^result8))<0;if(ctx.Z){NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33611448U,true);goto L_0200deb8;}NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,1,true);uint targetPc2=ctx.R0;ctx.R14=33611445U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc2,(targetPc2&1)!=0);
+ctx.R14=33611445U;LibRecomp.ARM9.Recomp.LookupFunc(targetPc2)(ctx);if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611444U))return;
+L_0200deb4:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,2,true);ctx.R0=0U;NTRModern.ARM9.Memory.Write32(ctx.R4,ctx.R0);
+// FUN_0200E204 receives 0. FUN_02019D28 then gets whatever R0 FUN_0200E204 returned, because
+// nothing sets R0 in between.
+L_0200deb8:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,3,true);uint val=0U;ctx.N=(int)val<0;ctx.Z=val==0;ctx.R0=val;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33612292U,true);ctx.R14=33611455U;LibRecomp.ARM9.Recomp.PushActiveCall(33611454U);Funcs.FUN_0200E204(ctx);LibRecomp.ARM9.Recomp.PopActiveCall();if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611454U))return;
+L_0200debe:NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611424U,1,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611456U,1,true);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(33660200U,true);ctx.R14=33611459U;LibRecomp.ARM9.Recomp.PushActiveCall(33611458U);Funcs.FUN_02019D28(ctx);LibRecomp.ARM9.Recomp.PopActiveCall();if(LibRecomp.ARM9.Recomp.IsUnwinding&&!LibRecomp.ARM9.Recomp.TryResumeAt(33611458U))return;
+// This restores R4-R6 and the return address from the four slots written on entry, then releases
+// the 16 bytes.
+L_0200dec2:NTRModern.ARM9.Scheduler.Cycles+=1L+LibRecomp.ARM9.CPUTiming.FetchCycles(33611456U,1,true);{uint sp=ctx.R13;ctx.R4=NTRModern.ARM9.Memory.Read32(sp);ctx.R5=NTRModern.ARM9.Memory.Read32(sp+4U);ctx.R6=NTRModern.ARM9.Memory.Read32(sp+8U);uint targetPc3=NTRModern.ARM9.Memory.Read32(sp+12U);NTRModern.ARM9.Scheduler.Cycles-=LibRecomp.ARM9.CPUTiming.SequentialSaving(sp,4,false);
+ctx.R13=sp+16U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc3,(targetPc3&1)!=0);
+// A plain return is when the popped address matches the caller's R14, ignoring the Thumb bit. Any
+// other address inside this function resumes at its label.
+if((targetPc3&4294967294U)!=retAddr){switch(targetPc3 & 4294967294U){
+case 33611350: goto L_0200de56;
+case 33611372: goto L_0200de6c;
+case 33611384: goto L_0200de78;
+case 33611388: goto L_0200de7c;
+case 33611400: goto L_0200de88;
+case 33611412: goto L_0200de94;
+case 33611418: goto L_0200de9a;
+case 33611434: goto L_0200deaa;
+case 33611444: goto L_0200deb4;
+case 33611448: goto L_0200deb8;
+default: break;}
+// The range 158 bytes from 0x0200DE3E ends just before FUN_0200DEDC. It excludes this function's
+// own entry, so jumping there is handled as an ordinary indirect jump. An unlabeled address inside
+// the range raises an error instead of guessing.
+if(((targetPc3&4294967294U) - 33611326U)<158U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200DE3C",33611458U,targetPc3);
+// Control leaves for a foreign address. That code runs, then TailJump continues toward the
+// original return address.
+uint _frame=ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,targetPc3);LibRecomp.ARM9.Recomp.TailJump(ctx,_frame,retAddr);
+}ctx.WriteCPSR((ctx.CPSR&~(uint)(1U<<5))|((ctx.R14&1U)<<5),255);}}
+/// <summary>
+/// R3 is even, so the target runs in ARM state, with the loaded word as R0. The rejected 14-byte
+/// range is this stub's own body, up to FUN_0200DEEC.
+/// </summary>
+public static void FUN_0200DEDC(LibRecomp.RecompContext ctx){LibRecomp.ARM9.Recomp.NoteEntry(33611484U);uint retAddr=ctx.R14 & 4294967294U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611456U,2,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611488U,2,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611484U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611484U);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611492U);ctx.R0=34578944U;
+NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611496U);ctx.R3=33653316U;ctx.R0=LibRecomp.ARM9.Loads.Word(ctx.R0);uint targetPc=ctx.R3;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc,(targetPc&1)!=0);if((targetPc&4294967294U)!=retAddr){if(((targetPc&4294967294U) - 33611486U)<14U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200DEDC",33611490U,targetPc);uint _frame=ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,targetPc);LibRecomp.ARM9.Recomp.TailJump(ctx,_frame,retAddr);}ctx.WriteCPSR((ctx.CPSR&~(uint)(1U<<5))|((ctx.R14&1U)<<5),255);}
+/// <summary>
+/// The incoming R0 moves to R2, R0 becomes 0, and R1 becomes 0 - 1 = 0xFFFFFFFF. That leaves N set
+/// and Z, C and V clear, C being clear because of the borrow. The odd target selects Thumb state.
+/// </summary>
+public static void FUN_0200DEEC(LibRecomp.RecompContext ctx){LibRecomp.ARM9.Recomp.NoteEntry(33611500U);uint retAddr=ctx.R14 & 4294967294U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611488U,5,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611500U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611500U);ctx.R2=ctx.R0;ctx.R0=0U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611512U);ctx.R3=33570605U;uint lhs=ctx.R0;uint rhs=1U;uint result=lhs-rhs;ctx.N=(int)result<0;ctx.Z=result==0;ctx.C=lhs>=rhs;ctx.V=(int)((lhs^rhs)&(lhs^result))<0;ctx.R1=result;uint targetPc=ctx.R3;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc,(targetPc&1)!=0);if((targetPc&4294967294U)!=retAddr){if(((targetPc&4294967294U) - 33611502U)<14U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200DEEC",33611508U,targetPc);uint _frame=ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,targetPc);LibRecomp.ARM9.Recomp.TailJump(ctx,_frame,retAddr);}ctx.WriteCPSR((ctx.CPSR&~(uint)(1U<<5))|((ctx.R14&1U)<<5),255);}
+/// <summary>
+/// Same shape as FUN_0200DEEC, with a different odd target entering in Thumb state.
+/// </summary>
+public static void FUN_0200DEFC(LibRecomp.RecompContext ctx){LibRecomp.ARM9.Recomp.NoteEntry(33611516U);uint retAddr=ctx.R14 & 4294967294U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611488U,2,true)+LibRecomp.ARM9.CPUTiming.FetchCycles(33611520U,3,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611516U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611516U);ctx.R2=ctx.R0;ctx.R0=0U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611528U);ctx.R3=33570769U;uint lhs=ctx.R0;uint rhs=1U;uint result=lhs-rhs;ctx.N=(int)result<0;ctx.Z=result==0;ctx.C=lhs>=rhs;ctx.V=(int)((lhs^rhs)&(lhs^result))<0;ctx.R1=result;uint targetPc=ctx.R3;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc,(targetPc&1)!=0);if((targetPc&4294967294U)!=retAddr){if(((targetPc&4294967294U) - 33611518U)<14U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200DEFC",33611524U,targetPc);uint _frame=ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,targetPc);LibRecomp.ARM9.Recomp.TailJump(ctx,_frame,retAddr);}ctx.WriteCPSR((ctx.CPSR&~(uint)(1U<<5))|((ctx.R14&1U)<<5),255);}
+/// <summary>
+/// The incoming R0 moves to R1, and adding 0 leaves C and V clear. Clearing R0 then sets Z and
+/// clears N. The odd target runs in Thumb state.
+/// </summary>
+public static void FUN_0200DF0C(LibRecomp.RecompContext ctx){LibRecomp.ARM9.Recomp.NoteEntry(33611532U);uint retAddr=ctx.R14 & 4294967294U;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.FetchCycles(33611520U,4,true);LibRecomp.ARM9.Recomp.NoteBlock(ctx,33611532U);if(NTRModern.ARM9.Scheduler.Cycles>=NTRModern.ARM9.Scheduler.NextEvent)LibRecomp.ARM9.Recomp.HandleEvents(ctx,33611532U);NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.ReadWordCycles(33611540U);ctx.R3=33570837U;uint lhs=ctx.R0;uint rhs=0U;uint result=lhs+rhs;ctx.C=result<lhs;ctx.V=(int)((lhs^result)&(rhs^result))<0;ctx.R1=result;uint val=0U;ctx.N=(int)val<0;ctx.Z=val==0;ctx.R0=val;uint targetPc=ctx.R3;NTRModern.ARM9.Scheduler.Cycles+=LibRecomp.ARM9.CPUTiming.JumpCycles(targetPc,(targetPc&1)!=0);if((targetPc&4294967294U)!=retAddr){if(((targetPc&4294967294U) - 33611534U)<10U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200DF0C",33611538U,targetPc);uint _frame=ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,targetPc);LibRecomp.ARM9.Recomp.TailJump(ctx,_frame,retAddr);}ctx.WriteCPSR((ctx.CPSR&~(uint)(1U<<5))|((ctx.R14&1U)<<5),255);}
+}}}

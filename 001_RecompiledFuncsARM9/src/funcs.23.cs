@@ -1,0 +1,236 @@
+namespace RecompiledFuncs.ARM9;
+using System.Runtime.CompilerServices;
+using LibRecomp;
+
+public static partial class Funcs {
+    /// <summary>
+    /// Every member of this class has the same shape: it passes the caller's RecompContext,
+    /// unchanged, to the Patches member with the same name. It keeps no state and returns nothing,
+    /// so a routine's inputs and results can only travel through the context object.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020754DC(RecompContext ctx) => Patches.FUN_020754DC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020754EC(RecompContext ctx) => Patches.FUN_020754EC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207551C(RecompContext ctx) => Patches.FUN_0207551C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207552C(RecompContext ctx) => Patches.FUN_0207552C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207555C(RecompContext ctx) => Patches.FUN_0207555C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207556C(RecompContext ctx) => Patches.FUN_0207556C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207559C(RecompContext ctx) => Patches.FUN_0207559C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020755AC(RecompContext ctx) => Patches.FUN_020755AC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020755C0(RecompContext ctx) => Patches.FUN_020755C0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020755D4(RecompContext ctx) => Patches.FUN_020755D4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020755E8(RecompContext ctx) => Patches.FUN_020755E8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020755FC(RecompContext ctx) => Patches.FUN_020755FC(ctx);
+    /// <summary>
+    /// Entries are not kept in ascending name order, and this listing jumps to a different range of
+    /// names here. Every call goes by name, so declaration order has no effect and new entries may
+    /// go anywhere.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020055B8(RecompContext ctx) => Patches.FUN_020055B8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020055D0(RecompContext ctx) => Patches.FUN_020055D0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020055E8(RecompContext ctx) => Patches.FUN_020055E8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0200561C(RecompContext ctx) => Patches.FUN_0200561C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005634(RecompContext ctx) => Patches.FUN_02005634(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0200564C(RecompContext ctx) => Patches.FUN_0200564C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005664(RecompContext ctx) => Patches.FUN_02005664(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005680(RecompContext ctx) => Patches.FUN_02005680(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0200569C(RecompContext ctx) => Patches.FUN_0200569C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020056C4(RecompContext ctx) => Patches.FUN_020056C4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020056EC(RecompContext ctx) => Patches.FUN_020056EC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020056FC(RecompContext ctx) => Patches.FUN_020056FC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0200570C(RecompContext ctx) => Patches.FUN_0200570C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005790(RecompContext ctx) => Patches.FUN_02005790(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005830(RecompContext ctx) => Patches.FUN_02005830(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005890(RecompContext ctx) => Patches.FUN_02005890(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020058B8(RecompContext ctx) => Patches.FUN_020058B8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020059C0(RecompContext ctx) => Patches.FUN_020059C0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005A04(RecompContext ctx) => Patches.FUN_02005A04(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005A24(RecompContext ctx) => Patches.FUN_02005A24(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005A60(RecompContext ctx) => Patches.FUN_02005A60(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005A84(RecompContext ctx) => Patches.FUN_02005A84(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005AA8(RecompContext ctx) => Patches.FUN_02005AA8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005AC0(RecompContext ctx) => Patches.FUN_02005AC0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005AD8(RecompContext ctx) => Patches.FUN_02005AD8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005B14(RecompContext ctx) => Patches.FUN_02005B14(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005B2C(RecompContext ctx) => Patches.FUN_02005B2C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005B5C(RecompContext ctx) => Patches.FUN_02005B5C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005B88(RecompContext ctx) => Patches.FUN_02005B88(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005BAC(RecompContext ctx) => Patches.FUN_02005BAC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005BC0(RecompContext ctx) => Patches.FUN_02005BC0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005BE0(RecompContext ctx) => Patches.FUN_02005BE0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005C0C(RecompContext ctx) => Patches.FUN_02005C0C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005C24(RecompContext ctx) => Patches.FUN_02005C24(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005C3C(RecompContext ctx) => Patches.FUN_02005C3C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005C8C(RecompContext ctx) => Patches.FUN_02005C8C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005CE0(RecompContext ctx) => Patches.FUN_02005CE0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005D5C(RecompContext ctx) => Patches.FUN_02005D5C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005DB0(RecompContext ctx) => Patches.FUN_02005DB0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005DDC(RecompContext ctx) => Patches.FUN_02005DDC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005DEC(RecompContext ctx) => Patches.FUN_02005DEC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005EE0(RecompContext ctx) => Patches.FUN_02005EE0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005EE4(RecompContext ctx) => Patches.FUN_02005EE4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005F04(RecompContext ctx) => Patches.FUN_02005F04(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005F30(RecompContext ctx) => Patches.FUN_02005F30(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005F38(RecompContext ctx) => Patches.FUN_02005F38(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02005FE0(RecompContext ctx) => Patches.FUN_02005FE0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0200602C(RecompContext ctx) => Patches.FUN_0200602C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02006050(RecompContext ctx) => Patches.FUN_02006050(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020060B8(RecompContext ctx) => Patches.FUN_020060B8(ctx);
+    /// <summary>
+    /// The listing returns to the earlier range of names here. Its members follow the same one-line
+    /// forwarding rule as the rest of the class.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075610(RecompContext ctx) => Patches.FUN_02075610(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075624(RecompContext ctx) => Patches.FUN_02075624(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075638(RecompContext ctx) => Patches.FUN_02075638(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207564C(RecompContext ctx) => Patches.FUN_0207564C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075660(RecompContext ctx) => Patches.FUN_02075660(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075674(RecompContext ctx) => Patches.FUN_02075674(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075688(RecompContext ctx) => Patches.FUN_02075688(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207569C(RecompContext ctx) => Patches.FUN_0207569C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020756B0(RecompContext ctx) => Patches.FUN_020756B0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020756C4(RecompContext ctx) => Patches.FUN_020756C4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020756D8(RecompContext ctx) => Patches.FUN_020756D8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020756EC(RecompContext ctx) => Patches.FUN_020756EC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075700(RecompContext ctx) => Patches.FUN_02075700(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075714(RecompContext ctx) => Patches.FUN_02075714(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075728(RecompContext ctx) => Patches.FUN_02075728(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207573C(RecompContext ctx) => Patches.FUN_0207573C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075750(RecompContext ctx) => Patches.FUN_02075750(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075764(RecompContext ctx) => Patches.FUN_02075764(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075774(RecompContext ctx) => Patches.FUN_02075774(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075784(RecompContext ctx) => Patches.FUN_02075784(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075794(RecompContext ctx) => Patches.FUN_02075794(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757A4(RecompContext ctx) => Patches.FUN_020757A4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757B4(RecompContext ctx) => Patches.FUN_020757B4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757C4(RecompContext ctx) => Patches.FUN_020757C4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757D4(RecompContext ctx) => Patches.FUN_020757D4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757E4(RecompContext ctx) => Patches.FUN_020757E4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020757F4(RecompContext ctx) => Patches.FUN_020757F4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075804(RecompContext ctx) => Patches.FUN_02075804(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075814(RecompContext ctx) => Patches.FUN_02075814(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075834(RecompContext ctx) => Patches.FUN_02075834(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075840(RecompContext ctx) => Patches.FUN_02075840(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075890(RecompContext ctx) => Patches.FUN_02075890(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020758B8(RecompContext ctx) => Patches.FUN_020758B8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020758E4(RecompContext ctx) => Patches.FUN_020758E4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020759F8(RecompContext ctx) => Patches.FUN_020759F8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075A6C(RecompContext ctx) => Patches.FUN_02075A6C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075A70(RecompContext ctx) => Patches.FUN_02075A70(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075A98(RecompContext ctx) => Patches.FUN_02075A98(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075B6C(RecompContext ctx) => Patches.FUN_02075B6C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075BB8(RecompContext ctx) => Patches.FUN_02075BB8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075BC4(RecompContext ctx) => Patches.FUN_02075BC4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075C00(RecompContext ctx) => Patches.FUN_02075C00(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075C14(RecompContext ctx) => Patches.FUN_02075C14(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075C50(RecompContext ctx) => Patches.FUN_02075C50(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075C94(RecompContext ctx) => Patches.FUN_02075C94(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075CCC(RecompContext ctx) => Patches.FUN_02075CCC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D08(RecompContext ctx) => Patches.FUN_02075D08(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D20(RecompContext ctx) => Patches.FUN_02075D20(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D34(RecompContext ctx) => Patches.FUN_02075D34(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D48(RecompContext ctx) => Patches.FUN_02075D48(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D5C(RecompContext ctx) => Patches.FUN_02075D5C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D70(RecompContext ctx) => Patches.FUN_02075D70(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075D84(RecompContext ctx) => Patches.FUN_02075D84(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075DE4(RecompContext ctx) => Patches.FUN_02075DE4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075E4C(RecompContext ctx) => Patches.FUN_02075E4C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075EAC(RecompContext ctx) => Patches.FUN_02075EAC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075F14(RecompContext ctx) => Patches.FUN_02075F14(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075F7C(RecompContext ctx) => Patches.FUN_02075F7C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02075FE4(RecompContext ctx) => Patches.FUN_02075FE4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207604C(RecompContext ctx) => Patches.FUN_0207604C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020760B4(RecompContext ctx) => Patches.FUN_020760B4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076124(RecompContext ctx) => Patches.FUN_02076124(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076130(RecompContext ctx) => Patches.FUN_02076130(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076174(RecompContext ctx) => Patches.FUN_02076174(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076180(RecompContext ctx) => Patches.FUN_02076180(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020761A4(RecompContext ctx) => Patches.FUN_020761A4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076224(RecompContext ctx) => Patches.FUN_02076224(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076248(RecompContext ctx) => Patches.FUN_02076248(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076268(RecompContext ctx) => Patches.FUN_02076268(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076284(RecompContext ctx) => Patches.FUN_02076284(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020762D4(RecompContext ctx) => Patches.FUN_020762D4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207632C(RecompContext ctx) => Patches.FUN_0207632C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076340(RecompContext ctx) => Patches.FUN_02076340(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076374(RecompContext ctx) => Patches.FUN_02076374(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020763E4(RecompContext ctx) => Patches.FUN_020763E4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020763EC(RecompContext ctx) => Patches.FUN_020763EC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076408(RecompContext ctx) => Patches.FUN_02076408(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076424(RecompContext ctx) => Patches.FUN_02076424(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076444(RecompContext ctx) => Patches.FUN_02076444(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076498(RecompContext ctx) => Patches.FUN_02076498(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020764F0(RecompContext ctx) => Patches.FUN_020764F0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207651C(RecompContext ctx) => Patches.FUN_0207651C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076540(RecompContext ctx) => Patches.FUN_02076540(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207654C(RecompContext ctx) => Patches.FUN_0207654C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076588(RecompContext ctx) => Patches.FUN_02076588(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020765C0(RecompContext ctx) => Patches.FUN_020765C0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020765FC(RecompContext ctx) => Patches.FUN_020765FC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076638(RecompContext ctx) => Patches.FUN_02076638(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766A4(RecompContext ctx) => Patches.FUN_020766A4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766AC(RecompContext ctx) => Patches.FUN_020766AC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766C8(RecompContext ctx) => Patches.FUN_020766C8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766D0(RecompContext ctx) => Patches.FUN_020766D0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766DC(RecompContext ctx) => Patches.FUN_020766DC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766E8(RecompContext ctx) => Patches.FUN_020766E8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766F0(RecompContext ctx) => Patches.FUN_020766F0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020766F4(RecompContext ctx) => Patches.FUN_020766F4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076700(RecompContext ctx) => Patches.FUN_02076700(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076704(RecompContext ctx) => Patches.FUN_02076704(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076710(RecompContext ctx) => Patches.FUN_02076710(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076728(RecompContext ctx) => Patches.FUN_02076728(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076734(RecompContext ctx) => Patches.FUN_02076734(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207674C(RecompContext ctx) => Patches.FUN_0207674C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076764(RecompContext ctx) => Patches.FUN_02076764(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207677C(RecompContext ctx) => Patches.FUN_0207677C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076794(RecompContext ctx) => Patches.FUN_02076794(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207679C(RecompContext ctx) => Patches.FUN_0207679C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767A8(RecompContext ctx) => Patches.FUN_020767A8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767B4(RecompContext ctx) => Patches.FUN_020767B4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767C0(RecompContext ctx) => Patches.FUN_020767C0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767CC(RecompContext ctx) => Patches.FUN_020767CC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767E8(RecompContext ctx) => Patches.FUN_020767E8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767F4(RecompContext ctx) => Patches.FUN_020767F4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020767F8(RecompContext ctx) => Patches.FUN_020767F8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076804(RecompContext ctx) => Patches.FUN_02076804(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076810(RecompContext ctx) => Patches.FUN_02076810(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207681C(RecompContext ctx) => Patches.FUN_0207681C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076828(RecompContext ctx) => Patches.FUN_02076828(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076844(RecompContext ctx) => Patches.FUN_02076844(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076850(RecompContext ctx) => Patches.FUN_02076850(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076854(RecompContext ctx) => Patches.FUN_02076854(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076860(RecompContext ctx) => Patches.FUN_02076860(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_0207686C(RecompContext ctx) => Patches.FUN_0207686C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076878(RecompContext ctx) => Patches.FUN_02076878(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076884(RecompContext ctx) => Patches.FUN_02076884(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768A0(RecompContext ctx) => Patches.FUN_020768A0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768AC(RecompContext ctx) => Patches.FUN_020768AC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768B0(RecompContext ctx) => Patches.FUN_020768B0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768BC(RecompContext ctx) => Patches.FUN_020768BC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768C8(RecompContext ctx) => Patches.FUN_020768C8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768D4(RecompContext ctx) => Patches.FUN_020768D4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768E0(RecompContext ctx) => Patches.FUN_020768E0(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020768FC(RecompContext ctx) => Patches.FUN_020768FC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076908(RecompContext ctx) => Patches.FUN_02076908(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020769CC(RecompContext ctx) => Patches.FUN_020769CC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020769FC(RecompContext ctx) => Patches.FUN_020769FC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076A18(RecompContext ctx) => Patches.FUN_02076A18(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076A8C(RecompContext ctx) => Patches.FUN_02076A8C(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076AA4(RecompContext ctx) => Patches.FUN_02076AA4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076AF8(RecompContext ctx) => Patches.FUN_02076AF8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076B60(RecompContext ctx) => Patches.FUN_02076B60(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076B98(RecompContext ctx) => Patches.FUN_02076B98(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076C24(RecompContext ctx) => Patches.FUN_02076C24(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02076E28(RecompContext ctx) => Patches.FUN_02076E28(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020770E8(RecompContext ctx) => Patches.FUN_020770E8(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020770FC(RecompContext ctx) => Patches.FUN_020770FC(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02077170(RecompContext ctx) => Patches.FUN_02077170(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020772E4(RecompContext ctx) => Patches.FUN_020772E4(ctx);
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_02077714(RecompContext ctx) => Patches.FUN_02077714(ctx);
+    /// <summary>
+    /// Any new entry must follow the same pattern as the others: one static void method taking only
+    /// a RecompContext and forwarding to the Patches member of the same name. A routine whose
+    /// signature differs would break the uniform way the handlers are invoked.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.AggressiveInlining)] public static void FUN_020778A4(RecompContext ctx) => Patches.FUN_020778A4(ctx);
+}

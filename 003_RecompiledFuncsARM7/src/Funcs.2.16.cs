@@ -1,0 +1,34 @@
+using LibRecomp;
+
+namespace RecompiledFuncs.ARM7;
+
+public static partial class Funcs
+{
+    public static partial class Original
+    {
+        public static void FUN_037FB9A0(RecompContext ctx)
+        {
+            LibRecomp.ARM7.Recomp.NoteEntry(0x037FB9A0);
+            var old = ctx.R14 & ~1u;
+
+            NTRModern.ARM7.Scheduler.Cycles += 2;
+            LibRecomp.ARM7.Recomp.NoteBlock(ctx, 0x037FB9A0);
+            if (NTRModern.ARM7.Scheduler.Cycles >= NTRModern.ARM7.Scheduler.NextEvent)
+                LibRecomp.ARM7.Recomp.HandleEvents(ctx, 0x037FB9A0);
+
+            var target = ctx.R3;
+            NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(target, (target & 1) != 0);
+            // Jumping to the return address, ignoring the Thumb bit, just returns. Anything else
+            // in R3 is an indirect jump.
+            if ((target & ~1u) != old)
+            {
+                var ra = ctx.R14;
+                LibRecomp.ARM7.Recomp.IndirectJump(ctx, target);
+                LibRecomp.ARM7.Recomp.TailJump(ctx, ra, old);
+            }
+
+            // CPSR bit 0x20 (Thumb) is copied from R14 bit 0.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+        }
+    }
+}

@@ -130,8 +130,10 @@ public static class TouchScreen
         var point = Volatile.Read(in _touch);
         var result = channel switch
         {
-            XPosition => point == NotTouched ? 0 : (point & 0xFF) << 4,
-            YPosition => point == NotTouched ? 0xFFF : (point >> 8) << 4,
+            // The same scale as the calibration, where pixel 1 reads 0, so a touch decodes back to
+            // its own pixel. Pixel 0 reads 0 too, as the reading can't go below it.
+            XPosition => point == NotTouched ? 0 : Math.Max((point & 0xFF) - FirstPoint, 0) << 4,
+            YPosition => point == NotTouched ? 0xFFF : Math.Max((point >> 8) - FirstPoint, 0) << 4,
             AUX => throw new NotSupportedException($"The ARM7 read the microphone, which isn't supported."),
             Battery => Hardware.Model switch
             {

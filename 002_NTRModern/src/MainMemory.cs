@@ -6,5 +6,5 @@ internal static class MainMemory {
     /// Size is a power of two, so ANDing an address with Mask wraps it into Data.
     /// </summary>
     public const uint Mask = (uint)Size - 1;
-    public static readonly byte[] Data = new byte[Size];
+    public static readonly byte[] Data = GC.AllocateArray<byte>(Size, pinned: true);
 }

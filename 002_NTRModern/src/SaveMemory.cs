@@ -3,10 +3,10 @@ using System;
 namespace NTRModern;
 
 /// <summary>The cartridge's save memory chip and its contents.</summary>
-internal static class SaveMemory
+public static class SaveMemory
 {
     /// <summary>What a transfer returns when no chip answers.</summary>
-    public const byte Undriven = 0xFF;
+    internal const byte Undriven = 0xFF;
 
     /// <summary>How a flash chip holds an unwritten byte.</summary>
     private const byte Erased = 0xFF;
@@ -17,11 +17,11 @@ internal static class SaveMemory
     public static bool IsModified { get; set; }
 
     /// <summary>The chip's contents.</summary>
-    internal static Span<byte> Data => data;
+    public static Span<byte> Data => data;
 
     private static byte[] data = [];
 
-    public static void Initialize(SaveType type)
+    internal static void Initialize(SaveType type)
     {
         Type = type;
         // Data is replaced here, so a span taken from Data earlier still points at the old array.
@@ -41,14 +41,14 @@ internal static class SaveMemory
         contents[..Math.Min(contents.Length, data.Length)].CopyTo(data);
     }
 
-    public static byte Transfer(byte value)
+    internal static byte Transfer(byte value)
     {
         return Type != SaveType.None
             ? EEPROM.Transfer(value)
             : Undriven;
     }
 
-    public static void Deselect()
+    internal static void Deselect()
     {
         EEPROM.Deselect();
     }

@@ -10,7 +10,7 @@ internal static class SharedWRAM
     /// <summary>The value of <c>WRAMCNT</c> at reset, which leaves the whole block to the ARM7.</summary>
     public const byte AllToARM7 = 0b11;
 
-    public static readonly byte[] Data = new byte[Size];
+    public static readonly byte[] Data = GC.AllocateArray<byte>(Size, pinned: true);
 
     public static byte WRAMCNT { get; private set; } = AllToARM7;
 

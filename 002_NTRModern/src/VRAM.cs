@@ -12,7 +12,7 @@ internal static class VRAM
 	// with the nine banks mapping into individual pages within those areas.
 	public const int Size = (128 * 1024 * 4) + (64 * 1024 * 1) + (16 * 1024 * 3) + (1 * 32 * 1024); // 656 KiB
 
-	public static readonly byte[] Data = new byte[Size];
+	public static readonly byte[] Data = GC.AllocateArray<byte>(Size, pinned: true);
 
 	private static readonly Bank[] Banks =
 	[

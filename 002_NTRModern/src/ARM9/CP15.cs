@@ -17,10 +17,10 @@ public static class CP15
 	internal static readonly Cache DataCache = new(4 * 1024);
 
 	/// <summary>The 32 KB of instruction TCM, mirrored through its whole virtual size from 0.</summary>
-	internal static readonly byte[] ITCM = new byte[0x8000];
+	internal static readonly byte[] ITCM = GC.AllocateArray<byte>(0x8000, pinned: true);
 
 	/// <summary>The 16 KB of data TCM, mirrored through its whole virtual size from its base.</summary>
-	internal static readonly byte[] DTCM = new byte[0x4000];
+	internal static readonly byte[] DTCM = GC.AllocateArray<byte>(0x4000, pinned: true);
 
 	/// <summary>
 	/// Where reads of ITCM end: 0 while it is off or in load mode, where only writes reach it.

@@ -50,6 +50,18 @@ public static class Memory
 		ref MemoryMarshal.AsRef<T>(RAM(address, Unsafe.SizeOf<T>(), isWrite: true));
 
 	/// <summary>
+	/// Gives the host a pointer to the memory at an address, and whether the address maps to
+	/// memory held in an array for all of `size` bytes, without counting any cycles or letting
+	/// the video pipeline react. The arrays are pinned, so the pointer stays valid.
+	/// </summary>
+	public static unsafe nint GetHostPointer(uint address, int size, out bool isValid)
+	{
+		Span<byte> memory = HostMemory(address);
+		isValid = memory.Length >= size;
+		return isValid ? (nint)Unsafe.AsPointer(ref memory[0]) : 0;
+	}
+
+	/// <summary>
 	/// Reads 32 bits without counting any cycles.
 	/// </summary>
 	internal static uint Peek32(uint address)
@@ -276,6 +288,41 @@ public static class Memory
 			: memory[..size];
 	}
 
+	/// <summary>
+	/// The array-backed memory at an address as the ARM9 reads it, up to its array's end, or
+	/// nothing where the address maps to no array.
+	/// </summary>
+	private static Span<byte> HostMemory(uint address)
+	{
+		if (IsInITCM(address, false))
+			return CP15.ITCM.AsSpan((int)address & 0x7FFF);
+		if (IsInDTCM(address, false))
+			return CP15.DTCM.AsSpan((int)(address - CP15.DTCMBase) & 0x3FFF);
+
+		switch (address >> 24)
+		{
+			case 0x02:
+				return MainMemory.Data.AsSpan((int)address & 0x3FFFFF);
+			case 0x03 when SharedWRAM.TryMapARM9(address, out int sharedWRAM):
+				return SharedWRAM.Data.AsSpan(sharedWRAM);
+			case 0x05 when IO.IsEnginePowered((address & EngineBOffset) != 0):
+				return Palettes.AsSpan((int)address & (PaletteSize - 1));
+			case 0x07 when IO.IsEnginePowered((address & EngineBOffset) != 0):
+				return OAM.AsSpan((int)address & (OAMSize - 1));
+			case 0x06:
+				// An overlapped page throws in the ARM9's own accesses; here it just doesn't map.
+				try
+				{
+					return VRAM.TryLocateARM9(address, out int location) ? VRAM.Data.AsSpan(location) : default;
+				}
+				catch (NotSupportedException)
+				{
+					return default;
+				}
+		}
+		return default;
+	}
+
 	/// <summary>Whether an access is to ITCM.</summary>
 	private static bool IsInITCM(uint address, bool isWrite) =>
 		address < (isWrite ? CP15.ITCMWriteEnd : CP15.ITCMReadEnd);
@@ -391,10 +438,10 @@ public static class Memory
 	}
 
 	/// <summary>Both 2D engines' palettes.</summary>
-	internal static readonly byte[] Palettes = new byte[PaletteSize];
+	internal static readonly byte[] Palettes = GC.AllocateArray<byte>(PaletteSize, pinned: true);
 
 	/// <summary>Both 2D engines' OBJ attributes.</summary>
-	internal static readonly byte[] OAM = new byte[OAMSize];
+	internal static readonly byte[] OAM = GC.AllocateArray<byte>(OAMSize, pinned: true);
 
 	/// <summary>Where the BIOS logo's bytes appear to the ARM9.</summary>
 	private const uint BIOSLogoStart = 0xFF_FF_00_20;

@@ -76,7 +76,6 @@ internal static class BIOS
 				break;
 			case 0x14: registers[0] = Write8(processor, registers[1], RunLength(new MemorySource(processor, registers[0]))); break;
 			case 0x15: registers[0] = WriteByCallback(processor, registers, host, RunLength, unitSize: 2); break;
-			case 0x1A when processor == Processor.ARM7: registers[0] = SineTable(registers[0]); break;
 			case 0x1B when processor == Processor.ARM7: registers[0] = PitchTable(registers[0]); break;
 			case 0x1C when processor == Processor.ARM7: registers[0] = VolumeTable(registers[0]); break;
 			default: throw new NotSupportedException($"The {processor} made BIOS call 0x{number:X2}, which isn't supported.");
@@ -422,9 +421,6 @@ internal static class BIOS
 	#endregion
 
 	#region ARM7 sound tables
-
-	/// <summary>sin(index × π / 128) in 1.15 fixed point, for a quarter turn in 64 steps.</summary>
-	static uint SineTable(uint index) => (uint)Math.Round(Math.Sin(Math.Min(index, 63) * Math.PI / 128) * 0x8000);
 
 	/// <summary>
 	/// The fraction by which a timer's frequency rises over 1/768 octave steps: (2^(index / 768) − 1)

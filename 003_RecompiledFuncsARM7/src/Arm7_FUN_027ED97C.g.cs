@@ -1,14 +1,7 @@
 using LibRecomp;
 using LibRecomp.ARM7;
-using LibRecomp.Hardware;
-using LibRecomp.NDS;
 using NTRModern.ARM7;
-using NTRModern.Hardware;
-using NTRModern.NDS;
 using System;
-using static LibRecomp.Helpers;
-using static RecompiledFuncs.Static;
-using static RecompiledFuncs.ARM7.Static;
 
 namespace RecompiledFuncs.ARM7;
 public static partial class Funcs {

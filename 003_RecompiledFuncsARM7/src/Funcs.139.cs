@@ -1,9 +1,6 @@
 using LibRecomp;
 using static LibRecomp.ARM7.Recomp;
 using static LibRecomp.ARM7.CPUTiming;
-using static LibRecomp.ARM7.Flags;
-using static LibRecomp.ARM7.Memory;
-using static LibRecomp.ARM7.Coprocessor;
 using static LibRecomp.ARM7.Loads;
 using static NTRModern.ARM7.Memory;
 using static NTRModern.ARM7.Scheduler;
@@ -82,7 +79,7 @@ public static partial class Funcs
             Write16(ctx.R4 + 2, (ushort)ctx.R0);
             // A zero first argument selects the message with code 12. Any other value gives code
             // 8, with the second argument at offset 16.
-            Flags_CMP(ctx.R8, 0);
+            ctx.SetFlags_Sub(ctx.R8, 0u, ctx.R8 - 0u);
 
             // R1 and R2 are set before the branch so that both paths store 26 at offset 8 and pass
             // 6 in R2 to FUN_037FE90C.

@@ -3,7 +3,8 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
-using static LibRecomp.Aliases;
+using mem = NTRModern.ARM7.Memory;
+using sched = NTRModern.ARM7.Scheduler;
 using static LibRecomp.ARM7.Recomp;
 
 namespace RecompiledFuncs.ARM7

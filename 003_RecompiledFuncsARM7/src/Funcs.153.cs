@@ -630,9 +630,9 @@ namespace RecompiledFuncs.ARM7
                     if (!ctx.Z && ctx.N == ctx.V)
                     {
                         NTRModern.ARM7.Scheduler.Cycles += 22 + 0;
-                        uint tail_target0 = ctx.R14;
+                        uint tail_target1 = ctx.R14;
                         Funcs.static_2_027E70F8(ctx);
-                        LibRecomp.ARM7.Recomp.TailJump(ctx, tail_target0, returnAddress__LR_);
+                        LibRecomp.ARM7.Recomp.TailJump(ctx, tail_target1, returnAddress__LR_);
                         return;
                     }
                 }

@@ -9,9 +9,9 @@ using static LibRecomp.ARM7.CPUTiming;
 
 namespace RecompiledFuncs.ARM7
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Writes R0 into two halfword registers and returns 0 in R0 when R0 is 1..255.

@@ -68,10 +68,10 @@ public static partial class Funcs
                 uint old_r0_28 = ctx.R0;
                 uint rhs_16 = 1u;
                 uint result_16 = old_r0_28 - rhs_16;
-                ctx.N = QemuFlags.NegativeFlag(result_16);
-                ctx.Z = QemuFlags.ZeroFlag(result_16);
-                ctx.C = QemuFlags.CarryFlag(old_r0_28, rhs_16);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_28, rhs_16, result_16);
+                ctx.N = (int)result_16 < 0;
+                ctx.Z = result_16 == 0u;
+                ctx.C = old_r0_28 >= rhs_16;
+                ctx.V = (int)((old_r0_28 ^ rhs_16) & (old_r0_28 ^ result_16)) < 0;
             }
             // The compare with 0 runs only when the value is not 1. Z therefore ends set for 0 or
             // 1 and clear for anything else, and anything else returns 11.
@@ -80,10 +80,10 @@ public static partial class Funcs
                 uint old_r0_29 = ctx.R0;
                 uint rhs_17 = 0u;
                 uint result_17 = old_r0_29 - rhs_17;
-                ctx.N = QemuFlags.NegativeFlag(result_17);
-                ctx.Z = QemuFlags.ZeroFlag(result_17);
-                ctx.C = QemuFlags.CarryFlag(old_r0_29, rhs_17);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_29, rhs_17, result_17);
+                ctx.N = (int)result_17 < 0;
+                ctx.Z = result_17 == 0u;
+                ctx.C = old_r0_29 >= rhs_17;
+                ctx.V = (int)((old_r0_29 ^ rhs_17) & (old_r0_29 ^ result_17)) < 0;
             }
             if (!ctx.Z)
             {
@@ -100,10 +100,10 @@ public static partial class Funcs
                 uint old_r0_30 = ctx.R0;
                 uint rhs_18 = 32u;
                 uint result_18 = old_r0_30 - rhs_18;
-                ctx.N = QemuFlags.NegativeFlag(result_18);
-                ctx.Z = QemuFlags.ZeroFlag(result_18);
-                ctx.C = QemuFlags.CarryFlag(old_r0_30, rhs_18);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_30, rhs_18, result_18);
+                ctx.N = (int)result_18 < 0;
+                ctx.Z = result_18 == 0u;
+                ctx.C = old_r0_30 >= rhs_18;
+                ctx.V = (int)((old_r0_30 ^ rhs_18) & (old_r0_30 ^ result_18)) < 0;
             }
             if (!ctx.Z)
             {
@@ -120,10 +120,10 @@ public static partial class Funcs
                 uint old_r0_31 = ctx.R0;
                 uint rhs_19 = 32u;
                 uint result_19 = old_r0_31 - rhs_19;
-                ctx.N = QemuFlags.NegativeFlag(result_19);
-                ctx.Z = QemuFlags.ZeroFlag(result_19);
-                ctx.C = QemuFlags.CarryFlag(old_r0_31, rhs_19);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_31, rhs_19, result_19);
+                ctx.N = (int)result_19 < 0;
+                ctx.Z = result_19 == 0u;
+                ctx.C = old_r0_31 >= rhs_19;
+                ctx.V = (int)((old_r0_31 ^ rhs_19) & (old_r0_31 ^ result_19)) < 0;
             }
             // C set with Z clear is unsigned "higher", so values above 32 fail. With the zero
             // check below, +16 must be 1..32.
@@ -141,10 +141,10 @@ public static partial class Funcs
                 uint old_r0_32 = ctx.R0;
                 uint rhs_20 = 0u;
                 uint result_20 = old_r0_32 - rhs_20;
-                ctx.N = QemuFlags.NegativeFlag(result_20);
-                ctx.Z = QemuFlags.ZeroFlag(result_20);
-                ctx.C = QemuFlags.CarryFlag(old_r0_32, rhs_20);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_32, rhs_20, result_20);
+                ctx.N = (int)result_20 < 0;
+                ctx.Z = result_20 == 0u;
+                ctx.C = old_r0_32 >= rhs_20;
+                ctx.V = (int)((old_r0_32 ^ rhs_20) & (old_r0_32 ^ result_20)) < 0;
             }
             if (ctx.Z)
             {
@@ -161,10 +161,10 @@ public static partial class Funcs
                 uint old_r0_33 = ctx.R0;
                 uint rhs_21 = 10u;
                 uint result_21 = old_r0_33 - rhs_21;
-                ctx.N = QemuFlags.NegativeFlag(result_21);
-                ctx.Z = QemuFlags.ZeroFlag(result_21);
-                ctx.C = QemuFlags.CarryFlag(old_r0_33, rhs_21);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_33, rhs_21, result_21);
+                ctx.N = (int)result_21 < 0;
+                ctx.Z = result_21 == 0u;
+                ctx.C = old_r0_33 >= rhs_21;
+                ctx.V = (int)((old_r0_33 ^ rhs_21) & (old_r0_33 ^ result_21)) < 0;
             }
             // Carry clear after subtracting 10 means unsigned below 10. Together with the test
             // against 1000, +50 must be 10..1000 inclusive.
@@ -182,10 +182,10 @@ public static partial class Funcs
                 uint old_r0_34 = ctx.R0;
                 uint rhs_22 = 1000u;
                 uint result_22 = old_r0_34 - rhs_22;
-                ctx.N = QemuFlags.NegativeFlag(result_22);
-                ctx.Z = QemuFlags.ZeroFlag(result_22);
-                ctx.C = QemuFlags.CarryFlag(old_r0_34, rhs_22);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_34, rhs_22, result_22);
+                ctx.N = (int)result_22 < 0;
+                ctx.Z = result_22 == 0u;
+                ctx.C = old_r0_34 >= rhs_22;
+                ctx.V = (int)((old_r0_34 ^ rhs_22) & (old_r0_34 ^ result_22)) < 0;
             }
             if (ctx.C && !(ctx.Z))
             {
@@ -202,10 +202,10 @@ public static partial class Funcs
                 uint old_r0_35 = ctx.R0;
                 uint rhs_23 = 0u;
                 uint result_23 = old_r0_35 - rhs_23;
-                ctx.N = QemuFlags.NegativeFlag(result_23);
-                ctx.Z = QemuFlags.ZeroFlag(result_23);
-                ctx.C = QemuFlags.CarryFlag(old_r0_35, rhs_23);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_35, rhs_23, result_23);
+                ctx.N = (int)result_23 < 0;
+                ctx.Z = result_23 == 0u;
+                ctx.C = old_r0_35 >= rhs_23;
+                ctx.V = (int)((old_r0_35 ^ rhs_23) & (old_r0_35 ^ result_23)) < 0;
             }
             if (ctx.Z)
             {
@@ -222,10 +222,10 @@ public static partial class Funcs
                 uint old_r0_36 = ctx.R0;
                 uint rhs_24 = 255u;
                 uint result_24 = old_r0_36 - rhs_24;
-                ctx.N = QemuFlags.NegativeFlag(result_24);
-                ctx.Z = QemuFlags.ZeroFlag(result_24);
-                ctx.C = QemuFlags.CarryFlag(old_r0_36, rhs_24);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_36, rhs_24, result_24);
+                ctx.N = (int)result_24 < 0;
+                ctx.Z = result_24 == 0u;
+                ctx.C = old_r0_36 >= rhs_24;
+                ctx.V = (int)((old_r0_36 ^ rhs_24) & (old_r0_36 ^ result_24)) < 0;
             }
             if (ctx.C && !(ctx.Z))
             {
@@ -246,8 +246,8 @@ public static partial class Funcs
                 uint old_r0_37 = ctx.R0;
                 uint rhs_25 = ctx.R1;
                 uint result_25 = old_r0_37 & rhs_25;
-                ctx.N = QemuFlags.NegativeFlag(result_25);
-                ctx.Z = QemuFlags.ZeroFlag(result_25);
+                ctx.N = (int)result_25 < 0;
+                ctx.Z = result_25 == 0u;
             }
             if (!ctx.Z)
             {
@@ -271,10 +271,10 @@ public static partial class Funcs
                 uint old_r0_38 = ctx.R0;
                 uint rhs_26 = 0u;
                 uint result_26 = old_r0_38 - rhs_26;
-                ctx.N = QemuFlags.NegativeFlag(result_26);
-                ctx.Z = QemuFlags.ZeroFlag(result_26);
-                ctx.C = QemuFlags.CarryFlag(old_r0_38, rhs_26);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_38, rhs_26, result_26);
+                ctx.N = (int)result_26 < 0;
+                ctx.Z = result_26 == 0u;
+                ctx.C = old_r0_38 >= rhs_26;
+                ctx.V = (int)((old_r0_38 ^ rhs_26) & (old_r0_38 ^ result_26)) < 0;
             }
             // A zero result from FUN_027EB028 rejects the +54 value with 5.
             if (ctx.Z)
@@ -292,10 +292,10 @@ public static partial class Funcs
                 uint old_r1_39 = ctx.R1;
                 uint rhs_27 = 0u;
                 uint result_27 = old_r1_39 - rhs_27;
-                ctx.N = QemuFlags.NegativeFlag(result_27);
-                ctx.Z = QemuFlags.ZeroFlag(result_27);
-                ctx.C = QemuFlags.CarryFlag(old_r1_39, rhs_27);
-                ctx.V = QemuFlags.OverflowFlag(old_r1_39, rhs_27, result_27);
+                ctx.N = (int)result_27 < 0;
+                ctx.Z = result_27 == 0u;
+                ctx.C = old_r1_39 >= rhs_27;
+                ctx.V = (int)((old_r1_39 ^ rhs_27) & (old_r1_39 ^ result_27)) < 0;
             }
             if (ctx.Z)
             {
@@ -315,8 +315,8 @@ public static partial class Funcs
                 uint old_r1_40 = ctx.R1;
                 uint rhs_28 = ctx.R0;
                 uint result_28 = old_r1_40 & rhs_28;
-                ctx.N = QemuFlags.NegativeFlag(result_28);
-                ctx.Z = QemuFlags.ZeroFlag(result_28);
+                ctx.N = (int)result_28 < 0;
+                ctx.Z = result_28 == 0u;
             }
             if (!ctx.Z)
             {
@@ -335,10 +335,10 @@ public static partial class Funcs
                 uint old_r1_41 = ctx.R1;
                 uint rhs_29 = 0u;
                 uint result_29 = old_r1_41 - rhs_29;
-                ctx.N = QemuFlags.NegativeFlag(result_29);
-                ctx.Z = QemuFlags.ZeroFlag(result_29);
-                ctx.C = QemuFlags.CarryFlag(old_r1_41, rhs_29);
-                ctx.V = QemuFlags.OverflowFlag(old_r1_41, rhs_29, result_29);
+                ctx.N = (int)result_29 < 0;
+                ctx.Z = result_29 == 0u;
+                ctx.C = old_r1_41 >= rhs_29;
+                ctx.V = (int)((old_r1_41 ^ rhs_29) & (old_r1_41 ^ result_29)) < 0;
             }
             if (ctx.Z)
             {
@@ -355,8 +355,8 @@ public static partial class Funcs
                 uint old_r1_42 = ctx.R1;
                 uint rhs_30 = ctx.R0;
                 uint result_30 = old_r1_42 & rhs_30;
-                ctx.N = QemuFlags.NegativeFlag(result_30);
-                ctx.Z = QemuFlags.ZeroFlag(result_30);
+                ctx.N = (int)result_30 < 0;
+                ctx.Z = result_30 == 0u;
             }
             if (!ctx.Z)
             {
@@ -374,10 +374,10 @@ public static partial class Funcs
                 uint old_r0_43 = ctx.R0;
                 uint rhs_31 = 128u;
                 uint result_31 = old_r0_43 - rhs_31;
-                ctx.N = QemuFlags.NegativeFlag(result_31);
-                ctx.Z = QemuFlags.ZeroFlag(result_31);
-                ctx.C = QemuFlags.CarryFlag(old_r0_43, rhs_31);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_43, rhs_31, result_31);
+                ctx.N = (int)result_31 < 0;
+                ctx.Z = result_31 == 0u;
+                ctx.C = old_r0_43 >= rhs_31;
+                ctx.V = (int)((old_r0_43 ^ rhs_31) & (old_r0_43 ^ result_31)) < 0;
             }
             if (ctx.C && !(ctx.Z))
             {
@@ -403,10 +403,10 @@ public static partial class Funcs
                 uint old_r0_44 = ctx.R0;
                 uint rhs_32 = 0u;
                 uint result_32 = old_r0_44 - rhs_32;
-                ctx.N = QemuFlags.NegativeFlag(result_32);
-                ctx.Z = QemuFlags.ZeroFlag(result_32);
-                ctx.C = QemuFlags.CarryFlag(old_r0_44, rhs_32);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_44, rhs_32, result_32);
+                ctx.N = (int)result_32 < 0;
+                ctx.Z = result_32 == 0u;
+                ctx.C = old_r0_44 >= rhs_32;
+                ctx.V = (int)((old_r0_44 ^ rhs_32) & (old_r0_44 ^ result_32)) < 0;
             }
             if (!ctx.Z)
             {
@@ -426,10 +426,10 @@ public static partial class Funcs
                 uint old_r0_45 = ctx.R0;
                 uint rhs_33 = 0u;
                 uint result_33 = old_r0_45 - rhs_33;
-                ctx.N = QemuFlags.NegativeFlag(result_33);
-                ctx.Z = QemuFlags.ZeroFlag(result_33);
-                ctx.C = QemuFlags.CarryFlag(old_r0_45, rhs_33);
-                ctx.V = QemuFlags.OverflowFlag(old_r0_45, rhs_33, result_33);
+                ctx.N = (int)result_33 < 0;
+                ctx.Z = result_33 == 0u;
+                ctx.C = old_r0_45 >= rhs_33;
+                ctx.V = (int)((old_r0_45 ^ rhs_33) & (old_r0_45 ^ result_33)) < 0;
             }
             if (!ctx.Z)
             {
@@ -572,7 +572,7 @@ public static partial class Funcs
                     break;
             }
             __R_EXIT:
-            ctx.WriteCPSR((ctx.CPSR & ~QemuFlags.ThumbMask) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -4,6 +4,9 @@ using NTRModern.ARM7;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.Shifter;
 using System.Runtime.CompilerServices;
+using u16 = System.UInt16;
+using u32 = System.UInt32;
+using i32 = System.Int32;
 
 namespace RecompiledFuncs.ARM7;
 public static partial class Funcs {

@@ -2,8 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
 using Memory = NTRModern.ARM7.Memory;
-using Bus = NTRModern.ARM7.Bus;
-using DMA = NTRModern.ARM7.DMA;
 using static RecompiledFuncs.ARM7.Funcs.Original;
 
 namespace RecompiledFuncs.ARM7;

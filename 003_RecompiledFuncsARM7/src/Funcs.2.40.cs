@@ -1,3 +1,4 @@
+using LibRecomp.ARM7;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Recomp;
 using static LibRecomp.ARM7.Stores;

@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
 using static LibRecomp.ARM7.Loads;
-using static LibRecomp.ARM7.SPSRBankSwitch;
 
 namespace RecompiledFuncs.ARM7;
 
@@ -180,7 +179,7 @@ public static partial class Funcs {
             // 0x38040D0 + 0x52 = 0x3804122, so targets from 0x38040D0 through 0x3804121 throw, and
             // the entry 0x38040CE stays outside.
             if (unchecked((t24 & ~1u) - 0x38040D0u) < 0x52u) {
-                throw Recomp.JumpError(name: "static_1_038040CE", addr: 0x3804120u, target: t24);
+                throw Recomp.JumpError(name: "static_1_038040CE", pc: 0x3804120u, target: t24);
             }
             uint t26 = ctx.R14;
             // A target outside the routine is called indirectly, and TailJump then continues with

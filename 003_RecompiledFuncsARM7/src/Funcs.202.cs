@@ -4,7 +4,6 @@ using LibRecomp;
 using static NTRModern.ARM7.Scheduler;
 using static NTRModern.ARM7.Memory;
 using LibRecomp.ARM7;
-using static LibRecomp.RegisterOps;
 
 namespace RecompiledFuncs.ARM7;
 

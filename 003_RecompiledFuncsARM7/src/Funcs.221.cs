@@ -3,7 +3,7 @@ using LibRecomp.ARM7;
 
 namespace RecompiledFuncs.ARM7;
 
-using static NTRModern.ARM7;
+using NTRModern.ARM7;
 using static LibRecomp.ARM7.Recomp;
 
 public static partial class Funcs

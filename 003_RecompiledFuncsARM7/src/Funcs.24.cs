@@ -16,7 +16,7 @@ namespace RecompiledFuncs.ARM7
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Walks the entries between two halfword indices, checks each entry's header and,

@@ -104,7 +104,7 @@ public static unsafe partial class Funcs {
 				ctx.R13 = _p + 24;
 			}
             uint _ra = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, bit0: (_ra & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, thumb: (_ra & 1) != 0);
             // The popped LR differs from the R14 this function was entered with. Control goes to
             // that address indirectly and then tail-jumps back to the entry caller.
             if ((_ra & ~(uint)1) != _raReturn) {
@@ -144,7 +144,7 @@ public static unsafe partial class Funcs {
 				ctx.R13 = _p + 24;
 			}
             uint _ra = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, bit0: (_ra & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, thumb: (_ra & 1) != 0);
             if ((_ra & ~(uint)1) != _raReturn) {
                 if ((_ra & ~(uint)1) >= 0x037FCD26 && (_ra & ~(uint)1) < 0x037FCD2C)
                     throw Recomp.JumpError("static_1_037FCD24", 0x037FCD28, _ra);
@@ -337,7 +337,7 @@ public static unsafe partial class Funcs {
 					ctx.R13 = _p + 24;
 				}
                 uint _ra = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(_ra, bit0: (_ra & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_ra, thumb: (_ra & 1) != 0);
                 if ((_ra & ~(uint)1) == _raReturn)
                     break;
                 // A popped address equal to one of this function's labels continues there. The
@@ -535,7 +535,7 @@ public static unsafe partial class Funcs {
 				ctx.R13 = _p + 24;
 			}
             uint _ra = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, bit0: (_ra & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, thumb: (_ra & 1) != 0);
             if ((_ra & ~(uint)1) != _raReturn) {
                 if ((_ra & ~(uint)1) >= 0x037FCE0A && (_ra & ~(uint)1) < 0x037FCE3C)
                     throw Recomp.JumpError("FUN_037FCE08", 0x037FCE38, _ra);
@@ -569,7 +569,7 @@ public static unsafe partial class Funcs {
 				ctx.R13 = _p + 24;
 			}
             uint _ra = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, bit0: (_ra & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_ra, thumb: (_ra & 1) != 0);
             if ((_ra & ~(uint)1) != _raReturn) {
                 if ((_ra & ~(uint)1) >= 0x037FCE36 && (_ra & ~(uint)1) < 0x037FCE3C)
                     throw Recomp.JumpError("static_1_037FCE34", 0x037FCE38, _ra);

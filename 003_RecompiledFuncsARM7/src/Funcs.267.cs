@@ -4,11 +4,9 @@ using LibRecomp;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Stores;
 using static LibRecomp.ARM7.CPUTiming;
-using static LibRecomp.ARM7.Arithmetic;
 using static LibRecomp.ARM7.Recomp;
 using static NTRModern.ARM7.Scheduler;
 using static NTRModern.ARM7.Memory;
-using static NTRModern.ARM7.VideoRegs;
 
 namespace RecompiledFuncs.ARM7
 {

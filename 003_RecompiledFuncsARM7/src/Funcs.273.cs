@@ -11,7 +11,7 @@ namespace RecompiledFuncs.ARM7
         /// Every routine here works only through ctx registers, emulated memory and the shared
         /// Scheduler. Each name carries the entry address that its NoteEntry call reports.
         /// </summary>
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Takes an index in R0, values in R1-R3 and two caller stack arguments. It stores

@@ -7,6 +7,7 @@ using static NTRModern.ARM7.Memory;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Recomp;
 using static NTRModern.ARM7.Scheduler;
+using r32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM7;
 

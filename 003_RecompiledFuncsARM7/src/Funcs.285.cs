@@ -4,7 +4,6 @@ using LibRecomp.ARM7;
 using NTRModern.ARM7;
 using static LibRecomp.Shifter;
 using static LibRecomp.ARM7.CPUTiming;
-using static LibRecomp.ARM7.Bus;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Stores;
 using static LibRecomp.ARM7.Recomp;

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Numerics;
 using NTRModern.ARM7;
 using static NTRModern.ARM7.Memory;
-using NTRModern.ARM7.Peripheral;
 using static NTRModern.ARM7.Scheduler;
 using LibRecomp;
 using LibRecomp.ARM7;

@@ -3,9 +3,7 @@ namespace RecompiledFuncs.ARM7;
 using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
-using static LibRecomp.ARM7.Arithmetic;
 using static LibRecomp.ARM7.Loads;
-using static LibRecomp.ARM7.Statuses;
 using static LibRecomp.ARM7.Stores;
 
 // Function at 0x027F43D4. Size = 0x2c

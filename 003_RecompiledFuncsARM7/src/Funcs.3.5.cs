@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
 using static LibRecomp.ARM7.Loads;
-using static LibRecomp.ARM7.SPSRBankSwitch;
 
 namespace RecompiledFuncs.ARM7;
 
@@ -56,7 +55,7 @@ public static partial class Funcs {
                 // This range is 0x380411A..0x3804121. A target inside this routine other than its
                 // entry throws.
                 if (unchecked((t7 & ~1u) - 0x380411Au) < 0x8u) {
-                    throw Recomp.JumpError(name: "FUN_03804118", addr: 0x3804120u, target: t7);
+                    throw Recomp.JumpError(name: "FUN_03804118", pc: 0x3804120u, target: t7);
                 }
                 uint t8 = ctx.R14;
                 Recomp.IndirectJump(ctx, t7);

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM7;
 
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Sets up a walk over mask R1 for entry R0 with value R2, then enters the loop in

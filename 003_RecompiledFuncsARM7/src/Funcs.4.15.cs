@@ -1,8 +1,5 @@
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
-using NTRModern.ARM7.HLE;
-using static final_program.ARM7.HLEFuncs;
-using static final_program.ARM7.Ignored;
 
 namespace RecompiledFuncs.ARM7;
 

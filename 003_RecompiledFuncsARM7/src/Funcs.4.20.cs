@@ -2,7 +2,6 @@ using System;
 
 using LibRecomp;
 using LibRecomp.ARM7;
-using LibRecomp.Legacy;
 
 using NTRModern;
 using NTRModern.ARM7;

@@ -1,6 +1,4 @@
-using static LibRecomp.Intrinsics;
-using static LibRecomp.DisplayLists;
-using static LibRecomp.StoreQueue;
+using LibRecomp;
 
 using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;

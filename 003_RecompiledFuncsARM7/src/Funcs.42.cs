@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM7;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Acts only when word 0 of the R5 block is nonzero, word 4 equals 4, and R4+0x18 equals

@@ -3,11 +3,8 @@ using LibRecomp;
 using static LibRecomp.ARM7.Loads;
 using static NTRModern.ARM7.Memory;
 using static NTRModern.ARM7.Scheduler;
-using static LibRecomp.ARM7.CoProcessors;
-using static LibRecomp.ARM7.Externals;
 using static LibRecomp.ARM7.Recomp;
 using static LibRecomp.ARM7.CPUTiming;
-using static LibRecomp.ARM7.PSR;
 using static RecompiledFuncs.ARM7.Funcs;
 
 namespace RecompiledFuncs.ARM7;

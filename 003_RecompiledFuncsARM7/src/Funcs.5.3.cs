@@ -5,7 +5,6 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Stores;
-using static LibRecomp.ARM7.Flags;
 using static LibRecomp.ARM7.CPUTiming;
 
 namespace RecompiledFuncs.ARM7;

@@ -16,7 +16,7 @@ public static partial class Funcs {
     /// are guest addresses where a call or event can resume, and registers live in ctx so callers
     /// see the guest calling convention.
     /// </summary>
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Sends the low three bytes of R0 through FUN_0380263C, highest byte first, after a fixed
         /// command byte. Bits 24-31 of R0 are dropped, and R4-R6 are preserved.

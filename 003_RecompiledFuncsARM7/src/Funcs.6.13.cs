@@ -2,12 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM7;
-using LibRecomp.Multimedia;
 using NTRModern.ARM7;
-using NTRModern.Multimedia;
 using static LibRecomp.ARM7.Recomp;
 using static RecompiledFuncs.ARM7.Funcs;
-using CPU = LibRecomp.ARM7.CPU;
 
 namespace RecompiledFuncs.ARM7;
 

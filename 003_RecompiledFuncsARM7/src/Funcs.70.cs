@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
 using static LibRecomp.ARM7.Loads;
-using static LibRecomp.ARM7.SPSRBankSwitch;
 
 namespace RecompiledFuncs.ARM7;
 
@@ -267,7 +266,7 @@ public static partial class Funcs {
             // The unsigned wrap makes this a range test: 0x38040B2 <= target < 0x3804122. An
             // unknown target inside the body throws. The entry 0x38040B0 falls outside the range.
             if (unchecked((t32 & ~1u) - 0x38040B2u) < 0x70u) {
-                throw Recomp.JumpError(name: "FUN_038040B0", addr: 0x3804120u, target: t32);
+                throw Recomp.JumpError(name: "FUN_038040B0", pc: 0x3804120u, target: t32);
             }
             uint t34 = ctx.R14;
             // A target outside the routine is called indirectly, and TailJump then continues with

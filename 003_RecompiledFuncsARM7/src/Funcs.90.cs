@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM7;
 
-using static LibRecomp.ARM7.Helpers;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Recomp;
 using MemoryHelpers = NTRModern.ARM7.Memory;

@@ -1,5 +1,4 @@
 using LibRecomp;
-using static NTRModern.Syscalls;
 
 namespace RecompiledFuncs.ARM7
 {

@@ -1,7 +1,6 @@
 using NTRModern.ARM7;
 using LibRecomp;
 using LibRecomp.ARM7;
-using LibRecomp.InnerRecomp;
 using System.Runtime.CompilerServices;
 using NTRModern;
 using static LibRecomp.ARM7.Recomp;

@@ -3,7 +3,6 @@ using System;
 using LibRecomp;
 using NTRModern;
 using NTRModern.ARM7;
-using static LibRecomp.ARM7.Conditions;
 using static LibRecomp.ARM7.Recomp;
 using static LibRecomp.ARM7.CPUTiming;
 using static LibRecomp.ARM7.Loads;
@@ -33,7 +32,7 @@ public static partial class Original
             HandleEvents(ctx, 0x37FC358);
         }
         ctx.R2 = Word(ctx.R0);
-        CMP(ctx.R2, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R2, 0u, ctx.R2 - 0u);
         if (ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -44,7 +43,7 @@ public static partial class Original
             Scheduler.Cycles += 16;
             ctx.R1 = Word(ctx.R2 + 16u);
             Memory.Write32(ctx.R0, ctx.R1);
-            CMP(ctx.R1, 0u, ctx);
+            ctx.SetFlags_Sub(ctx.R1, 0u, ctx.R1 - 0u);
             // The predicated steps below all test the flags from this compare, and none of them
             // changes the flags, so only one pair runs. A new head gets its back link at +20
             // cleared. An emptied list gets its tail word at R0+4 cleared, and on that path R0 is
@@ -173,7 +172,7 @@ public static partial class Original
             Scheduler.Cycles += 12;
             ctx.R2 = Word(ctx.R3 + 84u);
             ctx.R1 = Word(ctx.R0 + 84u);
-            CMP(ctx.R2, ctx.R1, ctx);
+            ctx.SetFlags_Sub(ctx.R2, ctx.R1, ctx.R2 - ctx.R1);
             // The walk continues only while the examined key is below the new key. It stops at the
             // first entry whose key is equal or greater, so a new entry goes ahead of existing
             // entries with the same key. For keys 3, 5, 5, a new 5 lands between 3 and the first
@@ -193,7 +192,7 @@ public static partial class Original
         }
     BLOCK_2_37FC3C0:
         Scheduler.Cycles += 20;
-        CMP(ctx.R12, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R12, 0u, ctx.R12 - 0u);
         // Every predicated step below uses the flags from this compare. With no previous entry,
         // the new entry takes the old head (still in R14) as its successor and becomes the head.
         // Otherwise it is spliced between R12 and R12's old successor.
@@ -314,7 +313,7 @@ public static partial class Original
         {
             Scheduler.Cycles += 4;
             // Entries are matched by address, not by key.
-            CMP(ctx.R1, ctx.R0, ctx);
+            ctx.SetFlags_Sub(ctx.R1, ctx.R0, ctx.R1 - ctx.R0);
             if (!ctx.Z)
             {
                 Scheduler.Cycles += 4;
@@ -328,7 +327,7 @@ public static partial class Original
         }
     BLOCK_2_37FC410:
         Scheduler.Cycles += 14;
-        CMP(ctx.R2, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R2, 0u, ctx.R2 - 0u);
         // When the match is the head, the head word takes the match's successor; otherwise the
         // previous entry's link skips over it. R0 is overwritten on both paths, so it does not
         // carry the entry back.
@@ -448,7 +447,7 @@ public static partial class Original
         ctx.R13 = V_63 - 0x18u;
         ctx.R4 = Word(0x37FC4F0);
         ctx.R0 = Word(ctx.R4 + 4u);
-        CMP(ctx.R0, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R0, 0u, ctx.R0 - 0u);
         if (!ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -459,7 +458,7 @@ public static partial class Original
         // R5 is loaded before the halfword test because BLOCK_1 writes through it on two paths:
         // when the halfword at +30 is non-zero, and when FUN_037FE5DC returns 18.
         ctx.R5 = Word(0x37FC4F4);
-        CMP(ctx.R0, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R0, 0u, ctx.R0 - 0u);
         if (!ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -480,7 +479,7 @@ public static partial class Original
         }
     BLOCK_0_37FC458:
         Scheduler.Cycles += 4;
-        CMP(ctx.R0, 18u, ctx);
+        ctx.SetFlags_Sub(ctx.R0, 18u, ctx.R0 - 18u);
         if (!ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -509,13 +508,13 @@ public static partial class Original
     BLOCK_3_37FC478:
         Scheduler.Cycles += 8;
         ctx.R7 = ctx.R0;
-        CMP(ctx.R6, ctx.R7, ctx);
+        ctx.SetFlags_Sub(ctx.R6, ctx.R7, ctx.R6 - ctx.R7);
         // The second compare runs only when the entries differ. Z therefore ends up set when they
         // are equal or when the new entry is 0, and either case ends the routine without
         // callbacks.
         if (!ctx.Z)
         {
-            CMP(ctx.R7, 0u, ctx);
+            ctx.SetFlags_Sub(ctx.R7, 0u, ctx.R7 - 0u);
         }
         if (ctx.Z)
         {
@@ -524,7 +523,7 @@ public static partial class Original
         }
         Scheduler.Cycles += 8;
         ctx.R0 = Word(ctx.R6 + 72u);
-        CMP(ctx.R0, 2u, ctx);
+        ctx.SetFlags_Sub(ctx.R0, 2u, ctx.R0 - 2u);
         // A value of 2 at +72 of the current entry skips the FUN_037FCC18 check. Otherwise a
         // non-zero result from that check ends the routine before the callbacks.
         if (ctx.Z)
@@ -542,7 +541,7 @@ public static partial class Original
         if (IsUnwinding && !TryResumeAt(0x37FC49C)) { return; }
     BLOCK_4_37FC49C:
         Scheduler.Cycles += 4;
-        CMP(ctx.R0, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R0, 0u, ctx.R0 - 0u);
         if (!ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -551,7 +550,7 @@ public static partial class Original
     BLOCK_5_37FC4A4:
         Scheduler.Cycles += 8;
         ctx.R2 = Word(ctx.R4 + 0u);
-        CMP(ctx.R2, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R2, 0u, ctx.R2 - 0u);
         if (ctx.Z)
         {
             Scheduler.Cycles += 4;
@@ -579,7 +578,7 @@ public static partial class Original
     BLOCK_6_37FC4C0:
         Scheduler.Cycles += 8;
         ctx.R2 = Word(ctx.R5 + 12u);
-        CMP(ctx.R2, 0u, ctx);
+        ctx.SetFlags_Sub(ctx.R2, 0u, ctx.R2 - 0u);
         if (ctx.Z)
         {
             Scheduler.Cycles += 4;

@@ -5,6 +5,9 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
+using u16 = System.UInt16;
+using u32 = System.UInt32;
+using s32 = System.Int32;
 
 // ReSharper disable All
 
@@ -14,7 +17,7 @@ namespace RecompiledFuncs.ARM7;
 [SuppressMessage("Style", "IDE0060:Remove unused parameter")]
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_037F95A8(RecompContext ctx)
         {

@@ -1,6 +1,5 @@
 using LibRecomp;
 using System.Runtime.CompilerServices;
-using static LibRecomp.GPR;
 
 namespace RecompiledFuncs.ARM7;
 

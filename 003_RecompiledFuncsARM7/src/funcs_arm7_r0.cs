@@ -4,11 +4,9 @@ using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern;
 using NTRModern.ARM7;
-using ARMIO = LibRecomp.ARM7.IOPorts;
 
 namespace RecompiledFuncs.ARM7;
 
-using static ARMIO;
 
 using RegisterRange = (int StartRegister, int Size);
 

@@ -129,7 +129,7 @@ public static partial class Original
         ctx.R5 = Memory.Read32(_sp + 8);
         uint _t = Memory.Read32(_sp + 12);
         // The four popped words are one burst, so sequential savings are refunded.
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false);
         ctx.R13 = _sp + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         // If the popped target is not the caller's return, it may be a local label. Any other

@@ -60,7 +60,7 @@ namespace RecompiledFuncs.ARM9
       ctx.R2 = 598u;
       // A nonzero byte takes the path that adds 200. A zero byte adds 20 instead.
       if (!(ctx.Z))
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBAEu, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBAEu, true);
       else
       {
         Scheduler.Cycles += CPUTiming.FetchCycles(0x203FBA0u, 5, thumb: true);
@@ -70,7 +70,7 @@ namespace RecompiledFuncs.ARM9
         ctx.R2 = ctx.R2;
         ctx.R2 = ctx.R3 + ctx.R2;
         ctx.R2 = ctx.R2 + 20u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBB6u, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBB6u, true);
         goto L_0x203FBB6;
       }
       L_0x203FBAE:
@@ -154,7 +154,7 @@ namespace RecompiledFuncs.ARM9
       Memory.Write32(addr + 8u, ctx.R6);
       Memory.Write32(addr + 12u, ctx.R14);
       // Four consecutive words reduce the charge through sequential access.
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: true);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
       ctx.R13 = temp_0 - 16u;
       ctx.R5 = ctx.R0;
       ctx.R0 = 0u;
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
       ctx.C = temp_1 >= temp_2;
       ctx.V = (int)((temp_1 ^ temp_2) & (temp_1 ^ temp_3)) < 0;
       if (!(ctx.Z))
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBE2u, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FBE2u, true);
       else
       {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x203FBC0u, 1, thumb: true) + CPUTiming.FetchCycles(0x203FBE0u, 1, thumb: true);
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9
         // The saved R14 is popped as the return target and goes through the same dispatch as a
         // direct return.
         uint temp_5 = Memory.Read32(addr + 12u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
         ctx.R13 = temp_0 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(temp_5, (temp_5 & 1u) != 0u);
         if ((temp_5 & ~1u) != ret)
@@ -224,7 +224,7 @@ namespace RecompiledFuncs.ARM9
       // and 0 is returned.
       if (ctx.Z)
       {
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC20u, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC20u, true);
         goto L_0x203FC20;
       }
       Scheduler.Cycles += CPUTiming.FetchCycles(0x203FBE0u, 4, thumb: true);
@@ -233,7 +233,7 @@ namespace RecompiledFuncs.ARM9
       ctx.N = (int)(temp_9) < 0;
       ctx.Z = temp_9 == 0u;
       ctx.R6 = temp_9;
-      Scheduler.Cycles += CPUTiming.JumpCycles(0x20739D4u, taken: true);
+      Scheduler.Cycles += CPUTiming.JumpCycles(0x20739D4u, true);
       // The low bit of the link value makes the callee return in Thumb state.
       ctx.R14 = 0x203FBF7u;
       Recomp.PushActiveCall(0x203FBF6u);
@@ -251,7 +251,7 @@ namespace RecompiledFuncs.ARM9
       // first argument with a nonzero second calls FUN_020744D0.
       if (!(ctx.Z))
       {
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC0Au, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC0Au, true);
         goto L_0x203FC0A;
       }
       Scheduler.Cycles += CPUTiming.FetchCycles(0x203FBE0u, 2, thumb: true);
@@ -259,7 +259,7 @@ namespace RecompiledFuncs.ARM9
       ctx.Z = temp_11 == 0u;
       if (ctx.Z)
       {
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC0Au, taken: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC0Au, true);
         goto L_0x203FC0A;
       }
       Scheduler.Cycles += CPUTiming.FetchCycles(0x203FBE0u, 1, thumb: true) + CPUTiming.FetchCycles(0x203FC00u, 4, thumb: true);
@@ -275,7 +275,7 @@ namespace RecompiledFuncs.ARM9
       ctx.C = temp_14 < temp_12;
       ctx.V = (int)((temp_12 ^ temp_14) & (temp_13 ^ temp_14)) < 0;
       ctx.R2 = temp_14;
-      Scheduler.Cycles += CPUTiming.JumpCycles(0x20744D0u, taken: true);
+      Scheduler.Cycles += CPUTiming.JumpCycles(0x20744D0u, true);
       ctx.R14 = 0x203FC09u;
       Recomp.PushActiveCall(0x203FC08u);
       Funcs.FUN_020744D0(ctx);
@@ -284,7 +284,7 @@ namespace RecompiledFuncs.ARM9
         return;
       L_0x203FC08:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x203FC00u, 1, thumb: true);
-      Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC14u, taken: true);
+      Scheduler.Cycles += CPUTiming.JumpCycles(0x203FC14u, true);
       goto L_0x203FC14;
       L_0x203FC0A:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x203FC00u, 5, thumb: true);
@@ -300,7 +300,7 @@ namespace RecompiledFuncs.ARM9
       ctx.N = (int)(temp_18) < 0;
       ctx.Z = temp_18 == 0u;
       ctx.R2 = temp_18;
-      Scheduler.Cycles += CPUTiming.JumpCycles(0x20739E0u, taken: true);
+      Scheduler.Cycles += CPUTiming.JumpCycles(0x20739E0u, true);
       ctx.R14 = 0x203FC15u;
       Recomp.PushActiveCall(0x203FC14u);
       Funcs.FUN_020739E0(ctx);
@@ -328,7 +328,7 @@ namespace RecompiledFuncs.ARM9
       ctx.R5 = Memory.Read32(addr + 4u);
       ctx.R6 = Memory.Read32(addr + 8u);
       uint temp_20 = Memory.Read32(addr + 12u);
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
       ctx.R13 = temp_0 + 16u;
       Scheduler.Cycles += CPUTiming.JumpCycles(temp_20, (temp_20 & 1u) != 0u);
       if ((temp_20 & ~1u) != ret)
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
         ctx.R5 = Memory.Read32(addr + 4u);
         ctx.R6 = Memory.Read32(addr + 8u);
         uint temp_22 = Memory.Read32(addr + 12u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
         ctx.R13 = temp_0 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(temp_22, (temp_22 & 1u) != 0u);
         if ((temp_22 & ~1u) != ret)

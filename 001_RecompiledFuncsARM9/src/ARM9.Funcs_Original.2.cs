@@ -9,7 +9,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Asks FUN_02094558 for a count, then walks every index below it, reading a slot byte

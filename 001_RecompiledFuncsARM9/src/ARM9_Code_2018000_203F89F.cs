@@ -1,10 +1,8 @@
 using System;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Align;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Saturation;
 using RecompContext = LibRecomp.RecompContext;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;

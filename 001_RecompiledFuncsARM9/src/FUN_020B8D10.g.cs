@@ -6,7 +6,6 @@ using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Status;
 using System;
 using System.Runtime.CompilerServices;
 

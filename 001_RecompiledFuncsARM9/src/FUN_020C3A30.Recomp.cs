@@ -27,7 +27,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(34355896)) goto L_020c3ab8;
                 if (Recomp.TakePendingResume(34355904)) goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355744, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355744, 5, true);
             Recomp.NoteBlock(ctx, 34355760);
             // Scheduler events that are already due run before this block touches the object.
             if ((long)Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34355760);
@@ -38,10 +38,10 @@ public static partial class Funcs {
             ctx.Z = uVar1 == 0;
             // When +152 is zero, the countdown is skipped and +160 is set to 1 directly.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355896, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355896, true);
                 goto L_020c3ab8;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355744, 3, inSync: true) + CPUTiming.FetchCycles(34355776, 2, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355744, 3, true) + CPUTiming.FetchCycles(34355776, 2, true);
             ctx.R1 = ctx.R0;
             ctx.R1 = ctx.R1 + 164;
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1);
@@ -54,10 +54,10 @@ public static partial class Funcs {
             ctx.V = (int)((uVar2 ^ constant2) & (uVar2 ^ sub2)) < 0;
             // A nonzero word at +164 freezes the whole countdown.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
                 goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355776, 12, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355776, 12, true);
             ctx.R1 = ctx.R0;
             ctx.R1 = ctx.R1 + 170;
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword(ctx.R1);
@@ -80,10 +80,10 @@ public static partial class Funcs {
             // Only the call that brings +170 to zero goes on. With the reload to 5 below, +124
             // advances once every fifth call.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
                 goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355776, 2, inSync: true) + CPUTiming.FetchCycles(34355808, 7, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355776, 2, true) + CPUTiming.FetchCycles(34355808, 7, true);
             ctx.R1 = ctx.R0;
             ctx.R2 = 5;
             ctx.R1 = ctx.R1 + 170;
@@ -95,10 +95,10 @@ public static partial class Funcs {
             ctx.Z = uVar4 == 0;
             // +156 picks the mode: nonzero wraps the counter, zero clamps it and sets +160.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355844, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355844, true);
                 goto L_020c3a84;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355808, 8, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355808, 8, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0 + 124);
             ctx.R2 = ctx.R1 + 1;
             ctx.R1 = ctx.R0;
@@ -117,24 +117,24 @@ public static partial class Funcs {
             // Signed less-than (N != V after counter - limit). Example: with limit 3, a counter of
             // 2 becomes 3, which is not less, so +124 is reset to 0; the values run 0, 1, 2.
             if (ctx.N != ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
                 goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355808, 1, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355808, 1, true);
             uint uVar7 = 0;
             ctx.N = (int)uVar7 < 0;
             ctx.Z = uVar7 == 0;
             ctx.R1 = uVar7;
         L_020c3a80:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 2, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 2, true);
             Recomp.NoteBlock(ctx, 34355840);
             if ((long)Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34355840);
             // Shared store: 0 comes from the wrap path, limit - 1 from the clamp path.
             Memory.Write32(ctx.R0 + 124, ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
             goto L_020c3ac0;
         L_020c3a84:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 5, true);
             ctx.R1 = ctx.R0;
             ctx.R1 = ctx.R1 + 160;
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1);
@@ -147,10 +147,10 @@ public static partial class Funcs {
             ctx.V = (int)((uVar8 ^ constant5) & (uVar8 ^ sub6)) < 0;
             // Once +160 is nonzero, the clamp mode stops counting.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
                 goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 8, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 8, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0 + 124);
             ctx.R2 = ctx.R1 + 1;
             ctx.R1 = ctx.R0;
@@ -165,19 +165,19 @@ public static partial class Funcs {
             // Below the limit, +160 is written 0 and the function exits. At or above it, +160
             // becomes 1 and +124 is pulled back.
             if (ctx.N != ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355874, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355874, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 1, inSync: true) + CPUTiming.FetchCycles(34355872, 1, inSync: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34355840, 1, true) + CPUTiming.FetchCycles(34355872, 1, true);
                 ctx.R2 = 1;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355876, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355876, true);
                 goto L_020c3aa4;
             }
         L_020c3aa2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 1, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 1, true);
             ctx.R2 = 0;
         L_020c3aa4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 5, true);
             ctx.R1 = ctx.R0;
             ctx.R1 = ctx.R1 + 160;
             Memory.Write32(ctx.R1, ctx.R2);
@@ -189,10 +189,10 @@ public static partial class Funcs {
             ctx.C = uVar11 >= constant6;
             ctx.V = (int)((uVar11 ^ constant6) & (uVar11 ^ sub8)) < 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355904, true);
                 goto L_020c3ac0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 5, true);
             ctx.R1 = ctx.R0;
             ctx.R1 = ctx.R1 + 168;
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword(ctx.R1);
@@ -206,10 +206,10 @@ public static partial class Funcs {
             // Example: with limit 4, a counter of 3 becomes 4, so +160 = 1 and +124 goes back to
             // 3. A limit of 0 stores 0xFFFFFFFF.
             ctx.R1 = sub9;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34355840, inSync: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34355840, true);
             goto L_020c3a80;
         L_020c3ab8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 4, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355872, 4, true);
             ctx.R1 = ctx.R0;
             ctx.R2 = 1;
             uint uVar13 = ctx.R1;
@@ -223,7 +223,7 @@ public static partial class Funcs {
             Memory.Write32(ctx.R1, ctx.R2);
         L_020c3ac0:
             while (true) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34355904, 2, inSync: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34355904, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34355908);
                 // Every exit jumps to this fixed address, loaded from a literal.
                 ctx.R3 = 33735521;

@@ -24,7 +24,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(34356074)) goto L_020c3b6a;
                 if (Recomp.TakePendingResume(34356088)) goto L_020c3b78;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355904, 12, inSync: true) + CPUTiming.FetchCycles(34355936, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355904, 12, true) + CPUTiming.FetchCycles(34355936, 5, true);
             Recomp.NoteBlock(ctx, 34355912);
             if ((long)Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34355912);
             uint uStack_20 = ctx.R13;
@@ -39,7 +39,7 @@ public static partial class Funcs {
             Memory.Write32(dstStore + 20, ctx.R6);
             Memory.Write32(dstStore + 24, ctx.R7);
             Memory.Write32(dstStore + 28, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(dstStore, 8, inSync: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(dstStore, 8, true);
             ctx.R13 = uStack_20 - 8 * 4;
             ctx.R5 = ctx.R0;
             ctx.R4 = ctx.R1;
@@ -78,7 +78,7 @@ public static partial class Funcs {
             Recomp.LookupFunc(uVar3)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34355946)) return;
         L_020c3aea:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355936, 11, inSync: true) + CPUTiming.FetchCycles(34355968, 8, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355936, 11, true) + CPUTiming.FetchCycles(34355968, 8, true);
             ctx.R3 = ctx.R5;
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 24);
             // R6 is 1, so each bound moves by 1 << 11 = 2048: +24 and +28 grow, +40 and +44
@@ -102,29 +102,29 @@ public static partial class Funcs {
             // Six passes of two words copy 48 bytes, filling +172 through +219.
             ctx.R2 = 6;
         L_020c3b10:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34355968, 4, inSync: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34355968, 4, true);
             Recomp.NoteBlock(ctx, 34355984);
             if ((long)Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34355984);
             uint uVar4 = ctx.R4;
             uint uVar5 = uVar4;
             ctx.R0 = Memory.Read32(uVar5);
             ctx.R1 = Memory.Read32(uVar5 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar5, 2, inSync: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar5, 2, false);
             ctx.R4 = uVar4 + 8;
             uint uVar6 = ctx.R3;
             uint uVar7 = uVar6;
             Memory.Write32(uVar7, ctx.R0);
             Memory.Write32(uVar7 + 4, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar7, 2, inSync: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar7, 2, true);
             ctx.R3 = uVar6 + 8;
             uint uVar8 = ctx.R2 - 1;
             ctx.Z = uVar8 == 0;
             ctx.R2 = uVar8;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34355984, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34355984, true);
                 goto L_020c3b10;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34355968, 4, inSync: true) + CPUTiming.FetchCycles(34356000, 3, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34355968, 4, true) + CPUTiming.FetchCycles(34356000, 3, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 120);
             ctx.R1 = 1;
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R0);
@@ -139,14 +139,14 @@ public static partial class Funcs {
             // A field equal to 3 sets +152 to 1; any other value sets it to 0, and FUN_020C3A30
             // then sets +160 directly.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34356008, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34356008, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 1, inSync: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 1, true);
                 ctx.R1 = 0;
             }
         L_020c3b28:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 5, true);
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 152;
             Memory.Write32(ctx.R0, ctx.R1);
@@ -155,10 +155,10 @@ public static partial class Funcs {
             // The limit at +168 is loaded only when +152 is set; otherwise +168 keeps its earlier
             // contents.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34356028, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34356028, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 5, inSync: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 5, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 120);
                 ctx.R1 = LibRecomp.ARM9.Loads.Halfword(ctx.R0 + 20);
                 ctx.R0 = ctx.R5;
@@ -166,7 +166,7 @@ public static partial class Funcs {
                 Memory.Write16(ctx.R0, (ushort)ctx.R1);
             }
         L_020c3b3c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 2, inSync: true) + CPUTiming.FetchCycles(34356032, 16, inSync: true) + CPUTiming.FetchCycles(34356064, 5, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34356000, 2, true) + CPUTiming.FetchCycles(34356032, 16, true) + CPUTiming.FetchCycles(34356064, 5, true);
             ctx.R1 = ctx.R5;
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13 + 4);
             ctx.R1 = ctx.R1 + 156;
@@ -198,7 +198,7 @@ public static partial class Funcs {
             ctx.N = (int)uVar13 < 0;
             ctx.Z = uVar13 == 0;
             ctx.R2 = uVar13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33945364, inSync: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33945364, true);
             ctx.R14 = 34356075;
             Recomp.PushActiveCall(34356074);
             // Called with R0 = object + 92, R1 = 0 and R2 = 1.
@@ -206,7 +206,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34356074)) return;
         L_020c3b6a:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34356064, 3, inSync: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34356064, 3, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13 + 36);
             uint uVar14 = ctx.R0;
             uint constant4 = 0;
@@ -218,10 +218,10 @@ public static partial class Funcs {
             // The second stack argument only decides whether the slot +44 callback runs; its value
             // is not passed on.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34356088, inSync: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34356088, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34356064, 4, inSync: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34356064, 4, true);
                 uint uVar15 = ctx.R5;
                 uint constant5 = 0;
                 uint sum3 = uVar15 + constant5;
@@ -241,7 +241,7 @@ public static partial class Funcs {
             }
         L_020c3b78:
             while (true) {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34356064, 1, inSync: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34356064, 1, true);
                 uint uVar17 = ctx.R13;
                 uint uVar18 = uVar17;
                 // Restores R1–R7; R1 comes back as 0 and R2 as the original R2 value.
@@ -253,7 +253,7 @@ public static partial class Funcs {
                 ctx.R6 = Memory.Read32(uVar18 + 20);
                 ctx.R7 = Memory.Read32(uVar18 + 24);
                 uint uVar19 = Memory.Read32(uVar18 + 28);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar18, 8, inSync: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar18, 8, false);
                 ctx.R13 = uVar17 + 8 * 4;
                 var targetReturn = uVar19;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetReturn, (targetReturn & 1) != 0);

@@ -28,7 +28,7 @@ public static partial class Original {
             if (TakePendingResume(34452994u)) goto L10;
             if (TakePendingResume(34453008u)) goto L11;
         }
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 5, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 5, true);
         NoteBlock(ctx, 0x020DB584u);
         // Pending scheduler events run once the cycle count reaches the next event time.
         if (Cycles >= NextEvent) HandleEvents(ctx, 0x020DB584u);
@@ -53,10 +53,10 @@ public static partial class Original {
         // A null record skips the first lookup and goes to L1. There R5 is still zero, so the flag
         // block runs.
         if (ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB59Au, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB59Au, true);
             goto L1;
         }
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 4, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 4, true);
         ctx.R0 = ctx.R4;
         uint rn_250 = ctx.R5;
         uint op_44 = 0u;
@@ -67,7 +67,7 @@ public static partial class Original {
         ctx.C = sum_70 < rn_250;
         ctx.V = (int)((rn_250 ^ sum_70) & (op_44 ^ sum_70)) < 0;
         ctx.R1 = sum_70;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB2B8u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB2B8u, true);
         // The return address is the resume address plus 1, with bit 0 set. The unwind checks and
         // the epilogue compare against these same values.
         ctx.R14 = 34452887u;
@@ -78,7 +78,7 @@ public static partial class Original {
         // is the target, execution continues at L0.
         if (IsUnwinding && !TryResumeAt(34452886u)) return;
         L0:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 2, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 2, true);
         uint r__94 = ctx.R0;
         uint op_46 = 0u;
         uint diff_95 = r__94 - op_46;
@@ -87,21 +87,21 @@ public static partial class Original {
         ctx.C = r__94 >= op_46;
         ctx.V = (int)((r__94 ^ op_46) & (r__94 ^ diff_95)) < 0;
         if (ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, true);
             goto L11;
         }
         // Only a null record reaches the code below. A non-null record whose lookup returned
         // nonzero goes on to L6.
         L1:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 2, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 2, true);
         uint r5_108 = ctx.R5;
         ctx.Z = (r5_108 == 0);
         if (!ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB5D2u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB5D2u, true);
             goto L6;
         }
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 1, arm: true);
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5A0u, 11, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB580u, 1, true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5A0u, 11, true);
         ctx.R1 = 81u;
         // 81 << 8 is 0x5100. The value 1 is stored at R4+0x5100 and at R4+0x50F0. The halfword at
         // R4+0x50E0 becomes the second argument.
@@ -121,14 +121,14 @@ public static partial class Original {
         ctx.C = sum_71 < rn_262;
         ctx.V = (int)((rn_262 ^ sum_71) & (op_47 ^ sum_71)) < 0;
         ctx.R0 = sum_71;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200A9C4u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200A9C4u, true);
         ctx.R14 = 34452919u;
         PushActiveCall(34452918u);
         Funcs.FUN_0200A9C4(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452918u)) return;
         L2:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5A0u, 5, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5A0u, 5, true);
         // The callee's result becomes the third argument of FUN_020DB294, with R4 as the first and
         // a code in R1. The same pattern repeats with codes 3, 128 and 129.
         ctx.R2 = ctx.R0;
@@ -142,25 +142,25 @@ public static partial class Original {
         ctx.N = ((int)rd_76) < 0;
         ctx.Z = (rd_76 == 0);
         ctx.R1 = rd_76;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, true);
         ctx.R14 = 34452929u;
         PushActiveCall(34452928u);
         Funcs.FUN_020DB294(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452928u)) return;
         L3:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, true);
         Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x020DB618u);
         // This literal is the entry address 34452868 with bit 0 set.
         ctx.R0 = 34452869u;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B35Cu, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B35Cu, true);
         ctx.R14 = 34452935u;
         PushActiveCall(34452934u);
         Funcs.FUN_0200B35C(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452934u)) return;
         L4:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 5, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 5, true);
         ctx.R2 = ctx.R0;
         uint rn_262_3 = ctx.R4;
         uint op_49 = 0u;
@@ -172,14 +172,14 @@ public static partial class Original {
         ctx.N = ((int)rd_77) < 0;
         ctx.Z = (rd_77 == 0);
         ctx.R1 = rd_77;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, true);
         ctx.R14 = 34452945u;
         PushActiveCall(34452944u);
         Funcs.FUN_020DB294(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452944u)) return;
         L5:
-        Cycles += 1+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 1, arm: true);
+        Cycles += 1+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 1, true);
         uint __sp_69 = ctx.R13;
         uint __sp_stack_172 = __sp_69;
         ctx.R3 = Read32(__sp_stack_172);
@@ -201,7 +201,7 @@ public static partial class Original {
         ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
         return;
         L6:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, true);
         ctx.R0 = Halfword(ctx.R5);
         uint r0_38 = ctx.R0;
         uint op_50 = 3u;
@@ -213,20 +213,20 @@ public static partial class Original {
         // Processing continues only when the record's first halfword is 3. Any other value goes
         // straight to the epilogue.
         if (!ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, true);
             goto L11;
         }
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, true);
         Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x020DB61Cu);
         ctx.R0 = 34452689u;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B07Cu, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B07Cu, true);
         ctx.R14 = 34452959u;
         PushActiveCall(34452958u);
         Funcs.FUN_0200B07C(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452958u)) return;
         L7:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 1, arm: true)+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 4, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 1, true)+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 4, true);
         ctx.R2 = ctx.R0;
         uint rn_266 = ctx.R4;
         uint op_51 = 0u;
@@ -238,14 +238,14 @@ public static partial class Original {
         ctx.N = ((int)rd_78) < 0;
         ctx.Z = (rd_78 == 0);
         ctx.R1 = rd_78;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, true);
         ctx.R14 = 34452969u;
         PushActiveCall(34452968u);
         Funcs.FUN_020DB294(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452968u)) return;
         L8:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 2, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 2, true);
         uint r__109 = ctx.R0;
         uint op_53 = 0u;
         uint diff_108 = r__109 - op_53;
@@ -256,10 +256,10 @@ public static partial class Original {
         // A zero result from FUN_020DB294 ends the routine early. The same happens after the call
         // with code 129.
         if (ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, true);
             goto L11;
         }
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 6, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 6, true);
         Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x020DB620u);
         ctx.R1 = 34452721u;
         ctx.R0 = 4u;
@@ -270,14 +270,14 @@ public static partial class Original {
         // R5 no longer holds the record from here on. Setting it to zero makes the final call to
         // FUN_020DB360 receive 0 as its third argument.
         ctx.R5 = rd_79;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B0ACu, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200B0ACu, true);
         ctx.R14 = 34452985u;
         PushActiveCall(34452984u);
         Funcs.FUN_0200B0AC(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452984u)) return;
         L9:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 4, arm: true)+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 1, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5E0u, 4, true)+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 1, true);
         ctx.R2 = ctx.R0;
         uint rn_270 = ctx.R4;
         uint op_54 = 0u;
@@ -289,14 +289,14 @@ public static partial class Original {
         ctx.N = ((int)rd_80) < 0;
         ctx.Z = (rd_80 == 0);
         ctx.R1 = rd_80;
-        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, taken: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB294u, true);
         ctx.R14 = 34452995u;
         PushActiveCall(34452994u);
         Funcs.FUN_020DB294(ctx);
         PopActiveCall();
         if (IsUnwinding && !TryResumeAt(34452994u)) return;
         L10:
-        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 2, arm: true);
+        Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 2, true);
         uint r__117 = ctx.R0;
         uint op_56 = 0u;
         uint diff_118 = r__117 - op_56;
@@ -306,10 +306,10 @@ public static partial class Original {
         ctx.V = (int)((r__117 ^ op_56) & (r__117 ^ diff_118)) < 0;
         // Both branches fall through to the epilogue at L11.
         if (ctx.Z) {
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB610u, true);
         }
         else {
-            Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 5, arm: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R1 = 2u;
             uint r2_4 = ctx.R5;
@@ -320,7 +320,7 @@ public static partial class Original {
             ctx.C = sum_81 < r2_4;
             ctx.V = (int)((r2_4 ^ sum_81) & (op_57 ^ sum_81)) < 0;
             ctx.R2 = sum_81;
-            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB360u, taken: true);
+            Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020DB360u, true);
             ctx.R14 = 34453009u;
             PushActiveCall(34453008u);
             Funcs.FUN_020DB360(ctx);
@@ -330,7 +330,7 @@ public static partial class Original {
         L11:
         uint pc_32;
         do {
-        Cycles += 1+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 1, arm: true);
+        Cycles += 1+LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB600u, 1, true);
         uint __sp_97 = ctx.R13;
         uint __sp_stack_179 = __sp_97;
         ctx.R3 = Read32(__sp_stack_179);

@@ -1,20 +1,11 @@
 using LibRecomp;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Memory = NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Cp15;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.CPUOps;
-using static LibRecomp.ARM9.Divide;
-using static LibRecomp.ARM9.Multiply;
-using static LibRecomp.ARM9.Bits;
-using static LibRecomp.ARM9.Saturation;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.PSR;
-using static LibRecomp.ARM9.Memmap;
-using static LibRecomp.ARM9.VideoChecks;
 
 namespace RecompiledFuncs.ARM9;
 

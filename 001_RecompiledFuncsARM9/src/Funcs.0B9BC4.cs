@@ -63,10 +63,10 @@ public static partial class Funcs
                 // overwrite R0.
                 var temp_r0_35 = ctx.R0;
                 var temp_r0_36 = temp_r0_35 + 0;
-                ctx.N = Recomp.SInt(temp_r0_36) < 0;
+                ctx.N = (int)temp_r0_36 < 0;
                 ctx.Z = temp_r0_36 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r0_36, temp_r0_35, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r0_35, temp_r0_36, 0);
+                ctx.C = temp_r0_36 < temp_r0_35;
+                ctx.V = (int)((temp_r0_35 ^ temp_r0_36) & (0 ^ temp_r0_36)) < 0;
                 ctx.R5 = temp_r0_36;
             }
             // The constant is charged as a word read from 0x020B9C54 even though its value is set
@@ -89,10 +89,10 @@ public static partial class Funcs
             {
                 var temp_r5_3 = ctx.R5;
                 var temp_r5_4 = temp_r5_3 + 0;
-                ctx.N = Recomp.SInt(temp_r5_4) < 0;
+                ctx.N = (int)temp_r5_4 < 0;
                 ctx.Z = temp_r5_4 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r5_4, temp_r5_3, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r5_3, temp_r5_4, 0);
+                ctx.C = temp_r5_4 < temp_r5_3;
+                ctx.V = (int)((temp_r5_3 ^ temp_r5_4) & (0 ^ temp_r5_4)) < 0;
                 ctx.R0 = temp_r5_4;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020d09bc, true);
@@ -125,10 +125,10 @@ public static partial class Funcs
                 var temp_r3_2 = ctx.R3;
                 var temp_r2_2 = ctx.R2;
                 var temp_r4_1 = temp_r3_2 + temp_r2_2;
-                ctx.N = Recomp.SInt(temp_r4_1) < 0;
+                ctx.N = (int)temp_r4_1 < 0;
                 ctx.Z = temp_r4_1 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r4_1, temp_r3_2, temp_r2_2);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r3_2, temp_r4_1, temp_r2_2);
+                ctx.C = temp_r4_1 < temp_r3_2;
+                ctx.V = (int)((temp_r3_2 ^ temp_r4_1) & (temp_r2_2 ^ temp_r4_1)) < 0;
                 ctx.R4 = temp_r4_1;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998, true);
@@ -144,10 +144,10 @@ public static partial class Funcs
                 // FUN_02026E04.
                 var temp_r0_39 = ctx.R0;
                 var temp_r0_40 = temp_r0_39 + 0;
-                ctx.N = Recomp.SInt(temp_r0_40) < 0;
+                ctx.N = (int)temp_r0_40 < 0;
                 ctx.Z = temp_r0_40 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r0_40, temp_r0_39, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r0_39, temp_r0_40, 0);
+                ctx.C = temp_r0_40 < temp_r0_39;
+                ctx.V = (int)((temp_r0_39 ^ temp_r0_40) & (0 ^ temp_r0_40)) < 0;
                 ctx.R6 = temp_r0_40;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02026e04, true);
@@ -179,10 +179,10 @@ public static partial class Funcs
             {
                 var temp_r4_2 = ctx.R4;
                 var temp_r4_3 = temp_r4_2 + 0;
-                ctx.N = Recomp.SInt(temp_r4_3) < 0;
+                ctx.N = (int)temp_r4_3 < 0;
                 ctx.Z = temp_r4_3 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r4_3, temp_r4_2, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r4_2, temp_r4_3, 0);
+                ctx.C = temp_r4_3 < temp_r4_2;
+                ctx.V = (int)((temp_r4_2 ^ temp_r4_3) & (0 ^ temp_r4_3)) < 0;
                 ctx.R1 = temp_r4_3;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020cfadc, true);
@@ -213,10 +213,10 @@ public static partial class Funcs
             {
                 var temp_r1_12 = ctx.R1;
                 var temp_r1_13 = temp_r1_12 + 0;
-                ctx.N = Recomp.SInt(temp_r1_13) < 0;
+                ctx.N = (int)temp_r1_13 < 0;
                 ctx.Z = temp_r1_13 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r1_13, temp_r1_12, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r1_12, temp_r1_13, 0);
+                ctx.C = temp_r1_13 < temp_r1_12;
+                ctx.V = (int)((temp_r1_12 ^ temp_r1_13) & (0 ^ temp_r1_13)) < 0;
                 ctx.R3 = temp_r1_13;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020cfbf0, true);
@@ -233,10 +233,10 @@ public static partial class Funcs
             {
                 var temp_r5_5 = ctx.R5;
                 var temp_r5_6 = temp_r5_5 + 0;
-                ctx.N = Recomp.SInt(temp_r5_6) < 0;
+                ctx.N = (int)temp_r5_6 < 0;
                 ctx.Z = temp_r5_6 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r5_6, temp_r5_5, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r5_5, temp_r5_6, 0);
+                ctx.C = temp_r5_6 < temp_r5_5;
+                ctx.V = (int)((temp_r5_5 ^ temp_r5_6) & (0 ^ temp_r5_6)) < 0;
                 ctx.R0 = temp_r5_6;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020d0730, true);
@@ -253,10 +253,10 @@ public static partial class Funcs
             {
                 var temp_r5_7 = ctx.R5;
                 var temp_r5_8 = temp_r5_7 + 0;
-                ctx.N = Recomp.SInt(temp_r5_8) < 0;
+                ctx.N = (int)temp_r5_8 < 0;
                 ctx.Z = temp_r5_8 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r5_8, temp_r5_7, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r5_7, temp_r5_8, 0);
+                ctx.C = temp_r5_8 < temp_r5_7;
+                ctx.V = (int)((temp_r5_7 ^ temp_r5_8) & (0 ^ temp_r5_8)) < 0;
                 ctx.R0 = temp_r5_8;
             }
             // This is an indirect call through the word at offset 12 of the block the object's
@@ -288,7 +288,7 @@ public static partial class Funcs
             ctx.R2 = 8;
             {
                 var temp_0x0226A0CC_11 = 3u;
-                ctx.N = Recomp.SInt(temp_0x0226A0CC_11) < 0;
+                ctx.N = (int)temp_0x0226A0CC_11 < 0;
                 ctx.Z = temp_0x0226A0CC_11 == 0;
                 ctx.R3 = temp_0x0226A0CC_11;
             }

@@ -49,10 +49,10 @@ public static partial class Funcs
                 // R4 holds the object for the whole routine and is returned in R0 at the end.
                 var temp_r0_36 = ctx.R0;
                 var temp_r0_37 = temp_r0_36 + 0;
-                ctx.N = Recomp.SInt(temp_r0_37) < 0;
+                ctx.N = (int)temp_r0_37 < 0;
                 ctx.Z = temp_r0_37 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r0_37, temp_r0_36, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r0_36, temp_r0_37, 0);
+                ctx.C = temp_r0_37 < temp_r0_36;
+                ctx.V = (int)((temp_r0_36 ^ temp_r0_37) & (0 ^ temp_r0_37)) < 0;
                 ctx.R4 = temp_r0_37;
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020B9CA4);
@@ -75,10 +75,10 @@ public static partial class Funcs
             {
                 var temp_r0_40 = ctx.R0;
                 var temp_r0_41 = temp_r0_40 - 0;
-                ctx.N = Recomp.SInt(temp_r0_41) < 0;
+                ctx.N = (int)temp_r0_41 < 0;
                 ctx.Z = temp_r0_41 == 0;
-                ctx.C = Recomp.NotBorrow(temp_r0_40, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r0_40, 0, temp_r0_41);
+                ctx.C = temp_r0_40 >= 0;
+                ctx.V = (int)((temp_r0_40 ^ 0) & (temp_r0_41 ^ 0)) < 0;
             }
             // A zero at offset 16 skips FUN_020BB87C; setup stores 0 there when FUN_02026998
             // returned 0.
@@ -98,7 +98,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B9C60, 2, true);
             {
                 var temp_r0_42 = 0u;
-                ctx.N = Recomp.SInt(temp_r0_42) < 0;
+                ctx.N = (int)temp_r0_42 < 0;
                 ctx.Z = temp_r0_42 == 0;
                 ctx.R0 = temp_r0_42;
             }
@@ -131,10 +131,10 @@ public static partial class Funcs
             {
                 var temp_r5_1 = ctx.R5;
                 var temp_r5_2 = temp_r5_1 + 0;
-                ctx.N = Recomp.SInt(temp_r5_2) < 0;
+                ctx.N = (int)temp_r5_2 < 0;
                 ctx.Z = temp_r5_2 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r5_2, temp_r5_1, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r5_1, temp_r5_2, 0);
+                ctx.C = temp_r5_2 < temp_r5_1;
+                ctx.V = (int)((temp_r5_1 ^ temp_r5_2) & (0 ^ temp_r5_2)) < 0;
                 ctx.R1 = temp_r5_2;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020d08f4, true);
@@ -157,8 +157,8 @@ public static partial class Funcs
             {
                 var temp_r0_44 = ctx.R5;
                 var temp_r0_45 = temp_r0_44 - 0x5;
-                ctx.N = Recomp.SInt(temp_r0_45) < 0;
-                ctx.V = Recomp.SignedOverflowFlag(temp_r0_44, 0x5, temp_r0_45);
+                ctx.N = (int)temp_r0_45 < 0;
+                ctx.V = (int)((temp_r0_44 ^ 0x5) & (temp_r0_45 ^ 0x5)) < 0;
             }
             // N != V after R5 - 5 is a signed less-than, so the loop runs while R5 < 5: five
             // passes, indices 0 to 4.
@@ -171,10 +171,10 @@ public static partial class Funcs
             {
                 var temp_r4_3 = ctx.R4;
                 var temp_r4_4 = temp_r4_3 + 0;
-                ctx.N = Recomp.SInt(temp_r4_4) < 0;
+                ctx.N = (int)temp_r4_4 < 0;
                 ctx.Z = temp_r4_4 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r4_4, temp_r4_3, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r4_3, temp_r4_4, 0);
+                ctx.C = temp_r4_4 < temp_r4_3;
+                ctx.V = (int)((temp_r4_3 ^ temp_r4_4) & (0 ^ temp_r4_4)) < 0;
                 ctx.R0 = temp_r4_4;
             }
             // FUN_020CF3B4 receives the object once the loop is done.
@@ -190,10 +190,10 @@ public static partial class Funcs
                 // The object pointer is returned in R0.
                 var temp_r4_5 = ctx.R4;
                 var temp_r4_6 = temp_r4_5 + 0;
-                ctx.N = Recomp.SInt(temp_r4_6) < 0;
+                ctx.N = (int)temp_r4_6 < 0;
                 ctx.Z = temp_r4_6 == 0;
-                ctx.C = Recomp.CarryFlag(temp_r4_6, temp_r4_5, 0);
-                ctx.V = Recomp.SignedOverflowFlag(temp_r4_5, temp_r4_6, 0);
+                ctx.C = temp_r4_6 < temp_r4_5;
+                ctx.V = (int)((temp_r4_5 ^ temp_r4_6) & (0 ^ temp_r4_6)) < 0;
                 ctx.R0 = temp_r4_6;
             }
             {

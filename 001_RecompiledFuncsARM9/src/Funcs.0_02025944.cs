@@ -93,7 +93,7 @@ public static partial class Funcs
             {
                 // The stream pointer has already moved past the rejected code. Nothing is written
                 // to the output.
-                Scheduler.Cycles += JumpCycles(0x020259d4, taken: true);
+                Scheduler.Cycles += JumpCycles(0x020259d4, true);
                 goto r020259d4;
             }
 
@@ -131,7 +131,7 @@ public static partial class Funcs
             // add pc, r0
             uint targ = 0x02025960 + ctx.R0;
 
-            Scheduler.Cycles += JumpCycles(targ, taken: true);
+            Scheduler.Cycles += JumpCycles(targ, true);
 
             // Bit 0 marks Thumb state and is not part of the address. A table entry leading
             // anywhere outside these labels throws SwitchError.
@@ -165,7 +165,7 @@ public static partial class Funcs
             // ldr r3, =0x02128350
             ctx.R3 = 0x02128350;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259a0:
@@ -175,7 +175,7 @@ public static partial class Funcs
             // ldr r3, =0x02128390
             ctx.R3 = 0x02128390;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259a4:
@@ -185,7 +185,7 @@ public static partial class Funcs
             // ldr r3, =0x021283d0
             ctx.R3 = 0x021283d0;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259a8:
@@ -195,7 +195,7 @@ public static partial class Funcs
             // ldr r3, =0x02128410
             ctx.R3 = 0x02128410;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259ac:
@@ -205,7 +205,7 @@ public static partial class Funcs
             // ldr r3, =0x02128450
             ctx.R3 = 0x02128450;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259b0:
@@ -215,7 +215,7 @@ public static partial class Funcs
             // ldr r3, =0x02128490
             ctx.R3 = 0x02128490;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259b4:
@@ -225,7 +225,7 @@ public static partial class Funcs
             // ldr r3, =0x021284d0
             ctx.R3 = 0x021284d0;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259b8:
@@ -235,7 +235,7 @@ public static partial class Funcs
             // ldr r3, =0x02128510
             ctx.R3 = 0x02128510;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259bc:
@@ -245,7 +245,7 @@ public static partial class Funcs
             // ldr r3, =0x02128550
             ctx.R3 = 0x02128550;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259c0:
@@ -255,7 +255,7 @@ public static partial class Funcs
             // ldr r3, =0x02128590
             ctx.R3 = 0x02128590;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259c4:
@@ -265,7 +265,7 @@ public static partial class Funcs
             // ldr r3, =0x021285d0
             ctx.R3 = 0x021285d0;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259c8:
@@ -275,7 +275,7 @@ public static partial class Funcs
             // ldr r3, =0x02128610
             ctx.R3 = 0x02128610;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259cc:
@@ -285,7 +285,7 @@ public static partial class Funcs
             // ldr r3, =0x02128650
             ctx.R3 = 0x02128650;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         r020259d0:
@@ -295,7 +295,7 @@ public static partial class Funcs
             // ldr r3, =0x02128690
             ctx.R3 = 0x02128690;
 
-            Scheduler.Cycles += JumpCycles(0x020259e4, taken: true);
+            Scheduler.Cycles += JumpCycles(0x020259e4, true);
             goto r020259e4;
 
         // Shared by out-of-range codes and by any table entry pointing here; the output stream is
@@ -407,7 +407,7 @@ public static partial class Funcs
             // bne 0x020259d8
             if (!ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x020259d8, taken: true);
+                Scheduler.Cycles += JumpCycles(0x020259d8, true);
                 goto r020259d8;
             }
 

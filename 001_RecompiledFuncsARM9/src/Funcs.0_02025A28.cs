@@ -50,7 +50,7 @@ public static partial class Funcs
                 Write32(newSp + 4, ctx.R4);
                 Write32(newSp + 8, ctx.R5);
                 Write32(newSp + 12, ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(newSp, 4, thumb: true);
+                Scheduler.Cycles -= SequentialSaving(newSp, 4, true);
                 ctx.R13 = sp - 0x10;
             }
 
@@ -72,7 +72,7 @@ public static partial class Funcs
                 ctx.R0 = d;
             }
 
-            Scheduler.Cycles += JumpCycles(0x02025a54, taken: true);
+            Scheduler.Cycles += JumpCycles(0x02025a54, true);
 
             // bl 0x02025a54
             ctx.R14 = 0x02025a35;
@@ -101,7 +101,7 @@ public static partial class Funcs
             // add r1, r1, r0
             ctx.R1 = ctx.R1 + ctx.R0;
 
-            Scheduler.Cycles += JumpCycles(0x02025a40, taken: true);
+            Scheduler.Cycles += JumpCycles(0x02025a40, true);
 
             goto r02025a40;
 
@@ -145,7 +145,7 @@ public static partial class Funcs
             // bne 0x02025a3c
             if (!ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x02025a3c, taken: true);
+                Scheduler.Cycles += JumpCycles(0x02025a3c, true);
                 goto r02025a3c;
             }
 
@@ -171,7 +171,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(sp + 4);
                 ctx.R5 = Read32(sp + 8);
                 uint temp = Read32(sp + 12);
-                Scheduler.Cycles -= SequentialSaving(sp, 4, thumb: false);
+                Scheduler.Cycles -= SequentialSaving(sp, 4, false);
                 ctx.R13 = sp + 0x10;
                 Scheduler.Cycles += JumpCycles(temp, (temp & 1) != 0);
                 if ((temp & ~1u) != staticReturn)

@@ -43,7 +43,7 @@ public static partial class Funcs
 
             // This is a plain branch, so R14 is unchanged and the continuation returns to this
             // function's caller.
-            Scheduler.Cycles += JumpCycles(0x02025a5c, taken: true);
+            Scheduler.Cycles += JumpCycles(0x02025a5c, true);
 
             // b 0x02025a5c
             var ret = ctx.R14;
@@ -86,7 +86,7 @@ public static partial class Funcs
             // bne 0x02025a58
             if (!ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x02025a58, taken: true);
+                Scheduler.Cycles += JumpCycles(0x02025a58, true);
                 goto r02025a58;
             }
 
@@ -162,7 +162,7 @@ public static partial class Funcs
                 // The rest of the loop runs in FUN_02025A58, which ends with its own bx lr to this
                 // caller's return address. The return keeps this copy from running its exit a
                 // second time.
-                Scheduler.Cycles += JumpCycles(0x02025a58, taken: true);
+                Scheduler.Cycles += JumpCycles(0x02025a58, true);
                 var ret = ctx.R14;
                 Funcs.FUN_02025A58(ctx);
                 TailJump(ctx, ret, staticReturn);

@@ -4,9 +4,6 @@ using static NTRModern.ARM9.Memory;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Instructions;
-using static NTRModern.ARM9.SVC;
-using static NTRModern.ARM9.Misc;
 #pragma warning disable
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

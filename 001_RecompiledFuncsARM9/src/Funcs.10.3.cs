@@ -19,7 +19,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33924600u);
             uint num = ctx.R14 & 0xFFFFFFFEu;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924576u, 4, hasCode32: true) + CPUTiming.FetchCycles(33924608u, 2, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924576u, 4, true) + CPUTiming.FetchCycles(33924608u, 2, true);
             Recomp.NoteBlock(ctx, 33924600u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {

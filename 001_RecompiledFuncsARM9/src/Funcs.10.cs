@@ -1,8 +1,5 @@
-using Librecomp.Helpers;
 using LibRecomp;
 using NTRModern;
-using static NTRModern.Functions;
-using static NTRModern.Overlays;
 
 namespace RecompiledFuncs.ARM9;
 

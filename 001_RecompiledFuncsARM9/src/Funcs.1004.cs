@@ -35,7 +35,7 @@ public static partial class Funcs
             var _sp_bottom = _sp_top - 8;
             Memory.Write32(_sp_bottom + 0, ctx.R4);
             Memory.Write32(_sp_bottom + 0x4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_bottom, 2, isARM: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_bottom, 2, true);
             // The 8-byte push plus 16 bytes of locals leaves the saved R4 at SP+0x10 and the
             // return address at SP+0x14.
             ctx.R13 -= 8u;
@@ -49,7 +49,7 @@ public static partial class Funcs
             ctx.C = _res0 < _src0;
             ctx.V = (int)((_src0 ^ _res0) & (0u ^ _res0)) < 0;
             ctx.R4 = _res0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true);
             ctx.R14 = 0x020353F3u;
             Recomp.PushActiveCall(0x020353F2);
             Funcs.FUN_020A532C(ctx);
@@ -74,7 +74,7 @@ public static partial class Funcs
             ctx.R1 = 0;
             Memory.Write32(ctx.R13 + 0xC, ctx.R4);
             Memory.Write32(ctx.R13 + 0x4, ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true);
             ctx.R14 = 0x02035405u;
             Recomp.PushActiveCall(0x02035404);
             Funcs.FUN_02032D04(ctx);
@@ -90,7 +90,7 @@ public static partial class Funcs
             ctx.C = _res2 < _src2;
             ctx.V = (int)((_src2 ^ _res2) & (1u ^ _res2)) < 0;
             ctx.R0 = _res2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02058A8C, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02058A8C, true);
             ctx.R14 = 0x0203540Bu;
             Recomp.PushActiveCall(0x0203540A);
             Funcs.FUN_02058A8C(ctx);
@@ -98,7 +98,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203540A)) return;
             L2:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02035400, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, true);
             ctx.R14 = 0x0203540Fu;
             Recomp.PushActiveCall(0x0203540E);
             Funcs.FUN_020249A8(ctx);
@@ -115,9 +115,9 @@ public static partial class Funcs
             var _pop_address = _pop_base + 0x0;
             ctx.R4 = Memory.Read32(_pop_address + 0x0);
             var _pc_value = Memory.Read32(_pop_address + 0x4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_address, 2, isARM: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_address, 2, false);
             ctx.R13 = _pop_base + 0x8u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_pc_value, isARM: (_pc_value & 0x1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_pc_value, (_pc_value & 0x1u) != 0u);
             var _tail_target_ = _pc_value & ~1u;
             if (_tail_target_ != _tail_)
             {

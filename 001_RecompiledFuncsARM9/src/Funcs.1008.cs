@@ -53,7 +53,7 @@ public static partial class Funcs
                 Memory.Write32(__restBase + 12, ctx.R14);
                 // The four stores count as one sequential burst, so the per-word excess is taken
                 // back.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__restBase, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__restBase, 4, true);
             }
             ctx.R13 = (uint)ctx.R13 - 16;
             // The first subtraction completes the PUSH and the second reserves a 16-byte frame. sp
@@ -294,7 +294,7 @@ public static partial class Funcs
                 Memory.Write32(__restBase + 12, ctx.R6);
                 Memory.Write32(__restBase + 16, ctx.R7);
                 Memory.Write32(__restBase + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__restBase, 6);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__restBase, 6, true);
             }
             ctx.R13 = (uint)ctx.R13 - 24;
             // sp ends 40 below its entry value: 24 bytes for the PUSH and 16 for the frame at

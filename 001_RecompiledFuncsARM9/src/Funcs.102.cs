@@ -8,8 +8,8 @@ using M = NTRModern.ARM9.Memory;
 using S = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         /// <summary>
         /// Returns 1 in R0 when the word at R0 + 0x10 is nonzero and the object it points to either
         /// has status bit 20 clear, bits 28–30 not 1 or 4 and a halfword identifier at +2 in

@@ -37,7 +37,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33779166)) goto L_02036DDE;
                 if (Recomp.TakePendingResume(33779194)) goto L_resume_02036DFE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33778944, 2, isThumb: true) + CPUTiming.FetchCycles(33778976, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33778944, 2, true) + CPUTiming.FetchCycles(33778976, 3, true);
             Recomp.NoteBlock(ctx, 33778972);
             // Events due by the cycle count run before the body starts.
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33778972);
@@ -50,7 +50,7 @@ public static partial class Funcs
             Memory.Write32(_FUN_02036D1C_L2 + 0x00000008, ctx.R6);
             Memory.Write32(_FUN_02036D1C_L2 + 0x0000000c, ctx.R7);
             Memory.Write32(_FUN_02036D1C_L2 + 0x00000010, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_FUN_02036D1C_L2, 5, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_FUN_02036D1C_L2, 5, true);
             ctx.R13 = _FUN_02036D1C_L1 - 0x14    ;
             ctx.R13 = ctx.R13 - 0x14    ;
             var _FUN_02036D3A_R0_val_old_look_1488 =   ctx.R0    ;
@@ -62,7 +62,7 @@ public static partial class Funcs
             ctx.C = _FUN_02036D3A_R0_val_add_look_1488 < _FUN_02036D3A_R0_val_old_look_1488;
             ctx.V = (int)((_FUN_02036D3A_R0_val_old_look_1488 ^ _FUN_02036D3A_R0_val_add_look_1488) & ((uint)(int)0x00000000 ^ _FUN_02036D3A_R0_val_add_look_1488)) < 0;
             ctx.R4 = _FUN_02036D3A_R0_val_add_look_1488;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34231084, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34231084, true);
             // The return address is the call site plus 1, for example 33778983 = 0x02036D26 + 1.
             // Bit 0 marks the caller as Thumb.
             ctx.R14 = 33778983 ;
@@ -73,7 +73,7 @@ public static partial class Funcs
             // Otherwise execution continues at the label below.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33778982)) return;
             L_resume_02036D26:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 8, true);
             // The status is kept at [SP+4] and [SP+0xC], before the decrement below, and the
             // original R0 at [SP+8] and [SP+0x10]. R1 points at the [SP+4] pair.
             Memory.Write32(ctx.R13 + 0x0000000c, ctx.R0);
@@ -90,14 +90,14 @@ public static partial class Funcs
             ctx.C = _FUN_02036D1C_R0_val_old_cmp >= (uint)(int)0x1    ;
             ctx.V = (int)((_FUN_02036D1C_R0_val_old_cmp ^ (uint)(int)0x1    ) & (_FUN_02036D1C_R0_val_old_cmp ^ _FUN_02036D1C_R0_val_sub_cmp)) < 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779000, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779000, true);
                 goto L_FUN_02036D38 ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33779016, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33779016, true);
             goto L_FUN_02036D48 ;
             L_FUN_02036D38:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 2, true);
             // R0 here is status - 1, so comparing with 2 tests for status 3.
             var _FUN_02036D3E_R0_val_old_cmp_out =   ctx.R0    ;
             var _FUN_02036D3E_R0_val_sub_cmp_out =   ctx.R0    - (uint)(int)0x00000002    ;
@@ -105,10 +105,10 @@ public static partial class Funcs
             ctx.C = _FUN_02036D3E_R0_val_old_cmp_out >= (uint)(int)0x00000002    ;
             ctx.V = (int)((_FUN_02036D3E_R0_val_old_cmp_out ^ (uint)(int)0x00000002    ) & (_FUN_02036D3E_R0_val_old_cmp_out ^ _FUN_02036D3E_R0_val_sub_cmp_out)) < 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779020, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779020, true);
                 goto L_02036D4C ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 2, isThumb: true) + CPUTiming.FetchCycles(33779008, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33778976, 2, true) + CPUTiming.FetchCycles(33779008, 2, true);
             // For status 3, FUN_02032D04 is called with R0 = SP+4 and R1 = 1.
             var _FUN_02036D42_R1_val_old_1059 =   ctx.R1    ;
             var _FUN_02036D42_R1_val_add_1059 =   ctx.R1    + (uint)(int)0x00000000    ;
@@ -118,14 +118,14 @@ public static partial class Funcs
             ctx.N = (int)(uint)(int)0x00000001    < 0;
             ctx.Z = (uint)(int)0x00000001    == 0;
             ctx.R1 = (uint)(int)0x00000001    ;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762564, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762564, true);
             ctx.R14 = 33779013 ;
             Recomp.PushActiveCall(33779012);
                 Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779012)) return;
             L_resume_02036D44:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 2, true);
             // A zero from FUN_02032D04 falls through to FUN_02034900, and nonzero skips it. Status
             // 2 reaches that call directly, and every other status skips both.
             var _FUN_02036D4A_R0_val_old_cmp_1076 =   ctx.R0    ;
@@ -135,19 +135,19 @@ public static partial class Funcs
             ctx.C = _FUN_02036D4A_R0_val_old_cmp_1076 >= (uint)(int)0x00000000    ;
             ctx.V = (int)((_FUN_02036D4A_R0_val_old_cmp_1076 ^ (uint)(int)0x00000000    ) & (_FUN_02036D4A_R0_val_old_cmp_1076 ^ _FUN_02036D4A_R0_val_sub_cmp_1076)) < 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779020, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779020, true);
                 goto L_02036D4C ;
             }
             L_FUN_02036D48:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 2, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33769728, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33769728, true);
             ctx.R14 = 33779021 ;
             Recomp.PushActiveCall(33779020);
                 Funcs.FUN_02034900(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779020)) return;
             L_02036D4C:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 6, true);
             ctx.R7 = (uint)(int)0x00000000    ;
             Memory.Write32(ctx.R13, ctx.R7);
             // 40 (0x28) is passed to FUN_02026998. The fields written later end at 0x24 + 4 =
@@ -157,14 +157,14 @@ public static partial class Funcs
             ctx.N = (int)_FUN_02036D5E_R4_val_old < 0;
             ctx.Z = _FUN_02036D5E_R4_val_old == 0;
             ctx.R0 = _FUN_02036D5E_R4_val_old;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33712536, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33712536, true);
             ctx.R14 = 33779033 ;
             Recomp.PushActiveCall(33779032);
                 Funcs.FUN_02026998(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779032)) return;
             L_resume_02036D58:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 3, true);
             var _FUN_02036D76_R0_val_old = ctx.R0;
             var _FUN_02036D76_R0_val_add = ctx.R0 + (uint)(int)0x00000000;
             ctx.N = (int)_FUN_02036D76_R0_val_add < 0;
@@ -174,14 +174,14 @@ public static partial class Funcs
             // R5 keeps the result of FUN_02026998, and R0 still holds it as the argument to
             // FUN_02026E04.
             ctx.R5 = _FUN_02036D76_R0_val_add;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713668, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713668, true);
             ctx.R14 = 33779039 ;
             Recomp.PushActiveCall(33779038);
                 Funcs.FUN_02026E04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779038)) return;
             L_resume_02036D5E:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 1, isThumb: true) + CPUTiming.FetchCycles(33779040, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779008, 1, true) + CPUTiming.FetchCycles(33779040, 4, true);
             ctx.R1 = (uint)(int)0x00000001    ;
             // These two stores go through FUN_02026E04's return value and come before the test of
             // R5 below.
@@ -195,10 +195,10 @@ public static partial class Funcs
             // A zero R5 skips building and linking the object and goes straight to the status
             // check.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779114, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779114, true);
                 goto L_FUN_02036DAA ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, true);
             ctx.R0 = ctx.R13 + 0x00000004    ;
             var _FUN_02036D76_R1_val_old = ctx.R7;
             var _FUN_02036D76_R1_val_add = ctx.R7 + (uint)(int)0x00000000;
@@ -207,14 +207,14 @@ public static partial class Funcs
             ctx.C = _FUN_02036D76_R1_val_add < _FUN_02036D76_R1_val_old;
             ctx.V = (int)((_FUN_02036D76_R1_val_old ^ _FUN_02036D76_R1_val_add) & ((uint)(int)0x00000000 ^ _FUN_02036D76_R1_val_add)) < 0;
             ctx.R1 = _FUN_02036D76_R1_val_add;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762532, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762532, true);
             ctx.R14 = 33779057 ;
             Recomp.PushActiveCall(33779056);
                 Funcs.FUN_02032CE4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779056)) return;
             L_resume_02036D70:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, true);
             ctx.R4 = ctx.R0;
             var _FUN_02036D76_R0_val_old_346 =   ctx.R5    ;
             var _FUN_02036D76_R0_val_add_346 =   ctx.R5    + (uint)(int)0x00000000    ;
@@ -223,14 +223,14 @@ public static partial class Funcs
             ctx.C = _FUN_02036D76_R0_val_add_346 < _FUN_02036D76_R0_val_old_346;
             ctx.V = (int)((_FUN_02036D76_R0_val_old_346 ^ _FUN_02036D76_R0_val_add_346) & ((uint)(int)0x00000000 ^ _FUN_02036D76_R0_val_add_346)) < 0;
             ctx.R0 = _FUN_02036D76_R0_val_add_346;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706132, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706132, true);
             ctx.R14 = 33779065 ;
             Recomp.PushActiveCall(33779064);
                 Funcs.FUN_02025094(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779064)) return;
             L_resume_02036D78:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, isThumb: true) + CPUTiming.FetchCycles(33779072, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779040, 4, true) + CPUTiming.FetchCycles(33779072, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33779200);
             // This word is read from the literal at 0x02036E00 (the ReadWordCycles charge) and
             // stored as the object's first word.
@@ -244,23 +244,23 @@ public static partial class Funcs
             ctx.C = _FUN_02036D76_R0_val_add_547 < _FUN_02036D76_R0_val_old_547;
             ctx.V = (int)((_FUN_02036D76_R0_val_old_547 ^ _FUN_02036D76_R0_val_add_547) & ((uint)(int)0x00000000 ^ _FUN_02036D76_R0_val_add_547)) < 0;
             ctx.R0 = _FUN_02036D76_R0_val_add_547;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33779204, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33779204, true);
             ctx.R14 = 33779077 ;
             Recomp.PushActiveCall(33779076);
                 Funcs.FUN_02036E04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779076)) return;
             L_resume_02036D84:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 2, true);
             var _FUN_02036D8C_R0_val_old_cmp_567 = ctx.R0;
             ctx.Z = _FUN_02036D8C_R0_val_old_cmp_567 == 0;
             // A zero from FUN_02036E04 skips FUN_020BF4B8, and 0 is then what gets stored at
             // +0x1C.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779086, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779086, true);
                 goto L_FUN_02036D8E ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 3, true);
             var _FUN_02036D8C_R1_val_old_567 = ctx.R4;
             var _FUN_02036D8C_R1_val_add_567 = ctx.R4 + (uint)(int)0x00000000;
             ctx.N = (int)_FUN_02036D8C_R1_val_add_567 < 0;
@@ -269,14 +269,14 @@ public static partial class Funcs
             ctx.V = (int)((_FUN_02036D8C_R1_val_old_567 ^ _FUN_02036D8C_R1_val_add_567) & ((uint)(int)0x00000000 ^ _FUN_02036D8C_R1_val_add_567)) < 0;
             // FUN_020BF4B8 gets R0 from FUN_02036E04 and R1 = R4, the result of FUN_02032CE4.
             ctx.R1 = _FUN_02036D8C_R1_val_add_567;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34337976, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34337976, true);
             ctx.R14 = 33779087 ;
             Recomp.PushActiveCall(33779086);
                 Funcs.FUN_020BF4B8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779086)) return;
             L_FUN_02036D8E:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 9, isThumb: true) + CPUTiming.FetchCycles(33779104, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779072, 9, true) + CPUTiming.FetchCycles(33779104, 5, true);
             Memory.Write32(ctx.R5 + 0x0000001c, ctx.R0);
             // Field +0x18 gets [R0+0x30] + 0xE0, and +0x20 gets [R0+0x30] as is. For example,
             // 0x100 gives 0x1E0 and 0x100.
@@ -299,43 +299,43 @@ public static partial class Funcs
             ctx.C = _FUN_02036D8C_R0_val_add_875 < _FUN_02036D8C_R0_val_old_875;
             ctx.V = (int)((_FUN_02036D8C_R0_val_old_875 ^ _FUN_02036D8C_R0_val_add_875) & ((uint)(int)0x00000000 ^ _FUN_02036D8C_R0_val_add_875)) < 0;
             ctx.R0 = _FUN_02036D8C_R0_val_add_875;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703896, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703896, true);
             ctx.R14 = 33779115 ;
             Recomp.PushActiveCall(33779114);
                 Funcs.FUN_020247D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779114)) return;
             L_FUN_02036DAA:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 3, true);
             var _FUN_02036D8C_R0_val_old_375 =   (uint)(int)0x00000000    ;
             ctx.N = (int)_FUN_02036D8C_R0_val_old_375 < 0;
             ctx.Z = _FUN_02036D8C_R0_val_old_375 == 0;
             ctx.R4 = _FUN_02036D8C_R0_val_old_375;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33956092, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33956092, true);
             ctx.R14 = 33779121 ;
             Recomp.PushActiveCall(33779120);
                 Funcs.FUN_020620FC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779120)) return;
             L_resume_02036DB0:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 2, true);
             var _FUN_02036DB6_R0_val_old_cmp_863 = ctx.R0 - (uint)(int)0x00000007;
             ctx.Z = _FUN_02036DB6_R0_val_old_cmp_863 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779128, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779128, true);
                 goto L_FUN_02036DB8 ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 2, true);
             // Status 7 or 0xC5 leads to the flag step, and anything else goes to the wait loop
             // with R4 = 0.
             var _FUN_02036DB6_R0_val_old_cmp2_501 = ctx.R0 - (uint)(int)0x000000c5;
             ctx.Z = _FUN_02036DB6_R0_val_old_cmp2_501 == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779166, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779166, true);
                 goto L_02036DDE ;
             }
             L_FUN_02036DB8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779104, 4, true);
             // R4 is set to object field +0x20. When nonzero it is moved 0x44 further, and the flag
             // halfword is read at R4 + 4.
             ctx.R0 = Loads.Word(ctx.R13);
@@ -343,13 +343,13 @@ public static partial class Funcs
             var _FUN_02036DB6_R0_val_501 = ctx.R4;
             ctx.Z = _FUN_02036DB6_R0_val_501 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779138, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779138, true);
                 goto L_02036DC2 ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, true);
             ctx.R4 = ctx.R4 + 0x00000044    ;
             L_02036DC2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 6, true);
             ctx.R0 = Loads.Halfword(ctx.R4 + 0x00000004);
             ctx.R6 = (uint)(int)0x00000001    ;
             // Isolates bit 3 of the halfword: shifting left 28 puts it in bit 31, and shifting
@@ -360,34 +360,34 @@ public static partial class Funcs
             var _FUN_02036DC2_R0_val_sub_cmp_1481 =   ctx.R0    - (uint)(int)0x1    ;
             ctx.Z = _FUN_02036DC2_R0_val_sub_cmp_1481 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779152, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779152, true);
                 goto L_FUN_02036DD0 ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, true);
             ctx.R6 = (uint)(int)0x00000000    ;
             L_FUN_02036DD0:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 5, true);
             ctx.R1 = Loads.Halfword(ctx.R4 + 0x00000004);
             ctx.R0 = (uint)(int)0x00000008    ;
             ctx.R0 = ctx.R0 | ctx.R1;
             // Only the 16-bit halfword is written back, with bit 3 set.
             Memory.Write16(ctx.R4 + 0x00000004, (ushort)ctx.R0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33779166, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33779166, true);
             goto L_02036DDE ;
             L_02036DDA:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 2, true);
             // The loop has its own event check so that scheduled events keep running while it
             // spins.
             Recomp.NoteBlock(ctx, 33779162);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33779162);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, true);
             ctx.R14 = 33779167 ;
             Recomp.PushActiveCall(33779166);
                 Funcs.FUN_020249A8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33779166)) return;
             L_02036DDE:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, isThumb: true) + CPUTiming.FetchCycles(33779168, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779136, 1, true) + CPUTiming.FetchCycles(33779168, 2, true);
             ctx.R0 = Loads.Word(ctx.R13);
             var _FUN_02036DE6_R0_val_old_cmp_840 =   ctx.R0    ;
             var _FUN_02036DE6_R0_val_sub_cmp_840 =   ctx.R0    - (uint)(int)0x00000000    ;
@@ -396,10 +396,10 @@ public static partial class Funcs
             ctx.C = _FUN_02036DE6_R0_val_old_cmp_840 >= (uint)(int)0x00000000    ;
             ctx.V = (int)((_FUN_02036DE6_R0_val_old_cmp_840 ^ (uint)(int)0x00000000    ) & (_FUN_02036DE6_R0_val_old_cmp_840 ^ _FUN_02036DE6_R0_val_sub_cmp_840)) < 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779162, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779162, true);
                 goto L_02036DDA ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779168, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779168, 2, true);
             // With R4 = 0 there is no halfword to restore, so the write is skipped.
             var _FUN_02036DE6_R0_val_old_cmp2_467 = ctx.R4;
             var _FUN_02036DE6_R0_val_sub_cmp2_467 = ctx.R4 - 0x00000000;
@@ -407,10 +407,10 @@ public static partial class Funcs
             ctx.C = _FUN_02036DE6_R0_val_old_cmp2_467 >= 0x00000000;
             ctx.V = (int)((_FUN_02036DE6_R0_val_old_cmp2_467 ^ 0x00000000) & (_FUN_02036DE6_R0_val_old_cmp2_467 ^ _FUN_02036DE6_R0_val_sub_cmp2_467)) < 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33779194, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33779194, true);
                 goto L_resume_02036DFE ;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33779168, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33779168, 9, true);
             ctx.R1 = Loads.Halfword(ctx.R4 + 0x00000004);
             ctx.R0 = (uint)(int)0x00000008    ;
             ctx.R1 = ctx.R1 & ~ctx.R0;
@@ -422,7 +422,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 | ctx.R1;
             Memory.Write16(ctx.R4 + 0x00000004, (ushort)ctx.R0);
             L_resume_02036DFE:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33779168, 3, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33779168, 3, true);
             // The routine returns 0 in R0 on every path that reaches here.
             ctx.R0 = (uint)(int)0x00000000    ;
             var _FUN_02036E08_R0_val_old = (uint)(int)0x00000000    ;
@@ -439,9 +439,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(_FUN_02036E0A_ldmpop_adr + 8);
             ctx.R7 = Memory.Read32(_FUN_02036E0A_ldmpop_adr + 12);
             var _FUN_02036E0A_ldmpop_pc = Memory.Read32(_FUN_02036E0A_ldmpop_adr + 16);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_FUN_02036E0A_ldmpop_adr, 5, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_FUN_02036E0A_ldmpop_adr, 5, false);
             ctx.R13 = _FUN_02036E0A_ldmpop_base + 0x00000014;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_FUN_02036E0A_ldmpop_pc, isThumb: (_FUN_02036E0A_ldmpop_pc & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_FUN_02036E0A_ldmpop_pc, (_FUN_02036E0A_ldmpop_pc & 1) != 0);
             // A popped address equal to the return address recorded at entry is a normal return.
             // Bit 0 is masked on both sides because it only marks Thumb state, and CPSR bit 5 (the
             // T bit) is rewritten from bit 0 of R14 before leaving.

@@ -33,7 +33,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x02037552u)) goto L_02037552;
                 if (Recomp.TakePendingResume(0x02037556u)) goto L_02037556;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037520u, 3, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037520u, 3, true);
         Recomp.NoteBlock(ctx,0x02037534u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02037534u);
 
@@ -45,7 +45,7 @@ public static partial class Funcs
             Memory.Write32(sp0 + 4, ctx.R4);
             Memory.Write32(sp0 + 8, ctx.R5);
             Memory.Write32(sp0 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp0, 4, clockArm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp0, 4, true);
             ctx.R13 -= 0x10u;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532Cu, thumb: true);
             // Bit 0 set marks the return address as Thumb.
@@ -56,7 +56,7 @@ public static partial class Funcs
             // While unwinding, return unless this call site is where execution resumes.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203753au)) return;
     L_0203753a:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037520u, 3, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037520u, 3, true);
             ctx.R5 = 0x00000000u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02037560u);
             // R4 comes from the literal word at 0x02037560, hence the read cost, and is kept
@@ -67,7 +67,7 @@ public static partial class Funcs
             // and FUN_020272F8.
             goto L_0203754c;
     L_02037540:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 4, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 4, true);
         Recomp.NoteBlock(ctx,0x02037540u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02037540u);
             ctx.R0 = Loads.Word(ctx.R4);
@@ -85,7 +85,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02037548u)) return;
     L_02037548:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020249a8u, thumb: true);
             ctx.R14 = 0x0203754d;
             Recomp.PushActiveCall(0x0203754cu);
@@ -93,7 +93,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203754cu)) return;
     L_0203754c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 3, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 3, true);
             uint addAr = ctx.R5;
             uint addBr = 0x00000000u;
             uint resAr = addAr + addBr;
@@ -110,7 +110,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02037552u)) return;
     L_02037552:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020272f8u, thumb: true);
             ctx.R14 = 0x02037557;
             Recomp.PushActiveCall(0x02037556u);
@@ -118,7 +118,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02037556u)) return;
     L_02037556:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037540u, 2, true);
             uint andORs = ctx.R0;
             ctx.Z = (andORs == 0);
             // A zero result keeps polling, with no limit on the number of passes.
@@ -127,7 +127,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02037540u, thumb: true);
                 goto L_02037540;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02037540u, 2, clockArm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02037540u, 2, true);
             uint addso5 = ctx.R5;
             uint immo5 = 0x00000000u;
             uint reso5 = addso5 + immo5;
@@ -140,7 +140,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp1 + 4);
             ctx.R5 = Memory.Read32(sp1 + 8);
             uint spRet5 = Memory.Read32(sp1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1, 4, clockArm9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1, 4, false);
             ctx.R13 = sp5 + 0x10u;
             Scheduler.Cycles += CPUTiming.JumpCycles(spRet5, (spRet5 & 1u) != 0);
             if ((spRet5 & 0xFFFFFFFEu) != save)

@@ -39,7 +39,7 @@ Memory.Write32(r13_2 + 4u, ctx.R5);
 Memory.Write32(r13_2 + 8u, ctx.R6);
 Memory.Write32(r13_2 + 12u, ctx.R14);
 // The four stores hit consecutive words, so the sequential saving is taken off the cycle count.
-Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_2, 4, write: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_2, 4, true);
 ctx.R13 = r13_1 - 16u;
 }
 // A second 16-byte block below the saved registers holds the argument block. The epilogue must
@@ -195,7 +195,7 @@ while (true)
         ctx.R5 = Memory.Read32(r13_18 + 4);
         ctx.R6 = Memory.Read32(r13_18 + 8);
         uint r14 = Memory.Read32(r13_18 + 12);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, write: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, false);
         ctx.R13 = r13_18 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
         // A popped return address that differs from the one captured on entry is followed instead
@@ -245,7 +245,7 @@ Memory.Write32(r13_2, ctx.R4);
 Memory.Write32(r13_2 + 4u, ctx.R5);
 Memory.Write32(r13_2 + 8u, ctx.R6);
 Memory.Write32(r13_2 + 12u, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_2, 4, write: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_2, 4, true);
 ctx.R13 = r13_1 - 16u;
 }
 // The 80 bytes reserved here are released before the pop: 16 for the argument block at SP and 64
@@ -436,7 +436,7 @@ while (true)
         ctx.R5 = Memory.Read32(r13_28 + 4);
         ctx.R6 = Memory.Read32(r13_28 + 8);
         uint r14 = Memory.Read32(r13_28 + 12);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_28, 4, write: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_28, 4, false);
         ctx.R13 = r13_28 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
         if ((r14 & ~1u) != r14_1)

@@ -55,7 +55,7 @@ public static partial class Funcs
             Memory.Write32(_r13_wb_004 + 12, ctx.R6);
             Memory.Write32(_r13_wb_004 + 16, ctx.R7);
             Memory.Write32(_r13_wb_004 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13_wb_004, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13_wb_004, 6, true);
             ctx.R13 = ctx.R13 - 24;
 
             /* 02037EB6    sub r13, r13, #0x110 (272) */
@@ -511,7 +511,7 @@ L_02037F5C:
             ctx.R7 = Memory.Read32(_epilogueSp + 16);
             // The saved R14 slot is popped as the new PC and checked below before any jump.
             var _popEA = Memory.Read32(_epilogueSp + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_epilogueSp, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_epilogueSp, 6, false);
             ctx.R13 = _epilogueAddr + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(_popEA, thumb: (_popEA & 1) != 0);
             // Normal return: the popped PC equals the caller's return address once the Thumb bit

@@ -23,8 +23,8 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02038B2E)) goto L_0x02038B2E;
                     if (Recomp.TakePendingResume(0x02038B38)) goto L_0x02038B38;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B00, Cycles: 8, N32: true)
-                                  + CPUTiming.FetchCycles(0x02038B20, Cycles: 1, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B00, 8, true)
+                                  + CPUTiming.FetchCycles(0x02038B20, 1, true);
                 Recomp.NoteBlock(ctx, 0x02038B10);
 
                 // Pending scheduler events are handled before the first stack write once the cycle
@@ -39,7 +39,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(addr_0 + 0, ctx.R4);
                 Memory.Write32(addr_0 + 4, ctx.R5);
                 Memory.Write32(addr_0 + 8, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, Length:3, N32:true); /* start_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 3, true); /* start_block */
                 ctx.R13 = base_0 - 12; /* push */
                 // This reserves 36 bytes of locals. The buffer passed to both calls starts at the
                 // new SP, kept in R4.
@@ -52,9 +52,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = ctx.R1;
                 ctx.R1 = Loads.Word((ctx.R3) + (ctx.R2)); /* ldr.w $r1, [$r3, $r2] */
                 { uint _x=ctx.R1; uint _y=0; uint _r=_x-_y; ctx.N=(int)_r<0; ctx.Z=_r==0; ctx.C=_x>= _y; ctx.V=(int)((_x^_y)&(_x^_r))<0; } /* cmp */
-                if (ctx.Z /* beq 0x02038B38 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038B38, N32:true); goto L_0x02038B38; }
+                if (ctx.Z /* beq 0x02038B38 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038B38, true); goto L_0x02038B38; }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, Cycles: 6, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, 6, true);
                 // 0x110 + 12 = 0x11C, another word at the same base, which becomes the first
                 // call's R2.
                 ctx.R2 = ctx.R2 + 12;
@@ -71,7 +71,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B2E)) return;
             L_0x02038B2E:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, Cycles: 5, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, 5, true);
                 // The second call gets the original R1 in R0 and R2, with the local buffer in R1.
                 ctx.R0 = ctx.R5;
                 ctx.R1 = ctx.R4;
@@ -84,14 +84,14 @@ namespace RecompiledFuncs.ARM9
             L_0x02038B38:
 
                 while (true) {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B20, Cycles: 2, N32: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B20, 2, true);
                 ctx.R13 = ctx.R13 + 36;
                 var base_1 = ctx.R13;
                 var addr_1 = base_1;
                 ctx.R4 = Memory.Read32(addr_1 + 0);
                 ctx.R5 = Memory.Read32(addr_1 + 4);
                 var value_0 = Memory.Read32(addr_1 + 8);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, Length:3, N32:false); /* end_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 3, false); /* end_block */
                 ctx.R13 = base_1 + 12; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
                 if ((value_0 & ~1U) != SELF) {
@@ -128,8 +128,8 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02038B4C)) goto L_0x02038B4C;
                     if (Recomp.TakePendingResume(0x02038B56)) goto L_0x02038B56;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, Cycles: 2, N32: true)
-                                  + CPUTiming.FetchCycles(0x02038B40, Cycles: 6, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B20, 2, true)
+                                  + CPUTiming.FetchCycles(0x02038B40, 6, true);
                 Recomp.NoteBlock(ctx, 0x02038B3C);
 
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(addr_0 + 4, ctx.R4);
                 Memory.Write32(addr_0 + 8, ctx.R5);
                 Memory.Write32(addr_0 + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, Length:4, N32:true); /* start_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 4, true); /* start_block */
                 ctx.R13 = base_0 - 16; /* push */
                 ctx.R5 = ctx.R0;
                 // R1 is stored into the first word at R0. R0 stays in R5 so it can be offset for
@@ -151,26 +151,26 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R5 + 4;
                 ctx.R1 = ctx.R2;
                 { uint _a=ctx.R3; uint _b=0; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R4=_s; } /* adds $r4, $r3, #0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2590, N32:true); ctx.R14 = 0x02038B4D; /* bl #0x020B2590 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2590, true); ctx.R14 = 0x02038B4D; /* bl #0x020B2590 */
                 Recomp.PushActiveCall(0x02038B4C);
                 Funcs.FUN_020B2590(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B4C)) return;
             L_0x02038B4C:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B40, Cycles: 5, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B40, 5, true);
                 ctx.R0 = ctx.R5;
                 // The second call gets R0 + 16 and the original R3.
                 ctx.R0 = ctx.R0 + 16;
                 { uint _a=ctx.R4; uint _b=0; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R1=_s; } /* adds $r1, $r4, #0 */ /* csel:R1 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2590, N32:true); ctx.R14 = 0x02038B57; /* bl #0x020B2590 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2590, true); ctx.R14 = 0x02038B57; /* bl #0x020B2590 */
                 Recomp.PushActiveCall(0x02038B56);
                 Funcs.FUN_020B2590(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B56)) return;
             L_0x02038B56:
 
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B40, Cycles: 2, N32: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B40, 2, true);
                 { uint _a=ctx.R5; uint _b=0; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r5, #0 */ /* csel:R0 */
                 var base_1 = ctx.R13;
                 var addr_1 = base_1;
@@ -178,7 +178,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(addr_1 + 4);
                 ctx.R5 = Memory.Read32(addr_1 + 8);
                 var value_0 = Memory.Read32(addr_1 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, Length:4, N32:false); /* end_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 4, false); /* end_block */
                 ctx.R13 = base_1 + 16; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
                 if ((value_0 & ~1U) != SELF) {
@@ -203,8 +203,8 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02038B66)) goto L_0x02038B66;
                     if (Recomp.TakePendingResume(0x02038B6C)) goto L_0x02038B6C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B40, Cycles: 2, N32: true)
-                                  + CPUTiming.FetchCycles(0x02038B60, Cycles: 3, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B40, 2, true)
+                                  + CPUTiming.FetchCycles(0x02038B60, 3, true);
                 Recomp.NoteBlock(ctx, 0x02038B5C);
 
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -214,35 +214,35 @@ namespace RecompiledFuncs.ARM9
                 var addr_0 = base_0 - 8;
                 Memory.Write32(addr_0 + 0, ctx.R4);
                 Memory.Write32(addr_0 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, Length:2, N32:true); /* start_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, true); /* start_block */
                 ctx.R13 = base_0 - 8; /* push */
                 // R0 is kept in R4 for the second call and the return value. The calls run on R0 +
                 // 16 first, then on R0 + 4.
                 ctx.R4 = ctx.R0;
                 { uint _a=ctx.R0; uint _b=16; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r0, #0x10 */ /* csel:R0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2560, N32:true); ctx.R14 = 0x02038B67; /* bl #0x020B2560 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2560, true); ctx.R14 = 0x02038B67; /* bl #0x020B2560 */
                 Recomp.PushActiveCall(0x02038B66);
                 Funcs.FUN_020B2560(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B66)) return;
             L_0x02038B66:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B60, Cycles: 3, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B60, 3, true);
                 { uint _a=ctx.R4; uint _b=4; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r4, #4 */ /* csel:R0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2560, N32:true); ctx.R14 = 0x02038B6D; /* bl #0x020B2560 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B2560, true); ctx.R14 = 0x02038B6D; /* bl #0x020B2560 */
                 Recomp.PushActiveCall(0x02038B6C);
                 Funcs.FUN_020B2560(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B6C)) return;
             L_0x02038B6C:
 
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B60, Cycles: 2, N32: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B60, 2, true);
                 { uint _a=ctx.R4; uint _b=0; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r4, #0 */ /* csel:R0 */
                 var base_1 = ctx.R13;
                 var addr_1 = base_1;
                 ctx.R4 = Memory.Read32(addr_1 + 0);
                 var value_0 = Memory.Read32(addr_1 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, Length:2, N32:false); /* end_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 2, false); /* end_block */
                 ctx.R13 = base_1 + 8; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
                 if ((value_0 & ~1U) != SELF) {
@@ -264,7 +264,7 @@ namespace RecompiledFuncs.ARM9
                 // before the interruption.
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02038B76))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B60, Cycles: 3, N32: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B60, 3, true);
                     Recomp.NoteBlock(ctx, 0x02038B70);
 
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -276,9 +276,9 @@ namespace RecompiledFuncs.ARM9
                     // unchanged.
                     Memory.Write32(addr_0 + 0, ctx.R3);
                     Memory.Write32(addr_0 + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, Length:2, N32:true); /* start_block */
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, true); /* start_block */
                     ctx.R13 = base_0 - 8; /* push */
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, N32:true); ctx.R14 = 0x02038B77; /* bl #0x020A532C */
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true); ctx.R14 = 0x02038B77; /* bl #0x020A532C */
                     Recomp.PushActiveCall(0x02038B76);
                     Funcs.FUN_020A532C(ctx);
                     Recomp.PopActiveCall();
@@ -286,7 +286,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
                 // The read-word cost covers loading the constant placed into R1 below.
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B60, Cycles: 4, N32: true)
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B60, 4, true)
                                   + CPUTiming.ReadWordCycles(0x02038B80);
                 ctx.R1 = 35244588;
                 { uint _x=0; ctx.N=(int)_x<0; ctx.Z=_x==0; ctx.R0=_x; } /* movs $r0, #0 */
@@ -297,7 +297,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_1 = base_1;
                 ctx.R3 = Memory.Read32(addr_1 + 0);
                 var value_0 = Memory.Read32(addr_1 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, Length:2, N32:false); /* end_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 2, false); /* end_block */
                 ctx.R13 = base_1 + 8; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
                 if ((value_0 & ~1U) != SELF) {
@@ -324,7 +324,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02038BC6)) goto L_0x02038BC6;
                     if (Recomp.TakePendingResume(0x02038BD0)) goto L_0x02038BD0;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B80, Cycles: 5, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B80, 5, true);
                 Recomp.NoteBlock(ctx, 0x02038B84);
 
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -336,21 +336,21 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(addr_0 + 4, ctx.R5);
                 Memory.Write32(addr_0 + 8, ctx.R6);
                 Memory.Write32(addr_0 + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, Length:4, N32:true); /* start_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 4, true); /* start_block */
                 ctx.R13 = base_0 - 16; /* push */
                 // These are 16 bytes of locals. Words 0 and 8 get the first call's result, and
                 // words 4 and 12 get the original R0.
                 ctx.R13 = ctx.R13 - 16; /* sub.w sp, sp, #0x10 */
                 { uint _a=ctx.R0; uint _b=0; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R4=_s; } /* addw $r4, $r0, #0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, N32:true); ctx.R14 = 0x02038B8F; /* bl #0x020A532C */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true); ctx.R14 = 0x02038B8F; /* bl #0x020A532C */
                 Recomp.PushActiveCall(0x02038B8E);
                 Funcs.FUN_020A532C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B8E)) return;
             L_0x02038B8E:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B80, Cycles: 9, N32: true)
-                                  + CPUTiming.FetchCycles(0x02038BA0, Cycles: 1, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038B80, 9, true)
+                                  + CPUTiming.FetchCycles(0x02038BA0, 1, true);
                 ctx.R5 = ctx.R13;
                 Memory.Write32(ctx.R13 + 8, ctx.R0);
                 Memory.Write32((ctx.R5), ctx.R0);
@@ -359,14 +359,14 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(ctx.R13 + 12, ctx.R4);
                 Memory.Write32(ctx.R13 + 4, ctx.R4);
                 { uint _x=0; ctx.N=(int)_x<0; ctx.Z=_x==0; ctx.R6=_x; } /* movs $r6, #0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, N32:true); ctx.R14 = 0x02038BA3; /* bl #0x02032D04 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true); ctx.R14 = 0x02038BA3; /* bl #0x02032D04 */
                 Recomp.PushActiveCall(0x02038BA2);
                 Funcs.FUN_02032D04(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038BA2)) return;
             L_0x02038BA2:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, Cycles: 8, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, 8, true);
                 // This zero-extends the low 16 bits of the result, so 0x12345678 becomes
                 // 0x00005678, passed in R2.
                 ctx.R0 = ctx.R0 << 16; /* shift_left */
@@ -379,44 +379,44 @@ namespace RecompiledFuncs.ARM9
                 // with R1 = 4100.
                 ctx.R0 = Loads.Word((ctx.R0)); /* ldr.w $r0, [$r0] */
                 { uint _a=ctx.R0; uint _b=16; uint _s=_a+_b; ctx.N=(int)_s<0; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r0, #0x10 */ /* csel:R0 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BDC98, N32:true); ctx.R14 = 0x02038BB3; /* bl #0x020BDC98 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BDC98, true); ctx.R14 = 0x02038BB3; /* bl #0x020BDC98 */
                 Recomp.PushActiveCall(0x02038BB2);
                 Funcs.FUN_020BDC98(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038BB2)) return;
             L_0x02038BB2:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, Cycles: 2, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, 2, true);
                 { uint _a=ctx.R0; uint _b=0; uint _s=_a+_b; ctx.Z=_s==0; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R4=_s; } /* adds $r4, $r0, #0 */ /* csel:R4 */
                 // A zero result skips the remaining calls, and the function still returns 0.
-                if (ctx.Z /* beq 0x02038BD0 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038BD0, N32:true); goto L_0x02038BD0; }
+                if (ctx.Z /* beq 0x02038BD0 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038BD0, true); goto L_0x02038BD0; }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, Cycles: 5, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BA0, 5, true);
                 { uint _a=ctx.R5; uint _b=0; uint _s=_a+_b; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R0=_s; } /* adds $r0, $r5, #0 */ /* csel:R0 */
                 ctx.R1 = 1;
                 { uint _x=1; ctx.N=(int)_x<0; ctx.Z=_x==0; ctx.R5=_x; } /* movs $r5, #1 */
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, N32:true); ctx.R14 = 0x02038BC1; /* bl #0x02032D04 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true); ctx.R14 = 0x02038BC1; /* bl #0x02032D04 */
                 Recomp.PushActiveCall(0x02038BC0);
                 Funcs.FUN_02032D04(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038BC0)) return;
             L_0x02038BC0:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, Cycles: 2, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, 2, true);
                 { uint _x=ctx.R0-1; ctx.Z=_x==0; }{}
                 // This compares R0 with 1 by testing R0 - 1 for zero.
-                if (ctx.Z /* beq 0x02038BC6 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038BC6, N32:true); goto L_0x02038BC6; }
+                if (ctx.Z /* beq 0x02038BC6 */) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02038BC6, true); goto L_0x02038BC6; }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, Cycles: 1, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, 1, true);
                 ctx.R5 = ctx.R6;
             L_0x02038BC6:
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, Cycles: 5, N32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02038BC0, 5, true);
                 // The last call gets the earlier non-zero result, the 0-or-1 value in R5, and 0.
                 ctx.R0 = ctx.R4;
                 { uint _a=ctx.R5; uint _b=0; uint _s=_a+_b; ctx.C=_s<_a; ctx.V=(int)((_a^_s)&(_b^_s))<0; ctx.R1=_s; } /* adds $r1, $r5, #0 */ /* csel:R1 */
                 { uint _x=0; ctx.N=(int)_x<0; ctx.Z=_x==0; ctx.R2=_x; }
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032AA8, N32:true); ctx.R14 = 0x02038BD1; /* bl #0x02032AA8 */
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02032AA8, true); ctx.R14 = 0x02038BD1; /* bl #0x02032AA8 */
                 Recomp.PushActiveCall(0x02038BD0);
                 Funcs.FUN_02032AA8(ctx);
                 Recomp.PopActiveCall();
@@ -425,7 +425,7 @@ namespace RecompiledFuncs.ARM9
 
                 while (true) {
                 // Every path through this epilogue returns 0 in R0.
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038BC0, Cycles: 3, N32: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038BC0, 3, true);
                 { uint _x=0; ctx.N=(int)_x<0; ctx.Z=_x==0; ctx.R0=_x; } /* movs $r0, #0 */
                 ctx.R13 = ctx.R13 + 16;
                 var base_1 = ctx.R13;
@@ -434,7 +434,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Memory.Read32(addr_1 + 4);
                 ctx.R6 = Memory.Read32(addr_1 + 8);
                 var value_0 = Memory.Read32(addr_1 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, Length:4, N32:false); /* end_block */
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 4, false); /* end_block */
                 ctx.R13 = base_1 + 16; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
                 if ((value_0 & ~1U) == SELF)

@@ -43,7 +43,7 @@ public static partial class Funcs
         Memory.Write32(_t1 + 12, ctx.R6);
         Memory.Write32(_t1 + 16, ctx.R7);
         Memory.Write32(_t1 + 20, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(_t1, 6, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(_t1, 6, true);
         ctx.R13 = _t0 - 24;
         // R5–R7 and R4 hold the object and arguments across FUN_0202B040, which still gets the
         // incoming R0–R3 unchanged.
@@ -160,7 +160,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr + 12);
             ctx.R7 = Memory.Read32(addr + 16);
             uint tgt = Memory.Read32(addr + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
             ctx.R13 = sp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(tgt, thumb: (tgt & 1) != 0);
             // A popped LR equal to the entry LR is an ordinary return. One of the two resume

@@ -39,7 +39,7 @@ public static partial class Funcs
             if (Recomp.TakePendingResume(33787182u)) goto __resume_33787182;
         }
         // block 0x02038CC4
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787072u, 5, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787072u, 5, true);
         Recomp.NoteBlock(ctx, 33787076u);
         if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33787076u);
         // This pushes R4 and the return address (8 bytes) and then reserves 16 bytes of locals.
@@ -48,7 +48,7 @@ public static partial class Funcs
         uint addr = sp_22 - 8;
         Memory.Write32(addr, ctx.R4);
         Memory.Write32((uint)(addr + 4), ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, sequential: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, true);
         ctx.R13 = sp_22 - 8;
         ctx.R13 -= 16;
         // The first argument is kept in R4 so it survives the calls below.
@@ -60,7 +60,7 @@ public static partial class Funcs
         ctx.C = (uint)result_5 < (uint)rn_5;
         ctx.V = (int)(((uint)rn_5 ^ result_5) & ((uint)op2_5 ^ result_5)) < 0;
         ctx.R4 = (uint)result_5;
-        Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
         // The return address is the resume point with its low bit set, which marks Thumb state.
         // For example, 33787086 | 1 gives 33787087.
         ctx.R14 = 33787087u;
@@ -70,7 +70,7 @@ public static partial class Funcs
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787086u)) return;
 __resume_33787086:
         // block 0x02038CCE
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787072u, 9, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787072u, 9, true);
         // This fills a 16-byte local record: the result at +0 and +8, the first argument at +4 and
         // +12. A pointer to the record is passed in R0 with R1 = 0.
         ctx.R1 = ctx.R13;
@@ -88,7 +88,7 @@ __resume_33787086:
         ctx.R1 = op2_7;
         Memory.Write32((uint)(ctx.R13 + 12), ctx.R4);
         Memory.Write32((uint)(ctx.R13 + 4), ctx.R4);
-        Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
         ctx.R14 = 33787105u;
         Recomp.PushActiveCall(33787104u);
         Funcs.FUN_02032D04(ctx);
@@ -96,7 +96,7 @@ __resume_33787086:
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787104u)) return;
 __resume_33787104:
         // block 0x02038CE0
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 8, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 8, true);
         // This keeps only the low 16 bits of the result. For example, 0x12345678 becomes 0x5678 in
         // R2.
         ctx.R0 = ctx.R0 << 16;
@@ -114,7 +114,7 @@ __resume_33787104:
         ctx.C = (uint)result_7 < (uint)rn_7;
         ctx.V = (int)(((uint)rn_7 ^ result_7) & ((uint)op2_8 ^ result_7)) < 0;
         ctx.R0 = (uint)result_7;
-        Scheduler.Cycles += CPUTiming.JumpCycles(34331800u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34331800u, true);
         ctx.R14 = 33787121u;
         Recomp.PushActiveCall(33787120u);
         Funcs.FUN_020BDC98(ctx);
@@ -122,7 +122,7 @@ __resume_33787104:
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787120u)) return;
 __resume_33787120:
         // block 0x02038CF0
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 2, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 2, true);
         // A null result skips the rest and returns 0 without calling FUN_02032ADC.
         uint rn_8 = ctx.R0;
         uint op2_10 = 0u;
@@ -132,10 +132,10 @@ __resume_33787120:
         ctx.V = (int)(((uint)rn_8 ^ (uint)op2_10) & ((uint)rn_8 ^ result_9)) < 0;
         if (ctx.Z == true)
         {
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787182u, sequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787182u, true);
             goto __block_0x02038D2E;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 3, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 3, true);
         ctx.R4 = Loads.Word((uint)(ctx.R0 + 40));
         uint rn_10 = ctx.R4;
         uint op2_11 = 0u;
@@ -146,10 +146,10 @@ __resume_33787120:
         ctx.V = (int)(((uint)rn_10 ^ (uint)op2_11) & ((uint)rn_10 ^ result_11)) < 0;
         if (ctx.Z == true)
         {
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787182u, sequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787182u, true);
             goto __block_0x02038D2E;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 3, sequential: true) + CPUTiming.FetchCycles(33787136u, 1, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787104u, 3, true) + CPUTiming.FetchCycles(33787136u, 1, true);
         Scheduler.Cycles += CPUTiming.ReadWordCycles(33787196u);
         // This calls through the function pointer at +28 of the object stored at 35244460. The
         // returned state code is in R0.
@@ -164,7 +164,7 @@ __resume_33787120:
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787138u)) return;
 __resume_33787138:
         // block 0x02038D02
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, true);
         uint rn_13 = ctx.R0;
         uint op2_15 = 5u;
         uint result_15 = (uint)((uint)rn_13 - (uint)op2_15);
@@ -173,10 +173,10 @@ __resume_33787138:
         // The comparison is unsigned, so codes above 5 and negative codes both fall to category 0.
         if (ctx.C == true && ctx.Z != true)
         {
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787172u, sequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787172u, true);
             goto __block_0x02038D24;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 6, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 6, true);
         // This reads a byte at 33787154 plus the code. The byte is an offset from 33787156. Only
         // 4, 8, 12 and 16 are accepted; any other offset raises SwitchError. For example, a byte
         // of 8 gives 33787164, which is category 3.
@@ -186,7 +186,7 @@ __resume_33787138:
         ctx.R0 = ctx.R0 << 16;
         ctx.R0 = (uint)((int)ctx.R0 >> 16);
         uint sw_target_30 = (uint)(33787156u + (uint)ctx.R0);
-        Scheduler.Cycles += CPUTiming.JumpCycles(sw_target_30, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(sw_target_30, true);
         switch (sw_target_30 & ~1u)
         {
             case 33787160:
@@ -201,31 +201,31 @@ __resume_33787138:
         throw Recomp.SwitchError("FUN_02038CC4", 33787152u, sw_target_30);
 __block_0x02038D18:
         // block 0x02038D18
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, true);
         ctx.R1 = 2u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, true);
         goto __block_0x02038D26;
 __block_0x02038D1C:
         // block 0x02038D1C
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787136u, 2, true);
         ctx.R1 = 3u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, true);
         goto __block_0x02038D26;
 __block_0x02038D20:
         // block 0x02038D20
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 2, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 2, true);
         ctx.R1 = 1u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(33787174u, true);
         goto __block_0x02038D26;
 __block_0x02038D24:
         // block 0x02038D24
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 1, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 1, true);
         ctx.R1 = 0u;
         // Fall through to 0x02038D26
         goto __block_0x02038D26;
 __block_0x02038D26:
         // block 0x02038D26
-        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 4, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(33787168u, 4, true);
         // R4 still holds the field from +40. FUN_02032ADC receives that field plus 68 in R0 and
         // the category in R1.
         ctx.R4 += 68;
@@ -237,7 +237,7 @@ __block_0x02038D26:
         ctx.C = (uint)result_17 < (uint)rn_16;
         ctx.V = (int)(((uint)rn_16 ^ result_17) & ((uint)op2_17 ^ result_17)) < 0;
         ctx.R0 = (uint)result_17;
-        Scheduler.Cycles += CPUTiming.JumpCycles(33762012u, sequential: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(33762012u, true);
         ctx.R14 = 33787183u;
         Recomp.PushActiveCall(33787182u);
         Funcs.FUN_02032ADC(ctx);
@@ -249,7 +249,7 @@ __block_0x02038D2E:
         // block 0x02038D2E
         do
         {
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787168u, 3, sequential: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787168u, 3, true);
             uint op2_18 = 0u;
             ctx.N = (int)op2_18 < 0;
             ctx.Z = op2_18 == 0;
@@ -260,9 +260,9 @@ __block_0x02038D2E:
             uint lr_save_48 = addr_48;
             ctx.R4 = Memory.Read32(lr_save_48);
             uint target_48 = Memory.Read32((uint)(lr_save_48 + 4));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(lr_save_48, 2, sequential: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(lr_save_48, 2, false);
             ctx.R13 = addr_48 + 8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(target_48, sequential: (target_48 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target_48, (target_48 & 1) != 0);
             if ((target_48 & ~1u) == returnFuncTarget) goto FuncExit;
             // A popped address inside this routine belongs to a resumed frame, so control goes
             // back to the matching block.

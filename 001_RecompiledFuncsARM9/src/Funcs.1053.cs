@@ -1,20 +1,8 @@
 using LibRecomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Aliases;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.BranchExchange;
-using static LibRecomp.ARM9.LoadStore;
-using static LibRecomp.ARM9.BlockDataTransfer;
-using static LibRecomp.ARM9.SingleDataSwap;
-using static LibRecomp.ARM9.Multiply;
-using static LibRecomp.ARM9.Divide;
-using static LibRecomp.ARM9.SaturateAdd;
-using static LibRecomp.ARM9.ExtendByte;
-using static LibRecomp.ARM9.ExtendHalf;
-using static LibRecomp.ARM9.Arithmetic;
-using static LibRecomp.ARM9.Branch;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs
 {
@@ -93,7 +81,7 @@ public static partial class Funcs
             }
             // Fetch time is charged per 32-byte-aligned line base with an instruction count. A
             // block that spans two lines is charged in two calls, as after the first call below.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787488U, 5, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787488U, 5, true);
             Recomp.NoteBlock(ctx, 33787504U);
             // Scheduled events get a chance to run before the registers are pushed.
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33787504U);
@@ -107,7 +95,7 @@ public static partial class Funcs
             Memory.Write32(lsLr + 12U, ctx.R14);
             // Sequential stores after the first cost less, so that saving is taken off once the
             // four writes are done.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(lsLr, 4, instructionSet: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(lsLr, 4, true);
             ctx.R13 = pushLr - 16U;
             // This reserves the 272-byte local area: the 16-byte record plus the 256-byte buffer.
             ctx.R13 = ctx.R13 - 272U;
@@ -121,7 +109,7 @@ public static partial class Funcs
             ctx.C = addResult < valueA;
             ctx.V = (int)((valueA ^ addResult) & (valueB ^ addResult)) < 0;
             ctx.R4 = addResult;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34231084U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34231084U, true);
             // Bit 0 set marks a Thumb return. The value is the resume address below plus 1.
             ctx.R14 = 33787515U;
             Recomp.PushActiveCall(33787514U);
@@ -132,7 +120,7 @@ public static partial class Funcs
             // below.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787514U)) return;
         resume_33787514:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787488U, 3, instructionSet: true) + CPUTiming.FetchCycles(33787520U, 4, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787488U, 3, true) + CPUTiming.FetchCycles(33787520U, 4, true);
             // These stores happen before R0 is decremented, so the record holds the raw v.
             Memory.Write32(ctx.R13 + 8U, ctx.R0);
             Memory.Write32(ctx.R13, ctx.R0);
@@ -145,18 +133,18 @@ public static partial class Funcs
             ctx.Z = branchWork == 0U;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787566U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787566U, true);
                 goto loc_02038EAE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 2, true);
             uint branchWork_1 = ctx.R0 - 2U;
             ctx.Z = branchWork_1 == 0U;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787566U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787566U, true);
                 goto loc_02038EAE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 5, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 5, true);
             // The buffer starts just past the 16-byte record and runs 256 bytes up to the saved
             // registers.
             ctx.R4 = ctx.R13 + 16U;
@@ -172,14 +160,14 @@ public static partial class Funcs
             ctx.C = addResult_0 < valueA_0;
             ctx.V = (int)((valueA_0 ^ addResult_0) & (valueB_0 ^ addResult_0)) < 0;
             ctx.R0 = addResult_0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33619252U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33619252U, true);
             ctx.R14 = 33787543U;
             Recomp.PushActiveCall(33787542U);
             Funcs.FUN_0200FD34(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787542U)) return;
         resume_33787542:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 3, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 3, true);
             uint valueA_1 = ctx.R4; // mov reads
             uint valueB_1 = 0U; // mov reads
             uint addResult_1 = valueA_1 + valueB_1;
@@ -188,14 +176,14 @@ public static partial class Funcs
             ctx.C = addResult_1 < valueA_1;
             ctx.V = (int)((valueA_1 ^ addResult_1) & (valueB_1 ^ addResult_1)) < 0;
             ctx.R0 = addResult_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33619232U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33619232U, true);
             ctx.R14 = 33787549U;
             Recomp.PushActiveCall(33787548U);
             Funcs.FUN_0200FD20(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787548U)) return;
         resume_33787548:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 2, instructionSet: true) + CPUTiming.FetchCycles(33787552U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787520U, 2, true) + CPUTiming.FetchCycles(33787552U, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33787632U);
             ctx.R1 = 34586126U;
             uint valueA_2 = ctx.R4; // mov reads
@@ -208,14 +196,14 @@ public static partial class Funcs
             ctx.C = addResult_2 < valueA_2;
             ctx.V = (int)((valueA_2 ^ addResult_2) & (valueB_2 ^ addResult_2)) < 0;
             ctx.R0 = addResult_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, true);
             ctx.R14 = 33787557U;
             Recomp.PushActiveCall(33787556U);
             Funcs.FUN_0200FBC4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787556U)) return;
         resume_33787556:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 4, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 4, true);
             // R4 now holds the buffer address, so the original argument is reloaded from its slot
             // at sp+4.
             ctx.R0 = Word(ctx.R13 + 4U);
@@ -227,19 +215,19 @@ public static partial class Funcs
             ctx.C = addResult_3 < valueA_3;
             ctx.V = (int)((valueA_3 ^ addResult_3) & (valueB_3 ^ addResult_3)) < 0;
             ctx.R1 = addResult_3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233188U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233188U, true);
             ctx.R14 = 33787565U;
             Recomp.PushActiveCall(33787564U);
             Funcs.FUN_020A5B64(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787564U)) return;
         resume_33787564:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 1, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 1, true);
             // R0 goes back to the caller as FUN_020A5B64 left it.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787624U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787624U, true);
             goto loc_02038EE8;
         loc_02038EAE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 2, true);
             // R0 is still v - 1. If it equals 2 (v == 3), R5 gets the result of FUN_02032D04
             // called with R1 = 1. Otherwise (v == 2), R5 is 0.
             uint branchWork_2 = ctx.R0 - 2U;
@@ -248,57 +236,57 @@ public static partial class Funcs
             ctx.V = (int)((ctx.R0 ^ 2U) & (ctx.R0 ^ branchWork_2)) < 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787582U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787582U, true);
                 goto loc_02038EBE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 4, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 4, true);
             ctx.R0 = ctx.R13;
             ctx.R1 = 1U;
             ctx.N = (int)ctx.R1 < 0;
             ctx.Z = ctx.R1 == 0U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, true);
             ctx.R14 = 33787579U;
             Recomp.PushActiveCall(33787578U);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787578U)) return;
         resume_33787578:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 2, true);
             uint valueA_4 = ctx.R0; // mov reads
             uint valueB_4 = 0U; // mov reads
             uint addResult_4 = valueA_4 + valueB_4;
             ctx.C = addResult_4 < valueA_4;
             ctx.V = (int)((valueA_4 ^ addResult_4) & (valueB_4 ^ addResult_4)) < 0;
             ctx.R5 = addResult_4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787584U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787584U, true);
             goto loc_02038EC0;
         loc_02038EBE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 1, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787552U, 1, true);
             ctx.R5 = 0U;
         loc_02038EC0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 4, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 4, true);
             ctx.R0 = ctx.R13;
             ctx.R1 = 0U;
             ctx.N = (int)ctx.R1 < 0;
             ctx.Z = ctx.R1 == 0U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, true);
             ctx.R14 = 33787593U;
             Recomp.PushActiveCall(33787592U);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787592U)) return;
         resume_33787592:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, true);
             // The result of FUN_02032D04 with R1 = 0 becomes the loop count.
             ctx.R4 = ctx.R0;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33787636U);
             ctx.R6 = 35242192U;
             // Entry goes through the decrement, so the count is tested before the first pass. A
             // count of 0 runs no pass; a count of 3 runs three passes, with R4 at 2, 1 and 0.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33787618U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33787618U, true);
             goto loc_02038EE2;
         loc_02038ECE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 2, true);
             // Events are checked at every loop head so that a long loop still lets them run.
             Recomp.NoteBlock(ctx, 33787598U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33787598U);
@@ -311,10 +299,10 @@ public static partial class Funcs
             // each time.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787614U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787614U, true);
                 goto loc_02038EDE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, true);
             // The word at the address in R6 is re-read on each pass. Zero skips the call; any
             // other value is passed to FUN_020BDCB4 plus 16.
             ctx.R0 = Word(ctx.R6);
@@ -325,10 +313,10 @@ public static partial class Funcs
             ctx.V = (int)((ctx.R0 ^ 0U) & (ctx.R0 ^ branchWork_4)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787614U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787614U, true);
                 goto loc_02038EDE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 3, true);
             uint valueA_5 = ctx.R0; // mov reads
             uint valueB_5 = 16U; // mov reads
             uint addResult_5 = valueA_5 + valueB_5;
@@ -337,22 +325,22 @@ public static partial class Funcs
             ctx.C = addResult_5 < valueA_5;
             ctx.V = (int)((valueA_5 ^ addResult_5) & (valueB_5 ^ addResult_5)) < 0;
             ctx.R0 = addResult_5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34331828U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34331828U, true);
             ctx.R14 = 33787615U;
             Recomp.PushActiveCall(33787614U);
             Funcs.FUN_020BDCB4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787614U)) return;
         loc_02038EDE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 1, instructionSet: true) + CPUTiming.FetchCycles(33787616U, 1, instructionSet: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787584U, 1, true) + CPUTiming.FetchCycles(33787616U, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360U, true);
             ctx.R14 = 33787619U;
             Recomp.PushActiveCall(33787618U);
             Funcs.FUN_020249A8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787618U)) return;
         loc_02038EE2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 2, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 2, true);
             uint valueA_6 = ctx.R4;
             uint valueB_6 = 1U;
             uint subResult = valueA_6 - valueB_6;
@@ -364,17 +352,17 @@ public static partial class Funcs
             // value.
             if (!ctx.N)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33787598U, instructionSet: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33787598U, true);
                 goto loc_02038ECE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 1, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 1, true);
             ctx.R0 = 0U;
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0U;
         loc_02038EE8:
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787616U, 2, instructionSet: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787616U, 2, true);
                 // The 272-byte local area is dropped before the pop.
                 ctx.R13 = ctx.R13 + 272U;
                 uint popAddress = ctx.R13;
@@ -383,7 +371,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(loadAddress + 4U);
                 ctx.R6 = Memory.Read32(loadAddress + 8U);
                 uint popLr = Memory.Read32(loadAddress + 12U);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, instructionSet: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, false);
                 ctx.R13 = popAddress + 16U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLr, (popLr & 1) != 0);
                 // This is the normal return: the popped address matches the one the caller passed
@@ -448,7 +436,7 @@ public static partial class Funcs
                     goto resume_33787696;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 4, instructionSet: true) + CPUTiming.FetchCycles(33787648U, 1, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787616U, 4, true) + CPUTiming.FetchCycles(33787648U, 1, true);
             Recomp.NoteBlock(ctx, 33787640U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33787640U);
             // This is the same push pattern, saving R3-R5 and R14, followed by 16 bytes for the
@@ -459,7 +447,7 @@ public static partial class Funcs
             Memory.Write32(lsLr + 4U, ctx.R4);
             Memory.Write32(lsLr + 8U, ctx.R5);
             Memory.Write32(lsLr + 12U, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(lsLr, 4, instructionSet: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(lsLr, 4, true);
             ctx.R13 = pushLr - 16U;
             ctx.R13 = ctx.R13 - 16U;
             uint valueA = ctx.R0; // mov reads
@@ -470,14 +458,14 @@ public static partial class Funcs
             ctx.C = addResult < valueA;
             ctx.V = (int)((valueA ^ addResult) & (valueB ^ addResult)) < 0;
             ctx.R4 = addResult;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34231084U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34231084U, true);
             ctx.R14 = 33787651U;
             Recomp.PushActiveCall(33787650U);
             Funcs.FUN_020A532C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787650U)) return;
         resume_33787650:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 9, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 9, true);
             // R5 keeps the record address across both FUN_02032D04 calls, because R0 is consumed
             // by each call.
             ctx.R5 = ctx.R13;
@@ -496,14 +484,14 @@ public static partial class Funcs
             // after these stores.
             Memory.Write32(ctx.R13 + 12U, ctx.R4);
             Memory.Write32(ctx.R13 + 4U, ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, true);
             ctx.R14 = 33787669U;
             Recomp.PushActiveCall(33787668U);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787668U)) return;
         resume_33787668:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 5, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 5, true);
             ctx.R4 = ctx.R0;
             uint valueA_1 = ctx.R5; // mov reads
             uint valueB_1 = 0U; // mov reads
@@ -514,14 +502,14 @@ public static partial class Funcs
             ctx.R1 = 1U;
             ctx.N = (int)ctx.R1 < 0;
             ctx.Z = ctx.R1 == 0U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762564U, true);
             ctx.R14 = 33787679U;
             Recomp.PushActiveCall(33787678U);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33787678U)) return;
         resume_33787678:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 1, instructionSet: true) + CPUTiming.FetchCycles(33787680U, 8, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33787648U, 1, true) + CPUTiming.FetchCycles(33787680U, 8, true);
             // The second answer moves to R1 before R0 is reused to build the address.
             ctx.R1 = ctx.R0;
             // The index is scaled by 320: (R4 << 2) + R4 gives 5 × R4, and << 6 then gives 320 ×
@@ -540,7 +528,7 @@ public static partial class Funcs
             ctx.C = addResult_2 < valueA_2;
             ctx.V = (int)((valueA_2 ^ addResult_2) & (valueB_2 ^ addResult_2)) < 0;
             ctx.R0 = addResult_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762012U, instructionSet: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762012U, true);
             ctx.R14 = 33787697U;
             Recomp.PushActiveCall(33787696U);
             Funcs.FUN_02032ADC(ctx);
@@ -552,7 +540,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0U;
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787680U, 3, instructionSet: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787680U, 3, true);
                 ctx.R13 = ctx.R13 + 16U;
                 uint popAddress = ctx.R13;
                 uint loadAddress = popAddress;
@@ -560,7 +548,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(loadAddress + 4U);
                 ctx.R5 = Memory.Read32(loadAddress + 8U);
                 uint popLr = Memory.Read32(loadAddress + 12U);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, instructionSet: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, false);
                 ctx.R13 = popAddress + 16U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLr, (popLr & 1) != 0);
                 if ((popLr & 0xfffffffe) == returnAddress) break;

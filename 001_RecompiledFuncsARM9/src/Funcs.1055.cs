@@ -38,7 +38,7 @@ public static partial class Funcs {
 				if (LibRecomp.ARM9.Recomp.TakePendingResume(33787976u)) goto L_020391BC;
 				if (LibRecomp.ARM9.Recomp.TakePendingResume(33787982u)) goto L_020391CE;
 			}
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 5, true);
 			LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33787872);
 			// Cycles are charged before this check, so a due event already sees the prologue's
 			// cost.
@@ -53,7 +53,7 @@ public static partial class Funcs {
 			Memory.Write32(_newSp + 12U, ctx.R6);
 			Memory.Write32(_newSp + 16U, ctx.R7);
 			Memory.Write32(_newSp + 20U, ctx.R14);
-			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSp, 6, isARM: true);
+			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSp, 6, true);
 			ctx.R13 = _oldSp - 24U;
 			ctx.R13 -= 48U;
 			uint _s9_1A = ctx.R0;
@@ -66,7 +66,7 @@ public static partial class Funcs {
 			// and Z depend on R0.
 			ctx.V = ((int)((_s9_1A ^ _s9_1C) & (_s9_1B ^ _s9_1C)) < 0);
 			ctx.R4 = _s9_1C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34231084, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34231084, true);
 			// The return address is the call site plus 1, and its set bit 0 marks a Thumb return.
 			// PushActiveCall gets the even site address, which the resume table above tests for.
 			ctx.R14 = 33787883U;
@@ -77,7 +77,7 @@ public static partial class Funcs {
 			// keeps unwinding. Registers and the emulated stack are left as they are.
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787882U)) return;
 			L_020390AA:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 9, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 9, true);
 			ctx.R7 = ctx.R13 + 8U;
 			// sp+8 and sp+16 each get the pair {callee result, original R0 held in R4}. R7 points
 			// at the first pair.
@@ -95,14 +95,14 @@ public static partial class Funcs {
 			ctx.R1 = _s9_3R;
 			Memory.Write32(ctx.R13 + 20U, ctx.R4);
 			Memory.Write32(ctx.R13 + 12U, ctx.R4);
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, true);
 			ctx.R14 = 33787901U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787900U);
 			Funcs.FUN_02032D04(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787900U)) return;
 			L_02039104:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 2, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 3, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787872, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 3, true);
 			ctx.R5 = ctx.R0;
 			uint _s9_5A = ctx.R7;
 			uint _s9_5B = (uint)0U;
@@ -114,14 +114,14 @@ public static partial class Funcs {
 			ctx.N = (((int)_s9_6R) < 0);
 			ctx.Z = (_s9_6R == 0U);
 			ctx.R1 = _s9_6R;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, true);
 			ctx.R14 = 33787911U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787910U);
 			Funcs.FUN_02032D04(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787910U)) return;
 			L_02039136:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 7, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 7, true);
 			// R4 = sp, so the two-word load below reads sp+0 and sp+4 after FUN_02032F88 returns.
 			ctx.R4 = ctx.R13;
 			ctx.R6 = ctx.R0;
@@ -136,14 +136,14 @@ public static partial class Funcs {
 			ctx.N = (((int)_s9_9R) < 0);
 			ctx.Z = (_s9_9R == 0U);
 			ctx.R2 = _s9_9R;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33763208, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33763208, true);
 			ctx.R14 = 33787925U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787924U);
 			Funcs.FUN_02032F88(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787924U)) return;
 			L_02039154:;
-			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 5, isARM: true);
+			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 5, true);
 			ctx.R7 = ctx.R13 + 24U;
 			uint _s9_10A = ctx.R7;
 			uint _s9_10B = (uint)0U;
@@ -157,17 +157,17 @@ public static partial class Funcs {
 			uint _s9_11B = _s9_11A;
 			ctx.R1 = Memory.Read32(_s9_11B + 0U);
 			ctx.R2 = Memory.Read32(_s9_11B + 4U);
-			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_11B, 2, isARM: false);
+			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_11B, 2, false);
 			// Writeback of the two-word load leaves R4 at sp+8.
 			ctx.R4 = _s9_11A + 8U;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34284996, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34284996, true);
 			ctx.R14 = 33787935U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787934U);
 			Funcs.FUN_020B25C4(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787934U)) return;
 			L_02039168:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 1, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 3, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787904, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 3, true);
 			Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33787988);
 			ctx.R1 = 34585304U;
 			uint _s9_13A = ctx.R7;
@@ -178,14 +178,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_13C < _s9_13A);
 			ctx.V = ((int)((_s9_13A ^ _s9_13C) & (_s9_13B ^ _s9_13C)) < 0);
 			ctx.R0 = _s9_13C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, true);
 			ctx.R14 = 33787943U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787942U);
 			Funcs.FUN_020B2B70(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787942U)) return;
 			L_0203917E:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 5, true);
 			// The three FUN_020B2B70 results go to sp+36, sp+40 and sp+44, which R1 later points
 			// at for FUN_0205EB6C.
 			Memory.Write32(ctx.R13 + 36U, ctx.R0);
@@ -199,14 +199,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_15C < _s9_15A);
 			ctx.V = ((int)((_s9_15A ^ _s9_15C) & (_s9_15B ^ _s9_15C)) < 0);
 			ctx.R0 = _s9_15C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, true);
 			ctx.R14 = 33787953U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787952U);
 			Funcs.FUN_020B2B70(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787952U)) return;
 			L_02039190:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 5, true);
 			Memory.Write32(ctx.R13 + 40U, ctx.R0);
 			Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33787996);
 			ctx.R1 = 34585308U;
@@ -218,14 +218,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_17C < _s9_17A);
 			ctx.V = ((int)((_s9_17A ^ _s9_17C) & (_s9_17B ^ _s9_17C)) < 0);
 			ctx.R0 = _s9_17C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34286448, true);
 			ctx.R14 = 33787963U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787962U);
 			Funcs.FUN_020B2B70(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787962U)) return;
 			L_020391A2:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 3, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787968, 4, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787936, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33787968, 4, true);
 			Memory.Write32(ctx.R13 + 44U, ctx.R0);
 			Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33788000U);
 			ctx.R3 = 65535U;
@@ -239,14 +239,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_19C < _s9_19A);
 			ctx.V = ((int)((_s9_19A ^ _s9_19C) & (_s9_19B ^ _s9_19C)) < 0);
 			ctx.R2 = _s9_19C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33942380, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33942380, true);
 			ctx.R14 = 33787977U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787976U);
 			Funcs.FUN_0205EB6C(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787976U)) return;
 			L_020391BC:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787968U, 3, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33787968U, 3, true);
 			uint _s9_20A = ctx.R7;
 			uint _s9_20B = 0U;
 			uint _s9_20C = _s9_20A + _s9_20B;
@@ -255,14 +255,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_20C < _s9_20A);
 			ctx.V = ((int)((_s9_20A ^ _s9_20C) & (_s9_20B ^ _s9_20C)) < 0);
 			ctx.R0 = _s9_20C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34284896, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34284896, true);
 			ctx.R14 = 33787983U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33787982U);
 			Funcs.FUN_020B2560(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33787982U)) return;
 			L_020391CE:;
-			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33787968U, 3, isARM: true);
+			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33787968U, 3, true);
 			uint _s9_21A = 0U;
 			ctx.N = (((int)_s9_21A) < 0);
 			ctx.Z = (_s9_21A == 0U);
@@ -278,9 +278,9 @@ public static partial class Funcs {
 			ctx.R6 = Memory.Read32(_s9_22R + 12U);
 			ctx.R7 = Memory.Read32(_s9_22R + 16U);
 			uint _s9_23h = Memory.Read32(_s9_22R + 20U);
-			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_22R, 6, isARM: false);
+			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_22R, 6, false);
 			ctx.R13 = _s9_22A + 24U;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_s9_23h, isARM: (_s9_23h & 1U) != 0U);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_s9_23h, (_s9_23h & 1U) != 0U);
 			// A popped PC other than the caller's LR is treated as an indirect jump.
 			if ((_s9_23h & ~1U) != _returnTarget) {
 				uint _s9_24Mask = _s9_23h & ~1U;
@@ -314,7 +314,7 @@ public static partial class Funcs {
 				if (LibRecomp.ARM9.Recomp.TakePendingResume(33788068u)) goto L_0203914A;
 				if (LibRecomp.ARM9.Recomp.TakePendingResume(33788094u)) goto L_0203917E;
 			}
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788000, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788000, 5, true);
 			LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33788004u);
 			if (Cycles >= NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33788004);
 			uint _oldSp = ctx.R13;
@@ -325,7 +325,7 @@ public static partial class Funcs {
 			Memory.Write32(_newSp + 12U, ctx.R6);
 			Memory.Write32(_newSp + 16U, ctx.R7);
 			Memory.Write32(_newSp + 20U, ctx.R14);
-			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSp, 6, isARM: true);
+			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSp, 6, true);
 			ctx.R13 = _oldSp - 24U;
 			// 16 bytes of locals: the pair {FUN_020A532C result, original R0} is stored at both
 			// sp+0 and sp+8.
@@ -338,14 +338,14 @@ public static partial class Funcs {
 			ctx.C = (_s9_1C < _s9_1A);
 			ctx.V = ((int)((_s9_1A ^ _s9_1C) & (_s9_1B ^ _s9_1C)) < 0);
 			ctx.R4 = _s9_1C;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34231084, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34231084, true);
 			ctx.R14 = 33788015U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33788014U);
 			Funcs.FUN_020A532C(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33788014U)) return;
 			L_0203908E:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788000, 9, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 1, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788000, 9, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 1, true);
 			ctx.R1 = ctx.R13;
 			Memory.Write32(ctx.R13 + 8U, ctx.R0);
 			Memory.Write32(ctx.R13 + 0U, ctx.R0);
@@ -362,26 +362,26 @@ public static partial class Funcs {
 			ctx.N = (((int)_s9_3R) < 0);
 			ctx.Z = (_s9_3R == 0U);
 			ctx.R4 = _s9_3R;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564, true);
 			ctx.R14 = 33788035U;
 			LibRecomp.ARM9.Recomp.PushActiveCall(33788034U);
 			Funcs.FUN_02032D04(ctx);
 			LibRecomp.ARM9.Recomp.PopActiveCall();
 			if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33788034U)) return;
 			L_020390C2:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 2, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 2, true);
 			// R4 stays 0 unless FUN_02032D04 returned 0, in which case R4 becomes 1.
 			uint _s9_5R = ctx.R0;
 			ctx.Z = (_s9_5R == 0U);
 			if (!ctx.Z) {
-				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788040, isARM: true);
+				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788040, true);
 			}
 			else {
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 1, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 1, true);
 			ctx.R4 = 1U;
 			}
 			L_020390D0:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 5, true);
 			ctx.R1 = 75U;
 			Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33788108);
 			ctx.R5 = 35256308U;
@@ -390,7 +390,7 @@ public static partial class Funcs {
 			ctx.R1 = ctx.R1 << 2;
 			ctx.R0 = 32U;
 			L_02039124:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 5, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 5, true);
 			LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33788050u);
 			// Events are checked at the loop head, so they are serviced on every pass.
 			if (Cycles >= NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33788050);
@@ -402,23 +402,23 @@ public static partial class Funcs {
 			uint _s9_11R = ctx.R3 - ctx.R2;
 			ctx.Z = (_s9_11R == 0U);
 			if (ctx.Z) {
-				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788094, isARM: true);
+				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788094, true);
 				goto L_0203917E;
 			}
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 2, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788032, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, true);
 			ctx.R7 = 1U;
 			uint _s9_12R = ctx.R4;
 			ctx.Z = (_s9_12R == 0U);
 			// R7 ends as 1 when R4 is nonzero and 0 otherwise.
 			if (!ctx.Z) {
-				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788068, isARM: true);
+				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788068, true);
 			}
 			else {
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, true);
 			ctx.R7 = 0U;
 			}
 			L_0203914A:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 13, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 13, true);
 			ctx.R2 = ctx.R6 << 2;
 			ctx.R2 = ctx.R6 + ctx.R2;
 			// R6 * 5, then << 6, gives R6 * 320. For example, R6 = 2 gives offset 640, so the
@@ -438,7 +438,7 @@ public static partial class Funcs {
 			ctx.R2 = ctx.R2 | ctx.R7;
 			Memory.Write16(ctx.R3 + ctx.R1, (ushort)ctx.R2);
 			L_0203917E:;
-			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788096, 2, isARM: true);
+			Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33788064, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33788096, 2, true);
 			ctx.R6 = ctx.R6 + 1U;
 			uint _s9_14R = ctx.R6;
 			uint _s9_15R = 4U;
@@ -449,10 +449,10 @@ public static partial class Funcs {
 			// N != V means signed less-than, so the loop runs while R6 < 4. R6 takes 1, 2 and 3,
 			// and record 0 is never touched.
 			if (ctx.N != ctx.V) {
-				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788050, isARM: true);
+				Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33788050, true);
 				goto L_02039124;
 			}
-			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33788096, 3, isARM: true);
+			Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33788096, 3, true);
 			uint _s9_19R = 0U;
 			ctx.N = (((int)_s9_19R) < 0);
 			ctx.Z = (_s9_19R == 0U);
@@ -466,9 +466,9 @@ public static partial class Funcs {
 			ctx.R6 = Memory.Read32(_s9_20R + 12U);
 			ctx.R7 = Memory.Read32(_s9_20R + 16U);
 			uint _s9_21h = Memory.Read32(_s9_20R + 20U);
-			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_20R, 6, isARM: false);
+			Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_s9_20R, 6, false);
 			ctx.R13 = _s9_20A + 24U;
-			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_s9_21h, isARM: (_s9_21h & 1U) != 0U);
+			Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_s9_21h, (_s9_21h & 1U) != 0U);
 			if ((_s9_21h & ~1U) != _returnTarget) {
 				uint _s9_22Mask = _s9_21h & ~1U;
 				// A popped address that matches a label in this routine continues there instead of

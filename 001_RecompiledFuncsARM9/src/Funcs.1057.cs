@@ -3,10 +3,10 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Registers;
 using static NTRModern.ARM9.Scheduler;
 using static RecompiledFuncs.ARM9.Funcs;
-using static RecompiledFuncs.ARM9.Funcs.Generic;
+using u32 = System.UInt32;
+using s32 = System.Int32;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

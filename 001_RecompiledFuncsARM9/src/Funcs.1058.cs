@@ -7,11 +7,6 @@ using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Misc;
-using static LibRecomp.ARM9.Multiplies;
-using static LibRecomp.ARM9.Arithmetics;
-using static LibRecomp.ARM9.BitExtraction;
-using static LibRecomp.ARM9.ExtHash;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -40,7 +35,7 @@ public static partial class Funcs {
             }
             // Fetch cycles are charged per 32-byte aligned region. A block that crosses a
             // boundary, as the one at 0x02039232 does at 0x02039240, pays in both regions.
-            Cycles += FetchCycles(0x02039220u, 5, arm: true);
+            Cycles += FetchCycles(0x02039220u, 5, true);
             Recomp.NoteBlock(ctx, 0x02039228u);
             if (Cycles >= NextEvent) { Recomp.HandleEvents(ctx, 0x02039228u); }
             var r13 = ctx.R13;
@@ -51,7 +46,7 @@ public static partial class Funcs {
             Write32(r13_0004 + 4u, ctx.R4);
             Write32(r13_0004 + 8u, ctx.R5);
             Write32(r13_0004 + 12u, ctx.R14);
-            Cycles -= SequentialSaving(r13_0004, 4, arm: true);
+            Cycles -= SequentialSaving(r13_0004, 4, true);
             ctx.R13 = r13 - 16u;
             // The second 16 bytes form a four-word block at the new R13. R4 later points at it,
             // and it is passed as R0 to FUN_02032D04.
@@ -66,7 +61,7 @@ public static partial class Funcs {
             ctx.C = _0k < r0;
             ctx.V = (int)((r0 ^ _0k) & (r0_0001 ^ _0k)) < 0;
             ctx.R5 = _0k;
-            Cycles += JumpCycles(0x020a532c, arm: true);
+            Cycles += JumpCycles(0x020a532c, true);
             ctx.R14 = 0x02039232u + 1u;
             Recomp.PushActiveCall(0x02039232u);
             Funcs.FUN_020A532C(ctx);
@@ -75,7 +70,7 @@ public static partial class Funcs {
             // call site is the resume point. The frame stays in memory for the later resume.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039232u)) return;
             L_02039232:
-            Cycles += FetchCycles(0x02039220u, 7, arm: true) + FetchCycles(0x02039240u, 1, arm: true);
+            Cycles += FetchCycles(0x02039220u, 7, true) + FetchCycles(0x02039240u, 1, true);
             // Block layout: +0 and +8 hold the value returned by FUN_020A532C, and +4 and +12 hold
             // the argument kept in R5.
             Write32(ctx.R13 + 8u, ctx.R0);
@@ -87,9 +82,9 @@ public static partial class Funcs {
             var r0_0005 = ctx.R0 - 1u;
             ctx.Z = r0_0005 == 0u;
             if (ctx.Z) {
-                Cycles += JumpCycles(0x02039248u, arm: true);
+                Cycles += JumpCycles(0x02039248u, true);
             } else {
-                Cycles += FetchCycles(0x02039240u, 2, arm: true);
+                Cycles += FetchCycles(0x02039240u, 2, true);
                 // Compares the already decremented R0 with 2. Equal goes to L_02039256; anything
                 // else goes straight to the exit with no further calls.
                 var r0_0008 = ctx.R0;
@@ -99,15 +94,15 @@ public static partial class Funcs {
                 ctx.C = r0_0008 >= r0_0009;
                 ctx.V = (int)((r0_0008 ^ r0_0009) & (r0_0008 ^ _0k_0005)) < 0;
                 if (ctx.Z) {
-                    Cycles += JumpCycles(0x02039256u, arm: true);
+                    Cycles += JumpCycles(0x02039256u, true);
                     goto L_02039256;
                 }
-                Cycles += FetchCycles(0x02039240u, 1, arm: true);
-                Cycles += JumpCycles(0x02039272u, arm: true);
+                Cycles += FetchCycles(0x02039240u, 1, true);
+                Cycles += JumpCycles(0x02039272u, true);
                 goto L_02039272;
             }
             L_02039248:
-            Cycles += FetchCycles(0x02039240u, 4, arm: true);
+            Cycles += FetchCycles(0x02039240u, 4, true);
             Recomp.NoteBlock(ctx, 0x02039248u);
             if (Cycles >= NextEvent) { Recomp.HandleEvents(ctx, 0x02039248u); }
             // R0 is the block base and R1 = 0 for FUN_02032D04. Its result in R0 is passed on
@@ -122,26 +117,26 @@ public static partial class Funcs {
             ctx.N = (int)r1_0007 < 0;
             ctx.Z = r1_0007 == 0u;
             ctx.R1 = r1_0007;
-            Cycles += JumpCycles(0x02032d04, arm: true);
+            Cycles += JumpCycles(0x02032d04, true);
             ctx.R14 = 0x02039250u + 1u;
             Recomp.PushActiveCall(0x02039250u);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039250u)) return;
             L_02039250:
-            Cycles += FetchCycles(0x02039240u, 2, arm: true);
-            Cycles += JumpCycles(0x0205e8fc, arm: true);
+            Cycles += FetchCycles(0x02039240u, 2, true);
+            Cycles += JumpCycles(0x0205e8fc, true);
             ctx.R14 = 0x02039254u + 1u;
             Recomp.PushActiveCall(0x02039254u);
             Funcs.FUN_0205E8FC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039254u)) return;
             L_02039254:
-            Cycles += FetchCycles(0x02039240u, 1, arm: true);
-            Cycles += JumpCycles(0x02039272u, arm: true);
+            Cycles += FetchCycles(0x02039240u, 1, true);
+            Cycles += JumpCycles(0x02039272u, true);
             goto L_02039272;
             L_02039256:
-            Cycles += FetchCycles(0x02039240u, 4, arm: true);
+            Cycles += FetchCycles(0x02039240u, 4, true);
             var r4_0007 = ctx.R4;
             var r1_0009 = 0u;
             var _0k_0002 = r4_0007 + r1_0009;
@@ -152,27 +147,27 @@ public static partial class Funcs {
             ctx.N = (int)r1_0012 < 0;
             ctx.Z = r1_0012 == 0u;
             ctx.R1 = r1_0012;
-            Cycles += JumpCycles(0x02032d04, arm: true);
+            Cycles += JumpCycles(0x02032d04, true);
             ctx.R14 = 0x0203925Eu + 1u;
             Recomp.PushActiveCall(0x0203925Eu);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203925Eu)) return;
             L_0203925E:
-            Cycles += FetchCycles(0x02039240u, 1, arm: true) + FetchCycles(0x02039260u, 1, arm: true);
+            Cycles += FetchCycles(0x02039240u, 1, true) + FetchCycles(0x02039260u, 1, true);
             // A non-zero result from the R1 = 1 call jumps to L_02039248 for the R1 = 0 path. Zero
             // falls through to L_02039264.
             var r0_0006 = ctx.R0;
             ctx.Z = r0_0006 == 0u;
             if (ctx.Z) {
-                Cycles += JumpCycles(0x02039264u, arm: true);
+                Cycles += JumpCycles(0x02039264u, true);
             } else {
-                Cycles += FetchCycles(0x02039260u, 1, arm: true);
-                Cycles += JumpCycles(0x02039248u, arm: true);
+                Cycles += FetchCycles(0x02039260u, 1, true);
+                Cycles += JumpCycles(0x02039248u, true);
                 goto L_02039248;
             }
             L_02039264:
-            Cycles += FetchCycles(0x02039260u, 4, arm: true);
+            Cycles += FetchCycles(0x02039260u, 4, true);
             // Same call with R1 = 0; its result then goes to FUN_0205E93C together with R1 = 0.
             var r4_0011 = ctx.R4;
             var r1_0016 = 0u;
@@ -184,26 +179,26 @@ public static partial class Funcs {
             ctx.N = (int)r1_0019 < 0;
             ctx.Z = r1_0019 == 0u;
             ctx.R1 = r1_0019;
-            Cycles += JumpCycles(0x02032d04, arm: true);
+            Cycles += JumpCycles(0x02032d04, true);
             ctx.R14 = 0x0203926Cu + 1u;
             Recomp.PushActiveCall(0x0203926Cu);
             Funcs.FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203926Cu)) return;
             L_0203926C:
-            Cycles += FetchCycles(0x02039260u, 3, arm: true);
+            Cycles += FetchCycles(0x02039260u, 3, true);
             var r1_0020 = 0u;
             ctx.N = (int)r1_0020 < 0;
             ctx.Z = r1_0020 == 0u;
             ctx.R1 = r1_0020;
-            Cycles += JumpCycles(0x0205e93c, arm: true);
+            Cycles += JumpCycles(0x0205e93c, true);
             ctx.R14 = 0x02039272u + 1u;
             Recomp.PushActiveCall(0x02039272u);
             Funcs.FUN_0205E93C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039272u)) return;
             L_02039272:
-            Cycles += 1 + FetchCycles(0x02039260u, 3, arm: true);
+            Cycles += 1 + FetchCycles(0x02039260u, 3, true);
             // Every path through the routine returns 0 in R0.
             var r0_0007 = 0u;
             ctx.N = (int)r0_0007 < 0;
@@ -220,9 +215,9 @@ public static partial class Funcs {
             // The popped return address is kept in a local and used only as the jump target;
             // ctx.R14 is not reloaded from it.
             var r14 = Read32(r13_0019 + 0xc);
-            Cycles -= SequentialSaving(r13_0019, 4, arm: false);
+            Cycles -= SequentialSaving(r13_0019, 4, false);
             ctx.R13 = r13 + 16u;
-            Cycles += JumpCycles(r14, arm: (r14 & 1u) != 0);
+            Cycles += JumpCycles(r14, (r14 & 1u) != 0);
             var target = r14 & 0xFFFFFFFEu;
             // A popped address equal to the caller's return ends the routine normally. Otherwise,
             // a known label inside the routine continues right here.

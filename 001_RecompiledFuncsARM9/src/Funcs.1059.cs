@@ -55,7 +55,7 @@ namespace RecompiledFuncs.ARM9 {
                 // Fetch cost is charged per 32-byte-aligned block: 2 halfwords in the block at
                 // 33788608 and 3 in the block at 33788640. It is added before the event check so
                 // that check sees this block's cost.
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788608u, 2, sequential: true) + CPUTiming.FetchCycles(33788640u, 3, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788608u, 2, true) + CPUTiming.FetchCycles(33788640u, 3, true);
                 Recomp.NoteBlock(ctx, 33788636u);
                 // Events are serviced before the push, so a handler sees registers and stack as
                 // they were at entry.
@@ -69,7 +69,7 @@ namespace RecompiledFuncs.ARM9 {
                 NTRModern.ARM9.Memory.Write32(pushBase + 4, ctx.R14);
                 // Discount for the two stores forming one sequential burst. The count passed must
                 // track the number of registers pushed.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 2, is32Bit: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 2, true);
                 ctx.R13 = stackPointer - 8;
                 // Locals: sp+0 and sp+8 get FUN_020A532C's result, and sp+4 and sp+12 get the
                 // original R0.
@@ -84,7 +84,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.C = argResult < argSource;
                 ctx.V = (int)((argSource ^ argResult) & (argImmediate ^ argResult)) < 0;
                 ctx.R4 = argResult;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
                 // The return address is the resume key plus 1, so the callee returns in Thumb
                 // state.
                 ctx.R14 = 33788647u;
@@ -98,7 +98,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
                 }
 label_0203930F:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 9, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 9, true);
                 // R0 becomes a pointer to the 16-byte frame and R1 the index 0.
                 ctx.R1 = ctx.R13;
                 NTRModern.ARM9.Memory.Write32(ctx.R13 + 8, ctx.R0);
@@ -115,7 +115,7 @@ label_0203930F:
                 ctx.R1 = indexValue;
                 NTRModern.ARM9.Memory.Write32(ctx.R13 + 12, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(ctx.R13 + 4, ctx.R4);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
                 ctx.R14 = 33788665u;
                 Recomp.PushActiveCall(33788664u);
                 Funcs.FUN_02032D04(ctx);
@@ -125,7 +125,7 @@ label_0203930F:
                     return;
                 }
 label_02039327:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 3, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 3, true);
                 ctx.R1 = ctx.R0;
                 uint lowerValue = ctx.R1;
                 uint lowerBound = 12u;
@@ -137,10 +137,10 @@ label_02039327:
                 // negative results also take the clear path.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, sbit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, true);
                     goto label_0203934C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 1, sequential: true) + CPUTiming.FetchCycles(33788672u, 1, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788640u, 1, true) + CPUTiming.FetchCycles(33788672u, 1, true);
                 uint upperValue = ctx.R1;
                 uint upperBound = 21u;
                 uint upperDiff = upperValue - upperBound;
@@ -152,10 +152,10 @@ label_02039327:
                 // only 12..21 inclusive.
                 if (!ctx.Z && ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, sbit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, true);
                     goto label_0203934C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 4, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 4, true);
                 // Worked example: a value of 15 gives R0 = 21 and R1 = 3.
                 ctx.R0 = 21u;
                 uint offsetValue = ctx.R1;
@@ -166,7 +166,7 @@ label_02039327:
                 ctx.C = offsetValue >= offsetBase;
                 ctx.V = (int)((offsetValue ^ offsetBase) & (offsetValue ^ offsetResult)) < 0;
                 ctx.R1 = offsetResult;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34381396u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34381396u, true);
                 ctx.R14 = 33788683u;
                 Recomp.PushActiveCall(33788682u);
                 Funcs.FUN_020C9E54(ctx);
@@ -176,7 +176,7 @@ label_02039327:
                     return;
                 }
 label_0203933A:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 2, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 2, true);
                 uint testValue = ctx.R0;
                 uint testImmediate = 0u;
                 uint testResult = testValue - testImmediate;
@@ -186,10 +186,10 @@ label_0203933A:
                 // A zero result from FUN_020C9E54 takes the clear path.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, sbit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33788698u, true);
                     goto label_0203934C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 5, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 5, true);
                 // sp+4 holds the original R0 stored before the frame lookup.
                 ctx.R0 = Word(ctx.R13 + 4);
                 ctx.R1 = 1u;
@@ -197,7 +197,7 @@ label_0203933A:
                 ctx.N = (int)successValue < 0;
                 ctx.Z = successValue == 0;
                 ctx.R4 = successValue;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, true);
                 ctx.R14 = 33788697u;
                 Recomp.PushActiveCall(33788696u);
                 Funcs.FUN_020A4490(ctx);
@@ -207,18 +207,18 @@ label_0203933A:
                     return;
                 }
 label_02039348:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 1, sequential: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33788708u, sbit: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33788708u, true);
                 goto label_0203935C;
 // Reached on a range failure or a zero result. It calls FUN_020A4490 with R1 = 0.
 label_0203934C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 3, sequential: true) + CPUTiming.FetchCycles(33788704u, 1, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788672u, 3, true) + CPUTiming.FetchCycles(33788704u, 1, true);
                 ctx.R0 = Word(ctx.R13 + 4);
                 uint clearValue = 0u;
                 ctx.N = (int)clearValue < 0;
                 ctx.Z = clearValue == 0;
                 ctx.R1 = clearValue;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, true);
                 ctx.R14 = 33788707u;
                 Recomp.PushActiveCall(33788706u);
                 Funcs.FUN_020A4490(ctx);
@@ -228,7 +228,7 @@ label_0203934C:
                     return;
                 }
 label_02039354:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 1, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 1, true);
                 // On the straight-line paths R4 is 1 here, so R0 returns 1.
                 ctx.R4 = 1u;
 label_0203935C:
@@ -239,7 +239,7 @@ label_0203935C:
                 // replaying that guest branch.
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33788704u, 3, sequential: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33788704u, 3, true);
                     uint resultSource = ctx.R4;
                     uint resultImmediate = 0u;
                     uint resultValue = resultSource + resultImmediate;
@@ -253,7 +253,7 @@ label_0203935C:
                     uint popBase = r;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(popBase);
                     returnTarget = NTRModern.ARM9.Memory.Read32(popBase + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 2, is32Bit: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 2, false);
                     ctx.R13 = r + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (int)(returnTarget & 1) != 0);
                     // Normal return: the popped PC matches LR at entry.
@@ -312,7 +312,7 @@ label_exit:
                         goto label_020393A2;
                     }
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 5, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 5, true);
                 Recomp.NoteBlock(ctx, 33788716u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -325,7 +325,7 @@ label_exit:
                 NTRModern.ARM9.Memory.Write32(pushBase + 8, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(pushBase + 12, ctx.R14);
                 // The four stores are discounted as one sequential burst.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, is32Bit: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, true);
                 ctx.R13 = stackPointer - 16;
                 ctx.R13 -= 16;
                 uint argSource = ctx.R0;
@@ -336,7 +336,7 @@ label_exit:
                 ctx.C = argResult < argSource;
                 ctx.V = (int)((argSource ^ argResult) & (argImmediate ^ argResult)) < 0;
                 ctx.R4 = argResult;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
                 ctx.R14 = 33788727u;
                 Recomp.PushActiveCall(33788726u);
                 Funcs.FUN_020A532C(ctx);
@@ -346,7 +346,7 @@ label_exit:
                     return;
                 }
 label_0203936E:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 5, sequential: true) + CPUTiming.FetchCycles(33788736u, 4, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788704u, 5, true) + CPUTiming.FetchCycles(33788736u, 4, true);
                 // R5 keeps the frame pointer so the second lookup can reuse it after R0 is
                 // overwritten.
                 ctx.R5 = ctx.R13;
@@ -364,7 +364,7 @@ label_0203936E:
                 ctx.R1 = firstIndex;
                 NTRModern.ARM9.Memory.Write32(ctx.R13 + 12, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(ctx.R13 + 4, ctx.R4);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
                 ctx.R14 = 33788745u;
                 Recomp.PushActiveCall(33788744u);
                 Funcs.FUN_02032D04(ctx);
@@ -374,7 +374,7 @@ label_0203936E:
                     return;
                 }
 label_02039388:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788736u, 5, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788736u, 5, true);
                 // The first lookup's result is held in R4 across the second call.
                 ctx.R4 = ctx.R0;
                 uint secondFrameSource = ctx.R5;
@@ -387,7 +387,7 @@ label_02039388:
                 ctx.N = (int)secondIndex < 0;
                 ctx.Z = secondIndex == 0;
                 ctx.R1 = secondIndex;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
                 ctx.R14 = 33788755u;
                 Recomp.PushActiveCall(33788754u);
                 Funcs.FUN_02032D04(ctx);
@@ -397,7 +397,7 @@ label_02039388:
                     return;
                 }
 label_02039398:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33788736u, 4, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33788736u, 4, true);
                 // The second result goes in R1 and the first in R0.
                 ctx.R1 = ctx.R0;
                 uint firstSource = ctx.R4;
@@ -408,7 +408,7 @@ label_02039398:
                 ctx.C = firstResult < firstSource;
                 ctx.V = (int)((firstSource ^ firstResult) & (firstImmediate ^ firstResult)) < 0;
                 ctx.R0 = firstResult;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33953744u, sbit: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33953744u, true);
                 ctx.R14 = 33788763u;
                 Recomp.PushActiveCall(33788762u);
                 Funcs.FUN_020617D0(ctx);
@@ -418,7 +418,7 @@ label_02039398:
                     return;
                 }
 label_020393A2:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33788736u, 3, sequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33788736u, 3, true);
                 uint resultValue = 0u;
                 ctx.N = (int)resultValue < 0;
                 ctx.Z = resultValue == 0;
@@ -430,7 +430,7 @@ label_020393A2:
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(popBase + 4);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(popBase + 8);
                 uint returnTarget = NTRModern.ARM9.Memory.Read32(popBase + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, is32Bit: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, false);
                 ctx.R13 = popPointer + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (int)(returnTarget & 1) != 0);
                 // Unlike FUN_020392DC, this routine has no block start to return into, so any

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>0x02039360–0x020393b0</summary>
         public static void FUN_02039360(RecompContext ctx)

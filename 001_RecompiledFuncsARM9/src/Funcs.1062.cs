@@ -121,7 +121,7 @@ namespace RecompiledFuncs.ARM9
 						goto L24;
 					}
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 6, true);
 				Recomp.NoteBlock(ctx, 33789068u);
 				// Pending scheduler events run before the body once the cycle count reaches the
 				// next event time.
@@ -137,7 +137,7 @@ namespace RecompiledFuncs.ARM9
 				Memory.Write32(frame + 4u, ctx.R5);
 				Memory.Write32(frame + 8u, ctx.R14);
 				// Charges less for the three sequential word writes.
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 3, write: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 3, true);
 				ctx.R13 = sp - 12u;
 				// 52 more bytes of locals, 64 in all. Objects sit at sp+40, sp+28 and sp+16, and
 				// sp+0 to sp+15 holds the argument block filled further down.
@@ -153,7 +153,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res1 < op1;
 				ctx.V = (int)((op1 ^ res1) & (imm1 ^ res1)) < 0;
 				ctx.R0 = res1;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34287244u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34287244u, true);
 				// The return value is the call-site address plus one, keeping bit 0 set for Thumb.
 				// The same holds for every R14 set before a call below.
 				ctx.R14 = 33789081u;
@@ -165,8 +165,8 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789080u))
 					return;
 				L0:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 2, sequential: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(34287328u, taken: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 2, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34287328u, true);
 				ctx.R14 = 33789085u;
 				Recomp.PushActiveCall(33789084u);
 				Funcs.FUN_020B2EE0(ctx);
@@ -174,7 +174,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789084u))
 					return;
 				L1:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 2, sequential: true) + CPUTiming.FetchCycles(33789088u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789056u, 2, true) + CPUTiming.FetchCycles(33789088u, 3, true);
 				ctx.R5 = ctx.R13 + 28u;
 				ctx.R1 = ctx.R0;
 				uint op2 = ctx.R5;
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res2 < op2;
 				ctx.V = (int)((op2 ^ res2) & (imm2 ^ res2)) < 0;
 				ctx.R0 = res2;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34284944u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34284944u, true);
 				ctx.R14 = 33789095u;
 				Recomp.PushActiveCall(33789094u);
 				Funcs.FUN_020B2590(ctx);
@@ -193,7 +193,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789094u))
 					return;
 				L2:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 5, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 5, true);
 				// The literal load is still charged, even though its value is a constant.
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789296u);
 				ctx.R2 = 34586929u;
@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res3 < op3;
 				ctx.V = (int)((op3 ^ res3) & (imm3 ^ res3)) < 0;
 				ctx.R1 = res3;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34286376u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34286376u, true);
 				ctx.R14 = 33789105u;
 				Recomp.PushActiveCall(33789104u);
 				Funcs.FUN_020B2B28(ctx);
@@ -214,7 +214,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789104u))
 					return;
 				L3:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 6, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789300u);
 				ctx.R2 = 35282188u;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789304u);
@@ -228,7 +228,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res4 < op4;
 				ctx.V = (int)((op4 ^ res4) & (imm4 ^ res4)) < 0;
 				ctx.R0 = res4;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, true);
 				ctx.R14 = 33789117u;
 				Recomp.PushActiveCall(33789116u);
 				Funcs.FUN_020B28D8(ctx);
@@ -236,7 +236,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789116u))
 					return;
 				L4:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 2, sequential: true) + CPUTiming.FetchCycles(33789120u, 4, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789088u, 2, true) + CPUTiming.FetchCycles(33789120u, 4, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789308u);
 				ctx.R2 = 35282152u;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789312u);
@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res5 < op5;
 				ctx.V = (int)((op5 ^ res5) & (imm5 ^ res5)) < 0;
 				ctx.R0 = res5;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, true);
 				ctx.R14 = 33789129u;
 				Recomp.PushActiveCall(33789128u);
 				Funcs.FUN_020B28D8(ctx);
@@ -258,7 +258,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789128u))
 					return;
 				L5:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789120u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789120u, 6, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789316u);
 				ctx.R2 = 35282208u;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789320u);
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res6 < op6;
 				ctx.V = (int)((op6 ^ res6) & (imm6 ^ res6)) < 0;
 				ctx.R0 = res6;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, true);
 				ctx.R14 = 33789141u;
 				Recomp.PushActiveCall(33789140u);
 				Funcs.FUN_020B28D8(ctx);
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789140u))
 					return;
 				L6:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789120u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789120u, 6, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789324u);
 				ctx.R2 = 35282072u;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789328u);
@@ -295,7 +295,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res7 < op7;
 				ctx.V = (int)((op7 ^ res7) & (imm7 ^ res7)) < 0;
 				ctx.R0 = res7;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285784u, true);
 				ctx.R14 = 33789153u;
 				Recomp.PushActiveCall(33789152u);
 				Funcs.FUN_020B28D8(ctx);
@@ -303,14 +303,14 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789152u))
 					return;
 				L7:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 4, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 4, true);
 				ctx.R0 = 35u;
 				// ~35 is 4294967260, and N comes out set.
 				uint inverted = ~ctx.R0;
 				ctx.N = (int)inverted < 0;
 				ctx.Z = inverted == 0u;
 				ctx.R0 = inverted;
-				Scheduler.Cycles += CPUTiming.JumpCycles(33712536u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33712536u, true);
 				ctx.R14 = 33789161u;
 				Recomp.PushActiveCall(33789160u);
 				Funcs.FUN_02026998(ctx);
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789160u))
 					return;
 				L8:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 3, true);
 				uint op8 = ctx.R0;
 				uint imm8 = 0u;
 				uint res8 = op8 + imm8;
@@ -328,7 +328,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.V = (int)((op8 ^ res8) & (imm8 ^ res8)) < 0;
 				// R5 keeps the first call's result, because R0 is overwritten by the next call.
 				ctx.R5 = res8;
-				Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, true);
 				ctx.R14 = 33789167u;
 				Recomp.PushActiveCall(33789166u);
 				Funcs.FUN_02026E04(ctx);
@@ -336,7 +336,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789166u))
 					return;
 				L9:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 6, true);
 				ctx.R1 = 36u;
 				// The words 36 and 1 are stored through the R0 returned by FUN_02026E04.
 				Memory.Write32(ctx.R0, ctx.R1);
@@ -348,10 +348,10 @@ namespace RecompiledFuncs.ARM9
 				// follow.
 				if (ctx.Z)
 				{
-					Scheduler.Cycles += CPUTiming.JumpCycles(33789186u, taken: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(33789186u, true);
 					goto L11;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789152u, 3, true);
 				uint op9 = ctx.R5;
 				uint imm9 = 0u;
 				uint res9 = op9 + imm9;
@@ -360,7 +360,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res9 < op9;
 				ctx.V = (int)((op9 ^ res9) & (imm9 ^ res9)) < 0;
 				ctx.R0 = res9;
-				Scheduler.Cycles += CPUTiming.JumpCycles(33789612u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33789612u, true);
 				ctx.R14 = 33789185u;
 				Recomp.PushActiveCall(33789184u);
 				Funcs.FUN_020396AC(ctx);
@@ -368,11 +368,11 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789184u))
 					return;
 				L10:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 1, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 1, true);
 				// R5 is replaced by what FUN_020396AC returned.
 				ctx.R5 = ctx.R0;
 				L11:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 4, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 4, true);
 				uint op10 = ctx.R5;
 				uint imm10 = 0u;
 				uint res10 = op10 + imm10;
@@ -382,7 +382,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.V = (int)((op10 ^ res10) & (imm10 ^ res10)) < 0;
 				ctx.R0 = res10;
 				ctx.R1 = ctx.R13 + 40u;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, true);
 				ctx.R14 = 33789195u;
 				Recomp.PushActiveCall(33789194u);
 				Funcs.FUN_020B266C(ctx);
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789194u))
 					return;
 				L12:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 4, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 4, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789332u);
 				// From here R4 no longer holds sp+40, so that object is reached through R13 + 40
 				// instead.
@@ -403,7 +403,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res11 < op11;
 				ctx.V = (int)((op11 ^ res11) & (imm11 ^ res11)) < 0;
 				ctx.R0 = res11;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285528u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285528u, true);
 				ctx.R14 = 33789203u;
 				Recomp.PushActiveCall(33789202u);
 				Funcs.FUN_020B27D8(ctx);
@@ -411,7 +411,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789202u))
 					return;
 				L13:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 2, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 2, true);
 				uint cmpLhs = ctx.R0;
 				uint cmpRhs = 0u;
 				uint cmpRes = cmpLhs - cmpRhs;
@@ -423,11 +423,11 @@ namespace RecompiledFuncs.ARM9
 				// FUN_020B2EE0. Both paths then set R0 to R5 + 12 and meet at L16.
 				if (ctx.Z)
 				{
-					Scheduler.Cycles += CPUTiming.JumpCycles(33789218u, taken: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(33789218u, true);
 					goto L15;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 2, sequential: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(34287328u, taken: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 2, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34287328u, true);
 				ctx.R14 = 33789211u;
 				Recomp.PushActiveCall(33789210u);
 				Funcs.FUN_020B2EE0(ctx);
@@ -435,7 +435,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789210u))
 					return;
 				L14:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 3, sequential: true) + CPUTiming.FetchCycles(33789216u, 1, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789184u, 3, true) + CPUTiming.FetchCycles(33789216u, 1, true);
 				ctx.R1 = ctx.R0;
 				ctx.R0 = ctx.R5;
 				uint op12 = ctx.R0;
@@ -446,10 +446,10 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res12 < op12;
 				ctx.V = (int)((op12 ^ res12) & (imm12 ^ res12)) < 0;
 				ctx.R0 = res12;
-				Scheduler.Cycles += CPUTiming.JumpCycles(33789224u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33789224u, true);
 				goto L16;
 				L15:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 3, true);
 				ctx.R0 = ctx.R5;
 				ctx.R0 = ctx.R0 + 12u;
 				uint op13 = ctx.R4;
@@ -461,8 +461,8 @@ namespace RecompiledFuncs.ARM9
 				ctx.V = (int)((op13 ^ res13) & (imm13 ^ res13)) < 0;
 				ctx.R1 = res13;
 				L16:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 2, sequential: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, taken: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 2, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, true);
 				ctx.R14 = 33789229u;
 				Recomp.PushActiveCall(33789228u);
 				Funcs.FUN_020B266C(ctx);
@@ -470,7 +470,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789228u))
 					return;
 				L17:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 6, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 6, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789336u);
 				ctx.R4 = 34808900u;
 				ctx.R0 = ctx.R5;
@@ -484,7 +484,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res14 < op14;
 				ctx.V = (int)((op14 ^ res14) & (imm14 ^ res14)) < 0;
 				ctx.R1 = res14;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285164u, true);
 				ctx.R14 = 33789241u;
 				Recomp.PushActiveCall(33789240u);
 				Funcs.FUN_020B266C(ctx);
@@ -492,7 +492,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789240u))
 					return;
 				L18:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 4, sequential: true) + CPUTiming.FetchCycles(33789248u, 7, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789216u, 4, true) + CPUTiming.FetchCycles(33789248u, 7, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789340u);
 				ctx.R0 = 33789349u;
 				// The argument block at sp holds R5 at +0, 0 at +4 and two fixed words at +8 and
@@ -509,7 +509,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.N = (int)moved < 0;
 				ctx.Z = moved == 0u;
 				ctx.R0 = moved;
-				Scheduler.Cycles += CPUTiming.JumpCycles(33978804u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33978804u, true);
 				ctx.R14 = 33789263u;
 				Recomp.PushActiveCall(33789262u);
 				Funcs.FUN_020679B4(ctx);
@@ -517,12 +517,12 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789262u))
 					return;
 				L19:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(33789332u);
 				// The same constant R4 took before; R4 now holds 34808900, which the next call
 				// receives.
 				ctx.R0 = 34808888u;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285044u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285044u, true);
 				ctx.R14 = 33789269u;
 				Recomp.PushActiveCall(33789268u);
 				Funcs.FUN_020B25F4(ctx);
@@ -530,7 +530,7 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789268u))
 					return;
 				L20:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, true);
 				uint op15 = ctx.R4;
 				uint imm15 = 0u;
 				uint res15 = op15 + imm15;
@@ -539,7 +539,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = res15 < op15;
 				ctx.V = (int)((op15 ^ res15) & (imm15 ^ res15)) < 0;
 				ctx.R0 = res15;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34285044u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34285044u, true);
 				ctx.R14 = 33789275u;
 				Recomp.PushActiveCall(33789274u);
 				Funcs.FUN_020B25F4(ctx);
@@ -547,11 +547,11 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789274u))
 					return;
 				L21:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789248u, 3, true);
 				// The stack objects are torn down in the reverse order of their setup: sp+16, then
 				// sp+28, then sp+40.
 				ctx.R0 = ctx.R13 + 16u;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, true);
 				ctx.R14 = 33789281u;
 				Recomp.PushActiveCall(33789280u);
 				Funcs.FUN_020B2560(ctx);
@@ -559,9 +559,9 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789280u))
 					return;
 				L22:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789280u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789280u, 3, true);
 				ctx.R0 = ctx.R13 + 28u;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, true);
 				ctx.R14 = 33789287u;
 				Recomp.PushActiveCall(33789286u);
 				Funcs.FUN_020B2560(ctx);
@@ -569,9 +569,9 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789286u))
 					return;
 				L23:
-				Scheduler.Cycles += CPUTiming.FetchCycles(33789280u, 3, sequential: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33789280u, 3, true);
 				ctx.R0 = ctx.R13 + 40u;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, taken: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34284896u, true);
 				ctx.R14 = 33789293u;
 				Recomp.PushActiveCall(33789292u);
 				Funcs.FUN_020B2560(ctx);
@@ -579,14 +579,14 @@ namespace RecompiledFuncs.ARM9
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33789292u))
 					return;
 				L24:
-				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33789280u, 2, sequential: true);
+				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33789280u, 2, true);
 				ctx.R13 = ctx.R13 + 52u;
 				uint restoreBase = ctx.R13;
 				ctx.R4 = Memory.Read32(restoreBase);
 				ctx.R5 = Memory.Read32(restoreBase + 4u);
 				uint poppedTarget = Memory.Read32(restoreBase + 8u);
 				// Charges less for the three sequential word reads.
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreBase, 3, write: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreBase, 3, false);
 				ctx.R13 = restoreBase + 12u;
 				Scheduler.Cycles += CPUTiming.JumpCycles(poppedTarget, (poppedTarget & 1u) != 0u);
 				// The word popped from the frame can differ from the return address captured on

@@ -4,9 +4,9 @@ namespace RecompiledFuncs.ARM9
     /// Routines are named after their guest entry address. FUN_020397D8 below enters at 33789912,
     /// the value it gives NoteEntry.
     /// </summary>
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Entry 0x020397D8, the 33789912 passed to NoteEntry. Takes one value in R0 and calls
@@ -60,7 +60,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // The four 2-byte instructions from 0x020397D8 to 0x020397DF are charged against
                 // the region at 0x020397C0, and the two after against 0x020397E0.
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397C0, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397C0, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 2, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020397D8);
                 // Pending events are serviced only here at entry; the blocks below only add to
                 // Cycles.
@@ -74,7 +74,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 + 12), ctx.R6);
                 NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 + 16), ctx.R7);
                 NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 + 20), ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 6, store: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 6, true);
                 // Together with the next line this makes one 808-byte frame (508 + 300), and the
                 // epilogue must add back the same amounts. sp+0, sp+8 and sp+16 are two-word pairs
                 // read back after FUN_02032F88. sp+24..39 is a four-word record. sp+40, sp+296 and
@@ -110,7 +110,7 @@ namespace RecompiledFuncs.ARM9
                 // at L0.
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33789924)) return;
                 L0:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 7, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 7, true);
                 // Builds the record at sp+24. Words 24 and 32 get FUN_020A532C's result, and words
                 // 28 and 36 get the incoming argument. R4 keeps the record's address for
                 // FUN_02032DFC and FUN_02032D04.
@@ -127,7 +127,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33789938)) return;
                 L1:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 4, true);
                 // Reloaded from the stack because R0 now holds FUN_02034900's result. Worked
                 // values: a word of 4 becomes 3 and matches here, selecting the first mode. A word
                 // of 5 becomes 4 and matches at L8, selecting the second mode. A word of 0 becomes
@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9
                 if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790012u, true); goto L8; }
                 // First mode. R6 = 1 survives the calls below and is passed again to FUN_02032F88
                 // at L4.
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 3, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020397E0, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 2, true);
                 {
                     uint a_local = ctx.R4;
                     uint b_local = 0u;
@@ -167,7 +167,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33789956)) return;
                 L2:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 3, true);
                 // The constant is inlined, but reading it from guest address 33790184 is still
                 // charged.
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790184u);
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (((int)((a_local ^ b_local) & (a_local ^ result_local)) < 0));
                 }
                 if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33789970u, true); goto L3; }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 4, true);
                 // R4 now points at the region instead of the record. The L14 and L17 steps and
                 // FUN_020A5B64 all take it from R4.
                 ctx.R4 = ctx.R13 + 40u;
@@ -204,7 +204,7 @@ namespace RecompiledFuncs.ARM9
                     goto L14;
                 }
 L3:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 3, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790192u);
                 ctx.R0 = 34808888u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34285044u, true);
@@ -214,7 +214,7 @@ L3:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33789976)) return;
                 L4:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039800, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 2, true);
                 // sp+0..7 goes to FUN_02032F88 as R0, with the record in R1 and R6 (1) in R2. Its
                 // two words are read back as R1 and R2 for FUN_020B2694.
                 ctx.R5 = ctx.R13;
@@ -239,7 +239,7 @@ L3:;
                 L5:;
                 // One extra cycle is charged with each multi-word load in this routine, including
                 // the final pop.
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790196u);
                 ctx.R0 = 34808900u;
                 {
@@ -247,7 +247,7 @@ L3:;
                     uint tmp_local = addr_local;
                     ctx.R1 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local));
                     ctx.R2 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local + 4));
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, store: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, false);
                     ctx.R5 = (uint)((int)(addr_local + 8));
                 }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34285204u, true);
@@ -257,7 +257,7 @@ L3:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33789996)) return;
                 L6:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, true);
                 {
                     uint b_local = ctx.R4;
                     uint a_local = 0u;
@@ -280,7 +280,7 @@ L3:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790004)) return;
                 L7:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 4, true);
                 // R5 holds FUN_02032D04's result for argument 0. After the second FUN_02032D04
                 // call at L26 it becomes R0 for FUN_02062650.
                 ctx.R5 = ctx.R0;
@@ -303,7 +303,7 @@ L3:;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790158u, true);
                 goto L26;
 L8:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039820, 2, true);
                 {
                     uint a_local = ctx.R0;
                     uint b_local = 4u;
@@ -314,7 +314,7 @@ L8:;
                 }
                 // Any word at sp+24 other than 4 or 5 ends here with R0 = 0.
                 if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790176u, true); goto L28; }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 5, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 5, true);
                 {
                     uint a_local = ctx.R4;
                     uint b_local = 0u;
@@ -340,7 +340,7 @@ L8:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790026)) return;
                 L9:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 3, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790200u);
                 // A different constant here. A match goes on to a second check at L12; otherwise
                 // the text goes to the region at sp+296.
@@ -352,7 +352,7 @@ L8:;
                     ctx.Z = (result_local == 0u);
                 }
                 if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790054u, true); goto L12; }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 5, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 5, true);
                 ctx.R4 = ctx.R13 + 296u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790204u);
                 ctx.R1 = 34586962u;
@@ -373,7 +373,7 @@ L8:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790042)) return;
                 L10:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039840, 3, true);
                 {
                     uint a_local = ctx.R4;
                     uint b_local = 0u;
@@ -391,7 +391,7 @@ L8:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790048)) return;
                 L11:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, true);
                 {
                     // Adds FUN_0200FD20's result to the buffer address, so FUN_0200FBC4 at L17
                     // gets a pointer that many bytes into the buffer. For example, a result of 12
@@ -411,7 +411,7 @@ L8:;
                 }
 // Second check of the second mode. Argument 2 is kept in R6 for FUN_02032F88 at L22.
 L12:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 5, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 5, true);
                 {
                     uint a_local = ctx.R4;
                     uint b_local = 0u;
@@ -435,7 +435,7 @@ L12:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790064)) return;
                 L13:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790184u);
                 ctx.R1 = (uint)(134217984u);
                 {
@@ -445,7 +445,7 @@ L12:;
                     ctx.Z = (result_local == 0u);
                 }
                 if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790104u, true); goto L20; }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 3, true);
                 // On this mismatch the third region, sp+552, is used. R4 was still the record
                 // address until this line.
                 ctx.R4 = ctx.R13 + 552u;
@@ -464,7 +464,7 @@ L12:;
 // Shared by three paths. Each arrives with R0 = R4 = its own region and R1 set to its own data
 // address.
 L14:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039860, 2, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33619252u, true);
                 ctx.R14 = (33790081u);
                 LibRecomp.ARM9.Recomp.PushActiveCall(33790080);
@@ -472,7 +472,7 @@ L14:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790080)) return;
                 L15:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 3, true);
                 {
                     uint a_local = ctx.R4;
                     uint b_local = 0u;
@@ -490,7 +490,7 @@ L14:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790086)) return;
                 L16:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 2, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790216u);
                 ctx.R1 = 34587081u;
                 {
@@ -506,7 +506,7 @@ L14:;
 // Joined from L11 with a different R1. Every path through here ends with FUN_020A5B64 and returns
 // what it leaves in R0.
 L17:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 2, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33618884u, true);
                 ctx.R14 = (33790095u);
                 LibRecomp.ARM9.Recomp.PushActiveCall(33790094);
@@ -514,7 +514,7 @@ L17:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790094)) return;
                 L18:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 4, true);
                 // [sp+28] holds this routine's incoming R0, stored before the first buffer was
                 // built.
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13 + 28u);
@@ -537,13 +537,13 @@ L17:;
                 L19:;
                 // R0 is not touched after FUN_020A5B64, so its result is this routine's return
                 // value.
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 1, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 1, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33790178u, true);
                 goto L29;
 // Both checks of the second mode matched. Two pairs are read back: sp+8 filled with R7 (1) and
 // sp+16 with R6 (2). Unlike L3, FUN_020B25F4 is not called on this path.
 L20:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02039880, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 2, true);
                 ctx.R5 = ctx.R13 + 8u;
                 {
                     ctx.R0 = ctx.R5;
@@ -564,7 +564,7 @@ L20:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790116)) return;
                 L21:;
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790192u);
                 ctx.R0 = 34808888u;
                 {
@@ -572,7 +572,7 @@ L20:;
                     uint tmp_local = addr_local;
                     ctx.R1 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local));
                     ctx.R2 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local + 4));
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, store: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, false);
                     ctx.R5 = (uint)((int)(addr_local + 8));
                 }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34285204u, true);
@@ -582,7 +582,7 @@ L20:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790124)) return;
                 L22:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 6, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 6, true);
                 ctx.R5 = ctx.R13 + 16u;
                 {
                     ctx.R0 = ctx.R5;
@@ -603,7 +603,7 @@ L20:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790136)) return;
                 L23:;
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398A0, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33790196u);
                 ctx.R0 = 34808900u;
                 {
@@ -611,7 +611,7 @@ L20:;
                     uint tmp_local = addr_local;
                     ctx.R1 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local));
                     ctx.R2 = NTRModern.ARM9.Memory.Read32((uint)(tmp_local + 4));
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, store: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_local, 2, false);
                     ctx.R5 = (uint)((int)(addr_local + 8));
                 }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34285204u, true);
@@ -621,7 +621,7 @@ L20:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790144)) return;
                 L24:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 4, true);
                 {
                     uint b_local = ctx.R4;
                     uint a_local = 0u;
@@ -644,7 +644,7 @@ L20:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790152)) return;
                 L25:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 3, true);
                 ctx.R5 = ctx.R0;
                 {
                     uint b_local = ctx.R4;
@@ -662,7 +662,7 @@ L20:;
                     ctx.R1 = result_local;
                 }
 L26:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 2, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33762564u, true);
                 ctx.R14 = (33790163u);
                 LibRecomp.ARM9.Recomp.PushActiveCall(33790162);
@@ -670,7 +670,7 @@ L26:;
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790162)) return;
                 L27:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 7, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398C0, 7, true);
                 // Keeps only the low 16 bits of FUN_02032D04's result: 0x0001ABCD becomes
                 // 0xABCD0000, then 0x0000ABCD.
                 ctx.R2 = ctx.R0;
@@ -704,7 +704,7 @@ L26:;
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33790176)) return;
 // Reached by falling through after FUN_02062650 and from the mode check; both return 0.
 L28:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398E0, 1, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398E0, 1, true);
                 {
                     uint b_local = 0u;
                     uint result_local = b_local;
@@ -713,7 +713,7 @@ L28:;
                     ctx.R0 = result_local;
                 }
 L29:;
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398E0, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020398E0, 3, true);
                 // Must undo exactly the 808 bytes from the prologue, or the loads below read
                 // locals instead of the saved registers.
                 ctx.R13 = (uint)((int)(ctx.R13 + 508u));
@@ -726,7 +726,7 @@ L29:;
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(addr + 16);
                 // The saved LR goes to a temporary rather than R14 and serves as the jump target.
                 var _tmp = NTRModern.ARM9.Memory.Read32(addr + 20);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, store: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = (uint)(ctx.R13 + 24u);
                 // Bit 0 of the popped address is passed as the Thumb flag.
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1) != 0u);

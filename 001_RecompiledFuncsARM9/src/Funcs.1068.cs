@@ -48,7 +48,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((_pushAddr + 12), ctx.R14);
                 // The four stores are sequential, so their saving is subtracted from the cycle
                 // count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_pushAddr, 4, true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_pushAddr, 4, true);
                 (ctx.R13) = (_pushBase - 16);
                 (ctx.R13) = ((ctx.R13) - 16);
                 // Adding 0 copies R0 into R5 and sets N and Z from it. C and V always come out
@@ -215,7 +215,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R6) = (Memory.Read32(_popAddr + 8));
                 uint _popAddr2 = (_popAddr + 12);
                 uint _popTarget = (Memory.Read32(_popAddr2));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_popAddr, 4, false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr, 4, false);
                 (ctx.R13) = (_popBase + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget, (_popTarget & 1u) != 0);
                 // A popped address equal to the caller's return is an ordinary return.
@@ -268,7 +268,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((_pushAddr + 4), ctx.R4);
                 Memory.Write32((_pushAddr + 8), ctx.R5);
                 Memory.Write32((_pushAddr + 12), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_pushAddr, 4, true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_pushAddr, 4, true);
                 (ctx.R13) = (_pushBase - 16);
                 (ctx.R4) = (ctx.R0);
                 // Bit 5 of the halfword at R0+148 is isolated by shifting left 26 and then right
@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R5) = (Memory.Read32(_popAddr + 8));
                 uint _popAddr2 = (_popAddr + 12);
                 uint _popTarget = (Memory.Read32(_popAddr2));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_popAddr, 4, false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr, 4, false);
                 (ctx.R13) = (_popBase + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget, (_popTarget & 1u) != 0);
                 if ((_popTarget & ~1u) == __restoreMask) goto L_funcEnd;
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr3 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr3 + 8));
                 uint _popTarget2 = (Memory.Read32(_popAddr3 + 12));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_popAddr3, 4, false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr3, 4, false);
                 (ctx.R13) = (_popBase2 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget2, (_popTarget2 & 1u) != 0);
                 if ((_popTarget2 & ~1u) == __restoreMask) goto L_funcEnd;
@@ -433,7 +433,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr4 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr4 + 8));
                 uint _popTarget3 = (Memory.Read32(_popAddr4 + 12));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_popAddr4, 4, false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr4, 4, false);
                 (ctx.R13) = (_popBase3 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget3, (_popTarget3 & 1u) != 0);
                 if ((_popTarget3 & ~1u) == __restoreMask) goto L_funcEnd;
@@ -457,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr5 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr5 + 8));
                 uint _popTarget4 = (Memory.Read32(_popAddr5 + 12));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving((long)_popAddr5, 4, false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr5, 4, false);
                 (ctx.R13) = (_popBase4 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget4, (_popTarget4 & 1u) != 0);
                 if ((_popTarget4 & ~1u) == __restoreMask) goto L_funcEnd;

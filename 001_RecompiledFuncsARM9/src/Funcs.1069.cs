@@ -57,7 +57,7 @@ public static partial class Funcs
                 }
                 // Each block adds its fetch cost. The base addresses are 32-byte aligned, and the
                 // count is the number of instructions in that line.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039C80, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039C80, 5, true);
                 Recomp.NoteBlock(ctx, 0x02039C94);
                 // Pending events are handled only at block starts: the entry here, and the loop
                 // head.
@@ -99,7 +99,7 @@ public static partial class Funcs
                 // at once. R13 and the registers pushed at entry are left as they are.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039C9E)) return;
                 L0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039C80, 1, incremental: true) + CPUTiming.FetchCycles(0x02039CA0, 6, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039C80, 1, true) + CPUTiming.FetchCycles(0x02039CA0, 6, true);
                 // Frame layout: [sp+16] and [sp+24] hold the result of FUN_020A532C, and [sp+20]
                 // and [sp+28] hold the original R0 argument. [sp+20] is read back at the end
                 // because R4 is reused.
@@ -115,7 +115,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CAC)) return;
                 L1:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 4, true);
                 ctx.R6 = 0x40;
                 ctx.R0 = 0x40; ctx.N = unchecked((int)(ctx.R0) < 0); ctx.Z = ctx.R0 == 0;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998, true);
@@ -125,7 +125,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CB4)) return;
                 L2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 3, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 3, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -140,7 +140,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CBA)) return;
                 L3:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 3, incremental: true) + CPUTiming.FetchCycles(0x02039CC0, 2, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CA0, 3, true) + CPUTiming.FetchCycles(0x02039CC0, 2, true);
                 ctx.R7 = 1;
                 // The block returned by FUN_02026E04 gets 0x40 in its first word and 1 in its
                 // second.
@@ -152,11 +152,11 @@ public static partial class Funcs
                 if (!ctx.Z) {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02039CC6, true);
                 } else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 1, incremental: true) + CPUTiming.JumpCycles(0x02039E42, true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 1, true) + CPUTiming.JumpCycles(0x02039E42, true);
                     goto L33;
                 }
                 L4:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 10, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 10, true);
                 // [sp+8] gets the result of FUN_020A532C and [sp+12] gets the original argument.
                 // FUN_02032CE4 and FUN_02032D04 receive sp+8 together with a selector from 0 to 4.
                 ctx.R1 = Loads.Word(ctx.R13 + 24);
@@ -183,7 +183,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CDA)) return;
                 L5:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 3, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CC0, 3, true);
                 ctx.R0 = 0; ctx.N = unchecked((int)(ctx.R0) < 0); ctx.Z = ctx.R0 == 0;
                 // The false flag marks a target that runs in ARM state. It matches the Thumb-bit
                 // test used for the popped target at the end.
@@ -194,7 +194,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CE0)) return;
                 L6:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 4, true);
                 // The result of FUN_020281F0 is stored at object + 36. Later steps read it back as
                 // the base for offsets 0x100, 0x104, 0xF4, 0x124, 0x128 and 0x13A.
                 Memory.Write32(ctx.R5 + 36, ctx.R0);
@@ -206,7 +206,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CE8)) return;
                 L7:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 11, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 11, true);
                 ctx.R0 = ctx.R7;
                 ctx.R4 = Loads.Word(ctx.R5 + 36);
                 // R7 is 1 here, so the offset is 1 + 0xFF = 0x100. R6 goes from 0x40 to 0x104,
@@ -231,7 +231,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039CFE)) return;
                 L8:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 1, incremental: true) + CPUTiming.FetchCycles(0x02039D00, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039CE0, 1, true) + CPUTiming.FetchCycles(0x02039D00, 5, true);
                 ctx.R0 = ctx.R5;
                 ctx.R4 = ctx.R4 + 0xF4;
                 ctx.R0 = ctx.R0 + 0x34;
@@ -249,7 +249,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D0A)) return;
                 L9:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 3, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 3, true);
                 ctx.R0 = 2; ctx.N = unchecked((int)(ctx.R0) < 0); ctx.Z = ctx.R0 == 0;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0205E780, true);
                 ctx.R14 = 0x02039D11;
@@ -258,7 +258,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D10)) return;
                 L10:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 3, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 3, true);
                 {
                     uint _ = ctx.R7;
                     uint _2 = 0;
@@ -273,7 +273,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D16)) return;
                 L11:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 5, incremental: true) + CPUTiming.FetchCycles(0x02039D20, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D00, 5, true) + CPUTiming.FetchCycles(0x02039D20, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02039E54);
                 // FUN_0202988C is called twice: once with 0x11E3 and R2 = 1, and once with 0x11E3
                 // + 3 = 0x11E6 and R2 = 0.
@@ -295,7 +295,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D22)) return;
                 L12:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 4, true);
                 ctx.R0 = ctx.R13 + 8;
                 ctx.R1 = 0; ctx.N = unchecked((int)(ctx.R1) < 0); ctx.Z = ctx.R1 == 0;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02032CE4, true);
@@ -305,7 +305,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D2A)) return;
                 L13:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 6, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 6, true);
                 ctx.R1 = ctx.R5;
                 {
                     uint _ = ctx.R1;
@@ -325,7 +325,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D36)) return;
                 L14:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 5, incremental: true) + CPUTiming.FetchCycles(0x02039D40, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D20, 5, true) + CPUTiming.FetchCycles(0x02039D40, 1, true);
                 // R4 now holds the result of FUN_0202E420. This replaces the saved argument, which
                 // survives only in the stack frame.
                 ctx.R4 = ctx.R0;
@@ -345,7 +345,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D42)) return;
                 L15:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 5, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02039E5C);
                 ctx.R0 = 0x020FC3CC;
                 {
@@ -363,7 +363,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D4C)) return;
                 L16:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 2, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 2, true);
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, true);
                 ctx.R14 = 0x02039D51;
                 Recomp.PushActiveCall(0x02039D50);
@@ -371,7 +371,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D50)) return;
                 L17:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 8, incremental: true) + CPUTiming.FetchCycles(0x02039D60, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D40, 8, true) + CPUTiming.FetchCycles(0x02039D60, 1, true);
                 // Masking with 0xFFEF clears bit 4 of the halfword at offset 10 and keeps the
                 // upper half zero.
                 ctx.R1 = Loads.Halfword(ctx.R4 + 10);
@@ -395,7 +395,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D62)) return;
                 L18:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D60, 15, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D60, 15, true);
                 ctx.R1 = 0x1A;
                 // The result of FUN_0202F5DC goes to object + 4, and that value plus 4 goes to
                 // object + 32.
@@ -430,14 +430,14 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D80)) return;
                 L19:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 2, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 2, true);
                 // A nonzero result from FUN_02032D04 with selector 3 copies the word at 0x020FB0D4
                 // + 0x60 to offset 0x48 of the block at [R5+32].
                 ctx.Z = (ctx.R0 == 0);
                 if (ctx.Z) {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02039D8C, true);
                 } else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, incremental: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, true);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02039E64);
                     ctx.R0 = 0x020FB0D4;
                     ctx.R1 = Loads.Word(ctx.R0 + 0x60);
@@ -445,14 +445,14 @@ public static partial class Funcs
                     Memory.Write32(ctx.R0 + 0x48, ctx.R1);
                 }
                 L20:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, true);
                 ctx.R6 = 0x1A;
                 ctx.R7 = 0x01;
                 ctx.R6 = ctx.R6 << 4;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02039D98, true);
                 goto L22;
                 L21:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 2, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 2, true);
                 // The loop head checks for events on every pass. This lets scheduled work run
                 // while the loop waits for bit 2.
                 Recomp.NoteBlock(ctx, 0x02039D94);
@@ -465,7 +465,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039D98)) return;
                 L22:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, incremental: true) + CPUTiming.FetchCycles(0x02039DA0, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039D80, 4, true) + CPUTiming.FetchCycles(0x02039DA0, 1, true);
                 // Bit 2 of the word at [[R5+32] + 0x1A0] is tested by shifting it to bit 31 and
                 // then down to bit 0. If the bit is set, R0 becomes 0. If it is clear, R0 becomes
                 // R7, which is 1.
@@ -477,16 +477,16 @@ public static partial class Funcs
                 if (!ctx.Z) {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02039DA6, true);
                 } else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 2, incremental: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 2, true);
                     ctx.R0 = ctx.R7;
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02039DA8, true);
                     goto L24;
                 }
                 L23:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 1, true);
                 ctx.R0 = 0;
                 L24:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 2, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 2, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -499,7 +499,7 @@ public static partial class Funcs
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02039D94, true);
                     goto L21;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 3, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 3, true);
                 {
                     uint _ = ctx.R4;
                     uint _2 = 0;
@@ -514,7 +514,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DB2)) return;
                 L25:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 4, true);
                 // Selectors 1 and 2 go through FUN_02030AB4 and then FUN_020308D4, each on the
                 // block at [R5+32]. This leaves two results, R4 and R7. Selector 4 then yields the
                 // value converted below.
@@ -527,7 +527,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DBA)) return;
                 L26:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 3, incremental: true) + CPUTiming.FetchCycles(0x02039DC0, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DA0, 3, true) + CPUTiming.FetchCycles(0x02039DC0, 1, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -543,7 +543,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DC2)) return;
                 L27:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 5, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -560,7 +560,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DCC)) return;
                 L28:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 4, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -576,7 +576,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DD4)) return;
                 L29:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 5, true);
                 ctx.R6 = ctx.R0;
                 ctx.R0 = Loads.Word(ctx.R5 + 32);
                 {
@@ -593,7 +593,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DDE)) return;
                 L30:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 1, incremental: true) + CPUTiming.FetchCycles(0x02039DE0, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DC0, 1, true) + CPUTiming.FetchCycles(0x02039DE0, 4, true);
                 ctx.R4 = ctx.R0;
                 ctx.R0 = Loads.Word(ctx.R5 + 32);
                 {
@@ -610,7 +610,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DE8)) return;
                 L31:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DE0, 5, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DE0, 5, true);
                 {
                     uint _ = ctx.R0;
                     uint _2 = 0;
@@ -627,7 +627,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039DF2)) return;
                 L32:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DE0, 7, incremental: true) + CPUTiming.FetchCycles(0x02039E00, 16, incremental: true) + CPUTiming.FetchCycles(0x02039E20, 16, incremental: true) + CPUTiming.FetchCycles(0x02039E40, 1, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039DE0, 7, true) + CPUTiming.FetchCycles(0x02039E00, 16, true) + CPUTiming.FetchCycles(0x02039E20, 16, true) + CPUTiming.FetchCycles(0x02039E40, 1, true);
                 // Converts the value returned by FUN_02032D04 into a 16-bit index. R2 = value *
                 // 0xB6, the sign bit is added so that halving rounds toward zero, and the shift by
                 // 15 and then 16 keeps bits 1 to 16. This equals ((v * 182 + sign) >> 1) & 0xFFFF.
@@ -707,7 +707,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039E42)) return;
                 L33:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039E40, 4, incremental: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02039E40, 4, true);
                 // [sp+20] still holds the original R0 argument. R1 is the object, or 0 if creation
                 // failed.
                 ctx.R0 = Loads.Word(ctx.R13 + 20);
@@ -725,7 +725,7 @@ public static partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039E4A)) return;
                 L34:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02039E40, 3, incremental: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02039E40, 3, true);
                 // The return value is 1 on every path that reaches this point.
                 ctx.R0 = 1; ctx.N = unchecked((int)(ctx.R0) < 0); ctx.Z = ctx.R0 == 0;
                 {

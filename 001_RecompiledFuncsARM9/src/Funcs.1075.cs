@@ -69,7 +69,7 @@ public static partial class Funcs
 					goto Block_0203A86C;
 				}
 			}
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794016u, 5, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794016u, 5, true);
 			Recomp.NoteBlock(ctx, 33794020u);
 			if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
 			{
@@ -82,7 +82,7 @@ public static partial class Funcs
 			NTRModern.ARM9.Memory.Write32(pushBase + 8, ctx.R6);
 			NTRModern.ARM9.Memory.Write32(pushBase + 12, ctx.R7);
 			NTRModern.ARM9.Memory.Write32(pushBase + 16, ctx.R14);
-			NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, true);
 			ctx.R13 = oldSp - 20;
 			// The 276 bytes hold five locals at SP+0 to SP+19 and a 256-byte text buffer at SP+20,
 			// which ends just below the saved R4.
@@ -95,7 +95,7 @@ public static partial class Funcs
 			ctx.C = movRes1 < movSrc1;
 			ctx.V = (int)((movSrc1 ^ movRes1) & (movImm1 ^ movRes1)) < 0;
 			ctx.R4 = movRes1;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
 			// The return address is the call site plus one, so its low bit marks a Thumb return.
 			ctx.R14 = 33794031u;
 			Recomp.PushActiveCall(33794030u);
@@ -108,7 +108,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A7EE:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794016u, 9, dataMainRam: true) + CPUTiming.FetchCycles(33794048u, 1, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794016u, 9, true) + CPUTiming.FetchCycles(33794048u, 1, true);
 			// SP+4 and SP+12 hold the FUN_020A532C result, and SP+8 and SP+16 hold the incoming
 			// R0.
 			ctx.R6 = ctx.R13 + 4;
@@ -129,7 +129,7 @@ public static partial class Funcs
 			// R5 stays zero on the found-record path, so that path returns 0 and adds no extra
 			// high word at the carry step.
 			ctx.R5 = zeroValue;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33794051u;
 			Recomp.PushActiveCall(33794050u);
 			FUN_02032D04(ctx);
@@ -139,7 +139,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A802:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794048u, 6, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794048u, 6, true);
 			ctx.R4 = ctx.R0;
 			uint movSrc3 = ctx.R6;
 			uint movImm3 = 0u;
@@ -152,7 +152,7 @@ public static partial class Funcs
 			ctx.N = (int)oneValue < 0;
 			ctx.Z = oneValue == 0;
 			ctx.R7 = oneValue;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33794063u;
 			Recomp.PushActiveCall(33794062u);
 			FUN_02032D04(ctx);
@@ -162,7 +162,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A80E:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794048u, 9, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794048u, 9, true);
 			NTRModern.ARM9.Memory.Write32(ctx.R13, ctx.R0);
 			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33794164u);
 			ctx.R0 = 35242192u;
@@ -182,7 +182,7 @@ public static partial class Funcs
 			ctx.Z = halfword == 0;
 			ctx.C = (ctx.R2 & 0x8000) != 0;
 			ctx.R2 = halfword;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34331800u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34331800u, true);
 			ctx.R14 = 33794081u;
 			Recomp.PushActiveCall(33794080u);
 			FUN_020BDC98(ctx);
@@ -192,16 +192,16 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A820:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 2, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 2, true);
 			uint lookupResult = ctx.R0;
 			ctx.Z = lookupResult == 0;
 			ctx.R6 = lookupResult;
 			if (!ctx.Z)
 			{
-				NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33794122u, thumb2: true);
+				NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33794122u, true);
 				goto Block_0203A84A;
 			}
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 5, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 5, true);
 			// R5 keeps the buffer address through the next three calls.
 			ctx.R5 = ctx.R13 + 20;
 			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33794172u);
@@ -214,7 +214,7 @@ public static partial class Funcs
 			ctx.C = movRes4 < movSrc4;
 			ctx.V = (int)((movSrc4 ^ movRes4) & (movImm4 ^ movRes4)) < 0;
 			ctx.R0 = movRes4;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33619252u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33619252u, true);
 			ctx.R14 = 33794095u;
 			Recomp.PushActiveCall(33794094u);
 			FUN_0200FD34(ctx);
@@ -224,7 +224,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A82E:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 3, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 3, true);
 			uint movSrc5 = ctx.R5;
 			uint movImm5 = 0u;
 			uint movRes5 = movSrc5 + movImm5;
@@ -233,7 +233,7 @@ public static partial class Funcs
 			ctx.C = movRes5 < movSrc5;
 			ctx.V = (int)((movSrc5 ^ movRes5) & (movImm5 ^ movRes5)) < 0;
 			ctx.R0 = movRes5;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, true);
 			ctx.R14 = 33794101u;
 			Recomp.PushActiveCall(33794100u);
 			FUN_0200FD20(ctx);
@@ -243,7 +243,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A834:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 5, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 5, true);
 			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33794176u);
 			ctx.R1 = 34587434u;
 			// The second write starts past the buffer start by the offset that FUN_0200FD20
@@ -257,7 +257,7 @@ public static partial class Funcs
 			ctx.C = movRes6 < movSrc6;
 			ctx.V = (int)((movSrc6 ^ movRes6) & (movImm6 ^ movRes6)) < 0;
 			ctx.R2 = movRes6;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33618884u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33618884u, true);
 			ctx.R14 = 33794111u;
 			Recomp.PushActiveCall(33794110u);
 			FUN_0200FBC4(ctx);
@@ -267,7 +267,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A83E:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 1, dataMainRam: true) + CPUTiming.FetchCycles(33794112u, 3, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794080u, 1, true) + CPUTiming.FetchCycles(33794112u, 3, true);
 			// This reloads the incoming R0 saved at SP+8.
 			ctx.R0 = Loads.Word(ctx.R13 + 8);
 			uint movSrc7 = ctx.R5;
@@ -278,7 +278,7 @@ public static partial class Funcs
 			ctx.C = movRes7 < movSrc7;
 			ctx.V = (int)((movSrc7 ^ movRes7) & (movImm7 ^ movRes7)) < 0;
 			ctx.R1 = movRes7;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
 			ctx.R14 = 33794119u;
 			Recomp.PushActiveCall(33794118u);
 			FUN_020A5B64(ctx);
@@ -288,12 +288,12 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A846:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 2, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 2, true);
 			ctx.R5 = ctx.R0;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33794156u, thumb2: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33794156u, true);
 			goto Block_0203A86C;
 			Block_0203A84A:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 6, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 6, true);
 			// The second FUN_02032D04 result is sign-extended into R0:R1, and the same pair is
 			// copied into R2:R3 as the other 64-bit operand.
 			ctx.R0 = Loads.Word(ctx.R13);
@@ -307,7 +307,7 @@ public static partial class Funcs
 			ctx.C = movRes8 < movSrc8;
 			ctx.V = (int)((movSrc8 ^ movRes8) & (movImm8 ^ movRes8)) < 0;
 			ctx.R3 = movRes8;
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33654216u, thumb2: false);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33654216u, false);
 			ctx.R14 = 33794135u;
 			Recomp.PushActiveCall(33794134u);
 			FUN_020185C8(ctx);
@@ -317,7 +317,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0203A856:
-			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 5, dataMainRam: true) + CPUTiming.FetchCycles(33794144u, 6, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33794112u, 5, true) + CPUTiming.FetchCycles(33794144u, 6, true);
 			// With R7 = 1 this adds 0x800, half of 4096, so the 12-bit right shift that follows
 			// rounds to nearest. R1 takes the carry from the low-word add.
 			ctx.R2 = ctx.R7 << 11;
@@ -341,7 +341,7 @@ public static partial class Funcs
 			ctx.R0 <<= 2;
 			NTRModern.ARM9.Memory.Write16(ctx.R1 + ctx.R0, (ushort)ctx.R2);
 			Block_0203A86C:
-			NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33794144u, 3, dataMainRam: true);
+			NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33794144u, 3, true);
 			uint movSrc9 = ctx.R5;
 			uint movImm9 = 0u;
 			uint movRes9 = movSrc9 + movImm9;
@@ -358,7 +358,7 @@ public static partial class Funcs
 			ctx.R6 = NTRModern.ARM9.Memory.Read32(popBase + 8);
 			ctx.R7 = NTRModern.ARM9.Memory.Read32(popBase + 12);
 			uint returnTarget = NTRModern.ARM9.Memory.Read32(popBase + 16);
-			NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, dataMainRam: false);
+			NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, false);
 			ctx.R13 = popSp + 20;
 			NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0);
 			uint targetAddress = returnTarget & 0xFFFFFFFEu;

@@ -5,14 +5,8 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using HWScheduler = NTRModern.ARM9.Scheduler;
 using Memory = NTRModern.ARM9.Memory;
-using Audio = NTRModern.ARM9.Audio;
-using GPU2D = NTRModern.ARM9.GPU2D;
-using GPU3D = NTRModern.ARM9.GPU3D;
-using RTC = NTRModern.ARM9.RTC;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Functions;
-using static LibRecomp.ARM9.Calculations;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 

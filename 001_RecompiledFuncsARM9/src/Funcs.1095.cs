@@ -53,7 +53,7 @@ public static partial class Funcs {
             Memory.Write32(pushBase + 16, ctx.R14);
             // These are five consecutive words, so Cycles is reduced by the sequential-access
             // saving that CPUTiming reports for them.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, true);
             ctx.R13 = entrySp - 20u;
             // This reserves 100 bytes of locals below the 20 pushed bytes. The helpers get SP+0,
             // +12, +24, +36, +64, +76 and +88, all inside this area. Example: an entry SP of
@@ -426,7 +426,7 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(popBase + 8);
             ctx.R7 = Memory.Read32(popBase + 12);
             uint retAddr = Memory.Read32(popBase + 16);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, false);
             // SP ends 20 bytes above the pop base, which equals its value on entry.
             ctx.R13 = restoreSp + 20u;
             // Bit 0 of the popped address selects Thumb or ARM timing for the return jump.

@@ -1,6 +1,4 @@
 using System.Numerics;
-using static Recomp.Register;
-using Recomp;
 using LibRecomp;
 using NTRModern;
 

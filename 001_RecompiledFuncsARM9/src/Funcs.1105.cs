@@ -35,7 +35,7 @@ public static partial class Funcs
                     goto L_0203D34A;
             }
             // L_0203D338:
-            Scheduler.Cycles += FetchCycles(0x0203D320, 3, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D320, 3, true);
             NoteBlock(ctx, 0x0203D338);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D338);
@@ -45,12 +45,12 @@ public static partial class Funcs
             Scheduler.Cycles += ReadWordCycles(0x0203D354);
             ctx.R2 = 0x0219F804u;
             // b L0203D34A
-            Scheduler.Cycles += JumpCycles(0x0203D34A, isCode: true);
+            Scheduler.Cycles += JumpCycles(0x0203D34A, true);
             // Enters at the bound check, so R3 = 0 is tested against 4 before the first read.
             goto L_0203D34A;
             // L0203D33E:
             L_0203D33E:
-            Scheduler.Cycles += FetchCycles(0x0203D320, 1, isCode: true) + FetchCycles(0x0203D340, 2, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D320, 1, true) + FetchCycles(0x0203D340, 2, true);
             NoteBlock(ctx, 0x0203D33E);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D33E);
@@ -66,10 +66,10 @@ public static partial class Funcs
             // bne L0203D348
             if (!ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x0203D348, isCode: true);
+                Scheduler.Cycles += JumpCycles(0x0203D348, true);
                 goto L_0203D348;
             }
-            Scheduler.Cycles += FetchCycles(0x0203D340, 2, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D340, 2, true);
             // add r0,r3,#0
             {
                 var __a = ctx.R3;
@@ -104,7 +104,7 @@ public static partial class Funcs
             return;
             // L0203D348:
             L_0203D348:
-            Scheduler.Cycles += FetchCycles(0x0203D340, 1, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D340, 1, true);
             // add r3,r3,#1
             ctx.R3 = ctx.R3 + 1u;
             // L0203D34A:
@@ -112,14 +112,14 @@ public static partial class Funcs
             do
             {
                 // Signed R3 < 4 (blt takes N != V), so at most four bytes are read.
-                Scheduler.Cycles += FetchCycles(0x0203D340, 2, isCode: true); { var __rhs = 4u; var __a2 = ctx.R3; var __result = __a2 - __rhs; ctx.N = (int)__result < 0; ctx.C = __a2 >= __rhs; ctx.V = (int)((__a2 ^ __rhs) & (__a2 ^ __result)) < 0; };
+                Scheduler.Cycles += FetchCycles(0x0203D340, 2, true); { var __rhs = 4u; var __a2 = ctx.R3; var __result = __a2 - __rhs; ctx.N = (int)__result < 0; ctx.C = __a2 >= __rhs; ctx.V = (int)((__a2 ^ __rhs) & (__a2 ^ __result)) < 0; };
                 // blt L0203D33E
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += JumpCycles(0x0203D33E, isCode: true);
+                    Scheduler.Cycles += JumpCycles(0x0203D33E, true);
                     goto L_0203D33E;
                 }
-                Scheduler.Cycles += FetchCycles(0x0203D340, 3, isCode: true);
+                Scheduler.Cycles += FetchCycles(0x0203D340, 3, true);
                 // mov r0,#0
                 ctx.R0 = 0u;
                 // mvn r0,r0

@@ -52,7 +52,7 @@ public static partial class Funcs {
             uint tc_81 = ctx.R1;
             uint tc_82 = tc_80 + tc_81;
             ctx.C = tc_82 < tc_80;
-            ctx.V = LibRecomp.RecompBuiltin.s32_overflow_add(tc_80, tc_81);
+            ctx.V = (int)((tc_80 ^ (tc_80 + tc_81)) & (tc_81 ^ (tc_80 + tc_81))) < 0;
             ctx.R4 = tc_82;
             uint tmp_52 = 2u;
             ctx.N = (((int)tmp_52) < 0);
@@ -222,7 +222,7 @@ public static partial class Funcs {
             uint tc_99 = 0u;
             uint tc_100 = tc_98 + tc_99;
             ctx.C = tc_100 < tc_98;
-            ctx.V = LibRecomp.RecompBuiltin.s32_overflow_add(tc_98, tc_99);
+            ctx.V = (int)((tc_98 ^ (tc_98 + tc_99)) & (tc_99 ^ (tc_98 + tc_99))) < 0;
             ctx.R0 = tc_100;
             uint tmp_77 = 10u;
             ctx.N = (((int)tmp_77) < 0);
@@ -244,7 +244,7 @@ public static partial class Funcs {
             uint tc_103 = 0u;
             uint tc_104 = tc_102 + tc_103;
             ctx.C = tc_104 < tc_102;
-            ctx.V = LibRecomp.RecompBuiltin.s32_overflow_add(tc_102, tc_103);
+            ctx.V = (int)((tc_102 ^ (tc_102 + tc_103)) & (tc_103 ^ (tc_102 + tc_103))) < 0;
             ctx.R0 = tc_104;
             uint tmp_81 = 10u;
             ctx.N = (((int)tmp_81) < 0);

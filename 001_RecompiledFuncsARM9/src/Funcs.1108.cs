@@ -23,7 +23,7 @@ public static partial class Funcs
             // nine FUN_0203D410 results for each counted slot. A slot byte of -1 is never counted.
             // An argument of -1 counts every other slot, and any other argument counts only slots
             // whose byte equals it.
-            Recomp.NoteEntry(old_address: 0x0203d4a0);
+            Recomp.NoteEntry(0x0203d4a0);
             // Bit 0 is dropped so lr compares equal to popped return addresses masked the same
             // way.
             uint lr = ctx.R14 & 0xFFFFFFFEU;
@@ -450,7 +450,7 @@ public static partial class Funcs
             // applies amount R2, kept in R5, to either the halfword at record+18 or the byte at
             // entry+28. An amount of -1 resets instead of adding. A code outside 11..19, or a
             // table result of SL_0203D57C, changes no memory.
-            Recomp.NoteEntry(old_address: 0x0203d500);
+            Recomp.NoteEntry(0x0203d500);
             uint lr = ctx.R14 & 0xFFFFFFFEU;
 
             // Resume from host suspension (post host-call or exception).

@@ -26,7 +26,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x0203d598)) goto loc_0203D598;
                 if (TakePendingResume(0x0203d5ac)) goto loc_0203D5AC;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D580, 8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D580, 8, true);
             NoteBlock(ctx, 0x0203D588);
             // Events are handled once Cycles reaches NextEvent, checked at each block start before
             // the block's own work.
@@ -41,7 +41,7 @@ public static partial class Funcs
                 Memory.Write32(uintsp_0 + 12, ctx.R14);
                 // The four stored words are discounted by the sequential saving, reducing the
                 // fetch cost already added.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 4, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 4, true);
             }
             // Each constant is charged as a word read from the address it is loaded from.
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203D5B4);
@@ -58,7 +58,7 @@ public static partial class Funcs
             ctx.R4 = 0u;
             ctx.R1 = 20u;
             loc_0203D598:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D580, 4, isThumb: true) + CPUTiming.FetchCycles(0x0203D5A0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D580, 4, true) + CPUTiming.FetchCycles(0x0203D5A0, 2, true);
             NoteBlock(ctx, 0x0203D598);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D598);
             ctx.R2 = ctx.R4;
@@ -70,23 +70,23 @@ public static partial class Funcs
             ctx.R2 = Halfword(ctx.R3 + 20u);
             var tmp2 = ctx.R2;
             ctx.Z = tmp2 == 0u;
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5AC, isThumb: true); goto loc_0203D5AC; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 3, isThumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5AC, true); goto loc_0203D5AC; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 3, true);
             ctx.R2 = Memory.Read8(ctx.R3 + 26u);
             { uint lhs = ctx.R2; uint rhs = 20u; ctx.C = lhs >= rhs; }
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5AC, isThumb: true); goto loc_0203D5AC; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 1, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5AC, true); goto loc_0203D5AC; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 1, true);
             ctx.R0 = ctx.R0 + 1u;
             loc_0203D5AC:
             do
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 3, true);
                 ctx.R4 = ctx.R4 + 1u;
                 { uint lhs = ctx.R4; uint rhs = 9u; var tmp_cmp = lhs - rhs; ctx.N = (int)tmp_cmp < 0; ctx.Z = tmp_cmp == 0; ctx.C = lhs >= rhs; ctx.V = (int)((lhs ^ rhs) & (lhs ^ tmp_cmp)) < 0; }
                 // R4 is bumped before the signed compare with 9, so entries 0 to 8 are visited and
                 // the loop leaves after the ninth.
-                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D598, isThumb: true); goto loc_0203D598; }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D5A0, 1, isThumb: true);
+                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D598, true); goto loc_0203D598; }
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D5A0, 1, true);
                 {
                     uint sp = ctx.R13;
                     var spm = sp;
@@ -95,7 +95,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(spm + 8);
                     var tmp10 = Memory.Read32(spm + 12);
                     // The popped words get the same sequential discount as the push.
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 4, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 4, false);
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, (tmp10 & 1) != 0);
                     // The saved R14 normally equals linkPC, and the call simply ends. A value
@@ -135,7 +135,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x0203d5f0)) goto loc_0203D5F0;
                 if (TakePendingResume(0x0203d5f6)) goto loc_0203D5F6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 2, isThumb: true) + CPUTiming.FetchCycles(0x0203D5C0, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5A0, 2, true) + CPUTiming.FetchCycles(0x0203D5C0, 6, true);
             NoteBlock(ctx, 0x0203D5BC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D5BC);
             {
@@ -146,7 +146,7 @@ public static partial class Funcs
                 Memory.Write32(uintsp_0 + 4, ctx.R4);
                 Memory.Write32(uintsp_0 + 8, ctx.R5);
                 Memory.Write32(uintsp_0 + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 4, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 4, true);
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203D600);
             ctx.R1 = 598u;
@@ -161,7 +161,7 @@ public static partial class Funcs
             ctx.R4 = 0u;
             ctx.R1 = 20u;
             loc_0203D5CC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 6, true);
             NoteBlock(ctx, 0x0203D5CC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D5CC);
             ctx.R2 = ctx.R4;
@@ -171,8 +171,8 @@ public static partial class Funcs
             ctx.R2 = Halfword(ctx.R3 + 20u);
             var tmp2 = ctx.R2;
             ctx.Z = tmp2 == 0u;
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, isThumb: true); goto loc_0203D5F6; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 3, isThumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, true); goto loc_0203D5F6; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 3, true);
             ctx.R2 = Memory.Read8(ctx.R3 + 26u);
             {
                 uint lhs = ctx.R2;
@@ -181,43 +181,43 @@ public static partial class Funcs
             }
             // Bytes below 20 also come this way. They fail the 60 test, reach 0x0203D5F0 and, not
             // being 100, score nothing.
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E6, isThumb: true); goto loc_0203D5E6; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 1, isThumb: true) + CPUTiming.FetchCycles(0x0203D5E0, 1, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E6, true); goto loc_0203D5E6; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5C0, 1, true) + CPUTiming.FetchCycles(0x0203D5E0, 1, true);
             { uint lhs = ctx.R2; uint rhs = 60u; ctx.C = lhs >= rhs; }
-            if (ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E6, isThumb: true); goto loc_0203D5E6; }
+            if (ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E6, true); goto loc_0203D5E6; }
             loc_0203D5E2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, true);
             NoteBlock(ctx, 0x0203D5E2);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D5E2);
             ctx.R0 = ctx.R0 + 50u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, isThumb: true); goto loc_0203D5F6;
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, true); goto loc_0203D5F6;
             loc_0203D5E6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, true);
             {
                 uint lhs = ctx.R2;
                 uint rhs = 60u;
                 ctx.C = lhs >= rhs;
             }
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F0, isThumb: true); goto loc_0203D5F0; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F0, true); goto loc_0203D5F0; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, true);
             { uint lhs = ctx.R2; uint rhs = 100u; ctx.C = lhs >= rhs; }
-            if (ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F0, isThumb: true); goto loc_0203D5F0; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 1, isThumb: true);
+            if (ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F0, true); goto loc_0203D5F0; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 1, true);
             // A byte from 60 to 99 reuses the +50 block at 0x0203D5E2, so both ranges share one
             // add.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E2, isThumb: true); goto loc_0203D5E2;
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5E2, true); goto loc_0203D5E2;
             loc_0203D5F0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 2, true);
             {
                 var tmp_cmp = ctx.R2 - 100u; ctx.Z = tmp_cmp == 0;
             }
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, isThumb: true); goto loc_0203D5F6; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 1, isThumb: true);
+            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5F6, true); goto loc_0203D5F6; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 1, true);
             ctx.R0 = ctx.R0 + 200u;
             loc_0203D5F6:
             do
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D5E0, 3, true);
                 ctx.R4 = ctx.R4 + 1u;
                 {
                     uint lhs = ctx.R4;
@@ -228,8 +228,8 @@ public static partial class Funcs
                     ctx.C = lhs >= rhs;
                     ctx.V = (int)((lhs ^ rhs) & (lhs ^ tmp_cmp)) < 0;
                 }
-                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5CC, isThumb: true); goto loc_0203D5CC; }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D5E0, 1, isThumb: true);
+                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D5CC, true); goto loc_0203D5CC; }
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D5E0, 1, true);
                 {
                     uint sp = ctx.R13;
                     var spm = sp;
@@ -237,7 +237,7 @@ public static partial class Funcs
                     ctx.R4 = Memory.Read32(spm + 4);
                     ctx.R5 = Memory.Read32(spm + 8);
                     var tmp10 = Memory.Read32(spm + 12);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 4, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 4, false);
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, (tmp10 & 1) != 0);
                     if ((tmp10 & ~1u) == linkPC) goto loc_return_0203D5BC;
@@ -270,7 +270,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x0203d62e)) goto loc_0203D62E;
                 if (TakePendingResume(0x0203d630)) goto loc_0203D630;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 5, true);
             NoteBlock(ctx, 0x0203D608);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D608);
             {
@@ -283,7 +283,7 @@ public static partial class Funcs
                 Memory.Write32(uintsp_0 + 12, ctx.R6);
                 Memory.Write32(uintsp_0 + 16, ctx.R7);
                 Memory.Write32(uintsp_0 + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 6, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uintsp_0, 6, true);
             }
 
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203D63C);
@@ -292,7 +292,7 @@ public static partial class Funcs
             ctx.R6 = 0u;
             ctx.R4 = 0u;
             loc_0203D612:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 5, true);
             NoteBlock(ctx, 0x0203D612);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0203D612);
             // The sign extension is what makes an 0xFF slot byte equal ~0 in R1. Read
@@ -309,34 +309,34 @@ public static partial class Funcs
                 ctx.C = lhs >= rhs;
                 ctx.V = (int)((lhs ^ rhs) & (lhs ^ tmp_cmp)) < 0;
             }
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D630, isThumb: true); goto loc_0203D630; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 2, isThumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D630, true); goto loc_0203D630; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D600, 2, true);
             // The return address 0x0203D621 has bit 0 set, so the callee returns in Thumb state to
             // 0x0203D620. FUN_0203D588 restores R3 to R5, so this loop's index and the counter
             // pointer survive the call; R6 and R7 are not touched by it. If unwinding cannot
             // resume here, this function returns at once and the remaining slots are not visited.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D588, isThumb: true); ctx.R14 = 0x0203d621u; PushActiveCall(0x0203d620); Funcs.FUN_0203D588(ctx); PopActiveCall(); if (IsUnwinding && !TryResumeAt(0x0203d620)) { return; }
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D588, true); ctx.R14 = 0x0203d621u; PushActiveCall(0x0203d620); Funcs.FUN_0203D588(ctx); PopActiveCall(); if (IsUnwinding && !TryResumeAt(0x0203d620)) { return; }
             loc_0203D620:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 2, true);
             {
                 var tmp_cmp = ctx.R0;
                 ctx.Z = tmp_cmp == 0u;
             }
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D62E, isThumb: true); goto loc_0203D62E; }
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D62E, true); goto loc_0203D62E; }
             // A zero R5 means no counter word. Otherwise the word is bumped by one for each slot
             // whose count is nonzero, not by the count itself.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 2, true);
             {
                 var tmp_cmp = ctx.R5;
                 ctx.Z = tmp_cmp == 0u;
             }
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D62E, isThumb: true); goto loc_0203D62E; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 3, isThumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D62E, true); goto loc_0203D62E; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 3, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5);
             ctx.R1 = ctx.R1 + 1u;
             Memory.Write32(ctx.R5, ctx.R1);
             loc_0203D62E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 1, true);
             // This is also reached when the count is zero or no counter pointer was given. R6 is
             // therefore the sum of counts over every slot not marked 0xFF; for example, counts 2,
             // 0 and 3 plus one 0xFF slot give 5.
@@ -344,7 +344,7 @@ public static partial class Funcs
             loc_0203D630:
             do
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 3, true);
                 ctx.R4 = ctx.R4 + 1u;
                 {
                     uint lhs = ctx.R4;
@@ -355,8 +355,8 @@ public static partial class Funcs
                 }
                 // Only N and V are updated here, so Z and C keep older values. The signed
                 // less-than test visits slots 0 to 3.
-                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D612, isThumb: true); goto loc_0203D612; }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D620, 2, isThumb: true);
+                if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0203D612, true); goto loc_0203D612; }
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203D620, 2, true);
                 {
                     // This flag-setting move puts the total in R0. N and Z follow the total, while
                     // C and V always come out clear.
@@ -378,7 +378,7 @@ public static partial class Funcs
                     ctx.R6 = Memory.Read32(spm + 12);
                     ctx.R7 = Memory.Read32(spm + 16);
                     var tmp10 = Memory.Read32(spm + 20);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 6, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 6, false);
                     ctx.R13 = sp + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, (tmp10 & 1) != 0);
                     if ((tmp10 & ~1u) == linkPC) goto loc_return_0203D608;

@@ -3,7 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using System.Runtime.Intrinsics.X86;
 using System.Runtime.CompilerServices;
-using static LibRecomp.ARM9.Floats;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9

@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Fills the 27-slot table whose pointer is kept at 34809040+72. Each slot is 24 bytes: +0

@@ -7,7 +7,7 @@ using static NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_0203EA64(RecompContext ctx) {
             Recomp.NoteEntry(0x0203EA64u);
             // The Thumb bit is cleared so that the popped return target can be compared by address

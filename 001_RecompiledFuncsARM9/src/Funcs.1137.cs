@@ -59,7 +59,7 @@ public static partial class Funcs
                 Memory.Write32(_sp_new + 20, ctx.R6);
                 Memory.Write32(_sp_new + 24, ctx.R7);
                 Memory.Write32(_sp_new + 28, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(_sp_new, 8, thumb: true);
+                Cycles -= CPUTiming.SequentialSaving(_sp_new, 8, true);
                 ctx.R13 = _sp_base - 32;
             }
 
@@ -205,7 +205,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_sp + 16);
                     ctx.R6 = Memory.Read32(_sp + 20);
                     ctx.R7 = Memory.Read32(_sp + 24);
-                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, thumb: false);
+                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
                     ctx.R13 = _sp + 32;
                     Cycles += CPUTiming.JumpCycles(_target_0, (_target_0 & 1) != 0);
                     // Only a saved LR equal to the caller's return address counts as a normal
@@ -273,7 +273,7 @@ public static partial class Funcs
                 Memory.Write32(_sp_new + 20, ctx.R6);
                 Memory.Write32(_sp_new + 24, ctx.R7);
                 Memory.Write32(_sp_new + 28, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(_sp_new, 8, thumb: true);
+                Cycles -= CPUTiming.SequentialSaving(_sp_new, 8, true);
                 ctx.R13 = _sp_base - 32;
             }
 
@@ -407,7 +407,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_sp + 16);
                     ctx.R6 = Memory.Read32(_sp + 20);
                     ctx.R7 = Memory.Read32(_sp + 24);
-                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, thumb: false);
+                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
                     ctx.R13 = _sp + 32;
                     Cycles += CPUTiming.JumpCycles(_target_0, (_target_0 & 1) != 0);
                     if ((_target_0 & ~1UL) == r14) goto pop_pc_0_return;

@@ -56,7 +56,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(var_SP + 8, ctx.R6);
                 Write32(var_SP + 12, ctx.R7);
                 Write32(var_SP + 16, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP, 5, increment: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP, 5, true);
                 ctx.R13 = temp_sp - 20;
                 /* sub r13, r13, #0x1c */
                 ctx.R13 = ctx.R13 - 28;
@@ -304,7 +304,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Read32(var_SP_2 + 8);
                     ctx.R7 = Read32(var_SP_2 + 12);
                     uint var14_SP_2 = Read32(var_SP_2 + 16);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_2, 5, increment: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_2, 5, false);
                     ctx.R13 = temp_sp_2 + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(var14_SP_2, (var14_SP_2 & 1) == 1);
                     // Bit 0 only marks Thumb state, so addresses are compared with it cleared. A
@@ -531,7 +531,7 @@ namespace RecompiledFuncs.ARM9
                     Write32(var_SP_3 + 4, ctx.R2);
                     Write32(var_SP_3 + 8, ctx.R3);
                     Write32(var_SP_3 + 12, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_3, 4, increment: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_3, 4, true);
                     ctx.R13 = lr_sp - 16;
                     /* mov r2, r0 */
                     ctx.R2 = ctx.R0;
@@ -599,7 +599,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = Read32(var_SP_4 + 4);
                 ctx.R3 = Read32(var_SP_4 + 8);
                 uint var14_SP_4 = Read32(var_SP_4 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_4, 4, increment: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_4, 4, false);
                 ctx.R13 = lr_sp_2 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(var14_SP_4, (var14_SP_4 & 1) == 1);
                 if ((var14_SP_4 & 0xFFFFFFFE) != _trampoline_ret_fun)

@@ -21,7 +21,7 @@ public static partial class Funcs {
    if (Recomp.TakePendingResume(34337442u)) goto L_020BF2A2;
    if (Recomp.TakePendingResume(34337452u)) goto L_020BF2AC;
    }
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337376u, 2, is32: true) + CPUTiming.FetchCycles(34337408u, 7, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337376u, 2, true) + CPUTiming.FetchCycles(34337408u, 7, true);
    Recomp.NoteBlock(ctx, 34337404u);
    if (Scheduler.Cycles >= Scheduler.NextEvent) {
     Recomp.HandleEvents(ctx, 34337404u);
@@ -32,7 +32,7 @@ public static partial class Funcs {
    Memory.Write32(t1_000002 + 0u, ctx.R4);
    Memory.Write32(t1_000002 + 4u, ctx.R5);
    Memory.Write32(t1_000002 + 8u, ctx.R14);
-   Scheduler.Cycles -= CPUTiming.SequentialSaving(t1_000002, 3, is32: true);
+   Scheduler.Cycles -= CPUTiming.SequentialSaving(t1_000002, 3, true);
    // SP moves only after all three stores. Each write is addressed from the old SP minus 12,
    // lowest register at the lowest address, as stmdb lays them out.
    ctx.R13 = t0_000002 - 12u;
@@ -61,10 +61,10 @@ public static partial class Funcs {
    if (ctx.Z) {
     // This branch is taken when the word at R0 + 272 (17 << 4 = 0x110) is zero, and it skips all
     // three calls. Otherwise R2 becomes 272 + 12 = 284 (0x11C) and the word at R0 + 284 is loaded.
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337452u, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337452u, true);
     goto L_020BF2AC;
    }
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337408u, 6, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337408u, 6, true);
    // add     r2, r2, #0xc
    ctx.R2 = (uint)ctx.R2 + 12u;
    // mov     r4, SP
@@ -93,7 +93,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF298:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337408u, 3, is32: true) + CPUTiming.FetchCycles(34337440u, 1, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337408u, 3, true) + CPUTiming.FetchCycles(34337440u, 1, true);
    // mov     r0, r4
    ctx.R0 = ctx.R4;
    // adds    r1, r4, #0x0
@@ -116,7 +116,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF2A2:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337440u, 5, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337440u, 5, true);
    // mov     r0, r5
    ctx.R0 = ctx.R5;
    // mov     r1, r4
@@ -143,7 +143,7 @@ public static partial class Funcs {
    }
    L_020BF2AC:
    while (true) {
-    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337440u, 2, is32: true);
+    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337440u, 2, true);
     // add     SP, SP, #0x24
     ctx.R13 = (uint)ctx.R13 + 36u;
     uint base_020bf2b0 = ctx.R13;
@@ -152,7 +152,7 @@ public static partial class Funcs {
     ctx.R4 = Memory.Read32(addr_020bf2b0 + 0u);
     ctx.R5 = Memory.Read32(addr_020bf2b0 + 4u);
     uint new_pc_020bf2b0 = Memory.Read32(addr_020bf2b0 + 8u);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2b0, 3, is32: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2b0, 3, false);
     // Write-back of 3 words: SP = base + 12, undoing the prologue push.
     ctx.R13 = base_020bf2b0 + 12;
     // The jump cost follows the instruction set that bit 0 of the popped PC names.
@@ -209,7 +209,7 @@ public static partial class Funcs {
    if (Recomp.TakePendingResume(34337590u)) goto L_020BF336;
    if (Recomp.TakePendingResume(34337600u)) goto L_020BF340;
    }
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337440u, 8, is32: true) + CPUTiming.FetchCycles(34337472u, 4, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337440u, 8, true) + CPUTiming.FetchCycles(34337472u, 4, true);
    Recomp.NoteBlock(ctx, 34337456u);
    if (Scheduler.Cycles >= Scheduler.NextEvent) {
     Recomp.HandleEvents(ctx, 34337456u);
@@ -224,7 +224,7 @@ public static partial class Funcs {
    Memory.Write32(t1_000003 + 8u, ctx.R6);
    Memory.Write32(t1_000003 + 12u, ctx.R7);
    Memory.Write32(t1_000003 + 16u, ctx.R14);
-   Scheduler.Cycles -= CPUTiming.SequentialSaving(t1_000003, 5, is32: true);
+   Scheduler.Cycles -= CPUTiming.SequentialSaving(t1_000003, 5, true);
    ctx.R13 = t0_000003 - 20u;
    // sub     SP, SP, #0x1c
    ctx.R13 = (uint)ctx.R13 - 28u;
@@ -253,7 +253,7 @@ public static partial class Funcs {
    ctx.R7 = (uint)sum_0bf32c;
    // For the first call, R0 = SP + 4 and R2 = R5 + 0x44 + 0x30 = R5 + 116 (0x74). The target is
    // charged as ARM code.
-   Scheduler.Cycles += CPUTiming.JumpCycles(33722656, takenThumb: false);
+   Scheduler.Cycles += CPUTiming.JumpCycles(33722656, false);
    // bl      0x02029120 @ 0x02029120
    ctx.R14 = 34337481u;
    Recomp.PushActiveCall(34337480u);
@@ -263,7 +263,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF2C8:
-   Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337472u, 11, is32: true);
+   Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337472u, 11, true);
    // add     r2, SP, #0x10
    ctx.R2 = ctx.R13 + 16;
    // This step and the next copy three words from SP+4..SP+15 to SP+16..SP+27. Write-back moves R4
@@ -274,7 +274,7 @@ public static partial class Funcs {
    // ldmia   r4!, {r0, r1}
    ctx.R0 = Memory.Read32(addr_020bf2d2 + 0u);
    ctx.R1 = Memory.Read32(addr_020bf2d2 + 4u);
-   Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2d2, 2, is32: false);
+   Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2d2, 2, false);
    ctx.R4 = base_020bf2d2 + 8;
    // str     r2, [SP]
    Memory.Write32(ctx.R13, ctx.R2);
@@ -285,7 +285,7 @@ public static partial class Funcs {
    // stmia   r2!, {r0, r1}
    Memory.Write32(addr_020bf2dc + 0u, ctx.R0);
    Memory.Write32(addr_020bf2dc + 4u, ctx.R1);
-   Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2dc, 2, is32: true);
+   Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2dc, 2, true);
    ctx.R2 = base_020bf2dc + 8;
    // ldr     r0, [r4]
    ctx.R0 = Loads.Word(ctx.R4);
@@ -305,7 +305,7 @@ public static partial class Funcs {
    ctx.C = sum_0bf2de < lhs_0bf2de;
    ctx.V = (((lhs_0bf2de ^ sum_0bf2de) & (rhs_0bf2de ^ sum_0bf2de)) >> 31) != 0;
    ctx.R0 = (uint)sum_0bf2de;
-   Scheduler.Cycles += CPUTiming.JumpCycles(33722724, takenThumb: false);
+   Scheduler.Cycles += CPUTiming.JumpCycles(33722724, false);
    // bl      0x02029164 @ 0x02029164
    ctx.R14 = 34337503u;
    Recomp.PushActiveCall(34337502u);
@@ -315,13 +315,13 @@ public static partial class Funcs {
     return;
    }
    L_020BF2DE:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337472u, 1, is32: true) + CPUTiming.FetchCycles(34337504u, 2, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337472u, 1, true) + CPUTiming.FetchCycles(34337504u, 2, true);
    // movs    r0, #0x0
    uint value_0bf2de = 0;
    ctx.N = (int)value_0bf2de < 0;
    ctx.Z = value_0bf2de == 0u;
    ctx.R0 = value_0bf2de;
-   Scheduler.Cycles += CPUTiming.JumpCycles(33718768, takenThumb: false);
+   Scheduler.Cycles += CPUTiming.JumpCycles(33718768, false);
    // bl      0x020281f0 @ 0x020281f0
    ctx.R14 = 34337509u;
    Recomp.PushActiveCall(34337508u);
@@ -331,11 +331,11 @@ public static partial class Funcs {
     return;
    }
    L_020BF2E4:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, true);
    // ldr     r1, [SP]
    ctx.R1 = Loads.Word(ctx.R13);
    // The nested call is FUN_020BF27C above, with R0 from FUN_020281F0 and R1 = SP + 16.
-   Scheduler.Cycles += CPUTiming.JumpCycles(34337404u, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(34337404u, true);
    // bl      0x020bf27c @ 0x020bf27c
    ctx.R14 = 34337515u;
    Recomp.PushActiveCall(34337514u);
@@ -345,17 +345,17 @@ public static partial class Funcs {
     return;
    }
    L_020BF2EA:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 2, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 2, true);
    // cmp     r6, #0x0
    uint dst_0bf2ea = ctx.R6;
    // Only Z is updated, the one flag beq reads. A zero third argument selects the L_020BF318 path.
    ctx.Z = dst_0bf2ea == 0u;
    // beq     0x020bf318 @ 0x020bf318
    if (ctx.Z) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337560, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337560, true);
     goto L_020BF318;
    }
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, true);
    // ldr     r4, [SP, #0x10]
    ctx.R4 = Loads.Word(ctx.R13 + 16);
    // cmp     r4, #0x0
@@ -368,10 +368,10 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf2f2 ^ lhs_0bf2f2) & (dst_0bf2f2 ^ sub_0bf2f2)) >> 31) != 0;
    // bge     0x020bf2f6 @ 0x020bf2f6
    if (ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337526, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337526, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 1, true);
     // neg     r4, r4
     uint value_0bf2f6 = ctx.R4;
     uint dst_0bf2f8 = 0;
@@ -383,12 +383,12 @@ public static partial class Funcs {
     ctx.R4 = ret_0bf2f8;
    }
    L_020BF2F6:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 3, true);
    // add     r0, SP, #0x18
    ctx.R0 = (uint)ctx.R13 + 24u;
    // Both paths take R4 = |word at SP+16| and call FUN_02027388 with R0 = SP + 24. They then
    // compare R4 with the result as signed values.
-   Scheduler.Cycles += CPUTiming.JumpCycles(33715080, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(33715080, true);
    // bl      0x02027388 @ 0x02027388
    ctx.R14 = 34337533u;
    Recomp.PushActiveCall(34337532u);
@@ -398,7 +398,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF2FC:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 2, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337504u, 2, true);
    // cmp     r4, r0
    uint dst_0bf2fc = ctx.R4;
    // C is not computed because beq and blt read only Z, N and V. Here R4 <= result goes to the
@@ -411,17 +411,17 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf2fc ^ rhs_0bf2fc) & (dst_0bf2fc ^ sub_0bf2fc)) >> 31) != 0;
    // beq     0x020bf30c @ 0x020bf30c
    if (ctx.Z) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337548, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337548, true);
     goto L_020BF30C;
    }
    // blt     0x020bf30c @ 0x020bf30c
    if (ctx.N != ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337548, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337548, true);
     goto L_020BF30C;
    }
    // R1 = 3 when the signed word at SP+16 is greater than zero, otherwise 1. Zero counts as not
    // greater.
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 4, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 4, true);
    // ldr     r0, [SP, #0x10]
    ctx.R0 = Loads.Word(ctx.R13 + 16);
    // mov     r1, #0x3
@@ -437,19 +437,19 @@ public static partial class Funcs {
    if (!ctx.Z && ctx.N == ctx.V) {
     // bgt targets the very next instruction, so both outcomes continue at L_020BF30A. Only the mov
     // and the cycle charge differ.
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337546, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337546, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, true);
     // mov     r1, #0x1
     ctx.R1 = 1;
    }
    L_020BF30A:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, is32: true);
-   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, true);
    goto L_020BF340;
    L_020BF30C:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 4, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 4, true);
    // ldr     r0, [SP, #0x18]
    ctx.R0 = Loads.Word(ctx.R13 + 24);
    // mov     r1, #0x0
@@ -463,19 +463,19 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf316 ^ lhs_0bf316) & (dst_0bf316 ^ sub_0bf316)) >> 31) != 0;
    // bgt     0x020bf316 @ 0x020bf316
    if (!ctx.Z && ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337558, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337558, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, true);
     // mov     r1, #0x2
     ctx.R1 = 2;
    }
    L_020BF316:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, is32: true);
-   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, true);
    goto L_020BF340;
    L_020BF318:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 3, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 3, true);
    // ldr     r4, [SP, #0x10]
    ctx.R4 = Loads.Word(ctx.R13 + 16);
    // cmp     r4, #0x0
@@ -488,10 +488,10 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf31e ^ lhs_0bf31e) & (dst_0bf31e ^ sub_0bf31e)) >> 31) != 0;
    // bge     0x020bf320 @ 0x020bf320
    if (ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337568, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337568, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337536u, 1, true);
     // neg     r4, r4
     uint value_0bf320 = ctx.R4;
     uint dst_0bf322 = 0;
@@ -503,10 +503,10 @@ public static partial class Funcs {
     ctx.R4 = ret_0bf322;
    }
    L_020BF320:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 3, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 3, true);
    // add     r0, SP, #0x18
    ctx.R0 = (uint)ctx.R13 + 24u;
-   Scheduler.Cycles += CPUTiming.JumpCycles(33715080, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(33715080, true);
    // bl      0x02027388 @ 0x02027388
    ctx.R14 = 34337575u;
    Recomp.PushActiveCall(34337574u);
@@ -516,7 +516,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF326:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 2, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 2, true);
    // cmp     r4, r0
    uint dst_0bf326 = ctx.R4;
    uint rhs_0bf326 = ctx.R0;
@@ -526,10 +526,10 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf326 ^ rhs_0bf326) & (dst_0bf326 ^ sub_0bf326)) >> 31) != 0;
    // bge     0x020bf336 @ 0x020bf336
    if (ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337590, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337590, true);
     goto L_020BF336;
    }
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 4, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 4, true);
    // ldr     r0, [SP, #0x10]
    ctx.R0 = Loads.Word(ctx.R13 + 16);
    // mov     r1, #0x3
@@ -543,19 +543,19 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf32a ^ lhs_0bf32a) & (dst_0bf32a ^ sub_0bf32a)) >> 31) != 0;
    // bgt     0x020bf334 @ 0x020bf334
    if (!ctx.Z && ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337588, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337588, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, true);
     // mov     r1, #0x1
     ctx.R1 = 1;
    }
    L_020BF334:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, is32: true);
-   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, takenThumb: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, true);
+   Scheduler.Cycles += CPUTiming.JumpCycles(34337600, true);
    goto L_020BF340;
    L_020BF336:
-   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 4, is32: true);
+   Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 4, true);
    // ldr     r0, [SP, #0x18]
    ctx.R0 = Loads.Word(ctx.R13 + 24);
    // mov     r1, #0x0
@@ -569,10 +569,10 @@ public static partial class Funcs {
    ctx.V = (((dst_0bf33e ^ lhs_0bf33e) & (dst_0bf33e ^ sub_0bf33e)) >> 31) != 0;
    // bgt     0x020bf340 @ 0x020bf340
    if (!ctx.Z && ctx.N == ctx.V) {
-    Scheduler.Cycles += CPUTiming.JumpCycles(34337600, takenThumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34337600, true);
    }
    else {
-    Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, is32: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34337568u, 1, true);
     // mov     r1, #0x2
     ctx.R1 = 2;
    }
@@ -580,7 +580,7 @@ public static partial class Funcs {
    while (true) {
     // In the common tail, R1 (0 to 3) is stored at object + 248 (0xF8). Then the word at object +
     // 256 is updated.
-    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337600u, 13, is32: true);
+    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337600u, 13, true);
     // mov     r0, r5
     ctx.R0 = ctx.R5;
     // add     r0, #0xf8
@@ -629,7 +629,7 @@ public static partial class Funcs {
     ctx.R6 = Memory.Read32(addr_020bf364 + 8u);
     ctx.R7 = Memory.Read32(addr_020bf364 + 12u);
     uint new_pc_020bf364 = Memory.Read32(addr_020bf364 + 16u);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf364, 5, is32: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf364, 5, false);
     // Write-back of 5 words: SP = base + 20, undoing the prologue push. The 28 bytes of locals
     // were released just before.
     ctx.R13 = base_020bf364 + 20;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using static LibRecomp.ARM9.Helpers;
 using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
 using NTRModern.ARM9;

@@ -53,7 +53,7 @@ public static partial class Funcs
                         var r13_8 = r13_400 - 8u;
                         Memory.Write32(r13_8, ctx.R4);
                         Memory.Write32(r13_8 + 4, ctx.R14);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_8, 2, thumb: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_8, 2, true);
                         // SP moves down only after both stores. R4 sits at SP and the return
                         // address at SP+4, the layout the exit pops.
                         ctx.R13 = r13_400 - 8u;
@@ -137,7 +137,7 @@ public static partial class Funcs
                         var r4_id2 = r13_id1;
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(r4_id2);
                         var r14_id2 = NTRModern.ARM9.Memory.Read32(r4_id2 + 4);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(r4_id2, 2, thumb: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(r4_id2, 2, false);
                         ctx.R13 = r13_id1 + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(r14_id2, (r14_id2 & 1u) != 0u);
                         var target = r14_id2 & ~1u;

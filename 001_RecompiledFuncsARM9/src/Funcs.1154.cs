@@ -72,7 +72,7 @@ public static partial class Funcs
                 Memory.Write32(ea_0204252Cu + 20u, ctx.R14);
                 // The six stores form one sequential burst, and the saving computed for that burst
                 // is subtracted from the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_0204252Cu, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_0204252Cu, 6, true);
                 ctx.R13 = sp_0204252Cu - 24u;
             }
             // This reserves 136 bytes of locals. With the 24-byte save area the frame is 160
@@ -647,7 +647,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(ea_020426B4 + 12u);
                 ctx.R7 = Memory.Read32(ea_020426B4 + 16u);
                 __slot_020426B4 = Memory.Read32(ea_020426B4 + 20u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_020426B4, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_020426B4, 6, false);
                 ctx.R13 = sp_020426B4 + 24u;
             }
             // Bit 0 of the popped value selects Thumb or ARM timing for the jump.

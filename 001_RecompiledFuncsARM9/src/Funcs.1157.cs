@@ -62,7 +62,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(__addr + 12u, ctx.R6);
                     Memory.Write32(__addr + 16u, ctx.R7);
                     Memory.Write32(__addr + 20u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, thumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, true);
                     ctx.R13 = __sp - 24u;
                 }
                 // Reserves a second 24-byte local frame. Slot 0 holds the incoming R1, +16 the
@@ -460,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(__addr + 12u);
                     ctx.R7 = Memory.Read32(__addr + 16u);
                     uint _retAddr = Memory.Read32(__addr + 20u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
                     ctx.R13 = __sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_retAddr, (_retAddr & 1u) != 0u);
                     uint _targetEven = _retAddr & ~1u;

@@ -7,7 +7,7 @@ using static LibRecomp.ARM9.Loads;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-  public static class Original {
+  public static partial class Original {
     /// <summary>
     /// Fills the record at R1 from the source entry at R2 and stores a pointer for slot R0 in the
     /// word table at 34606336. A null R2 takes the default path instead. R0 itself is only used as

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 public static partial class Funcs
 {
   /// <summary>Original versions of recompiled functions.</summary>
-  public static class Original
+  public static partial class Original
   {
     /// <summary>
     /// 0x02043af4 - 0x02043b1c.<br />
@@ -285,7 +285,7 @@ public static partial class Funcs
         Memory.Write32(addr + 8U, ctx.R5);
         Memory.Write32(addr + 12U, ctx.R14);
         // The saving for four back-to-back word stores is taken off the cycle count.
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
         // SP drops by 16 only after all four words are written, leaving R3 lowest and LR highest.
         ctx.R13 = addr1 - 16U;
       }
@@ -443,7 +443,7 @@ public static partial class Funcs
         ctx.R5 = Memory.Read32(addr + 8U);
         // The LR pushed on entry is popped straight into the return target.
         retarget = Memory.Read32(addr + 12U);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
         ctx.R13 = ptr + 16U;
       }
       {

@@ -2,10 +2,7 @@ using LibRecomp;
 using System.Runtime.CompilerServices;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Divide;
-using static LibRecomp.ARM9.MemoryAccess;
 using NTRModern.ARM9;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 

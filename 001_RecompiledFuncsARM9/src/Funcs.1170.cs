@@ -3,7 +3,6 @@ using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.CP15;
-using static NTRModern.ARM9.CP15Entries;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.CPUTiming;
 

@@ -104,7 +104,7 @@ public static partial class Funcs
             Memory.Write32(t02045210 + 16u, ctx.R14);
             // Sequential stores cost less than separate ones, so the burst discount is taken off
             // the charged cycles.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t02045210, 5);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t02045210, 5, true);
             ctx.R13 = r13_save - 20u;
             // Another 132 bytes for locals, 152 in total. That is why sp+152 at L24 reaches the
             // first argument the caller passed on the stack.
@@ -1028,7 +1028,7 @@ public static partial class Funcs
             uint fun02045210_p1 = fun02045210_d0;
             Memory.Write32(fun02045210_p1, ctx.R0);
             Memory.Write32(fun02045210_p1 + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(fun02045210_p1, 2);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(fun02045210_p1, 2, true);
             ctx.R2 = fun02045210_d0 + 8u;
             ctx.R0 = Loads.Word(ctx.R3);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33838428u);
@@ -1045,7 +1045,7 @@ public static partial class Funcs
             uint fun02045210_p3 = fun02045210_d1;
             Memory.Write32(fun02045210_p3, ctx.R0);
             Memory.Write32(fun02045210_p3 + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(fun02045210_p3, 2);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(fun02045210_p3, 2, true);
             ctx.R2 = fun02045210_d1 + 8u;
             ctx.R0 = Loads.Word(ctx.R3);
             Memory.Write32(ctx.R2, ctx.R0);

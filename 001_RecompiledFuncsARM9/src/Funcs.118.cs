@@ -33,7 +33,7 @@ public static partial class Funcs {
             Memory.Write32((uint)(ea + 12), ctx.R6);
             Memory.Write32((uint)(ea + 16), ctx.R7);
             Memory.Write32((uint)(ea + 20), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 6, true);
             ctx.R13 = (uint)(sp - 24);
             {
                 uint a = ctx.R0;
@@ -127,7 +127,7 @@ public static partial class Funcs {
                 ctx.R6 = Memory.Read32(addr + 12u);
                 ctx.R7 = Memory.Read32(addr + 16u);
                 uint out_lr = Memory.Read32(addr + 20u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(out_lr, thumb: (out_lr & 1) != 0);
                 // The popped return address differs from the one on entry, so this is an indirect

@@ -281,7 +281,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(r136 + 8u, ctx.R6);
                 Memory.Write32(r136 + 12u, ctx.R7);
                 Memory.Write32(r136 + 16u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r136, 5, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r136, 5, true);
                 ctx.R13 = r13_2_4 - 20u;
                 // This 52-byte local area sits below the saved registers. Layout: +0 holds an
                 // outgoing argument word. +4 is a copy of +40. +8 is the mode. +12 holds 0 or the
@@ -1347,7 +1347,7 @@ L_0204B26C:
                     ctx.R6 = Memory.Read32(r13_4 + 8u);
                     ctx.R7 = Memory.Read32(r13_4 + 12u);
                     r14 = Memory.Read32(r13_4 + 16u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_4, 5, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_4, 5, false);
                     ctx.R13 = r13_3 + 20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
                     // Returning to the caller's own address ends the call normally.

@@ -34,7 +34,7 @@ namespace RecompiledFuncs.ARM9
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x02050846u)) goto block_7;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x02050848u)) goto resume_9;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020507C8u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020507C8u); }
             uint sp_196 = ctx.R13;
@@ -45,11 +45,11 @@ namespace RecompiledFuncs.ARM9
             Memory.Write32(sp_054 + 0x2u * 4u, ctx.R6);
             Memory.Write32(sp_054 + 0x3u * 4u, ctx.R7);
             Memory.Write32(sp_054 + 0x4u * 4u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_054, 5, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_054, 5, true);
             ctx.R13 = sp_196 - 0x2u * 10u;
             // A 68-byte local frame follows, so SP ends 88 bytes below its entry value.
             ctx.R13 -= 68u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532Cu, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532Cu, true);
             // Bit 0 is set so the callee returns in Thumb state.
             ctx.R14 = 0x020507D1u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020507D0u);
@@ -59,7 +59,7 @@ namespace RecompiledFuncs.ARM9
             // leave and let the unwind carry on.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020507D0u)) return;
         resume_1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050850u);
             ctx.R4 = 0x0219F7BCu;
             ctx.R1 = Loads.Halfword(ctx.R4);
@@ -70,13 +70,13 @@ namespace RecompiledFuncs.ARM9
             uint sp_2058 = ctx.R0 - 1u;
             ctx.Z = sp_2058 == 0;
             if (ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020507DEu, isThumb: true); }
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020507DEu, true); }
             else {
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, true);
             goto block_7; }
             resume_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 1, isThumb: true) + CPUTiming.FetchCycles(0x020507E0u, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507C0u, 1, true) + CPUTiming.FetchCycles(0x020507E0u, 9, true);
             // The low nibble (0-15) selects the table entry.
             ctx.R1 = ctx.R1 << (int)28;
             ctx.R1 >>= (int)28;
@@ -97,14 +97,14 @@ namespace RecompiledFuncs.ARM9
             ctx.C = sp_20AC < sp_208A;
             ctx.V = (((sp_208A ^ sp_20AC) & (sp_209B ^ sp_20AC)) >> 31) != 0;
             ctx.R1 = sp_20AC;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A28u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A28u, true);
             ctx.R14 = 0x020507F3u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020507F2u);
             Funcs.FUN_02025A28(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020507F2u)) return;
         resume_3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507E0u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507E0u, 6, true);
             // R1 is not preserved across the call, so the nibble is read again from memory.
             ctx.R1 = Loads.Halfword(ctx.R4);
             ctx.R0 = 2u;
@@ -114,14 +114,14 @@ namespace RecompiledFuncs.ARM9
             ctx.Z = sp_20BD == 0;
             ctx.C = (ctx.R1 & 0x8000000u) != 0;
             ctx.R1 = sp_20BD;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C4BCu, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C4BCu, true);
             ctx.R14 = 0x020507FFu;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020507FEu);
             Funcs.FUN_0203C4BC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020507FEu)) return;
         resume_4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507E0u, 1, isThumb: true) + CPUTiming.FetchCycles(0x02050800u, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020507E0u, 1, true) + CPUTiming.FetchCycles(0x02050800u, 1, true);
             uint sp_20CE = ctx.R0;
             uint sp_20DF = 0u;
             uint sp_20F0 = sp_20CE - sp_20DF;
@@ -129,9 +129,9 @@ namespace RecompiledFuncs.ARM9
             ctx.V = (((sp_20CE ^ sp_20DF) & (sp_20CE ^ sp_20F0)) >> 31) != 0;
             // A zero result from FUN_0203C4BC fails the whole routine.
             if (ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, true);
             goto block_7; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 9, true);
             ctx.R0 = Loads.Halfword(ctx.R4);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0205085Cu);
             ctx.R1 = 0x021A1BA0u;
@@ -150,14 +150,14 @@ namespace RecompiledFuncs.ARM9
             ctx.R1 = Loads.Halfword(ctx.R1 + ctx.R5);
             // R0 points at the 16-byte area at the bottom of the local frame.
             ctx.R0 = ctx.R13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C8C0u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C8C0u, true);
             ctx.R14 = 0x02050815u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x02050814u);
             Funcs.FUN_0203C8C0(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02050814u)) return;
         resume_5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 5, true);
             // R6 points 16 bytes into the frame. The callee gets this area in R0 and the bottom
             // area in R1.
             ctx.R6 = ctx.R13 + 16u;
@@ -170,23 +170,23 @@ namespace RecompiledFuncs.ARM9
             ctx.V = (((sp_212D ^ sp_214F) & (sp_213E ^ sp_214F)) >> 31) != 0;
             ctx.R0 = sp_214F;
             ctx.R1 = ctx.R13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02075FE4u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02075FE4u, true);
             ctx.R14 = 0x0205081Fu;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0205081Eu);
             Funcs.FUN_02075FE4(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0205081Eu)) return;
         resume_6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 1, isThumb: true) + CPUTiming.FetchCycles(0x02050820u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050800u, 1, true) + CPUTiming.FetchCycles(0x02050820u, 3, true);
             // Offset 16 + 49 = 65 still lies inside the 68-byte frame.
             ctx.R6 = ctx.R6 + 49u;
             ctx.R0 = Memory.Read8(ctx.R6);
             uint sp_2160 = ctx.R0;
             ctx.Z = sp_2160 == 0;
             if (ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, true);
             goto block_7; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050860u);
             ctx.R0 = 0x021A1BA5u;
             // This byte sits 0x19 bytes into the entry. If it is nonzero, the routine fails.
@@ -194,9 +194,9 @@ namespace RecompiledFuncs.ARM9
             uint sp_2171 = ctx.R0;
             ctx.Z = sp_2171 == 0;
             if (!ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050846u, true);
             goto block_7; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 5, true);
             uint sp_2182 = ctx.R7;
             uint sp_2193 = 0u;
             uint sp_21A4 = sp_2182 + sp_2193;
@@ -210,14 +210,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = ((int)sp_21B5 < 0);
             ctx.Z = sp_21B5 == 0;
             ctx.R5 = sp_21B5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205EAECu, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205EAECu, true);
             ctx.R14 = 0x02050839u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x02050838u);
             Funcs.FUN_0205EAEC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02050838u)) return;
         resume_7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 4, isThumb: true) + CPUTiming.FetchCycles(0x02050840u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050820u, 4, true) + CPUTiming.FetchCycles(0x02050840u, 3, true);
             ctx.R1 = Loads.Halfword(ctx.R4);
             ctx.R0 = 240u;
             // Clearing mask 0xF0 and then ORing 0x10 writes 1 into bits 4-7. For example, 0x0123
@@ -226,15 +226,15 @@ namespace RecompiledFuncs.ARM9
             ctx.R0 = 16u;
             ctx.R0 = ctx.R0 | ctx.R1;
             Memory.Write16(ctx.R4, (ushort)ctx.R0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050848u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02050848u, true);
             goto block_9;
         block_7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050840u, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02050840u, 1, true);
             // Failure result.
             ctx.R5 = 0;
         resume_9:
         block_9:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02050840u, 3, isThumb: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02050840u, 3, true);
             uint sp_21C6 = ctx.R5;
             uint sp_21D7 = 0u;
             uint sp_21E8 = sp_21C6 + sp_21D7;
@@ -254,9 +254,9 @@ namespace RecompiledFuncs.ARM9
             ctx.R6 = Memory.Read32(sp_220A + 2u * 4);
             ctx.R7 = Memory.Read32(sp_220A + 3u * 4);
             uint sp_222D = Memory.Read32(sp_220A + 4u * 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_220A, 5, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_220A, 5, false);
             ctx.R13 = sp_21F9 + 0x2u * 10u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(sp_222D, isThumb: (sp_222D & 0x1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(sp_222D, (sp_222D & 0x1) != 0);
             // A return to the original caller ends the method normally.
             if ((sp_222D & ~1u) == _start) {
                 goto block_init_1;

@@ -6,7 +6,7 @@ using static LibRecomp.ARM9.Recomp;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-  public static class Original {
+  public static partial class Original {
     public static void FUN_0204BF24(RecompContext ctx) {
       NoteEntry(0x0204BF24);
       // Bit 0 only marks Thumb state, so it is cleared before the popped return address is

@@ -6,7 +6,6 @@ using System;
 
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.ARM9.SWI;
 using NTRModern.ARM9;
 using System.Runtime;
 using System.Runtime.CompilerServices;

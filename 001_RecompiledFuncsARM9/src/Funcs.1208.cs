@@ -108,7 +108,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33878206U)) { goto L79; }
                 if (Recomp.TakePendingResume(33878210U)) { goto L80; }
             }
-            Cycles += FetchCycles(33877408U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877408U, 4, true);
             Recomp.NoteBlock(ctx, 33877420U);
             // Event checks sit at entry and at blocks that later code branches back to (L0, L2,
             // L5, L6, L29, L36, L44, L61). This lets loops through these prompts keep servicing
@@ -127,7 +127,7 @@ public static partial class Funcs
             Write32(hiq + 16U, ctx.R14);
             // The five stores form one sequential burst, so the cycle count is reduced as a single
             // run.
-            Cycles -= SequentialSaving(hiq, 5, is32Bit: true);
+            Cycles -= SequentialSaving(hiq, 5, true);
             ctx.R13 = hir - 20U;
             ctx.R13 = ctx.R13 - 60U;
             uint hit = 0U;
@@ -136,7 +136,7 @@ public static partial class Funcs
             ctx.R0 = hit;
             Write32(unchecked(ctx.R13 + 56U), ctx.R0);
             L0:
-            Cycles += FetchCycles(33877408U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877408U, 3, true);
             Recomp.NoteBlock(ctx, 33877428U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877428U);
@@ -146,7 +146,7 @@ public static partial class Funcs
             // same way.
             Cycles += ReadWordCycles(33878216U);
             ctx.R0 = 2318316468U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             // R14 gets the return address with bit 0 set (33877434 | 1 = 33877435), so the callee
             // returns in Thumb state. The same pattern is used before every call below.
             ctx.R14 = 33877435U;
@@ -158,7 +158,7 @@ public static partial class Funcs
             // emulated stack frame in place for the resume path above.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877434U)) { return; }
             L1:
-            Cycles += FetchCycles(33877408U, 3, is32Bit: true) + FetchCycles(33877440U, 16, is32Bit: true) + FetchCycles(33877472U, 1, is32Bit: true);
+            Cycles += FetchCycles(33877408U, 3, true) + FetchCycles(33877440U, 16, true) + FetchCycles(33877472U, 1, true);
             // These four stack words hold negative offsets built as ~0 minus n. For example,
             // 0xFFFFFFFF - 18 = 0xFFFFFFED, which is -19, so R1 plus that value wraps to R1 - 19.
             // After this block sp+28 and sp+32 both hold -19, sp+40 holds -18 and sp+36 holds -16.
@@ -190,21 +190,21 @@ public static partial class Funcs
             ctx.R0 = hiw;
             Write32(unchecked(ctx.R13 + 36U), ctx.R0);
             L2:
-            Cycles += FetchCycles(33877472U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 3, true);
             Recomp.NoteBlock(ctx, 33877474U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877474U);
             }
             Cycles += ReadWordCycles(33878220U);
             ctx.R0 = 34811240U;
-            Cycles += JumpCycles(33820264U, isThumb: true);
+            Cycles += JumpCycles(33820264U, true);
             ctx.R14 = 33877481U;
             Recomp.PushActiveCall(33877480U);
             Funcs.FUN_02040E68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877480U)) { return; }
             L3:
-            Cycles += FetchCycles(33877472U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 4, true);
             uint hix = ctx.R0;
             uint hiy = 0U;
             uint hiz = hix + hiy;
@@ -215,14 +215,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hja) < 0;
             ctx.Z = hja == 0U;
             ctx.R0 = hja;
-            Cycles += JumpCycles(33820908U, isThumb: true);
+            Cycles += JumpCycles(33820908U, true);
             ctx.R14 = 33877489U;
             Recomp.PushActiveCall(33877488U);
             Funcs.FUN_020410EC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877488U)) { return; }
             L4:
-            Cycles += FetchCycles(33877472U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 2, true);
             uint hjb = ctx.R0;
             uint hjc = 0U;
             uint hjd = hjb - hjc;
@@ -232,10 +232,10 @@ public static partial class Funcs
             // N == V is a signed >= 0 test. A negative result from FUN_020410EC writes 1 to the
             // halfword at 34590190, shows the value loaded at L5 and returns.
             if (ctx.N == ctx.V) {
-                Cycles += JumpCycles(33877506U, isThumb: true);
+                Cycles += JumpCycles(33877506U, true);
                 goto L8;
             }
-            Cycles += FetchCycles(33877472U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 3, true);
             Cycles += ReadWordCycles(33878224U);
             ctx.R1 = 34590188U;
             uint hje = 1U;
@@ -246,7 +246,7 @@ public static partial class Funcs
             // exiting through L6 or L5.
             Write16(unchecked(ctx.R1 + 2U), unchecked((ushort)ctx.R0));
             L5:
-            Cycles += FetchCycles(33877472U, 1, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 1, true);
             Recomp.NoteBlock(ctx, 33877498U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877498U);
@@ -254,32 +254,32 @@ public static partial class Funcs
             Cycles += ReadWordCycles(33878228U);
             ctx.R0 = 4247356194U;
             L6:
-            Cycles += FetchCycles(33877472U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877472U, 2, true);
             Recomp.NoteBlock(ctx, 33877500U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877500U);
             }
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33877505U;
             Recomp.PushActiveCall(33877504U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877504U)) { return; }
             L7:
-            Cycles += FetchCycles(33877504U, 1, is32Bit: true);
-            Cycles += JumpCycles(33878210U, isThumb: true);
+            Cycles += FetchCycles(33877504U, 1, true);
+            Cycles += JumpCycles(33878210U, true);
             goto L80;
             L8:
-            Cycles += FetchCycles(33877504U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877504U, 4, true);
             Cycles += ReadWordCycles(33878232U);
             ctx.R1 = 35276832U;
             ctx.R2 = Loads.Word(ctx.R1);
             uint hjf = ctx.R2;
             ctx.Z = hjf == 0U;
             if (ctx.Z) {
-                Cycles += JumpCycles(33877542U, isThumb: true);
+                Cycles += JumpCycles(33877542U, true);
             } else {
-                Cycles += FetchCycles(33877504U, 11, is32Bit: true) + FetchCycles(33877536U, 3, is32Bit: true);
+                Cycles += FetchCycles(33877504U, 11, true) + FetchCycles(33877536U, 3, true);
                 ctx.R1 = 100U;
                 ctx.R3 = ctx.R0;
                 uint hjg = unchecked(ctx.R1 * ctx.R3);
@@ -311,12 +311,12 @@ public static partial class Funcs
                 uint hji = ctx.R4 - ctx.R3;
                 ctx.Z = hji == 0U;
                 if (ctx.Z) {
-                    Cycles += JumpCycles(33877584U, isThumb: true);
+                    Cycles += JumpCycles(33877584U, true);
                     goto L13;
                 }
             }
             L9:
-            Cycles += FetchCycles(33877536U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877536U, 2, true);
             uint hjj = ctx.R2;
             uint hjk = 0U;
             uint hjl = hjj - hjk;
@@ -326,18 +326,18 @@ public static partial class Funcs
             // With R2 == 0 the slot arithmetic is skipped and -1 is passed in R0 instead of a byte
             // from the slot.
             if (!ctx.Z) {
-                Cycles += JumpCycles(33877552U, isThumb: true);
+                Cycles += JumpCycles(33877552U, true);
             } else {
-                Cycles += FetchCycles(33877536U, 3, is32Bit: true);
+                Cycles += FetchCycles(33877536U, 3, true);
                 ctx.R0 = 0U;
                 ctx.R0 = ~ctx.R0;
                 ctx.N = unchecked((int)ctx.R0) < 0;
                 ctx.Z = ctx.R0 == 0U;
-                Cycles += JumpCycles(33877574U, isThumb: true);
+                Cycles += JumpCycles(33877574U, true);
                 goto L11;
             }
             L10:
-            Cycles += FetchCycles(33877536U, 8, is32Bit: true) + FetchCycles(33877568U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877536U, 8, true) + FetchCycles(33877568U, 3, true);
             ctx.R3 = ctx.R0;
             ctx.R1 = 100U;
             uint hjm = unchecked(ctx.R1 * ctx.R3);
@@ -360,15 +360,15 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(unchecked(ctx.R13 + 32U));
             ctx.R0 = unchecked((uint)unchecked((sbyte)Read8(unchecked(ctx.R1 + ctx.R0))));
             L11:
-            Cycles += FetchCycles(33877568U, 2, is32Bit: true);
-            Cycles += JumpCycles(33878308U, isThumb: true);
+            Cycles += FetchCycles(33877568U, 2, true);
+            Cycles += JumpCycles(33878308U, true);
             ctx.R14 = 33877579U;
             Recomp.PushActiveCall(33877578U);
             Funcs.FUN_0204F124(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877578U)) { return; }
             L12:
-            Cycles += FetchCycles(33877568U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877568U, 2, true);
             uint hjr = ctx.R0;
             uint hjs = 0U;
             uint hjt = hjr - hjs;
@@ -379,14 +379,14 @@ public static partial class Funcs
             // Only a zero result continues, at L37. Any other result returns with none of the L13
             // steps run, and this is the one exit that does not write the halfword at 34590190.
             if (ctx.Z) {
-                Cycles += JumpCycles(33877832U, isThumb: true);
+                Cycles += JumpCycles(33877832U, true);
                 goto L37;
             }
-            Cycles += FetchCycles(33877568U, 1, is32Bit: true);
-            Cycles += JumpCycles(33878210U, isThumb: true);
+            Cycles += FetchCycles(33877568U, 1, true);
+            Cycles += JumpCycles(33878210U, true);
             goto L80;
             L13:
-            Cycles += FetchCycles(33877568U, 8, is32Bit: true) + FetchCycles(33877600U, 13, is32Bit: true);
+            Cycles += FetchCycles(33877568U, 8, true) + FetchCycles(33877600U, 13, true);
             ctx.R0 = Loads.Word(unchecked(ctx.R13 + 40U));
             // R6 is the signed byte at slot offset -18 and R4 the signed halfword at offset -16,
             // so both can be negative. They stay in R4 and R6 across every later call.
@@ -424,14 +424,14 @@ public static partial class Funcs
             // at L14 and L22, and the buffer is passed to FUN_020750A0 at L19.
             ctx.R0 = unchecked(ctx.R13 + 44U);
             ctx.R1 = Loads.Halfword(unchecked(ctx.R1 + 20U));
-            Cycles += JumpCycles(33802432U, isThumb: true);
+            Cycles += JumpCycles(33802432U, true);
             ctx.R14 = 33877627U;
             Recomp.PushActiveCall(33877626U);
             Funcs.FUN_0203C8C0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877626U)) { return; }
             L14:
-            Cycles += FetchCycles(33877600U, 3, is32Bit: true) + FetchCycles(33877632U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877600U, 3, true) + FetchCycles(33877632U, 2, true);
             // R7 starts as 1 and is cleared only when the byte at sp+46 is 11. It selects
             // FUN_0203D410 or FUN_0203D3B8 at L15, the value loaded at L40, and the L48 or L63
             // branch at L43. At L51 and L66 it is overwritten by the FUN_020405C0 result, so it no
@@ -442,20 +442,20 @@ public static partial class Funcs
             uint hka = unchecked(ctx.R0 - 11U);
             ctx.Z = hka == 0U;
             if (!ctx.Z) {
-                Cycles += JumpCycles(33877638U, isThumb: true);
+                Cycles += JumpCycles(33877638U, true);
             } else {
-                Cycles += FetchCycles(33877632U, 1, is32Bit: true);
+                Cycles += FetchCycles(33877632U, 1, true);
                 ctx.R7 = 0U;
             }
             L15:
-            Cycles += FetchCycles(33877632U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877632U, 2, true);
             uint hkb = ctx.R7;
             ctx.Z = hkb == 0U;
             if (ctx.Z) {
-                Cycles += JumpCycles(33877654U, isThumb: true);
+                Cycles += JumpCycles(33877654U, true);
                 goto L17;
             }
-            Cycles += FetchCycles(33877632U, 5, is32Bit: true);
+            Cycles += FetchCycles(33877632U, 5, true);
             ctx.R0 = ctx.R6;
             uint hkc = ctx.R4;
             uint hkd = 0U;
@@ -467,18 +467,18 @@ public static partial class Funcs
             ctx.N = unchecked((int)hkf) < 0;
             ctx.Z = hkf == 0U;
             ctx.R2 = hkf;
-            Cycles += JumpCycles(33805328U, isThumb: true);
+            Cycles += JumpCycles(33805328U, true);
             ctx.R14 = 33877653U;
             Recomp.PushActiveCall(33877652U);
             Funcs.FUN_0203D410(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877652U)) { return; }
             L16:
-            Cycles += FetchCycles(33877632U, 1, is32Bit: true);
-            Cycles += JumpCycles(33877662U, isThumb: true);
+            Cycles += FetchCycles(33877632U, 1, true);
+            Cycles += JumpCycles(33877662U, true);
             goto L18;
             L17:
-            Cycles += FetchCycles(33877632U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877632U, 4, true);
             uint hkg = ctx.R6;
             uint hkh = 0U;
             uint hki = hkg + hkh;
@@ -489,14 +489,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hkj) < 0;
             ctx.Z = hkj == 0U;
             ctx.R1 = hkj;
-            Cycles += JumpCycles(33805240U, isThumb: true);
+            Cycles += JumpCycles(33805240U, true);
             ctx.R14 = 33877663U;
             Recomp.PushActiveCall(33877662U);
             Funcs.FUN_0203D3B8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877662U)) { return; }
             L18:
-            Cycles += FetchCycles(33877632U, 1, is32Bit: true) + FetchCycles(33877664U, 5, is32Bit: true);
+            Cycles += FetchCycles(33877632U, 1, true) + FetchCycles(33877664U, 5, true);
             // sp+4 keeps this result for L24, the compare at L32 and the negation at L35, all of
             // which come after calls that overwrite R0.
             Write32(unchecked(ctx.R13 + 4U), ctx.R0);
@@ -511,25 +511,25 @@ public static partial class Funcs
             ctx.N = unchecked((int)hkn) < 0;
             ctx.Z = hkn == 0U;
             ctx.R2 = hkn;
-            Cycles += JumpCycles(33805328U, isThumb: true);
+            Cycles += JumpCycles(33805328U, true);
             ctx.R14 = 33877675U;
             Recomp.PushActiveCall(33877674U);
             Funcs.FUN_0203D410(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877674U)) { return; }
             L19:
-            Cycles += FetchCycles(33877664U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877664U, 4, true);
             // sp+16 keeps the FUN_0203D410(R6, R4, 2) result for L25 and the product at L53.
             Write32(unchecked(ctx.R13 + 16U), ctx.R0);
             ctx.R0 = unchecked(ctx.R13 + 44U);
-            Cycles += JumpCycles(34033824U, isThumb: true);
+            Cycles += JumpCycles(34033824U, true);
             ctx.R14 = 33877683U;
             Recomp.PushActiveCall(33877682U);
             Funcs.FUN_020750A0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877682U)) { return; }
             L20:
-            Cycles += FetchCycles(33877664U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877664U, 4, true);
             uint hko = ctx.R0;
             uint hkp = 0U;
             uint hkq = hko + hkp;
@@ -540,14 +540,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hkr) < 0;
             ctx.Z = hkr == 0U;
             ctx.R0 = hkr;
-            Cycles += JumpCycles(33708584U, isThumb: true);
+            Cycles += JumpCycles(33708584U, true);
             ctx.R14 = 33877691U;
             Recomp.PushActiveCall(33877690U);
             Funcs.FUN_02025A28(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877690U)) { return; }
             L21:
-            Cycles += FetchCycles(33877664U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877664U, 2, true);
             uint hks = ctx.R4;
             uint hkt = 0U;
             uint hku = hks - hkt;
@@ -558,15 +558,15 @@ public static partial class Funcs
             // The extra FUN_02025A28(10, ...) call with the value at sp+12 happens only when R4 is
             // zero.
             if (!ctx.Z) {
-                Cycles += JumpCycles(33877702U, isThumb: true);
+                Cycles += JumpCycles(33877702U, true);
             } else {
-                Cycles += FetchCycles(33877664U, 1, is32Bit: true) + FetchCycles(33877696U, 3, is32Bit: true);
+                Cycles += FetchCycles(33877664U, 1, true) + FetchCycles(33877696U, 3, true);
                 ctx.R1 = Loads.Word(unchecked(ctx.R13 + 12U));
                 hkv = 10U;
                 ctx.N = unchecked((int)hkv) < 0;
                 ctx.Z = hkv == 0U;
                 ctx.R0 = hkv;
-                Cycles += JumpCycles(33708584U, isThumb: true);
+                Cycles += JumpCycles(33708584U, true);
                 ctx.R14 = 33877703U;
                 Recomp.PushActiveCall(33877702U);
                 Funcs.FUN_02025A28(ctx);
@@ -574,7 +574,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877702U)) { return; }
             }
             L22:
-            Cycles += FetchCycles(33877696U, 5, is32Bit: true);
+            Cycles += FetchCycles(33877696U, 5, true);
             // The byte at sp+46 is read again because R0 was overwritten by the calls since L14.
             // 34598544 is used when it equals 11, and 34598556 otherwise.
             ctx.R0 = unchecked(ctx.R13 + 44U);
@@ -588,70 +588,70 @@ public static partial class Funcs
             ctx.C = hkw >= hkx;
             ctx.V = unchecked((int)((hkw ^ hkx) & (hkw ^ hky))) < 0;
             if (ctx.Z) {
-                Cycles += JumpCycles(33877714U, isThumb: true);
+                Cycles += JumpCycles(33877714U, true);
             } else {
-                Cycles += FetchCycles(33877696U, 1, is32Bit: true);
+                Cycles += FetchCycles(33877696U, 1, true);
                 Cycles += ReadWordCycles(33878248U);
                 ctx.R1 = 34598556U;
             }
             L23:
-            Cycles += FetchCycles(33877696U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877696U, 3, true);
             uint hkz = 0U;
             ctx.N = unchecked((int)hkz) < 0;
             ctx.Z = hkz == 0U;
             ctx.R0 = hkz;
-            Cycles += JumpCycles(33708584U, isThumb: true);
+            Cycles += JumpCycles(33708584U, true);
             ctx.R14 = 33877721U;
             Recomp.PushActiveCall(33877720U);
             Funcs.FUN_02025A28(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877720U)) { return; }
             L24:
-            Cycles += FetchCycles(33877696U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877696U, 4, true);
             ctx.R1 = Loads.Word(unchecked(ctx.R13 + 4U));
             uint hla = 12U;
             ctx.N = unchecked((int)hla) < 0;
             ctx.Z = hla == 0U;
             ctx.R0 = hla;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33877729U;
             Recomp.PushActiveCall(33877728U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877728U)) { return; }
             L25:
-            Cycles += FetchCycles(33877728U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877728U, 4, true);
             ctx.R1 = Loads.Word(unchecked(ctx.R13 + 16U));
             uint hlb = 2U;
             ctx.N = unchecked((int)hlb) < 0;
             ctx.Z = hlb == 0U;
             ctx.R0 = hlb;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33877737U;
             Recomp.PushActiveCall(33877736U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877736U)) { return; }
             L26:
-            Cycles += FetchCycles(33877728U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877728U, 3, true);
             Cycles += ReadWordCycles(33878252U);
             ctx.R0 = 1679872664U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33877743U;
             Recomp.PushActiveCall(33877742U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877742U)) { return; }
             L27:
-            Cycles += FetchCycles(33877728U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800952U, isThumb: true);
+            Cycles += FetchCycles(33877728U, 2, true);
+            Cycles += JumpCycles(33800952U, true);
             ctx.R14 = 33877747U;
             Recomp.PushActiveCall(33877746U);
             Funcs.FUN_0203C2F8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877746U)) { return; }
             L28:
-            Cycles += FetchCycles(33877728U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877728U, 2, true);
             // A result of 2 skips the FUN_02075834 check and goes through L29 to L40 with
             // 321380878.
             uint hlc = ctx.R0;
@@ -662,38 +662,38 @@ public static partial class Funcs
             ctx.C = hlc >= hld;
             ctx.V = unchecked((int)((hlc ^ hld) & (hlc ^ hle))) < 0;
             if (!ctx.Z) {
-                Cycles += JumpCycles(33877758U, isThumb: true);
+                Cycles += JumpCycles(33877758U, true);
                 goto L31;
             }
-            Cycles += FetchCycles(33877728U, 1, is32Bit: true);
+            Cycles += FetchCycles(33877728U, 1, true);
             Cycles += ReadWordCycles(33878256U);
             ctx.R0 = 321380878U;
             L29:
-            Cycles += FetchCycles(33877728U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877728U, 2, true);
             Recomp.NoteBlock(ctx, 33877752U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877752U);
             }
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33877757U;
             Recomp.PushActiveCall(33877756U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877756U)) { return; }
             L30:
-            Cycles += FetchCycles(33877728U, 1, is32Bit: true);
-            Cycles += JumpCycles(33877856U, isThumb: true);
+            Cycles += FetchCycles(33877728U, 1, true);
+            Cycles += JumpCycles(33877856U, true);
             goto L40;
             L31:
-            Cycles += FetchCycles(33877728U, 1, is32Bit: true) + FetchCycles(33877760U, 1, is32Bit: true);
-            Cycles += JumpCycles(34035764U, isThumb: true);
+            Cycles += FetchCycles(33877728U, 1, true) + FetchCycles(33877760U, 1, true);
+            Cycles += JumpCycles(34035764U, true);
             ctx.R14 = 33877763U;
             Recomp.PushActiveCall(33877762U);
             Funcs.FUN_02075834(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877762U)) { return; }
             L32:
-            Cycles += FetchCycles(33877760U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877760U, 3, true);
             ctx.R1 = Loads.Word(unchecked(ctx.R13 + 4U));
             uint hlf = ctx.R0;
             uint hlg = ctx.R1;
@@ -707,26 +707,26 @@ public static partial class Funcs
             // against 300 loads 2207842207 and goes through L29 to L40 without calling
             // FUN_0203D500.
             if (ctx.C) {
-                Cycles += JumpCycles(33877772U, isThumb: true);
+                Cycles += JumpCycles(33877772U, true);
             } else {
-                Cycles += FetchCycles(33877760U, 2, is32Bit: true);
+                Cycles += FetchCycles(33877760U, 2, true);
                 Cycles += ReadWordCycles(33878260U);
                 ctx.R0 = 2207842207U;
-                Cycles += JumpCycles(33877752U, isThumb: true);
+                Cycles += JumpCycles(33877752U, true);
                 goto L29;
             }
             L33:
-            Cycles += FetchCycles(33877760U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877760U, 3, true);
             Cycles += ReadWordCycles(33878264U);
             ctx.R0 = 3513324792U;
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33877779U;
             Recomp.PushActiveCall(33877778U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877778U)) { return; }
             L34:
-            Cycles += FetchCycles(33877760U, 6, is32Bit: true);
+            Cycles += FetchCycles(33877760U, 6, true);
             // R2 = ~0, passing -1 as the third argument, where the L59 and L78 paths pass R7.
             ctx.R2 = 0U;
             ctx.R0 = ctx.R6;
@@ -740,14 +740,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hll) < 0;
             ctx.Z = hll == 0U;
             ctx.R2 = hll;
-            Cycles += JumpCycles(33805568U, isThumb: true);
+            Cycles += JumpCycles(33805568U, true);
             ctx.R14 = 33877791U;
             Recomp.PushActiveCall(33877790U);
             Funcs.FUN_0203D500(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877790U)) { return; }
             L35:
-            Cycles += FetchCycles(33877760U, 1, is32Bit: true) + FetchCycles(33877792U, 12, is32Bit: true);
+            Cycles += FetchCycles(33877760U, 1, true) + FetchCycles(33877792U, 12, true);
             // This branch does not add R7. Instead it copies the word at offset -4 of the slot
             // into offset -8, recomputing the slot from the word at 35276832 because R1 and R2
             // were overwritten by the calls.
@@ -773,14 +773,14 @@ public static partial class Funcs
             ctx.C = hlo >= hln;
             ctx.V = unchecked((int)((hlo ^ hln) & (hlo ^ hlp))) < 0;
             ctx.R0 = hlp;
-            Cycles += JumpCycles(34035776U, isThumb: true);
+            Cycles += JumpCycles(34035776U, true);
             ctx.R14 = 33877817U;
             Recomp.PushActiveCall(33877816U);
             Funcs.FUN_02075840(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877816U)) { return; }
             L36:
-            Cycles += FetchCycles(33877792U, 4, is32Bit: true) + FetchCycles(33877824U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877792U, 4, true) + FetchCycles(33877824U, 4, true);
             Recomp.NoteBlock(ctx, 33877816U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877816U);
@@ -796,14 +796,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hlq) < 0;
             ctx.Z = hlq == 0U;
             ctx.R3 = hlq;
-            Cycles += JumpCycles(34392736U, isThumb: true);
+            Cycles += JumpCycles(34392736U, true);
             ctx.R14 = 33877833U;
             Recomp.PushActiveCall(33877832U);
             Funcs.FUN_020CCAA0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877832U)) { return; }
             L37:
-            Cycles += FetchCycles(33877824U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877824U, 4, true);
             ctx.R0 = 0U;
             uint hlr = ~ctx.R0;
             ctx.N = unchecked((int)hlr) < 0;
@@ -811,14 +811,14 @@ public static partial class Funcs
             ctx.R0 = hlr;
             // The argument is -1. A nonzero result goes back to L2 and repeats the selection. A
             // zero result writes 1 to the halfword at 34590190 and exits through L6.
-            Cycles += JumpCycles(33805472U, isThumb: true);
+            Cycles += JumpCycles(33805472U, true);
             ctx.R14 = 33877841U;
             Recomp.PushActiveCall(33877840U);
             Funcs.FUN_0203D4A0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877840U)) { return; }
             L38:
-            Cycles += FetchCycles(33877824U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877824U, 2, true);
             uint hls = ctx.R0;
             uint hlt = 0U;
             uint hlu = hls - hlt;
@@ -827,14 +827,14 @@ public static partial class Funcs
             ctx.C = hls >= hlt;
             ctx.V = unchecked((int)((hls ^ hlt) & (hls ^ hlu))) < 0;
             if (ctx.Z) {
-                Cycles += JumpCycles(33877846U, isThumb: true);
+                Cycles += JumpCycles(33877846U, true);
             } else {
-                Cycles += FetchCycles(33877824U, 1, is32Bit: true);
-                Cycles += JumpCycles(33877474U, isThumb: true);
+                Cycles += FetchCycles(33877824U, 1, true);
+                Cycles += JumpCycles(33877474U, true);
                 goto L2;
             }
             L39:
-            Cycles += FetchCycles(33877824U, 5, is32Bit: true);
+            Cycles += FetchCycles(33877824U, 5, true);
             Cycles += ReadWordCycles(33878224U);
             ctx.R0 = 34590188U;
             uint hlv = 1U;
@@ -844,10 +844,10 @@ public static partial class Funcs
             Write16(unchecked(ctx.R0 + 2U), unchecked((ushort)ctx.R1));
             Cycles += ReadWordCycles(33878268U);
             ctx.R0 = 1063744980U;
-            Cycles += JumpCycles(33877500U, isThumb: true);
+            Cycles += JumpCycles(33877500U, true);
             goto L6;
             L40:
-            Cycles += FetchCycles(33877856U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877856U, 3, true);
             Cycles += ReadWordCycles(33878272U);
             ctx.R0 = 2443155752U;
             uint hlw = ctx.R7;
@@ -858,30 +858,30 @@ public static partial class Funcs
             ctx.C = hlw >= hlx;
             ctx.V = unchecked((int)((hlw ^ hlx) & (hlw ^ hly))) < 0;
             if (!ctx.Z) {
-                Cycles += JumpCycles(33877864U, isThumb: true);
+                Cycles += JumpCycles(33877864U, true);
             } else {
-                Cycles += FetchCycles(33877856U, 1, is32Bit: true);
+                Cycles += FetchCycles(33877856U, 1, true);
                 Cycles += ReadWordCycles(33878276U);
                 ctx.R0 = 144099474U;
             }
             L41:
-            Cycles += FetchCycles(33877856U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += FetchCycles(33877856U, 2, true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33877869U;
             Recomp.PushActiveCall(33877868U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877868U)) { return; }
             L42:
-            Cycles += FetchCycles(33877856U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800952U, isThumb: true);
+            Cycles += FetchCycles(33877856U, 2, true);
+            Cycles += JumpCycles(33800952U, true);
             ctx.R14 = 33877873U;
             Recomp.PushActiveCall(33877872U);
             Funcs.FUN_0203C2F8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877872U)) { return; }
             L43:
-            Cycles += FetchCycles(33877856U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877856U, 2, true);
             uint hlz = ctx.R0;
             uint hma = 2U;
             uint hmb = hlz - hma;
@@ -892,9 +892,9 @@ public static partial class Funcs
             // A result of 2 goes to L44. Any other result branches on the R7 flag from L14: zero
             // goes to L63, nonzero to L48.
             if (ctx.Z) {
-                Cycles += JumpCycles(33877882U, isThumb: true);
+                Cycles += JumpCycles(33877882U, true);
             } else {
-                Cycles += FetchCycles(33877856U, 2, is32Bit: true);
+                Cycles += FetchCycles(33877856U, 2, true);
                 uint hmb2;
                 uint hmc;
                 uint hmd;
@@ -906,37 +906,37 @@ public static partial class Funcs
                 ctx.C = hmb2 >= hmc;
                 ctx.V = unchecked((int)((hmb2 ^ hmc) & (hmb2 ^ hmd))) < 0;
                 if (ctx.Z) {
-                    Cycles += JumpCycles(33878056U, isThumb: true);
+                    Cycles += JumpCycles(33878056U, true);
                     goto L63;
                 }
-                Cycles += FetchCycles(33877856U, 1, is32Bit: true);
-                Cycles += JumpCycles(33877906U, isThumb: true);
+                Cycles += FetchCycles(33877856U, 1, true);
+                Cycles += JumpCycles(33877906U, true);
                 goto L48;
             }
             L44:
-            Cycles += FetchCycles(33877856U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877856U, 3, true);
             Recomp.NoteBlock(ctx, 33877882U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33877882U);
             }
             Cycles += ReadWordCycles(33878280U);
             ctx.R0 = 2792236142U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33877889U;
             Recomp.PushActiveCall(33877888U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877888U)) { return; }
             L45:
-            Cycles += FetchCycles(33877888U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800952U, isThumb: true);
+            Cycles += FetchCycles(33877888U, 2, true);
+            Cycles += JumpCycles(33800952U, true);
             ctx.R14 = 33877893U;
             Recomp.PushActiveCall(33877892U);
             Funcs.FUN_0203C2F8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877892U)) { return; }
             L46:
-            Cycles += FetchCycles(33877888U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877888U, 2, true);
             uint hme = ctx.R0;
             uint hmf = 2U;
             uint hmg = hme - hmf;
@@ -948,14 +948,14 @@ public static partial class Funcs
             // offsets at sp+28 to sp+40. A result of 2 writes 1 to the halfword at 34590190 and
             // exits through L5.
             if (ctx.Z) {
-                Cycles += JumpCycles(33877898U, isThumb: true);
+                Cycles += JumpCycles(33877898U, true);
             } else {
-                Cycles += FetchCycles(33877888U, 1, is32Bit: true);
-                Cycles += JumpCycles(33877428U, isThumb: true);
+                Cycles += FetchCycles(33877888U, 1, true);
+                Cycles += JumpCycles(33877428U, true);
                 goto L0;
             }
             L47:
-            Cycles += FetchCycles(33877888U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877888U, 4, true);
             Cycles += ReadWordCycles(33878224U);
             ctx.R0 = 34590188U;
             uint hmh = 1U;
@@ -963,20 +963,20 @@ public static partial class Funcs
             ctx.Z = hmh == 0U;
             ctx.R1 = hmh;
             Write16(unchecked(ctx.R0 + 2U), unchecked((ushort)ctx.R1));
-            Cycles += JumpCycles(33877498U, isThumb: true);
+            Cycles += JumpCycles(33877498U, true);
             goto L5;
             L48:
-            Cycles += FetchCycles(33877888U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877888U, 3, true);
             Cycles += ReadWordCycles(33878284U);
             ctx.R0 = 2830478428U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33877913U;
             Recomp.PushActiveCall(33877912U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877912U)) { return; }
             L49:
-            Cycles += FetchCycles(33877888U, 4, is32Bit: true) + FetchCycles(33877920U, 1, is32Bit: true);
+            Cycles += FetchCycles(33877888U, 4, true) + FetchCycles(33877920U, 1, true);
             ctx.R0 = ctx.R6;
             uint hmi = ctx.R4;
             uint hmj = 0U;
@@ -988,14 +988,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hml) < 0;
             ctx.Z = hml == 0U;
             ctx.R2 = hml;
-            Cycles += JumpCycles(33805328U, isThumb: true);
+            Cycles += JumpCycles(33805328U, true);
             ctx.R14 = 33877923U;
             Recomp.PushActiveCall(33877922U);
             Funcs.FUN_0203D410(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877922U)) { return; }
             L50:
-            Cycles += FetchCycles(33877920U, 11, is32Bit: true);
+            Cycles += FetchCycles(33877920U, 11, true);
             uint hmm = ctx.R0;
             uint hmn = 0U;
             uint hmo = hmm + hmn;
@@ -1017,14 +1017,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hmq) < 0;
             ctx.Z = hmq == 0U;
             ctx.R3 = hmq;
-            Cycles += JumpCycles(33818048U, isThumb: true);
+            Cycles += JumpCycles(33818048U, true);
             ctx.R14 = 33877945U;
             Recomp.PushActiveCall(33877944U);
             Funcs.FUN_020405C0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877944U)) { return; }
             L51:
-            Cycles += FetchCycles(33877920U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877920U, 3, true);
             ctx.R7 = ctx.R0;
             uint hmr = ctx.R7;
             uint hms = 0U;
@@ -1036,22 +1036,22 @@ public static partial class Funcs
             // This is a signed test: Z set or N != V means R7 <= 0. Both zero and negative results
             // go back to L44. For example, 0xFFFFFFFF sets N with V clear, so it branches.
             if (ctx.Z || ctx.N != ctx.V) {
-                Cycles += JumpCycles(33877882U, isThumb: true);
+                Cycles += JumpCycles(33877882U, true);
                 goto L44;
             }
-            Cycles += FetchCycles(33877920U, 1, is32Bit: true) + FetchCycles(33877952U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877920U, 1, true) + FetchCycles(33877952U, 2, true);
             uint hmu = 1U;
             ctx.N = unchecked((int)hmu) < 0;
             ctx.Z = hmu == 0U;
             ctx.R0 = hmu;
-            Cycles += JumpCycles(33931876U, isThumb: true);
+            Cycles += JumpCycles(33931876U, true);
             ctx.R14 = 33877957U;
             Recomp.PushActiveCall(33877956U);
             Funcs.FUN_0205C264(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877956U)) { return; }
             L52:
-            Cycles += FetchCycles(33877952U, 4, is32Bit: true);
+            Cycles += FetchCycles(33877952U, 4, true);
             ctx.R0 = 1U;
             uint hmv = ctx.R7;
             uint hmw = 0U;
@@ -1061,14 +1061,14 @@ public static partial class Funcs
             ctx.C = hmx < hmv;
             ctx.V = unchecked((int)((hmv ^ hmx) & (hmw ^ hmx))) < 0;
             ctx.R1 = hmx;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33877965U;
             Recomp.PushActiveCall(33877964U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877964U)) { return; }
             L53:
-            Cycles += FetchCycles(33877952U, 7, is32Bit: true);
+            Cycles += FetchCycles(33877952U, 7, true);
             ctx.R0 = Loads.Word(unchecked(ctx.R13 + 16U));
             // This product is unchecked and wraps modulo 2^32. For example, 3 * 250 = 750. Both
             // the compare at L55 and the negated amount passed at L59 use this stored value.
@@ -1080,22 +1080,22 @@ public static partial class Funcs
             ctx.N = unchecked((int)hmz) < 0;
             ctx.Z = hmz == 0U;
             ctx.R0 = hmz;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33877979U;
             Recomp.PushActiveCall(33877978U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877978U)) { return; }
             L54:
-            Cycles += FetchCycles(33877952U, 2, is32Bit: true);
-            Cycles += JumpCycles(34035764U, isThumb: true);
+            Cycles += FetchCycles(33877952U, 2, true);
+            Cycles += JumpCycles(34035764U, true);
             ctx.R14 = 33877983U;
             Recomp.PushActiveCall(33877982U);
             Funcs.FUN_02075834(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877982U)) { return; }
             L55:
-            Cycles += FetchCycles(33877952U, 1, is32Bit: true) + FetchCycles(33877984U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877952U, 1, true) + FetchCycles(33877984U, 2, true);
             ctx.R1 = Loads.Word(unchecked(ctx.R13 + 20U));
             uint hna = ctx.R0;
             uint hnb = ctx.R1;
@@ -1108,34 +1108,34 @@ public static partial class Funcs
             // 3753024714 and goes to L71, showing two values through FUN_0203C0D8 before returning
             // to L44.
             if (ctx.C) {
-                Cycles += JumpCycles(33877992U, isThumb: true);
+                Cycles += JumpCycles(33877992U, true);
             } else {
-                Cycles += FetchCycles(33877984U, 2, is32Bit: true);
+                Cycles += FetchCycles(33877984U, 2, true);
                 Cycles += ReadWordCycles(33878288U);
                 ctx.R0 = 3753024714U;
-                Cycles += JumpCycles(33878136U, isThumb: true);
+                Cycles += JumpCycles(33878136U, true);
                 goto L71;
             }
             L56:
-            Cycles += FetchCycles(33877984U, 3, is32Bit: true);
+            Cycles += FetchCycles(33877984U, 3, true);
             Cycles += ReadWordCycles(33878288U);
             ctx.R0 = 3753024714U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33877999U;
             Recomp.PushActiveCall(33877998U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33877998U)) { return; }
             L57:
-            Cycles += FetchCycles(33877984U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800952U, isThumb: true);
+            Cycles += FetchCycles(33877984U, 2, true);
+            Cycles += JumpCycles(33800952U, true);
             ctx.R14 = 33878003U;
             Recomp.PushActiveCall(33878002U);
             Funcs.FUN_0203C2F8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878002U)) { return; }
             L58:
-            Cycles += FetchCycles(33877984U, 2, is32Bit: true);
+            Cycles += FetchCycles(33877984U, 2, true);
             uint hnd = ctx.R0;
             uint hne = 2U;
             uint hnf = hnd - hne;
@@ -1146,10 +1146,10 @@ public static partial class Funcs
             // A result of 2 returns to L44 without calling FUN_0203D500 or changing the stored
             // word.
             if (ctx.Z) {
-                Cycles += JumpCycles(33877882U, isThumb: true);
+                Cycles += JumpCycles(33877882U, true);
                 goto L44;
             }
-            Cycles += FetchCycles(33877984U, 5, is32Bit: true);
+            Cycles += FetchCycles(33877984U, 5, true);
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R4;
             uint hng = ctx.R7;
@@ -1160,14 +1160,14 @@ public static partial class Funcs
             ctx.C = hni < hng;
             ctx.V = unchecked((int)((hng ^ hni) & (hnh ^ hni))) < 0;
             ctx.R2 = hni;
-            Cycles += JumpCycles(33805568U, isThumb: true);
+            Cycles += JumpCycles(33805568U, true);
             ctx.R14 = 33878017U;
             Recomp.PushActiveCall(33878016U);
             Funcs.FUN_0203D500(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878016U)) { return; }
             L59:
-            Cycles += FetchCycles(33878016U, 16, is32Bit: true);
+            Cycles += FetchCycles(33878016U, 16, true);
             Cycles += ReadWordCycles(33878232U);
             ctx.R0 = 35276832U;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -1195,44 +1195,44 @@ public static partial class Funcs
             ctx.C = hnl >= hnk;
             ctx.V = unchecked((int)((hnl ^ hnk) & (hnl ^ hnm))) < 0;
             ctx.R0 = hnm;
-            Cycles += JumpCycles(34035776U, isThumb: true);
+            Cycles += JumpCycles(34035776U, true);
             ctx.R14 = 33878049U;
             Recomp.PushActiveCall(33878048U);
             Funcs.FUN_02075840(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878048U)) { return; }
             L60:
-            Cycles += FetchCycles(33878048U, 1, is32Bit: true);
+            Cycles += FetchCycles(33878048U, 1, true);
             Cycles += ReadWordCycles(33878292U);
             ctx.R0 = 3212121391U;
             L61:
-            Cycles += FetchCycles(33878048U, 2, is32Bit: true);
+            Cycles += FetchCycles(33878048U, 2, true);
             Recomp.NoteBlock(ctx, 33878050U);
             if (Cycles >= NextEvent) {
                 Recomp.HandleEvents(ctx, 33878050U);
             }
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33878055U;
             Recomp.PushActiveCall(33878054U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878054U)) { return; }
             L62:
-            Cycles += FetchCycles(33878048U, 1, is32Bit: true);
-            Cycles += JumpCycles(33877816U, isThumb: true);
+            Cycles += FetchCycles(33878048U, 1, true);
+            Cycles += JumpCycles(33877816U, true);
             goto L36;
             L63:
-            Cycles += FetchCycles(33878048U, 3, is32Bit: true);
+            Cycles += FetchCycles(33878048U, 3, true);
             Cycles += ReadWordCycles(33878296U);
             ctx.R0 = 3362923961U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33878063U;
             Recomp.PushActiveCall(33878062U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878062U)) { return; }
             L64:
-            Cycles += FetchCycles(33878048U, 4, is32Bit: true);
+            Cycles += FetchCycles(33878048U, 4, true);
             uint hno = ctx.R6;
             uint hnp = 0U;
             uint hnq = hno + hnp;
@@ -1243,14 +1243,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hnr) < 0;
             ctx.Z = hnr == 0U;
             ctx.R1 = hnr;
-            Cycles += JumpCycles(34040460U, isThumb: true);
+            Cycles += JumpCycles(34040460U, true);
             ctx.R14 = 33878071U;
             Recomp.PushActiveCall(33878070U);
             Funcs.FUN_02076A8C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878070U)) { return; }
             L65:
-            Cycles += FetchCycles(33878048U, 5, is32Bit: true) + FetchCycles(33878080U, 5, is32Bit: true);
+            Cycles += FetchCycles(33878048U, 5, true) + FetchCycles(33878080U, 5, true);
             // The shift left by 16 and arithmetic shift right by 16 sign-extend the low halfword.
             // For example, 0x8000 becomes 0xFFFF8000 (-32768).
             ctx.R0 = unchecked(ctx.R0 << 16);
@@ -1266,14 +1266,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hnt) < 0;
             ctx.Z = hnt == 0U;
             ctx.R3 = hnt;
-            Cycles += JumpCycles(33818048U, isThumb: true);
+            Cycles += JumpCycles(33818048U, true);
             ctx.R14 = 33878091U;
             Recomp.PushActiveCall(33878090U);
             Funcs.FUN_020405C0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878090U)) { return; }
             L66:
-            Cycles += FetchCycles(33878080U, 3, is32Bit: true);
+            Cycles += FetchCycles(33878080U, 3, true);
             ctx.R7 = ctx.R0;
             uint hnu = ctx.R7;
             uint hnv = 0U;
@@ -1285,10 +1285,10 @@ public static partial class Funcs
             // This is the same signed R7 <= 0 test as at L51. Zero or a negative result from
             // FUN_020405C0 returns to L44.
             if (ctx.Z || ctx.N != ctx.V) {
-                Cycles += JumpCycles(33877882U, isThumb: true);
+                Cycles += JumpCycles(33877882U, true);
                 goto L44;
             }
-            Cycles += FetchCycles(33878080U, 4, is32Bit: true);
+            Cycles += FetchCycles(33878080U, 4, true);
             ctx.R0 = 1U;
             uint hnx = ctx.R7;
             uint hny = 0U;
@@ -1298,14 +1298,14 @@ public static partial class Funcs
             ctx.C = hnz < hnx;
             ctx.V = unchecked((int)((hnx ^ hnz) & (hny ^ hnz))) < 0;
             ctx.R1 = hnz;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33878105U;
             Recomp.PushActiveCall(33878104U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878104U)) { return; }
             L67:
-            Cycles += FetchCycles(33878080U, 4, is32Bit: true) + FetchCycles(33878112U, 1, is32Bit: true);
+            Cycles += FetchCycles(33878080U, 4, true) + FetchCycles(33878112U, 1, true);
             ctx.R0 = ctx.R7;
             // Arguments are R7 + 9 and 10. For example, R7 = 5 passes 14 and 10. Note the callee
             // is entered in ARM state here, unlike every other call in this function.
@@ -1319,14 +1319,14 @@ public static partial class Funcs
             ctx.N = unchecked((int)hod) < 0;
             ctx.Z = hod == 0U;
             ctx.R1 = hod;
-            Cycles += JumpCycles(33654248U, isThumb: false);
+            Cycles += JumpCycles(33654248U, false);
             ctx.R14 = 33878115U;
             Recomp.PushActiveCall(33878114U);
             Funcs.FUN_020185E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878114U)) { return; }
             L68:
-            Cycles += FetchCycles(33878112U, 5, is32Bit: true);
+            Cycles += FetchCycles(33878112U, 5, true);
             // The result is spilled to sp+24 because the compare at L70 and the negation at L78
             // both come after calls that overwrite R0-R3.
             Write32(unchecked(ctx.R13 + 24U), ctx.R0);
@@ -1335,22 +1335,22 @@ public static partial class Funcs
             ctx.N = unchecked((int)hoe) < 0;
             ctx.Z = hoe == 0U;
             ctx.R0 = hoe;
-            Cycles += JumpCycles(33708648U, isThumb: true);
+            Cycles += JumpCycles(33708648U, true);
             ctx.R14 = 33878125U;
             Recomp.PushActiveCall(33878124U);
             Funcs.FUN_02025A68(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878124U)) { return; }
             L69:
-            Cycles += FetchCycles(33878112U, 2, is32Bit: true);
-            Cycles += JumpCycles(34035764U, isThumb: true);
+            Cycles += FetchCycles(33878112U, 2, true);
+            Cycles += JumpCycles(34035764U, true);
             ctx.R14 = 33878129U;
             Recomp.PushActiveCall(33878128U);
             Funcs.FUN_02075834(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878128U)) { return; }
             L70:
-            Cycles += FetchCycles(33878112U, 3, is32Bit: true);
+            Cycles += FetchCycles(33878112U, 3, true);
             ctx.R1 = Loads.Word(unchecked(ctx.R13 + 24U));
             uint hof = ctx.R0;
             uint hog = ctx.R1;
@@ -1362,54 +1362,54 @@ public static partial class Funcs
             // This is the same unsigned test, against sp+24. A smaller result shows 1367045123 and
             // then 2207842207 and returns to L44, with no change to the stored word.
             if (ctx.C) {
-                Cycles += JumpCycles(33878148U, isThumb: true);
+                Cycles += JumpCycles(33878148U, true);
                 goto L74;
             }
-            Cycles += FetchCycles(33878112U, 1, is32Bit: true);
+            Cycles += FetchCycles(33878112U, 1, true);
             Cycles += ReadWordCycles(33878300U);
             ctx.R0 = 1367045123U;
             L71:
-            Cycles += FetchCycles(33878112U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += FetchCycles(33878112U, 2, true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33878141U;
             Recomp.PushActiveCall(33878140U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878140U)) { return; }
             L72:
-            Cycles += FetchCycles(33878112U, 2, is32Bit: true) + FetchCycles(33878144U, 1, is32Bit: true);
+            Cycles += FetchCycles(33878112U, 2, true) + FetchCycles(33878144U, 1, true);
             Cycles += ReadWordCycles(33878260U);
             ctx.R0 = 2207842207U;
-            Cycles += JumpCycles(33800408U, isThumb: true);
+            Cycles += JumpCycles(33800408U, true);
             ctx.R14 = 33878147U;
             Recomp.PushActiveCall(33878146U);
             Funcs.FUN_0203C0D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878146U)) { return; }
             L73:
-            Cycles += FetchCycles(33878144U, 1, is32Bit: true);
-            Cycles += JumpCycles(33877882U, isThumb: true);
+            Cycles += FetchCycles(33878144U, 1, true);
+            Cycles += JumpCycles(33877882U, true);
             goto L44;
             L74:
-            Cycles += FetchCycles(33878144U, 3, is32Bit: true);
+            Cycles += FetchCycles(33878144U, 3, true);
             Cycles += ReadWordCycles(33878300U);
             ctx.R0 = 1367045123U;
-            Cycles += JumpCycles(33800544U, isThumb: true);
+            Cycles += JumpCycles(33800544U, true);
             ctx.R14 = 33878155U;
             Recomp.PushActiveCall(33878154U);
             Funcs.FUN_0203C160(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878154U)) { return; }
             L75:
-            Cycles += FetchCycles(33878144U, 2, is32Bit: true);
-            Cycles += JumpCycles(33800952U, isThumb: true);
+            Cycles += FetchCycles(33878144U, 2, true);
+            Cycles += JumpCycles(33800952U, true);
             ctx.R14 = 33878159U;
             Recomp.PushActiveCall(33878158U);
             Funcs.FUN_0203C2F8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878158U)) { return; }
             L76:
-            Cycles += FetchCycles(33878144U, 2, is32Bit: true);
+            Cycles += FetchCycles(33878144U, 2, true);
             uint hoi = ctx.R0;
             uint hoj = 2U;
             uint hok = hoi - hoj;
@@ -1420,14 +1420,14 @@ public static partial class Funcs
             // This is the same rule as at L58: 2 returns to L44, and anything else proceeds to
             // FUN_0203D500 and the update.
             if (!ctx.Z) {
-                Cycles += JumpCycles(33878164U, isThumb: true);
+                Cycles += JumpCycles(33878164U, true);
             } else {
-                Cycles += FetchCycles(33878144U, 1, is32Bit: true);
-                Cycles += JumpCycles(33877882U, isThumb: true);
+                Cycles += FetchCycles(33878144U, 1, true);
+                Cycles += JumpCycles(33877882U, true);
                 goto L44;
             }
             L77:
-            Cycles += FetchCycles(33878144U, 5, is32Bit: true);
+            Cycles += FetchCycles(33878144U, 5, true);
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R4;
             uint hol = ctx.R7;
@@ -1438,14 +1438,14 @@ public static partial class Funcs
             ctx.C = hon < hol;
             ctx.V = unchecked((int)((hol ^ hon) & (hom ^ hon))) < 0;
             ctx.R2 = hon;
-            Cycles += JumpCycles(33805568U, isThumb: true);
+            Cycles += JumpCycles(33805568U, true);
             ctx.R14 = 33878175U;
             Recomp.PushActiveCall(33878174U);
             Funcs.FUN_0203D500(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878174U)) { return; }
             L78:
-            Cycles += FetchCycles(33878144U, 1, is32Bit: true) + FetchCycles(33878176U, 15, is32Bit: true);
+            Cycles += FetchCycles(33878144U, 1, true) + FetchCycles(33878176U, 15, true);
             Cycles += ReadWordCycles(33878232U);
             ctx.R0 = 35276832U;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -1471,19 +1471,19 @@ public static partial class Funcs
             ctx.C = hoq >= hop;
             ctx.V = unchecked((int)((hoq ^ hop) & (hoq ^ hor))) < 0;
             ctx.R0 = hor;
-            Cycles += JumpCycles(34035776U, isThumb: true);
+            Cycles += JumpCycles(34035776U, true);
             ctx.R14 = 33878207U;
             Recomp.PushActiveCall(33878206U);
             Funcs.FUN_02075840(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33878206U)) { return; }
             L79:
-            Cycles += FetchCycles(33878176U, 1, is32Bit: true) + FetchCycles(33878208U, 1, is32Bit: true);
+            Cycles += FetchCycles(33878176U, 1, true) + FetchCycles(33878208U, 1, true);
             Cycles += ReadWordCycles(33878304U);
             ctx.R0 = 645678229U;
             // Both update paths (L59/L60 and L78/L79) meet at L61, show a value through
             // FUN_0203C0D8, then continue at L36 and L37.
-            Cycles += JumpCycles(33878050U, isThumb: true);
+            Cycles += JumpCycles(33878050U, true);
             goto L61;
             // These are declared outside the loop because the while condition reads hov and the
             // code after the loop reads hou.
@@ -1497,7 +1497,7 @@ public static partial class Funcs
             // (33878210), the loop runs again and pops the next frame.
             L80:
             do {
-                Cycles += FetchCycles(33878208U, 2, is32Bit: true) + 1;
+                Cycles += FetchCycles(33878208U, 2, true) + 1;
                 ctx.R13 = ctx.R13 + 60U;
                 hos = ctx.R13;
                 hot = hos;
@@ -1506,9 +1506,9 @@ public static partial class Funcs
                 ctx.R6 = Read32(hot + 8U);
                 ctx.R7 = Read32(hot + 12U);
                 hou = Read32(hot + 16U);
-                Cycles -= SequentialSaving(hot, 5, is32Bit: false);
+                Cycles -= SequentialSaving(hot, 5, false);
                 ctx.R13 = hos + 20U;
-                Cycles += JumpCycles(hou, isThumb: (hou & 1U) != 0);
+                Cycles += JumpCycles(hou, (hou & 1U) != 0);
                 // The normal case: the popped address equals the caller's return address captured
                 // at entry, so control leaves through L81 without dispatching.
                 if ((hou & ~1U) == r14_override) {

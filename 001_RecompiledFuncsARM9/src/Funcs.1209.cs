@@ -65,7 +65,7 @@ public static partial class Funcs
             Memory.Write32(sp + 20, ctx.R14);
             // Multi-register transfers cost less than separate word stores, so the saving is taken
             // off the total.
-            Scheduler.Cycles -= SequentialSaving(sp, 6, thumb: true);
+            Scheduler.Cycles -= SequentialSaving(sp, 6, true);
             // R13 is only moved once all six stores are done.
             ctx.R13 = unchecked(sp0 - 24u);
             Scheduler.Cycles += JumpCycles(0x020a532cu, thumb: true);
@@ -418,7 +418,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr7 + 12);
             ctx.R7 = Memory.Read32(addr7 + 16);
             uint loadPC7 = Memory.Read32(addr7 + 20);
-            Scheduler.Cycles -= SequentialSaving(addr7, 6, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(addr7, 6, false);
             ctx.R13 = unchecked(base7 + 24u);
             Scheduler.Cycles += JumpCycles(loadPC7, thumb: (loadPC7 & 1) != 0);
             // Bit 0 is masked off both sides, so the compare ignores the Thumb bit. If the popped

@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Loads;
 using CoreMemory = NTRModern.ARM9.Memory;
-using CoreRegisters = NTRModern.ARM9.Registers;
 using CoreScheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;

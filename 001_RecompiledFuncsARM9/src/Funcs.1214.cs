@@ -30,7 +30,7 @@ public static partial class Funcs
             uint _a2 = _t1 - 8U;
             Memory.Write32(_a2, ctx.R4);
             Memory.Write32(_a2 + 4U, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a2, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a2, 2, true);
             ctx.R13 = _t1 - 8U;
             // Reserves 16 bytes. R0 is stored at SP+0 and SP+8, R4 at SP+4 and SP+12.
             ctx.R13 = ctx.R13 - 16U;
@@ -95,7 +95,7 @@ public static partial class Funcs
             uint _a11 = _t10;
             ctx.R4 = Memory.Read32(_a11);
             uint _t12 = Memory.Read32(_a11 + 4U);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a11, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a11, 2, false);
             ctx.R13 = _t10 + 8U;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t12, (_t12 & 1U) != 0);
             if ((_t12 & ~1U) != _t0)

@@ -45,7 +45,7 @@ public static partial class Funcs {
           Memory.Write32(_a_c3 + 12, ctx.R6);
           Memory.Write32(_a_c3 + 16, ctx.R7);
           Memory.Write32(_a_c3 + 20, ctx.R14);
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_c3, 6, thumb: true);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_c3, 6, true);
           ctx.R13 = _base_c3 - 24;
           // The frame is 24 bytes of saved registers plus 40 bytes of locals. sp+0 holds the clear
           // flag and sp+4 the current entry offset. sp+8..sp+23 hold {FUN_020A532C result,
@@ -343,7 +343,7 @@ L_02050DCA:
           ctx.R6 = Memory.Read32(_addr_pop_15 + 12);
           ctx.R7 = Memory.Read32(_addr_pop_15 + 16);
           uint _loaded_pc_15 = Memory.Read32(_addr_pop_15 + 20);
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_pop_15, 6, thumb: false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_pop_15, 6, false);
           ctx.R13 = _addr_pop_15 + 24;
           Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc_15, (_loaded_pc_15 & 1u) != 0);
           // A popped PC other than the caller's return address is dispatched. Loop labels are

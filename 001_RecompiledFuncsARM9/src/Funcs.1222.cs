@@ -70,8 +70,8 @@ public static partial class Funcs {
             uint __right_1 = 0x0u;
             uint __result_1 = __left_1 + __right_1;
             C = __result_1 < __left_1;
-            bool V = ((__left_1 ^ __result_1) & (__right_1 ^ __result_1)).Bit(31u);
-            ctx.N = __result_1.Bit(31u);
+            bool V = (int)((__left_1 ^ __result_1) & (__right_1 ^ __result_1)) < 0;
+            ctx.N = (int)__result_1 < 0;
             ctx.Z = __result_1 == 0;
             ctx.C = C;
             ctx.V = V;
@@ -107,10 +107,10 @@ public static partial class Funcs {
             uint __right_2 = 0x0u;
             uint __result_2 = __left_2 + __right_2;
             ctx.C = __result_2 < __left_2;
-            ctx.V = ((__left_2 ^ __result_2) & (__right_2 ^ __result_2)).Bit(31u);
+            ctx.V = (int)((__left_2 ^ __result_2) & (__right_2 ^ __result_2)) < 0;
             ctx.R1 = __result_2;
             uint __result_3 = 0xau;
-            ctx.N = __result_3.Bit(31u);
+            ctx.N = (int)__result_3 < 0;
             ctx.Z = __result_3 == 0;
             ctx.R0 = __result_3;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x2025A28u, true);
@@ -147,10 +147,10 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20514c0u, 2, true);
             // The path below runs only when the call returned 3 and the first argument (kept in
             // R5) is zero; in every other case control goes to 0x20514d6.
-            ctx.N = (ctx.R5 - 0x0u).Bit(31u);
+            ctx.N = (int)(ctx.R5 - 0x0u) < 0;
             ctx.Z = (ctx.R5 - 0x0u) == 0;
             ctx.C = ctx.R5 >= 0x0u;
-            ctx.V = ((ctx.R5 ^ 0x0u) & (ctx.R5 ^ (ctx.R5 - 0x0u))).Bit(31u);
+            ctx.V = (int)((ctx.R5 ^ 0x0u) & (ctx.R5 ^ (ctx.R5 - 0x0u))) < 0;
             if (!ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x20514d6u, true);
                 goto __block_020514d6;
@@ -170,7 +170,7 @@ public static partial class Funcs {
             __resume_020514d2:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20514c0u, 2, true);
             uint __result_4 = 0x0u;
-            ctx.N = __result_4.Bit(31u);
+            ctx.N = (int)__result_4 < 0;
             ctx.Z = __result_4 == 0;
             // This path returns 0, skipping the store at R4+6.
             ctx.R0 = __result_4;
@@ -182,12 +182,12 @@ public static partial class Funcs {
             // (kept in R7) was zero.
             ctx.Z = (ctx.R7 - 0x0u) == 0;
             ctx.C = ctx.R7 >= 0x0u;
-            ctx.V = ((ctx.R7 ^ 0x0u) & (ctx.R7 ^ (ctx.R7 - 0x0u))).Bit(31u);
+            ctx.V = (int)((ctx.R7 ^ 0x0u) & (ctx.R7 ^ (ctx.R7 - 0x0u))) < 0;
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x20514c0u, 3, true) + CPUTiming.FetchCycles(0x20514e0u, 1, true);
                 ctx.R0 = 0xDAu;
                 uint __result_5 = 0x1u;
-                ctx.N = __result_5.Bit(31u);
+                ctx.N = (int)__result_5 < 0;
                 ctx.Z = __result_5 == 0;
                 ctx.R1 = __result_5;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x2075C50u, true);
@@ -205,7 +205,7 @@ public static partial class Funcs {
             __block_020514e2:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20514e0u, 3, true);
             uint __result_6 = 0x64u;
-            ctx.N = __result_6.Bit(31u);
+            ctx.N = (int)__result_6 < 0;
             ctx.Z = __result_6 == 0;
             ctx.R0 = __result_6;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x2034920u, true);
@@ -219,10 +219,10 @@ public static partial class Funcs {
             }
             __resume_020514e8:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20514e0u, 2, true);
-            ctx.N = (ctx.R6 - ctx.R0).Bit(31u);
+            ctx.N = (int)(ctx.R6 - ctx.R0) < 0;
             ctx.Z = (ctx.R6 - ctx.R0) == 0;
             ctx.C = ctx.R6 >= ctx.R0;
-            ctx.V = ((ctx.R6 ^ ctx.R0) & (ctx.R6 ^ (ctx.R6 - ctx.R0))).Bit(31u);
+            ctx.V = (int)((ctx.R6 ^ ctx.R0) & (ctx.R6 ^ (ctx.R6 - ctx.R0))) < 0;
             // N equal to V after the subtract means the third argument (R6) is greater than or
             // equal to the value returned for 100, as a signed comparison.
             if (ctx.N == ctx.V) {
@@ -233,7 +233,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2051524u);
             ctx.R1 = 0x20FEEC2u;
             uint __result_7 = 0x0u;
-            ctx.N = __result_7.Bit(31u);
+            ctx.N = (int)__result_7 < 0;
             ctx.Z = __result_7 == 0;
             ctx.R0 = __result_7;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x2025A28u, true);
@@ -284,7 +284,7 @@ public static partial class Funcs {
             ctx.R1 = 0x0u;
             ctx.R2 = 0x0u;
             uint __result_8 = 0x10u;
-            ctx.N = __result_8.Bit(31u);
+            ctx.N = (int)__result_8 < 0;
             ctx.Z = __result_8 == 0;
             ctx.R3 = __result_8;
             // The fifth argument goes at the current SP, below the four register arguments R0 to
@@ -321,7 +321,7 @@ public static partial class Funcs {
             __block_0205151a:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x2051500u, 1, true);
             uint __result_9 = 0x1u;
-            ctx.N = __result_9.Bit(31u);
+            ctx.N = (int)__result_9 < 0;
             ctx.Z = __result_9 == 0;
             ctx.R0 = __result_9;
             __block_0205151c:;
@@ -364,7 +364,7 @@ public static partial class Funcs {
             __done__:;
             // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, as an interworking
             // return would.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14.Bit(0) ? 1u : 0u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) != 0 ? 1u : 0u) << 5), 255);
         }
     }
 }

@@ -3,20 +3,9 @@ using NTRModern.ARM9;
 using LibRecomp;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Aliases;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Arithmetic;
-using static LibRecomp.ARM9.Logical;
-using static LibRecomp.ARM9.BitOps;
-using static LibRecomp.ARM9.Multiply;
-using static LibRecomp.ARM9.Misc;
-using static LibRecomp.ARM9.Branching;
-using static LibRecomp.ARM9.Stack;
-using static LibRecomp.ARM9.System;
-using static LibRecomp.ARM9.Unassigned;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.Helpers;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -58,7 +47,7 @@ public static partial class Funcs
             Memory.Write32(_ea + 4u, ctx.R5);
             Memory.Write32(_ea + 8u, ctx.R6);
             Memory.Write32(_ea + 12u, ctx.R14);
-            Cycles -= SequentialSaving(_ea, 4);
+            Cycles -= SequentialSaving(_ea, 4, true);
             ctx.R13 -= 16u;
             {
               // R4 keeps the incoming R0 across the call because the callee must preserve it; the
@@ -255,7 +244,7 @@ public static partial class Funcs
             var _sp = ctx.R13; var _ea = _sp - 8u;
             Memory.Write32(_ea, ctx.R4);
             Memory.Write32(_ea + 4u, ctx.R14);
-            Cycles -= SequentialSaving(_ea, 2);
+            Cycles -= SequentialSaving(_ea, 2, true);
             ctx.R13 -= 8u;
             Cycles += ReadWordCycles(0x020044B4);
             // The halfword at 0x02113DD4 is the flag; the words at +4 and +8 are its counters.

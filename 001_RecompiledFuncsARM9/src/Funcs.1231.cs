@@ -46,7 +46,7 @@ public static partial class Funcs
                 Write32(ea + 12, ctx.R6);
                 Write32(ea + 16, ctx.R7);
                 Write32(ea + 20, ctx.R14);
-                Cycles -= SequentialSaving(ea, 6, thumb: true);
+                Cycles -= SequentialSaving(ea, 6, true);
                 ctx.R13 = sp - 24;
             }
             // Arguments move into callee-saved registers so they survive the calls below.
@@ -67,7 +67,7 @@ public static partial class Funcs
             // R5 whose first word is zero skips it.
             if (ctx.Z)
             {
-                Cycles += JumpCycles(0x020045A8u, taken: true);
+                Cycles += JumpCycles(0x020045A8u, true);
             }
             else
             {
@@ -84,13 +84,13 @@ public static partial class Funcs
                 }
                 if (ctx.Z)
                 {
-                    Cycles += JumpCycles(0x020045ACu, taken: true);
+                    Cycles += JumpCycles(0x020045ACu, true);
                     goto L_020045AC;
                 }
             }
         L_020045A8:;
             Cycles += FetchCycles(0x020045A0u, 2, thumb: true);
-            Cycles += JumpCycles(0x02004C7Cu, taken: true);
+            Cycles += JumpCycles(0x02004C7Cu, true);
             // Bit 0 set marks a Thumb return address.
             ctx.R14 = 0x020045ADu;
             PushActiveCall(0x020045ACu);
@@ -102,7 +102,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020045ACu)) return;
         L_020045AC:;
             Cycles += FetchCycles(0x020045A0u, 2, thumb: true);
-            Cycles += JumpCycles(0x02004984u, taken: false);
+            Cycles += JumpCycles(0x02004984u, false);
             ctx.R14 = 0x020045B1u;
             PushActiveCall(0x020045B0u);
             Funcs.FUN_02004984(ctx);
@@ -125,7 +125,7 @@ public static partial class Funcs
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13 + 24);
             Write32(ctx.R5, ctx.R7);
             Write32(ctx.R5 + 4, ctx.R0);
-            Cycles += JumpCycles(0x020043ACu, taken: true);
+            Cycles += JumpCycles(0x020043ACu, true);
             ctx.R14 = 0x020045C3u;
             PushActiveCall(0x020045C2u);
             Funcs.FUN_020043AC(ctx);
@@ -157,7 +157,7 @@ public static partial class Funcs
                 ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0;
                 ctx.R2 = __r;
             }
-            Cycles += JumpCycles(0x020044CCu, taken: true);
+            Cycles += JumpCycles(0x020044CCu, true);
             ctx.R14 = 0x020045D3u;
             PushActiveCall(0x020045D2u);
             Funcs.FUN_020044CC(ctx);
@@ -166,7 +166,7 @@ public static partial class Funcs
         L_020045D2:;
             Cycles += FetchCycles(0x020045C0u, 3, thumb: true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13);
-            Cycles += JumpCycles(0x02004998u, taken: false);
+            Cycles += JumpCycles(0x02004998u, false);
             ctx.R14 = 0x020045D9u;
             PushActiveCall(0x020045D8u);
             Funcs.FUN_02004998(ctx);
@@ -182,9 +182,9 @@ public static partial class Funcs
             ctx.R6 = Read32(__popA + 12);
             ctx.R7 = Read32(__popA + 16);
             uint dest = Read32(__popA + 20);
-            Cycles -= SequentialSaving(__popA, 6, thumb: false);
+            Cycles -= SequentialSaving(__popA, 6, false);
             ctx.R13 = __pop + 24;
-            Cycles += JumpCycles(dest, taken: (dest & 1) == 1);
+            Cycles += JumpCycles(dest, (dest & 1) == 1);
             // A destination other than the caller's return address is a branch. Targets inside
             // this routine resume at their label, and any other address inside it is an error.
             // Outside addresses run as an indirect jump and then tail-jump to the caller's return

@@ -52,7 +52,8 @@ public static partial class Funcs {
             }
             ctx.R13 = (uint)(ctx.R13 - 24);
             ctx.R0 = 4;
-            ctx.WriteFlagsNZ(ctx.R0);
+            ctx.N = (int)ctx.R0 < 0;
+            ctx.Z = ctx.R0 == 0;
             // R4 keeps the 4 so the OR below sets bit 2.
             ctx.R4 = ctx.R0;
             Scheduler.Cycles += CPUTiming.JumpCycles(33565764 /* 0x02002C44 */, true);
@@ -97,7 +98,7 @@ public static partial class Funcs {
             // The callee gets the line minus one, so a line of 0 wraps to 0xFFFFFFFF. Its result
             // is not kept, because R0 is overwritten next.
             ctx.R0 = ctx.R0 - 1;
-            ctx.WriteFlagsNZCV(ctx.R0, fallthrough_determineBranch_33573192, 1);
+            ctx.SetFlags_Sub(fallthrough_determineBranch_33573192, 1, ctx.R0);
             Scheduler.Cycles += CPUTiming.JumpCycles(33573192 /* 0x020048C8 */, true);
             ctx.R14 = 33572969 /* 0x02004869 */;
             Recomp.PushActiveCall(33572968 /* 0x02004868 */);
@@ -110,7 +111,7 @@ public static partial class Funcs {
             ctx.R0 = 34684384 /* 0x021098E0 */;
             // Loads the head of the alarm list. An empty list goes straight to the epilogue.
             ctx.R4 = Loads.Word(ctx.R0 + 12);
-            ctx.WriteFlagsNZCV(ctx.R4, ctx.R4, 0);
+            ctx.SetFlags_Sub(ctx.R4, 0, ctx.R4);
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33573116 /* 0x020048FC */, true);
                 goto return_33573116;
@@ -198,21 +199,22 @@ public static partial class Funcs {
             // The signed halfword at +16 must equal the line as read again now, and the word at
             // +12 must equal R7. Either mismatch ends the service without firing.
             ctx.R0 = Loads.SignedHalfword(ctx.R4 + ctx.R0);
-            ctx.WriteFlagsNZCV(ctx.R0 - ctx.R1, ctx.R0, ctx.R1);
+            ctx.SetFlags_Sub(ctx.R0, ctx.R1, ctx.R0 - ctx.R1);
             if (!ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33573116 /* 0x020048FC */, true);
                 goto return_33573116;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33573024 /* 0x020048A0 */, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 12);
-            ctx.WriteFlagsNZCV(ctx.R0 - ctx.R7, ctx.R0, ctx.R7);
+            ctx.SetFlags_Sub(ctx.R0, ctx.R7, ctx.R0 - ctx.R7);
             if (!ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33573116 /* 0x020048FC */, true);
                 goto return_33573116;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33573024 /* 0x020048A0 */, 3, true);
             ctx.R0 = 4;
-            ctx.WriteFlagsNZ(ctx.R0);
+            ctx.N = (int)ctx.R0 < 0;
+            ctx.Z = ctx.R0 == 0;
             // Before the alarm fires, this calls FUN_02002C44 with 4, clears bit 5 again, then
             // calls FUN_02002C68 with 4.
             Scheduler.Cycles += CPUTiming.JumpCycles(33565764 /* 0x02002C44 */, true);
@@ -229,7 +231,8 @@ public static partial class Funcs {
             ctx.R0 &= ctx.R1;
             Memory.Write16(ctx.R6, (ushort)(ctx.R0 & 0xFFFF));
             ctx.R0 = 4;
-            ctx.WriteFlagsNZ(ctx.R0);
+            ctx.N = (int)ctx.R0 < 0;
+            ctx.Z = ctx.R0 == 0;
             Scheduler.Cycles += CPUTiming.JumpCycles(33565800 /* 0x02002C68 */, true);
             ctx.R14 = 33573053 /* 0x020048BD */;
             Recomp.PushActiveCall(33573052 /* 0x020048BC */);
@@ -258,7 +261,7 @@ public static partial class Funcs {
             // The slot stays zero while the callback runs. It is written back only on the re-arm
             // path.
             Memory.Write32(ctx.R4, ctx.R0);
-            ctx.WriteFlagsNZCV(ctx.R5, ctx.R5, 0);
+            ctx.SetFlags_Sub(ctx.R5, 0, ctx.R5);
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33573072 /* 0x020048D0 */, true);
                 goto return_33573072;
@@ -333,7 +336,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(33573088 /* 0x020048E0 */, 4, true) + CPUTiming.ReadWordCycles(33573136 /* 0x02004900 */);
             ctx.R0 = 34684384 /* 0x021098E0 */;
             ctx.R4 = Loads.Word(ctx.R0 + 12);
-            ctx.WriteFlagsNZCV(ctx.R4, ctx.R4, 0);
+            ctx.SetFlags_Sub(ctx.R4, 0, ctx.R4);
             if (!ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33572976 /* 0x02004870 */, true);
                 goto return_33572976;

@@ -2,9 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.LoadsSafe;
-using static LibRecomp.ARM9.StoresSafe;
-using static LibRecomp.ARM9.Arithmetic;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 

@@ -1,7 +1,4 @@
 using LibRecomp;
-using static LibRecomp.ARM9.Bitfuncs;
-using static LibRecomp.ARM9.Intfuncs;
-using static LibRecomp.ARM9.Divfuncs;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
 using static RecompiledFuncs.ARM9.Funcs;

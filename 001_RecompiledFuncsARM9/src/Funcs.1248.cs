@@ -1,10 +1,8 @@
 using System;
 using System.Runtime.CompilerServices;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
-using RegisterFile = LibRecomp.ARM9.RegisterFile;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Recomp = LibRecomp.ARM9.Recomp;
 using Memory = NTRModern.ARM9.Memory;

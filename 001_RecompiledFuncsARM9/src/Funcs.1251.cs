@@ -5,7 +5,7 @@ using LibRecomp.ARM9;
 namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs {
-	public static class Original {
+	public static partial class Original {
 		/// <summary>
 		/// Stores 34594344 into the first word of R0 and runs FUN_0202DFB8 on R0+4. It then stores
 		/// -1 at +164, replaces the first word with 34594280 and stores R1 at +168. Returns R0.

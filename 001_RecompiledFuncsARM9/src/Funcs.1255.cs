@@ -49,7 +49,7 @@ public static partial class Funcs
 			}
 			// The entry block's cost is charged before pending events run, so hardware sees the
 			// time already spent.
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911232u, 5, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911232u, 5, true);
 			Recomp.NoteBlock(ctx, 33911252u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -64,7 +64,7 @@ public static partial class Funcs
 			Memory.Write32(num2 + 8, ctx.R5);
 			Memory.Write32(num2 + 12, ctx.R14);
 			// The four stores are sequential, so the cost returned for them is taken back off.
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, nseq: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, true);
 			ctx.R13 = r - 16;
 			ctx.R13 -= 16u;
 			uint r2 = ctx.R0;
@@ -76,7 +76,7 @@ public static partial class Funcs
 			ctx.C = num3 < r2;
 			ctx.V = (int)((r2 ^ num3) & (0 ^ num3)) < 0;
 			ctx.R4 = num3;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
 			// The odd return address keeps the caller in Thumb state, while the active call is
 			// recorded at the even address.
 			ctx.R14 = 33911263u;
@@ -89,7 +89,7 @@ public static partial class Funcs
 				return;
 			}
 			target0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911232u, 1, nseq: true) + CPUTiming.FetchCycles(33911264u, 7, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911232u, 1, true) + CPUTiming.FetchCycles(33911264u, 7, true);
 			Memory.Write32(ctx.R13 + 8, ctx.R0);
 			Memory.Write32(ctx.R13, ctx.R0);
 			ctx.R0 -= 1u;
@@ -109,10 +109,10 @@ public static partial class Funcs
 			// and falls through.
 			if (ctx.Z || ctx.N != ctx.V)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(33911290u, nseq: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33911290u, true);
 				goto target2;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 4, true);
 			// Passes the local block at SP as the first argument and zero as the second.
 			uint r4 = ctx.R1;
 			uint num5 = r4 + 0;
@@ -123,7 +123,7 @@ public static partial class Funcs
 			ctx.N = (int)num6 < 0;
 			ctx.Z = num6 == 0;
 			ctx.R1 = num6;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33911287u;
 			Recomp.PushActiveCall(33911286u);
 			Funcs.FUN_02032D04(ctx);
@@ -133,7 +133,7 @@ public static partial class Funcs
 				return;
 			}
 			target1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 2, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 2, true);
 			uint r5 = ctx.R0;
 			uint num7 = r5 + 0;
 			ctx.N = (int)num7 < 0;
@@ -141,18 +141,18 @@ public static partial class Funcs
 			ctx.C = num7 < r5;
 			ctx.V = (int)((r5 ^ num7) & (0 ^ num7)) < 0;
 			ctx.R5 = num7;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33911292u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33911292u, true);
 			goto target3;
 			target2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 1, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 1, true);
 			// Fallback for R5 when the count test branched past the FUN_02032D04 call.
 			uint num8 = 120u;
 			ctx.N = (int)num8 < 0;
 			ctx.Z = num8 == 0;
 			ctx.R5 = num8;
 			target3:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 2, nseq: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(34393364u, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911264u, 2, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34393364u, true);
 			ctx.R14 = 33911297u;
 			Recomp.PushActiveCall(33911296u);
 			Funcs.FUN_020CCD14(ctx);
@@ -162,7 +162,7 @@ public static partial class Funcs
 				return;
 			}
 			target4:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, true);
 			// Kept for the second argument of FUN_020A4490.
 			ctx.R4 = ctx.R0;
 			uint r6 = ctx.R5;
@@ -172,7 +172,7 @@ public static partial class Funcs
 			ctx.C = num9 < r6;
 			ctx.V = (int)((r6 ^ num9) & (0 ^ num9)) < 0;
 			ctx.R0 = num9;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34393412u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34393412u, true);
 			ctx.R14 = 33911305u;
 			Recomp.PushActiveCall(33911304u);
 			Funcs.FUN_020CCD44(ctx);
@@ -182,7 +182,7 @@ public static partial class Funcs
 				return;
 			}
 			target5:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, true);
 			ctx.R0 = Loads.Word(ctx.R13 + 4);
 			uint r7 = ctx.R4;
 			uint num10 = r7 + 0;
@@ -191,7 +191,7 @@ public static partial class Funcs
 			ctx.C = num10 < r7;
 			ctx.V = (int)((r7 ^ num10) & (0 ^ num10)) < 0;
 			ctx.R1 = num10;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, true);
 			ctx.R14 = 33911313u;
 			Recomp.PushActiveCall(33911312u);
 			Funcs.FUN_020A4490(ctx);
@@ -201,7 +201,7 @@ public static partial class Funcs
 				return;
 			}
 			target6:
-			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911296u, 3, nseq: true);
+			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911296u, 3, true);
 			uint num11 = 1u;
 			ctx.N = (int)num11 < 0;
 			ctx.Z = num11 == 0;
@@ -214,10 +214,10 @@ public static partial class Funcs
 			ctx.R4 = Memory.Read32(num12 + 4);
 			ctx.R5 = Memory.Read32(num12 + 8);
 			uint num13 = Memory.Read32(num12 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num12, 4, nseq: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num12, 4, false);
 			ctx.R13 = r8 + 16;
 			// Bit 0 of the popped address selects Thumb state, which decides the jump cost.
-			Scheduler.Cycles += CPUTiming.JumpCycles(num13, nseq: (num13 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(num13, (num13 & 1) != 0);
 			if ((num13 & 0xFFFFFFFEu) != num)
 			{
 				// A popped address that names a label of this routine continues here instead of
@@ -285,7 +285,7 @@ public static partial class Funcs
 					goto target7;
 				}
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, nseq: true) + CPUTiming.FetchCycles(33911328u, 1, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911296u, 4, true) + CPUTiming.FetchCycles(33911328u, 1, true);
 			Recomp.NoteBlock(ctx, 33911320u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -298,7 +298,7 @@ public static partial class Funcs
 			Memory.Write32(num2 + 8, ctx.R5);
 			Memory.Write32(num2 + 12, ctx.R6);
 			Memory.Write32(num2 + 16, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 5, nseq: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 5, true);
 			ctx.R13 = r - 20;
 			// The frame is 40 bytes: R3 to R6 and LR sit above 20 bytes of locals.
 			ctx.R13 -= 20u;
@@ -309,7 +309,7 @@ public static partial class Funcs
 			ctx.C = num3 < r2;
 			ctx.V = (int)((r2 ^ num3) & (0 ^ num3)) < 0;
 			ctx.R4 = num3;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
 			ctx.R14 = 33911331u;
 			Recomp.PushActiveCall(33911330u);
 			Funcs.FUN_020A532C(ctx);
@@ -319,7 +319,7 @@ public static partial class Funcs
 				return;
 			}
 			target0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 8, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 8, true);
 			Memory.Write32(ctx.R13 + 12, ctx.R0);
 			Memory.Write32(ctx.R13 + 4, ctx.R0);
 			ctx.R0 -= 1u;
@@ -335,10 +335,10 @@ public static partial class Funcs
 			// most 2. For example, 2 becomes 1 and branches, while 3 becomes 2 and falls through.
 			if (ctx.Z || ctx.N != ctx.V)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(33911358u, nseq: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(33911358u, true);
 				goto target2;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 4, true);
 			uint r4 = ctx.R1;
 			uint num5 = r4 + 0;
 			ctx.C = num5 < r4;
@@ -348,7 +348,7 @@ public static partial class Funcs
 			ctx.N = (int)num6 < 0;
 			ctx.Z = num6 == 0;
 			ctx.R1 = num6;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33911355u;
 			Recomp.PushActiveCall(33911354u);
 			Funcs.FUN_02032D04(ctx);
@@ -358,17 +358,17 @@ public static partial class Funcs
 				return;
 			}
 			target1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 2, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 2, true);
 			ctx.R5 = ctx.R0;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33911360u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33911360u, true);
 			goto target3;
 			target2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 1, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911328u, 1, true);
 			// Zero stands in for the FUN_02032D04 result when the count test branched around that
 			// call.
 			ctx.R5 = 0u;
 			target3:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 6, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 6, true);
 			// R6 holds the local block's address across both FUN_02032D04 calls.
 			ctx.R6 = ctx.R13 + 4;
 			uint r5 = ctx.R6;
@@ -381,7 +381,7 @@ public static partial class Funcs
 			ctx.N = (int)num8 < 0;
 			ctx.Z = num8 == 0;
 			ctx.R4 = num8;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33911373u;
 			Recomp.PushActiveCall(33911372u);
 			Funcs.FUN_02032D04(ctx);
@@ -391,7 +391,7 @@ public static partial class Funcs
 				return;
 			}
 			target4:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 4, true);
 			uint r6 = ctx.R6;
 			uint num9 = r6 + 0;
 			ctx.C = num9 < r6;
@@ -401,7 +401,7 @@ public static partial class Funcs
 			ctx.N = (int)num10 < 0;
 			ctx.Z = num10 == 0;
 			ctx.R1 = num10;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33911381u;
 			Recomp.PushActiveCall(33911380u);
 			Funcs.FUN_02032D04(ctx);
@@ -411,7 +411,7 @@ public static partial class Funcs
 				return;
 			}
 			target5:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 6, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911360u, 6, true);
 			// Under the ARM calling convention the stack-top word is the fifth argument. Here it
 			// is zero, taken from R4.
 			Memory.Write32(ctx.R13, ctx.R4);
@@ -425,7 +425,7 @@ public static partial class Funcs
 			ctx.N = (int)num12 < 0;
 			ctx.Z = num12 == 0;
 			ctx.R3 = num12;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34392736u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34392736u, true);
 			ctx.R14 = 33911393u;
 			Recomp.PushActiveCall(33911392u);
 			Funcs.FUN_020CCAA0(ctx);
@@ -435,7 +435,7 @@ public static partial class Funcs
 				return;
 			}
 			target6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 4, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 4, true);
 			uint r8 = ctx.R0;
 			uint num13 = r8 + 0;
 			ctx.N = (int)num13 < 0;
@@ -445,7 +445,7 @@ public static partial class Funcs
 			ctx.R1 = num13;
 			// Reloads the original R0, saved at SP+8 before R4 was cleared.
 			ctx.R0 = Loads.Word(ctx.R13 + 8);
-			Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34227344u, true);
 			ctx.R14 = 33911401u;
 			Recomp.PushActiveCall(33911400u);
 			Funcs.FUN_020A4490(ctx);
@@ -455,7 +455,7 @@ public static partial class Funcs
 				return;
 			}
 			target7:
-			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911392u, 3, nseq: true);
+			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911392u, 3, true);
 			uint num14 = 1u;
 			ctx.N = (int)num14 < 0;
 			ctx.Z = num14 == 0;
@@ -468,9 +468,9 @@ public static partial class Funcs
 			ctx.R5 = Memory.Read32(num15 + 8);
 			ctx.R6 = Memory.Read32(num15 + 12);
 			uint num16 = Memory.Read32(num15 + 16);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num15, 5, nseq: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num15, 5, false);
 			ctx.R13 = r9 + 20;
-			Scheduler.Cycles += CPUTiming.JumpCycles(num16, nseq: (num16 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(num16, (num16 & 1) != 0);
 			if ((num16 & 0xFFFFFFFEu) != num)
 			{
 				switch (num16 & 0xFFFFFFFEu)
@@ -511,7 +511,7 @@ public static partial class Funcs
 					goto target2;
 				}
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 5, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 5, true);
 			Recomp.NoteBlock(ctx, 33911408u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -522,7 +522,7 @@ public static partial class Funcs
 			Memory.Write32(num2, ctx.R3);
 			Memory.Write32(num2 + 4, ctx.R4);
 			Memory.Write32(num2 + 8, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 3, nseq: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 3, true);
 			ctx.R13 = r - 12;
 			// Only R3, R4 and LR are pushed, but 20 bytes of locals are reserved. The epilogue
 			// therefore drops 20 bytes and then pops 12.
@@ -534,7 +534,7 @@ public static partial class Funcs
 			ctx.C = num3 < r2;
 			ctx.V = (int)((r2 ^ num3) & (0 ^ num3)) < 0;
 			ctx.R4 = num3;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
 			ctx.R14 = 33911419u;
 			Recomp.PushActiveCall(33911418u);
 			Funcs.FUN_020A532C(ctx);
@@ -544,7 +544,7 @@ public static partial class Funcs
 				return;
 			}
 			target0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 3, nseq: true) + CPUTiming.FetchCycles(33911424u, 7, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911392u, 3, true) + CPUTiming.FetchCycles(33911424u, 7, true);
 			ctx.R1 = ctx.R13 + 4;
 			Memory.Write32(ctx.R13 + 12, ctx.R0);
 			Memory.Write32(ctx.R13 + 4, ctx.R0);
@@ -560,7 +560,7 @@ public static partial class Funcs
 			ctx.N = (int)num5 < 0;
 			ctx.Z = num5 == 0;
 			ctx.R4 = num5;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33762564u, true);
 			ctx.R14 = 33911439u;
 			Recomp.PushActiveCall(33911438u);
 			Funcs.FUN_02032D04(ctx);
@@ -570,7 +570,7 @@ public static partial class Funcs
 				return;
 			}
 			target1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(33911424u, 6, nseq: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(33911424u, 6, true);
 			ctx.R1 = 0u;
 			ctx.R2 = 0u;
 			uint num6 = 16u;
@@ -579,7 +579,7 @@ public static partial class Funcs
 			ctx.R3 = num6;
 			// Zero passed as the fifth argument on the stack top.
 			Memory.Write32(ctx.R13, ctx.R4);
-			Scheduler.Cycles += CPUTiming.JumpCycles(34393668u, nseq: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34393668u, true);
 			ctx.R14 = 33911451u;
 			Recomp.PushActiveCall(33911450u);
 			Funcs.FUN_020CCE44(ctx);
@@ -589,7 +589,7 @@ public static partial class Funcs
 				return;
 			}
 			target2:
-			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911424u, 3, nseq: true);
+			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33911424u, 3, true);
 			// This routine returns 0, where the two above return 1.
 			uint num7 = 0u;
 			ctx.N = (int)num7 < 0;
@@ -601,9 +601,9 @@ public static partial class Funcs
 			ctx.R3 = Memory.Read32(num8);
 			ctx.R4 = Memory.Read32(num8 + 4);
 			uint num9 = Memory.Read32(num8 + 8);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num8, 3, nseq: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num8, 3, false);
 			ctx.R13 = r4 + 12;
-			Scheduler.Cycles += CPUTiming.JumpCycles(num9, nseq: (num9 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(num9, (num9 & 1) != 0);
 			if ((num9 & 0xFFFFFFFEu) != num)
 			{
 				// The range covers 33911410..33911455.

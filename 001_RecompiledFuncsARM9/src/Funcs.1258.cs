@@ -25,7 +25,7 @@ public static unsafe partial class Funcs
             if (Recomp.TakePendingResume(0x020574E4)) goto L_020574E4;
             if (Recomp.TakePendingResume(0x020574EA)) goto L_020574EA;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574A0, 5, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574A0, 5, true);
             Recomp.NoteBlock(ctx, 0x020574B4);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020574B4);
@@ -35,7 +35,7 @@ public static unsafe partial class Funcs
             uint V574BC = V574B4 - 0x8;
             Memory.Write32(V574BC, ctx.R4);
             Memory.Write32(V574BC + 0x4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V574BC, 2, SEQ: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V574BC, 2, true);
             ctx.R13 = V574B4 - 0x8;
             ctx.R13 = ctx.R13 - 0x10;
             uint V574C0 = ctx.R0;
@@ -45,7 +45,7 @@ public static unsafe partial class Funcs
             // follow the argument.
             ctx.N = (int)(V574C8) < 0; ctx.Z = V574C8 == 0; ctx.C = V574C8 < V574C0; ctx.V = (int)(((V574C0 ^ V574C8) & (V574C4 ^ V574C8))) < 0;
             ctx.R4 = V574C8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true);
             // Bit 0 set marks the return as Thumb.
             ctx.R14 = 0x020574BF;
             Recomp.PushActiveCall(0x020574BE);
@@ -54,7 +54,7 @@ public static unsafe partial class Funcs
             // While unwinding, this frame returns unless the resume target lies inside it.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574BE)) return;
             L_020574BE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574A0, 1, SEQ: true) + CPUTiming.FetchCycles(0x020574C0, 7, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574A0, 1, true) + CPUTiming.FetchCycles(0x020574C0, 7, true);
             // Four words are built at SP: the result at +0 and +8, the argument at +4 and +C. R1
             // then points at them.
             Memory.Write32(ctx.R13 + 0x8, ctx.R0);
@@ -72,10 +72,10 @@ public static unsafe partial class Funcs
             // 1 and Z set, so the branch is taken. Result 3 gives R0 = 2 and the call runs.
             if (ctx.Z || (ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020574DA, SEQ: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020574DA, true);
                 goto L_020574DA;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 4, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 4, true);
             uint V574F4 = ctx.R1;
             uint V574F8 = 0x0;
             uint V574FC = V574F4 + V574F8;
@@ -84,54 +84,54 @@ public static unsafe partial class Funcs
             uint V574FE = 0x1;
             ctx.N = (int)(V574FE) < 0; ctx.Z = V574FE == 0;
             ctx.R1 = V574FE;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true);
             ctx.R14 = 0x020574D7;
             Recomp.PushActiveCall(0x020574D6);
             FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574D6)) return;
             L_020574D6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 2, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 2, true);
             uint V57500 = ctx.R0;
             uint V57504 = 0x0;
             uint V57508 = V57500 + V57504;
             ctx.C = V57508 < V57500; ctx.V = (int)(((V57500 ^ V57508) & (V57504 ^ V57508))) < 0;
             // On the longer path R4 holds the return value of FUN_02032D04(SP, 1).
             ctx.R4 = V57508;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020574DC, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020574DC, true);
             goto L_020574DC;
             L_020574DA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 1, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 1, true);
             ctx.R4 = 0x0;
             L_020574DC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 2, SEQ: true) + CPUTiming.FetchCycles(0x020574E0, 2, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574C0, 2, true) + CPUTiming.FetchCycles(0x020574E0, 2, true);
             // Both paths make this call, with R1 = 0.
             ctx.R0 = ctx.R13;
             uint V57510 = 0x0;
             ctx.N = (int)(V57510) < 0; ctx.Z = V57510 == 0;
             ctx.R1 = V57510;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true);
             ctx.R14 = 0x020574E5;
             Recomp.PushActiveCall(0x020574E4);
             FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574E4)) return;
             L_020574E4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 3, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 3, true);
             uint V57514 = ctx.R4;
             uint V57518 = 0x0;
             uint V5751C = V57514 + V57518;
             ctx.N = (int)(V5751C) < 0; ctx.Z = V5751C == 0; ctx.C = V5751C < V57514; ctx.V = (int)(((V57514 ^ V5751C) & (V57518 ^ V5751C))) < 0;
             // FUN_02060488 receives the previous call's result in R0 and R4 in R1.
             ctx.R1 = V5751C;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02060488, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02060488, true);
             ctx.R14 = 0x020574EB;
             Recomp.PushActiveCall(0x020574EA);
             FUN_02060488(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574EA)) return;
             L_020574EA:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020574E0, 3, SEQ: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020574E0, 3, true);
             uint V5751E = 0x0;
             ctx.N = (int)(V5751E) < 0; ctx.Z = V5751E == 0;
             ctx.R0 = V5751E;
@@ -141,7 +141,7 @@ public static unsafe partial class Funcs
             uint V57518_addr = V57518_sp;
             ctx.R4 = Memory.Read32(V57518_addr);
             uint ret = Memory.Read32(V57518_addr + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57518_addr, 2, SEQ: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57518_addr, 2, false);
             ctx.R13 = V57518_sp + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret, (ret & 1) != 0);
             // A popped address other than the caller's means the stacked return address was

@@ -24,7 +24,7 @@ public static partial class Funcs
             // pointer and the byte count.
             if (!(HasPendingResume && TakePendingResume(0x20577a8)))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x2057780, 10, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x2057780, 10, true);
                 NoteBlock(ctx, 0x2057784);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     HandleEvents(ctx, 0x2057784);
@@ -67,7 +67,7 @@ public static partial class Funcs
             }
 
             // Example: a position of 0x100 advanced by 24 becomes 0x118.
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2057780, 4, isCode: true) + CPUTiming.FetchCycles(0x20577a0, 1, isCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2057780, 4, true) + CPUTiming.FetchCycles(0x20577a0, 1, true);
             ctx.R0 = Loads.Word(ctx.R4 + 4);
             ctx.R0 = ctx.R0 + ctx.R5;
             Memory.Write32(ctx.R4 + 4, ctx.R0);
@@ -87,9 +87,9 @@ public static partial class Funcs
             // The saved R14 slot becomes the return target, so the pop order must match the push
             // layout.
             uint pc_44 = Memory.Read32((tmp_44_ptr) + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((tmp_44_ptr), 4, isCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((tmp_44_ptr), 4, false);
             ctx.R13 = ctx.R13 + 16;
-            Scheduler.Cycles += CPUTiming.JumpCycles(pc_44, isThumb: (pc_44 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pc_44, (pc_44 & 1) != 0);
             // For a target other than the caller's return, an address inside this routine throws.
             // Anything else is jumped to indirectly and then finished as a tail jump.
             if ((pc_44 & ~1u) != lr_2L)
@@ -110,7 +110,7 @@ public static partial class Funcs
         {
             NoteEntry(0x20577a4);
             uint lr_2L = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, true);
             NoteBlock(ctx, 0x20577a4);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x20577a4);
@@ -150,7 +150,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x20577c8)) goto _resume_0x20577c8;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, true);
             NoteBlock(ctx, 0x20577a8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x20577a8);
@@ -163,7 +163,7 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, true);
                 uint do_9 = ctx.R2 - 1;
                 ctx.Z = do_9 == 0;
                 if (ctx.Z)
@@ -173,7 +173,7 @@ public static partial class Funcs
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, true);
                     uint do_10 = ctx.R2 - 2;
                     ctx.Z = do_10 == 0;
                     // C is set when R2 is at least 2 unsigned, and V mirrors a signed compare with
@@ -188,7 +188,7 @@ public static partial class Funcs
                     else
                     {
                         // R2 above 2 skips the update and returns 0.
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 1, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 1, true);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x20577c8, true);
                         goto _resume_0x20577c8;
                     }
@@ -196,25 +196,25 @@ public static partial class Funcs
             }
 
         _resume_0x20577b6:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 2, true);
             // Mode 0: the base is the current position.
             ctx.R2 = Loads.Word(ctx.R0 + 4);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x20577c4, true);
     goto _resume_0x20577c4;
         _resume_0x20577ba:;
             // Mode 1: the base is word[R0] plus word[R0+8].
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 3, isCode: true) + CPUTiming.FetchCycles(0x20577c0, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577a0, 3, true) + CPUTiming.FetchCycles(0x20577c0, 1, true);
             ctx.R3 = Loads.Word(ctx.R0);
             ctx.R2 = Loads.Word(ctx.R0 + 8);
             ctx.R2 = ctx.R3 + ctx.R2;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x20577c4, true);
     goto _resume_0x20577c4;
         _resume_0x20577c2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 1, true);
             // Mode 2: the base is word[R0].
             ctx.R2 = Loads.Word(ctx.R0);
         _resume_0x20577c4:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, true);
             uint rn_1 = ctx.R2;
             uint operand2_2 = ctx.R1;
             uint result_3 = rn_1 + operand2_2;
@@ -231,7 +231,7 @@ public static partial class Funcs
             // address inside the routine's range throws.
             while (true)
             {
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, isCode: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, true);
             result_37 = 0;
             uint operand2_38 = 0;
             uint result_37_imm = result_37 + operand2_38;
@@ -269,7 +269,7 @@ public static partial class Funcs
         {
             NoteEntry(0x20577cc);
             uint lr_2L = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 4, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 4, true);
             NoteBlock(ctx, 0x20577cc);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x20577cc);
@@ -301,7 +301,7 @@ public static partial class Funcs
         {
             NoteEntry(0x20577d4);
             uint lr_2L = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 2, true);
             NoteBlock(ctx, 0x20577d4);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x20577d4);
@@ -340,7 +340,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x20577ee)) goto _resume_0x20577ee;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 4, isCode: true) + CPUTiming.FetchCycles(0x20577e0, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577c0, 4, true) + CPUTiming.FetchCycles(0x20577e0, 1, true);
             NoteBlock(ctx, 0x20577d8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x20577d8);
@@ -348,7 +348,7 @@ public static partial class Funcs
             uint sp_1 = ctx.R13 - 8;
             Memory.Write32(sp_1 + 0, ctx.R4);
             Memory.Write32(sp_1 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 2, isCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 2, true);
             ctx.R13 = ctx.R13 - 8;
             uint rn_3 = ctx.R0;
             uint operand2_4 = 0;
@@ -368,7 +368,7 @@ public static partial class Funcs
                 return;
 
         _resume_0x20577e2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577e0, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577e0, 3, true);
             uint rn_6 = ctx.R4;
             uint operand2_7 = 0;
             uint result_8 = rn_6 + operand2_7;
@@ -386,7 +386,7 @@ public static partial class Funcs
                 return;
 
         _resume_0x20577e8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577e0, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20577e0, 3, true);
             uint rn_9 = ctx.R4;
             uint operand2_10 = 0;
             uint result_11 = rn_9 + operand2_10;
@@ -404,7 +404,7 @@ public static partial class Funcs
                 return;
 
         _resume_0x20577ee:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20577e0, 2, isCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20577e0, 2, true);
             uint result_18 = 0;
             uint operand2_19 = 0;
             uint result_18_imm = result_18 + operand2_19;
@@ -415,9 +415,9 @@ public static partial class Funcs
             uint tmp_63_ptr = (uint)(tmp_63);
             ctx.R4 = Memory.Read32((tmp_63_ptr) + 0);
             uint pc_63 = Memory.Read32((tmp_63_ptr) + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((tmp_63_ptr), 2, isCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((tmp_63_ptr), 2, false);
             ctx.R13 = ctx.R13 + 8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(pc_63, isThumb: (pc_63 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pc_63, (pc_63 & 1) != 0);
             if ((pc_63 & ~1u) != lr_2L)
             {
                 if ((pc_63 & ~1u) > 0x020577d9 && (pc_63 & ~1u) <= 0x020577f1) throw JumpError("FUN_020577D8", 0x20577f0, pc_63);

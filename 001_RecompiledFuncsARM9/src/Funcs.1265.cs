@@ -3,11 +3,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.ALU;
-using static LibRecomp.ARM9.Muls;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Coprocessor;
 
 namespace RecompiledFuncs.ARM9;
 

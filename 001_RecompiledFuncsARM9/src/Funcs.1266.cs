@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9
 {
 	public static partial class Funcs
 	{
-		public static class Original
+		public static partial class Original
 		{
 			public static void FUN_02057BB8(RecompContext ctx)
 			{

@@ -46,7 +46,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(ea + 4u, ctx.R4);
                     Memory.Write32(ea + 8u, ctx.R5);
                     Memory.Write32(ea + 0xCu, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, true);
                     ctx.R13 = sp - 0x10;
                 }
                 ctx.R5 = ctx.R0; // mov r5, r0
@@ -261,7 +261,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(s_8 + 4u);
                 ctx.R5 = Memory.Read32(s_8 + 8u);
                 var s_12 = Memory.Read32(s_8 + 0xCu);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_8, 4, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_8, 4, false);
                 ctx.R13 = s_8 + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_12, (s_12 & 1u) != 0);
                 // A target other than the caller's return address counts as a jump, and the
@@ -308,7 +308,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(s_8_1 + 4u);
                     ctx.R5 = Memory.Read32(s_8_1 + 8u);
                     s_12_1 = Memory.Read32(s_8_1 + 0xCu);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(s_8_1, 4, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(s_8_1, 4, false);
                     ctx.R13 = s_8_1 + 0x10;
                     Scheduler.Cycles += CPUTiming.JumpCycles(s_12_1, (s_12_1 & 1u) != 0);
                     if ((s_12_1 & ~1u) == __return)

@@ -93,7 +93,7 @@ namespace RecompiledFuncs.ARM9
                         goto LAB_020580E6;
                     }
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 7, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 7, true);
                 NoteBlock(ctx, 33915048u);
                 // Pending events are handled once, at block entry, before any register or memory
                 // changes.
@@ -112,7 +112,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(nextAddress + 12u, ctx.R14);
                 // The four stores form one burst, so the sequential-access saving is credited
                 // back.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(nextAddress, 4, includeLeadingAccess: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(nextAddress, 4, true);
                 ctx.R13 = num - 16u;
                 // The 480-byte frame holds three 160-byte areas, at SP+0, SP+160 and SP+320. Each
                 // path below uses exactly one of them.
@@ -134,11 +134,11 @@ namespace RecompiledFuncs.ARM9
                 }
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915066u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915066u, true);
                     goto LAB_020580AA;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 2, isThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                 // The link is the call site plus 1, which marks a Thumb return (33915066 + 1 =
                 // 33915067).
                 ctx.R14 = 33915067u;
@@ -152,7 +152,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580AA:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 3, isThumb: true) + CPUTiming.FetchCycles(33915072u, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915040u, 3, true) + CPUTiming.FetchCycles(33915072u, 1, true);
                 ctx.R0 = 2u;
                 // 2 << 24 = 33554432 (0x02000000), the lower bound of the address range.
                 ctx.R0 = ctx.R0 << 24;
@@ -164,10 +164,10 @@ namespace RecompiledFuncs.ARM9
                 // An object below 0x02000000 takes the SP+0 path.
                 if (!ctx.C)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915158u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915158u, true);
                     goto LAB_020580CE;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 4, true);
                 ctx.R0 = 9u;
                 // 9 << 22 = 37748736 (0x02400000), the upper bound. Both bounds are inclusive.
                 ctx.R0 = ctx.R0 << 22;
@@ -181,10 +181,10 @@ namespace RecompiledFuncs.ARM9
                 // Unsigned "higher": an object above 0x02400000 also takes the SP+0 path.
                 if (ctx.C && !ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915158u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915158u, true);
                     goto LAB_020580CE;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 3, true);
                 {
                     // Adding zero copies R5 into R0 and sets flags the way the instruction does.
                     // The same pattern below is kept for the emulated flag state, even where no
@@ -198,7 +198,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num10 ^ num12) & (num11 ^ num12)) >> 31 != 0;
                     ctx.R0 = num12;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33713680u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33713680u, true);
                 ctx.R14 = 33915089u;
                 PushActiveCall(33915088u);
                 Funcs.FUN_02026E10(ctx);
@@ -208,7 +208,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580AE:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 2, true);
                 {
                     uint r = ctx.R0;
                     ctx.Z = r == 0;
@@ -217,10 +217,10 @@ namespace RecompiledFuncs.ARM9
                 // R1 = 1. Any other result selects the SP+320 path with R1 = all ones.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915126u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915126u, true);
                     goto LAB_020580BE;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 6, isThumb: true) + CPUTiming.FetchCycles(33915104u, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915072u, 6, true) + CPUTiming.FetchCycles(33915104u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33915224u);
                 // All three paths pass the same global word, read from 34581328, as the third
                 // argument of FUN_0202E01C.
@@ -238,7 +238,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num13 ^ num15) & (num14 ^ num15)) >> 31 != 0;
                     ctx.R1 = num15;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, true);
                 ctx.R14 = 33915107u;
                 PushActiveCall(33915106u);
                 Funcs.FUN_0202E01C(ctx);
@@ -248,7 +248,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580B2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 5, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 5, true);
                 ctx.R1 = 0u;
                 {
                     uint num16 = ctx.R6;
@@ -262,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = ~ctx.R1;
                 ctx.N = (int)ctx.R1 < 0;
                 ctx.Z = ctx.R1 == 0;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, true);
                 ctx.R14 = 33915117u;
                 PushActiveCall(33915116u);
                 Funcs.FUN_0202DD10(ctx);
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580B6:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 4, true);
                 // The result is saved in the field now, because R0 is about to be replaced by the
                 // buffer pointer for FUN_0202E040.
                 Memory.Write32(ctx.R5 + 4u, ctx.R0);
@@ -286,7 +286,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num19 ^ num21) & (num20 ^ num21)) >> 31 != 0;
                     ctx.R0 = num21;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, true);
                 ctx.R14 = 33915125u;
                 PushActiveCall(33915124u);
                 Funcs.FUN_0202E040(ctx);
@@ -296,12 +296,12 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580BA:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 1, true);
                 // All three paths meet at the registration step at LAB_020580DA.
-                Scheduler.Cycles += CPUTiming.JumpCycles(33915190u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33915190u, true);
                 goto LAB_020580DA;
             LAB_020580BE:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 5, isThumb: true) + CPUTiming.FetchCycles(33915136u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915104u, 5, true) + CPUTiming.FetchCycles(33915136u, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33915224u);
                 ctx.R2 = 34581328u;
                 // Second path: the area at SP+160, with R1 = 1 for FUN_0202DD10.
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num22 ^ num24) & (num23 ^ num24)) >> 31 != 0;
                     ctx.R1 = num24;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, true);
                 ctx.R14 = 33915141u;
                 PushActiveCall(33915140u);
                 Funcs.FUN_0202E01C(ctx);
@@ -328,7 +328,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580C2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 4, true);
                 {
                     uint num25 = ctx.R6;
                     uint num26 = 0u;
@@ -340,7 +340,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = 1u;
                 ctx.N = (int)ctx.R1 < 0;
                 ctx.Z = ctx.R1 == 0;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, true);
                 ctx.R14 = 33915149u;
                 PushActiveCall(33915148u);
                 Funcs.FUN_0202DD10(ctx);
@@ -350,7 +350,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580C6:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 4, true);
                 Memory.Write32(ctx.R5 + 4u, ctx.R0);
                 {
                     uint num28 = ctx.R6;
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num28 ^ num30) & (num29 ^ num30)) >> 31 != 0;
                     ctx.R0 = num30;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, true);
                 ctx.R14 = 33915157u;
                 PushActiveCall(33915156u);
                 Funcs.FUN_0202E040(ctx);
@@ -372,11 +372,11 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580CA:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 1, isThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33915190u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33915190u, true);
                 goto LAB_020580DA;
             LAB_020580CE:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 5, isThumb: true) + CPUTiming.FetchCycles(33915168u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915136u, 5, true) + CPUTiming.FetchCycles(33915168u, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33915224u);
                 ctx.R2 = 34581328u;
                 // Third path: the area at SP+0, with R1 = all ones.
@@ -393,7 +393,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num31 ^ num33) & (num32 ^ num33)) >> 31 != 0;
                     ctx.R1 = num33;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742876u, true);
                 ctx.R14 = 33915173u;
                 PushActiveCall(33915172u);
                 Funcs.FUN_0202E01C(ctx);
@@ -403,7 +403,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580D2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 5, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 5, true);
                 ctx.R1 = 0u;
                 {
                     uint num34 = ctx.R6;
@@ -416,7 +416,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = ~ctx.R1;
                 ctx.N = (int)ctx.R1 < 0;
                 ctx.Z = ctx.R1 == 0;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742096u, true);
                 ctx.R14 = 33915183u;
                 PushActiveCall(33915182u);
                 Funcs.FUN_0202DD10(ctx);
@@ -426,7 +426,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580D6:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 4, true);
                 Memory.Write32(ctx.R5 + 4u, ctx.R0);
                 {
                     uint num37 = ctx.R6;
@@ -438,7 +438,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num37 ^ num39) & (num38 ^ num39)) >> 31 != 0;
                     ctx.R0 = num39;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742912u, true);
                 ctx.R14 = 33915191u;
                 PushActiveCall(33915190u);
                 Funcs.FUN_0202E040(ctx);
@@ -448,7 +448,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580DA:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 5, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915168u, 5, true);
                 // The call receives R0 = the field at +4 and R1 = object + 8.
                 ctx.R1 = ctx.R5;
                 ctx.R0 = Loads.Word(ctx.R5 + 4u);
@@ -462,7 +462,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((num40 ^ num42) & (num41 ^ num42)) >> 31 != 0;
                     ctx.R1 = num42;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33666516u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33666516u, true);
                 ctx.R14 = 33915201u;
                 PushActiveCall(33915200u);
                 Funcs.FUN_0201B5D4(ctx);
@@ -472,7 +472,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580DE:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 2, true);
                 {
                     uint num43 = ctx.R0;
                     uint num44 = 0u;
@@ -485,13 +485,13 @@ namespace RecompiledFuncs.ARM9
                 // A non-zero result from FUN_0201B5D4 means success and skips the cleanup.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915218u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915218u, true);
                     goto LAB_020580E6;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 3, true);
                 // R0 now holds the FUN_0201B5D4 result, so the field is read again.
                 ctx.R0 = Loads.Word(ctx.R5 + 4u);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                 ctx.R14 = 33915211u;
                 PushActiveCall(33915210u);
                 Funcs.FUN_02026CE8(ctx);
@@ -501,7 +501,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_020580E2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 4, true);
                 {
                     uint num46 = 0u;
                     ctx.N = (int)num46 < 0;
@@ -511,7 +511,7 @@ namespace RecompiledFuncs.ARM9
                     // the argument to FUN_02004C7C.
                     Memory.Write32(ctx.R5 + 4u, ctx.R0);
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33574012u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33574012u, true);
                 ctx.R14 = 33915219u;
                 PushActiveCall(33915218u);
                 Funcs.FUN_02004C7C(ctx);
@@ -528,7 +528,7 @@ namespace RecompiledFuncs.ARM9
                 do
                 {
                     // The extra cycle is the internal cycle of the register pop.
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33915200u, 2, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33915200u, 2, true);
                     // The 480-byte frame is released before the four saved registers are read.
                     ctx.R13 = ctx.R13 + 480u;
                     uint num47 = ctx.R13;
@@ -537,7 +537,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(address + 4u);
                     ctx.R6 = Memory.Read32(address + 8u);
                     num48 = Memory.Read32(address + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, includeLeadingAccess: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, false);
                     ctx.R13 = num47 + 16u;
                     // Bit 0 of the popped value selects Thumb or ARM timing for the jump.
                     Scheduler.Cycles += CPUTiming.JumpCycles(num48, (num48 & 1) == 1);
@@ -600,7 +600,7 @@ namespace RecompiledFuncs.ARM9
                         goto LAB_02058170;
                     }
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 2, isThumb: true) + CPUTiming.FetchCycles(33915232u, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915200u, 2, true) + CPUTiming.FetchCycles(33915232u, 1, true);
                 NoteBlock(ctx, 33915228u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -611,7 +611,7 @@ namespace RecompiledFuncs.ARM9
                 uint nextAddress = num - 8u;
                 Memory.Write32(nextAddress, ctx.R4);
                 Memory.Write32(nextAddress + 4u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(nextAddress, 2, includeLeadingAccess: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(nextAddress, 2, true);
                 ctx.R13 = num - 8u;
                 {
                     uint num2 = ctx.R3;
@@ -624,11 +624,11 @@ namespace RecompiledFuncs.ARM9
                 // Signed "greater than": a positive R3 is used as the count as given.
                 if (!ctx.Z && ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33915240u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33915240u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(33915232u, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(33915232u, 3, true);
                     // A zero or negative R3 is replaced with half the word at +8 of the object at
                     // R0+8. For example, a field of 21 gives 10, and doubling later gives 20, so
                     // bit 0 is dropped.
@@ -637,7 +637,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = ctx.R3 >> 1;
                 }
             LAB_0205815E:
-                Scheduler.Cycles += CPUTiming.FetchCycles(33915232u, 7, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33915232u, 7, true);
                 // R0 is overwritten with the inner object. Its word at +12 is the base address,
                 // kept in R4.
                 ctx.R0 = Loads.Word(ctx.R0 + 8u);
@@ -669,12 +669,12 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             LAB_02058170:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33915232u, 1, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33915232u, 1, true);
                 uint num9 = ctx.R13;
                 uint address = num9;
                 ctx.R4 = Memory.Read32(address);
                 uint num10 = Memory.Read32(address + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, includeLeadingAccess: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
                 ctx.R13 = num9 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(num10, (num10 & 1) == 1);
                 // The popped address is handled like the epilogue above: a normal return, re-entry

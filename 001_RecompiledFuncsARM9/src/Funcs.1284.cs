@@ -5,7 +5,7 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-	public static class Original {
+	public static partial class Original {
 		public static void FUN_020593CC(RecompContext ctx) {
 			Recomp.NoteEntry(0x020593CCu);
 			uint ret = ctx.R14 & ~1u;

@@ -2,15 +2,10 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.BX;
-using static LibRecomp.ARM9.Funcs;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.IO;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Scheduler;
-using static LibRecomp.ARM9.BranchTable;
-using static LibRecomp.ARM9.BlockExit;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
     public static partial class Original {

@@ -241,7 +241,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(ea2 + 8u);
                 ctx.R7 = Memory.Read32(ea2 + 12u);
                 uint jumpTarget = Memory.Read32(ea2 + 16u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea2, 5, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ea2, 5, false);
                 ctx.R13 = sp2 + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1) != 0);
                 // A popped address equal to the caller's return address, with the Thumb bit

@@ -38,7 +38,7 @@ public static partial class Funcs
             }
             if (resumeStage < 1)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 7, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 7, true);
                 Recomp.NoteBlock(ctx, 33924460u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -50,7 +50,7 @@ public static partial class Funcs
                 // return address from sp+4.
                 NTRModern.ARM9.Memory.Write32(num2, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(num2 + 4, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
                 ctx.R13 = r - 8;
                 uint r2 = ctx.R0;
                 uint rhs = 0u;
@@ -65,7 +65,7 @@ public static partial class Funcs
                 ctx.R0 = 34600544u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4, ctx.R0);
                 ctx.R0 = Loads.Word(ctx.R4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                 // The return label plus one, so bit 0 marks a Thumb return.
                 ctx.R14 = 33924475u;
                 Recomp.PushActiveCall(33924474u);
@@ -80,7 +80,7 @@ public static partial class Funcs
             }
             if (resumeStage < 2)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 3, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924448u, 3, true);
                 uint r3 = ctx.R4;
                 uint rhs2 = 0u;
                 uint num4 = r3 + rhs2;
@@ -89,7 +89,7 @@ public static partial class Funcs
                 ctx.C = num4 < r3;
                 ctx.V = (int)(((r3 ^ num4) & (rhs2 ^ num4)) & 0x80000000u) != 0;
                 ctx.R0 = num4;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33913244u, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33913244u, true);
                 ctx.R14 = 33924481u;
                 Recomp.PushActiveCall(33924480u);
                 Funcs.FUN_0205799C(ctx);
@@ -99,7 +99,7 @@ public static partial class Funcs
                     return;
                 }
             }
-            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924480u, 2, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924480u, 2, true);
             uint r4 = ctx.R4;
             uint rhs3 = 0u;
             uint num5 = r4 + rhs3;
@@ -112,7 +112,7 @@ public static partial class Funcs
             uint num6 = r5;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(num6);
             uint num7 = NTRModern.ARM9.Memory.Read32(num6 + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num6, 2, hasCode32: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num6, 2, false);
             ctx.R13 = r5 + 8;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1) != 0);
             if ((num7 & 0xFFFFFFFEu) != num)

@@ -82,7 +82,7 @@ public static partial class Funcs {
             Memory.Write32(_ns_a_0 + 0x4, ctx.R4);
             Memory.Write32(_ns_a_0 + 0x8, ctx.R5);
             Memory.Write32(_ns_a_0 + 0xC, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ns_a_0, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ns_a_0, 4, true);
             ctx.R13 = _rs_a_0 - 0x10;
             ctx.R3 = 0x1F;
             ctx.C = (ctx.R1 & 0x10) != 0;

@@ -8,7 +8,7 @@ using static NTRModern.ARM9.Memory;
 #pragma warning disable CS8981, CS0164, CS0219
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Checks whether slot R1 of the object in R0 already holds resource R2. If it does not,
         /// this frees the slot, loads a replacement, stores it in the slot, then walks the node

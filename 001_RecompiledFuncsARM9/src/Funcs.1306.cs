@@ -181,7 +181,11 @@ public static partial class Funcs
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33930752u, 2, true);
                 uint op_a_0 = ctx.R3;
                 uint op_b_0 = 0x0u;
-                ctx.Add32(out uint add_res_0, op_a_0, op_b_0);
+                uint add_res_0 = op_a_0 + op_b_0;
+                ctx.N = (int)add_res_0 < 0;
+                ctx.Z = add_res_0 == 0;
+                ctx.C = add_res_0 < op_a_0;
+                ctx.V = (int)((op_a_0 ^ add_res_0) & (op_b_0 ^ add_res_0)) < 0;
                 ctx.R0 = add_res_0;
                 // ldmia sp,{r3-r7,r14}
                 uint ldm_end_0 = ctx.R13;
@@ -333,7 +337,11 @@ public static partial class Funcs
                 // add r0,r2,r1
                 uint op_a_0 = ctx.R2;
                 uint op_b_0 = ctx.R1;
-                ctx.Add32(out uint add_res_0, op_a_0, op_b_0);
+                uint add_res_0 = op_a_0 + op_b_0;
+                ctx.N = (int)add_res_0 < 0;
+                ctx.Z = add_res_0 == 0;
+                ctx.C = add_res_0 < op_a_0;
+                ctx.V = (int)((op_a_0 ^ add_res_0) & (op_b_0 ^ add_res_0)) < 0;
                 ctx.R0 = add_res_0;
                 // ldmia sp,{r3-r5,r14}
                 uint ldm_end_0 = ctx.R13;

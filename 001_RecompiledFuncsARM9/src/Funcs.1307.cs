@@ -8,8 +8,8 @@ using Memory = NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         /// <summary>
         /// Parses one command from a UTF-16 string. R2 holds the address of the string cursor, and
         /// the control record comes from the first stack argument. On success it writes the
@@ -53,7 +53,7 @@ public static class Funcs {
                 if (TakePendingResume(0x0205BF82)) goto L_0205BF82;
                 if (TakePendingResume(0x0205BF86)) goto L_0205BF86;
             }
-            Cycles += CPUTiming.FetchCycles(0x0205BE40, 9, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE40, 9, true);;
 
             NoteBlock(ctx, 0x0205BE48);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BE48);
@@ -66,7 +66,7 @@ public static class Funcs {
             Memory.Write32(t0 + 12, ctx.R6);
             Memory.Write32(t0 + 16, ctx.R7);
             Memory.Write32(t0 + 20, ctx.R14);
-            Cycles -= CPUTiming.SequentialSaving(t0, 6, Thumb: true);;
+            Cycles -= CPUTiming.SequentialSaving(t0, 6, true);;
 
             ctx.R13 = t1 - 24;
             ctx.R0 = ctx.R2;
@@ -89,19 +89,19 @@ public static class Funcs {
             // Codes above 67 go to the table, exactly 67 sets bit 3, and anything lower, including
             // a zero terminator, returns 0.
             if (!ctx.Z && ctx.N == ctx.V) {
-                Cycles += CPUTiming.JumpCycles(0x0205BE5E, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BE5E, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, true);;
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BEA2, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BEA2, true);
                 goto L_0205BEA2;
             }
-            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, Thumb: true);;
-            Cycles += CPUTiming.JumpCycles(0x0205BF82, Thumb: true);
+            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, true);;
+            Cycles += CPUTiming.JumpCycles(0x0205BF82, true);
             goto L_0205BF82;
             }
         L_0205BE5E:
-            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, Thumb: true) + CPUTiming.FetchCycles(0x0205BE60, 2, Thumb: true);
+            Cycles += CPUTiming.FetchCycles(0x0205BE40, 1, true) + CPUTiming.FetchCycles(0x0205BE60, 2, true);
             // Unsigned subtraction makes codes 68..78 wrap to large values, so they fail the next
             // test and return 0. Only codes 79..90 reach the table, as indices 0..11.
             ctx.R1 = ctx.R1 - 79;
@@ -112,14 +112,14 @@ public static class Funcs {
             ctx.C = Rn1 >= Imm1;
             ctx.V = ((Rn1 ^ Imm1) & (Rn1 ^ Rd1)) >> 31 != 0;
             if (!ctx.C || ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BE66, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BE66, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BE60, 1, Thumb: true);;
-            Cycles += CPUTiming.JumpCycles(0x0205BF82, Thumb: true);
+            Cycles += CPUTiming.FetchCycles(0x0205BE60, 1, true);;
+            Cycles += CPUTiming.JumpCycles(0x0205BF82, true);
             goto L_0205BF82;
             }
         L_0205BE66:
-            Cycles += CPUTiming.FetchCycles(0x0205BE60, 6, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE60, 6, true);;
             uint Rn2 = ctx.R1;;
             uint Rm2 = ctx.R1;;
             uint Rd2 = Rn2 + Rm2;
@@ -136,7 +136,7 @@ public static class Funcs {
             ctx.C = (ctx.R1 & 0x8000) != 0;
             ctx.R1 = Asr1;
             uint Target1 = 0x0205BE74 + ctx.R1;
-            Cycles += CPUTiming.JumpCycles(Target1, Thumb: true);;
+            Cycles += CPUTiming.JumpCycles(Target1, true);;
             switch (Target1 & ~1u) {
                 case 0x0205BE8A: goto L_0205BE8A;
                 case 0x0205BE98: goto L_0205BE98;
@@ -149,7 +149,7 @@ public static class Funcs {
                 default: throw SwitchError("FUN_0205BE48", 0x0205BE70, Target1);
             }
         L_0205BE8A:
-            Cycles += CPUTiming.FetchCycles(0x0205BE80, 4, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE80, 4, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 3;
             // Clearing bits 0 and 1 first makes this a two-bit field set to exactly 1 or 2, never
@@ -157,7 +157,7 @@ public static class Funcs {
             ctx.R2 = ctx.R2 & ~ctx.R1;
             ctx.R1 = 2;
         L_0205BE92:
-            Cycles += CPUTiming.FetchCycles(0x0205BE80, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE80, 3, true);;
 
             NoteBlock(ctx, 0x0205BE92);
             // Every address passed to HandleEvents is also in the resume list above, so a yield at
@@ -165,28 +165,28 @@ public static class Funcs {
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BE92);
             ctx.R1 = ctx.R1 | ctx.R2;
             Memory.Write16(ctx.R3 + 4, (ushort)ctx.R1);
-            Cycles += CPUTiming.JumpCycles(0x0205BF86, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF86, true);
             goto L_0205BF86;
         L_0205BE98:
-            Cycles += CPUTiming.FetchCycles(0x0205BE80, 4, Thumb: true) + CPUTiming.FetchCycles(0x0205BEA0, 1, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BE80, 4, true) + CPUTiming.FetchCycles(0x0205BEA0, 1, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 3;
             ctx.R2 = ctx.R2 & ~ctx.R1;
             ctx.R1 = 1;
-            Cycles += CPUTiming.JumpCycles(0x0205BE92, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BE92, true);
             goto L_0205BE92;
         L_0205BEA2:
-            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 3, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 8;
-            Cycles += CPUTiming.JumpCycles(0x0205BE92, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BE92, true);
             goto L_0205BE92;
         L_0205BEA8:
-            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 2, true);;
             ctx.R4 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 4;
         L_0205BEAC:
-            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 5, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 5, true);;
 
             NoteBlock(ctx, 0x0205BEAC);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BEAC);
@@ -197,16 +197,16 @@ public static class Funcs {
             Memory.Write32(ctx.R3, ctx.R2);
             Cycles += CPUTiming.ReadWordCycles(33931148);;
             ctx.R4 = 34489560;
-            Cycles += CPUTiming.JumpCycles(0x0205BF86, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF86, true);
             goto L_0205BF86;
         L_0205BEB6:
-            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 3, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 64;
-            Cycles += CPUTiming.JumpCycles(0x0205BE92, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BE92, true);
             goto L_0205BE92;
         L_0205BEBC:
-            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 2, Thumb: true) + CPUTiming.FetchCycles(0x0205BEC0, 11, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEA0, 2, true) + CPUTiming.FetchCycles(0x0205BEC0, 11, true);;
             ctx.R4 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 16;
             ctx.R1 = ctx.R1 | ctx.R4;
@@ -227,16 +227,16 @@ public static class Funcs {
             uint Lsr1 = ctx.R4 >> 29;
             ctx.C = (ctx.R4 & 0x10000000) != 0;
             ctx.R4 = Lsr1;
-            Cycles += CPUTiming.JumpCycles(0x0205BEAC, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BEAC, true);
             goto L_0205BEAC;
         L_0205BED6:
-            Cycles += CPUTiming.FetchCycles(0x0205BEC0, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEC0, 3, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             ctx.R1 = 32;
-            Cycles += CPUTiming.JumpCycles(0x0205BE92, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BE92, true);
             goto L_0205BE92;
         L_0205BEDC:
-            Cycles += CPUTiming.FetchCycles(0x0205BEC0, 2, Thumb: true) + CPUTiming.FetchCycles(0x0205BEE0, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEC0, 2, true) + CPUTiming.FetchCycles(0x0205BEE0, 2, true);;
             // This case needs a second character. Code 65 selects bit 7 and 66 selects bit 8; any
             // other character returns 0 with the flags untouched.
             ctx.R1 = Loads.Halfword(ctx.R2);
@@ -244,9 +244,9 @@ public static class Funcs {
             uint Rd4 = ctx.R1 - 65;
             ctx.Z = Rd4 == 0;
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BEEA, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BEEA, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 2, true);;
             uint Rn5 = ctx.R1;;
             uint Imm5 = 66;;
             uint Rd5 = Rn5 - Imm5;
@@ -254,15 +254,15 @@ public static class Funcs {
             ctx.C = Rn5 >= Imm5;
             ctx.V = ((Rn5 ^ Imm5) & (Rn5 ^ Rd5)) >> 31 != 0;
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BEF8, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BEF8, true);
                 goto L_0205BEF8;
             }
-            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 1, Thumb: true);;
-            Cycles += CPUTiming.JumpCycles(0x0205BF04, Thumb: true);
+            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 1, true);;
+            Cycles += CPUTiming.JumpCycles(0x0205BF04, true);
             goto L_0205BF04;
             }
         L_0205BEEA:
-            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 4, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 4, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             Cycles += CPUTiming.ReadWordCycles(33931152);;
             // 0xFFFFFE7F clears bits 7 and 8, so the two choices exclude each other.
@@ -270,26 +270,26 @@ public static class Funcs {
             ctx.R2 = ctx.R2 & ctx.R1;
             ctx.R1 = 128;
         L_0205BEF2:
-            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 3, true);;
 
             NoteBlock(ctx, 0x0205BEF2);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BEF2);
             ctx.R1 = ctx.R1 | ctx.R2;
             Memory.Write16(ctx.R3 + 4, (ushort)ctx.R1);
-            Cycles += CPUTiming.JumpCycles(0x0205BF08, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF08, true);
             goto L_0205BF08;
         L_0205BEF8:
-            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 4, Thumb: true) + CPUTiming.FetchCycles(0x0205BF00, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BEE0, 4, true) + CPUTiming.FetchCycles(0x0205BF00, 2, true);;
             ctx.R2 = Loads.Halfword(ctx.R3 + 4);
             Cycles += CPUTiming.ReadWordCycles(33931152);;
             ctx.R1 = 4294966911;
             ctx.R2 = ctx.R2 & ctx.R1;
             ctx.R1 = 1;
             ctx.R1 = ctx.R1 << 8;
-            Cycles += CPUTiming.JumpCycles(0x0205BEF2, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BEF2, true);
             goto L_0205BEF2;
         L_0205BF04:
-            Cycles += CPUTiming.FetchCycles(0x0205BF00, 2, Thumb: true) + 1;
+            Cycles += CPUTiming.FetchCycles(0x0205BF00, 2, true) + 1;
             uint Rn6 = 0;;
             ctx.N = unchecked((int)Rn6) < 0;
             ctx.Z = Rn6 == 0;
@@ -301,7 +301,7 @@ public static class Funcs {
             ctx.R6 = Memory.Read32(ctx.R13 + 12);
             ctx.R7 = Memory.Read32(ctx.R13 + 16);
             uint Pctemp = Memory.Read32(ctx.R13 + 20);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, Thumb: false);;
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);;
 
             ctx.R13 = ctx.R13 + 24;
             Cycles += CPUTiming.JumpCycles(Pctemp, (Pctemp & 1) != 0);
@@ -356,7 +356,7 @@ public static class Funcs {
 
             return;
         L_0205BF08:
-            Cycles += CPUTiming.FetchCycles(0x0205BF00, 5, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF00, 5, true);;
             ctx.R1 = Loads.Halfword(ctx.R3 + 4);
             Cycles += CPUTiming.ReadWordCycles(33931156);;
             // 0xFFFFE1FF clears the four-bit number field at bits 9..12 so digits start from 0. R6
@@ -364,10 +364,10 @@ public static class Funcs {
             ctx.R6 = 4294959615;
             ctx.R1 = ctx.R1 & ctx.R6;
             Memory.Write16(ctx.R3 + 4, (ushort)ctx.R1);
-            Cycles += CPUTiming.JumpCycles(0x0205BF32, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF32, true);
             goto L_0205BF32;
         L_0205BF12:
-            Cycles += CPUTiming.FetchCycles(0x0205BF00, 7, Thumb: true) + CPUTiming.FetchCycles(0x0205BF20, 9, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF00, 7, true) + CPUTiming.FetchCycles(0x0205BF20, 9, true);;
 
             NoteBlock(ctx, 0x0205BF12);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BF12);
@@ -394,7 +394,7 @@ public static class Funcs {
             ctx.R1 = ctx.R1 | ctx.R2;
             Memory.Write16(ctx.R3 + 4, (ushort)ctx.R1);
         L_0205BF32:
-            Cycles += CPUTiming.FetchCycles(0x0205BF20, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF20, 3, true);;
             ctx.R2 = Loads.Halfword(ctx.R4);
             uint Rn8 = ctx.R2;;
             uint Imm8 = 48;;
@@ -402,21 +402,21 @@ public static class Funcs {
             // leave the field at 0.
             ctx.C = Rn8 >= Imm8;
             if (!ctx.C) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF3C, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF3C, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BF20, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF20, 2, true);;
             uint Rn9 = ctx.R2;;
             uint Imm9 = 57;;
             uint Rd9 = Rn9 - Imm9;
             ctx.Z = Rd9 == 0;
             ctx.C = Rn9 >= Imm9;
             if (!ctx.C || ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF12, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF12, true);
                 goto L_0205BF12;
             }
             }
         L_0205BF3C:
-            Cycles += CPUTiming.FetchCycles(0x0205BF20, 2, Thumb: true) + CPUTiming.FetchCycles(0x0205BF40, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF20, 2, true) + CPUTiming.FetchCycles(0x0205BF40, 2, true);;
             // The character after the number is consumed. Unless it is 40, bits 7 and 8 are
             // cleared and 0 is returned, while the number field keeps what was parsed.
             ctx.R1 = Loads.Halfword(ctx.R4);
@@ -428,9 +428,9 @@ public static class Funcs {
             ctx.C = Rn10 >= Imm10;
             ctx.V = ((Rn10 ^ Imm10) & (Rn10 ^ Rd10)) >> 31 != 0;
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF50, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF50, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BF40, 6, Thumb: true) + 1;
+            Cycles += CPUTiming.FetchCycles(0x0205BF40, 6, true) + 1;
             ctx.R1 = Loads.Halfword(ctx.R3 + 4);
             Cycles += CPUTiming.ReadWordCycles(33931152);;
             ctx.R0 = 4294966911;
@@ -447,7 +447,7 @@ public static class Funcs {
             ctx.R6 = Memory.Read32(ctx.R13 + 12);
             ctx.R7 = Memory.Read32(ctx.R13 + 16);
             uint Pctemp2 = Memory.Read32(ctx.R13 + 20);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, Thumb: false);;
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);;
 
             ctx.R13 = ctx.R13 + 24;
             Cycles += CPUTiming.JumpCycles(Pctemp2, (Pctemp2 & 1) != 0);
@@ -496,7 +496,7 @@ public static class Funcs {
             return;
             }
         L_0205BF50:
-            Cycles += CPUTiming.FetchCycles(0x0205BF40, 4, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF40, 4, true);;
             ctx.R2 = ctx.R3;
             ctx.R1 = 0;
             // Argument text is copied as halfwords into a buffer at record offset 72. Each slot
@@ -506,7 +506,7 @@ public static class Funcs {
             // as the zero terminator.
             ctx.R6 = ctx.R1;
         L_0205BF58:
-            Cycles += CPUTiming.FetchCycles(0x0205BF40, 4, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF40, 4, true);;
 
             NoteBlock(ctx, 0x0205BF58);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BF58);
@@ -514,10 +514,10 @@ public static class Funcs {
             ctx.R5 = ctx.R1 << 2;
             ctx.R5 = ctx.R3 + ctx.R5;
             Memory.Write32(ctx.R5 + 8, ctx.R2);
-            Cycles += CPUTiming.JumpCycles(0x0205BF68, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF68, true);
             goto L_0205BF68;
         L_0205BF60:
-            Cycles += CPUTiming.FetchCycles(0x0205BF60, 4, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF60, 4, true);;
 
             NoteBlock(ctx, 0x0205BF60);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0205BF60);
@@ -526,7 +526,7 @@ public static class Funcs {
             Memory.Write16(ctx.R2, (ushort)ctx.R5);
             ctx.R2 = ctx.R2 + 2;
         L_0205BF68:
-            Cycles += CPUTiming.FetchCycles(0x0205BF60, 3, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF60, 3, true);;
             // The delimiter is only peeked here. It is consumed at the slot end so the cursor
             // steps past it exactly once.
             ctx.R5 = Loads.Halfword(ctx.R4);
@@ -534,18 +534,18 @@ public static class Funcs {
             ctx.Z = Rd12 == 0;
             // Codes 44 and 41 both end the current entry. Any other code is copied unchanged.
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF72, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF72, true);
             } else {
-            Cycles += CPUTiming.FetchCycles(0x0205BF60, 2, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF60, 2, true);;
             uint Rd13 = ctx.R5 - 41;
             ctx.Z = Rd13 == 0;
             if (!ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF60, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF60, true);
                 goto L_0205BF60;
             }
             }
         L_0205BF72:
-            Cycles += CPUTiming.FetchCycles(0x0205BF60, 6, Thumb: true);;
+            Cycles += CPUTiming.FetchCycles(0x0205BF60, 6, true);;
             // Each entry is terminated with a zero halfword. An empty entry, such as one between
             // two 44s or in an empty list, still gets a slot pointing at a lone terminator.
             Memory.Write16(ctx.R2, (ushort)ctx.R6);
@@ -561,15 +561,15 @@ public static class Funcs {
             // Code 41 ends the list. Code 44 moves on to the next slot, which starts right after
             // the previous terminator.
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0205BF86, Thumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205BF86, true);
                 goto L_0205BF86;
             }
-            Cycles += CPUTiming.FetchCycles(0x0205BF60, 1, Thumb: true) + CPUTiming.FetchCycles(0x0205BF80, 1, Thumb: true);
+            Cycles += CPUTiming.FetchCycles(0x0205BF60, 1, true) + CPUTiming.FetchCycles(0x0205BF80, 1, true);
             ctx.R1 = ctx.R1 + 1;
-            Cycles += CPUTiming.JumpCycles(0x0205BF58, Thumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0205BF58, true);
             goto L_0205BF58;
         L_0205BF82:
-            Cycles += CPUTiming.FetchCycles(0x0205BF80, 2, Thumb: true) + 1;
+            Cycles += CPUTiming.FetchCycles(0x0205BF80, 2, true) + 1;
             uint Rn15 = 0;;
             ctx.N = unchecked((int)Rn15) < 0;
             ctx.Z = Rn15 == 0;
@@ -581,7 +581,7 @@ public static class Funcs {
             ctx.R6 = Memory.Read32(ctx.R13 + 12);
             ctx.R7 = Memory.Read32(ctx.R13 + 16);
             uint Pctemp3 = Memory.Read32(ctx.R13 + 20);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, Thumb: false);;
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);;
 
             ctx.R13 = ctx.R13 + 24;
             Cycles += CPUTiming.JumpCycles(Pctemp3, (Pctemp3 & 1) != 0);
@@ -629,7 +629,7 @@ public static class Funcs {
 
             return;
         L_0205BF86:
-            Cycles += CPUTiming.FetchCycles(0x0205BF80, 3, Thumb: true) + 1;
+            Cycles += CPUTiming.FetchCycles(0x0205BF80, 3, true) + 1;
             // R0 still holds the caller's cursor address from entry, because only the failure
             // paths overwrite it.
             Memory.Write32(ctx.R0, ctx.R4);
@@ -644,7 +644,7 @@ public static class Funcs {
             ctx.R6 = Memory.Read32(ctx.R13 + 12);
             ctx.R7 = Memory.Read32(ctx.R13 + 16);
             uint Pctemp4 = Memory.Read32(ctx.R13 + 20);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, Thumb: false);;
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);;
 
             ctx.R13 = ctx.R13 + 24;
             Cycles += CPUTiming.JumpCycles(Pctemp4, (Pctemp4 & 1) != 0);

@@ -1,10 +1,8 @@
 using System.Runtime;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.Flags;
 using static LibRecomp.ARM9.Loads;
 using NTRModern.ARM9;
-using Instruction = LibRecomp.ARM9.Instruction;
 
 #pragma warning disable SYSLIB5001, CS0163
 

@@ -265,7 +265,7 @@ public static partial class Funcs
                 var __target_pop = (uint)Read32(__sp8 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp8, 6, /*store*/ false);
                 ctx.R13 = unchecked((uint)(__sp8 + 24));
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop, thumbState: (__target_pop & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop, (__target_pop & 1) != 0);
                 // The popped word normally equals the caller's LR. Any other value is sent to a
                 // label here, raised as an error, or passed to IndirectJump and then TailJump back
                 // to the caller.
@@ -339,7 +339,7 @@ public static partial class Funcs
                     __target_pop2 = (uint)Read32(__sp23 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp23, 6, /*store*/ false);
                     ctx.R13 = unchecked((uint)(__sp23 + 24));
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop2, thumbState: (__target_pop2 & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop2, (__target_pop2 & 1) != 0);
                     if ((__target_pop2 & 0xFFFFFFFEu) == __return_pc)
                     {
                         ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
@@ -416,7 +416,7 @@ public static partial class Funcs
                 var __target_pop3 = (uint)Read32(__sp14 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp14, 2, /*store*/ false);
                 ctx.R13 = unchecked((uint)(__sp14 + 8));
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop3, thumbState: (__target_pop3 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop3, (__target_pop3 & 1) != 0);
                 if ((__target_pop3 & 0xFFFFFFFEu) != __return_pc)
                 {
                     // 0x0205C30A + 10 = 0x0205C314, the entry of FUN_0205C314, so the test covers
@@ -483,7 +483,7 @@ public static partial class Funcs
                 var __target_pop = (uint)Read32(__sp0 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp0, 2, /*store*/ false);
                 ctx.R13 = unchecked((uint)(__sp0 + 8));
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop, thumbState: (__target_pop & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop, (__target_pop & 1) != 0);
                 if ((__target_pop & 0xFFFFFFFEu) != __return_pc)
                 {
                     // A popped 0x0205C326 re-enters the zero-R1 branch at L1.
@@ -517,7 +517,7 @@ public static partial class Funcs
                 var __target_pop2 = (uint)Read32(__sp14 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp14, 2, /*store*/ false);
                 ctx.R13 = unchecked((uint)(__sp14 + 8));
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop2, thumbState: (__target_pop2 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop2, (__target_pop2 & 1) != 0);
                 if ((__target_pop2 & 0xFFFFFFFEu) != __return_pc)
                 {
                     switch (__target_pop2 & 0xFFFFFFFEu)

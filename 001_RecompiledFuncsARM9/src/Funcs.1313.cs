@@ -3,7 +3,6 @@ using LibRecomp.ARM9;
 using System.Runtime;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Coprocessors;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;

@@ -45,7 +45,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(r13_0205CE7E + 4, ctx.R5);
                 Write32(r13_0205CE7E + 8, ctx.R6);
                 Write32(r13_0205CE7E + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CE7E, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CE7E, 4, true);
                 ctx.R13 = r13_0205CE7C - 16;           // STMDB sp!, { r4, r5, r6, r14 }
                 // r0 and r1 are parked in r5 and r4, which were saved above and which the caller
                 // expects preserved, because the call below may overwrite r0 to r3.
@@ -111,7 +111,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Read32(r13_0205CE9A_ + 4);
                 ctx.R6 = Read32(r13_0205CE9A_ + 8);
                 uint func__return_addr___ = Read32(r13_0205CE9A_ + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CE9A_, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CE9A_, 4, false);
                 ctx.R13 = r13_0205CE9A + 16;           // LDMIA sp!, { r4, r5, r6, r14 }
                 Scheduler.Cycles += CPUTiming.JumpCycles(func__return_addr___, (func__return_addr___ & 1u) != 0u);
                 if ((func__return_addr___ & 0xFFFFFFFEu) != func__return_addr__)
@@ -165,7 +165,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(r13_0205CEAE + 12, ctx.R6);
                 Write32(r13_0205CEAE + 16, ctx.R7);
                 Write32(r13_0205CEAE + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CEAE, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CEAE, 6, true);
                 ctx.R13 = r13_0205CEAC - 24;           // STMDB sp!, { r3, r4, r5, r6, r7, r14 }
                 // A 160-byte work area at sp, passed as r0 to the five FUN_0202E calls. It must be
                 // released before the registers are popped.
@@ -351,7 +351,7 @@ namespace RecompiledFuncs.ARM9
                 // The popped word goes straight to the program counter. Its bit 0 selects the
                 // instruction set the return continues in.
                 uint pc_0205CF0C = Read32(r13_0205CF0C_ + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CF0C_, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0205CF0C_, 6, false);
                 ctx.R13 = r13_0205CF0C + 24;           // POP { r3 - r7, r15 }
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_0205CF0C, (pc_0205CF0C & 1u) != 0u);
                 if ((pc_0205CF0C & 0xFFFFFFFEu) != func__return_addr__)

@@ -55,7 +55,7 @@ public static partial class Funcs
 
             Memory.Write32(v485256 + 4u, ctx.R14);
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485256, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485256, 2, true);
             ctx.R13 = v485248 - 8u;
             uint v485276 = ctx.R0;
             uint v485288 = ctx.R0 - 0u;
@@ -159,7 +159,7 @@ public static partial class Funcs
             uint v485362 = v485350;
             ctx.R3 = Memory.Read32(v485362);
             uint v485358 = Memory.Read32(v485362 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485362, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485362, 2, false);
             ctx.R13 = v485350 + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(v485358, (v485358 & 1u) != 0u);
             uint retTarget;
@@ -220,7 +220,7 @@ public static partial class Funcs
                 v485392 = v485380;
                 ctx.R3 = Memory.Read32(v485392);
                 v485388 = Memory.Read32(v485392 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(v485392, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(v485392, 2, false);
                 ctx.R13 = v485380 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(v485388, (v485388 & 1u) != 0u);
                 if ((v485388 & 0xFFFFFFFEu) == target)

@@ -82,7 +82,7 @@ public static partial class Funcs
                     goto L_0205DCA0;
                 }
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 3, true);
             Recomp9.NoteBlock(ctx, 33938404u);
             // Events are handled only once the cycle count reaches the next scheduled event, and
             // before any register is pushed.
@@ -101,7 +101,7 @@ public static partial class Funcs
             ARM9Mem.Write32(frame + 12, ctx.R14);
             // The four stores are charged as one sequential block, taking the saving returned for
             // four words at the frame off the cycle count.
-            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(frame, 4, seq: true);
+            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(frame, 4, true);
             ctx.R13 = sp - 16;
             uint argument = ctx.R1;
             // A nonzero R1 is used as the handle directly. Only a zero R1 falls back to the object
@@ -109,10 +109,10 @@ public static partial class Funcs
             ctx.Z = argument == 0;
             if (!ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938418u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938418u, true);
                 goto L_0205DBF2;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 3, true);
             ctx.R2 = Loads9.Word(ctx.R0 + 104);
             uint owner = ctx.R2;
             ctx.Z = owner == 0;
@@ -120,13 +120,13 @@ public static partial class Funcs
             // routine straight to the final epilogue.
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938418u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938418u, true);
                 goto L_0205DBF2;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 1, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 1, true);
             ctx.R1 = Loads9.Word(ctx.R2 + 68);
         L_0205DBF2:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 2, true);
             uint handle = ctx.R1;
             uint zero = 0u;
             uint handleDiff = handle - zero;
@@ -138,11 +138,11 @@ public static partial class Funcs
             ctx.V = (int)((handle ^ zero) & (handle ^ handleDiff)) < 0;
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938592u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938592u, true);
                 goto L_0205DCA0;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 5, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938400u, 5, true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 3, true);
             ctx.R2 = ctx.R1;
             ctx.R2 += 184;
             ctx.R2 = Loads9.Word(ctx.R2);
@@ -157,35 +157,35 @@ public static partial class Funcs
             ctx.Z = kindMinusOne == 0u;
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938444u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938444u, true);
                 goto L_0205DC0C;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, true);
             uint kindMinusFive = ctx.R2 - 5;
             ctx.Z = kindMinusFive == 0;
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938450u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938450u, true);
                 goto L_0205DC12;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 1, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938456u, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 1, true);
+            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938456u, true);
             goto L_0205DC18;
         L_0205DC0C:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 3, true);
             ctx.R2 = ctx.R1;
             ctx.R2 += 206;
-            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938454u, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938454u, true);
             goto L_0205DC16;
         L_0205DC12:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, true);
             ctx.R2 = ctx.R1;
             ctx.R2 += 204;
         L_0205DC16:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 1, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 1, true);
             ctx.R3 = Loads9.Halfword(ctx.R2);
         L_0205DC18:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938432u, 2, true);
             uint count = ctx.R3;
             uint four = 4u;
             uint countDiff = count - four;
@@ -195,11 +195,11 @@ public static partial class Funcs
             // to L_0205DC2C.
             if (ctx.N == ctx.V)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938476u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938476u, true);
                 goto L_0205DC2C;
             }
-            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938432u, 2, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 6, seq: true);
+            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938432u, 2, true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 6, true);
             ctx.R1 = ctx.R0;
             ctx.R1 += 148;
             ctx.R2 = Loads9.Halfword(ctx.R1);
@@ -225,7 +225,7 @@ public static partial class Funcs
             ctx.R4 = ARM9Mem.Read32(popAddress1 + 4);
             ctx.R5 = ARM9Mem.Read32(popAddress1 + 8);
             uint savedLr1 = ARM9Mem.Read32(popAddress1 + 12);
-            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress1, 4, seq: false);
+            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress1, 4, false);
             ctx.R13 = restoreSp1 + 16;
             ARM9Sched.Cycles += CPUTiming9.JumpCycles(savedLr1, (savedLr1 & 1) != 0);
             // A popped return address that differs from the caller's is treated as a jump. It goes
@@ -293,7 +293,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
             return;
         L_0205DC2C:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 3, true);
             // R5 becomes 1 for a count of 8 or more and 0 for 4 to 7. This is the new value of bit
             // 0.
             ctx.R5 = 1u;
@@ -304,16 +304,16 @@ public static partial class Funcs
             ctx.V = (int)((limitValue ^ eight) & (limitValue ^ limitDiff)) < 0;
             if (ctx.N == ctx.V)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938484u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938484u, true);
             }
             else
             {
-                ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 1, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 1, true);
                 ctx.R5 = 0u;
             }
         L_0205DC34:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 6, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938496u, 15, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938464u, 6, true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938496u, 15, true);
             ctx.R2 = ctx.R0;
             ctx.R2 += 148;
             ctx.R2 = Loads9.Halfword(ctx.R2);
@@ -348,11 +348,11 @@ public static partial class Funcs
             ctx.R2 = lowBit;
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938584u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938584u, true);
                 goto L_0205DC98;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938496u, 1, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 7, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938496u, 1, true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 7, true);
             ctx.R2 = ctx.R1;
             ctx.R2 += 184;
             ctx.R2 = Loads9.Word(ctx.R2);
@@ -364,15 +364,15 @@ public static partial class Funcs
             ctx.Z = modeMinusOne == 0u;
             if (!ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938548u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938548u, true);
                 goto L_0205DC74;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 3, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 3, true);
             ctx.R1 += 208;
             ctx.R1 = Loads9.Word(ctx.R1);
             ctx.R3 = ARM9Mem.Read8(ctx.R1 + 16);
         L_0205DC74:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 2, true);
             uint level = ctx.R3;
             uint one = 1u;
             uint levelDiff = level - one;
@@ -383,19 +383,19 @@ public static partial class Funcs
             // and above gives 1, so a byte of 3 sets bit 1.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938556u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938556u, true);
                 goto L_0205DC7C;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 2, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 2, true);
             ctx.R3 = 1u;
-            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938558u, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938558u, true);
             goto L_0205DC7E;
         L_0205DC7C:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 1, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938528u, 1, true);
             ctx.R3 = 0u;
         L_0205DC7E:
-            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938528u, 1, seq: true);
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938560u, 12, seq: true);
+            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938528u, 1, true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938560u, 12, true);
             ctx.R1 = ctx.R0;
             ctx.R1 += 148;
             ctx.R2 = Loads9.Halfword(ctx.R1);
@@ -428,7 +428,7 @@ public static partial class Funcs
             ctx.R4 = ARM9Mem.Read32(popAddress2 + 4);
             ctx.R5 = ARM9Mem.Read32(popAddress2 + 8);
             uint savedLr2 = ARM9Mem.Read32(popAddress2 + 12);
-            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress2, 4, seq: false);
+            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress2, 4, false);
             ctx.R13 = restoreSp2 + 16;
             ARM9Sched.Cycles += CPUTiming9.JumpCycles(savedLr2, (savedLr2 & 1) != 0);
             if ((savedLr2 & 0xFFFFFFFEu) != returnAddress)
@@ -487,7 +487,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
             return;
         L_0205DC98:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938560u, 4, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938560u, 4, true);
             ctx.R1 = Loads9.Halfword(ctx.R3);
             ctx.R0 = 2u;
             uint clearedFlags = ctx.R1 & ~ctx.R0;
@@ -496,14 +496,14 @@ public static partial class Funcs
             ctx.R1 = clearedFlags;
             ARM9Mem.Write16(ctx.R3, (ushort)ctx.R1);
         L_0205DCA0:
-            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938592u, 1, seq: true);
+            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938592u, 1, true);
             uint restoreSp3 = ctx.R13;
             uint popAddress3 = restoreSp3;
             ctx.R3 = ARM9Mem.Read32(popAddress3);
             ctx.R4 = ARM9Mem.Read32(popAddress3 + 4);
             ctx.R5 = ARM9Mem.Read32(popAddress3 + 8);
             uint savedLr3 = ARM9Mem.Read32(popAddress3 + 12);
-            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress3, 4, seq: false);
+            ARM9Sched.Cycles -= CPUTiming9.SequentialSaving(popAddress3, 4, false);
             ctx.R13 = restoreSp3 + 16;
             ARM9Sched.Cycles += CPUTiming9.JumpCycles(savedLr3, (savedLr3 & 1) != 0);
             if ((savedLr3 & 0xFFFFFFFEu) != returnAddress)
@@ -576,7 +576,7 @@ public static partial class Funcs
             {
                 goto L_0205DCB6;
             }
-            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938592u, 8, seq: true);
+            ARM9Sched.Cycles += 1 + CPUTiming9.FetchCycles(33938592u, 8, true);
             Recomp9.NoteBlock(ctx, 33938596u);
             if (ARM9Sched.Cycles >= ARM9Sched.NextEvent)
             {
@@ -598,17 +598,17 @@ public static partial class Funcs
             ctx.Z = tested == 0;
             if (ctx.Z)
             {
-                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938614u, seq: true);
+                ARM9Sched.Cycles += CPUTiming9.JumpCycles(33938614u, true);
                 goto L_0205DCB6;
             }
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938592u, 1, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938592u, 1, true);
             uint result = 0u;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0;
             ctx.R0 = result;
             goto L_0205DCB6;
         L_0205DCB6:
-            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938592u, 1, seq: true);
+            ARM9Sched.Cycles += CPUTiming9.FetchCycles(33938592u, 1, true);
             uint target = ctx.R14;
             ARM9Sched.Cycles += CPUTiming9.JumpCycles(target, (target & 1) != 0);
             if ((target & 0xFFFFFFFEu) != returnAddress)

@@ -48,7 +48,7 @@ public static partial class Funcs
 					goto Block_0205E754;
 				}
 			}
-			Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33941216u, 4, data: true) + CPUTiming.FetchCycles(33941248u, 6, data: true));
+			Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33941216u, 4, true) + CPUTiming.FetchCycles(33941248u, 6, true));
 			Recomp.NoteBlock(ctx, 33941240u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -62,7 +62,7 @@ public static partial class Funcs
 			Memory.Write32(frame + 12u, ctx.R14);
 			// Four consecutive stores cost fewer cycles than four separate accesses, so the
 			// difference is credited back.
-			Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(frame, 4, data: true);
+			Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(frame, 4, true);
 			ctx.R13 = stackPointer - 16;
 			ctx.R13 -= 88u;
 			Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33941336u);
@@ -100,7 +100,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_0205E70C:
-			Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33941248u, 10, data: true) + CPUTiming.FetchCycles(33941280u, 1, data: true));
+			Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33941248u, 10, true) + CPUTiming.FetchCycles(33941280u, 1, true));
 			ctx.R2 = ctx.R0;
 			// R4 points at a table inside the 88-byte frame. It has four 20-byte entries (80
 			// bytes), which fit after the 8 bytes used for stack arguments.
@@ -124,7 +124,7 @@ public static partial class Funcs
 			ctx.C = argumentSum < argumentValue;
 			ctx.V = (int)((argumentValue ^ argumentSum) & (argumentAddend ^ argumentSum)) < 0;
 			ctx.R0 = argumentSum;
-			Scheduler.Cycles += (long)CPUTiming.JumpCycles(34332872u, taken: true);
+			Scheduler.Cycles += (long)CPUTiming.JumpCycles(34332872u, true);
 			ctx.R14 = 33941283u;
 			Recomp.PushActiveCall(33941282u);
 			Funcs.FUN_020BE0C8(ctx);
@@ -134,16 +134,16 @@ public static partial class Funcs
 				return;
 			}
 			Block_0205E722:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 4, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 4, true);
 			ctx.R2 = 20u;
 			Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33941356u);
 			ctx.R3 = 32896u;
 			Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33941360u);
 			ctx.R1 = 4098u;
-			Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941328u, taken: true);
+			Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941328u, true);
 			goto Block_0205E750;
 			Block_0205E72A:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 7, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 7, true);
 			Recomp.NoteBlock(ctx, 33941290u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -168,11 +168,11 @@ public static partial class Funcs
 			// Otherwise it falls back to checking the record pointer.
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941312u, taken: true);
+				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941312u, true);
 				goto Block_0205E740;
 			}
 			Block_0205E738:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 4, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941280u, 4, true);
 			Recomp.NoteBlock(ctx, 33941304u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -184,21 +184,21 @@ public static partial class Funcs
 			Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33941336u);
 			ctx.R0 = 35242232u;
 			Memory.Write32(ctx.R0 + 60u, ctx.R1);
-			Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941332u, taken: true);
+			Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941332u, true);
 			goto Block_0205E754;
 			Block_0205E740:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 3, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 3, true);
 			ctx.R6 = Loads.Word(ctx.R0 + 16);
 			uint recordPointer = ctx.R6;
 			// A null record pointer skips straight to the next entry.
 			ctx.Z = recordPointer == 0;
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941326u, taken: true);
+				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941326u, true);
 			}
 			else
 			{
-				Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 3, data: true);
+				Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 3, true);
 				ctx.R6 = Loads.Halfword(ctx.R6 + 2);
 				uint recordId = ctx.R6;
 				uint wantedId = ctx.R1;
@@ -209,20 +209,20 @@ public static partial class Funcs
 				ctx.V = (int)((recordId ^ wantedId) & (recordId ^ idDifference)) < 0;
 				if (!ctx.Z)
 				{
-					Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941326u, taken: true);
+					Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941326u, true);
 				}
 				else
 				{
-					Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 1, data: true);
-					Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941304u, taken: true);
+					Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 1, true);
+					Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941304u, true);
 					goto Block_0205E738;
 				}
 			}
 			Block_0205E74E:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 1, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 1, true);
 			ctx.R5++;
 			Block_0205E750:
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 2, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941312u, 2, true);
 			uint index = ctx.R5;
 			uint count = 4u;
 			uint indexDifference = index - count;
@@ -233,7 +233,7 @@ public static partial class Funcs
 			// This is a signed less-than test on N and V, so the loop runs for indices 0 to 3.
 			if (ctx.N != ctx.V)
 			{
-				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941290u, taken: true);
+				Scheduler.Cycles += (long)CPUTiming.JumpCycles(33941290u, true);
 				goto Block_0205E72A;
 			}
 			Block_0205E754:
@@ -241,7 +241,7 @@ public static partial class Funcs
 			uint returnTarget;
 			while (true)
 			{
-				Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(33941312u, 2, data: true));
+				Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(33941312u, 2, true));
 				ctx.R13 += 88u;
 				uint stackTop = ctx.R13;
 				uint address = stackTop;
@@ -249,7 +249,7 @@ public static partial class Funcs
 				ctx.R5 = Memory.Read32(address + 4);
 				ctx.R6 = Memory.Read32(address + 8);
 				returnAddress = Memory.Read32(address + 12);
-				Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(address, 4, data: false);
+				Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(address, 4, false);
 				ctx.R13 = stackTop + 16;
 				Scheduler.Cycles += (long)CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
 				if ((returnAddress & 0xFFFFFFFEu) == entryReturn)
@@ -297,7 +297,7 @@ public static partial class Funcs
 		{
 			Recomp.NoteEntry(33941364u);
 			uint entryReturn = ctx.R14 & 0xFFFFFFFEu;
-			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941344u, 3, data: true);
+			Scheduler.Cycles += (long)CPUTiming.FetchCycles(33941344u, 3, true);
 			Recomp.NoteBlock(ctx, 33941364u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{

@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.ALU;
-using static LibRecomp.ARM9.Multiply;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;

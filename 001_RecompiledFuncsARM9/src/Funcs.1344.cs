@@ -102,7 +102,7 @@ case 33944328u: goto L36;
 default: break;
 }
 }
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943840u, 4, C: true) + (long)CPUTiming.FetchCycles(33943872u, 3, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943840u, 4, true) + (long)CPUTiming.FetchCycles(33943872u, 3, true);
 Recomp.NoteBlock(ctx, 33943864u);
 // The prologue cost is already counted, so events due by now run before the body.
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -122,7 +122,7 @@ Memory.Write32((uint)(addr + 20), ctx.R6);
 Memory.Write32((uint)(addr + 24), ctx.R7);
 Memory.Write32((uint)(addr + 28), ctx.R14);
 // The 8 consecutive stores are charged as one sequence, so their saving is taken back off.
-Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addr, 8, C: true);
+Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addr, 8, true);
 ctx.R13 = r13_Before - 32;
 // r4 holds the object pointer across every call. It is copied to r0 as the return value and popped
 // back at the end.
@@ -142,7 +142,7 @@ ctx.C = _r < _lhs;
 ctx.V = (((int)((((_lhs ^ _r) & (_rhs ^ _r))))) < 0);
 ctx.R5 = _r;
 }
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730624u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730624u, true);
 // The return address 33943878 has bit 0 set to mark a Thumb caller. 33943878 is also the key the
 // resume switch matches.
 ctx.R14 = 33943879u;
@@ -153,7 +153,7 @@ Recomp.PopActiveCall();
 // so the routine can be re-entered later.
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943878u)) return;
 L0:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943872u, 12, C: true) + CPUTiming.ReadWordCycles(33944340u));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943872u, 12, true) + CPUTiming.ReadWordCycles(33944340u));
 ctx.R0 = 34603036;
 // NTRModern.ARM9/INSTR: str r5, [r4, #0x18]
 Memory.Write32((uint)(ctx.R4 + 24), (uint)ctx.R5);
@@ -184,14 +184,14 @@ ctx.R0 = _r;
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33943903u;
 Recomp.PushActiveCall(33943902u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943902u)) return;
 L1:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943872u, 1, C: true) + CPUTiming.FetchCycles(33943904u, 4, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943872u, 1, true) + CPUTiming.FetchCycles(33943904u, 4, true));
 // NTRModern.ARM9/INSTR: mov r5, r0
 ctx.R5 = (uint)ctx.R0;
 {
@@ -208,14 +208,14 @@ ctx.R0 = _r;
 ctx.R1 = 0;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33943913u;
 Recomp.PushActiveCall(33943912u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943912u)) return;
 L2:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943904u, 3, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943904u, 3, true);
 // NTRModern.ARM9/INSTR: mov r1, #1
 ctx.R1 = 1;
 // NTRModern.ARM9/INSTR: tst r0, r1
@@ -228,10 +228,10 @@ ctx.Z = _r == 0;
 // 114, 83 and offsets 76, 46, 17. Set uses factors 52, 51, 49 with offsets 145, 89, 16.
 if (ctx.Z)
 {
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33943972u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33943972u, true);
 goto L6;
 }
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943904u, 5, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943904u, 5, true);
 // NTRModern.ARM9/INSTR: mov r0, #0x34 /* 0x34 */
 ctx.R0 = 52;
 // For each component, r5 times a factor is passed with 100 to FUN_020185E8. Its result plus the
@@ -242,14 +242,14 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33943929u;
 Recomp.PushActiveCall(33943928u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943928u)) return;
 L3:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943904u, 4, C: true) + CPUTiming.FetchCycles(33943936u, 6, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943904u, 4, true) + CPUTiming.FetchCycles(33943936u, 6, true));
 // NTRModern.ARM9/INSTR: add r0, r0, #0x91
 ctx.R0 += 145;
 // NTRModern.ARM9/INSTR: asr r1, r0, #3
@@ -273,14 +273,14 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33943949u;
 Recomp.PushActiveCall(33943948u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943948u)) return;
 L4:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943936u, 10, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943936u, 10, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #0x59 ; 'Y'
 ctx.R0 += 89;
 // NTRModern.ARM9/INSTR: asr r1, r0, #3
@@ -304,20 +304,20 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33943969u;
 Recomp.PushActiveCall(33943968u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943968u)) return;
 L5:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943968u, 2, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943968u, 2, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #0x10
 ctx.R0 += 16;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944024u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944024u, true);
 goto L10;
 L6:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943968u, 5, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33943968u, 5, true);
 // NTRModern.ARM9/INSTR: mov r0, #0x8b
 ctx.R0 = 139;
 ctx.R0 = (uint)(ctx.R5 * ctx.R0);
@@ -325,14 +325,14 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33943983u;
 Recomp.PushActiveCall(33943982u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33943982u)) return;
 L7:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943968u, 9, C: true) + CPUTiming.FetchCycles(33944000u, 1, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33943968u, 9, true) + CPUTiming.FetchCycles(33944000u, 1, true));
 // NTRModern.ARM9/INSTR: add r0, r0, #0x4c ; 'L'
 ctx.R0 += 76;
 // NTRModern.ARM9/INSTR: asr r1, r0, #3
@@ -356,14 +356,14 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33944003u;
 Recomp.PushActiveCall(33944002u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944002u)) return;
 L8:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944000u, 10, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944000u, 10, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #0x2e ; '.'
 ctx.R0 += 46;
 // NTRModern.ARM9/INSTR: asr r1, r0, #3
@@ -387,20 +387,20 @@ ctx.R0 = (uint)(ctx.R5 * ctx.R0);
 ctx.R1 = 100;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33654248u, false);
 ctx.R14 = 33944023u;
 Recomp.PushActiveCall(33944022u);
 Funcs.FUN_020185E8(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944022u)) return;
 L9:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944000u, 1, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944000u, 1, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #0x11
 ctx.R0 += 17;
 // Both colour paths meet here with the third component still unshifted in r0. r5 takes that
 // component once the multiplier is no longer needed.
 L10:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944000u, 4, C: true) + CPUTiming.FetchCycles(33944032u, 8, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944000u, 4, true) + CPUTiming.FetchCycles(33944032u, 8, true));
 // NTRModern.ARM9/INSTR: asr r1, r0, #3
 ctx.R1 = (uint)((int)ctx.R0 >> (int)(3u & 0x1F));
 // NTRModern.ARM9/INSTR: mov r5, r1
@@ -435,7 +435,7 @@ ctx.Z = _shifted == 0;
 ctx.C = (ctx.R1 & 32768u) != 0;
 ctx.R1 = _shifted;
 }
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944408u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944408u, true);
 ctx.R14 = 33944049u;
 Recomp.PushActiveCall(33944048u);
 Funcs.FUN_0205F358(ctx);
@@ -443,7 +443,7 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944048u)) return;
 // Halfword [r4+0x5c] gains the FUN_0205F358 result, and Write16 keeps only the low 16 bits.
 L11:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944032u, 8, C: true) + CPUTiming.FetchCycles(33944064u, 9, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944032u, 8, true) + CPUTiming.FetchCycles(33944064u, 9, true));
 // NTRModern.ARM9/INSTR: mov r1, r4
 ctx.R1 = (uint)ctx.R4;
 // NTRModern.ARM9/INSTR: add r1, r1, #0x5c ; '\'
@@ -484,10 +484,10 @@ ctx.C = _lhs >= _rhs;
 // three offset writes.
 if (ctx.C && !ctx.Z)
 {
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944234u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944234u, true);
 goto L29;
 }
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944064u, 7, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944064u, 7, true);
 Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33944344u);
 ctx.R6 = 34739496;
 // Reads the byte at 33944096 + mode and adds it to 33944098 to get the case address. Mode is 0 to
@@ -501,7 +501,7 @@ ctx.R0 <<= (int)(16u & 0x1F);
 ctx.R0 = (uint)((int)ctx.R0 >> (int)(16u & 0x1F));
 // NTRModern.ARM9/INSTR: add r0, pc, r0
 uint switchTarget = (uint)(33944098u + ctx.R0);
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(switchTarget, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(switchTarget, true);
 uint switchTargetAligned = switchTarget & ~1u;
 /*switch*/ if (switchTargetAligned <= 33944140u) {
 if (switchTargetAligned == 33944100u) goto L12;
@@ -515,7 +515,7 @@ throw Recomp.SwitchError("FUN_0205F138", 33944094u, switchTarget);
 // Case 33944100: [r4+0x48] = 96 - FUN_0205F324(r6, 192), [r4+0x4c] = result for 64 + 16, [r4+0x50]
 // = -32 - result for 64.
 L12:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944096u, 4, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944096u, 4, true);
 {
 uint _lhs = (uint)(ctx.R6);
 uint _rhs = 0;
@@ -528,14 +528,14 @@ ctx.R0 = _r;
 ctx.R1 = 192;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944109u;
 Recomp.PushActiveCall(33944108u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944108u)) return;
 L13:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944096u, 8, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944096u, 8, true);
 // NTRModern.ARM9/INSTR: mov r1, #0x60 ; '`'
 ctx.R1 = 96;
 ctx.R0 = (uint)(ctx.R1 - ctx.R0);
@@ -556,14 +556,14 @@ ctx.R1 = 64;
 ctx.R5 = 64;
 ctx.N = ((int)ctx.R5) < 0;
 ctx.Z = ctx.R5 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944125u;
 Recomp.PushActiveCall(33944124u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944124u)) return;
 L14:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944096u, 2, C: true) + CPUTiming.FetchCycles(33944128u, 4, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944096u, 2, true) + CPUTiming.FetchCycles(33944128u, 4, true));
 // NTRModern.ARM9/INSTR: add r0, r0, #0x10
 ctx.R0 += 16;
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x4c] ; 'L'
@@ -580,29 +580,29 @@ ctx.R0 = _r;
 ctx.R1 = 64;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944137u;
 Recomp.PushActiveCall(33944136u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944136u)) return;
 L15:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 1, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 1, true);
 // NTRModern.ARM9/INSTR: sub r5, r5, #0x60 ; '`'
 ctx.R5 -= 96;
 // L22 jumps back to this point, so events are polled here as at entry.
 L16:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 1, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 1, true);
 Recomp.NoteBlock(ctx, 33944138u);
 if (Scheduler.Cycles >= Scheduler.NextEvent)
 {
 Recomp.HandleEvents(ctx, 33944138u);
 }
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944230u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944230u, true);
 goto L28;
 // Case 33944140: [r4+0x48] = result for 128 + 64, then it shares L25 with the last case.
 L17:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 4, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 4, true);
 {
 uint _lhs = (uint)(ctx.R6);
 uint _rhs = 0;
@@ -615,22 +615,22 @@ ctx.R0 = _r;
 ctx.R1 = 128;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944149u;
 Recomp.PushActiveCall(33944148u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944148u)) return;
 L18:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 2, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 2, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #0x40 ; '@'
 ctx.R0 += 64;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944204u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944204u, true);
 goto L25;
 // Case 33944152: [r4+0x48] = 96 - result for 192 and [r4+0x4c] = result for 32 + 8. It then
 // returns through L16 to L28 with r5 still 32, so [r4+0x50] = 32 - result for 64.
 L19:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 4, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944128u, 4, true);
 {
 uint _lhs = (uint)(ctx.R6);
 uint _rhs = 0;
@@ -643,14 +643,14 @@ ctx.R0 = _r;
 ctx.R1 = 192;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944161u;
 Recomp.PushActiveCall(33944160u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944160u)) return;
 L20:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 8, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 8, true);
 // NTRModern.ARM9/INSTR: mov r1, #0x60 ; '`'
 ctx.R1 = 96;
 ctx.R0 = (uint)(ctx.R1 - ctx.R0);
@@ -669,14 +669,14 @@ ctx.R1 = 32;
 ctx.R5 = 32;
 ctx.N = ((int)ctx.R5) < 0;
 ctx.Z = ctx.R5 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944177u;
 Recomp.PushActiveCall(33944176u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944176u)) return;
 L21:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 6, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 6, true);
 // NTRModern.ARM9/INSTR: add r0, r0, #8
 ctx.R0 += 8;
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x4c] ; 'L'
@@ -693,19 +693,19 @@ ctx.R0 = _r;
 ctx.R1 = 64;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944189u;
 Recomp.PushActiveCall(33944188u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944188u)) return;
 L22:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 1, C: true);
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944138u, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944160u, 1, true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944138u, true);
 goto L16;
 // Case 33944190: r5 = 128 - 192 = -64, so [r4+0x48] = -64 - result for 128.
 L23:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944160u, 1, C: true) + CPUTiming.FetchCycles(33944192u, 4, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944160u, 1, true) + CPUTiming.FetchCycles(33944192u, 4, true));
 {
 uint _lhs = (uint)(ctx.R6);
 uint _rhs = 0;
@@ -719,14 +719,14 @@ ctx.R1 = 128;
 ctx.R5 = 128;
 ctx.N = ((int)ctx.R5) < 0;
 ctx.Z = ctx.R5 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944201u;
 Recomp.PushActiveCall(33944200u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944200u)) return;
 L24:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944192u, 2, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944192u, 2, true);
 // NTRModern.ARM9/INSTR: sub r5, r5, #0xc0
 ctx.R5 -= 192;
 // NTRModern.ARM9/INSTR: sub r0, r5, r0
@@ -734,7 +734,7 @@ ctx.R0 = (uint)(ctx.R5 - ctx.R0);
 // Reached from both L17 and L23. [r4+0x4c] = result for 32 + 16, and [r4+0x50] = (32 - 48) -
 // result for 32.
 L25:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944192u, 6, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944192u, 6, true);
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x48]
 Memory.Write32((uint)(ctx.R4 + 72), (uint)ctx.R0);
 {
@@ -750,14 +750,14 @@ ctx.R1 = 32;
 ctx.R5 = 32;
 ctx.N = ((int)ctx.R5) < 0;
 ctx.Z = ctx.R5 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944217u;
 Recomp.PushActiveCall(33944216u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944216u)) return;
 L26:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944192u, 4, C: true) + CPUTiming.FetchCycles(33944224u, 2, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944192u, 4, true) + CPUTiming.FetchCycles(33944224u, 2, true));
 // NTRModern.ARM9/INSTR: add r0, r0, #0x10
 ctx.R0 += 16;
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x4c] ; 'L'
@@ -774,19 +774,19 @@ ctx.R0 = _r;
 ctx.R1 = 32;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944356u, true);
 ctx.R14 = 33944229u;
 Recomp.PushActiveCall(33944228u);
 Funcs.FUN_0205F324(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944228u)) return;
 L27:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 1, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 1, true);
 // NTRModern.ARM9/INSTR: sub r5, r5, #0x30 ; '0'
 ctx.R5 -= 48;
 // [r4+0x50] = r5 - r0, where r5 was set by whichever mode path was taken.
 L28:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 2, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 2, true);
 // NTRModern.ARM9/INSTR: sub r0, r5, r0
 ctx.R0 = (uint)(ctx.R5 - ctx.R0);
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x50]
@@ -794,7 +794,7 @@ Memory.Write32((uint)(ctx.R4 + 80), (uint)ctx.R0);
 // Every mode, including the skipped ones, continues here. FUN_02029164 receives r4 + 60 and the
 // incoming r1.
 L29:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 5, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944224u, 5, true);
 // NTRModern.ARM9/INSTR: mov r0, r4
 ctx.R0 = (uint)ctx.R4;
 // NTRModern.ARM9/INSTR: ldr r1, [r13]
@@ -809,14 +809,14 @@ ctx.C = _r < _lhs;
 ctx.V = (((int)((((_lhs ^ _r) & (_rhs ^ _r))))) < 0);
 ctx.R0 = _r;
 }
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33722724u, C: false);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33722724u, false);
 ctx.R14 = 33944245u;
 Recomp.PushActiveCall(33944244u);
 Funcs.FUN_02029164(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944244u)) return;
 L30:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944224u, 6, C: true) + CPUTiming.FetchCycles(33944256u, 6, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944224u, 6, true) + CPUTiming.FetchCycles(33944256u, 6, true));
 // NTRModern.ARM9/INSTR: ldr r1, [r4, #0x40] ; '@'
 ctx.R1 = (uint)(Loads.Word((uint)(ctx.R4 + 64)));
 Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(33944352u);
@@ -860,7 +860,7 @@ if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944268u)) return;
 // The result goes to [r4+0x64]. Then the object stored at [r4+0x18] is called through entry 8 of
 // its table, with itself in r0.
 L31:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944256u, 5, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944256u, 5, true);
 // NTRModern.ARM9/INSTR: str r0, [r4, #0x64] ; 'd'
 Memory.Write32((uint)(ctx.R4 + 100), (uint)ctx.R0);
 // NTRModern.ARM9/INSTR: ldr r0, [r4, #0x18]
@@ -872,13 +872,13 @@ ctx.R1 = (uint)(Loads.Word((uint)(ctx.R1 + 8)));
 // NTRModern.ARM9/INSTR: blx r1
 uint callTarget = ctx.R1;
 // Bit 0 of the target selects Thumb timing.
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(callTarget, C: (callTarget & 1u) != 0);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(callTarget, (callTarget & 1u) != 0);
 ctx.R14 = 33944279u;
 Recomp.LookupFunc(callTarget)(ctx);
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944278u)) return;
 // FUN_0202B0BC receives r4 + 28, the value saved at [sp+8], 2 and 1.
 L32:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944256u, 5, C: true) + CPUTiming.FetchCycles(33944288u, 2, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944256u, 5, true) + CPUTiming.FetchCycles(33944288u, 2, true));
 // NTRModern.ARM9/INSTR: mov r0, r4
 ctx.R0 = (uint)ctx.R4;
 // NTRModern.ARM9/INSTR: ldr r1, [r13, #8]
@@ -897,20 +897,20 @@ ctx.R2 = 2;
 ctx.R3 = 1;
 ctx.N = ((int)ctx.R3) < 0;
 ctx.Z = ctx.R3 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730748u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730748u, true);
 ctx.R14 = 33944293u;
 Recomp.PushActiveCall(33944292u);
 Funcs.FUN_0202B0BC(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944292u)) return;
 L33:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944288u, 4, C: true) + CPUTiming.ReadWordCycles(33944348u));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944288u, 4, true) + CPUTiming.ReadWordCycles(33944348u));
 ctx.R0 = 34739484;
 // NTRModern.ARM9/INSTR: mov r1, #8
 ctx.R1 = 8;
 ctx.N = ((int)ctx.R1) < 0;
 ctx.Z = ctx.R1 == 0;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944408u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33944408u, true);
 ctx.R14 = 33944301u;
 Recomp.PushActiveCall(33944300u);
 Funcs.FUN_0205F358(ctx);
@@ -918,7 +918,7 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944300u)) return;
 // The result plus 50 is cut to 16 bits by << 16 then >> 16. For example, -60 gives 0xFFF6 = 65526.
 L34:
-Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944288u, 8, C: true);
+Scheduler.Cycles += (long)CPUTiming.FetchCycles(33944288u, 8, true);
 // NTRModern.ARM9/INSTR: add r1, r0, #0x32 ; '2'
 ctx.R1 = (uint)(ctx.R0 + 50);
 // NTRModern.ARM9/INSTR: mov r0, r4
@@ -939,14 +939,14 @@ ctx.Z = _shifted == 0;
 ctx.C = (ctx.R1 & 32768u) != 0;
 ctx.R1 = _shifted;
 }
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730688u, C: true);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(33730688u, true);
 ctx.R14 = 33944317u;
 Recomp.PushActiveCall(33944316u);
 Funcs.FUN_0202B080(ctx);
 Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944316u)) return;
 L35:
-Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944288u, 2, C: true) + CPUTiming.FetchCycles(33944320u, 4, C: true));
+Scheduler.Cycles += (long)(CPUTiming.FetchCycles(33944288u, 2, true) + CPUTiming.FetchCycles(33944320u, 4, true));
 {
 uint _lhs = (uint)(ctx.R4);
 uint _rhs = 0;
@@ -968,7 +968,7 @@ ctx.N = ((int)ctx.R2) < 0;
 ctx.Z = ctx.R2 == 0;
 // NTRModern.ARM9/INSTR: blx r3
 uint methodTarget = ctx.R3;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(methodTarget, C: (methodTarget & 1u) != 0);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(methodTarget, (methodTarget & 1u) != 0);
 ctx.R14 = 33944329u;
 Recomp.LookupFunc(methodTarget)(ctx);
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33944328u)) return;
@@ -978,7 +978,7 @@ uint returnTarget;
 uint returnTargetAligned;
 do
 {
-Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(33944320u, 6, C: true);
+Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(33944320u, 6, true);
 // NTRModern.ARM9/INSTR: mov r0, r4
 ctx.R0 = (uint)ctx.R4;
 // NTRModern.ARM9/INSTR: ldrh r1, [r5]
@@ -1008,9 +1008,9 @@ ctx.R5 = Memory.Read32((uint)(r13_AtPop + 16));
 ctx.R6 = Memory.Read32((uint)(r13_AtPop + 20));
 ctx.R7 = Memory.Read32((uint)(r13_AtPop + 24));
 returnTarget = Memory.Read32((uint)(r13_AtPop + 28));
-Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_AtPop, 8, C: false);
+Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_AtPop, 8, false);
 ctx.R13 = r13_AtPop + 32;
-Scheduler.Cycles += (long)CPUTiming.JumpCycles(returnTarget, C: (returnTarget & 1u) != 0);
+Scheduler.Cycles += (long)CPUTiming.JumpCycles(returnTarget, (returnTarget & 1u) != 0);
 // The popped address equals the caller's return address, ignoring bit 0, so this is an ordinary
 // return.
 if ((returnTarget & ~1u) == FUN_0205F138_ReturnThumbTag) goto L37;

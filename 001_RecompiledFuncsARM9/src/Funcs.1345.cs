@@ -34,7 +34,7 @@ public static partial class Funcs {
                 Memory.Write32(_ptr + 4, ctx.R4);
                 Memory.Write32(_ptr + 8, ctx.R5);
                 Memory.Write32(_ptr + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 4, store: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 4, true);
                 ctx.R13 = sp - 16;
             }
             /* mov r5, r0 */
@@ -58,7 +58,7 @@ public static partial class Funcs {
             ctx.R2 = Loads.Word(ctx.R5 + 0x0);
             /* ldr r3, [r5, #0x4] */
             ctx.R3 = Loads.Word(ctx.R5 + 0x4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185C8, targetThumb: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185C8, false);
             // The odd return address is the resume label 0x0205F336 with the Thumb bit set.
             ctx.R14 = 0x0205F337;
             Recomp.PushActiveCall(0x0205F336);
@@ -93,7 +93,7 @@ public static partial class Funcs {
             }
             // With r1 zero, the new high word is returned unscaled.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F354, targetThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F354, true);
                 goto L0205F354;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0205F340, 6, true);
@@ -116,7 +116,7 @@ public static partial class Funcs {
                 ctx.V = (int)((a ^ _result) & (imm ^ _result)) < 0;
                 ctx.R2 = _result;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185C8, targetThumb: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185C8, false);
             ctx.R14 = 0x0205F353;
             Recomp.PushActiveCall(0x0205F352);
             Funcs.FUN_020185C8(ctx);
@@ -146,7 +146,7 @@ public static partial class Funcs {
                     ctx.R4 = Memory.Read32(_ptr + 4);
                     ctx.R5 = Memory.Read32(_ptr + 8);
                     uint val = Memory.Read32(_ptr + 12);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 4, store: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 4, false);
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val, (val & 1U) != 0);
                     // Only a return to the caller's LR leaves normally. Another address is taken
@@ -190,7 +190,7 @@ public static partial class Funcs {
                 uint _ptr = sp - 8;
                 Memory.Write32(_ptr + 0, ctx.R4);
                 Memory.Write32(_ptr + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 2, store: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 2, true);
                 ctx.R13 = sp - 8;
             }
             /* ldr r3, [r0, #0x4] */
@@ -214,13 +214,13 @@ public static partial class Funcs {
             }
             // With r1 zero the scaling is skipped.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F36E, targetThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F36E, true);
                 goto L0205F36E;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0205F360, 2, true);
             /* lsr r0, r2, #16 */
             ctx.R0 = ctx.R2 >> 16;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F374, targetThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205F374, true);
             goto L0205F374;
         L0205F36E:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0205F360, 3, true);
@@ -248,7 +248,7 @@ public static partial class Funcs {
                     uint sp = ctx.R13; uint _ptr = sp;
                     ctx.R4 = Memory.Read32(_ptr + 0);
                     val = Memory.Read32(_ptr + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 2, store: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 2, false);
                     ctx.R13 = sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val, (val & 1U) != 0);
                     if ((val & ~1U) == targetAddr) goto exitLoop;

@@ -1,6 +1,6 @@
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_0205F770(LibRecomp.RecompContext ctx) // arm9.0x205f770
         {
             LibRecomp.ARM9.Recomp.NoteEntry(33945456);

@@ -9,9 +9,6 @@ using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.Wasm;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp.ARM9;
-using LibRecomp.Containers;
-using LibRecomp.Helpers;
-using LibRecomp.Processing;
 using NTRModern.ARM9;
 
 public static partial class Funcs {

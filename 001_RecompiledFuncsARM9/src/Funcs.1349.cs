@@ -9,7 +9,7 @@ using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_0205FD28(RecompContext ctx) {
             Recomp.NoteEntry(33946920U);
             // Caller's return address with the Thumb bit cleared; the epilogue compares the popped
@@ -49,7 +49,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(33947250U)) goto loc_0205FE72;
                 if (Recomp.TakePendingResume(33947276U)) goto loc_0205FE8C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33946912U, 8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33946912U, 8, true);
             Recomp.NoteBlock(ctx, 33946920U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33946920U);
             // Pushes R4 to R7 and the return address, 5 words or 20 bytes, in the same order the
@@ -61,7 +61,7 @@ public static partial class Funcs {
             Memory.Write32(local_spill_2 + 8U, ctx.R6);
             Memory.Write32(local_spill_2 + 12U, ctx.R7);
             Memory.Write32(local_spill_2 + 16U, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(local_spill_2, 5, Thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(local_spill_2, 5, true);
             ctx.R13 = local_spill_1 - 20U;
             // A further 148 bytes of locals: SP+0..8 carry stack arguments, SP+12 the saved third
             // argument, SP+16..28 four result slots, SP+32 and SP+84 call buffers.
@@ -83,7 +83,7 @@ public static partial class Funcs {
             // R6 keeps the fourth argument; it is stored at offset 304 and passed as R3 to both
             // later calls.
             ctx.R6 = local_spill_5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33947320U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33947320U, true);
             // The return address has bit 0 set so a return through it stays in Thumb state; the
             // same pattern is used for every call below.
             ctx.R14 = 33946937U;
@@ -94,7 +94,7 @@ public static partial class Funcs {
             // this call's return point.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33946936U)) return;
             loc_0205FD38:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33946912U, 4, Thumb: true) + CPUTiming.FetchCycles(33946944U, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33946912U, 4, true) + CPUTiming.FetchCycles(33946944U, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947284U);
             // Written after the first call, so this value replaces whatever is at offset 0 of the
             // object at that point.
@@ -109,14 +109,14 @@ public static partial class Funcs {
             ctx.C = local_spill_3 < local_spill_1;
             ctx.V = ((int)((local_spill_1 ^ local_spill_3) & (local_spill_2 ^ local_spill_3)) < 0);
             ctx.R0 = local_spill_3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33733052U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33733052U, true);
             ctx.R14 = 33946949U;
             Recomp.PushActiveCall(33946948U);
             Funcs.FUN_0202B9BC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33946948U)) return;
             loc_0205FD44:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33946944U, 8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33946944U, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947288U);
             // R7 = R5 * 598 as a 32-bit product that wraps on overflow, used as the byte offset of
             // entry R5 in the table at 35265440. Example: R5 = 2 gives R7 = 1196, so the halfword
@@ -136,14 +136,14 @@ public static partial class Funcs {
             ctx.R1 = 35265440U;
             ctx.R0 = ctx.R13 + 32U;
             ctx.R1 = Loads.Halfword(ctx.R1 + ctx.R7);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33927216U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33927216U, true);
             ctx.R14 = 33946965U;
             Recomp.PushActiveCall(33946964U);
             Funcs.FUN_0205B030(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33946964U)) return;
             loc_0205FD54:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33946944U, 6, Thumb: true) + CPUTiming.FetchCycles(33946976U, 16, Thumb: true) + CPUTiming.FetchCycles(33947008U, 6, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33946944U, 6, true) + CPUTiming.FetchCycles(33946976U, 16, true) + CPUTiming.FetchCycles(33947008U, 6, true);
             // SP+64+18 is SP+82, byte 50 of the buffer at SP+32 that FUN_0205B030 filled.
             ctx.R0 = ctx.R13 + 64U;
             ctx.R1 = Memory.Read8(ctx.R0 + 18U);
@@ -183,12 +183,12 @@ public static partial class Funcs {
             // is greater than the table byte, otherwise the byte is used, so the stored value is
             // the signed maximum of the two. Example: word 3 and byte 5 give 5, word 9 and byte 5
             // give 9.
-            if (!ctx.Z && ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(33947022U, Thumb: true); } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 1, Thumb: true);
+            if (!ctx.Z && ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(33947022U, true); } else {
+                Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 1, true);
                 ctx.R0 = ctx.R2;
             }
             loc_0205FD8E:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 8, true);
             ctx.R1 = ctx.R4;
             ctx.R1 = ctx.R1 + 136U;
             // Only the low 8 bits of the chosen value are kept at offset 136.
@@ -201,39 +201,39 @@ public static partial class Funcs {
             // jumps past the store and leaves offset 140 as it was.
             local_spill_1 = ctx.R5;
             ctx.Z = local_spill_1 == 0U;
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947048U, Thumb: true); } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 1, Thumb: true) + CPUTiming.FetchCycles(33947040U, 1, Thumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947048U, true); } else {
+                Scheduler.Cycles += CPUTiming.FetchCycles(33947008U, 1, true) + CPUTiming.FetchCycles(33947040U, 1, true);
                 local_spill_2 = ctx.R5 - 2U;
                 ctx.Z = local_spill_2 == 0U;
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947052U, Thumb: true); goto loc_0205FDAC; }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, Thumb: true);
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947052U, true); goto loc_0205FDAC; }
+                Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, true);
                 local_spill_3 = ctx.R5 - 8U;
                 ctx.Z = local_spill_3 == 0U;
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947056U, Thumb: true); goto loc_0205FDB0; }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 1, Thumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33947064U, Thumb: true);
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(33947056U, true); goto loc_0205FDB0; }
+                Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33947064U, true);
                 goto loc_0205FDB8;
             }
             loc_0205FDA8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, true);
             ctx.R1 = 0U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33947058U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33947058U, true);
             goto loc_0205FDB2;
             loc_0205FDAC:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 2, true);
             ctx.R1 = 1U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33947058U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33947058U, true);
             goto loc_0205FDB2;
             loc_0205FDB0:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 1, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 1, true);
             ctx.R1 = 2U;
             loc_0205FDB2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 3, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 3, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = ctx.R0 + 140U;
             Memory.Write16(ctx.R0, (ushort)ctx.R1);
             loc_0205FDB8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 4, Thumb: true) + CPUTiming.FetchCycles(33947072U, 3, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947040U, 4, true) + CPUTiming.FetchCycles(33947072U, 3, true);
             // This lookup sequence is repeated four times with R1 = 34602340, 34602328, 34602316
             // and 34602304, each time with R2 = the halfword stored at offset 132 and the buffer
             // at SP+84.
@@ -250,14 +250,14 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947304U);
             ctx.R1 = 34602340U;
             ctx.R0 = ctx.R13 + 84U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, true);
             ctx.R14 = 33947079U;
             Recomp.PushActiveCall(33947078U);
             Funcs.FUN_0200FBC4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947078U)) return;
             loc_0205FDC6:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 5, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 5, true);
             // R7 is zeroed here and no longer holds the table offset; it is the 0 passed at SP+8
             // to both later calls.
             ctx.R0 = ctx.R13 + 84U;
@@ -266,14 +266,14 @@ public static partial class Funcs {
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R7 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, true);
             ctx.R14 = 33947089U;
             Recomp.PushActiveCall(33947088U);
             Funcs.FUN_0202D5E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947088U)) return;
             loc_0205FDD0:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 5, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 5, true);
             // Each result goes to its own stack slot (SP+28, 24, 20, 16) so that FUN_02023278
             // receives a pointer to it.
             Memory.Write32(ctx.R13 + 28U, ctx.R0);
@@ -282,14 +282,14 @@ public static partial class Funcs {
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, true);
             ctx.R14 = 33947099U;
             Recomp.PushActiveCall(33947098U);
             Funcs.FUN_02023278(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947098U)) return;
             loc_0205FDDA:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 3, Thumb: true) + CPUTiming.FetchCycles(33947104U, 7, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947072U, 3, true) + CPUTiming.FetchCycles(33947104U, 7, true);
             ctx.R5 = 70U;
             ctx.R5 = ctx.R5 << 2;
             ctx.R2 = ctx.R4;
@@ -306,41 +306,41 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947308U);
             ctx.R1 = 34602328U;
             ctx.R0 = ctx.R13 + 84U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, true);
             ctx.R14 = 33947119U;
             Recomp.PushActiveCall(33947118U);
             Funcs.FUN_0200FBC4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947118U)) return;
             loc_0205FDEE:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947104U, 4, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947104U, 4, true);
             ctx.R0 = ctx.R13 + 84U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, true);
             ctx.R14 = 33947127U;
             Recomp.PushActiveCall(33947126U);
             Funcs.FUN_0202D5E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947126U)) return;
             loc_0205FDF6:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947104U, 5, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947104U, 5, true);
             Memory.Write32(ctx.R13 + 24U, ctx.R0);
             ctx.R0 = ctx.R13 + 24U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, true);
             ctx.R14 = 33947137U;
             Recomp.PushActiveCall(33947136U);
             Funcs.FUN_02023278(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947136U)) return;
             loc_0205FE00:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 9, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 9, true);
             ctx.R1 = ctx.R5 + 4U;
             Memory.Write32(ctx.R4 + ctx.R1, ctx.R0);
             ctx.R2 = ctx.R4;
@@ -356,41 +356,41 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947312U);
             ctx.R1 = 34602316U;
             ctx.R0 = ctx.R13 + 84U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, true);
             ctx.R14 = 33947155U;
             Recomp.PushActiveCall(33947154U);
             Funcs.FUN_0200FBC4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947154U)) return;
             loc_0205FE12:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 4, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 4, true);
             ctx.R0 = ctx.R13 + 84U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, true);
             ctx.R14 = 33947163U;
             Recomp.PushActiveCall(33947162U);
             Funcs.FUN_0202D5E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947162U)) return;
             loc_0205FE1A:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 3, Thumb: true) + CPUTiming.FetchCycles(33947168U, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947136U, 3, true) + CPUTiming.FetchCycles(33947168U, 2, true);
             Memory.Write32(ctx.R13 + 20U, ctx.R0);
             ctx.R0 = ctx.R13 + 20U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, true);
             ctx.R14 = 33947173U;
             Recomp.PushActiveCall(33947172U);
             Funcs.FUN_02023278(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947172U)) return;
             loc_0205FE24:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947168U, 10, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947168U, 10, true);
             ctx.R1 = ctx.R5;
             ctx.R1 = ctx.R1 + 8U;
             Memory.Write32(ctx.R4 + ctx.R1, ctx.R0);
@@ -407,41 +407,41 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33947316U);
             ctx.R1 = 34602304U;
             ctx.R0 = ctx.R13 + 84U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33618884U, true);
             ctx.R14 = 33947193U;
             Recomp.PushActiveCall(33947192U);
             Funcs.FUN_0200FBC4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947192U)) return;
             loc_0205FE38:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947168U, 4, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947168U, 4, true);
             ctx.R0 = ctx.R13 + 84U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33740264U, true);
             ctx.R14 = 33947201U;
             Recomp.PushActiveCall(33947200U);
             Funcs.FUN_0202D5E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947200U)) return;
             loc_0205FE40:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947200U, 5, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947200U, 5, true);
             Memory.Write32(ctx.R13 + 16U, ctx.R0);
             ctx.R0 = ctx.R13 + 16U;
             local_spill_1 = 0U;
             ctx.N = (int)local_spill_1 < 0;
             ctx.Z = local_spill_1 == 0U;
             ctx.R1 = local_spill_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33698424U, true);
             ctx.R14 = 33947211U;
             Recomp.PushActiveCall(33947210U);
             Funcs.FUN_02023278(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947210U)) return;
             loc_0205FE4A:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947200U, 11, Thumb: true) + CPUTiming.FetchCycles(33947232U, 9, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947200U, 11, true) + CPUTiming.FetchCycles(33947232U, 9, true);
             ctx.R1 = ctx.R5;
             ctx.R1 = ctx.R1 + 12U;
             Memory.Write32(ctx.R4 + ctx.R1, ctx.R0);
@@ -470,14 +470,14 @@ public static partial class Funcs {
             ctx.C = local_spill_3 < local_spill_1;
             ctx.V = ((int)((local_spill_1 ^ local_spill_3) & (local_spill_2 ^ local_spill_3)) < 0);
             ctx.R5 = local_spill_3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33734108U, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33734108U, true);
             ctx.R14 = 33947251U;
             Recomp.PushActiveCall(33947250U);
             Funcs.FUN_0202BDDC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947250U)) return;
             loc_0205FE72:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33947232U, 7, Thumb: true) + CPUTiming.FetchCycles(33947264U, 6, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33947232U, 7, true) + CPUTiming.FetchCycles(33947264U, 6, true);
             // The stack arguments are written again because the procedure call standard lets a
             // callee overwrite its stack argument area.
             ctx.R0 = 2U;
@@ -509,7 +509,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33947276U)) return;
             loc_0205FE8C:;
             while (true) {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33947264U, 3, Thumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33947264U, 3, true);
                 // R0 returns the first argument unchanged.
                 local_spill_1 = ctx.R4;
                 local_spill_2 = 0U;
@@ -529,7 +529,7 @@ public static partial class Funcs {
                 ctx.R6 = Memory.Read32(local_spill_5 + 8);
                 ctx.R7 = Memory.Read32(local_spill_5 + 12);
                 local_spill_6 = Memory.Read32(local_spill_5 + 16);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(local_spill_5, 5, Thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(local_spill_5, 5, false);
                 ctx.R13 = local_spill_4 + 20U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(local_spill_6, (local_spill_6 & 1) != 0);
                 // Normal return happens only when the popped return address, with bit 0 cleared,

@@ -14,7 +14,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
 
-    public static class Original {
+    public static partial class Original {
         public static void FUN_020C2B28(RecompContext ctx) {
             NoteEntry(0x020C2B28);
             // Bit 0 only marks Thumb state, so it is cleared before the epilogue compares this

@@ -41,7 +41,7 @@ namespace RecompiledFuncs.ARM9
                     // bytes, then pops from these same offsets, so both sizes must stay in step.
                     var sp = ctx.R13; var addr = sp - 20;
                     Memory.Write32(addr, ctx.R4); Memory.Write32(addr + 4, ctx.R5); Memory.Write32(addr + 8, ctx.R6); Memory.Write32(addr + 12, ctx.R7); Memory.Write32(addr + 16, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, true);
                     ctx.R13 = sp - 20;
                 }
                 // The 84-byte frame is laid out as follows. sp+0..8 holds the outgoing stack
@@ -295,7 +295,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     var sp = ctx.R13; var addr = sp - 8;
                     Memory.Write32(addr, ctx.R4); Memory.Write32(addr + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, true);
                     ctx.R13 = sp - 8;
                 }
                 {
@@ -415,7 +415,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     var sp = ctx.R13; var addr = sp - 8;
                     Memory.Write32(addr, ctx.R4); Memory.Write32(addr + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, true);
                     ctx.R13 = sp - 8;
                 }
                 {

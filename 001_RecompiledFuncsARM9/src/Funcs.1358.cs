@@ -6,7 +6,7 @@ using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_02060574(RecompContext ctx)
         {

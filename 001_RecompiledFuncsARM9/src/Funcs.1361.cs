@@ -4,8 +4,8 @@ using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             public static void FUN_02060CF8(RecompContext ctx) {
                 NoteEntry(0x02060CF8);
                 uint funcEntry0 = ctx.R14 & ~1u;
@@ -27,7 +27,7 @@ namespace RecompiledFuncs.ARM9 {
                     TailJump(ctx, tailCallReturn872, funcEntry0);
                 }
                 // Bit 0 of R14 sets the Thumb bit, CPSR bit 5.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), CPSRFlags.All);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -7,7 +7,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_02060EBC(RecompContext ctx)
         {
@@ -112,19 +112,19 @@ public static partial class Funcs
             // bne +#6
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951438, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951438, true);
                 goto L0;
             }
 Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r0, #3
             ctx.R0 = 3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33951442, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33951442, true);
             goto L1;
 
         L0:
             Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bl +#0x1c247e
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             // The return address is the call site plus one, so bit 0 marks a Thumb return. For
             // example, 33951442 + 1 = 33951443. PushActiveCall and TryResumeAt use the call site
             // itself, without the plus one.
@@ -163,7 +163,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // ble +#0xe
             if (ctx.Z || (ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951476, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951476, true);
                 goto L4;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 1, thumb: true) + CPUTiming.FetchCycles(33951456, 1, thumb: true);
@@ -175,13 +175,13 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#6
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951462, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951462, true);
                 goto L2;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951456, 2, thumb: true);
             // mov r0, #3
             ctx.R0 = 3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33951468, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33951468, true);
             goto L3;
 
         L2:
@@ -198,7 +198,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.V = (int)((_er ^ _et) & (_es ^ _et)) < 0;
             ctx.R0 = _et;
         // bl +#0x1c246a
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             ctx.R14 = 33951469;
             Recomp.PushActiveCall(33951468);
             FUN_0205D68C(ctx);
@@ -227,13 +227,13 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#8
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951478, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951478, true);
                 goto L5;
             }
 
         L4:
             Scheduler.Cycles += CPUTiming.FetchCycles(33951456, 1, thumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33952120, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33952120, true);
             goto L42;
 
         L5:
@@ -265,7 +265,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#0xe
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951522, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951522, true);
                 goto L7;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951488, 5, thumb: true);
@@ -286,7 +286,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#4
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951522, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951522, true);
                 goto L7;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951488, 3, thumb: true);
@@ -296,7 +296,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.Z = _a1 == 0;
             ctx.R0 = _a1;
         // bl +#0x1db2e0
-            Scheduler.Cycles += CPUTiming.JumpCycles(34051716, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34051716, true);
             ctx.R14 = 33951513;
             Recomp.PushActiveCall(33951512);
             FUN_02079684(ctx);
@@ -328,7 +328,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#0xc
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951736, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951736, true);
                 goto L19;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951520, 6, thumb: true);
@@ -349,7 +349,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#6
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951580, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951580, true);
                 goto L8;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951520, 7, thumb: true) + CPUTiming.FetchCycles(33951552, 14, thumb: true);
@@ -404,7 +404,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
                 ctx.R3 = _a6;
             }
         // bl +#0x1c01be
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937696, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937696, true);
             ctx.R14 = 33951581;
             Recomp.PushActiveCall(33951580);
             FUN_0205D920(ctx);
@@ -437,7 +437,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#4
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951600, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951600, true);
                 goto L9;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951584, 1, thumb: true);
@@ -499,7 +499,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r2, #0
             ctx.R2 = _ab;
         // bl +#0x181484
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762068, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762068, true);
             ctx.R14 = 33951645;
             Recomp.PushActiveCall(33951644);
             FUN_02032B14(ctx);
@@ -525,7 +525,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r1, #1
             ctx.R1 = _af;
         // bl +#0x1e518
-            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, true);
             ctx.R14 = 33951653;
             Recomp.PushActiveCall(33951652);
             FUN_02035FD8(ctx);
@@ -544,7 +544,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#0xe
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951694, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951694, true);
                 goto L14;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951648, 8, thumb: true);
@@ -573,7 +573,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // ldrh r1, [r2, r1]
             ctx.R1 = Loads.Halfword(ctx.R1 + ctx.R2);
         // bl +#0x1bdfbc
-            Scheduler.Cycles += CPUTiming.JumpCycles(33927216, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33927216, true);
             ctx.R14 = 33951675;
             Recomp.PushActiveCall(33951674);
             FUN_0205B030(ctx);
@@ -596,7 +596,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.Z = _b5 == 0;
             ctx.R2 = _b5;
         // bl +#0x1ba488
-            Scheduler.Cycles += CPUTiming.JumpCycles(33930768, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33930768, true);
             ctx.R14 = 33951687;
             Recomp.PushActiveCall(33951686);
             FUN_0205BE10(ctx);
@@ -623,7 +623,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // This is the word at sp+28, whose address was passed to FUN_0205BE10 in R1.
             ctx.R2 = Loads.Word(ctx.R13 + 28);
             // b +#0x4
-            Scheduler.Cycles += CPUTiming.JumpCycles(33951702, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33951702, true);
             goto L15;
 
         L14:
@@ -651,7 +651,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
         L15:
             Scheduler.Cycles += CPUTiming.FetchCycles(33951680, 2, thumb: true);
         // bl +#0x1bbdc4
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937292, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937292, true);
             ctx.R14 = 33951707;
             Recomp.PushActiveCall(33951706);
             FUN_0205D78C(ctx);
@@ -672,7 +672,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#2
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951716, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951716, true);
                 goto L17;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951712, 1, thumb: true);
@@ -729,7 +729,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // ldrh r2, [r7, #0x1e]
             ctx.R2 = Loads.Halfword(ctx.R7 + 30);
             // b +#0x398
-            Scheduler.Cycles += CPUTiming.JumpCycles(33952116, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33952116, true);
             // The slot-3 path joins the common tail with R0 = 35243164 + R4*16, R1 = the record
             // pointer and R2 = the halfword at R7+30.
             goto L41;
@@ -747,7 +747,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.C = _c6 < _c1;
             ctx.V = (int)((_c1 ^ _c6) & (_c5 ^ _c6)) < 0;
             ctx.R0 = _c6;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             ctx.R14 = 33951743;
             Recomp.PushActiveCall(33951742);
             // The index for slot R5 is looked up here, and again at 773 and 864. Each lookup is
@@ -777,7 +777,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#6
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951808, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951808, true);
                 goto L22;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951744, 3, thumb: true);
@@ -793,7 +793,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.V = (int)((_c8 ^ _ca) & (_c9 ^ _ca)) < 0;
             ctx.R0 = _ca;
         // bl +#0x1bbd88
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             ctx.R14 = 33951761;
             Recomp.PushActiveCall(33951760);
             FUN_0205D68C(ctx);
@@ -861,7 +861,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
                 ctx.R3 = _cd;
             }
         // bl +#0x1c010a
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937696, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937696, true);
             ctx.R14 = 33951809;
             Recomp.PushActiveCall(33951808);
             FUN_0205D920(ctx);
@@ -884,7 +884,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.V = (int)((_ce ^ _d0) & (_cf ^ _d0)) < 0;
             ctx.R0 = _d0;
         // bl +#0x1bbcca
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             ctx.R14 = 33951815;
             Recomp.PushActiveCall(33951814);
             FUN_0205D68C(ctx);
@@ -996,7 +996,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.Z = _d8 == 0;
             ctx.R2 = _d8;
         // bl +#0x183a80
-            Scheduler.Cycles += CPUTiming.JumpCycles(33938352, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33938352, true);
             ctx.R14 = 33951891;
             Recomp.PushActiveCall(33951890);
             FUN_0205DBB0(ctx);
@@ -1022,7 +1022,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.Z = _dc == 0;
             ctx.R1 = _dc;
         // bl +#0x5b764c
-            Scheduler.Cycles += CPUTiming.JumpCycles(34336632, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34336632, true);
             ctx.R14 = 33951899;
             Recomp.PushActiveCall(33951898);
             FUN_020BEF78(ctx);
@@ -1060,7 +1060,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // bne +#2
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951926, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951926, true);
                 goto L27;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951904, 2, thumb: true);
@@ -1098,7 +1098,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // beq +#0xc
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33951986, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33951986, true);
                 goto L30;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33951936, 8, thumb: true);
@@ -1127,7 +1127,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // ldrh r1, [r2, r1]
             ctx.R1 = Loads.Halfword(ctx.R1 + ctx.R2);
         // bl +#0x1bdb12
-            Scheduler.Cycles += CPUTiming.JumpCycles(33927216, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33927216, true);
             ctx.R14 = 33951967;
             Recomp.PushActiveCall(33951966);
             FUN_0205B030(ctx);
@@ -1150,7 +1150,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.Z = _e3 == 0;
             ctx.R2 = _e3;
         // bl +#0x1ba2f4
-            Scheduler.Cycles += CPUTiming.JumpCycles(33930768, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33930768, true);
             ctx.R14 = 33951979;
             Recomp.PushActiveCall(33951978);
             FUN_0205BE10(ctx);
@@ -1177,7 +1177,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // This is the word at sp+24, whose address was passed in R1.
             ctx.R2 = Loads.Word(ctx.R13 + 24);
             // b +#0x4
-            Scheduler.Cycles += CPUTiming.JumpCycles(33951994, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33951994, true);
             goto L31;
 
         L30:
@@ -1205,7 +1205,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
         L31:
             Scheduler.Cycles += CPUTiming.FetchCycles(33951968, 2, thumb: true);
         // bl +#0x1bb8f4
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937292, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937292, true);
             ctx.R14 = 33951999;
             Recomp.PushActiveCall(33951998);
             FUN_0205D78C(ctx);
@@ -1228,7 +1228,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             ctx.V = (int)((_eb ^ _ed) & (_ec ^ _ed)) < 0;
             ctx.R0 = _ed;
         // bl +#0x1bba62
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937036, true);
             ctx.R14 = 33952005;
             Recomp.PushActiveCall(33952004);
             FUN_0205D68C(ctx);
@@ -1307,7 +1307,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // cmp r0, #0
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33952044, changesThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33952044, true);
                 goto L35;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33952032, 1, thumb: true);
@@ -1363,7 +1363,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r1, #0
             ctx.R1 = _fc;
         // bl +#0x183cd0
-            Scheduler.Cycles += CPUTiming.JumpCycles(33938404, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33938404, true);
             ctx.R14 = 33952071;
             Recomp.PushActiveCall(33952070);
             FUN_0205DBE4(ctx);
@@ -1389,7 +1389,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
                 ctx.R0 = _ff;
             }
         // bl +#0x182414
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762012, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762012, true);
             ctx.R14 = 33952081;
             Recomp.PushActiveCall(33952080);
             FUN_02032ADC(ctx);
@@ -1418,7 +1418,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r2, #0
             ctx.R2 = _103;
         // bl +#0x181484
-            Scheduler.Cycles += CPUTiming.JumpCycles(33762068, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33762068, true);
             ctx.R14 = 33952093;
             Recomp.PushActiveCall(33952092);
             FUN_02032B14(ctx);
@@ -1448,7 +1448,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             // mov r1, #0
             ctx.R1 = _107;
         // bl +#0x1e518
-            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, true);
             ctx.R14 = 33952105;
             Recomp.PushActiveCall(33952104);
             FUN_02035FD8(ctx);
@@ -1485,7 +1485,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             }
             L41:
             Scheduler.Cycles += CPUTiming.FetchCycles(33952096, 2, thumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33952188, changesThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33952188, true);
             ctx.R14 = 33952121;
             Recomp.PushActiveCall(33952120);
             // This is the common tail. Both the slot-3 path and the other slots end with this call

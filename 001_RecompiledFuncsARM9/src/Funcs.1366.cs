@@ -33,7 +33,7 @@ public static partial class Funcs
             uint sp = ctx.R13, t0 = sp - 8u;
             Memory.Write32(t0, ctx.R3);
             Memory.Write32(t0 + 4u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 2, true);
             // SP is moved only after both stores. R3 lands at the lowest address and LR at the old
             // SP minus 4.
             ctx.R13 = sp - 8u;
@@ -81,7 +81,7 @@ public static partial class Funcs
             uint t4 = ctx.R13, t3 = t4;
             ctx.R3 = Memory.Read32(t3);
             uint t5 = Memory.Read32(t3 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t3, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t3, 2, false);
             ctx.R13 = t4 + 8u;
             // 020617e0: pop     {r3,pc}
             Scheduler.Cycles += CPUTiming.JumpCycles(t5, (t5 & 1u) != 0);
@@ -138,7 +138,7 @@ public static partial class Funcs
             Memory.Write32(t0 + 12u, ctx.R6);
             Memory.Write32(t0 + 16u, ctx.R7);
             Memory.Write32(t0 + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 6, true);
             ctx.R13 = sp - 24u;
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02061870u);
@@ -398,7 +398,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(t8 + 12);
                 ctx.R7 = Memory.Read32(t8 + 16);
                 uint t9 = Memory.Read32(t8 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(t8, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(t8, 6, false);
                 ctx.R13 = sp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t9, (t9 & 1u) != 0);
                 // A popped PC equal to the caller's return address falls through to the plain
@@ -463,7 +463,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(t12 + 12);
             ctx.R7 = Memory.Read32(t12 + 16);
             t13 = Memory.Read32(t12 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t12, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t12, 6, false);
             ctx.R13 = sp + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(t13, (t13 & 1u) != 0);
             if ((t13 & ~1u) == _guestNextAddr) goto L9;

@@ -3,9 +3,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.IO;
-using static NTRModern.ARM9.GXCmd;
-using static NTRModern.ARM9.GXDraw;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -7,7 +7,6 @@ using NTRModern.ARM9;
 
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.FullOps;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -4,8 +4,8 @@ using ModernScheduler = NTRModern.ARM9.Scheduler;
 using ModernMemory = NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             /// <summary>
             /// Saves R3 to R6 and the link value, makes one of several call chains depending on
             /// call results and a global word, then pops and returns. Every call site can be

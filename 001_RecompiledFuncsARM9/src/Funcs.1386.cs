@@ -12,7 +12,7 @@ public static partial class Funcs {
             // This is captured at entry. Returning through an unchanged R14 to exactly this
             // address is the normal exit.
             uint expectedTarget_1417 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 2, true);
             Recomp.NoteBlock(ctx, 33965696u);
             // Pending events run before the block body, so they see registers and memory as they
             // were at the start of the block.
@@ -46,7 +46,7 @@ public static partial class Funcs {
             uint expectedTarget_1419 = ctx.R14 & ~1u;
             // Entry 33965700 lies inside the span that starts at 33965696, so the fetch is charged
             // against that span.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 4, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 4, true);
             Recomp.NoteBlock(ctx, 33965700u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965700u);
@@ -80,7 +80,7 @@ public static partial class Funcs {
         public static void FUN_02064690(RecompContext ctx) {
             Recomp.NoteEntry(33965712u);
             uint expectedTarget_1421 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 4, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 4, true);
             Recomp.NoteBlock(ctx, 33965712u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965712u);
@@ -133,7 +133,7 @@ public static partial class Funcs {
             // Fetch cycles are charged per 32-byte span. 33965696 and 33965728 are 32 apart, so
             // the two instructions before the boundary and the three after it are priced
             // separately.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 2, isCode: true) + CPUTiming.FetchCycles(33965728u, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965696u, 2, true) + CPUTiming.FetchCycles(33965728u, 3, true);
             Recomp.NoteBlock(ctx, 33965724u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965724u);
@@ -163,13 +163,13 @@ public static partial class Funcs {
             // and clamps anything larger to 12. There is no lower clamp: -4 halves to -2, giving
             // R4 = 16 and nine outer passes.
             if (ctx.Z || ctx.N != ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33965736u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33965736u, true);
             } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 1, true);
                 ctx.R1 = 12u;
             }
         resume_33965736:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 8, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 8, true);
             // Adding the sign bit before the arithmetic shift halves toward zero. 7 gives 3, and
             // -7 gives (-7 + 1) >> 1 = -3.
             ctx.R0 = ctx.R1 >> 31;
@@ -185,10 +185,10 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33965796u);
             ctx.R6 = 35242104u;
             // The loop is entered at its condition check, not at its body.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33965776u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33965776u, true);
             goto resume_33965776;
         resume_33965752:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 4, isCode: true) + CPUTiming.FetchCycles(33965760u, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965728u, 4, true) + CPUTiming.FetchCycles(33965760u, 1, true);
             Recomp.NoteBlock(ctx, 33965752u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965752u);
@@ -203,7 +203,7 @@ public static partial class Funcs {
             // The carry is the last bit shifted out, which is bit 15 of the shifted value.
             ctx.C = (ctx.R1 & 32768u) != 0;
             ctx.R1 = v1_917;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, true);
             // The return address is the call site plus one, so returning stays in Thumb state:
             // 33965762 + 1.
             ctx.R14 = 33965763u;
@@ -216,7 +216,7 @@ public static partial class Funcs {
                 return;
             }
         resume_33965762:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 1, true);
             // Adding zero copies R7 (2) into R5 as the inner loop counter.
             uint oldReg_1424 = ctx.R7;
             uint add_23 = 0u;
@@ -227,12 +227,12 @@ public static partial class Funcs {
             ctx.V = (int)((oldReg_1424 ^ t_1424) & (add_23 ^ t_1424)) < 0;
             ctx.R5 = t_1424;
         resume_33965764:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 2, true);
             Recomp.NoteBlock(ctx, 33965764u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965764u);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
             ctx.R14 = 33965769u;
             Recomp.PushActiveCall(33965768u);
             Funcs.FUN_020249A8(ctx);
@@ -241,7 +241,7 @@ public static partial class Funcs {
                 return;
             }
         resume_33965768:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 3, true);
             ctx.R5 = ctx.R5 - 1u;
             uint subOp1_803 = ctx.R5;
             uint v1_918 = 0u;
@@ -253,14 +253,14 @@ public static partial class Funcs {
             // The inner loop repeats while R5 > 0, compared signed. R5 starts at 2 from R7, so
             // FUN_020249A8 runs twice per outer pass.
             if (!ctx.Z && ctx.N == ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33965764u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33965764u, true);
                 goto resume_33965764;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 1, true);
             ctx.R4 = ctx.R4 - 1u;
         resume_33965776:
             while (true) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33965760u, 2, true);
                 uint subOp1_804 = ctx.R4;
                 uint v1_919 = 8u;
                 uint diff_97 = subOp1_804 - v1_919;
@@ -271,10 +271,10 @@ public static partial class Funcs {
                 // The outer loop runs while R4 >= 8, compared signed, counting down to 8. A start
                 // of 14 gives seven passes.
                 if (ctx.N == ctx.V) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33965752u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33965752u, true);
                     goto resume_33965752;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965760u, 6, isCode: true) + CPUTiming.FetchCycles(33965792u, 1, isCode: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965760u, 6, true) + CPUTiming.FetchCycles(33965792u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33965800u);
                 ctx.R1 = 1800u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33965796u);
@@ -335,7 +335,7 @@ public static partial class Funcs {
                     goto resume_33965870;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965792u, 5, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965792u, 5, true);
             Recomp.NoteBlock(ctx, 33965812u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33965812u);
@@ -358,10 +358,10 @@ public static partial class Funcs {
             ctx.V = (int)((oldReg_1427 ^ val0_1373) & (oldReg_1427 ^ t_1428)) < 0;
             // A zero counter is left unchanged and nothing is called.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33965870u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33965870u, true);
                 goto resume_33965870;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965792u, 1, isCode: true) + CPUTiming.FetchCycles(33965824u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965792u, 1, true) + CPUTiming.FetchCycles(33965824u, 2, true);
             uint oldReg_1428 = ctx.R0;
             uint val1_1374 = 1u;
             uint t_1429 = oldReg_1428 - val1_1374;
@@ -372,10 +372,10 @@ public static partial class Funcs {
             // paths. Example: 7 is stored as 6.
             Memory.Write32(ctx.R1 + 32u, ctx.R2);
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33965846u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33965846u, true);
                 goto resume_33965846;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 8, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 8, true);
             ctx.R2 = 1u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33965876u);
             ctx.R0 = 35244588u;
@@ -393,7 +393,7 @@ public static partial class Funcs {
             // When the counter reaches zero the argument is 14, the same value the path below
             // would give for half of zero.
             ctx.R1 = v1_923;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, true);
             ctx.R14 = 33965845u;
             Recomp.PushActiveCall(33965844u);
             Funcs.FUN_020272A4(ctx);
@@ -402,7 +402,7 @@ public static partial class Funcs {
                 return;
             }
         resume_33965844:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965824u, 1, isCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965824u, 1, true);
             uint spAddr_1428 = ctx.R13;
             uint spAddr_1429 = spAddr_1428;
             ctx.R3 = Memory.Read32(spAddr_1429);
@@ -426,7 +426,7 @@ public static partial class Funcs {
             ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
             return;
         resume_33965846:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 2, true);
             uint oldReg_1430 = ctx.R2;
             uint val12_13 = 12u;
             uint t_1430 = oldReg_1430 - val12_13;
@@ -437,9 +437,9 @@ public static partial class Funcs {
             // A counter of 12 or more, compared signed, makes no call. Below 12 the argument is 14
             // minus half the counter, rounded toward zero, so 6 gives 11.
             if (ctx.N == ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33965870u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33965870u, true);
             } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 3, isCode: true) + CPUTiming.FetchCycles(33965856u, 7, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 3, true) + CPUTiming.FetchCycles(33965856u, 7, true);
                 ctx.R0 = Loads.Word(ctx.R1 + 100u);
                 ctx.R1 = ctx.R2 >> 31;
                 ctx.R1 = ctx.R2 + ctx.R1;
@@ -458,7 +458,7 @@ public static partial class Funcs {
                 ctx.Z = v1_926 == 0;
                 ctx.C = (ctx.R1 & 32768u) != 0;
                 ctx.R1 = v1_926;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33714852u, true);
                 ctx.R14 = 33965871u;
                 Recomp.PushActiveCall(33965870u);
                 Funcs.FUN_020272A4(ctx);
@@ -469,7 +469,7 @@ public static partial class Funcs {
             }
         resume_33965870:
             while (true) {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965856u, 1, isCode: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33965856u, 1, true);
                 uint spAddr_1430 = ctx.R13;
                 uint spAddr_1431 = spAddr_1430;
                 ctx.R3 = Memory.Read32(spAddr_1431);

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Takes a value in R0. If it is nonzero, clears the word at 0x0219C078+32, stores

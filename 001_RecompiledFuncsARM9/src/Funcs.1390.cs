@@ -22,7 +22,7 @@ public static partial class Funcs {
             if (TakePendingResume(0x2065128u)) goto L3;
             if (TakePendingResume(0x2065132u)) goto L4;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100u, 4, isARM: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100u, 4, true);
 
         // sub_0x0206510C
         NoteBlock(ctx, 0x206510Cu);
@@ -36,25 +36,25 @@ public static partial class Funcs {
         Memory.Write32(sp_1 + 12, ctx.R6);
         Memory.Write32(sp_1 + 16, ctx.R7);
         Memory.Write32(sp_1 + 20, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 6, isARM: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 6, true);
         ctx.R13 = original_r13_1 - 24;
         // R7 keeps the table address across both calls. Adding zero only sets flags, and C and V
         // always come out false.
         uint orig_1 = ctx.R0, op_1 = 0, res_1 = orig_1 + op_1;
         ctx.N = (int)res_1 < 0; ctx.Z = res_1 == 0; ctx.C = res_1 < orig_1; ctx.V = (int)(((orig_1 ^ res_1) & (op_1 ^ res_1)) ) < 0;
         ctx.R7 = res_1;
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x2026E04u, isARM: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x2026E04u, true);
         ctx.R14 = 0x2065115u; PushActiveCall(0x2065114u); Funcs.FUN_02026E04(ctx); PopActiveCall();
         if (IsUnwinding && !TryResumeAt(0x2065114u)) return;
-    L0:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100u, 4, isARM: true);
+    L0:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100u, 4, true);
         ctx.R4 = ctx.R7;
         // Word 0 is the byte step between entries. Word 4 is the entry count.
         ctx.R6 = Loads.Word(ctx.R0);
         ctx.R5 = Loads.Word(ctx.R0 + 4);
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x2065128u, isARM: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x2065128u, true);
         // The count is tested before any call, so a count of zero runs no handler.
         goto L3;
-    L1:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100, 2, isARM: true) + CPUTiming.FetchCycles(0x2065120, 2, isARM: true);
+    L1:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065100, 2, true) + CPUTiming.FetchCycles(0x2065120, 2, true);
 
         // sub_0x0206511C
         NoteBlock(ctx, 0x206511Cu);
@@ -70,24 +70,24 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.JumpCycles(addr_1, (ctx.R1 & 1u) != 0);
         ctx.R14 = 0x2065125u; LookupFunc(addr_1)(ctx);
         if (IsUnwinding && !TryResumeAt(0x2065124u)) return;
-    L2:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 2, isARM: true);
+    L2:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 2, true);
         ctx.R4 = ctx.R4 + ctx.R6;
         ctx.R5 = ctx.R5 - 1;
-    L3:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 2, isARM: true);
+    L3:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 2, true);
         uint tmp_1 = ctx.R5;
         ctx.Z = tmp_1 == 0;
         if (!ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x206511C, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x206511C, true);
             goto L1;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 3, isARM: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120, 3, true);
         uint orig_3 = ctx.R7, op_3 = 0, res_3 = orig_3 + op_3;
         ctx.N = (int)res_3 < 0; ctx.Z = res_3 == 0; ctx.C = res_3 < orig_3; ctx.V = (int)(((orig_3 ^ res_3) & (op_3 ^ res_3)) ) < 0;
         ctx.R0 = res_3;
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x2026CE8u, isARM: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x2026CE8u, true);
         ctx.R14 = 0x2065133u; PushActiveCall(0x2065132u); Funcs.FUN_02026CE8(ctx); PopActiveCall();
         if (IsUnwinding && !TryResumeAt(0x2065132u)) return;
-    L4:     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065120, 1, isARM: true);
+    L4:     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065120, 1, true);
         uint original_r13_2 = ctx.R13;
         uint sp_2 = original_r13_2;
         ctx.R3 = Memory.Read32(sp_2);
@@ -96,7 +96,7 @@ public static partial class Funcs {
         ctx.R6 = Memory.Read32(sp_2 + 12);
         ctx.R7 = Memory.Read32(sp_2 + 16);
         uint addrLR_1 = Memory.Read32(sp_2 + 20);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_2, 6, isARM: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_2, 6, false);
         ctx.R13 = original_r13_2 + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(addrLR_1, (addrLR_1 & 1u) != 0);
         // A popped LR other than the caller's return goes to a label here, raises an error if it

@@ -8,9 +8,9 @@ using NTRModern.ARM9;
 using Math = System.Math;
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Runs the game function at 0x02065770 (33970032) on ctx. It returns 1 in R0 when the

@@ -2,16 +2,11 @@ using System;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using NTRModern.ARM9;
-using NTRModern.ARM9.IO;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Helpers;
 using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.ARM.Instructions;
-using static LibRecomp.ARM9.ARM.Helpers;
-using static LibRecomp.ARM9.Thumb.Helpers;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -69,11 +69,11 @@ public static partial class Funcs
             Memory.Write32(_addr + 0x1c, ctx.R14);
             // The eight stores are one burst, so the cycles saved by sequential access are taken
             // off the running total.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, is32: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, true);
             ctx.R13 = puVar6 - 0x20;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33979892);
             ctx.R0 = 0x2062bfd;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33959064, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33959064, true);
             // The return address is the call site plus 1. The low bit marks a Thumb return, and
             // the resume key passed to PushActiveCall is the same address without that bit.
             ctx.R14 = 33979609;
@@ -93,7 +93,7 @@ public static partial class Funcs
             ctx.N = (int)uVar5 < 0;
             ctx.Z = uVar5 == 0;
             ctx.R2 = uVar5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, true);
             ctx.R14 = 33979619;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979618);
             Funcs.FUN_02024700(ctx);
@@ -101,7 +101,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33979618)) return;
         LAB_02067cea:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979616, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979132, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979132, true);
             ctx.R14 = 33979623;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979622);
             Funcs.FUN_02067AFC(ctx);
@@ -114,7 +114,7 @@ public static partial class Funcs
             ctx.N = (int)uVar4 < 0;
             ctx.Z = uVar4 == 0;
             ctx.R1 = uVar4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979980, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979980, true);
             ctx.R14 = 33979631;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979630);
             Funcs.FUN_02067E4C(ctx);
@@ -133,7 +133,7 @@ public static partial class Funcs
             // When FUN_02067E4C returns 0, FUN_02067E24 is skipped.
             if ((ctx.Z))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979640, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979640, true);
                 goto LAB_02067d00;
             }
 
@@ -142,7 +142,7 @@ public static partial class Funcs
             // back. When FUN_02067E4C returns 0 this call is skipped, and the slot keeps what the
             // prologue stored there.
             ctx.R1 = ctx.R13 + 0x4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979940, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979940, true);
             ctx.R14 = 33979641;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979640);
             Funcs.FUN_02067E24(ctx);
@@ -151,7 +151,7 @@ public static partial class Funcs
 
         LAB_02067d00:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979616, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33945540, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33945540, true);
             ctx.R14 = 33979645;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979644);
             Funcs.FUN_0205F7C4(ctx);
@@ -163,7 +163,7 @@ public static partial class Funcs
             ctx.N = (int)uVar3 < 0;
             ctx.Z = uVar3 == 0;
             ctx.R0 = uVar3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33943604, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33943604, true);
             ctx.R14 = 33979651;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979650);
             Funcs.FUN_0205F034(ctx);
@@ -193,7 +193,7 @@ public static partial class Funcs
             ctx.Z = uVar21 == 0;
             if ((ctx.Z))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979674, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979674, true);
                 goto LAB_02067d1a;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33979648, 5, true);
@@ -230,12 +230,12 @@ public static partial class Funcs
             // makes fifteen passes.
             if ((ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979656, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979656, true);
                 goto LAB_02067d10;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(33979680, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33947904, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33947904, true);
             ctx.R14 = 33979685;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979684);
             Funcs.FUN_02060100(ctx);
@@ -260,12 +260,12 @@ public static partial class Funcs
 
             if ((ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979716, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979716, true);
                 goto LAB_02067d44;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(33979680, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33940608, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33940608, true);
             ctx.R14 = 33979699;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979698);
             Funcs.FUN_0205E480(ctx);
@@ -278,7 +278,7 @@ public static partial class Funcs
             ctx.Z = uVar23 == 0;
             if ((ctx.Z))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979712, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979712, true);
                 goto LAB_02067d40;
             }
 
@@ -294,7 +294,7 @@ public static partial class Funcs
             ctx.C = uVar29 < puVar13;
             ctx.V = (int)((puVar13 ^ uVar29) & (uVar28 ^ uVar29)) < 0;
             ctx.R0 = uVar29;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33951420, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33951420, true);
             ctx.R14 = 33979711;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979710);
             Funcs.FUN_02060EBC(ctx);
@@ -303,7 +303,7 @@ public static partial class Funcs
 
         LAB_02067d3e:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979680, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979716, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979716, true);
             goto LAB_02067d44;
 
         LAB_02067d40:
@@ -334,7 +334,7 @@ public static partial class Funcs
             ctx.N = (int)uVar31 < 0;
             ctx.Z = uVar31 == 0;
             ctx.R3 = uVar31;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33960924, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33960924, true);
             ctx.R14 = 33979735;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979734);
             Funcs.FUN_020633DC(ctx);
@@ -374,10 +374,10 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.FetchCycles(33979744, 2, true);
                 // A set bit 8 stores 16, and a clear bit 8 falls through and stores 8.
                 Memory.Write16(ctx.R0, (ushort)ctx.R7);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979768, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979768, true);
                 goto LAB_02067d78;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979764, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979764, true);
         LAB_02067d74:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979744, 2, true);
             ctx.R1 = 8;
@@ -404,7 +404,7 @@ public static partial class Funcs
 
             if ((ctx.Z))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979796, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979796, true);
                 goto LAB_02067d94;
             }
 
@@ -440,12 +440,12 @@ public static partial class Funcs
             ctx.V = (int)((uVar14 ^ puVar8) & (uVar14 ^ uVar15)) < 0;
             if ((ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979740, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979740, true);
                 goto LAB_02067d5c;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(33979776, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33937096, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33937096, true);
             ctx.R14 = 33979807;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979806);
             Funcs.FUN_0205D6C8(ctx);
@@ -454,7 +454,7 @@ public static partial class Funcs
 
         LAB_02067d9e:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979776, 1, true) + CPUTiming.FetchCycles(33979808, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33953764, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33953764, true);
             ctx.R14 = 33979811;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979810);
             Funcs.FUN_020617E4(ctx);
@@ -474,7 +474,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33979932);
             ctx.R0 = 35305274;
             Memory.Write16(_addr = ctx.R0, (ushort)ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34392052, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34392052, true);
             ctx.R14 = 33979829;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979828);
             Funcs.FUN_020CC7F4(ctx);
@@ -483,7 +483,7 @@ public static partial class Funcs
 
         LAB_02067db4:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979808, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979834, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979834, true);
             goto LAB_02067dba;
 
         LAB_02067db6:
@@ -493,7 +493,7 @@ public static partial class Funcs
             {
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33979830);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, true);
             ctx.R14 = 33979835;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979834);
             Funcs.FUN_020249A8(ctx);
@@ -515,7 +515,7 @@ public static partial class Funcs
 
             if (!(ctx.Z))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979830, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979830, true);
                 goto LAB_02067db6;
             }
 
@@ -529,7 +529,7 @@ public static partial class Funcs
             // This byte is cleared before FUN_02067A08 runs. R5 is reset to 0 at the same time and
             // then becomes the counter for the third loop.
             Memory.Write8((_addr = ctx.R0), (byte)ctx.R5);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33978888, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33978888, true);
             ctx.R14 = 33979851;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979850);
             Funcs.FUN_02067A08(ctx);
@@ -538,7 +538,7 @@ public static partial class Funcs
 
         LAB_02067dca:
             Scheduler.Cycles += CPUTiming.FetchCycles(33979840, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33979132, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33979132, true);
             ctx.R14 = 33979855;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979854);
             Funcs.FUN_02067AFC(ctx);
@@ -579,7 +579,7 @@ public static partial class Funcs
             ctx.N = (int)uVar32 < 0;
             ctx.Z = uVar32 == 0;
             ctx.R1 = uVar32;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, fromARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33775576, true);
             ctx.R14 = 33979883;
             LibRecomp.ARM9.Recomp.PushActiveCall(33979882);
             Funcs.FUN_02035FD8(ctx);
@@ -598,7 +598,7 @@ public static partial class Funcs
             ctx.V = (int)((uVar6 ^ puVar2) & (uVar6 ^ uVar33)) < 0;
             if ((ctx.N != ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33979862, fromARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33979862, true);
                 goto LAB_02067dd6;
             }
 
@@ -617,7 +617,7 @@ public static partial class Funcs
             ctx.R7 = Memory.Read32(_addr + 0x18);
             uint target31 = Memory.Read32(_addr + 0x1c);
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, is32: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, false);
             ctx.R13 = puVar6 + 0x20;
             Scheduler.Cycles += CPUTiming.JumpCycles(target31, (target31 & 1) != 0);
 

@@ -6,8 +6,8 @@ using NTRModern.ARM9;
 using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             public static void FUN_02068084(RecompContext ctx) {
                 Recomp.NoteEntry(33980548);
                 uint return_address = ctx.R14 & ~1u;

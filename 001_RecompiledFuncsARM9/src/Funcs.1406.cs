@@ -1670,7 +1670,7 @@ namespace RecompiledFuncs.ARM9
                 // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. 4294967263 clears only
                 // bit 5 before the OR.
                 end:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), (StatusRegister)255u);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255u);
             }
         }
     }

@@ -5,7 +5,7 @@ using ARM9 = LibRecomp.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_02068B84(RecompContext ctx)
         {

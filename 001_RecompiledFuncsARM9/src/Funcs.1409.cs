@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-public static class Original
+public static partial class Original
 {
 public static void FUN_02068D00(RecompContext ctx) {
 Recomp.NoteEntry(0x0206_8D00); var retAddr = ctx.R14 & ~1u;

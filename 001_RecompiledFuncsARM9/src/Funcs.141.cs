@@ -43,7 +43,7 @@ public static partial class Funcs
                 {
                     case 34354616u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354592u, 4, isSequential: true) + CPUTiming.FetchCycles(34354624u, 6, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354592u, 4, true) + CPUTiming.FetchCycles(34354624u, 6, true);
                         Recomp.NoteBlock(ctx, 34354616u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent)
                         {
@@ -83,7 +83,7 @@ public static partial class Funcs
                         // After the 24-byte push, SP + 24 is the first stack argument of the
                         // caller, which is kept in R7 for the loop.
                         ctx.R7 = Loads.Word(ctx.R13 + 24);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, true);
                         // The odd value is the address of the next block with bit 0 set, so the
                         // callee returns in Thumb state.
                         ctx.R14 = 34354637u;
@@ -99,7 +99,7 @@ public static partial class Funcs
                     }
                     case 34354636u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354624u, 5, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354624u, 5, true);
                         ctx.R0 = ctx.R5;
                         ctx.R0 = ctx.R0 + 24;
                         uint lhs = ctx.R4;
@@ -110,7 +110,7 @@ public static partial class Funcs
                         ctx.C = sum < lhs;
                         ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                         ctx.R1 = sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, true);
                         ctx.R14 = 34354647u;
                         Recomp.PushActiveCall(34354646u);
                         Funcs.FUN_0203BFD8(ctx);
@@ -122,7 +122,7 @@ public static partial class Funcs
                     }
                     case 34354646u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354624u, 5, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354624u, 5, true);
                         ctx.R0 = ctx.R5;
                         ctx.R0 = ctx.R0 + 44;
                         uint lhs = ctx.R4;
@@ -133,7 +133,7 @@ public static partial class Funcs
                         ctx.C = sum < lhs;
                         ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                         ctx.R1 = sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, true);
                         ctx.R14 = 34354657u;
                         Recomp.PushActiveCall(34354656u);
                         Funcs.FUN_0203BFD8(ctx);
@@ -145,7 +145,7 @@ public static partial class Funcs
                     }
                     case 34354656u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 5, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 5, true);
                         ctx.R0 = ctx.R5;
                         ctx.R0 = ctx.R0 + 64;
                         uint lhs = ctx.R4;
@@ -156,7 +156,7 @@ public static partial class Funcs
                         ctx.C = sum < lhs;
                         ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                         ctx.R1 = sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, true);
                         ctx.R14 = 34354667u;
                         Recomp.PushActiveCall(34354666u);
                         Funcs.FUN_0203BFD8(ctx);
@@ -168,7 +168,7 @@ public static partial class Funcs
                     }
                     case 34354666u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 5, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 5, true);
                         ctx.R0 = ctx.R5;
                         ctx.R0 = ctx.R0 + 84;
                         uint lhs = ctx.R4;
@@ -179,7 +179,7 @@ public static partial class Funcs
                         ctx.C = sum < lhs;
                         ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                         ctx.R1 = sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(33800152u, true);
                         ctx.R14 = 34354677u;
                         Recomp.PushActiveCall(34354676u);
                         Funcs.FUN_0203BFD8(ctx);
@@ -191,7 +191,7 @@ public static partial class Funcs
                     }
                     case 34354676u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 6, isSequential: true) + CPUTiming.FetchCycles(34354688u, 1, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354656u, 6, true) + CPUTiming.FetchCycles(34354688u, 1, true);
                         ctx.R3 = 2u;
                         ctx.R0 = ctx.R6;
                         uint lhs = ctx.R5;
@@ -220,17 +220,17 @@ public static partial class Funcs
                     }
                     case 34354690u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 2, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 2, true);
                         // R4 is the entry index. The loop runs it from 0 while it is
                         // signed-less-than 5.
                         ctx.R4 = 0u;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34354740u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34354740u, true);
                         block = 34354740u;
                         break;
                     }
                     case 34354694u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 9, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 9, true);
                         Recomp.NoteBlock(ctx, 34354694u);
                         // This is the loop head, so pending scheduler events are serviced on every
                         // iteration, not only on entry.
@@ -264,11 +264,11 @@ public static partial class Funcs
                         // function fails immediately with R0 = 0.
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34354734u, isLast: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34354734u, true);
                             block = 34354734u;
                             break;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 3, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 3, true);
                         uint entryLhs = ctx.R6;
                         uint entryRhs = 0u;
                         uint entry = entryLhs + entryRhs;
@@ -277,7 +277,7 @@ public static partial class Funcs
                         ctx.C = entry < entryLhs;
                         ctx.V = (int)((entryLhs ^ entry) & (entryRhs ^ entry)) < 0;
                         ctx.R0 = entry;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34333900u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34333900u, true);
                         ctx.R14 = 34354719u;
                         Recomp.PushActiveCall(34354718u);
                         Funcs.FUN_020BE4CC(ctx);
@@ -289,7 +289,7 @@ public static partial class Funcs
                     }
                     case 34354718u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 1, isSequential: true) + CPUTiming.FetchCycles(34354720u, 1, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354688u, 1, true) + CPUTiming.FetchCycles(34354720u, 1, true);
                         uint value = ctx.R0;
                         uint zero = 0u;
                         uint diff = value - zero;
@@ -299,11 +299,11 @@ public static partial class Funcs
                         // A nonzero result from FUN_020BE4CC also means failure (R0 = 0).
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34354734u, isLast: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34354734u, true);
                             block = 34354734u;
                             break;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 4, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 4, true);
                         // This reloads the incoming R0 from the [SP] slot, since R0 itself was
                         // overwritten by the calls.
                         ctx.R0 = Loads.Word(ctx.R13);
@@ -315,7 +315,7 @@ public static partial class Funcs
                         ctx.C = sum < lhs;
                         ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                         ctx.R1 = sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34334016u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34334016u, true);
                         ctx.R14 = 34354731u;
                         Recomp.PushActiveCall(34354730u);
                         Funcs.FUN_020BE540(ctx);
@@ -327,7 +327,7 @@ public static partial class Funcs
                     }
                     case 34354730u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, true);
                         uint value = ctx.R0;
                         uint zero = 0u;
                         uint diff = value - zero;
@@ -338,7 +338,7 @@ public static partial class Funcs
                         // result returns 0.
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34354738u, isLast: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34354738u, true);
                             block = 34354738u;
                             break;
                         }
@@ -347,7 +347,7 @@ public static partial class Funcs
                     }
                     case 34354734u:
                     {
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354720u, 2, isSequential: true);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354720u, 2, true);
                         uint result = 0u;
                         ctx.N = (int)result < 0;
                         ctx.Z = result == 0;
@@ -392,14 +392,14 @@ public static partial class Funcs
                     }
                     case 34354738u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 1, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 1, true);
                         ctx.R4 = ctx.R4 + 1;
                         block = 34354740u;
                         break;
                     }
                     case 34354740u:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, true);
                         uint index = ctx.R4;
                         uint limit = 5u;
                         uint diff = index - limit;
@@ -410,11 +410,11 @@ public static partial class Funcs
                         // read as signed would also loop.
                         if (ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34354694u, isLast: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34354694u, true);
                             block = 34354694u;
                             break;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354720u, 2, isSequential: true);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354720u, 2, true);
                         // All five entries passed, so the function returns 1.
                         uint result = 1u;
                         ctx.N = (int)result < 0;
@@ -467,7 +467,7 @@ public static partial class Funcs
             // prologue and goes directly to the epilogue.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34354768u))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, isSequential: true) + CPUTiming.FetchCycles(34354752u, 3, isSequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34354720u, 2, true) + CPUTiming.FetchCycles(34354752u, 3, true);
                 Recomp.NoteBlock(ctx, 34354748u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -491,11 +491,11 @@ public static partial class Funcs
                 // A zero word at R0 + 172 skips the call.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34354768u, isLast: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34354768u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 2, isSequential: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 2, true);
                     uint argument = ctx.R1;
                     uint argumentZero = 0u;
                     uint argumentDiff = argument - argumentZero;
@@ -507,11 +507,11 @@ public static partial class Funcs
                     // the call.
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34354768u, isLast: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34354768u, true);
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 3, isSequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 3, true);
                         ctx.R1 = Loads.Word(ctx.R0);
                         ctx.R1 = Loads.Word(ctx.R1 + 32);
                         uint callee = ctx.R1;
@@ -530,7 +530,7 @@ public static partial class Funcs
             // Each pass consumes another 8-byte frame.
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354752u, 1, isSequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354752u, 1, true);
                 uint sp = ctx.R13;
                 uint frame = sp;
                 ctx.R3 = Memory.Read32(frame);
@@ -572,7 +572,7 @@ public static partial class Funcs
             // Resuming can only land on the epilogue, so on resume the whole body is skipped.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34354826u))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 6, isSequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34354752u, 6, true);
                 Recomp.NoteBlock(ctx, 34354772u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -597,11 +597,11 @@ public static partial class Funcs
                 ctx.V = (int)((source ^ zero) & (source ^ sourceDiff)) < 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34354826u, isLast: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34354826u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34354784u, 16, isSequential: true) + CPUTiming.FetchCycles(34354816u, 5, isSequential: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34354784u, 16, true) + CPUTiming.FetchCycles(34354816u, 5, true);
                     ctx.R3 = ctx.R0;
                     ctx.R3 = ctx.R3 + 68;
                     ctx.R2 = ctx.R3;
@@ -641,7 +641,7 @@ public static partial class Funcs
             }
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354816u, 1, isSequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354816u, 1, true);
                 uint sp = ctx.R13;
                 uint frame = sp;
                 ctx.R4 = Memory.Read32(frame);

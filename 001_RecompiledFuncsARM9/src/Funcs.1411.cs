@@ -5,7 +5,7 @@ using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_02068F04(RecompContext ctx) {
             Recomp.NoteEntry(33984260u);
             var _callerLr = ctx.R14 & ~1u;

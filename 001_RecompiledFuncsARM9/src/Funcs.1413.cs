@@ -7,8 +7,8 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-	public static class Original {
+public static partial class Funcs {
+	public static partial class Original {
 	public static void FUN_020690E4(RecompContext ctx) {
 		NoteEntry(33984740);    // 20690e4
 		// This is the caller's return address without the Thumb bit, compared at exit to tell a

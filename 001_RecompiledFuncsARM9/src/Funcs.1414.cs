@@ -16,7 +16,7 @@ public static partial class Funcs {
             // there is an ordinary return. Any other target runs as an indirect jump followed by a
             // tail jump.
             var pc_00 = ctx.R14 & 0xFFFFFFFE;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069240, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069240, 2, true);
             Recomp.NoteBlock(ctx, 0x02069250);
             // Pending scheduler events run at block entry, before this block changes any register
             // or memory.
@@ -44,7 +44,7 @@ public static partial class Funcs {
             // already ran and are skipped. Running them again would push the four registers a
             // second time.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02069262)) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069240, 4, arm: true) + CPUTiming.FetchCycles(0x02069260, 1, arm: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069240, 4, true) + CPUTiming.FetchCycles(0x02069260, 1, true);
                 Recomp.NoteBlock(ctx, 0x02069258);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02069258);
                 var r13_2C = ctx.R13;
@@ -56,7 +56,7 @@ public static partial class Funcs {
                 // the same offsets, and the saved R14 becomes the return target.
                 Memory.Write32(addr_74 + 12, ctx.R14);
                 // The push is charged as four sequential ARM stores.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_74, 4, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_74, 4, true);
                 ctx.R13 = r13_2C - 16;
                 // R5 and R4 carry R0 and R1 across the call. The code after it relies on the
                 // callee leaving them intact.
@@ -71,7 +71,7 @@ public static partial class Funcs {
                 ctx.C = result32_04 < a_00;
                 ctx.V = (int)((a_00 ^ result32_04) & (b_00 ^ result32_04)) < 0;
                 ctx.R4 = result32_04;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202C9C4, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202C9C4, true);
                 // Bit 0 is set so the callee returns in Thumb state, and the final CPSR write
                 // keeps that state.
                 ctx.R14 = 0x02069263;
@@ -82,7 +82,7 @@ public static partial class Funcs {
                 // resume point can continue. Only a resume here falls through.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02069262)) return;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069260, 5, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069260, 5, true);
             // Stores the low two bits of the caller's R1 as a halfword at R0 + 140. For example,
             // R1 = 7 with R0 = 0x02100000 writes 3 to 0x0210008C.
             ctx.R1 = 3;
@@ -102,7 +102,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(r13_38 + 4);
             ctx.R5 = Memory.Read32(r13_38 + 8);
             var pc_10 = Memory.Read32(r13_38 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_38, 4, arm: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_38, 4, false);
             // Releases the 16 bytes taken by the prologue, leaving R13 as it was on entry.
             ctx.R13 = r13_44 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(pc_10, (pc_10 & 1) != 0);
@@ -118,7 +118,7 @@ public static partial class Funcs {
             Recomp.NoteEntry(0x0206926C);
             var pc_00 = ctx.R14 & 0xFFFFFFFE;
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02069276)) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069260, 5, arm: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069260, 5, true);
                 Recomp.NoteBlock(ctx, 0x0206926C);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0206926C);
                 var r13_2C = ctx.R13;
@@ -127,7 +127,7 @@ public static partial class Funcs {
                 Memory.Write32(addr_74 + 4, ctx.R3);
                 Memory.Write32(addr_74 + 8, ctx.R4);
                 Memory.Write32(addr_74 + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_74, 4, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_74, 4, true);
                 ctx.R13 = r13_2C - 16;
                 // The first word of the object in R0 gives a table, and the word 24 bytes into it,
                 // the seventh entry, is called. R0 is unchanged for the call and R3 points at the
@@ -145,14 +145,14 @@ public static partial class Funcs {
             // A popped return address of 0x02069276 re-runs this epilogue as if the call had just
             // returned. That is the only mid-function target accepted.
             do {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069260, 1, arm: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069260, 1, true);
                 var r13_2C = ctx.R13;
                 var r13_18 = r13_2C;
                 ctx.R2 = Memory.Read32(r13_18);
                 ctx.R3 = Memory.Read32(r13_18 + 4);
                 ctx.R4 = Memory.Read32(r13_18 + 8);
                 var pc_0C = Memory.Read32(r13_18 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, false);
                 ctx.R13 = r13_2C + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_0C, (pc_0C & 1) != 0);
                 if ((pc_0C & 0xFFFFFFFE) != pc_00) {
@@ -177,14 +177,14 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x02069282)) goto cont_at_02069282;
                 if (Recomp.TakePendingResume(0x0206928E)) goto cont_at_0206928E;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069260, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069260, 4, true);
             Recomp.NoteBlock(ctx, 0x02069278);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02069278);
             var r13_2C = ctx.R13;
             var addr_68 = r13_2C - 8;
             Memory.Write32(addr_68, ctx.R3);
             Memory.Write32(addr_68 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, true);
             ctx.R13 = r13_2C - 8;
             // R2 becomes 1 when R1 is nonzero and 0 when it is zero. That value is then stored as
             // a halfword at R0 + 138.
@@ -192,13 +192,13 @@ public static partial class Funcs {
             var val_00 = ctx.R1;
             ctx.Z = val_00 == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02069282, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02069282, true);
             } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069280, 1, arm: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02069280, 1, true);
                 ctx.R2 = 0;
             }
             cont_at_02069282:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069280, 6, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02069280, 6, true);
             ctx.R1 = ctx.R0;
             var a_04 = ctx.R1;
             var b_04 = 138u;
@@ -221,12 +221,12 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206928E)) return;
             cont_at_0206928E:
             do {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069280, 1, arm: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069280, 1, true);
                 var r13_30 = ctx.R13;
                 var r13_1C = r13_30;
                 ctx.R3 = Memory.Read32(r13_1C);
                 var pc_08 = Memory.Read32(r13_1C + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_1C, 2, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_1C, 2, false);
                 ctx.R13 = r13_30 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_08, (pc_08 & 1) != 0);
                 var addr_14C = pc_08 & 0xFFFFFFFE;
@@ -252,7 +252,7 @@ public static partial class Funcs {
             // takes one pass and ends at 0xFFFFFFFC. R0 always ends between 0xFFFFFFFC and
             // 0xFFFFFFFF.
             do {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020049E0, 2, arm: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020049E0, 2, false);
                 Recomp.NoteBlock(ctx, 0x020049F4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020049F4);
                 var val_00 = ctx.R0;
@@ -266,9 +266,9 @@ public static partial class Funcs {
                 // The exit test comes after the store, so the borrowing subtraction still leaves
                 // its wrapped value in R0.
                 if (!ctx.C) break;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020049F4, arm: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020049F4, false);
             } while (true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020049E0, 1, arm: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020049E0, 1, false);
             var lr_0C = ctx.R14;
             Scheduler.Cycles += CPUTiming.JumpCycles(lr_0C, (lr_0C & 1) != 0);
             if ((lr_0C & 0xFFFFFFFE) != pc_00) {
@@ -285,14 +285,14 @@ public static partial class Funcs {
             Recomp.NoteEntry(0x02004A00);
             var pc_00 = ctx.R14 & 0xFFFFFFFE;
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02004A0E)) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, arm: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, true);
                 Recomp.NoteBlock(ctx, 0x02004A00);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02004A00);
                 var r13_2C = ctx.R13;
                 var addr_68 = r13_2C - 8;
                 Memory.Write32(addr_68, ctx.R3);
                 Memory.Write32(addr_68 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, true);
                 ctx.R13 = r13_2C - 8;
                 // R0 is doubled before the compare, and the shift drops bit 31. Only doubled
                 // values above 16 reach the wait, with 16 taken off first. For example, R0 = 20
@@ -308,7 +308,7 @@ public static partial class Funcs {
                 // C set and Z clear means unsigned higher, so a doubled value of exactly 16 skips
                 // the call.
                 if (ctx.C && !ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 3, arm: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 3, true);
                     var a_18 = ctx.R0;
                     var b_04 = 16u;
                     var result32_2C = a_18 - b_04;
@@ -317,7 +317,7 @@ public static partial class Funcs {
                     ctx.C = a_18 >= b_04;
                     ctx.V = (int)((a_18 ^ b_04) & (a_18 ^ result32_2C)) < 0;
                     ctx.R0 = result32_2C;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020049F4, arm: false);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020049F4, false);
                     ctx.R14 = 0x02004A0F;
                     Recomp.PushActiveCall(0x02004A0E);
                     Funcs.FUN_020049F4(ctx);
@@ -326,16 +326,16 @@ public static partial class Funcs {
                 }
                 else {
                     // The skipped path still charges the branch to the epilogue.
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02004A0E, arm: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02004A0E, true);
                 }
             }
             do {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A00, 1, arm: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A00, 1, true);
                 var r13_2C = ctx.R13;
                 var r13_3C = r13_2C;
                 ctx.R3 = Memory.Read32(r13_3C);
                 var pc_08 = Memory.Read32(r13_3C + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3C, 2, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3C, 2, false);
                 ctx.R13 = r13_2C + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_08, (pc_08 & 1) != 0);
                 var addr_14C = pc_08 & 0xFFFFFFFE;
@@ -358,47 +358,47 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x02004A18)) goto cont_at_02004A18;
                 if (Recomp.TakePendingResume(0x02004A20)) goto cont_at_02004A20;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, true);
             Recomp.NoteBlock(ctx, 0x02004A10);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02004A10);
             var r13_2C = ctx.R13;
             var addr_68 = r13_2C - 8;
             Memory.Write32(addr_68, ctx.R3);
             Memory.Write32(addr_68 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, true);
             ctx.R13 = r13_2C - 8;
             // MOVS sets N and Z here and leaves C and V unchanged. FUN_0200056A receives R0 = 1.
             var val_00 = 1u;
             ctx.N = (int)val_00 < 0;
             ctx.Z = val_00 == 0;
             ctx.R0 = val_00;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200056A, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200056A, true);
             ctx.R14 = 0x02004A19;
             Recomp.PushActiveCall(0x02004A18);
             Funcs.FUN_0200056A(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02004A18)) return;
             cont_at_02004A18:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A00, 4, true);
             // FUN_02002A00 is entered in Thumb state with R0 = 1 and R1 = 1.
             ctx.R0 = 1;
             var val_1C = 1u;
             ctx.N = (int)val_1C < 0;
             ctx.Z = val_1C == 0;
             ctx.R1 = val_1C;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02002A00, arm: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02002A00, false);
             ctx.R14 = 0x02004A21;
             Recomp.PushActiveCall(0x02004A20);
             Funcs.FUN_02002A00(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02004A20)) return;
             cont_at_02004A20:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A20, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A20, 1, true);
             var r13_30 = ctx.R13;
             var r13_3C = r13_30;
             ctx.R3 = Memory.Read32(r13_3C);
             var pc_08 = Memory.Read32(r13_3C + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3C, 2, arm: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3C, 2, false);
             ctx.R13 = r13_30 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(pc_08, (pc_08 & 1) != 0);
             if ((pc_08 & 0xFFFFFFFE) != pc_00) {
@@ -415,23 +415,23 @@ public static partial class Funcs {
             // On resume, FUN_02004A30 has already returned its address in R0, so only the load and
             // pop remain.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02004A2A)) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A20, 3, arm: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A20, 3, true);
                 Recomp.NoteBlock(ctx, 0x02004A24);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02004A24);
                 var r13_2C = ctx.R13;
                 var addr_68 = r13_2C - 8;
                 Memory.Write32(addr_68, ctx.R3);
                 Memory.Write32(addr_68 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_68, 2, true);
                 ctx.R13 = r13_2C - 8;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004A30, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004A30, true);
                 ctx.R14 = 0x02004A2B;
                 Recomp.PushActiveCall(0x02004A2A);
                 Funcs.FUN_02004A30(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02004A2A)) return;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A20, 2, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A20, 2, true);
             // R0 is the address FUN_02004A30 returned, and the result is the halfword stored
             // there.
             ctx.R0 = Loads.Halfword(ctx.R0);
@@ -439,7 +439,7 @@ public static partial class Funcs {
             var r13_40 = r13_30;
             ctx.R3 = Memory.Read32(r13_40);
             var pc_04 = Memory.Read32(r13_40 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_40, 2, arm: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_40, 2, false);
             ctx.R13 = r13_30 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(pc_04, (pc_04 & 1) != 0);
             if ((pc_04 & 0xFFFFFFFE) != pc_00) {
@@ -453,7 +453,7 @@ public static partial class Funcs {
         public static void FUN_02004A30(RecompContext ctx) {
             Recomp.NoteEntry(0x02004A30);
             var pc_00 = ctx.R14 & 0xFFFFFFFE;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A20, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004A20, 2, true);
             Recomp.NoteBlock(ctx, 0x02004A30);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02004A30);
             // The constant comes from the literal word at 0x02004A34, so a word-read cost is

@@ -8,7 +8,7 @@ using System.Runtime.Intrinsics.X86;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             /// <summary>
             /// Calls FUN_02004C7C for each channel 0–2 whose word at 0x040000B8 + 12*index has bit
             /// 31 set and a nonzero field in bits 27–29. It skips the channel whose index equals R0

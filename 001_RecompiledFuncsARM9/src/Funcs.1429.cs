@@ -171,7 +171,7 @@ public static partial class Funcs
                 TailJump(ctx, _tp, return_addr);
             }
             // CPSR bit 5 (Thumb) is taken from bit 0 of R14, and only the low byte is written.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, write_mask: 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
             return;
         }
     }

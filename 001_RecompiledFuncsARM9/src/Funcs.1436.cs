@@ -27,12 +27,12 @@ public static partial class Funcs {
             var t6 = ctx.R2;
             var t7 = ctx.R0;
             var t8 = (uint)unchecked((uint)t6 + (uint)t7);
-            ctx.N = t8.GetSigned() < default(int);
+            ctx.N = (int)t8 < default(int);
             ctx.Z = t8 == 0;
             // An unsigned wrap past 2^32 leaves a sum below the first operand, which is the
             // carry-out.
             ctx.C = t8 < t6;
-            ctx.V = ((t6 ^ t8) & (t7 ^ t8)).GetSigned() < default(int);
+            ctx.V = (int)((t6 ^ t8) & (t7 ^ t8)) < default(int);
             ctx.R0 = t8;
             sp = ctx.R13;
             ctx.R2 = Memory.Read32(sp);
@@ -78,10 +78,10 @@ public static partial class Funcs {
             var t6 = ctx.R2;
             var t7 = ctx.R0;
             var t8 = (uint)unchecked((uint)t6 + (uint)t7);
-            ctx.N = t8.GetSigned() < default(int);
+            ctx.N = (int)t8 < default(int);
             ctx.Z = t8 == 0;
             ctx.C = t8 < t6;
-            ctx.V = ((t6 ^ t8) & (t7 ^ t8)).GetSigned() < default(int);
+            ctx.V = (int)((t6 ^ t8) & (t7 ^ t8)) < default(int);
             ctx.R0 = t8;
             sp = ctx.R13;
             ctx.R2 = Memory.Read32(sp);

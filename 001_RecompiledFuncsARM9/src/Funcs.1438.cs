@@ -2,10 +2,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Addrs;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Cache;
-using static LibRecomp.ARM9.BIOS;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9 {

@@ -7,7 +7,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Saves R4 and R14, keeps R0 in R4, calls FUN_020B2560 with R0+16 and then with R0+4, and

@@ -14,7 +14,7 @@ public static partial class Funcs
     /// Decimal constants in these methods are code addresses inside the same routine. For example,
     /// 33995388 is 0x0206BA7C, the entry address passed to NoteEntry.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_0206BA7C(RecompContext ctx)
         {

@@ -9,8 +9,6 @@ using NTRModern.ARM9;
 using NTRModern;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Intrinsics;
-using static RecompiledFuncs.Globals;
 
 namespace RecompiledFuncs.ARM9
 {

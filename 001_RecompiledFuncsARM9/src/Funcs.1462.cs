@@ -30,7 +30,7 @@ public static partial class Funcs
             }
             // The fetch cost is split at a 32-byte boundary. 33999068 sits 28 bytes past 33999040,
             // so two halfword instructions are charged there and three from 33999072.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999040, 2, halfword: true) + CPUTiming.FetchCycles(33999072, 3, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999040, 2, true) + CPUTiming.FetchCycles(33999072, 3, true);
             Recomp.NoteBlock(ctx, 33999068);
             // Events are handled after the block's fetch cost is charged and before any register
             // or memory changes.
@@ -44,7 +44,7 @@ public static partial class Funcs
             Memory.Write32(uVar3 + 4, ctx.R4);
             Memory.Write32(uVar3 + 8, ctx.R5);
             Memory.Write32(uVar3 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 4, halfword: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 4, true);
             ctx.R13 = uVar2 - 16;
             // mov r5, r0
             ctx.R5 = ctx.R0;
@@ -70,7 +70,7 @@ public static partial class Funcs
             // the unwind keeps moving up the call chain.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33999078)) return;
             callRet_1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999072, 6, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999072, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33999108);
             // ldr r0, =0x02100C58
             ctx.R0 = 34606168;
@@ -98,7 +98,7 @@ public static partial class Funcs
             Recomp.LookupFunc(uVar10).Invoke(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33999090)) return;
             callRet_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999072, 7, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999072, 7, true);
             Memory.Write32(ctx.R5 + 24, ctx.R4);
             uint uVar12 = ctx.R5;
             uint uVar13 = 0u;
@@ -127,7 +127,7 @@ public static partial class Funcs
             do
             {
                 // pop r3-r5, pc
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999104, 2, halfword: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999104, 2, true);
                 uint uVar17 = ctx.R5;
                 uint uVar18 = 0u;
                 uint uVar19 = uVar17 + uVar18;
@@ -142,7 +142,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(uVar21 + 4);
                 ctx.R5 = Memory.Read32(uVar21 + 8);
                 uVar22 = Memory.Read32(uVar21 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar21, 4, halfword: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar21, 4, false);
                 ctx.R13 = uVar20 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar22, (uVar22 & 1) != 0);
                 if ((uVar22 & ~1u) == uVar1)
@@ -196,7 +196,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33999160)) goto callRet_6;
             }
             // push r3-r5, r14
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 6, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 6, true);
             Recomp.NoteBlock(ctx, 33999112);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 33999112); }
             uint uVar2 = ctx.R13;
@@ -205,7 +205,7 @@ public static partial class Funcs
             Memory.Write32(uVar3 + 4, ctx.R4);
             Memory.Write32(uVar3 + 8, ctx.R5);
             Memory.Write32(uVar3 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 4, halfword: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 4, true);
             ctx.R13 = uVar2 - 16;
             // mov r5, r0
             ctx.R5 = ctx.R0;
@@ -224,7 +224,7 @@ public static partial class Funcs
                 goto callRet_3;
             }
             // cmp r4, #0x0
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 3, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 3, true);
             uint uVar5 = ctx.R4;
             uint uVar6 = 0u;
             uint uVar7 = uVar5 - uVar6;
@@ -242,7 +242,7 @@ public static partial class Funcs
             else
             {
                 // ldr r1, [r1, #0x2c]
-                Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 2, halfword: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 2, true);
                 ctx.R1 = Loads.Word(ctx.R1 + 44);
                 Scheduler.Cycles += CPUTiming.JumpCycles(33999136, true);
                 goto callRet_2;
@@ -251,10 +251,10 @@ public static partial class Funcs
             // resume at 33999134. Both 33999134 and 33999136 are branch targets, not call returns.
             callRet_1:
             // ldr r1, [r1, #0x18]
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 1, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999104, 1, true);
             ctx.R1 = Loads.Word(ctx.R1 + 24);
             callRet_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 1, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 1, true);
             uint uVar8 = ctx.R1;
             ctx.R14 = 33999139;
             Scheduler.Cycles += CPUTiming.JumpCycles(uVar8, (uVar8 & 1) != 0);
@@ -263,7 +263,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33999138)) return;
             callRet_3:
             // ldr r0, [r5, #0x28]
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 3, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 3, true);
             ctx.R0 = Loads.Word(ctx.R5 + 40);
             uint uVar10 = ctx.R0;
             // cmp r0, #0x0
@@ -280,7 +280,7 @@ public static partial class Funcs
                 goto callRet_6;
             }
             // cmp r4, #0x0
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 3, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 3, true);
             uint uVar13 = ctx.R4;
             uint uVar14 = 0u;
             uint uVar15 = uVar13 - uVar14;
@@ -297,7 +297,7 @@ public static partial class Funcs
                 goto callRet_5;
             }
             // ldr r1, [r1, #0x2c]
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, true);
             ctx.R1 = Loads.Word(ctx.R1 + 44);
             uint uVar16 = ctx.R1;
             ctx.R14 = 33999155;
@@ -307,14 +307,14 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33999154)) return;
             callRet_4:
             // pop r3-r5, pc
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999136, 1, halfword: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999136, 1, true);
             uint uVar24 = ctx.R13;
             uint uVar25 = uVar24;
             ctx.R3 = Memory.Read32(uVar25);
             ctx.R4 = Memory.Read32(uVar25 + 4);
             ctx.R5 = Memory.Read32(uVar25 + 8);
             uint uVar26 = Memory.Read32(uVar25 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar25, 4, halfword: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar25, 4, false);
             ctx.R13 = uVar24 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(uVar26, (uVar26 & 1) != 0);
             if ((uVar26 & ~1u) != uVar1)
@@ -366,7 +366,7 @@ public static partial class Funcs
             return;
             callRet_5:
             // ldr r1, [r1, #0x18]
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, true);
             ctx.R1 = Loads.Word(ctx.R1 + 24);
             uint uVar17 = ctx.R1;
             ctx.R14 = 33999161;
@@ -380,14 +380,14 @@ public static partial class Funcs
             do
             {
                 // pop r3-r5, pc
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999136, 1, halfword: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999136, 1, true);
                 uint uVar18 = ctx.R13;
                 uint uVar19 = uVar18;
                 ctx.R3 = Memory.Read32(uVar19);
                 ctx.R4 = Memory.Read32(uVar19 + 4);
                 ctx.R5 = Memory.Read32(uVar19 + 8);
                 uVar20 = Memory.Read32(uVar19 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar19, 4, halfword: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar19, 4, false);
                 ctx.R13 = uVar18 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar20, (uVar20 & 1) != 0);
                 if ((uVar20 & ~1u) == uVar1)
@@ -448,14 +448,14 @@ public static partial class Funcs
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33999182))
             {
             // push r3, r14
-            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, halfword: true) + CPUTiming.FetchCycles(33999168, 2, halfword: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33999136, 2, true) + CPUTiming.FetchCycles(33999168, 2, true);
             Recomp.NoteBlock(ctx, 33999164);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 33999164); }
             uint uVar2 = ctx.R13;
             uint uVar3 = uVar2 - 8;
             Memory.Write32(uVar3, ctx.R3);
             Memory.Write32(uVar3 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 2, halfword: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar3, 2, true);
             ctx.R13 = uVar2 - 8;
             // ldr r1, [r0, #0x24]
             ctx.R1 = Loads.Word(ctx.R0 + 36);
@@ -475,7 +475,7 @@ public static partial class Funcs
             {
                 // ldr r1, [r0, #0x28]
                 // cmp r1, #0x0
-                Scheduler.Cycles += CPUTiming.FetchCycles(33999168, 3, halfword: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33999168, 3, true);
                 ctx.R1 = Loads.Word(ctx.R0 + 40);
                 uint uVar7 = ctx.R1;
                 uint uVar8 = 0u;
@@ -491,7 +491,7 @@ public static partial class Funcs
                 else
                 {
                     // bl 0x206bc60
-                    Scheduler.Cycles += CPUTiming.FetchCycles(33999168, 2, halfword: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(33999168, 2, true);
                     // 33995872 is 0x0206BC60, the entry of FUN_0206BC60.
                     Scheduler.Cycles += CPUTiming.JumpCycles(33995872, true);
                     ctx.R14 = 33999183;
@@ -505,12 +505,12 @@ public static partial class Funcs
             while (true)
             {
                 // pop r3, pc
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999168, 1, halfword: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33999168, 1, true);
                 uint uVar10 = ctx.R13;
                 uint uVar11 = uVar10;
                 ctx.R3 = Memory.Read32(uVar11);
                 uint uVar12 = Memory.Read32(uVar11 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 2, halfword: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 2, false);
                 ctx.R13 = uVar10 + 8;
                 uint uVar13 = uVar12;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar13, (uVar13 & 1) != 0);

@@ -45,7 +45,7 @@ namespace RecompiledFuncs.ARM9
                 // layout.
                 Memory.Write32(__addr_2, ctx.R4);
                 Memory.Write32(__addr_2 + (uint)(4), ctx.R14);
-                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_2, 2, thumb: true));
+                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_2, 2, true));
                 ctx.R13 = __spOld_1 - (uint)(8);
                 ctx.R4 = ctx.R0;
                 ctx.R0 = ctx.R0 + (uint)(168);
@@ -110,7 +110,7 @@ namespace RecompiledFuncs.ARM9
                 uint __restoreBase_8 = __restore_sp_7;
                 ctx.R4 = Memory.Read32(__restoreBase_8);
                 uint __restore_ret_9 = Memory.Read32(__restoreBase_8 + (uint)(4));
-                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_8, 2, thumb: false));
+                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_8, 2, false));
                 ctx.R13 = __restore_sp_7 + (uint)(8);
                 Scheduler.Cycles += (long)(CPUTiming.JumpCycles(__restore_ret_9, (__restore_ret_9 & 1) != 0));
                 if ((__restore_ret_9 & ~(uint)1) != __retFlag)
@@ -231,7 +231,7 @@ namespace RecompiledFuncs.ARM9
                     uint __addr_2 = __spOld_1 - (uint)(8);
                     Memory.Write32(__addr_2, ctx.R4);
                     Memory.Write32(__addr_2 + (uint)(4), ctx.R14);
-                    Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_2, 2, thumb: true));
+                    Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_2, 2, true));
                     ctx.R13 = __spOld_1 - (uint)(8);
                     ctx.R4 = ctx.R0;
                     uint __r0_3 = ctx.R0;
@@ -268,7 +268,7 @@ namespace RecompiledFuncs.ARM9
                 uint __restoreBase_10 = __restore_sp_9;
                 ctx.R4 = Memory.Read32(__restoreBase_10);
                 uint __restore_ret_11 = Memory.Read32(__restoreBase_10 + (uint)(4));
-                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_10, 2, thumb: false));
+                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_10, 2, false));
                 ctx.R13 = __restore_sp_9 + (uint)(8);
                 Scheduler.Cycles += (long)(CPUTiming.JumpCycles(__restore_ret_11, (__restore_ret_11 & 1) != 0));
                 if ((__restore_ret_11 & ~(uint)1) != __retFlag)
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(__addr_3 + (uint)(12), ctx.R6);
                 Memory.Write32(__addr_3 + (uint)(16), ctx.R7);
                 Memory.Write32(__addr_3 + (uint)(20), ctx.R14);
-                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_3, 6, thumb: true));
+                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__addr_3, 6, true));
                 ctx.R13 = __spOld_2 - (uint)(24);
                 ctx.R5 = ctx.R0;
                 Scheduler.Cycles += (long)(CPUTiming.ReadWordCycles(0x0206CAB0u));
@@ -460,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(__restoreBase_23 + (uint)(12));
                 ctx.R7 = Memory.Read32(__restoreBase_23 + (uint)(16));
                 uint __restore_ret_24 = Memory.Read32(__restoreBase_23 + (uint)(20));
-                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_23, 6, thumb: false));
+                Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(__restoreBase_23, 6, false));
                 ctx.R13 = __restore_sp_22 + (uint)(24);
                 Scheduler.Cycles += (long)(CPUTiming.JumpCycles(__restore_ret_24, (__restore_ret_24 & 1) != 0));
                 if ((__restore_ret_24 & ~(uint)1) != __retFlag)

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using static NTRModern.HW;
 using LibRecomp;
 using LibRecomp.ARM9;
 
@@ -37,7 +36,7 @@ namespace RecompiledFuncs.ARM9
 					if (Recomp.TakePendingResume(34001574U)) goto label_206d578;
 					if (Recomp.TakePendingResume(34001586U)) goto label_206d5b4;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001408U.FetchCycles(2,  true) + 34001440U.FetchCycles(5,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001408U, 2,  true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34001440U, 5,  true));
 				Recomp.NoteBlock(ctx, 34001436U);
 				// Pending scheduler events run after the entry block's cycles are charged and
 				// before any memory is touched.
@@ -55,7 +54,7 @@ namespace RecompiledFuncs.ARM9
 				global::NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(temp_push, 6, true);
 				ctx.R13 = temp_sp - 24U;
 				ctx.R5 = ctx.R0;
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001592U.ReadWordCycles());
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.ReadWordCycles(34001592U));
 				ctx.R0 = 34605948U;
 				// Overwrites the object's first word with a fixed value before the rest of the
 				// teardown.
@@ -72,22 +71,22 @@ namespace RecompiledFuncs.ARM9
 				// When the word at +64 is zero, the branch from +38 onward runs instead, and the
 				// 28/1 header block is skipped.
 				if (ctx.Z) {
-					global::NTRModern.ARM9.Scheduler.Cycles += (34001486U.JumpCycles( true));
+					global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001486U, true));
 					goto label_206d2e4;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001440U.FetchCycles(4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001440U, 4,  true));
 				ctx.R0 = 27U;
 				// R0 = ~27 = 0xFFFFFFE4, which is -28 as a signed value, passed to FUN_02026998.
 				ctx.R0 = (uint)(~ctx.R0);
 				ctx.N = (ctx.R0 >> 31) != 0; ctx.Z = ctx.R0 == 0;
-				global::NTRModern.ARM9.Scheduler.Cycles += (33712536U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33712536U, true));
 				ctx.R14 = 34001459U;
 				Recomp.PushActiveCall(34001458U);
 				Funcs.FUN_02026998(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001458U)) return;
 				label_206d268:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001440U.FetchCycles(3,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001440U, 3,  true));
 				// A move written as an add of zero: N and Z follow the value, while C and V always
 				// come out clear (a > a+0 is false, and a^a is 0). The same pattern recurs below.
 				uint temp_r_a4 = ctx.R0;
@@ -100,15 +99,15 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_a7) > ((uint)tempr__b));
 				ctx.V = (((temp_r__a ^ tempr__b) & (temp_r_a7 ^ tempr__b)) >> 31) != 0;
 				ctx.R4 = tempr__b;
-				global::NTRModern.ARM9.Scheduler.Cycles += (33713668U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33713668U, true));
 				ctx.R14 = 34001465U;
 				Recomp.PushActiveCall(34001464U);
 				Funcs.FUN_02026E04(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001464U)) return;
 				label_206d288:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001440U.FetchCycles(4,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001472U.FetchCycles(2,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001440U, 4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001472U, 2,  true));
 				ctx.R1 = 28U;
 				// Fills the first two words at the pointer returned by FUN_02026E04 with 28 and 1.
 				global::NTRModern.ARM9.Memory.Write32((uint)ctx.R0, (uint)ctx.R1);
@@ -118,10 +117,10 @@ namespace RecompiledFuncs.ARM9
 				// skips the FUN_0206D2C0 call.
 				ctx.Z = ctx.R4 == 0;
 				if (ctx.Z) {
-					global::NTRModern.ARM9.Scheduler.Cycles += (34001564U.JumpCycles( true));
+					global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001564U, true));
 					goto label_206d558;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001472U.FetchCycles(4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001472U, 4,  true));
 				ctx.R1 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 64U));
 				uint temp_r_a8 = ctx.R4;
 				uint temp_r_a9 = 0U;
@@ -133,18 +132,18 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_c) > ((uint)temp_r_e));
 				ctx.V = (((temp_r_d ^ temp_r_e) & (temp_r_c ^ temp_r_e)) >> 31) != 0;
 				ctx.R0 = temp_r_e;
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001600U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001600U, true));
 				ctx.R14 = 34001485U;
 				Recomp.PushActiveCall(34001484U);
 				Funcs.FUN_0206D2C0(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001484U)) return;
 				label_206d2a4:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001472U.FetchCycles(1,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001564U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001472U, 1,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001564U, true));
 				goto label_206d558;
 				label_206d2e4:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001472U.FetchCycles(4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001472U, 4,  true));
 				ctx.R0 = 38U;
 				// Sign-extended halfword at +38. If it is nonzero, it is cleared before use, and
 				// the +16/+12 path runs.
@@ -158,10 +157,10 @@ namespace RecompiledFuncs.ARM9
 					ctx.V = (((temp_r_f ^ temp_r_a10) & (temp_r_f ^ tempr_a11)) >> 31) != 0;
 				}
 				if (ctx.Z) {
-					global::NTRModern.ARM9.Scheduler.Cycles += (34001550U.JumpCycles( true));
+					global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001550U, true));
 					goto label_206d550;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001472U.FetchCycles(5,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001472U, 5,  true));
 				ctx.R0 = 0U;
 				global::NTRModern.ARM9.Memory.Write16((uint)(ctx.R5 + 38U), (ushort)ctx.R0);
 				ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 16U));
@@ -175,24 +174,24 @@ namespace RecompiledFuncs.ARM9
 					ctx.V = (((temp_r_a12 ^ temp_r_a13) & (temp_r_a12 ^ tempr_a14)) >> 31) != 0;
 				}
 				if ((ctx.N == ctx.V)) {
-					global::NTRModern.ARM9.Scheduler.Cycles += (34001512U.JumpCycles( true));
+					global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001512U, true));
 					goto label_206d32c;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 4,  true));
 				// For a negative value, negate, shift, then negate back, so the divide by 4096
 				// truncates toward zero. For example, -4097 becomes 4097 >> 12 = 1, then -1, where
 				// a plain shift would give -2.
 				ctx.R0 = (uint)(0U - ctx.R0);
 				ctx.R0 = (uint)((int)ctx.R0 >> 12);
 				ctx.R2 = (uint)(0U - ctx.R0);
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001514U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001514U, true));
 				goto label_206d33c;
 				label_206d32c:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(1,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 1,  true));
 				// A non-negative value is simply arithmetic-shifted. For example, 8192 gives 2.
 				ctx.R2 = (uint)((int)ctx.R0 >> 12);
 				label_206d33c:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(3,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 3,  true));
 				ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 12U));
 				{
 					uint temp_r_a15 = ctx.R0;
@@ -202,10 +201,10 @@ namespace RecompiledFuncs.ARM9
 					ctx.V = (((temp_r_a15 ^ temp_r_a16) & (temp_r_a15 ^ tempr_a17)) >> 31) != 0;
 				}
 				if ((ctx.N == ctx.V)) {
-					global::NTRModern.ARM9.Scheduler.Cycles += (34001528U.JumpCycles( true));
+					global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001528U, true));
 					goto label_206d36c;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(4,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 4,  true));
 				// The same truncating divide for the word at +12, here with C and V set by the
 				// final negate.
 				ctx.R0 = (uint)(0U - ctx.R0);
@@ -216,17 +215,17 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_a19) >= ((uint)temp_r_a18));
 				ctx.V = (((temp_r_a19 ^ temp_r_a18) & (temp_r_a19 ^ tempr_a20)) >> 31) != 0;
 				ctx.R1 = tempr_a20;
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001530U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001530U, true));
 				goto label_206d374;
 				label_206d36c:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(1,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 1,  true));
 				uint temp_r_a21 = (uint)((int)ctx.R0 >> 12);
 				// C takes bit 11, the last bit shifted out by the 12-bit shift.
 				ctx.C = (ctx.R0 & 2048) != 0;
 				ctx.R1 = temp_r_a21;
 				label_206d374:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001504U.FetchCycles(3,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001536U.FetchCycles(6,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001504U, 3,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001536U, 6,  true));
 				ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 60U));
 				// These two stores land on the slots that hold the saved R1 and R2. They serve as
 				// the fifth and sixth arguments for FUN_0205221C, so the R1 and R2 restored at the
@@ -236,23 +235,23 @@ namespace RecompiledFuncs.ARM9
 				ctx.N = (temp_r_a22 >> 31) != 0; ctx.Z = temp_r_a22 == 0;
 				ctx.R0 = temp_r_a22;
 				global::NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 + 4U), (uint)ctx.R0);
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001596U.ReadWordCycles());
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.ReadWordCycles(34001596U));
 				ctx.R0 = 34741492U;
 				ctx.R3 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 56U));
 				ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R0 + 44U));
-				global::NTRModern.ARM9.Scheduler.Cycles += (33890844U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33890844U, true));
 				ctx.R14 = 34001549U;
 				Recomp.PushActiveCall(34001548U);
 				Funcs.FUN_0205221C(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001548U)) return;
 				label_206d53c:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001536U.FetchCycles(1,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001564U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001536U, 1,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(34001564U, true));
 				goto label_206d558;
 				label_206d550:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001536U.FetchCycles(7,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001596U.ReadWordCycles());
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001536U, 7,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.ReadWordCycles(34001596U));
 				ctx.R0 = 34741492U;
 				uint temp_r_a23 = 0U;
 				ctx.N = (temp_r_a23 >> 31) != 0; ctx.Z = temp_r_a23 == 0;
@@ -265,15 +264,15 @@ namespace RecompiledFuncs.ARM9
 				ctx.R2 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R2 + 8U));
 				uint temp_r_a24 = ctx.R2;
 				ctx.R14 = 34001565U;
-				global::NTRModern.ARM9.Scheduler.Cycles += (temp_r_a24.JumpCycles( (temp_r_a24 & 1U) != 0));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(temp_r_a24, (temp_r_a24 & 1U) != 0));
 				ctx.R14 = 34001565U;
 				LibRecomp.ARM9.Recomp.LookupFunc(temp_r_a24)(ctx);
 				// The resume value here must match the one at the top, because this indirect call
 				// has no PushActiveCall.
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001564U)) return;
 				label_206d558:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001536U.FetchCycles(2,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001568U.FetchCycles(3,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001536U, 2,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001568U, 3,  true));
 				uint temp_r_a25 = ctx.R5;
 				ctx.R0 = 82U;
 				// 82 << 2 = 328, so FUN_02023C4C receives R5 + 328.
@@ -288,14 +287,14 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_a29) > ((uint)temp_r_a31));
 				ctx.V = (((temp_r_a30 ^ temp_r_a31) & (temp_r_a29 ^ temp_r_a31)) >> 31) != 0;
 				ctx.R0 = temp_r_a31;
-				global::NTRModern.ARM9.Scheduler.Cycles += (33700940U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33700940U, true));
 				ctx.R14 = 34001575U;
 				Recomp.PushActiveCall(34001574U);
 				Funcs.FUN_02023C4C(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001574U)) return;
 				label_206d578:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001568U.FetchCycles(6,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001568U, 6,  true));
 				ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R5 + 8U));
 				ctx.R1 = 0U;
 				// Zeroes the word pointed to by the field at +8.
@@ -310,14 +309,14 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_a35) > ((uint)temp_r_a37));
 				ctx.V = (((temp_r_a36 ^ temp_r_a37) & (temp_r_a35 ^ temp_r_a37)) >> 31) != 0;
 				ctx.R0 = temp_r_a37;
-				global::NTRModern.ARM9.Scheduler.Cycles += (33913244U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33913244U, true));
 				ctx.R14 = 34001587U;
 				Recomp.PushActiveCall(34001586U);
 				Funcs.FUN_0205799C(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001586U)) return;
 				label_206d5b4:
-				global::NTRModern.ARM9.Scheduler.Cycles += (1L + 34001568U.FetchCycles(2,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34001568U, 2,  true));
 				uint temp_r_a38 = ctx.R5;
 				uint temp_r_a39 = 0U;
 				uint temp_r_a40 = temp_r_a38 + temp_r_a39;
@@ -339,7 +338,7 @@ namespace RecompiledFuncs.ARM9
 				uint temp_ret = global::NTRModern.ARM9.Memory.Read32(temp_pop_sp + 20U);
 				global::NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(temp_pop_sp, 6, false);
 				ctx.R13 = temp_pop_sp + 24U;
-				global::NTRModern.ARM9.Scheduler.Cycles += (temp_ret.JumpCycles( (temp_ret & 1U) != 0));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(temp_ret, (temp_ret & 1U) != 0));
 				// A popped return other than the entry one is dispatched. Known resume points
 				// re-enter this body. Any other address inside this routine's span throws
 				// JumpError. Addresses outside it run as an indirect jump followed by a tail jump.
@@ -378,7 +377,7 @@ namespace RecompiledFuncs.ARM9
 					if (Recomp.TakePendingResume(34001622U)) goto label_206d31c;
 					if (Recomp.TakePendingResume(34001636U)) goto label_206d340;
 				}
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001600U.FetchCycles(5,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001600U, 5,  true));
 				Recomp.NoteBlock(ctx, 34001600U);
 				if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34001600U);
 				uint temp_sp = ctx.R13;
@@ -402,15 +401,15 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = (((uint)temp_r_a47) > ((uint)temp_r_a49));
 				ctx.V = (((temp_r_a48 ^ temp_r_a49) & (temp_r_a47 ^ temp_r_a49)) >> 31) != 0;
 				ctx.R4 = temp_r_a49;
-				global::NTRModern.ARM9.Scheduler.Cycles += (33730624U.JumpCycles( true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(33730624U, true));
 				ctx.R14 = 34001611U;
 				Recomp.PushActiveCall(34001610U);
 				Funcs.FUN_0202B040(ctx);
 				Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001610U)) return;
 				label_206d2dc:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001600U.FetchCycles(6,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001640U.ReadWordCycles());
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001600U, 6,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.ReadWordCycles(34001640U));
 				ctx.R0 = 34605904U;
 				// This store must come before the load at +20 below, because that call's target is
 				// read from the table whose address is written here.
@@ -430,13 +429,13 @@ namespace RecompiledFuncs.ARM9
 				ctx.R1 = LibRecomp.ARM9.Loads.Word((uint)(ctx.R1 + 24U));
 				uint temp_r_d1 = ctx.R1;
 				ctx.R14 = 34001623U;
-				global::NTRModern.ARM9.Scheduler.Cycles += (temp_r_d1.JumpCycles( (temp_r_d1 & 1U) != 0));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(temp_r_d1, (temp_r_d1 & 1U) != 0));
 				ctx.R14 = 34001623U;
 				LibRecomp.ARM9.Recomp.LookupFunc(temp_r_d1)(ctx);
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001622U)) return;
 				label_206d31c:
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001600U.FetchCycles(5,  true));
-				global::NTRModern.ARM9.Scheduler.Cycles += (34001632U.FetchCycles(2,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001600U, 5,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(34001632U, 2,  true));
 				// The R4 pointer is kept in the object at +24.
 				global::NTRModern.ARM9.Memory.Write32((uint)(ctx.R5 + 24U), (uint)ctx.R4);
 				uint temp_r_d2 = ctx.R5;
@@ -455,12 +454,12 @@ namespace RecompiledFuncs.ARM9
 				ctx.R2 = temp_r_d5;
 				uint temp_r_d6 = ctx.R3;
 				ctx.R14 = 34001637U;
-				global::NTRModern.ARM9.Scheduler.Cycles += (temp_r_d6.JumpCycles( (temp_r_d6 & 1U) != 0));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(temp_r_d6, (temp_r_d6 & 1U) != 0));
 				ctx.R14 = 34001637U;
 				LibRecomp.ARM9.Recomp.LookupFunc(temp_r_d6)(ctx);
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34001636U)) return;
 				label_206d340:
-				global::NTRModern.ARM9.Scheduler.Cycles += (1L + 34001632U.FetchCycles(2,  true));
+				global::NTRModern.ARM9.Scheduler.Cycles += (1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34001632U, 2,  true));
 				uint temp_r_d7 = ctx.R5;
 				uint temp_r_d8 = 0U;
 				uint temp_r_d9 = temp_r_d7 + temp_r_d8;
@@ -478,7 +477,7 @@ namespace RecompiledFuncs.ARM9
 				uint temp_ret = global::NTRModern.ARM9.Memory.Read32(temp_pop_sp + 12U);
 				global::NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(temp_pop_sp, 4, false);
 				ctx.R13 = temp_pop_sp + 16U;
-				global::NTRModern.ARM9.Scheduler.Cycles += (temp_ret.JumpCycles( (temp_ret & 1U) != 0));
+				global::NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.JumpCycles(temp_ret, (temp_ret & 1U) != 0));
 				if ((temp_ret & 0xfffffffe) != entry_return) {
 					switch(temp_ret & 0xfffffffe) {
 						case 34001622: goto label_206d31c;

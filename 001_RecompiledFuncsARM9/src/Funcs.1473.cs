@@ -1,14 +1,8 @@
 using System;
 using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Instructions;
-using static LibRecomp.ARM9.Calc;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Saves;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Coprocessor;
-using static NTRModern.ARM9.CoprocessorBinds;
-using static NTRModern.ARM9.CoprocessorHandler;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9
@@ -92,7 +86,7 @@ public static unsafe partial class Funcs
             {
                 uint Rn = ctx.R2;
                 uint Op2 = 4u;
-                uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+                uint result = Rn + Op2;
                 ctx.N = (int)result < 0;
                 ctx.Z = result == 0u;
                 ctx.C = (result < Rn);
@@ -151,7 +145,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R3;
             uint Op2 = 5u;
-            uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+            uint result = Rn - Op2;
             ctx.N = (int)result < 0;
             ctx.V = (int)((Rn ^ Op2) & (Rn ^ result)) < 0;
         }
@@ -198,7 +192,7 @@ public static unsafe partial class Funcs
             {
                 uint Rn = ctx.R0;
                 uint Op2 = ctx.R6;
-                uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+                uint result = Rn - Op2;
                 ctx.N = (int)result < 0;
                 ctx.V = (int)((Rn ^ Op2) & (Rn ^ result)) < 0;
             }
@@ -220,7 +214,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R0;
             uint Op2 = ctx.R3;
-            uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+            uint result = Rn - Op2;
             ctx.N = (int)result < 0;
             ctx.V = (int)((Rn ^ Op2) & (Rn ^ result)) < 0;
         }
@@ -246,7 +240,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R1;
             uint Op2 = 5u;
-            uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+            uint result = Rn - Op2;
             ctx.N = (int)result < 0;
             ctx.V = (int)((Rn ^ Op2) & (Rn ^ result)) < 0;
         }
@@ -264,7 +258,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R4;
             uint Op2 = ctx.R1;
-            uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+            uint result = Rn + Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.C = (result < Rn);
@@ -294,14 +288,14 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R0;
             uint Op2 = 144u;
-            uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+            uint result = Rn + Op2;
             ctx.C = (result < Rn);
             ctx.V = (int)((Rn ^ result) & (Op2 ^ result)) < 0;
             ctx.R0 = result;
         }
         {
             uint Op2 = 0u;
-            uint result = LibRecomp.ARM9.Calc.MOV(Op2);
+            uint result = Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.R2 = result;
@@ -319,7 +313,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R7;
             uint Op2 = 0u;
-            uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+            uint result = Rn + Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.C = (result < Rn);
@@ -338,7 +332,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R0;
             uint Op2 = 144u;
-            uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+            uint result = Rn + Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.C = (result < Rn);
@@ -363,7 +357,7 @@ public static unsafe partial class Funcs
         {
             uint Rn = ctx.R6;
             uint Op2 = ctx.R0;
-            uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+            uint result = Rn - Op2;
             ctx.N = (int)result < 0;
             ctx.V = (int)((Rn ^ Op2) & (Rn ^ result)) < 0;
         }
@@ -384,7 +378,7 @@ public static unsafe partial class Funcs
             uint Rn = ctx.R6;
             uint Op2 = 1u;
             // FUN_0202E19C receives the block, the payload address entry + 4, and R6 - 1 in R2.
-            uint result = LibRecomp.ARM9.Calc.SUB(Rn, Op2);
+            uint result = Rn - Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.C = (Rn >= Op2);
@@ -415,7 +409,7 @@ public static unsafe partial class Funcs
             // The returned payload address is entry + 4, the same form a hit returns.
             uint Rn = ctx.R5;
             uint Op2 = 4u;
-            uint result = LibRecomp.ARM9.Calc.ADD(Rn, Op2);
+            uint result = Rn + Op2;
             ctx.N = (int)result < 0;
             ctx.Z = result == 0u;
             ctx.C = (result < Rn);

@@ -1,6 +1,6 @@
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             public static void FUN_020C3FA4(LibRecomp.RecompContext ctx) {
                 LibRecomp.ARM9.Recomp.NoteEntry(34357156u);
                 // Bit 0 of R14 only selects Thumb state, so it is cleared before comparing with

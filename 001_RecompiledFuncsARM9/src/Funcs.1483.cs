@@ -1,6 +1,6 @@
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             /// <summary>
             /// Returns its answer in R0, and R0 must hold the object's address on entry. If bit 3
             /// of the halfword at R0+0xE9C is set, the answer is the result of the handler at
@@ -82,7 +82,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint address = ctx.R13;
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                         uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                         ctx.R13 += 0x8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                         // A popped address equal to the caller's return address is the normal exit
@@ -139,7 +139,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint address = ctx.R13;
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                         uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                         ctx.R13 += 0x8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                         if ((value & ~(uint)1) != returnAddress) { 
@@ -172,7 +172,7 @@ namespace RecompiledFuncs.ARM9 {
                             uint address = ctx.R13;
                             ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                             uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                             ctx.R13 += 0x8u;
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                             if ((value & ~(uint)1) != returnAddress) { 
@@ -353,7 +353,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint address = ctx.R13;
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                         uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                         ctx.R13 += 0x8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                         if ((value & ~(uint)1) != returnAddress) { 
@@ -437,7 +437,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint address = ctx.R13;
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                         uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                         ctx.R13 += 0x8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                         if ((value & ~(uint)1) != returnAddress) { 
@@ -474,7 +474,7 @@ namespace RecompiledFuncs.ARM9 {
                             uint address = ctx.R13;
                             ctx.R3 = NTRModern.ARM9.Memory.Read32(address);
                             uint value = NTRModern.ARM9.Memory.Read32((address + 0x4u));
-                            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, init: /*init*/ false);
+                            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(address, 2, /*init*/ false);
                             ctx.R13 += 0x8u;
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, /*clearPipeline*/ (value & 1) != 0);
                             if ((value & ~(uint)1) != returnAddress) { 

@@ -6,11 +6,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.FPImms;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.SSE;
-using static NTRModern.ARM9.Interrupts;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
@@ -45,7 +42,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(ea_18 + 4, ctx.R14);
                 // The two pushed words sit at consecutive addresses, so the sequential saving for
                 // two accesses is taken back off the count.
-                Scheduler.Cycles -= SequentialSaving(ea_18, 2, isMem32: true);
+                Scheduler.Cycles -= SequentialSaving(ea_18, 2, true);
                 ctx.R13 = sp_0 - 0x8U;
                 ctx.R2 = ctx.R0;
                 ctx.R2 += 0x64U;
@@ -64,7 +61,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // bne 0x020c4144
                 if (!ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4144U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4144U, true);
                     goto block_0x020c4144;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4120U, 3, true);
@@ -82,7 +79,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c4144
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4144U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4144U, true);
                     goto block_0x020c4144;
                 }
                 // This run crosses 0x020c4140: one instruction is in the block at 0x020c4120 and
@@ -116,7 +113,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint ea_16 = target_15;
                     ctx.R3 = Memory.Read32(ea_16);
                     uint value_17 = Memory.Read32(ea_16 + 4);
-                    Scheduler.Cycles -= SequentialSaving(ea_16, 2, isMem32: false);
+                    Scheduler.Cycles -= SequentialSaving(ea_16, 2, false);
                     ctx.R13 = target_15 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_17, (value_17 & 1) != 0);
                     // The popped address matches the caller's return address, so this is an
@@ -163,7 +160,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint ea_18 = sp_0 - 0x8U;
                 Memory.Write32(ea_18, ctx.R3);
                 Memory.Write32(ea_18 + 4, ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(ea_18, 2, isMem32: true);
+                Scheduler.Cycles -= SequentialSaving(ea_18, 2, true);
                 ctx.R13 = sp_0 - 0x8U;
                 ctx.R1 = ctx.R0;
                 ctx.R1 += 0x64U;
@@ -179,7 +176,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // bne 0x020c4172
                 if (!ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4172U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4172U, true);
                     goto block_0x020c4172;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4140U, 3, true);
@@ -191,7 +188,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c4166
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4166U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4166U, true);
                     goto block_0x020c4166;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4140U, 3, true);
@@ -210,7 +207,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(ctx.R0 + 0x60U, ctx.R1);
                 // bpl 0x020c4172
                 if (!ctx.N) {
-                    Scheduler.Cycles += JumpCycles(0x020c4172U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4172U, true);
                     goto block_0x020c4172;
                 }
                 // A negative result, such as 0xFFFFFFFF becoming 0xFFFFFFFE, is reset to 0 and
@@ -228,7 +225,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint ea_31 = target_30;
                     ctx.R3 = Memory.Read32(ea_31);
                     uint value_32 = Memory.Read32(ea_31 + 4);
-                    Scheduler.Cycles -= SequentialSaving(ea_31, 2, isMem32: false);
+                    Scheduler.Cycles -= SequentialSaving(ea_31, 2, false);
                     ctx.R13 = target_30 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_32, (value_32 & 1) != 0);
                     // A popped address other than the caller's may be one of this function's
@@ -268,7 +265,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c4172
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4172U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4172U, true);
                     goto block_0x020c4172;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4160U, 3, true);
@@ -293,7 +290,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint ea_35 = target_34;
                     ctx.R3 = Memory.Read32(ea_35);
                     uint value_36 = Memory.Read32(ea_35 + 4);
-                    Scheduler.Cycles -= SequentialSaving(ea_35, 2, isMem32: false);
+                    Scheduler.Cycles -= SequentialSaving(ea_35, 2, false);
                     ctx.R13 = target_34 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_36, (value_36 & 1) != 0);
                     if ((value_36 & ~1U) == saveLR) break;
@@ -350,7 +347,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c4182
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4182U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4182U, true);
                     goto block_0x020c4182;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4160U, 1, true) + FetchCycles(0x020c4180U, 1, true);
@@ -387,7 +384,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c4190
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c4190U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c4190U, true);
                     goto block_0x020c4190;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4180U, 4, true);
@@ -434,7 +431,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c419c
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c419cU, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c419cU, true);
                     goto block_0x020c419c;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c4180U, 3, true);
@@ -484,7 +481,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // beq 0x020c41a6
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x020c41a6U, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x020c41a6U, true);
                     goto block_0x020c41a6;
                 }
                 Scheduler.Cycles += FetchCycles(0x020c41a0U, 2, true);

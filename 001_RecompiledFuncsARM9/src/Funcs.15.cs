@@ -1,10 +1,5 @@
 using System.Runtime.CompilerServices;
 using LibRecomp;
-using LibRecomp.helpers;
-using static Common.PSR;
-using static Common.RegisterNames;
-using static Common.RecompHelpers;
-using static Common.VFP;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
     /// <summary>

@@ -6,9 +6,9 @@ using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Returns in R0 the address of the first halfword equal to R1, scanning up from R0, or

@@ -18,8 +18,8 @@ namespace RecompiledFuncs.ARM9
 uint caller = ctx.R14 & 0xFFFFFFFEu;
 // Fetch cost for the whole body is charged up front, before any pending event runs.
 Scheduler.Cycles += 1
-  + CPUTiming.FetchCycles(0x02070140u, 12, isThumb: true)
-  + CPUTiming.FetchCycles(0x02070160u, 9, isThumb: true);
+  + CPUTiming.FetchCycles(0x02070140u, 12, true)
+  + CPUTiming.FetchCycles(0x02070160u, 9, true);
 Recomp.NoteBlock(ctx, 0x02070148u);
 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02070148u);
 uint sp = ctx.R13;
@@ -99,8 +99,8 @@ ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 
 uint caller = ctx.R14 & 0xFFFFFFFEu;
 Scheduler.Cycles += 1
-  + CPUTiming.FetchCycles(0x02070160u, 4, isThumb: true)
-  + CPUTiming.FetchCycles(0x02070180u, 13, isThumb: true);
+  + CPUTiming.FetchCycles(0x02070160u, 4, true)
+  + CPUTiming.FetchCycles(0x02070180u, 13, true);
 Recomp.NoteBlock(ctx, 0x02070178u);
 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02070178u);
 uint sp = ctx.R13;
@@ -167,7 +167,7 @@ uint caller = ctx.R14 & 0xFFFFFFFEu;
 // BL.
 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x020701ACu))
 {
-  Scheduler.Cycles += CPUTiming.FetchCycles(0x020701A0u, 4, isThumb: true);
+  Scheduler.Cycles += CPUTiming.FetchCycles(0x020701A0u, 4, true);
   Recomp.NoteBlock(ctx, 0x020701A4u);
   if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020701A4u);
   uint sp = ctx.R13;
@@ -187,8 +187,8 @@ if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x020701ACu))
   if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020701ACu)) return;
 }
 Scheduler.Cycles += 1
-  + CPUTiming.FetchCycles(0x020701A0u, 10, isThumb: true)
-  + CPUTiming.FetchCycles(0x020701C0u, 7, isThumb: true);
+  + CPUTiming.FetchCycles(0x020701A0u, 10, true)
+  + CPUTiming.FetchCycles(0x020701C0u, 7, true);
 // 020701AC: LDR r0, [0x020701D0] -> 0x02102114
 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020701D0u);
 // R4 still holds the object passed in R0. Its first word is set to this constant. Bits 0 and 2 of

@@ -50,7 +50,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(34013936))
                     goto L12;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 8, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 8, true);
             Recomp.NoteBlock(ctx, 0x2070264);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x2070264);
@@ -111,7 +111,7 @@ public static partial class Funcs
             }
             
             // The word at +48 is passed to FUN_02026CE8 only when it is non-zero.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 3, true);
 
             // ldr r0,[r5, #48]
             ctx.R0 = Loads.Word(ctx.R5 + 48);
@@ -135,7 +135,7 @@ public static partial class Funcs
             
             // bl FUN_02026CE8
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 2, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x2026CE8, true);
             // The return address has bit 0 set so the callee returns in Thumb state. The pushed
             // address lets an unwind resume at L0.
@@ -149,7 +149,7 @@ public static partial class Funcs
                 return;
             
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 1, first: true) + CPUTiming.FetchCycles(34013824, 2, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013792, 1, true) + CPUTiming.FetchCycles(34013824, 2, true);
             // ldr r0,[r5, #52]
             ctx.R0 = Loads.Word(ctx.R5 + 52);
             // cmp r0,#0
@@ -171,7 +171,7 @@ public static partial class Funcs
                 goto L7;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 5, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 5, true);
 
             // ldr r0,[r5, #40]
             ctx.R0 = Loads.Word(ctx.R5 + 40);
@@ -191,7 +191,7 @@ public static partial class Funcs
             goto L5;
             
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 7, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 7, true);
             // Checking events at each loop head keeps scheduled events on time however many
             // entries the loops walk.
             Recomp.NoteBlock(ctx, 0x207028E);
@@ -219,7 +219,7 @@ public static partial class Funcs
             goto L4;
             
             L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 2, first: true) + CPUTiming.FetchCycles(34013856, 7, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013824, 2, true) + CPUTiming.FetchCycles(34013856, 7, true);
             Recomp.NoteBlock(ctx, 0x207029C);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x207029C);
@@ -260,12 +260,12 @@ public static partial class Funcs
                 return;
             
             L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, true);
             // add r4,r4, #0x1
             ctx.R4 = ctx.R4 + 1;
             
             L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 3, true);
             // ldr r0,[r13, #0]
             ctx.R0 = Loads.Word(ctx.R13);
             // cmp r4,r0
@@ -283,13 +283,13 @@ public static partial class Funcs
                 goto L2;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, true);
 
             // add r6,r6, #0x1
             ctx.R6 = ctx.R6 + 1;
             
             L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 3, true);
             // ldr r0,[r13, #4]
             ctx.R0 = Loads.Word(ctx.R13 + 4);
             // cmp r6,r0
@@ -310,7 +310,7 @@ public static partial class Funcs
                 goto L1;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, first: true) + CPUTiming.FetchCycles(34013888, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013856, 1, true) + CPUTiming.FetchCycles(34013888, 3, true);
 
             // ldr r0,[r5, #52]
             ctx.R0 = Loads.Word(ctx.R5 + 52);
@@ -329,7 +329,7 @@ public static partial class Funcs
                 return;
             
             L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, true);
             // ldr r0,[r5, #52]
             ctx.R0 = Loads.Word(ctx.R5 + 52);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x2026CE8, true);
@@ -341,7 +341,7 @@ public static partial class Funcs
                 return;
             
             L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, true);
             // ldr r0,[r5, #40]
             ctx.R0 = Loads.Word(ctx.R5 + 40);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x202F6B4, true);
@@ -353,7 +353,7 @@ public static partial class Funcs
                 return;
             
             L8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 3, true);
             // ldr r0,[r5, #36]
             ctx.R0 = Loads.Word(ctx.R5 + 36);
             // cmp r0,#0
@@ -374,7 +374,7 @@ public static partial class Funcs
                 goto L9;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 2, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 2, true);
 
             // bl FUN_0202F410
             Scheduler.Cycles += CPUTiming.JumpCycles(0x202F410, true);
@@ -388,7 +388,7 @@ public static partial class Funcs
             // bic clears only bit 0 of +28, the bit tested at entry. All other bits are written
             // back as read.
             L9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 2, first: true) + CPUTiming.FetchCycles(34013920, 2, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013888, 2, true) + CPUTiming.FetchCycles(34013920, 2, true);
             // ldr r1,[r5, #28]
             ctx.R1 = Loads.Word(ctx.R5 + 28);
             
@@ -405,7 +405,7 @@ public static partial class Funcs
             // So FUN_020250AC and FUN_0205799C run with the object on every path that returns
             // normally.
             L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013920, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013920, 3, true);
             // mov r0,r5
             ctx.R0 = ctx.R5;
             
@@ -431,7 +431,7 @@ public static partial class Funcs
                 return;
             
             L11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34013920, 3, first: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34013920, 3, true);
             // mov r0,r5
             ctx.R0 = ctx.R5;
             
@@ -455,7 +455,7 @@ public static partial class Funcs
                 return;
 
             L12:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34013920, 2, first: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34013920, 2, true);
             // mov r0,r5
             ctx.R0 = ctx.R5;
             
@@ -480,7 +480,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(ea + 20);
             ctx.R7 = Memory.Read32(ea + 24);
             uint target2 = Memory.Read32(ea + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 8, speedup: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 8, false);
             ctx.R13 = sp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(target2, (target2 & 1) != 0);
             // The return word popped from the stack can differ from the R14 seen at entry. If it

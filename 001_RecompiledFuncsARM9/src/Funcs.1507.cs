@@ -32,7 +32,7 @@ public static partial class Funcs {
             Write32(addr_0+4, ctx.R5);
             Write32(addr_0+8, ctx.R6);
             Write32(addr_0+12, ctx.R14);
-            Cycles -= SequentialSaving(addr_0, 4, thumb: true);
+            Cycles -= SequentialSaving(addr_0, 4, true);
             ctx.R13 = R13_1 - 16;
             ctx.R5 = ctx.R0;
             ctx.R0 = (uint)(0x00000000);
@@ -95,7 +95,7 @@ public static partial class Funcs {
             ctx.R5 = Read32(addr_0+4);
             ctx.R6 = Read32(addr_0+8);
             uint val_18 = Read32(addr_0+12);
-            Cycles -= SequentialSaving(addr_0, 4, thumb: false);
+            Cycles -= SequentialSaving(addr_0, 4, false);
             ctx.R13 = addr_0 + 16;
             Cycles += JumpCycles(val_18, (val_18&1)!=0);
             // The popped return address is compared with the entry link register, both with bit 0
@@ -133,7 +133,7 @@ public static partial class Funcs {
             Write32(addr_0+4, ctx.R5);
             Write32(addr_0+8, ctx.R6);
             Write32(addr_0+12, ctx.R14);
-            Cycles -= SequentialSaving(addr_0, 4, thumb: true);
+            Cycles -= SequentialSaving(addr_0, 4, true);
             ctx.R13 = R13_1 - 16;
             ctx.R5 = ctx.R0;
             ctx.R0 = (uint)(0x00000000);
@@ -205,7 +205,7 @@ public static partial class Funcs {
             ctx.R5 = Read32(addr_0+4);
             ctx.R6 = Read32(addr_0+8);
             uint val_18 = Read32(addr_0+12);
-            Cycles -= SequentialSaving(addr_0, 4, thumb: false);
+            Cycles -= SequentialSaving(addr_0, 4, false);
             ctx.R13 = addr_0 + 16;
             Cycles += JumpCycles(val_18, (val_18&1)!=0);
             if ((val_18 & 0xFFFFFFFEu) != LR) {

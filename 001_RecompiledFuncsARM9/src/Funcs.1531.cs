@@ -150,7 +150,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, branch_lr_1, ret__);
             }
             // CPSR bit 5 is the Thumb flag; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A54: FUN_02072A54 */
         public static void FUN_02072A54(RecompContext ctx)
@@ -264,7 +264,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val_);
                 Recomp.TailJump(ctx, branch_lr_1, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A70: FUN_02072A70 */
         public static void FUN_02072A70(RecompContext ctx)
@@ -284,7 +284,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret_);
                 Recomp.TailJump(ctx, branch_lr_, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A74: FUN_02072A74 */
         public static void FUN_02072A74(RecompContext ctx)
@@ -323,7 +323,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret_);
                 Recomp.TailJump(ctx, branch_lr_, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A80: FUN_02072A80 */
         public static void FUN_02072A80(RecompContext ctx)
@@ -358,7 +358,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret_);
                 Recomp.TailJump(ctx, branch_lr_, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A8C: FUN_02072A8C */
         public static void FUN_02072A8C(RecompContext ctx)
@@ -481,7 +481,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, ret_1);
                             Recomp.TailJump(ctx, branch_lr_, ret__);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
                         // Returning here keeps the record result from falling into the block that
                         // overwrites R0 with zero.
                         return;
@@ -510,7 +510,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret_);
                 Recomp.TailJump(ctx, branch_lr_2, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072AC0: FUN_02072AC0 */
         public static void FUN_02072AC0(RecompContext ctx)
@@ -545,7 +545,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret_);
                 Recomp.TailJump(ctx, branch_lr_, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(Flags.T)) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
         }
     }
 }

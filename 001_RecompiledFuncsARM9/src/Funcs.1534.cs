@@ -10,7 +10,7 @@ public static partial class Funcs
     /// Every routine here leaves R13 as it found it, because each push is matched by a pop before
     /// the jump or return.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         [MethodImpl(MethodImplOptions.AggressiveOptimization)]
         public static void FUN_02072C50(RecompContext ctx)

@@ -76,7 +76,7 @@ public static partial class Funcs
                 Write32(sp_28 + 20, ctx.R6);
                 Write32(sp_28 + 24, ctx.R7);
                 Write32(sp_28 + 28, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(sp_28, 8, thumb: true);
+                Cycles -= CPUTiming.SequentialSaving(sp_28, 8, true);
                 ctx.R13 = sp_04 - 32;
                 ctx.R5 = ctx.R0;
                 // The first two pushed slots double as locals. [sp] holds the table pointer and
@@ -330,7 +330,7 @@ public static partial class Funcs
                         ctx.R6 = Read32(sp_34D + 20);
                         ctx.R7 = Read32(sp_34D + 24);
                         target = Read32(sp_34D + 28);
-                        Cycles -= CPUTiming.SequentialSaving(sp_34D, 8, thumb: false);
+                        Cycles -= CPUTiming.SequentialSaving(sp_34D, 8, false);
                         ctx.R13 = sp_28D + 32;
                         Cycles += CPUTiming.JumpCycles(target, thumb: (target & 1) != 0);
                         // Popping the caller's own return address ends the function here. Other

@@ -5,7 +5,6 @@ using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Stores;
-using static RecompiledFuncs.ARM9.UnmappedFunctions;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -102,8 +101,8 @@ public static unsafe partial class Funcs
             uint tmp_4 = ctx.R2;
             uint tmp_5 = ctx.R6;
             uint tmp_6 = tmp_4 - tmp_5;
-            ctx.N = tmp_6.SignBit();
-            ctx.V = ((tmp_4 ^ tmp_5) & (tmp_4 ^ tmp_6)).SignBit();
+            ctx.N = (int)tmp_6 < 0;
+            ctx.V = (int)((tmp_4 ^ tmp_5) & (tmp_4 ^ tmp_6)) < 0;
             // Signed less-than against field 8, so a count of zero or below writes nothing.
             if (ctx.N != ctx.V)
             {
@@ -114,10 +113,10 @@ public static unsafe partial class Funcs
             uint tmp_7 = ctx.R0;
             uint tmp_8 = 0;
             uint tmp_9 = tmp_7 - tmp_8;
-            ctx.N = tmp_9.SignBit();
+            ctx.N = (int)tmp_9 < 0;
             ctx.Z = tmp_9 == 0;
             ctx.C = tmp_7 >= tmp_8;
-            ctx.V = ((tmp_7 ^ tmp_8) & (tmp_7 ^ tmp_9)).SignBit();
+            ctx.V = (int)((tmp_7 ^ tmp_8) & (tmp_7 ^ tmp_9)) < 0;
             // A table word of 0 gives index -1, and the limit write is skipped.
             if (ctx.N != ctx.V)
             {
@@ -128,10 +127,10 @@ public static unsafe partial class Funcs
             uint tmp_10 = ctx.R0;
             uint tmp_11 = ctx.R6;
             uint tmp_12 = tmp_10 - tmp_11;
-            ctx.N = tmp_12.SignBit();
+            ctx.N = (int)tmp_12 < 0;
             ctx.Z = tmp_12 == 0;
             ctx.C = tmp_10 >= tmp_11;
-            ctx.V = ((tmp_10 ^ tmp_11) & (tmp_10 ^ tmp_12)).SignBit();
+            ctx.V = (int)((tmp_10 ^ tmp_11) & (tmp_10 ^ tmp_12)) < 0;
             // An index at or past the count is skipped, so the limit only replaces a fill value
             // already written.
             if (ctx.N == ctx.V)
@@ -148,10 +147,10 @@ public static unsafe partial class Funcs
             uint tmp_14 = ctx.R7;
             uint tmp_15 = ctx.R0;
             uint tmp_16 = tmp_14 + tmp_15;
-            ctx.N = tmp_16.SignBit();
+            ctx.N = (int)tmp_16 < 0;
             ctx.Z = tmp_16 == 0;
             ctx.C = tmp_16 < tmp_14;
-            ctx.V = ((tmp_14 ^ tmp_16) & (tmp_15 ^ tmp_16)).SignBit();
+            ctx.V = (int)((tmp_14 ^ tmp_16) & (tmp_15 ^ tmp_16)) < 0;
             ctx.R1 = tmp_16;
             ctx.R0 = ctx.R14;
             Write32(ctx.R3 + ctx.R1, ctx.R0);
@@ -238,10 +237,10 @@ public static unsafe partial class Funcs
             uint tmp_25 = 0;
             uint tmp_26 = tmp_24 + tmp_25;
             ctx.C = tmp_26 < tmp_24;
-            ctx.V = ((tmp_24 ^ tmp_26) & (tmp_25 ^ tmp_26)).SignBit();
+            ctx.V = (int)((tmp_24 ^ tmp_26) & (tmp_25 ^ tmp_26)) < 0;
             ctx.R0 = tmp_26;
             uint tmp_27 = 10;
-            ctx.N = tmp_27.SignBit();
+            ctx.N = (int)tmp_27 < 0;
             ctx.Z = tmp_27 == 0;
             ctx.R1 = tmp_27;
             Cycles += JumpCycles(0x020185E8, false);
@@ -284,8 +283,8 @@ public static unsafe partial class Funcs
             uint tmp_29 = ctx.R2;
             uint tmp_30 = ctx.R5;
             uint tmp_31 = tmp_29 - tmp_30;
-            ctx.N = tmp_31.SignBit();
-            ctx.V = ((tmp_29 ^ tmp_30) & (tmp_29 ^ tmp_31)).SignBit();
+            ctx.N = (int)tmp_31 < 0;
+            ctx.V = (int)((tmp_29 ^ tmp_30) & (tmp_29 ^ tmp_31)) < 0;
             if (ctx.N != ctx.V)
             {
                 Cycles += JumpCycles(0x02073112, true);
@@ -295,10 +294,10 @@ public static unsafe partial class Funcs
             uint tmp_32 = ctx.R7;
             uint tmp_33 = 0;
             uint tmp_34 = tmp_32 + tmp_33;
-            ctx.N = tmp_34.SignBit();
+            ctx.N = (int)tmp_34 < 0;
             ctx.Z = tmp_34 == 0;
             ctx.C = tmp_34 < tmp_32;
-            ctx.V = ((tmp_32 ^ tmp_34) & (tmp_33 ^ tmp_34)).SignBit();
+            ctx.V = (int)((tmp_32 ^ tmp_34) & (tmp_33 ^ tmp_34)) < 0;
             ctx.R0 = tmp_34;
             Cycles += JumpCycles(0x020185E8, false);
             ctx.R14 = 0x02073123;
@@ -317,8 +316,8 @@ public static unsafe partial class Funcs
             uint tmp_35 = ctx.R5;
             uint tmp_36 = 10;
             uint tmp_37 = tmp_35 - tmp_36;
-            ctx.N = tmp_37.SignBit();
-            ctx.V = ((tmp_35 ^ tmp_36) & (tmp_35 ^ tmp_37)).SignBit();
+            ctx.N = (int)tmp_37 < 0;
+            ctx.V = (int)((tmp_35 ^ tmp_36) & (tmp_35 ^ tmp_37)) < 0;
             // The loop stops after R5 = 9, leaving slots 0 through 9 filled.
             if (ctx.N != ctx.V)
             {
@@ -358,10 +357,10 @@ public static unsafe partial class Funcs
             uint tmp_40 = ctx.R3;
             uint tmp_41 = ctx.R6;
             uint tmp_42 = tmp_40 - tmp_41;
-            ctx.N = tmp_42.SignBit();
+            ctx.N = (int)tmp_42 < 0;
             ctx.Z = tmp_42 == 0;
             ctx.C = tmp_40 >= tmp_41;
-            ctx.V = ((tmp_40 ^ tmp_41) & (tmp_40 ^ tmp_42)).SignBit();
+            ctx.V = (int)((tmp_40 ^ tmp_41) & (tmp_40 ^ tmp_42)) < 0;
             if (ctx.N != ctx.V)
             {
                 Cycles += JumpCycles(0x02073136, true);

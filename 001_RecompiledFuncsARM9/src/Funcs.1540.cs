@@ -7,9 +7,6 @@ using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.CPSR;
-using static LibRecomp.VectorMath;
-using static LibRecomp.ARM9.Utils;
 using Mem = NTRModern.ARM9.Memory;
 using Sched = NTRModern.ARM9.Scheduler;
 public static unsafe partial class Funcs
@@ -44,8 +41,8 @@ public static unsafe partial class Funcs
             if (TakePendingResume(0x20731d4u)) goto L_20731d4;
             if (TakePendingResume(0x20731dau)) goto L_20731da;
         }
-        Sched.Cycles += FetchCycles(0x2073140u, 8, sequential:true)
-                         + FetchCycles(0x2073160u, 6, sequential:true);
+        Sched.Cycles += FetchCycles(0x2073140u, 8, true)
+                         + FetchCycles(0x2073160u, 6, true);
             NoteBlock(ctx, 0x2073150u);
         if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x2073150u); }
             { uint _base = ctx.R13; uint _addr = _base - 20u;
@@ -54,7 +51,7 @@ public static unsafe partial class Funcs
               Mem.Write32(_addr+8u, ctx.R6);
               Mem.Write32(_addr+12u, ctx.R7);
               Mem.Write32(_addr+16u, ctx.R14);
-              Sched.Cycles -= SequentialSaving(_addr, 5, isStore: true);
+              Sched.Cycles -= SequentialSaving(_addr, 5, true);
               ctx.R13 = _base - 20u; }
             // Reserves 44 bytes of locals. [sp] holds the limit word, and sp+4 to sp+43 hold ten
             // 4-byte result slots (4 + 40 = 44).
@@ -77,7 +74,7 @@ public static unsafe partial class Funcs
             // This is a signed test (N == V after subtracting 0), so a key of zero or more takes
             // the per-slot path.
             if(ctx.N == ctx.V) { Sched.Cycles += JumpCycles(0x2073186u, true); goto L_2073186; }
-            Sched.Cycles += FetchCycles(0x2073160u, 4, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 4, true);
             ctx.R2 = 0u;
             // -1 marks an entry as unset. If the count is zero or less (signed), the loop writes
             // nothing.
@@ -86,7 +83,7 @@ public static unsafe partial class Funcs
             Sched.Cycles += JumpCycles(0x2073180, true);
             goto L_2073180;
         L_2073174:;
-            Sched.Cycles += FetchCycles(0x2073160u, 6, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 6, true);
             NoteBlock(ctx, 0x2073174u);
             if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x2073174u); }
             // The entry address is R7 + (R2 + R4) * 48. For example, R4 = 3 and R2 = 1 give R7 +
@@ -98,14 +95,14 @@ public static unsafe partial class Funcs
             Mem.Write32(ctx.R5 + 44u, ctx.R0);
             ctx.R2 = ctx.R2 + 1u;
         L_2073180:;
-            Sched.Cycles += FetchCycles(0x2073160u, 2, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 2, true);
             { uint _a = ctx.R2; uint _b = ctx.R1; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.Z = _r == 0U; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             if(ctx.N != ctx.V) { Sched.Cycles += JumpCycles(0x2073174, true); goto L_2073174; }
-            Sched.Cycles += FetchCycles(0x2073160u, 1, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 1, true);
             Sched.Cycles += JumpCycles(0x20731dau, true);
             goto L_20731da;
         L_2073186:;
-            Sched.Cycles += FetchCycles(0x2073160u, 4, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 4, true);
             {
                 uint _op1 = ctx.R6; uint _op2 = 0u; uint _res = _op1 + _op2; ctx.C = _res < _op1; ctx.V = (int)((_op1 ^ _res) & (_op2 ^ _res)) < 0; ctx.R0 = _res;
             }
@@ -121,12 +118,12 @@ public static unsafe partial class Funcs
             // before any local slot is written.
             if (IsUnwinding && !TryResumeAt(0x207318eu)) { return; }
         L_207318e:;
-            Sched.Cycles += FetchCycles(0x2073160u, 2, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 2, true);
             // Slot 0 receives R1 as the call left it, not R0.
             Mem.Write32(ctx.R13 + 4u, ctx.R1);
             ctx.R5 = 1u;
         L_2073192:;
-            Sched.Cycles += FetchCycles(0x2073160u, 3, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 3, true);
             NoteBlock(ctx, 0x2073192u);
             if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x2073192u); }
             // Builds R1 = 10^R5 by repeated multiplication. R5 runs from 1 to 9, so the largest
@@ -136,17 +133,17 @@ public static unsafe partial class Funcs
             Sched.Cycles += JumpCycles(0x207319eu, true);
             goto L_207319e;
         L_2073198:;
-            Sched.Cycles += FetchCycles(0x2073160u, 3, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 3, true);
             NoteBlock(ctx, 0x2073198u);
             if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x2073198u); }
             ctx.R0 = 10u;
             { uint _op1 = ctx.R0; uint _op2 = ctx.R1; uint _r = _op1 * _op2; ctx.R1 = _r; }
             ctx.R2 = ctx.R2 + 1u;
         L_207319e:;
-            Sched.Cycles += FetchCycles(0x2073160u, 1, sequential:true) + FetchCycles(0x20731a0u, 1, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073160u, 1, true) + FetchCycles(0x20731a0u, 1, true);
             { uint _a = ctx.R2; uint _b = ctx.R5; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             if(ctx.N != ctx.V) { Sched.Cycles += JumpCycles(0x2073198, true); goto L_2073198; }
-            Sched.Cycles += FetchCycles(0x20731a0u, 3, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731a0u, 3, true);
             {
                 uint _op1 = ctx.R6; uint _op2 = 0u; uint _res = _op1 + _op2; ctx.Z = _res == 0; ctx.N = (int)_res < 0; ctx.C = _res < _op1; ctx.V = (int)((_op1 ^ _res) & (_op2 ^ _res)) < 0; ctx.R0 = _res;
             }
@@ -157,7 +154,7 @@ public static unsafe partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x20731a8u)) { return; }
         L_20731a8:;
-            Sched.Cycles += FetchCycles(0x20731a0u, 6, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731a0u, 6, true);
             ctx.R2 = (ctx.R5 << 2);
             ctx.R1 = ctx.R13 + 4u;
             ctx.R5 = ctx.R5 + 1u;
@@ -166,13 +163,13 @@ public static unsafe partial class Funcs
             Mem.Write32(ctx.R1 + ctx.R2, ctx.R0);
             { uint _a = ctx.R5; uint _b = 10u; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             if(ctx.N != ctx.V) { Sched.Cycles += JumpCycles(0x2073192u, true); goto L_2073192; }
-            Sched.Cycles += FetchCycles(0x20731a0u, 3, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731a0u, 3, true);
             ctx.R3 = 0u;
             // R6 = 0 - 1 = -1 is the unset marker, and R0 = 0 is the set marker.
             ctx.R6 = ctx.R3 - 1u;
             ctx.R0 = ctx.R3;
         L_20731ba:;
-            Sched.Cycles += FetchCycles(0x20731a0u, 3, sequential:true) + FetchCycles(0x20731c0u, 4, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731a0u, 3, true) + FetchCycles(0x20731c0u, 4, true);
             NoteBlock(ctx, 0x20731bau);
             if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x20731bau); }
             ctx.R5 = ctx.R3 + ctx.R4;
@@ -184,7 +181,7 @@ public static unsafe partial class Funcs
             ctx.R2 = ctx.R7 + ctx.R2;
             { uint _a = ctx.R3; uint _b = ctx.R5; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             if(ctx.N == ctx.V) { Sched.Cycles += JumpCycles(0x20731d2u, true); goto L_20731d2; }
-            Sched.Cycles += FetchCycles(0x20731c0u, 5, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731c0u, 5, true);
             ctx.R5 = ctx.R3 << 2;
             ctx.R5 = Word((ctx.R1 + ctx.R5));
             Mem.Write32(ctx.R2 + 12u, ctx.R5);
@@ -192,10 +189,10 @@ public static unsafe partial class Funcs
             Sched.Cycles += JumpCycles(0x20731d4u, true);
             goto L_20731d4;
         L_20731d2:;
-            Sched.Cycles += FetchCycles(0x20731c0u, 1, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731c0u, 1, true);
             Mem.Write32(ctx.R2 + 44u, ctx.R6);
         L_20731d4:;
-            Sched.Cycles += FetchCycles(0x20731c0u, 3, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731c0u, 3, true);
             ctx.R3 = ctx.R3 + 1u;
             { uint _a = ctx.R3; uint _b = 10u; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.Z = _r == 0U; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             // This loop always covers ten entries, whatever the count word used by the
@@ -206,7 +203,7 @@ public static unsafe partial class Funcs
             // return address decides where execution goes next.
             uint _as, _ld_0, _ret;
             do {
-            Sched.Cycles += 1 + FetchCycles(0x20731c0u, 2, sequential:true);
+            Sched.Cycles += 1 + FetchCycles(0x20731c0u, 2, true);
             ctx.R13 = ctx.R13 + 44u;
             _as = ctx.R13;
             _ld_0 = _as;
@@ -215,7 +212,7 @@ public static unsafe partial class Funcs
             ctx.R6 = Mem.Read32(_ld_0 + 8u);
             ctx.R7 = Mem.Read32(_ld_0 + 12u);
             _ret = Mem.Read32(_ld_0 + 16u);
-            Sched.Cycles -= SequentialSaving(_ld_0, 5, isStore: false);
+            Sched.Cycles -= SequentialSaving(_ld_0, 5, false);
             ctx.R13 = _as + 20u;
             Sched.Cycles += JumpCycles(_ret, (_ret & 1u) != 0);
             // A return to the caller's own address ends the call normally.

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
         /// <summary>
         /// Two-entry ID cache lookup. The ID comes in R0 and is kept in R5. The ID bytes sit at
@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9
             }
             // The CPSR T bit (bit 5) is set from bit 0 of R14, restoring Thumb or ARM state on
             // return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         // Miss path: the scan starts at index 0. R1 still holds the old cache value here, which
         // the callback and the replacement choice below rely on.
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         L_02073962:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x2073960, 1, true);
@@ -410,7 +410,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         // Entry 0 is filled here. R1 is 0 or 10, and the callback is skipped only for 0.
         L_0207398e:
@@ -509,7 +509,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
             }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
             }
 
         /// <summary>
@@ -595,7 +595,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), CpsrWriteMask.All);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
         }
         }
     }

@@ -130,7 +130,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(34033228))
                         goto L53;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032544, 8, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032544, 8, true);
                 Recomp.NoteBlock(ctx, 34032560);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -146,7 +146,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(pushBase + 12, ctx.R6);
                 Memory.Write32(pushBase + 16, ctx.R7);
                 Memory.Write32(pushBase + 20, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 6, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 6, true);
                 ctx.R13 = savedSp - 24;
                 // On top of the saved registers, 456 bytes of locals are reserved. All sp-relative
                 // offsets below, up to sp+452, fall inside this area.
@@ -169,7 +169,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val1 < 0;
                 ctx.Z = val1 == 0;
                 ctx.R5 = val1;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749500u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749500u, true);
                 // Each call site loads the link register with its own address plus one, with bit 0
                 // set. That is the same address given to PushActiveCall, and the one a resume
                 // jumps back to through its label.
@@ -181,16 +181,16 @@ namespace RecompiledFuncs.ARM9
                 // Later steps must not run on the state a partial unwind leaves behind.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032576)) return;
                 L0: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 3, true);
                 ctx.R0 = ctx.R13 + 12;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765848, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765848, true);
                 ctx.R14 = 34032583u;
                 Recomp.PushActiveCall(34032582u);
                 Funcs.FUN_020339D8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032582)) return;
                 L1: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 7, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 7, true);
                 ctx.R0 = 0;
                 ctx.R1 = 0;
                 ctx.R2 = 1;
@@ -199,21 +199,21 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val2 < 0;
                 ctx.Z = val2 == 0;
                 ctx.R6 = val2;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34393248u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34393248u, true);
                 ctx.R14 = 34032597u;
                 Recomp.PushActiveCall(34032596u);
                 Funcs.FUN_020CCCA0(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032596)) return;
                 L2: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 5, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032576, 5, true);
                 ctx.R0 = 0;
                 ctx.R1 = 3;
                 uint val3 = 0;
                 ctx.N = (int)val3 < 0;
                 ctx.Z = val3 == 0;
                 ctx.R2 = val3;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703680u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703680u, true);
                 ctx.R14 = 34032607u;
                 Recomp.PushActiveCall(34032606u);
                 Funcs.FUN_02024700(ctx);
@@ -221,17 +221,17 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032606)) return;
                 L3: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032576, 1, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032608, 1, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33915496u, isARM9: true);
+                    CPUTiming.FetchCycles(34032576, 1, true) +
+                    CPUTiming.FetchCycles(34032608, 1, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33915496u, true);
                 ctx.R14 = 34032611u;
                 Recomp.PushActiveCall(34032610u);
                 Funcs.FUN_02058268(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032610)) return;
                 L4: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032608, 2, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33919948u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032608, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33919948u, true);
                 ctx.R14 = 34032615u;
                 Recomp.PushActiveCall(34032614u);
                 Funcs.FUN_020593CC(ctx);
@@ -239,7 +239,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032614)) return;
                 L5: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032608, 6, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34032608, 6, true) +
                     CPUTiming.ReadWordCycles(34033236);
                 ctx.R0 = 34612096;
                 ctx.R1 = ctx.R13 + 12;
@@ -248,14 +248,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val4 < 0;
                 ctx.Z = val4 == 0;
                 ctx.R3 = val4;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33743904u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33743904u, true);
                 ctx.R14 = 34032627u;
                 Recomp.PushActiveCall(34032626u);
                 Funcs.FUN_0202E420(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032626)) return;
                 L6: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032608, 6, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032608, 6, true);
                 // The result is kept at sp+8 because R0 is overwritten by later calls. It is read
                 // back here as an argument and again before the call that takes it later.
                 Memory.Write32(ctx.R13 + 8, ctx.R0);
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val5 < 0;
                 ctx.Z = val5 == 0;
                 ctx.R2 = val5;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749816u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749816u, true);
                 ctx.R14 = 34032639u;
                 Recomp.PushActiveCall(34032638u);
                 Funcs.FUN_0202FB38(ctx);
@@ -280,8 +280,8 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032638)) return;
                 L7: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032608, 1, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032640, 3, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032608, 1, true) +
+                    CPUTiming.FetchCycles(34032640, 3, true);
                 uint lhs3 = ctx.R4;
                 uint rhs3 = 0;
                 uint res3 = lhs3 + rhs3;
@@ -292,27 +292,27 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val6 < 0;
                 ctx.Z = val6 == 0;
                 ctx.R1 = val6;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765960u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765960u, true);
                 ctx.R14 = 34032647u;
                 Recomp.PushActiveCall(34032646u);
                 Funcs.FUN_02033A48(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032646)) return;
                 L8: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032640, 4, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032640, 4, true);
                 ctx.R0 = ctx.R13 + 12;
                 uint val7 = 0;
                 ctx.N = (int)val7 < 0;
                 ctx.Z = val7 == 0;
                 ctx.R1 = val7;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765876u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33765876u, true);
                 ctx.R14 = 34032655u;
                 Recomp.PushActiveCall(34032654u);
                 Funcs.FUN_020339F4(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032654)) return;
                 L9: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032640, 9, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032640, 9, true);
                 // The word at sp+356 has only bit 0 cleared, and its other bits are kept.
                 ctx.R1 = Loads.Word(ctx.R13 + 356);
                 ctx.R0 = 1;
@@ -327,17 +327,17 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = val8 == 0;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032674u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032674u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 1, true);
                     // R6 starts this step as 1. It is cleared only when bit 5 was clear, so R6
                     // ends up as a copy of bit 5. This relies on R5 still being 0 here.
                     ctx.R6 = ctx.R5;
                 }
                 L10: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 3, true);
                 ctx.R4 = ctx.R13 + 36;
                 uint lhs4 = ctx.R6;
                 uint rhs4 = 0;
@@ -350,10 +350,10 @@ namespace RecompiledFuncs.ARM9
                 // below decide bit 6.
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032718u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032718u, true);
                     goto L12;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 9, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032672, 9, true);
                 ctx.R1 = Loads.Word(ctx.R13 + 452);
                 ctx.R0 = 32;
                 ctx.R0 = ctx.R0 | ctx.R1;
@@ -372,13 +372,13 @@ namespace RecompiledFuncs.ARM9
                 // is non-zero. Either test failing clears bit 6 instead.
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032714u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032714u, true);
                 }
                 else
                 {
                     NTRModern.ARM9.Scheduler.Cycles +=
-                        CPUTiming.FetchCycles(34032672, 3, instructions32Bit: true) +
-                        CPUTiming.FetchCycles(34032704, 1, instructions32Bit: true);
+                        CPUTiming.FetchCycles(34032672, 3, true) +
+                        CPUTiming.FetchCycles(34032704, 1, true);
                     ctx.R1 = Loads.Word(ctx.R13 + 192);
                     ctx.R1 = Loads.Word(ctx.R1 + 12);
                     lhs5 = ctx.R1;
@@ -389,35 +389,35 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (int)((lhs5 ^ rhs5) & (lhs5 ^ res5)) < 0;
                     if (ctx.Z)
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032714u, isARM9: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032714u, true);
                     }
                     else
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 4, instructions32Bit: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 4, true);
                         ctx.R1 = 64;
                         val10 = ctx.R0 | ctx.R1;
                         ctx.N = (int)val10 < 0;
                         ctx.Z = val10 == 0;
                         ctx.R0 = val10;
                         Memory.Write32(ctx.R13 + 452, ctx.R0);
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032730u, isARM9: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032730u, true);
                         goto L14;
                     }
                 }
                 L11: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 2, true);
                 // This path reloads the flag word that was just stored, so the bit 5 written above
                 // is kept when bit 6 is cleared.
                 ctx.R1 = Loads.Word(ctx.R13 + 452);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032724u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032724u, true);
                 goto L13;
                 L12: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, true);
                 ctx.R1 = Loads.Word(ctx.R13 + 452);
                 ctx.R0 = 32;
                 ctx.R1 = ctx.R1 & ~ctx.R0;
                 L13: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, true);
                 ctx.R0 = 64;
                 uint val11 = ctx.R1 & ~ctx.R0;
                 ctx.N = (int)val11 < 0;
@@ -425,16 +425,16 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = val11;
                 Memory.Write32(ctx.R13 + 452, ctx.R1);
                 L14: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032704, 3, true);
                 ctx.R0 = Loads.Word(ctx.R13 + 8);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33747984u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33747984u, true);
                 ctx.R14 = 34032737u;
                 Recomp.PushActiveCall(34032736u);
                 Funcs.FUN_0202F410(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032736)) return;
                 L15: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032736, 8, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032736, 8, true);
                 // The block at sp+388 is passed to the next call and then receives three words:
                 // offset 36 gets 1 << 19 = 524288, offset 40 gets 6 << 16 = 393216, and offset 44
                 // gets 1 << 12 = 4096.
@@ -465,8 +465,8 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032752)) return;
                 L16: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032736, 8, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032768, 2, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032736, 8, true) +
+                    CPUTiming.FetchCycles(34032768, 2, true);
                 ctx.R0 = 1;
                 ctx.R0 = ctx.R0 << 19;
                 Memory.Write32(ctx.R6 + 36, ctx.R0);
@@ -483,7 +483,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = val14 == 0;
                 ctx.R6 = val14;
                 L17: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 2, true);
                 // The scheduler is checked at the head of each loop, so pending events are handled
                 // on every pass and not only when the routine ends.
                 Recomp.NoteBlock(ctx, 34032772);
@@ -491,14 +491,14 @@ namespace RecompiledFuncs.ARM9
                 {
                     Recomp.HandleEvents(ctx, 34032772);
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
                 ctx.R14 = 34032777u;
                 Recomp.PushActiveCall(34032776u);
                 Funcs.FUN_020249A8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032776)) return;
                 L18: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 3, true);
                 ctx.R6 = ctx.R6 - 1;
                 uint lhs7 = ctx.R6;
                 uint rhs7 = 0;
@@ -511,10 +511,10 @@ namespace RecompiledFuncs.ARM9
                 // A start value of 2 gives exactly two calls.
                 if (!ctx.Z && (ctx.N == ctx.V))
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032772u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032772u, true);
                     goto L17;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032768, 2, true);
                 uint lhs8 = ctx.R7;
                 uint rhs8 = 0;
                 uint res8 = lhs8 - rhs8;
@@ -525,12 +525,12 @@ namespace RecompiledFuncs.ARM9
                 // five-bit mask.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032922u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032922u, true);
                     goto L29;
                 }
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032768, 7, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032800, 3, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032768, 7, true) +
+                    CPUTiming.FetchCycles(34032800, 3, true);
                 ctx.R7 = 0;
                 ctx.R6 = 1;
                 // Two words are stored at sp and sp+4 before the call: 0 at sp and 1 at sp+4. They
@@ -545,7 +545,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (ctx.R6 & 1048576) != 0;
                 ctx.R3 = val15;
                 Memory.Write32(ctx.R13 + 4, ctx.R6);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, true);
                 ctx.R14 = 34032807u;
                 Recomp.PushActiveCall(34032806u);
                 Funcs.FUN_020302FC(ctx);
@@ -553,7 +553,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032806)) return;
                 L19: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032800, 4, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34032800, 4, true) +
                     CPUTiming.ReadWordCycles(34033248u);
                 ctx.R0 = 34611816;
                 ctx.R0 = Loads.Word(ctx.R0 + 12);
@@ -569,11 +569,11 @@ namespace RecompiledFuncs.ARM9
                 // takes R7's value, which is 0.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032816u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032816u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032800, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032800, 1, true);
                     lhs10 = ctx.R7;
                     rhs10 = 0;
                     res10 = lhs10 + rhs10;
@@ -582,8 +582,8 @@ namespace RecompiledFuncs.ARM9
                 }
                 L20: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032800, 8, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032832, 5, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032800, 8, true) +
+                    CPUTiming.FetchCycles(34032832, 5, true);
                 ctx.R0 = Loads.Halfword(ctx.R4 + 60);
                 ctx.R1 = 4;
                 ctx.R0 = ctx.R0 & ~ctx.R1;
@@ -602,7 +602,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val17 < 0;
                 ctx.Z = val17 == 0;
                 ctx.R1 = val17;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703768u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703768u, true);
                 ctx.R14 = 34032843u;
                 Recomp.PushActiveCall(34032842u);
                 Funcs.FUN_02024758(ctx);
@@ -610,14 +610,14 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032842)) return;
                 L21: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032832, 2, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34032832, 2, true) +
                     CPUTiming.ReadWordCycles(34033252u);
                 // R6 and R7 are loaded once for the wait loop and stay unchanged while it runs: R6
                 // is the halfword address that is polled, and R7 is the object passed to the call.
                 ctx.R6 = 34771354;
                 ctx.R7 = ctx.R13 + 60;
                 L22: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 3, true);
                 Recomp.NoteBlock(ctx, 34032846);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -631,14 +631,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res11 < lhs11;
                 ctx.V = (int)((lhs11 ^ res11) & (rhs11 ^ res11)) < 0;
                 ctx.R0 = res11;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33764716u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33764716u, true);
                 ctx.R14 = 34032853u;
                 Recomp.PushActiveCall(34032852u);
                 Funcs.FUN_0203356C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032852)) return;
                 L23: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 2, true);
                 uint lhs12 = ctx.R0;
                 uint rhs12 = 0;
                 uint res12 = lhs12 - rhs12;
@@ -651,11 +651,11 @@ namespace RecompiledFuncs.ARM9
                 // halfword at 34771354 is checked, and a non-zero halfword also ends the wait.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032862u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032862u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 3, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032832, 3, true);
                     ctx.R0 = Loads.Halfword(ctx.R6);
                     lhs13 = ctx.R0;
                     rhs13 = 0;
@@ -668,14 +668,14 @@ namespace RecompiledFuncs.ARM9
                     {
                         // While both the call result and the halfword are zero, one more wait call
                         // is made and the check is repeated.
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032916u, isARM9: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032916u, true);
                         goto L27;
                     }
                 }
                 L24: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032832, 1, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032864, 9, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032832, 1, true) +
+                    CPUTiming.FetchCycles(34032864, 9, true);
                 ctx.R7 = 0;
                 ctx.R6 = 1;
                 Memory.Write32(ctx.R13, ctx.R7);
@@ -688,7 +688,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (ctx.R6 & 1048576) != 0;
                 ctx.R3 = val18;
                 Memory.Write32(ctx.R13 + 4, ctx.R6);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, true);
                 ctx.R14 = 34032883u;
                 Recomp.PushActiveCall(34032882u);
                 Funcs.FUN_020302FC(ctx);
@@ -696,7 +696,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032882)) return;
                 L25: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032864, 4, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34032864, 4, true) +
                     CPUTiming.ReadWordCycles(34033248u);
                 ctx.R0 = 34611816;
                 ctx.R0 = Loads.Word(ctx.R0 + 32);
@@ -712,11 +712,11 @@ namespace RecompiledFuncs.ARM9
                 // 34611816.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032892u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032892u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032864, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032864, 1, true);
                     lhs15 = ctx.R7;
                     rhs15 = 0;
                     res15 = lhs15 + rhs15;
@@ -725,8 +725,8 @@ namespace RecompiledFuncs.ARM9
                 }
                 L26: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032864, 2, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032896, 10, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032864, 2, true) +
+                    CPUTiming.FetchCycles(34032896, 10, true);
                 ctx.R0 = Loads.Halfword(ctx.R4 + 60);
                 ctx.R1 = 4;
                 ctx.R0 = ctx.R0 & ~ctx.R1;
@@ -743,26 +743,26 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)val20 < 0;
                 ctx.Z = val20 == 0;
                 ctx.R1 = val20;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033064u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033064u, true);
                 // The second step shares the tail call with the third step below, and R1 = 2
                 // selects which step is reported.
                 goto L37;
                 L27: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032896, 2, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032896, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
                 ctx.R14 = 34032921u;
                 Recomp.PushActiveCall(34032920u);
                 Funcs.FUN_020249A8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032920)) return;
                 L28: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032896, 1, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032846u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032896, 1, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032846u, true);
                 goto L22;
                 L29: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032896, 3, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032928, 2, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032896, 3, true) +
+                    CPUTiming.FetchCycles(34032928, 2, true);
                 ctx.R1 = Loads.Word(ctx.R13 + 64);
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34033256u);
                 ctx.R0 = 414;
@@ -777,22 +777,22 @@ namespace RecompiledFuncs.ARM9
                 // decides the write that follows.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032938u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032938u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032928, 3, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032928, 3, true);
                     ctx.R0 = 0;
                     Memory.Write32(ctx.R13 + 104, ctx.R0);
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032978u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032978u, true);
                     goto L33;
                 }
                 L30: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032928, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032928, 2, true);
                 ctx.R6 = 0;
                 ctx.R7 = 1;
                 L31: 
-                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34032928, 6, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34032928, 6, true);
                 Recomp.NoteBlock(ctx, 34032942);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -815,13 +815,13 @@ namespace RecompiledFuncs.ARM9
                 uint res18;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032968u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032968u, true);
                 }
                 else
                 {
                     NTRModern.ARM9.Scheduler.Cycles +=
-                        CPUTiming.FetchCycles(34032928, 3, instructions32Bit: true) +
-                        CPUTiming.FetchCycles(34032960, 4, instructions32Bit: true);
+                        CPUTiming.FetchCycles(34032928, 3, true) +
+                        CPUTiming.FetchCycles(34032960, 4, true);
                     ctx.R1 = ctx.R6 << 2;
                     ctx.R0 = Loads.Word(ctx.R13 + 64);
                     ctx.R1 = ctx.R4 + ctx.R1;
@@ -836,7 +836,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.C = res18 < lhs18;
                     ctx.V = (int)((lhs18 ^ res18) & (rhs18 ^ res18)) < 0;
                     ctx.R0 = res18;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33669888u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33669888u, true);
                     ctx.R14 = 34032969u;
                     Recomp.PushActiveCall(34032968u);
                     Funcs.FUN_0201C300(ctx);
@@ -844,7 +844,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34032968)) return;
                 }
                 L32: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032960, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032960, 3, true);
                 ctx.R6 = ctx.R6 + 1;
                 uint lhs19 = ctx.R6;
                 uint rhs19 = 5;
@@ -855,18 +855,18 @@ namespace RecompiledFuncs.ARM9
                 // reaches 5 under an unsigned compare.
                 if (!ctx.C)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032942u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34032942u, true);
                     goto L31;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032960, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032960, 2, true);
                 ctx.R0 = 0;
                 // Clearing the mask after the loop means the bit 0 test that follows always fails
                 // on this path. Only the path that skips the loop can write the value 1.
                 Memory.Write16(ctx.R4 + 62, (ushort)ctx.R0);
                 L33: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032960, 7, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34032992, 6, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032960, 7, true) +
+                    CPUTiming.FetchCycles(34032992, 6, true);
                 ctx.R1 = Loads.Halfword(ctx.R4 + 60);
                 ctx.R0 = 1;
                 ctx.R2 = 1;
@@ -884,11 +884,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = val22 == 0;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033012u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033012u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032992, 4, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34032992, 4, true);
                     ctx.R0 = 103;
                     ctx.R1 = Loads.Word(ctx.R13 + 64);
                     // 103 << 2 gives byte offset 412 into the structure pointed to by sp+64.
@@ -897,8 +897,8 @@ namespace RecompiledFuncs.ARM9
                 }
                 L34: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34032992, 6, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34033024, 4, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34032992, 6, true) +
+                    CPUTiming.FetchCycles(34033024, 4, true);
                 ctx.R7 = 0;
                 ctx.R6 = 1;
                 Memory.Write32(ctx.R13, ctx.R7);
@@ -911,7 +911,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (ctx.R6 & 1048576) != 0;
                 ctx.R3 = val23;
                 Memory.Write32(ctx.R13 + 4, ctx.R6);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33751804u, true);
                 ctx.R14 = 34033033u;
                 Recomp.PushActiveCall(34033032u);
                 Funcs.FUN_020302FC(ctx);
@@ -919,7 +919,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033032)) return;
                 L35: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033024, 4, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34033024, 4, true) +
                     CPUTiming.ReadWordCycles(34033248u);
                 ctx.R0 = 34611816;
                 ctx.R0 = Loads.Word(ctx.R0 + 4);
@@ -935,11 +935,11 @@ namespace RecompiledFuncs.ARM9
                 // 34611816.
                 if (ctx.Z == false)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033042u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033042u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033024, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033024, 1, true);
                     lhs21 = ctx.R7;
                     rhs21 = 0;
                     res21 = lhs21 + rhs21;
@@ -948,8 +948,8 @@ namespace RecompiledFuncs.ARM9
                 }
                 L36: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033024, 7, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34033056, 4, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34033024, 7, true) +
+                    CPUTiming.FetchCycles(34033056, 4, true);
                 ctx.R0 = Loads.Halfword(ctx.R4 + 60);
                 ctx.R1 = 4;
                 ctx.R0 = ctx.R0 & ~ctx.R1;
@@ -968,8 +968,8 @@ namespace RecompiledFuncs.ARM9
                 // R1 = 3 marks this as the third step for the shared call.
                 ctx.R1 = val25;
                 L37: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033056, 2, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703768u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033056, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703768u, true);
                 ctx.R14 = 34033069u;
                 Recomp.PushActiveCall(34033068u);
                 Funcs.FUN_02024758(ctx);
@@ -977,8 +977,8 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033068)) return;
                 L38: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033056, 10, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34033088, 4, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34033056, 10, true) +
+                    CPUTiming.FetchCycles(34033088, 4, true) +
                     CPUTiming.ReadWordCycles(34033260u);
                 // The block at 35250752 is filled before the choice loop starts. The word at
                 // offset 44 is given 67 here and is later overwritten from the table on every
@@ -1004,13 +1004,13 @@ namespace RecompiledFuncs.ARM9
                 ctx.R7 = 34495072;
                 Memory.Write32(ctx.R6 + 48, ctx.R4);
                 L39: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 2, true);
                 Recomp.NoteBlock(ctx, 34033096);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
                     Recomp.HandleEvents(ctx, 34033096);
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
                 ctx.R14 = 34033101u;
                 Recomp.PushActiveCall(34033100u);
                 Funcs.FUN_020249A8(ctx);
@@ -1018,7 +1018,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033100)) return;
                 L40: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033088, 7, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34033088, 7, true) +
                     CPUTiming.ReadWordCycles(34033252u);
                 ctx.R0 = 34771354;
                 // Each pass through the choice loop reads the halfword at 34771354 once. Bit 64 is
@@ -1033,25 +1033,25 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = val27;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033120u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033120u, true);
                     goto L42;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 1, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 1, true);
                 // Bit 64 lowers the selection index by one. R4 is then set so that the wrap and
                 // table update run before the loop waits again.
                 ctx.R5 = ctx.R5 - 1;
                 L41: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033088, 2, true);
                 Recomp.NoteBlock(ctx, 34033116);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
                     Recomp.HandleEvents(ctx, 34033116);
                 }
                 ctx.R4 = 1;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033164u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033164u, true);
                 goto L45;
                 L42: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 5, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 5, true);
                 ctx.R1 = 128;
                 ctx.R1 = ctx.R1 & ctx.R0;
                 ctx.R1 = ctx.R1 << 16;
@@ -1060,19 +1060,19 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = val28;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033134u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033134u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 2, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 2, true);
                     // Bit 128 raises the selection index by one and shares the update path below
                     // with the bit 64 case.
                     ctx.R5 = ctx.R5 + 1;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033116u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033116u, true);
                     goto L41;
                 }
                 L43: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 5, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033120, 5, true);
                 ctx.R1 = 1;
                 ctx.R0 = ctx.R0 & ctx.R1;
                 ctx.R0 = ctx.R0 << 16;
@@ -1082,12 +1082,12 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = val29;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033164u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033164u, true);
                     goto L45;
                 }
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033120, 4, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34033152, 5, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34033120, 4, true) +
+                    CPUTiming.FetchCycles(34033152, 5, true);
                 // Bit 1 confirms the choice. R4 is cleared here because it is passed on as an
                 // argument and stored at offset 28 of the block at 35250752. R6 is pointed back at
                 // sp+36 so the cleanup calls receive that object and not the block pointer.
@@ -1103,18 +1103,18 @@ namespace RecompiledFuncs.ARM9
                 // calls after exit receive sp+36.
                 ctx.R6 = ctx.R13 + 36;
                 Memory.Write32(ctx.R13, ctx.R4);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34392736u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34392736u, true);
                 ctx.R14 = 34033163u;
                 Recomp.PushActiveCall(34033162u);
                 Funcs.FUN_020CCAA0(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033162)) return;
                 L44: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, instructions32Bit: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033190u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033190u, true);
                 goto L48;
                 L45: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, true);
                 uint lhs22 = ctx.R4;
                 uint rhs22 = 0;
                 uint res22 = lhs22 - rhs22;
@@ -1126,10 +1126,10 @@ namespace RecompiledFuncs.ARM9
                 // waits again without touching the index or the table entry.
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033096u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033096u, true);
                     goto L39;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, true);
                 uint lhs23 = ctx.R5;
                 uint rhs23 = 0;
                 uint res23 = lhs23 - rhs23;
@@ -1137,17 +1137,17 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((lhs23 ^ rhs23) & (lhs23 ^ res23)) < 0;
                 if (ctx.N == ctx.V)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033174u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033174u, true);
                 }
                 else
                 {
                     // A step below the first choice wraps to the last: an index of −1 fails the
                     // signed "not negative" test and becomes 2.
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, true);
                     ctx.R5 = 2;
                 }
                 L46: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 2, true);
                 uint lhs24 = ctx.R5;
                 uint rhs24 = 2;
                 uint res24 = lhs24 - rhs24;
@@ -1156,20 +1156,20 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((lhs24 ^ rhs24) & (lhs24 ^ res24)) < 0;
                 if (ctx.Z || (ctx.N != ctx.V))
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033180u, isARM9: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033180u, true);
                 }
                 else
                 {
                     // A step past the last choice wraps to the first: an index of 3 is greater
                     // than 2 under the signed test and becomes 0. After these two checks R5 always
                     // lies in 0 to 2.
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, instructions32Bit: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033152, 1, true);
                     ctx.R5 = 0;
                 }
                 L47: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033152, 2, instructions32Bit: true) +
-                    CPUTiming.FetchCycles(34033184, 3, instructions32Bit: true);
+                    CPUTiming.FetchCycles(34033152, 2, true) +
+                    CPUTiming.FetchCycles(34033184, 3, true);
                 // The index is scaled by 4 to pick a word from the table at R7 (34495072). For
                 // example, index 2 reads the word at 34495080, and that word is written to offset
                 // 44 of the block at R6.
@@ -1185,10 +1185,10 @@ namespace RecompiledFuncs.ARM9
                 // R4 is reset so that the next pass only applies a change if a bit is seen again.
                 ctx.R4 = val32;
                 Memory.Write32(ctx.R6 + 44, ctx.R0);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033096u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34033096u, true);
                 goto L39;
                 L48: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033184, 5, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033184, 5, true);
                 // The confirm path reaches this point with R4 = 0, so the third argument is 0 and
                 // offset 28 of the block is cleared to 0.
                 ctx.R0 = 8;
@@ -1201,7 +1201,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res25 < lhs25;
                 ctx.V = (int)((lhs25 ^ res25) & (rhs25 ^ res25)) < 0;
                 ctx.R2 = res25;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703680u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33703680u, true);
                 ctx.R14 = 34033201u;
                 Recomp.PushActiveCall(34033200u);
                 Funcs.FUN_02024700(ctx);
@@ -1209,7 +1209,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033200)) return;
                 L49: 
                 NTRModern.ARM9.Scheduler.Cycles +=
-                    CPUTiming.FetchCycles(34033184, 5, instructions32Bit: true) +
+                    CPUTiming.FetchCycles(34033184, 5, true) +
                     CPUTiming.ReadWordCycles(34033260u);
                 ctx.R0 = 35250752;
                 Memory.Write32(ctx.R0 + 28, ctx.R4);
@@ -1221,35 +1221,35 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res26 < lhs26;
                 ctx.V = (int)((lhs26 ^ res26) & (rhs26 ^ res26)) < 0;
                 ctx.R0 = res26;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749732u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749732u, true);
                 ctx.R14 = 34033211u;
                 Recomp.PushActiveCall(34033210u);
                 Funcs.FUN_0202FAE4(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033210)) return;
                 L50: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033184, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033184, 3, true);
                 uint val33 = 1;
                 ctx.N = (int)val33 < 0;
                 ctx.Z = val33 == 0;
                 ctx.R0 = val33;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33918840u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33918840u, true);
                 ctx.R14 = 34033217u;
                 Recomp.PushActiveCall(34033216u);
                 Funcs.FUN_02058F78(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033216)) return;
                 L51: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033216, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033216, 3, true);
                 ctx.R0 = ctx.R13 + 12;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33698072u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33698072u, true);
                 ctx.R14 = 34033223u;
                 Recomp.PushActiveCall(34033222u);
                 Funcs.FUN_02023118(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033222)) return;
                 L52: 
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033216, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34033216, 3, true);
                 uint lhs27 = ctx.R6;
                 uint rhs27 = 0;
                 uint res27 = lhs27 + rhs27;
@@ -1258,14 +1258,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res27 < lhs27;
                 ctx.V = (int)((lhs27 ^ res27) & (rhs27 ^ res27)) < 0;
                 ctx.R0 = res27;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749596u, isARM9: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33749596u, true);
                 ctx.R14 = 34033229u;
                 Recomp.PushActiveCall(34033228u);
                 Funcs.FUN_0202FA5C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34033228)) return;
                 L53: 
-                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34033216, 3, instructions32Bit: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34033216, 3, true);
                 // The return value in R0 is the final selection index, which the clamps guarantee
                 // to be 0, 1 or 2.
                 uint lhs28 = ctx.R5;
@@ -1289,7 +1289,7 @@ namespace RecompiledFuncs.ARM9
                 uint popReturn = Memory.Read32(popBase + 20);
                 // This saving uses isARM9: false, while the matching push uses true. The two
                 // adjustments therefore may differ.
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 6, isARM9: false);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 6, false);
                 ctx.R13 = restoredSp + 24;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(popReturn, (popReturn & 1) != 0);
                 // When the return address popped from the stack differs from the one captured on

@@ -6,7 +6,7 @@ using NTRModern.ARM9;
 
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Takes R0 as its one argument and keeps it in R5 for the three FUN_02074E74 checks. Saves
@@ -137,7 +137,7 @@ public static unsafe partial class Funcs
             }
             // Events due by the first fetch are handled before any register or stack word is
             // touched.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033312, 12, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033312, 12, true);
             Recomp.NoteBlock(ctx, 34033312);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -176,7 +176,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src0) < 0;
             ctx.Z = src0 == 0;
             ctx.R6 = src0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33996564, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33996564, true);
             // R14 gets the return point with bit 0 set. PushActiveCall records that point so an
             // unwind inside the callee can come back to level_ret0.
             ctx.R14 = 34033337;
@@ -190,8 +190,8 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033312, 4, isARM: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 5, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033312, 4, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 5, true);
             // The base is read again after the call. R6 << 9 = 1 << 9 = 512, so 0 is stored at
             // base+512, the same word that later gets 1 and then 2.
             ctx.R1 = Loads.Word(ctx.R4);
@@ -210,7 +210,7 @@ public static unsafe partial class Funcs
             ctx.C = (tmp1 < op2);
             ctx.V = ((op2 ^ tmp1) & (op3 ^ tmp1)) >> 31 != 0;
             ctx.R0 = tmp1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33990200, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33990200, true);
             ctx.R14 = 34033355;
             Recomp.PushActiveCall(34033354);
             FUN_0206A638(ctx);
@@ -220,11 +220,11 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34033564);
             // FUN_02026FA8 is called with 32767 here and with 0 near the end.
             ctx.R0 = 32767;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33714088, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33714088, true);
             ctx.R14 = 34033361;
             Recomp.PushActiveCall(34033360);
             FUN_02026FA8(ctx);
@@ -234,14 +234,14 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, true);
             // FUN_02059498 is called with 0 and 1 here, then 2 and 3 later, always in increasing
             // order.
             uint src1 = 0;
             ctx.N = ((int)src1) < 0;
             ctx.Z = src1 == 0;
             ctx.R0 = src1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, true);
             ctx.R14 = 34033367;
             Recomp.PushActiveCall(34033366);
             FUN_02059498(ctx);
@@ -251,12 +251,12 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 3, true);
             uint src2 = 1;
             ctx.N = ((int)src2) < 0;
             ctx.Z = src2 == 0;
             ctx.R0 = src2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, true);
             ctx.R14 = 34033373;
             Recomp.PushActiveCall(34033372);
             FUN_02059498(ctx);
@@ -266,15 +266,15 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 1, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 1, true);
             // Counter for the loop below. FUN_020249A8 runs with R4 = 3, 2, 1, so three times.
             uint src3 = 3;
             ctx.N = ((int)src3) < 0;
             ctx.Z = src3 == 0;
             ctx.R4 = src3;
             level_ret5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 1, isARM: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 1, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033344, 1, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 1, true);
             // The event check sits at the loop head so scheduled events are serviced on each pass.
             // This is also a resume target.
             Recomp.NoteBlock(ctx, 34033374);
@@ -282,7 +282,7 @@ public static unsafe partial class Funcs
             {
                 Recomp.HandleEvents(ctx, 34033374);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, true);
             ctx.R14 = 34033379;
             Recomp.PushActiveCall(34033378);
             FUN_020249A8(ctx);
@@ -292,7 +292,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 3, true);
             ctx.R4 = ctx.R4 - 1;
             uint op4 = ctx.R4;
             uint op5 = 0;
@@ -305,17 +305,17 @@ public static unsafe partial class Funcs
             // decrement. A start value of 0 or less would still give one call.
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033374, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033374, true);
                 goto level_ret5;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 4, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 4, true);
             // FUN_02024758 gets (15, 3) here and (60, 3) at the two later sites.
             ctx.R0 = 15;
             uint src4 = 3;
             ctx.N = ((int)src4) < 0;
             ctx.Z = src4 == 0;
             ctx.R1 = src4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, true);
             ctx.R14 = 34033393;
             Recomp.PushActiveCall(34033392);
             FUN_02024758(ctx);
@@ -325,7 +325,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 4, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 4, true);
             // FUN_02074E74(90, R5), where adding 0 copies R5 into R1 and sets the flags. Its
             // result picks the delay below.
             ctx.R0 = 90;
@@ -337,7 +337,7 @@ public static unsafe partial class Funcs
             ctx.C = (tmp3 < op6);
             ctx.V = ((op6 ^ tmp3) & (op7 ^ tmp3)) >> 31 != 0;
             ctx.R1 = tmp3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, true);
             ctx.R14 = 34033401;
             Recomp.PushActiveCall(34033400);
             FUN_02074E74(ctx);
@@ -347,7 +347,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 2, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 2, true);
             uint op8 = ctx.R0;
             uint op9 = 0;
             uint tmp4 = op8 - op9;
@@ -358,20 +358,20 @@ public static unsafe partial class Funcs
             // first argument of FUN_02024700(R0, 3, 1).
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033408, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033408, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 2, isARM: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34033376, 2, true);
                 ctx.R0 = 30;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033410, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033410, true);
                 goto level_ret10;
             }
             level_ret9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 1, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 1, true);
             ctx.R0 = 60;
             level_ret10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 5, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 5, true);
             ctx.R1 = 3;
             ctx.R2 = 1;
             uint src5 = 1;
@@ -380,7 +380,7 @@ public static unsafe partial class Funcs
             // R4 = 1 is both the stored value and the shift source: 1 << 9 = 512, so 1 goes to
             // base+512.
             ctx.R4 = src5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, true);
             ctx.R14 = 34033421;
             Recomp.PushActiveCall(34033420);
             FUN_02024700(ctx);
@@ -390,7 +390,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 7, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34033560);
             ctx.R0 = 35250668;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -403,7 +403,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src6) < 0;
             ctx.Z = src6 == 0;
             ctx.R0 = src6;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, true);
             ctx.R14 = 34033435;
             Recomp.PushActiveCall(34033434);
             FUN_02059498(ctx);
@@ -413,8 +413,8 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 3, isARM: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033408, 3, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, true);
             // R4 = 60 is the default delay. It is replaced by 30 after the check when the result
             // is nonzero.
             ctx.R0 = 60;
@@ -423,7 +423,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src7) < 0;
             ctx.Z = src7 == 0;
             ctx.R4 = src7;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, true);
             ctx.R14 = 34033445;
             Recomp.PushActiveCall(34033444);
             FUN_02024758(ctx);
@@ -433,7 +433,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 4, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 4, true);
             ctx.R0 = 90;
             uint op11 = ctx.R5;
             uint op12 = 0;
@@ -443,7 +443,7 @@ public static unsafe partial class Funcs
             ctx.C = (tmp6 < op11);
             ctx.V = ((op11 ^ tmp6) & (op12 ^ tmp6)) >> 31 != 0;
             ctx.R1 = tmp6;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, true);
             ctx.R14 = 34033453;
             Recomp.PushActiveCall(34033452);
             FUN_02074E74(ctx);
@@ -453,21 +453,21 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret14:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, true);
             uint op13 = ctx.R0;
             ctx.Z = op13 == 0;
             // A zero result skips the change and leaves R4 at 60.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033458, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033458, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 1, isARM: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 1, true);
                 ctx.R4 = 30;
             }
             level_ret15:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 5, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 5, true);
             // Adding 0 passes R4 unchanged as the delay, so the call is FUN_02024700(R4, 3, 1).
             uint op14 = ctx.R4;
             uint op15 = 0;
@@ -480,7 +480,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src8) < 0;
             ctx.Z = src8 == 0;
             ctx.R2 = src8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, true);
             ctx.R14 = 34033469;
             Recomp.PushActiveCall(34033468);
             FUN_02024700(ctx);
@@ -490,8 +490,8 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret16:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, isARM: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 6, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033440, 2, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34033560);
             ctx.R0 = 35250668;
             ctx.R2 = 2;
@@ -506,7 +506,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src9) < 0;
             ctx.Z = src9 == 0;
             ctx.R0 = src9;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33920152, true);
             ctx.R14 = 34033485;
             Recomp.PushActiveCall(34033484);
             FUN_02059498(ctx);
@@ -516,7 +516,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret17:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 1, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 1, true);
             // Second wait loop: R4 = 4, 3, 2, 1, so FUN_020249A8 runs four times.
             uint src10 = 4;
             ctx.N = ((int)src10) < 0;
@@ -524,13 +524,13 @@ public static unsafe partial class Funcs
             ctx.R4 = src10;
             // The event check runs on every pass. This is also a resume target.
             level_ret18:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 2, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 2, true);
             Recomp.NoteBlock(ctx, 34033486);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
                 Recomp.HandleEvents(ctx, 34033486);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33704360, true);
             ctx.R14 = 34033491;
             Recomp.PushActiveCall(34033490);
             FUN_020249A8(ctx);
@@ -540,7 +540,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret19:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 3, true);
             ctx.R4 = ctx.R4 - 1;
             uint op16 = ctx.R4;
             uint op17 = 0;
@@ -551,11 +551,11 @@ public static unsafe partial class Funcs
             ctx.V = ((op16 ^ op17) & (op16 ^ tmp9)) >> 31 != 0;
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033486, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033486, true);
                 goto level_ret18;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 4, isARM: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 1, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033472, 4, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 1, true);
             // Same delay choice as before: 60 by default, or 30 when FUN_02074E74 returns nonzero.
             ctx.R0 = 60;
             ctx.R1 = 3;
@@ -563,7 +563,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src11) < 0;
             ctx.Z = src11 == 0;
             ctx.R4 = src11;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703768, true);
             ctx.R14 = 34033507;
             Recomp.PushActiveCall(34033506);
             FUN_02024758(ctx);
@@ -573,7 +573,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret20:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 4, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 4, true);
             ctx.R0 = 90;
             uint op18 = ctx.R5;
             uint op19 = 0;
@@ -583,7 +583,7 @@ public static unsafe partial class Funcs
             ctx.C = (tmp10 < op18);
             ctx.V = ((op18 ^ tmp10) & (op19 ^ tmp10)) >> 31 != 0;
             ctx.R1 = tmp10;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34033268, true);
             ctx.R14 = 34033515;
             Recomp.PushActiveCall(34033514);
             FUN_02074E74(ctx);
@@ -593,20 +593,20 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret21:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 2, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 2, true);
             uint op20 = ctx.R0;
             ctx.Z = op20 == 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34033520, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34033520, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 1, isARM: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 1, true);
                 ctx.R4 = 30;
             }
             level_ret22:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 5, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 5, true);
             uint op21 = ctx.R4;
             uint op22 = 0;
             uint tmp11 = op21 + op22;
@@ -619,7 +619,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src12) < 0;
             ctx.Z = src12 == 0;
             ctx.R2 = src12;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703680, true);
             ctx.R14 = 34033531;
             Recomp.PushActiveCall(34033530);
             FUN_02024700(ctx);
@@ -629,12 +629,12 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret23:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033504, 3, true);
             uint src13 = 0;
             ctx.N = ((int)src13) < 0;
             ctx.Z = src13 == 0;
             ctx.R0 = src13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33714088, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33714088, true);
             ctx.R14 = 34033537;
             Recomp.PushActiveCall(34033536);
             FUN_02026FA8(ctx);
@@ -644,7 +644,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret24:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 8, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34033560);
             // Rebuilds base + 480 from a fresh read of the base word. The call is
             // FUN_0206A638(base+480, 0).
@@ -662,7 +662,7 @@ public static unsafe partial class Funcs
             ctx.N = ((int)src14) < 0;
             ctx.Z = src14 == 0;
             ctx.R1 = src14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33990200, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33990200, true);
             ctx.R14 = 34033553;
             Recomp.PushActiveCall(34033552);
             FUN_0206A638(ctx);
@@ -672,12 +672,12 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret25:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 3, true);
             uint src15 = 1;
             ctx.N = ((int)src15) < 0;
             ctx.Z = src15 == 0;
             ctx.R0 = src15;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33918840, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33918840, true);
             ctx.R14 = 34033559;
             Recomp.PushActiveCall(34033558);
             FUN_02058F78(ctx);
@@ -687,7 +687,7 @@ public static unsafe partial class Funcs
                 return;
             }
             level_ret26:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 1, isARM: true) + 1;
+            Scheduler.Cycles += CPUTiming.FetchCycles(34033536, 1, true) + 1;
             // Restores R3–R7 from the frame. The saved R14 slot goes to tmp13 as the return
             // target, and R13 goes back to its entry value.
             uint addr0 = ctx.R13;

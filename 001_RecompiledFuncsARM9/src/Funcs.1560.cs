@@ -31,7 +31,7 @@ public static partial class Funcs
                 Memory.Write32(spAddr__ + 12, ctx.R14);
                 // Sequential stores after the first are cheaper, so that saving is taken back from
                 // the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, true);
                 ctx.R13 = spBase__ - 16u;
                 // R5 keeps the object pointer and R4 keeps the second argument across the call.
                 // Both are callee-saved, which is why they were pushed.
@@ -102,7 +102,7 @@ public static partial class Funcs
                 // The return target is the R14 pushed in the prologue, unless something rewrote
                 // that stack slot.
                 uint target__ = Memory.Read32(spAddr__ + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, false);
                 ctx.R13 = spBase__ + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 // A popped return address that matches the caller's R14 (Thumb bit ignored) is a
@@ -144,7 +144,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__ - 8u;
                 Memory.Write32(spAddr__, ctx.R4);
                 Memory.Write32(spAddr__ + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, true);
                 ctx.R13 = spBase__ - 8u;
                 ctx.R4 = ctx.R0;
                 {
@@ -181,7 +181,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
                 uint target__ = Memory.Read32(spAddr__ + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 if ((target__ & ~1u) != savedReturn)
@@ -216,7 +216,7 @@ public static partial class Funcs
                 Memory.Write32(spAddr__ + 4, ctx.R4);
                 Memory.Write32(spAddr__ + 8, ctx.R5);
                 Memory.Write32(spAddr__ + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, true);
                 ctx.R13 = spBase__ - 16u;
                 ctx.R5 = ctx.R0;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2075594u);
@@ -270,7 +270,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(spAddr__ + 4);
                 ctx.R5 = Memory.Read32(spAddr__ + 8);
                 uint target__ = Memory.Read32(spAddr__ + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, false);
                 ctx.R13 = spBase__ + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 if ((target__ & ~1u) != savedReturn)
@@ -301,7 +301,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__ - 8u;
                 Memory.Write32(spAddr__, ctx.R4);
                 Memory.Write32(spAddr__ + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, true);
                 ctx.R13 = spBase__ - 8u;
                 ctx.R4 = ctx.R0;
                 {
@@ -338,7 +338,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
                 uint target__ = Memory.Read32(spAddr__ + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 if ((target__ & ~1u) != savedReturn)
@@ -384,7 +384,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__ - 8u;
                 Memory.Write32(spAddr__, ctx.R4);
                 Memory.Write32(spAddr__ + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, true);
                 ctx.R13 = spBase__ - 8u;
                 ctx.R4 = ctx.R0;
                 {
@@ -445,7 +445,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
                 uint target__ = Memory.Read32(spAddr__ + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 if ((target__ & ~1u) != savedReturn)
@@ -490,7 +490,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__ - 8u;
                 Memory.Write32(spAddr__, ctx.R4);
                 Memory.Write32(spAddr__ + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, true);
                 ctx.R13 = spBase__ - 8u;
                 ctx.R4 = ctx.R0;
                 {
@@ -549,7 +549,7 @@ public static partial class Funcs
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
                 uint target__ = Memory.Read32(spAddr__ + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
                 if ((target__ & ~1u) != savedReturn)

@@ -4,18 +4,10 @@ using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.Bits;
-using static LibRecomp.ARM9.Divide;
-using static LibRecomp.ARM9.Intrinsic;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Saturation;
 using static LibRecomp.ARM9.Stores;
 using NTRMem9 = NTRModern.ARM9.Memory;
 using NTRSched9 = NTRModern.ARM9.Scheduler;
-using NTRHW9 = NTRModern.ARM9.HW;
-using NTRGfx9 = NTRModern.ARM9.Graphics;
-using NTRQ9 = NTRModern.ARM9.Intrinsics;
-using NTRNDS9 = NTRModern.NDS;
 // ReSharper disable CompareOfFloatsByEqualityOperator
 // ReSharper disable SuggestVarOrType_BuiltInTypes
 namespace RecompiledFuncs.ARM9;

@@ -5,7 +5,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
 
@@ -63,7 +62,7 @@ public static partial class Funcs
                 Memory.Write32(frame + 4, ctx.R5);
                 Memory.Write32(frame + 8, ctx.R6);
                 Memory.Write32(frame + 12, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(frame, 4, writeTiming: true);
+                Cycles -= CPUTiming.SequentialSaving(frame, 4, true);
                 ctx.R13 = stackBase - 0x10;
             }
             Cycles += CPUTiming.ReadWordCycles(0x02005828);
@@ -82,7 +81,7 @@ public static partial class Funcs
                 // reused for the retry value and then for the taken entry.
                 ctx.R6 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02004984, taken: false);
+            Cycles += CPUTiming.JumpCycles(0x02004984, false);
             // The return address carries bit 0 set, the Thumb return form. PushActiveCall and
             // TryResumeAt use the even address of the matching block label.
             ctx.R14 = (uint)0x0200579b;
@@ -113,11 +112,11 @@ public static partial class Funcs
             // Bit 0 clear takes the non-waiting path at 0x020057cc.
             if (ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057cc, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057cc, true);
                 goto block_020057cc;
             }
             Cycles += CPUTiming.FetchCycles(0x020057a0, 2, true);
-            Cycles += CPUTiming.JumpCycles(0x02005c24, taken: true);
+            Cycles += CPUTiming.JumpCycles(0x02005c24, true);
             ctx.R14 = (uint)0x020057a7;
             PushActiveCall((uint)0x020057a6);
             Funcs.FUN_02005C24(ctx);
@@ -135,7 +134,7 @@ public static partial class Funcs
             // A counter that already differs means an entry is ready, so no wait is needed.
             if (!ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057e0, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057e0, true);
                 goto block_020057e0;
             }
             Cycles += CPUTiming.FetchCycles(0x020057a0, 1, true);
@@ -161,7 +160,7 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ result) & (rhs ^ result)) >> 31 != 0;
                 ctx.R0 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02004998, taken: false);
+            Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = (uint)0x020057b5;
             PushActiveCall((uint)0x020057b4);
             Funcs.FUN_02004998(ctx);
@@ -179,7 +178,7 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ result) & (rhs ^ result)) >> 31 != 0;
                 ctx.R0 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02004a00, taken: true);
+            Cycles += CPUTiming.JumpCycles(0x02004a00, true);
             ctx.R14 = (uint)0x020057bb;
             PushActiveCall((uint)0x020057ba);
             Funcs.FUN_02004A00(ctx);
@@ -187,7 +186,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt((uint)0x020057ba)) return;
             block_020057ba: ;
             Cycles += CPUTiming.FetchCycles(0x020057a0, 2, true);
-            Cycles += CPUTiming.JumpCycles(0x02004984, taken: false);
+            Cycles += CPUTiming.JumpCycles(0x02004984, false);
             ctx.R14 = (uint)0x020057bf;
             PushActiveCall((uint)0x020057be);
             Funcs.FUN_02004984(ctx);
@@ -205,7 +204,7 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ result) & (rhs ^ result)) >> 31 != 0;
                 ctx.R5 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02005c24, taken: true);
+            Cycles += CPUTiming.JumpCycles(0x02005c24, true);
             ctx.R14 = (uint)0x020057c5;
             PushActiveCall((uint)0x020057c4);
             Funcs.FUN_02005C24(ctx);
@@ -223,15 +222,15 @@ public static partial class Funcs
             // Equal still means nothing to take, so the loop repeats.
             if (ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057ae, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057ae, true);
                 goto block_020057ae;
             }
             Cycles += CPUTiming.FetchCycles(0x020057c0, 1, true);
-            Cycles += CPUTiming.JumpCycles(0x020057e0, taken: true);
+            Cycles += CPUTiming.JumpCycles(0x020057e0, true);
             goto block_020057e0;
         block_020057cc: ;
             Cycles += CPUTiming.FetchCycles(0x020057c0, 2, true);
-            Cycles += CPUTiming.JumpCycles(0x02005c24, taken: true);
+            Cycles += CPUTiming.JumpCycles(0x02005c24, true);
             ctx.R14 = (uint)0x020057d1;
             PushActiveCall((uint)0x020057d0);
             Funcs.FUN_02005C24(ctx);
@@ -248,7 +247,7 @@ public static partial class Funcs
             }
             if (!ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057e0, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057e0, true);
                 goto block_020057e0;
             }
             Cycles += CPUTiming.FetchCycles(0x020057c0, 3, true);
@@ -262,7 +261,7 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ result) & (rhs ^ result)) >> 31 != 0;
                 ctx.R0 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02004998, taken: false);
+            Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = (uint)0x020057dd;
             PushActiveCall((uint)0x020057dc);
             Funcs.FUN_02004998(ctx);
@@ -285,7 +284,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(restoreData + 4);
                 ctx.R6 = Memory.Read32(restoreData + 8);
                 uint restorePC = Memory.Read32(restoreData + 12);
-                Cycles -= CPUTiming.SequentialSaving(restoreData, 4, writeTiming: false);
+                Cycles -= CPUTiming.SequentialSaving(restoreData, 4, false);
                 ctx.R13 = restoreAddr + 0x10;
                 Cycles += CPUTiming.JumpCycles(restorePC, (restorePC & 1) != 0);
                 // If the popped PC differs from the entry LR, it is dispatched here. A block
@@ -344,7 +343,7 @@ public static partial class Funcs
             // on the next call; only 9 wraps back to 0.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057f4, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057f4, true);
             }
             else
             {
@@ -361,7 +360,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             if (ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x02005804, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x02005804, true);
                 goto block_02005804;
             }
         block_020057fc: ;
@@ -378,7 +377,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             if (!ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x020057fc, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x020057fc, true);
                 goto block_020057fc;
             }
         block_02005804: ;
@@ -389,13 +388,13 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             if (ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x0200580e, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x0200580e, true);
             }
             else
             {
                 Cycles += CPUTiming.FetchCycles(0x02005800, 2, true);
                 Memory.Write32((uint)(ctx.R0), ctx.R6);
-                Cycles += CPUTiming.JumpCycles(0x02005810, taken: true);
+                Cycles += CPUTiming.JumpCycles(0x02005810, true);
                 goto block_02005810;
             }
         block_0200580e: ;
@@ -423,7 +422,7 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ result) & (rhs ^ result)) >> 31 != 0;
                 ctx.R0 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x02004998, taken: false);
+            Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = (uint)0x02005825;
             PushActiveCall((uint)0x02005824);
             Funcs.FUN_02004998(ctx);
@@ -449,7 +448,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(restoreData + 4);
                 ctx.R6 = Memory.Read32(restoreData + 8);
                 uint restorePC = Memory.Read32(restoreData + 12);
-                Cycles -= CPUTiming.SequentialSaving(restoreData, 4, writeTiming: false);
+                Cycles -= CPUTiming.SequentialSaving(restoreData, 4, false);
                 ctx.R13 = restoreAddr + 0x10;
                 Cycles += CPUTiming.JumpCycles(restorePC, (restorePC & 1) != 0);
                 // This is the same popped-PC dispatch as in the other epilogue; both switches must

@@ -55,7 +55,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x02005B62)) return;
         L_02005B62:
             Modern.Scheduler.Cycles += CPUTiming.FetchCycles(0x02005B60, 2, true);
-            var _v0 = ctx.R0, _v1 = 0x0u;
+            uint _v0 = ctx.R0, _v1 = 0x0u;
             var _s1 = _v0 - _v1;
             ctx.N = (int)_s1 < 0;
             ctx.Z = _s1 == 0;
@@ -72,7 +72,7 @@ public static partial class Funcs
                 Modern.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005B60, 2, true);
                 ctx.R0 = 0x1;
                 // Only N and Z follow the move. C and V keep the values set by the compare above.
-                var _v2 = ctx.R0, _v3 = 0x0u;
+                uint _v2 = ctx.R0, _v3 = 0x0u;
                 var _s2 = _v2 - _v3;
                 ctx.N = (int)_s2 < 0;
                 ctx.Z = _s2 == 0;
@@ -130,7 +130,7 @@ public static partial class Funcs
         L_02005B7A:
             Modern.Scheduler.Cycles += CPUTiming.FetchCycles(0x02005B60, 3, true);
             ctx.R0 = 0x1;
-            var _v5 = ctx.R4, _v6 = 0x0u;
+            uint _v5 = ctx.R4, _v6 = 0x0u;
             var _s4 = _v5 - _v6;
             ctx.N = (int)_s4 < 0;
             ctx.Z = _s4 == 0;
@@ -145,7 +145,7 @@ public static partial class Funcs
             {
                 Modern.Scheduler.Cycles += CPUTiming.FetchCycles(0x02005B80, 1, true);
                 ctx.R0 = 0x0;
-                var _v7 = ctx.R0, _v8 = 0x0u;
+                uint _v7 = ctx.R0, _v8 = 0x0u;
                 var _s5 = _v7 - _v8;
                 ctx.N = (int)_s5 < 0;
                 ctx.Z = _s5 == 0;
@@ -220,7 +220,7 @@ public static partial class Funcs
                 // so is not moved by it.
                 ctx.R5 = ctx.R5 + 0x1;
                 Memory.Write8(ctx.R4 + 0x8, (byte)ctx.R1);
-                var _v0 = ctx.R5, _v1 = 0x8u;
+                uint _v0 = ctx.R5, _v1 = 0x8u;
                 var _s1 = _v0 - _v1;
                 ctx.N = (int)_s1 < 0;
                 ctx.Z = _s1 == 0;
@@ -278,7 +278,7 @@ public static partial class Funcs
             ctx.R1 = ctx.R0 * ctx.R1;
             ctx.R1 = ctx.R2 + ctx.R1;
             ctx.R0 = Memory.Read8(ctx.R1 + 0x8);
-            var _v0 = ctx.R0, _v1 = 0x1u;
+            uint _v0 = ctx.R0, _v1 = 0x1u;
             var _s0 = _v0 + _v1;
             ctx.N = (int)_s0 < 0;
             ctx.Z = _s0 == 0;
@@ -324,7 +324,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R4 + ctx.R3, ctx.R1);
             Memory.Write32(ctx.R5 + 0x4, ctx.R2);
             ctx.R0 = Memory.Read8(ctx.R5 + 0x8);
-            var _v0 = ctx.R0, _v1 = 0x1u;
+            uint _v0 = ctx.R0, _v1 = 0x1u;
             var _s1 = _v0 + _v1;
             ctx.N = (int)_s1 < 0;
             ctx.Z = _s1 == 0;
@@ -391,7 +391,7 @@ public static partial class Funcs
                 ctx.R0 = ctx.R0 << 24;
                 ctx.R1 = ctx.R0 >> 24;
                 ctx.R0 = Memory.Read8(ctx.R2 + 0x8);
-                var _v0 = ctx.R1, _v1 = ctx.R0;
+                uint _v0 = ctx.R1, _v1 = ctx.R0;
                 var _s1 = _v0 - _v1;
                 ctx.N = (int)_s1 < 0;
                 ctx.Z = _s1 == 0;
@@ -406,7 +406,7 @@ public static partial class Funcs
                 {
                     Modern.Scheduler.Cycles += CPUTiming.FetchCycles(0x02005BE0, 3, true);
                     ctx.R1 = Loads.Word(ctx.R2);
-                    var _v2 = ctx.R1, _v3 = 0x0u;
+                    uint _v2 = ctx.R1, _v3 = 0x0u;
                     var _s2 = _v2 - _v3;
                     ctx.N = (int)_s2 < 0;
                     ctx.Z = _s2 == 0;
@@ -480,7 +480,7 @@ public static partial class Funcs
                 ctx.R4 = 0x02115960;
                 ctx.R1 = 0x4;
                 ctx.R0 = Loads.Word(ctx.R4);
-                var _v0 = ctx.R0, _v1 = 0x4u;
+                uint _v0 = ctx.R0, _v1 = 0x4u;
                 var _s1 = _v0 + _v1;
                 ctx.N = (int)_s1 < 0;
                 ctx.Z = _s1 == 0;

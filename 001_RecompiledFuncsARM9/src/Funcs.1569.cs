@@ -2,7 +2,6 @@ using System.Numerics;
 
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.Sync;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 

@@ -70,7 +70,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(frame + 20);
                 ctx.R7 = Memory.Read32(frame + 24);
                 uint returnAddress = Memory.Read32(frame + 28);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8, accumulate: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8, false);
                 ctx.R13 = frame + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
                 uint target = returnAddress & 0xFFFFFFFEu;
@@ -188,7 +188,7 @@ public static partial class Funcs
                         ctx.R3 = ctx.R13 + 4;
                         ctx.R5 = ctx.R0;
                         ctx.R6 = AddFlags(ctx.R1, 0u);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34036588u, state: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34036588u, true);
                         ctx.R14 = 34036235u;
                         Recomp.PushActiveCall(34036234u);
                         Funcs.FUN_02075B6C(ctx);
@@ -208,7 +208,7 @@ public static partial class Funcs
                         ctx.Z = ctx.R0 == 0;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34036314u, state: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34036314u, true);
                             block = 34036314u;
                             break;
                         }
@@ -255,7 +255,7 @@ public static partial class Funcs
                         // Signed R4 <= R0 takes the branch. Signed R4 > R0 falls through.
                         if (ctx.Z || ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34036286u, state: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34036286u, true);
                             block = 34036286u;
                             break;
                         }
@@ -266,7 +266,7 @@ public static partial class Funcs
                         ctx.Z = ctx.R0 == 0;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34036274u, state: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34036274u, true);
                             block = 34036274u;
                             break;
                         }
@@ -301,7 +301,7 @@ public static partial class Funcs
                         // With a zero stack argument, R4 is replaced by the offset-4 table call's
                         // result.
                         ctx.R4 = ctx.R0;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34036296u, state: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34036296u, true);
                         block = 34036296u;
                         break;
                     }
@@ -314,7 +314,7 @@ public static partial class Funcs
                         SubFlags(ctx.R0, 0u);
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34036296u, state: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34036296u, true);
                             block = 34036296u;
                             break;
                         }
@@ -379,7 +379,7 @@ public static partial class Funcs
                         ctx.R0 = ctx.R5;
                         ctx.R2 = ctx.R4;
                         ctx.R3 = AddFlags(ctx.R7, 0u);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34035940u, state: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34035940u, true);
                         ctx.R14 = 34036331u;
                         Recomp.PushActiveCall(34036330u);
                         Funcs.FUN_020758E4(ctx);

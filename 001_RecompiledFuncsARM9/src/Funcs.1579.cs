@@ -8,13 +8,13 @@ using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
     /// <summary>
     /// Each method replays one routine against the shared context. Labels and case values are the
     /// routine's code addresses, used as resume points and internal branch targets.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         [MethodImpl(MethodImplOptions.AggressiveOptimization)]
         public static void FUN_02075B6C(RecompContext ctx)

@@ -16,7 +16,7 @@ public static partial class Funcs
             // hold the base, the zero and the current index.
             if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(34360970u))
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 3, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34360964u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -31,7 +31,7 @@ public static partial class Funcs
 
             while (true)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 5, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 5, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34360970u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -57,13 +57,13 @@ public static partial class Funcs
                 // at 0 gives exactly 237 stores.
                 if (ctx.N != ctx.V)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34360970u, enableMod: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34360970u, true);
                     continue;
                 }
 
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 1, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 1, true);
                 uint _tgt = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tgt, enableMod: (_tgt & 1u) != 0u);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tgt, (_tgt & 1u) != 0u);
                 if ((_tgt & 0xFFFFFFFEu) != _rtgt)
                 {
                     if ((_tgt & 0xFFFFFFFEu) == 34360970u)

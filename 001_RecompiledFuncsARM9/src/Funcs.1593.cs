@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Attributes;
 using NTRModern.ARM9;
-using static NTRModern.ARM9.Bits;
-using static NTRModern.ARM9.Aliases;
-using static NTRModern.ARM9.Intrinsics;
 
 namespace RecompiledFuncs.ARM9;
 

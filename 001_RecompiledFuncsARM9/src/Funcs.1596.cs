@@ -61,7 +61,7 @@ public static partial class Funcs {
         Memory.Write32(R13_dec_1 + 8, ctx.R6);
         Memory.Write32(R13_dec_1 + 12, ctx.R7);
         Memory.Write32(R13_dec_1 + 16, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_dec_1, 5, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_dec_1, 5, true);
         ctx.R13 = R13_TMP_1 + 0xFFFFFFEC;
         // 0xFFFFFFD4 is -0x2C: sp+0 is the stacked fifth argument, sp+4 the entity index, sp+8 a
         // loop counter, sp+12 a table row pointer, and sp+0x10 to sp+0x2B the local template.
@@ -723,7 +723,7 @@ public static partial class Funcs {
         ctx.R6 = Memory.Read32(R13_offsetLdm_1 + 8);
         ctx.R7 = Memory.Read32(R13_offsetLdm_1 + 12);
         var TMP_57 = Memory.Read32(R13_offsetLdm_1 + 16);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_offsetLdm_1, 5, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_offsetLdm_1, 5, false);
         ctx.R13 = R13_offsetLdm_1 + 0x14;
         Scheduler.Cycles += CPUTiming.JumpCycles(TMP_57, (TMP_57 & 0x1) != 0);
         // A popped return address that differs from the one saved at entry is treated as a jump.

@@ -5,9 +5,6 @@ using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Math;
-using static LibRecomp.ARM9.Thumb;
-using static LibRecomp.ARM9.Control;
 using static LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9

@@ -68,18 +68,6 @@ public static partial class Funcs
         }
 
         /// <summary>
-        /// Every loop head calls this, so pending scheduler events are serviced even while a long
-        /// table is being written. Removing it from a loop body would let Cycles run far past
-        /// NextEvent.
-        /// </summary>
-        private static void BeginBlock(RecompContext ctx, uint address)
-        {
-            NoteBlock(ctx, address);
-            if (Scheduler.Cycles >= Scheduler.NextEvent)
-                HandleEvents(ctx, address);
-        }
-
-        /// <summary>
         /// R14 gets callSite + 1 so the return address carries its low mode bit. That bit later
         /// feeds CPSR bit 5 at exit. A false result means an unwind is passing through and did not
         /// stop at this call site, so the caller must return at once without touching any state.

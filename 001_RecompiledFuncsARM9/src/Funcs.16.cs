@@ -1,10 +1,7 @@
 using LibRecomp;
 using System.Runtime.CompilerServices;
-using static LibRecomp.GlobalExtern;
-using static LibRecomp.Processor;
 
 namespace RecompiledFuncs.ARM9 {
-    using Patches = RecompiledPatches.ARM9;
     using static Memory;
 
     public static unsafe partial class Funcs {

@@ -31,7 +31,7 @@ public static partial class Funcs
             Memory.Write32((t_17 + 4), ctx.R4);
             Memory.Write32((t_17 + 8), ctx.R5);
             Memory.Write32((t_17 + 12), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_17, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_17, 4, true);
             ctx.R13 = (t_16 - 16);
             uint t_25 = ctx.R1;
             uint t_26 = 0;
@@ -137,7 +137,7 @@ public static partial class Funcs
                 ctx.R4 = (Memory.Read32((t_109 + 4)));
                 ctx.R5 = (Memory.Read32((t_109 + 8)));
                 uint t_113 = Memory.Read32((t_109 + 12));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(t_109, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(t_109, 4, false);
                 ctx.R13 = t_108 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t_113, ((t_113 & 1u) != 0u));
                 // The saved LR matches the entry return address, so this is an ordinary return to

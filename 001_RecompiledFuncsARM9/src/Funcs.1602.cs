@@ -112,7 +112,7 @@ public static partial class Funcs
 			Memory.Write32(t2 + 12, ctx.R6);
 			Memory.Write32(t2 + 16, ctx.R7);
 			Memory.Write32(t2 + 20, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(t2, 6, thumb: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(t2, 6, true);
 			ctx.R13 = t1 - 24;
 			ctx.R1 = 46u;
 			// Records are 46 bytes (23 halfwords); slot 2 starts 92 bytes past the table base.
@@ -543,7 +543,7 @@ public static partial class Funcs
 				ctx.R6 = Memory.Read32(t51 + 12);
 				ctx.R7 = Memory.Read32(t51 + 16);
 				t52 = Memory.Read32(t51 + 20);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(t51, 6, thumb: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(t51, 6, false);
 				ctx.R13 = t50 + 24;
 				Scheduler.Cycles += CPUTiming.JumpCycles(t52, (t52 & 1u) != 0u);
 				// A return to the caller's address ends the function normally; any other popped

@@ -31,7 +31,7 @@ namespace RecompiledFuncs.ARM9
                     if (LibRecomp.ARM9.Recomp.TakePendingResume(0x02078BFA)) goto L5;
                 }
 
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 3, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 3, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02078BA8);
                 // Pending scheduler events are serviced before this block changes any register or
                 // memory.
@@ -48,7 +48,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(sp14 + 8u, ctx.R6);
 
                 NTRModern.ARM9.Memory.Write32(sp14 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp14, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp14, 4, true);
 
                 ctx.R13 = sp28 - 16u;
                 uint op1_14 = ctx.R0;
@@ -63,10 +63,10 @@ namespace RecompiledFuncs.ARM9
                 // take the record path at L2.
                 if (ctx.N != ctx.V)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078BCE, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078BCE, true);
                     goto L2;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 8, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 8, true);
                 ctx.R0 = ctx.R0 - 20u;
 
                 // Entries are halfwords: index 23 becomes element 3, at 0x0219F7E4 + 6 =
@@ -92,7 +92,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = result_27 < op1_27;
                 ctx.V = (int)((op1_27 ^ result_27) & (op2_27 ^ result_27)) < 0;
                 ctx.R0 = result_27;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 // Bit 0 set marks a Thumb return to 0x02078BBE, the same address PushActiveCall
                 // records.
@@ -104,7 +104,7 @@ namespace RecompiledFuncs.ARM9
                 // once with its frame still pushed.
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078BBEu)) return;
             L0:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 1, resumesReadMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 5, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BA0, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 5, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C00);
                 ctx.R4 = 0x021A47F0u;
                 ctx.R1 = 9u;
@@ -123,7 +123,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = result_44 < op1_44;
                 ctx.V = (int)((op1_44 ^ result_44) & (op2_44 ^ result_44)) < 0;
                 ctx.R0 = result_44;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 ctx.R14 = 0x02078BCBu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02078BCA);
@@ -131,7 +131,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078BCAu)) return;
             L1:
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 2, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 2, true);
                 // R1 holds whatever the second call left in it.
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 48u, ctx.R1);
                 uint sp30 = ctx.R13;
@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9
 
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp15 + 8);
                 uint regularPC1 = NTRModern.ARM9.Memory.Read32(sp15 + 12);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp15, 4, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp15, 4, false);
                 ctx.R13 = sp30 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(regularPC1, (regularPC1 & 1) != 0u);
                 // A return address other than the caller's is dispatched. Known labels in this
@@ -170,10 +170,10 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Only the low byte of CPSR is written. Bit 5, the Thumb state bit, is taken from
                 // bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), cpsrMask: 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
                 return;
             L2:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 4, true);
 
                 ctx.R1 = 0u;
 
@@ -192,10 +192,10 @@ namespace RecompiledFuncs.ARM9
 
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078BFA, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078BFA, true);
                     goto L5;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 5, resumesReadMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 5, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 5, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C04);
                 // Records are 598 bytes. Index 2 starts at 0x021A1B8C + 1196 = 0x021A2038, and its
                 // byte sits at offset 598 - 7 = 591, address 0x021A2287.
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = op1_89 == 0;
 
                 ctx.R1 = op1_89;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 ctx.R14 = 0x02078BEBu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02078BEA);
@@ -243,7 +243,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078BEAu)) return;
             L3:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 7, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 7, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C00);
                 ctx.R6 = 0x021A47F0u;
                 ctx.R1 = 9u;
@@ -264,7 +264,7 @@ namespace RecompiledFuncs.ARM9
                 // The same byte is read again because R4 and R5 survive the first call, so both
                 // calls get identical input.
                 ctx.R0 = (uint)(sbyte)NTRModern.ARM9.Memory.Read8(ctx.R5 + ctx.R0);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 ctx.R14 = 0x02078BF9u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02078BF8);
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078BF8u)) return;
             L4:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 1, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 1, true);
 
                 NTRModern.ARM9.Memory.Write32(ctx.R6 + 48u, ctx.R1);
             // An index of -1 also lands here. R4 to R6 and the return address come back from the
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
             L5:
                 do
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 1, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BE0, 1, true);
                     uint sp31 = ctx.R13;
                     uint sp16 = sp31;
 
@@ -290,7 +290,7 @@ namespace RecompiledFuncs.ARM9
 
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(sp16 + 8);
                     uint regularPC2 = NTRModern.ARM9.Memory.Read32(sp16 + 12);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp16, 4, resumesReadMode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp16, 4, false);
                     ctx.R13 = sp31 + 16u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(regularPC2, (regularPC2 & 1) != 0u);
                     if ((regularPC2 & 0xFFFFFFFEu) != savedLinkRegister)
@@ -309,7 +309,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC2);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR0, savedLinkRegister);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), cpsrMask: 0xFFu);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
                     break;
                 } while (true);
             }

@@ -5,9 +5,9 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Counts the non-empty entries among the four signed bytes at 0x0219F7F4 and returns the
@@ -51,7 +51,7 @@ public static class Funcs
                 Memory.Write32((__newSp_8D20+4u), ctx.R4);
                 Memory.Write32((__newSp_8D20+8u), ctx.R5);
                 Memory.Write32((__newSp_8D20+12u), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D20, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D20, 4, true);
                 // SP moves only after all four words are written.
                 ctx.R13 = __origSp_8D20 - 16u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207_8D4CU);
@@ -149,7 +149,7 @@ public static class Funcs
                     ctx.R4 = Memory.Read32((__t+4u));
                     ctx.R5 = Memory.Read32((__t+8u));
                     var __pc_bcf7c703bd11 = Memory.Read32((__t+12u));
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 4, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 4, false);
                     ctx.R13 = __t + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__pc_bcf7c703bd11, (__pc_bcf7c703bd11 & 1u) != 0);
                     // A normal return leaves through the CPSR update below. Any other popped PC is
@@ -218,7 +218,7 @@ public static class Funcs
                 Memory.Write32((__newSp_8D54+12u), ctx.R6);
                 Memory.Write32((__newSp_8D54+16u), ctx.R7);
                 Memory.Write32((__newSp_8D54+20u), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D54, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D54, 6, true);
                 ctx.R13 = __origSp_8D54 - 24u;
                 // R5 = 3 serves both as the bit mask tested below and, through R6 = 3 - 4, to form
                 // the -1 sentinel.
@@ -321,7 +321,7 @@ public static class Funcs
                     ctx.R6 = Memory.Read32((__t+12u));
                     ctx.R7 = Memory.Read32((__t+16u));
                     var __pc_8b6d12feb846 = Memory.Read32((__t+20u));
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 6, false);
                     ctx.R13 = __t + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__pc_8b6d12feb846, (__pc_8b6d12feb846 & 1u) != 0);
                     if ((__pc_8b6d12feb846 & ~1u) == __retOrig)
@@ -381,7 +381,7 @@ public static class Funcs
                 Memory.Write32((__newSp_8D8C+12u), ctx.R6);
                 Memory.Write32((__newSp_8D8C+16u), ctx.R7);
                 Memory.Write32((__newSp_8D8C+20u), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D8C, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__newSp_8D8C, 6, true);
                 ctx.R13 = __origSp_8D8C - 24u;
                 ctx.R5 = 0u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207_8DC8U);
@@ -475,7 +475,7 @@ public static class Funcs
                     ctx.R6 = Memory.Read32((__t+12u));
                     ctx.R7 = Memory.Read32((__t+16u));
                     var __pc_52f839eded58 = Memory.Read32((__t+20u));
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__t, 6, false);
                     ctx.R13 = __t + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__pc_52f839eded58, (__pc_52f839eded58 & 1u) != 0);
                     if ((__pc_52f839eded58 & ~1u) == __retOrig)

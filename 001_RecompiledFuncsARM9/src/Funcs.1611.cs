@@ -39,7 +39,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     // The first five fetches are charged before the event check, so a due
                     // scheduler event runs before the push or any data read.
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 5, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 5, true);
                     Recomp.NoteBlock(ctx, 34050852);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34050852);
                     // This pushes R3 and the return address, 8 bytes with R3 at the lower word.
@@ -51,7 +51,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(_addr_27 + 4, ctx.R14);
                     // The two-word store is charged as one sequential burst, so the saving for
                     // consecutive words is taken back off.
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_27, 2, isCodeReadOnly: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_27, 2, true);
                     ctx.R13 = _old_r13_26 - (uint)(8 * 1);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(34050944);
                     // The byte at offset 1 of the block at 35276784 picks the path. A value of 0
@@ -70,10 +70,10 @@ namespace RecompiledFuncs.ARM9
 
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34050872, isCodeReadOnly: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34050872, true);
                         goto L_0x02079338;
                     }
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, true);
                     {
                         var __op1_40 = ctx.R1;
                         var __op2_40 = (uint)(1u);
@@ -83,10 +83,10 @@ namespace RecompiledFuncs.ARM9
 
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34050876, isCodeReadOnly: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34050876, true);
                         goto L_0x0207933c;
                     }
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, true);
                     {
                         var __op1_43 = ctx.R1;
                         var __op2_43 = (uint)(2u);
@@ -98,16 +98,16 @@ namespace RecompiledFuncs.ARM9
 
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34050934, isCodeReadOnly: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34050934, true);
                         goto L_0x02079376;
                     }
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 1, isCodeReadOnly: true);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34050938, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 1, true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34050938, true);
                     goto L_0x0207937a;
                 }
                 L_0x02079338:
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050848, 2, isCodeReadOnly: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050848, 2, true);
                     // Mode 0 returns 1. N and Z are set the way a flag-setting move of 1 would
                     // leave them.
                     ctx.R0 = 1u;
@@ -121,9 +121,9 @@ namespace RecompiledFuncs.ARM9
                     uint _addr_31 = _old_r13_30;
                     ctx.R3 = Memory.Read32(_addr_31);
                     var __target_31 = Memory.Read32(_addr_31 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_31, 2, isCodeReadOnly: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_31, 2, false);
                     ctx.R13 = _old_r13_30 + (uint)(8 * 1);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_31, isCodeReadOnly: (__target_31 & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_31, (__target_31 & 1) != 0);
                     // A popped target other than the caller's address may land on one of this
                     // routine's labels. Any other address inside the routine throws. An address
                     // outside it is followed through IndirectJump and then a tail return to the
@@ -153,7 +153,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
                 L_0x0207933c:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, isCodeReadOnly: true) + CPUTiming.FetchCycles(34050880, 6, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050848, 2, true) + CPUTiming.FetchCycles(34050880, 6, true);
                 // R0 still holds the block base 35276784 here, so this reads the word at offset 32
                 // and uses it as an index. Shifted left by 2 it becomes a word offset; for
                 // example, index 3 reads the entry at 35276936 + 12.
@@ -177,10 +177,10 @@ namespace RecompiledFuncs.ARM9
 
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34050930, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34050930, true);
                     goto L_0x02079372;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 4, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34050952);
                 // A second word table at 35276984 is read with the same offset. Only the value 2
                 // lets the search run; anything else returns 0.
@@ -197,19 +197,19 @@ namespace RecompiledFuncs.ARM9
 
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34050930, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34050930, true);
                     goto L_0x02079372;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 3, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 3, true);
                 // R3 counts from 0 and R1 points at a four-byte table. Entering at the loop test
                 // runs the bound check before the first read.
                 ctx.R3 = 0u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34050956);
                 ctx.R1 = 35256324;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34050918, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34050918, true);
                 goto L_0x02079366;
                 L_0x0207935a:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 3, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050880, 3, true);
                 Recomp.NoteBlock(ctx, 34050906);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34050906);
                 // Each byte is sign-extended before it is compared with the full word in R2, so
@@ -229,10 +229,10 @@ namespace RecompiledFuncs.ARM9
                 // paths.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34050916, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34050916, true);
                     goto L_0x02079364;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, isCodeReadOnly: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
                 ctx.R0 = 1u;
                 {
                     var _result_71 = ctx.R0;
@@ -244,9 +244,9 @@ namespace RecompiledFuncs.ARM9
                 uint _addr_74 = _old_r13_73;
                 ctx.R3 = Memory.Read32(_addr_74);
                 var __target_74 = Memory.Read32(_addr_74 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_74, 2, isCodeReadOnly: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_74, 2, false);
                 ctx.R13 = _old_r13_73 + (uint)(8 * 1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_74, isCodeReadOnly: (__target_74 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_74, (__target_74 & 1) != 0);
                 // Same dispatch as the mode-0 exit.
                 if ((__target_74 & 0xFFFFFFFE) != _tail)
                 {
@@ -266,10 +266,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
                 return;
                 L_0x02079364:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 1, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 1, true);
                 ctx.R3 = ctx.R3 + (uint)(1);
                 L_0x02079366:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 2, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 2, true);
                 {
                     var __op1_79 = ctx.R3;
                     var __op2_79 = (uint)(4u);
@@ -283,10 +283,10 @@ namespace RecompiledFuncs.ARM9
                 // four bytes.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34050906, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34050906, true);
                     goto L_0x0207935a;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 4, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34050960);
                 // No byte matched, so FUN_0205CEA8 is called with R0 = 0 and R1 = 303, and the
                 // routine then returns 0. N and Z are set as a flag-setting move of 0 leaves them.
@@ -294,7 +294,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (0u & 0x80000000) != 0;
                 ctx.Z = 0 == 0;
                 ctx.R0 = 0;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33935016, isCodeReadOnly: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33935016, true);
                 // 34050931 is 0x02079373, which is L_0x02079372 with the Thumb bit set, so the
                 // callee returns into the exit that returns 0.
                 ctx.R14 = 34050931;
@@ -305,7 +305,7 @@ namespace RecompiledFuncs.ARM9
                 // once without running its epilogue or popping its frame.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34050930)) return;
                 L_0x02079372:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, isCodeReadOnly: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
                 ctx.R0 = 0;
                 {
                     var _result_93 = ctx.R0;
@@ -317,9 +317,9 @@ namespace RecompiledFuncs.ARM9
                 uint _addr_95 = _old_r13_94;
                 ctx.R3 = Memory.Read32(_addr_95);
                 var __target_95 = Memory.Read32(_addr_95 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_95, 2, isCodeReadOnly: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_95, 2, false);
                 ctx.R13 = _old_r13_94 + (uint)(8 * 1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_95, isCodeReadOnly: (__target_95 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_95, (__target_95 & 1) != 0);
                 // Same dispatch as the mode-0 exit.
                 if ((__target_95 & 0xFFFFFFFE) != _tail)
                 {
@@ -339,7 +339,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
                 return;
                 L_0x02079376:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, isCodeReadOnly: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
                 ctx.R0 = 0;
                 {
                     var _result_117 = ctx.R0;
@@ -351,9 +351,9 @@ namespace RecompiledFuncs.ARM9
                 uint _addr_120 = _old_r13_119;
                 ctx.R3 = Memory.Read32(_addr_120);
                 var __target_120 = Memory.Read32(_addr_120 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_120, 2, isCodeReadOnly: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_120, 2, false);
                 ctx.R13 = _old_r13_119 + (uint)(8 * 1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(__target_120, isCodeReadOnly: (__target_120 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(__target_120, (__target_120 & 1) != 0);
                 // Same dispatch as the mode-0 exit.
                 if ((__target_120 & 0xFFFFFFFE) != _tail)
                 {
@@ -375,7 +375,7 @@ namespace RecompiledFuncs.ARM9
                 L_0x0207937a:
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, isCodeReadOnly: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
                     ctx.R0 = 1u;
                     {
                         var _result_131 = ctx.R0;
@@ -387,9 +387,9 @@ namespace RecompiledFuncs.ARM9
                     uint _addr_134 = _old_r13_133;
                     ctx.R3 = Memory.Read32(_addr_134);
                     var __target_134 = Memory.Read32(_addr_134 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_134, 2, isCodeReadOnly: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_134, 2, false);
                     ctx.R13 = _old_r13_133 + (uint)(8 * 1);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_134, isCodeReadOnly: (__target_134 & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_134, (__target_134 & 1) != 0);
                     // An ordinary return leaves the loop for the shared exit below. Any other
                     // target either jumps to a label, throws, or ends in TailJump.
                     if ((__target_134 & 0xFFFFFFFE) == _tail) break;

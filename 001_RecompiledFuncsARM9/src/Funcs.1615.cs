@@ -8,13 +8,9 @@ using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.GameSettings;
 
-using static NTRModern.Globals;
-using static NTRModern.NTR;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.GameSpecific;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Takes a slot in R0 and an index in R1, and looks up that slot's entry. Depending on

@@ -78,7 +78,7 @@ public static partial class Funcs {
 			Write32(addr682402561_4, ctx.R7);
 			uint addr682402561_5 = addr682402561_4 + /* 0x00000004 */ (uint)4;
 			Write32(addr682402561_5, ctx.R14);
-			Cycles -= SequentialSaving(addr682402561_0, 6);
+			Cycles -= SequentialSaving(addr682402561_0, 6, true);
 			ctx.R13 = sp682402562_0 - /* 0x00000018 */ (uint)24;
 			// The 96-byte frame holds the row index at [sp], the record pointer at [sp+4], the
 			// saved entry offset at [sp+8], and buffers at sp+12, sp+64 and sp+80.

@@ -4,14 +4,13 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using NTRModern.ARM9.IO;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// On return, bit 0 of R14 sets the CPSR T bit (0x20).

@@ -26,7 +26,7 @@ public static partial class Funcs
                 }
             }
 
-        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 4, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 4, true));
         	Recomp.NoteBlock(ctx, 34063596);
         	if (Scheduler.Cycles >= Scheduler.NextEvent)
         	    Recomp.HandleEvents(ctx, 34063596);
@@ -34,7 +34,7 @@ public static partial class Funcs
         	var pushBase = sp - 8;
         	Memory.Write32(pushBase + 0, ctx.R3);
         	Memory.Write32(pushBase + 4, ctx.R14);
-        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(pushBase, 2, di: true));
+        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(pushBase, 2, true));
         	ctx.R13 = pushBase; // sub reg
         	var imm = 38u;
         	ctx.N = (int) imm < 0;
@@ -43,7 +43,7 @@ public static partial class Funcs
         		ctx.R0 = imm;
         	}
         	/* Save up cycles to flush before external calls. */
-        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34294784, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34294784, true));
         	// 34063605 is the resume address 34063604 plus 1; the set low bit marks a Thumb
         	// return.
         	ctx.R14 = 34063605;
@@ -55,8 +55,8 @@ public static partial class Funcs
         	if (Recomp.IsUnwinding)
         	    if (!Recomp.TryResumeAt(34063604)) return;
         	code_bl_1_L0RETURN:;
-        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 2, di: true));
-        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34297736, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 2, true));
+        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34297736, true));
         	ctx.R14 = 34063609;
         	Recomp.PushActiveCall(34063608);
         	Funcs.FUN_020B5788(ctx); /* bl */
@@ -64,12 +64,12 @@ public static partial class Funcs
         	if (Recomp.IsUnwinding)
         	    if (!Recomp.TryResumeAt(34063608)) return;
         	code_bl_1_L1RETURN:;
-        	Scheduler.Cycles += (int) (1 + CPUTiming.FetchCycles(34063584, 1, di: true));
+        	Scheduler.Cycles += (int) (1 + CPUTiming.FetchCycles(34063584, 1, true));
         	var popSp = ctx.R13;
         	var popBase = popSp;
         	ctx.R3 = Memory.Read32(popBase + 0);
         	var returnTarget = Memory.Read32(popBase + 4);
-        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(popBase, 2, di: false));
+        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(popBase, 2, false));
         	ctx.R13 = popSp + 8; // add reg
         	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0));
         	if ((returnTarget & ~1u) != expectedReturn) {
@@ -99,7 +99,7 @@ public static partial class Funcs
                 }
             }
 
-        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 2, di: true) + CPUTiming.FetchCycles(34063616, 4, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063584, 2, true) + CPUTiming.FetchCycles(34063616, 4, true));
         	Recomp.NoteBlock(ctx, 34063612);
         	if (Scheduler.Cycles >= Scheduler.NextEvent)
         	    Recomp.HandleEvents(ctx, 34063612);
@@ -109,7 +109,7 @@ public static partial class Funcs
         	Memory.Write32(pushBase + 4, ctx.R4);
         	Memory.Write32(pushBase + 8, ctx.R5);
         	Memory.Write32(pushBase + 12, ctx.R14);
-        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(pushBase, 4, di: true));
+        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(pushBase, 4, true));
         	ctx.R13 = pushBase; // sub reg
         	// R0 is overwritten by 39 and by the call's result, so the first argument is kept in
         	// R5 until it is stored.
@@ -124,7 +124,7 @@ public static partial class Funcs
         	ctx.V = (int) ((source ^ sum) & (0 ^ sum)) < 0;
         	ctx.R4 = sum;
         	/* Save up cycles to flush before external calls. */
-        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34294784, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34294784, true));
         	ctx.R14 = 34063625;
         	Recomp.PushActiveCall(34063624);
         	Funcs.FUN_020B4C00(ctx); /* bl */
@@ -132,7 +132,7 @@ public static partial class Funcs
         	if (Recomp.IsUnwinding)
         	    if (!Recomp.TryResumeAt(34063624)) return;
         	code_bl_1_L0RETURN:;
-        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063616, 10, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.FetchCycles(34063616, 10, true));
         	// After the call, R0 is the record address; offsets 0, 2 and 4 take the first
         	// argument, the second argument and the table entry.
         	Memory.Write16(ctx.R0, (ushort) ctx.R5);
@@ -150,7 +150,7 @@ public static partial class Funcs
         	ctx.R1 = 34535880;
         	ctx.R1 = Loads.Halfword(ctx.R1 + ctx.R2);
         	Memory.Write16(ctx.R0 + 4, (ushort) ctx.R1);
-        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34297736, di: true));
+        	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(34297736, true));
         	ctx.R14 = 34063645;
         	Recomp.PushActiveCall(34063644);
         	Funcs.FUN_020B5788(ctx); /* bl */
@@ -158,14 +158,14 @@ public static partial class Funcs
         	if (Recomp.IsUnwinding)
         	    if (!Recomp.TryResumeAt(34063644)) return;
         	code_bl_1_L1RETURN:;
-        	Scheduler.Cycles += (int) (1 + CPUTiming.FetchCycles(34063616, 1, di: true));
+        	Scheduler.Cycles += (int) (1 + CPUTiming.FetchCycles(34063616, 1, true));
         	var popSp = ctx.R13;
         	var popBase = popSp;
         	ctx.R3 = Memory.Read32(popBase + 0);
         	ctx.R4 = Memory.Read32(popBase + 4);
         	ctx.R5 = Memory.Read32(popBase + 8);
         	var returnTarget = Memory.Read32(popBase + 12);
-        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(popBase, 4, di: false));
+        	Scheduler.Cycles -= (int) (CPUTiming.SequentialSaving(popBase, 4, false));
         	ctx.R13 = popSp + 16; // add reg
         	Scheduler.Cycles += (int) (CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0));
         	if ((returnTarget & ~1u) != expectedReturn) {

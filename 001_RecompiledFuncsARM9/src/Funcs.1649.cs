@@ -1,11 +1,5 @@
 using LibRecomp;
-using static LibRecomp.ARM9.Dispatch;
-using static LibRecomp.ARM9.Returns;
-using static NTRModern.ARM9.Bus;
 using static NTRModern.ARM9.CP15;
-using static NTRModern.ARM9.IO;
-using static NTRModern.ARM9.IO_VRAM;
-using static NTRModern.ARM9.IPC;
 using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using LibRecomp;
-using LibRecomp.Attributes;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;

@@ -52,7 +52,7 @@ public static partial class Funcs
             Memory.Write32(addr_17 + 8, ctx.R6);
             Memory.Write32(addr_17 + 12, ctx.R7);
             Memory.Write32(addr_17 + 16, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_17, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_17, 5, true);
             ctx.R13 = sp_2 - 20;
             // The frame holds 20 bytes of saved R4-R7 and LR, then 36 bytes of locals. sp+20 holds
             // the area filled by FUN_0203C8C0, and its byte at offset 2 (sp+22) selects the table
@@ -428,7 +428,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr_190 + 8);
             ctx.R7 = Memory.Read32(addr_190 + 12);
             var fixup_191 = Memory.Read32(addr_190 + 16);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_190, 5, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_190, 5, false);
             ctx.R13 = sp_189 + 20;
             Scheduler.Cycles += CPUTiming.JumpCycles(fixup_191, (fixup_191 & 1u) != 0);
             // Both sides have bit 0 cleared, so a Thumb-marked return to the caller still counts

@@ -7,7 +7,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_0207E634(RecompContext ctx)
         {
@@ -21,17 +21,17 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x207E646)) goto resume_0207e646;
                 if (Recomp.TakePendingResume(0x207E648)) goto resume_0207e648;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E620, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E620, 3, true);
             Recomp.NoteBlock(ctx, 0x207E634);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x207E634);
             ctx.R3 = 0U;
-            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x207E650UL);
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x207E650U);
             ctx.R2 = 0x20EF9B4U;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x207E648, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x207E648, true);
             // R3 starts at 0 and enters at the bound check, not the table read.
             goto resume_0207e648;
             resume_0207e63a:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E620, 3, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E620, 3, true);
             Recomp.NoteBlock(ctx, 0x207E63A);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x207E63A);
             // Tests the byte at 0x20EF9B4 + R3 against the mask in R0; a zero result moves on to
@@ -41,8 +41,8 @@ public static partial class Funcs
             ctx.N = (int)tst < 0;
             ctx.Z = tst == 0U;
             if (ctx.Z) goto _FUN_0207E634_1;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 3, isCode: true);
-            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x207E654UL);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 3, true);
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x207E654U);
             ctx.R0 = 0x20EF9B1U;
             // Returns the byte at the same index of the table at 0x20EF9B1; a match at index 2
             // reads 0x20EF9B3.
@@ -79,14 +79,14 @@ public static partial class Funcs
                     }
             }
             _FUN_0207E634_1:
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x207E646, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x207E646, true);
             resume_0207e646:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 1, true);
             ctx.R3 = ctx.R3 + 1U;
             resume_0207e648:
             while (true)
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 2, true);
                 uint cmp = ctx.R3;
                 uint num = ctx.R3 - 3U;
                 ctx.N = (int)num < 0;
@@ -96,10 +96,10 @@ public static partial class Funcs
                 // before falling through.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x207E63A, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x207E63A, true);
                     goto resume_0207e63a;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x207E640, 2, true);
                 // No entry matched: returns 1 and sets N and Z from it.
                 ctx.R0 = 1U;
                 ctx.N = (int)ctx.R0 < 0;

@@ -3,18 +3,12 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
-using NTRModern.Emulator;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Crypto;
-using static NTRModern.ARM9.Maths;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Services;
-using static LibRecomp.ARM9.Services.SVC;
 using static RecompiledFuncs.ARM9.Funcs.Original;
 
 namespace RecompiledFuncs.ARM9;

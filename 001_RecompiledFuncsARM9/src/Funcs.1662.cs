@@ -3,16 +3,9 @@ using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Multiplies;
-using static LibRecomp.ARM9.Addressings;
-using static LibRecomp.ARM9.CPUContext;
-using static LibRecomp.ARM9.CoProcessor;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.WideStores;
-using static LibRecomp.ARM9.Misc;
-using static LibRecomp.ARM9.SIMD;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -52,7 +52,7 @@ public static partial class Funcs
             Memory.Write32(_a_0208083c + 4, ctx.R5);
             Memory.Write32(_a_0208083c + 8, ctx.R6);
             Memory.Write32(_a_0208083c + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_0208083c, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_0208083c, 4, true);
             // The stack pointer moves down only after all four words are written. The pops below
             // read the same four slots: R4, R5, R6 and then the saved return address.
             ctx.R13 = _sp_0208083c - 16;
@@ -184,7 +184,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_a_02080876 + 4);
             ctx.R6 = Memory.Read32(_a_02080876 + 8);
             uint _t_02080876 = Memory.Read32(_a_02080876 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_02080876, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_02080876, 4, false);
             ctx.R13 = _sp_02080876 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t_02080876, (_t_02080876 & 1u) != 0u);
             // If the popped PC is not the caller's return address, the saved slot was changed
@@ -253,7 +253,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_a_02080886 + 4);
             ctx.R6 = Memory.Read32(_a_02080886 + 8);
             uint _t_02080886 = Memory.Read32(_a_02080886 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_02080886, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_02080886, 4, false);
             ctx.R13 = _sp_02080886 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t_02080886, (_t_02080886 & 1u) != 0u);
             if ((_t_02080886 & ~1u) != returnTarget)
@@ -293,7 +293,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_a_0208088c + 4);
             ctx.R6 = Memory.Read32(_a_0208088c + 8);
             uint _t_0208088c = Memory.Read32(_a_0208088c + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_0208088c, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_0208088c, 4, false);
             ctx.R13 = _sp_0208088c + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t_0208088c, (_t_0208088c & 1u) != 0u);
             if ((_t_0208088c & ~1u) != returnTarget)

@@ -1,11 +1,10 @@
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.HW;
 using LibRecomp;
 using LibRecomp.ARM9;
 namespace RecompiledFuncs.ARM9;
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         /// <summary>
         /// Swaps R0 and R1, multiplies R2 by four with flags, then jumps to a fixed address loaded
         /// into R3.

@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Runs once per frame. It turns new presses or held repeats into bits in the halfword at

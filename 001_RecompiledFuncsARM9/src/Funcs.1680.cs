@@ -1,7 +1,7 @@
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         public static void FUN_02086E5C(LibRecomp.RecompContext ctx) {
             LibRecomp.ARM9.Recomp.NoteEntry(0x2086E5Cu);
             // Bit 0 is cleared so the popped return address can be compared with it in the

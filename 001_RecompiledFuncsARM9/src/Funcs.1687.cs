@@ -4,14 +4,13 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Peripherals;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             // Original entry: 0x020874ec
             // Address range: 0x020874ec - 0x02087568

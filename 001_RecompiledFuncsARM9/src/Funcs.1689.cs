@@ -26,7 +26,7 @@ public static partial class Funcs {
             }
 
             if (resumeAddress == 0u) {
-                Scheduler.Cycles += FetchCycles(0x02087800, 7, non_seq: true);
+                Scheduler.Cycles += FetchCycles(0x02087800, 7, true);
                 NoteBlock(ctx, 0x02087808);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02087808);
                 ctx.R1 = 0xB0u;
@@ -39,10 +39,10 @@ public static partial class Funcs {
                 var tmp_02087808_2 = (ctx.R1 - 1u);
                 ctx.Z = tmp_02087808_2 == 0;
                 if (ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x0208781A, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x0208781A, true);
                     resumeAddress = 0x0208781Au;
                 } else {
-                    Scheduler.Cycles += FetchCycles(0x02087800, 2, non_seq: true);
+                    Scheduler.Cycles += FetchCycles(0x02087800, 2, true);
                     var tmp_02087808_3 = ctx.R1;
                     var tmp_02087808_4 = 2u;
                     var tmp_02087808_5 = (tmp_02087808_3 - tmp_02087808_4) & 0xFFFFFFFFu;
@@ -53,7 +53,7 @@ public static partial class Funcs {
                     // A value of 2 falls through to the same subtract as 1. Any other value goes
                     // straight to the return.
                     if (!ctx.Z) {
-                        Scheduler.Cycles += JumpCycles(0x0208781C, taken: true);
+                        Scheduler.Cycles += JumpCycles(0x0208781C, true);
                         resumeAddress = 0x0208781Cu;
                     } else {
                         resumeAddress = 0x0208781Au;
@@ -63,7 +63,7 @@ public static partial class Funcs {
 
             for (;;) {
                 if (resumeAddress == 0x0208781Au) {
-                    Scheduler.Cycles += FetchCycles(0x02087800, 1, non_seq: true);
+                    Scheduler.Cycles += FetchCycles(0x02087800, 1, true);
                     var tmp_02087808_6 = ctx.R0;
                     var tmp_02087808_7 = 4u;
                     var tmp_02087808_8 = (tmp_02087808_6 - tmp_02087808_7) & 0xFFFFFFFFu;
@@ -78,9 +78,9 @@ public static partial class Funcs {
                 var tmp_02087808_9 = 0u;
                 var __unbound_target = 0x0208781Cu;
                 while (__unbound_target == 0x0208781Cu) {
-                    Scheduler.Cycles += FetchCycles(0x02087800, 1, non_seq: true);
+                    Scheduler.Cycles += FetchCycles(0x02087800, 1, true);
                     tmp_02087808_9 = ctx.R14;
-                    Scheduler.Cycles += JumpCycles(tmp_02087808_9, taken: ((tmp_02087808_9 & 0x1u) != 0));
+                    Scheduler.Cycles += JumpCycles(tmp_02087808_9, ((tmp_02087808_9 & 0x1u) != 0));
                     __unbound_target = tmp_02087808_9 & ~1u;
                     if (__unbound_target == targetReturnPointer) break;
                 }

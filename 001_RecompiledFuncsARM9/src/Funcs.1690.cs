@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM9;
 /// </summary>
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         
         /// <summary>

@@ -3,7 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Arithmetic;
 using NTRModern;
 using NTRModern.ARM9;
 

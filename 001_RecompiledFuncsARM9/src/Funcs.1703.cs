@@ -67,7 +67,7 @@ public static partial class Funcs
             Write32(new_sp + 20u, ctx.R6);
             Write32(new_sp + 24u, ctx.R7);
             Write32(new_sp + 28u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(new_sp, 8, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(new_sp, 8, true);
             // R13 is lowered only after all eight stores have gone to the new frame.
             ctx.R13 = sp - 32u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02089B5Cu);
@@ -108,7 +108,7 @@ public static partial class Funcs
             // -1 scales that halfword by 150 through FUN_020185E8 and takes R5 from the table
             // byte.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Cu, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Cu, true);
                 goto resume_at_FUN_02089A3C_02089A7C;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A40u, 3, thumb: true) + CPUTiming.FetchCycles(0x02089A60u, 3, thumb: true);
@@ -121,7 +121,7 @@ public static partial class Funcs
             ctx.R1 = 100;
             ctx.N = ((int)(ctx.R1) < 0);
             ctx.Z = (ctx.R1 == 0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, taken: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, false);
             // Bit 0 of R14 marks a Thumb return. The pushed address is the resume point, without
             // that bit.
             ctx.R14 = 0x02089A67u;
@@ -144,7 +144,7 @@ public static partial class Funcs
             // Bytes 3 and 4 both give R5 = 0, because 4 falls through into the next label. Any
             // other byte gives 4.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A74u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A74u, true);
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A60u, 2, thumb: true);
                 {
@@ -152,19 +152,19 @@ public static partial class Funcs
                     ctx.Z = result == 0;
                 }
                 if (!ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A78u, taken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A78u, true);
                     goto resume_at_FUN_02089A3C_02089A78;
                 }
             }
         resume_at_FUN_02089A3C_02089A74:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A60u, 2, thumb: true);
             ctx.R5 = 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Eu, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Eu, true);
             goto resume_at_FUN_02089A3C_02089A7E;
         resume_at_FUN_02089A3C_02089A78:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A60u, 2, thumb: true);
             ctx.R5 = 0x04;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Eu, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A7Eu, true);
             goto resume_at_FUN_02089A3C_02089A7E;
         resume_at_FUN_02089A3C_02089A7C:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A60u, 1, thumb: true);
@@ -181,7 +181,7 @@ public static partial class Funcs
             }
             // Bit 0x02 of the byte doubles R5, so 4 becomes 8.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A8Au, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A8Au, true);
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A80u, 1, thumb: true);
                 ctx.R5 = ctx.R5 << 1;
@@ -208,7 +208,7 @@ public static partial class Funcs
             }
             // A byte of 11 forces R5 to 0, whatever the earlier steps chose.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A9Cu, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089A9Cu, true);
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02089A80u, 1, thumb: true);
                 ctx.R5 = 0;
@@ -218,7 +218,7 @@ public static partial class Funcs
             ctx.R0 = 100;
             ctx.N = ((int)(ctx.R0) < 0);
             ctx.Z = (ctx.R0 == 0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02087190u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02087190u, true);
             ctx.R14 = 0x02089AA3u;
             Recomp.PushActiveCall(0x02089AA2u);
             Funcs.FUN_02087190(ctx);
@@ -243,18 +243,18 @@ public static partial class Funcs
             // N equal to V means signed R0 >= R5. For example, R0 = 3 and R5 = 8 take the else
             // path and set the flag.
             if (ctx.N == ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AB0u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AB0u, true);
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02089AA0u, 3, thumb: true);
                 ctx.R0 = 0x01;
                 Write32(ctx.R4 + 56, ctx.R0);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AD6u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AD6u, true);
                 goto resume_at_FUN_02089A3C_02089AD6;
             }
         resume_at_FUN_02089A3C_02089AB0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089AA0u, 3, thumb: true);
             ctx.R0 = Loads.Word(ctx.R4 + 100);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020899D8u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020899D8u, true);
             ctx.R14 = 0x02089AB7u;
             Recomp.PushActiveCall(0x02089AB6u);
             Funcs.FUN_020899D8(ctx);
@@ -269,7 +269,7 @@ public static partial class Funcs
                 ctx.Z = result == 0;
             }
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AC4u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089AC4u, true);
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02089AA0u, 1, thumb: true) + CPUTiming.FetchCycles(0x02089AC0u, 2, thumb: true);
                 // Adding the sign bit before the arithmetic shift rounds toward zero: -5 gives (-5
@@ -319,7 +319,7 @@ public static partial class Funcs
             // C set and Z clear is an unsigned compare above 2. Bytes 0 to 2 take the scaling
             // step, and 3 and up leave R6 as it is.
             if (ctx.C && !ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089B12u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089B12u, true);
                 goto resume_at_FUN_02089A3C_02089B12;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089AE0u, 13, thumb: true) + CPUTiming.FetchCycles(0x02089B00u,  8, thumb: true);
@@ -373,7 +373,7 @@ public static partial class Funcs
                 ctx.N = ((int)(result) < 0);
                 ctx.Z = (result == 0);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, taken: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, false);
             ctx.R14 = 0x02089B11u;
             Recomp.PushActiveCall(0x02089B10u);
             Funcs.FUN_020185E8(ctx);
@@ -406,7 +406,7 @@ public static partial class Funcs
                 ctx.V = ((c ^ d) & (c ^ result)) >> 31 != 0;
             }
             if (ctx.C && !ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089B48u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02089B48u, true);
                 goto resume_at_FUN_02089A3C_02089B48;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089B20u, 15, thumb: true) + CPUTiming.FetchCycles(0x02089B40u,  3, thumb: true);
@@ -448,7 +448,7 @@ public static partial class Funcs
                 ctx.N = ((int)(result) < 0);
                 ctx.Z = (result == 0);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, taken: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, false);
             ctx.R14 = 0x02089B47u;
             Recomp.PushActiveCall(0x02089B46u);
             Funcs.FUN_020185E8(ctx);
@@ -478,7 +478,7 @@ public static partial class Funcs
                 ctx.N = ((int)(result) < 0);
                 ctx.Z = (result == 0);
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, taken: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020185E8u, false);
             ctx.R14 = 0x02089B53u;
             Recomp.PushActiveCall(0x02089B52u);
             Funcs.FUN_020185E8(ctx);
@@ -497,7 +497,7 @@ public static partial class Funcs
                 ctx.V = ((c ^ result) & (d ^ result)) >> 31 != 0;
                 ctx.R2 = result;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089924u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02089924u, true);
             ctx.R14 = 0x02089B5Bu;
             Recomp.PushActiveCall(0x02089B5Au);
             Funcs.FUN_02089924(ctx);
@@ -518,7 +518,7 @@ public static partial class Funcs
             ctx.R6 = Read32(p + 20u);
             ctx.R7 = Read32(p + 24u);
             uint new_lr = Read32(p + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 8, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 8, false);
             ctx.R13 = sp + 32u;
             Scheduler.Cycles += CPUTiming.JumpCycles(new_lr, (new_lr & 1u) != 0);
             // A saved LR that differs from the entry return address is routed to a label in this

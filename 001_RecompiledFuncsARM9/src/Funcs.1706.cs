@@ -74,7 +74,7 @@ public unsafe static partial class Funcs
             Memory.Write32(frame + 20, ctx.R6);
             Memory.Write32(frame + 24, ctx.R7);
             Memory.Write32(frame + 28, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8, true);
             ctx.R13 = stackPointer - 32u;
             ctx.R5 = ctx.R0;
             ctx.R7 = ctx.R1;
@@ -313,7 +313,7 @@ public unsafe static partial class Funcs
             ctx.R6 = Memory.Read32(restoreFrame + 20);
             ctx.R7 = Memory.Read32(restoreFrame + 24);
             uint target = Memory.Read32(restoreFrame + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreFrame, 8, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreFrame, 8, false);
             ctx.R13 = restoreSp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
             // Only a popped target equal to the entry return address takes the plain return path.

@@ -38,7 +38,7 @@ public static partial class Funcs {
 			ctx.R1 = (uint)0x021A5C98uL;
 			// The word at +104 selects a 176-byte record. For example, index 2 gives offset 352
 			// into the tables at 0x021A5F2C and 0x021A5F36.
-			ctx.R2 = (ctx.R1 + 104u).Word();
+			ctx.R2 = Loads.Word(ctx.R1 + 104u);
 			ctx.R1 = (uint)0xB0u;
 			uint resres0 = ctx.R2 * ctx.R1;
 			ctx.R1 = resres0;
@@ -48,7 +48,7 @@ public static partial class Funcs {
 			ctx.R3 = ctx.R2 << 1;
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A988);
 			ctx.R2 = (uint)0x02107580uL;
-			ctx.R3 = (ctx.R2 + ctx.R3).Halfword();
+			ctx.R3 = Loads.Halfword(ctx.R2 + ctx.R3);
 			ctx.R2 = 0x2;
 			// Bit 1 of the looked-up halfword decides whether the record's halfword is tripled. A
 			// record value of 10 gives 30 when the bit is set and 10 when it is clear.
@@ -60,7 +60,7 @@ public static partial class Funcs {
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A920, 3, true) + CPUTiming.FetchCycles(0x0208A940, 2, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A98C);
 				ctx.R2 = (uint)0x021A5F36uL;
-				ctx.R2 = (ctx.R2 + ctx.R1).Halfword();
+				ctx.R2 = Loads.Halfword(ctx.R2 + ctx.R1);
 				// Computes h + 2h, which is three times the halfword.
 				ctx.R1 = ctx.R2 << 1;
 				ctx.R1 = ctx.R2 + ctx.R1;
@@ -71,7 +71,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A940, 2, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A98C);
 			ctx.R2 = (uint)0x021A5F36uL;
-			ctx.R1 = (ctx.R2 + ctx.R1).Halfword();
+			ctx.R1 = Loads.Halfword(ctx.R2 + ctx.R1);
 		L1:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A940, 5, true);
 			// The product is 32-bit and wraps on overflow. It is passed to FUN_020185E8 in R0,
@@ -104,7 +104,7 @@ public static partial class Funcs {
 			ctx.R1 = (uint)0x021A5C98uL;
 			// Repeats the lookup above, keyed by the word at +100. Its result is subtracted from
 			// the value FUN_020185E8 returned in R0.
-			ctx.R2 = (ctx.R1 + 100u).Word();
+			ctx.R2 = Loads.Word(ctx.R1 + 100u);
 			ctx.R1 = (uint)0xB0u;
 			uint resres1 = ctx.R2 * ctx.R1;
 			ctx.R1 = resres1;
@@ -114,7 +114,7 @@ public static partial class Funcs {
 			ctx.R3 = ctx.R2 << 1;
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A988);
 			ctx.R2 = (uint)0x02107580uL;
-			ctx.R3 = (ctx.R2 + ctx.R3).Halfword();
+			ctx.R3 = Loads.Halfword(ctx.R2 + ctx.R3);
 			ctx.R2 = 0x2;
 			uint mid_0208A988_Z = ctx.R2 & ctx.R3;
 			ctx.Z = mid_0208A988_Z == 0;
@@ -124,7 +124,7 @@ public static partial class Funcs {
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A960, 5, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A98C);
 				ctx.R2 = (uint)0x021A5F36uL;
-				ctx.R2 = (ctx.R2 + ctx.R1).Halfword();
+				ctx.R2 = Loads.Halfword(ctx.R2 + ctx.R1);
 				ctx.R1 = ctx.R2 << 1;
 				ctx.R1 = ctx.R2 + ctx.R1;
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0208A978, true);
@@ -134,7 +134,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A960, 2, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A98C);
 			ctx.R2 = (uint)0x021A5F36uL;
-			ctx.R1 = (ctx.R2 + ctx.R1).Halfword();
+			ctx.R1 = Loads.Halfword(ctx.R2 + ctx.R1);
 		L4:
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0208A960, 4, true);
 			uint sub0_1 = ctx.R0;

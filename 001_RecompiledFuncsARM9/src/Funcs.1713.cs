@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// ARM @ 0x0208AE94.

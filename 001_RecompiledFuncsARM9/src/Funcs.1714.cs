@@ -53,7 +53,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(a + 0x0000000cu, ctx.R6);
                 Memory.Write32(a + 0x00000010u, ctx.R7);
                 Memory.Write32(a + 0x00000014u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(a, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(a, 6, true);
                 ctx.R13 = adest - 0x00000018u;
                 // The 136-byte local area holds the stacked R3 at [sp], the word read from offset
                 // 100 at [sp+4], a 25-byte table at [sp+8] and a 100-byte word table at [sp+36].
@@ -80,13 +80,13 @@ namespace RecompiledFuncs.ARM9 {
                 uint b = bdest;
                 ctx.R0 = Memory.Read32(b);
                 ctx.R1 = Memory.Read32(b + 0x00000004u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(b, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(b, 2, false);
                 ctx.R4 = bdest + 0x00000008u;
                 uint cdest = ctx.R3;
                 uint c = cdest;
                 Memory.Write32(c, ctx.R0);
                 Memory.Write32(c + 0x00000004u, ctx.R1);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(c, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(c, 2, true);
                 ctx.R3 = cdest + 0x00000008u;
                 uint ddest = ctx.R2 - 1u;
                 ctx.Z = ddest == 0;
@@ -620,7 +620,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R6 = Memory.Read32(e + 0x0000000cu);
                     ctx.R7 = Memory.Read32(e + 0x00000010u);
                     eres = Memory.Read32(e + 0x00000014u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(e, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(e, 6, false);
                     ctx.R13 = edest + 0x00000018u;
                     // Bit 0 of the popped value decides whether the jump is charged as a Thumb or
                     // an ARM transfer.

@@ -1,11 +1,8 @@
 using System.Buffers.Binary;
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using Core;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Attributes;
-using LibRecomp.Helpers;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
 namespace RecompiledFuncs.ARM9 {

@@ -5,9 +5,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Scans the six sub-entries of record R1 in the 176-byte table at 0x021A5EE8 for one that

@@ -11,9 +11,9 @@ namespace RecompiledFuncs.ARM9;
 /// memory through Memory, and charges time to the scheduler's Cycles, which is compared against
 /// NextEvent.
 /// </summary>
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Entry address 34135628 is 0x0208DE4C in decimal. The routine saves r3-r5 and the return

@@ -193,7 +193,7 @@ public static partial class Funcs {
 					goto L54;
 				}
 			}
-			Scheduler.Cycles += FetchCycles(34148640, 10, enableFastFetch: true) + FetchCycles(34148672, 5, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148640, 10, true) + FetchCycles(34148672, 5, true);
 			Recomp.NoteBlock(ctx, 34148652);
 			// Events are polled here and at each loop head, so long level-up runs still let the
 			// scheduler fire.
@@ -238,14 +238,14 @@ public static partial class Funcs {
 			// 0x7FFFFFFE. For example, 2147483650 is stored as 2147483646.
 			ctx.C = (uint)temp_int >= (uint)temp_int_1;
 			if (!ctx.C) {
-				Scheduler.Cycles += JumpCycles(34148686u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148686u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34148672u, 2, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34148672u, 2, true);
 				ctx.R0 = ctx.R1 - 1;
 				Write32(ctx.R13 + 24, ctx.R0);
 			}
 			L0:
-			Scheduler.Cycles += FetchCycles(34148672, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148672, 4, true);
 			// Offset 16 is compared against offset 18. When 16 is already at or above 18, no level
 			// is processed and FUN_02077170 is skipped, but the new experience is still stored at
 			// L53.
@@ -261,14 +261,14 @@ public static partial class Funcs {
 			temp_int_2 = temp_int_2 ^ _uadd_result_3;
 			ctx.V = ((int)((uint)temp_int_3 & (uint)temp_int_2)) < 0;
 			if (!ctx.C) {
-				Scheduler.Cycles += JumpCycles(34148696u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148696u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34148672u, 1, enableFastFetch: true);
-				Scheduler.Cycles += JumpCycles(34149354u, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34148672u, 1, true);
+				Scheduler.Cycles += JumpCycles(34149354u, true);
 				goto L53;
 			}
 			L1:
-			Scheduler.Cycles += FetchCycles(34148672, 4, enableFastFetch: true) + FetchCycles(34148704, 1, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148672, 4, true) + FetchCycles(34148704, 1, true);
 			// The product is the offset into the second table, e.g. R3=2 gives 352. With
 			// R3=0xFFFFFFFF it wraps, but it is only used after the -1 checks.
 			ctx.R0 = Word(ctx.R13 + 12);
@@ -278,10 +278,10 @@ public static partial class Funcs {
 			Write32(ctx.R13 + 28, ctx.R1);
 			// The loop is entered at its test, so an amount too small for the next level changes
 			// no stats.
-			Scheduler.Cycles += JumpCycles(34149322u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34149322u, true);
 			goto L50;
 			L2:
-			Scheduler.Cycles += FetchCycles(34148704, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148704, 3, true);
 			Recomp.NoteBlock(ctx, 34148706);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 34148706);
@@ -296,7 +296,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_2 < temp_uint;
 			ctx.V = (int)((temp_uint ^ temp_uint_2) & (temp_uint_1 ^ temp_uint_2)) < 0;
 			ctx.R0 = temp_uint_2;
-			Scheduler.Cycles += JumpCycles(34051936u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051936u, true);
 			ctx.R14 = 34148713;
 			Recomp.PushActiveCall(34148712);
 			Funcs.FUN_02079760(ctx);
@@ -305,12 +305,12 @@ public static partial class Funcs {
 				return;
 			}
 			L3:
-			Scheduler.Cycles += FetchCycles(34148704, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148704, 4, true);
 			// This write to offset 20 lasts only until L53, which always stores the clamped total
 			// over it.
 			Write32(ctx.R4 + 20, ctx.R0);
 			ctx.R0 = Word(ctx.R13 + 8);
-			Scheduler.Cycles += JumpCycles(34052896u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34052896u, true);
 			ctx.R14 = 34148721;
 			Recomp.PushActiveCall(34148720);
 			Funcs.FUN_02079B20(ctx);
@@ -319,8 +319,8 @@ public static partial class Funcs {
 				return;
 			}
 			L4:
-			Scheduler.Cycles += FetchCycles(34148704, 2, enableFastFetch: true);
-			Scheduler.Cycles += JumpCycles(34293496u, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148704, 2, true);
+			Scheduler.Cycles += JumpCycles(34293496u, true);
 			ctx.R14 = 34148725;
 			Recomp.PushActiveCall(34148724);
 			Funcs.FUN_020B46F8(ctx);
@@ -329,7 +329,7 @@ public static partial class Funcs {
 				return;
 			}
 			L5:
-			Scheduler.Cycles += FetchCycles(34148704, 5, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148704, 5, true);
 			ctx.R0 = 13u;
 			var temp_uint_3 = (uint)ctx.R4;
 			var temp_uint_4 = 0u;
@@ -341,7 +341,7 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_6 < 0;
 			ctx.Z = temp_uint_6 == 0;
 			ctx.R5 = temp_uint_6;
-			Scheduler.Cycles += JumpCycles(33708584u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(33708584u, true);
 			ctx.R14 = 34148735;
 			Recomp.PushActiveCall(34148734);
 			Funcs.FUN_02025A28(ctx);
@@ -350,7 +350,7 @@ public static partial class Funcs {
 				return;
 			}
 			L6:
-			Scheduler.Cycles += FetchCycles(34148704, 1, enableFastFetch: true) + FetchCycles(34148736, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148704, 1, true) + FetchCycles(34148736, 3, true);
 			ctx.R0 = Word(ctx.R13 + 12);
 			var temp_int_5 = (uint)ctx.R0;
 			// 13 - 14 gives 0xFFFFFFFF, so the counter update is skipped exactly when the caller's
@@ -359,9 +359,9 @@ public static partial class Funcs {
 			var temp_int_6 = temp_int_5 - ctx.R5;
 			ctx.Z = temp_int_6 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34148762u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148762u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34148736, 10, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34148736, 10, true);
 				Scheduler.Cycles += ReadWordCycles(34149376u);
 				ctx.R1 = 35282664u;
 				ctx.R0 = Word(ctx.R13 + 28);
@@ -377,7 +377,7 @@ public static partial class Funcs {
 				Write16(ctx.R0, (ushort)ctx.R2);
 			}
 			L7:
-			Scheduler.Cycles += FetchCycles(34148736, 3, enableFastFetch: true) + FetchCycles(34148768, 7, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148736, 3, true) + FetchCycles(34148768, 7, true);
 			ctx.R0 = Halfword(ctx.R4 + 16);
 			ctx.R1 = 0u;
 			ctx.R2 = 0u;
@@ -398,7 +398,7 @@ public static partial class Funcs {
 			// R5 counts the FUN_020249A8 calls. The loop runs while R5 stays above zero after the
 			// decrement, so it makes exactly 16 calls.
 			ctx.R5 = temp_uint_10;
-			Scheduler.Cycles += JumpCycles(34393248u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34393248u, true);
 			ctx.R14 = 34148783;
 			Recomp.PushActiveCall(34148782);
 			Funcs.FUN_020CCCA0(ctx);
@@ -407,12 +407,12 @@ public static partial class Funcs {
 				return;
 			}
 			L8:
-			Scheduler.Cycles += FetchCycles(34148768, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148768, 2, true);
 			Recomp.NoteBlock(ctx, 34148782);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 34148782);
 			}
-			Scheduler.Cycles += JumpCycles(33704360u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(33704360u, true);
 			ctx.R14 = 34148787;
 			Recomp.PushActiveCall(34148786);
 			Funcs.FUN_020249A8(ctx);
@@ -421,7 +421,7 @@ public static partial class Funcs {
 				return;
 			}
 			L9:
-			Scheduler.Cycles += FetchCycles(34148768, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148768, 3, true);
 			ctx.R5 = ctx.R5 - 1;
 			var temp_int_7 = (uint)ctx.R5;
 			var temp_int_8 = 0u;
@@ -433,12 +433,12 @@ public static partial class Funcs {
 			temp_int_7 = temp_int_7 ^ temp_int_9;
 			ctx.V = ((int)((uint)temp_int_8 & (uint)temp_int_7)) < 0;
 			if (!ctx.Z && ctx.N == ctx.V) {
-				Scheduler.Cycles += JumpCycles(34148782u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148782u, true);
 				goto L8;
 			}
-			Scheduler.Cycles += FetchCycles(34148768, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148768, 3, true);
 			ctx.R0 = Word(ctx.R13 + 8);
-			Scheduler.Cycles += JumpCycles(34052896u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34052896u, true);
 			ctx.R14 = 34148799;
 			Recomp.PushActiveCall(34148798);
 			Funcs.FUN_02079B20(ctx);
@@ -447,13 +447,13 @@ public static partial class Funcs {
 				return;
 			}
 			L10:
-			Scheduler.Cycles += FetchCycles(34148768, 1, enableFastFetch: true) + FetchCycles(34148800, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148768, 1, true) + FetchCycles(34148800, 2, true);
 			// 128 is passed to FUN_02079510 on every level gained, whatever the stats do.
 			var temp_uint_11 = 128u;
 			ctx.N = (int)temp_uint_11 < 0;
 			ctx.Z = temp_uint_11 == 0;
 			ctx.R0 = temp_uint_11;
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34148805;
 			Recomp.PushActiveCall(34148804);
 			Funcs.FUN_02079510(ctx);
@@ -462,7 +462,7 @@ public static partial class Funcs {
 				return;
 			}
 			L11:
-			Scheduler.Cycles += FetchCycles(34148800, 14, enableFastFetch: true) + FetchCycles(34148832, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148800, 14, true) + FetchCycles(34148832, 4, true);
 			// The byte at offset 12 selects a 38-byte row of the table at 34498544. Id 5 gives row
 			// offset 190. The id is also kept at sp+20 and may be replaced at L37.
 			ctx.R0 = Read8(ctx.R4 + 12);
@@ -495,7 +495,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_14 < temp_uint_12;
 			ctx.V = (int)((temp_uint_12 ^ temp_uint_14) & (temp_uint_13 ^ temp_uint_14)) < 0;
 			ctx.R3 = temp_uint_14;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34148841;
 			Recomp.PushActiveCall(34148840);
 			Funcs.FUN_020770FC(ctx);
@@ -504,7 +504,7 @@ public static partial class Funcs {
 				return;
 			}
 			L12:
-			Scheduler.Cycles += FetchCycles(34148832, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148832, 3, true);
 			ctx.R7 = ctx.R0;
 			var temp_int_10 = (uint)ctx.R7;
 			var temp_int_11 = (uint)ctx.R6;
@@ -517,10 +517,10 @@ public static partial class Funcs {
 			// The stat changes only when the candidate is strictly greater (signed). An equal or
 			// lower result leaves it and sends no message. The same rule holds for all six stats.
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34148890u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148890u, true);
 				goto L16;
 			}
-			Scheduler.Cycles += FetchCycles(34148832, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148832, 3, true);
 			var temp_int_12 = (uint)ctx.R7;
 			var temp_int_13 = (uint)ctx.R6;
 			uint _usub_result_2 = temp_int_12 - temp_int_13;
@@ -532,7 +532,7 @@ public static partial class Funcs {
 			ctx.V = ((int)((uint)temp_int_13 & (uint)temp_int_12)) < 0;
 			// The gain, not the new value, goes to FUN_020794D0; 120 rising to 135 passes 15.
 			ctx.R0 = _usub_result_2;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34148853;
 			Recomp.PushActiveCall(34148852);
 			Funcs.FUN_020794D0(ctx);
@@ -541,7 +541,7 @@ public static partial class Funcs {
 				return;
 			}
 			L13:
-			Scheduler.Cycles += FetchCycles(34148832, 6, enableFastFetch: true) + FetchCycles(34148864, 1, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148832, 6, true) + FetchCycles(34148864, 1, true);
 			ctx.R0 = Word(ctx.R13 + 32);
 			ctx.R1 = Word(ctx.R13 + 12);
 			ctx.R0 = ctx.R0 - 39;
@@ -559,9 +559,9 @@ public static partial class Funcs {
 			// Only this first stat (offset 26) is copied into the second record, at its offset 74,
 			// and only when R3 is not -1.
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34148878u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148878u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34148864, 6, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34148864, 6, true);
 				Scheduler.Cycles += ReadWordCycles(34149376u);
 				ctx.R1 = 35282664u;
 				ctx.R0 = Word(ctx.R13 + 28);
@@ -578,10 +578,10 @@ public static partial class Funcs {
 				Write16(ctx.R0, (ushort)ctx.R2);
 			}
 			L14:
-			Scheduler.Cycles += FetchCycles(34148864, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148864, 3, true);
 			// Only the first stat gets its own FUN_02079B20 call after growing.
 			ctx.R0 = Word(ctx.R13 + 8);
-			Scheduler.Cycles += JumpCycles(34052896u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34052896u, true);
 			ctx.R14 = 34148885;
 			Recomp.PushActiveCall(34148884);
 			Funcs.FUN_02079B20(ctx);
@@ -590,14 +590,14 @@ public static partial class Funcs {
 				return;
 			}
 			L15:
-			Scheduler.Cycles += FetchCycles(34148864, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148864, 3, true);
 			// The message ids run 129 to 134 for the six stats at offsets 26, 28, 30, 32, 34 and
 			// 36.
 			var temp_uint_18 = 129u;
 			ctx.N = (int)temp_uint_18 < 0;
 			ctx.Z = temp_uint_18 == 0;
 			ctx.R0 = temp_uint_18;
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34148891;
 			Recomp.PushActiveCall(34148890);
 			Funcs.FUN_02079510(ctx);
@@ -606,7 +606,7 @@ public static partial class Funcs {
 				return;
 			}
 			L16:
-			Scheduler.Cycles += FetchCycles(34148864, 3, enableFastFetch: true) + FetchCycles(34148896, 6, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148864, 3, true) + FetchCycles(34148896, 6, true);
 			// The second stat uses row byte +2 as R0 and row halfword +8 as R1. The next two use
 			// bytes +3/+4 and halfwords +10/+12.
 			ctx.R6 = Halfword(ctx.R4 + 28);
@@ -624,7 +624,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_21 < temp_uint_19;
 			ctx.V = (int)((temp_uint_19 ^ temp_uint_21) & (temp_uint_20 ^ temp_uint_21)) < 0;
 			ctx.R3 = temp_uint_21;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34148909;
 			Recomp.PushActiveCall(34148908);
 			Funcs.FUN_020770FC(ctx);
@@ -633,7 +633,7 @@ public static partial class Funcs {
 				return;
 			}
 			L17:
-			Scheduler.Cycles += FetchCycles(34148896, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148896, 3, true);
 			ctx.R7 = ctx.R0;
 			var temp_int_17 = (uint)ctx.R7;
 			var temp_int_18 = (uint)ctx.R6;
@@ -644,10 +644,10 @@ public static partial class Funcs {
 			temp_int_17 = temp_int_17 ^ _usub_result_3;
 			ctx.V = ((int)((uint)temp_int_18 & (uint)temp_int_17)) < 0;
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34148928u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148928u, true);
 				goto L19;
 			}
-			Scheduler.Cycles += FetchCycles(34148896, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148896, 3, true);
 			var temp_int_19 = (uint)ctx.R7;
 			var temp_int_20 = (uint)ctx.R6;
 			uint _usub_result_4 = temp_int_19 - temp_int_20;
@@ -658,7 +658,7 @@ public static partial class Funcs {
 			temp_int_19 = temp_int_19 ^ _usub_result_4;
 			ctx.V = (int)((uint)temp_int_20 & (uint)temp_int_19) < 0;
 			ctx.R0 = _usub_result_4;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34148921;
 			Recomp.PushActiveCall(34148920);
 			Funcs.FUN_020794D0(ctx);
@@ -667,13 +667,13 @@ public static partial class Funcs {
 				return;
 			}
 			L18:
-			Scheduler.Cycles += FetchCycles(34148896, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148896, 4, true);
 			var temp_uint_22 = 130u;
 			ctx.N = (int)temp_uint_22 < 0;
 			ctx.Z = temp_uint_22 == 0;
 			ctx.R0 = temp_uint_22;
 			Write16(ctx.R4 + 28, (ushort)ctx.R7);
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34148929;
 			Recomp.PushActiveCall(34148928);
 			Funcs.FUN_02079510(ctx);
@@ -682,7 +682,7 @@ public static partial class Funcs {
 				return;
 			}
 			L19:
-			Scheduler.Cycles += FetchCycles(34148928, 9, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148928, 9, true);
 			// Same growth step for offset 30, using row byte +3 and halfword +10.
 			ctx.R6 = Halfword(ctx.R4 + 30);
 			Scheduler.Cycles += ReadWordCycles(34149384u);
@@ -699,7 +699,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_25 < temp_uint_23;
 			ctx.V = (int)((temp_uint_23 ^ temp_uint_25) & (temp_uint_24 ^ temp_uint_25)) < 0;
 			ctx.R3 = temp_uint_25;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34148947;
 			Recomp.PushActiveCall(34148946);
 			Funcs.FUN_020770FC(ctx);
@@ -708,7 +708,7 @@ public static partial class Funcs {
 				return;
 			}
 			L20:
-			Scheduler.Cycles += FetchCycles(34148928, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148928, 3, true);
 			ctx.R7 = ctx.R0;
 			var temp_int_21 = (uint)ctx.R7;
 			var temp_int_22 = (uint)ctx.R6;
@@ -719,10 +719,10 @@ public static partial class Funcs {
 			temp_int_21 = temp_int_21 ^ _usub_result_5;
 			ctx.V = ((int)((uint)temp_int_22 & (uint)temp_int_21)) < 0;
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34148966u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34148966u, true);
 				goto L22;
 			}
-			Scheduler.Cycles += FetchCycles(34148928, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148928, 3, true);
 			var temp_int_23 = (uint)ctx.R7;
 			var temp_int_24 = (uint)ctx.R6;
 			uint _usub_result_6 = temp_int_23 - temp_int_24;
@@ -733,7 +733,7 @@ public static partial class Funcs {
 			temp_int_23 = temp_int_23 ^ _usub_result_6;
 			ctx.V = (int)((uint)temp_int_24 & (uint)temp_int_23) < 0;
 			ctx.R0 = _usub_result_6;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34148959;
 			Recomp.PushActiveCall(34148958);
 			Funcs.FUN_020794D0(ctx);
@@ -742,13 +742,13 @@ public static partial class Funcs {
 				return;
 			}
 			L21:
-			Scheduler.Cycles += FetchCycles(34148928, 1, enableFastFetch: true) + FetchCycles(34148960, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148928, 1, true) + FetchCycles(34148960, 3, true);
 			var temp_uint_26 = 131u;
 			ctx.N = (int)temp_uint_26 < 0;
 			ctx.Z = temp_uint_26 == 0;
 			ctx.R0 = temp_uint_26;
 			Write16(ctx.R4 + 30, (ushort)ctx.R7);
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34148967;
 			Recomp.PushActiveCall(34148966);
 			Funcs.FUN_02079510(ctx);
@@ -757,7 +757,7 @@ public static partial class Funcs {
 				return;
 			}
 			L22:
-			Scheduler.Cycles += FetchCycles(34148960, 9, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148960, 9, true);
 			// Same growth step for offset 32, using row byte +4 and halfword +12.
 			ctx.R6 = Halfword(ctx.R4 + 32);
 			Scheduler.Cycles += ReadWordCycles(34149384u);
@@ -774,7 +774,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_29 < temp_uint_27;
 			ctx.V = (int)((temp_uint_27 ^ temp_uint_29) & (temp_uint_28 ^ temp_uint_29)) < 0;
 			ctx.R3 = temp_uint_29;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34148985;
 			Recomp.PushActiveCall(34148984);
 			Funcs.FUN_020770FC(ctx);
@@ -783,7 +783,7 @@ public static partial class Funcs {
 				return;
 			}
 			L23:
-			Scheduler.Cycles += FetchCycles(34148960, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148960, 3, true);
 			ctx.R7 = ctx.R0;
 			var temp_int_25 = (uint)ctx.R7;
 			var temp_int_26 = (uint)ctx.R6;
@@ -794,10 +794,10 @@ public static partial class Funcs {
 			temp_int_25 = temp_int_25 ^ _usub_result_7;
 			ctx.V = ((int)((uint)temp_int_26 & (uint)temp_int_25)) < 0;
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149004u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149004u, true);
 				goto L25;
 			}
-			Scheduler.Cycles += FetchCycles(34148960, 1, enableFastFetch: true) + FetchCycles(34148992, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148960, 1, true) + FetchCycles(34148992, 2, true);
 			var temp_int_27 = (uint)ctx.R7;
 			var temp_int_28 = (uint)ctx.R6;
 			uint _usub_result_8 = temp_int_27 - temp_int_28;
@@ -808,7 +808,7 @@ public static partial class Funcs {
 			temp_int_27 = temp_int_27 ^ _usub_result_8;
 			ctx.V = (int)((uint)temp_int_28 & (uint)temp_int_27) < 0;
 			ctx.R0 = _usub_result_8;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34148997;
 			Recomp.PushActiveCall(34148996);
 			Funcs.FUN_020794D0(ctx);
@@ -817,13 +817,13 @@ public static partial class Funcs {
 				return;
 			}
 			L24:
-			Scheduler.Cycles += FetchCycles(34148992, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148992, 4, true);
 			var temp_uint_30 = 132u;
 			ctx.N = (int)temp_uint_30 < 0;
 			ctx.Z = temp_uint_30 == 0;
 			ctx.R0 = temp_uint_30;
 			Write16(ctx.R4 + 32, (ushort)ctx.R7);
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149005;
 			Recomp.PushActiveCall(34149004);
 			Funcs.FUN_02079510(ctx);
@@ -832,7 +832,7 @@ public static partial class Funcs {
 				return;
 			}
 			L25:
-			Scheduler.Cycles += FetchCycles(34148992, 9, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148992, 9, true);
 			// The last two stats pass the constant 1 in place of a row byte and are capped with
 			// 999.
 			ctx.R6 = Halfword(ctx.R4 + 34);
@@ -850,7 +850,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_33 < temp_uint_31;
 			ctx.V = (int)((temp_uint_31 ^ temp_uint_33) & (temp_uint_32 ^ temp_uint_33)) < 0;
 			ctx.R3 = temp_uint_33;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34149023;
 			Recomp.PushActiveCall(34149022);
 			Funcs.FUN_020770FC(ctx);
@@ -859,7 +859,7 @@ public static partial class Funcs {
 				return;
 			}
 			L26:
-			Scheduler.Cycles += FetchCycles(34148992, 1, enableFastFetch: true) + FetchCycles(34149024, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34148992, 1, true) + FetchCycles(34149024, 2, true);
 			ctx.R7 = ctx.R0;
 			var temp_int_29 = (uint)ctx.R7;
 			var temp_int_30 = (uint)ctx.R6;
@@ -870,10 +870,10 @@ public static partial class Funcs {
 			temp_int_29 = temp_int_29 ^ _usub_result_9;
 			ctx.V = ((int)((uint)temp_int_30 & (uint)temp_int_29)) < 0;
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149042u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149042u, true);
 				goto L28;
 			}
-			Scheduler.Cycles += FetchCycles(34149024, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149024, 3, true);
 			var temp_int_31 = (uint)ctx.R7;
 			var temp_int_32 = (uint)ctx.R6;
 			uint _usub_result_10 = temp_int_31 - temp_int_32;
@@ -884,7 +884,7 @@ public static partial class Funcs {
 			temp_int_31 = temp_int_31 ^ _usub_result_10;
 			ctx.V = (int)((uint)temp_int_32 & (uint)temp_int_31) < 0;
 			ctx.R0 = _usub_result_10;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34149035;
 			Recomp.PushActiveCall(34149034);
 			Funcs.FUN_020794D0(ctx);
@@ -893,13 +893,13 @@ public static partial class Funcs {
 				return;
 			}
 			L27:
-			Scheduler.Cycles += FetchCycles(34149024, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149024, 4, true);
 			var temp_uint_34 = 133u;
 			ctx.N = (int)temp_uint_34 < 0;
 			ctx.Z = temp_uint_34 == 0;
 			ctx.R0 = temp_uint_34;
 			Write16(ctx.R4 + 34, (ushort)ctx.R7);
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149043;
 			Recomp.PushActiveCall(34149042);
 			Funcs.FUN_02079510(ctx);
@@ -908,7 +908,7 @@ public static partial class Funcs {
 				return;
 			}
 			L28:
-			Scheduler.Cycles += FetchCycles(34149024, 7, enableFastFetch: true) + FetchCycles(34149056, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149024, 7, true) + FetchCycles(34149056, 2, true);
 			// The result is kept in R5, which overwrites the row pointer. Later code rebuilds the
 			// row pointer from sp+20.
 			ctx.R6 = Halfword(ctx.R4 + 36);
@@ -926,7 +926,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_37 < temp_uint_35;
 			ctx.V = (int)((temp_uint_35 ^ temp_uint_37) & (temp_uint_36 ^ temp_uint_37)) < 0;
 			ctx.R3 = temp_uint_37;
-			Scheduler.Cycles += JumpCycles(34042108u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042108u, true);
 			ctx.R14 = 34149061;
 			Recomp.PushActiveCall(34149060);
 			Funcs.FUN_020770FC(ctx);
@@ -935,7 +935,7 @@ public static partial class Funcs {
 				return;
 			}
 			L29:
-			Scheduler.Cycles += FetchCycles(34149056, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149056, 3, true);
 			ctx.R5 = ctx.R0;
 			var temp_int_33 = (uint)ctx.R5;
 			var temp_int_34 = (uint)ctx.R6;
@@ -946,10 +946,10 @@ public static partial class Funcs {
 			temp_int_33 = temp_int_33 ^ _usub_result_11;
 			ctx.V = ((int)((uint)temp_int_34 & (uint)temp_int_33)) < 0;
 			if (ctx.Z || ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149080u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149080u, true);
 				goto L31;
 			}
-			Scheduler.Cycles += FetchCycles(34149056, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149056, 3, true);
 			var temp_int_35 = (uint)ctx.R5;
 			var temp_int_36 = (uint)ctx.R6;
 			uint _usub_result_12 = temp_int_35 - temp_int_36;
@@ -960,7 +960,7 @@ public static partial class Funcs {
 			temp_int_35 = temp_int_35 ^ _usub_result_12;
 			ctx.V = (int)((uint)temp_int_36 & (uint)temp_int_35) < 0;
 			ctx.R0 = _usub_result_12;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34149073;
 			Recomp.PushActiveCall(34149072);
 			Funcs.FUN_020794D0(ctx);
@@ -969,13 +969,13 @@ public static partial class Funcs {
 				return;
 			}
 			L30:
-			Scheduler.Cycles += FetchCycles(34149056, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149056, 4, true);
 			var temp_uint_38 = 134u;
 			ctx.N = (int)temp_uint_38 < 0;
 			ctx.Z = temp_uint_38 == 0;
 			ctx.R0 = temp_uint_38;
 			Write16(ctx.R4 + 36, (ushort)ctx.R5);
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149081;
 			Recomp.PushActiveCall(34149080);
 			Funcs.FUN_02079510(ctx);
@@ -984,7 +984,7 @@ public static partial class Funcs {
 				return;
 			}
 			L31:
-			Scheduler.Cycles += FetchCycles(34149056, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149056, 3, true);
 			// Id 15 at offset 12 never has the offset-40 value changed.
 			ctx.R0 = Read8(ctx.R4 + 12);
 			var temp_uint_39 = (uint)ctx.R0;
@@ -996,17 +996,17 @@ public static partial class Funcs {
 			temp_uint_39 = temp_uint_39 ^ temp_uint_41;
 			ctx.V = ((int)((uint)temp_uint_40 & (uint)temp_uint_39)) < 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149142u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149142u, true);
 				goto L37;
 			}
-			Scheduler.Cycles += FetchCycles(34149056, 1, enableFastFetch: true) + FetchCycles(34149088, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149056, 1, true) + FetchCycles(34149088, 2, true);
 			// FUN_02087174 is called with 100. The offset-40 value changes only when the result is
 			// below 33 (signed), so for example 0 through 32.
 			var temp_uint_42 = 100u;
 			ctx.N = (int)temp_uint_42 < 0;
 			ctx.Z = temp_uint_42 == 0;
 			ctx.R0 = temp_uint_42;
-			Scheduler.Cycles += JumpCycles(34107764u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34107764u, true);
 			ctx.R14 = 34149093;
 			Recomp.PushActiveCall(34149092);
 			Funcs.FUN_02087174(ctx);
@@ -1015,27 +1015,27 @@ public static partial class Funcs {
 				return;
 			}
 			L32:
-			Scheduler.Cycles += FetchCycles(34149088, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149088, 2, true);
 			var temp_uint_43 = (uint)ctx.R0;
 			var temp_uint_44 = 33u;
 			var temp_uint_45 = temp_uint_43 - temp_uint_44;
 			ctx.N = (int)temp_uint_45 < 0;
 			ctx.V = ((int)((uint)temp_uint_44 ^ (uint)temp_uint_43) & (int)((uint)temp_uint_45 ^ (uint)temp_uint_43)) < 0;
 			if (ctx.N == ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149142u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149142u, true);
 				goto L37;
 			}
-			Scheduler.Cycles += FetchCycles(34149088, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149088, 3, true);
 			// Ids 9 and above lower the value by one; ids below 9 raise it by one.
 			ctx.R0 = Read8(ctx.R4 + 12);
 			var temp_uint_46 = (uint)ctx.R0;
 			var temp_uint_47 = 9u;
 			ctx.C = temp_uint_46 >= temp_uint_47;
 			if (!ctx.C) {
-				Scheduler.Cycles += JumpCycles(34149120u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149120u, true);
 				goto L34;
 			}
-			Scheduler.Cycles += FetchCycles(34149088, 7, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149088, 7, true);
 			ctx.R5 = 40u;
 			// The value is read signed and written back truncated, with no limit. -32768 minus one
 			// is stored as 32767.
@@ -1053,7 +1053,7 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_51 < 0;
 			ctx.Z = temp_uint_51 == 0;
 			ctx.R0 = temp_uint_51;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34149117;
 			Recomp.PushActiveCall(34149116);
 			Funcs.FUN_020794D0(ctx);
@@ -1062,13 +1062,13 @@ public static partial class Funcs {
 				return;
 			}
 			L33:
-			Scheduler.Cycles += FetchCycles(34149088, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149088, 2, true);
 			// 40 + 245 = 285 is the id passed to FUN_02079510 after a decrease.
 			ctx.R5 = ctx.R5 + 245;
-			Scheduler.Cycles += JumpCycles(34149136u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34149136u, true);
 			goto L36;
 			L34:
-			Scheduler.Cycles += FetchCycles(34149120, 7, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149120, 7, true);
 			ctx.R5 = 40u;
 			ctx.R0 = SignedHalfword(ctx.R4 + ctx.R5);
 			var temp_uint_52 = (uint)ctx.R0;
@@ -1082,7 +1082,7 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_55 < 0;
 			ctx.Z = temp_uint_55 == 0;
 			ctx.R0 = temp_uint_55;
-			Scheduler.Cycles += JumpCycles(34051280u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051280u, true);
 			ctx.R14 = 34149135;
 			Recomp.PushActiveCall(34149134);
 			Funcs.FUN_020794D0(ctx);
@@ -1091,11 +1091,11 @@ public static partial class Funcs {
 				return;
 			}
 			L35:
-			Scheduler.Cycles += FetchCycles(34149120, 1, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149120, 1, true);
 			// 40 + 244 = 284 is the id passed after an increase.
 			ctx.R5 = ctx.R5 + 244;
 			L36:
-			Scheduler.Cycles += FetchCycles(34149120, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149120, 3, true);
 			var temp_uint_56 = (uint)ctx.R5;
 			var temp_uint_57 = 0u;
 			var temp_uint_58 = temp_uint_56 + temp_uint_57;
@@ -1104,7 +1104,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_58 < temp_uint_56;
 			ctx.V = (int)((temp_uint_56 ^ temp_uint_58) & (temp_uint_57 ^ temp_uint_58)) < 0;
 			ctx.R0 = temp_uint_58;
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149143;
 			Recomp.PushActiveCall(34149142);
 			Funcs.FUN_02079510(ctx);
@@ -1113,7 +1113,7 @@ public static partial class Funcs {
 				return;
 			}
 			L37:
-			Scheduler.Cycles += FetchCycles(34149120, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149120, 4, true);
 			// The byte at offset 13 replaces the row id at sp+20 only when it differs from offset
 			// 12 and is at most 15. With 12=3 and 13=20, row 3 is kept.
 			ctx.R1 = Read8(ctx.R4 + 13);
@@ -1123,23 +1123,23 @@ public static partial class Funcs {
 			uint _usub_result_13 = temp_uint_59 - temp_uint_60;
 			ctx.Z = _usub_result_13 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149156u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149156u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34149120, 1, enableFastFetch: true) + FetchCycles(34149152, 1, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34149120, 1, true) + FetchCycles(34149152, 1, true);
 				var temp_uint_61 = (uint)ctx.R1;
 				var temp_uint_62 = 15u;
 				var temp_uint_63 = temp_uint_61 - temp_uint_62;
 				ctx.Z = temp_uint_63 == 0;
 				ctx.C = temp_uint_61 >= temp_uint_62;
 				if (ctx.C && !ctx.Z) {
-					Scheduler.Cycles += JumpCycles(34149156u, enableFastFetch: true);
+					Scheduler.Cycles += JumpCycles(34149156u, true);
 				} else {
-					Scheduler.Cycles += FetchCycles(34149152, 1, enableFastFetch: true);
+					Scheduler.Cycles += FetchCycles(34149152, 1, true);
 					Write32(ctx.R13 + 20, ctx.R1);
 				}
 			}
 			L38:
-			Scheduler.Cycles += FetchCycles(34149152, 7, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149152, 7, true);
 			// The skill row is the same 38-byte row, taken from sp+20, which may differ from the
 			// one used for stats.
 			ctx.R0 = Word(ctx.R13 + 20);
@@ -1152,7 +1152,7 @@ public static partial class Funcs {
 			ctx.R5 = 0u;
 			Write32(ctx.R13 + 16, ctx.R0);
 			L39:
-			Scheduler.Cycles += FetchCycles(34149152, 6, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149152, 6, true);
 			Recomp.NoteBlock(ctx, 34149170);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 34149170);
@@ -1167,10 +1167,10 @@ public static partial class Funcs {
 			ctx.Z = temp_uint_64 == 0;
 			// A slot whose first byte is nonzero is already filled and is never overwritten.
 			if (!ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149252u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149252u, true);
 				goto L43;
 			}
-			Scheduler.Cycles += FetchCycles(34149152, 1, enableFastFetch: true) + FetchCycles(34149184, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149152, 1, true) + FetchCycles(34149184, 4, true);
 			ctx.R0 = Word(ctx.R13 + 16);
 			ctx.R0 = ctx.R0 + ctx.R5;
 			// Row byte 28+i is the candidate for slot i, and zero means the row has none there.
@@ -1178,10 +1178,10 @@ public static partial class Funcs {
 			var temp_uint_65 = ctx.R0;
 			ctx.Z = temp_uint_65 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149252u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149252u, true);
 				goto L43;
 			}
-			Scheduler.Cycles += FetchCycles(34149184, 9, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149184, 9, true);
 			ctx.R1 = 14u;
 			ctx.R2 = ctx.R0;
 			// Entries in the table at 34499912 are 14 bytes; id 7 gives offset 98.
@@ -1200,10 +1200,10 @@ public static partial class Funcs {
 			// The comparison with the entry's byte +4 is signed. A level below it skips the slot;
 			// equal or higher fills it.
 			if (ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149252u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149252u, true);
 				goto L43;
 			}
-			Scheduler.Cycles += FetchCycles(34149184, 3, enableFastFetch: true) + FetchCycles(34149216, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149184, 3, true) + FetchCycles(34149216, 4, true);
 			ctx.R1 = ctx.R4 + ctx.R6;
 			ctx.R1 = ctx.R1 + 58;
 			// The slot id byte is written before FUN_02076AA4 runs. Its result goes into the
@@ -1219,7 +1219,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_68 < temp_uint_66;
 			ctx.V = (int)((temp_uint_66 ^ temp_uint_68) & (temp_uint_67 ^ temp_uint_68)) < 0;
 			ctx.R1 = temp_uint_68;
-			Scheduler.Cycles += JumpCycles(34040484u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34040484u, true);
 			ctx.R14 = 34149225;
 			Recomp.PushActiveCall(34149224);
 			Funcs.FUN_02076AA4(ctx);
@@ -1228,7 +1228,7 @@ public static partial class Funcs {
 				return;
 			}
 			L40:
-			Scheduler.Cycles += FetchCycles(34149216, 7, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149216, 7, true);
 			ctx.R1 = ctx.R4 + ctx.R6;
 			var temp_uint_69 = ctx.R1;
 			var temp_uint_70 = 59u;
@@ -1244,7 +1244,7 @@ public static partial class Funcs {
 			ctx.R1 = Halfword(ctx.R7);
 			Scheduler.Cycles += ReadWordCycles(34149396u);
 			ctx.R0 = 35253812u;
-			Scheduler.Cycles += JumpCycles(34003516u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34003516u, true);
 			ctx.R14 = 34149239;
 			Recomp.PushActiveCall(34149238);
 			Funcs.FUN_0206DA3C(ctx);
@@ -1253,7 +1253,7 @@ public static partial class Funcs {
 				return;
 			}
 			L41:
-			Scheduler.Cycles += FetchCycles(34149216, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149216, 4, true);
 			var temp_uint_72 = ctx.R0;
 			var temp_uint_73 = 0u;
 			var temp_uint_74 = temp_uint_72 + temp_uint_73;
@@ -1264,7 +1264,7 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_75 < 0;
 			ctx.Z = temp_uint_75 == 0;
 			ctx.R0 = temp_uint_75;
-			Scheduler.Cycles += JumpCycles(33708584u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(33708584u, true);
 			ctx.R14 = 34149247;
 			Recomp.PushActiveCall(34149246);
 			Funcs.FUN_02025A28(ctx);
@@ -1273,13 +1273,13 @@ public static partial class Funcs {
 				return;
 			}
 			L42:
-			Scheduler.Cycles += FetchCycles(34149216, 1, enableFastFetch: true) + FetchCycles(34149248, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149216, 1, true) + FetchCycles(34149248, 2, true);
 			// 139 is sent once for each slot filled in this level.
 			var temp_uint_76 = 139u;
 			ctx.N = (int)temp_uint_76 < 0;
 			ctx.Z = temp_uint_76 == 0;
 			ctx.R0 = temp_uint_76;
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149253;
 			Recomp.PushActiveCall(34149252);
 			Funcs.FUN_02079510(ctx);
@@ -1288,7 +1288,7 @@ public static partial class Funcs {
 				return;
 			}
 			L43:
-			Scheduler.Cycles += FetchCycles(34149248, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149248, 3, true);
 			ctx.R5 = ctx.R5 + 1;
 			var temp_uint_77 = (uint)ctx.R5;
 			var temp_uint_78 = 9u;
@@ -1296,10 +1296,10 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_79 < 0;
 			ctx.V = ((int)((uint)temp_uint_78 ^ (uint)temp_uint_77) & (int)((uint)temp_uint_79 ^ (uint)temp_uint_77)) < 0;
 			if (ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149170u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149170u, true);
 				goto L39;
 			}
-			Scheduler.Cycles += FetchCycles(34149248, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149248, 3, true);
 			// Only ids 6 and 14 at offset 12 reach the second table. This test reads offset 12,
 			// not the id substituted at L37.
 			ctx.R0 = Read8(ctx.R4 + 12);
@@ -1308,27 +1308,27 @@ public static partial class Funcs {
 			var temp_uint_82 = temp_uint_80 - temp_uint_81;
 			ctx.Z = temp_uint_82 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149268u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149268u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34149248, 2, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34149248, 2, true);
 				var temp_uint_83 = (uint)ctx.R0;
 				var temp_uint_84 = 14u;
 				var temp_uint_85 = temp_uint_83 - temp_uint_84;
 				ctx.Z = temp_uint_85 == 0;
 				if (!ctx.Z) {
-					Scheduler.Cycles += JumpCycles(34149322u, enableFastFetch: true);
+					Scheduler.Cycles += JumpCycles(34149322u, true);
 					goto L50;
 				}
 			}
 			L44:
-			Scheduler.Cycles += FetchCycles(34149248, 3, enableFastFetch: true) + ReadWordCycles(34149400u);
+			Scheduler.Cycles += FetchCycles(34149248, 3, true) + ReadWordCycles(34149400u);
 			// The table at 34495920 has 19 entries of 10 bytes. Entry i starts at 10*i, so entry 4
 			// is at +40.
 			ctx.R6 = 34495920u;
 			ctx.R5 = 0u;
 			ctx.R7 = 10u;
 			L45:
-			Scheduler.Cycles += FetchCycles(34149248, 3, enableFastFetch: true) + FetchCycles(34149280, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149248, 3, true) + FetchCycles(34149280, 4, true);
 			Recomp.NoteBlock(ctx, 34149274);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 34149274);
@@ -1351,15 +1351,15 @@ public static partial class Funcs {
 			// The match is exact equality with the level just reached. Each level gained therefore
 			// handles only its own entries, and skipped levels cannot be missed.
 			if (!ctx.Z) {
-				Scheduler.Cycles += JumpCycles(34149316u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149316u, true);
 				goto L49;
 			}
-			Scheduler.Cycles += FetchCycles(34149280, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149280, 4, true);
 			ctx.R1 = Halfword(ctx.R1);
 			// The 16-byte area at sp+36 is filled by FUN_0203C8C0 and then passed to FUN_020750A0.
 			// It must stay inside the 52-byte frame.
 			ctx.R0 = ctx.R13 + 36;
-			Scheduler.Cycles += JumpCycles(33802432u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(33802432u, true);
 			ctx.R14 = 34149297;
 			Recomp.PushActiveCall(34149296);
 			Funcs.FUN_0203C8C0(ctx);
@@ -1368,9 +1368,9 @@ public static partial class Funcs {
 				return;
 			}
 			L46:
-			Scheduler.Cycles += FetchCycles(34149280, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149280, 3, true);
 			ctx.R0 = ctx.R13 + 36;
-			Scheduler.Cycles += JumpCycles(34033824u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34033824u, true);
 			ctx.R14 = 34149303;
 			Recomp.PushActiveCall(34149302);
 			Funcs.FUN_020750A0(ctx);
@@ -1379,7 +1379,7 @@ public static partial class Funcs {
 				return;
 			}
 			L47:
-			Scheduler.Cycles += FetchCycles(34149280, 4, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149280, 4, true);
 			var temp_uint_89 = ctx.R0;
 			var temp_uint_90 = 0u;
 			var temp_uint_91 = temp_uint_89 + temp_uint_90;
@@ -1390,7 +1390,7 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_92 < 0;
 			ctx.Z = temp_uint_92 == 0;
 			ctx.R0 = temp_uint_92;
-			Scheduler.Cycles += JumpCycles(33708584u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(33708584u, true);
 			ctx.R14 = 34149311;
 			Recomp.PushActiveCall(34149310);
 			Funcs.FUN_02025A28(ctx);
@@ -1399,11 +1399,11 @@ public static partial class Funcs {
 				return;
 			}
 			L48:
-			Scheduler.Cycles += FetchCycles(34149280, 1, enableFastFetch: true) + FetchCycles(34149312, 2, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149280, 1, true) + FetchCycles(34149312, 2, true);
 			Scheduler.Cycles += ReadWordCycles(34149404u);
 			// 263 is sent once per matching entry.
 			ctx.R0 = 263u;
-			Scheduler.Cycles += JumpCycles(34051344u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051344u, true);
 			ctx.R14 = 34149317;
 			Recomp.PushActiveCall(34149316);
 			Funcs.FUN_02079510(ctx);
@@ -1412,7 +1412,7 @@ public static partial class Funcs {
 				return;
 			}
 			L49:
-			Scheduler.Cycles += FetchCycles(34149312, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149312, 3, true);
 			ctx.R5 = ctx.R5 + 1;
 			var temp_uint_93 = (uint)ctx.R5;
 			var temp_uint_94 = 19u;
@@ -1420,11 +1420,11 @@ public static partial class Funcs {
 			ctx.N = (int)temp_uint_95 < 0;
 			ctx.V = ((int)((uint)temp_uint_94 ^ (uint)temp_uint_93) & (int)((uint)temp_uint_95 ^ (uint)temp_uint_93)) < 0;
 			if (ctx.N != ctx.V) {
-				Scheduler.Cycles += JumpCycles(34149274u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149274u, true);
 				goto L45;
 			}
 			L50:
-			Scheduler.Cycles += FetchCycles(34149312, 5, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149312, 5, true);
 			// This is the loop test. FUN_02079760 gets the next level. Another level is processed
 			// only while the clamped total (unsigned) is at least the result and offset 16 is
 			// still below offset 18, so one call can raise several levels.
@@ -1438,7 +1438,7 @@ public static partial class Funcs {
 			ctx.C = temp_uint_98 < temp_uint_96;
 			ctx.V = (int)((temp_uint_96 ^ temp_uint_98) & (temp_uint_97 ^ temp_uint_98)) < 0;
 			ctx.R0 = temp_uint_98;
-			Scheduler.Cycles += JumpCycles(34051936u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34051936u, true);
 			ctx.R14 = 34149333;
 			Recomp.PushActiveCall(34149332);
 			Funcs.FUN_02079760(ctx);
@@ -1447,30 +1447,30 @@ public static partial class Funcs {
 				return;
 			}
 			L51:
-			Scheduler.Cycles += FetchCycles(34149312, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149312, 3, true);
 			ctx.R1 = Word(ctx.R13 + 24);
 			var temp_uint_99 = (uint)ctx.R1;
 			var temp_uint_100 = (uint)ctx.R0;
 			ctx.C = temp_uint_99 >= temp_uint_100;
 			if (!ctx.C) {
-				Scheduler.Cycles += JumpCycles(34149348u, enableFastFetch: true);
+				Scheduler.Cycles += JumpCycles(34149348u, true);
 			} else {
-				Scheduler.Cycles += FetchCycles(34149312, 3, enableFastFetch: true) + FetchCycles(34149344, 1, enableFastFetch: true);
+				Scheduler.Cycles += FetchCycles(34149312, 3, true) + FetchCycles(34149344, 1, true);
 				ctx.R1 = Halfword(ctx.R4 + 18);
 				ctx.R0 = Halfword(ctx.R4 + 16);
 				var temp_uint_101 = (uint)ctx.R0;
 				var temp_uint_102 = (uint)ctx.R1;
 				ctx.C = temp_uint_101 >= temp_uint_102;
 				if (ctx.C) {
-					Scheduler.Cycles += JumpCycles(34149348u, enableFastFetch: true);
+					Scheduler.Cycles += JumpCycles(34149348u, true);
 				} else {
-					Scheduler.Cycles += FetchCycles(34149344, 1, enableFastFetch: true);
-					Scheduler.Cycles += JumpCycles(34148706u, enableFastFetch: true);
+					Scheduler.Cycles += FetchCycles(34149344, 1, true);
+					Scheduler.Cycles += JumpCycles(34148706u, true);
 					goto L2;
 				}
 			}
 			L52:
-			Scheduler.Cycles += FetchCycles(34149344, 3, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149344, 3, true);
 			var temp_uint_103 = (uint)ctx.R4;
 			var temp_uint_104 = 0u;
 			var temp_uint_105 = temp_uint_103 + temp_uint_104;
@@ -1481,7 +1481,7 @@ public static partial class Funcs {
 			ctx.R0 = temp_uint_105;
 			// FUN_02077170 runs once after all levels are processed. It is never reached when the
 			// member started at or above the cap.
-			Scheduler.Cycles += JumpCycles(34042224u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34042224u, true);
 			ctx.R14 = 34149355;
 			Recomp.PushActiveCall(34149354);
 			Funcs.FUN_02077170(ctx);
@@ -1490,12 +1490,12 @@ public static partial class Funcs {
 				return;
 			}
 			L53:
-			Scheduler.Cycles += FetchCycles(34149344, 5, enableFastFetch: true);
+			Scheduler.Cycles += FetchCycles(34149344, 5, true);
 			// The clamped total is the final value at offset 20 on every path.
 			ctx.R0 = Word(ctx.R13 + 24);
 			Write32(ctx.R4 + 20, ctx.R0);
 			ctx.R0 = Word(ctx.R13 + 8);
-			Scheduler.Cycles += JumpCycles(34052896u, enableFastFetch: true);
+			Scheduler.Cycles += JumpCycles(34052896u, true);
 			ctx.R14 = 34149365;
 			Recomp.PushActiveCall(34149364);
 			Funcs.FUN_02079B20(ctx);
@@ -1504,7 +1504,7 @@ public static partial class Funcs {
 				return;
 			}
 			L54:
-			Scheduler.Cycles += 1 + FetchCycles(34149344, 2, enableFastFetch: true);
+			Scheduler.Cycles += 1 + FetchCycles(34149344, 2, true);
 			// This removes the 52-byte frame, then restores R4-R7 and the saved return address.
 			ctx.R13 = ctx.R13 + 52;
 			uint loadSp = ctx.R13;

@@ -1,8 +1,8 @@
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             // 0x02092930
             public static void FUN_02092930(LibRecomp.RecompContext ctx)

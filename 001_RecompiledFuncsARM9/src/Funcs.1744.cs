@@ -86,7 +86,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 - 0x18u;
             Memory.Write32(ctx.R13, ctx.R3); Memory.Write32(ctx.R13 + 4, ctx.R4); Memory.Write32(ctx.R13 + 8, ctx.R5); Memory.Write32(ctx.R13 + 12, ctx.R6); Memory.Write32(ctx.R13 + 16, ctx.R7); Memory.Write32(ctx.R13 + 20, ctx.R14);
             // Six sequential stores cost less than six separate ones, so the saving is subtracted.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0206_00BCu, thumb: true);
             // The return address is the next instruction with bit 0 set, marking a Thumb return.
             ctx.R14 = 0x0209_2A87u;
@@ -773,7 +773,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(__tmp0049 + 12);
             ctx.R7 = Memory.Read32(__tmp0049 + 16);
             uint __tmp0050 = Memory.Read32(__tmp0049 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp0049, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp0049, 6, false);
             ctx.R13 = __tmp0048 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(__tmp0050, thumb: (__tmp0050 & 1) != 0);
             // Equal means the saved return slot was untouched and this is a plain return.

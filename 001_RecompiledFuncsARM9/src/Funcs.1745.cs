@@ -25,21 +25,6 @@ public static unsafe partial class Funcs
             0x02006204, 0x02006214, 0x0200621A, 0x02006220, 0x02006226, 0x02006230,
         };
 
-        /// <summary>
-        /// Flag-setting add. Example: 0x80000000 + 0x80000000 gives 0, with Z, C and V set and N
-        /// clear. Every caller passes zero as right, so it acts as a move that sets N and Z from
-        /// the value and always clears C and V.
-        /// </summary>
-        private static uint AddWithFlags(RecompContext ctx, uint left, uint right)
-        {
-            uint sum = left + right;
-            ctx.N = (int)sum < 0;
-            ctx.Z = sum == 0u;
-            ctx.C = sum < left;
-            ctx.V = (int)((left ^ sum) & (right ^ sum)) < 0;
-            return sum;
-        }
-
         private static void WriteThumbState(RecompContext ctx)
         {
             // Copies bit 0 of the link into the CPSR T bit (bit 5), so execution continues in the

@@ -32,7 +32,7 @@ public static partial class Funcs {
       Memory.Write32(sp5 + 8u, ctx.R5);
       Memory.Write32(sp5 + 12u, ctx.R6);
       Memory.Write32(sp5 + 16u, ctx.R14);
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(sp5, 5, thumb: true);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(sp5, 5, true);
       ctx.R13 = r13 - 20u;
       // Reserves 12 bytes of locals, which are passed to FUN_02019D10 as pointer R0 with size 12.
       ctx.R13 = ctx.R13 - 12u;
@@ -166,7 +166,7 @@ public static partial class Funcs {
         ctx.R5 = Memory.Read32(spBase + 8u);
         ctx.R6 = Memory.Read32(spBase + 12u);
         uint r14_ = Memory.Read32(spBase + 16u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(spBase, 5, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(spBase, 5, false);
         ctx.R13 = r13_ + 20u;
         Scheduler.Cycles += CPUTiming.JumpCycles(r14_, thumb: (r14_ & 1) != 0);
         if ((r14_ & ~1u) != saved_pc_bits) {

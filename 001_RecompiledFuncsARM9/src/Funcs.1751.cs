@@ -6,16 +6,15 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.FPU;
 
 #pragma warning disable CS0162 // Unreachable code detected
 #pragma warning disable CS0219 // Variable is assigned but its value is never used
 #pragma warning disable CS0164 // This label has not been referenced
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_020067C0(RecompContext ctx)
             {

@@ -7,17 +7,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Division;
-using static LibRecomp.ARM9.BitOps;
-using static LibRecomp.ARM9.DataProc;
-using static LibRecomp.ARM9.MulAcc;
-using static LibRecomp.ARM9.PSR;
-using static LibRecomp.ARM9.Block;
-using static LibRecomp.ARM9.DSP;
-using static LibRecomp.ARM9.CoProc;
-using static LibRecomp.ARM9.Half;
-using static LibRecomp.ARM9.Byte;
-using static LibRecomp.ARM9.BlockHelpers;
 
 namespace RecompiledFuncs.ARM9;
 

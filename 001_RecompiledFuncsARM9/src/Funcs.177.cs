@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_020C6F14(RecompContext ctx)
             {
@@ -41,7 +41,7 @@ reloc3630358 = 0;
 uint add3630358;
 add3630358 = r03630342 + reloc3630358;
 // Adding zero always clears C and V.
-ctx.N = asint(add3630358) < 0;
+ctx.N = (int)add3630358 < 0;
 ctx.Z = add3630358 == 0;
 ctx.C = add3630358 < r03630342;
 ctx.V = ((r03630342 ^ add3630358) & (reloc3630358 ^ add3630358) & 0x80000000) != 0;
@@ -63,7 +63,7 @@ uint reloc3630350;
 reloc3630350 = 0;
 uint add3630350;
 add3630350 = r43630347 + reloc3630350;
-ctx.N = asint(add3630350) < 0;
+ctx.N = (int)add3630350 < 0;
 ctx.Z = add3630350 == 0;
 ctx.C = add3630350 < r43630347;
 ctx.V = ((r43630347 ^ add3630350) & (reloc3630350 ^ add3630350) & 0x80000000) != 0;
@@ -84,7 +84,7 @@ uint reloc3630405;
 reloc3630405 = 0;
 uint add3630405;
 add3630405 = r43630402 + reloc3630405;
-ctx.N = asint(add3630405) < 0;
+ctx.N = (int)add3630405 < 0;
 ctx.Z = add3630405 == 0;
 ctx.C = add3630405 < r43630402;
 ctx.V = ((r43630402 ^ add3630405) & (reloc3630405 ^ add3630405) & 0x80000000) != 0;

@@ -26,7 +26,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020936D4)) goto label_020936d4;
                 if (Recomp.TakePendingResume(0x020936E0)) goto label_020936e0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936a0, 6, useThumbTiming:true) + CPUTiming.FetchCycles(0x020936c0, 4, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936a0, 6, true) + CPUTiming.FetchCycles(0x020936c0, 4, true);
             Recomp.NoteBlock(ctx, 0x020936B4u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020936B4);
             uint r13_20936b4 = ctx.R13;
@@ -35,7 +35,7 @@ public static partial class Funcs
             // this level before that pop.
             Memory.Write32(r15_20936b4 + 0x00000000u, ctx.R4);
             Memory.Write32(r15_20936b4 + 0x00000004u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_20936b4, 2, useThumbTiming:true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_20936b4, 2, true);
             ctx.R13 = r13_20936b4 - 0x00000008u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020936e8);
             ctx.R1 = 0x021a7514;
@@ -54,10 +54,10 @@ public static partial class Funcs
             ctx.Z = z_20936ce == 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020936d4, useThumbTiming:true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020936d4, true);
                 goto label_020936d4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 5, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 5, true);
             ctx.R1 = ctx.R4;
             uint r1_020936d4 = ctx.R1;
             uint sum_020936d6 = r1_020936d4 + 0x00000010u;
@@ -74,11 +74,11 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020936d2)) return;
         label_020936d2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 1, useThumbTiming:true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020936e0, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020936e0, true);
             goto label_020936e0;
         label_020936d4:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 6, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936c0, 6, true);
             ctx.R0 = ctx.R4;
             uint r0_020936d4 = ctx.R0;
             uint sum_020936d4 = r0_020936d4 + 0x00000010u;
@@ -99,7 +99,7 @@ public static partial class Funcs
             uint tmp_020936e4, tmp_020936e8;
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020936e0, 3, useThumbTiming:true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020936e0, 3, true);
                 // The data address is the entry plus 0x10. For example, entry 0x02200000 is
                 // returned as 0x02200010.
                 ctx.R4 = ctx.R4 + 0x00000010u;
@@ -114,9 +114,9 @@ public static partial class Funcs
                 uint r15_020936e4 = r13_020936e4;
                 ctx.R4 = Memory.Read32(r15_020936e4 + 0x00000000u);
                 tmp_020936e4 = Memory.Read32(r15_020936e4 + 0x00000004u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_020936e4, 2, useThumbTiming:false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_020936e4, 2, false);
                 ctx.R13 = r13_020936e4 + 0x00000008u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(tmp_020936e4, useThumbTiming:(tmp_020936e4 & 1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(tmp_020936e4, (tmp_020936e4 & 1u) != 0u);
                 // Only the popped word decides where execution goes. The Thumb bit in CPSR is
                 // still taken from R14's low bit.
                 if ((tmp_020936e4 & ~1u) == __return) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return; }

@@ -3,8 +3,6 @@ using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.SystemRegisters;
-using static LibRecomp.ARM9.ARMOps;
 using static LibRecomp.ARM9.Recomp;
 using LibRecomp;
 

@@ -3,7 +3,6 @@ using LibRecomp.ARM9;
 using LibRecomp;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.SVC;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

@@ -88,7 +88,7 @@ public static partial class Funcs
                 Memory.Write32(startAddress + 12, ctx.R14);
                 // The four stores are charged as one sequential burst, so the saving is taken off
                 // the count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, true);
                 ctx.R13 = sp - 16;
             }
             
@@ -203,7 +203,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(startAddress + 4);
                 ctx.R6 = Memory.Read32(startAddress + 8);
                 uint retAddr = Memory.Read32(startAddress + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,
@@ -422,7 +422,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(startAddress + 4);
                 ctx.R6 = Memory.Read32(startAddress + 8);
                 uint retAddr = Memory.Read32(startAddress + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,
@@ -496,7 +496,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(startAddress + 4);
                 ctx.R6 = Memory.Read32(startAddress + 8);
                 uint retAddr = Memory.Read32(startAddress + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,
@@ -579,7 +579,7 @@ public static partial class Funcs
                 uint startAddress = sp - 8;
                 Memory.Write32(startAddress + 0, ctx.R4);
                 Memory.Write32(startAddress + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, true);
                 ctx.R13 = sp - 8;
             }
             
@@ -698,7 +698,7 @@ public static partial class Funcs
                 uint startAddress = sp;
                 ctx.R4 = Memory.Read32(startAddress + 0);
                 uint retAddr = Memory.Read32(startAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,
@@ -747,7 +747,7 @@ public static partial class Funcs
                 uint startAddress = sp;
                 ctx.R4 = Memory.Read32(startAddress + 0);
                 uint retAddr = Memory.Read32(startAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,
@@ -793,7 +793,7 @@ public static partial class Funcs
                 uint startAddress = sp;
                 ctx.R4 = Memory.Read32(startAddress + 0);
                 uint retAddr = Memory.Read32(startAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(startAddress, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(
                     retAddr,

@@ -6,7 +6,6 @@ using LibRecomp.ARM9;
 using Loads = LibRecomp.ARM9.Loads;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.FunctionReplacements;
 using static LibRecomp.ARM9.CPUTiming;
 namespace RecompiledFuncs.ARM9;
 

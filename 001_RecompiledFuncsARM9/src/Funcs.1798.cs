@@ -1,6 +1,4 @@
-using static LibRecomp.ARM9.Ops;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.FP;
 using static NTRModern.ARM9.Memory;
 
 using LibRecomp;
@@ -26,7 +24,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x0209A4C8)) goto Block_18;
                 if (Recomp.TakePendingResume(0x0209A4CE)) goto Block_19;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 4, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 4, true);
             Recomp.NoteBlock(ctx, 0x0209A4C0);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0209A4C0);
 
@@ -35,7 +33,7 @@ public static partial class Funcs {
             uint _push_0_addr = _push_0_sp - 8u;
             NTRModern.ARM9.Memory.Write32(_push_0_addr, ctx.R4);
             NTRModern.ARM9.Memory.Write32(_push_0_addr + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_push_0_addr, 2, isARM: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_push_0_addr, 2, true);
             ctx.R13 = _push_0_sp - 8u;
             // :1 ADDS r4, r0, #0x0
             uint _addsOp1_1 = ctx.R0;
@@ -49,12 +47,12 @@ public static partial class Funcs {
             ctx.V = (((_addsOp1_1 ^ _adds_1) & (_addsOp2_1 ^ _adds_1)) & 0x80000000U) != 0;
             ctx.R4 = _adds_1;
             // :2 BL 0x0202B05C
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202B05C, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202B05C, true);
             // R14 is the resume address 0x0209A4C8 with bit 0 set. If unwinding is under way and
             // this frame cannot resume here, return at once without running the rest.
             ctx.R14 = 0x0209A4C9; Recomp.PushActiveCall(0x0209A4C8); Funcs.FUN_0202B05C(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209A4C8)) return;
         Block_18:; // :3
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 3, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 3, true);
             // :3 ADDS r0, r4, #0x0
             uint _addsOp1_3 = ctx.R4;
             uint _addsOp2_3 = 0u;
@@ -65,10 +63,10 @@ public static partial class Funcs {
             ctx.V = (((_addsOp1_3 ^ _adds_3) & (_addsOp2_3 ^ _adds_3)) & 0x80000000U) != 0;
             ctx.R0 = _adds_3;
             // :4 BL 0x0205799C
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, true);
             ctx.R14 = 0x0209A4CF; Recomp.PushActiveCall(0x0209A4CE); Funcs.FUN_0205799C(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209A4CE)) return;
         Block_19:; // :5
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0209A4C0, 2, isARM: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0209A4C0, 2, true);
             // :5 ADDS r0, r4, #0x0
             uint _addsOp1_5 = ctx.R4;
             uint _addsOp2_5 = 0u;
@@ -83,7 +81,7 @@ public static partial class Funcs {
             uint _pop_6_addr = _pop_6_sp;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(_pop_6_addr);
             uint _pop_6_pc = NTRModern.ARM9.Memory.Read32(_pop_6_addr + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_6_addr, 2, isARM: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_6_addr, 2, false);
             ctx.R13 = _pop_6_sp + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_pop_6_pc, (_pop_6_pc & 1U) != 0);
             if ((_pop_6_pc & ~1U) != _entryLRBit0) {

@@ -1,7 +1,7 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using CP = System.Runtime.CompilerServices.ConstantExpectedAttribute;
+using CP = System.Diagnostics.CodeAnalysis.ConstantExpectedAttribute;
 
 // ReSharper disable InconsistentNaming, RedundantAssignment, RedundantCast
 namespace RecompiledFuncs.ARM9;

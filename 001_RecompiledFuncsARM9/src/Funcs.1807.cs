@@ -33,7 +33,7 @@ public static partial class Funcs
             if (Recomp.TakePendingResume(0x0209C15E)) goto L8;
             if (Recomp.TakePendingResume(0x0209C164)) goto L9;
             }
-            Cycles += CPUTiming.FetchCycles(0x0209C100, 4, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C100, 4, true);
             Recomp.NoteBlock(ctx, 0x0209C100);
             // Pending scheduler events run before the body, once Cycles has reached NextEvent.
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0209C100);
@@ -43,7 +43,7 @@ public static partial class Funcs
             uint spill__ = stackBase__ - 8;
             Write32(spill__, ctx.R4);
             Write32(spill__ + 4, ctx.R14);
-            Cycles -= CPUTiming.SequentialSaving(spill__, 2, arm9: true);
+            Cycles -= CPUTiming.SequentialSaving(spill__, 2, true);
             ctx.R13 = stackBase__ - 8;
             r1k = ctx.R0;
             ctx.R4 = (r1k + 0u);
@@ -59,7 +59,7 @@ public static partial class Funcs
             // While unwinding, return at once unless the resume point is this call site.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C108)) return;
             L0:
-            Cycles += CPUTiming.FetchCycles(0x0209C100, 2, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C100, 2, true);
             r1k = ctx.R0;
             ctx.Z = r1k == 0;
             if (!ctx.Z)
@@ -67,7 +67,7 @@ public static partial class Funcs
             Cycles += CPUTiming.JumpCycles(0x0209C120, true);
             goto L2;
             }
-            Cycles += CPUTiming.FetchCycles(0x0209C100, 3, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C100, 3, true);
             r1k = ctx.R4;
             ctx.R0 = (r1k + 0u);
             ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < r1k; ctx.V = (int)((r1k ^ ctx.R0) & (0u ^ ctx.R0)) < 0;
@@ -79,7 +79,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C112)) return;
             L1:
-            Cycles += CPUTiming.FetchCycles(0x0209C100, 5, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C100, 5, true);
             ctx.R1 = ctx.R4;
             r2 = ctx.R1;
             r2 = (r2 + 156u);
@@ -95,13 +95,13 @@ public static partial class Funcs
             Cycles += CPUTiming.JumpCycles(0x0209C120, true);
             goto L2;
             }
-            Cycles += 1L + CPUTiming.FetchCycles(0x0209C100, 2, arm9: true);
+            Cycles += 1L + CPUTiming.FetchCycles(0x0209C100, 2, true);
             r1k = 1;
             ctx.N = (int)r1k < 0; ctx.Z = r1k == 0;
             ctx.R0 = r1k;
             ctx.R4 = Read32(ctx.R13);
             pc = Read32(ctx.R13 + 4);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, arm9: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
             ctx.R13 += 8;
             Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
             // A popped pc other than the caller's return address is treated as a tail jump. It
@@ -125,7 +125,7 @@ public static partial class Funcs
             return;
 
             L2:
-            Cycles += CPUTiming.FetchCycles(0x0209C120, 4, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C120, 4, true);
             r1k = ctx.R4;
             r2 = (r1k + 0u);
             ctx.C = r2 < r1k; ctx.V = (int)((r1k ^ r2) & (0u ^ r2)) < 0;
@@ -141,7 +141,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C128)) return;
             L3:
-            Cycles += CPUTiming.FetchCycles(0x0209C120, 4, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C120, 4, true);
             ctx.R0 = 146;
             // Signed halfword at R4+146. For example, 0xFFFF reads as -1 and is not decremented.
             ctx.R0 = SignedHalfword(ctx.R4 + ctx.R0);
@@ -156,7 +156,7 @@ public static partial class Funcs
             }
             else
             {
-            Cycles += CPUTiming.FetchCycles(0x0209C120, 8, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C120, 8, true);
             ctx.R1 = ctx.R0 - 1;
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0 + 146u);
@@ -178,7 +178,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C140)) return;
             }
             L4:
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 6, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 6, true);
             ctx.R0 = ctx.R4;
             r2 = (ctx.R0 + 120u);
             // The halfword is zero-extended, so it matches 65535 only when the stored value is
@@ -195,15 +195,15 @@ public static partial class Funcs
             Cycles += CPUTiming.JumpCycles(0x0209C150, true);
             goto L5;
             }
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 2, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 2, true);
             ctx.R0 = 1;
             Cycles += CPUTiming.JumpCycles(0x0209C152, true);
             goto L6;
             L5:
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, true);
             ctx.R0 = 0;
             L6:
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 2, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 2, true);
             r1k = ctx.R0;
             ctx.Z = r1k == 0;
             if (!ctx.Z)
@@ -211,7 +211,7 @@ public static partial class Funcs
             Cycles += CPUTiming.JumpCycles(0x0209C15E, true);
             goto L8;
             }
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 3, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 3, true);
             r1k = ctx.R4;
             ctx.R0 = (r1k + 0u);
             ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < r1k; ctx.V = (int)((r1k ^ ctx.R0) & (0u ^ ctx.R0)) < 0;
@@ -223,10 +223,10 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C15C)) return;
             L7:
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, arm9: true) + CPUTiming.JumpCycles(0x0209C164, true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, true) + CPUTiming.JumpCycles(0x0209C164, true);
             goto L9;
             L8:
-            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, arm9: true) + CPUTiming.FetchCycles(0x0209C160, 2, arm9: true);
+            Cycles += CPUTiming.FetchCycles(0x0209C140, 1, true) + CPUTiming.FetchCycles(0x0209C160, 2, true);
             r1k = ctx.R4;
             ctx.R0 = (r1k + 0u);
             ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < r1k; ctx.V = (int)((r1k ^ ctx.R0) & (0u ^ ctx.R0)) < 0;
@@ -238,14 +238,14 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209C164)) return;
             L9:
-            Cycles += 1L + CPUTiming.FetchCycles(0x0209C160, 2, arm9: true);
+            Cycles += 1L + CPUTiming.FetchCycles(0x0209C160, 2, true);
             // Both paths end here and return 1.
             r1k = 1;
             ctx.N = (int)r1k < 0; ctx.Z = r1k == 0;
             ctx.R0 = r1k;
             ctx.R4 = Read32(ctx.R13);
             pc = Read32(ctx.R13 + 4);
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, arm9: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
             ctx.R13 += 8;
             Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
             if ((pc & ~1u) != entry__)

@@ -36,14 +36,14 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Events are handled before the push, so an event handler sees the registers and
                 // stack as they were on entry.
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221280u, 4, isCode: true) + CPUTiming.FetchCycles(34221312u, 3, isCode: true); NoteBlock(ctx, ptr); if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, ptr); // 020A2CF8: PUSH {R4,LR}
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221280u, 4, true) + CPUTiming.FetchCycles(34221312u, 3, true); NoteBlock(ctx, ptr); if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, ptr); // 020A2CF8: PUSH {R4,LR}
                 uint sp_020A2CFA = ctx.R13;
                 uint addr_020A2CFA = sp_020A2CFA - 8;
                 Memory.Write32(addr_020A2CFA, ctx.R4);
                 Memory.Write32(addr_020A2CFA + 4, ctx.R14);
                 // The two stores are sequential, so the saving is subtracted from the cycles
                 // already charged.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2CFA, count: 2, isCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2CFA, count: 2, true);
                 ctx.R13 = sp_020A2CFA - 8;
                 ctx.R1 = ctx.R0;
                 ctx.R1 = ctx.R1 + 120;
@@ -54,19 +54,19 @@ namespace RecompiledFuncs.ARM9
                 // leads to an immediate return of 1.
                 uint result_020A2D04 = (uint)(ctx.R2 - ctx.R1);
                 ctx.Z = result_020A2D04 == 0;
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221322u, true); goto pc_020A2D0A; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 2, isCode: true); }
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221322u, true); goto pc_020A2D0A; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 2, true); }
                 ctx.R1 = 1;
                 Scheduler.Cycles += CPUTiming.JumpCycles(34221324u, true);
                 goto pc_020A2D0C;
             pc_020A2D0A:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 1, isCode: true); ctx.R1 = 0;
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 1, true); ctx.R1 = 0;
             pc_020A2D0C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 2, true);
                 uint result_020A2D0A = (uint)(ctx.R1 - 0u);
                 // Comparing with zero always sets C and always clears V. They are still written so
                 // the flags match the hardware compare.
                 ctx.Z = result_020A2D0A == 0; ctx.C = ctx.R1 >= 0u; ctx.V = ((int)((ctx.R1 ^ 0u) & (ctx.R1 ^ result_020A2D0A)) < 0);
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221332u, true); goto pc_020A2D14; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221312u, 2, isCode: true); }
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221332u, true); goto pc_020A2D14; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221312u, 2, true); }
                 ctx.R0 = 1;
                 ctx.N = ((int)ctx.R0 < 0); ctx.Z = ctx.R0 == 0;
                 {
@@ -74,7 +74,7 @@ namespace RecompiledFuncs.ARM9
                     uint addr_020A2D12 = sp_020A2D12;
                     ctx.R4 = Memory.Read32(addr_020A2D12);
                     uint target_020A2D12 = Memory.Read32(addr_020A2D12 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D12, count: 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D12, count: 2, false);
                     ctx.R13 = sp_020A2D12 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target_020A2D12, (target_020A2D12 & 1u) != 0);
                     // A popped address that is not the caller's return address is dispatched. It
@@ -105,7 +105,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             pc_020A2D14:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 5, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 5, true);
                 ctx.R1 = Loads.Word(ctx.R0 + 104);
                 // Shifting left by 26 and then right by 31 isolates bit 5. For example, 0x20 gives
                 // 0x80000000 and then 1.
@@ -113,18 +113,18 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = ctx.R1 >> 31;
                 uint result_020A2D16 = (uint)(ctx.R1 - 1u);
                 ctx.Z = result_020A2D16 == 0;
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221346u, true); goto pc_020A2D22; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 1, isCode: true) + CPUTiming.FetchCycles(34221344u, 1, isCode: true); }
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221346u, true); goto pc_020A2D22; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221312u, 1, true) + CPUTiming.FetchCycles(34221344u, 1, true); }
                 ctx.R1 = 1;
                 Scheduler.Cycles += CPUTiming.JumpCycles(34221348u, true);
                 goto pc_020A2D24;
             pc_020A2D22:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 1, isCode: true); ctx.R1 = 0;
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 1, true); ctx.R1 = 0;
             pc_020A2D24:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 2, true);
                 // R1 keeps the bit-5 result past this branch. The test at 0x020A2D42 reads it
                 // again to pick between returning 0 and the second lookup.
                 ctx.Z = ctx.R1 == 0;
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221378u, true); goto pc_020A2D42; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 11, isCode: true); }
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221378u, true); goto pc_020A2D42; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221344u, 11, true); }
                 ctx.R2 = ctx.R0;
                 ctx.R2 = ctx.R2 + 109;
                 ctx.R2 = Memory.Read8(ctx.R2);
@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9
                 uint result_020A2D30 = (uint)(ctx.R2 - 0u);
                 ctx.Z = result_020A2D30 == 0; ctx.C = ctx.R2 >= 0u; ctx.V = ((int)((ctx.R2 ^ 0u) & (ctx.R2 ^ result_020A2D30)) < 0);
                 // A zero byte reaches 0x020A2D42 with R1 still 1, so that path returns 0.
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221378u, true); goto pc_020A2D42; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221344u, 1, isCode: true) + CPUTiming.FetchCycles(34221376u, 1, isCode: true); }
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221378u, true); goto pc_020A2D42; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221344u, 1, true) + CPUTiming.FetchCycles(34221376u, 1, true); }
                 ctx.R0 = 1;
                 ctx.N = ((int)ctx.R0 < 0); ctx.Z = ctx.R0 == 0;
                 {
@@ -149,7 +149,7 @@ namespace RecompiledFuncs.ARM9
                     uint addr_020A2D40 = sp_020A2D40;
                     ctx.R4 = Memory.Read32(addr_020A2D40);
                     uint target_020A2D40 = Memory.Read32(addr_020A2D40 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D40, count: 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D40, count: 2, false);
                     ctx.R13 = sp_020A2D40 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target_020A2D40, (target_020A2D40 & 1u) != 0);
                     if ((target_020A2D40 & ~1u) != retAddr) {
@@ -172,12 +172,12 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             pc_020A2D42:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34221376u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34221376u, 2, true);
                 // R1 is 0 only when bit 5 is clear. That case does the lookup without the minus-4
                 // offset.
                 uint result_020A2D38 = (uint)(ctx.R1 - 0u);
                 ctx.Z = result_020A2D38 == 0; ctx.C = ctx.R1 >= 0u; ctx.V = ((int)((ctx.R1 ^ 0u) & (ctx.R1 ^ result_020A2D38)) < 0);
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221404u, true); goto pc_020A2D5C; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221376u, 9, isCode: true); }
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221404u, true); goto pc_020A2D5C; } else { Scheduler.Cycles += CPUTiming.FetchCycles(34221376u, 9, true); }
                 // R0 no longer holds the object after this line. Only the row byte at +109 is
                 // needed from here on.
                 ctx.R0 = ctx.R0 + 109;
@@ -194,7 +194,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = result_020A2D56 == 0; ctx.C = ctx.R0 >= 0u; ctx.V = ((int)((ctx.R0 ^ 0u) & (ctx.R0 ^ result_020A2D56)) < 0);
                 // In this path the result is inverted: a nonzero table byte returns 0 and a zero
                 // byte returns 1.
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221404u, true); goto pc_020A2D5C; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221376u, 2, isCode: true); }
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34221404u, true); goto pc_020A2D5C; } else { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221376u, 2, true); }
                 ctx.R0 = 1;
                 ctx.N = ((int)ctx.R0 < 0); ctx.Z = ctx.R0 == 0;
                 {
@@ -202,7 +202,7 @@ namespace RecompiledFuncs.ARM9
                     uint addr_020A2D5A = sp_020A2D5A;
                     ctx.R4 = Memory.Read32(addr_020A2D5A);
                     uint target_020A2D5A = Memory.Read32(addr_020A2D5A + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D5A, count: 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D5A, count: 2, false);
                     ctx.R13 = sp_020A2D5A + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target_020A2D5A, (target_020A2D5A & 1u) != 0);
                     if ((target_020A2D5A & ~1u) != retAddr) {
@@ -225,14 +225,14 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             pc_020A2D5C:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221376u, 2, isCode: true); ctx.R0 = 0;
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34221376u, 2, true); ctx.R0 = 0;
                 ctx.N = ((int)ctx.R0 < 0); ctx.Z = ctx.R0 == 0;
                 {
                     uint sp_020A2D5E = ctx.R13;
                     uint addr_020A2D5E = sp_020A2D5E;
                     ctx.R4 = Memory.Read32(addr_020A2D5E);
                     uint target_020A2D5E = Memory.Read32(addr_020A2D5E + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D5E, count: 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020A2D5E, count: 2, false);
                     ctx.R13 = sp_020A2D5E + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target_020A2D5E, (target_020A2D5E & 1u) != 0);
                     if ((target_020A2D5E & ~1u) != retAddr) {

@@ -4,10 +4,7 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Hooks;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.ReversibleBlocks;
-using static LibRecomp.ARM9.SvcHelpers;
 using static NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9

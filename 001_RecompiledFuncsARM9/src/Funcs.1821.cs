@@ -54,7 +54,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(34224076u)) goto Resume_26;
                 if (Recomp.TakePendingResume(34224092u)) goto Resume_27;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223712u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223712u, 4, true);
             Recomp.NoteBlock(ctx, 34223736u);
             // Pending scheduler events are handled before the block runs once the cycle count
             // reaches the next event time.
@@ -72,7 +72,7 @@ public static partial class Funcs
             Memory.Write32(t_34223738 + 20u, ctx.R6);
             Memory.Write32(t_34223738 + 24u, ctx.R7);
             Memory.Write32(t_34223738 + 28u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_34223738, 8, thumbMode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_34223738, 8, true);
             ctx.R13 = t_34223736 - 32u;
             // R0 is copied into R5 with flags set. R5 holds the object address for every later
             // field access and is restored from the stack at exit.
@@ -84,7 +84,7 @@ public static partial class Funcs
             ctx.C = (t_34223746 < t_34223742);
             ctx.V = ((int)(((t_34223742 ^ t_34223746) & (t_34223744 ^ t_34223746))) < 0);
             ctx.R5 = t_34223746;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34357740u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34357740u, true);
             // The return address is the call site plus 1: 34223744 + 1 = 34223745, with bit 0
             // marking Thumb state for the return.
             ctx.R14 = 34223745u;
@@ -97,7 +97,7 @@ public static partial class Funcs
             // call site. Otherwise this routine exits too, with R13 still lowered by 32.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223744u)) return;
             Resume_0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223744u, 6, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223744u, 6, true);
             // R1 takes FUN_020C41EC's result. The next call gets object+188 in R0 and that result
             // + 36 in R1.
             ctx.R1 = ctx.R0;
@@ -114,14 +114,14 @@ public static partial class Funcs
             ctx.C = (t_34223760 < t_34223756_2);
             ctx.V = ((int)(((t_34223756_2 ^ t_34223760) & (t_34223758 ^ t_34223760))) < 0);
             ctx.R1 = t_34223760;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34165016u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34165016u, true);
             ctx.R14 = 34223757u;
             Recomp.PushActiveCall(34223756u);
             FUN_02095118(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223756u)) return;
             Resume_1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223744u, 10, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223744u, 10, true);
             ctx.R0 = ctx.R5;
             uint t_34223760_2 = ctx.R0;
             uint t_34223762 = 109u;
@@ -144,20 +144,20 @@ public static partial class Funcs
             // past it to Resume_3 with R1 = 57.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34223780u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34223780u, true);
             }
             else
             {
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 2, true);
             ctx.R1 = 57u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34223782u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34223782u, true);
             goto Resume_3;
             }
             Resume_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 1, true);
             ctx.R1 = 7u;
             Resume_3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 8, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 8, true);
             ctx.R0 = ctx.R5;
             // The chosen value is shifted left by 14 before it is stored at object+200: 7 gives
             // 114688 and 57 gives 933888.
@@ -181,10 +181,10 @@ public static partial class Funcs
             // the branch to Resume_6 is taken when the halfword is zero or negative.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34223816u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34223816u, true);
                 goto Resume_6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 3, true);
             uint t_34223796_2 = ctx.R0;
             // The halfword is shifted left by 12 before FUN_020182C8; for example, 3 becomes
             // 12288.
@@ -200,7 +200,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223804u)) return;
             Resume_4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 2, thumbMode: true) + CPUTiming.FetchCycles(34223808u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223776u, 2, true) + CPUTiming.FetchCycles(34223808u, 3, true);
             uint t_34223800 = ctx.R0;
             uint t_34223802 = 0u;
             uint t_34223804_2 = t_34223800 + t_34223802;
@@ -220,13 +220,13 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223814u)) return;
             Resume_5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 1, true);
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34223830u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34223830u, true);
                 goto Resume_8;
             }
             Resume_6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 3, true);
             uint t_34223812 = ctx.R0;
             uint t_34223814_2 = t_34223812 << 12;
             ctx.N = ((int)(t_34223814_2) < 0);
@@ -240,7 +240,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223822u)) return;
             Resume_7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 4, true);
             ctx.R1 = 63u;
             uint t_34223820 = ctx.R1;
             uint t_34223822_2 = t_34223820 << 24;
@@ -255,7 +255,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223830u)) return;
             Resume_8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33655256u);
             ctx.R14 = 34223835u;
             Recomp.PushActiveCall(34223834u);
@@ -263,7 +263,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223834u)) return;
             Resume_9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 3, thumbMode: true) + CPUTiming.FetchCycles(34223840u, 7, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223808u, 3, true) + CPUTiming.FetchCycles(34223840u, 7, true);
             ctx.R1 = ctx.R5;
             uint t_34223826 = ctx.R1;
             uint t_34223828 = 204u;
@@ -291,10 +291,10 @@ public static partial class Funcs
             // final result is stored at object+208.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34223872u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34223872u, true);
                 goto Resume_12;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 3, true);
             uint t_34223850_2 = ctx.R0;
             uint t_34223852 = t_34223850_2 << 12;
             ctx.N = ((int)(t_34223852) < 0);
@@ -308,7 +308,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223860u)) return;
             Resume_10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 5, true);
             uint t_34223854 = ctx.R0;
             uint t_34223856 = 0u;
             uint t_34223858 = t_34223854 + t_34223856;
@@ -328,13 +328,13 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223870u)) return;
             Resume_11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223840u, 1, true);
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34223886u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34223886u, true);
                 goto Resume_14;
             }
             Resume_12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 3, true);
             uint t_34223868 = ctx.R0;
             uint t_34223870 = t_34223868 << 12;
             ctx.N = ((int)(t_34223870) < 0);
@@ -348,7 +348,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223878u)) return;
             Resume_13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 4, true);
             ctx.R1 = 63u;
             uint t_34223876 = ctx.R1;
             uint t_34223878_2 = t_34223876 << 24;
@@ -363,7 +363,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223886u)) return;
             Resume_14:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33655256u);
             ctx.R14 = 34223891u;
             Recomp.PushActiveCall(34223890u);
@@ -371,7 +371,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223890u)) return;
             Resume_15:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 7, thumbMode: true) + CPUTiming.FetchCycles(34223904u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223872u, 7, true) + CPUTiming.FetchCycles(34223904u, 4, true);
             ctx.R1 = ctx.R5;
             uint t_34223880 = ctx.R1;
             uint t_34223882 = 208u;
@@ -405,7 +405,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223912u)) return;
             Resume_16:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223904u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223904u, 4, true);
             ctx.R0 = ctx.R5;
             uint t_34223900 = ctx.R0;
             uint t_34223902 = 224u;
@@ -415,14 +415,14 @@ public static partial class Funcs
             ctx.C = (t_34223904_2 < t_34223900);
             ctx.V = ((int)(((t_34223900 ^ t_34223904_2) & (t_34223902 ^ t_34223904_2))) < 0);
             ctx.R0 = t_34223904_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34183312u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34183312u, true);
             ctx.R14 = 34223921u;
             Recomp.PushActiveCall(34223920u);
             FUN_02099890(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223920u)) return;
             Resume_17:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223904u, 8, thumbMode: true) + CPUTiming.FetchCycles(34223936u, 8, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223904u, 8, true) + CPUTiming.FetchCycles(34223936u, 8, true);
             ctx.R1 = ctx.R5;
             uint t_34223910 = ctx.R1;
             uint t_34223912 = 248u;
@@ -459,14 +459,14 @@ public static partial class Funcs
             // R4 = 5 is kept for later: 5 << 13 gives 40960 at Resume_19, and 5 + 255 gives the
             // 260 halfword offset.
             ctx.R4 = t_34223920_4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34224940u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34224940u, true);
             ctx.R14 = 34223953u;
             Recomp.PushActiveCall(34223952u);
             FUN_020A3B2C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223952u)) return;
             Resume_18:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223936u, 4, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223936u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34224104u);
             // R1 is a constant loaded as a word and passed unchanged to FUN_020C4A2C along with
             // the object address.
@@ -480,14 +480,14 @@ public static partial class Funcs
             ctx.C = (t_34223952_2 < t_34223948);
             ctx.V = ((int)(((t_34223948 ^ t_34223952_2) & (t_34223950 ^ t_34223952_2))) < 0);
             ctx.R0 = t_34223952_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34359852u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34359852u, true);
             ctx.R14 = 34223961u;
             Recomp.PushActiveCall(34223960u);
             FUN_020C4A2C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223960u)) return;
             Resume_19:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223936u, 4, thumbMode: true) + CPUTiming.FetchCycles(34223968u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223936u, 4, true) + CPUTiming.FetchCycles(34223968u, 1, true);
             // FUN_01FF8F20 gets R0 = 4096 and R1 = 5 << 13 = 40960. R7 keeps 40960 for the second
             // call.
             ctx.R0 = ctx.R7;
@@ -509,7 +509,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223970u)) return;
             Resume_20:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223968u, 10, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223968u, 10, true);
             // The result plus one goes to object+256, the offset being 5 + 251.
             uint t_34223958 = ctx.R0;
             uint t_34223960_2 = 1u;
@@ -541,7 +541,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34223990u)) return;
             Resume_21:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34223968u, 5, thumbMode: true) + CPUTiming.FetchCycles(34224000u, 11, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34223968u, 5, true) + CPUTiming.FetchCycles(34224000u, 11, true);
             uint t_34223986 = ctx.R0;
             uint t_34223988 = 1u;
             uint t_34223990_2 = t_34223986 + t_34223988;
@@ -578,14 +578,14 @@ public static partial class Funcs
             ctx.C = (t_34224016 < t_34224012_2);
             ctx.V = ((int)(((t_34224012_2 ^ t_34224016) & (t_34224014 ^ t_34224016))) < 0);
             ctx.R0 = t_34224016;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34360192u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34360192u, true);
             ctx.R14 = 34224023u;
             Recomp.PushActiveCall(34224022u);
             FUN_020C4B80(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34224022u)) return;
             Resume_22:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224000u, 5, thumbMode: true) + CPUTiming.FetchCycles(34224032u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224000u, 5, true) + CPUTiming.FetchCycles(34224032u, 5, true);
             ctx.R0 = ctx.R5;
             uint t_34224018 = ctx.R0;
             uint t_34224020 = 142u;
@@ -607,14 +607,14 @@ public static partial class Funcs
             ctx.N = ((int)(t_34224028_2) < 0);
             ctx.Z = (t_34224028_2 == 0u);
             ctx.R1 = t_34224028_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34360868u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34360868u, true);
             ctx.R14 = 34224043u;
             Recomp.PushActiveCall(34224042u);
             FUN_020C4E24(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34224042u)) return;
             Resume_23:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224032u, 9, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224032u, 9, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = 13u;
             uint t_34224038 = ctx.R0;
@@ -640,18 +640,18 @@ public static partial class Funcs
             ctx.V = ((int)(((t_34224050_2 ^ t_34224052) & (t_34224050_2 ^ t_34224054))) < 0);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34224070u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34224070u, true);
                 goto Resume_25;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224032u, 2, thumbMode: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34158316u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224032u, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34158316u, true);
             ctx.R14 = 34224065u;
             Recomp.PushActiveCall(34224064u);
             FUN_020936EC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34224064u)) return;
             Resume_24:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 3, true);
             ctx.R0 = ctx.R5;
             uint t_34224060 = ctx.R0;
             uint t_34224062 = 132u;
@@ -661,19 +661,19 @@ public static partial class Funcs
             ctx.R0 = t_34224064_2;
             Memory.Write32(ctx.R0, ctx.R6);
             Resume_25:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 3, true);
             uint t_34224068 = 0u;
             ctx.N = ((int)(t_34224068) < 0);
             ctx.Z = (t_34224068 == 0u);
             ctx.R0 = t_34224068;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34158260u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34158260u, true);
             ctx.R14 = 34224077u;
             Recomp.PushActiveCall(34224076u);
             FUN_020936B4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34224076u)) return;
             Resume_26:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 8, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34224064u, 8, true);
             ctx.R1 = ctx.R5;
             uint t_34224076 = ctx.R1;
             uint t_34224078 = 132u;
@@ -691,14 +691,14 @@ public static partial class Funcs
             ctx.N = ((int)(t_34224084_2) < 0);
             ctx.Z = (t_34224084_2 == 0u);
             ctx.R2 = t_34224084_2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33703896u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33703896u, true);
             ctx.R14 = 34224093u;
             Recomp.PushActiveCall(34224092u);
             FUN_020247D8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34224092u)) return;
             Resume_27:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34224064u, 1, thumbMode: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34224064u, 1, true);
             uint t_34224090 = ctx.R13;
             uint t_34224092_2 = t_34224090;
             ctx.R1 = Memory.Read32(t_34224092_2);
@@ -711,7 +711,7 @@ public static partial class Funcs
             // The last popped word is the return address saved from R14. It is not written back to
             // a register but used as the jump target below.
             uint t_34224092_3 = Memory.Read32(t_34224092_2 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_34224092_2, 8, thumbMode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t_34224092_2, 8, false);
             // R13 is raised by the same 32 bytes it was lowered by at entry.
             ctx.R13 = t_34224090 + 32u;
             Scheduler.Cycles += CPUTiming.JumpCycles(t_34224092_3, (t_34224092_3 & 1) != 0u);

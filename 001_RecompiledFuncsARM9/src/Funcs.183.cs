@@ -5,7 +5,7 @@ using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Saves R4 and the return address, calls FUN_020C4FE8 with R0 kept in R4, then returns
         /// that R4 in R0. A pending resume at 0x020C7A64 skips straight to the epilogue.

@@ -5,7 +5,6 @@ using M = NTRModern.ARM9.Memory;
 using C = LibRecomp.ARM9.CPUTiming;
 using L = LibRecomp.ARM9.Loads;
 using S = LibRecomp.ARM9.Stores;
-using A = LibRecomp.ARM9.ALU;
 using Scheduler = NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;
 

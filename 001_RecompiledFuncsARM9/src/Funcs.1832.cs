@@ -2,9 +2,9 @@ using System;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // FUN_020a430c @ 0x020a430c
         public static void FUN_020A430C(LibRecomp.RecompContext ctx)

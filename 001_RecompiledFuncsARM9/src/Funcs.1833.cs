@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using NTRModern.ARM9;
-using NTRModern.ARM9.Devices;
 using LibRecomp;
 using LibRecomp.ARM9;
 

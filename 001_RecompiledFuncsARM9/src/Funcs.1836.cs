@@ -2,14 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using LibRecomp;
-using LibRecomp.Helpers;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using NTRModern;
-using NTRModern.Core;
-using NTRModern.Core.Audio;
-using NTRModern.Core.Video;
-using NTRModern.Core.Rendering;
 using NTRModern.ARM9;
 
 #pragma warning disable CS0164

@@ -5,7 +5,7 @@ using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             /// <summary>
             /// Checks that the words at R0+36 and R0+40 differ by at least 2, fills an 8-byte
             /// record on the stack, appends it to the list at [sp+8]-&gt;+4, then +24, and returns
@@ -44,7 +44,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(pushBase + 8, ctx.R5);
                 Memory.Write32(pushBase + 12, ctx.R6);
                 Memory.Write32(pushBase + 16, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, true);
                 ctx.R13 -= 20;
                 // The 12 bytes of locals hold the 8-byte record at sp+0..7 and a word at sp+8 that
                 // FUN_020A40B0 fills through the pointer in R3.
@@ -335,7 +335,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(pushBase + 4, ctx.R4);
                 Memory.Write32(pushBase + 8, ctx.R5);
                 Memory.Write32(pushBase + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, true);
                 ctx.R13 -= 16;
                 ctx.R5 = ctx.R0;
                 ctx.R4 = ctx.R1;

@@ -40,7 +40,7 @@ public static partial class Funcs
             Memory.Write32(_80 + 4U, ctx.R14);
             // Consecutive stores cost less than separate ones, so the saving is taken off the
             // count.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_80, 2, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_80, 2, true);
             ctx.R13 = _79 - 8U;
             // mov r4, r0
             ctx.R4 = ctx.R0;
@@ -61,7 +61,7 @@ public static partial class Funcs
             ctx.V = (int)((_87 ^ _88) & (_87 ^ _89)) < 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34229962L, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34229962L, true);
                 goto _after_startup_compare;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34229920L, 1, true) + CPUTiming.FetchCycles((uint)34229952L, 5, true);
@@ -77,7 +77,7 @@ public static partial class Funcs
             ctx.N = (int)_89b < 0;
             ctx.Z = _89b == 0U;
             ctx.R3 = _89b;
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)33611720L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)33611720L, true);
             // The return address is the resume point plus 1. The set low bit tells the callee's
             // return to stay in Thumb state.
             ctx.R14 = (uint)34229963L;
@@ -100,7 +100,7 @@ public static partial class Funcs
             ctx.Z = _90 == 0U;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34229980L, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34229980L, true);
                 goto _74;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34229952L, 4, true);
@@ -136,10 +136,10 @@ public static partial class Funcs
                 uint _95 = _94;
                 ctx.R4 = Memory.Read32(_95);
                 _98 = Memory.Read32(_95 + 4U);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_95, 2, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_95, 2, false);
                 ctx.R13 = _94 + 8U;
                 // bx r1
-                Scheduler.Cycles += CPUTiming.JumpCycles(_98, isThumb: (_98 & 1U) != 0U);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_98, (_98 & 1U) != 0U);
                 // Tail return (indirect) to caller.
                 if ((_98 & 0xFFFFFFFEU) == _retAddr) goto _return;
                 _99 = _98 & 0xFFFFFFFEU;
@@ -186,7 +186,7 @@ public static partial class Funcs
             uint _79 = _78 - 8U;
             Memory.Write32(_79, ctx.R4);
             Memory.Write32(_79 + 4U, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_79, 2, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_79, 2, true);
             ctx.R13 = _78 - 8U;
             // mov r4, r0
             ctx.R4 = ctx.R0;
@@ -202,7 +202,7 @@ public static partial class Funcs
             // 0xFFFFFFFF takes the other call with r1 unchanged.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230020L, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230020L, true);
                 goto _69;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34229984L, 4, true) + CPUTiming.FetchCycles((uint)34230016L, 1, true);
@@ -219,7 +219,7 @@ public static partial class Funcs
             ctx.C = _83 >= _84;
             ctx.V = (int)((_83 ^ _84) & (_83 ^ _85)) < 0;
             ctx.R1 = _85;
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34275380L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34275380L, true);
             ctx.R14 = (uint)34230019L;
             Recomp.PushActiveCall((uint)34230018L);
             Funcs.FUN_020B0034(ctx);
@@ -229,11 +229,11 @@ public static partial class Funcs
             // Both calls rejoin at the next label with their result in r0, which is then read as a
             // pointer.
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230016L, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230024L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230024L, true);
             goto _after_call_7730;
         _69:;
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230016L, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34275368L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34275368L, true);
             ctx.R14 = (uint)34230025L;
             Recomp.PushActiveCall((uint)34230024L);
             Funcs.FUN_020B0028(ctx);
@@ -251,7 +251,7 @@ public static partial class Funcs
             ctx.Z = _86 == 0U;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230046L, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230046L, true);
                 goto _address_1879434975;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230016L, 3, true);
@@ -269,13 +269,13 @@ public static partial class Funcs
             // r0 instead of returning 0.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230068L, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230068L, true);
                 goto _70;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230016L, 3, true);
             // ldr r0, [r0, #4]
             ctx.R0 = Loads.Word(ctx.R0 + 4U);
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34260300L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34260300L, true);
             ctx.R14 = (uint)34230045L;
             Recomp.PushActiveCall((uint)34230044L);
             Funcs.FUN_020AC54C(ctx);
@@ -283,7 +283,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt((uint)34230044L)) return;
         _after_call_8028:;
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230016L, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230078L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230078L, true);
             goto _address_1879435124;
         _address_1879434975:;
             // ldr r4, [r0, #4]
@@ -308,7 +308,7 @@ public static partial class Funcs
             ctx.N = (int)_3 < 0;
             ctx.Z = _3 == 0U;
             ctx.R1 = _3;
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34227832L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34227832L, true);
             ctx.R14 = (uint)34230061L;
             Recomp.PushActiveCall((uint)34230060L);
             Funcs.FUN_020A4678(ctx);
@@ -324,7 +324,7 @@ public static partial class Funcs
             ctx.C = _6 < _4;
             ctx.V = (int)((_4 ^ _6) & (_5 ^ _6)) < 0;
             ctx.R0 = _6;
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34228436L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34228436L, true);
             ctx.R14 = (uint)34230067L;
             Recomp.PushActiveCall((uint)34230066L);
             Funcs.FUN_020A48D4(ctx);
@@ -332,7 +332,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt((uint)34230066L)) return;
         _after_call_8344:;
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230048L, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230078L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34230078L, true);
             goto _address_1879435124;
         _70:;
             Scheduler.Cycles += CPUTiming.FetchCycles((uint)34230048L, 4, true);
@@ -346,7 +346,7 @@ public static partial class Funcs
             ctx.C = _9 < _7;
             ctx.V = (int)((_7 ^ _9) & (_8 ^ _9)) < 0;
             ctx.R0 = _9;
-            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34233188L, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles((uint)34233188L, true);
             ctx.R14 = (uint)34230077L;
             Recomp.PushActiveCall((uint)34230076L);
             Funcs.FUN_020A5B64(ctx);
@@ -360,10 +360,10 @@ public static partial class Funcs
             uint _11 = _10;
             ctx.R4 = Memory.Read32(_11);
             uint _125 = Memory.Read32(_11 + 4U);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_11, 2, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_11, 2, false);
             ctx.R13 = _10 + 8U;
             // bx r1
-            Scheduler.Cycles += CPUTiming.JumpCycles(_125, isThumb: (_125 & 1U) != 0U);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_125, (_125 & 1U) != 0U);
             // A popped address other than the caller's is matched against labels inside this
             // routine. The split at 34230024 only narrows each switch.
             if ((_125 & 0xFFFFFFFEU) != _retAddr)
@@ -422,10 +422,10 @@ public static partial class Funcs
                 uint _14 = _13;
                 ctx.R4 = Memory.Read32(_14);
                 _15 = Memory.Read32(_14 + 4U);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, false);
                 ctx.R13 = _13 + 8U;
                 // bx r1
-                Scheduler.Cycles += CPUTiming.JumpCycles(_15, isThumb: (_15 & 1U) != 0U);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_15, (_15 & 1U) != 0U);
                 // Tail return (indirect) to caller.
                 if ((_15 & 0xFFFFFFFEU) == _retAddr) goto _return;
                 _142 = _15 & 0xFFFFFFFEU;
@@ -484,7 +484,7 @@ public static partial class Funcs
             ctx.R1 = _95;
             // bx r3
             uint _3 = ctx.R3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_3, isThumb: (_3 & 1U) != 0U);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_3, (_3 & 1U) != 0U);
             // Tail return (indirect) to caller.
             if ((_3 & 0xFFFFFFFEU) == _retAddr) goto _return;
             // Only 34230102 to 34230111, this routine's body past its entry, is rejected.
@@ -525,7 +525,7 @@ public static partial class Funcs
             ctx.R1 = _95;
             // bx r3
             uint _3 = ctx.R3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_3, isThumb: (_3 & 1U) != 0U);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_3, (_3 & 1U) != 0U);
             // Tail return (indirect) to caller.
             if ((_3 & 0xFFFFFFFEU) == _retAddr) goto _return;
             // Only 34230114 to 34230127, this routine's body past its entry, is rejected.

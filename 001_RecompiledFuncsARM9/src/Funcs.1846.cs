@@ -54,7 +54,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020a520a))
                     goto L_020a520a;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51a0, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51a0, 4, true);
             Recomp.NoteBlock(ctx, 0x020a51b0);
             // Pending scheduler events are handled only here, before any register or stack state
             // changes.
@@ -66,7 +66,7 @@ public static partial class Funcs
             var ea = r13 - 8;
             Memory.Write32(ea + 0, ctx.R4);
             Memory.Write32(ea + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, isARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, true);
             ctx.R13 = r13 - 8;
             // R4 keeps the original object for the fallback call, because R0 is replaced by the
             // callee's result.
@@ -83,10 +83,10 @@ public static partial class Funcs
             // blt 020a51c4
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51c4, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51c4, true);
                 goto L_020a51c4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51a0, 4, isARM9: true) + CPUTiming.FetchCycles(0x020a51c0, 1, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51a0, 4, true) + CPUTiming.FetchCycles(0x020a51c0, 1, true);
             // For a non-negative index, R1 becomes index + word at object+40 - 1. For example,
             // index 2 with 5 stored there gives 6.
             ctx.R2 = Loads.Word((ctx.R4 + 40));
@@ -99,7 +99,7 @@ public static partial class Funcs
             ctx.C = lhs1 >= rhs1;
             ctx.V = ((int)((lhs1 ^ rhs1) & (lhs1 ^ res1))) < 0;
             ctx.R1 = res1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020b0034, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020b0034, true);
             // Bit 0 is set in the return address to mark Thumb state, while the active-call entry
             // uses the even address.
             ctx.R14 = 0x020a51c3;
@@ -115,12 +115,12 @@ public static partial class Funcs
                 goto L_020a51c2;
             }
             L_020a51c2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, isARM9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51c8, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51c8, true);
             goto L_020a51c8;
             L_020a51c4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 2, isARM9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020b0028, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020b0028, true);
             ctx.R14 = 0x020a51c9;
             Recomp.PushActiveCall(0x020a51c8);
             Funcs.FUN_020B0028(ctx);
@@ -132,7 +132,7 @@ public static partial class Funcs
                 goto L_020a51c8;
             }
             L_020a51c8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 4, true);
             // R0 here is the callee's result, not the original object, and its first word is the
             // tag. All tag comparisons are signed.
             ctx.R1 = Loads.Word((ctx.R0 + 0));
@@ -150,18 +150,18 @@ public static partial class Funcs
             // bgt 020a51da
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51da, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51da, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, true);
                 // bge 020a51f8
                 if (ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51f8, isARM9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51f8, true);
                     goto L_020a51f8;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 3, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 3, true);
                 // 0x08000040 - 0x30 = 0x08000010. This is the only tag below 0x08000040 that has a
                 // field of its own (+20). Every other smaller tag falls back.
                 ctx.R2 = ctx.R2 - 0x00000030;
@@ -175,15 +175,15 @@ public static partial class Funcs
                 // beq 020a51ec
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51ec, isARM9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51ec, true);
                     goto L_020a51ec;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, isARM9: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, true);
                 goto L_020a5204;
             }
             L_020a51da:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51c0, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a5210);
             // For tags above 0x08000040: 0x0a000020 reads the +40 field, larger tags are tested
             // against 0x0a000080, and anything else falls back.
@@ -198,23 +198,23 @@ public static partial class Funcs
             // bgt 020a51e4
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51e4, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51e4, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, true);
                 // beq 020a51f2
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51f2, isARM9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51f2, true);
                     goto L_020a51f2;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, isARM9: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, true);
                 goto L_020a5204;
             }
             L_020a51e4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 3, true);
             // 0x0a000020 + 0x60 = 0x0a000080. This tag reads the same +28 field as 0x08000040.
             ctx.R2 = ctx.R2 + 0x00000060;
             var lhs5 = ctx.R1;
@@ -227,14 +227,14 @@ public static partial class Funcs
             // beq 020a51fe
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51fe, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020a51fe, true);
                 goto L_020a51fe;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, isARM9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a51e0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a5204, true);
             goto L_020a5204;
             L_020a51ec:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, true);
             // Each matched tag returns one word from the structure pointed to by the word at +4 of
             // the result. Only the offset differs between tags.
             ctx.R0 = Loads.Word((ctx.R0 + 4));
@@ -245,7 +245,7 @@ public static partial class Funcs
             // written at entry.
             ctx.R4 = Memory.Read32(ea3 + 0);
             var ret2 = Memory.Read32(ea3 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea3, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea3, 2, false);
             ctx.R13 = r131 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret2, (ret2 & 1) != 0);
             // A popped address equal to savedLSB is an ordinary return. Any other address is
@@ -279,14 +279,14 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
             return;
             L_020a51f2:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, true);
             ctx.R0 = Loads.Word((ctx.R0 + 4));
             ctx.R0 = Loads.Word((ctx.R0 + 40));
             var r134 = ctx.R13;
             var ea4 = r134;
             ctx.R4 = Memory.Read32(ea4 + 0);
             var ret3 = Memory.Read32(ea4 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea4, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea4, 2, false);
             ctx.R13 = r134 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret3, (ret3 & 1) != 0);
             if ((ret3 & ~1u) != savedLSB)
@@ -312,14 +312,14 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
             return;
             L_020a51f8:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, true);
             ctx.R0 = Loads.Word((ctx.R0 + 4));
             ctx.R0 = Loads.Word((ctx.R0 + 28));
             var r137 = ctx.R13;
             var ea5 = r137;
             ctx.R4 = Memory.Read32(ea5 + 0);
             var ret4 = Memory.Read32(ea5 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea5, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea5, 2, false);
             ctx.R13 = r137 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret4, (ret4 & 1) != 0);
             if ((ret4 & ~1u) != savedLSB)
@@ -345,14 +345,14 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
             return;
             L_020a51fe:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 1, isARM9: true) + CPUTiming.FetchCycles(0x020a5200, 2, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 1, true) + CPUTiming.FetchCycles(0x020a5200, 2, true);
             ctx.R0 = Loads.Word((ctx.R0 + 4));
             ctx.R0 = Loads.Word((ctx.R0 + 28));
             var r140 = ctx.R13;
             var ea6 = r140;
             ctx.R4 = Memory.Read32(ea6 + 0);
             var ret5 = Memory.Read32(ea6 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea6, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea6, 2, false);
             ctx.R13 = r140 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret5, (ret5 & 1) != 0);
             if ((ret5 & ~1u) != savedLSB)
@@ -378,7 +378,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
             return;
             L_020a5204:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5200, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5200, 3, true);
             // Adding zero copies the original object from R4 into R0, setting flags as for a move.
             // The fallback takes the object itself, not the tagged result.
             var lhs7 = ctx.R4;
@@ -389,7 +389,7 @@ public static partial class Funcs
             ctx.C = res7 < lhs7;
             ctx.V = ((int)((lhs7 ^ res7) & (rhs7 ^ res7))) < 0;
             ctx.R0 = res7;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a41ac, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a41ac, true);
             ctx.R14 = 0x020a520b;
             Recomp.PushActiveCall(0x020a520a);
             Funcs.FUN_020A41AC(ctx);
@@ -401,13 +401,13 @@ public static partial class Funcs
                 goto L_020a520a;
             }
             L_020a520a:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5200, 1, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5200, 1, true);
             var r143 = ctx.R13;
             var ea7 = r143;
             // The fallback's result in R0 is returned unchanged, after R4 is restored.
             ctx.R4 = Memory.Read32(ea7 + 0);
             var ret6 = Memory.Read32(ea7 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea7, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea7, 2, false);
             ctx.R13 = r143 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret6, (ret6 & 1) != 0);
             if ((ret6 & ~1u) != savedLSB)

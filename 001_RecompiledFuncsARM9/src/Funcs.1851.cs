@@ -10,7 +10,7 @@ public static partial class Funcs
     /// Each method here mirrors one routine; the numeric constants are its code addresses, and
     /// emulated registers and flags are kept exactly as the instructions would leave them.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Returns R0 = 0xFFFFFFFF when the [R0+36] minus [R0+40] check or the FUN_020A40B0 lookup
@@ -39,7 +39,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(34231550u)) goto L13;
                 if (Recomp.TakePendingResume(34231556u)) goto L14;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231392u, 6, isThumb: true) + CPUTiming.FetchCycles(34231424u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231392u, 6, true) + CPUTiming.FetchCycles(34231424u, 2, true);
             Recomp.NoteBlock(ctx, 34231412u);
             // Events are serviced before the push, so HandleEvents sees the registers as they were
             // on entry.
@@ -56,7 +56,7 @@ public static partial class Funcs
             Memory.Write32(addr + 20u, ctx.R6);
             Memory.Write32(addr + 24u, ctx.R7);
             Memory.Write32(addr + 28u, (uint)(ctx.R14));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, true);
             ctx.R13 = sp - 32u;
             ctx.R5 = ctx.R0;
             ctx.R4 = ctx.R2;
@@ -75,14 +75,14 @@ public static partial class Funcs
             // N == V is the signed "greater or equal" condition for R2 - 2.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231440u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231440u, true);
                 goto L1;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34231560u);
             // R0 still holds the entry R0 here, and R1 is set from the literal word read above.
             ctx.R1 = 34638799u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34287796u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34287796u, true);
             ctx.R14 = 34231435u;
             Recomp.PushActiveCall(34231434u);
             Funcs.FUN_020B30B4(ctx);
@@ -91,7 +91,7 @@ public static partial class Funcs
             // propagating to the callers.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231434u)) return;
             L0:
-            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231424u, 3, isThumb: true);
+            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231424u, 3, true);
             ctx.R0 = (uint)(0u);
             // This is MVN of 0, which gives 0xFFFFFFFF (-1) with N set and Z clear.
             var _nt12345 = ~ctx.R0;
@@ -111,11 +111,11 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr0 + 20u);
             ctx.R7 = Memory.Read32(addr0 + 24u);
             var v3 = Memory.Read32(addr0 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 8, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 8, false);
             ctx.R13 = sp0 + 32u;
             // The jump cost uses the popped address's bit 0 to choose between Thumb and ARM
             // timing.
-            Scheduler.Cycles += CPUTiming.JumpCycles(v3, isThumb: (v3 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(v3, (v3 & 1u) != 0u);
             var _ret3 = v3 & ~1u;
             if (_ret3 != _tail)
             {
@@ -143,18 +143,18 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34231564u);
             ctx.R2 = 167772192u;
             ctx.R3 = ctx.R13 + 8u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226352u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226352u, true);
             ctx.R14 = 34231449u;
             Recomp.PushActiveCall(34231448u);
             Funcs.FUN_020A40B0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231448u)) return;
             L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 2, true);
             var _fa0 = ctx.R0;
             var _fb0 = (uint)(0u);
             var _fr0 = _fa0 - _fb0;
@@ -164,10 +164,10 @@ public static partial class Funcs
             // A zero result from FUN_020A40B0 returns 0xFFFFFFFF. Any other value continues.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231458u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231458u, true);
                 goto L3;
             }
-            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231424u, 2, isThumb: true) + CPUTiming.FetchCycles(34231456u, 1, isThumb: true);
+            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231424u, 2, true) + CPUTiming.FetchCycles(34231456u, 1, true);
             ctx.R0 = (uint)(0u);
             var _nt13455 = ~ctx.R0;
             ctx.N = ((int)(_nt13455) < 0);
@@ -183,9 +183,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr1 + 20u);
             ctx.R7 = Memory.Read32(addr1 + 24u);
             var v4 = Memory.Read32(addr1 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr1, 8, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr1, 8, false);
             ctx.R13 = sp1 + 32u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(v4, isThumb: (v4 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(v4, (v4 & 1u) != 0u);
             var _ret4 = v4 & ~1u;
             if (_ret4 != _tail)
             {
@@ -206,7 +206,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
             L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 6, true);
             // R6 = 0xFFFFFFFF. It is kept in R6 because R6 is restored by the pop, and it is
             // reused as an argument at L9 and as the failure result at L8.
             ctx.R6 = (uint)(0u);
@@ -221,14 +221,14 @@ public static partial class Funcs
             ctx.C = (_rs23 < _da23);
             ctx.V = (((_da23 ^ _rs23) & (_db23 ^ _rs23)) & 0x80000000u) != 0;
             ctx.R1 = _rs23;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34275368u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34275368u, true);
             ctx.R14 = 34231471u;
             Recomp.PushActiveCall(34231470u);
             Funcs.FUN_020B0028(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231470u)) return;
             L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 5, true);
             ctx.R2 = ctx.R0;
             // Reads the first word at the address FUN_020B0028 returned.
             ctx.R1 = Loads.Word(ctx.R2);
@@ -242,10 +242,10 @@ public static partial class Funcs
             ctx.Z = (_fr1 == 0);
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231490u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231490u, true);
                 goto L6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34231572u);
             // When the word matches, FUN_020A5B64(R5, literal) runs and its R0 is returned
             // unchanged, because L5 does not touch R0.
@@ -258,14 +258,14 @@ public static partial class Funcs
             ctx.C = (_rs27 < _da27);
             ctx.V = (((_da27 ^ _rs27) & (_db27 ^ _rs27)) & 0x80000000u) != 0;
             ctx.R0 = _rs27;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
             ctx.R14 = 34231489u;
             Recomp.PushActiveCall(34231488u);
             Funcs.FUN_020A5B64(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231488u)) return;
             L5:
-            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231488u, 1, isThumb: true);
+            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231488u, 1, true);
             var sp2 = ctx.R13;
             var addr2 = sp2;
             ctx.R1 = Memory.Read32(addr2 + 0u);
@@ -276,9 +276,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr2 + 20u);
             ctx.R7 = Memory.Read32(addr2 + 24u);
             var v5 = Memory.Read32(addr2 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 8, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 8, false);
             ctx.R13 = sp2 + 32u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(v5, isThumb: (v5 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(v5, (v5 & 1u) != 0u);
             var _ret5 = v5 & ~1u;
             if (_ret5 != _tail)
             {
@@ -299,7 +299,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
             L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 9, true);
             // This builds an 8-byte record at SP: word 0 = R0 and word 1 = 0. R7 keeps its address
             // for the calls that follow.
             Memory.Write32(ctx.R13 + 0u, ctx.R0);
@@ -317,24 +317,24 @@ public static partial class Funcs
             ctx.C = (_rs45 < _ra45);
             ctx.V = (((_ra45 ^ _rs45) & (_rb45 ^ _rs45)) & 0x80000000u) != 0;
             ctx.R3 = _rs45;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34274072u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34274072u, true);
             ctx.R14 = 34231509u;
             Recomp.PushActiveCall(34231508u);
             Funcs.FUN_020AFB18(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231508u)) return;
             L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 2, true);
             var _fa2 = ctx.R0;
             ctx.Z = (_fa2 == 0);
             // A nonzero result goes on to the update path. Zero releases the record through
             // FUN_020A414C and returns R6, 0xFFFFFFFF.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231522u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231522u, true);
                 goto L9;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 3, true);
             ctx.R0 = ctx.R7;
             var _ra51 = ctx.R0;
             var _rb51 = (uint)(0u);
@@ -344,14 +344,14 @@ public static partial class Funcs
             ctx.C = (_rs51 < _ra51);
             ctx.V = (((_ra51 ^ _rs51) & (_rb51 ^ _rs51)) & 0x80000000u) != 0;
             ctx.R0 = _rs51;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226508u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226508u, true);
             ctx.R14 = 34231519u;
             Recomp.PushActiveCall(34231518u);
             Funcs.FUN_020A414C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231518u)) return;
             L8:
-            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231488u, 1, isThumb: true) + CPUTiming.FetchCycles(34231520u, 1, isThumb: true);
+            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231488u, 1, true) + CPUTiming.FetchCycles(34231520u, 1, true);
             // R0 = R6, still 0xFFFFFFFF from L3, and the addition of zero sets N and clears Z.
             ctx.R0 = ctx.R6;
             var _ra54 = ctx.R0;
@@ -372,9 +372,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr3 + 20u);
             ctx.R7 = Memory.Read32(addr3 + 24u);
             var v6 = Memory.Read32(addr3 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3, 8, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3, 8, false);
             ctx.R13 = sp3 + 32u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(v6, isThumb: (v6 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(v6, (v6 & 1u) != 0u);
             var _ret6 = v6 & ~1u;
             if (_ret6 != _tail)
             {
@@ -395,7 +395,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
             L9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 2, true);
             var _fa3 = ctx.R4;
             var _fb3 = (uint)(0u);
             var _fr3 = _fa3 - _fb3;
@@ -405,10 +405,10 @@ public static partial class Funcs
             // and the record.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231542u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231542u, true);
                 goto L12;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 4, true);
             ctx.R0 = ctx.R5;
             var _da59 = ctx.R6;
             var _db59 = (uint)(0u);
@@ -418,14 +418,14 @@ public static partial class Funcs
             ctx.C = (_rs59 < _da59);
             ctx.V = (((_da59 ^ _rs59) & (_db59 ^ _rs59)) & 0x80000000u) != 0;
             ctx.R1 = _rs59;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34275368u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34275368u, true);
             ctx.R14 = 34231535u;
             Recomp.PushActiveCall(34231534u);
             Funcs.FUN_020B0028(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231534u)) return;
             L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 3, true);
             var _da62 = ctx.R7;
             var _db62 = (uint)(0u);
             var _rs62 = _da62 + _db62;
@@ -436,20 +436,20 @@ public static partial class Funcs
             // R0 is not set here on purpose, because FUN_020A4174 takes FUN_020B0028's result as
             // its first argument.
             ctx.R1 = _rs62;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
             ctx.R14 = 34231541u;
             Recomp.PushActiveCall(34231540u);
             Funcs.FUN_020A4174(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231540u)) return;
             L11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34231550u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34231550u, true);
             // This skips L12, so exactly one of the two update branches runs before both reach
             // L13.
             goto L13;
             L12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 4, true);
             ctx.R0 = ctx.R5;
             var _da66 = ctx.R0;
             var _db66 = (uint)(0u);
@@ -462,23 +462,23 @@ public static partial class Funcs
             ctx.R1 = (uint)(1u);
             ctx.N = ((int)(1u) < 0);
             ctx.Z = (1u == 0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34275296u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34275296u, true);
             ctx.R14 = 34231551u;
             Recomp.PushActiveCall(34231550u);
             Funcs.FUN_020AFFE0(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231550u)) return;
             L13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 1, isThumb: true) + CPUTiming.FetchCycles(34231552u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 1, true) + CPUTiming.FetchCycles(34231552u, 2, true);
             ctx.R0 = ctx.R13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226508u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226508u, true);
             ctx.R14 = 34231557u;
             Recomp.PushActiveCall(34231556u);
             Funcs.FUN_020A414C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34231556u)) return;
             L14:
-            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231552u, 2, isThumb: true);
+            Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34231552u, 2, true);
             // The success result is 0, so Z is set and N is clear.
             var _nt73 = (uint)(0u);
             ctx.N = ((int)(_nt73) < 0);
@@ -494,9 +494,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr4 + 20u);
             ctx.R7 = Memory.Read32(addr4 + 24u);
             var v7 = Memory.Read32(addr4 + 28u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr4, 8, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr4, 8, false);
             ctx.R13 = sp4 + 32u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(v7, isThumb: (v7 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(v7, (v7 & 1u) != 0u);
             var _ret7 = v7 & ~1u;
             if (_ret7 != _tail)
             {

@@ -71,7 +71,7 @@ namespace RecompiledFuncs.ARM9 {
 					if (TakePendingResume(0x20a5a3c)) goto A_0x020a5a3c;
 					if (TakePendingResume(0x20a5a44)) goto A_0x020a5a44;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58a0, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58a0, 4, true);
 				NoteBlock(ctx, 0x20a58b8);
 				// Pending scheduler events are handled only once, at entry, after the first fetch
 				// cost has been charged. No check runs between the later blocks.
@@ -92,7 +92,7 @@ namespace RecompiledFuncs.ARM9 {
 				Memory.Write32(sp + 0x1c, ctx.R14);
 				// The 8-word burst is charged by subtracting the sequential saving from the cycles
 				// already counted.
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 8, goes_to_main: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 8, true);
 				ctx.R13 = r13 - 0x20;
 				// R4 keeps the incoming R0 for the whole function and is passed as R0 to every
 				// helper call.
@@ -109,10 +109,10 @@ namespace RecompiledFuncs.ARM9 {
 				// being negative. A negative R1 goes to FUN_020B0028 unchanged, while zero or
 				// positive is rebased first.
 				if (ctx.N != ctx.V) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58cc, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58cc, true);
 					goto A_0x020a58cc;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 5, true);
 				ctx.R2 = Word(ctx.R4 + 40);
 				// R1 becomes R1 + word(R4+40) - 1. For example R1 = 3 with a field of 0x10 gives
 				// 0x12. With R1 = 0 and a zero field the result wraps to 0xFFFFFFFF.
@@ -126,7 +126,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = op1_3602 >= op2_3602;
 				ctx.V = (int)((op1_3602 ^ op2_3602) & (op1_3602 ^ result_3602)) < 0;
 				ctx.R1 = result_3602;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0034, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0034, true);
 				// The link value is the call site plus 1, with bit 0 marking Thumb state.
 				// PushActiveCall and the resume check use the even site address.
 				ctx.R14 = 0x20a58cb;
@@ -136,17 +136,17 @@ namespace RecompiledFuncs.ARM9 {
 				// 0x20 with the saved frame still in memory.
 				if (IsUnwinding) { if (!TryResumeAt(0x20a58ca)) return; }
 				A_0x020a58ca:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 1, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58d0, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 1, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58d0, true);
 				goto A_0x020a58d0;
 				A_0x020a58cc:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 2, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 2, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a58d1;
 				PushActiveCall(0x20a58d0); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a58d0)) return; }
 				A_0x020a58d0:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 5, true);
 				ctx.R5 = ctx.R0;
 				// R5 holds the pointer returned by the helper, and the first word it points to is
 				// the value matched below. Every tag path also reads word(R5+4).
@@ -167,35 +167,35 @@ namespace RecompiledFuncs.ARM9 {
 				// to 0x20a5922, and less is checked against 0x8000040. Every other value ends at
 				// 0x20a5a22.
 				if (!ctx.Z && ctx.N == ctx.V) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58e6, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58e6, true);
 					goto A_0x020a58e6;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 1, true);
 				// Z is always set by the time this runs, because the greater case branched above.
 				// So this condition means the word equals 0x8004000.
 				if (ctx.N == ctx.V) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5922, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5922, true);
 					goto A_0x020a5922;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 2, goes_to_main: true) + CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58c0, 2, true) + CPUTiming.FetchCycles(0x20a58e0, 1, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20a5a4c);
 				ctx.R0 = 0x8000040;
 
 				uint op1_3618 = ctx.R1 - ctx.R0;
 				ctx.Z = op1_3618 == 0;
 				if (!ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58e4, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58e4, true);
 				} else {
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59f2, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59f2, true);
 					goto A_0x020a59f2;
 				}
 				A_0x020a58e4:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, true);
 				goto A_0x020a5a22;
 				A_0x020a58e6:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 3, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 3, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20a5a50);
 				ctx.R0 = 0xa000020;
 
@@ -208,33 +208,33 @@ namespace RecompiledFuncs.ARM9 {
 				// Greater than 0xa000020 falls into the 0xa008000 check at 0x20a58f0. Equal goes
 				// to 0x20a58f8, and less goes to 0x20a5a22.
 				if (!ctx.Z && ctx.N == ctx.V) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58f0, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58f0, true);
 				} else {
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, true);
 					if (ctx.Z) {
-						Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58f8, goes_to_main: true);
+						Scheduler.Cycles += CPUTiming.JumpCycles(0x20a58f8, true);
 						goto A_0x020a58f8;
 					}
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, true);
 					goto A_0x020a5a22;
 				}
 				A_0x020a58f0:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 3, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 3, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20a5a54);
 				ctx.R7 = 0xa008000;
 
 				uint op1_3634 = ctx.R1 - ctx.R7;
 				ctx.Z = op1_3634 == 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5988, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5988, true);
 					goto A_0x020a5988;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 1, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a22, true);
 				goto A_0x020a5a22;
 				A_0x020a58f8:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 4, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5900, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a58e0, 4, true) + CPUTiming.FetchCycles(0x20a5900, 2, true);
 				ctx.R7 = 0;
 				// R7 = 0xFFFFFFFF (0 inverted) is passed as R1 to both FUN_020B0028 calls.
 				ctx.R7 = ~ctx.R7;
@@ -248,12 +248,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3642 < op1_3642;
 				ctx.V = (int)((op1_3642 ^ result_3642) & (op2_3642 ^ result_3642)) < 0;
 				ctx.R1 = result_3642;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a5905;
 				PushActiveCall(0x20a5904); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5904)) return; }
 				A_0x020a5904:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 5, true);
 				ctx.R6 = ctx.R0;
 				ctx.R0 = ctx.R4;
 
@@ -265,12 +265,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3650 < op1_3650;
 				ctx.V = (int)((op1_3650 ^ result_3650) & (op2_3650 ^ result_3650)) < 0;
 				ctx.R1 = result_3650;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a590f;
 				PushActiveCall(0x20a590e); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a590e)) return; }
 				A_0x020a590e:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 5, true);
 				ctx.R2 = ctx.R0;
 				ctx.R0 = Word(ctx.R5 + 4);
 
@@ -284,12 +284,12 @@ namespace RecompiledFuncs.ARM9 {
 				// The call gets R0 = word(R5+4), R1 = the first FUN_020B0028 result and R2 = the
 				// second.
 				ctx.R1 = result_3654;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, true);
 				ctx.R14 = 0x20a5919;
 				PushActiveCall(0x20a5918); Funcs.FUN_020AC2EC(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5918)) return; }
 				A_0x020a5918:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 2, true);
 
 				uint op1_3662 = ctx.R0;
 				uint op2_3662 = 0;
@@ -300,15 +300,15 @@ namespace RecompiledFuncs.ARM9 {
 				// A zero result from FUN_020AC2EC goes to 0x20a5a34. Any other result returns 0
 				// from 0x20a591e.
 				if (!ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a591e, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a591e, true);
 				} else {
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 1, goes_to_main: true);
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 1, true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, true);
 					goto A_0x020a5a34;
 				}
 				A_0x020a591e:
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 1, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5920, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5900, 1, true) + CPUTiming.FetchCycles(0x20a5920, 1, true);
 				uint op2_3672 = 0x00000000;
 				ctx.N = (int)op2_3672 < 0;
 				ctx.Z = op2_3672 == 0;
@@ -325,9 +325,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3672 + 20);
 				ctx.R7 = Memory.Read32(addr3_3672 + 24);
 				uint x_3672 = Memory.Read32(addr3_3672 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3672, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3672, 8, false);
 				ctx.R13 = addr_3672 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3672, goes_to_main: (x_3672 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3672, (x_3672 & 1) != 0);
 				// A popped PC equal to the entry return address is an ordinary return. The T bit
 				// (0x20) in CPSR is then set from bit 0 of R14.
 				if ((x_3672 & ~1u) == return_addr) {
@@ -377,7 +377,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5922:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 5, true);
 				ctx.R1 = 0x00000000;
 
 				uint op1_3682 = ctx.R4;
@@ -390,12 +390,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)result_3683 < 0;
 				ctx.Z = result_3683 == 0;
 				ctx.R1 = result_3683;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a592d;
 				PushActiveCall(0x20a592c); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a592c)) return; }
 				A_0x020a592c:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 6, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 6, true);
 				ctx.R1 = 0x00000000;
 				// The first result is kept in R6 and later passed as R2 to FUN_020AC2EC and as R0
 				// to the load helper. The second result goes to R1.
@@ -411,12 +411,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)result_3687 < 0;
 				ctx.Z = result_3687 == 0;
 				ctx.R1 = result_3687;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a5939;
 				PushActiveCall(0x20a5938); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5938)) return; }
 				A_0x020a5938:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 4, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5940, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 4, true) + CPUTiming.FetchCycles(0x20a5940, 2, true);
 				// R5 is replaced by its own second word before the next load, so offset 24 is read
 				// from that new pointer, not from the tag block.
 				ctx.R5 = Word(ctx.R5 + 4);
@@ -431,22 +431,22 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3692 < op1_3692;
 				ctx.V = (int)((op1_3692 ^ result_3692) & (op2_3692 ^ result_3692)) < 0;
 				ctx.R2 = result_3692;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, true);
 				ctx.R14 = 0x20a5945;
 				PushActiveCall(0x20a5944); Funcs.FUN_020AC2EC(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5944)) return; }
 				A_0x020a5944:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 2, true);
 
 				uint op1_3696 = ctx.R0;
 				ctx.Z = op1_3696 == 0;
 				// A zero result from FUN_020AC2EC skips the load helpers and sets R0 = 0, which
 				// the test at 0x20a5980 sends to 0x20a5a34.
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a597e, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a597e, true);
 					goto A_0x020a597e;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 4, true);
 				ctx.R1 = Word(ctx.R6 + 4);
 				// R7 still holds 0x8004000 here. Shifting it left by 11 drops bit 27 off the top
 				// and moves bit 14 to bit 25, so the mask is 0x02000000 and only bit 25 of the
@@ -458,10 +458,10 @@ namespace RecompiledFuncs.ARM9 {
 				uint result_3704 = op1_3704 & op2_3704;
 				ctx.Z = result_3704 == 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a596c, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a596c, true);
 					goto A_0x020a596c;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 8, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5940, 8, true);
 				// The left-then-right shift keeps only the low 24 bits of R1 and scales them by
 				// 16. For example 0x02000005 becomes 0x500, then 0x50, so the bit 25 tested above
 				// never reaches the offset.
@@ -480,14 +480,14 @@ namespace RecompiledFuncs.ARM9 {
 				uint result_3717 = op1_3717 - op2_3717;
 				ctx.Z = result_3717 == 0;
 				if (!ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5964, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5964, true);
 				} else {
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 2, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 2, true);
 					ctx.R1 = Word(ctx.R1 + 4);
 					ctx.R1 = ctx.R1 + 0xc;
 				}
 				A_0x020a5964:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 3, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 3, true);
 
 				uint op1_3723 = ctx.R6;
 				uint op2_3723 = 0;
@@ -497,16 +497,16 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3723 < op1_3723;
 				ctx.V = (int)((op1_3723 ^ result_3723) & (op2_3723 ^ result_3723)) < 0;
 				ctx.R0 = result_3723;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4350, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4350, true);
 				ctx.R14 = 0x20a596b;
 				PushActiveCall(0x20a596a); Funcs.FUN_020A4350(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a596a)) return; }
 				A_0x020a596a:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 1, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a597a, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 1, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a597a, true);
 				goto A_0x020a597a;
 				A_0x020a596c:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 7, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 7, true);
 				// When bit 25 is clear, the offset is the low 24 bits times 16 added to the word
 				// at offset 44 of R5. FUN_020A4174 then gets that address instead of FUN_020A4350
 				// being called.
@@ -523,22 +523,22 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3736 < op1_3736;
 				ctx.V = (int)((op1_3736 ^ result_3736) & (op2_3736 ^ result_3736)) < 0;
 				ctx.R1 = result_3736;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4174, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4174, true);
 				ctx.R14 = 0x20a597b;
 				PushActiveCall(0x20a597a); Funcs.FUN_020A4174(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a597a)) return; }
 				A_0x020a597a:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 2, true);
 				// R0 = 1 marks that a load helper ran, and the test at 0x20a5980 then returns 0.
 				// The 0 set at 0x20a597e instead routes to the calls at 0x20a5a34.
 				ctx.R0 = 0x00000001;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5980, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5980, true);
 				goto A_0x020a5980;
 				A_0x020a597e:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5960, 1, true);
 				ctx.R0 = 0x00000000;
 				A_0x020a5980:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 2, true);
 
 				uint op1_3743 = ctx.R0;
 				uint op2_3743 = 0;
@@ -547,11 +547,11 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = op1_3743 >= op2_3743;
 				ctx.V = (int)((op1_3743 ^ op2_3743) & (op1_3743 ^ result_3743)) < 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, true);
 					goto A_0x020a5a34;
 				}
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 2, true);
 				uint op2_3754 = 0x00000000;
 				ctx.N = (int)op2_3754 < 0;
 				ctx.Z = op2_3754 == 0;
@@ -566,9 +566,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3754 + 20);
 				ctx.R7 = Memory.Read32(addr3_3754 + 24);
 				uint x_3754 = Memory.Read32(addr3_3754 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3754, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3754, 8, false);
 				ctx.R13 = addr_3754 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3754, goes_to_main: (x_3754 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3754, (x_3754 & 1) != 0);
 				if ((x_3754 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 					return;
@@ -606,7 +606,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5988:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 5, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 5, true);
 				ctx.R1 = 0x00000000;
 
 				uint op1_3901 = ctx.R4;
@@ -619,12 +619,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)result_3902 < 0;
 				ctx.Z = result_3902 == 0;
 				ctx.R1 = result_3902;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a5993;
 				PushActiveCall(0x20a5992); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5992)) return; }
 				A_0x020a5992:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 6, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 6, true);
 				ctx.R1 = 0x00000000;
 				ctx.R6 = ctx.R0;
 
@@ -638,12 +638,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)result_3906 < 0;
 				ctx.Z = result_3906 == 0;
 				ctx.R1 = result_3906;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a599f;
 				PushActiveCall(0x20a599e); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a599e)) return; }
 				A_0x020a599e:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 1, goes_to_main: true) + CPUTiming.FetchCycles(0x20a59a0, 6, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 1, true) + CPUTiming.FetchCycles(0x20a59a0, 6, true);
 				ctx.R5 = Word(ctx.R5 + 4);
 				ctx.R1 = ctx.R0;
 				ctx.R0 = Word(ctx.R5 + 28);
@@ -659,20 +659,20 @@ namespace RecompiledFuncs.ARM9 {
 				// This is a two-hop load: R0 becomes the word at offset 24 of the pointer stored
 				// at offset 28 of the new R5.
 				ctx.R0 = Word(ctx.R0 + 24);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20ac2ec, true);
 				ctx.R14 = 0x20a59ad;
 				PushActiveCall(0x20a59ac); Funcs.FUN_020AC2EC(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a59ac)) return; }
 				A_0x020a59ac:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 2, true);
 
 				uint op1_3914 = ctx.R0;
 				ctx.Z = op1_3914 == 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59e8, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59e8, true);
 					goto A_0x020a59e8;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 4, true);
 				ctx.R1 = Word(ctx.R6 + 4);
 				// R7 still holds 0xa008000 here. Bits 27 and 15 shift to 37 and 25, so only bit 25
 				// survives and the mask is again 0x02000000, the same bit the other path tests.
@@ -683,10 +683,10 @@ namespace RecompiledFuncs.ARM9 {
 				uint result_3918 = op1_3918 & op2_3918;
 				ctx.Z = result_3918 == 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59d4, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59d4, true);
 					goto A_0x020a59d4;
 				}
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 4, goes_to_main: true) + CPUTiming.FetchCycles(0x20a59c0, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59a0, 4, true) + CPUTiming.FetchCycles(0x20a59c0, 4, true);
 				// This variant shifts right by 5, so the low 24 bits are scaled by 8 rather than
 				// 16: 0x02000005 becomes 0x500, then 0x28. R5 is advanced by 44 in place, so the
 				// base is the field at offset 44 of the pointer loaded above.
@@ -703,14 +703,14 @@ namespace RecompiledFuncs.ARM9 {
 				uint result_3925 = op1_3925 - op2_3925;
 				ctx.Z = result_3925 == 0;
 				if (!ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59cc, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59cc, true);
 				} else {
-					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 2, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 2, true);
 					ctx.R1 = Word(ctx.R1 + 4);
 					ctx.R1 = ctx.R1 + 0xc;
 				}
 				A_0x020a59cc:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 3, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 3, true);
 
 				uint op1_3930 = ctx.R6;
 				uint op2_3930 = 0;
@@ -720,16 +720,16 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3930 < op1_3930;
 				ctx.V = (int)((op1_3930 ^ result_3930) & (op2_3930 ^ result_3930)) < 0;
 				ctx.R0 = result_3930;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4350, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4350, true);
 				ctx.R14 = 0x20a59d3;
 				PushActiveCall(0x20a59d2); Funcs.FUN_020A4350(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a59d2)) return; }
 				A_0x020a59d2:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 1, goes_to_main: true);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59e4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 1, true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59e4, true);
 				goto A_0x020a59e4;
 				A_0x020a59d4:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 6, goes_to_main: true) + CPUTiming.FetchCycles(0x20a59e0, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59c0, 6, true) + CPUTiming.FetchCycles(0x20a59e0, 2, true);
 				// This is the same two-hop load as on the bit-set path, but with offset 44.
 				// FUN_020A4174 gets that base plus the low 24 bits times 16.
 				ctx.R2 = Word(ctx.R5 + 28);
@@ -746,20 +746,20 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3936 < op1_3936;
 				ctx.V = (int)((op1_3936 ^ result_3936) & (op2_3936 ^ result_3936)) < 0;
 				ctx.R1 = result_3936;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4174, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a4174, true);
 				ctx.R14 = 0x20a59e5;
 				PushActiveCall(0x20a59e4); Funcs.FUN_020A4174(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a59e4)) return; }
 				A_0x020a59e4:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, true);
 				ctx.R0 = 0x00000001;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59ea, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a59ea, true);
 				goto A_0x020a59ea;
 				A_0x020a59e8:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 1, true);
 				ctx.R0 = 0x00000000;
 				A_0x020a59ea:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, true);
 
 				uint op1_3943 = ctx.R0;
 				uint op2_3943 = 0;
@@ -768,11 +768,11 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = op1_3943 >= op2_3943;
 				ctx.V = (int)((op1_3943 ^ op2_3943) & (op1_3943 ^ result_3943)) < 0;
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, true);
 					goto A_0x020a5a34;
 				}
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 2, true);
 
 				uint op2_3769 = 0x00000000;
 				ctx.N = (int)op2_3769 < 0;
@@ -788,9 +788,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3769 + 20);
 				ctx.R7 = Memory.Read32(addr3_3769 + 24);
 				uint x_3769 = Memory.Read32(addr3_3769 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3769, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3769, 8, false);
 				ctx.R13 = addr_3769 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3769, goes_to_main: (x_3769 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3769, (x_3769 & 1) != 0);
 				if ((x_3769 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 					return;
@@ -828,7 +828,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a59f2:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 6, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 6, true);
 				ctx.R7 = 0x00000000;
 				ctx.R7 = ~ctx.R7;
 				ctx.R0 = ctx.R4;
@@ -841,12 +841,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3781 < op1_3781;
 				ctx.V = (int)((op1_3781 ^ result_3781) & (op2_3781 ^ result_3781)) < 0;
 				ctx.R1 = result_3781;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a59ff;
 				PushActiveCall(0x20a59fe); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a59fe)) return; }
 				A_0x020a59fe:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 1, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5a00, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 1, true) + CPUTiming.FetchCycles(0x20a5a00, 4, true);
 				ctx.R6 = ctx.R0;
 				ctx.R0 = ctx.R4;
 
@@ -858,12 +858,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3785 < op1_3785;
 				ctx.V = (int)((op1_3785 ^ result_3785) & (op2_3785 ^ result_3785)) < 0;
 				ctx.R1 = result_3785;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20b0028, true);
 				ctx.R14 = 0x20a5a09;
 				PushActiveCall(0x20a5a08); Funcs.FUN_020B0028(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a08)) return; }
 				A_0x020a5a08:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 9, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 9, true);
 				ctx.R7 = 0x00000000;
 				ctx.R3 = ctx.R0;
 				uint value_3783 = ctx.R7;
@@ -885,23 +885,23 @@ namespace RecompiledFuncs.ARM9 {
 				// R7 is 0 here, so both stack arguments are zero.
 				uint value_3786 = ctx.R7;
 				Memory.Write32(ctx.R13 + 4, value_3786);
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20af290, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20af290, true);
 				ctx.R14 = 0x20a5a1b;
 				PushActiveCall(0x20a5a1a); Funcs.FUN_020AF290(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a1a)) return; }
 				A_0x020a5a1a:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 2, true);
 
 				uint op1_3793 = ctx.R0;
 				ctx.Z = op1_3793 == 0;
 				// A zero result from FUN_020AF290 goes to 0x20a5a34. Otherwise R7, which is 0, is
 				// returned.
 				if (ctx.Z) {
-					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, goes_to_main: true);
+					Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5a34, true);
 					goto A_0x020a5a34;
 				}
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 1, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5a20, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a00, 1, true) + CPUTiming.FetchCycles(0x20a5a20, 1, true);
 
 				uint op1_3794 =   ctx.R7;
 				uint op2_3794 = 0;
@@ -921,9 +921,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3793 + 20);
 				ctx.R7 = Memory.Read32(addr3_3793 + 24);
 				uint x_3793 = Memory.Read32(addr3_3793 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3793, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3793, 8, false);
 				ctx.R13 = addr_3793 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3793, goes_to_main: (x_3793 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3793, (x_3793 & 1) != 0);
 				if ((x_3793 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 					return;
@@ -965,7 +965,7 @@ namespace RecompiledFuncs.ARM9 {
 				// 0x20a5a34. R0 at the pop is whatever FUN_020A5B64 left, since neither tail sets
 				// it.
 				A_0x020a5a22:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, true);
 				uint op1_3797 = ctx.R4;
 				uint op2_3797 = 0;
 				uint result_3797 = op1_3797 + op2_3797;
@@ -977,12 +977,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)op2_3798 < 0;
 				ctx.Z = op2_3798 == 0;
 				ctx.R1 = 0x000000001;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20affe0, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20affe0, true);
 				ctx.R14 = 0x20a5a2b;
 				PushActiveCall(0x20a5a2a); Funcs.FUN_020AFFE0(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a2a)) return; }
 				A_0x020a5a2a:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20a5a5c);
 				ctx.R1 = 0x2108e29;
 
@@ -994,13 +994,13 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3809 < op1_3809;
 				ctx.V = (int)((op1_3809 ^ result_3809) & (op2_3809 ^ result_3809)) < 0;
 				ctx.R0 = result_3809;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b64, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b64, true);
 				ctx.R14 = 0x20a5a33;
 				PushActiveCall(0x20a5a32); Funcs.FUN_020A5B64(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a32)) return; }
 				A_0x020a5a32:
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 1, true);
 				uint addr_3810 = ctx.R13;
 				uint addr3_3810 = addr_3810;
 				ctx.R1 = Memory.Read32(addr3_3810);
@@ -1011,9 +1011,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3810 + 20);
 				ctx.R7 = Memory.Read32(addr3_3810 + 24);
 				uint x_3810 = Memory.Read32(addr3_3810 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3810, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3810, 8, false);
 				ctx.R13 = addr_3810 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3810, goes_to_main: (x_3810 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3810, (x_3810 & 1) != 0);
 				if ((x_3810 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 					return;
@@ -1051,7 +1051,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5a34:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, true);
 
 				uint op1_3822 = ctx.R4;
 				uint op2_3822 = 0;
@@ -1064,12 +1064,12 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.N = (int)op2_3823 < 0;
 				ctx.Z = op2_3823 == 0;
 				ctx.R1 = 0x000000001;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20affe0, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20affe0, true);
 				ctx.R14 = 0x20a5a3d;
 				PushActiveCall(0x20a5a3c); Funcs.FUN_020AFFE0(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a3c)) return; }
 				A_0x020a5a3c:
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 2, goes_to_main: true) + CPUTiming.FetchCycles(0x20a5a40, 2, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 2, true) + CPUTiming.FetchCycles(0x20a5a40, 2, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20a5a60);
 				ctx.R1 = 0x2108e11;
 
@@ -1081,13 +1081,13 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.C = result_3834 < op1_3834;
 				ctx.V = (int)((op1_3834 ^ result_3834) & (op2_3834 ^ result_3834)) < 0;
 				ctx.R0 = result_3834;
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b64, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b64, true);
 				ctx.R14 = 0x20a5a45;
 				PushActiveCall(0x20a5a44); Funcs.FUN_020A5B64(ctx); PopActiveCall();
 				if (IsUnwinding) { if (!TryResumeAt(0x20a5a44)) return; }
 				A_0x020a5a44:
 				Scheduler.Cycles += 1;
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a40, 1, goes_to_main: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a40, 1, true);
 				uint addr_3835 = ctx.R13;
 				uint addr3_3835 = addr_3835;
 				ctx.R1 = Memory.Read32(addr3_3835);
@@ -1098,9 +1098,9 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R6 = Memory.Read32(addr3_3835 + 20);
 				ctx.R7 = Memory.Read32(addr3_3835 + 24);
 				uint x_3835 = Memory.Read32(addr3_3835 + 28);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3835, 8, goes_to_main: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3_3835, 8, false);
 				ctx.R13 = addr_3835 + 0x20;
-				Scheduler.Cycles += CPUTiming.JumpCycles(x_3835, goes_to_main: (x_3835 & 1) != 0);
+				Scheduler.Cycles += CPUTiming.JumpCycles(x_3835, (x_3835 & 1) != 0);
 				if ((x_3835 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
 					return;

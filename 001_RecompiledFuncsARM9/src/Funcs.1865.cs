@@ -97,7 +97,7 @@ public static partial class Funcs
                 Memory.Write32(addr + 12, ctx.R6);
                 Memory.Write32(addr + 16, ctx.R14);
                 // The saving for a five-word sequential store is deducted from the per-word cost.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, true);
                 ctx.R13 = sp - 20;
                 // Twelve more bytes of locals. [sp] and [sp+4] are filled at L2, and [sp+8] is
                 // zeroed below, with its address handed to FUN_020A40B0 in R3.
@@ -366,7 +366,7 @@ public static partial class Funcs
                         ctx.R5 = Memory.Read32(ldmAddr + 8);
                         ctx.R6 = Memory.Read32(ldmAddr + 12);
                         uint ldmValue = Memory.Read32(ldmAddr + 16);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddr, 5, thumb: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddr, 5, false);
                         // SP ends 32 bytes above its value after the prologue (12 of locals plus
                         // 20 saved), which is the value it had on entry.
                         ctx.R13 = ldmBase + 20;

@@ -63,7 +63,7 @@ public static partial class Funcs
 			Memory.Write32(addr + 12u, ctx.R4);
 			Memory.Write32(addr + 16u, ctx.R5);
 			Memory.Write32(addr + 20u, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, true);
 			ctx.R13 = sp - 24u;
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(34234508u);
 			ctx.R2 = 134234112u;
@@ -335,7 +335,7 @@ public static partial class Funcs
 			Memory.Write32(addr + 4u, ctx.R4);
 			Memory.Write32(addr + 8u, ctx.R5);
 			Memory.Write32(addr + 12u, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
 			ctx.R13 = sp - 16u;
 			// These 16 bytes sit below the saved words and must be released before the pop reads
 			// them.

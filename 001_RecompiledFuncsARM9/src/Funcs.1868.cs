@@ -5,14 +5,8 @@ using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Imports;
-using static LibRecomp.ARM9.Coprocessor;
-using static LibRecomp.ARM9.SaturatedMath;
-using static LibRecomp.ARM9.NeonMath;
-using static LibRecomp.ARM9.NeonSaturatedMath;
 using static LibRecomp.ARM9.CPUTiming;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.NDS;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

@@ -42,7 +42,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Fetch cycles are charged before the event check, so events due by the end of
                 // this fetch fire before the body runs.
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235648u, 6, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235648u, 6, true);
                 Recomp.NoteBlock(ctx, 34235664u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -54,7 +54,7 @@ namespace RecompiledFuncs.ARM9
                 // above it. Both pop paths read them back in that order.
                 Memory.Write32(tmp2, ctx.R4);
                 Memory.Write32(tmp2 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2, 2, mode32: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2, 2, true);
                 // SP moves only after both stores, so the slots sit below the caller's SP while
                 // they are written.
                 ctx.R13 = tmp - 8;
@@ -69,7 +69,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num3 < num;
                 ctx.V = (int)((num ^ num3) & (num2 ^ num3)) < 0;
                 ctx.R1 = num3;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, true);
                 // Bit 0 of the return address is set so that the return resumes in Thumb state.
                 ctx.R14 = 34235677u;
                 // Each push is paired with the pop after the call, so the active-call record
@@ -86,7 +86,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A6524;
             CL_020A6524:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235648u, 2, mode32: true) + CPUTiming.FetchCycles(34235680u, 2, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235648u, 2, true) + CPUTiming.FetchCycles(34235680u, 2, true);
                 ctx.R1 = ctx.R0;
                 uint num4 = ctx.R4;
                 uint num5 = 0u;
@@ -98,7 +98,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num6 < num4;
                 ctx.V = (int)((num4 ^ num6) & (num5 ^ num6)) < 0;
                 ctx.R0 = num6;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34266060u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34266060u, true);
                 ctx.R14 = 34235685u;
                 Recomp.PushActiveCall(34235684u);
                 FUN_020ADBCC(ctx);
@@ -109,7 +109,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A6534;
             CL_020A6534:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 2, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 2, true);
                 uint num7 = ctx.R0;
                 uint num8 = 0u;
                 // A compare against zero always sets C and never sets V.
@@ -119,10 +119,10 @@ namespace RecompiledFuncs.ARM9
                 // A zero result from FUN_020ADBCC takes the exit that returns 0.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235698u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235698u, true);
                     goto CL_020A6516;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 4, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34235704u);
                 ctx.R1 = 34640684u;
                 uint num10 = ctx.R4;
@@ -133,7 +133,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num12 < num10;
                 ctx.V = (int)((num10 ^ num12) & (num11 ^ num12)) < 0;
                 ctx.R0 = num12;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
                 ctx.R14 = 34235697u;
                 Recomp.PushActiveCall(34235696u);
                 FUN_020A5B64(ctx);
@@ -144,14 +144,14 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A653C;
             CL_020A653C:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235680u, 1, mode32: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235680u, 1, true);
                 uint tmp3 = ctx.R13;
                 uint num13 = tmp3;
                 ctx.R4 = Memory.Read32(num13);
                 uint num14 = Memory.Read32(num13 + 4);
                 // Sequential accesses after the first are cheaper, so the pop refunds the
                 // difference here.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(num13, 2, mode32: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(num13, 2, false);
                 ctx.R13 = tmp3 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(num14, (num14 & 1) != 0);
                 // A popped address equal to the caller's return address, ignoring bit 0, is an
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9
             CL_020A6516:
                 while (true)
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235680u, 2, mode32: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235680u, 2, true);
                     uint num15 = 0u;
                     ctx.N = (int)num15 < 0;
                     ctx.Z = num15 == 0;
@@ -194,7 +194,7 @@ namespace RecompiledFuncs.ARM9
                     uint num16 = tmp4;
                     ctx.R4 = Memory.Read32(num16);
                     uint num17 = Memory.Read32(num16 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(num16, 2, mode32: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(num16, 2, false);
                     ctx.R13 = tmp4 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(num17, (num17 & 1) != 0);
                     if ((num17 & -2) != _returnMask)
@@ -282,7 +282,7 @@ namespace RecompiledFuncs.ARM9
                         goto CL_020A66AC;
                     }
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 2, mode32: true) + CPUTiming.FetchCycles(34235712u, 5, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235680u, 2, true) + CPUTiming.FetchCycles(34235712u, 5, true);
                 Recomp.NoteBlock(ctx, 34235708u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -296,7 +296,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(tmp2 + 12, ctx.R6);
                 Memory.Write32(tmp2 + 16, ctx.R7);
                 Memory.Write32(tmp2 + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2, 6, mode32: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2, 6, true);
                 ctx.R13 = tmp - 24;
                 ctx.R5 = ctx.R0;
                 ctx.R6 = ctx.R1;
@@ -309,7 +309,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((num ^ num3) & (num2 ^ num3)) < 0;
                 ctx.R4 = num3;
                 Memory.Write32(ctx.R13, ctx.R3);
-                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34231084u, true);
                 ctx.R14 = 34235723u;
                 Recomp.PushActiveCall(34235722u);
                 FUN_020A532C(ctx);
@@ -320,7 +320,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A6558;
             CL_020A6558:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235712u, 8, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235712u, 8, true);
                 ctx.R7 = ctx.R0;
                 // Both outputs are zeroed before any lookup, so every early exit leaves 0 in any
                 // output it does not write.
@@ -336,7 +336,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num6 < num4;
                 ctx.V = (int)((num4 ^ num6) & (num5 ^ num6)) < 0;
                 ctx.R0 = num6;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, true);
                 ctx.R14 = 34235739u;
                 Recomp.PushActiveCall(34235738u);
                 FUN_020B0034(ctx);
@@ -347,7 +347,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A6578;
             CL_020A6578:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235712u, 3, mode32: true) + CPUTiming.FetchCycles(34235744u, 1, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235712u, 3, true) + CPUTiming.FetchCycles(34235744u, 1, true);
                 uint num7 = ctx.R0;
                 uint num8 = 0u;
                 uint num9 = num7 + num8;
@@ -357,7 +357,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((num7 ^ num9) & (num8 ^ num9)) < 0;
                 ctx.R1 = num9;
                 ctx.R0 = Loads.Word(ctx.R13);
-                Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
                 ctx.R14 = 34235747u;
                 Recomp.PushActiveCall(34235746u);
                 FUN_020A4174(ctx);
@@ -368,7 +368,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A6598;
             CL_020A6598:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 5, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 5, true);
                 ctx.R1 = Loads.Word(ctx.R5 + 40);
                 ctx.R0 = ctx.R5;
                 uint num10 = ctx.R1;
@@ -379,7 +379,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num12 < num10;
                 ctx.V = (int)((num10 ^ num12) & (num11 ^ num12)) < 0;
                 ctx.R1 = num12;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, true);
                 ctx.R14 = 34235757u;
                 Recomp.PushActiveCall(34235756u);
                 FUN_020B0034(ctx);
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A65A0;
             CL_020A65A0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 4, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 4, true);
                 ctx.R1 = Loads.Word(ctx.R0);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34235844u);
                 // An exact match with this constant skips the first output, leaving it 0.
@@ -399,10 +399,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = num13 == 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235788u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235788u, true);
                     goto CL_020A6698;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 4, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 4, true);
                 ctx.R2 = 1u;
                 // 1 << 26 is 67108864. If that bit is clear in the loaded word, the first output
                 // also stays 0.
@@ -411,10 +411,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = num14 == 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235788u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235788u, true);
                     goto CL_020A6698;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 2, mode32: true) + CPUTiming.FetchCycles(34235776u, 2, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235744u, 2, true) + CPUTiming.FetchCycles(34235776u, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34235848u);
                 ctx.R2 = 83886084u;
                 // The word at offset 4 is loaded before the compare. A mismatch stores it
@@ -428,11 +428,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((num15 ^ num16) & (num15 ^ num17)) < 0;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235786u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235786u, true);
                     goto CL_020A668C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 2, mode32: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, mode32: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, false);
                 ctx.R14 = 34235785u;
                 Recomp.PushActiveCall(34235784u);
                 FUN_020189D8(ctx);
@@ -443,14 +443,14 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A663C;
             CL_020A663C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 1, mode32: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(34235786u, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34235786u, true);
             CL_020A668C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 1, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 1, true);
                 // Both paths reach here with the value to store in R0.
                 Memory.Write32(ctx.R6, ctx.R0);
             CL_020A6698:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 2, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 2, true);
                 uint num18 = ctx.R7;
                 uint num19 = 2u;
                 uint num20 = (ctx.Z = num18 == num19) ? 0 : (num18 - num19);
@@ -460,10 +460,10 @@ namespace RecompiledFuncs.ARM9
                 // fills the second output from FUN_020A51B0.
                 if (ctx.Z || ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235828u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235828u, true);
                     goto CL_020A6668;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 5, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 5, true);
                 ctx.R1 = Loads.Word(ctx.R5 + 40);
                 ctx.R0 = ctx.R5;
                 uint num21 = ctx.R1;
@@ -474,7 +474,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = num23 < num21;
                 ctx.V = (int)((num21 ^ num23) & (num22 ^ num23)) < 0;
                 ctx.R1 = num23;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34275380u, true);
                 ctx.R14 = 34235803u;
                 Recomp.PushActiveCall(34235802u);
                 FUN_020B0034(ctx);
@@ -485,7 +485,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A667C;
             CL_020A667C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 3, mode32: true) + CPUTiming.FetchCycles(34235808u, 2, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235776u, 3, true) + CPUTiming.FetchCycles(34235808u, 2, true);
                 ctx.R1 = 1u;
                 ctx.R2 = Loads.Word(ctx.R0);
                 uint num24 = ctx.R1;
@@ -497,10 +497,10 @@ namespace RecompiledFuncs.ARM9
                 // If bit 26 is clear, the routine returns with the second output still 0.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235838u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235838u, true);
                     goto CL_020A66AC;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 4, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34235848u);
                 ctx.R1 = 83886084u;
                 ctx.R0 = Loads.Word(ctx.R0 + 4);
@@ -512,11 +512,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((num26 ^ num27) & (num26 ^ num28)) < 0;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34235826u, mode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34235826u, true);
                     goto CL_020A6690;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 2, mode32: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, mode32: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, false);
                 ctx.R14 = 34235825u;
                 Recomp.PushActiveCall(34235824u);
                 FUN_020189D8(ctx);
@@ -527,14 +527,14 @@ namespace RecompiledFuncs.ARM9
                 }
                 goto CL_020A669C;
             CL_020A669C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, mode32: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(34235826u, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34235826u, true);
             CL_020A6690:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, mode32: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(34235836u, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34235836u, true);
                 goto CL_020A66C8;
             CL_020A6668:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 4, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 4, true);
                 uint num29 = ctx.R5;
                 uint num30 = 0u;
                 uint num31 = num29 + num30;
@@ -545,7 +545,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)num32 < 0;
                 ctx.Z = num32 == 0;
                 ctx.R1 = num32;
-                Scheduler.Cycles += CPUTiming.JumpCycles(34230704u, mode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34230704u, true);
                 ctx.R14 = 34235837u;
                 Recomp.PushActiveCall(34235836u);
                 FUN_020A51B0(ctx);
@@ -555,12 +555,12 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
             CL_020A66C8:
-                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, mode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, true);
                 Memory.Write32(ctx.R4, ctx.R0);
             CL_020A66AC:
                 while (true)
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235808u, 1, mode32: true) + CPUTiming.FetchCycles(34235840u, 1, mode32: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235808u, 1, true) + CPUTiming.FetchCycles(34235840u, 1, true);
                     uint num33 = 1u;
                     ctx.N = (int)num33 < 0;
                     ctx.Z = num33 == 0;
@@ -574,7 +574,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(num34 + 12);
                     ctx.R7 = Memory.Read32(num34 + 16);
                     uint num35 = Memory.Read32(num34 + 20);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(num34, 6, mode32: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(num34, 6, false);
                     ctx.R13 = tmp3 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(num35, (num35 & 1) != 0);
                     if ((num35 & -2) == _returnMask)

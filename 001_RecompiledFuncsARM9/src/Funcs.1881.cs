@@ -46,7 +46,7 @@ public static partial class Funcs
                 Memory.Write32(__addr + 0x4, ctx.R4);
                 Memory.Write32(__addr + 0x8, ctx.R5);
                 Memory.Write32(__addr + 0xC, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, true);
                 ctx.R13 = __sp - 0x10;
             }
             // R4 keeps the argument across the calls below, because R0 is overwritten by each
@@ -58,7 +58,7 @@ public static partial class Funcs
                 uint __rhs = 0x1;
                 // The second argument is the word at +0x28 plus one, so a stored 5 is passed as 6.
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -86,7 +86,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R4;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -118,7 +118,7 @@ public static partial class Funcs
             {
                 // This routine always reports 0 in R0 on the normal path.
                 uint __res = 0x0;
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.R0 = __res;
             }
@@ -128,7 +128,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(__sp + 0x4);
                 ctx.R5 = Memory.Read32(__sp + 0x8);
                 var __target = Memory.Read32(__sp + 0xC);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 4, false);
                 ctx.R13 = __sp + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
                 // A popped address other than the caller's return is followed as a jump. One that
@@ -172,7 +172,7 @@ public static partial class Funcs
             ctx.R3 = 0x020A48F1u;
             {
                 uint __res = ~ctx.R1;
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.R1 = __res;
             }
@@ -217,7 +217,7 @@ public static partial class Funcs
                 var __addr = __sp - 0x8;
                 Memory.Write32(__addr + 0x0, ctx.R4);
                 Memory.Write32(__addr + 0x4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, true);
                 ctx.R13 = __sp - 0x8;
             }
             // Passes R1 = R2 = 1. R4 = 1 is the value returned when the call's result is
@@ -226,7 +226,7 @@ public static partial class Funcs
             ctx.R2 = 1;
             {
                 uint __res = 0x1;
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.R4 = __res;
             }
@@ -244,7 +244,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R0;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs - __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 // Only N and V are computed, because the signed test below needs nothing else.
                 ctx.V = (((__lhs ^ __rhs) & (__lhs ^ __res)) >> 31) != 0;
             }
@@ -264,7 +264,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R4;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -272,7 +272,7 @@ public static partial class Funcs
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
                 var __target = Memory.Read32(__sp + 0x4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
                 if ((__target & ~1u) != __return_target) {
@@ -326,14 +326,14 @@ public static partial class Funcs
                 var __addr = __sp - 0x8;
                 Memory.Write32(__addr + 0x0, ctx.R4);
                 Memory.Write32(__addr + 0x4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, true);
                 ctx.R13 = __sp - 0x8;
             }
             {
                 uint __lhs = ctx.R0;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -359,7 +359,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R1;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs - __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.V = (((__lhs ^ __rhs) & (__lhs ^ __res)) >> 31) != 0;
             }
@@ -380,7 +380,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R2;
                 uint __rhs = ctx.R1;
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -399,7 +399,7 @@ public static partial class Funcs
             {
                 // Returns 1 after the last entry is handled.
                 uint __res = 0x1;
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.R0 = __res;
             }
@@ -407,7 +407,7 @@ public static partial class Funcs
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
                 var __target = Memory.Read32(__sp + 0x4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
                 if ((__target & ~1u) != __return_target) {
@@ -438,7 +438,7 @@ public static partial class Funcs
                 uint __lhs = ctx.R4;
                 uint __rhs = 0x0;
                 uint __res = unchecked(__lhs + __rhs);
-                ctx.N = Cast.ToInt32(__res) < 0;
+                ctx.N = (int)__res < 0;
                 ctx.Z = __res == 0;
                 ctx.C = __res < __lhs;
                 ctx.V = (((__lhs ^ __res) & (__rhs ^ __res)) >> 31) != 0;
@@ -458,7 +458,7 @@ public static partial class Funcs
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
                 var __target = Memory.Read32(__sp + 0x4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
                 if ((__target & ~1u) != __return_target) {

@@ -1,8 +1,8 @@
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Takes the object in R0 and reads the word at +0x28 as a base index. It looks up

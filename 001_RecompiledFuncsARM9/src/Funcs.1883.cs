@@ -7,9 +7,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020A6D70(RecompContext ctx)
         {
@@ -100,7 +100,7 @@ public static class Funcs
                     goto Label_18;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237792u, 5, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237792u, 5, true);
             Recomp.NoteBlock(ctx, 34237808u);
             // Pending scheduler events run before the body once the cycle count reaches the next
             // event time.
@@ -121,7 +121,7 @@ public static class Funcs
             Memory.Write32(frameBase + 20, ctx.R6);
             Memory.Write32(frameBase + 24, ctx.R7);
             Memory.Write32(frameBase + 28, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 8, memmode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 8, true);
             // SP drops only after the stores, and every exit adds 32 back.
             ctx.R13 = entrySp - 32;
             // This is a flag-setting move: adding zero copies R0 into R6 and leaves C and V clear.
@@ -149,7 +149,7 @@ public static class Funcs
                 return;
             }
             Label_0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237792u, 3, memmode: true) + CPUTiming.FetchCycles(34237824u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237792u, 3, true) + CPUTiming.FetchCycles(34237824u, 3, true);
             ctx.R1 = Loads.Word(ctx.R6 + 40);
             ctx.R5 = ctx.R0;
             ctx.R0 = ctx.R6;
@@ -172,7 +172,7 @@ public static class Funcs
                 return;
             }
             Label_1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 6, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 6, true);
             ctx.R4 = ctx.R0;
             ctx.R0 = 1u;
             ctx.R1 = Loads.Word(ctx.R4);
@@ -188,7 +188,7 @@ public static class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 4, memmode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34238016u);
                 ctx.R1 = 34640850u;
                 // Nothing sets R0 after this log call, so this path returns whatever the call left
@@ -211,7 +211,7 @@ public static class Funcs
                 }
             }
             Label_2:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237824u, 1, memmode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237824u, 1, true);
             uint popSp = ctx.R13;
             uint popBase = popSp;
             ctx.R1 = Memory.Read32(popBase);
@@ -222,7 +222,7 @@ public static class Funcs
             ctx.R6 = Memory.Read32(popBase + 20);
             ctx.R7 = Memory.Read32(popBase + 24);
             uint popPc = Memory.Read32(popBase + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 8, memmode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 8, false);
             ctx.R13 = popSp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1) != 0);
             // A popped address equal to the caller's return is the normal return. The T bit (bit
@@ -294,7 +294,7 @@ public static class Funcs
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
             return;
             Label_3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 2, memmode: true) + CPUTiming.FetchCycles(34237856u, 6, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 2, true) + CPUTiming.FetchCycles(34237856u, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34238020u);
             ctx.R0 = 16777217u;
             // The word at SP is the slot where R1 was saved on entry, and SP+4 holds saved R2.
@@ -322,7 +322,7 @@ public static class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34237878u, true);
                 goto Label_5;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 4);
             Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, false);
             ctx.R14 = 34237875u;
@@ -334,15 +334,15 @@ public static class Funcs
                 return;
             }
             Label_4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 2, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 2, true);
             ctx.R1 = ctx.R0;
             Scheduler.Cycles += CPUTiming.JumpCycles(34237880u, true);
             goto Label_6;
             Label_5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 1, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 1, true);
             ctx.R1 = Loads.Word(ctx.R4 + 4);
             Label_6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 4, memmode: true) + CPUTiming.FetchCycles(34237888u, 1, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237856u, 4, true) + CPUTiming.FetchCycles(34237888u, 1, true);
             // R7 and R2 point at the 8-byte buffer at SP, and R0 is the word at R5 + 4.
             ctx.R7 = ctx.R13;
             ctx.R0 = Loads.Word(ctx.R5 + 4);
@@ -363,7 +363,7 @@ public static class Funcs
                 return;
             }
             Label_7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 2, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 2, true);
             uint findResult = ctx.R0;
             ctx.Z = findResult == 0;
             // A zero result from FUN_020A6E50 leads to the logging path at Label_16 instead of the
@@ -373,7 +373,7 @@ public static class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34237996u, true);
                 goto Label_16;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 4, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 4, true);
             ctx.R1 = Loads.Word(ctx.R4);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34238024u);
             ctx.R0 = 83886084u;
@@ -389,7 +389,7 @@ public static class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34237912u, true);
                 goto Label_9;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 4);
             Scheduler.Cycles += CPUTiming.JumpCycles(33655256u, false);
             ctx.R14 = 34237909u;
@@ -401,15 +401,15 @@ public static class Funcs
                 return;
             }
             Label_8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 2, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 2, true);
             ctx.R4 = ctx.R0;
             Scheduler.Cycles += CPUTiming.JumpCycles(34237914u, true);
             goto Label_10;
             Label_9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 1, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 1, true);
             ctx.R4 = Loads.Word(ctx.R4 + 4);
             Label_10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237888u, 3, true);
             // R5 now holds the list, with its count at + 28 and its entry array pointer at + 24.
             ctx.R5 = Loads.Word(ctx.R5 + 4);
             uint entryIndex = ctx.R4;
@@ -424,7 +424,7 @@ public static class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34237976u, true);
                 goto Label_13;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 3, true);
             ctx.R0 = Loads.Word(ctx.R5 + 28);
             uint boundIndex = ctx.R4;
             uint entryCount = ctx.R0;
@@ -439,7 +439,7 @@ public static class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34237976u, true);
                 goto Label_13;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 5, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 5, true);
             ctx.R0 = Loads.Word(ctx.R5 + 24);
             // Entries are 8 bytes, so index 3 lies at base + 24. R7 keeps this byte offset for the
             // move below.
@@ -462,7 +462,7 @@ public static class Funcs
                 return;
             }
             Label_11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 4, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 4, true);
             ctx.R2 = Loads.Word(ctx.R5 + 28);
             ctx.R0 = ctx.R2 - 1u;
             uint removeIndex = ctx.R4;
@@ -477,7 +477,7 @@ public static class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 4, memmode: true) + CPUTiming.FetchCycles(34237952u, 6, memmode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34237920u, 4, true) + CPUTiming.FetchCycles(34237952u, 6, true);
                 ctx.R1 = Loads.Word(ctx.R5 + 24);
                 // This moves the entries after the removed one down by one slot. With 8-byte
                 // entries, count 5 and index 1, it copies (5 - 1 - 1) * 8 = 24 bytes from base +
@@ -510,7 +510,7 @@ public static class Funcs
                 }
             }
             Label_12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237952u, 6, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237952u, 6, true);
             // The count drops by one only after the move, and also when the removed entry was the
             // last.
             ctx.R0 = Loads.Word(ctx.R5 + 28);
@@ -533,7 +533,7 @@ public static class Funcs
                 return;
             }
             Label_13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237952u, 4, memmode: true) + CPUTiming.FetchCycles(34237984u, 1, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237952u, 4, true) + CPUTiming.FetchCycles(34237984u, 1, true);
             // R4 now points at the buffer at SP. It is passed with self to FUN_020B0008 and then
             // alone to FUN_020A414C.
             ctx.R4 = ctx.R13;
@@ -555,7 +555,7 @@ public static class Funcs
                 return;
             }
             Label_14:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 3, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 3, true);
             uint releaseBuffer = ctx.R4;
             uint releaseZero = 0u;
             ctx.R0 = releaseBuffer + releaseZero;
@@ -573,7 +573,7 @@ public static class Funcs
                 return;
             }
             Label_15:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237984u, 2, memmode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237984u, 2, true);
             // The success path returns 1 in R0, including when the index was out of range.
             uint successResult = 1u;
             ctx.N = (int)successResult < 0;
@@ -589,7 +589,7 @@ public static class Funcs
             ctx.R6 = Memory.Read32(successBase + 20);
             ctx.R7 = Memory.Read32(successBase + 24);
             uint successPc = Memory.Read32(successBase + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(successBase, 8, memmode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(successBase, 8, false);
             ctx.R13 = successSp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(successPc, (successPc & 1) != 0);
             if ((successPc & 4294967294u) == callerReturn)
@@ -653,7 +653,7 @@ public static class Funcs
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
             return;
             Label_16:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 4, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34238028u);
             ctx.R1 = 34640861u;
             uint failSelf = ctx.R6;
@@ -673,7 +673,7 @@ public static class Funcs
                 return;
             }
             Label_17:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 4, memmode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 4, true);
             // The failure log call's result is kept in R4 and returned in R0 after the buffer is
             // passed to FUN_020A414C.
             ctx.R4 = ctx.R0;
@@ -695,7 +695,7 @@ public static class Funcs
                 return;
             }
             Label_18:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237984u, 2, memmode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237984u, 2, true);
             uint failResult = ctx.R4;
             uint failResultZero = 0u;
             ctx.R0 = failResult + failResultZero;
@@ -713,7 +713,7 @@ public static class Funcs
             ctx.R6 = Memory.Read32(failBase + 20);
             ctx.R7 = Memory.Read32(failBase + 24);
             uint failPc = Memory.Read32(failBase + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(failBase, 8, memmode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(failBase, 8, false);
             ctx.R13 = failSp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(failPc, (failPc & 1) != 0);
             // This is the same return handling as the other exits with the test inverted. The CPSR

@@ -70,7 +70,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(tmp - 4, ctx.R14);
                 // Six sequential stores cost less than six separate ones; the saving is subtracted
                 // after the stores.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp - 24, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp - 24, 6, true);
                 ctx.R13 = tmp - 24;
                 // 48 bytes of locals: SP+0 holds the loop bound and SP+4 the FUN_020B0034 result.
                 // Further locals sit at SP+8, SP+16, SP+24, SP+32 and SP+40.
@@ -575,7 +575,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R6 = Memory.Read32(tmpSp38 + 12);
                     ctx.R7 = Memory.Read32(tmpSp38 + 16);
                     uint tmpRet43 = Memory.Read32(tmpSp38 + 20);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(tmpSp38, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(tmpSp38, 6, false);
                     ctx.R13 = tmpSp38 + 24;
                     // Bit 0 of the popped address selects Thumb or ARM timing for the return jump.
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmpRet43, (tmpRet43 & 1) != 0);

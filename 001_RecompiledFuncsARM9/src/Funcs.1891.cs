@@ -3,7 +3,6 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Recomp;
 using S = LibRecomp.ARM9.Stores;
 

@@ -54,7 +54,7 @@ public static partial class Funcs
             Memory.Write32(addr + 20U, ctx.R6);
             Memory.Write32(addr + 24U, ctx.R7);
             Memory.Write32(addr + 28U, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, true);
             ctx.R13 = r13_init - 32U;
             ctx.R1 = 0U;
             {
@@ -359,7 +359,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr_x41pqa + 20);
             ctx.R7 = Memory.Read32(addr_x41pqa + 24);
             var restorePc_x41pqa = Memory.Read32(addr_x41pqa + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_x41pqa, 8, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_x41pqa, 8, false);
             ctx.R13 = sp_x41pqa + 32U;
             Scheduler.Cycles += CPUTiming.JumpCycles(restorePc_x41pqa, (restorePc_x41pqa & 1) != 0);
             // If the popped return address differs from the caller's LR, known labels in this
@@ -392,7 +392,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr_k7mw2d + 20);
             ctx.R7 = Memory.Read32(addr_k7mw2d + 24);
             var restorePc_k7mw2d = Memory.Read32(addr_k7mw2d + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_k7mw2d, 8, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_k7mw2d, 8, false);
             ctx.R13 = sp_k7mw2d + 32U;
             Scheduler.Cycles += CPUTiming.JumpCycles(restorePc_k7mw2d, (restorePc_k7mw2d & 1) != 0);
             if ((restorePc_k7mw2d & ~1U) != returnPc) { switch (restorePc_k7mw2d & ~1U) { case 0x020A769CU: goto after_bl_call_020A769C; case 0x020A76CAU: goto label_020A76CA; case 0x020A76CEU: goto label_020A76CE; } if ((restorePc_k7mw2d & ~1U) - 0x020A7662U < 0x7AU) { throw Recomp.JumpError("FUN_020A7660", 0x020A76CCU, restorePc_k7mw2d); } var r14_o92xue = ctx.R14; Recomp.IndirectJump(ctx, restorePc_k7mw2d); Recomp.TailJump(ctx, r14_o92xue, returnPc); }
@@ -434,7 +434,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addr_994bww + 20);
             ctx.R7 = Memory.Read32(addr_994bww + 24);
             var restorePc = Memory.Read32(addr_994bww + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_994bww, 8, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_994bww, 8, false);
             ctx.R13 = sp_c9kxn7 + 32U;
             Scheduler.Cycles += CPUTiming.JumpCycles(restorePc, (restorePc & 1) != 0);
             if ((restorePc & ~1U) != returnPc) { switch (restorePc & ~1U) { case 0x020A769CU: goto after_bl_call_020A769C; case 0x020A76CAU: goto label_020A76CA; case 0x020A76CEU: goto label_020A76CE; } if ((restorePc & ~1U) - 0x020A7662U < 0x7AU) { throw Recomp.JumpError("FUN_020A7660", 0x020A76D6U, restorePc); } var r14_m50hua = ctx.R14; Recomp.IndirectJump(ctx, restorePc); Recomp.TailJump(ctx, r14_m50hua, returnPc); }

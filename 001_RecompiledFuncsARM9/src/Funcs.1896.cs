@@ -3,12 +3,10 @@ using System.Collections.Frozen;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Cp15;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Overlays;
 using static NTRModern.ARM9.Scheduler;
 using static RecompiledFuncs.ARM9.Funcs;
 

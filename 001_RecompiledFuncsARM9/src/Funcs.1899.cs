@@ -37,7 +37,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34242048u)) goto L8;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34242050u)) goto L9;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 5, true);
             // Block 0x020A7DC0
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34241984u);        if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
         {
@@ -52,7 +52,7 @@ public static partial class Funcs
         uint ___spAddr = ___sp -  8u;
         NTRModern.ARM9.Memory.Write32(___spAddr + 0, ctx.R4);
         NTRModern.ARM9.Memory.Write32(___spAddr + 4, ctx.R14);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, true);
         ctx.R13 = ___sp -  8u;
         // add $r4, $r0, #0x0
         uint add_a = ctx.R0;
@@ -68,7 +68,7 @@ public static partial class Funcs
         // ldr $r1, [$r4, #0x28]
         ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 40u);
         // bl $FUN_020B0034
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34275380u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34275380u, true);
         // The odd return value marks a Thumb return. The active-call record and the resume address
         // use the even address 34241994.
         ctx.R14 = 34241995u;
@@ -82,11 +82,11 @@ public static partial class Funcs
         ;
         // The state is the word at offset 4 of the pointer FUN_020B0034 left in R0, and it is
         // passed to FUN_020A42F0.
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 3, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 3, true);
         // ldr $r0, [$r0, #0x4]
         ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R0 + 4u);
         // bl $FUN_020A42F0
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34226928u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34226928u, true);
         ctx.R14 = 34242001u;
         LibRecomp.ARM9.Recomp.PushActiveCall(34242000u);
         Funcs.FUN_020A42F0(ctx);
@@ -94,7 +94,7 @@ public static partial class Funcs
         if (LibRecomp.ARM9.Recomp.IsUnwinding) { if (!LibRecomp.ARM9.Recomp.TryResumeAt(34242000u)) return; }
     L1:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, true);
         // cmp $r0, #0x0
         uint cmp0_a = ctx.R0;
         // Only Z is computed because the branch that follows tests nothing else.
@@ -102,37 +102,37 @@ public static partial class Funcs
         // beq $020a7dde
         if (ctx.Z)
         {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242014u, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242014u, true);
             goto L2;
         }
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, true);
         // cmp $r0, #0x1
         uint cmp1_res = ctx.R0 - 1u;
         ctx.Z = cmp1_res == 0u;
         // beq $020a7dec
         if (ctx.Z)
         {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242028u, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242028u, true);
             goto L5;
         }
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 2, true);
         // cmp $r0, #0x2
         uint cmp2_res = ctx.R0 - 2u;
         ctx.Z = cmp2_res == 0u;
         // beq $020a7df2
         if (ctx.Z)
         {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242034u, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242034u, true);
             goto L6;
         }
         // Any value other than 0, 1 or 2, negative ones included, takes the FUN_020A5B64 path.
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 1, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 1, true);
         // b $020a7df8
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242040u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242040u, true);
         goto L7;
     L2:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 1, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34241984u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 1, true);
         // ldr $r1, [pc, ...]
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34242056u);
         // Address constant for state 0. States 1 and 2 load their own constants and join the
@@ -149,7 +149,7 @@ public static partial class Funcs
     // is set to -1.
     L3:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 4, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 4, true);
         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34242018u);
         if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
         {
@@ -165,7 +165,7 @@ public static partial class Funcs
         ctx.Z = mvn_res == 0u;
         ctx.R2 = mvn_res;
         // bl $FUN_020A4458
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34227288u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34227288u, true);
         ctx.R14 = 34242027u;
         LibRecomp.ARM9.Recomp.PushActiveCall(34242026u);
         Funcs.FUN_020A4458(ctx);
@@ -173,14 +173,14 @@ public static partial class Funcs
         if (LibRecomp.ARM9.Recomp.IsUnwinding) { if (!LibRecomp.ARM9.Recomp.TryResumeAt(34242026u)) return; }
     L4:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 1, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 1, true);
         // b $020a7e02
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242050u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242050u, true);
         // All three shared-call states return 1, whatever FUN_020A4458 returned.
         goto L9;
     L5:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 3, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 3, true);
         // add $r0, $r4, #0x0
         uint add5_a = ctx.R4;
         uint add5_b = 0u;
@@ -192,11 +192,11 @@ public static partial class Funcs
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34242060u);
         ctx.R1 = 34641082u;
         // b $020a7de2
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242018u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242018u, true);
         goto L3;
     L6:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 3, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 3, true);
         // add $r0, $r4, #0x0
         uint add6_a = ctx.R4;
         uint add6_b = 0u;
@@ -208,12 +208,12 @@ public static partial class Funcs
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34242064u);
         ctx.R1 = 34641072u;
         // b $020a7de2
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242018u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242018u, true);
         goto L3;
     L7:
         ;
         // Fallback for unmatched states. The result is the R0 that FUN_020A5B64 leaves.
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 4, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242016u, 4, true);
         // ldr $r1, [pc, ...]
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34242068u);
         ctx.R1 = 34641175u;
@@ -227,7 +227,7 @@ public static partial class Funcs
         ctx.V = ((add7_a ^ add7_res) & (add7_b ^ add7_res) & 0x80000000) != 0;
         ctx.R0 = add7_res;
         // bl $FUN_020A5B64
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34233188u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34233188u, true);
         ctx.R14 = 34242049u;
         LibRecomp.ARM9.Recomp.PushActiveCall(34242048u);
         Funcs.FUN_020A5B64(ctx);
@@ -236,14 +236,14 @@ public static partial class Funcs
     L8:
         ;
         // pop {$r4, $r15}
-        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 1, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 1, true);
         uint ___popSp = ctx.R13;
         uint ___popAddr = ___popSp;
         ctx.R4 = NTRModern.ARM9.Memory.Read32(___popAddr + 0);
         // The second popped word is the return target, and its bit 0 selects Thumb or ARM for the
         // jump cost.
         uint ___tmpMode = NTRModern.ARM9.Memory.Read32(___popAddr + 4);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, sequential: false);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, false);
         ctx.R13 = ___popSp +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode, (___tmpMode & 1u) != 0);
         // A target that is not the entry return address but matches a label here continues inside
@@ -272,7 +272,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
     L9:
         ;
         // mov $r0, #0x1
-        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 2, true);
         // Fixed result 1 for the three shared-call states.
         uint mov_res = 1u;
         ctx.N = ((int)mov_res < 0);
@@ -283,7 +283,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
         uint ___popAddr9 = ___popSp9;
         ctx.R4 = NTRModern.ARM9.Memory.Read32(___popAddr9 + 0);
         uint ___tmpMode9 = NTRModern.ARM9.Memory.Read32(___popAddr9 + 4);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr9, 2, sequential: false);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr9, 2, false);
         ctx.R13 = ___popSp9 +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode9, (___tmpMode9 & 1u) != 0);
         if ((___tmpMode9 & ~1u) == __ljFrame) goto __return;

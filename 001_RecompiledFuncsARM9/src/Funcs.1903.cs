@@ -27,7 +27,7 @@ public static partial class Funcs {
 
             // Entry 34242972 is 4 bytes before the 32-byte boundary 34242976, so the fetch splits
             // into 2 halfwords in the line at 34242944 and 3 in the next.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 2, isThumbMode: true) + CPUTiming.FetchCycles(34242976, 3, isThumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 2, true) + CPUTiming.FetchCycles(34242976, 3, true);
             Recomp.NoteBlock(ctx, 34242972);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34242972);
             {
@@ -62,7 +62,7 @@ public static partial class Funcs {
             // While unwinding, this frame returns at once unless it is the resume point.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242982)) return;
 Block_34242982:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242976, 4, isThumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242976, 4, true);
             {
                 uint _a = ctx.R4;
                 uint _b = 0;
@@ -84,7 +84,7 @@ Block_34242982:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242990)) return;
 Block_34242990:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34242976, 1, isThumbMode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34242976, 1, true);
             {
                 uint _sp = ctx.R13; // pop {r4, r14}
                 uint _addr = _sp;

@@ -34,7 +34,7 @@ public static partial class Funcs
                 ctx.R13 -= 8u;
                 Write32(ctx.R13, ctx.R4);
                 Write32(ctx.R13 + 4u, ctx.R14);
-                Cycles -= SequentialSaving(ctx.R13, 2, thumb: true);
+                Cycles -= SequentialSaving(ctx.R13, 2, true);
 
                 ctx.R4 = ctx.R0;
                 ctx.N = (int)ctx.R4 < 0;
@@ -62,7 +62,7 @@ public static partial class Funcs
 
             ctx.R4 = Read32(ctx.R13);
             uint returnTarget = Read32(ctx.R13 + 4);
-            Cycles -= SequentialSaving(ctx.R13, 2, thumb: false);
+            Cycles -= SequentialSaving(ctx.R13, 2, false);
             ctx.R13 += 8u;
 
             Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);

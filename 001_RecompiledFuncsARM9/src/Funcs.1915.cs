@@ -6,7 +6,7 @@ using NTRModern;
 using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
     /// <summary>
     /// Takes an object in R0 and a value in R1. If the word at object+0x8 is zero, it calls
     /// FUN_020A8BA0 with 0x14, stores the result at +0x8 and, when the result is non-zero, passes
@@ -166,7 +166,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -205,7 +205,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, savedLr, __tailTarget);
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -267,7 +267,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, savedLr, __tailTarget);
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -370,7 +370,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     public static void FUN_020A8E5C(RecompContext ctx) {
@@ -427,7 +427,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, savedLr, __tailTarget);
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -549,7 +549,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -616,7 +616,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, savedLr, __tailTarget);
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)PSR.T) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
     }
     }
 }

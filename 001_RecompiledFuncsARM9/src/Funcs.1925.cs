@@ -63,7 +63,7 @@ public static partial class Funcs
             Memory.Write32(_sp49_base + 12, ctx.R6);
             Memory.Write32(_sp49_base + 16, ctx.R7);
             Memory.Write32(_sp49_base + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp49_base, 6, inData: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp49_base, 6, true);
             ctx.R13 = _sp48a - 24;
             // R4 keeps the object pointer and R6 keeps the second argument for every call below.
             // Both are callee-saved registers, so they survive each helper.
@@ -348,7 +348,7 @@ public static partial class Funcs
                 // The saved R14 becomes the address to continue at. Bit 0 selects Thumb for the
                 // jump cost.
                 _ra = Memory.Read32(_sp4c_base + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp4c_base, 6, inData: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp4c_base, 6, false);
                 ctx.R13 = _sp4b9 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ra, (_ra & 1) != 0);
                 // The popped address matches the caller's return, so this is the normal exit.
@@ -428,7 +428,7 @@ public static partial class Funcs
             Memory.Write32(_sp49_base + 12, ctx.R6);
             Memory.Write32(_sp49_base + 16, ctx.R7);
             Memory.Write32(_sp49_base + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp49_base, 6, inData: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp49_base, 6, true);
             ctx.R13 = _spc4 - 24;
             // R5 keeps the object and R7 the second argument across the helper calls.
             ctx.R5 = ctx.R0;
@@ -557,7 +557,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(_sp4d4_base + 12);
                 ctx.R7 = Memory.Read32(_sp4d4_base + 16);
                 _ra = Memory.Read32(_sp4d4_base + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp4d4_base, 6, inData: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp4d4_base, 6, false);
                 ctx.R13 = _sp4d0 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ra, (_ra & 1) != 0);
                 // The popped address matches the caller's return, so this is the normal exit.

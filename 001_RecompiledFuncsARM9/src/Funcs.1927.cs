@@ -39,7 +39,7 @@ public static partial class Funcs
             if ((Recomp.HasPendingResume && Recomp.TakePendingResume(0x020AA4A0))) goto L14;
             if ((Recomp.HasPendingResume && Recomp.TakePendingResume(0x020AA4A8))) goto L15;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 9, true);
             Recomp.NoteBlock(ctx, 0x020AA400u);
             // Pending scheduler events are serviced at the start of each block, before any memory
             // is touched.
@@ -54,7 +54,7 @@ public static partial class Funcs
             Memory.Write32(sp + 12u, ctx.R6);
             Memory.Write32(sp + 16u, ctx.R7);
             Memory.Write32(sp + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, true);
             ctx.R13 = (uint)(r13 - 24u);
             ctx.R4 = ctx.R0;
             ctx.R2 = Loads.Word((uint)(ctx.R4 + 4u));
@@ -74,8 +74,8 @@ public static partial class Funcs
             ctx.Z = _tst_020AA40E == 0;
             // This is a run-once guard. If bit 31 of the word at offset 4 is already set, no part
             // or list is touched, and control goes straight to the epilogue.
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA4A8u, isThumb: true); goto L15; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 6, isThumb: true);
+            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA4A8u, true); goto L15; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 6, true);
             ctx.R0 = ctx.R0 | ctx.R2;
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0;
@@ -98,12 +98,12 @@ public static partial class Funcs
             // being resumed.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA41E)) return;
         L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 1, isThumb: true) + CPUTiming.FetchCycles(0x020AA420u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA400u, 1, true) + CPUTiming.FetchCycles(0x020AA420u, 2, true);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 28u));
             // The part at offset 28 is optional. When it is zero, its update call is skipped.
             ctx.Z = ctx.R0 == 0;
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA42Cu, isThumb: true); goto L1; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 4, isThumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA42Cu, true); goto L1; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 4, true);
             ctx.R2 = Loads.Word((uint)ctx.R0);
             uint _a2c_020AA424 = ctx.R6;
             uint _a2s_020AA424 = 0u;
@@ -120,7 +120,7 @@ public static partial class Funcs
             Recomp.LookupFunc(_lk_020AA428)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA42Cu)) return;
         L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = ctx.R0 + 68u;
             uint _a2c_020AA430 = ctx.R6;
@@ -130,21 +130,21 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             ctx.C = ctx.R1 < _a2c_020AA430;
             ctx.V = (int)((_a2c_020AA430 ^ ctx.R1) & (_a2s_020AA430 ^ ctx.R1)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA437 | 1u);
             Recomp.PushActiveCall(0x020AA436u);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA436u)) return;
         L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 2, true);
             // R5 is the list index. It survives the calls because the routine saved it and
             // restores it on exit.
             ctx.R5 = 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA454u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA454u, true);
             goto L6;
         L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 3, isThumb: true) + CPUTiming.FetchCycles(0x020AA440u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA420u, 3, true) + CPUTiming.FetchCycles(0x020AA440u, 3, true);
             Recomp.NoteBlock(ctx, 0x020AA43Au);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020AA43Au);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 32u));
@@ -159,14 +159,14 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             ctx.C = ctx.R1 < _a2c_020AA440;
             ctx.V = (int)((_a2c_020AA440 ^ ctx.R1) & (_a2s_020AA440 ^ ctx.R1)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA447 | 1u);
             Recomp.PushActiveCall(0x020AA446u);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA446u)) return;
         L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 6, true);
             // The list base is reloaded after each call, while R7 keeps the entry offset for the
             // second call on the same entry.
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 32u));
@@ -179,29 +179,29 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             ctx.C = ctx.R0 < _a2c_020AA44D;
             ctx.V = (int)((_a2c_020AA44D ^ ctx.R0) & (_a2s_020AA44D ^ ctx.R0)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA453 | 1u);
             Recomp.PushActiveCall(0x020AA452u);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA452u)) return;
         L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 1, true);
             ctx.R5 = ctx.R5 + 1u;
         L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 3, true);
             // The count is re-read from the object on every pass, so a change made by the callee
             // affects how many entries are visited. A count of zero skips the loop. The comparison
             // is unsigned.
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 36u));
             ctx.C = ctx.R5 >= ctx.R0;
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA43Au, isThumb: true); goto L3; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 2, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA43Au, true); goto L3; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 2, true);
             ctx.R5 = 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA478u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA478u, true);
             goto L10;
         L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 1, isThumb: true) + CPUTiming.FetchCycles(0x020AA460u, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA440u, 1, true) + CPUTiming.FetchCycles(0x020AA460u, 5, true);
             Recomp.NoteBlock(ctx, 0x020AA45Eu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020AA45Eu);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 44u));
@@ -214,14 +214,14 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             ctx.C = ctx.R1 < _a2c_020AA464;
             ctx.V = (int)((_a2c_020AA464 ^ ctx.R1) & (_a2s_020AA464 ^ ctx.R1)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA46B | 1u);
             Recomp.PushActiveCall(0x020AA46Au);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA46Au)) return;
         L8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 6, true);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 44u));
             ctx.R1 = ctx.R6;
             ctx.R0 = (uint)(ctx.R0 + ctx.R7);
@@ -232,26 +232,26 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             ctx.C = ctx.R0 < _a2c_020AA481;
             ctx.V = (int)((_a2c_020AA481 ^ ctx.R0) & (_a2s_020AA481 ^ ctx.R0)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA477 | 1u);
             Recomp.PushActiveCall(0x020AA476u);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA476u)) return;
         L9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 1, true);
             ctx.R5 = ctx.R5 + 1u;
         L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 3, true);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 48u));
             ctx.C = ctx.R5 >= ctx.R0;
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA45Eu, isThumb: true); goto L7; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 1, isThumb: true) + CPUTiming.FetchCycles(0x020AA480u, 1, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA45Eu, true); goto L7; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA460u, 1, true) + CPUTiming.FetchCycles(0x020AA480u, 1, true);
             ctx.R5 = 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA490u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA490u, true);
             goto L13;
         L11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 6, true);
             Recomp.NoteBlock(ctx, 0x020AA482u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020AA482u);
             ctx.R1 = Loads.Word((uint)(ctx.R4 + 56u));
@@ -266,21 +266,21 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             ctx.C = ctx.R1 < _a2c_020AA48A;
             ctx.V = (int)((_a2c_020AA48A ^ ctx.R1) & (_a2s_020AA48A ^ ctx.R1)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020AB930u, true);
             ctx.R14 = (uint)(0x020AA48F | 1u);
             Recomp.PushActiveCall(0x020AA48Eu);
             Funcs.FUN_020AB930(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA48Eu)) return;
         L12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 1, true);
             ctx.R5 = ctx.R5 + 1u;
         L13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 3, true);
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 60u));
             ctx.C = ctx.R5 >= ctx.R0;
-            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA482u, isThumb: true); goto L11; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 5, isThumb: true);
+            if (!ctx.C) { Scheduler.Cycles += CPUTiming.JumpCycles(0x020AA482u, true); goto L11; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA480u, 5, true);
             // This call receives the address 68 bytes into the object that offset 20 points to,
             // with this object passed as R1.
             ctx.R0 = Loads.Word((uint)(ctx.R4 + 20u));
@@ -292,14 +292,14 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             ctx.C = ctx.R0 < _a2c_020AA49B;
             ctx.V = (int)((_a2c_020AA49B ^ ctx.R0) & (_a2s_020AA49B ^ ctx.R0)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB38u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB38u, true);
             ctx.R14 = (uint)(0x020AA4A1 | 1u);
             Recomp.PushActiveCall(0x020AA4A0u);
             Funcs.FUN_020ABB38(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA4A0u)) return;
         L14:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA4A0u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA4A0u, 4, true);
             // The argument order is reversed here. The saved second argument goes in R0 and the
             // object goes in R1.
             ctx.R0 = ctx.R6;
@@ -310,14 +310,14 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             ctx.C = ctx.R1 < _a2c_020AA4A5;
             ctx.V = (int)((_a2c_020AA4A5 ^ ctx.R1) & (_a2s_020AA4A5 ^ ctx.R1)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB24u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB24u, true);
             ctx.R14 = (uint)(0x020AA4A9 | 1u);
             Recomp.PushActiveCall(0x020AA4A8u);
             Funcs.FUN_020ABB24(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA4A8u)) return;
         L15:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AA4A0u, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AA4A0u, 1, true);
             {
                 uint _spc = ctx.R13;
                 // This restores R3-R7 from the frame, and the sixth word is taken as the branch
@@ -328,7 +328,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32((uint)(_spc + 12u));
                 ctx.R7 = Memory.Read32((uint)(_spc + 16u));
                 uint _target = Memory.Read32((uint)(_spc + 20u));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_spc, 6, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_spc, 6, false);
                 ctx.R13 = (uint)(_spc + 24u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
                 // A normal exit pops the same return address the caller passed in R14, ignoring

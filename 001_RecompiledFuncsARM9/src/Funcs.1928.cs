@@ -1,16 +1,10 @@
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Exceptions;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.PartialRegisters;
 using static NTRModern.ARM9.Memory;        // 32-bit loads/stores
-using static NTRModern.ARM9.MemoryHalf;    // 16-bit loads/stores
-using static NTRModern.ARM9.MemoryByte;    // 8-bit loads/stores
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Cp15;
-using static LibRecomp.ARM9.Multiply;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
 using System.Runtime.Intrinsics;

@@ -54,7 +54,7 @@ public static partial class Funcs {
                 Memory.Write32(A + 0x0c, LR);
                 // A multi-word store costs less than separate writes, so the saving is taken off
                 // the fetch cost already charged.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 4, true);
                 SP = D - 0x10;
             }
             // 020aa5f6: mov r5, r0
@@ -287,7 +287,7 @@ public static partial class Funcs {
                 uint A = D - 0x08;
                 Memory.Write32(A, R4);
                 Memory.Write32(A + 0x04, LR);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 2, true);
                 SP = D - 0x08;
             }
             // 020aa63e: mov r4, r0
@@ -531,7 +531,7 @@ public static partial class Funcs {
                 Memory.Write32(A + 0x04, R3);
                 Memory.Write32(A + 0x08, R4);
                 Memory.Write32(A + 0x0c, LR);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(A, 4, true);
                 SP = D - 0x10;
             }
             // 020aa68e: ldr r1, [pc, #0x18]

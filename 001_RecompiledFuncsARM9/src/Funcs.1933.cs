@@ -34,7 +34,7 @@ public static partial class Funcs {
             Memory.Write32(__stackStart + 0xcu, ctx.R14);
             // Credits the sequential-access saving for the four-word push charged with the fetch
             // above.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackStart, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackStart, 4, true);
             ctx.R13 = __origSP - 0x10u;
             // These extra 16 bytes are a local buffer. [sp] and [sp+4] form the request for
             // FUN_02007254, and [sp+8..0xF] receive the 8-byte entry it fills.
@@ -73,7 +73,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(__stackSrc + 0x4u);
                 ctx.R5 = Memory.Read32(__stackSrc + 0x8u);
                 var __cpsrPop = Memory.Read32(__stackSrc + 0xcu);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, false);
                 ctx.R13 = __origSP + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__cpsrPop, (__cpsrPop & 1u) != 0u);
                 // A popped PC equal to the caller's return address is the normal return; any other
@@ -179,7 +179,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(__stackSrc + 0x4u);
                 ctx.R5 = Memory.Read32(__stackSrc + 0x8u);
                 var __cpsrPop = Memory.Read32(__stackSrc + 0xcu);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, false);
                 ctx.R13 = __origSP + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__cpsrPop, (__cpsrPop & 1u) != 0u);
                 if ((__cpsrPop & ~1u) == __retAddr) goto LAB_02007764_done;

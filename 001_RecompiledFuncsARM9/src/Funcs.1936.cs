@@ -24,7 +24,7 @@ public static partial class Funcs
 			{
 				// Fetches are charged per 32-byte block: 4 in the block at 0x02007AC0 and 3 in the
 				// block at 0x02007AE0, where the routine crosses the boundary.
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585856u, 4, constant: true) + CPUTiming.FetchCycles(33585888u, 3, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585856u, 4, true) + CPUTiming.FetchCycles(33585888u, 3, true);
 				Recomp.NoteBlock(ctx, 33585880u);
 				if (Scheduler.Cycles >= Scheduler.NextEvent)
 				{
@@ -34,7 +34,7 @@ public static partial class Funcs
 				uint num2 = r13 - 8;
 				Memory.Write32(num2, ctx.R4);
 				Memory.Write32(num2 + 4, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, load: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
 				ctx.R13 = r13 - 8;
 				// R1 is copied to R4 before R1 is overwritten with 8. This routine pushes and
 				// restores R4, so the pointer survives the call.
@@ -66,7 +66,7 @@ public static partial class Funcs
 					return;
 				}
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585888u, 7, constant: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585888u, 7, true);
 			ctx.R1 = 0u;
 			Memory.Write32(ctx.R4 + 4, ctx.R1);
 			ctx.R2 = Loads.Word(ctx.R4 + 12);
@@ -80,7 +80,7 @@ public static partial class Funcs
 			uint r4 = r3;
 			ctx.R4 = Memory.Read32(r4);
 			uint addr = Memory.Read32(r4 + 4);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(r4, 2);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(r4, 2, false);
 			ctx.R13 = r3 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
 			// This compares against the entry R14 without its Thumb bit. An equal address is a
@@ -131,7 +131,7 @@ public static partial class Funcs
 			}
 			if (resumePoint == 0)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585888u, 6, constant: true) + CPUTiming.FetchCycles(33585920u, 1, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585888u, 6, true) + CPUTiming.FetchCycles(33585920u, 1, true);
 				Recomp.NoteBlock(ctx, 33585908u);
 				if (Scheduler.Cycles >= Scheduler.NextEvent)
 				{
@@ -143,7 +143,7 @@ public static partial class Funcs
 				Memory.Write32(num2 + 4, ctx.R4);
 				Memory.Write32(num2 + 8, ctx.R5);
 				Memory.Write32(num2 + 12, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, load: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, true);
 				ctx.R13 = r - 16;
 				ctx.R13 -= 72;
 				// R4 keeps the buffer address across both calls, and R5 keeps the entry R0,
@@ -170,7 +170,7 @@ public static partial class Funcs
 			}
 			if (resumePoint <= 1)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585920u, 6, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585920u, 6, true);
 				uint num7 = ctx.R4;
 				uint num8 = 0u;
 				uint num9 = num7 + num8;
@@ -194,7 +194,7 @@ public static partial class Funcs
 					return;
 				}
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585920u, 2, constant: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585920u, 2, true);
 			// The 72 bytes are released first so the pop reads the four words pushed at entry.
 			ctx.R13 += 72;
 			uint num6 = ctx.R13;
@@ -203,7 +203,7 @@ public static partial class Funcs
 			ctx.R4 = Memory.Read32(r2 + 4);
 			ctx.R5 = Memory.Read32(r2 + 8);
 			uint addr = Memory.Read32(r2 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, false);
 			ctx.R13 = num6 + 16;
 			Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
 			if ((addr & 0xFFFFFFFEu) != num)
@@ -242,7 +242,7 @@ public static partial class Funcs
 			}
 			if (resumePoint == 0)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585920u, 6, constant: true) + CPUTiming.FetchCycles(33585952u, 1, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585920u, 6, true) + CPUTiming.FetchCycles(33585952u, 1, true);
 				Recomp.NoteBlock(ctx, 33585940u);
 				if (Scheduler.Cycles >= Scheduler.NextEvent)
 				{
@@ -254,7 +254,7 @@ public static partial class Funcs
 				Memory.Write32(num2 + 4, ctx.R4);
 				Memory.Write32(num2 + 8, ctx.R5);
 				Memory.Write32(num2 + 12, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, load: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, true);
 				ctx.R13 = r - 16;
 				ctx.R13 -= 72;
 				ctx.R4 = ctx.R13;
@@ -279,7 +279,7 @@ public static partial class Funcs
 			}
 			if (resumePoint <= 1)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585952u, 6, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585952u, 6, true);
 				uint num7 = ctx.R4;
 				uint num8 = 0u;
 				uint num9 = num7 + num8;
@@ -301,7 +301,7 @@ public static partial class Funcs
 					return;
 				}
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585952u, 2, constant: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585952u, 2, true);
 			ctx.R13 += 72;
 			uint num6 = ctx.R13;
 			uint r2 = num6;
@@ -309,7 +309,7 @@ public static partial class Funcs
 			ctx.R4 = Memory.Read32(r2 + 4);
 			ctx.R5 = Memory.Read32(r2 + 8);
 			uint addr = Memory.Read32(r2 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, false);
 			ctx.R13 = num6 + 16;
 			Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
 			if ((addr & 0xFFFFFFFEu) != num)
@@ -347,7 +347,7 @@ public static partial class Funcs
 			}
 			if (resumePoint == 0)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585952u, 6, constant: true) + CPUTiming.FetchCycles(33585984u, 1, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585952u, 6, true) + CPUTiming.FetchCycles(33585984u, 1, true);
 				Recomp.NoteBlock(ctx, 33585972u);
 				if (Scheduler.Cycles >= Scheduler.NextEvent)
 				{
@@ -359,7 +359,7 @@ public static partial class Funcs
 				Memory.Write32(num2 + 4, ctx.R4);
 				Memory.Write32(num2 + 8, ctx.R5);
 				Memory.Write32(num2 + 12, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, load: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, true);
 				ctx.R13 = r - 16;
 				ctx.R13 -= 72;
 				ctx.R4 = ctx.R13;
@@ -384,7 +384,7 @@ public static partial class Funcs
 			}
 			if (resumePoint <= 1)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585984u, 6, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585984u, 6, true);
 				uint num7 = ctx.R4;
 				uint num8 = 0u;
 				uint num9 = num7 + num8;
@@ -406,7 +406,7 @@ public static partial class Funcs
 					return;
 				}
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585984u, 2, constant: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33585984u, 2, true);
 			ctx.R13 += 72;
 			uint num6 = ctx.R13;
 			uint r2 = num6;
@@ -414,7 +414,7 @@ public static partial class Funcs
 			ctx.R4 = Memory.Read32(r2 + 4);
 			ctx.R5 = Memory.Read32(r2 + 8);
 			uint addr = Memory.Read32(r2 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, false);
 			ctx.R13 = num6 + 16;
 			Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
 			if ((addr & 0xFFFFFFFEu) != num)
@@ -452,7 +452,7 @@ public static partial class Funcs
 			}
 			if (resumePoint == 0)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33585984u, 6, constant: true) + CPUTiming.FetchCycles(33586016u, 1, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33585984u, 6, true) + CPUTiming.FetchCycles(33586016u, 1, true);
 				Recomp.NoteBlock(ctx, 33586004u);
 				if (Scheduler.Cycles >= Scheduler.NextEvent)
 				{
@@ -464,7 +464,7 @@ public static partial class Funcs
 				Memory.Write32(num2 + 4, ctx.R4);
 				Memory.Write32(num2 + 8, ctx.R5);
 				Memory.Write32(num2 + 12, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, load: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 4, true);
 				ctx.R13 = r - 16;
 				ctx.R13 -= 72;
 				ctx.R4 = ctx.R13;
@@ -489,7 +489,7 @@ public static partial class Funcs
 			}
 			if (resumePoint <= 1)
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(33586016u, 6, constant: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(33586016u, 6, true);
 				uint num7 = ctx.R4;
 				uint num8 = 0u;
 				uint num9 = num7 + num8;
@@ -511,7 +511,7 @@ public static partial class Funcs
 					return;
 				}
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33586016u, 2, constant: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33586016u, 2, true);
 			ctx.R13 += 72;
 			uint num6 = ctx.R13;
 			uint r2 = num6;
@@ -519,7 +519,7 @@ public static partial class Funcs
 			ctx.R4 = Memory.Read32(r2 + 4);
 			ctx.R5 = Memory.Read32(r2 + 8);
 			uint addr = Memory.Read32(r2 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, false);
 			ctx.R13 = num6 + 16;
 			Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
 			if ((addr & 0xFFFFFFFEu) != num)

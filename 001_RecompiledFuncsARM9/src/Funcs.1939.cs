@@ -25,7 +25,7 @@ public static partial class Funcs
             // Fetch cost is split by 32-byte-aligned base. The four halfwords
             // 0x02007D38–0x02007D3E are charged against 0x02007D20, and the two at
             // 0x02007D40–0x02007D42 against 0x02007D40.
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586464u, 4, isARM: true) + CPUTiming.FetchCycles(33586496u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586464u, 4, true) + CPUTiming.FetchCycles(33586496u, 2, true);
             Recomp.NoteBlock(ctx, 33586488u);
             // Pending scheduler events run before the body touches any register or memory, as soon
             // as the cycle count reaches the next event time.
@@ -39,7 +39,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 4u, ctx.R4);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 8u, ctx.R5);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 12u, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, true);
             sp -= 0x10u;
             ctx.R13 = sp;
             // r1 and r3 are kept in r5 and r4 across the first call. r2 moves into r1, and r0
@@ -69,7 +69,7 @@ public static partial class Funcs
             }
             HdrLabel33586500: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 4, true);
             // The second call gets FUN_02007F30's result in r0, the original r1 in r1 and the
             // original r3 in r2.
             ctx.R1 = ctx.R5;
@@ -90,7 +90,7 @@ public static partial class Funcs
             }
             HdrLabel33586508: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586496u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586496u, 2, true);
             // r0 is always 0 on return, whatever FUN_01FF9A60 returned.
             var r0_3 = 0u;
             ctx.N = (r0_3 >> 31) != 0;
@@ -102,7 +102,7 @@ public static partial class Funcs
             ctx.R4 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip85 + 4u);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip85 + 8u);
             var retAddr = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip85 + 12u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip85, 4, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip85, 4, false);
             ctx.R13 = hlt__roundTrip85 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
             // A popped return address that differs from the entry lr means the saved lr word was
@@ -135,7 +135,7 @@ public static partial class Funcs
             }
 
             // All six halfwords, 0x02007D50–0x02007D5A, fall under the 32-byte base 0x02007D40.
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 6, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 6, true);
             Recomp.NoteBlock(ctx, 33586512u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33586512u);
             uint sp = ctx.R13;
@@ -145,7 +145,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 4u, ctx.R4);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 8u, ctx.R5);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 12u, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, true);
             sp -= 0x10u;
             ctx.R13 = sp;
             ctx.R5 = ctx.R1;
@@ -167,7 +167,7 @@ public static partial class Funcs
             }
             HdrLabel33586524: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 2, isARM: true) + CPUTiming.FetchCycles(33586528u, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586496u, 2, true) + CPUTiming.FetchCycles(33586528u, 3, true);
             // Unlike FUN_02007D38, the first two arguments are swapped: FUN_02007F30's result goes
             // in r1 and the original r1 in r0.
             var r1_2 = ctx.R0;
@@ -190,7 +190,7 @@ public static partial class Funcs
             }
             HdrLabel33586534: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586528u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586528u, 2, true);
             var r0_3 = 0u;
             ctx.N = (r0_3 >> 31) != 0;
             ctx.Z = r0_3 == 0u;
@@ -201,7 +201,7 @@ public static partial class Funcs
             ctx.R4 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip103 + 4u);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip103 + 8u);
             var retAddr = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip103 + 12u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip103, 4, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip103, 4, false);
             ctx.R13 = hlt__roundTrip103 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
             if ((retAddr & ~1u) != __jmpTarget)
@@ -229,7 +229,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33586596u)) goto HdrLabel33586596;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586528u, 10, isARM: true) + CPUTiming.FetchCycles(33586560u, 5, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586528u, 10, true) + CPUTiming.FetchCycles(33586560u, 5, true);
             Recomp.NoteBlock(ctx, 33586540u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33586540u);
             uint sp = ctx.R13;
@@ -237,7 +237,7 @@ public static partial class Funcs
             dstAdjSp = sp - 8u;
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 0u, ctx.R4);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 4u, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 2, true);
             sp -= 8u;
             ctx.R13 = sp;
             ctx.R4 = ctx.R0;
@@ -265,7 +265,7 @@ public static partial class Funcs
             }
             else
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 1, isARM: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 1, true);
                 // The default comes from a literal-pool word, so its cost is charged as a word
                 // read at 0x02007DA8.
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33586600u);
@@ -276,7 +276,7 @@ public static partial class Funcs
             }
             HdrLabel33586572: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 4, true);
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 32u, ctx.R1);
             ctx.R1 = Loads.Word(ctx.R13 + 20u);
             var r1_4 = ctx.R1;
@@ -287,7 +287,7 @@ public static partial class Funcs
             }
             else
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 1, isARM: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 1, true);
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33586604u);
                 // Likewise, a zero fourth stack argument becomes 0x02007D51, which is FUN_02007D50
                 // with the Thumb bit set.
@@ -295,7 +295,7 @@ public static partial class Funcs
             }
             HdrLabel33586582: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 5, isARM: true) + CPUTiming.FetchCycles(33586592u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586560u, 5, true) + CPUTiming.FetchCycles(33586592u, 2, true);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33586608u);
             // FUN_02006A88 receives r0 unchanged, r1 = the block at r0 + 40, r2 = 0x020E21C8 and
             // r3 = 0.
@@ -320,12 +320,12 @@ public static partial class Funcs
             }
             HdrLabel33586596: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586592u, 1, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586592u, 1, true);
             var hlt__m0rt141 = ctx.R13;
             var hlt__rt141 = hlt__m0rt141;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(hlt__rt141);
             var retAddr = NTRModern.ARM9.Memory.Read32(hlt__rt141 + 4u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__rt141, 2, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__rt141, 2, false);
             ctx.R13 = hlt__m0rt141 + 8u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
             if ((retAddr & ~1u) != __jmpTarget)
@@ -359,7 +359,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33586642u)) goto HdrLabel33586642;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586592u, 6, isARM: true) + CPUTiming.FetchCycles(33586624u, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586592u, 6, true) + CPUTiming.FetchCycles(33586624u, 3, true);
             Recomp.NoteBlock(ctx, 33586612u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33586612u);
             uint sp = ctx.R13;
@@ -369,7 +369,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 4u, ctx.R4);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 8u, ctx.R5);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 12u, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, true);
             sp -= 0x10u;
             ctx.R13 = sp;
             ctx.R5 = ctx.R0;
@@ -391,7 +391,7 @@ public static partial class Funcs
                 // On a mismatch the call is skipped and r4 is still 0, so the routine returns 0.
                 goto HdrLabel33586642;
             }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 3, true);
             var r5 = ctx.R5;
             var r1_1 = r5 + 0u;
             ctx.N = (r1_1 >> 31) != 0;
@@ -411,7 +411,7 @@ public static partial class Funcs
             }
             HdrLabel33586636: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 2, true);
             var r0_2 = ctx.R0;
             ctx.Z = r0_2 == 0u;
             if (!ctx.Z)
@@ -420,12 +420,12 @@ public static partial class Funcs
             }
             else
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 1, isARM: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 1, true);
                 ctx.R4 = 1u;
             }
             HdrLabel33586642: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586624u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586624u, 2, true);
             var r4 = ctx.R4;
             var r0_3 = r4 + 0u;
             ctx.N = (r0_3 >> 31) != 0;
@@ -439,7 +439,7 @@ public static partial class Funcs
             ctx.R4 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip157 + 4u);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip157 + 8u);
             var retAddr = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip157 + 12u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip157, 4, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip157, 4, false);
             ctx.R13 = hlt__roundTrip157 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
             if ((retAddr & ~1u) != __jmpTarget)
@@ -467,7 +467,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(33586682u)) goto HdrLabel33586682;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 2, isARM: true) + CPUTiming.FetchCycles(33586656u, 7, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586624u, 2, true) + CPUTiming.FetchCycles(33586656u, 7, true);
             Recomp.NoteBlock(ctx, 33586652u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33586652u);
             uint sp = ctx.R13;
@@ -477,7 +477,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 4u, ctx.R4);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 8u, ctx.R5);
             NTRModern.ARM9.Memory.Write32(dstAdjSp + 12u, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(dstAdjSp, 4, true);
             sp -= 0x10u;
             ctx.R13 = sp;
             ctx.R5 = ctx.R0;
@@ -496,7 +496,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33586682u, true);
                 goto HdrLabel33586682;
             }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 3, true);
             var r5 = ctx.R5;
             var r1_1 = r5 + 0u;
             ctx.N = (r1_1 >> 31) != 0;
@@ -514,7 +514,7 @@ public static partial class Funcs
             }
             HdrLabel33586676: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 2, true);
             var r0_2 = ctx.R0;
             ctx.Z = r0_2 == 0u;
             if (!ctx.Z)
@@ -523,12 +523,12 @@ public static partial class Funcs
             }
             else
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 1, isARM: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33586656u, 1, true);
                 ctx.R4 = 1u;
             }
             HdrLabel33586682: ;
 
-            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586656u, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33586656u, 2, true);
             var r4 = ctx.R4;
             var r0_3 = r4 + 0u;
             ctx.N = (r0_3 >> 31) != 0;
@@ -542,7 +542,7 @@ public static partial class Funcs
             ctx.R4 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip170 + 4u);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip170 + 8u);
             var retAddr = NTRModern.ARM9.Memory.Read32(hlt__n1roundTrip170 + 12u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip170, 4, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(hlt__n1roundTrip170, 4, false);
             ctx.R13 = hlt__roundTrip170 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
             if ((retAddr & ~1u) != __jmpTarget)

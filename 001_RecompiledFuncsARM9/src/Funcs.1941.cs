@@ -37,7 +37,7 @@ public static partial class Funcs
             // Each fetch charge names a 32-byte-aligned block and a count of 2-byte Thumb
             // instructions in it. Here the three instructions at 0x02007f94, 0x02007f96 and
             // 0x02007f98 sit in the block at 0x02007f80.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 3, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 3, true);
             NoteBlock(ctx, 0x02007f94);
             // Pending events are serviced once, after the first block is charged and before
             // anything is pushed.
@@ -51,7 +51,7 @@ public static partial class Funcs
             Memory.Write32((uint)(_entrySp - 4), ctx.R14);
             // Storing two consecutive words costs less than two separate stores, so the difference
             // is credited back.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, true);
             ctx.R13 = _entrySp - 8;
             
             {
@@ -63,10 +63,10 @@ public static partial class Funcs
                 ctx.V = (int)((_op0 ^ _op1) & (_op0 ^ _res)) < 0;
             }            if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fc4, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fc4, true);
                 goto L_02007fc4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 2, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 2, true);
             
             {
                 // Only Z and V are updated by this compare. The branch reads Z, while N and C
@@ -80,13 +80,13 @@ public static partial class Funcs
             {
                 // With R1 equal to 9, control falls straight into L_02007fa4 because that label
                 // follows this block.
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fa4, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fa4, true);
             }
             else
             {
                 // The not-taken path spans two blocks, one instruction in each, so both are
                 // charged.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 1, is_arm9: true) + CPUTiming.FetchCycles(0x02007fa0, 1, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02007f80, 1, true) + CPUTiming.FetchCycles(0x02007fa0, 1, true);
                 
                 {
                     uint _op0 = (uint)(ctx.R1);
@@ -98,15 +98,15 @@ public static partial class Funcs
                     ctx.V = (int)((_op0 ^ _op1) & (_op0 ^ _res)) < 0;
                 }                if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fb4, is_arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fb4, true);
                     goto L_02007fb4;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 1, is_arm9: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fc8, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02007fc8, true);
                 goto L_02007fc8;
             }
         L_02007fa4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 6, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 6, true);
             // Charges the literal read at 0x02007fcc that supplies the constant loaded next.
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02007fcc);
             ctx.R0 = 0x02115c18;
@@ -122,7 +122,7 @@ public static partial class Funcs
                 // cleared, so C always ends false here.
                 ctx.C = ((ctx.R0 & 0x8000) != 0);
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020099ac, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020099ac, true);
             // The return address carries bit 0 set to mark Thumb state. PushActiveCall and
             // TryResumeAt use the even address.
             ctx.R14 = 0x02007fb1;
@@ -134,7 +134,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x02007fb0)) return;
             
         L_02007fb0:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fa0, 2, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fa0, 2, true);
             ctx.R0 = 0;
             ctx.N = ((int)ctx.R0 < 0);
             ctx.Z = ctx.R0 == 0;
@@ -142,7 +142,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 ctx.R3 = Memory.Read32(_sp);
                 uint _pc = Memory.Read32(_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 // A popped address equal to the caller's return address is an ordinary return.
@@ -171,7 +171,7 @@ public static partial class Funcs
                 return;
             }
         L_02007fb4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 6, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02007fa0, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02007fcc);
             ctx.R0 = 0x02115c18;
             ctx.R0 = Loads.Word(ctx.R0 + 4u);
@@ -182,7 +182,7 @@ public static partial class Funcs
                 ctx.Z = _res == 0;
                 ctx.C = ((ctx.R0 & 0x8000) != 0);
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020099f4, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020099f4, true);
             ctx.R14 = 0x02007fc1;
             PushActiveCall(0x02007fc0);
             Funcs.FUN_020099F4(ctx);
@@ -190,7 +190,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x02007fc0)) return;
             
         L_02007fc0:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, true);
             ctx.R0 = 0;
             ctx.N = ((int)ctx.R0 < 0);
             ctx.Z = ctx.R0 == 0;
@@ -198,7 +198,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 ctx.R3 = Memory.Read32(_sp);
                 uint _pc = Memory.Read32(_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
@@ -217,7 +217,7 @@ public static partial class Funcs
                 return;
             }
         L_02007fc4:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, true);
             ctx.R0 = 0x00000004;
             ctx.N = ((int)ctx.R0 < 0);
             ctx.Z = ctx.R0 == 0;
@@ -225,7 +225,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 ctx.R3 = Memory.Read32(_sp);
                 uint _pc = Memory.Read32(_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
@@ -246,7 +246,7 @@ public static partial class Funcs
         L_02007fc8:
             do
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, is_arm9: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007fc0, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02007fd0);
                 // This is a literal load, so N and Z keep whatever values they had. The body
                 // leaves through a return, a goto or a throw on every pass.
@@ -255,7 +255,7 @@ public static partial class Funcs
                     uint _sp = ctx.R13;
                     ctx.R3 = Memory.Read32(_sp);
                     uint _pc = Memory.Read32(_sp + 4u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                     ctx.R13 = _sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                     if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
@@ -293,7 +293,7 @@ public static partial class Funcs
                 if (TakePendingResume((uint)0x020aa9be)) goto L_020aa9be;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa980, 6, is_arm9: true) + CPUTiming.FetchCycles(0x020aa9a0, 3, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa980, 6, true) + CPUTiming.FetchCycles(0x020aa9a0, 3, true);
             NoteBlock(ctx, 0x020aa994);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x020aa994);
@@ -301,7 +301,7 @@ public static partial class Funcs
             ctx.R13 -= 8;
             Memory.Write32((uint)(_entrySp - 8), ctx.R4);
             Memory.Write32((uint)(_entrySp - 4), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, true);
             ctx.R13 = _entrySp - 8;
             ctx.R4 = ctx.R0;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020aa9c4);
@@ -319,11 +319,11 @@ public static partial class Funcs
                 ctx.R0 = _res;
             }            if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020aa9b0, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020aa9b0, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 5, is_arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 5, true);
                 ctx.R0 = Loads.Word(ctx.R4 + 0x14u);
                 ctx.R1 = ctx.R4;
                 
@@ -336,7 +336,7 @@ public static partial class Funcs
                     ctx.C = _res < _op0;
                     ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                     ctx.R0 = _res;
-                }                Scheduler.Cycles += CPUTiming.JumpCycles(0x020abb38, is_arm9: true);
+                }                Scheduler.Cycles += CPUTiming.JumpCycles(0x020abb38, true);
                 ctx.R14 = 0x020aa9b1;
                 PushActiveCall(0x020aa9b0);
                 Funcs.FUN_020ABB38(ctx);
@@ -345,7 +345,7 @@ public static partial class Funcs
                 
             }
         L_020aa9b0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 4, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 4, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -357,7 +357,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a4648, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a4648, true);
             ctx.R14 = 0x020aa9b9;
             PushActiveCall(0x020aa9b8);
             Funcs.FUN_020A4648(ctx);
@@ -365,7 +365,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9b8)) return;
             
         L_020aa9b8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 3, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9a0, 3, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -379,7 +379,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8e5c, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8e5c, true);
             ctx.R14 = 0x020aa9bf;
             PushActiveCall(0x020aa9be);
             Funcs.FUN_020A8E5C(ctx);
@@ -387,7 +387,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9be)) return;
             
         L_020aa9be:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9a0, 1, is_arm9: true) + CPUTiming.FetchCycles(0x020aa9c0, 1, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9a0, 1, true) + CPUTiming.FetchCycles(0x020aa9c0, 1, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -403,7 +403,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 ctx.R4 = Memory.Read32(_sp);
                 uint _pc = Memory.Read32(_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
@@ -435,7 +435,7 @@ public static partial class Funcs
                 if (TakePendingResume((uint)0x020aa9e2)) goto L_020aa9e2;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9c0, 10, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9c0, 10, true);
             NoteBlock(ctx, 0x020aa9c8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x020aa9c8);
@@ -445,7 +445,7 @@ public static partial class Funcs
             Memory.Write32((uint)(_entrySp - 12), ctx.R3);
             Memory.Write32((uint)(_entrySp - 8), ctx.R4);
             Memory.Write32((uint)(_entrySp - 4), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, is_arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, true);
             ctx.R13 = _entrySp - 16;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020aa9e4);
             ctx.R1 = 0x01000001;
@@ -470,7 +470,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R2 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a4678, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a4678, true);
             ctx.R14 = 0x020aa9dd;
             PushActiveCall(0x020aa9dc);
             Funcs.FUN_020A4678(ctx);
@@ -478,7 +478,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9dc)) return;
             
         L_020aa9dc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9c0, 2, is_arm9: true) + CPUTiming.FetchCycles(0x020aa9e0, 1, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9c0, 2, true) + CPUTiming.FetchCycles(0x020aa9e0, 1, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -490,7 +490,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a414c, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a414c, true);
             ctx.R14 = 0x020aa9e3;
             PushActiveCall(0x020aa9e2);
             Funcs.FUN_020A414C(ctx);
@@ -498,7 +498,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9e2)) return;
             
         L_020aa9e2:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9e0, 1, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9e0, 1, true);
             {
                 uint _sp = ctx.R13;
                 // R2 and R3 receive the buffer's current contents, not their values on entry, so
@@ -507,7 +507,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_sp + 4u);
                 ctx.R4 = Memory.Read32(_sp + 8u);
                 uint _pc = Memory.Read32(_sp + 12u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false);
                 ctx.R13 = _sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
@@ -533,7 +533,7 @@ public static partial class Funcs
                 if (TakePendingResume((uint)0x020aa9f6)) goto L_020aa9f6;
             }
             
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9e0, 4, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9e0, 4, true);
             NoteBlock(ctx, 0x020aa9e8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x020aa9e8);
@@ -541,7 +541,7 @@ public static partial class Funcs
             ctx.R13 -= 8;
             Memory.Write32((uint)(_entrySp - 8), ctx.R4);
             Memory.Write32((uint)(_entrySp - 4), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, true);
             ctx.R13 = _entrySp - 8;
             
             {
@@ -553,7 +553,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R4 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8e5c, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8e5c, true);
             ctx.R14 = 0x020aa9f1;
             PushActiveCall(0x020aa9f0);
             Funcs.FUN_020A8E5C(ctx);
@@ -561,7 +561,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9f0)) return;
             
         L_020aa9f0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9e0, 3, is_arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020aa9e0, 3, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -573,7 +573,7 @@ public static partial class Funcs
                 ctx.C = _res < _op0;
                 ctx.V = (int)((_op0 ^ _res) & (_op1 ^ _res)) < 0;
                 ctx.R0 = _res;
-            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799c, is_arm9: true);
+            }            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799c, true);
             ctx.R14 = 0x020aa9f7;
             PushActiveCall(0x020aa9f6);
             Funcs.FUN_0205799C(ctx);
@@ -581,7 +581,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020aa9f6)) return;
             
         L_020aa9f6:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9e0, 2, is_arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020aa9e0, 2, true);
             ctx.R0 = ctx.R4;
             
             {
@@ -597,7 +597,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 ctx.R4 = Memory.Read32(_sp);
                 uint _pc = Memory.Read32(_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, is_arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
                 if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }

@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     // Cycles are charged before the event check so that pending events see the
                     // cost of this block.
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 7, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 7, true);
                     Recomp.NoteBlock(ctx, 0x020ABB24u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                         Recomp.HandleEvents(ctx, 0x020ABB24u);
@@ -49,16 +49,16 @@ namespace RecompiledFuncs.ARM9
                     // On an empty list there is no old head to point back at the node.
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB34u, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB34u, true);
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 1, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 1, true);
                         Memory.Write32(ctx.R2 + 16u, ctx.R1);
                     }
                 }
             L20ABB34:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 2, true);
                 // The head word is overwritten only after the old head has been read and linked,
                 // so its old value is not lost.
                 Memory.Write32(ctx.R0 + 0u, ctx.R1);
@@ -102,7 +102,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x020ABB52u))
                         goto L20ABB52;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 3, true);
                 Recomp.NoteBlock(ctx, 0x020ABB38u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x020ABB38u);
@@ -115,22 +115,22 @@ namespace RecompiledFuncs.ARM9
                 // +12 field. Otherwise the node at +16 has its own +12 field redirected.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB44u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB44u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 1, isThumb: true) + CPUTiming.FetchCycles(0x020ABB40u, 2, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB20u, 1, true) + CPUTiming.FetchCycles(0x020ABB40u, 2, true);
                     ctx.R0 = Loads.Word(ctx.R1 + 12u);
                     Memory.Write32(ctx.R2 + 12u, ctx.R0);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB48u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB48u, true);
                     goto L20ABB48;
                 }
             L20ABB44:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, true);
                 ctx.R2 = Loads.Word(ctx.R1 + 12u);
                 Memory.Write32(ctx.R0 + 0u, ctx.R2);
             L20ABB48:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 3, true);
                 ctx.R2 = Loads.Word(ctx.R1 + 12u);
                 {
                     uint _a = ctx.R2;
@@ -143,16 +143,16 @@ namespace RecompiledFuncs.ARM9
                 // fix-up.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB52u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB52u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, true);
                     ctx.R0 = Loads.Word(ctx.R1 + 16u);
                     Memory.Write32(ctx.R2 + 16u, ctx.R0);
                 }
             L20ABB52:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 4, true);
                 {
                     // One zero value clears both link fields and is also the return value, with N
                     // and Z set as for a move of 0.
@@ -202,7 +202,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x020ABB94u))
                         goto L20ABB94;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, isThumb: true) + CPUTiming.FetchCycles(0x020ABB60u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB40u, 2, true) + CPUTiming.FetchCycles(0x020ABB60u, 2, true);
                 Recomp.NoteBlock(ctx, 0x020ABB5Cu);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x020ABB5Cu);
@@ -215,7 +215,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32((uint)(__new_sp + 4u), ctx.R4);
                     Memory.Write32((uint)(__new_sp + 8u), ctx.R5);
                     Memory.Write32((uint)(__new_sp + 12u), ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 4, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 4, true);
                     ctx.R13 = va - 16u;
                 }
                 // R4 keeps the object pointer because R0 is reused for arguments and results.
@@ -231,10 +231,10 @@ namespace RecompiledFuncs.ARM9
                 // buffer word.
                 if ((ctx.Z || (ctx.N != ctx.V)))
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB94u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB94u, true);
                     goto L20ABB94;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 4, true);
                 ctx.R0 = ctx.R0 + 180u;
                 ctx.R2 = Loads.Word(ctx.R0 + 0u);
                 {
@@ -248,20 +248,20 @@ namespace RecompiledFuncs.ARM9
                 // check instead of growing.
                 if ((ctx.N == ctx.V))
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB72u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB72u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, true);
                     // The arithmetic shift halves toward minus infinity, so R1 = 7 gives R5 = 7 +
                     // 3 = 10.
                     ctx.R0 = (uint)((int)ctx.R1 >> 1);
                     ctx.R5 = ctx.R1 + ctx.R0;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB7Au, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB7Au, true);
                     goto L20ABB7A;
                 }
             L20ABB72:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, true);
                 // The shrink threshold is request × 32. The shift wraps for requests of 2^27 or
                 // more.
                 ctx.R0 = ctx.R1 << 5;
@@ -274,13 +274,13 @@ namespace RecompiledFuncs.ARM9
                 }
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB94u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABB94u, true);
                     goto L20ABB94;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 1, true);
                 ctx.R5 = (uint)((int)ctx.R2 >> 1);
             L20ABB7A:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, isThumb: true) + CPUTiming.FetchCycles(0x020ABB80u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB60u, 3, true) + CPUTiming.FetchCycles(0x020ABB80u, 4, true);
                 // The callee gets the old buffer in R0, the old capacity in R1 (copied from R2)
                 // and the new capacity in R2.
                 ctx.R0 = ctx.R4;
@@ -295,7 +295,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (int)((_a ^ _r) & (_b ^ _r)) < 0;
                     ctx.R2 = _r;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8BC8u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8BC8u, true);
                 // Bit 0 is set so the return lands in Thumb state at 0x020ABB88.
                 ctx.R14 = 0x020ABB89u;
                 Recomp.PushActiveCall(0x020ABB88u);
@@ -306,7 +306,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABB88u))
                     return;
             L20ABB88:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB80u, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB80u, 6, true);
                 ctx.R1 = ctx.R4;
                 ctx.R1 = ctx.R1 + 176u;
                 // The new buffer and its capacity are stored together after the call, so +176 and
@@ -316,7 +316,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R0 + 180u;
                 Memory.Write32(ctx.R0 + 0u, ctx.R5);
             L20ABB94:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABB80u, 3, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABB80u, 3, true);
                 {
                     // Every path, including the early exits, returns the word at +176.
                     uint _a = ctx.R4;
@@ -334,7 +334,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(_sp + 4u);
                     ctx.R5 = Memory.Read32(_sp + 8u);
                     uint _target_020ABB98 = Memory.Read32(_sp + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false);
                     ctx.R13 = sp + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABB98, (_target_020ABB98 & 1u) != 0);
                     if ((_target_020ABB98 & ~1u) != __return_address)
@@ -372,7 +372,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x020ABBB4u))
                         goto L20ABBB4;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB80u, 2, isThumb: true) + CPUTiming.FetchCycles(0x020ABBA0u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABB80u, 2, true) + CPUTiming.FetchCycles(0x020ABBA0u, 4, true);
                 Recomp.NoteBlock(ctx, 0x020ABB9Cu);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x020ABB9Cu);
@@ -385,7 +385,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32((uint)(__new_sp + 12u), ctx.R6);
                     Memory.Write32((uint)(__new_sp + 16u), ctx.R7);
                     Memory.Write32((uint)(__new_sp + 20u), ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 6, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 6, true);
                     ctx.R13 = va - 24u;
                 }
                 ctx.R6 = ctx.R0;
@@ -395,10 +395,10 @@ namespace RecompiledFuncs.ARM9
                 // cycle.
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020ABBBCu);
                 ctx.R7 = 0x021A75F8u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABBB4u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABBB4u, true);
                 goto L20ABBB4;
             L20ABBA8:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 4, true);
                 // Events are checked on every pass, so a long loop can still yield to the
                 // scheduler.
                 Recomp.NoteBlock(ctx, 0x020ABBA8u);
@@ -413,7 +413,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (int)((_a ^ _r) & (_b ^ _r)) < 0;
                     ctx.R1 = _r;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4174u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4174u, true);
                 ctx.R14 = 0x020ABBB1u;
                 Recomp.PushActiveCall(0x020ABBB0u);
                 Funcs.FUN_020A4174(ctx);
@@ -421,12 +421,12 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABBB0u))
                     return;
             L20ABBB0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 2, true);
                 // R4 advances in step with R5, so entry i is at base + 16 × i.
                 ctx.R4 = ctx.R4 + 16u;
                 ctx.R5 = ctx.R5 + 1u;
             L20ABBB4:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBA0u, 3, true);
                 // The count is re-read on every pass, so a callee that changes it changes how many
                 // entries are visited.
                 ctx.R0 = Loads.Word(ctx.R6 + 0u);
@@ -440,10 +440,10 @@ namespace RecompiledFuncs.ARM9
                 // Unsigned compare. A count of 0 makes no calls.
                 if ((ctx.C == false))
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABBA8u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABBA8u, true);
                     goto L20ABBA8;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABBA0u, 1, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABBA0u, 1, true);
                 {
                     uint sp = ctx.R13;
                     uint _sp = sp;
@@ -453,7 +453,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(_sp + 12u);
                     ctx.R7 = Memory.Read32(_sp + 16u);
                     uint _target_020ABBBA = Memory.Read32(_sp + 20u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                     ctx.R13 = sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABBBA, (_target_020ABBBA & 1u) != 0);
                     if ((_target_020ABBBA & ~1u) != __return_address)
@@ -485,7 +485,7 @@ namespace RecompiledFuncs.ARM9
                 // prologue and the call.
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x020ABBD2u))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBC0u, 9, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020ABBC0u, 9, true);
                     Recomp.NoteBlock(ctx, 0x020ABBC0u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                         Recomp.HandleEvents(ctx, 0x020ABBC0u);
@@ -494,7 +494,7 @@ namespace RecompiledFuncs.ARM9
                         uint __new_sp = va - 8u;
                         Memory.Write32((uint)(__new_sp + 0u), ctx.R4);
                         Memory.Write32((uint)(__new_sp + 4u), ctx.R14);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 2, isThumb: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 2, true);
                         ctx.R13 = va - 8u;
                     }
                     ctx.R4 = ctx.R0;
@@ -511,7 +511,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.V = (int)((_a ^ _r) & (_b ^ _r)) < 0;
                         ctx.R1 = _r;
                     }
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8C00u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8C00u, true);
                     ctx.R14 = 0x020ABBD3u;
                     Recomp.PushActiveCall(0x020ABBD2u);
                     Funcs.FUN_020A8C00(ctx);
@@ -521,7 +521,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // R4 still holds the object pointer across the call, and its saved value is
                 // reloaded only in the pop below.
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABBC0u, 2, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABBC0u, 2, true);
                 {
                     uint _a = ctx.R4;
                     uint _b = 0u;
@@ -535,7 +535,7 @@ namespace RecompiledFuncs.ARM9
                     uint _sp = sp;
                     ctx.R4 = Memory.Read32(_sp + 0u);
                     uint _target_020ABBD4 = Memory.Read32(_sp + 4u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
                     ctx.R13 = sp + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABBD4, (_target_020ABBD4 & 1u) != 0);
                     if ((_target_020ABBD4 & ~1u) != __return_address)

@@ -22,7 +22,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x020C886C)) goto L_020C886C;
                 if (TakePendingResume(0x020C8872)) goto L_020C8872;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C8860, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C8860, 4, true);
             NoteBlock(ctx, 0x020C8864);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { HandleEvents(ctx, 0x020C8864); }
             uint r13_20 = ctx.R13;
@@ -30,7 +30,7 @@ public static partial class Funcs
             uint r13_56 = r13_sp_55;
             Memory.Write32(r13_56 + 0, ctx.R4);
             Memory.Write32(r13_56 + 4, ctx.R14);
-            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_56, 2, isThumb: true);
+            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_56, 2, true);
 
             ctx.R13 = r13_20 - 8;
             // Flag-setting move: keeps the first argument in R4, which was pushed above and
@@ -44,11 +44,11 @@ public static partial class Funcs
             ctx.V = (int)((r0_in ^ r4_sum) & (r0_addend ^ r4_sum)) < 0;
             ctx.R4 = r4_sum;
             // The return address has its low bit set to mark Thumb state.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020C4FE8, isThumb: true); ctx.R14 = 0x020C886Du; PushActiveCall(0x020C886Cu); Funcs.FUN_020C4FE8(ctx);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020C4FE8, true); ctx.R14 = 0x020C886Du; PushActiveCall(0x020C886Cu); Funcs.FUN_020C4FE8(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020C886C)) { return; }
             L_020C886C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C8860, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C8860, 3, true);
             uint r4_in = ctx.R4;
             uint r4_addend = 0u;
             uint r0_sum = r4_in + r4_addend;
@@ -57,11 +57,11 @@ public static partial class Funcs
             ctx.C = r0_sum < r4_in;
             ctx.V = (int)((r4_in ^ r0_sum) & (r4_addend ^ r0_sum)) < 0;
             ctx.R0 = r0_sum;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, isThumb: true); ctx.R14 = 0x020C8873u; PushActiveCall(0x020C8872u); Funcs.FUN_0205799C(ctx);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, true); ctx.R14 = 0x020C8873u; PushActiveCall(0x020C8872u); Funcs.FUN_0205799C(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020C8872)) { return; }
             L_020C8872:
-            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020C8860, 2, isThumb: true) + 1;
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020C8860, 2, true) + 1;
             uint r4_value = ctx.R4;
             uint r4_zero = 0u;
             uint r0_result = r4_value + r4_zero;
@@ -75,7 +75,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(r13_sp_118 + 0);
             // The popped return address is held here rather than written to R14.
             uint r13_100 = Memory.Read32(r13_sp_118 + 4);
-            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_sp_118, 2, isThumb: false);
+            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(r13_sp_118, 2, false);
 
             ctx.R13 = r13_88 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(r13_100, (r13_100 & 1u) != 0u);

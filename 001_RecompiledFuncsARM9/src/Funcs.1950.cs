@@ -48,7 +48,7 @@ public static partial class Funcs
                     goto label_20abea4;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, codeRegion: 9, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, 9, true);
             Recomp.NoteBlock(ctx, 0x20ABE00u);
             // Pending scheduler events run at block entry, before any guest state in this block
             // changes.
@@ -83,7 +83,7 @@ public static partial class Funcs
             ctx.C = _add__result < _add__r3;
             ctx.V = (int)((_add__r3 ^ _add__result) & (_add__imm ^ _add__result)) < 0;
             ctx.R7 = _add__result;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020A4810u, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4810u, true);
             // The return address has bit 0 set so it reads as Thumb. The active-call entry lets an
             // unwind resume at the label below.
             ctx.R14 = 0x020ABE13u;
@@ -95,9 +95,9 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE12u))
                 return;
         label_20abe12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, codeRegion: 3, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, 3, true);
             ctx.R0 = ctx.R13 + 8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABD3Cu, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABD3Cu, true);
             ctx.R14 = 0x020ABE19u;
             Recomp.PushActiveCall(0x020ABE18u);
             Funcs.FUN_020ABD3C(ctx);
@@ -105,7 +105,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE18u))
                 return;
         label_20abe18:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, codeRegion: 4, codeSequential: true) + CPUTiming.FetchCycles(address: 0x020ABE20u, codeRegion: 3, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE00u, 4, true) + CPUTiming.FetchCycles(address: 0x020ABE20u, 3, true);
             ctx.R1 = Loads.Word(ctx.R5);
             var _add__r1 = ctx.R1;
             var _add__imm0 = (uint)0x1;
@@ -123,7 +123,7 @@ public static partial class Funcs
             // later.
             Memory.Write32(ctx.R4, ctx.R0);
             ctx.R0 = ctx.R13 + 8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020A414Cu, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A414Cu, true);
             ctx.R14 = 0x020ABE27u;
             Recomp.PushActiveCall(0x020ABE26u);
             Funcs.FUN_020A414C(ctx);
@@ -131,7 +131,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE26u))
                 return;
         label_20abe26:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, codeRegion: 7, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, 7, true);
             ctx.R0 = 0;
             // Previous starts at 0, so a match at the head of its chain leaves the caller's
             // previous slot null.
@@ -142,10 +142,10 @@ public static partial class Funcs
             // The bucket array pointer is at table+16 and holds 4-byte entries. Bucket 5 is at
             // offset 20.
             ctx.R0 = Loads.Word(ctx.R1 + ctx.R0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE48u, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE48u, true);
             goto label_20abe48;
         label_20abe34:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, codeRegion: 4, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, 4, true);
             Recomp.NoteBlock(ctx, 0x020ABE34u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020ABE34u);
@@ -159,11 +159,11 @@ public static partial class Funcs
             ctx.Z = _sub__result1 == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE44u, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE44u, true);
                 goto label_20abe44;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, codeRegion: 2, codeSequential: true) + CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 2, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE20u, 2, true) + CPUTiming.FetchCycles(address: 0x020ABE40u, 2, true);
             ctx.R2 = Loads.Word(ctx.R0);
             ctx.R1 = Loads.Word(ctx.R6);
             var _sub__r21 = ctx.R2;
@@ -172,28 +172,28 @@ public static partial class Funcs
             ctx.Z = _sub__result2 == 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE4Cu, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE4Cu, true);
                 goto label_20abe4c;
             }
 
         label_20abe44:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 2, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, 2, true);
             // The node is recorded as previous before moving on, so on a match previous is the
             // node just before it. The next link is at node+12.
             Memory.Write32(ctx.R7, ctx.R0);
             ctx.R0 = Loads.Word(ctx.R0 + 12);
         label_20abe48:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 2, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, 2, true);
             var _cond = ctx.R0;
             ctx.Z = _cond == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE34u, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE34u, true);
                 goto label_20abe34;
             }
 
         label_20abe4c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 2, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, 2, true);
             // A non-null node here is the match. It is returned in R0 without inserting.
             var _cmp_lhs = ctx.R0;
             var _cmp_rhs = (uint)0;
@@ -204,11 +204,11 @@ public static partial class Funcs
             ctx.V = (int)((_cmp_lhs ^ _cmp_rhs) & (_cmp_lhs ^ _cmp_result)) < 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABEA4u, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABEA4u, true);
                 goto label_20abea4;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 4, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, 4, true);
             ctx.R1 = ctx.R13 + 40;
             // sp+40 is the caller's first stack argument, because 24+16 bytes were pushed. A zero
             // byte means lookup only, and the miss returns R0 = 0.
@@ -222,11 +222,11 @@ public static partial class Funcs
             ctx.V = (int)((_cmp__r_region_3 ^ _cmp__r_region_30) & (_cmp__r_region_3 ^ _cmp__r_region_31)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABEA4u, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABEA4u, true);
                 goto label_20abea4;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, codeRegion: 4, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE40u, 4, true);
             // The table grows only when the word at table+0 (bucket count) equals the word at
             // table+4. Otherwise the entry goes straight into the bucket computed above.
             ctx.R1 = Loads.Word(ctx.R5);
@@ -237,11 +237,11 @@ public static partial class Funcs
             ctx.Z = _sub__result10 == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE9Au, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE9Au, true);
                 goto label_20abe9a;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, codeRegion: 3, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, 3, true);
             // The call below is made only when the word at table+12 is non-zero. It does not block
             // the growth that follows.
             ctx.R0 = Loads.Word(ctx.R5 + 12);
@@ -254,11 +254,11 @@ public static partial class Funcs
             ctx.V = (int)((_cmp__r_region_30_0 ^ _cmp__r_region_30_01) & (_cmp__r_region_30_0 ^ _cmp__r_region_30_02)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABE72u, codeSequential: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABE72u, true);
                 goto label_20abe72;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, codeRegion: 6, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020ABEA8u);
             ctx.R0 = 0x0210A082u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020ABEACu);
@@ -267,7 +267,7 @@ public static partial class Funcs
             ctx.R2 = 0x02109EE8u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020ABEB4u);
             ctx.R3 = (uint)0x1c1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x0200DFC8u, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200DFC8u, true);
             ctx.R14 = 0x020abe73u;
             Recomp.PushActiveCall(0x020ABE72u);
             Funcs.FUN_0200DFC8(ctx);
@@ -275,7 +275,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE72u))
                 return;
         label_20abe72:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, codeRegion: 5, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, 5, true);
             ctx.R1 = Loads.Word(ctx.R5);
             var _add__r00 = ctx.R5;
             var _add__imm1 = (uint)0;
@@ -289,7 +289,7 @@ public static partial class Funcs
             ctx.Z = _lsl_result == 0;
             ctx.C = (ctx.R1 & 0x80000000) != 0;
             ctx.R1 = _lsl_result;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABC9Cu, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABC9Cu, true);
             ctx.R14 = 0x020abe7d;
             Recomp.PushActiveCall(0x020ABE7Cu);
             Funcs.FUN_020ABC9C(ctx);
@@ -297,7 +297,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE7Cu))
                 return;
         label_20abe7c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, codeRegion: 2, codeSequential: true) + CPUTiming.FetchCycles(address: 0x020ABE80u, codeRegion: 3, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE60u, 2, true) + CPUTiming.FetchCycles(address: 0x020ABE80u, 3, true);
             // The bucket must be recomputed because the mask changed. This pass uses the second
             // scratch area at sp.
             ctx.R7 = ctx.R13;
@@ -310,7 +310,7 @@ public static partial class Funcs
             ctx.C = _add__result01 < _add__r01;
             ctx.V = (int)((_add__r01 ^ _add__result01) & (_add__imm2 ^ _add__result01)) < 0;
             ctx.R1 = _add__result01;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020A4810u, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4810u, true);
             ctx.R14 = 0x020abe87;
             Recomp.PushActiveCall(0x020ABE86u);
             Funcs.FUN_020A4810(ctx);
@@ -318,7 +318,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE86u))
                 return;
         label_20abe86:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, codeRegion: 3, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, 3, true);
             var _add__r02 = ctx.R7;
             var _add__imm3 = (uint)0x0;
             var _add__result02 = _add__r02 + _add__imm3;
@@ -327,7 +327,7 @@ public static partial class Funcs
             ctx.C = _add__result02 < _add__r02;
             ctx.V = (int)((_add__r02 ^ _add__result02) & (_add__imm3 ^ _add__result02)) < 0;
             ctx.R0 = _add__result02;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABD3Cu, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABD3Cu, true);
             ctx.R14 = 0x020abe8d;
             Recomp.PushActiveCall(0x020ABE8Cu);
             Funcs.FUN_020ABD3C(ctx);
@@ -335,7 +335,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE8Cu))
                 return;
         label_20abe8c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, codeRegion: 7, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, 7, true);
             ctx.R1 = Loads.Word(ctx.R5);
             ctx.R1 = ctx.R1 - 1;
             ctx.R0 = ctx.R0 & ctx.R1;
@@ -350,7 +350,7 @@ public static partial class Funcs
             ctx.C = _add__result03 < _add__r03;
             ctx.V = (int)((_add__r03 ^ _add__result03) & (_add__imm4 ^ _add__result03)) < 0;
             ctx.R0 = _add__result03;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020A414Cu, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A414Cu, true);
             ctx.R14 = 0x020abe9b;
             Recomp.PushActiveCall(0x020ABE9Au);
             Funcs.FUN_020A414C(ctx);
@@ -358,7 +358,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABE9Au))
                 return;
         label_20abe9a:
-            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, codeRegion: 3, codeSequential: true) + CPUTiming.FetchCycles(address: 0x020ABEA0u, codeRegion: 2, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(address: 0x020ABE80u, 3, true) + CPUTiming.FetchCycles(address: 0x020ABEA0u, 2, true);
             // Insert is called with the table, the bucket index and the key. Its R0 becomes this
             // function's result.
             ctx.R1 = Loads.Word(ctx.R4);
@@ -371,7 +371,7 @@ public static partial class Funcs
             ctx.C = _add__result04 < _add__r04;
             ctx.V = (int)((_add__r04 ^ _add__result04) & (_add__imm5 ^ _add__result04)) < 0;
             ctx.R2 = _add__result04;
-            Scheduler.Cycles += CPUTiming.JumpCycles(address: 0x020ABD88u, codeSequential: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020ABD88u, true);
             ctx.R14 = 0x020abea5;
             Recomp.PushActiveCall(0x020ABEA4u);
             Funcs.FUN_020ABD88(ctx);
@@ -381,7 +381,7 @@ public static partial class Funcs
         label_20abea4:
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(address: 0x020ABEA0u, codeRegion: 2, codeSequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(address: 0x020ABEA0u, 2, true);
                 // The 16 local bytes are released before the six saved words are popped.
                 ctx.R13 = ctx.R13 + 16;
                 var _bx_sp_local_0 = ctx.R13;

@@ -2,9 +2,9 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
-            private static readonly uint[] ResumePoints =
+            private static readonly uint[] ResumePoints_020C8878 =
             {
                 34375816u, 34375822u, 34375834u, 34375858u, 34375888u, 34375898u, 34375910u, 34375922u,
                 34375930u, 34375948u, 34375992u, 34376040u, 34376064u, 34376076u, 34376090u, 34376102u,
@@ -21,7 +21,7 @@ namespace RecompiledFuncs.ARM9
                 uint block = blockStart;
                 if (LibRecomp.ARM9.Recomp.HasPendingResume)
                 {
-                    foreach (uint resumePoint in ResumePoints)
+                    foreach (uint resumePoint in ResumePoints_020C8878)
                     {
                         if (LibRecomp.ARM9.Recomp.TakePendingResume(resumePoint))
                         {

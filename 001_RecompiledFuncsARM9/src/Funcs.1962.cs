@@ -100,7 +100,7 @@ public static partial class Funcs
             // the code being charged (34262656, 34262688, 34262720 and so on). A block that
             // crosses such a boundary charges each part separately, as L1 does for 34262688 and
             // 34262720.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262656u, 8, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262656u, 8, true);
             Recomp.NoteBlock(ctx, 34262668u);
             // Pending scheduler events are handled only here, once at entry, before the stack
             // frame is built.
@@ -117,7 +117,7 @@ public static partial class Funcs
             Memory.Write32(spValue41340 + 4u, ctx.R4);
             Memory.Write32(spValue41340 + 8u, ctx.R5);
             Memory.Write32(spValue41340 + 12u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41340, 4, n16: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41340, 4, true);
             // R13 is lowered only after the stores, which use the precomputed address.
             ctx.R13 = spValue41336 - 16u;
             // R5 keeps the index for the range check after the call. R1 and R2 take the old R2 and
@@ -140,7 +140,7 @@ public static partial class Funcs
             // With R13 already lowered by 16, R13+16 is the caller's stack pointer, so this reads
             // the first stacked argument. It becomes R0 for each of the later action calls.
             ctx.R4 = Loads.Word(ctx.R13 + 16u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34262176u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34262176u, true);
             // 34262685 is 34262684 with bit 0 set, the Thumb return address. 34262684 is also the
             // key for PushActiveCall, TryResumeAt and the entry resume check, so all of them must
             // agree.
@@ -155,7 +155,7 @@ public static partial class Funcs
                 return;
             }
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262656u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262656u, 2, true);
             // Comparing R0 with 0 sends a zero result from FUN_020ACCA0 straight to L16, which
             // returns 0. C always ends set and V clear, and N is left unchanged.
             uint var41380 = ctx.R0;
@@ -166,10 +166,10 @@ public static partial class Funcs
             ctx.V = (int)((var41380 ^ var41384) & (var41380 ^ var41388)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262820u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262820u, true);
                 goto L16;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 2, true);
             uint var41392 = ctx.R5;
             uint var41396 = 5u;
             uint var41400 = var41392 - var41396;
@@ -180,10 +180,10 @@ public static partial class Funcs
             // index such as -1 (4294967295) therefore also goes to L15.
             if (ctx.C && !ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262808u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262808u, true);
                 goto L15;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 6, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 6, true);
             uint var41404 = ctx.R5;
             uint var41408 = ctx.R5;
             uint var41412 = var41404 + var41408;
@@ -205,7 +205,7 @@ public static partial class Funcs
             // The signed entry is an offset from 34262706. An entry of 10 gives 34262716 (L1); 30
             // gives L4, 50 gives L7, 70 gives L10, 90 gives L13 and 102 gives L15.
             uint var41420 = 34262706u + ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(var41420, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(var41420, true);
             uint pcsxSwitchValue41422 = var41420 & 4294967294u;
             // A table entry that points at 34262808 takes the same path as an index above 5.
             switch (pcsxSwitchValue41422)
@@ -221,7 +221,7 @@ public static partial class Funcs
                 default: throw Recomp.SwitchError("FUN_020ACE8C", 34262702u, var41420);
             }
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 2, instructionPrefetchValid: true) + CPUTiming.FetchCycles(34262720u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262688u, 2, true) + CPUTiming.FetchCycles(34262720u, 2, true);
             ctx.R0 = Loads.Word(ctx.R13);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34262824u);
             ctx.R1 = 35288544u;
@@ -235,16 +235,16 @@ public static partial class Funcs
             // value keeps R1 = 35288544; zero or negative loads 35288552.
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262726u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262726u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 1, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34262828u);
                 ctx.R1 = 35288552u;
             }
             L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 3, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 3, true);
             // Each of the four sign-tested paths calls FUN_020A4174 with R0 = R4 and R1 set to the
             // constant chosen just above.
             uint var41436 = ctx.R4;
@@ -255,7 +255,7 @@ public static partial class Funcs
             ctx.C = var41444 < var41436;
             ctx.V = (int)((var41436 ^ var41444) & (var41440 ^ var41444)) < 0;
             ctx.R0 = var41444;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
             ctx.R14 = 34262733u;
             Recomp.PushActiveCall(34262732u);
             FUN_020A4174(ctx);
@@ -265,7 +265,7 @@ public static partial class Funcs
                 return;
             }
             L3:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262720u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262720u, 2, true);
             // Every path that completed one of the five action calls returns 1.
             uint var41448 = 1u;
             ctx.N = (int)var41448 < 0;
@@ -277,7 +277,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41456 + 4u);
             ctx.R5 = Memory.Read32(spValue41456 + 8u);
             uint var41460 = Memory.Read32(spValue41456 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41456, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41456, 4, false);
             // R13 returns to its entry value before the return address is acted on.
             ctx.R13 = spValue41452 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41460, (var41460 & 1) == 1);
@@ -323,7 +323,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
             return;
             L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 4, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 4, true);
             ctx.R0 = Loads.Word(ctx.R13);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34262824u);
             ctx.R1 = 35288544u;
@@ -335,16 +335,16 @@ public static partial class Funcs
             // R0 >= 0 (signed) keeps 35288544; a negative value loads 35288552.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262746u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262746u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 1, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34262828u);
                 ctx.R1 = 35288552u;
             }
             L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 3, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 3, true);
             uint var41476 = ctx.R4;
             uint var41480 = 0u;
             uint var41484 = var41476 + var41480;
@@ -353,7 +353,7 @@ public static partial class Funcs
             ctx.C = var41484 < var41476;
             ctx.V = (int)((var41476 ^ var41484) & (var41480 ^ var41484)) < 0;
             ctx.R0 = var41484;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
             ctx.R14 = 34262753u;
             Recomp.PushActiveCall(34262752u);
             FUN_020A4174(ctx);
@@ -363,7 +363,7 @@ public static partial class Funcs
                 return;
             }
             L6:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262752u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262752u, 2, true);
             uint var41488 = 1u;
             ctx.N = (int)var41488 < 0;
             ctx.Z = var41488 == 0;
@@ -374,7 +374,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41496 + 4u);
             ctx.R5 = Memory.Read32(spValue41496 + 8u);
             uint var41500 = Memory.Read32(spValue41496 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41496, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41496, 4, false);
             ctx.R13 = spValue41492 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41500, (var41500 & 1) == 1);
             if ((var41500 & 4294967294u) != returnAddress)
@@ -409,7 +409,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
             return;
             L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, true);
             ctx.R0 = Loads.Word(ctx.R13);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34262824u);
             ctx.R1 = 35288544u;
@@ -421,16 +421,16 @@ public static partial class Funcs
             // A negative R0 keeps 35288544; zero or positive loads 35288552.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262766u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262766u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 1, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34262828u);
                 ctx.R1 = 35288552u;
             }
             L8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 3, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 3, true);
             uint var41516 = ctx.R4;
             uint var41520 = 0u;
             uint var41524 = var41516 + var41520;
@@ -439,7 +439,7 @@ public static partial class Funcs
             ctx.C = var41524 < var41516;
             ctx.V = (int)((var41516 ^ var41524) & (var41520 ^ var41524)) < 0;
             ctx.R0 = var41524;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
             ctx.R14 = 34262773u;
             Recomp.PushActiveCall(34262772u);
             FUN_020A4174(ctx);
@@ -449,7 +449,7 @@ public static partial class Funcs
                 return;
             }
             L9:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262752u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262752u, 2, true);
             uint var41528 = 1u;
             ctx.N = (int)var41528 < 0;
             ctx.Z = var41528 == 0;
@@ -460,7 +460,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41536 + 4u);
             ctx.R5 = Memory.Read32(spValue41536 + 8u);
             uint var41540 = Memory.Read32(spValue41536 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41536, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41536, 4, false);
             ctx.R13 = spValue41532 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41540, (var41540 & 1) == 1);
             if ((var41540 & 4294967294u) != returnAddress)
@@ -495,7 +495,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
             return;
             L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, true);
             ctx.R0 = Loads.Word(ctx.R13);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34262824u);
             ctx.R1 = 35288544u;
@@ -508,16 +508,16 @@ public static partial class Funcs
             // Zero or negative keeps 35288544; a positive value loads 35288552.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34262786u, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34262786u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 1, instructionPrefetchValid: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 1, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34262828u);
                 ctx.R1 = 35288552u;
             }
             L11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 3, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 3, true);
             uint var41556 = ctx.R4;
             uint var41560 = 0u;
             uint var41564 = var41556 + var41560;
@@ -526,7 +526,7 @@ public static partial class Funcs
             ctx.C = var41564 < var41556;
             ctx.V = (int)((var41556 ^ var41564) & (var41560 ^ var41564)) < 0;
             ctx.R0 = var41564;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34226548u, true);
             ctx.R14 = 34262793u;
             Recomp.PushActiveCall(34262792u);
             FUN_020A4174(ctx);
@@ -536,7 +536,7 @@ public static partial class Funcs
                 return;
             }
             L12:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262784u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262784u, 2, true);
             uint var41568 = 1u;
             ctx.N = (int)var41568 < 0;
             ctx.Z = var41568 == 0;
@@ -547,7 +547,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41576 + 4u);
             ctx.R5 = Memory.Read32(spValue41576 + 8u);
             uint var41580 = Memory.Read32(spValue41576 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41576, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41576, 4, false);
             ctx.R13 = spValue41572 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41580, (var41580 & 1) == 1);
             if ((var41580 & 4294967294u) != returnAddress)
@@ -582,7 +582,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
             return;
             L13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, true);
             // This path passes the stored word itself as R1 instead of choosing a constant, and
             // calls FUN_020A89F4.
             ctx.R1 = Loads.Word(ctx.R13);
@@ -594,7 +594,7 @@ public static partial class Funcs
             ctx.C = var41592 < var41584;
             ctx.V = (int)((var41584 ^ var41592) & (var41588 ^ var41592)) < 0;
             ctx.R0 = var41592;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34245108u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34245108u, true);
             ctx.R14 = 34262805u;
             Recomp.PushActiveCall(34262804u);
             FUN_020A89F4(ctx);
@@ -604,7 +604,7 @@ public static partial class Funcs
                 return;
             }
             L14:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262784u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262784u, 2, true);
             uint var41596 = 1u;
             ctx.N = (int)var41596 < 0;
             ctx.Z = var41596 == 0;
@@ -615,7 +615,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41604 + 4u);
             ctx.R5 = Memory.Read32(spValue41604 + 8u);
             uint var41608 = Memory.Read32(spValue41604 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41604, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41604, 4, false);
             ctx.R13 = spValue41600 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41608, (var41608 & 1) == 1);
             if ((var41608 & 4294967294u) != returnAddress)
@@ -650,7 +650,7 @@ public static partial class Funcs
             ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
             return;
             L15:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, instructionPrefetchValid: true) + CPUTiming.FetchCycles(34262816u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, true) + CPUTiming.FetchCycles(34262816u, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34262832u);
             // R0 to R2 are loaded from the literal words at 34262832 to 34262840, and R3 is 233.
             // After FUN_0200DFC8 this path falls into L16 and returns 0.
@@ -663,7 +663,7 @@ public static partial class Funcs
             ctx.N = (int)var41612 < 0;
             ctx.Z = var41612 == 0;
             ctx.R3 = var41612;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33611720u, instructionPrefetchValid: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33611720u, true);
             ctx.R14 = 34262821u;
             Recomp.PushActiveCall(34262820u);
             FUN_0200DFC8(ctx);
@@ -673,7 +673,7 @@ public static partial class Funcs
                 return;
             }
             L16:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262816u, 2, instructionPrefetchValid: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34262816u, 2, true);
             // L16 returns 0, both for a zero result from FUN_020ACCA0 and after the L15 path.
             uint var41616 = 0u;
             ctx.N = (int)var41616 < 0;
@@ -685,7 +685,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(spValue41624 + 4u);
             ctx.R5 = Memory.Read32(spValue41624 + 8u);
             uint var41628 = Memory.Read32(spValue41624 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41624, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spValue41624, 4, false);
             ctx.R13 = spValue41620 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var41628, (var41628 & 1) == 1);
             if ((var41628 & 4294967294u) != returnAddress)

@@ -9,7 +9,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Handles one record: R1 points to it, word 0 is the type code and word 4 is a further

@@ -102,7 +102,7 @@ public static partial class Funcs {
 			Memory.Write32(frame + 20, ctx.R6);
 			Memory.Write32(frame + 24, ctx.R7);
 			Memory.Write32(frame + 28, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 8, true);
 			// SP drops only after the stores, so the frame base equals the new SP. Every exit
 			// reads the frame back from SP.
 			ctx.R13 = newSP - 32;

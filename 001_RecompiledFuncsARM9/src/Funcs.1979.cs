@@ -3,6 +3,7 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
+using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9
 {

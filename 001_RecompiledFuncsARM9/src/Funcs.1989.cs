@@ -41,7 +41,7 @@ public static partial class Funcs {
                     // Returns 1 only when the words at +0xC and +0x4 are equal. For example, 40
                     // and 40 give 1, while 40 and 100 give 0.
                     if (!ctx.Z) {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B0984, preferTaken: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B0984, true);
                     } else {
                     L_020B0980:
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020B0980u, 2, true);

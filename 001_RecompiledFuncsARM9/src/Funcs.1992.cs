@@ -53,7 +53,7 @@ public static partial class Funcs
             }
             // Cycles for the block's fetched instructions are charged first. Pending events are
             // serviced before any of the block's register or memory effects.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 8 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 8 , true);
             Recomp.NoteBlock(ctx, 34278560u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 34278560u);
@@ -67,7 +67,7 @@ public static partial class Funcs
             Memory.Write32(uVar2 - 12, ctx.R6);
             Memory.Write32(uVar2 - 8, ctx.R7);
             Memory.Write32(uVar2 - 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2 - 24, 6, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2 - 24, 6, true);
             ctx.R13 = ctx.R13 - 24;
             ctx.R7 = ctx.R0;
             ctx.R0 = ctx.R13;
@@ -82,7 +82,7 @@ public static partial class Funcs
             ctx.Z = (uint)ctx.R3 == 0u;
             ctx.C = (uint)ctx.R3 < (uint)ctx_R5_328;
             ctx.V = (int)((ctx_R5_328 ^ ctx.R3) & (ctx_R0_17 ^ ctx.R3)) < 0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , true);
             // The return address is 34278576 with bit 0 set, so the callee comes back in Thumb
             // state.
             ctx.R14 = 34278577u;
@@ -94,7 +94,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34278576u))
                 return;
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 2 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 2 , true);
             // The call must return exactly 1. Any other value, including values above 1, makes the
             // method return 0.
             ctx_R5_328 = ctx.R0;
@@ -105,11 +105,11 @@ public static partial class Funcs
             ctx.V = (int)((ctx_R5_328 ^ ctx_R0_17) & (ctx_R5_328 ^ ps_LR_234)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278584u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278584u , true);
             }
             else
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278560u, 2 , isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278560u, 2 , true);
                 ctx_R0_17 = 0u;
                 ctx.N = (int)(uint)ctx_R0_17 < 0;
                 ctx.Z = 0u == 0u;
@@ -124,7 +124,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(ctx_R0_13 + 12);
                 ctx.R7 = Memory.Read32(ctx_R0_13 + 16);
                 ps_LR_234 = Memory.Read32(ctx_R0_13 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, false);
                 ctx.R13 = uVar2 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
                 if ((ps_LR_234 & 4294967294u) == ps_LR)
@@ -167,7 +167,7 @@ public static partial class Funcs
                 }
             }
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 4 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278560u, 4 , true);
             ctx.R0 = ctx.R13;
             ctx.R4 = Memory.Read8(ctx.R0);
             uint ctx_R4_0 = ctx.R4;
@@ -179,10 +179,10 @@ public static partial class Funcs
             // are returned unchanged.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278658u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278658u , true);
                 goto L7;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 6 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 6 , true);
             // Bytes 128 to 255 have a high nibble of 8 to 15, giving a word offset of 32 to 60
             // into the table at 34540200. For example, 195 >> 4 = 12, so the offset is 48.
             ctx.R0 = (uint)((int)ctx.R4 >> 4);
@@ -199,10 +199,10 @@ public static partial class Funcs
             // A zero word in the table returns 0 without reading any more bytes.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278608u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278608u , true);
                 goto L2;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278592u, 2 , isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278592u, 2 , true);
             ctx_R0_9 = 0u;
             ctx.N = (int)(uint)ctx_R0_9 < 0;
             ctx.Z = ctx_R0_9 == 0u;
@@ -215,7 +215,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(ctx_R0_13 + 12);
             ctx.R7 = Memory.Read32(ctx_R0_13 + 16);
             ps_LR_234 = Memory.Read32(ctx_R0_13 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, false);
             ctx.R13 = uVar2 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
             if ((ps_LR_234 & 4294967294u) == ps_LR)
@@ -247,7 +247,7 @@ public static partial class Funcs
                     goto L7;
             }
             L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 6 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 6 , true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34278668u);
             ctx.R0 = 34646390u;
             ctx.R5 = 0u;
@@ -258,10 +258,10 @@ public static partial class Funcs
             uint ctx_R0_12 = ctx.R0;
             ctx.R6 = ctx.R1 - 1u;
             ctx.R4 = ctx.R4 & ctx_R0_12;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34278654u , isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34278654u , true);
             goto L6;
             L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 2 , isThumb: true) + CPUTiming.FetchCycles(34278624u, 5 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278592u, 2 , true) + CPUTiming.FetchCycles(34278624u, 5 , true);
             // This is the loop head, so the event check runs once for each extra byte.
             Recomp.NoteBlock(ctx, 34278620u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -279,7 +279,7 @@ public static partial class Funcs
             ctx.Z = ctx_R4_1 == 0u;
             ctx.C = (ctx.R4 & 67108864u) != 0;
             ctx.R4 = ctx_R4_1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , true);
             ctx.R14 = 34278635u;
             Recomp.PushActiveCall(34278634u);
             Funcs.FUN_02057784(ctx);
@@ -287,7 +287,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34278634u))
                 return;
             L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 2 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 2 , true);
             ctx_R0_13 = ctx.R0;
             uint ctx_R0_11 = 1u;
             uint ctx_R0_6 = ctx_R0_13 - ctx_R0_11;
@@ -298,11 +298,11 @@ public static partial class Funcs
             // drops the bits gathered so far.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278642u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278642u , true);
             }
             else
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278624u, 2 , isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278624u, 2 , true);
                 ctx_R0_11 = 0u;
                 ctx.N = (int)(uint)ctx_R0_11 < 0;
                 ctx.Z = ctx_R0_11 == 0u;
@@ -315,7 +315,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(ctx_R0_13 + 12);
                 ctx.R7 = Memory.Read32(ctx_R0_13 + 16);
                 ps_LR_234 = Memory.Read32(ctx_R0_13 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, false);
                 ctx.R13 = uVar2 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
                 if ((ps_LR_234 & 4294967294u) == ps_LR)
@@ -348,7 +348,7 @@ public static partial class Funcs
                 }
             }
             L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 6 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 6 , true);
             ctx.R0 = ctx.R13;
             ctx.R1 = Memory.Read8(ctx.R0);
             ctx.R0 = 63u;
@@ -358,7 +358,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 & ctx.R1;
             ctx.R4 = ctx.R4 | ctx.R0;
             L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 1 , isThumb: true) + CPUTiming.FetchCycles(34278656u, 1 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278624u, 1 , true) + CPUTiming.FetchCycles(34278656u, 1 , true);
             ctx_R5 = ctx.R5;
             ctx_R0_6 = ctx.R6;
             ctx_R0_7 = ctx_R5 - ctx_R0_6;
@@ -367,11 +367,11 @@ public static partial class Funcs
             // Signed R5 < R6. With a table word of 1, R6 is 0 and no further bytes are read.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278620u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278620u , true);
                 goto L3;
             }
             L7:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278656u, 2 , isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278656u, 2 , true);
             // The result in R0 is the accumulated R4. Adding zero sets N and Z from it and clears
             // C and V.
             uint ctx_R4 = ctx.R4;
@@ -390,7 +390,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(ctx_R0_13 + 12);
             ctx.R7 = Memory.Read32(ctx_R0_13 + 16);
             ps_LR_234 = Memory.Read32(ctx_R0_13 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_13, 6, false);
             ctx.R13 = uVar2 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
             if ((ps_LR_234 & 4294967294u) == ps_LR)
@@ -446,7 +446,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(34278708u))
                     goto L2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278656u, 8 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278656u, 8 , true);
             Recomp.NoteBlock(ctx, 34278672u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 34278672u);
@@ -457,7 +457,7 @@ public static partial class Funcs
             Memory.Write32(uVar1 - 12, ctx.R3);
             Memory.Write32(uVar1 - 8, ctx.R4);
             Memory.Write32(uVar1 - 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar1 - 16, 4, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar1 - 16, 4, true);
             ctx.R13 = ctx.R13 - 16;
             ctx_R2_2 = ctx.R0;
             ctx_R0_17 = 0u;
@@ -472,7 +472,7 @@ public static partial class Funcs
             ctx.Z = ctx_R0_17 == 0u;
             // R4 = 1 marks success until the call's result says otherwise.
             ctx.R4 = ctx_R0_17;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u , true);
             ctx.R14 = 34278689u;
             Recomp.PushActiveCall(34278688u);
             Funcs.FUN_02057784(ctx);
@@ -480,7 +480,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34278688u))
                 return;
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 2 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 2 , true);
             ps_LR_235 = ctx.R0;
             ctx_R0_17 = 0u;
             uint ctx_R0_12 = ps_LR_235 - ctx_R0_17;
@@ -491,15 +491,15 @@ public static partial class Funcs
             // the method returns 0.
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278694u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278694u , true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 1 , isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 1 , true);
                 ctx.R4 = 0u;
             }
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 2 , isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 2 , true);
             ps_LR_235 = ctx.R4;
             ctx_R0_17 = 0u;
             uint ctx_R0_10 = ps_LR_235 - ctx_R0_17;
@@ -508,11 +508,11 @@ public static partial class Funcs
             ctx.V = (int)((ps_LR_235 ^ ctx_R0_17) & (ps_LR_235 ^ ctx_R0_10)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278708u , isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278708u , true);
             }
             else
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278688u, 5 , isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278688u, 5 , true);
                 ctx.R0 = ctx.R13;
                 // Only the low byte of the halfword survives. Shifting left 24 and then arithmetic
                 // right 24 sign-extends it: 0x01FF gives 0xFFFFFFFF (-1), and 0x0080 gives -128. C
@@ -530,7 +530,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(ctx_R0_12 + 4);
                 ctx.R4 = Memory.Read32(ctx_R0_12 + 8);
                 ps_LR_235 = Memory.Read32(ctx_R0_12 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_12, 4, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_12, 4, false);
                 ctx.R13 = uVar1 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_235, (ps_LR_235 & 1u) != 0);
                 if ((ps_LR_235 & 4294967294u) == ps_LR)
@@ -557,7 +557,7 @@ public static partial class Funcs
                 }
             }
             L2:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278688u, 2 , isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34278688u, 2 , true);
             ps_LR_235 = 0u;
             ctx.N = (int)(uint)ps_LR_235 < 0;
             ctx.Z = ps_LR_235 == 0u;
@@ -568,7 +568,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(ctx_R0_12 + 4);
             ctx.R4 = Memory.Read32(ctx_R0_12 + 8);
             ps_LR_235 = Memory.Read32(ctx_R0_12 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_12, 4, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx_R0_12, 4, false);
             ctx.R13 = uVar1 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_235, (ps_LR_235 & 1u) != 0);
             if ((ps_LR_235 & 4294967294u) != ps_LR)

@@ -37,7 +37,7 @@ public static partial class Funcs
                     goto ReturnZero;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 4, isCode: true) + CPUTiming.FetchCycles(34278720u, 4, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278688u, 4, true) + CPUTiming.FetchCycles(34278720u, 4, true);
             Recomp.NoteBlock(ctx, 34278712u);
             // Events run before the frame is pushed, so handlers see the caller's SP.
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -50,7 +50,7 @@ public static partial class Funcs
             Memory.Write32(addr + 4, ctx.R3);
             Memory.Write32(addr + 8, ctx.R4);
             Memory.Write32(addr + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, isCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
             // Frame layout from SP: +0 R2, +4 R3, +8 R4, +12 LR. Both epilogues read it back in
             // this order.
             ctx.R13 = sp - 16u;
@@ -67,7 +67,7 @@ public static partial class Funcs
             ctx.N = one >> 31 != 0;
             ctx.Z = one == 0;
             ctx.R4 = one;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u, true);
             // Call site plus 1 (34278728 + 1); bit 0 marks the return as Thumb.
             ctx.R14 = 34278729u;
             Recomp.PushActiveCall(34278728u);
@@ -80,7 +80,7 @@ public static partial class Funcs
                 return;
             }
         AfterCall:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 2, true);
             uint cmpLhs = ctx.R0;
             uint cmpRhs = 0u;
             uint diff = cmpLhs - cmpRhs;
@@ -91,15 +91,15 @@ public static partial class Funcs
             // Zero or a negative result clears it.
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278734u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278734u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 1, true);
                 ctx.R4 = 0u;
             }
         CheckResult:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278720u, 2, true);
             uint flag = ctx.R4;
             uint flagRhs = 0u;
             uint flagDiff = flag - flagRhs;
@@ -108,11 +108,11 @@ public static partial class Funcs
             ctx.V = ((flag ^ flagRhs) & (flag ^ flagDiff)) >> 31 != 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278768u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278768u, true);
             }
             else
             {
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278720u, 7, isCode: true) + CPUTiming.FetchCycles(34278752u, 8, isCode: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278720u, 7, true) + CPUTiming.FetchCycles(34278752u, 8, true);
                 ctx.R1 = ctx.R13;
                 ctx.R2 = Loads.Halfword(ctx.R1);
                 // Through the OR below, the two bytes of the halfword at SP are swapped, e.g.
@@ -143,7 +143,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(frameAddr + 4);
                 ctx.R4 = Memory.Read32(frameAddr + 8);
                 uint target = Memory.Read32(frameAddr + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, isCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, false);
                 ctx.R13 = frame + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 // A popped LR that differs from the entry return address is followed as a computed
@@ -183,7 +183,7 @@ public static partial class Funcs
             {
                 // The loop covers a popped LR that points back at this epilogue; each pass pops
                 // another 16-byte frame and returns 0 again.
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278752u, 2, isCode: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278752u, 2, true);
                 ctx.R0 = 0u;
                 ctx.N = ctx.R0 >> 31 != 0;
                 ctx.Z = ctx.R0 == 0;
@@ -193,7 +193,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(frameAddr + 4);
                 ctx.R4 = Memory.Read32(frameAddr + 8);
                 popTarget = Memory.Read32(frameAddr + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, isCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, false);
                 ctx.R13 = frame + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popTarget, (popTarget & 1) != 0);
                 if ((popTarget & 0xFFFFFFFEu) == returnAddress)
@@ -237,7 +237,7 @@ public static partial class Funcs
                     goto Restore;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278752u, 6, isCode: true) + CPUTiming.FetchCycles(34278784u, 1, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278752u, 6, true) + CPUTiming.FetchCycles(34278784u, 1, true);
             Recomp.NoteBlock(ctx, 34278772u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -247,7 +247,7 @@ public static partial class Funcs
             uint addr = sp - 8;
             Memory.Write32(addr, ctx.R4);
             Memory.Write32(addr + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, true);
             ctx.R13 = sp - 8u;
             ctx.R3 = ctx.R0;
             uint addLhs = ctx.R1;
@@ -261,7 +261,7 @@ public static partial class Funcs
             ctx.N = one >> 31 != 0;
             ctx.Z = one == 0;
             ctx.R4 = one;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u, isCode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33912708u, true);
             ctx.R14 = 34278787u;
             Recomp.PushActiveCall(34278786u);
             FUN_02057784(ctx);
@@ -271,7 +271,7 @@ public static partial class Funcs
                 return;
             }
         AfterCall:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 2, true);
             uint cmpLhs = ctx.R0;
             uint cmpRhs = 0u;
             uint diff = cmpLhs - cmpRhs;
@@ -282,11 +282,11 @@ public static partial class Funcs
             // The branch is taken for any nonzero result, negative ones included.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34278792u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34278792u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 1, true);
                 // With R4 at 1 as set before the call, 1 - 2 wraps to 4294967295, i.e. -1.
                 uint subLhs = ctx.R4;
                 uint subRhs = 2u;
@@ -300,12 +300,12 @@ public static partial class Funcs
         Restore:
             while (true)
             {
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278784u, 1, isCode: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278784u, 1, true);
                 uint frame = ctx.R13;
                 uint frameAddr = frame;
                 ctx.R4 = Memory.Read32(frameAddr);
                 uint target = Memory.Read32(frameAddr + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 2, isCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 2, false);
                 ctx.R13 = frame + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 // Each pass pops an 8-byte frame of R4 and LR.
@@ -342,7 +342,7 @@ public static partial class Funcs
             // on the earlier entry.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34278808u))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 6, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34278784u, 6, true);
                 Recomp.NoteBlock(ctx, 34278796u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -352,7 +352,7 @@ public static partial class Funcs
                 uint addr = sp - 8;
                 Memory.Write32(addr, ctx.R3);
                 Memory.Write32(addr + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, true);
                 ctx.R13 = sp - 8u;
                 ctx.R3 = ctx.R0;
                 uint addLhs = ctx.R1;
@@ -365,7 +365,7 @@ public static partial class Funcs
                 ctx.N = one >> 31 != 0;
                 ctx.Z = one == 0;
                 ctx.R1 = one;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33912740u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33912740u, true);
                 ctx.R14 = 34278809u;
                 Recomp.PushActiveCall(34278808u);
                 FUN_020577A4(ctx);
@@ -375,12 +375,12 @@ public static partial class Funcs
                     return;
                 }
             }
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278784u, 1, isCode: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278784u, 1, true);
             uint frame = ctx.R13;
             uint frameAddr = frame;
             ctx.R3 = Memory.Read32(frameAddr);
             uint target = Memory.Read32(frameAddr + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 2, isCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 2, false);
             ctx.R13 = frame + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
             if ((target & 0xFFFFFFFEu) != returnAddress)

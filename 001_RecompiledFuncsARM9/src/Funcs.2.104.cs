@@ -24,14 +24,14 @@ public static partial class Funcs
             // object pointer passed in R0.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02024EF2))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 0x02024ee0, Count: 7, IsCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02024ee0, 7, true);
                 Recomp.NoteBlock(ctx, address: 0x02024EE4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, blockStart: 0x02024EE4); }
                 sp8 = ctx.R13;
                 sp12 = (uint)(sp8 - 0x8);
-                Memory.Write32(Address: sp12, ctx.R4);
-                Memory.Write32(Address: sp12 + 0x4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp12, Count: 2, IsCode: true);
+                Memory.Write32(sp12, ctx.R4);
+                Memory.Write32(sp12 + 0x4, ctx.R14);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp12, 2, true);
                 ctx.R13 = sp8 - 0x8;
                 // R4 keeps the incoming pointer across the call. Adding zero only sets the flags.
                 add = ctx.R0;
@@ -42,13 +42,13 @@ public static partial class Funcs
                 ctx.C = add2 < add;
                 ctx.V = ((int)(add ^ add2) & (int)(add1 ^ add2)) < 0;
                 ctx.R4 = add2;
-                Scheduler.Cycles += CPUTiming.ReadWordCycles(Address: 0x02024ef8);
+                Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02024ef8);
                 ctx.R0 = 0x020faaac;
                 // The first word of the object is overwritten with 0x020faaac before the call. The
                 // callee receives the word at +4.
-                Memory.Write32(Address: ctx.R4, ctx.R0);
+                Memory.Write32(ctx.R4, ctx.R0);
                 ctx.R0 = Loads.Word(ctx.R4 + 0x4);
-                Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: 0x02004998, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, false);
                 ctx.R14 = 0x02024EF3;
                 Recomp.PushActiveCall(0x02024EF2);
                 Funcs.FUN_02004998(ctx);
@@ -59,7 +59,7 @@ public static partial class Funcs
                     if (!Recomp.TryResumeAt(0x02024EF2)) { return; }
                 }
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(Address: 0x02024ee0, Count: 2, IsCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02024ee0, 2, true);
             uint cmp1 = ctx.R4;
             uint cmp2 = 0x00000000;
             uint cmpResult = (cmp1 + cmp2);
@@ -71,11 +71,11 @@ public static partial class Funcs
             ctx.R0 = cmpResult;
             uint sp15 = ctx.R13;
             uint sp16 = sp15;
-            ctx.R4 = Memory.Read32(Address: sp16);
-            uint pop89 = Memory.Read32(Address: sp16 + 0x4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp16, Count: 2, IsCode: false);
+            ctx.R4 = Memory.Read32(sp16);
+            uint pop89 = Memory.Read32(sp16 + 0x4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp16, 2, false);
             ctx.R13 = sp15 + 0x8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: pop89, IsThumb: (pop89 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pop89, (pop89 & 1) != 0);
             if ((pop89 & 0xFFFFFFFE) != returnAddress)
             {
                 // This rejects targets from 0x02024EE6 up to 0x02024EFB, which ends where

@@ -37,7 +37,7 @@ public static partial class Funcs
                     goto L_020034D8;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 4, true);
 
             Recomp.NoteBlock(ctx, 0x02003494);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -50,7 +50,7 @@ public static partial class Funcs
                 Memory.Write32(temp_r13_4 - 0xC, ctx.R6);
                 Memory.Write32(temp_r13_4 - 0x8, ctx.R7);
                 Memory.Write32(temp_r13_4 - 0x4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x18, 6, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x18, 6, true);
                 ctx.R13 = temp_r13_4 - 0x18;
             }
 
@@ -74,7 +74,7 @@ public static partial class Funcs
                 return;
 
             L_0200349C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 2, arm: true) + CPUTiming.FetchCycles(0x020034A0u, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 2, true) + CPUTiming.FetchCycles(0x020034A0u, 2, true);
 
             // R7 keeps FUN_02004984's result until it becomes FUN_02004998's argument.
             ctx.R7 = ctx.R0;
@@ -96,7 +96,7 @@ public static partial class Funcs
                 goto L_020034D2;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 1, true);
 
             if (ctx.Z)
             {
@@ -104,7 +104,7 @@ public static partial class Funcs
                 goto L_020034C8;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 2, true);
 
             // Kept across passes: R4 is the value stored at +0x64, and R6 is the zero for +0x78
             // and +0x80.
@@ -113,7 +113,7 @@ public static partial class Funcs
             // Loop head. Events are checked on every pass, so a long list cannot run far past
             // NextEvent without servicing them.
             L_020034AA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 3, true);
 
             Recomp.NoteBlock(ctx, 0x020034AA);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -138,7 +138,7 @@ public static partial class Funcs
                 return;
 
             L_020034B0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 8, arm: true) + CPUTiming.FetchCycles(0x020034C0u, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034A0u, 8, true) + CPUTiming.FetchCycles(0x020034C0u, 4, true);
 
             // R0 is now FUN_02003034's result. These offsets are written on that object, not on
             // the list at R5.
@@ -171,7 +171,7 @@ public static partial class Funcs
 
             // Reached from the loop once the head word reads zero.
             L_020034C8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 5, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 5, true);
 
             {
                 var value = 0u;
@@ -191,7 +191,7 @@ public static partial class Funcs
                 return;
 
             L_020034D2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 3, true);
 
             {
                 var lhs = ctx.R7;
@@ -213,7 +213,7 @@ public static partial class Funcs
                 return;
 
             L_020034D8:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020034C0u, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020034C0u, 1, true);
 
             {
                 var temp_r13_348 = ctx.R13;
@@ -223,7 +223,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(temp_r13_348 + 0xC);
                 ctx.R7 = Memory.Read32(temp_r13_348 + 0x10);
                 var temp_r15_348 = Memory.Read32(temp_r13_348 + 0x14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_348, 6, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_348, 6, false);
                 ctx.R13 = temp_r13_348 + 0x18u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_r15_348, (temp_r15_348 & 1) != 0);
                 if ((temp_r15_348 & ~1u) != returnAddress)

@@ -32,7 +32,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x0202737e)) goto L7;
                 if (TakePendingResume(0x02027380)) goto L8;
             }
-            Scheduler.Cycles += FetchCycles(0x020272e0, (byte)4, isData: true) + FetchCycles(0x02027300, (byte)4, isData: true);
+            Scheduler.Cycles += FetchCycles(0x020272e0, (byte)4, true) + FetchCycles(0x02027300, (byte)4, true);
             NoteBlock(ctx, 0x020272f8);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020272f8);
             // R3 is saved and restored alongside R4, R5 and LR, so the caller's R3 survives.
@@ -58,7 +58,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202736e, true);
                 goto L6;
             }
-            Scheduler.Cycles += FetchCycles(0x02027300, (byte)8, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027300, (byte)8, true);
             // 314 − 22 = 292. Arguments: the buffer in R0, the word at R4+292 in R1, and R4+244 in
             // R2.
             ctx.R1 = ctx.R1 - 22;
@@ -79,19 +79,19 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02027318)) return;
         L0:
-            Scheduler.Cycles += 1 + FetchCycles(0x02027300, (byte)4, isData: true) + FetchCycles(0x02027320, (byte)4, isData: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x02027300, (byte)4, true) + FetchCycles(0x02027320, (byte)4, true);
             // Copies three words from SP..SP+11 to SP+12..SP+23: the first two as a pair, the
             // third on its own.
             uint load_base = ctx.R5;
             ctx.R0 = Read32(load_base);
             ctx.R1 = Read32(load_base + 4u);
-            Scheduler.Cycles -= SequentialSaving(load_base, 2, isData: false);
+            Scheduler.Cycles -= SequentialSaving(load_base, 2, false);
             ctx.R5 = load_base + 8u;
             ctx.R2 = ctx.R13 + 12u;
             uint store_base = ctx.R2;
             Write32(store_base, ctx.R0);
             Write32(store_base + 4u, ctx.R1);
-            Scheduler.Cycles -= SequentialSaving(store_base, 2, isData: true);
+            Scheduler.Cycles -= SequentialSaving(store_base, 2, true);
             ctx.R2 = store_base + 8u;
             ctx.R0 = Word(ctx.R5);
             Write32(ctx.R2, ctx.R0);
@@ -103,11 +103,11 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202732a, true);
             }
             else {
-                Scheduler.Cycles += FetchCycles(0x02027320, (byte)1, isData: true);
+                Scheduler.Cycles += FetchCycles(0x02027320, (byte)1, true);
                 ctx.R0 = 0u - ctx.R0;
             }
         L1:
-            Scheduler.Cycles += FetchCycles(0x02027320, (byte)4, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027320, (byte)4, true);
             // The limit is 512 (2 << 8). R5 keeps this value across both calls to FUN_02027388,
             // which change only R0 and the flags.
             ctx.R5 = 2;
@@ -122,7 +122,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202736e, true);
                 goto L6;
             }
-            Scheduler.Cycles += FetchCycles(0x02027320, (byte)3, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027320, (byte)3, true);
             ctx.R0 = ctx.R13 + 16u;
             Scheduler.Cycles += JumpCycles(0x02027388, true);
             ctx.R14 = 0x02027339;
@@ -131,7 +131,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02027338)) return;
         L2:
-            Scheduler.Cycles += FetchCycles(0x02027320, (byte)2, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027320, (byte)2, true);
             ctx.N = (int)(ctx.R0 - ctx.R5) < 0;
             ctx.Z = ctx.R0 == ctx.R5;
             ctx.C = ctx.R0 >= ctx.R5;
@@ -140,7 +140,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202736e, true);
                 goto L6;
             }
-            Scheduler.Cycles += FetchCycles(0x02027320, (byte)2, isData: true) + FetchCycles(0x02027340, (byte)1, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027320, (byte)2, true) + FetchCycles(0x02027340, (byte)1, true);
             ctx.R0 = ctx.R13 + 20u;
             Scheduler.Cycles += JumpCycles(0x02027388, true);
             ctx.R14 = 0x02027343;
@@ -149,7 +149,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02027342)) return;
         L3:
-            Scheduler.Cycles += FetchCycles(0x02027340, (byte)2, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027340, (byte)2, true);
             // Only N and V are needed for the signed ≥ test; Z and C still hold their previous
             // values.
             ctx.N = (int)(ctx.R0 - ctx.R5) < 0;
@@ -158,7 +158,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202736e, true);
                 goto L6;
             }
-            Scheduler.Cycles += FetchCycles(0x02027340, (byte)6, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027340, (byte)6, true);
             // 512 − 220 = 292, the same word that was passed to FUN_02029120.
             ctx.R1 = ctx.R5;
             uint diff_r1 = ctx.R1 - 220u;
@@ -176,7 +176,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02027352)) return;
         L4:
-            Scheduler.Cycles += FetchCycles(0x02027340, (byte)5, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027340, (byte)5, true);
             // The first call's result is passed in R1; R0 is set to R4+244.
             ctx.R1 = ctx.R0;
             ctx.R0 = ctx.R4;
@@ -193,7 +193,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x0202735c)) return;
         L5:
-            Scheduler.Cycles += FetchCycles(0x02027340, (byte)2, isData: true) + FetchCycles(0x02027360, (byte)7, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027340, (byte)2, true) + FetchCycles(0x02027360, (byte)7, true);
             // 512 − 198 = 314, the status halfword read at entry.
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 - 198;
@@ -206,7 +206,7 @@ public static partial class Funcs {
             ctx.R0 = ctx.R0 | ctx.R1;
             Write16(ctx.R4 + ctx.R5, (ushort)ctx.R0);
         L6:
-            Scheduler.Cycles += FetchCycles(0x02027360, (byte)6, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027360, (byte)6, true);
             Scheduler.Cycles += ReadWordCycles(0x02027384);
             // The bit is read again so that both paths (already set on entry, or just set) return
             // its current value.
@@ -221,7 +221,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x0202737e, true);
             }
             else {
-                Scheduler.Cycles += FetchCycles(0x02027360, (byte)2, isData: true);
+                Scheduler.Cycles += FetchCycles(0x02027360, (byte)2, true);
                 ctx.R0 = 1;
                 ctx.N = false;
                 ctx.Z = false;
@@ -229,12 +229,12 @@ public static partial class Funcs {
                 goto L8;
             }
         L7:
-            Scheduler.Cycles += FetchCycles(0x02027360, (byte)1, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027360, (byte)1, true);
             ctx.R0 = 0;
             ctx.N = false;
             ctx.Z = true;
         L8:
-            Scheduler.Cycles += 1 + FetchCycles(0x02027380, (byte)2, isData: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x02027380, (byte)2, true);
             // Releases the 24-byte local frame before popping.
             ctx.R13 = ctx.R13 + 24u;
             uint pop_base = ctx.R13;
@@ -242,7 +242,7 @@ public static partial class Funcs {
             ctx.R4 = Read32(pop_base + 4u);
             ctx.R5 = Read32(pop_base + 8u);
             var return_pop = Read32(pop_base + 12u);
-            Scheduler.Cycles -= SequentialSaving(pop_base, 4, isData: false);
+            Scheduler.Cycles -= SequentialSaving(pop_base, 4, false);
             ctx.R13 = pop_base + 16u;
             Scheduler.Cycles += JumpCycles(return_pop, (return_pop & 1u) != 0u);
             if ((return_pop & 0xFFFFFFFEu) != return_address) {

@@ -4,7 +4,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
@@ -21,7 +20,7 @@ public static partial class Funcs {
 		public static void FUN_02029AF8(RecompContext ctx) {
 			NoteEntry(0x0202_9AF8);
 			uint t0 = (uint)(ctx.R14 & 0xFFFF_FFFEu);
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AE0, 4, isCode: true)+CPUTiming.FetchCycles(0x0202_9B00, 3, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AE0, 4, true)+CPUTiming.FetchCycles(0x0202_9B00, 3, true);
 			NoteBlock(ctx, 0x0202_9AF8u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0202_9AF8);
 			ctx.R2 = Word(ctx.R0+16U);

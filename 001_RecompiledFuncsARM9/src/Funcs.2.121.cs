@@ -2,6 +2,8 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
+using XInt = System.UInt32;
+using XUInt = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 

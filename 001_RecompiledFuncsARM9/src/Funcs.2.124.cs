@@ -1,9 +1,7 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using Loads = LibRecomp.ARM9.Loads;
-using Intrinsics = LibRecomp.ARM9.Intrinsics;
 using Stores = LibRecomp.ARM9.Stores;
-using MMIO = NTRModern.ARM9.MMIO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Memory = NTRModern.ARM9.Memory;
 using NTRModern.ARM9;

@@ -52,7 +52,7 @@ public static partial class Funcs
             Memory.Write32(_sp_bottom + 0x4, ctx.R5);
             Memory.Write32(_sp_bottom + 0x8, ctx.R6);
             Memory.Write32(_sp_bottom + 0xC, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_bottom, 4, isARM: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_bottom, 4, true);
             // The buffer occupies SP+0 to SP+0x7F. The saved R4, R5, R6 and return address sit at
             // SP+0x80 to SP+0x8C.
             ctx.R13 -= 16u;
@@ -72,7 +72,7 @@ public static partial class Funcs
             ctx.C = _res0 < _src0;
             ctx.V = (int)((_src0 ^ _res0) & (0u ^ _res0)) < 0;
             ctx.R0 = _res0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x02035427u;
             Recomp.PushActiveCall(0x02035426);
             Funcs.FUN_0200FE04(ctx);
@@ -84,7 +84,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035438, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035438, true);
                 goto L3;
             }
             // On a zero result, R0 is set to the buffer, R1 to 0x40 and R2 to this test's value,
@@ -107,7 +107,7 @@ public static partial class Funcs
             ctx.C = _res1 < _src1;
             ctx.V = (int)((_src1 ^ _res1) & (0u ^ _res1)) < 0;
             ctx.R3 = _res1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02012254, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02012254, true);
             ctx.R14 = 0x02035437u;
             Recomp.PushActiveCall(0x02035436);
             Funcs.FUN_02012254(ctx);
@@ -116,7 +116,7 @@ public static partial class Funcs
             L2:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02035420, 1, true);
             // After the shared call, control skips the remaining tests.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020354A2, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020354A2, true);
             goto L14;
             L3:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02035420, 4, true);
@@ -129,7 +129,7 @@ public static partial class Funcs
             ctx.C = _res3 < _src3;
             ctx.V = (int)((_src3 ^ _res3) & (0u ^ _res3)) < 0;
             ctx.R0 = _res3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x02035441u;
             Recomp.PushActiveCall(0x02035440);
             Funcs.FUN_0200FE04(ctx);
@@ -142,7 +142,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203544C, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203544C, true);
             }
             else
             {
@@ -151,7 +151,7 @@ public static partial class Funcs
                 ctx.R1 = 0x40;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020354C0);
                 ctx.R2 = 0x020FCDB2u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, true);
                 goto L1;
             }
             L5:
@@ -165,7 +165,7 @@ public static partial class Funcs
             ctx.C = _res5 < _src5;
             ctx.V = (int)((_src5 ^ _res5) & (0u ^ _res5)) < 0;
             ctx.R0 = _res5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x02035455u;
             Recomp.PushActiveCall(0x02035454);
             Funcs.FUN_0200FE04(ctx);
@@ -176,7 +176,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035460, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035460, true);
             }
             else
             {
@@ -185,7 +185,7 @@ public static partial class Funcs
                 ctx.R1 = 0x40;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020354C8);
                 ctx.R2 = 0x020FCDBAu;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, true);
                 goto L1;
             }
             L7:
@@ -199,7 +199,7 @@ public static partial class Funcs
             ctx.C = _res7 < _src7;
             ctx.V = (int)((_src7 ^ _res7) & (0u ^ _res7)) < 0;
             ctx.R0 = _res7;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x02035469u;
             Recomp.PushActiveCall(0x02035468);
             Funcs.FUN_0200FE04(ctx);
@@ -210,7 +210,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035474, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035474, true);
             }
             else
             {
@@ -219,7 +219,7 @@ public static partial class Funcs
                 ctx.R1 = 0x40;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020354D0);
                 ctx.R2 = 0x020FCDC2u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, true);
                 goto L1;
             }
             L9:
@@ -233,7 +233,7 @@ public static partial class Funcs
             ctx.C = _res9 < _src9;
             ctx.V = (int)((_src9 ^ _res9) & (0u ^ _res9)) < 0;
             ctx.R0 = _res9;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x0203547Du;
             Recomp.PushActiveCall(0x0203547C);
             Funcs.FUN_0200FE04(ctx);
@@ -244,7 +244,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035488, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035488, true);
             }
             else
             {
@@ -253,7 +253,7 @@ public static partial class Funcs
                 ctx.R1 = 0x40;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020354D8);
                 ctx.R2 = 0x020FCDD0u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, true);
                 goto L1;
             }
             L11:
@@ -267,7 +267,7 @@ public static partial class Funcs
             ctx.C = _res11 < _src11;
             ctx.V = (int)((_src11 ^ _res11) & (0u ^ _res11)) < 0;
             ctx.R0 = _res11;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200FE04, true);
             ctx.R14 = 0x02035491u;
             Recomp.PushActiveCall(0x02035490);
             Funcs.FUN_0200FE04(ctx);
@@ -281,7 +281,7 @@ public static partial class Funcs
             ctx.V = false;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203549C, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203549C, true);
             }
             else
             {
@@ -290,7 +290,7 @@ public static partial class Funcs
                 ctx.R1 = 0x40;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020354E0);
                 ctx.R2 = 0x020FCDD8u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, isARM: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02035430, true);
                 goto L1;
             }
             L13:
@@ -302,7 +302,7 @@ public static partial class Funcs
             ctx.N = (int)_not13 < 0;
             ctx.Z = _not13 == 0u;
             ctx.R0 = _not13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020354AE, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020354AE, true);
             goto L16;
             L14:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020354A0, 5, true);
@@ -316,7 +316,7 @@ public static partial class Funcs
             ctx.V = (int)((_src14 ^ _res14) & (0u ^ _res14)) < 0;
             ctx.R0 = _res14;
             ctx.R2 = ctx.R13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A78, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A78, true);
             ctx.R14 = 0x020354ADu;
             Recomp.PushActiveCall(0x020354AC);
             Funcs.FUN_02025A78(ctx);
@@ -342,9 +342,9 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_pop_address + 0x4);
                 ctx.R6 = Memory.Read32(_pop_address + 0x8);
                 _pc_value = Memory.Read32(_pop_address + 0xC);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_address, 4, isARM: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_address, 4, false);
                 ctx.R13 = _pop_base + 0x10u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(_pc_value, isARM: (_pc_value & 0x1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_pc_value, (_pc_value & 0x1u) != 0u);
                 _tail_target_ = _pc_value & ~1u;
                 if (_tail_target_ == _tail_)
                 {

@@ -31,7 +31,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020375acu)) goto L_020375ac;
                 if (Recomp.TakePendingResume(0x020375b8u)) goto L_020375b8;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 5, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 5, true);
         Recomp.NoteBlock(ctx,0x02037564u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02037564u);
 
@@ -41,7 +41,7 @@ public static partial class Funcs
             Memory.Write32(sp0 + 4, ctx.R4);
             Memory.Write32(sp0 + 8, ctx.R5);
             Memory.Write32(sp0 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp0, 4, clockArm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp0, 4, true);
             ctx.R13 -= 0x10u;
             // This reserves 40 more bytes. SP+0 to +11 hold the three FUN_02032D04 results, +12 to
             // +27 the record, and +28 to +39 the output area, which has room for at most 12 bytes
@@ -61,7 +61,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203756eu)) return;
     L_0203756e:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 8, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 8, true);
             // In the record, +12 and +20 hold the FUN_020A532C result and +16 and +24 hold the
             // argument, so each pair repeats.
             Memory.Write32(ctx.R13 + 20, ctx.R0);
@@ -78,7 +78,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203757eu)) return;
     L_0203757e:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 1, clockArm9: true) + CPUTiming.FetchCycles(0x02037580u, 4, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037560u, 1, true) + CPUTiming.FetchCycles(0x02037580u, 4, true);
             // The argument is no longer needed once stored. R5 now keeps the FUN_020281F0 result
             // for the later offset.
             ctx.R5 = ctx.R0;
@@ -100,7 +100,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02037588u)) return;
     L_02037588:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 5, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 5, true);
             // Results land in descending slots: R1 = 2 at SP+8, 1 at SP+4, 0 at SP+0. These match
             // the R3, R2 and R1 pointers passed below.
             Memory.Write32(ctx.R13 + 8, ctx.R0);
@@ -119,7 +119,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02037592u)) return;
     L_02037592:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 5, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 5, true);
             Memory.Write32(ctx.R13 + 4, ctx.R0);
             uint addso20 = ctx.R4;
             uint imm20 = 0x00000000u;
@@ -136,7 +136,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203759cu)) return;
     L_0203759c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 2, clockArm9: true) + CPUTiming.FetchCycles(0x020375a0u, 6, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02037580u, 2, true) + CPUTiming.FetchCycles(0x020375a0u, 6, true);
             // R4 now points at the output area, which FUN_020290D4 fills and FUN_02029164 then
             // receives in R1.
             ctx.R4 = ctx.R13 + 0x0000001cu;
@@ -157,7 +157,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020375acu)) return;
     L_020375ac:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020375a0u, 6, clockArm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020375a0u, 6, true);
             ctx.R0 = 0x0000004bu;
             // 0x4B << 2 = 300 (0x12C), which is then added to R5.
             ctx.R0 = ctx.R0 << 0x02;
@@ -175,7 +175,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020375b8u)) return;
     L_020375b8:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020375a0u, 3, clockArm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020375a0u, 3, true);
             // The result is 0 whatever the callees returned.
             uint movio = 0x00000000u;
             ctx.N = (int)movio < 0; ctx.Z = movio == 0; ctx.R0 = movio;
@@ -188,7 +188,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp2 + 4);
             ctx.R5 = Memory.Read32(sp2 + 8);
             uint spRet8 = Memory.Read32(sp2 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp2, 4, clockArm9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp2, 4, false);
             ctx.R13 = sp8 + 0x10u;
             Scheduler.Cycles += CPUTiming.JumpCycles(spRet8, (spRet8 & 1u) != 0);
             if ((spRet8 & 0xFFFFFFFEu) != save)

@@ -34,7 +34,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0203D36C))
                     goto L_0203D36C;
             }
-            Scheduler.Cycles += FetchCycles(0x0203D340, 4, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D340, 4, true);
             NoteBlock(ctx, 0x0203D358);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D358);
@@ -48,11 +48,11 @@ public static partial class Funcs
             // sub r0,r3,#1
             ctx.R0 = ctx.R3 - 1u;
             // b L0203D36C
-            Scheduler.Cycles += JumpCycles(0x0203D36C, isCode: true);
+            Scheduler.Cycles += JumpCycles(0x0203D36C, true);
             goto L_0203D36C;
             // L0203D360:
             L_0203D360:
-            Scheduler.Cycles += FetchCycles(0x0203D360, 3, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D360, 3, true);
             NoteBlock(ctx, 0x0203D360);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D360);
@@ -70,12 +70,12 @@ public static partial class Funcs
             // beq L0203D36A
             if (ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x0203D36A, isCode: true);
+                Scheduler.Cycles += JumpCycles(0x0203D36A, true);
                 goto L_0203D36A;
             }
             // Reached on the first entry not equal to -1, which returns 1 without reading the
             // rest.
-            Scheduler.Cycles += FetchCycles(0x0203D360, 2, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D360, 2, true);
             // mov r0,#1
             {
                 var __result = 1u;
@@ -106,7 +106,7 @@ public static partial class Funcs
             return;
             // L0203D36A:
             L_0203D36A:
-            Scheduler.Cycles += FetchCycles(0x0203D360, 1, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D360, 1, true);
             // add r3,r3,#1
             ctx.R3 = ctx.R3 + 1u;
             // L0203D36C:
@@ -115,14 +115,14 @@ public static partial class Funcs
             {
                 // Signed R3 < 4; when all four entries equal -1 the loop falls through to return
                 // 0.
-                Scheduler.Cycles += FetchCycles(0x0203D360, 2, isCode: true); { var __rhs = 4u; var __a2 = ctx.R3; var __result = __a2 - __rhs; ctx.N = (int)__result < 0; ctx.C = __a2 >= __rhs; ctx.V = (int)((__a2 ^ __rhs) & (__a2 ^ __result)) < 0; };
+                Scheduler.Cycles += FetchCycles(0x0203D360, 2, true); { var __rhs = 4u; var __a2 = ctx.R3; var __result = __a2 - __rhs; ctx.N = (int)__result < 0; ctx.C = __a2 >= __rhs; ctx.V = (int)((__a2 ^ __rhs) & (__a2 ^ __result)) < 0; };
                 // blt L0203D360
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += JumpCycles(0x0203D360, isCode: true);
+                    Scheduler.Cycles += JumpCycles(0x0203D360, true);
                     goto L_0203D360;
                 }
-                Scheduler.Cycles += FetchCycles(0x0203D360, 2, isCode: true);
+                Scheduler.Cycles += FetchCycles(0x0203D360, 2, true);
                 // mov r0,#0
                 {
                     var __result = 0u;

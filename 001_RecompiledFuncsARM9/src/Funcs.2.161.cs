@@ -40,7 +40,7 @@ public static partial class Funcs {
           Memory.Write32(_a_c3 + 12, ctx.R6);
           Memory.Write32(_a_c3 + 16, ctx.R7);
           Memory.Write32(_a_c3 + 20, ctx.R14);
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_c3, 6, thumb: true);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_c3, 6, true);
           ctx.R13 = _base_c3 - 24;
           // The frame is 24 bytes of saved registers plus 16 of locals. Those locals hold
           // {FUN_020A532C result, incoming R0} twice, and sp+0 is passed to FUN_02032D04.
@@ -273,7 +273,7 @@ L_02050E3E:
           ctx.R6 = Memory.Read32(_addr_pop_15 + 12);
           ctx.R7 = Memory.Read32(_addr_pop_15 + 16);
           uint _loaded_pc_15 = Memory.Read32(_addr_pop_15 + 20);
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_pop_15, 6, thumb: false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_pop_15, 6, false);
           ctx.R13 = _addr_pop_15 + 24;
           Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc_15, (_loaded_pc_15 & 1u) != 0);
           // A popped PC other than the caller's return address re-enters a loop label, raises an

@@ -43,7 +43,7 @@ public static partial class Funcs
                 Write32(ea + 4, ctx.R4);
                 Write32(ea + 8, ctx.R5);
                 Write32(ea + 12, ctx.R14);
-                Cycles -= SequentialSaving(ea, 4, thumb: true);
+                Cycles -= SequentialSaving(ea, 4, true);
                 ctx.R13 = sp - 16;
             }
             {
@@ -57,7 +57,7 @@ public static partial class Funcs
                 ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0;
                 ctx.R5 = __r;
             }
-            Cycles += JumpCycles(0x02004984u, taken: false);
+            Cycles += JumpCycles(0x02004984u, false);
             ctx.R14 = 0x020045E5u;
             PushActiveCall(0x020045E4u);
             Funcs.FUN_02004984(ctx);
@@ -81,11 +81,11 @@ public static partial class Funcs
             // leaves every link untouched.
             if (!ctx.Z)
             {
-                Cycles += JumpCycles(0x020045F2u, taken: true);
+                Cycles += JumpCycles(0x020045F2u, true);
                 goto L_020045F2;
             }
             Cycles += FetchCycles(0x020045E0u, 2, thumb: true);
-            Cycles += JumpCycles(0x02004998u, taken: false);
+            Cycles += JumpCycles(0x02004998u, false);
             ctx.R14 = 0x020045F1u;
             PushActiveCall(0x020045F0u);
             Funcs.FUN_02004998(ctx);
@@ -100,9 +100,9 @@ public static partial class Funcs
             ctx.R4 = Read32(__popA + 4);
             ctx.R5 = Read32(__popA + 8);
             uint dest = Read32(__popA + 12);
-            Cycles -= SequentialSaving(__popA, 4, thumb: false);
+            Cycles -= SequentialSaving(__popA, 4, false);
             ctx.R13 = __pop + 16;
-            Cycles += JumpCycles(dest, taken: (dest & 1) == 1);
+            Cycles += JumpCycles(dest, (dest & 1) == 1);
             if ((dest & ~1u) != entryThumb)
             {
                 switch (dest & ~1u)
@@ -130,7 +130,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0;
             if (!ctx.Z)
             {
-                Cycles += JumpCycles(0x02004600u, taken: true);
+                Cycles += JumpCycles(0x02004600u, true);
             }
             else
             {
@@ -140,7 +140,7 @@ public static partial class Funcs
                 Cycles += ReadWordCycles(0x0200462Cu);
                 ctx.R1 = 0x02113DD4u;
                 Write32(ctx.R1 + 8, ctx.R2);
-                Cycles += JumpCycles(0x02004604u, taken: true);
+                Cycles += JumpCycles(0x02004604u, true);
                 goto L_02004604;
             }
         L_02004600:;
@@ -153,13 +153,13 @@ public static partial class Funcs
             ctx.Z = ctx.R1 == 0;
             if (ctx.Z)
             {
-                Cycles += JumpCycles(0x0200460Eu, taken: true);
+                Cycles += JumpCycles(0x0200460Eu, true);
             }
             else
             {
                 Cycles += FetchCycles(0x02004600u, 2, thumb: true);
                 Write32(ctx.R1 + 24, ctx.R0);
-                Cycles += JumpCycles(0x0200461Au, taken: true);
+                Cycles += JumpCycles(0x0200461Au, true);
                 goto L_0200461A;
             }
         L_0200460E:;
@@ -181,12 +181,12 @@ public static partial class Funcs
             // in R0 and 0x02113DD4 in R1.
             if (ctx.Z)
             {
-                Cycles += JumpCycles(0x0200461Au, taken: true);
+                Cycles += JumpCycles(0x0200461Au, true);
             }
             else
             {
                 Cycles += FetchCycles(0x02004600u, 2, thumb: true);
-                Cycles += JumpCycles(0x02004430u, taken: true);
+                Cycles += JumpCycles(0x02004430u, true);
                 ctx.R14 = 0x0200461Bu;
                 PushActiveCall(0x0200461Au);
                 Funcs.FUN_02004430(ctx);
@@ -212,7 +212,7 @@ public static partial class Funcs
                 // Restores FUN_02004984's result as the argument for FUN_02004998.
                 ctx.R0 = __r;
             }
-            Cycles += JumpCycles(0x02004998u, taken: false);
+            Cycles += JumpCycles(0x02004998u, false);
             ctx.R14 = 0x02004629u;
             PushActiveCall(0x02004628u);
             Funcs.FUN_02004998(ctx);
@@ -226,9 +226,9 @@ public static partial class Funcs
             ctx.R4 = Read32(__popA2 + 4);
             ctx.R5 = Read32(__popA2 + 8);
             uint dest2 = Read32(__popA2 + 12);
-            Cycles -= SequentialSaving(__popA2, 4, thumb: false);
+            Cycles -= SequentialSaving(__popA2, 4, false);
             ctx.R13 = __pop2 + 16;
-            Cycles += JumpCycles(dest2, taken: (dest2 & 1) == 1);
+            Cycles += JumpCycles(dest2, (dest2 & 1) == 1);
             // The return rules are the same as at the early exit.
             if ((dest2 & ~1u) != entryThumb)
             {

@@ -5,8 +5,6 @@ using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using LoadsARM9 = global::LibRecomp.ARM9.Loads;
 using StoresARM9 = global::LibRecomp.ARM9.Stores;
-using BlockEntriesARM9 = global::LibRecomp.ARM9.BlockEntries;
-using IndirectControlFlowARM9 = global::LibRecomp.ARM9.IndirectControlFlow;
 using MemoryARM9 = global::NTRModern.ARM9.Memory;
 using SchedulerARM9 = global::NTRModern.ARM9.Scheduler;
 

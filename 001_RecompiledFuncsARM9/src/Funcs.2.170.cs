@@ -17,7 +17,7 @@ public static unsafe partial class Funcs
             if (Recomp.TakePendingResume(0x020574F6)) goto L_020574F6;
             if (Recomp.TakePendingResume(0x020574FA)) goto L_020574FA;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 3, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 3, true);
             Recomp.NoteBlock(ctx, 0x020574F0);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020574F0);
@@ -26,25 +26,25 @@ public static unsafe partial class Funcs
             // R3 is pushed alongside LR and popped back on exit, so the caller sees it unchanged.
             Memory.Write32(V574F4, ctx.R3);
             Memory.Write32(V574F4 + 0x4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V574F4, 2, SEQ: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V574F4, 2, true);
             ctx.R13 = V574F0 - 0x8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true);
             ctx.R14 = 0x020574F7;
             Recomp.PushActiveCall(0x020574F6);
             FUN_020A532C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574F6)) return;
             L_020574F6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 2, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020574E0, 2, true);
             // The R0 returned by FUN_020A532C passes untouched as the argument of FUN_020249A8.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, true);
             ctx.R14 = 0x020574FB;
             Recomp.PushActiveCall(0x020574FA);
             FUN_020249A8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020574FA)) return;
             L_020574FA:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020574E0, 2, SEQ: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020574E0, 2, true);
             // Always returns 0, so the flags show Z set and N clear.
             uint V5753C = 0x0;
             ctx.N = (int)(V5753C) < 0; ctx.Z = V5753C == 0;
@@ -53,7 +53,7 @@ public static unsafe partial class Funcs
             uint V57540_addr = V57540;
             ctx.R3 = Memory.Read32(V57540_addr);
             uint ret = Memory.Read32(V57540_addr + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57540_addr, 2, SEQ: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57540_addr, 2, false);
             ctx.R13 = V57540 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret, (ret & 1) != 0);
             if ((ret & ~1u) != callerAddr)

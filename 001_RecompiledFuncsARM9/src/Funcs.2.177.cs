@@ -8,12 +8,9 @@ using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.CarryCodegen;
 using NTRModern.ARM9;
 using RecompiledFuncs.ARM9;
 using static RecompiledFuncs.ARM9.Funcs;
-using static RecompiledFuncs.ARM9.Helpers;
-using static RecompiledFuncs.ARM9.Intrinsics;
 using static LibRecomp.ARM9.Loads;
 
 namespace RecompiledFuncs.ARM9;

@@ -34,7 +34,7 @@ namespace RecompiledFuncs.ARM9
                         Memory.Write32(ea + 4u, ctx.R1);
                         Memory.Write32(ea + 8u, ctx.R2);
                         Memory.Write32(ea + 0xCu, ctx.R3);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, isThumb: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, true);
                         ctx.R13 = sp - 0x10;
                     }
                     {
@@ -44,7 +44,7 @@ namespace RecompiledFuncs.ARM9
                         Memory.Write32(ea + 4u, ctx.R4);
                         Memory.Write32(ea + 8u, ctx.R5);
                         Memory.Write32(ea + 0xCu, ctx.R14);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, isThumb: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 4, true);
                         ctx.R13 = sp - 0x10;
                     } // push {r3-r5, lr}
                     ctx.R4 = 0x1B; // mov r4, #0x1b
@@ -94,7 +94,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = Memory.Read32(s_12); // pop {r3-r5}
                 ctx.R4 = Memory.Read32(s_12 + 4u);
                 ctx.R5 = Memory.Read32(s_12 + 8u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_12, 3, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_12, 3, false);
                 ctx.R13 = s_12 + 0xC;
                 var s_4 = ctx.R13;
                 // The saved lr is popped into R3, then the 16-byte argument area is dropped. sp

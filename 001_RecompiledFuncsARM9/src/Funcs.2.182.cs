@@ -63,7 +63,7 @@ public static partial class Funcs
 
             Memory.Write32(v485264 + 20u, ctx.R14);
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485264, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485264, 6, true);
             ctx.R13 = v485248 - 24u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33936864u);
             ctx.R6 = 35242104u;
@@ -225,7 +225,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(v485450 + 12u);
             ctx.R7 = Memory.Read32(v485450 + 16u);
             uint v485446 = Memory.Read32(v485450 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485450, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v485450, 6, false);
             ctx.R13 = v485432 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(v485446, (v485446 & 1u) != 0u);
             if ((v485446 & 0xFFFFFFFEu) != target)

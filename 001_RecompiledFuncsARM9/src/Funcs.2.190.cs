@@ -18,7 +18,7 @@ public static partial class Funcs {
             if (TakePendingResume(0x2065164u)) goto L2;
             if (TakePendingResume(0x2065168u)) goto L3;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120u, 6, isARM: true) + CPUTiming.FetchCycles(0x2065140u, 2, isARM: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065120u, 6, true) + CPUTiming.FetchCycles(0x2065140u, 2, true);
 
         // sub_0x02065134
         NoteBlock(ctx, 0x2065134u);
@@ -29,7 +29,7 @@ public static partial class Funcs {
         Memory.Write32(sp_1 + 4, ctx.R3);
         Memory.Write32(sp_1 + 8, ctx.R4);
         Memory.Write32(sp_1 + 12, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 4, isARM: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 4, true);
         ctx.R13 = original_r13_1 - 16;
 
         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x206516Cu);
@@ -50,7 +50,7 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.JumpCycles(addr_1, (ctx.R1 & 1u) != 0);
         ctx.R14 = 0x2065145u; LookupFunc(addr_1)(ctx);
         if (IsUnwinding && !TryResumeAt(0x2065144u)) return;
-    L0:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 9, isARM: true);
+    L0:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 9, true);
         ctx.R2 = ctx.R0;
         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2065170u);
 
@@ -65,10 +65,10 @@ public static partial class Funcs {
         ctx.N = (int)res_2 < 0; ctx.Z = res_2 == 0; ctx.C = res_2 < orig_2; ctx.V = (int)(((orig_2 ^ res_2) & (op_2 ^ res_2)) ) < 0;
         ctx.R0 = res_2;
         ctx.R3 = ctx.R13 + 4;
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x20C2EF8u, isARM: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x20C2EF8u, true);
         ctx.R14 = 0x2065157u; PushActiveCall(0x2065156u); Funcs.FUN_020C2EF8(ctx); PopActiveCall();
         if (IsUnwinding && !TryResumeAt(0x2065156u)) return;
-    L1:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 2, isARM: true);
+    L1:     Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 2, true);
         uint tmp_1 = ctx.R0;
         uint op_3 = 0, res_3 = tmp_1 - op_3;
         ctx.Z = res_3 == 0;
@@ -76,10 +76,10 @@ public static partial class Funcs {
         ctx.V = (int)((tmp_1 ^ op_3) & (tmp_1 ^ res_3)) < 0;
         // A zero return is failure and skips FUN_020DAC5C.
         if (ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x2065168u, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x2065168u, true);
             goto L3;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 3, isARM: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065140u, 3, true);
         ctx.R1 = Loads.Word(ctx.R13 + 4);
         uint tmp_2 = ctx.R1;
         uint op_4 = 0, res_4 = tmp_2 - op_4;
@@ -89,15 +89,15 @@ public static partial class Funcs {
         ctx.V = (int)((tmp_2 ^ op_4) & (tmp_2 ^ res_4)) < 0;
         // A nonzero value written to the slot is also failure.
         if (!ctx.Z) {
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x2065168u, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x2065168u, true);
             goto L3;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065160u, 2, isARM: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2065160u, 2, true);
 
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x20DAC5Cu, isARM: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x20DAC5Cu, true);
         ctx.R14 = 0x2065165u; PushActiveCall(0x2065164u); Funcs.FUN_020DAC5C(ctx); PopActiveCall();
         if (IsUnwinding && !TryResumeAt(0x2065164u)) return;
-    L2:     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065160u, 2, isARM: true);
+    L2:     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065160u, 2, true);
         ctx.R0 = 1;
         // The flags match a move of 1, so N and Z are clear.
         ctx.N = false; ctx.Z = false;
@@ -108,7 +108,7 @@ public static partial class Funcs {
         ctx.R3 = Memory.Read32(sp_2 + 4);
         ctx.R4 = Memory.Read32(sp_2 + 8);
         uint addrLR_1 = Memory.Read32(sp_2 + 12);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_2, 4, isARM: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_2, 4, false);
         ctx.R13 = original_r13_2 + 16;
         Scheduler.Cycles += CPUTiming.JumpCycles(addrLR_1, (addrLR_1 & 1u) != 0);
         if ((addrLR_1 & ~1u) != retC) { switch (addrLR_1 & ~1u) {
@@ -128,7 +128,7 @@ public static partial class Funcs {
         // The epilogue repeats while the popped address is this failure path's own entry.
         // 0x2065144 re-enters after the object call, and the caller's return ends the loop.
         do {
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065160u, 2, isARM: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2065160u, 2, true);
             ctx.R0 = 0;
             // Z set matches the zero result.
             ctx.N = false; ctx.Z = true;
@@ -139,7 +139,7 @@ public static partial class Funcs {
             ctx.R3 = Memory.Read32(sp_3 + 4);
             ctx.R4 = Memory.Read32(sp_3 + 8);
             addrLR_2 = Memory.Read32(sp_3 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_3, 4, isARM: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_3, 4, false);
             ctx.R13 = original_r13_3 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(addrLR_2, (addrLR_2 & 1u) != 0);
             if ((addrLR_2 & ~1u) == retC) {

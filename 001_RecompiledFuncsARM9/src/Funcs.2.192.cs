@@ -8,7 +8,7 @@ using System.Runtime.Intrinsics.X86;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             /// <summary>
             /// With R0 = 0, adjusts R1 by R2 as R3 selects, then calls FUN_02004C7C when R1's top
             /// byte before or after is 0x04 or at least 0x08. A nonzero R0 returns at once with R0

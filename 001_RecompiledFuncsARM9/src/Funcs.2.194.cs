@@ -3,11 +3,7 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern;
 using NTRModern.ARM9;
-using static RecompiledFuncs.ARM9.BNDs;
-using static RecompiledFuncs.ARM9.BTCMs;
-using static RecompiledFuncs.ARM9.Ejects;
 using static RecompiledFuncs.ARM9.Funcs;
-using static RecompiledFuncs.ARM9.ITCMs;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -81,7 +81,7 @@ public static partial class Funcs
                 TailJump(ctx, _tp, return_addr);
             }
             // The Thumb bit comes from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, write_mask: 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
             return;
         }
     }

@@ -1,14 +1,9 @@
 using System;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.ARM9Intrinsics;
-using LibRecomp.Intrinsics;
-using LibRecomp.Library;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.ConditionEvaluator;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Onwrite;
 
 namespace RecompiledFuncs.ARM9;
 

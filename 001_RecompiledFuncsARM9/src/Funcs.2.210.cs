@@ -7,9 +7,6 @@ using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.CPSR;
-using static LibRecomp.VectorMath;
-using static LibRecomp.ARM9.Utils;
 using Mem = NTRModern.ARM9.Memory;
 using Sched = NTRModern.ARM9.Scheduler;
 public static unsafe partial class Funcs
@@ -36,7 +33,7 @@ public static unsafe partial class Funcs
             if (TakePendingResume(0x207322eu)) goto L_207322e;
             if (TakePendingResume(0x2073230u)) goto L_2073230;
         }
-        Sched.Cycles += FetchCycles(0x20731e0u, 5, sequential:true);
+        Sched.Cycles += FetchCycles(0x20731e0u, 5, true);
             NoteBlock(ctx, 0x20731e0u);
         if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x20731e0u); }
             { uint _base = ctx.R13; uint _addr = _base - 24u;
@@ -46,22 +43,22 @@ public static unsafe partial class Funcs
               Mem.Write32(_addr+12u, ctx.R6);
               Mem.Write32(_addr+16u, ctx.R7);
               Mem.Write32(_addr+20u, ctx.R14);
-              Sched.Cycles -= SequentialSaving(_addr, 6, isStore: true);
+              Sched.Cycles -= SequentialSaving(_addr, 6, true);
               ctx.R13 = _base - 24u; }
             ctx.R4 = Word(ctx.R0);
             ctx.R0 = Word((ctx.R1 + 32u));
             { uint _op1 = ctx.R0; ctx.Z = _op1 == 0U; }
             // Inverts the flag: a nonzero word gives 0 and a zero word gives 1.
             if(!ctx.Z) { Sched.Cycles += JumpCycles(0x20731ee, true); goto L_20731ee; }
-            Sched.Cycles += FetchCycles(0x20731e0u, 2, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731e0u, 2, true);
             ctx.R0 = 1u;
             Sched.Cycles += JumpCycles(0x20731f0u, true);
             goto L_20731f0;
         L_20731ee:;
-            Sched.Cycles += FetchCycles(0x20731e0u, 1, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731e0u, 1, true);
             ctx.R0 = 0u;
         L_20731f0:;
-            Sched.Cycles += FetchCycles(0x20731e0u, 8, sequential:true) + FetchCycles(0x2073200u, 7, sequential:true);
+            Sched.Cycles += FetchCycles(0x20731e0u, 8, true) + FetchCycles(0x2073200u, 7, true);
             ctx.R5 = ctx.R4 + 1u;
             ctx.R7 = ctx.R2;
             ctx.R6 = ctx.R5;
@@ -80,13 +77,13 @@ public static unsafe partial class Funcs
             Sched.Cycles += JumpCycles(0x2073230u, true);
             goto L_2073230;
         L_207320e:;
-            Sched.Cycles += FetchCycles(0x2073200u, 2, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073200u, 2, true);
             NoteBlock(ctx, 0x207320eu);
             if (Sched.Cycles >= Sched.NextEvent) { HandleEvents(ctx, 0x207320eu); }
             { uint _a = ctx.R5; uint _b = ctx.R6; uint _r = _a - _b; ctx.Z = _r == 0U; }
             // This is an equality test only, so an index outside 0 to n-1 selects no entry.
             if(!ctx.Z) { Sched.Cycles += JumpCycles(0x207321eu, true); goto L_207321e; }
-            Sched.Cycles += FetchCycles(0x2073200u, 6, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073200u, 6, true);
             ctx.R0 = 48u;
             {
                 uint _op1 = ctx.R5; uint _op2 = ctx.R0; uint _r = _op1 * _op2; ctx.R0 = _r;
@@ -97,7 +94,7 @@ public static unsafe partial class Funcs
             Sched.Cycles += JumpCycles(0x207322eu, true);
             goto L_207322e;
         L_207321e:;
-            Sched.Cycles += FetchCycles(0x2073200u, 1, sequential:true) + FetchCycles(0x2073220u, 7, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073200u, 1, true) + FetchCycles(0x2073220u, 7, true);
             ctx.R0 = 48u;
             {
                 uint _op1 = ctx.R5; uint _op2 = ctx.R0; uint _r = _op1 * _op2; ctx.R0 = _r;
@@ -110,17 +107,17 @@ public static unsafe partial class Funcs
             ctx.R7 = 0u;
             Mem.Write32(ctx.R0 + 40u, ctx.R7);
         L_207322e:;
-            Sched.Cycles += FetchCycles(0x2073220u, 1, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073220u, 1, true);
             ctx.R5 = ctx.R5 + 1u;
         L_2073230:;
             // The loop test sits inside the epilogue's do-while. A count of zero or less (signed)
             // goes straight to the pop, and no entry is marked.
             uint _as, _ld_0, _ret;
             do {
-            Sched.Cycles += FetchCycles(0x2073220u, 2, sequential:true);
+            Sched.Cycles += FetchCycles(0x2073220u, 2, true);
             { uint _a = ctx.R5; uint _b = ctx.R4; uint _r = _a - _b; ctx.N = (int)_r < 0; ctx.Z = _r == 0U; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
             if(ctx.N != ctx.V) { Sched.Cycles += JumpCycles(0x207320eu, true); goto L_207320e; }
-            Sched.Cycles += 1 + FetchCycles(0x2073220u, 1, sequential:true);
+            Sched.Cycles += 1 + FetchCycles(0x2073220u, 1, true);
             _as = ctx.R13;
             _ld_0 = _as;
             ctx.R3 = Mem.Read32(_ld_0);
@@ -129,7 +126,7 @@ public static unsafe partial class Funcs
             ctx.R6 = Mem.Read32(_ld_0 + 12u);
             ctx.R7 = Mem.Read32(_ld_0 + 16u);
             _ret = Mem.Read32(_ld_0 + 20u);
-            Sched.Cycles -= SequentialSaving(_ld_0, 6, isStore: false);
+            Sched.Cycles -= SequentialSaving(_ld_0, 6, false);
             ctx.R13 = _as + 24u;
             Sched.Cycles += JumpCycles(_ret, (_ret & 1u) != 0);
             // A return to the caller's own address ends the call normally.

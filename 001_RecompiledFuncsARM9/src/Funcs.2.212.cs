@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Call;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
@@ -39,7 +38,7 @@ public static partial class Funcs
             /* 02073634 */ Write32(__pushBase + 4u, ctx.R4);
             /* 02073634 */ Write32(__pushBase + 8u, ctx.R5);
             /* 02073634 */ Write32(__pushBase + 12u, ctx.R14);
-            /* 02073634 */ Cycles -= SequentialSaving(__pushBase, 4, thumb: true);
+            /* 02073634 */ Cycles -= SequentialSaving(__pushBase, 4, true);
             /* 02073634 */ ctx.R13 = __pushSP - 16u;
             /* 02073636 */ ctx.R4 = ctx.R2;
             /* 02073638 */ ctx.R0 = Word(ctx.R4 + 8u);
@@ -49,21 +48,21 @@ public static partial class Funcs
             ctx.Z = __default_out == 0u;
             // Mode 6 skips the zero test and goes straight to the 14 check, so a mode already at 6
             // is never rewritten to 6.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027078u, taken: true); goto L_02073646; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027078u, true); goto L_02073646; }
             Cycles += FetchCycles(34027072u, 3, thumb: true);
             /* 02073640 */ ctx.R1 = Word(ctx.R5 + 32u);
             /* 02073642 */ var __big__ = ctx.R1;
             ctx.Z = __big__ == 0u;
             // A zero flag with any mode other than 6 goes straight to the store. R1 is still zero
             // there, so the store writes 6.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027088u, taken: true); goto L_02073650; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027088u, true); goto L_02073650; }
             L_02073646:
             Cycles += FetchCycles(34027072u, 2, thumb: true);
             /* 02073646 */ var __tmp_74 = ctx.R0;
             /* 02073646 */ var __default_out_74 = __tmp_74 - 14u;
             ctx.Z = __default_out_74 == 0u;
             // Mode 14 leaves the mode alone and skips both helper calls.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027114u, taken: true); goto L_0207366A; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027114u, true); goto L_0207366A; }
             Cycles += FetchCycles(34027072u, 3, thumb: true);
             /* 0207364A */ ctx.R1 = Word(ctx.R5 + 32u);
             /* 0207364C */ var __default_r1_74 = ctx.R1;
@@ -72,7 +71,7 @@ public static partial class Funcs
             // Only a flag of exactly 1 sets mode 14. Any other value skips the store and both
             // calls. So flag 0 gives mode 6, flag 1 gives mode 14, and the helpers run only when
             // the mode changes.
-            if (!ctx.Z) /*BNE*/{ Cycles += JumpCycles(34027114u, taken: true); goto L_0207366A; }
+            if (!ctx.Z) /*BNE*/{ Cycles += JumpCycles(34027114u, true); goto L_0207366A; }
             L_02073650:
             Cycles += FetchCycles(34027072u, 3, thumb: true);
             /* 02073650 */ ctx.R0 = 14u;
@@ -81,7 +80,7 @@ public static partial class Funcs
             ctx.Z = __big_75 == 0u;
             // R1 holds the flag, which is 0 or 1 on every path reaching here: 1 keeps 14, 0
             // replaces it with 6.
-            if (!ctx.Z) /*BNE*/{ Cycles += JumpCycles(34027096u, taken: true); } else /*BEQ*/{ Cycles += FetchCycles(34027072u, 1, thumb: true);
+            if (!ctx.Z) /*BNE*/{ Cycles += JumpCycles(34027096u, true); } else /*BEQ*/{ Cycles += FetchCycles(34027072u, 1, thumb: true);
             /* 02073656 */ ctx.R0 = 6u; }
             // The new mode is written before the helper calls, which both receive the record at R4
             // as R0.
@@ -99,7 +98,7 @@ public static partial class Funcs
             /* 0207365C */ var __big_78 = __tmp_78;
             ctx.N = (int)__big_78 < 0; ctx.Z = __big_78 == 0u;
             /* 0207365C */ ctx.R1 = __big_78;
-            Cycles += JumpCycles(33990200u, taken: true);
+            Cycles += JumpCycles(33990200u, true);
             /* 0207365E */ ctx.R14 = 34027107u;
             // R14 carries the return address with bit 0 set, so the return stays in Thumb state.
             // If the call unwinds and cannot resume here, this routine returns without the later
@@ -117,7 +116,7 @@ public static partial class Funcs
             /* 02073664 */ var __big_79 = __tmp_79;
             ctx.N = (int)__big_79 < 0; ctx.Z = __big_79 == 0u;
             /* 02073664 */ ctx.R1 = __big_79;
-            Cycles += JumpCycles(33990200u, taken: true);
+            Cycles += JumpCycles(33990200u, true);
             /* 02073666 */ ctx.R14 = 34027115u;
             // The second call takes the same record with argument 1, and always runs after the
             // argument 0 call.
@@ -133,7 +132,7 @@ public static partial class Funcs
             /* 02073670 */ var __big_80 = __tmp_80;
             ctx.Z = __big_80 == 0u;
             // A zero at R1+36 selects the first status group: 104, 105 or 108.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027130u, taken: true); goto L_0207367A; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027130u, true); goto L_0207367A; }
             Cycles += FetchCycles(34027104u, 2, thumb: true);
             /* 02073674 */ var __tmp_81 = ctx.R0;
             /* 02073674 */ var __default_r0_81 = __tmp_81;
@@ -142,7 +141,7 @@ public static partial class Funcs
             ctx.N = (int)__default_out_81 < 0; ctx.Z = __default_out_81 == 0u; ctx.C = __default_r0_81 >= __default_r1_81; ctx.V = (int)((__default_r0_81 ^ __default_r1_81) & (__default_r0_81 ^ __default_out_81)) < 0;
             // A value of 1 selects the second group: 106, 107 or 109. Any other value returns
             // without writing a status, so R2+12 keeps its previous value.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027160u, taken: true); goto L_02073698; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027160u, true); goto L_02073698; }
             Cycles += 1;
             Cycles += FetchCycles(34027104u, 1, thumb: true);
             /* 02073678 */ var __popSP_1 = ctx.R13;
@@ -150,7 +149,7 @@ public static partial class Funcs
             /* 02073678 */ ctx.R4 = Read32(__popSP_1 + 4u);
             /* 02073678 */ ctx.R5 = Read32(__popSP_1 + 8u);
             /* 02073678 */ var __target_1 = Read32(__popSP_1 + 12u);
-            Cycles -= SequentialSaving(__popSP_1, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_1, 4, false);
             /* 02073678 */ ctx.R13 = __popSP_1 + 16u;
             Cycles += JumpCycles(__target_1, (__target_1 & 1u) != 0u);
             // If the popped return address names a label in this routine, execution continues
@@ -170,7 +169,7 @@ public static partial class Funcs
             // Values of 100 and above go on to the R1+44 test.
             ctx.N = (int)__default_out_82 < 0; ctx.C = __default_r0_82 >= __default_r1_82; ctx.V = (int)((__default_r0_82 ^ __default_r1_82) & (__default_r0_82 ^ __default_out_82)) < 0;
             // BGE tests only N == V, so Z is not computed here.
-            if (ctx.N == ctx.V) /*BGE*/{ Cycles += JumpCycles(34027142u, taken: true); goto L_02073686; }
+            if (ctx.N == ctx.V) /*BGE*/{ Cycles += JumpCycles(34027142u, true); goto L_02073686; }
             Cycles += 1;
             Cycles += FetchCycles(34027136u, 3, thumb: true);
             /* 02073680 */ var __big_82 = 104u;
@@ -182,7 +181,7 @@ public static partial class Funcs
             /* 02073684 */ ctx.R4 = Read32(__popSP_2 + 4u);
             /* 02073684 */ ctx.R5 = Read32(__popSP_2 + 8u);
             /* 02073684 */ var __target_2 = Read32(__popSP_2 + 12u);
-            Cycles -= SequentialSaving(__popSP_2, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_2, 4, false);
             /* 02073684 */ ctx.R13 = __popSP_2 + 16u;
             Cycles += JumpCycles(__target_2, (__target_2 & 1u) != 0u);
             if ((__target_2 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_2 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_2 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027140u, __target_2); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_2); TailJump(ctx, __returnTarget, __frameLR); }
@@ -198,7 +197,7 @@ public static partial class Funcs
             ctx.Z = __default_out_83 == 0u;
             ctx.C = __default_r0_83 >= __default_r1_83; ctx.V = (int)((__default_r0_83 ^ __default_r1_83) & (__default_r0_83 ^ __default_out_83)) < 0;
             // With R1+40 at least 100, a nonzero R1+44 gives 105 and a zero gives 108.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027154u, taken: true); goto L_02073692; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027154u, true); goto L_02073692; }
             Cycles += 1;
             Cycles += FetchCycles(34027136u, 3, thumb: true);
             /* 0207368C */ var __big_83 = 105u;
@@ -210,7 +209,7 @@ public static partial class Funcs
             /* 02073690 */ ctx.R4 = Read32(__popSP_3 + 4u);
             /* 02073690 */ ctx.R5 = Read32(__popSP_3 + 8u);
             /* 02073690 */ var __target_3 = Read32(__popSP_3 + 12u);
-            Cycles -= SequentialSaving(__popSP_3, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_3, 4, false);
             /* 02073690 */ ctx.R13 = __popSP_3 + 16u;
             Cycles += JumpCycles(__target_3, (__target_3 & 1u) != 0u);
             if ((__target_3 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_3 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_3 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027152u, __target_3); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_3); TailJump(ctx, __returnTarget, __frameLR); }
@@ -228,7 +227,7 @@ public static partial class Funcs
             /* 02073696 */ ctx.R4 = Read32(__popSP_4 + 4u);
             /* 02073696 */ ctx.R5 = Read32(__popSP_4 + 8u);
             /* 02073696 */ var __target_4 = Read32(__popSP_4 + 12u);
-            Cycles -= SequentialSaving(__popSP_4, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_4, 4, false);
             /* 02073696 */ ctx.R13 = __popSP_4 + 16u;
             Cycles += JumpCycles(__target_4, (__target_4 & 1u) != 0u);
             if ((__target_4 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_4 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_4 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027158u, __target_4); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_4); TailJump(ctx, __returnTarget, __frameLR); }
@@ -243,7 +242,7 @@ public static partial class Funcs
             /* 0207369A */ var __default_out_85 = __default_r0_85 - __default_r1_85;
             ctx.N = (int)__default_out_85 < 0; ctx.C = __default_r0_85 >= __default_r1_85; ctx.V = (int)((__default_r0_85 ^ __default_r1_85) & (__default_r0_85 ^ __default_out_85)) < 0;
             // The second group uses the same signed threshold: below 100 gives 106.
-            if (ctx.N == ctx.V) /*BGE*/{ Cycles += JumpCycles(34027172u, taken: true); goto L_020736A4; }
+            if (ctx.N == ctx.V) /*BGE*/{ Cycles += JumpCycles(34027172u, true); goto L_020736A4; }
             Cycles += 1;
             Cycles += FetchCycles(34027136u, 1, thumb: true) + FetchCycles(34027168u, 2, thumb: true);
             /* 0207369E */ var __big_85 = 106u;
@@ -255,7 +254,7 @@ public static partial class Funcs
             /* 020736A2 */ ctx.R4 = Read32(__popSP_5 + 4u);
             /* 020736A2 */ ctx.R5 = Read32(__popSP_5 + 8u);
             /* 020736A2 */ var __target_5 = Read32(__popSP_5 + 12u);
-            Cycles -= SequentialSaving(__popSP_5, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_5, 4, false);
             /* 020736A2 */ ctx.R13 = __popSP_5 + 16u;
             Cycles += JumpCycles(__target_5, (__target_5 & 1u) != 0u);
             if ((__target_5 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_5 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_5 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027170u, __target_5); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_5); TailJump(ctx, __returnTarget, __frameLR); }
@@ -272,7 +271,7 @@ public static partial class Funcs
             ctx.C = __default_r0_86 >= __default_r1_86; ctx.V = (int)((__default_r0_86 ^ __default_r1_86) & (__default_r0_86 ^ __default_out_86)) < 0;
             // A nonzero R1+44 gives 107 and a zero gives 109. Example: R1+36 = 1, R1+40 = 150 and
             // R1+44 = 0 store 109.
-            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027184u, taken: true); goto L_020736B0; }
+            if (ctx.Z) /*BEQ*/{ Cycles += JumpCycles(34027184u, true); goto L_020736B0; }
             Cycles += 1;
             Cycles += FetchCycles(34027168u, 3, thumb: true);
             /* 020736AA */ var __big_86 = 107u;
@@ -284,7 +283,7 @@ public static partial class Funcs
             /* 020736AE */ ctx.R4 = Read32(__popSP_6 + 4u);
             /* 020736AE */ ctx.R5 = Read32(__popSP_6 + 8u);
             /* 020736AE */ var __target_6 = Read32(__popSP_6 + 12u);
-            Cycles -= SequentialSaving(__popSP_6, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_6, 4, false);
             /* 020736AE */ ctx.R13 = __popSP_6 + 16u;
             Cycles += JumpCycles(__target_6, (__target_6 & 1u) != 0u);
             if ((__target_6 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_6 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_6 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027182u, __target_6); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_6); TailJump(ctx, __returnTarget, __frameLR); }
@@ -302,7 +301,7 @@ public static partial class Funcs
             /* 020736B4 */ ctx.R4 = Read32(__popSP_7 + 4u);
             /* 020736B4 */ ctx.R5 = Read32(__popSP_7 + 8u);
             /* 020736B4 */ var __target_7 = Read32(__popSP_7 + 12u);
-            Cycles -= SequentialSaving(__popSP_7, 4, thumb: false);
+            Cycles -= SequentialSaving(__popSP_7, 4, false);
             /* 020736B4 */ ctx.R13 = __popSP_7 + 16u;
             Cycles += JumpCycles(__target_7, (__target_7 & 1u) != 0u);
             if ((__target_7 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_7 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_7 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027188u, __target_7); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_7); TailJump(ctx, __returnTarget, __frameLR); }

@@ -34,7 +34,7 @@ public static partial class Funcs
             Memory.Write32(spPush0 + 4u, ctx.R4);
             Memory.Write32(spPush0 + 8u, ctx.R5);
             Memory.Write32(spPush0 + 12u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(spPush0, 4u);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(spPush0, 4u, true);
             ctx.R13 = saveSp0 - 16u;
             // When the pointer at R0+48 is zero, the halfword update is skipped. That path never
             // sets R5.

@@ -5,9 +5,6 @@ using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Math;
-using static LibRecomp.ARM9.Thumb;
-using static LibRecomp.ARM9.Control;
 using static LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9
@@ -41,7 +38,7 @@ namespace RecompiledFuncs.ARM9
                 if (Cycles >= NextEvent) HandleEvents(ctx, 0x020770FC);
                 // Saves R3-R7 and LR in 0x18 bytes, which leaves the caller's stack argument at
                 // SP+0x18.
-                uint tmp0 = ctx.R13; uint tmp1 = tmp0 - 0x18; Write32(tmp1, ctx.R3); Write32((tmp1 + 4), ctx.R4); Write32((tmp1 + 8), ctx.R5); Write32((tmp1 + 12), ctx.R6); Write32((tmp1 + 16), ctx.R7); Write32((tmp1 + 20), ctx.R14); Cycles -= SequentialSaving(tmp1, 6);
+                uint tmp0 = ctx.R13; uint tmp1 = tmp0 - 0x18; Write32(tmp1, ctx.R3); Write32((tmp1 + 4), ctx.R4); Write32((tmp1 + 8), ctx.R5); Write32((tmp1 + 12), ctx.R6); Write32((tmp1 + 16), ctx.R7); Write32((tmp1 + 20), ctx.R14); Cycles -= SequentialSaving(tmp1, 6, true);
                 ctx.R13 = tmp0 - 0x18;
                 // R2 is reduced by one before the multiply, so R2=1 makes the first product 0.
                 ctx.R2 = ctx.R2 - 1;

@@ -26,7 +26,7 @@ namespace RecompiledFuncs.ARM9
                     if (LibRecomp.ARM9.Recomp.TakePendingResume(0x02078C54)) goto L5;
                 }
 
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C00, 10, resumesReadMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 3, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C00, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 3, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02078C0C);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02078C0C);
                 uint sp21 = ctx.R13;
@@ -41,7 +41,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(sp10 + 8u, ctx.R5);
 
                 NTRModern.ARM9.Memory.Write32(sp10 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp10, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp10, 4, true);
 
                 ctx.R13 = sp21 - 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C58);
@@ -98,10 +98,10 @@ namespace RecompiledFuncs.ARM9
                 // A zero key skips the search entirely.
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C54, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C54, true);
                     goto L5;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C60);
                 ctx.R0 = 0x021A4870u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C64);
@@ -110,12 +110,12 @@ namespace RecompiledFuncs.ARM9
                 // The word at 0x021A4870 is the entry count. R4 counts up from 0, and R1 keeps the
                 // list base for every pass.
                 ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R0);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C50, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C50, true);
                 // The loop is entered at its bound test, so a count of 0 or a negative count runs
                 // no iterations.
                 goto L4;
             L0:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, true);
                 // This label is the loop head. Events are checked on every pass, so a long search
                 // still lets the scheduler run.
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02078C2E);
@@ -140,10 +140,10 @@ namespace RecompiledFuncs.ARM9
                 // The first matching entry ends the search; later duplicates are never examined.
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C4E, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C4E, true);
                     goto L3;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 4, true);
 
                 uint op1_52 = ctx.R4;
 
@@ -160,7 +160,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = op1_53 == 0;
 
                 ctx.R1 = op1_53;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 ctx.R14 = 0x02078C3Fu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02078C3E);
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078C3Eu)) return;
             L1:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 1, resumesReadMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 5, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C20, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 5, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02078C58);
                 ctx.R5 = 0x021A47F0u;
                 uint op1_69 = ctx.R4;
@@ -190,7 +190,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = op1_70 == 0;
 
                 ctx.R1 = op1_70;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020185E8, false);
 
                 ctx.R14 = 0x02078C4Bu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02078C4A);
@@ -198,7 +198,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02078C4Au)) return;
             L2:
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 2, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 2, true);
                 // R0 is the second call's result.
                 NTRModern.ARM9.Memory.Write32(ctx.R5 + 40u, ctx.R0);
                 uint sp22 = ctx.R13;
@@ -210,7 +210,7 @@ namespace RecompiledFuncs.ARM9
 
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp11 + 8);
                 uint regularPC3 = NTRModern.ARM9.Memory.Read32(sp11 + 12);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp11, 4, resumesReadMode: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp11, 4, false);
                 ctx.R13 = sp22 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(regularPC3, (regularPC3 & 1) != 0u);
                 if ((regularPC3 & 0xFFFFFFFEu) != savedLinkRegister)
@@ -247,14 +247,14 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR2, savedLinkRegister);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), cpsrMask: 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
                 return;
             L3:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 1, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 1, true);
 
                 ctx.R4 = ctx.R4 + 1u;
             L4:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 2, resumesReadMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 2, true);
 
                 uint op1_105 = ctx.R4;
 
@@ -269,13 +269,13 @@ namespace RecompiledFuncs.ARM9
                 // This is a signed compare, so the loop runs while R4 is below the count.
                 if (ctx.N != ctx.V)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C2E, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02078C2E, true);
                     goto L0;
                 }
             L5:
                 do
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 1, resumesReadMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 1, true);
                     uint sp23 = ctx.R13;
                     uint sp12 = sp23;
 
@@ -285,7 +285,7 @@ namespace RecompiledFuncs.ARM9
 
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(sp12 + 8);
                     uint regularPC4 = NTRModern.ARM9.Memory.Read32(sp12 + 12);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp12, 4, resumesReadMode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp12, 4, false);
                     ctx.R13 = sp23 + 16u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(regularPC4, (regularPC4 & 1) != 0u);
                     if ((regularPC4 & 0xFFFFFFFEu) != savedLinkRegister)
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC4);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR0, savedLinkRegister);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), cpsrMask: 0xFFu);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
                     break;
                 } while (true);
             }

@@ -4,12 +4,10 @@ using System.Runtime.CompilerServices;
 
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Stack;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.CPUTiming;
 
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Coprocessors;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;

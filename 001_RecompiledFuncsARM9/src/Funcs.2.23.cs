@@ -28,7 +28,7 @@ public static partial class Funcs
                 }
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360960u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34360988u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -56,7 +56,7 @@ public static partial class Funcs
             ctx.R1 = 1u;
             ctx.R0 = ctx.R5;
             _over_L0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34360998u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -72,11 +72,11 @@ public static partial class Funcs
 
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361012u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361012u, true);
             }
             else
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, true);
                 // The object is marked first and its slot cleared second. R4 still holds the 4n
                 // offset from the load.
                 ctx.R2 = ctx.R2 + 132u;
@@ -87,7 +87,7 @@ public static partial class Funcs
             _over_L1:
             while (true)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 3, true);
                 ctx.R5 = ctx.R5 + 1u;
                 {
                     uint _a = ctx.R5;
@@ -102,11 +102,11 @@ public static partial class Funcs
                 // Signed less-than 237. Each slot from 0 to 236 is visited once.
                 if (ctx.N != ctx.V)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34360998u, enableMod: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34360998u, true);
                     goto _over_L0;
                 }
 
-                NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 1, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34360992u, 1, true);
                 {
                     uint _sp = ctx.R13;
                     uint _ld = _sp;
@@ -116,7 +116,7 @@ public static partial class Funcs
                     uint _tmp = NTRModern.ARM9.Memory.Read32((_ld + 12u));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ld, 4, isWrite: false);
                     ctx.R13 = (_sp + 16u);
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, enableMod: (_tmp & 1u) != 0u);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1u) != 0u);
                     // If the popped return address differs from the entry R14, execution resumes
                     // at a loop label when it matches one. Other addresses from 34360990 to
                     // 34361023 raise a jump error, and anything else is forwarded as an indirect

@@ -21,7 +21,7 @@ public static partial class Funcs {
             // A resume at 0x02087846 lands on the register restore and skips the push, so the
             // stack must already hold the 16-byte frame.
             if (!HasPendingResume || !TakePendingResume(0x02087846)) {
-                Scheduler.Cycles += FetchCycles(0x02087820, 10, non_seq: true);
+                Scheduler.Cycles += FetchCycles(0x02087820, 10, true);
                 NoteBlock(ctx, 0x02087824);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02087824);
                 var tmp_02087824_1 = ctx.R13;
@@ -32,7 +32,7 @@ public static partial class Funcs {
                 Write32((tmp_02087824_2 + 0x4u), ctx.R4);
                 Write32((tmp_02087824_2 + 0x8u), ctx.R5);
                 Write32((tmp_02087824_2 + 0xCu), ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(tmp_02087824_2, 4, non_seq: true);
+                Scheduler.Cycles -= SequentialSaving(tmp_02087824_2, 4, true);
                 ctx.R13 = (tmp_02087824_1 - 16u);
                 Scheduler.Cycles += ReadWordCycles(0x02087848);
                 ctx.R2 = 0x021A5C98u;
@@ -52,9 +52,9 @@ public static partial class Funcs {
                 ctx.C = (tmp_02087824_4 >= tmp_02087824_5);
                 ctx.V = ((int)((tmp_02087824_4 ^ tmp_02087824_5) & (tmp_02087824_4 ^ tmp_02087824_6)) < 0);
                 if (!ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x02087846, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x02087846, true);
                 } else {
-                    Scheduler.Cycles += FetchCycles(0x02087820, 4, non_seq: true) + FetchCycles(0x02087840, 3, non_seq: true);
+                    Scheduler.Cycles += FetchCycles(0x02087820, 4, true) + FetchCycles(0x02087840, 3, true);
                     ctx.R3 = (ctx.R4 - 4u);
                     // An index below 4 wraps instead of stopping at zero.
                     Write32(ctx.R2 + 0x64u, ctx.R3);
@@ -79,16 +79,16 @@ public static partial class Funcs {
                 }
             }
             for (;;) {
-                Scheduler.Cycles += 1L + FetchCycles(0x02087840, 1, non_seq: true);
+                Scheduler.Cycles += 1L + FetchCycles(0x02087840, 1, true);
                 var tmp_02087824_11 = ctx.R13;
                 var tmp_02087824_12 = tmp_02087824_11;
                 ctx.R3 = Read32(tmp_02087824_12);
                 ctx.R4 = Read32((tmp_02087824_12 + 0x4u));
                 ctx.R5 = Read32((tmp_02087824_12 + 0x8u));
                 var tmp_02087824_13 = Read32((tmp_02087824_12 + 0xCu));
-                Scheduler.Cycles -= SequentialSaving(tmp_02087824_12, 4, non_seq: false);
+                Scheduler.Cycles -= SequentialSaving(tmp_02087824_12, 4, false);
                 ctx.R13 = (tmp_02087824_11 + 16u);
-                Scheduler.Cycles += JumpCycles(tmp_02087824_13, taken: ((tmp_02087824_13 & 0x1u) != 0));
+                Scheduler.Cycles += JumpCycles(tmp_02087824_13, ((tmp_02087824_13 & 0x1u) != 0));
                 // The return goes through the R14 popped from +0xC, not the live register.
                 if ((tmp_02087824_13 & ~1u) == targetReturnPointer) break;
                 var __unbound_target = tmp_02087824_13 & ~1u;

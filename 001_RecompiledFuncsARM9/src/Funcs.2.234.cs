@@ -6,13 +6,8 @@ using LibRecomp.ARM9;
 using NTRModern;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.Arithmetic;
-using static LibRecomp.ARM9.Shifts;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Comparison;
-using static LibRecomp.ARM9.Coprocessor;
-using static LibRecomp.ARM9.Helpers;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -52,7 +52,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A980, 3, true) + CPUTiming.FetchCycles(0x0208A9A0, 1, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208A9DC);
 			ctx.R1 = (uint)0x021A5C98uL;
-			ctx.R0 = (ctx.R1 + 48u).Word();
+			ctx.R0 = Loads.Word(ctx.R1 + 48u);
 			uint imm0 = 0x0;
 			uint mid_0208A9A2_N = ctx.R0;
 			uint cmp0 = mid_0208A9A2_N - imm0;
@@ -114,7 +114,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x0208A9A0, 8, true) + CPUTiming.FetchCycles(0x0208A9C0, 4, true);
 			// R1 still holds 0x021A5C98 from the load before the branch. A resume entering here
 			// depends on that register state.
-			ctx.R3 = (ctx.R1 + 104u).Word();
+			ctx.R3 = Loads.Word(ctx.R1 + 104u);
 			ctx.R0 = (uint)0xB0u;
 			ctx.R2 = ctx.R3;
 			uint resres0 = ctx.R0 * ctx.R2;
@@ -128,8 +128,8 @@ public static partial class Funcs {
 			// A byte from the 176-byte record in the table at 0x021A5EE8 is stored at offset 7 of
 			// the first argument's object.
 			Write8(ctx.R4 + 7u, (byte)ctx.R0);
-			ctx.R0 = (ctx.R1 + 48u).Word();
-			ctx.R2 = (ctx.R1 + 48u).Word();
+			ctx.R0 = Loads.Word(ctx.R1 + 48u);
+			ctx.R2 = Loads.Word(ctx.R1 + 48u);
 			uint imm1 = 0x0;
 			uint mid_0208A9B2_N = ctx.R0;
 			uint cmp1 = mid_0208A9B2_N - imm1;

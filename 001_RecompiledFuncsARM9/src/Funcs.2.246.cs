@@ -19,7 +19,7 @@ public static partial class Funcs
             Recomp.NoteEntry(0x020936EC);
             uint __return = ctx.R14 & ~1u;
             if (Recomp.HasPendingResume && Recomp.TakePendingResume(0x02093700)) goto label_02093700;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936e0, 2, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936e0, 2, true);
             Recomp.NoteBlock(ctx, 0x020936ECu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020936EC);
             uint r0_020936ec = ctx.R0;
@@ -30,10 +30,10 @@ public static partial class Funcs
             ctx.V = ((r0_020936ec ^ 0x00000000u) & (r0_020936ec ^ diff_020936ee)) >> 31 != 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02093700, useThumbTiming:true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02093700, true);
                 goto label_02093700;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936e0, 8, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020936e0, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02093704);
             ctx.R1 = 0x021a7514;
             // For example, 0x02200010 gives entry 0x02200000. Its word +4 takes the old head
@@ -53,9 +53,9 @@ public static partial class Funcs
             ctx.R0 = sum_020936fe;
             Memory.Write32(ctx.R1 + 0x00000008u, ctx.R0);
         label_02093700:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 1, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 1, true);
             uint r14_02093700 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(r14_02093700, useThumbTiming:(r14_02093700 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(r14_02093700, (r14_02093700 & 1u) != 0u);
             if ((r14_02093700 & ~1u) != __return)
             {
                 // 0x02093700 reruns the return block. Other addresses in 0x020936EE..0x02093707

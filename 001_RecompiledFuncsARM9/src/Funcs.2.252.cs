@@ -1,6 +1,4 @@
-using static LibRecomp.ARM9.Ops;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.FP;
 using static NTRModern.ARM9.Memory;
 
 using LibRecomp;
@@ -27,7 +25,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x0209A500)) goto Block_13;
                 if (Recomp.TakePendingResume(0x0209A516)) goto Block_15;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 6, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4C0, 6, true);
             Recomp.NoteBlock(ctx, 0x0209A4D4);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0209A4D4);
 
@@ -43,7 +41,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(_push_0_addr + 12, ctx.R6);
             NTRModern.ARM9.Memory.Write32(_push_0_addr + 16, ctx.R7);
             NTRModern.ARM9.Memory.Write32(_push_0_addr + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_push_0_addr, 6, isARM: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_push_0_addr, 6, true);
             ctx.R13 = _push_0_sp - 24u;
             // :1 SUB SP, SP, #0x10
             ctx.R13 = ctx.R13 - 16u;
@@ -59,10 +57,10 @@ public static partial class Funcs {
             ctx.V = (((_addsOp1_3 ^ _adds_3) & (_addsOp2_3 ^ _adds_3)) & 0x80000000U) != 0;
             ctx.R0 = _adds_3;
             // :4 BL 0x020018C0
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020018C0, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020018C0, true);
             ctx.R14 = 0x0209A4E1; Recomp.PushActiveCall(0x0209A4E0); Funcs.FUN_020018C0(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209A4E0)) return;
         Block_11:; // :5
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4E0, 16, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A4E0, 16, true);
             // :5 MOVS r0, #2
             ctx.R0 = 2u;
             // :6 LDR r4, [PTR_DAT_0209a578]
@@ -104,12 +102,12 @@ public static partial class Funcs {
             ctx.Z = _movs3_18 == 0;
             ctx.R3 = _movs3_18;
             // :19 BL 0x0209a370
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0209A370, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0209A370, true);
             // FUN_0209A370 gets r0=0, r1=0, r2=3, r3=0x3F and two stack words: the word at
             // base+0x58, then 0.
             ctx.R14 = 0x0209A501; Recomp.PushActiveCall(0x0209A500); Funcs.FUN_0209A370(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209A500)) return;
         Block_13:; // :20
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A500, 11, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A500, 11, true);
             // :20 STR r7, [sp]
             NTRModern.ARM9.Memory.Write32(ctx.R13, ctx.R7);
             // :21 STR r7, [sp, #0x4]
@@ -133,14 +131,14 @@ public static partial class Funcs {
             // :28 STR r7, [sp, #0xc]
             NTRModern.ARM9.Memory.Write32(ctx.R13 + 12, ctx.R7);
             // :29 BL 0x0209a394
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0209A394, isARM: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0209A394, true);
             // FUN_0209A394 gets r0..r3 = 0 and four stack words 0, 0, 1, 0. r6 = 1 is read again
             // after the call as the source of the 1<<10 and 1<<13 bits.
             ctx.R14 = 0x0209A517; Recomp.PushActiveCall(0x0209A516); Funcs.FUN_0209A394(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0209A516)) return;
         Block_15:; // :30
             // The fetch cost for the rest of the straight-line code is charged once here, split
             // across the aligned blocks at 0x0209A500, 0x0209A520, 0x0209A540 and 0x0209A560.
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0209A500, 5, isARM: true) + CPUTiming.FetchCycles(0x0209A520, 16, isARM: true) + CPUTiming.FetchCycles(0x0209A540, 16, isARM: true) + CPUTiming.FetchCycles(0x0209A560, 12, isARM: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0209A500, 5, true) + CPUTiming.FetchCycles(0x0209A520, 16, true) + CPUTiming.FetchCycles(0x0209A540, 16, true) + CPUTiming.FetchCycles(0x0209A560, 12, true);
             // :30 MOV r0, #0x1f
             ctx.R0 = 31u;
             // :31 STR r0, [r4, #0x14]
@@ -307,7 +305,7 @@ public static partial class Funcs {
             ctx.R6 = NTRModern.ARM9.Memory.Read32(_pop_79_addr + 12);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(_pop_79_addr + 16);
             uint _pop_79_pc = NTRModern.ARM9.Memory.Read32(_pop_79_addr + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_79_addr, 6, isARM: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_79_addr, 6, false);
             ctx.R13 = _pop_79_sp + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_pop_79_pc, (_pop_79_pc & 1U) != 0);
             if ((_pop_79_pc & ~1U) != _entryLRBit0) {

@@ -3,7 +3,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.IORegisters;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

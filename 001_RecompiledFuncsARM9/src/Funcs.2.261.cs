@@ -26,7 +26,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34242084u)) goto L0;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34242092u)) goto L1;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242048u, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, true);
             // Block 0x020A7E18
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34242072u);        if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
         {
@@ -37,7 +37,7 @@ public static partial class Funcs
         uint ___spAddr = ___sp -  8u;
         NTRModern.ARM9.Memory.Write32(___spAddr + 0, ctx.R4);
         NTRModern.ARM9.Memory.Write32(___spAddr + 4, ctx.R14);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, true);
         ctx.R13 = ___sp -  8u;
         // mov $r4, #0x1
         ctx.R4 = 1u;
@@ -54,7 +54,7 @@ public static partial class Funcs
         ctx.V = ((add_a ^ add_res) & (add_b ^ add_res) & 0x80000000) != 0;
         ctx.R1 = add_res;
         // bl $FUN_020A5F20
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34234144u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34234144u, true);
         ctx.R14 = 34242085u;
         LibRecomp.ARM9.Recomp.PushActiveCall(34242084u);
         Funcs.FUN_020A5F20(ctx);
@@ -64,7 +64,7 @@ public static partial class Funcs
         if (LibRecomp.ARM9.Recomp.IsUnwinding) { if (!LibRecomp.ARM9.Recomp.TryResumeAt(34242084u)) return; }
     L0:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, true);
         // cmp $r0, #0x0
         uint cmp_a = ctx.R0;
         uint cmp_b = 0u;
@@ -77,11 +77,11 @@ public static partial class Funcs
         // blt $020a7e2c
         if (ctx.N != ctx.V)
         {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242092u, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242092u, true);
             goto L1;
         }
         // mov $r0, #0x1
-        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, true);
         uint mov_res = 1u;
         ctx.N = ((int)mov_res < 0);
         ctx.Z = mov_res == 0u;
@@ -91,7 +91,7 @@ public static partial class Funcs
         uint ___popAddr = ___popSp;
         ctx.R4 = NTRModern.ARM9.Memory.Read32(___popAddr + 0);
         uint ___tmpMode = NTRModern.ARM9.Memory.Read32(___popAddr + 4);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, sequential: false);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, false);
         ctx.R13 = ___popSp +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode, (___tmpMode & 1u) != 0);
         // A target equal to the entry return address ends the call with R0 = 1.
@@ -110,7 +110,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
         while (true)
         {
             // add $r0, $r4, #0x1
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242080u, 2, true);
             // R4 still holds -2 if FUN_020A5F20 preserved it as the ARM calling convention
             // requires. Then R0 becomes 0xFFFFFFFE + 1 = 0xFFFFFFFF (-1).
             uint add1_a = ctx.R4;
@@ -126,7 +126,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
             uint ___loopAddr = ___loopSp;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(___loopAddr + 0);
             uint ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, false);
             ctx.R13 = ___loopSp +  8u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___loopMode, (___loopMode & 1u) != 0);
             if ((___loopMode & ~1u) != __ljFrame)

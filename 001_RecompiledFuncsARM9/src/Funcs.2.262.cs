@@ -3,7 +3,6 @@ namespace RecompiledFuncs.ARM9
     using System;
     using LibRecomp;
     using LibRecomp.ARM9;
-    using LibRecomp.ARM9.Instructions;
     using NTRModern.ARM9;
 
     public static partial class Funcs

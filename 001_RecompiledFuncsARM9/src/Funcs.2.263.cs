@@ -38,7 +38,7 @@ public static partial class Funcs {
 
             // Entry 34242804 is 12 bytes before the 32-byte boundary 34242816, so 6 halfwords are
             // fetched in the line at 34242784 and 1 in the next.
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242784, 6, isThumbMode: true) + CPUTiming.FetchCycles(34242816, 1, isThumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242784, 6, true) + CPUTiming.FetchCycles(34242816, 1, true);
             Recomp.NoteBlock(ctx, 34242804);
             // Pending scheduler events run before this block executes.
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34242804);
@@ -79,7 +79,7 @@ public static partial class Funcs {
             // While unwinding, this frame returns at once unless it is the resume point.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242818)) return;
 Block_34242818:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 4, isThumbMode: true); // add r6, r13, #24 (18h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 4, true); // add r6, r13, #24 (18h)
             // r6 holds the address of the temporary at sp+24, so the same one goes to
             // FUN_020A8058, FUN_020A806C and FUN_020A8000, in that order.
             ctx.R6 = ctx.R13 + 24;
@@ -100,7 +100,7 @@ Block_34242818:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242826)) return;
 Block_34242826:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 7, isThumbMode: true); // add r0, r5, #32 (20h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 7, true); // add r0, r5, #32 (20h)
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 32;
             ctx.R1 = 0;
@@ -125,7 +125,7 @@ Block_34242826:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242840)) return;
 Block_34242840:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 3, isThumbMode: true); // add r0, r6, #0 (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 3, true); // add r0, r6, #0 (0h)
             {
                 uint _a = ctx.R6;
                 uint _b = 0;
@@ -143,7 +143,7 @@ Block_34242840:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242846)) return;
 Block_34242846:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 1, isThumbMode: true) + CPUTiming.FetchCycles(34242848, 3, isThumbMode: true); // add r6, r13, #8 (8h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242816, 1, true) + CPUTiming.FetchCycles(34242848, 3, true); // add r6, r13, #8 (8h)
             // The second temporary, at sp+8, follows the same set-up, use and tear-down order for
             // the field at +44.
             ctx.R6 = ctx.R13 + 8;
@@ -164,7 +164,7 @@ Block_34242846:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242854)) return;
 Block_34242854:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 6, isThumbMode: true); // add r0, r5, #44 (2Ch)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 6, true); // add r0, r5, #44 (2Ch)
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 44;
             ctx.R1 = 0;
@@ -185,7 +185,7 @@ Block_34242854:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242866)) return;
 Block_34242866:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 3, isThumbMode: true); // add r0, r6, #0 (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 3, true); // add r0, r6, #0 (0h)
             ctx.R0 = ctx.R6;
             {
                 uint _a = ctx.R0;
@@ -204,7 +204,7 @@ Block_34242866:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242872)) return;
 Block_34242872:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 4, isThumbMode: true) + CPUTiming.FetchCycles(34242880, 6, isThumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242848, 4, true) + CPUTiming.FetchCycles(34242880, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34242968); // ldr r0, =0x01000001 (1000001h)
             ctx.R0 = 16777217;
             {
@@ -239,7 +239,7 @@ Block_34242872:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242892)) return;
 Block_34242892:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 3, isThumbMode: true); // add r0, r4, #0 (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 3, true); // add r0, r4, #0 (0h)
             {
                 uint _a = ctx.R4;
                 uint _b = 0;
@@ -257,7 +257,7 @@ Block_34242892:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242898)) return;
 Block_34242898:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 3, isThumbMode: true); // ldr r1, [r5, #24] (18h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 3, true); // ldr r1, [r5, #24] (18h)
             // A null slot at +24 skips the release and leaves the slot as it is.
             ctx.R1 = Word((ctx.R5) + 24);
             ctx.Z = ctx.R1 == 0;
@@ -265,7 +265,7 @@ Block_34242898:
                 Scheduler.Cycles += CPUTiming.JumpCycles(34242928, true); // beq 20A8170h
                 goto Block_34242928;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 4, isThumbMode: true) + CPUTiming.FetchCycles(34242912, 3, isThumbMode: true); // ldr r0, [r1, #4] (4h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242880, 4, true) + CPUTiming.FetchCycles(34242912, 3, true); // ldr r0, [r1, #4] (4h)
             // Decrements the count at offset 4 of the held object. A count already at 0 wraps to
             // 0xFFFFFFFF, which is non-zero, so the handler is not called.
             ctx.R0 = Word((ctx.R1) + 4);
@@ -289,7 +289,7 @@ Block_34242898:
                 Scheduler.Cycles += CPUTiming.JumpCycles(34242924, true); // bne 20A816Ch
                 goto Block_34242924;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 3, isThumbMode: true); // ldr r1, [r0, #0] (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 3, true); // ldr r1, [r0, #0] (0h)
             // The handler is the word at offset 8 of the table that the object's first word points
             // to. It receives the object in r0.
             ctx.R1 = Word((ctx.R0) + 0);
@@ -301,12 +301,12 @@ Block_34242898:
             Recomp.LookupFunc(_target)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242924)) return;
 Block_34242924:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 2, isThumbMode: true); // mov r0, #0 (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 2, true); // mov r0, #0 (0h)
             ctx.R0 = 0;
             // The slot is cleared whenever it was non-null, whether or not the count reached zero.
             Write32((ctx.R5) + 24, ctx.R0);
 Block_34242928:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 3, isThumbMode: true); // ldr r1, [r5, #28] (1Ch)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 3, true); // ldr r1, [r5, #28] (1Ch)
             // The slot at +28 goes through the same release steps as +24.
             ctx.R1 = Word((ctx.R5) + 28);
             {
@@ -322,12 +322,12 @@ Block_34242928:
                 Scheduler.Cycles += CPUTiming.JumpCycles(34242960, true); // beq 20A8190h
                 goto Block_34242960;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 1, isThumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 1, true);
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(34242960, true); // beq 20A8190h
                 goto Block_34242960;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 4, isThumbMode: true) + CPUTiming.FetchCycles(34242944, 3, isThumbMode: true); // ldr r0, [r1, #4] (4h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242912, 4, true) + CPUTiming.FetchCycles(34242944, 3, true); // ldr r0, [r1, #4] (4h)
             ctx.R0 = Word((ctx.R1) + 4);
             ctx.R0 = ctx.R0 - 1;
             Write32((ctx.R1) + 4, ctx.R0);
@@ -346,7 +346,7 @@ Block_34242928:
                 Scheduler.Cycles += CPUTiming.JumpCycles(34242956, true); // bne 20A818Ch
                 goto Block_34242956;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 3, isThumbMode: true); // ldr r1, [r0, #0] (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 3, true); // ldr r1, [r0, #0] (0h)
             ctx.R1 = Word((ctx.R0) + 0);
             ctx.R1 = Word((ctx.R1) + 8);
             uint _target2 = ctx.R1;
@@ -356,7 +356,7 @@ Block_34242928:
             Recomp.LookupFunc(_target2)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242956)) return;
 Block_34242956:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 2, isThumbMode: true); // mov r0, #0 (0h)
+            Scheduler.Cycles += CPUTiming.FetchCycles(34242944, 2, true); // mov r0, #0 (0h)
             {
                 uint _v = 0;
                 ctx.N = (int)_v < 0;
@@ -365,7 +365,7 @@ Block_34242956:
             }
             Write32((ctx.R5) + 28, ctx.R0);
 Block_34242960:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34242944, 2, isThumbMode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34242944, 2, true);
             {
                 // Frees the 40-byte frame before the pop so that sp points at the saved r4.
                 uint _sp = ctx.R13; // add r13, r13, #40 (28h)

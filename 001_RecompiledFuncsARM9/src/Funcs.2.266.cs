@@ -48,7 +48,7 @@ public static partial class Funcs
             Write32(ctx.R13 + 20, ctx.R6);
             Write32(ctx.R13 + 24, ctx.R7);
             Write32(ctx.R13 + 28, ctx.R14);
-            Cycles -= SequentialSaving(ctx.R13, 8, thumb: true);
+            Cycles -= SequentialSaving(ctx.R13, 8, true);
 
             ctx.R5 = ctx.R0;
             Write32(ctx.R13 + 4u, ctx.R1);
@@ -196,7 +196,7 @@ L_020a889a:
             ctx.R7 = Read32(ctx.R13 + 24);
             uint returnTarget = Read32(ctx.R13 + 28);
 
-            Cycles -= SequentialSaving(ctx.R13, 8, thumb: false);
+            Cycles -= SequentialSaving(ctx.R13, 8, false);
 
             ctx.R13 += 32u;
 

@@ -12,7 +12,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x200966Cu);
             uint entryLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009660u, 10, T: true) + CPUTiming.FetchCycles(0x2009680u, 2, T: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009660u, 10, true) + CPUTiming.FetchCycles(0x2009680u, 2, true);
             Recomp.NoteBlock(ctx, 0x200966Cu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x200966Cu);
             {
@@ -22,7 +22,7 @@ public static partial class Funcs
                 uint _sp = _addr - 8u;
                 Memory.Write32(_sp + 0, ctx.R3);
                 Memory.Write32(_sp + 4, ctx.R4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, T: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, true);
                 ctx.R13 = _addr - 8u;
             }
             // Time record at R0: word 0 is hours, word 4 minutes, word 8 seconds. Result is (h*60
@@ -46,12 +46,12 @@ public static partial class Funcs
                 uint _sp = _addr + 0u;
                 ctx.R3 = Memory.Read32(_sp + 0);
                 ctx.R4 = Memory.Read32(_sp + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, T: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
                 ctx.R13 = _addr + 8u;
             }
             {
                 uint _addr = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(_addr, T: (_addr & 1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_addr, (_addr & 1u) != 0u);
             }
             if ((ctx.R14 & ~1u) != entryLR)
             {
@@ -64,7 +64,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _target, entryLR);
             }
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, fieldMask: 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         }

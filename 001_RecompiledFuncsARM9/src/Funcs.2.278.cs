@@ -2,9 +2,7 @@ using System.Numerics;
 using System;
 using System.Runtime.CompilerServices;
 
-using static LibRecomp.ADDs;
 using LibRecomp;
-using static LibRecomp.ARM9.Intrinsics;
 using LibRecomp.ARM9;
 using NTR = NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;

@@ -38,7 +38,7 @@ public static partial class Funcs {
                     // Returns 0 when the word at +0x10 is zero and 1 for any other value,
                     // including values with bit 31 set.
                     if (ctx.Z) {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B0992, preferTaken: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B0992, true);
                     } else {
                     L_020B0994:
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020B0980u, 2, true);

@@ -35,7 +35,7 @@ public static partial class Funcs
             uint addr0 = spPush0 - 0x8;
             Memory.Write32(addr0, ctx.R4);
             Memory.Write32(addr0 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 2);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 2, true);
             ctx.R13 = spPush0 - 0x8;
             // R4 keeps the incoming pointer across both calls and is returned in R0.
             ctx.R4 = ctx.R0;

@@ -1,7 +1,6 @@
 using LibRecomp;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Cold;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 namespace RecompiledFuncs.ARM9;

@@ -204,7 +204,8 @@ namespace RecompiledFuncs.ARM9
             loc_02001E8A:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02001E80, 0x2, true);
                 // Z is set and N is cleared along with the zero result.
-                ctx.WriteNZ(0u);
+                ctx.N = false;
+                ctx.Z = true;
                 ctx.R0 = 0x00000000;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
                 if ((ctx.R14 & ~1u) != LR)
@@ -230,7 +231,8 @@ namespace RecompiledFuncs.ARM9
             loc_02001E8E:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02001E80, 0x2, true);
                 // This is reached when R3 is 7 and returns 0 the same way as loc_02001E8A.
-                ctx.WriteNZ(0u);
+                ctx.N = false;
+                ctx.Z = true;
                 ctx.R0 = 0x00000000;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
                 if ((ctx.R14 & ~1u) != LR)

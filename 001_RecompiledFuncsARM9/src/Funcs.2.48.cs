@@ -17,7 +17,7 @@ public static partial class Funcs {
         {
             NoteEntry(0x020D40BCu);
             var return_address = ctx.R14 & ~1u;
-            Cycles += FetchCycles(address: 0x020D40A0u, cycles: 2, inCodeTcm: true) + FetchCycles(address: 0x020D40C0u, cycles: 7, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D40A0u, 2, true) + FetchCycles(address: 0x020D40C0u, 7, true);
             NoteBlock(ctx, 0x020D40BCu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020D40BCu);
             ctx.R0 = LibRecomp.ARM9.Loads.Halfword(ctx.R0 + 58u);
@@ -45,7 +45,7 @@ public static partial class Funcs {
             ctx.C = (ctx.R0 & 1073741824) >> 30 != 0;
             ctx.R0 = shifted;
             var target = ctx.R14;
-            Cycles += JumpCycles(address: target, cycleIncrease: (target & 1) != 0);
+            Cycles += JumpCycles(target, (target & 1) != 0);
             if ((target & ~1u) != return_address)
             {
                 if ((target & ~1u) - 0x020D40BEu < 22u)

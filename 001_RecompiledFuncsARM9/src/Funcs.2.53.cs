@@ -30,7 +30,7 @@ public static partial class Funcs
 
 
             loc_020D70E4:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 9, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 9, true));
             Recomp.NoteBlock(ctx, 0x020D70E4u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 0x020D70E4u);
@@ -43,7 +43,7 @@ public static partial class Funcs
             Memory.Write32(_addr + 4, ctx.R4);
             Memory.Write32(_addr + 8, ctx.R5);
             Memory.Write32(_addr + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, count: 4, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, count: 4, true);
 
             ctx.R13 = _base - 16u;
             ctx.R5 = ctx.R0;
@@ -59,22 +59,22 @@ public static partial class Funcs
             ctx.Z = _cmp == 0u;
             if (ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70F8u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70F8u, true));
                 goto loc_020D70F8;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 1, true));
             ctx.R4 = 0u;
 
             loc_020D70F8:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 2, true));
             var _cmp0 = ctx.R4;
             ctx.Z = _cmp0 == 0u;
             if (ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7124u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7124u, true));
                 goto loc_020D7124;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 2, arm: true) + CPUTiming.FetchCycles(0x020D7100u, 4, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70E0u, 2, true) + CPUTiming.FetchCycles(0x020D7100u, 4, true));
             // Arguments for FUN_01FF9A60 are R0 = the caller's R1 and R1 = object+0x1CC, which is
             // 0x73 << 2.
             ctx.R0 = ctx.R1;
@@ -97,7 +97,7 @@ public static partial class Funcs
                 return;
 
             loc_020D7108:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7100u, 12, arm: true) + CPUTiming.FetchCycles(0x020D7120u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7100u, 12, true) + CPUTiming.FetchCycles(0x020D7120u, 2, true));
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 0xACu;
             ctx.R1 = Loads.Halfword(ctx.R0);
@@ -118,7 +118,7 @@ public static partial class Funcs
             loc_020D7124:
             do
             {
-                Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D7120u, 2, arm: true));
+                Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D7120u, 2, true));
                 // R4 becomes the return value in R0, with flags set as by adding zero.
                 var _cmp1 = ctx.R4;
                 var _diff = 0u;
@@ -134,9 +134,9 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(_addr0 + 4);
                 ctx.R5 = Memory.Read32(_addr0 + 8);
                 var _load = Memory.Read32(_addr0 + 12);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr0, count: 4);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr0, count: 4, false);
                 ctx.R13 = _sp + 16u;
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load, arm: (_load & 1u) != 0u));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load, (_load & 1u) != 0u));
                 // jump out of function
                 if ((_load & ~1u) != _returnAddress)
                 {

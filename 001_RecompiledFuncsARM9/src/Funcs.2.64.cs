@@ -56,7 +56,7 @@ namespace RecompiledFuncs.ARM9
                         Memory.Write32(__ldmstmBase - 12, ctx.R6);
                         Memory.Write32(__ldmstmBase - 8, ctx.R7);
                         Memory.Write32(__ldmstmBase - 4, ctx.R14);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase - 24, 6, is16Bit: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase - 24, 6, true);
                 }
 
                 ctx.R0 = ctx.R0;
@@ -86,7 +86,7 @@ namespace RecompiledFuncs.ARM9
                 // Signed compare: R1 below the window start falls through and returns 0.
                 if (ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBD0, is16Bit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBD0, true);
                     goto __pending_0x20DCBD0;
                 }
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles((uint)0x20DCBC0, 2, true);
@@ -115,7 +115,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R6 = Memory.Read32(__ldmstmBase + 12);
                         ctx.R7 = Memory.Read32(__ldmstmBase + 16);
                         __jumpTarget = Memory.Read32(__ldmstmBase + 20);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, is16Bit: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, false);
                         ctx.R13 = __ldmstmBase + (uint)(24);
                 }
 
@@ -160,7 +160,7 @@ namespace RecompiledFuncs.ARM9
 
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBDA, is16Bit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBDA, true);
                     goto __pending_0x20DCBDA;
                 }
                 // R1 at or past the window end returns 0.
@@ -189,7 +189,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R6 = Memory.Read32(__ldmstmBase + 12);
                         ctx.R7 = Memory.Read32(__ldmstmBase + 16);
                         __jumpTarget0 = Memory.Read32(__ldmstmBase + 20);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, is16Bit: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, false);
                         ctx.R13 = __ldmstmBase + (uint)(24);
                 }
 
@@ -259,7 +259,7 @@ namespace RecompiledFuncs.ARM9
                 // A clear bit means R1 has not been recorded yet and goes on to be set.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBF6, is16Bit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBF6, true);
                     goto __pending_0x20DCBF6;
                 }
                 // Bit already set: returns 0 and the flag word is not written.
@@ -288,7 +288,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R6 = Memory.Read32(__ldmstmBase + 12);
                         ctx.R7 = Memory.Read32(__ldmstmBase + 16);
                         __jumpTarget1 = Memory.Read32(__ldmstmBase + 20);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, is16Bit: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, false);
                         ctx.R13 = __ldmstmBase + (uint)(24);
                 }
 
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                 // If the start's bit is clear, nothing advances and the routine returns 1.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCC5E, is16Bit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCC5E, true);
                     goto __pending_0x20DCC5E;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles((uint)0x20DCC00, 3, true) + CPUTiming.FetchCycles((uint)0x20DCC20, 2, true);
@@ -452,7 +452,7 @@ namespace RecompiledFuncs.ARM9
                 // Loops again while the bit for the new start is set.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCC24, is16Bit: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCC24, true);
                     goto __pending_0x20DCC24;
                 }
 
@@ -483,7 +483,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R6 = Memory.Read32(__ldmstmBase + 12);
                         ctx.R7 = Memory.Read32(__ldmstmBase + 16);
                         __jumpTarget3 = Memory.Read32(__ldmstmBase + 20);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, is16Bit: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 6, false);
                         ctx.R13 = __ldmstmBase + (uint)(24);
                 }
 

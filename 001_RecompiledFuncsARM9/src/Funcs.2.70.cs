@@ -32,7 +32,7 @@ public static partial class Funcs {
             // The r3 slot at [SP] is later overwritten with the fifth call argument. On the effect
             // path the restored r3 is therefore 0, not the caller's r3.
             uint push02282f10_new_sp = ctx.R13 - 16u, push02282f10_addr = push02282f10_new_sp; Write32(push02282f10_addr, ctx.R3); Write32(push02282f10_addr + 4u, ctx.R4); Write32(push02282f10_addr + 8u, ctx.R5); Write32(push02282f10_addr + 12u, ctx.R14);
-            Cycles -= SequentialSaving(push02282f10_new_sp, 4, thumb:true);
+            Cycles -= SequentialSaving(push02282f10_new_sp, 4, true);
             ctx.R13 = ctx.R13 - 16;
             // 0x02282f12: MOV r5, r0
             ctx.R5 = ctx.R0;
@@ -215,7 +215,7 @@ public static partial class Funcs {
             ctx.Z = ctx.R0 == 0;
             // 0x02282f78: pop {r3-r5, r14} -> {r3-r5, r15}
             uint return02282f78_new_sp = ctx.R13, return02282f78_addr = return02282f78_new_sp; ctx.R3 = Read32(return02282f78_addr); ctx.R4 = Read32(return02282f78_addr + 4u); ctx.R5 = Read32(return02282f78_addr + 8u); uint return02282f78_br = Read32(return02282f78_addr + 12u);
-            Cycles -= SequentialSaving(return02282f78_new_sp, 4, thumb:false);
+            Cycles -= SequentialSaving(return02282f78_new_sp, 4, false);
             ctx.R13 = return02282f78_new_sp + 16u;
             Cycles += JumpCycles(return02282f78_br, thumb:(return02282f78_br & 1u) != 0u);
             if ((return02282f78_br & ~1u) != returnAddress) {
@@ -238,7 +238,7 @@ public static partial class Funcs {
                 ctx.Z = ctx.R0 == 0;
                 // 0x02282f7c: pop {r3-r5, r14} -> {r3-r5, r15}
                 uint return02282f7c_new_sp = ctx.R13, return02282f7c_addr = return02282f7c_new_sp; ctx.R3 = Read32(return02282f7c_addr); ctx.R4 = Read32(return02282f7c_addr + 4u); ctx.R5 = Read32(return02282f7c_addr + 8u); uint return02282f7c_br = Read32(return02282f7c_addr + 12u);
-                Cycles -= SequentialSaving(return02282f7c_new_sp, 4, thumb:false);
+                Cycles -= SequentialSaving(return02282f7c_new_sp, 4, false);
                 ctx.R13 = return02282f7c_new_sp + 16u;
                 Cycles += JumpCycles(return02282f7c_br, thumb:(return02282f7c_br & 1u) != 0u);
                 if ((return02282f7c_br & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return; } switch (return02282f7c_br & ~1u) { case 0x02282f22: goto L0x02282f22; case 0x02282f34: goto L0x02282f34; case 0x02282f72: goto L0x02282f72; case 0x02282f7a: goto L0x02282f7a; }

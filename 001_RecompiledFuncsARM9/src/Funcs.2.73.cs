@@ -1,3 +1,5 @@
+using LibRecomp;
+
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs

@@ -73,7 +73,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b020, 4, true);
             ctx.R1 = 0x53u;
             // 0x53 << 2 = 0x14C. Carry is bit 30 of the source, the last bit shifted out.
-            uint val_3 = ctx.R1 << 0x2u;
+            uint val_3 = ctx.R1 << 0x2;
             ctx.N = ((int)(val_3) < 0) ? true : false;
             ctx.Z = (val_3 == 0) ? true : false;
             ctx.C = ((ctx.R1 & 0x40000000u) != 0) ? true : false;
@@ -102,8 +102,8 @@ public static partial class Funcs
             L_0x0200B034:;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200b020, 3, true);
             // Keeps the low 16 bits, zero-extended: 0x12345678 becomes 0x00005678.
-            ctx.R0 = ctx.R4 << 0x10u;
-            uint val_4 = ctx.R0 >> 0x10u;
+            ctx.R0 = ctx.R4 << 0x10;
+            uint val_4 = ctx.R0 >> 0x10;
             ctx.N = ((int)(val_4) < 0) ? true : false;
             ctx.Z = (val_4 == 0) ? true : false;
             ctx.C = ((ctx.R0 & 0x8000u) != 0) ? true : false;

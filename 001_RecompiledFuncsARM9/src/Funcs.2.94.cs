@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using C = NTRModern.ARM9.Constants;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.RecompUtils;
 using static LibRecomp.Shifter;
 
 namespace RecompiledFuncs.ARM9;
@@ -23,7 +21,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x0201F7E8)) goto return_target_0x0201f7e8;
                 if (TakePendingResume(0x0201F7F2)) goto loop_start_0x0201f7f2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7C0, 2, isThumb: true) + CPUTiming.FetchCycles(0x0201F7E0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7C0, 2, true) + CPUTiming.FetchCycles(0x0201F7E0, 1, true);
             NoteBlock(ctx, 0x0201F7DC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F7DC);
@@ -32,7 +30,7 @@ public static partial class Funcs {
             uint push_10_0 = ((uint)(stackBase - 0x8));
             Memory.Write32(push_10_0, ctx.R4);
             Memory.Write32(push_10_0 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(push_10_0, 2, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(push_10_0, 2, true);
             ctx.R13 = ((uint)(stackBase - 0x8));
             uint add_result_11 = (uint)(ctx.R0 + 0x0);
             ctx.N = ((int)(add_result_11)) < 0;
@@ -45,7 +43,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F7F2, true);
                 goto loop_start_0x0201f7f2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7E0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7E0, 3, true);
 
             uint mov_result_13 = 0x0;
             ctx.N = ((int)(mov_result_13)) < 0;
@@ -60,7 +58,7 @@ public static partial class Funcs {
                 return;
             }
             return_target_0x0201f7e8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7E0, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7E0, 5, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0201F7F4);
             // The word is read after the call, so everything in it except the masked bits is kept
             // as it is then. Example: word 0x7, mask 0x2 gives 0x5. Mask bits that were already
@@ -76,12 +74,12 @@ public static partial class Funcs {
         // Pops R4 and the return address pushed above. A resume for this address lands here with
         // the frame still in place.
         loop_start_0x0201f7f2:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7E0, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7E0, 1, true);
             uint stackTop = ctx.R13;
             uint load_w_0x0201f7f2_0 = stackTop;
             ctx.R4 = (uint)(Memory.Read32(load_w_0x0201f7f2_0));
             uint loadValue = (uint)Memory.Read32(load_w_0x0201f7f2_0 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_0x0201f7f2_0, 2, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_0x0201f7f2_0, 2, false);
             ctx.R13 = ((uint)(stackTop + 0x8));
             Scheduler.Cycles += CPUTiming.JumpCycles(loadValue, (loadValue & 1) != 0);
             // A return into the exit label pops again. Other addresses in this function's range

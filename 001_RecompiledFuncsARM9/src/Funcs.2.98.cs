@@ -32,11 +32,11 @@ public static partial class Funcs
             }
             // The event check that follows is the only one in this routine; later blocks only add
             // cycles.
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020640, 4, true) + (ulong)CPUTiming.FetchCycles(0x2020660, 4, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020640, 4, true) + (long)CPUTiming.FetchCycles(0x2020660, 4, true);
             Recomp.NoteBlock(ctx, 0x2020658);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2020658);
             // Charges a word read even though the constant below is assigned directly.
-            Scheduler.Cycles += (ulong)CPUTiming.ReadWordCycles(0x20206a0);
+            Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(0x20206a0);
             ctx.R1 = 0x211fa4c;
             // R1 must keep the structure pointer; the last block re-reads +0x98 through it.
             ctx.R1 = Loads.Word(ctx.R1);
@@ -49,25 +49,25 @@ public static partial class Funcs
             ctx.Z = cmp == 0x0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202066c, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202066c, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 2, true);
                 // Null table address, so the next check returns zero.
                 ctx.R3 = 0x0;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202066e, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202066e, true);
                 goto _l_202066e;
             }
 
         // Falls through into the null check; keep the labels in this order.
         _l_202066c:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 1, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 1, true);
             // e.g. 0x02200000 + 0x200 = 0x02200200.
             ctx.R3 = ctx.R3 + ctx.R2;
 
         _l_202066e:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 2, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 2, true);
             var tableLhs = ctx.R3;
             var tableRhs = 0x0;
             var tableDiff = tableLhs - tableRhs;
@@ -76,11 +76,11 @@ public static partial class Funcs
             ctx.V = (((tableLhs ^ tableRhs) & (tableLhs ^ tableDiff)) >> 31) != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x2020676, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x2020676, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
@@ -88,7 +88,7 @@ public static partial class Funcs
                 // Returns through R14. If it differs from ret, this routine's labels continue here
                 // and any other target leaves through IndirectJump and TailJump.
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -120,7 +120,7 @@ public static partial class Funcs
             }
 
         _l_2020676:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 2, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 2, true);
             var indexLhs = ctx.R0;
             var indexRhs = 0x0;
             var indexDiff = indexLhs - indexRhs;
@@ -131,17 +131,17 @@ public static partial class Funcs
             // returns zero.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202067e, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202067e, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -169,7 +169,7 @@ public static partial class Funcs
             }
 
         _l_202067e:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020660, 1, true) + (ulong)CPUTiming.FetchCycles(0x2020680, 2, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020660, 1, true) + (long)CPUTiming.FetchCycles(0x2020680, 2, true);
             // First word of the table is the entry count.
             ctx.R2 = Loads.Word(ctx.R3);
             var boundLhs = ctx.R0;
@@ -180,17 +180,17 @@ public static partial class Funcs
             // Unsigned bound: an index equal to the count is already out of range.
             if (!ctx.C)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x2020688, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x2020688, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020680, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020680, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -218,7 +218,7 @@ public static partial class Funcs
             }
 
         _l_2020688:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020680, 7, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020680, 7, true);
             // Entry i is the word at table + 4 + 4*i, after the count word.
             ctx.R0 = ctx.R0 << 2;
             ctx.R0 = ctx.R3 + ctx.R0;
@@ -236,17 +236,17 @@ public static partial class Funcs
             // A zero entry yields zero, not the bare block address.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202069A, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202069A, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020680, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020680, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -276,7 +276,7 @@ public static partial class Funcs
         _l_202069a:
             while (true)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020680, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020680, 2, true);
                 var augend = ctx.R0;
                 var addend = ctx.R2;
                 // Wraps modulo 2^32; C holds the unsigned carry.
@@ -287,7 +287,7 @@ public static partial class Funcs
                 ctx.V = (((augend ^ sum) & (addend ^ sum)) >> 31) != 0;
                 ctx.R0 = sum;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) == ret)
                 {
                     break;

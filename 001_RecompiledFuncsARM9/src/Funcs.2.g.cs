@@ -42,7 +42,7 @@ public static partial class Funcs
                 {
                     case 0x020315f0:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020315e0, 4, code32: false) + CPUTiming.FetchCycles(0x02031600, 6, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020315e0, 4, false) + CPUTiming.FetchCycles(0x02031600, 6, false);
                         EnterBlock(ctx, 0x020315f0);
                         uint stackTop = ctx.R13;
                         uint frame = stackTop - 0x24;
@@ -55,7 +55,7 @@ public static partial class Funcs
                         Memory.Write32(frame + 24, ctx.R9);
                         Memory.Write32(frame + 28, ctx.R10);
                         Memory.Write32(frame + 32, ctx.R14);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 9, isLoad: true);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 9, true);
                         ctx.R13 = stackTop - 0x24;
                         ctx.R13 = ctx.R13 - 0x14;
                         ctx.R4 = ctx.R0;
@@ -71,7 +71,7 @@ public static partial class Funcs
                             break;
                         }
 
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031600, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031600, 1, false);
                         if (!CallSub(ctx, 0x02026ce8, true, 0x0203161c, Funcs.FUN_02026CE8))
                             return;
                         pc = 0x0203161c;
@@ -79,21 +79,21 @@ public static partial class Funcs
                     }
 
                     case 0x0203161c:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031600, 1, code32: false) + CPUTiming.FetchCycles(0x02031620, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031600, 1, false) + CPUTiming.FetchCycles(0x02031620, 1, false);
                         ctx.R0 = ctx.R4 + 0x1000;
                         Memory.Write32(ctx.R0 + 0xd38, ctx.R9);
                         pc = 0x02031624;
                         break;
 
                     case 0x02031624:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 3, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 3, false);
                         ctx.R7 = ctx.R4 + 0xa4;
                         ctx.R6 = 0;
                         pc = Branch(0x02031640);
                         break;
 
                     case 0x02031630:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 3, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 3, false);
                         EnterBlock(ctx, 0x02031630);
                         ctx.R0 = ctx.R7;
                         ctx.R6 = ctx.R6 + 1;
@@ -103,13 +103,13 @@ public static partial class Funcs
                         break;
 
                     case 0x0203163c:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031620, 1, false);
                         ctx.R7 = ctx.R7 + ctx.R0;
                         pc = 0x02031640;
                         break;
 
                     case 0x02031640:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031640, 8, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031640, 8, false);
                         ctx.R0 = Loads.Word(ctx.R7 + 16);
                         ctx.R0 = ctx.R0 << 1;
                         ctx.R0 = ctx.R0 >> 29;
@@ -122,7 +122,7 @@ public static partial class Funcs
                             break;
                         }
 
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 4, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 4, false);
                         ctx.R0 = ctx.R4 + 0x1000;
                         Memory.Write32(ctx.R0 + 0xd3c, ctx.R9);
                         SetSubtractFlags(ctx, ctx.R6, 0);
@@ -132,7 +132,7 @@ public static partial class Funcs
                             break;
                         }
 
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 2, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 2, false);
                         ctx.R0 = ctx.R6 * ctx.R5;
                         if (!CallSub(ctx, 0x02026998, true, 0x02031678, Funcs.FUN_02026998))
                             return;
@@ -140,7 +140,7 @@ public static partial class Funcs
                         break;
 
                     case 0x02031678:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 2, code32: false) + CPUTiming.FetchCycles(0x02031680, 4, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031660, 2, false) + CPUTiming.FetchCycles(0x02031680, 4, false);
                         ctx.R6 = ctx.R4 + 0x1000;
                         Memory.Write32(ctx.R6 + 0xd38, ctx.R0);
                         ctx.R0 = ctx.R4 + 0x13c;
@@ -150,7 +150,7 @@ public static partial class Funcs
                         break;
 
                     case 0x02031690:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031680, 4, code32: false) + CPUTiming.FetchCycles(0x020316a0, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031680, 4, false) + CPUTiming.FetchCycles(0x020316a0, 1, false);
                         EnterBlock(ctx, 0x02031690);
                         ctx.R1 = Loads.Word(ctx.R6 + 0xd38);
                         ctx.R2 = Loads.Word(ctx.R6 + 0xd3c);
@@ -162,7 +162,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020316a4:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316a0, 7, code32: false) + CPUTiming.FetchCycles(0x020316c0, 3, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316a0, 7, false) + CPUTiming.FetchCycles(0x020316c0, 3, false);
                         SetSubtractFlags(ctx, ctx.R0, 0);
                         if (!ctx.Z)
                         {
@@ -182,13 +182,13 @@ public static partial class Funcs
                         break;
 
                     case 0x020316cc:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316c0, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316c0, 1, false);
                         ctx.R10 = ctx.R10 + ctx.R0;
                         pc = 0x020316d0;
                         break;
 
                     case 0x020316d0:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316c0, 4, code32: false) + CPUTiming.FetchCycles(0x020316e0, 4, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316c0, 4, false) + CPUTiming.FetchCycles(0x020316e0, 4, false);
                         ctx.R0 = Loads.Word(ctx.R10 + 16);
                         ctx.R0 = ctx.R0 << 1;
                         ctx.R0 = ctx.R0 >> 29;
@@ -201,13 +201,13 @@ public static partial class Funcs
                             break;
                         }
 
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316e0, 2, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316e0, 2, false);
                         ctx.R7 = 0;
                         pc = Branch(0x020317a0);
                         break;
 
                     case 0x020316f8:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316e0, 2, code32: false) + CPUTiming.FetchCycles(0x02031700, 7, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020316e0, 2, false) + CPUTiming.FetchCycles(0x02031700, 7, false);
                         EnterBlock(ctx, 0x020316f8);
                         ctx.R1 = ctx.R4 + 0x1000;
                         ctx.R1 = Loads.Word(ctx.R1 + 0xd38);
@@ -223,7 +223,7 @@ public static partial class Funcs
                             break;
                         }
 
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031700, 1, code32: false) + CPUTiming.FetchCycles(0x02031720, 2, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031700, 1, false) + CPUTiming.FetchCycles(0x02031720, 2, false);
                         ctx.R3 = ctx.R7 + 1;
                         ctx.R8 = 0;
                         pc = Branch(0x0203178c);
@@ -231,7 +231,7 @@ public static partial class Funcs
 
                     case 0x02031728:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031720, 6, code32: false) + CPUTiming.FetchCycles(0x02031740, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031720, 6, false) + CPUTiming.FetchCycles(0x02031740, 1, false);
                         EnterBlock(ctx, 0x02031728);
                         ctx.R6 = ctx.R3 * ctx.R5 + ctx.R1;
                         ctx.R2 = Loads.Word(ctx.R6 + 16);
@@ -247,9 +247,9 @@ public static partial class Funcs
 
                         Scheduler.Cycles +=
                             3 +
-                            CPUTiming.FetchCycles(0x02031740, 7, code32: false) +
-                            CPUTiming.FetchCycles(0x02031760, 8, code32: false) +
-                            CPUTiming.FetchCycles(0x02031780, 2, code32: false);
+                            CPUTiming.FetchCycles(0x02031740, 7, false) +
+                            CPUTiming.FetchCycles(0x02031760, 8, false) +
+                            CPUTiming.FetchCycles(0x02031780, 2, false);
                         ctx.R8 = ctx.R6;
                         uint source = ctx.R8;
                         LoadFourWords(ctx, source);
@@ -275,14 +275,14 @@ public static partial class Funcs
                     }
 
                     case 0x02031788:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 1, false);
                         ctx.R3 = ctx.R3 + 1;
                         pc = 0x0203178c;
                         break;
 
                     case 0x0203178c:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 2, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 2, false);
                         uint difference = ctx.R3 - ctx.R0;
                         ctx.N = (difference & 0x80000000u) != 0;
                         ctx.V = ((ctx.R3 ^ ctx.R0) & (ctx.R3 ^ difference) & 0x80000000u) != 0;
@@ -297,7 +297,7 @@ public static partial class Funcs
                     }
 
                     case 0x02031794:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 2, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 2, false);
                         SetSubtractFlags(ctx, ctx.R8, 0);
                         if (ctx.Z)
                         {
@@ -309,13 +309,13 @@ public static partial class Funcs
                         break;
 
                     case 0x0203179c:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 1, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x02031780, 1, false);
                         ctx.R7 = ctx.R7 + 1;
                         pc = 0x020317a0;
                         break;
 
                     case 0x020317a0:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020317a0, 4, code32: false);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020317a0, 4, false);
                         ctx.R0 = ctx.R4 + 0x1000;
                         ctx.R0 = Loads.Word(ctx.R0 + 0xd3c);
                         SetSubtractFlags(ctx, ctx.R7, ctx.R0);
@@ -330,7 +330,7 @@ public static partial class Funcs
 
                     case 0x020317b0:
                     {
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020317a0, 2, code32: false);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020317a0, 2, false);
                         ctx.R13 = ctx.R13 + 0x14;
                         uint frame = ctx.R13;
                         ctx.R3 = Memory.Read32(frame);
@@ -342,9 +342,9 @@ public static partial class Funcs
                         ctx.R9 = Memory.Read32(frame + 24);
                         ctx.R10 = Memory.Read32(frame + 28);
                         uint entryLr = Memory.Read32(frame + 32);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 9, isLoad: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 9, false);
                         ctx.R13 = frame + 0x24;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(entryLr, code32: (entryLr & 1) != 0);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(entryLr, (entryLr & 1) != 0);
                         uint entryResume = entryLr & ~1u;
                         if (entryResume == r14Thumb)
                         {
@@ -380,7 +380,7 @@ public static partial class Funcs
 
             static uint Branch(uint target)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(target, code32: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(target, false);
                 return target;
             }
 
@@ -395,7 +395,7 @@ public static partial class Funcs
 
             static bool CallSub(RecompContext context, uint target, bool targetIsArm, uint returnAddress, Action<RecompContext> function)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(target, code32: targetIsArm);
+                Scheduler.Cycles += CPUTiming.JumpCycles(target, targetIsArm);
                 context.R14 = returnAddress;
                 Recomp.PushActiveCall(returnAddress);
                 function(context);
@@ -409,7 +409,7 @@ public static partial class Funcs
                 context.R1 = Memory.Read32(address + 4);
                 context.R2 = Memory.Read32(address + 8);
                 context.R3 = Memory.Read32(address + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, isLoad: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, false);
             }
 
             static void StoreFourWords(RecompContext context, uint address)
@@ -418,7 +418,7 @@ public static partial class Funcs
                 Memory.Write32(address + 4, context.R1);
                 Memory.Write32(address + 8, context.R2);
                 Memory.Write32(address + 12, context.R3);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, isLoad: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, true);
             }
 
             static bool IsReturnTarget(uint address) =>

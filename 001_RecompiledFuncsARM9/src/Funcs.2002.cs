@@ -65,7 +65,7 @@ public static partial class Funcs
             Memory.Write32(address + 12, ctx.R14);
             // The four stores are consecutive words, so their cost is reduced for sequential
             // access.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, true);
             ctx.R13 = r13 - 16;
             ctx.R1 = 0u;
             ctx.R3 = 2u;

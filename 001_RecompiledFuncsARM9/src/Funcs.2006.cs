@@ -6,9 +6,9 @@ using static LibRecomp.ARM9.Loads;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020B1D98(RecompContext ctx)
         {

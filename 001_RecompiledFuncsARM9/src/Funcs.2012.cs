@@ -1,11 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.ARM9.Syscalls;
-using LibRecomp.Cop;
 using System.Runtime.CompilerServices;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
-using Bin = NTRModern.ARM9.Binary;
 using static NTRModern.ARM9.Scheduler;
 
 

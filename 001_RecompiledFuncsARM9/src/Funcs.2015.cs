@@ -54,7 +54,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((ptr_00_2 + 0x1c), ctx.R14);
                 // The eight stores are consecutive words, so the sequential-access saving is taken
                 // off the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_00_2, 8, write: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_00_2, 8, true);
                 ctx.R13 = ptr_00_1 - 0x20;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20b2884);
                 ctx.R4 = 0x21a77f0;
@@ -111,7 +111,7 @@ namespace RecompiledFuncs.ARM9
                 var addr2 = addr;
                 ctx.R1 = Memory.Read32(addr2);
                 ctx.R2 = Memory.Read32(addr2 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
                 ctx.R3 = addr + (uint)8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b2c, thumb: true);
                 ctx.R14 = 0x20b2857;
@@ -147,7 +147,7 @@ namespace RecompiledFuncs.ARM9
                 var addr4 = addr3;
                 ctx.R1 = Memory.Read32(addr4);
                 ctx.R2 = Memory.Read32(addr4 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr4, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr4, 2, false);
                 ctx.R3 = addr3 + (uint)8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b2c, thumb: true);
                 ctx.R14 = 0x20b2869;
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(ptr_20_2 + 20);
                 ctx.R7 = Memory.Read32(ptr_20_2 + 24);
                 var tmp10 = Memory.Read32(ptr_20_2 + 28);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_20_2, 8);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_20_2, 8, false);
                 ctx.R13 = ptr_20_1 + 32;
                 // The jump cost follows the popped address's Thumb bit.
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, thumb: (tmp10 & 1) != 0);
@@ -302,7 +302,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((ptr_00_2_2 + 0x14), ctx.R6);
                 Memory.Write32((ptr_00_2_2 + 0x18), ctx.R7);
                 Memory.Write32((ptr_00_2_2 + 0x1c), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_00_2_2, 8, write: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_00_2_2, 8, true);
                 ctx.R13 = ptr_00_1_2 - 0x20;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20b28d4);
                 ctx.R4 = 0x21a77f0;
@@ -348,7 +348,7 @@ namespace RecompiledFuncs.ARM9
                 var addr2 = addr;
                 ctx.R1 = Memory.Read32(addr2);
                 ctx.R2 = Memory.Read32(addr2 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
                 ctx.R3 = addr + (uint)8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x20a5b2c, thumb: true);
                 ctx.R14 = 0x20b28a7;
@@ -459,7 +459,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(ptr_20_2_2 + 20);
                 ctx.R7 = Memory.Read32(ptr_20_2_2 + 24);
                 var tmp10 = Memory.Read32(ptr_20_2_2 + 28);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_20_2_2, 8);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_20_2_2, 8, false);
                 ctx.R13 = ptr_20_1_2 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, thumb: (tmp10 & 1) != 0);
                 if ((tmp10 & ~1u) != entryLR)

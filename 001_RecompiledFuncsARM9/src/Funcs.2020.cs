@@ -33,7 +33,7 @@ namespace RecompiledFuncs.ARM9 {
                 uVar2 = uVar1 - 8;
                 Memory.Write32(uVar2, ctx.R3);
                 Memory.Write32(uVar2 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 2, true);
                 ctx.R13 = uVar1 - 8;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34287040u);
                 ctx.R0 = 35289056u;
@@ -122,7 +122,7 @@ namespace RecompiledFuncs.ARM9 {
                     uVar2 = uVar1;
                     ctx.R3 = Memory.Read32(uVar2);
                     uVar8 = Memory.Read32(uVar2 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 2, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 2, false);
                     ctx.R13 = uVar1 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(uVar8, (uVar8 & 1) != 0);
                     // The normal return: the popped address matches the caller's R14 from entry.
@@ -182,13 +182,13 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(uVar11 + 4, ctx.R1);
                 Memory.Write32(uVar11 + 8, ctx.R2);
                 Memory.Write32(uVar11 + 12, ctx.R3);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 4, true);
                 ctx.R13 = uVar10 - 16;
                 uVar10 = ctx.R13;
                 uVar11 = uVar10 - 8;
                 Memory.Write32(uVar11, ctx.R3);
                 Memory.Write32(uVar11 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 2, true);
                 ctx.R13 = uVar10 - 8;
                 // Rounds SP + 12, the saved R1 slot, down to a word boundary. With R13 =
                 // 0x027FFF00 this gives 0x027FFF0C.
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(uVar2 + 12, ctx.R5);
                 Memory.Write32(uVar2 + 16, ctx.R6);
                 Memory.Write32(uVar2 + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar2, 6, true);
                 ctx.R13 = uVar1 - 24;
                 // R4, R5 and R6 were saved in the prologue, so they can hold values across the
                 // calls below.
@@ -383,7 +383,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = Memory.Read32(uVar21 + 12);
                 ctx.R6 = Memory.Read32(uVar21 + 16);
                 uint uVar22 = Memory.Read32(uVar21 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar21, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar21, 6, false);
                 ctx.R13 = uVar20 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar22, (uVar22 & 1) != 0);
                 if ((uVar22 & 0xfffffffe) != in_lr) {
@@ -426,7 +426,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = Memory.Read32(uVar25 + 12);
                 ctx.R6 = Memory.Read32(uVar25 + 16);
                 uint uVar26 = Memory.Read32(uVar25 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar25, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar25, 6, false);
                 ctx.R13 = uVar24 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar26, (uVar26 & 1) != 0);
                 if ((uVar26 & 0xfffffffe) != in_lr) {

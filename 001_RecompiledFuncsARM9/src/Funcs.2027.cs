@@ -41,7 +41,7 @@ public static partial class Funcs
             var _stm = _spOld - (uint)24; /* STMDB (decrement-before) 6 */
             // R3 to R7 and LR are saved in ascending order at SP - 24. The exit pop reads them
             // back in the same order, and LR's slot is the address dispatched on.
-            Memory.Write32(_stm, ctx.R3); Memory.Write32(_stm + 4, ctx.R4); Memory.Write32(_stm + 8, ctx.R5); Memory.Write32(_stm + 12, ctx.R6); Memory.Write32(_stm + 16, ctx.R7); Memory.Write32(_stm + 20, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_stm, 6);
+            Memory.Write32(_stm, ctx.R3); Memory.Write32(_stm + 4, ctx.R4); Memory.Write32(_stm + 8, ctx.R5); Memory.Write32(_stm + 12, ctx.R6); Memory.Write32(_stm + 16, ctx.R7); Memory.Write32(_stm + 20, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_stm, 6, true);
             ctx.R13 = _spOld - (uint)24;
             // There are 32 bytes of locals: [sp] and [sp+4] hold outgoing call arguments, and
             // [sp+8] to [sp+28] hold the values computed below.

@@ -66,7 +66,7 @@ public static partial class Funcs
             }
 
             // Entry fetch cycles are charged only on a fresh entry, never on a resume.
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 9, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 9, true);
 
             Recomp.NoteBlock(ctx, 0x020B3680);
             // Pending scheduler events are serviced before any of the routine's own memory
@@ -85,7 +85,7 @@ public static partial class Funcs
             Write32(p02000134 + 0x0000000C, ctx.R7);
             // LR sits at +0x10, and the epilogue later reads it back as the return target.
             Write32(p02000134 + 0x00000010, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(p02000134, 5, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(p02000134, 5, true);
 
             // A further 0x34 bytes: sp+0x00..0x14 hold six outgoing stack arguments, sp+0x18 holds
             // the incoming R1, sp+0x1C holds the incoming R3, sp+0x20..0x2C hold per-branch
@@ -113,14 +113,14 @@ public static partial class Funcs
             // A non-zero word at R6+8 skips the FUN_020B3878 call.
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3698 , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3698 , true);
                 goto L0_020B3698;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 3, arm16: true) + CPUTiming.ReadWordCycles(0x020B3874U);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 3, true) + CPUTiming.ReadWordCycles(0x020B3874U);
             // This constant is the literal word at 0x020B3874, whose read is charged above.
             ctx.R1 = 0x0210B375;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3878 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3878 , true);
             // The return address carries bit 0 set so that it resumes in Thumb state; 0x020B3699
             // is 0x020B3698 | 1.
             ctx.R14 = 0x020B3699;
@@ -134,7 +134,7 @@ public static partial class Funcs
             // point. Otherwise the routine leaves at once.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3698)) return;
         L0_020B3698:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3680 , 4, true);
             // R0 and R4 both become 2. R4 keeps this 2 into the branches below.
             ctx.R0 = 0x00000002;
 
@@ -143,7 +143,7 @@ public static partial class Funcs
             ctx.Z = value020B3698 == 0;
             ctx.R4 = value020B3698;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059D88 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059D88 , true);
             ctx.R14 = 0x020B36A1;
 
             Recomp.PushActiveCall(0x020B36A0);
@@ -151,14 +151,14 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B36A0)) return;
         L1_020B36A0:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 5, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 5, true);
             // R7 has to be read from FUN_02059D88's result before R0 is reused.
             ctx.R7 = Word(ctx.R0 + 0x00000008);
             // This load reads R6 before R6 is overwritten on the next line.
             ctx.R0 = Word(ctx.R6 + 0x00000008);
             ctx.R6 = Word(ctx.R0 + 0x00000014);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02001E34 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02001E34 , true);
             ctx.R14 = 0x020B36AB;
 
             Recomp.PushActiveCall(0x020B36AA);
@@ -166,7 +166,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B36AA)) return;
         L2_020B36AA:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 4, true);
             // The result is parked at sp+0x30 because R0-R3 do not survive the calls that follow.
             // Every branch reloads it into R2.
             Write32(ctx.R13 + 0x00000030, ctx.R0);
@@ -187,14 +187,14 @@ public static partial class Funcs
             if (ctx.C && !ctx.Z)
             {
                 // Only the compare-and-branch fetch is charged on this exit.
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 1, arm16: true);
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386E , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 1, true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386E , true);
                 goto L35_020B386E;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B36B4 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B36B4 , true);
         L3_020B36B4:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 6, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36A0 , 6, true);
             // The table entry sits at 0x020B36C0 + 2 * selector, for six halfword entries covering
             // selectors 0..5.
             ctx.R0 = ctx.R0 + ctx.R0;
@@ -204,7 +204,7 @@ public static partial class Funcs
             // lands on 0x020B36CC.
             ctx.R0 = (uint)((int)(ctx.R0 << 16) >> 16);
             uint jump02000186 = 0x020B36C2 + ctx.R0;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(jump02000186 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(jump02000186 , true);
             // Bit 0 is a Thumb marker, not part of the address, so it is dropped before matching.
             uint jump02000188 = jump02000186 & 0xFFFFFFFE;
             // Splitting the targets at 0x020B3750 is only a search aid; together the two switches
@@ -238,7 +238,7 @@ public static partial class Funcs
             throw Recomp.SwitchError("FUN_020B3680", 0x020B36BE, jump02000186);
 
         L4_020B36CC:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 4, true);
             // With R4 still 2, this gives 2 - 0x22 = 0xFFFFFFE0, which is -32 as signed. That
             // value is passed to FUN_02026998 in R0.
             ctx.R4 = ctx.R4 - 0x00000022;
@@ -254,7 +254,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B36CCA ^ result020B36CC) & (op020B36CCB ^ result020B36CC)) < 0;
             ctx.R0 = result020B36CC;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B36D5;
 
             Recomp.PushActiveCall(0x020B36D4);
@@ -262,7 +262,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B36D4)) return;
         L5_020B36D4:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 3, true);
 
             uint op020B36D4A = ctx.R0;
             uint op020B36D4B = 0x00000000;
@@ -275,7 +275,7 @@ public static partial class Funcs
             // fixed constants where later branches store R4.
             ctx.R4 = result020B36D4;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B36DB;
 
             Recomp.PushActiveCall(0x020B36DA);
@@ -283,7 +283,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B36DA)) return;
         L6_020B36DA:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 3, arm16: true) + CPUTiming.FetchCycles(0x020B36E0 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36C0 , 3, true) + CPUTiming.FetchCycles(0x020B36E0 , 3, true);
             ctx.R1 = 0x00000020;
             // Every branch writes 0x20 and then 1 into the block returned by FUN_02026E04, even
             // when the earlier result is zero.
@@ -297,11 +297,11 @@ public static partial class Funcs
             // FUN_02059FEC.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B370E , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B370E , true);
                 goto L8_020B370E;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36E0 , 13, arm16: true) + CPUTiming.FetchCycles(0x020B3700 , 6, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B36E0 , 13, true) + CPUTiming.FetchCycles(0x020B3700 , 6, true);
             // 0x460 does not fit an 8-bit immediate, so it is built as 0x46 << 4. Here it is an
             // offset into the object at R6.
             ctx.R0 = 0x00000046;
@@ -333,7 +333,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B370CA ^ result020B370C) & (op020B370CB ^ result020B370C)) < 0;
             ctx.R1 = result020B370C;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B370D;
 
             Recomp.PushActiveCall(0x020B370C);
@@ -341,17 +341,17 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B370C)) return;
         L7_020B370C:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, true);
             // FUN_02059E2C's result replaces the earlier value as what goes on to FUN_02059FEC.
             ctx.R4 = ctx.R0;
         L8_020B370E:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, arm16: true);
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B374C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B374C , true);
             // Both outcomes meet at L13, which moves R4 into R0.
             goto L13_020B374C;
 
         L9_020B3710:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 4, true);
             ctx.R4 = ctx.R4 - 0x00000022;
 
             uint op020B3710A = ctx.R4;
@@ -363,7 +363,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3710A ^ result020B3710) & (op020B3710B ^ result020B3710)) < 0;
             ctx.R0 = result020B3710;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B3719;
 
             Recomp.PushActiveCall(0x020B3718);
@@ -371,7 +371,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3718)) return;
         L10_020B3718:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 3, true);
 
             uint op020B3718A = ctx.R0;
             uint op020B3718B = 0x00000000;
@@ -382,7 +382,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3718A ^ result020B3718) & (op020B3718B ^ result020B3718)) < 0;
             ctx.R4 = result020B3718;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B371F;
 
             Recomp.PushActiveCall(0x020B371E);
@@ -390,7 +390,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B371E)) return;
         L11_020B371E:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, arm16: true) + CPUTiming.FetchCycles(0x020B3720 , 5, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3700 , 1, true) + CPUTiming.FetchCycles(0x020B3720 , 5, true);
             ctx.R1 = 0x00000020;
             Write32(ctx.R0, ctx.R1);
             ctx.R1 = 0x00000001;
@@ -400,11 +400,11 @@ public static partial class Funcs
             ctx.Z = value020B371E == 0;
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B374C , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B374C , true);
                 goto L13_020B374C;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3720 , 11, arm16: true) + CPUTiming.FetchCycles(0x020B3740 , 5, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3720 , 11, true) + CPUTiming.FetchCycles(0x020B3740 , 5, true);
             Write32(ctx.R13 + 0x00000000, ctx.R5);
             // This branch passes R6 with no offset, and 5 instead of 4 in the fourth stack word.
             Write32(ctx.R13 + 0x00000004, ctx.R6);
@@ -428,7 +428,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B374AA ^ result020B374A) & (op020B374AB ^ result020B374A)) < 0;
             ctx.R1 = result020B374A;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B374B;
 
             Recomp.PushActiveCall(0x020B374A);
@@ -436,10 +436,10 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B374A)) return;
         L12_020B374A:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 1, true);
             ctx.R4 = ctx.R0;
         L13_020B374C:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 2, true);
             uint op020B374CA = ctx.R4;
             uint op020B374CB = 0x00000000;
             uint result020B374C = op020B374CA + op020B374CB;
@@ -449,11 +449,11 @@ public static partial class Funcs
             ctx.V = (int)((op020B374CA ^ result020B374C) & (op020B374CB ^ result020B374C)) < 0;
             ctx.R0 = result020B374C;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , true);
             goto L34_020B386A;
 
         L14_020B3750:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 4, true);
             // From here on, the branches leave R4 at 2 and put their working value in R0, because
             // R4 is stored as a stack argument later.
             ctx.R0 = ctx.R4;
@@ -467,7 +467,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3750A ^ op020B3750B) & (op020B3750A ^ result020B3750)) < 0;
             ctx.R0 = result020B3750;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B3759;
 
             Recomp.PushActiveCall(0x020B3758);
@@ -475,12 +475,12 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3758)) return;
         L15_020B3758:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 3, true);
             // FUN_02026998's result is kept at sp+0x2C because R0 is lost in the next call and R4
             // is still needed.
             Write32(ctx.R13 + 0x0000002C, ctx.R0);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B375F;
 
             Recomp.PushActiveCall(0x020B375E);
@@ -488,7 +488,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B375E)) return;
         L16_020B375E:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 1, arm16: true) + CPUTiming.FetchCycles(0x020B3760 , 6, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3740 , 1, true) + CPUTiming.FetchCycles(0x020B3760 , 6, true);
             ctx.R1 = 0x00000020;
             Write32(ctx.R0, ctx.R1);
             ctx.R1 = 0x00000001;
@@ -507,11 +507,11 @@ public static partial class Funcs
             // on.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3794 , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3794 , true);
                 goto L18_020B3794;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3760 , 10, arm16: true) + CPUTiming.FetchCycles(0x020B3780 , 9, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3760 , 10, true) + CPUTiming.FetchCycles(0x020B3780 , 9, true);
             ctx.R0 = 0x0000002A;
             // R5 advances by 0x18 only in this branch and the one at L24. Each path runs once, so
             // it moves at most once per call and is restored by the epilogue.
@@ -542,7 +542,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3792A ^ result020B3792) & (op020B3792B ^ result020B3792)) < 0;
             ctx.R1 = result020B3792;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B3793;
 
             Recomp.PushActiveCall(0x020B3792);
@@ -550,19 +550,19 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3792)) return;
         L17_020B3792:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 1, true);
             // FUN_02059E2C's result overwrites the slot, so L18 reads the same place on both
             // paths.
             Write32(ctx.R13 + 0x0000002C, ctx.R0);
         L18_020B3794:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 2, true);
             ctx.R0 = Word(ctx.R13 + 0x0000002C);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , true);
             goto L34_020B386A;
 
         L19_020B3798:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3780 , 4, true);
             ctx.R0 = ctx.R4;
 
             uint op020B3798A = ctx.R0;
@@ -574,7 +574,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3798A ^ op020B3798B) & (op020B3798A ^ result020B3798)) < 0;
             ctx.R0 = result020B3798;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B37A1;
 
             Recomp.PushActiveCall(0x020B37A0);
@@ -582,10 +582,10 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B37A0)) return;
         L20_020B37A0:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 3, true);
             Write32(ctx.R13 + 0x00000028, ctx.R0);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B37A7;
 
             Recomp.PushActiveCall(0x020B37A6);
@@ -593,7 +593,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B37A6)) return;
         L21_020B37A6:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 7, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 7, true);
             ctx.R1 = 0x00000020;
             Write32(ctx.R0, ctx.R1);
             ctx.R1 = 0x00000001;
@@ -610,11 +610,11 @@ public static partial class Funcs
 
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B37DA , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B37DA , true);
                 goto L23_020B37DA;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 6, arm16: true) + CPUTiming.FetchCycles(0x020B37C0 , 12, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37A0 , 6, true) + CPUTiming.FetchCycles(0x020B37C0 , 12, true);
             ctx.R0 = 0x0000007E;
             // 0x7E << 4 = 0x7E0 offset into the object at R6.
             ctx.R0 = (uint)(ctx.R0 << 4);
@@ -640,7 +640,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B37D8A ^ result020B37D8) & (op020B37D8B ^ result020B37D8)) < 0;
             ctx.R1 = result020B37D8;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B37D9;
 
             Recomp.PushActiveCall(0x020B37D8);
@@ -648,18 +648,18 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B37D8)) return;
         L22_020B37D8:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 1, true);
             // The result goes to slot sp+0x28 of this branch, which L23 reads on both paths.
             Write32(ctx.R13 + 0x00000028, ctx.R0);
         L23_020B37DA:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 2, true);
             ctx.R0 = Word(ctx.R13 + 0x00000028);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , true);
             goto L34_020B386A;
 
         L24_020B37DE:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 1, arm16: true) + CPUTiming.FetchCycles(0x020B37E0 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37C0 , 1, true) + CPUTiming.FetchCycles(0x020B37E0 , 3, true);
             ctx.R0 = ctx.R4;
 
             uint op020B37DEA = ctx.R0;
@@ -671,7 +671,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B37DEA ^ op020B37DEB) & (op020B37DEA ^ result020B37DE)) < 0;
             ctx.R0 = result020B37DE;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B37E7;
 
             Recomp.PushActiveCall(0x020B37E6);
@@ -679,10 +679,10 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B37E6)) return;
         L25_020B37E6:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 3, true);
             Write32(ctx.R13 + 0x00000024, ctx.R0);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B37ED;
 
             Recomp.PushActiveCall(0x020B37EC);
@@ -690,7 +690,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B37EC)) return;
         L26_020B37EC:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 7, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 7, true);
             ctx.R1 = 0x00000020;
             Write32(ctx.R0, ctx.R1);
             ctx.R1 = 0x00000001;
@@ -707,11 +707,11 @@ public static partial class Funcs
 
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3822 , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3822 , true);
                 goto L28_020B3822;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 3, arm16: true) + CPUTiming.FetchCycles(0x020B3800 , 16, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B37E0 , 3, true) + CPUTiming.FetchCycles(0x020B3800 , 16, true);
             ctx.R0 = 0x0000009A;
             // As at L14, R5 moves by 0x18 before it is stored as the first stack argument.
             ctx.R5 = ctx.R5 + 0x00000018;
@@ -739,7 +739,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3820A ^ result020B3820) & (op020B3820B ^ result020B3820)) < 0;
             ctx.R1 = result020B3820;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B3821;
 
             Recomp.PushActiveCall(0x020B3820);
@@ -747,17 +747,17 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3820)) return;
         L27_020B3820:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 1, true);
             Write32(ctx.R13 + 0x00000024, ctx.R0);
         L28_020B3822:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 2, true);
             ctx.R0 = Word(ctx.R13 + 0x00000024);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B386A , true);
             goto L34_020B386A;
 
         L29_020B3826:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 4, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 4, true);
             ctx.R0 = ctx.R4;
 
             uint op020B3826A = ctx.R0;
@@ -769,7 +769,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3826A ^ op020B3826B) & (op020B3826A ^ result020B3826)) < 0;
             ctx.R0 = result020B3826;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998 , true);
             ctx.R14 = 0x020B382F;
 
             Recomp.PushActiveCall(0x020B382E);
@@ -777,11 +777,11 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B382E)) return;
         L30_020B382E:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 3, true);
             // This branch's slot is sp+0x20.
             Write32(ctx.R13 + 0x00000020, ctx.R0);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04 , true);
             ctx.R14 = 0x020B3835;
 
             Recomp.PushActiveCall(0x020B3834);
@@ -789,7 +789,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3834)) return;
         L31_020B3834:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 6, arm16: true) + CPUTiming.FetchCycles(0x020B3840 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3820 , 6, true) + CPUTiming.FetchCycles(0x020B3840 , 1, true);
             ctx.R1 = 0x00000020;
             Write32(ctx.R0, ctx.R1);
             ctx.R1 = 0x00000001;
@@ -806,11 +806,11 @@ public static partial class Funcs
 
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3868 , arm16: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020B3868 , true);
                 goto L33_020B3868;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3840 , 15, arm16: true) + CPUTiming.FetchCycles(0x020B3860 , 3, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3840 , 15, true) + CPUTiming.FetchCycles(0x020B3860 , 3, true);
             ctx.R0 = 0x00000046;
             // The same 0x460 offset as the first branch.
             ctx.R0 = (uint)(ctx.R0 << 4);
@@ -836,7 +836,7 @@ public static partial class Funcs
             ctx.V = (int)((op020B3866A ^ result020B3866) & (op020B3866B ^ result020B3866)) < 0;
             ctx.R1 = result020B3866;
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059E2C , true);
             ctx.R14 = 0x020B3867;
 
             Recomp.PushActiveCall(0x020B3866);
@@ -844,17 +844,17 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B3866)) return;
         L32_020B3866:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 1, true);
             Write32(ctx.R13 + 0x00000020, ctx.R0);
         L33_020B3868:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 1, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 1, true);
             ctx.R0 = Word(ctx.R13 + 0x00000020);
         // All six branches meet here with their result in R0, which is FUN_02059FEC's only set-up
         // argument.
         L34_020B386A:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3860 , 2, true);
 
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059FEC , arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02059FEC , true);
             ctx.R14 = 0x020B386F;
 
             Recomp.PushActiveCall(0x020B386E);
@@ -864,7 +864,7 @@ public static partial class Funcs
         // This point is also reached straight from the selector check, with R0 still holding the
         // selector.
         L35_020B386E:
-            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B3860 , 2, arm16: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B3860 , 2, true);
             // Releasing the 0x34-byte local area leaves sp at the five saved words.
             ctx.R13 = ctx.R13 + 0x00000034;
             uint addr_02000200 = ctx.R13;
@@ -876,7 +876,7 @@ public static partial class Funcs
             ctx.R7 = Read32(addr_02000202 + 0x0000000C);
             // The saved LR is read but not written back to R14. It serves only as the jump target.
             uint p02000208 = Read32(addr_02000202 + 0x00000010);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_02000202, 5, arm16: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_02000202, 5, false);
 
             // sp returns to its value at entry.
             ctx.R13 = addr_02000200 + 0x00000014;

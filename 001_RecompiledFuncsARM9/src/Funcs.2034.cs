@@ -55,7 +55,7 @@ public static partial class Funcs
             Memory.Write32(addr_24C208DB0 + 8u, ctx.R6);
             Memory.Write32(addr_24C208DB0 + 12u, ctx.R7);
             Memory.Write32(addr_24C208DB0 + 16u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_24C208DB0, 5);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_24C208DB0, 5, true);
             ctx.R13 = sp - 0x14u;
             ctx.R13 = ctx.R13 - 0x54u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020B3BC0);

@@ -39,7 +39,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(_addr + 4 * 2, ctx.R6);
                     Memory.Write32(_addr + 4 * 3, ctx.R14);
                 };
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, true);
                 // push { r4, r5, r6, r14 }
                 ctx.R0 = Loads.Word(ctx.R0 + 8);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020B40BC);
@@ -118,7 +118,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_addr + 4 * 1);
                     ctx.R6 = Memory.Read32(_addr + 4 * 2);
                     uint _slot = Memory.Read32(_addr + 4 * 3);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false);
                     ctx.R13 = ctx.R13 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_slot, (((_slot & 1) != 0)));
                     if ((_slot & ~1u) == _bx)

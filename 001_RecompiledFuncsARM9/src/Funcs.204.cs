@@ -2,8 +2,6 @@ using LibRecomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.PSR;
-using static LibRecomp.ARM9.Coprocessors;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;

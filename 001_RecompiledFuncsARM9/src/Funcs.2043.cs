@@ -3,8 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Divides;
-using static LibRecomp.ARM9.Unary;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static RecompiledFuncs.ARM9.Funcs;

@@ -62,7 +62,7 @@ public static partial class Funcs
 
             // The fetch addresses step by 32: 34298880 and 34298912 here, and each later block
             // moves on by another 32.
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298880, isThumb: true, lineSize: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298880, thumb: true, count: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, thumb: true, count: 3);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34298908);
             // Pending events run before the prologue touches memory, and again at each loop head
             // below, so a long run through this function cannot starve them.
@@ -80,7 +80,7 @@ public static partial class Funcs
             Memory.Write32(addr_090 + 20, ctx.R6);
             Memory.Write32(addr_090 + 24, ctx.R7);
             Memory.Write32(addr_090 + 28, ctx.R14);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_090, 8, isThumb: true);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_090, 8, true);
             // R13 is lowered only after all the stores, matching the single push instruction.
             ctx.R13 = val_090 - 32u;
             // R5 holds the object pointer for the whole function. R4–R7 are callee-saved under the
@@ -98,7 +98,7 @@ public static partial class Funcs
             ctx.Z = num206 == 0u;
             ctx.R1 = num206;
             // First call: FUN_020D0924(object, 0).
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408740, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408740, true); // bl
             // Bit 0 of the return address is set (34298918 + 1) so the callee returns in Thumb
             // state.
             ctx.R14 = 34298919u; // Return address for bl → 0x020B5C36
@@ -111,11 +111,11 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298918))
                 return; // Call trapped a block above this frame
         L_020B5C36: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, thumb: true, count: 3);
             // The word at object+60 is the table pointer. R0 is left as FUN_020D0924 returned it
             // and becomes the first argument.
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r1, [r5, #60]
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34406188, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34406188, true); // bl
             ctx.R14 = 34298925u; // Return address for bl → 0x020B5C3C
             LibRecomp.ARM9.Recomp.PushActiveCall(34298924);
             Funcs.FUN_020CFF2C(ctx); // bl
@@ -123,13 +123,13 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298924))
                 return; // Call trapped a block above this frame
         L_020B5C3C: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, thumb: true, count: 2);
             // R4 is the slot index (1, then 2) and R6 is the base offset 20. Each slot reads the
             // halfword at table + 20 + 2*slot, so slot 1 gets offset 22 and slot 2 gets offset 24.
             ctx.R4 = 1u; // movs r4, #1
             ctx.R6 = 20u; // movs r6, #20
         L_020B5C40: // L0000: 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, thumb: true, count: 4);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34298928);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 34298928);
@@ -144,7 +144,7 @@ public static partial class Funcs
             ctx.C = num208 < num207;
             ctx.V = (int)((num207 ^ num208) & (spD0x00000001 ^ num208)) < 0;
             ctx.R1 = num208;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34298937u; // Return address for bl → 0x020B5C48
             LibRecomp.ARM9.Recomp.PushActiveCall(34298936);
             Funcs.FUN_020D0918(ctx); // bl
@@ -152,7 +152,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298936))
                 return; // Call trapped a block above this frame
         L_020B5C48: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, isThumb: true, lineSize: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298912, thumb: true, count: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 2);
             // The table pointer is reloaded after each call because R1–R3 are not preserved across
             // calls.
             ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r2, [r5, #60]
@@ -167,7 +167,7 @@ public static partial class Funcs
             ctx.R1 = num215;
             // The halfword is sign-extended, so 0xFFFF passes as -1.
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R1 + ctx.R6);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34298949u; // Return address for bl → 0x020B5C54
             LibRecomp.ARM9.Recomp.PushActiveCall(34298948);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -175,7 +175,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298948))
                 return; // Call trapped a block above this frame
         L_020B5C54: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 3);
             // Only N and V are computed for cmp r4, #3 because blt reads nothing else.
             ctx.R4 = ctx.R4 + 1u; // Was: adds r4, #1
             uint num219 = ctx.R4; // Was: cmp r4, #3
@@ -187,10 +187,10 @@ public static partial class Funcs
             // = 3.
             if (ctx.N != ctx.V) // blt
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298928, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298928, true);
                 goto L_020B5C40;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 5);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 5);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r1, [r5, #60]
             ctx.R0 = 26u; // movs r0, #26
             // Slot 3's value comes from offset 26. Zero stays zero, and any other value gets 10
@@ -200,20 +200,20 @@ public static partial class Funcs
             ctx.Z = num225 == 0u; // Was: cmp r4, #0
             if (ctx.Z) // beq
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298968, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298968, true);
                 goto L_020B5C68;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 2);
             // The add is not clamped: 32760 + 10 = 32770, which the 16-bit sign extension below
             // turns into -32766.
             ctx.R4 = ctx.R4 + 10u; // Was: adds r4, #0xa
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298970, isThumb: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34298970, true);
             goto L_020B5C6A; // b
         L_020B5C68:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 1);
             ctx.R4 = 0u; // movs r4, #0
         L_020B5C6A:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, isThumb: true, lineSize: 3) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298944, thumb: true, count: 3) + LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, thumb: true, count: 1);
             uint num227 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000 = 0u;
             uint num228 = num227 + spD0x00000000; // Was: adds r0, r5, #0
@@ -224,7 +224,7 @@ public static partial class Funcs
             ctx.N = (int)num229 < 0;
             ctx.Z = num229 == 0u;
             ctx.R1 = num229;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34298979u; // Return address for bl → 0x020B5C72
             LibRecomp.ARM9.Recomp.PushActiveCall(34298978);
             Funcs.FUN_020D0918(ctx); // bl
@@ -232,7 +232,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298978))
                 return; // Call trapped a block above this frame
         L_020B5C72: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, thumb: true, count: 4);
             // lsl #16 followed by asr #16 sign-extends the low half of R4 into R1. The carry is
             // bit 15, the last bit shifted out.
             ctx.R1 = ctx.R4 << 16;
@@ -241,7 +241,7 @@ public static partial class Funcs
             ctx.Z = num230 == 0u;
             ctx.C = (ctx.R1 & (1 << 15)) != 0u;
             ctx.R1 = num230;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34298987u; // Return address for bl → 0x020B5C7A
             LibRecomp.ARM9.Recomp.PushActiveCall(34298986);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -249,7 +249,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298986))
                 return; // Call trapped a block above this frame
         L_020B5C7A: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, thumb: true, count: 4);
             // Slots 5 and 6 reread offsets 22 and 24, the same halfwords given to slots 1 and 2.
             uint num231 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_1 = 0u;
@@ -261,7 +261,7 @@ public static partial class Funcs
             ctx.N = (int)num233 < 0;
             ctx.Z = num233 == 0u;
             ctx.R1 = num233;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34298995u; // Return address for bl → 0x020B5C82
             LibRecomp.ARM9.Recomp.PushActiveCall(34298994);
             Funcs.FUN_020D0918(ctx); // bl
@@ -269,14 +269,14 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34298994))
                 return; // Call trapped a block above this frame
         L_020B5C82: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, isThumb: true, lineSize: 5);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, thumb: true, count: 5);
             ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r2, [r5, #60]
             uint num237 = (uint)22;
             ctx.N = (int)num237 < 0;
             ctx.Z = num237 == 0u;
             ctx.R1 = num237;
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R2 + ctx.R1);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34299005u; // Return address for bl → 0x020B5C8C
             LibRecomp.ARM9.Recomp.PushActiveCall(34299004);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -284,7 +284,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299004))
                 return; // Call trapped a block above this frame
         L_020B5C8C: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, isThumb: true, lineSize: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34298976, thumb: true, count: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, thumb: true, count: 2);
             uint num239 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_2 = 0u;
             uint num240 = num239 + spD0x00000000_2; // Was: adds r0, r5, #0
@@ -295,7 +295,7 @@ public static partial class Funcs
             ctx.N = (int)num241 < 0;
             ctx.Z = num241 == 0u;
             ctx.R1 = num241;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299013u; // Return address for bl → 0x020B5C94
             LibRecomp.ARM9.Recomp.PushActiveCall(34299012);
             Funcs.FUN_020D0918(ctx); // bl
@@ -303,14 +303,14 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299012))
                 return; // Call trapped a block above this frame
         L_020B5C94: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, isThumb: true, lineSize: 5);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, thumb: true, count: 5);
             ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r2, [r5, #60]
             uint num245 = (uint)24;
             ctx.N = (int)num245 < 0;
             ctx.Z = num245 == 0u;
             ctx.R1 = num245;
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R2 + ctx.R1);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34299023u; // Return address for bl → 0x020B5C9E
             LibRecomp.ARM9.Recomp.PushActiveCall(34299022);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -318,7 +318,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299022))
                 return; // Call trapped a block above this frame
         L_020B5C9E: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, isThumb: true, lineSize: 5);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, thumb: true, count: 5);
             uint num247 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_3 = 0u;
             uint num248 = num247 + spD0x00000000_3; // Was: adds r0, r5, #0
@@ -332,7 +332,7 @@ public static partial class Funcs
             ctx.N = (int)num249 < 0;
             ctx.Z = num249 == 0u;
             ctx.R6 = num249;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299033u; // Return address for bl → 0x020B5CA8
             LibRecomp.ARM9.Recomp.PushActiveCall(34299032);
             Funcs.FUN_020D0918(ctx); // bl
@@ -340,7 +340,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299032))
                 return; // Call trapped a block above this frame
         L_020B5CA8: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, isThumb: true, lineSize: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299008, thumb: true, count: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 1);
             // R4 = 26 is likewise kept and used for the later reread of offset 26. Slot 4 gets the
             // raw value, without the +10 applied for slot 3.
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r1, [r5, #60]
@@ -349,7 +349,7 @@ public static partial class Funcs
             ctx.Z = num252 == 0u;
             ctx.R4 = num252;
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R1 + ctx.R4);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34299043u; // Return address for bl → 0x020B5CB2
             LibRecomp.ARM9.Recomp.PushActiveCall(34299042);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -357,17 +357,17 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299042))
                 return; // Call trapped a block above this frame
         L_020B5CB2: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 2);
             // R0 is FUN_020CFDA4's result for slot 4. Zero skips every mode adjustment and
             // continues at slot 12.
             uint num254 = ctx.R0;
             ctx.Z = num254 == 0u;
             if (ctx.Z) // beq
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299120, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299120, true);
                 goto L_020B5D00;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 5);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 5);
             // The halfword at offset 20 is the mode. A value of 1 skips the slot-4 FUN_020CFD80
             // call but still runs the slot-5 and slot-6 FUN_020CFD88 calls.
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r1, [r5, #60]
@@ -377,10 +377,10 @@ public static partial class Funcs
             ctx.Z = num258 == 0u; // Was: cmp r0, #1
             if (ctx.Z) // beq
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299092, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299092, true);
                 goto L_020B5CE4;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 3);
             // R1 still holds the table pointer from the load above, since no call intervenes.
             // Offset 26 is read fresh here rather than reused from slot 4's argument.
             ctx.R0 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R1 + ctx.R4); // ldsh r0, [r1, r4]
@@ -390,10 +390,10 @@ public static partial class Funcs
             // other value leads to FUN_020CFD80(slot-4 result, 15, 1).
             if (!ctx.Z) // bne
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299076, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299076, true);
                 goto L_020B5CD4;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 4);
             ctx.R0 = ctx.R5; // Was: movs r0, r5
             uint num262 = ctx.R6;
             uint spD0x00000000_4 = 0u;
@@ -403,7 +403,7 @@ public static partial class Funcs
             ctx.C = num263 < num262;
             ctx.V = (int)((num262 ^ num263) & (spD0x00000000_4 ^ num263)) < 0;
             ctx.R1 = num263;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299071u; // Return address for bl → 0x020B5CCE
             LibRecomp.ARM9.Recomp.PushActiveCall(34299070);
             Funcs.FUN_020D0918(ctx); // bl
@@ -411,17 +411,17 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299070))
                 return; // Call trapped a block above this frame
         L_020B5CCE: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, isThumb: true, lineSize: 1) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299040, thumb: true, count: 1) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 2);
             // Both branches leave R0, R1 and R2 set and then meet at the shared FUN_020CFD80 call.
             ctx.R1 = 15u; // movs r1, #15
             uint num267 = 2u; // Was: movs r2, #2
             ctx.N = (int)num267 < 0;
             ctx.Z = num267 == 0u;
             ctx.R2 = num267;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299088, isThumb: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299088, true);
             goto L_020B5CE0; // b
         L_020B5CD4:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 4);
             ctx.R0 = ctx.R5; // Was: movs r0, r5
             uint num268 = ctx.R6;
             uint spD0x00000000_5 = 0u;
@@ -431,7 +431,7 @@ public static partial class Funcs
             ctx.C = num269 < num268;
             ctx.V = (int)((num268 ^ num269) & (spD0x00000000_5 ^ num269)) < 0;
             ctx.R1 = num269;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299085u; // Return address for bl → 0x020B5CDC
             LibRecomp.ARM9.Recomp.PushActiveCall(34299084);
             Funcs.FUN_020D0918(ctx); // bl
@@ -439,7 +439,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299084))
                 return; // Call trapped a block above this frame
         L_020B5CDC: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 2);
             ctx.R1 = 15u; // movs r1, #15
             uint num270 = 1u; // Was: movs r2, #1
             ctx.N = (int)num270 < 0;
@@ -447,8 +447,8 @@ public static partial class Funcs
             ctx.R2 = num270;
         // Reached from both mode branches; R2 is 2 or 1 depending on which branch ran.
         L_020B5CE0: // L0000: 0x020B5CCE
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 2);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405760, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405760, true); // bl
             ctx.R14 = 34299093u; // Return address for bl → 0x020B5CE4
             LibRecomp.ARM9.Recomp.PushActiveCall(34299092);
             Funcs.FUN_020CFD80(ctx); // bl
@@ -457,7 +457,7 @@ public static partial class Funcs
                 return; // Call trapped a block above this frame
         // This is the target of the mode-1 skip as well as the return point of FUN_020CFD80.
         L_020B5CE4: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 4);
             uint num271 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_6 = 0u;
             uint num272 = num271 + spD0x00000000_6; // Was: adds r0, r5, #0
@@ -468,7 +468,7 @@ public static partial class Funcs
             ctx.N = (int)num273 < 0;
             ctx.Z = num273 == 0u;
             ctx.R1 = num273;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299101u; // Return address for bl → 0x020B5CEC
             LibRecomp.ARM9.Recomp.PushActiveCall(34299100);
             Funcs.FUN_020D0918(ctx); // bl
@@ -476,13 +476,13 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299100))
                 return; // Call trapped a block above this frame
         L_020B5CEC: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, isThumb: true, lineSize: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299072, thumb: true, count: 2) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, thumb: true, count: 1);
             // FUN_020CFD88(slot-5 result, 1); the same call follows for slot 6.
             uint num274 = 1u; // Was: movs r1, #1
             ctx.N = (int)num274 < 0;
             ctx.Z = num274 == 0u;
             ctx.R1 = num274;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405768, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405768, true); // bl
             ctx.R14 = 34299107u; // Return address for bl → 0x020B5CF2
             LibRecomp.ARM9.Recomp.PushActiveCall(34299106);
             Funcs.FUN_020CFD88(ctx); // bl
@@ -490,7 +490,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299106))
                 return; // Call trapped a block above this frame
         L_020B5CF2: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, thumb: true, count: 4);
             uint num275 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_7 = 0u;
             uint num276 = num275 + spD0x00000000_7; // Was: adds r0, r5, #0
@@ -501,7 +501,7 @@ public static partial class Funcs
             ctx.N = (int)num277 < 0;
             ctx.Z = num277 == 0u;
             ctx.R1 = num277;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299115u; // Return address for bl → 0x020B5CFA
             LibRecomp.ARM9.Recomp.PushActiveCall(34299114);
             Funcs.FUN_020D0918(ctx); // bl
@@ -509,12 +509,12 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299114))
                 return; // Call trapped a block above this frame
         L_020B5CFA: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, thumb: true, count: 3);
             uint num278 = 1u; // Was: movs r1, #1
             ctx.N = (int)num278 < 0;
             ctx.Z = num278 == 0u;
             ctx.R1 = num278;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405768, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405768, true); // bl
             ctx.R14 = 34299121u; // Return address for bl → 0x020B5D00
             LibRecomp.ARM9.Recomp.PushActiveCall(34299120);
             Funcs.FUN_020CFD88(ctx); // bl
@@ -524,7 +524,7 @@ public static partial class Funcs
         // This is the target of the zero-result skip at slot 4. Slot 12 gets the halfword at
         // offset 28 on every path.
         L_020B5D00: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, thumb: true, count: 4);
             uint num279 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_8 = 0u;
             uint num280 = num279 + spD0x00000000_8; // Was: adds r0, r5, #0
@@ -535,7 +535,7 @@ public static partial class Funcs
             ctx.N = (int)num281 < 0;
             ctx.Z = num281 == 0u;
             ctx.R1 = num281;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299129u; // Return address for bl → 0x020B5D08
             LibRecomp.ARM9.Recomp.PushActiveCall(34299128);
             Funcs.FUN_020D0918(ctx); // bl
@@ -543,14 +543,14 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299128))
                 return; // Call trapped a block above this frame
         L_020B5D08: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, isThumb: true, lineSize: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299104, thumb: true, count: 4) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, thumb: true, count: 1);
             ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r2, [r5, #60]
             uint num285 = (uint)28; // Was: ldsh r1, [r2, r1]
             ctx.N = (int)num285 < 0;
             ctx.Z = num285 == 0u;
             ctx.R1 = num285;
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R2 + ctx.R1);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34299139u; // Return address for bl → 0x020B5D12
             LibRecomp.ARM9.Recomp.PushActiveCall(34299138);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -558,14 +558,14 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299138))
                 return; // Call trapped a block above this frame
         L_020B5D12: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, thumb: true, count: 3);
             // R4 is a sticky flag starting at 0, R6 is the slot index 7..11 and R7 is the base
             // offset 18. Slots 7 to 11 therefore read offsets 32, 34, 36, 38 and 40.
             ctx.R4 = 0u; // movs r4, #0
             ctx.R6 = 7u; // movs r6, #7
             ctx.R7 = 18u; // movs r7, #18
         L_020B5D18: // L0000: 0x020B5D08
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, thumb: true, count: 4);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34299144);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 34299144);
@@ -578,7 +578,7 @@ public static partial class Funcs
             ctx.C = num287 < num286;
             ctx.V = (int)((num286 ^ num287) & (spD0x00000000_9 ^ num287)) < 0;
             ctx.R1 = num287;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408728, true); // bl
             ctx.R14 = 34299153u; // Return address for bl → 0x020B5D20
             LibRecomp.ARM9.Recomp.PushActiveCall(34299152);
             Funcs.FUN_020D0918(ctx); // bl
@@ -586,7 +586,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299152))
                 return; // Call trapped a block above this frame
         L_020B5D20: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, isThumb: true, lineSize: 6);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, thumb: true, count: 6);
             ctx.R2 = LibRecomp.ARM9.Loads.Word(ctx.R5 + 60); // ldr r2, [r5, #60]
             ctx.R1 = ctx.R6 << 1;
             uint num290 = ctx.R2; // Was: adds r1, r2, r1
@@ -598,7 +598,7 @@ public static partial class Funcs
             ctx.V = (int)((num290 ^ num292) & (num291 ^ num292)) < 0;
             ctx.R1 = num292;
             ctx.R1 = LibRecomp.ARM9.Loads.SignedHalfword(ctx.R1 + ctx.R7);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34405796, true); // bl
             ctx.R14 = 34299165u; // Return address for bl → 0x020B5D2C
             LibRecomp.ARM9.Recomp.PushActiveCall(34299164);
             Funcs.FUN_020CFDA4(ctx); // bl
@@ -606,7 +606,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299164))
                 return; // Call trapped a block above this frame
         L_020B5D2C: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299136, thumb: true, count: 2);
             // R4 becomes 1 when this result is nonzero and otherwise keeps its value, so once set
             // it stays set: R4 = R4 | (R0 != 0).
             uint num294 = ctx.R0;
@@ -614,30 +614,30 @@ public static partial class Funcs
             uint num296;
             if (!ctx.Z) // bne
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299172, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299172, true);
                 goto L_020B5D34;
             }
             else
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 2);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 2);
                 num296 = ctx.R4;
                 ctx.Z = num296 == 0u;
                 if (ctx.Z) // beq
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299176, isThumb: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299176, true);
                     goto L_020B5D38;
                 }
             }
         L_020B5D34:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 2);
             ctx.R4 = 1u; // movs r4, #1
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299178, isThumb: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299178, true);
             goto L_020B5D3A; // b
         L_020B5D38:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 1);
             ctx.R4 = 0u; // movs r4, #0
         L_020B5D3A:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 3);
             ctx.R6 = ctx.R6 + 1u; // Was: adds r6, #1
             uint num297 = ctx.R6; // Was: cmp r6, #11
             uint num298 = 11u; // Was: cmp r6, #11
@@ -648,10 +648,10 @@ public static partial class Funcs
             // ble loops while R6 ≤ 11 (signed), giving five passes; R6 leaves the loop at 12.
             if (!(ctx.N == ctx.V && !ctx.Z)) // ble
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299144, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299144, true);
                 goto L_020B5D18;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 2);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 2);
             uint num300 = ctx.R4; // Was: cmp r4, #0
             uint num301 = 0u; // Was: cmp r4, #0
             uint num302 = num300 - num301; // Was: cmp r4, #0
@@ -662,10 +662,10 @@ public static partial class Funcs
             // skipped.
             if (ctx.Z) // beq
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299208, isThumb: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34299208, true);
                 goto L_020B5D46;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, isThumb: true, lineSize: 6) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, isThumb: true, lineSize: 4);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299168, thumb: true, count: 6) + LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, thumb: true, count: 4);
             // FUN_020CF4CC gets R0–R3 = (word at object+20, 14, 19, 0), plus three more arguments
             // on the stack at R13: 0, 5, 5.
             ctx.R3 = 0u; // movs r3, #0
@@ -681,7 +681,7 @@ public static partial class Funcs
             ctx.N = (int)num303 < 0;
             ctx.Z = num303 == 0u;
             ctx.R2 = num303;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34403532, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34403532, true); // bl
             ctx.R14 = 34299209u; // Return address for bl → 0x020B5D46
             LibRecomp.ARM9.Recomp.PushActiveCall(34299208);
             Funcs.FUN_020CF4CC(ctx); // bl
@@ -689,7 +689,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299208))
                 return; // Call trapped a block above this frame
         L_020B5D46: // Inside block 0x020B5C1C
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, isThumb: true, lineSize: 3);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, thumb: true, count: 3);
             uint num304 = ctx.R5; // Was: movs r0, r5
             uint spD0x00000000_10 = 0u;
             uint num305 = num304 + spD0x00000000_10; // Was: adds r0, r5, #0
@@ -698,7 +698,7 @@ public static partial class Funcs
             ctx.C = num305 < num304;
             ctx.V = (int)((num304 ^ num305) & (spD0x00000000_10 ^ num305)) < 0;
             ctx.R0 = num305;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408764, isThumb: true); // bl
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408764, true); // bl
             ctx.R14 = 34299215u; // Return address for bl → 0x020B5D4C
             LibRecomp.ARM9.Recomp.PushActiveCall(34299214);
             // FUN_020D093C(object) runs on every path, whatever the mode and the flag.
@@ -707,7 +707,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34299214))
                 return; // Call trapped a block above this frame
         L_020B5D4C: // Inside block 0x020B5C1C
-            Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, isThumb: true, lineSize: 1);
+            Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34299200, thumb: true, count: 1);
             // pop {r1-r7, pc} restores R1–R7 from the frame and takes the return address from the
             // top word. R13 goes back up by 32.
             uint spBE = ctx.R13;
@@ -720,7 +720,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(addrBE + 20);
             ctx.R7 = Memory.Read32(addrBE + 24);
             uint lr_1004 = Memory.Read32(addrBE + 28);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addrBE, 8, isThumb: false);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addrBE, 8, false);
             ctx.R13 = spBE + 32;
             // bx lr
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr_1004, (lr_1004 & 1u) != 0u);

@@ -6,13 +6,13 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
     /// <summary>
     /// Every routine here takes the emulated processor state and changes it in place. Each one
     /// charges cycles as it goes, so Scheduler.Cycles stays in step with the code being run.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// This stub at 0x20C969C lowers R0 by 24 with flags set, then jumps to a fixed odd target.

@@ -36,7 +36,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(addr, ctx.R3);
                 Write32(addr + 4, ctx.R4);
                 Write32(addr + 8, ctx.R14);
-                Cycles -= (long)SequentialSaving(addr, 3, thumb: true);
+                Cycles -= (long)SequentialSaving(addr, 3, true);
                 ctx.R13 = sp - 12;
                 // The second 12 bytes are outgoing space for the three stacked arguments of
                 // FUN_020B63AC.
@@ -151,7 +151,7 @@ namespace RecompiledFuncs.ARM9
                 uint tmp_0 = ctx.R13 + 0;
                 ctx.R3 = Read32(tmp_0 + 0);
                 ctx.R4 = Read32(tmp_0 + 4);
-                uint tmp_tail = Read32(tmp_0 + 8); Cycles -= (long)SequentialSaving(tmp_0, 3, thumb: false);
+                uint tmp_tail = Read32(tmp_0 + 8); Cycles -= (long)SequentialSaving(tmp_0, 3, false);
                 ctx.R13 = tmp_0 + 12;
                 Cycles += (long)JumpCycles(tmp_tail, thumb: (tmp_tail & 1) != 0);
 
@@ -205,7 +205,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(addr + 12, ctx.R6);
                 Write32(addr + 16, ctx.R7);
                 Write32(addr + 20, ctx.R14);
-                Cycles -= (long)SequentialSaving(addr, 6, thumb: true);
+                Cycles -= (long)SequentialSaving(addr, 6, true);
                 ctx.R13 = sp - 24;
                 // R0 and R1 are swapped through R12, so R1 now holds the incoming R0 and R0 the
                 // incoming R1.
@@ -328,7 +328,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 Cycles += (long)(1 + FetchCycles(34300928u, 1, thumb: true));
                 uint tmpB = ctx.R13; uint tmpC = tmpB; ctx.R3 = Read32(tmpC); ctx.R4 = Read32(tmpC + 4); ctx.R5 = Read32(tmpC + 8); ctx.R6 = Read32(tmpC + 12); ctx.R7 = Read32(tmpC + 16); uint tmpD = Read32(tmpC + 20);
-                Cycles -= (long)SequentialSaving(tmpC, 6, thumb: false);
+                Cycles -= (long)SequentialSaving(tmpC, 6, false);
                 ctx.R13 = tmpB + 24;
                 Cycles += (long)JumpCycles(tmpD, thumb: (tmpD & 1) != 0);
                 uint tmpF = tmpD & ~1u;
@@ -373,7 +373,7 @@ namespace RecompiledFuncs.ARM9
                     uint addr = sp - 8;
                     Write32(addr, ctx.R4);
                     Write32(addr + 4, ctx.R14);
-                    Cycles -= (long)SequentialSaving(addr, 2, thumb: true);
+                    Cycles -= (long)SequentialSaving(addr, 2, true);
                     ctx.R13 = sp - 8;
                     uint r0 = ctx.R0, r2 = 0x0, r3 = r0 + r2;
                     ctx.N = (int)r3 < 0;
@@ -394,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                 // The incoming argument is returned unchanged in R0 after FUN_020CF3B4 has run on
                 // it.
                 uint r02 = ctx.R4, r22 = 0x0, r32 = r02 + r22; ctx.N = (int)r32 < 0; ctx.Z = r32 == 0; ctx.C = r32 < r02; ctx.V = (int)((r02 ^ r32) & (r22 ^ r32)) < 0; ctx.R0 = r32;
-                uint sp2 = ctx.R13, addr2 = sp2; ctx.R4 = Read32(addr2); uint ret = Read32(addr2 + 4); Cycles -= (long)SequentialSaving(addr2, 2, thumb: false);
+                uint sp2 = ctx.R13, addr2 = sp2; ctx.R4 = Read32(addr2); uint ret = Read32(addr2 + 4); Cycles -= (long)SequentialSaving(addr2, 2, false);
                 ctx.R13 = sp2 + 8;
                 Cycles += (long)JumpCycles(ret, thumb: (ret & 1) != 0);
                 uint target = ret & ~1u;
@@ -429,7 +429,7 @@ namespace RecompiledFuncs.ARM9
                 uint addr = sp - 8;
                 Write32(addr, ctx.R4);
                 Write32(addr + 4, ctx.R14);
-                Cycles -= (long)SequentialSaving(addr, 2, thumb: true);
+                Cycles -= (long)SequentialSaving(addr, 2, true);
                 ctx.R13 = sp - 8;
                 uint r0 = ctx.R0, r2 = 0x0, r3 = r0 + r2;
                 ctx.N = (int)r3 < 0;
@@ -468,7 +468,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((ea ^ ec) & (eb ^ ec)) < 0;
                 ctx.R0 = ec;
 
-                uint sp2 = ctx.R13, addr2 = sp2; ctx.R4 = Read32(addr2); uint ret = Read32(addr2 + 4); Cycles -= (long)SequentialSaving(addr2, 2, thumb: false);
+                uint sp2 = ctx.R13, addr2 = sp2; ctx.R4 = Read32(addr2); uint ret = Read32(addr2 + 4); Cycles -= (long)SequentialSaving(addr2, 2, false);
                 ctx.R13 = sp2 + 8;
                 Cycles += (long)JumpCycles(ret, thumb: (ret & 1) != 0);
                 uint target = ret & ~1u;

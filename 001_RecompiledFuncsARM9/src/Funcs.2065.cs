@@ -7,7 +7,7 @@ using LibRecomp.ARM9;
 namespace RecompiledFuncs.ARM9;
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020B65D0(RecompContext ctx)
         {

@@ -1,13 +1,12 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static NTRModern.ARM9.Patcher;
 
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-	public static class Original
+	public static partial class Original
 	{
 		// Auto-generated: FUN_020B6A54
 		public static void FUN_020B6A54(RecompContext ctx)

@@ -49,7 +49,7 @@ public static partial class Funcs
             Memory.Write32(addr0 + 12, ctx.R4);
             Memory.Write32(addr0 + 16, ctx.R5);
             Memory.Write32(addr0 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 6);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 6, true);
             ctx.R13 = spPush0 - 0x18;
             // Adding zero copies R0 into R5 and sets flags as the instruction does. C and V always
             // come out clear.

@@ -53,7 +53,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(addrOrig38 + 16, ctx.R14);
                 // A multi-word transfer costs less than five single accesses, so this takes back
                 // the difference.
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig38, 5, isStore: true);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig38, 5, true);
                 ctx.R13 = spOrig44 - 20;
                 ctx.R13 = ctx.R13 - 12;
                 ctx.R5 = ctx.R0;
@@ -278,7 +278,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = Memory.Read32(addrAligned43 + 8);
                 ctx.R6 = Memory.Read32(addrAligned43 + 12);
                 uint targetOrig46 = Memory.Read32(addrAligned43 + 16);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned43, 5, isStore: false);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned43, 5, false);
                 // sp returns to its value on entry.
                 ctx.R13 = addrOrig42 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetOrig46, (targetOrig46 & 1) != 0);
@@ -327,7 +327,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint addrOrig16 = spOrig22 - 8;
                 Memory.Write32(addrOrig16, ctx.R4);
                 Memory.Write32(addrOrig16 + 4, ctx.R14);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig16, 2, isStore: true);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig16, 2, true);
                 ctx.R13 = spOrig22 - 8;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20b7764);
                 ctx.R1 = 0x210bf30;
@@ -399,7 +399,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint addrAligned21 = addrOrig20;
                 ctx.R4 = Memory.Read32(addrAligned21);
                 uint targetOrig24 = Memory.Read32(addrAligned21 + 4);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned21, 2, isStore: false);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned21, 2, false);
                 ctx.R13 = addrOrig20 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetOrig24, (targetOrig24 & 1) != 0);
                 if ((targetOrig24 & ~(uint)1) != armTarget10) {
@@ -437,7 +437,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint addrOrig38 = spOrig44 - 8;
                 Memory.Write32(addrOrig38, ctx.R4);
                 Memory.Write32(addrOrig38 + 4, ctx.R14);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig38, 2, isStore: true);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrOrig38, 2, true);
                 ctx.R13 = spOrig44 - 8;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20b7798);
                 ctx.R1 = 0x210bef4;
@@ -553,7 +553,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint addrAligned33 = addrOrig32;
                 ctx.R4 = Memory.Read32(addrAligned33);
                 uint targetOrig36 = Memory.Read32(addrAligned33 + 4);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned33, 2, isStore: false);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addrAligned33, 2, false);
                 ctx.R13 = addrOrig32 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetOrig36, (targetOrig36 & 1) != 0);
                 if ((targetOrig36 & ~(uint)1) != armTarget15) {

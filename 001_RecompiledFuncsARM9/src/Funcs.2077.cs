@@ -40,7 +40,7 @@ public static partial class Funcs {
 
             while (true) {
                 if (stage < 0) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306496u, 7, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306496u, 7, true);
                     Recomp.NoteBlock(ctx, 34306512u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34306512u);
                     uint oldSP = ctx.R13;
@@ -55,7 +55,7 @@ public static partial class Funcs {
                     Memory.Write32(newSP + 16, ctx.R14);
                     // A burst of five stores costs less than five single stores, so the difference
                     // is taken back off.
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 5, arm9: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 5, true);
                     // These 12 bytes hold the three stack arguments for FUN_020B63AC in stages 10
                     // and 11. They sit below the saved registers, so on exit they must be released
                     // before the registers are read back.
@@ -73,7 +73,7 @@ public static partial class Funcs {
                     ctx.C = tmp3 < tmp1;
                     ctx.V = ((tmp1 ^ tmp3) & (tmp2 ^ tmp3) & 0x80000000u) != 0;
                     ctx.R4 = tmp3;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026178, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026178, true);
                     // Bit 0 of the link value marks a Thumb return. The active-call record uses
                     // the even address, which is the same address listed in the resume table.
                     ctx.R14 = 0x020B79DFu;
@@ -86,7 +86,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B79DEu)) return;
                 }
                 if (stage <= 0) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306496u, 1, true) + CPUTiming.FetchCycles(34306528u, 2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306496u, 1, true) + CPUTiming.FetchCycles(34306528u, 2, true);
                     uint tmp4 = ctx.R5;
                     uint tmp5 = 0u;
                     uint tmp6 = tmp4 + tmp5;
@@ -95,7 +95,7 @@ public static partial class Funcs {
                     ctx.C = tmp6 < tmp4;
                     ctx.V = ((tmp4 ^ tmp6) & (tmp5 ^ tmp6) & 0x80000000u) != 0;
                     ctx.R0 = tmp6;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D09B4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D09B4, true);
                     ctx.R14 = 0x020B79E5u;
                     Recomp.PushActiveCall(0x020B79E4u);
                     Funcs.FUN_020D09B4(ctx);
@@ -103,13 +103,13 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B79E4u)) return;
                 }
                 if (stage <= 1) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306528u, 4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306528u, 4, true);
                     // FUN_020D09B4's result is kept at offset 0x10 of the object.
                     Memory.Write32(ctx.R5 + 0x10, ctx.R0);
                     uint tmp7 = 4u;
                     ctx.N = (tmp7 & 0x80000000u) != 0; ctx.Z = tmp7 == 0u;
                     ctx.R0 = tmp7;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0205A428, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0205A428, true);
                     ctx.R14 = 0x020B79EDu;
                     Recomp.PushActiveCall(0x020B79ECu);
                     Funcs.FUN_0205A428(ctx);
@@ -142,7 +142,7 @@ public static partial class Funcs {
                     uint tmp11 = ~ctx.R0;
                     ctx.N = (tmp11 & 0x80000000u) != 0; ctx.Z = tmp11 == 0u;
                     ctx.R0 = tmp11;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998, true);
                     ctx.R14 = 0x020B79FDu;
                     Recomp.PushActiveCall(0x020B79FCu);
                     Funcs.FUN_02026998(ctx);
@@ -150,7 +150,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B79FCu)) return;
                 }
                 if (stage <= 4) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306528u, 2, true) + CPUTiming.FetchCycles(34306560u, 1, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306528u, 2, true) + CPUTiming.FetchCycles(34306560u, 1, true);
                     // R4 keeps FUN_02026998's result. R0 reaches FUN_02026E04 unchanged.
                     uint tmp12 = ctx.R0;
                     uint tmp13 = 0x0u;
@@ -160,7 +160,7 @@ public static partial class Funcs {
                     ctx.C = tmp14 < tmp12;
                     ctx.V = ((tmp12 ^ tmp14) & (tmp13 ^ tmp14) & 0x80000000u) != 0;
                     ctx.R4 = tmp14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04, true);
                     ctx.R14 = 0x020B7A03u;
                     Recomp.PushActiveCall(0x020B7A02u);
                     Funcs.FUN_02026E04(ctx);
@@ -168,7 +168,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A02u)) return;
                 }
                 if (stage <= 5) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306560u, 6, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306560u, 6, true);
                     ctx.R1 = 56;
                     // 56 and then 1 go into the first two words of the block FUN_02026E04
                     // returned. This happens whether or not R4 is zero.
@@ -203,7 +203,7 @@ public static partial class Funcs {
                         ctx.C = tmp21 < tmp19;
                         ctx.V = ((tmp19 ^ tmp21) & (tmp20 ^ tmp21) & 0x80000000u) != 0;
                         ctx.R1 = tmp21;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFADC, arm9: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFADC, true);
                         ctx.R14 = 0x020B7A1Du;
                         Recomp.PushActiveCall(0x020B7A1Cu);
                         Funcs.FUN_020CFADC(ctx);
@@ -218,7 +218,7 @@ public static partial class Funcs {
                 }
                 if (stage <= 7) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(34306560u, 1, true);
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, true);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(34306672u);
                     ctx.R1 = 34562316u;
                     uint tmp22 = ctx.R5;
@@ -231,7 +231,7 @@ public static partial class Funcs {
                     ctx.R0 = tmp24;
                     // R4 is either FUN_020CFADC's result or 0 from the skipped path.
                     Memory.Write32(ctx.R5 + 0xc, ctx.R4);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0730, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0730, true);
                     ctx.R14 = 0x020B7A29u;
                     Recomp.PushActiveCall(0x020B7A28u);
                     Funcs.FUN_020D0730(ctx);
@@ -239,7 +239,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A28u)) return;
                 }
                 if (stage <= 8) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, true);
                     uint tmp25 = ctx.R5;
                     uint tmp26 = 0u;
                     uint tmp27 = tmp25 + tmp26;
@@ -251,7 +251,7 @@ public static partial class Funcs {
                     uint tmp28 = 0x11u;
                     ctx.N = (tmp28 & 0x80000000u) != 0; ctx.Z = tmp28 == 0u;
                     ctx.R1 = tmp28;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D090C, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D090C, true);
                     ctx.R14 = 0x020B7A31u;
                     Recomp.PushActiveCall(0x020B7A30u);
                     Funcs.FUN_020D090C(ctx);
@@ -259,14 +259,14 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A30u)) return;
                 }
                 if (stage <= 9) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, true);
                     ctx.R1 = 1;
                     uint tmp29 = 1u;
                     ctx.N = (tmp29 & 0x80000000u) != 0; ctx.Z = tmp29 == 0u;
                     // From here R5 is 1, not the object pointer; stage 11 reuses it as the third
                     // stack argument. R0 passes on FUN_020D090C's return value.
                     ctx.R5 = tmp29;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020d051c, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020d051c, true);
                     ctx.R14 = 0x020B7A39u;
                     Recomp.PushActiveCall(0x020B7A38u);
                     Funcs.FUN_020D051C(ctx);
@@ -274,7 +274,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A38u)) return;
                 }
                 if (stage <= 10) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, arm9: true) + CPUTiming.FetchCycles(34306624u, 8, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306592u, 4, true) + CPUTiming.FetchCycles(34306624u, 8, true);
                     // Registers R0 to R3 get 1, 1, 0, 0, and the stack gets 32, 6, 0.
                     ctx.R4 = 32;
                     Memory.Write32(ctx.R13, ctx.R4);
@@ -288,7 +288,7 @@ public static partial class Funcs {
                     uint tmp30 = 0u;
                     ctx.N = (tmp30 & 0x80000000u) != 0; ctx.Z = tmp30 == 0u;
                     ctx.R3 = tmp30;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020b63ac, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020b63ac, true);
                     ctx.R14 = 0x020B7A51u;
                     Recomp.PushActiveCall(0x020B7A50u);
                     Funcs.FUN_020B63AC(ctx);
@@ -296,7 +296,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A50u)) return;
                 }
                 if (stage <= 11) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306624u, 8, arm9: true) + CPUTiming.FetchCycles(34306656u, 2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306624u, 8, true) + CPUTiming.FetchCycles(34306656u, 2, true);
                     // This relies on R4 still being 32 after the first call, since R4 is
                     // callee-saved under the ARM calling convention. The stack gets 32, 18, 1, and
                     // R3 is 6.
@@ -310,14 +310,14 @@ public static partial class Funcs {
                     ctx.N = (tmp31 & 0x80000000u) != 0; ctx.Z = tmp31 == 0u;
                     ctx.R3 = tmp31;
                     Memory.Write32(ctx.R13 + 8, ctx.R5);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020b63ac, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020b63ac, true);
                     ctx.R14 = 0x020B7A65u;
                     Recomp.PushActiveCall(0x020B7A64u);
                     Funcs.FUN_020B63AC(ctx);
                     Recomp.PopActiveCall();
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7A64u)) return;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34306656u, 2, arm9: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34306656u, 2, true);
                 // The argument area is released first so the loads below land on the saved
                 // registers.
                 ctx.R13 = ctx.R13 + 12;
@@ -328,7 +328,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(addr + 0x8);
                 ctx.R6 = Memory.Read32(addr + 0xc);
                 uint tmp33 = Memory.Read32(addr + 0x10);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                 ctx.R13 = tmp32 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp33, (tmp33 & 1) != 0);
                 // A return address other than the caller's means the frame was altered to continue
@@ -382,7 +382,7 @@ public static partial class Funcs {
             {
                 if (stage < 0)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306656u, 6, arm9: true) + CPUTiming.FetchCycles(34306688u, 1, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306656u, 6, true) + CPUTiming.FetchCycles(34306688u, 1, true);
                     Recomp.NoteBlock(ctx, 34306676u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34306676u);
 
@@ -393,7 +393,7 @@ public static partial class Funcs {
                     ctx.R13 = newSP;
                     Memory.Write32(newSP + 0, ctx.R4);
                     Memory.Write32(newSP + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 2, arm9: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 2, true);
 
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(34306720u);
                     ctx.R1 = 34651892u;
@@ -413,7 +413,7 @@ public static partial class Funcs {
                     // R0 is still the object here, and R1 is 15.
                     ctx.R1 = tmp4;
 
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0924, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0924, true);
                     ctx.R14 = 0x020B7A83u;
                     Recomp.PushActiveCall(0x020B7A82u);
                     Funcs.FUN_020D0924(ctx);
@@ -423,8 +423,8 @@ public static partial class Funcs {
 
                 if (stage <= 0)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 2, arm9: true);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0038, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 2, true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0038, true);
                     ctx.R14 = 0x020B7A87u;
                     Recomp.PushActiveCall(0x020B7A86u);
                     // No argument is set, so R0 is whatever FUN_020D0924 returned.
@@ -435,7 +435,7 @@ public static partial class Funcs {
 
                 if (stage <= 1)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 3, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 3, true);
                     // A zero field skips both the release call and the clear.
                     ctx.R0 = Loads.Word(ctx.R4 + 0xc);
                     {
@@ -449,7 +449,7 @@ public static partial class Funcs {
                     }
 
                     if (ctx.Z) {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34306708u, arm9: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34306708u, true);
                         stage = 3;
                     }
                     else {
@@ -466,7 +466,7 @@ public static partial class Funcs {
 
                 if (stage <= 2)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 2, true);
                     ctx.R0 = 0;
                     // The clear comes after the call returns, so resuming at stage 2 still clears
                     // the field.
@@ -475,7 +475,7 @@ public static partial class Funcs {
 
                 if (stage <= 3)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 3, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34306688u, 3, true);
                     uint tmp5 = ctx.R4;
                     uint tmp6 = 0u;
                     uint tmp7 = tmp5 + tmp6;
@@ -484,7 +484,7 @@ public static partial class Funcs {
                     ctx.C = tmp7 < tmp5;
                     ctx.V = ((tmp5 ^ tmp7) & (tmp6 ^ tmp7) & 0x80000000u) != 0;
                     ctx.R0 = tmp7;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, true);
                     ctx.R14 = 0x020B7A9Bu;
                     Recomp.PushActiveCall(0x020B7A9Au);
                     Funcs.FUN_020CF3B4(ctx);
@@ -493,7 +493,7 @@ public static partial class Funcs {
                 }
 
                 // POP {r4, pc}
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34306688u, 2, arm9: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34306688u, 2, true);
                 {
                     // R4 is copied to R0 as the return value before the restore below reloads R4.
                     uint lhs = ctx.R4;
@@ -507,7 +507,7 @@ public static partial class Funcs {
                 uint addr = tmp10;
                 ctx.R4 = Memory.Read32(addr);
                 uint tmp11 = Memory.Read32(addr + 0x4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, arm9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = tmp10 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp11, (tmp11 & 1) != 0);
                 if ((tmp11 & ~1u) != retAddr) {

@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-	public static class Funcs
+	public static partial class Funcs
 	{
-		public static class Original
+		public static partial class Original
 		{
 			/// <summary>
 			/// Seeks a stream: r0 points at the stream (word +4 is the limit, word +8 the

@@ -16,9 +16,9 @@ using uint64  = ulong;
 using int64   = long;
 using float32 = float;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// R0 on entry is kept in R5 and reread as the first argument of most calls. The word at

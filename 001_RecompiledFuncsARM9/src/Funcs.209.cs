@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Writes a run of R1 bits from the byte array at R2 into the bit buffer object at R0.
@@ -60,7 +60,7 @@ namespace RecompiledFuncs.ARM9
                 uint t20c99b4_2 = t20c99b4_0 - t20c99b4_1;
                 ctx.N = (int)t20c99b4_2 < 0;
                 ctx.V = ((int)((t20c99b4_0 ^ t20c99b4_1) & (t20c99b4_0 ^ t20c99b4_2))) < 0;
-                if (ctx.SignedLT)
+                if (ctx.N != ctx.V)
                 {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x020c99b6u, true);
                     goto L_020c99b6;
@@ -219,7 +219,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.Z = t20c9a50_2 == 0;
                     ctx.C = t20c9a50_0 >= t20c9a50_1;
                     ctx.V = ((int)((t20c9a50_0 ^ t20c9a50_1) & (t20c9a50_0 ^ t20c9a50_2))) < 0;
-                    if (ctx.SignedLT)
+                    if (ctx.N != ctx.V)
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x020c99c0u, true);
                         goto L_020c99c0;
@@ -305,7 +305,7 @@ namespace RecompiledFuncs.ARM9
                 uint t20c9a6e_2 = t20c9a6e_0 - t20c9a6e_1;
                 ctx.N = (int)t20c9a6e_2 < 0;
                 ctx.V = ((int)((t20c9a6e_0 ^ t20c9a6e_1) & (t20c9a6e_0 ^ t20c9a6e_2))) < 0;
-                if (ctx.SignedLT)
+                if (ctx.N != ctx.V)
                 {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x020c9a68u, true);
                     goto L_020c9a68;
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9
                     uint t20c9ac4_2 = t20c9ac4_0 - t20c9ac4_1;
                     ctx.N = (int)t20c9ac4_2 < 0;
                     ctx.V = ((int)((t20c9ac4_0 ^ t20c9ac4_1) & (t20c9ac4_0 ^ t20c9ac4_2))) < 0;
-                    if (ctx.SignedLT)
+                    if (ctx.N != ctx.V)
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x020c9a72u, true);
                         goto L_020c9a72;

@@ -5,7 +5,7 @@ using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Body of the routine at 34311148. It saves R4 and R14, calls FUN_020D0930 then
         /// FUN_020D03BC once for each of the two halfwords at 35256588 and 35256592, and returns

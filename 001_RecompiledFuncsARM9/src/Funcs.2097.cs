@@ -2,7 +2,6 @@ namespace RecompiledFuncs.ARM9;
 
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.ARM9.Opcodes;
 using NTRModern.ARM9;
 using Scheduler = NTRModern.ARM9.Scheduler;
 

@@ -22,7 +22,7 @@ public static partial class Funcs {
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34315660u)) goto L_7;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34315666u)) goto L_8;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315552u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315552u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 3, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34315580u);
             // This check comes after the block's fetch cycles are added, so pending events see the
             // time already spent.
@@ -37,7 +37,7 @@ public static partial class Funcs {
                 NTRModern.ARM9.Memory.Write32(sp_after + 12u, ctx.R14);
                 // The four stores are consecutive words, so the sequential-access saving is taken
                 // off the cycles already charged.
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_after, 4, is32: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_after, 4, true);
                 ctx.R13 = ctx.R13 - 16u;
                 // adds r4, r0, #0
                 ctx.R4 = ctx.R0 + 0x0u;
@@ -50,7 +50,7 @@ public static partial class Funcs {
                 ctx.N = false;
                 ctx.Z = false;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408716u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408716u, true);
             // LR is the call-site id plus 1, for example 34315590 + 1 = 34315591. The set low bit
             // returns the callee in Thumb state.
             ctx.R14 = 34315591u;
@@ -61,58 +61,58 @@ public static partial class Funcs {
             // otherwise it returns without changing any more state.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315590u)) return;
             L_0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, true);
             // R4 holds the incoming R0 across every call because this routine pushed R4 and
             // restores it only at the pop. The word at R4+0xC is used as a pointer to halfwords at
             // offsets 0, 2 and 4.
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R4) + 0xcu);
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword((ctx.R1));
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407668u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407668u, true);
             ctx.R14 = 34315599u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315598u);
             Funcs.FUN_020D04F4(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315598u)) return;
             L_1:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, true);
             ctx.R0 = ctx.R4 + 0x0u;
             ctx.C = false;
             ctx.V = false;
             ctx.R1 = 0x2u;
             ctx.N = false;
             ctx.Z = false;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408716u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408716u, true);
             ctx.R14 = 34315607u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315606u);
             Funcs.FUN_020D090C(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315606u)) return;
             L_2:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 4, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R4) + 0xcu);
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword((ctx.R1) + 0x2u);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407668u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407668u, true);
             ctx.R14 = 34315615u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315614u);
             Funcs.FUN_020D04F4(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315614u)) return;
             L_3:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315584u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 3, true);
             ctx.R0 = ctx.R4 + 0x0u;
             ctx.C = false;
             ctx.V = false;
             ctx.R1 = 0x3u;
             ctx.N = false;
             ctx.Z = false;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408752u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408752u, true);
             ctx.R14 = 34315623u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315622u);
             Funcs.FUN_020D0930(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315622u)) return;
             L_4:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 8, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 8, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R4) + 0xcu);
             // R5 = 0x7E is also used by the second subtraction below, which does not reload it.
             ctx.R5 = 0x7eu;
@@ -135,28 +135,28 @@ public static partial class Funcs {
                 ctx.V = (int)((minuend ^ subtrahend) & (minuend ^ difference)) < 0;
                 ctx.R1 = difference;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407372u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407372u, true);
             ctx.R14 = 34315639u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315638u);
             Funcs.FUN_020D03CC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315638u)) return;
             L_5:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 4, true);
             ctx.R0 = ctx.R4 + 0x0u;
             ctx.C = false;
             ctx.V = false;
             ctx.R1 = 0x4u;
             ctx.N = false;
             ctx.Z = false;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408752u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408752u, true);
             ctx.R14 = 34315647u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315646u);
             Funcs.FUN_020D0930(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315646u)) return;
             L_6:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315616u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 6, true);
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R4) + 0xcu);
             ctx.R2 = 0x59u;
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword((ctx.R1) + 0x4u);
@@ -172,28 +172,28 @@ public static partial class Funcs {
                 ctx.V = (int)((minuend ^ subtrahend) & (minuend ^ difference)) < 0;
                 ctx.R1 = difference;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407372u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34407372u, true);
             ctx.R14 = 34315661u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315660u);
             Funcs.FUN_020D03CC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315660u)) return;
             L_7:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 3, true);
             ctx.R0 = ctx.R4 + 0x0u;
             // No movs follows here, so N and Z come from R0 itself.
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0u;
             ctx.C = false;
             ctx.V = false;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408764u, sharedThumbTarget: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34408764u, true);
             ctx.R14 = 34315667u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34315666u);
             Funcs.FUN_020D093C(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34315666u)) return;
             L_8:
-            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34315648u, 1, true);
             {
                 // pop {r3, r4, r5, pc} (+return)
                 var sp = ctx.R13;
@@ -202,7 +202,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(sp_cursor + 1 * 4);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp_cursor + 2 * 4);
                 var popped_pc = NTRModern.ARM9.Memory.Read32(sp_cursor + 3 * 4);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_cursor, 4, is32: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_cursor, 4, false);
                 ctx.R13 = sp + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped_pc, (popped_pc & 1u) != 0u);
                 // A popped PC that differs from the entry LR means the saved return slot was

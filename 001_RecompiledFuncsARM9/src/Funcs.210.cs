@@ -2,12 +2,12 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
     /// <summary>
     /// Original functions directly transpiled from the game.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         /// <summary>ARM9 function at 0x020C9ACC.</summary>
         public static void FUN_020C9ACC(LibRecomp.RecompContext ctx)

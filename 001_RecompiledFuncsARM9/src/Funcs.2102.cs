@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using LibRecomp.Helpers;
 namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs

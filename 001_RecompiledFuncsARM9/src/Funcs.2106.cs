@@ -7,7 +7,7 @@ using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_020BA760(RecompContext ctx) {
             Recomp.NoteEntry(0x020ba760);
             // This is captured before any call overwrites R14. The epilogue uses it to tell a

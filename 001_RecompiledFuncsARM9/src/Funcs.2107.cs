@@ -4,17 +4,12 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Multiply;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.SaturatingArithmetic;
-using static LibRecomp.ARM9.Saturation;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.Shifter;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.MemoryMap;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -82,7 +82,7 @@ public static partial class Funcs
             ctx.R5 = Result__2;
             Scheduler.Cycles += ReadWordCycles(0x020BAB24u);
             ctx.R0 = 0x02195B58u;
-            Scheduler.Cycles += JumpCycles(0x02026178u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x02026178u, true);
             // Bit 0 of the return address marks Thumb state: 0x020BAA84 | 1 = 0x020BAA85. The
             // active-call entry uses the same address without the bit, matching the resume table.
             ctx.R14 = 0x020BAA85u;
@@ -97,7 +97,7 @@ L_020BAA84:
             Scheduler.Cycles += ReadWordCycles(0x020BAB28u);
             ctx.R0 = 0x02121CF4u;
             ctx.R0 = Word(ctx.R0 + 72u);
-            Scheduler.Cycles += JumpCycles(0x0203C118u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x0203C118u, true);
             ctx.R14 = 0x020BAA8Du;
             PushActiveCall(0x020BAA8C);
             Funcs.FUN_0203C118(ctx);
@@ -113,7 +113,7 @@ L_020BAA8C:
             ctx.C = (Result__3 < Operand1__2);
             ctx.V = unchecked((int)(((Operand1__2 ^ Result__3) & (Operand2__3 ^ Result__3))) < 0);
             ctx.R0 = Result__3;
-            Scheduler.Cycles += JumpCycles(0x020D09B4u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D09B4u, true);
             ctx.R14 = 0x020BAA93u;
             PushActiveCall(0x020BAA92);
             Funcs.FUN_020D09B4(ctx);
@@ -133,7 +133,7 @@ L_020BAA92:
             ctx.C = (Result__4 < Operand1__4);
             ctx.V = unchecked((int)(((Operand1__4 ^ Result__4) & (Operand2__4 ^ Result__4))) < 0);
             ctx.R0 = Result__4;
-            Scheduler.Cycles += JumpCycles(0x020D0730u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0730u, true);
             ctx.R14 = 0x020BAA9Du;
             PushActiveCall(0x020BAA9C);
             Funcs.FUN_020D0730(ctx);
@@ -152,7 +152,7 @@ L_020BAA9C:
             ctx.N = (int)(Operand2__6) < 0;
             ctx.Z = Operand2__6 == 0;
             ctx.R1 = Operand2__6;
-            Scheduler.Cycles += JumpCycles(0x020D08F4u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D08F4u, true);
             ctx.R14 = 0x020BAAA5u;
             PushActiveCall(0x020BAAA4);
             Funcs.FUN_020D08F4(ctx);
@@ -163,7 +163,7 @@ L_020BAAA4:
             // R5+12 holds a pointer here, and R1 gets the first halfword it points to.
             ctx.R1 = Word(ctx.R5 + 12u);
             ctx.R1 = Halfword(ctx.R1);
-            Scheduler.Cycles += JumpCycles(0x020D0680u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0680u, true);
             ctx.R14 = 0x020BAAADu;
             PushActiveCall(0x020BAAAC);
             Funcs.FUN_020D0680(ctx);
@@ -181,7 +181,7 @@ L_020BAAAC:
             ctx.N = (int)(Operand2__8) < 0;
             ctx.Z = Operand2__8 == 0;
             ctx.R1 = Operand2__8;
-            Scheduler.Cycles += JumpCycles(0x020D08F4u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D08F4u, true);
             ctx.R14 = 0x020BAAB5u;
             PushActiveCall(0x020BAAB4);
             Funcs.FUN_020D08F4(ctx);
@@ -214,7 +214,7 @@ L_020BAABA:
             ctx.N = (int)(Operand2__11) < 0;
             ctx.Z = Operand2__11 == 0;
             ctx.R4 = Operand2__11;
-            Scheduler.Cycles += JumpCycles(0x020D0924u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0924u, true);
             ctx.R14 = 0x020BAAC5u;
             PushActiveCall(0x020BAAC4);
             Funcs.FUN_020D0924(ctx);
@@ -231,7 +231,7 @@ L_020BAAC4:
             ctx.C = (Result__9 < Operand1__10);
             ctx.V = unchecked((int)(((Operand1__10 ^ Result__9) & (Operand2__12 ^ Result__9))) < 0);
             ctx.R1 = Result__9;
-            Scheduler.Cycles += JumpCycles(0x020CFF2Cu, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020CFF2Cu, true);
             ctx.R14 = 0x020BAACDu;
             PushActiveCall(0x020BAACC);
             Funcs.FUN_020CFF2C(ctx);
@@ -261,7 +261,7 @@ L_020BAACC:
             ctx.C = (Result__18 < Operand1__20);
             ctx.V = unchecked((int)(((Operand1__20 ^ Result__18) & (Operand2__28 ^ Result__18))) < 0);
             ctx.R2 = Result__18;
-            Scheduler.Cycles += JumpCycles(0x02044A64u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x02044A64u, true);
             ctx.R14 = 0x020BAAE3u;
             PushActiveCall(0x020BAAE2);
             Funcs.FUN_02044A64(ctx);
@@ -279,7 +279,7 @@ L_020BAAE2:
             ctx.N = (int)(Operand2__30) < 0;
             ctx.Z = Operand2__30 == 0;
             ctx.R1 = Operand2__30;
-            Scheduler.Cycles += JumpCycles(0x020D0924u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0924u, true);
             ctx.R14 = 0x020BAAEBu;
             PushActiveCall(0x020BAAEA);
             Funcs.FUN_020D0924(ctx);
@@ -295,7 +295,7 @@ L_020BAAEA:
             ctx.C = (Result__20 < Operand1__22);
             ctx.V = unchecked((int)(((Operand1__22 ^ Result__20) & (Operand2__31 ^ Result__20))) < 0);
             ctx.R1 = Result__20;
-            Scheduler.Cycles += JumpCycles(0x020CFF2Cu, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020CFF2Cu, true);
             ctx.R14 = 0x020BAAF1u;
             PushActiveCall(0x020BAAF0);
             Funcs.FUN_020CFF2C(ctx);
@@ -313,7 +313,7 @@ L_020BAAF0:
             ctx.N = (int)(Operand2__33) < 0;
             ctx.Z = Operand2__33 == 0;
             ctx.R1 = Operand2__33;
-            Scheduler.Cycles += JumpCycles(0x020D0924u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0924u, true);
             ctx.R14 = 0x020BAAF9u;
             PushActiveCall(0x020BAAF8);
             Funcs.FUN_020D0924(ctx);
@@ -341,7 +341,7 @@ L_020BAAFE:
             ctx.N = (int)(Operand2__35) < 0;
             ctx.Z = Operand2__35 == 0;
             ctx.R1 = Operand2__35;
-            Scheduler.Cycles += JumpCycles(0x020D0924u, condition: true);
+            Scheduler.Cycles += JumpCycles(0x020D0924u, true);
             ctx.R14 = 0x020BAB07u;
             PushActiveCall(0x020BAB06);
             Funcs.FUN_020D0924(ctx);
@@ -373,7 +373,7 @@ L_020BAB0C:
             ctx.R3 = Operand2__36;
             Write32(ctx.R13 + 8u, ctx.R0);
             // 34300844 is 0x020B63AC, the callee's address, written in decimal.
-            Scheduler.Cycles += JumpCycles(34300844, condition: true);
+            Scheduler.Cycles += JumpCycles(34300844, true);
             ctx.R14 = 0x020BAB21u;
             PushActiveCall(0x020BAB20);
             Funcs.FUN_020B63AC(ctx);
@@ -452,7 +452,7 @@ L_020BAB20:
             ctx.V = unchecked((int)(((R0__6 ^ Result__26) & (Operand2__40 ^ Result__26))) < 0);
             ctx.R4 = Result__26;
             // 34403252 is 0x020CF3B4, the callee's address, written in decimal.
-            Scheduler.Cycles += JumpCycles(34403252, condition: true);
+            Scheduler.Cycles += JumpCycles(34403252, true);
             ctx.R14 = 0x020BAB41u;
             PushActiveCall(0x020BAB40);
             Funcs.FUN_020CF3B4(ctx);

@@ -8,7 +8,7 @@ using NTRModern.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020BAB44(RecompContext ctx)
         {

@@ -22,7 +22,7 @@ Recomp.NoteEntry(34381460);
                 {
 // Fetch cost is charged against 0x20C9E80 (34381440), the 32-byte-aligned block holding these six
 // halfwords: push, two movs, str and the two-halfword BL, ending at 0x20C9EA0.
-Scheduler.Cycles += CPUTiming.FetchCycles(34381440, 6, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381440, 6, true);
 Recomp.NoteBlock(ctx, 34381460);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -30,7 +30,7 @@ if (Scheduler.Cycles >= Scheduler.NextEvent)
 uint stackAddr = ctx.R13 - 8;
 Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, true);
 ctx.R13 -= 8;
 ctx.R3 = 0x8;
 // Because this store comes after SP moves, the constant lands in the saved-R3 slot at the stack
@@ -44,7 +44,7 @@ uint tmp3_0 = 0U;
                     ctx.N = (int)tmp3_0 < 0;
                     ctx.Z = tmp3_0 == 0;
                     ctx.R3 = tmp3_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, true);
                     ctx.R14 = 0x20C9EA1;
                     Recomp.PushActiveCall(34381472);
                     Funcs.FUN_020CA060(ctx);
@@ -55,11 +55,11 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381472))
                         return;
                 }
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381472, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381472, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 uint returnAddr = Memory.Read32(addr + 4);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
 ctx.R13 += 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 // The saved LR slot was written from R14 at entry. The popped value differs from
@@ -89,7 +89,7 @@ Recomp.NoteEntry(34381476);
                 uint s3 = ctx.R14 & ~1U;
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34381488))
                 {
-Scheduler.Cycles += CPUTiming.FetchCycles(34381472, 6, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381472, 6, true);
 Recomp.NoteBlock(ctx, 34381476);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -97,7 +97,7 @@ if (Scheduler.Cycles >= Scheduler.NextEvent)
 uint stackAddr = ctx.R13 - 8;
 Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, true);
 ctx.R13 -= 8;
 ctx.R3 = 0x7;
 Memory.Write32(ctx.R13, ctx.R3);
@@ -106,7 +106,7 @@ uint tmp3_0 = 0U;
                     ctx.N = (int)tmp3_0 < 0;
                     ctx.Z = tmp3_0 == 0;
                     ctx.R3 = tmp3_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, true);
                     ctx.R14 = 0x20C9EB1;
                     Recomp.PushActiveCall(34381488);
                     Funcs.FUN_020CA060(ctx);
@@ -114,11 +114,11 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381488))
                         return;
                 }
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381472, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381472, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 uint returnAddr = Memory.Read32(addr + 4);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
 ctx.R13 += 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)
@@ -139,7 +139,7 @@ Recomp.NoteEntry(34381492);
                 uint s3 = ctx.R14 & ~1U;
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34381504))
                 {
-Scheduler.Cycles += CPUTiming.FetchCycles(34381472, 6, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381472, 6, true);
 Recomp.NoteBlock(ctx, 34381492);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -147,7 +147,7 @@ if (Scheduler.Cycles >= Scheduler.NextEvent)
 uint stackAddr = ctx.R13 - 8;
 Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, true);
 ctx.R13 -= 8;
 ctx.R3 = 0x3;
 Memory.Write32(ctx.R13, ctx.R3);
@@ -156,7 +156,7 @@ uint tmp3_0 = 0U;
                     ctx.N = (int)tmp3_0 < 0;
                     ctx.Z = tmp3_0 == 0;
                     ctx.R3 = tmp3_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, true);
                     ctx.R14 = 0x20C9EC1;
                     Recomp.PushActiveCall(34381504);
                     Funcs.FUN_020CA060(ctx);
@@ -164,11 +164,11 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381504))
                         return;
                 }
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381504, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381504, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 uint returnAddr = Memory.Read32(addr + 4);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
 ctx.R13 += 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)
@@ -189,7 +189,7 @@ Recomp.NoteEntry(34381508);
                 uint s3 = ctx.R14 & ~1U;
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34381520))
                 {
-Scheduler.Cycles += CPUTiming.FetchCycles(34381504, 6, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381504, 6, true);
 Recomp.NoteBlock(ctx, 34381508);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -197,7 +197,7 @@ if (Scheduler.Cycles >= Scheduler.NextEvent)
 uint stackAddr = ctx.R13 - 8;
 Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, true);
 ctx.R13 -= 8;
 ctx.R3 = 0x2;
 Memory.Write32(ctx.R13, ctx.R3);
@@ -206,7 +206,7 @@ uint tmp3_0 = 0U;
                     ctx.N = (int)tmp3_0 < 0;
                     ctx.Z = tmp3_0 == 0;
                     ctx.R3 = tmp3_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, true);
                     ctx.R14 = 0x20C9ED1;
                     Recomp.PushActiveCall(34381520);
                     Funcs.FUN_020CA060(ctx);
@@ -214,11 +214,11 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381520))
                         return;
                 }
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381504, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381504, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 uint returnAddr = Memory.Read32(addr + 4);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
 ctx.R13 += 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)
@@ -239,7 +239,7 @@ Recomp.NoteEntry(34381524);
                 uint s3 = ctx.R14 & ~1U;
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34381536))
                 {
-Scheduler.Cycles += CPUTiming.FetchCycles(34381504, 6, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381504, 6, true);
 Recomp.NoteBlock(ctx, 34381524);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -247,7 +247,7 @@ if (Scheduler.Cycles >= Scheduler.NextEvent)
 uint stackAddr = ctx.R13 - 8;
 Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 2, true);
 ctx.R13 -= 8;
 ctx.R3 = 0x1;
 Memory.Write32(ctx.R13, ctx.R3);
@@ -256,7 +256,7 @@ uint tmp3_0 = 0U;
                     ctx.N = (int)tmp3_0 < 0;
                     ctx.Z = tmp3_0 == 0;
                     ctx.R3 = tmp3_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, true);
                     ctx.R14 = 0x20C9EE1;
                     Recomp.PushActiveCall(34381536);
                     Funcs.FUN_020CA060(ctx);
@@ -264,11 +264,11 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20CA060, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381536))
                         return;
                 }
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381536, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381536, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 uint returnAddr = Memory.Read32(addr + 4);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
 ctx.R13 += 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)
@@ -295,7 +295,7 @@ Recomp.NoteEntry(34381540);
                 }
 // The 15 halfwords up to the first BL's return cross a 32-byte boundary. Fourteen lie between
 // 0x20C9EE4 and 0x20C9F00, and the BL's second halfword is charged against 0x20C9F00.
-Scheduler.Cycles += CPUTiming.FetchCycles(34381536, 14, isThumb: true) + CPUTiming.FetchCycles(34381568, 1, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381536, 14, true) + CPUTiming.FetchCycles(34381568, 1, true);
 Recomp.NoteBlock(ctx, 34381540);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -307,7 +307,7 @@ Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R4);
 Memory.Write32(stackAddr + 8, ctx.R5);
 Memory.Write32(stackAddr + 12, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 4, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 4, true);
 ctx.R13 -= 16;
 Scheduler.Cycles += CPUTiming.ReadWordCycles(34381580);
 ctx.R2 = 0x21AB490;
@@ -353,7 +353,7 @@ uint tmp18_0 = 0U;
                     ctx.N = (int)tmp18_0 < 0;
                     ctx.Z = tmp18_0 == 0;
                     ctx.R2 = tmp18_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, true);
                     ctx.R14 = 0x20C9F03;
                     Recomp.PushActiveCall(34381570);
                     Funcs.FUN_020C98C8(ctx);
@@ -361,7 +361,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381570))
                         return;
 L0:;
-Scheduler.Cycles += CPUTiming.FetchCycles(34381568, 4, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381568, 4, true);
 // The byte at R5+1 is read again because R1 was overwritten with the sum before the first call.
 // R5, pushed in the prologue, still addresses the record.
 uint tmp22_0 = Memory.Read8((uint)ctx.R5 + 0x1);
@@ -376,7 +376,7 @@ uint tmp23_0 = ((uint)ctx.R4 + 0U);
                     // N and Z depend on R4.
                     ctx.V = ((ctx.R4 ^ tmp23_0) & (0U ^ tmp23_0)) >> 31 > 0;
                     ctx.R0 = tmp23_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9A54, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9A54, true);
                     ctx.R14 = 0x20C9F0B;
                     Recomp.PushActiveCall(34381578);
                     Funcs.FUN_020C9A54(ctx);
@@ -384,13 +384,13 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9A54, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381578))
                         return;
 L1:;
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381568, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381568, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 ctx.R4 = Memory.Read32(addr + 4);
 ctx.R5 = Memory.Read32(addr + 8);
 uint returnAddr = Memory.Read32(addr + 12);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
 ctx.R13 += 16;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)
@@ -421,7 +421,7 @@ Recomp.NoteEntry(34381588);
                 }
 // Six halfwords from 0x20C9F14 fall in the block at 0x20C9F00. The next nine, through the first BL
 // ending at 0x20C9F32, are charged against 0x20C9F20.
-Scheduler.Cycles += CPUTiming.FetchCycles(34381568, 6, isThumb: true) + CPUTiming.FetchCycles(34381600, 9, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381568, 6, true) + CPUTiming.FetchCycles(34381600, 9, true);
 Recomp.NoteBlock(ctx, 34381588);
 
 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -431,7 +431,7 @@ Memory.Write32(stackAddr + 0, ctx.R3);
 Memory.Write32(stackAddr + 4, ctx.R4);
 Memory.Write32(stackAddr + 8, ctx.R5);
 Memory.Write32(stackAddr + 12, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 4, isSigned: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddr, 4, true);
 ctx.R13 -= 16;
 Scheduler.Cycles += CPUTiming.ReadWordCycles(34381628);
 ctx.R2 = 0x21AB490;
@@ -470,7 +470,7 @@ uint tmp18_0 = 0U;
                     ctx.N = (int)tmp18_0 < 0;
                     ctx.Z = tmp18_0 == 0;
                     ctx.R2 = tmp18_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, true);
                     ctx.R14 = 0x20C9F33;
                     Recomp.PushActiveCall(34381618);
                     Funcs.FUN_020C98C8(ctx);
@@ -478,7 +478,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20C98C8, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381618))
                         return;
 L0:;
-Scheduler.Cycles += CPUTiming.FetchCycles(34381600, 4, isThumb: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(34381600, 4, true);
 uint tmp22_0 = Memory.Read8((uint)ctx.R5 + 0x1);
 
                     ctx.R1 = tmp22_0;
@@ -489,7 +489,7 @@ uint tmp23_0 = ((uint)ctx.R4 + 0U);
                     ctx.C = tmp23_0 < (uint)ctx.R4;
                     ctx.V = ((ctx.R4 ^ tmp23_0) & (0U ^ tmp23_0)) >> 31 > 0;
                     ctx.R0 = tmp23_0;
-Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9ACC, isThumb: true);
+Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9ACC, true);
                     ctx.R14 = 0x20C9F3B;
                     Recomp.PushActiveCall(34381626);
                     Funcs.FUN_020C9ACC(ctx);
@@ -497,13 +497,13 @@ Scheduler.Cycles += CPUTiming.JumpCycles(0x20C9ACC, isThumb: true);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34381626))
                         return;
 L1:;
-Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381600, 1, isThumb: true);
+Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34381600, 1, true);
 uint addr = ctx.R13;
 ctx.R3 = Memory.Read32(addr + 0);
 ctx.R4 = Memory.Read32(addr + 4);
 ctx.R5 = Memory.Read32(addr + 8);
 uint returnAddr = Memory.Read32(addr + 12);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, isSigned: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
 ctx.R13 += 16;
 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, ((returnAddr & 1) != 0));
                 if ((returnAddr & ~1U) != s3)

@@ -75,7 +75,7 @@ public static partial class Funcs {
             PopActiveCall();
             // If the callee is unwinding and this site cannot take the resume, return at once so
             // the unwinding reaches outer callers.
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA03E)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA03E)) return;
         L_020ca03e:
             Cycles += CPUTiming.FetchCycles(0x020CA020, 1, true) + CPUTiming.FetchCycles(0x020CA040, 1, true);
             uint sub_020ca040_lhs = ctx.R5;
@@ -103,7 +103,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA04A);
             Funcs.FUN_020C9ACC(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA04A)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA04A)) return;
         L_020ca04a:
             Cycles += 1 + CPUTiming.FetchCycles(0x020CA040, 1, true);
             uint T_020ca04e_0 = ctx.R13;
@@ -148,7 +148,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA054);
             Funcs.FUN_020C9A54(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA054)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA054)) return;
         L_020ca054:
             Cycles += 1 + CPUTiming.FetchCycles(0x020CA040, 1, true);
             uint T_020ca06a_0 = ctx.R13;
@@ -237,7 +237,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA086);
             Funcs.FUN_020C98C8(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA086)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA086)) return;
         L_020ca086:
             Cycles += CPUTiming.FetchCycles(0x020CA080, 2, true);
             uint sub_020ca080_lhs = ctx.R7;
@@ -263,7 +263,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA094);
             Funcs.FUN_020C9BEC(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA094)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA094)) return;
         L_020ca094:
             Cycles += CPUTiming.FetchCycles(0x020CA080, 1, true);
             Cycles += CPUTiming.JumpCycles(0x020CA0A0, true);
@@ -279,7 +279,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA0A0);
             Funcs.FUN_020C9B44(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA0A0)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA0A0)) return;
         L_020ca0a0:
             Cycles += CPUTiming.FetchCycles(0x020CA0A0, 6, true);
             // FUN_020CA020 receives the caller's R1, R2 and R3 as its R0, R1 and R2, plus the
@@ -300,7 +300,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA0AC);
             Funcs.FUN_020CA020(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA0AC)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA0AC)) return;
         L_020ca0ac:
             Cycles += 1 + CPUTiming.FetchCycles(0x020CA0A0, 1, true);
             uint T_020ca0a8_0 = ctx.R13;
@@ -365,7 +365,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA0C4);
             Funcs.FUN_020C98B0(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA0C4)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA0C4)) return;
         L_020ca0c4:
             Cycles += CPUTiming.FetchCycles(0x020CA0C0, 5, true);
             ctx.R0 = ctx.R5;
@@ -383,7 +383,7 @@ public static partial class Funcs {
             PushActiveCall(0x020CA0CE);
             Funcs.FUN_020C98BC(ctx);
             PopActiveCall();
-            if (ctx.IsUnwinding && !TryResumeAt(0x020CA0CE)) return;
+            if (IsUnwinding && !TryResumeAt(0x020CA0CE)) return;
         L_020ca0ce:
             Cycles += 1 + CPUTiming.FetchCycles(0x020CA0C0, 2, true);
             uint add_lhs_020ca0e2 = ctx.R5;

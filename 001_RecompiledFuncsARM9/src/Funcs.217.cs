@@ -1,10 +1,7 @@
 using System;
 using LibRecomp;
 using LibRecomp.ARM9;
-using RecompiledExterns.ARM9;
-using GenOffsets;
 using NTRModern.ARM9;
-using NTRModern.Hardware;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 

@@ -1032,4 +1032,429 @@ public static partial class Funcs
     {
         Patches.FUN_0206F170.Invoke(ctx);
     }
+
+    public static void FUN_0206F19C(RecompContext ctx)
+    {
+        Patches.FUN_0206F19C.Invoke(ctx);
+    }
+
+    public static void FUN_0206F238(RecompContext ctx)
+    {
+        Patches.FUN_0206F238.Invoke(ctx);
+    }
+
+    public static void FUN_0206F424(RecompContext ctx)
+    {
+        Patches.FUN_0206F424.Invoke(ctx);
+    }
+
+    public static void FUN_0206F434(RecompContext ctx)
+    {
+        Patches.FUN_0206F434.Invoke(ctx);
+    }
+
+    public static void FUN_0206F480(RecompContext ctx)
+    {
+        Patches.FUN_0206F480.Invoke(ctx);
+    }
+
+    public static void FUN_0206F49C(RecompContext ctx)
+    {
+        Patches.FUN_0206F49C.Invoke(ctx);
+    }
+
+    public static void FUN_0206F4FC(RecompContext ctx)
+    {
+        Patches.FUN_0206F4FC.Invoke(ctx);
+    }
+
+    public static void FUN_0206F570(RecompContext ctx)
+    {
+        Patches.FUN_0206F570.Invoke(ctx);
+    }
+
+    public static void FUN_0206F58C(RecompContext ctx)
+    {
+        Patches.FUN_0206F58C.Invoke(ctx);
+    }
+
+    public static void FUN_0206F590(RecompContext ctx)
+    {
+        Patches.FUN_0206F590.Invoke(ctx);
+    }
+
+    public static void FUN_0206F5BC(RecompContext ctx)
+    {
+        Patches.FUN_0206F5BC.Invoke(ctx);
+    }
+
+    public static void FUN_0206F5F0(RecompContext ctx)
+    {
+        Patches.FUN_0206F5F0.Invoke(ctx);
+    }
+
+    public static void FUN_0206F8D4(RecompContext ctx)
+    {
+        Patches.FUN_0206F8D4.Invoke(ctx);
+    }
+
+    public static void FUN_0206F8E8(RecompContext ctx)
+    {
+        Patches.FUN_0206F8E8.Invoke(ctx);
+    }
+
+    public static void FUN_0206FC38(RecompContext ctx)
+    {
+        Patches.FUN_0206FC38.Invoke(ctx);
+    }
+
+    public static void FUN_0206FEC0(RecompContext ctx)
+    {
+        Patches.FUN_0206FEC0.Invoke(ctx);
+    }
+
+    public static void FUN_02070148(RecompContext ctx)
+    {
+        Patches.FUN_02070148.Invoke(ctx);
+    }
+
+    public static void FUN_020701A4(RecompContext ctx)
+    {
+        Patches.FUN_020701A4.Invoke(ctx);
+    }
+
+    public static void FUN_020702F8(RecompContext ctx)
+    {
+        Patches.FUN_020702F8.Invoke(ctx);
+    }
+
+    public static void FUN_02070388(RecompContext ctx)
+    {
+        Patches.FUN_02070388.Invoke(ctx);
+    }
+
+    public static void FUN_020703B0(RecompContext ctx)
+    {
+        Patches.FUN_020703B0.Invoke(ctx);
+    }
+
+    public static void FUN_02070428(RecompContext ctx)
+    {
+        Patches.FUN_02070428.Invoke(ctx);
+    }
+
+    public static void FUN_02071294(RecompContext ctx)
+    {
+        Patches.FUN_02071294.Invoke(ctx);
+    }
+
+    public static void FUN_020712A4(RecompContext ctx)
+    {
+        Patches.FUN_020712A4.Invoke(ctx);
+    }
+
+    public static void FUN_02071390(RecompContext ctx)
+    {
+        Patches.FUN_02071390.Invoke(ctx);
+    }
+
+    public static void FUN_020713E8(RecompContext ctx)
+    {
+        Patches.FUN_020713E8.Invoke(ctx);
+    }
+
+    public static void FUN_0207140C(RecompContext ctx)
+    {
+        Patches.FUN_0207140C.Invoke(ctx);
+    }
+
+    public static void FUN_02071440(RecompContext ctx)
+    {
+        Patches.FUN_02071440.Invoke(ctx);
+    }
+
+    public static void FUN_0207150C(RecompContext ctx)
+    {
+        Patches.FUN_0207150C.Invoke(ctx);
+    }
+
+    public static void FUN_02071560(RecompContext ctx)
+    {
+        Patches.FUN_02071560.Invoke(ctx);
+    }
+
+    public static void FUN_02071588(RecompContext ctx)
+    {
+        Patches.FUN_02071588.Invoke(ctx);
+    }
+
+    public static void FUN_020715B0(RecompContext ctx)
+    {
+        Patches.FUN_020715B0.Invoke(ctx);
+    }
+
+    public static void FUN_020715DC(RecompContext ctx)
+    {
+        Patches.FUN_020715DC.Invoke(ctx);
+    }
+
+    public static void FUN_02071728(RecompContext ctx)
+    {
+        Patches.FUN_02071728.Invoke(ctx);
+    }
+
+    public static void FUN_0207175C(RecompContext ctx)
+    {
+        Patches.FUN_0207175C.Invoke(ctx);
+    }
+
+    public static void FUN_020717CC(RecompContext ctx)
+    {
+        Patches.FUN_020717CC.Invoke(ctx);
+    }
+
+    public static void FUN_02071884(RecompContext ctx)
+    {
+        Patches.FUN_02071884.Invoke(ctx);
+    }
+
+    public static void FUN_020718E8(RecompContext ctx)
+    {
+        Patches.FUN_020718E8.Invoke(ctx);
+    }
+
+    public static void FUN_020718FC(RecompContext ctx)
+    {
+        Patches.FUN_020718FC.Invoke(ctx);
+    }
+
+    public static void FUN_02071980(RecompContext ctx)
+    {
+        Patches.FUN_02071980.Invoke(ctx);
+    }
+
+    public static void FUN_020719D8(RecompContext ctx)
+    {
+        Patches.FUN_020719D8.Invoke(ctx);
+    }
+
+    public static void FUN_02071A00(RecompContext ctx)
+    {
+        Patches.FUN_02071A00.Invoke(ctx);
+    }
+
+    public static void FUN_02071A30(RecompContext ctx)
+    {
+        Patches.FUN_02071A30.Invoke(ctx);
+    }
+
+    public static void FUN_02071A78(RecompContext ctx)
+    {
+        Patches.FUN_02071A78.Invoke(ctx);
+    }
+
+    public static void FUN_02071AF0(RecompContext ctx)
+    {
+        Patches.FUN_02071AF0.Invoke(ctx);
+    }
+
+    public static void FUN_02071B6C(RecompContext ctx)
+    {
+        Patches.FUN_02071B6C.Invoke(ctx);
+    }
+
+    public static void FUN_02071BF0(RecompContext ctx)
+    {
+        Patches.FUN_02071BF0.Invoke(ctx);
+    }
+
+    public static void FUN_02071D5C(RecompContext ctx)
+    {
+        Patches.FUN_02071D5C.Invoke(ctx);
+    }
+
+    public static void FUN_02071F70(RecompContext ctx)
+    {
+        Patches.FUN_02071F70.Invoke(ctx);
+    }
+
+    public static void FUN_02072000(RecompContext ctx)
+    {
+        Patches.FUN_02072000.Invoke(ctx);
+    }
+
+    public static void FUN_0207202C(RecompContext ctx)
+    {
+        Patches.FUN_0207202C.Invoke(ctx);
+    }
+
+    public static void FUN_02072058(RecompContext ctx)
+    {
+        Patches.FUN_02072058.Invoke(ctx);
+    }
+
+    public static void FUN_020723A4(RecompContext ctx)
+    {
+        Patches.FUN_020723A4.Invoke(ctx);
+    }
+
+    public static void FUN_02072454(RecompContext ctx)
+    {
+        Patches.FUN_02072454.Invoke(ctx);
+    }
+
+    public static void FUN_020724B4(RecompContext ctx)
+    {
+        Patches.FUN_020724B4.Invoke(ctx);
+    }
+
+    public static void FUN_020726CC(RecompContext ctx)
+    {
+        Patches.FUN_020726CC.Invoke(ctx);
+    }
+
+    public static void FUN_02072B54(RecompContext ctx)
+    {
+        Patches.FUN_02072B54.Invoke(ctx);
+    }
+
+    public static void FUN_02072BE8(RecompContext ctx)
+    {
+        Patches.FUN_02072BE8.Invoke(ctx);
+    }
+
+    public static void FUN_02072D30(RecompContext ctx)
+    {
+        Patches.FUN_02072D30.Invoke(ctx);
+    }
+
+    public static void FUN_02073324(RecompContext ctx)
+    {
+        Patches.FUN_02073324.Invoke(ctx);
+    }
+
+    public static void FUN_020736E4(RecompContext ctx)
+    {
+        Patches.FUN_020736E4.Invoke(ctx);
+    }
+
+    public static void FUN_02073724(RecompContext ctx)
+    {
+        Patches.FUN_02073724.Invoke(ctx);
+    }
+
+    public static void FUN_02073744(RecompContext ctx)
+    {
+        Patches.FUN_02073744.Invoke(ctx);
+    }
+
+    public static void FUN_02073788(RecompContext ctx)
+    {
+        Patches.FUN_02073788.Invoke(ctx);
+    }
+
+    public static void FUN_02073798(RecompContext ctx)
+    {
+        Patches.FUN_02073798.Invoke(ctx);
+    }
+
+    public static void FUN_020737DC(RecompContext ctx)
+    {
+        Patches.FUN_020737DC.Invoke(ctx);
+    }
+
+    public static void FUN_02073848(RecompContext ctx)
+    {
+        Patches.FUN_02073848.Invoke(ctx);
+    }
+
+    public static void FUN_0207385C(RecompContext ctx)
+    {
+        Patches.FUN_0207385C.Invoke(ctx);
+    }
+
+    public static void FUN_0207388C(RecompContext ctx)
+    {
+        Patches.FUN_0207388C.Invoke(ctx);
+    }
+
+    public static void FUN_020738E8(RecompContext ctx)
+    {
+        Patches.FUN_020738E8.Invoke(ctx);
+    }
+
+    public static void FUN_02073908(RecompContext ctx)
+    {
+        Patches.FUN_02073908.Invoke(ctx);
+    }
+
+    public static void FUN_020739C0(RecompContext ctx)
+    {
+        Patches.FUN_020739C0.Invoke(ctx);
+    }
+
+    public static void FUN_020739D4(RecompContext ctx)
+    {
+        Patches.FUN_020739D4.Invoke(ctx);
+    }
+
+    public static void FUN_020739E0(RecompContext ctx)
+    {
+        Patches.FUN_020739E0.Invoke(ctx);
+    }
+
+    public static void FUN_020743A8(RecompContext ctx)
+    {
+        Patches.FUN_020743A8.Invoke(ctx);
+    }
+
+    public static void FUN_02074408(RecompContext ctx)
+    {
+        Patches.FUN_02074408.Invoke(ctx);
+    }
+
+    public static void FUN_020744D0(RecompContext ctx)
+    {
+        Patches.FUN_020744D0.Invoke(ctx);
+    }
+
+    public static void FUN_02074A08(RecompContext ctx)
+    {
+        Patches.FUN_02074A08.Invoke(ctx);
+    }
+
+    public static void FUN_02074B48(RecompContext ctx)
+    {
+        Patches.FUN_02074B48.Invoke(ctx);
+    }
+
+    public static void FUN_02074BB0(RecompContext ctx)
+    {
+        Patches.FUN_02074BB0.Invoke(ctx);
+    }
+
+    public static void FUN_02074EA0(RecompContext ctx)
+    {
+        Patches.FUN_02074EA0.Invoke(ctx);
+    }
+
+    public static void FUN_02075000(RecompContext ctx)
+    {
+        Patches.FUN_02075000.Invoke(ctx);
+    }
+
+    public static void FUN_02075018(RecompContext ctx)
+    {
+        Patches.FUN_02075018.Invoke(ctx);
+    }
+
+    public static void FUN_020750A0(RecompContext ctx)
+    {
+        Patches.FUN_020750A0.Invoke(ctx);
+    }
+
+    public static void FUN_020751A4(RecompContext ctx)
+    {
+        Patches.FUN_020751A4.Invoke(ctx);
+    }
 }

@@ -1,6 +1,5 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Debug;
 using NTRModern.ARM9;
 using System.Runtime.CompilerServices;
 using static LibRecomp.ARM9.Recomp;

@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM;
-using static LibRecomp.ARM9.Cop;
-using static LibRecomp.ARM9.Cop15;
 using static RecompiledFuncs.ARM9.Funcs;
+using I32 = System.Int32;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -5,7 +5,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Literal;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

@@ -24,7 +24,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x200963Eu)) goto L_200963E;
                 if (Recomp.TakePendingResume(0x2009654u)) goto L_2009654;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 4, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 4, true);
             Recomp.NoteBlock(ctx, 0x200960Cu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x200960Cu);
             {
@@ -32,7 +32,7 @@ public static partial class Funcs
                 uint _sp = _addr - 8u;
                 Memory.Write32(_sp + 0, ctx.R3);
                 Memory.Write32(_sp + 4, ctx.R4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, T: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, true);
                 ctx.R13 = _addr - 8u;
             }
             // Date record layout: word 0 is the year (unsigned, below 100), word 4 the month
@@ -43,46 +43,46 @@ public static partial class Funcs
             ctx.V = (int)((ctx.R2 ^ 100u) & (ctx.R2 ^ (ctx.R2 - 100u))) < 0;
             if (ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 3, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 3, true);
             ctx.R1 = Loads.Word(ctx.R0 + 4u);
             ctx.C = ctx.R1 >= 1u;
             ctx.V = (int)((ctx.R1 ^ 1u) & (ctx.R1 ^ (ctx.R1 - 1u))) < 0;
             if (!ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 2, true);
             ctx.C = ctx.R1 >= 12u;
             ctx.Z = ctx.R1 == 12u;
             ctx.V = (int)((ctx.R1 ^ 12u) & (ctx.R1 ^ (ctx.R1 - 12u))) < 0;
             if (ctx.C && !ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 1, T: true) + CPUTiming.FetchCycles(0x2009620u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009600u, 1, true) + CPUTiming.FetchCycles(0x2009620u, 2, true);
             ctx.R3 = Loads.Word(ctx.R0 + 8u);
             ctx.C = ctx.R3 >= 1u;
             ctx.V = (int)((ctx.R3 ^ 1u) & (ctx.R3 ^ (ctx.R3 - 1u))) < 0;
             if (!ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, true);
             ctx.C = ctx.R3 >= 31u;
             ctx.Z = ctx.R3 == 31u;
             ctx.V = (int)((ctx.R3 ^ 31u) & (ctx.R3 ^ (ctx.R3 - 31u))) < 0;
             if (ctx.C && !ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 3, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 3, true);
             ctx.R0 = Loads.Word(ctx.R0 + 12u);
             ctx.N = (int)(ctx.R0 - 7u) < 0;
             ctx.C = ctx.R0 >= 7u;
@@ -91,30 +91,30 @@ public static partial class Funcs
             // Any value up to 6, negatives included, passes.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, true);
             // The month was already bounded to 1..12 above, so this repeat test always leads to
             // the day-count path.
             ctx.C = ctx.R1 >= 1u;
             ctx.V = (int)((ctx.R1 ^ 1u) & (ctx.R1 ^ (ctx.R1 - 1u))) < 0;
             if (!ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009636u, true);
                 goto L_2009636;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 2, true);
             ctx.C = ctx.R1 >= 12u;
             ctx.Z = ctx.R1 == 12u;
             ctx.V = (int)((ctx.R1 ^ 12u) & (ctx.R1 ^ (ctx.R1 - 12u))) < 0;
             if (!ctx.C || ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200963Eu, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200963Eu, true);
                 goto L_200963E;
             }
         L_2009636:;
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009620u, 4, T: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009620u, 4, true);
             // Invalid date: returns 0xFFFFFFFF, the value FUN_02009684 compares against.
             ctx.R0 = 0u;
             ctx.R0 = ~ctx.R0;
@@ -125,12 +125,12 @@ public static partial class Funcs
                 uint _sp = _addr + 0u;
                 ctx.R3 = Memory.Read32(_sp + 0);
                 ctx.R4 = Memory.Read32(_sp + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, T: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
                 ctx.R13 = _addr + 8u;
             }
             {
                 uint _addr = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(_addr, T: (_addr & 1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_addr, (_addr & 1u) != 0u);
             }
             // A return address other than the caller's is handled in three ways. Label addresses
             // in this routine re-enter it, other addresses in 0x200960E..0x200966B raise
@@ -153,11 +153,11 @@ public static partial class Funcs
             {
                 // Bit 0 of the return address selects the Thumb state (CPSR bit 5) after
                 // returning.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, fieldMask: 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         L_200963E:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 1, T: true) + CPUTiming.FetchCycles(0x2009640u, 6, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009620u, 1, true) + CPUTiming.FetchCycles(0x2009640u, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2009664u);
             ctx.R0 = 0x20F9ED8u;
             // Day offset is day-1 plus the word at 0x20F9ED8 + month*4. Month is 1..12 by now, so
@@ -171,24 +171,24 @@ public static partial class Funcs
             ctx.C = ctx.R1 >= 3u;
             if (!ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009654u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009654u, true);
                 goto L_2009654;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009640u, 3, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009640u, 3, true);
             ctx.R0 = 3u;
             ctx.Z = (ctx.R0 & ctx.R2) == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009654u, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2009654u, true);
                 goto L_2009654;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009640u, 1, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009640u, 1, true);
             ctx.R3 = ctx.R3 + 1u;
         L_2009654:;
             // Loops while the popped return address is this same label, re-running the final sum.
             do
             {
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009640u, 6, T: true) + CPUTiming.FetchCycles(0x2009660u, 2, T: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009640u, 6, true) + CPUTiming.FetchCycles(0x2009660u, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2009668u);
                 ctx.R0 = 365u;
                 ctx.R0 = ctx.R2 * ctx.R0;
@@ -208,12 +208,12 @@ public static partial class Funcs
                     uint _sp = _addr + 0u;
                     ctx.R3 = Memory.Read32(_sp + 0);
                     ctx.R4 = Memory.Read32(_sp + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, T: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
                     ctx.R13 = _addr + 8u;
                 }
                 {
                     uint _addr = ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(_addr, T: (_addr & 1u) != 0u);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(_addr, (_addr & 1u) != 0u);
                 }
                 if ((ctx.R14 & ~1u) == entryLR) goto L_200966C;
                 switch (ctx.R14 & ~1u)
@@ -231,7 +231,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, _target2, entryLR);
         L_200966C:;
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, fieldMask: 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         }

@@ -49,7 +49,7 @@ public static partial class Funcs {
             ctx.R1 = 125u;
             ctx.R2 = Word(ctx.R0);
             // 125 << 4 = 2000, so R5 becomes the first word plus 2000; for example, 24 gives 2024.
-            ctx.R1 = uint.ShiftLeft(ctx.R1, (int)(uint)((byte)(4 & 31)));
+            ctx.R1 = ctx.R1 << (int)(uint)((byte)(4 & 31));
             ctx.R5 = ctx.R2 + ctx.R1;
             ctx.R1 = Word(ctx.R0 + 4u);
             ctx.R7 = Word(ctx.R0 + 8u);
@@ -142,7 +142,7 @@ public static partial class Funcs {
             ctx.R0 = ctx.R1 + ctx.R0;
             ctx.R1 = ctx.R2 + ctx.R0;
             // R6 + (R6 << 2) is 5 * R6; for example, 20 gives 100.
-            ctx.R0 = uint.ShiftLeft(ctx.R6, (int)(uint)((byte)(2 & 31)));
+            ctx.R0 = ctx.R6 << (int)(uint)((byte)(2 & 31));
             ctx.R0 = ctx.R6 + ctx.R0;
             { uint _lhs = ctx.R1; uint _rhs = ctx.R0; uint _t_ = _lhs + _rhs; ctx.C = _t_ < _lhs; ctx.V = (int)((_lhs ^ _t_) & (_rhs ^ _t_)) < 0; ctx.R0 = _t_; }
             ctx.R1 = 7u;

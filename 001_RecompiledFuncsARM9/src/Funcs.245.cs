@@ -4,7 +4,6 @@ using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Intrinsics;
 using static LibRecomp.ARM9.Loads;
 namespace RecompiledFuncs.ARM9 { public static partial class Funcs { public static partial class Original {
 /// <summary>

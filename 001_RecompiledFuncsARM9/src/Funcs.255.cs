@@ -3,13 +3,8 @@ using LibRecomp;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.CoProcessor;
 using static LibRecomp.RecompContext;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.WRAM;
-using static NTRModern.ARM9.SPIHardware;
-using static NTRModern.ARM9.Video;
-using static NTRModern.ARM9.VRAM;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 

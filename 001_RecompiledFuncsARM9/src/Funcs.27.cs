@@ -1,22 +1,7 @@
 using LibRecomp;
-using LibRecomp.helpers;
-using NTRModern.Gfx;
-using NTRModern.Gfx.Memory;
-using NTRModern.Includes;
 using System.Runtime;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
-using static LibRecomp.helpers.Register;
-using static LibRecomp.helpers.Std;
-using static LibRecomp.helpers.Load;
-using static LibRecomp.helpers.Store;
-using static NTRModern.ARM_RecompHelpers;
-using static NTRModern.ARM_NitroHelpers;
-using static NTRModern.MarioKartDS;
-using static NTRModern.RecompUtils;
-using static NTRModern.Fs;
-using static NTRModern.Log;
-using static NTRModern.Rand;
 
 
 namespace RecompiledFuncs.ARM9

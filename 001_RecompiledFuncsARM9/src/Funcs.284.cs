@@ -31,7 +31,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.TakePendingResume(0x020CF81E)) goto resume_block_0x020CF81E;
                     if (Recomp.TakePendingResume(0x020CF820)) goto resume_block_0x020CF820;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7C0, 4, isThirdParty: true) + CPUTiming.FetchCycles(0x020CF7E0, 5, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7C0, 4, true) + CPUTiming.FetchCycles(0x020CF7E0, 5, true);
                 Recomp.NoteBlock(ctx, 0x020CF7D8);
                 // Pending events are checked at entry and on every loop pass, so the 32-pass loop
                 // cannot run far past the next scheduled event.
@@ -49,7 +49,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(_tco_new_sp_230 + 20, ctx.R14);
                 // This credits back the saving for storing six consecutive words as one sequential
                 // burst.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_new_sp_230, 6, isThirdParty: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_new_sp_230, 6, true);
                 ctx.R13 = _tco_old_sp_229 - 24u;
                 ctx.R5 = ctx.R0;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020CF82C);
@@ -67,11 +67,11 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t2 = _cv_l_t0 - _cv_r_t1;
                 ctx.N = (int)_cv_d_t2 < 0; ctx.Z = _cv_d_t2 == 0; ctx.C = _cv_l_t0 >= _cv_r_t1; ctx.V = (int)((_cv_l_t0 ^ _cv_r_t1) & (_cv_l_t0 ^ _cv_d_t2)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF7F6, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF7F6, true);
                     goto resume_block_0x020CF7F6;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF8B4, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF8B4, true);
                 // Bit 0 set marks a Thumb return to 0x020CF7EE, the same address registered for
                 // resumption.
                 ctx.R14 = 0x020CF7EF;
@@ -82,13 +82,13 @@ namespace RecompiledFuncs.ARM9 {
                 // In that case it continues into the next block as after a normal return.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF7EE)) return;
             resume_block_0x020CF7EE:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 4, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 4, true);
                 ctx.R0 = ctx.R5;
                 ctx.R1 = 0u;
                 ctx.R0 = ctx.R0 + 136u;
                 Memory.Write32(ctx.R0, ctx.R1);
             resume_block_0x020CF7F6:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 5, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF7E0, 5, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 132u;
                 ctx.R0 = Loads.Word(ctx.R0);
@@ -98,31 +98,31 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t5 = _cv_l_t3 - _cv_r_t4;
                 ctx.N = (int)_cv_d_t5 < 0; ctx.Z = _cv_d_t5 == 0; ctx.C = _cv_l_t3 >= _cv_r_t4; ctx.V = (int)((_cv_l_t3 ^ _cv_r_t4) & (_cv_l_t3 ^ _cv_d_t5)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF80C, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF80C, true);
                     goto resume_block_0x020CF80C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF88C, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF88C, true);
                 ctx.R14 = 0x020CF805;
                 Recomp.PushActiveCall(0x020CF804);
                 Funcs.FUN_020CF88C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF804)) return;
             resume_block_0x020CF804:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 4, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 4, true);
                 ctx.R0 = ctx.R5;
                 ctx.R1 = 0u;
                 ctx.R0 = ctx.R0 + 132u;
                 Memory.Write32(ctx.R0, ctx.R1);
             resume_block_0x020CF80C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, true);
                 ctx.R4 = 0u;
                 // R7 holds the zero stored into each slot, and R6 holds the slot address. Both sit
                 // in pushed registers so they survive FUN_020BB804, which under the ARM calling
                 // convention may overwrite R0–R3.
                 ctx.R7 = ctx.R4;
             resume_block_0x020CF810:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 5, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 5, true);
                 Recomp.NoteBlock(ctx, 0x020CF810);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x020CF810);
@@ -139,22 +139,22 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t8 = _cv_l_t6 - _cv_r_t7;
                 ctx.N = (int)_cv_d_t8 < 0; ctx.Z = _cv_d_t8 == 0; ctx.C = _cv_l_t6 >= _cv_r_t7; ctx.V = (int)((_cv_l_t6 ^ _cv_r_t7) & (_cv_l_t6 ^ _cv_d_t8)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF820, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF820, true);
                     goto resume_block_0x020CF820;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BB804, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BB804, true);
                 ctx.R14 = 0x020CF81F;
                 Recomp.PushActiveCall(0x020CF81E);
                 Funcs.FUN_020BB804(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF81E)) return;
             resume_block_0x020CF81E:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 1, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF800, 1, true);
                 // The slot is cleared only after its value was passed to FUN_020BB804 in R0.
                 Memory.Write32(ctx.R6 + 4, ctx.R7);
             resume_block_0x020CF820:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF820, 3, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF820, 3, true);
                 ctx.R4 = ctx.R4 + 1u;
                 // cmp r4, #0x20
                 uint _cv_l_t9 = ctx.R4;
@@ -164,10 +164,10 @@ namespace RecompiledFuncs.ARM9 {
                 // N != V is a signed less-than, so the loop runs while R4 < 32 and visits exactly
                 // slots 0 to 31. An empty slot skips the call and the store but still advances.
                 if (ctx.N != ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF810, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF810, true);
                     goto resume_block_0x020CF810;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CF820, 2, isThirdParty: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CF820, 2, true);
                 // Adding zero with flags copies the object pointer into R0 as the return value and
                 // sets Z if it is zero. C is never set, because nothing is added.
                 uint _cv_l_t12 = ctx.R5;
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R6 = Memory.Read32(_tco_sp_232 + 12);
                 ctx.R7 = Memory.Read32(_tco_sp_232 + 16);
                 uint _tco_raw_233 = Memory.Read32(_tco_sp_232 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_sp_232, 6, isThirdParty: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_sp_232, 6, false);
                 ctx.R13 = _tco_sp_231 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tco_raw_233, (_tco_raw_233 & 1u) != 0u);
                 // A popped address equal to the caller's link value at entry is a plain return to
@@ -226,7 +226,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.TakePendingResume(0x020CF878)) goto resume_block_0x020CF878;
                     if (Recomp.TakePendingResume(0x020CF884)) goto resume_block_0x020CF884;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF820, 8, isThirdParty: true) + CPUTiming.FetchCycles(0x020CF840, 1, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF820, 8, true) + CPUTiming.FetchCycles(0x020CF840, 1, true);
                 Recomp.NoteBlock(ctx, 0x020CF830);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x020CF830);
@@ -240,7 +240,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(_tco_new_sp_237 + 12, ctx.R6);
                 Memory.Write32(_tco_new_sp_237 + 16, ctx.R7);
                 Memory.Write32(_tco_new_sp_237 + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_new_sp_237, 6, isThirdParty: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_new_sp_237, 6, true);
                 ctx.R13 = _tco_old_sp_236 - 24u;
                 ctx.R5 = ctx.R0;
                 // The constant is charged as a literal-pool word read before it is stored at
@@ -256,24 +256,24 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t17 = _cv_l_t15 - _cv_r_t16;
                 ctx.N = (int)_cv_d_t17 < 0; ctx.Z = _cv_d_t17 == 0; ctx.C = _cv_l_t15 >= _cv_r_t16; ctx.V = (int)((_cv_l_t15 ^ _cv_r_t16) & (_cv_l_t15 ^ _cv_d_t17)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF84E, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF84E, true);
                     goto resume_block_0x020CF84E;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF8B4, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF8B4, true);
                 ctx.R14 = 0x020CF847;
                 Recomp.PushActiveCall(0x020CF846);
                 Funcs.FUN_020CF8B4(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF846)) return;
             resume_block_0x020CF846:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 4, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 4, true);
                 ctx.R0 = ctx.R5;
                 ctx.R1 = 0u;
                 ctx.R0 = ctx.R0 + 136u;
                 Memory.Write32(ctx.R0, ctx.R1);
             resume_block_0x020CF84E:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 5, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 5, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 132u;
                 ctx.R0 = Loads.Word(ctx.R0);
@@ -283,30 +283,30 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t20 = _cv_l_t18 - _cv_r_t19;
                 ctx.N = (int)_cv_d_t20 < 0; ctx.Z = _cv_d_t20 == 0; ctx.C = _cv_l_t18 >= _cv_r_t19; ctx.V = (int)((_cv_l_t18 ^ _cv_r_t19) & (_cv_l_t18 ^ _cv_d_t20)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF864, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF864, true);
                     goto resume_block_0x020CF864;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF88C, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF88C, true);
                 ctx.R14 = 0x020CF85D;
                 Recomp.PushActiveCall(0x020CF85C);
                 Funcs.FUN_020CF88C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF85C)) return;
             resume_block_0x020CF85C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, isThirdParty: true) + CPUTiming.FetchCycles(0x020CF860, 2, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF840, 2, true) + CPUTiming.FetchCycles(0x020CF860, 2, true);
                 ctx.R0 = ctx.R5;
                 ctx.R1 = 0u;
                 ctx.R0 = ctx.R0 + 132u;
                 Memory.Write32(ctx.R0, ctx.R1);
             resume_block_0x020CF864:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 2, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 2, true);
                 ctx.R4 = 0u;
                 // R7 holds the zero stored into each slot, and R6 the slot address. Both survive
                 // the call to FUN_020BB804, unlike R0–R3.
                 ctx.R7 = ctx.R4;
             resume_block_0x020CF868:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 5, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 5, true);
                 Recomp.NoteBlock(ctx, 0x020CF868);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x020CF868);
@@ -321,21 +321,21 @@ namespace RecompiledFuncs.ARM9 {
                 uint _cv_d_t23 = _cv_l_t21 - _cv_r_t22;
                 ctx.N = (int)_cv_d_t23 < 0; ctx.Z = _cv_d_t23 == 0; ctx.C = _cv_l_t21 >= _cv_r_t22; ctx.V = (int)((_cv_l_t21 ^ _cv_r_t22) & (_cv_l_t21 ^ _cv_d_t23)) < 0;
                 if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF878, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF878, true);
                     goto resume_block_0x020CF878;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 2, isThirdParty: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BB804, taken: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BB804, true);
                 ctx.R14 = 0x020CF877;
                 Recomp.PushActiveCall(0x020CF876);
                 Funcs.FUN_020BB804(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF876)) return;
             resume_block_0x020CF876:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 1, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 1, true);
                 Memory.Write32(ctx.R6 + 4, ctx.R7);
             resume_block_0x020CF878:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 3, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 3, true);
                 ctx.R4 = ctx.R4 + 1u;
                 uint _cv_l_t24 = ctx.R4;
                 uint _cv_r_t25 = 32u;
@@ -343,10 +343,10 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.N = (int)_cv_d_t26 < 0; ctx.V = (int)((_cv_l_t24 ^ _cv_r_t25) & (_cv_l_t24 ^ _cv_d_t26)) < 0;
                 // The loop continues while R4 < 32 as a signed compare, so 32 slots are visited.
                 if (ctx.N != ctx.V) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF868, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF868, true);
                     goto resume_block_0x020CF868;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 1, isThirdParty: true) + CPUTiming.FetchCycles(0x020CF880, 2, isThirdParty: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF860, 1, true) + CPUTiming.FetchCycles(0x020CF880, 2, true);
                 uint _cv_l_t27 = ctx.R5;
                 uint _cv_r_t28 = 0u;
                 uint _cv_d_t29 = _cv_l_t27 + _cv_r_t28;
@@ -355,14 +355,14 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R0 = _cv_d_t29;
                 // The final cleanup receives the object pointer in R0, only after both handles and
                 // all slots are cleared.
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, true);
                 ctx.R14 = 0x020CF885;
                 Recomp.PushActiveCall(0x020CF884);
                 Funcs.FUN_0205799C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CF884)) return;
             resume_block_0x020CF884:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CF880, 2, isThirdParty: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CF880, 2, true);
                 // R0 is rebuilt from R5 because the call may have overwritten it, so this routine
                 // still returns the object pointer.
                 uint _cv_l_t30 = ctx.R5;
@@ -380,7 +380,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R6 = Memory.Read32(_tco_sp_239 + 12);
                 ctx.R7 = Memory.Read32(_tco_sp_239 + 16);
                 uint _tco_raw_240 = Memory.Read32(_tco_sp_239 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_sp_239, 6, isThirdParty: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_tco_sp_239, 6, false);
                 ctx.R13 = _tco_sp_238 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tco_raw_240, (_tco_raw_240 & 1u) != 0u);
                 if ((_tco_raw_240 & ~1u) == _tco_blx_sentinel_239) goto blx_return_block;

@@ -41,7 +41,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(frame + 12, ctx.R6);
             NTRModern.ARM9.Memory.Write32(frame + 16, ctx.R7);
             NTRModern.ARM9.Memory.Write32(frame + 20, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, true);
             // SP is lowered only after all six stores.
             ctx.R13 = stackPointer - 24u;
             uint source = ctx.R0;
@@ -145,7 +145,7 @@ Epilogue:
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr + 12);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr + 16);
             uint poppedReturn = NTRModern.ARM9.Memory.Read32(addr + 20);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, thumb: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, false);
             ctx.R13 = savedStackPointer + 24u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
             // A normal exit is when the popped LR matches the LR on entry, ignoring the Thumb bit.
@@ -214,7 +214,7 @@ Epilogue:
             NTRModern.ARM9.Memory.Write32(frame + 12, ctx.R6);
             NTRModern.ARM9.Memory.Write32(frame + 16, ctx.R7);
             NTRModern.ARM9.Memory.Write32(frame + 20, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, true);
             ctx.R13 = stackPointer - 24u;
             uint source = ctx.R0;
             uint zero = 0u;
@@ -306,7 +306,7 @@ Epilogue:
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr + 12);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr + 16);
             uint poppedReturn = NTRModern.ARM9.Memory.Read32(addr + 20);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, thumb: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 6, false);
             ctx.R13 = savedStackPointer + 24u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
             // A popped LR that differs from the entry LR sends control to the popped address.

@@ -4,7 +4,6 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using NTRModern;
 using LibRecomp;
-using static LibRecomp.RecompRuntime;
 
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs

@@ -40,7 +40,7 @@ public static partial class Funcs
         Memory.Write32(_t1 + 4, ctx.R4);
         Memory.Write32(_t1 + 8, ctx.R5);
         Memory.Write32(_t1 + 12, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(_t1, 4, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(_t1, 4, true);
         ctx.R13 = _t0 - 16;
         ctx.R5 = ctx.R0;
         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020BE814);
@@ -161,7 +161,7 @@ public static partial class Funcs
         ctx.R4 = Memory.Read32(addr + 4);
         ctx.R5 = Memory.Read32(addr + 8);
         uint tgt = Memory.Read32(addr + 12);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
         ctx.R13 = sp + 16;
         Scheduler.Cycles += CPUTiming.JumpCycles(tgt, thumb: (tgt & 1) != 0);
         // A popped LR equal to the entry LR is a plain return; the loop labels re-enter, and any

@@ -34,10 +34,10 @@ public static partial class Funcs
                 uint ea = sp - 8;
                 Write32(ea, ctx.R0);
                 Write32(ea + 4, ctx.R14);
-                Cycles -= SequentialSaving(ea, 2, thumb: true);
+                Cycles -= SequentialSaving(ea, 2, true);
                 ctx.R13 = sp - 8;
             }
-            Cycles += JumpCycles(0x02004640u, taken: true);
+            Cycles += JumpCycles(0x02004640u, true);
             // With bit 0 clear, the callee returns in ARM state.
             ctx.R14 = 0x02004638u;
             PushActiveCall(0x02004638u);
@@ -50,12 +50,12 @@ public static partial class Funcs
             uint __popA = __pop;
             ctx.R0 = Read32(__popA + 0);
             ctx.R14 = Read32(__popA + 4);
-            Cycles -= SequentialSaving(__popA, 2, thumb: false);
+            Cycles -= SequentialSaving(__popA, 2, false);
             ctx.R13 = __pop + 8;
             // The popped return address decides where control goes, and its bit 0 also sets the
             // Thumb bit below.
             __resumeLr = ctx.R14;
-            Cycles += JumpCycles(__resumeLr, taken: (__resumeLr & 1) == 1);
+            Cycles += JumpCycles(__resumeLr, (__resumeLr & 1) == 1);
             if ((__resumeLr & ~1u) != entryThumb)
             {
                 if ((__resumeLr & ~1u) is >= 0x02004632u and <= 0x0200463Fu)

@@ -18,7 +18,7 @@ public static unsafe partial class Funcs
             if (Recomp.TakePendingResume(0x0205751C)) goto L_0205751C;
             if (Recomp.TakePendingResume(0x02057532)) goto L_02057532;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 5, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 5, true);
             Recomp.NoteBlock(ctx, 0x02057500);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x02057500);
@@ -26,7 +26,7 @@ public static unsafe partial class Funcs
             uint V57508 = V57500 - 0x8;
             Memory.Write32(V57508, ctx.R4);
             Memory.Write32(V57508 + 0x4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57508, 2, SEQ: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57508, 2, true);
             // Same frame as the caller-facing routines: R4 and LR are pushed, then 0x10 bytes of
             // locals are reserved.
             ctx.R13 = V57500 - 0x8;
@@ -36,14 +36,14 @@ public static unsafe partial class Funcs
             uint V57514 = V5750C + V57510;
             ctx.N = (int)(V57514) < 0; ctx.Z = V57514 == 0; ctx.C = V57514 < V5750C; ctx.V = (int)(((V5750C ^ V57514) & (V57510 ^ V57514))) < 0;
             ctx.R4 = V57514;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532C, true);
             ctx.R14 = 0x0205750B;
             Recomp.PushActiveCall(0x0205750A);
             FUN_020A532C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205750A)) return;
             L_0205750A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 9, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 9, true);
             ctx.R1 = ctx.R13;
             // The result is stored at +0 and +8 and the argument at +4 and +C. FUN_02032D04 is
             // then called with R0 = SP and R1 = 0.
@@ -59,14 +59,14 @@ public static unsafe partial class Funcs
             ctx.R1 = V57534;
             Memory.Write32(ctx.R13 + 0xC, ctx.R4);
             Memory.Write32(ctx.R13 + 0x4, ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04, true);
             ctx.R14 = 0x0205751D;
             Recomp.PushActiveCall(0x0205751C);
             FUN_02032D04(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205751C)) return;
             L_0205751C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 2, SEQ: true) + CPUTiming.FetchCycles(0x02057520, 9, SEQ: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02057500, 2, true) + CPUTiming.FetchCycles(0x02057520, 9, true);
             // Charges the word load that supplies the constant placed in R1.
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02057538);
             ctx.R1 = 0x0212919A;
@@ -89,14 +89,14 @@ public static unsafe partial class Funcs
             // are zero.
             ctx.N = (int)(V5755C) < 0; ctx.Z = V5755C == 0; ctx.C = (ctx.R1 & (1u << 15)) != 0;
             ctx.R1 = V5755C;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4490, SEQ: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A4490, true);
             ctx.R14 = 0x02057533;
             Recomp.PushActiveCall(0x02057532);
             FUN_020A4490(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02057532)) return;
             L_02057532:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02057520, 3, SEQ: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02057520, 3, true);
             // Always returns 1.
             uint V57568 = 0x1;
             ctx.N = (int)(V57568) < 0; ctx.Z = V57568 == 0;
@@ -106,7 +106,7 @@ public static unsafe partial class Funcs
             uint V57570_addr = V57570;
             ctx.R4 = Memory.Read32(V57570_addr);
             uint ret = Memory.Read32(V57570_addr + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57570_addr, 2, SEQ: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(V57570_addr, 2, false);
             ctx.R13 = V57570 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret, (ret & 1) != 0);
             if ((ret & ~1u) != callerAddr)

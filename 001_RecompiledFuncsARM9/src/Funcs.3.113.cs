@@ -94,7 +94,7 @@ public static partial class Funcs {
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, flag_mask:0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, 0xFF);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace RecompiledFuncs.ARM9
                     var ea = sp - 0x8;
                     Memory.Write32(ea, ctx.R3);
                     Memory.Write32(ea + 4u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, true);
                     ctx.R13 = sp - 0x8;
                 }
                 ctx.R2 = 0x77; // mov r2, #0x77
@@ -79,7 +79,7 @@ namespace RecompiledFuncs.ARM9
                 var s_4 = ctx.R13;
                 ctx.R3 = Memory.Read32(s_4); // pop {r3, pc}
                 var s_0 = Memory.Read32(s_4 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_4, 2, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_4, 2, false);
                 ctx.R13 = s_4 + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_0, (s_0 & 1u) != 0u);
                 if ((s_0 & ~1u) != __return)
@@ -122,7 +122,7 @@ namespace RecompiledFuncs.ARM9
                 var s_4_1 = ctx.R13;
                 ctx.R3 = Memory.Read32(s_4_1); // pop {r3, pc}
                 var s_0_1 = Memory.Read32(s_4_1 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_4_1, 2, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(s_4_1, 2, false);
                 ctx.R13 = s_4_1 + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_0_1, (s_0_1 & 1u) != 0u);
                 if ((s_0_1 & ~1u) != __return)

@@ -8,7 +8,7 @@ using System.Runtime.Intrinsics.X86;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             /// <summary>
             /// Swaps R0 with the word at address R1, returning the old word in R0. It is a leaf: no
             /// frame, and it returns through R14.

@@ -192,7 +192,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _nd);
                 TailJump(ctx, _tp, return_addr);
             }
-            }ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, write_mask: 0xFF);
+            }ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
             return;
         }
     }

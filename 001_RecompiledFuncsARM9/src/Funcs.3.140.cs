@@ -23,7 +23,7 @@ namespace RecompiledFuncs.ARM9
                 // unwind.
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34050824))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050720, 2, isCodeReadOnly: true) + CPUTiming.FetchCycles(34050752, 3, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050720, 2, true) + CPUTiming.FetchCycles(34050752, 3, true);
                     Recomp.NoteBlock(ctx, 34050748);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34050748);
                     // This pushes R3 to R7 and the return address, 24 bytes. Both paths restore
@@ -36,7 +36,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(_addr_11 + 12, ctx.R6);
                     Memory.Write32(_addr_11 + 16, ctx.R7);
                     Memory.Write32(_addr_11 + 20, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_11, 6, isCodeReadOnly: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_11, 6, true);
                     ctx.R13 = _old_r13_10 - (uint)(24 * 1);
                     // R1 is the event number. The first value moves from R0 to R3 and the second
                     // from R2 to R0, because R2 is reused for the bit arithmetic below.
@@ -55,10 +55,10 @@ namespace RecompiledFuncs.ARM9
                     // Event number 0 is never queued.
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34050824, isCodeReadOnly: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34050824, true);
                         goto L_0x02079308;
                     }
-                    Scheduler.Cycles += 2 + CPUTiming.FetchCycles(34050752, 13, isCodeReadOnly: true) + CPUTiming.FetchCycles(34050784, 6, isCodeReadOnly: true);
+                    Scheduler.Cycles += 2 + CPUTiming.FetchCycles(34050752, 13, true) + CPUTiming.FetchCycles(34050784, 6, true);
                     // R6 = event - 15. The next four lines divide R6 by 8 rounding toward zero:
                     // the shifts add 7 only when R6 is negative, then an arithmetic shift by 3
                     // gives the byte index.
@@ -117,10 +117,10 @@ namespace RecompiledFuncs.ARM9
 
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34050824, isCodeReadOnly: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34050824, true);
                         goto L_0x02079308;
                     }
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34050784, 10, isCodeReadOnly: true) + CPUTiming.FetchCycles(34050816, 4, isCodeReadOnly: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34050784, 10, true) + CPUTiming.FetchCycles(34050816, 4, true);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(34050832);
                     // 35276912 holds the entry count. Entries are 16 bytes each starting at
                     // 35277320: event number, first value, second value, and a zero word. For
@@ -157,7 +157,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 L_0x02079308:
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050816, 1, isCodeReadOnly: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050816, 1, true);
                     uint _old_r13_60 = ctx.R13;
                     uint _addr_61 = _old_r13_60;
                     ctx.R3 = Memory.Read32(_addr_61);
@@ -166,9 +166,9 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(_addr_61 + 12);
                     ctx.R7 = Memory.Read32(_addr_61 + 16);
                     var __target_61 = Memory.Read32(_addr_61 + 20);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_61, 6, isCodeReadOnly: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_61, 6, false);
                     ctx.R13 = _old_r13_60 + (uint)(24 * 1);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_61, isCodeReadOnly: (__target_61 & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__target_61, (__target_61 & 1) != 0);
                     // 0x02079308 is the only label here. Other targets in 0x020792BE..0x02079323
                     // throw, and targets outside go through IndirectJump and then TailJump.
                     if ((__target_61 & 0xFFFFFFFE) != _tail)

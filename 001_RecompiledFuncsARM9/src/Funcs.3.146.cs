@@ -21,7 +21,7 @@ public static partial class Funcs {
             // A resume at 0x02087876 lands on the register restore and skips the push, so the
             // stack must already hold the 16-byte frame.
             if (!HasPendingResume || !TakePendingResume(0x02087876)) {
-                Scheduler.Cycles += FetchCycles(0x02087840, 6, non_seq: true) + FetchCycles(0x02087860, 4, non_seq: true);
+                Scheduler.Cycles += FetchCycles(0x02087840, 6, true) + FetchCycles(0x02087860, 4, true);
                 NoteBlock(ctx, 0x02087854);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02087854);
                 var tmp_02087854_1 = ctx.R13;
@@ -32,7 +32,7 @@ public static partial class Funcs {
                 Write32((tmp_02087854_2 + 0x4u), ctx.R4);
                 Write32((tmp_02087854_2 + 0x8u), ctx.R5);
                 Write32((tmp_02087854_2 + 0xCu), ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(tmp_02087854_2, 4, non_seq: true);
+                Scheduler.Cycles -= SequentialSaving(tmp_02087854_2, 4, true);
                 ctx.R13 = (tmp_02087854_1 - 16u);
                 Scheduler.Cycles += ReadWordCycles(0x02087878);
                 ctx.R2 = 0x021A5C98u;
@@ -52,9 +52,9 @@ public static partial class Funcs {
                 ctx.C = (tmp_02087854_4 >= tmp_02087854_5);
                 ctx.V = ((int)((tmp_02087854_4 ^ tmp_02087854_5) & (tmp_02087854_4 ^ tmp_02087854_6)) < 0);
                 if (!ctx.Z) {
-                    Scheduler.Cycles += JumpCycles(0x02087876, taken: true);
+                    Scheduler.Cycles += JumpCycles(0x02087876, true);
                 } else {
-                    Scheduler.Cycles += FetchCycles(0x02087860, 7, non_seq: true);
+                    Scheduler.Cycles += FetchCycles(0x02087860, 7, true);
                     ctx.R3 = (ctx.R4 + 4u);
                     // The index is not bounded here; it keeps growing by 4 on each call that
                     // passes the test.
@@ -80,16 +80,16 @@ public static partial class Funcs {
                 }
             }
             for (;;) {
-                Scheduler.Cycles += 1L + FetchCycles(0x02087860, 1, non_seq: true);
+                Scheduler.Cycles += 1L + FetchCycles(0x02087860, 1, true);
                 var tmp_02087854_11 = ctx.R13;
                 var tmp_02087854_12 = tmp_02087854_11;
                 ctx.R3 = Read32(tmp_02087854_12);
                 ctx.R4 = Read32((tmp_02087854_12 + 0x4u));
                 ctx.R5 = Read32((tmp_02087854_12 + 0x8u));
                 var tmp_02087854_13 = Read32((tmp_02087854_12 + 0xCu));
-                Scheduler.Cycles -= SequentialSaving(tmp_02087854_12, 4, non_seq: false);
+                Scheduler.Cycles -= SequentialSaving(tmp_02087854_12, 4, false);
                 ctx.R13 = (tmp_02087854_11 + 16u);
-                Scheduler.Cycles += JumpCycles(tmp_02087854_13, taken: ((tmp_02087854_13 & 0x1u) != 0));
+                Scheduler.Cycles += JumpCycles(tmp_02087854_13, ((tmp_02087854_13 & 0x1u) != 0));
                 // The return goes through the R14 popped from +0xC, not the live register.
                 if ((tmp_02087854_13 & ~1u) == targetReturnPointer) break;
                 var __unbound_target = tmp_02087854_13 & ~1u;

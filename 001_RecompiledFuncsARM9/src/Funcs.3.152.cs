@@ -18,7 +18,7 @@ public static partial class Funcs
             Recomp.NoteEntry(0x02093708);
             uint __return = ctx.R14 & ~1u;
             if (Recomp.HasPendingResume && Recomp.TakePendingResume(0x02093712)) goto label_02093712;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 4, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 4, true);
             Recomp.NoteBlock(ctx, 0x02093708u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02093708);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02093718);
@@ -31,15 +31,15 @@ public static partial class Funcs
             // example, R0 = 0x100 passes the test and writes 0x00.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02093712, useThumbTiming:true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02093712, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 1, useThumbTiming:true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 1, true);
                 Memory.Write8(ctx.R1 + 0x00000002u, (byte)ctx.R0);
             }
         label_02093712:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 2, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 2, true);
             uint r2_02093712 = ctx.R2;
             uint sum_02093712 = r2_02093712 + 0x00000000u;
             ctx.N = sum_02093712 >> 31 != 0;
@@ -48,7 +48,7 @@ public static partial class Funcs
             ctx.V = ((r2_02093712 ^ sum_02093712) & (0x00000000u ^ sum_02093712)) >> 31 != 0;
             ctx.R0 = sum_02093712;
             uint r14_02093714 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(r14_02093714, useThumbTiming:(r14_02093714 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(r14_02093714, (r14_02093714 & 1u) != 0u);
             if ((r14_02093714 & ~1u) != __return)
             {
                 if ((r14_02093714 & ~1u) == 0x02093712u) goto label_02093712;

@@ -1,6 +1,4 @@
-using static LibRecomp.ARM9.Ops;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.FP;
 using static NTRModern.ARM9.Memory;
 
 using LibRecomp;
@@ -22,7 +20,7 @@ public static partial class Funcs {
             uint _entryLRBit0 = ctx.R14 & ~1U;
             // No calls follow, so there is no resume entry and the whole fetch cost is charged on
             // entry.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A560, 2, isARM: true) + CPUTiming.FetchCycles(0x0209A580, 13, isARM: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0209A560, 2, true) + CPUTiming.FetchCycles(0x0209A580, 13, true);
             Recomp.NoteBlock(ctx, 0x0209A57C);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0209A57C);
 

@@ -3,7 +3,6 @@ namespace RecompiledFuncs.ARM9;
 using NTRModern.ARM9;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static RecompiledFuncs.ARM9.Basics;
 
 public static partial class Funcs
 {

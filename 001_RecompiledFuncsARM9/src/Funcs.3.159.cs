@@ -7,17 +7,12 @@ using System.Runtime.Intrinsics.Arm;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.NEON;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Math;
-using static LibRecomp.ARM9.CPU;
 
 namespace RecompiledFuncs.ARM9;
 
-using static Reccmp;
 using static Funcs;
-using static Ops;
 
 public static partial class Funcs
 {

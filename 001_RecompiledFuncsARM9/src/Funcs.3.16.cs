@@ -44,7 +44,7 @@ public static partial class Funcs
                 }
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361024u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361024u, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34361024u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -75,7 +75,7 @@ public static partial class Funcs
                 ctx.R4 = _r;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34357496u, enableMod: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34357496u, true);
             // The return address is the call site plus one; bit 0 marks Thumb state. The resume
             // key is the even address 34361032.
             ctx.R14 = 34361033u;
@@ -90,7 +90,7 @@ public static partial class Funcs
             }
 
             _over_L0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361024u, 12, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361024u, 12, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 6, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34361120u);
             ctx.R0 = 34657224u;
             ctx.R1 = 0u;
@@ -115,10 +115,10 @@ public static partial class Funcs
             // R6 keeps the starting index, and the search stops when it comes back to that index.
             // R5 = 0 is the wrap target.
             ctx.R6 = ctx.R0;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361084u, enableMod: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361084u, true);
             goto _over_L3;
             _over_L1:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 3, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34361068u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -138,14 +138,14 @@ public static partial class Funcs
 
             if (ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361076u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361076u, true);
                 goto _over_L2;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 1, true);
             ctx.R0 = ctx.R5;
             _over_L2:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, true);
             {
 
                 // Returning to the starting index means every slot was occupied. The object is
@@ -154,12 +154,12 @@ public static partial class Funcs
                 ctx.Z = _r == 0u;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361084u, enableMod: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361084u, true);
                     goto _over_L3;
                 }
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, true);
             {
                 uint _a = ctx.R4;
                 uint _b = 0u;
@@ -180,7 +180,7 @@ public static partial class Funcs
                 uint _tmp = NTRModern.ARM9.Memory.Read32((_ld + 12u));
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ld, 4, isWrite: false);
                 ctx.R13 = (_sp + 16u);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, enableMod: (_tmp & 1u) != 0u);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1u) != 0u);
                 // Return addresses that match a label resume there. Others from 34361026 to
                 // 34361135 raise a jump error, and the rest are forwarded as indirect jumps.
                 if ((_tmp & 0xFFFFFFFEu) != _rtgt)
@@ -225,7 +225,7 @@ public static partial class Funcs
             }
 
             _over_L3:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361056u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 2, true);
             ctx.R2 = ctx.R0 << 2;
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R3 + ctx.R2));
             {
@@ -235,11 +235,11 @@ public static partial class Funcs
 
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361068u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361068u, true);
                 goto _over_L1;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 9, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 9, true);
             // Empty slot found: the object is stored there, and slot index + 19 is stored as a
             // byte at +136. Slot 5 stores 24. Slot 236 stores 255, the largest byte value.
             NTRModern.ARM9.Memory.Write32((ctx.R3 + ctx.R2), ctx.R4);
@@ -260,16 +260,16 @@ public static partial class Funcs
 
             if (ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361112u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361112u, true);
                 goto _over_L4;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 1, true);
             ctx.R0 = 0u;
             _over_L4:
             while (true)
             {
-                NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 4, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361088u, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34361128u);
                 ctx.R1 = 35303560u;
                 // Saves the next starting index at 35303564 for the following registration.
@@ -294,7 +294,7 @@ public static partial class Funcs
                     uint _tmp = NTRModern.ARM9.Memory.Read32((_ld + 12u));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ld, 4, isWrite: false);
                     ctx.R13 = (_sp + 16u);
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, enableMod: (_tmp & 1u) != 0u);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1u) != 0u);
                     if ((_tmp & 0xFFFFFFFEu) != _rtgt)
                     {
                         switch (_tmp & 0xFFFFFFFEu)

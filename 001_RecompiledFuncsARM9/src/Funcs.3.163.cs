@@ -43,7 +43,7 @@ public static partial class Funcs
             Write32(ctx.R13 + 16, ctx.R7);
             Write32(ctx.R13 + 20, ctx.R14);
 
-            Cycles -= SequentialSaving(ctx.R13, 6, thumb: true);
+            Cycles -= SequentialSaving(ctx.R13, 6, true);
 
             ctx.R5 = ctx.R0;
             ctx.R1 = Word(ctx.R5 + 28u);
@@ -147,7 +147,7 @@ L_020a890e:
             ctx.R7 = Read32(ctx.R13 + 16);
             uint returnTarget = Read32(ctx.R13 + 20);
 
-            Cycles -= SequentialSaving(ctx.R13, 6, thumb: false);
+            Cycles -= SequentialSaving(ctx.R13, 6, false);
 
             ctx.R13 += 24u;
 

@@ -45,7 +45,7 @@ public static partial class Funcs {
                 uint lhs = ctx.R2;
                 ctx.Z = lhs == 0;
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B8, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B8, true);
                     goto L_020B09B8;
                 }
             }
@@ -57,7 +57,7 @@ public static partial class Funcs {
                 uint aluResult = lhs - rhs;
                 ctx.Z = aluResult == 0;
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09D0, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09D0, true);
                     goto L_020B09D0;
                 }
             }
@@ -72,7 +72,7 @@ public static partial class Funcs {
                 ctx.V = ((lhs ^ rhs) & (lhs ^ aluResult)) >> 31 != 0;
                 // Any mode other than 0, 1 or 2 returns -1 without touching memory.
                 if (!ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09E4, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09E4, true);
                     goto L_020B09E4;
                 }
             }
@@ -91,7 +91,7 @@ public static partial class Funcs {
                 // This is a signed compare: a target above the bound fails, and a target equal to
                 // the bound is accepted. With bound 100, R1 120 returns -1 while R1 100 is stored.
                 if (!ctx.Z && ctx.N == ctx.V) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09AE, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09AE, true);
                 } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B09A0u, 2, true);
                     {
@@ -104,7 +104,7 @@ public static partial class Funcs {
                         // At this point the target is no greater than the bound. It is stored only
                         // if it is not negative; otherwise execution falls into the -1 path below.
                         if (ctx.N == ctx.V) {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B4, preferTaken: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B4, true);
                             goto L_020B09B4;
                         }
                     }
@@ -154,7 +154,7 @@ public static partial class Funcs {
             }
             // The accepted target is in R1 on every path into this block.
             NTRModern.ARM9.Memory.Write32(ctx.R0 + 0xC, ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09EA, preferTaken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09EA, true);
             goto L_020B09EA;
 
         L_020B09B8:
@@ -176,7 +176,7 @@ public static partial class Funcs {
                 ctx.C = lhs >= rhs;
                 ctx.V = ((lhs ^ rhs) & (lhs ^ aluResult)) >> 31 != 0;
                 if (!ctx.Z && ctx.N == ctx.V) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09C6, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09C6, true);
                 } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B09C0u, 2, true);
                     {
@@ -189,7 +189,7 @@ public static partial class Funcs {
                         // A target between 0 and the bound goes to the store; a negative one falls
                         // into the -1 path.
                         if (ctx.N == ctx.V) {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09CC, preferTaken: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09CC, true);
                             goto L_020B09CC;
                         }
                     }
@@ -232,7 +232,7 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.FetchCycles(0x020B09C0u, 2, true);
             // Mode 0 holds its target in R2, unlike modes 1 and 2.
             NTRModern.ARM9.Memory.Write32(ctx.R0 + 0xC, ctx.R2);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09EA, preferTaken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09EA, true);
             goto L_020B09EA;
 
         L_020B09D0:
@@ -251,7 +251,7 @@ public static partial class Funcs {
                 ctx.C = lhs >= rhs;
                 ctx.V = ((lhs ^ rhs) & (lhs ^ aluResult)) >> 31 != 0;
                 if (ctx.N != ctx.V) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09DC, preferTaken: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09DC, true);
                 } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B09C0u, 2, true);
                     {
@@ -264,7 +264,7 @@ public static partial class Funcs {
                         // A non-negative target reaches the store through 0x020B09E2; a negative
                         // one falls into the -1 path.
                         if (ctx.N == ctx.V) {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09E2, preferTaken: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09E2, true);
                             goto L_020B09E2;
                         }
                     }
@@ -306,7 +306,7 @@ public static partial class Funcs {
         L_020B09E2:
         Scheduler.Cycles += CPUTiming.FetchCycles(0x020B09E0u, 1, true);
             // Shares the store block with mode 2, since both modes hold the target in R1.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B4, preferTaken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020B09B4, true);
             goto L_020B09B4;
 
         L_020B09E4:

@@ -44,7 +44,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(stage_16 + 4, ctx.R3);
                 Memory.Write32(stage_16 + 8, ctx.R4);
                 Memory.Write32(stage_16 + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(stage_16, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(stage_16, 4, true);
                 ctx.R13 = sp_16 - 16;
                 ctx.R1 = 2;
                 ctx.R2 = ctx.R13;
@@ -132,7 +132,7 @@ L4:
                 ctx.R3 = Memory.Read32(stage_16_0 + 4);
                 ctx.R4 = Memory.Read32(stage_16_0 + 8);
                 uint return_29 = Memory.Read32(stage_16_0 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(stage_16_0, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(stage_16_0, 4, false);
                 ctx.R13 = sp_16_0 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_29, (return_29 & 1) != 0);
                 if ((return_29 & 0xFFFFFFFEu) != lastToken)

@@ -34,7 +34,7 @@ public static partial class Funcs
             uint addr0 = spPush0 - 0x8;
             Memory.Write32(addr0, ctx.R4);
             Memory.Write32(addr0 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 2);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 2, true);
             ctx.R13 = spPush0 - 0x8;
             // Adding zero copies the incoming pointer into R4, which keeps it across both calls. C
             // and V always come out clear.

@@ -27,7 +27,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x20096B8u)) goto L_20096B8;
                 if (Recomp.TakePendingResume(0x20096BEu)) goto L_20096BE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 4, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 4, true);
             Recomp.NoteBlock(ctx, 0x2009684u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2009684u);
             {
@@ -39,7 +39,7 @@ public static partial class Funcs
                 // LR is saved because the calls below overwrite R14. Every return goes through the
                 // popped copy.
                 Memory.Write32(_sp + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, T: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, true);
                 ctx.R13 = _addr - 16u;
             }
             // The time pointer moves to R4 so it survives the date call, since FUN_0200960C
@@ -50,7 +50,7 @@ public static partial class Funcs
             ctx.C = ctx.R4 < ctx.R1;
             ctx.V = (int)((ctx.R1 ^ ctx.R4) & (0u ^ ctx.R4)) < 0;
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200960Cu, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200960Cu, true);
                 // Bit 0 is set in this return address so the callee returns in Thumb state to
                 // 0x200968C.
                 ctx.R14 = 0x200968Du;
@@ -62,7 +62,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200968Cu)) return;
             }
         L_200968C:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 5, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 5, true);
             ctx.R5 = 0u;
             ctx.R5 = ~ctx.R5;
             ctx.R6 = ctx.R0;
@@ -71,10 +71,10 @@ public static partial class Funcs
             ctx.Z = ctx.R6 - ctx.R5 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200969Cu, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200969Cu, true);
                 goto L_200969C;
             }
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009680u, 3, T: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2009680u, 3, true);
             ctx.R0 = ctx.R5;
             // Both halves are set to -1, so the 64-bit result is -1.
             ctx.R1 = ctx.R5 + 0u;
@@ -90,10 +90,10 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_sp + 4);
                 ctx.R6 = Memory.Read32(_sp + 8);
                 _w3 = Memory.Read32(_sp + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, T: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false);
                 ctx.R13 = _addr + 16u;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(_w3, T: (_w3 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_w3, (_w3 & 1u) != 0u);
             if ((_w3 & ~1u) != entryLR)
             {
                 switch (_w3 & ~1u)
@@ -110,11 +110,11 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _savedLR, entryLR);
             }
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, fieldMask: 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         L_200969C:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 2, T: true) + CPUTiming.FetchCycles(0x20096A0u, 1, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2009680u, 2, true) + CPUTiming.FetchCycles(0x20096A0u, 1, true);
             ctx.R4 = ctx.R4 + 0u;
             ctx.N = (int)ctx.R4 < 0;
             ctx.Z = ctx.R4 == 0u;
@@ -122,7 +122,7 @@ public static partial class Funcs
             ctx.V = (int)((ctx.R4 ^ (ctx.R4 + 0u)) & (0u ^ (ctx.R4 + 0u))) < 0;
             ctx.R0 = ctx.R4;
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200966Cu, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200966Cu, true);
                 ctx.R14 = 0x20096A3u;
                 Recomp.PushActiveCall(0x20096A2u);
                 Funcs.FUN_0200966C(ctx);
@@ -130,22 +130,22 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20096A2u)) return;
             }
         L_20096A2:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 3, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 3, true);
             ctx.R4 = ctx.R0 + 0u;
             // A seconds value equal to R5 (0xFFFFFFFF) is also treated as invalid. R5 still holds
             // -1 and R2 is set to -1, so both halves return -1.
             ctx.Z = ctx.R4 - ctx.R5 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20096ACu, T: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20096ACu, true);
                 goto L_20096AC;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 2, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 2, true);
             ctx.R2 = ctx.R5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20096BEu, T: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20096BEu, true);
             goto L_20096BE;
         L_20096AC:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 6, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20096C4u);
             // Passes the day count, sign-extended from R6 into R0:R1, and 86400 (24*60*60) in
             // R2:R3 to FUN_020185C8. Its 64-bit result is read back from R0:R1.
@@ -158,7 +158,7 @@ public static partial class Funcs
             ctx.Z = 0u == 0u;
             ctx.R3 = 0u;
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20185C8u, T: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20185C8u, false);
                 ctx.R14 = 0x20096B9u;
                 Recomp.PushActiveCall(0x20096B8u);
                 Funcs.FUN_020185C8(ctx);
@@ -166,7 +166,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20096B8u)) return;
             }
         L_20096B8:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 3, T: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20096A0u, 3, true);
             // 64-bit add of the seconds, sign-extended from R4, to that result. The low word goes
             // to R5; the high word is R1 plus the sign word plus the carry from the low add.
             ctx.R2 = (uint)((int)ctx.R4 >> 31);
@@ -176,7 +176,7 @@ public static partial class Funcs
         L_20096BE:;
             do
             {
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20096A0u, 1, T: true) + CPUTiming.FetchCycles(0x20096C0u, 2, T: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20096A0u, 1, true) + CPUTiming.FetchCycles(0x20096C0u, 2, true);
                 // R5:R2 becomes the 64-bit result in R0:R1.
                 ctx.R0 = ctx.R5;
                 ctx.N = (int)(ctx.R2 + 0u) < 0;
@@ -191,10 +191,10 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_sp + 4);
                     ctx.R6 = Memory.Read32(_sp + 8);
                     _w3 = Memory.Read32(_sp + 12);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, T: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false);
                     ctx.R13 = _addr + 16u;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(_w3, T: (_w3 & 1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(_w3, (_w3 & 1u) != 0u);
                 if ((_w3 & ~1u) == entryLR) goto L_200966C;
                 switch (_w3 & ~1u)
                 {
@@ -212,7 +212,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, _savedLR2, entryLR);
         L_200966C:;
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, fieldMask: 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         }

@@ -1,13 +1,10 @@
 using System;
 using LibRecomp;
-using static LibRecomp.ARM9.Intrinsics;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.CPUTiming;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Scheduler.Range;
-using static LibRecomp.ARM9.HWIO;
 
 namespace RecompiledFuncs.ARM9;
 

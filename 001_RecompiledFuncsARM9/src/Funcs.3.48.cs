@@ -20,7 +20,7 @@ public static partial class Funcs {
             NoteBlock(ctx, 0x02282f8c);
             if (Cycles >= NextEvent) { HandleEvents(ctx, 0x02282f8c); }
             uint push02282f8c_new_sp = ctx.R13 - 16u, push02282f8c_addr = push02282f8c_new_sp; Write32(push02282f8c_addr, ctx.R0); Write32(push02282f8c_addr + 4u, ctx.R1); Write32(push02282f8c_addr + 8u, ctx.R2); Write32(push02282f8c_addr + 12u, ctx.R3);
-            Cycles -= SequentialSaving(push02282f8c_new_sp, 4, thumb:true);
+            Cycles -= SequentialSaving(push02282f8c_new_sp, 4, true);
             ctx.R13 = ctx.R13 - 16;
             Funcs.OV2_FUN_02282F8E(ctx);
         }

@@ -43,7 +43,7 @@ public static partial class Funcs
             // 0x021166b4 = 0x021166ac + 8, the slot written above.
             ctx.R0 = 0x021166b4u;
             // 0xFA << 2 = 0x3E8, which is 1000.
-            uint val_4 = ctx.R1 << 0x2u;
+            uint val_4 = ctx.R1 << 0x2;
             ctx.N = ((int)(val_4) < 0) ? true : false;
             ctx.Z = (val_4 == 0) ? true : false;
             ctx.C = ((ctx.R1 & 0x40000000u) != 0) ? true : false;

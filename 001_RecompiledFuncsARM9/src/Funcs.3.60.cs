@@ -3,7 +3,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
 using static RecompiledFuncs.ARM9.Funcs;
-using static LibRecomp.ARM9.HardwareIO;
 
 
 namespace RecompiledFuncs.ARM9;

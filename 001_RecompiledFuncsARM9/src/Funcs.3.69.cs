@@ -16,10 +16,10 @@ public static partial class Funcs
             Recomp.NoteEntry(0x02024EFC);
             uint returnAddress = ctx.R14 & 0xFFFFFFFE;
             // This is a leaf with no call, so it has no resume point and no stack frame.
-            Scheduler.Cycles += CPUTiming.FetchCycles(Address: 0x02024ee0, Count: 2, IsCode: true) + CPUTiming.FetchCycles(Address: 0x02024f00, Count: 3, IsCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02024ee0, 2, true) + CPUTiming.FetchCycles(0x02024f00, 3, true);
             Recomp.NoteBlock(ctx, address: 0x02024EFC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, blockStart: 0x02024EFC); }
-            Scheduler.Cycles += CPUTiming.ReadWordCycles(Address: 0x02024f08);
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02024f08);
             ctx.R2 = 0x04000208;
             uint mov = 0x00000001;
             ctx.N = ((int)mov < 0);
@@ -31,7 +31,7 @@ public static partial class Funcs
             Memory.Write16(ctx.R2, (ushort)ctx.R1);
             uint mov77 = ctx.R14;
             // The return goes straight through R14, since nothing was pushed.
-            Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: mov77, IsThumb: (mov77 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(mov77, (mov77 & 1) != 0);
             if ((mov77 & 0xFFFFFFFE) != returnAddress)
             {
                 // This covers 0x02024EFE up to 0x02024F0B, just below the next routine.

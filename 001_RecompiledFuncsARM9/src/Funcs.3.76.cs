@@ -29,7 +29,7 @@ public static partial class Funcs
                     goto L_020034F4;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 2, arm: true) + CPUTiming.FetchCycles(0x020034E0u, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034C0u, 2, true) + CPUTiming.FetchCycles(0x020034E0u, 2, true);
 
             Recomp.NoteBlock(ctx, 0x020034DC);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -40,7 +40,7 @@ public static partial class Funcs
                 Memory.Write32(temp_r13_4 - 0xC, ctx.R4);
                 Memory.Write32(temp_r13_4 - 0x8, ctx.R5);
                 Memory.Write32(temp_r13_4 - 0x4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x10, 4, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x10, 4, true);
                 ctx.R13 = temp_r13_4 - 0x10;
             }
 
@@ -64,7 +64,7 @@ public static partial class Funcs
                 return;
 
             L_020034E4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 5, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 5, true);
 
             {
                 // This copy updates only C and V. N and Z are set by the move of 1 that follows.
@@ -95,7 +95,7 @@ public static partial class Funcs
                 return;
 
             L_020034EE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 3, true);
 
             {
                 var lhs = ctx.R4;
@@ -117,7 +117,7 @@ public static partial class Funcs
                 return;
 
             L_020034F4:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020034E0u, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020034E0u, 1, true);
 
             {
                 var temp_r13_236 = ctx.R13;
@@ -125,7 +125,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(temp_r13_236 + 0x4);
                 ctx.R5 = Memory.Read32(temp_r13_236 + 0x8);
                 var temp_r15_236 = Memory.Read32(temp_r13_236 + 0xC);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_236, 4, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_236, 4, false);
                 ctx.R13 = temp_r13_236 + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_r15_236, (temp_r15_236 & 1) != 0);
                 if ((temp_r15_236 & ~1u) != returnAddress)

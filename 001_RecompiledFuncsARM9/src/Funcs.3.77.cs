@@ -20,7 +20,7 @@ public static partial class Funcs {
             if (HasPendingResume) {
                 if (TakePendingResume(0x02027390)) goto L0;
             }
-            Scheduler.Cycles += FetchCycles(0x02027380, (byte)3, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027380, (byte)3, true);
             NoteBlock(ctx, 0x02027388);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02027388);
             ctx.R0 = Word(ctx.R0);
@@ -32,7 +32,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += JumpCycles(0x02027390, true);
             }
             else {
-                Scheduler.Cycles += FetchCycles(0x02027380, (byte)1, isData: true);
+                Scheduler.Cycles += FetchCycles(0x02027380, (byte)1, true);
                 // Example: −300 becomes 300. 0x80000000 negates to itself and remains negative.
                 uint negated = 0u - ctx.R0;
                 ctx.N = (int)negated < 0;
@@ -42,7 +42,7 @@ public static partial class Funcs {
                 ctx.R0 = negated;
             }
         L0:
-            Scheduler.Cycles += FetchCycles(0x02027380, (byte)1, isData: true);
+            Scheduler.Cycles += FetchCycles(0x02027380, (byte)1, true);
             uint return_pop = ctx.R14;
             Scheduler.Cycles += JumpCycles(return_pop, (return_pop & 1u) != 0u);
             if ((return_pop & 0xFFFFFFFEu) != return_address) {

@@ -4,7 +4,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
@@ -27,7 +26,7 @@ public static partial class Funcs {
 				if (TakePendingResume(0x0202_9B38)) goto L0x0202_9B38;
 				if (TakePendingResume(0x0202_9B42)) goto L0x0202_9B42;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B00, 9, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B00, 9, true);
 			NoteBlock(ctx, 0x0202_9B08u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0202_9B08);
 			uint t1 = ctx.R13;
@@ -52,7 +51,7 @@ public static partial class Funcs {
 			if (!ctx.Z) {
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_9B24, true);
 			} else {
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B00, 3, isCode: true)+CPUTiming.FetchCycles(0x0202_9B20, 2, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B00, 3, true)+CPUTiming.FetchCycles(0x0202_9B20, 2, true);
 			// For the marker, the header's 30-bit size is passed with bit 31 set, so 0xC0000040
 			// becomes 0x80000040. For zero, the bare size 0x40 is passed. Any other value passes
 			// through unchanged.
@@ -64,19 +63,19 @@ public static partial class Funcs {
 			goto L0x0202_9B2E;
 			}
 			L0x0202_9B24:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 2, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 2, true);
 			uint t6 = (uint)((int)ctx.R2 & 0xFFFFFFFF);
 			ctx.Z = t6 == 0;
 			if (!ctx.Z) {
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_9B2E, true);
 			} else {
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 3, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 3, true);
 			ctx.R2 = Word(ctx.R0+12U);
 			ctx.R2 = (uint)((int)ctx.R2 << 2);
 			ctx.R2 = ctx.R2 >> 2;
 			}
 			L0x0202_9B2E:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 4, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 4, true);
 			ctx.R3 = 0U;
 			// The byte at R0+2 is cleared before the call, whose stack argument points at it.
 			Write8(ctx.R4+2U, (byte)ctx.R3);
@@ -86,11 +85,11 @@ public static partial class Funcs {
 			if (ctx.Z) {
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_9B38, true);
 			} else {
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 1, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 1, true);
 			ctx.R3 = ctx.R1;
 			}
 			L0x0202_9B38:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 4, isCode: true)+CPUTiming.FetchCycles(0x0202_9B40, 1, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B20, 4, true)+CPUTiming.FetchCycles(0x0202_9B40, 1, true);
 			uint t8 = ctx.R4;
 			uint t9 = 2U;
 			uint t10 = t8 + t9;
@@ -112,7 +111,7 @@ public static partial class Funcs {
 				return;
 			}
 			L0x0202_9B42:
-			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9B40, 6, isCode: true);
+			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9B40, 6, true);
 			ctx.R0 = 1U;
 			ctx.R1 = Halfword(ctx.R4+4U);
 			// The carry of a shift left by 14 comes from bit 18 of the value 1, so it is always
@@ -131,7 +130,7 @@ public static partial class Funcs {
 			ctx.R4 = Read32(t14+4U);
 			ctx.R5 = Read32(t14+8U);
 			uint t15 = Read32(t14+12U);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(t14, 4, isCode: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(t14, 4, false);
 			ctx.R13 = t13+16;
 			Scheduler.Cycles += CPUTiming.JumpCycles(t15, (t15 & 1) != 0);
 			if ((t15 & 0xFFFFFFFE) == t0) goto L_Return;

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static RecompFuncRegistry;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -28,7 +28,7 @@ public static partial class Funcs
                     goto L_0203D38A;
             }
             // stmdb r13!,{r4,lr}
-            Scheduler.Cycles += FetchCycles(0x0203D360, 4, isCode: true) + FetchCycles(0x0203D380, 1, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D360, 4, true) + FetchCycles(0x0203D380, 1, true);
             NoteBlock(ctx, 0x0203D378);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D378);
@@ -54,7 +54,7 @@ public static partial class Funcs
             ctx.R1 = ctx.R0 - 1u;
             // L0203D382:
             L_0203D382:
-            Scheduler.Cycles += FetchCycles(0x0203D380, 3, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D380, 3, true);
             NoteBlock(ctx, 0x0203D382);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D382);
@@ -70,11 +70,11 @@ public static partial class Funcs
             // beq L0203D38A
             if (ctx.Z)
             {
-                Scheduler.Cycles += JumpCycles(0x0203D38A, isCode: true);
+                Scheduler.Cycles += JumpCycles(0x0203D38A, true);
                 goto L_0203D38A;
             }
             // Only entries not equal to -1 reach this increment.
-            Scheduler.Cycles += FetchCycles(0x0203D380, 1, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D380, 1, true);
             // add r0,r0,#1
             ctx.R0 = ctx.R0 + 1u;
             // L0203D38A:
@@ -83,17 +83,17 @@ public static partial class Funcs
             {
                 // R4 is incremented before the test, so the body runs for R4 = 0 to 3 and the loop
                 // ends when R4 reaches 4.
-                Scheduler.Cycles += FetchCycles(0x0203D380, 3, isCode: true);
+                Scheduler.Cycles += FetchCycles(0x0203D380, 3, true);
                 // add r4,r4,#1
                 ctx.R4 = ctx.R4 + 1u;
                 { var __rhs = 4u; var __a2 = ctx.R4; var __result = __a2 - __rhs; ctx.N = (int)__result < 0; ctx.Z = __result == 0; ctx.C = __a2 >= __rhs; ctx.V = (int)((__a2 ^ __rhs) & (__a2 ^ __result)) < 0; };
                 // blt L0203D382
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += JumpCycles(0x0203D382, isCode: true);
+                    Scheduler.Cycles += JumpCycles(0x0203D382, true);
                     goto L_0203D382;
                 }
-                Scheduler.Cycles += 1L + FetchCycles(0x0203D380, 1, isCode: true);
+                Scheduler.Cycles += 1L + FetchCycles(0x0203D380, 1, true);
                 // ldmia r13!,{r4,pc}
                 {
                     var __spAt = ctx.R13;

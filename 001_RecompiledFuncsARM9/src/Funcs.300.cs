@@ -7,7 +7,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // FUN_020D08BC — push, loop over table entries with bl, bl, pop
         public static void FUN_020D08BC(RecompContext ctx)

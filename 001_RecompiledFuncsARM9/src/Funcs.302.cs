@@ -3,7 +3,6 @@ using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static RecompiledFuncs.ARM9.BIOS;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using Memory = NTRModern.ARM9.Memory;
-using MMIO = LibRecomp.ARM9.MMIO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 #pragma warning disable CS0168
 

@@ -25,7 +25,7 @@ public static partial class Funcs
             uint ia = ctx.R14 & 0xFFFFFFFE;
             // Fetch cost is keyed by the 32-byte line that holds the code. 0x020005DC with its low
             // five bits cleared gives 0x020005C0.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020005C0, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020005C0, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020005DC);
             // Events run only at block boundaries, so pending hardware work catches up before the
             // service call reads memory or registers.
@@ -33,12 +33,12 @@ public static partial class Funcs
             // Charges the branch to 0xFFFF0008 that the SWI takes before the service itself runs.
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0xFFFF0008);
             LibRecomp.ARM9.Recomp.SWI(ctx, 0xC);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020005DE, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020005DE, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020005DE);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020005DE);
             {
                 uint lr = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, sequential: (lr & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 0x1u) != 0);
                 // R14 can differ from the entry value after the service or after events. A
                 // different target is dispatched instead of returning.
                 if ((lr & 0xFFFFFFFEu) != ia)
@@ -67,17 +67,17 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.NoteEntry(0x02000662);
             uint ia = ctx.R14 & 0xFFFFFFFE;
             // Same sequence as FUN_020005DC. 0x02000662 lies in the line at 0x02000660.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000660, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000660, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000662);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000662);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0xFFFF0008);
             LibRecomp.ARM9.Recomp.SWI(ctx, 0x11);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000664, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000664, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000664);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000664);
             {
                 uint lr = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, sequential: (lr & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 0x1u) != 0);
                 if ((lr & 0xFFFFFFFEu) != ia)
                 {
                     if ((lr & 0xFFFFFFFEu) - 0x02000664 < 0x2) throw LibRecomp.ARM9.Recomp.JumpError("FUN_02000662", 0x02000664, lr);
@@ -96,17 +96,17 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x020006C2);
             uint ia = ctx.R14 & 0xFFFFFFFE;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020006C0, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020006C0, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020006C2);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020006C2);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0xFFFF0008);
             LibRecomp.ARM9.Recomp.SWI(ctx, 0xD);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020006C4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020006C4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020006C4);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020006C4);
             {
                 uint lr = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, sequential: (lr & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 0x1u) != 0);
                 if ((lr & 0xFFFFFFFEu) != ia)
                 {
                     if ((lr & 0xFFFFFFFEu) - 0x020006C4 < 0x2) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020006C2", 0x020006C4, lr);
@@ -125,17 +125,17 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x02000732);
             uint ia = ctx.R14 & 0xFFFFFFFE;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000720, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000720, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000732);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000732);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0xFFFF0008);
             LibRecomp.ARM9.Recomp.SWI(ctx, 0xB);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000734, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000734, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000734);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000734);
             {
                 uint lr = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, sequential: (lr & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 0x1u) != 0);
                 if ((lr & 0xFFFFFFFEu) != ia)
                 {
                     if ((lr & 0xFFFFFFFEu) - 0x02000734 < 0x2) throw LibRecomp.ARM9.Recomp.JumpError("FUN_02000732", 0x02000734, lr);
@@ -154,17 +154,17 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x0200078C);
             uint ia = ctx.R14 & 0xFFFFFFFE;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000780, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000780, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200078C);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0200078C);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0xFFFF0008);
             LibRecomp.ARM9.Recomp.SWI(ctx, 0x6);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200078E, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200078E, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200078E);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0200078E);
             {
                 uint lr = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, sequential: (lr & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 0x1u) != 0);
                 if ((lr & 0xFFFFFFFEu) != ia)
                 {
                     if ((lr & 0xFFFFFFFEu) - 0x0200078E < 0x2) throw LibRecomp.ARM9.Recomp.JumpError("FUN_0200078C", 0x0200078E, lr);
@@ -203,7 +203,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x02000908)) goto id_L10;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x0200090c)) goto id_L11;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 2, false);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000800);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000800);
             // R12 is 0x04000000. It serves both as the base for the next accesses and as the value
@@ -212,7 +212,7 @@ public static partial class Funcs
             // Stores the base value itself at 0x04000208 (base + 520) before the wait loop.
             NTRModern.ARM9.Memory.Write32(ctx.R12 + 520u, ctx.R12);
             id_L0:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 3, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 3, false);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02000808);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000808);
             // Spins until the halfword at 0x04000006 reads zero. The value can only change because
@@ -234,7 +234,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000808);
                 goto id_L0;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02000a78);
             ctx.R14 = 0x02000818;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x02000818);
@@ -244,7 +244,7 @@ public static partial class Funcs
             // unwind reaches the caller.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000818)) return;
             id_L1:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 2, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000820, 8, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000840, 8, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000860, 6, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000800, 2, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000820, 8, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000840, 8, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000860, 6, false);
             // R13 is banked per ARM processor mode, so the mode is written first and R13 is set
             // after it. Mode 0x13 gets 0x027E0000 + 0x3FC0 = 0x027E3FC0.
             ctx.R0 = 19u;
@@ -306,7 +306,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000878)) return;
             id_L2:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000860, 2, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000860, 2, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 2, false);
             ctx.R0 = 0u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02000920);
             ctx.R1 = 83886080u;
@@ -318,7 +318,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000888)) return;
             id_L3:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 4, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 4, false);
             ctx.R0 = 512u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02000924);
             ctx.R1 = 117440512u;
@@ -330,7 +330,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000898)) return;
             id_L4:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 2, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000880, 2, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02000928);
             // R1 = 0x02000B88. The word at 0x02000B9C (+20) is loaded into R0 as the argument for
             // FUN_02000950.
@@ -343,7 +343,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020008a4)) return;
             id_L5:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020009fc);
             ctx.R14 = 0x020008a8;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020008a8);
@@ -351,7 +351,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020008a8)) return;
             id_L6:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 5, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 5, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02000928);
             // Start and end words come from 0x02000B94 and 0x02000B98. R3 keeps the start for the
             // cache pass below.
@@ -361,7 +361,7 @@ public static partial class Funcs
             ctx.R3 = ctx.R1;
             ctx.R0 = 0u;
             id_L7:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008a0, 1, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 2, false);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020008bc);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020008bc);
             {
@@ -382,12 +382,12 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020008bc);
                 goto id_L7;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 1, false);
             // The start is rounded down to a 32-byte line so the first partial line is included.
             // For example, 0x020AB0C4 becomes 0x020AB0C0.
             ctx.R1 = ctx.R3 & 0xffffffe0U;
             id_L8:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 5, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008e0, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008c0, 5, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008e0, 1, false);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020008cc);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020008cc);
             // Standard CP15 c7 operations run once per 32-byte line. R0, which is still zero, goes
@@ -413,7 +413,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020008cc);
                 goto id_L8;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008e0, 7, sequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020008e0, 7, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x0200092c);
             // 0x03000000 - 100 = 0x02FFFF9C receives R0, which is still zero.
             ctx.R1 = 50331548u;
@@ -434,23 +434,23 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000904)) return;
             id_L9:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, sequential: false);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202b020, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202b020, true);
             ctx.R14 = 0x02000908;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x02000908);
             Funcs.FUN_0202B020(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02000908)) return;
             id_L10:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, sequential: false);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0201aa1c, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 1, false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0201aa1c, true);
             ctx.R14 = 0x0200090c;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0200090c);
             Funcs.FUN_0201AA1C(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200090c)) return;
             id_L11:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 3, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02000900, 3, false);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02000934);
             // The entry target 0x02000BC5 has bit 0 set, so the jump goes to 0x02000BC4 and is
             // timed as sequential.
@@ -461,7 +461,7 @@ public static partial class Funcs
             ctx.R14 = 0xFFFF0000u;
             {
                 uint _ibt797 = ctx.R1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_ibt797, sequential: (_ibt797 & 0x1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_ibt797, (_ibt797 & 0x1u) != 0);
                 if ((_ibt797 & 0xFFFFFFFEu) != ia)
                 {
                     // Targets that have labels in this routine are taken locally.

@@ -5,9 +5,9 @@ namespace RecompiledFuncs.ARM9;
 /// <summary>
 /// ARM9 Functions.
 /// </summary>
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Address range: 0x020d13b8 - 0x020d13e0
@@ -23,7 +23,7 @@ public static class Funcs
             if (LibRecomp.ARM9.Recomp.HasPendingResume)
                 goto pending_jump;
 pending_anchor_122:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411424, 4, isThumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 5, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411424, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 5, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34411448);
             // Pending scheduler events run at the start of the block, before any of its memory
             // accesses.
@@ -37,7 +37,7 @@ pending_anchor_122:
                 NTRModern.ARM9.Memory.Write32(t1 + 4u, ctx.R14);
                 // A two-word sequential burst costs less than two single stores, so the saving is
                 // taken back off the cycle count.
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t1, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t1, 2, true);
                 // SP moves only after both words are stored, matching push, which writes below the
                 // old SP.
                 ctx.R13 = t0 - 8u;
@@ -72,7 +72,7 @@ pending_anchor_122:
             uint computedTarget0 = ctx.R1;
             // blx r1
             ctx.R14 = 34411467u; // 0x020d13ca | 1
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget0, isThumb: (computedTarget0 & 1u) != 0);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget0, (computedTarget0 & 1u) != 0);
             ctx.R14 = 34411467u;
             // The target comes from a loaded pointer, so it is resolved at run time. Bit 0 of the
             // target selects Thumb for timing.
@@ -82,7 +82,7 @@ pending_anchor_122:
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411466u))
                 return;
 pending_anchor_161:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 3, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 3, true);
             // movs r0, r4
             {
                 uint t0 = ctx.R4;
@@ -95,7 +95,7 @@ pending_anchor_161:
                 ctx.R0 = t2;
             }
             // bl 0x020d1298 (FUN_020D1298)
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411160, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411160, true);
             // Return address is the next instruction with bit 0 set, so the callee returns in
             // Thumb state.
             ctx.R14 = 34411473u;//0x020d13d0 | 1;
@@ -107,7 +107,7 @@ pending_anchor_161:
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411472u))
                 return;
 pending_anchor_223:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 3, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 3, true);
             // movs r0, r4
             {
                 uint t0 = ctx.R4;
@@ -120,7 +120,7 @@ pending_anchor_223:
                 ctx.R0 = t2;
             }
             // bl 0x0205799c (FUN_0205799C)
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33913244, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33913244, true);
             ctx.R14 = 34411479u;//0x020d13d6 | 1;
             LibRecomp.ARM9.Recomp.PushActiveCall(34411478);
             Funcs.FUN_0205799C(ctx);
@@ -128,7 +128,7 @@ pending_anchor_223:
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411478u))
                 return;
 pending_anchor_285:
-            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 2, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34411456, 2, true);
             // movs r0, r4
             {
                 uint t0 = ctx.R4;
@@ -146,9 +146,9 @@ pending_anchor_285:
                 uint t1 = t0;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(t1);
                 uint t2 = NTRModern.ARM9.Memory.Read32(t1 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t1, 2, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t1, 2, false);
                 ctx.R13 = t0 + 8u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t2, isThumb: (t2 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t2, (t2 & 1u) != 0);
                 // Usual exit: the popped address is the caller's own return address.
                 if ((t2 & 0xFFFFFFFEu) != r14Thumb)
                 {
@@ -194,7 +194,7 @@ pending_jump:
             if (LibRecomp.ARM9.Recomp.HasPendingResume)
                 goto pending_jump;
 pending_anchor_124:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 4, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34411488);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 34411488);
@@ -206,7 +206,7 @@ pending_anchor_124:
                 NTRModern.ARM9.Memory.Write32(t3 + 4u, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(t3 + 8u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(t3 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t3, 4, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t3, 4, true);
                 ctx.R13 = t0 - 16u;
             }
             // movs r5, r0
@@ -223,7 +223,7 @@ pending_anchor_124:
                 ctx.R5 = t4;
             }
             // bl 0x020d12c0 (FUN_020D12C0)
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411200, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411200, true);
             ctx.R14 = 34411497u;//0x020d13e8 | 1;
             LibRecomp.ARM9.Recomp.PushActiveCall(34411496);
             Funcs.FUN_020D12C0(ctx);
@@ -231,7 +231,7 @@ pending_anchor_124:
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411496u))
                 return;
 pending_anchor_185:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 3, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 3, true);
             // movs r4, r0
             {
                 uint t2 = ctx.R0;
@@ -246,7 +246,7 @@ pending_anchor_185:
                 ctx.R4 = t6;
             }
             // bl 0x02026f4c (FUN_02026F4C)
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33713996, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33713996, true);
             ctx.R14 = 34411503u;//0x020d13ee | 1;
             LibRecomp.ARM9.Recomp.PushActiveCall(34411502);
             Funcs.FUN_02026F4C(ctx);
@@ -254,7 +254,7 @@ pending_anchor_185:
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411502u))
                 return;
 pending_anchor_247:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 2, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 2, true);
             // tst.w r0, r0
             {
                 uint t2 = ctx.R0;
@@ -263,10 +263,10 @@ pending_anchor_247:
             // beq #52
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411518, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411518, true);
                 goto pending_anchor_257;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 5, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 5, true);
             // add r5, #24
             ctx.R5 = ctx.R5 + 24u;
             // movs r0, r5
@@ -287,19 +287,19 @@ pending_anchor_247:
             // blx r1
             uint computedTarget16 = ctx.R1;
             ctx.R14 = 34411517u; // 0x020d13fc | 1
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget16, isThumb: (computedTarget16 & 1u) != 0);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget16, (computedTarget16 & 1u) != 0);
             ctx.R14 = 34411517u;
             LibRecomp.ARM9.Recomp.LookupFunc(computedTarget16)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411516u))
                 return;
 pending_anchor_331:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 1, isThumb: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411532, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34411532, true);
             // The nonzero path skips the other branch and goes straight to the shared exit.
             goto pending_anchor_362;
 // Also entered through resume or a popped address equal to 0x020D13FE.
 pending_anchor_257:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 1, isThumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34411520, 6, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34411488, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34411520, 6, true);
             // add r5, #24
             ctx.R5 = ctx.R5 + 24u;
             // movs r0, r5
@@ -328,14 +328,14 @@ pending_anchor_257:
             // blx r3
             uint computedTarget20 = ctx.R3;
             ctx.R14 = 34411533u; // 0x020d140c | 1
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget20, isThumb: (computedTarget20 & 1u) != 0);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(computedTarget20, (computedTarget20 & 1u) != 0);
             ctx.R14 = 34411533u;
             LibRecomp.ARM9.Recomp.LookupFunc(computedTarget20)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34411532u))
                 return;
 // Both branches join here. R0 is reloaded from R4 before the return.
 pending_anchor_362:
-            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34411520, 2, isThumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34411520, 2, true);
             // movs r0, r4
             {
                 uint t2 = ctx.R4;
@@ -355,9 +355,9 @@ pending_anchor_362:
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(t3 + 4);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(t3 + 8);
                 uint tFin4 = NTRModern.ARM9.Memory.Read32(t3 + 12);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t3, 4, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t3, 4, false);
                 ctx.R13 = t2 + 16u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tFin4, isThumb: (tFin4 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tFin4, (tFin4 & 1u) != 0);
                 if ((tFin4 & 0xFFFFFFFEu) != r14Thumb)
                 {
                     if ((tFin4 & 0xFFFFFFFEu) == 34411516) { goto pending_anchor_331; }

@@ -4,7 +4,6 @@ using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Multiply;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs

@@ -20,7 +20,7 @@ public static partial class Funcs
             // address.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02000940))
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000920, 1, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000920, 1, false);
                 Recomp.NoteBlock(ctx, 0x0200093C);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x0200093C); }
                 // R12 ends the range starting at R1, and words of R0 are stored while R1 < R12
@@ -29,7 +29,7 @@ public static partial class Funcs
                 ctx.R12 = (ctx.R1 + ctx.R2);
             }
         LAB_02000940:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 3, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 3, false);
             Recomp.NoteBlock(ctx, 0x02000940);
             // Events run at the top of a block, before its stores, once the cycle count reaches
             // the next event.
@@ -43,7 +43,7 @@ public static partial class Funcs
             }
             if (ctx.N != ctx.V) { uint storeAddress85 = ctx.R1; Write32(storeAddress85, ctx.R0); ctx.R1 = storeAddress85 + 4u; }
             if (ctx.N != ctx.V) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000940, false); goto LAB_02000940; }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 1, false);
             uint jumpTarget86 = ctx.R14;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget86, (jumpTarget86 & 0x00000001u) != 0u);
             // A changed R14 is handled as a jump. The loop label re-enters the loop, other
@@ -79,7 +79,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020009DC)) { goto LAB_020009DC; }
                 if (Recomp.TakePendingResume(0x020009F8)) { goto LAB_020009F8; }
             }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000940, 2, false);
             Recomp.NoteBlock(ctx, 0x02000950);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000950); }
             {
@@ -92,7 +92,7 @@ public static partial class Funcs
             // A zero R0 means there is nothing to unpack. This skips the register saves and the
             // cache loop and goes straight to the tail call.
             if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009F8, false); goto LAB_020009F8; }
-            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02000940, 2, isThumb: false) + CPUTiming.FetchCycles(0x02000960, 5, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02000940, 2, false) + CPUTiming.FetchCycles(0x02000960, 5, false);
             // R4-R7 are saved below the stack pointer because the decoder overwrites them. They
             // are restored before the tail call.
             uint savedFramePointer24 = ctx.R13;
@@ -102,7 +102,7 @@ public static partial class Funcs
             Write32(savedFramePointerOld24 + 8, ctx.R6);
             Write32(savedFramePointerOld24 + 12, ctx.R7);
             // This takes back the saving for four sequential stores from the cycle count.
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFramePointerOld24, 4, added: true);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFramePointerOld24, 4, true);
             ctx.R13 = savedFramePointer24 - 0x00000010u;
             // The eight bytes below R0 describe the block. The low 24 bits of the first word give
             // the compressed length, and its top byte gives the bytes to skip below R0. The second
@@ -112,7 +112,7 @@ public static partial class Funcs
             uint loadAddress25 = ctx.R0 - 0x00000008u;
             ctx.R1 = Read32(loadAddress25);
             ctx.R2 = Read32(loadAddress25 + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress25, 2, added: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress25, 2, false);
             ctx.R2 = ctx.R0 + ctx.R2;
             ctx.R3 = ctx.R0 - (ctx.R1 >> 0x18);
             ctx.R1 = ctx.R1 & 0x00FFFFFFu;
@@ -121,7 +121,7 @@ public static partial class Funcs
             // consumes R2.
             ctx.R4 = ctx.R2;
         LAB_02000974:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000960, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000960, 2, false);
             Recomp.NoteBlock(ctx, 0x02000974);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000974); }
             {
@@ -134,7 +134,7 @@ public static partial class Funcs
             // the data is used up. If that holds from the start, no bytes are written before the
             // cache loop.
             if (ctx.Z || ctx.N != ctx.V) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009D4, false); goto LAB_020009D4; }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000960, 1, isThumb: false) + CPUTiming.FetchCycles(0x02000980, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000960, 1, false) + CPUTiming.FetchCycles(0x02000980, 1, false);
             uint loadAddress28 = ctx.R3 - 0x00000001u;
             uint storeValue29 = loadAddress28;
             ctx.R3 = loadAddress28;
@@ -143,7 +143,7 @@ public static partial class Funcs
             // left.
             ctx.R6 = 0x00000008u;
         LAB_02000984:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 2, false);
             Recomp.NoteBlock(ctx, 0x02000984);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000984); }
             uint subtractionTemporary147 = ctx.R6;
@@ -152,13 +152,13 @@ public static partial class Funcs
             ctx.V = (int)((subtractionTemporary147 ^ 0x00000001u) & (subtractionTemporary147 ^ subtractionTemporary100)) < 0;
             ctx.R6 = subtractionTemporary100;
             if (ctx.N != ctx.V) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000974, false); goto LAB_02000974; }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 2, false);
             uint subtractionTemporary14834 = ctx.R5 & 0x00000080u;
             ctx.Z = subtractionTemporary14834 == 0;
             // Bit 7 set selects a back-reference. Bit 7 clear copies a single literal byte from
             // source to output.
             if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009A0, false); goto LAB_020009A0; }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 3, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000980, 3, false);
             uint loadAddress30 = ctx.R3 - 0x00000001u;
             uint storeValue31 = loadAddress30;
             ctx.R3 = loadAddress30;
@@ -169,7 +169,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009C8, false);
             goto LAB_020009C8;
         LAB_020009A0:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009A0, 6, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009A0, 6, false);
             uint loadAddress33 = ctx.R3 - 0x00000001u;
             uint storeValue34 = loadAddress33;
             ctx.R3 = loadAddress33;
@@ -192,7 +192,7 @@ public static partial class Funcs
         LAB_020009B8:
             do
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009A0, 2, isThumb: false) + CPUTiming.FetchCycles(0x020009C0, 2, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009A0, 2, false) + CPUTiming.FetchCycles(0x020009C0, 2, false);
                 Recomp.NoteBlock(ctx, 0x020009B8);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x020009B8); }
                 // The read is at R2 + R7 before R2 is decremented, and the write lands one below
@@ -212,7 +212,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009B8, false);
             } while (true);
         LAB_020009C8:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 3, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 3, false);
             uint subtractionTemporary18543 = ctx.R3;
             uint subtractionTemporary17 = ctx.R1;
             uint subtractionTemporary18544 = subtractionTemporary18543 - subtractionTemporary17;
@@ -226,7 +226,7 @@ public static partial class Funcs
             // remaining flag bits go unused.
             if (!ctx.Z && ctx.N == ctx.V) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000984, false); goto LAB_02000984; }
         LAB_020009D4:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 2, false);
             ctx.R0 = 0x00000000u;
             // Aligning down to a 32-byte line covers the first partial line. Example: 0x020FEDCC
             // becomes 0x020FEDC0.
@@ -234,7 +234,7 @@ public static partial class Funcs
         LAB_020009DC:
             do
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 1, isThumb: false) + CPUTiming.FetchCycles(0x020009E0, 5, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009C0, 1, false) + CPUTiming.FetchCycles(0x020009E0, 5, false);
                 Recomp.NoteBlock(ctx, 0x020009DC);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x020009DC); }
                 // These CP15 c7 writes drain the write buffer (with R0 zero), invalidate the
@@ -257,17 +257,17 @@ public static partial class Funcs
                 if (ctx.N == ctx.V) { break; }
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x020009DC, false);
             } while (true);
-            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020009E0, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020009E0, 1, false);
             uint loadAddress39 = ctx.R13;
             uint loadAddress40 = loadAddress39;
             ctx.R4 = Read32(loadAddress40);
             ctx.R5 = Read32(loadAddress40 + 4);
             ctx.R6 = Read32(loadAddress40 + 8);
             ctx.R7 = Read32(loadAddress40 + 12);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress40, 4, added: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress40, 4, false);
             ctx.R13 = loadAddress39 + 0x00000010u;
         LAB_020009F8:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009E0, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009E0, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000440, false);
             uint calleeReturn41 = ctx.R14;
             Funcs.FUN_02000440(ctx);
@@ -286,7 +286,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x02000A50)) { goto LAB_02000A50; }
                 if (Recomp.TakePendingResume(0x02000A6C)) { goto LAB_02000A6C; }
             }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009E0, 1, isThumb: false) + CPUTiming.FetchCycles(0x02000A00, 3, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020009E0, 1, false) + CPUTiming.FetchCycles(0x02000A00, 3, false);
             Recomp.NoteBlock(ctx, 0x020009FC);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x020009FC); }
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02000A70);
@@ -297,7 +297,7 @@ public static partial class Funcs
             ctx.R2 = Loads.Word(ctx.R0 + 4);
             ctx.R3 = Loads.Word(ctx.R0 + 8);
         LAB_02000A0C:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A00, 2, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A00, 2, false);
             Recomp.NoteBlock(ctx, 0x02000A0C);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000A0C); }
             {
@@ -309,7 +309,7 @@ public static partial class Funcs
             }
             // Equal pointers end the list, so an empty list goes straight to the tail call.
             if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A6C, false); goto LAB_02000A6C; }
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A00, 3, isThumb: false) + CPUTiming.FetchCycles(0x02000A20, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A00, 3, false) + CPUTiming.FetchCycles(0x02000A20, 1, false);
             // Each entry has three words: destination and bytes to copy, read here, and bytes to
             // zero, read after the copy.
             uint loadAddress88 = ctx.R1;
@@ -327,7 +327,7 @@ public static partial class Funcs
             uint storeValue94;
             do
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A20, 4, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A20, 4, false);
                 Recomp.NoteBlock(ctx, 0x02000A24);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000A24); }
                 // Only the sign of R4 - R6 ends the copy, so the count rounds up to whole words; 6
@@ -346,7 +346,7 @@ public static partial class Funcs
                 if (!ctx.N) { break; }
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A24, false);
             } while (true);
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A20, 3, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A20, 3, false);
             uint loadAddress95 = ctx.R1;
             ctx.R1 = loadAddress95 + 0x00000004u;
             uint loadAddress96 = loadAddress95;
@@ -360,7 +360,7 @@ public static partial class Funcs
         LAB_02000A40:
             do
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 3, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 3, false);
                 Recomp.NoteBlock(ctx, 0x02000A40);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000A40); }
                 subtractionTemporary97 = ctx.R4;
@@ -372,14 +372,14 @@ public static partial class Funcs
                 if (ctx.C) { break; }
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A40, false);
             } while (true);
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 1, false);
             // Cache lines are processed from the entry's destination, aligned down to 32 bytes, up
             // to the end of the zeroed area, and always at least one line.
             ctx.R4 = ctx.R5 & 0xFFFFFFE0u;
         LAB_02000A50:
             do
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 4, isThumb: false) + CPUTiming.FetchCycles(0x02000A60, 2, isThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A40, 4, false) + CPUTiming.FetchCycles(0x02000A60, 2, false);
                 Recomp.NoteBlock(ctx, 0x02000A50);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000A50); }
                 // R7 is still zero from the fill, as the drain write expects.
@@ -396,13 +396,13 @@ public static partial class Funcs
                 if (ctx.N == ctx.V) { break; }
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A50, false);
             } while (true);
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A0C, false);
             // This moves on to the next entry, since R1 already points past the three words just
             // used.
             goto LAB_02000A0C;
         LAB_02000A6C:
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, false);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(0x02000A74, false);
             uint calleeReturn104 = ctx.R14;
             Funcs.FUN_02000A74(ctx);
@@ -413,7 +413,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x02000A74);
             uint retainedLinkRegister71 = ctx.R14 & 0xFFFFFFFEu;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, isThumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02000A60, 1, false);
             Recomp.NoteBlock(ctx, 0x02000A74);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 0x02000A74); }
             uint jumpTarget72 = ctx.R14;

@@ -15,7 +15,7 @@ namespace RecompiledFuncs.ARM9
         /// bottom of the stack frame. The routine reports either the resulting number or
         /// 0xFFFFFFFF.
         /// </summary>
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// R0 on entry is kept in R4 and later saved to the frame. It is passed on at exit with

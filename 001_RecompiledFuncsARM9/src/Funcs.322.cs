@@ -23,7 +23,7 @@ namespace RecompiledFuncs.ARM9 {
                 // interruption is still on the stack.
                 if (!HasPendingResume || !TakePendingResume(34414260u))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, usesThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, true);
                     NoteBlock(ctx, 34414244u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                     {
@@ -48,18 +48,18 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.V = (int)((compared ^ operand) & (compared ^ difference)) < 0;
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34414260u, usesThumb: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34414260u, true);
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, usesThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, true);
                         ctx.R2 = 0u;
                         // This only updates N and Z, leaving C and V from the compare.
                         uint zero = 0u;
                         ctx.N = (int)zero < 0;
                         ctx.Z = zero == 0u;
                         ctx.R3 = zero;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34336976u, usesThumb: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34336976u, true);
                         // Bit 0 set marks a Thumb return, giving 34414260 | 1 = 34414261.
                         ctx.R14 = 34414261u;
                         PushActiveCall(34414260u);
@@ -75,7 +75,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 while (true)
                 {
-                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34414240u, 1, usesThumb: true);
+                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34414240u, 1, true);
                     uint stackTop = ctx.R13;
                     uint popAddress = stackTop;
                     ctx.R3 = Memory.Read32(popAddress);
@@ -145,7 +145,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 if (block == 0u)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, usesThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34414240u, 4, true);
                     NoteBlock(ctx, 34414264u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                     {
@@ -173,7 +173,7 @@ namespace RecompiledFuncs.ARM9 {
                     // R7 keeps the incoming R0 across both calls and the loop, and it is passed
                     // again as R0 to FUN_02026CE8.
                     ctx.R7 = sum;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, usesThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, true);
                     ctx.R14 = 34414273u;
                     PushActiveCall(34414272u);
                     Funcs.FUN_02026E04(ctx);
@@ -192,19 +192,19 @@ namespace RecompiledFuncs.ARM9 {
                     {
                         case 34414272u:
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 4, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 4, true);
                             ctx.R4 = ctx.R7;
                             // R0 here is whatever FUN_02026E04 left. The word at R0 is the stride
                             // and the word at R0 + 4 is the count.
                             ctx.R6 = Loads.Word(ctx.R0);
                             ctx.R5 = Loads.Word(ctx.R0 + 4u);
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34414292u, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34414292u, true);
                             block = 34414292u;
                             break;
                         }
                         case 34414280u:
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 4, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 4, true);
                             NoteBlock(ctx, 34414280u);
                             if (Scheduler.Cycles >= Scheduler.NextEvent)
                             {
@@ -236,7 +236,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                         case 34414288u:
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 2, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 2, true);
                             // Example: R4 starting at 0x1000 with stride 8 and count 3 makes calls
                             // at 0x1000, 0x1008 and 0x1010.
                             ctx.R4 = ctx.R4 + ctx.R6;
@@ -246,18 +246,18 @@ namespace RecompiledFuncs.ARM9 {
                         }
                         case 34414292u:
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 2, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 2, true);
                             uint remaining = ctx.R5;
                             ctx.Z = remaining == 0u;
                             // With a count of zero the loop body never runs and control goes
                             // straight to the final call.
                             if (!ctx.Z)
                             {
-                                Scheduler.Cycles += CPUTiming.JumpCycles(34414280u, usesThumb: true);
+                                Scheduler.Cycles += CPUTiming.JumpCycles(34414280u, true);
                                 block = 34414280u;
                                 break;
                             }
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 3, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34414272u, 3, true);
                             uint source = ctx.R7;
                             uint addend = 0u;
                             uint sum = source + addend;
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9 {
                             ctx.C = sum < source;
                             ctx.V = (int)((source ^ sum) & (addend ^ sum)) < 0;
                             ctx.R0 = sum;
-                            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, usesThumb: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                             ctx.R14 = 34414303u;
                             PushActiveCall(34414302u);
                             Funcs.FUN_02026CE8(ctx);
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                         case 34414302u:
                         {
-                            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34414272u, 1, usesThumb: true);
+                            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34414272u, 1, true);
                             uint stackTop = ctx.R13;
                             uint popAddress = stackTop;
                             ctx.R3 = Memory.Read32(popAddress);

@@ -179,7 +179,7 @@ public static partial class Funcs
             Memory.Write32(pushBase + 8, ctx.R6);
             Memory.Write32(pushBase + 12, ctx.R7);
             Memory.Write32(pushBase + 16, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, true);
             ctx.R13 = oldSp - 20;
             // 100 bytes of locals. The highest offset used is sp+95, from the byte read at
             // sp+78+14 and later +17 reads, so every access stays inside this frame.
@@ -876,7 +876,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(popBase + 8);
             ctx.R7 = Memory.Read32(popBase + 12);
             uint popReturn = Memory.Read32(popBase + 16);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, false);
             ctx.R13 = frameSp + 20;
             Scheduler.Cycles += CPUTiming.JumpCycles(popReturn, (popReturn & 1) != 0);
             // A popped address other than the caller's is handled as a jump. First it is matched

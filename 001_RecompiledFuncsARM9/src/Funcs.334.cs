@@ -9,7 +9,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // Function: sub_020d36e8 @ 0x020d36e8
         public static void FUN_020D36E8(RecompContext ctx)

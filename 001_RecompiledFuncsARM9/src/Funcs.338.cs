@@ -9,9 +9,9 @@ using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Counter at +26 and state at +24 are signed halfwords. State 0 counts +26 down and then

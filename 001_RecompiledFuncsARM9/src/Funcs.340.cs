@@ -5,7 +5,6 @@ using NTRModern.ARM9;
 using LibRecomp.ARM9;
 using static LibRecomp.Shifter;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using FPR = FPSCR.Rounding;
 #pragma warning disable CS0162 // Unreachable code
 #pragma warning disable CS1701 // Higher assembly version than runtime
 

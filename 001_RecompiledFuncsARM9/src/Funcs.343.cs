@@ -36,7 +36,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x020D40B0u)) goto Block_10;
             }
 
-            Cycles += FetchCycles(address: 0x020D3FE0u, cycles: 7, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D3FE0u, 7, true);
             NoteBlock(ctx, 0x020D3FE4u);
             // Pending scheduler events run before any of this routine's memory effects.
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020D3FE4u);
@@ -47,7 +47,7 @@ public static partial class Funcs {
             Memory.Write32(sp + 8, ctx.R5);
             Memory.Write32(sp + 12, ctx.R6);
             Memory.Write32(sp + 16, ctx.R14);
-            Cycles -= SequentialSaving(address: sp, count: 5, inCodeTcm: true);
+            Cycles -= SequentialSaving(address: sp, count: 5, true);
             // 20 bytes hold the five saved registers, and a further 12 bytes form a local
             // three-word buffer addressed through R13.
             ctx.R13 = start_sp - 0x14;
@@ -64,7 +64,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D3FFCu, true);
                 goto Block_1;
             }
-            Cycles += FetchCycles(address: 0x020D3FE0u, cycles: 2, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D3FE0u, 2, true);
             var cmp1 = ctx.R0 - 2u;
             ctx.Z = cmp1 == 0u;
             if (ctx.Z)
@@ -72,7 +72,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4016u, true);
                 goto Block_2;
             }
-            Cycles += FetchCycles(address: 0x020D3FE0u, cycles: 2, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D3FE0u, 2, true);
             var cmp2 = ctx.R0 - 3u;
             ctx.Z = cmp2 == 0u;
             if (ctx.Z)
@@ -80,11 +80,11 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4022u, true);
                 goto Block_3;
             }
-            Cycles += FetchCycles(address: 0x020D3FE0u, cycles: 1, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D3FE0u, 1, true);
             Cycles += JumpCycles(0x020D4034u, true);
             goto Block_4;
             Block_1:;
-            Cycles += FetchCycles(address: 0x020D3FE0u, cycles: 2, inCodeTcm: true) + FetchCycles(address: 0x020D4000u, cycles: 6, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D3FE0u, 2, true) + FetchCycles(address: 0x020D4000u, 6, true);
             ctx.R1 = Word(ctx.R5 + 24);
             ctx.R0 = Word(ctx.R5 + 36);
             ctx.R1 += ctx.R0;
@@ -104,7 +104,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4034u, true);
                 goto Block_4;
             }
-            Cycles += FetchCycles(address: 0x020D4000u, cycles: 5, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4000u, 5, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = 2u;
             ctx.R0 += 40u;
@@ -112,7 +112,7 @@ public static partial class Funcs {
             Cycles += JumpCycles(0x020D4034u, true);
             goto Block_4;
             Block_2:;
-            Cycles += FetchCycles(address: 0x020D4000u, cycles: 5, inCodeTcm: true) + FetchCycles(address: 0x020D4020u, cycles: 1, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4000u, 5, true) + FetchCycles(address: 0x020D4020u, 1, true);
             ctx.R1 = Halfword(ctx.R5 + 42);
             ctx.R0 = 1u;
             ctx.R0 <<= 8;
@@ -122,7 +122,7 @@ public static partial class Funcs {
             Cycles += JumpCycles(0x020D4034u, true);
             goto Block_4;
             Block_3:;
-            Cycles += FetchCycles(address: 0x020D4020u, cycles: 7, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4020u, 7, true);
             ctx.R1 = Word(ctx.R5 + 24);
             ctx.R0 = Word(ctx.R5 + 36);
             ctx.R1 += ctx.R0;
@@ -143,7 +143,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4034u, true);
                 goto Block_4;
             }
-            Cycles += FetchCycles(address: 0x020D4020u, cycles: 2, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4020u, 2, true);
             var zero = 0u;
             ctx.N = (int)zero < 0;
             ctx.Z = zero == 0u;
@@ -153,14 +153,14 @@ public static partial class Funcs {
             Block_4:;
             // The three words at +24, +28 and +32 are copied into the stack buffer, so the
             // adjustments below change the copy and never the object.
-            Cycles += 1u + FetchCycles(address: 0x020D4020u, cycles: 6, inCodeTcm: true) + FetchCycles(address: 0x020D4040u, cycles: 15, inCodeTcm: true);
+            Cycles += 1u + FetchCycles(address: 0x020D4020u, 6, true) + FetchCycles(address: 0x020D4040u, 15, true);
             ctx.R3 = ctx.R5;
             ctx.R3 += 24u;
             var r3 = ctx.R3;
             var address = r3;
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4);
-            Cycles -= SequentialSaving(address, 2);
+            Cycles -= SequentialSaving(address, 2, false);
             ctx.R3 = r3 + 8;
             ctx.R2 = ctx.R13;
             var r2 = ctx.R2;
@@ -198,7 +198,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4076u, true);
                 goto Block_6;
             }
-            Cycles += FetchCycles(address: 0x020D4040u, cycles: 1, inCodeTcm: true) + FetchCycles(address: 0x020D4060u, cycles: 3, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4040u, 1, true) + FetchCycles(address: 0x020D4060u, 3, true);
             Cycles += ReadWordCycles(0x020D40B8u);
             ctx.R0 = 0x0212151Cu;
             var imm = 10u;
@@ -215,7 +215,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020D4066u)) return;
             Block_5:;
-            Cycles += FetchCycles(address: 0x020D4060u, cycles: 2, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4060u, 2, true);
             var a3 = ctx.R0;
             var b4 = 6u;
             // Unsigned compare, so only helper results 0 to 5 go on.
@@ -225,7 +225,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4076u, true);
                 goto Block_6;
             }
-            Cycles += FetchCycles(address: 0x020D4060u, cycles: 3, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4060u, 3, true);
             // R4 becomes 1 for any result below 6. Only an odd result (1, 3 or 5) also clears the
             // counter, using R6, which was zeroed earlier.
             ctx.R4 = 1u;
@@ -236,12 +236,12 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4076u, true);
                 goto Block_6;
             }
-            Cycles += FetchCycles(address: 0x020D4060u, cycles: 3, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4060u, 3, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 41u;
             Memory.Write8(ctx.R0, (byte)ctx.R6);
             Block_6:;
-            Cycles += FetchCycles(address: 0x020D4060u, cycles: 3, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4060u, 3, true);
             var r50 = ctx.R5;
             var imm1 = 0u;
             // Adding 0 copies the object pointer into R0 with flags set as a flag-setting move
@@ -259,7 +259,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020D407Cu)) return;
             Block_7:;
-            Cycles += FetchCycles(address: 0x020D4060u, cycles: 2, inCodeTcm: true) + FetchCycles(address: 0x020D4080u, cycles: 8, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4060u, 2, true) + FetchCycles(address: 0x020D4080u, 8, true);
             ctx.R1 = Word(ctx.R13);
             // The helper's result is added to the buffered copy of the +24 word.
             ctx.R0 = ctx.R1 + ctx.R0;
@@ -280,7 +280,7 @@ public static partial class Funcs {
                 Cycles += JumpCycles(0x020D4098u, true);
                 goto Block_8;
             }
-            Cycles += FetchCycles(address: 0x020D4080u, cycles: 4, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4080u, 4, true);
             ctx.R0 = 1u;
             // When R4 is set, a further 1 << 12 = 0x1000 is taken off, making 0x159000 in total.
             ctx.R0 <<= 12;
@@ -291,7 +291,7 @@ public static partial class Funcs {
             ctx.R0 = result6;
             Memory.Write32(ctx.R13 + 4, ctx.R0);
             Block_8:;
-            Cycles += FetchCycles(address: 0x020D4080u, cycles: 4, inCodeTcm: true) + FetchCycles(address: 0x020D40A0u, cycles: 2, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D4080u, 4, true) + FetchCycles(address: 0x020D40A0u, 2, true);
             ctx.R0 = 90u;
             var shifted = ctx.R0 << 12;
             ctx.N = (int)shifted < 0;
@@ -310,7 +310,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020D40A4u)) return;
             Block_9:;
-            Cycles += FetchCycles(address: 0x020D40A0u, cycles: 6, inCodeTcm: true);
+            Cycles += FetchCycles(address: 0x020D40A0u, 6, true);
             ctx.R0 = 30u;
             ctx.R1 = Word(ctx.R13);
             ctx.R0 <<= 12;
@@ -327,7 +327,7 @@ public static partial class Funcs {
             // This path returns 1, while the early exit from state 3 returns 0.
             ctx.R0 = imm3;
             Block_10:;
-            Cycles += 1u + FetchCycles(address: 0x020D40A0u, cycles: 2, inCodeTcm: true);
+            Cycles += 1u + FetchCycles(address: 0x020D40A0u, 2, true);
             // The 12-byte buffer is released first, so the register restores read the saved slots
             // in push order.
             ctx.R13 = ctx.R13 + 12;
@@ -338,7 +338,7 @@ public static partial class Funcs {
             ctx.R5 = Memory.Read32(address2 + 8);
             ctx.R6 = Memory.Read32(address2 + 12);
             var target_raw = Memory.Read32(address2 + 16);
-            Cycles -= SequentialSaving(address2, 5);
+            Cycles -= SequentialSaving(address2, 5, false);
             ctx.R13 = r13 + 20;
             Cycles += JumpCycles(target_raw, (target_raw & 1) != 0);
             // A popped target equal to the entry return address is an ordinary return. Any other

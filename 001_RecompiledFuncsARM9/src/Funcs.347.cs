@@ -28,7 +28,7 @@ public static partial class Funcs
 				if (Recomp.TakePendingResume(34424152)) goto L4;
 				if (Recomp.TakePendingResume(34424154)) goto L5;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, waitstates: ((07)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, ((07)), thumb: (true));
 			Recomp.NoteBlock(ctx, 34424104);
 			// Pending events are handled only at entry, after this block's fetch cycles have been
 			// charged.
@@ -55,7 +55,7 @@ public static partial class Funcs
 			// path.
 			ctx.N = ((int)tmp3 < 0); ctx.Z = (tmp3 == 0); ctx.C = (tmp1 >= tmp2); ctx.V = (int)((tmp1 ^ tmp2) & (tmp1 ^ tmp3)) < 0;
 			if (ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424154, (true)); goto L5; }
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, ((2)), thumb: (true));
 			Scheduler.Cycles += CPUTiming.JumpCycles(34424160, (true));
 			// The return address is the call site plus 1; the set bit 0 marks a Thumb return.
 			ctx.R14 = 34424123;
@@ -66,7 +66,7 @@ public static partial class Funcs
 			// after the call does not run on a stale frame.
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34424122)) return;
 		L0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, waitstates: ((3)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424096, ((3)), thumb: (true));
 			// This compares the stored counter, not the value the call returned. A signed value of
 			// 27 or more returns 1 and skips both later calls.
 			ctx.R0 = Loads.Word((ctx.R4 + 32));
@@ -76,7 +76,7 @@ public static partial class Funcs
 			ctx.N = ((int)tmp6 < 0); ctx.C = (tmp4 >= tmp5); ctx.V = (int)((tmp4 ^ tmp5) & (tmp4 ^ tmp6)) < 0;
 			uint tmp7; uint tmp8; uint tmp9; uint tmp10; uint tmp11; uint tmp12;
 			if (ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424132, (true)); goto L1; }
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
 			tmp7 = (uint)1;
 			ctx.N = ((int)tmp7 < 0); ctx.Z = (tmp7 == 0);
 			ctx.R0 = tmp7;
@@ -106,7 +106,7 @@ public static partial class Funcs
 			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
 			return;
 		L1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, waitstates: ((3)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, ((3)), thumb: (true));
 			uint r4 = ctx.R4;
 			uint r1 = (uint)0;
 			uint tmp13 = r4 + r1;
@@ -119,14 +119,14 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34424138)) return;
 		L2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
 			uint tmp14 = ctx.R0;
 			uint tmp15 = (uint)0;
 			uint tmp16 = tmp14 - tmp15;
 			ctx.Z = (tmp16 == 0); ctx.C = (tmp14 >= tmp15); ctx.V = (int)((tmp14 ^ tmp15) & (tmp14 ^ tmp16)) < 0;
 			uint tmp17; uint tmp18; uint tmp19; uint tmp20; uint tmp21;
 			if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34424146, (true)); goto L3; }
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
 			tmp17 = (uint)1;
 			ctx.N = ((int)tmp17 < 0); ctx.Z = (tmp17 == 0);
 			ctx.R0 = tmp17;
@@ -151,7 +151,7 @@ public static partial class Funcs
 			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
 			return;
 		L3:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, waitstates: ((3)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, ((3)), thumb: (true));
 			uint r40 = ctx.R4;
 			uint r11 = (uint)0;
 			uint tmp22 = r40 + r11;
@@ -167,7 +167,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34424152)) return;
 		L4:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, waitstates: ((1)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((1)), thumb: (true));
 			uint tmp23 = ctx.R13;
 			uint tmp24 = tmp23 + 0;
 			ctx.R4 = Memory.Read32(tmp24);
@@ -189,7 +189,7 @@ public static partial class Funcs
 			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
 			return;
 		L5:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
 			uint tmp27 = (uint)0;
 			ctx.N = ((int)tmp27 < 0); ctx.Z = (tmp27 == 0);
 			ctx.R0 = tmp27;
@@ -226,7 +226,7 @@ public static partial class Funcs
 				if (Recomp.TakePendingResume(34424168)) goto L0;
 				if (Recomp.TakePendingResume(34424176)) goto L1;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((2)), thumb: (true));
 			Recomp.NoteBlock(ctx, 34424160);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34424160);
 			uint tmp27 = ctx.R1;
@@ -235,25 +235,25 @@ public static partial class Funcs
 			ctx.N = ((int)tmp29 < 0); ctx.Z = (tmp29 == 0); ctx.V = (int)((tmp27 ^ tmp28) & (tmp27 ^ tmp29)) < 0;
 			// 23 maps straight to 28. Values 24 to 28 drop by one (25 becomes 24). Everything else
 			// passes through unchanged (22 stays 22, 30 stays 30). All comparisons are signed.
-			if (ctx.Z != false) { Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((2)), thumb: (true)); ctx.R1 = 28; Scheduler.Cycles += CPUTiming.JumpCycles(34424176, (true)); goto L1; }
+			if (ctx.Z != false) { Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((2)), thumb: (true)); ctx.R1 = 28; Scheduler.Cycles += CPUTiming.JumpCycles(34424176, (true)); goto L1; }
 			Scheduler.Cycles += CPUTiming.JumpCycles(34424168, (true));
 		L0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((1)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((1)), thumb: (true));
 			uint tmp30; uint tmp31; uint tmp32;
 			// These flags come from the compare with 23 and are kept in ctx rather than in locals,
 			// because L0 is also a resume target. Z set or signed less leaves R1 unchanged.
 			if (ctx.Z != false || ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424176, (true)); goto L1; }
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((2)), thumb: (true));
 			tmp30 = ctx.R1;
 			tmp31 = 29;
 			tmp32 = tmp30 - tmp31;
 			ctx.N = ((int)tmp32 < 0); ctx.V = (int)((tmp30 ^ tmp31) & (tmp30 ^ tmp32)) < 0;
 			// A signed value of 29 or more is left as it is.
 			if (ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424176, (true)); goto L1; }
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((1)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((1)), thumb: (true));
 			ctx.R1 -= 1;
 		L1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((2)), thumb: (true));
 			uint tmp33 = ctx.R1;
 			uint tmp34 = (uint)0;
 			uint tmp35 = tmp33 + tmp34;
@@ -288,7 +288,7 @@ public static partial class Funcs
 				if (Recomp.TakePendingResume(34424206)) goto L2;
 				if (Recomp.TakePendingResume(34424210)) goto L3;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((4)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((4)), thumb: (true));
 			Recomp.NoteBlock(ctx, 34424180);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34424180);
 			uint tmp_addr0 = ctx.R13;
@@ -307,7 +307,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34424188)) return;
 		L0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, waitstates: ((2)), thumb: (true)) + CPUTiming.FetchCycles(34424192, waitstates: ((3)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424160, ((2)), thumb: (true)) + CPUTiming.FetchCycles(34424192, ((3)), thumb: (true));
 			ctx.R1 = ctx.R0;
 			// FUN_020C9E24 receives R0 = 11 and R1 = adjusted counter minus 1. For example, a
 			// counter of 23 becomes 28, so R1 = 27.
@@ -324,7 +324,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34424198)) return;
 		L1:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424192, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424192, ((2)), thumb: (true));
 			uint tmp43 = ctx.R0;
 			uint tmp44 = 2;
 			uint tmp45 = tmp43 - tmp44;
@@ -333,14 +333,14 @@ public static partial class Funcs
 			// Equal to 2 returns 1, and so does falling through when equal to 3; any other value
 			// returns 0.
 			if (ctx.Z != false) { Scheduler.Cycles += CPUTiming.JumpCycles(34424206, (true)); goto L2; }
-			Scheduler.Cycles += CPUTiming.FetchCycles(34424192, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += CPUTiming.FetchCycles(34424192, ((2)), thumb: (true));
 			tmp46 = ctx.R0;
 			tmp47 = (uint)3;
 			tmp48 = tmp46 - tmp47;
 			ctx.Z = (tmp48 == 0); ctx.C = (tmp46 >= tmp47); ctx.V = (int)((tmp46 ^ tmp47) & (tmp46 ^ tmp48)) < 0;
 			if (ctx.Z == false) { Scheduler.Cycles += CPUTiming.JumpCycles(34424210, (true)); goto L3; }
 		L2:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424192, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424192, ((2)), thumb: (true));
 			tmp49 = (uint)1;
 			ctx.N = ((int)tmp49 < 0); ctx.Z = (tmp49 == 0);
 			ctx.R0 = tmp49;
@@ -364,7 +364,7 @@ public static partial class Funcs
 			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
 			return;
 		L3:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424192, waitstates: ((2)), thumb: (true));
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424192, ((2)), thumb: (true));
 			uint tmp55 = (uint)0;
 			ctx.N = ((int)tmp55 < 0); ctx.Z = (tmp55 == 0);
 			ctx.R0 = tmp55;

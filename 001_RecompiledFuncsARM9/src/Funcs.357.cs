@@ -1,5 +1,3 @@
-using CallEntry = LibRecomp.ARM9.CallEntry;
-using CallTable = LibRecomp.ARM9.CallTable;
 using Recomp = LibRecomp.ARM9.Recomp;
 using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
@@ -44,7 +42,7 @@ public static partial class Funcs
                 Memory.Write32(rbase_pu + 4, ctx.R14);
                 // Two consecutive stores get a sequential-access discount, subtracted after the
                 // fetch cost was already charged.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(rbase_pu, 2, isFirstFetchSequential: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(rbase_pu, 2, true);
                 ctx.R13 = ctx.R13 - 8u;
             }
             // MOV r4, r0 (Rd=r4, Rs=r0)
@@ -68,12 +66,12 @@ public static partial class Funcs
             if (ctx.Z)
             {
                 // Conditional branch B1 -> 0x020D54F6, taken
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D54F6u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D54F6u, true);
             }
             else
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D54E0u, 2, true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020C4764u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020C4764u, true);
                 // LR = 0x020D54F7 (BL return address)
                 ctx.R14 = 0x020D54F7u;
                 // BL -> FUN_020C4764 @ 0x020C4764
@@ -101,7 +99,7 @@ public static partial class Funcs
             ctx.C = _addSum < _addL;
             ctx.V = (int)((_addL ^ _addSum) & (_addR ^ _addSum)) < 0;
             ctx.R0 = _addSum;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202FA5Cu, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202FA5Cu, true);
             // LR = 0x020D54FF (BL return address)
             ctx.R14 = 0x020D54FFu;
             // BL -> FUN_0202FA5C @ 0x0202FA5C
@@ -127,10 +125,10 @@ public static partial class Funcs
             _popV2 = ctx.R13;
             ctx.R4 = Memory.Read32(_popV2);
             _popV3 = Memory.Read32(_popV2 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popV2, 2, isFirstFetchSequential: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popV2, 2, false);
             // SP moves up only after both saved words are read back, matching the POP order.
             ctx.R13 = _popV2 + 8u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_popV3, taken: (_popV3 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_popV3, (_popV3 & 1u) != 0u);
             if ((_popV3 & ~1u) != __thumb_self)
             {
                 if ((_popV3 & ~1u) == 0x020D54F6u) goto L_12;
@@ -177,7 +175,7 @@ public static partial class Funcs
                 var rbase_pu = ctx.R13 - 8u;
                 Memory.Write32(rbase_pu, ctx.R4);
                 Memory.Write32(rbase_pu + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(rbase_pu, 2, isFirstFetchSequential: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(rbase_pu, 2, true);
                 ctx.R13 = ctx.R13 - 8u;
             }
             _cmp1 = ctx.R1;
@@ -189,7 +187,7 @@ public static partial class Funcs
             if (ctx.Z)
             {
                 // Conditional branch B1 -> 0x020D5514, taken
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D5514u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D5514u, true);
             }
             else
             {
@@ -203,7 +201,7 @@ public static partial class Funcs
                 ctx.N = (int)_mnv < 0;
                 ctx.Z = _mnv == 0u;
                 ctx.R0 = _mnv;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D5516u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D5516u, true);
                 goto L_0E;
             }
         L_0C:
@@ -216,7 +214,7 @@ public static partial class Funcs
         L_0E:
             ;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D5500u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02026998u, true);
             // LR = 0x020D551B (BL return address)
             ctx.R14 = 0x020D551Bu;
             // BL -> FUN_02026998 @ 0x02026998
@@ -238,7 +236,7 @@ public static partial class Funcs
             // r4 keeps FUN_02026998's result across the next call, and that result becomes the
             // return value.
             ctx.R4 = _addSum;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02026E04u, true);
             // LR = 0x020D5521 (BL return address)
             ctx.R14 = 0x020D5521u;
             // BL -> FUN_02026E04 @ 0x02026E04
@@ -270,9 +268,9 @@ public static partial class Funcs
             _popV2 = ctx.R13;
             ctx.R4 = Memory.Read32(_popV2);
             _popV3 = Memory.Read32(_popV2 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popV2, 2, isFirstFetchSequential: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popV2, 2, false);
             ctx.R13 = _popV2 + 8u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(_popV3, taken: (_popV3 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(_popV3, (_popV3 & 1u) != 0u);
             if ((_popV3 & ~1u) != __thumb_self)
             {
                 switch (_popV3 & ~1u)

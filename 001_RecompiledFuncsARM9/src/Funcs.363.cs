@@ -9,8 +9,8 @@ namespace RecompiledFuncs.ARM9;
 /// The functions here are entered with the emulated register state in ctx and share the scheduler's
 /// cycle count.
 /// </summary>
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         /// <summary>
         /// Tears down an object passed in R0. It stores the word 0x021135C0 at offset 0 and clears
         /// offset 0x62C, then releases the nonzero members at 0xCC, 0xD0, 0xC4 and 0xC8, and

@@ -74,7 +74,7 @@ public static partial class Funcs
                     goto L12;
                 }
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430528u, 6, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 5, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430528u, 6, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 5, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34430548u);
             // Due scheduler events run before any of the routine's effects.
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -131,7 +131,7 @@ public static partial class Funcs
                 return;
             }
         L0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 6, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 6, true);
             // 244 + 212 = 456, so this area starts right where the first one ends.
             ctx.R4 = ctx.R4 + 212;
             uint lhs1 = ctx.R5;
@@ -155,7 +155,7 @@ public static partial class Funcs
                 return;
             }
         L1:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 5, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 3, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430560u, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 3, true);
             ctx.R4 = 165u;
             // 165 << 2 = 660, the start of the third area.
             ctx.R4 = (ctx.R4 << 2) & 0xFFFFFFFFu;
@@ -183,7 +183,7 @@ public static partial class Funcs
                 return;
             }
         L2:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 6, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 6, true);
             // This charges the literal-pool load that supplies 1068.
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34430768u);
             ctx.R0 = 1068u;
@@ -207,7 +207,7 @@ public static partial class Funcs
                 return;
             }
         L3:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 7, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430624u, 16, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430656u, 15, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430592u, 7, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430624u, 16, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430656u, 15, true);
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 172;
             // The halfword at object + 172 is zeroed, then bit 1 is set, then bit 4 is cleared,
@@ -273,7 +273,7 @@ public static partial class Funcs
                 return;
             }
         L4:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430656u, 1, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430688u, 6, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430656u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430688u, 6, true);
             ctx.R1 = ctx.R5;
             ctx.R1 = ctx.R1 + 200;
             // FUN_02026998's result is kept at object + 200 and is still in R0 as the first
@@ -298,7 +298,7 @@ public static partial class Funcs
                 return;
             }
         L5:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430688u, 10, fullSpeed: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 4, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430688u, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 4, true);
             // The block pointer is reloaded from object + 200 for each use rather than kept in a
             // register. Arguments: R0 = object + 188, R1 = block + 4, R2 = 6.
             ctx.R0 = ctx.R5;
@@ -333,7 +333,7 @@ public static partial class Funcs
                 return;
             }
         L6:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 3, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 3, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34430772u);
             ctx.R0 = 4980u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34438220u, true);
@@ -346,7 +346,7 @@ public static partial class Funcs
                 return;
             }
         L7:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 2, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 2, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34438732u, true);
             ctx.R14 = 34430739u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34430738u);
@@ -357,7 +357,7 @@ public static partial class Funcs
                 return;
             }
         L8:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 3, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 3, true);
             uint movValue3 = 3u;
             ctx.N = (int)movValue3 < 0;
             ctx.Z = movValue3 == 0;
@@ -372,7 +372,7 @@ public static partial class Funcs
                 return;
             }
         L9:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 4, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430720u, 4, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34430776u);
             ctx.R0 = 3000u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34430780u);
@@ -387,7 +387,7 @@ public static partial class Funcs
                 return;
             }
         L10:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 2, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 2, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34436692u, true);
             ctx.R14 = 34430757u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34430756u);
@@ -398,7 +398,7 @@ public static partial class Funcs
                 return;
             }
         L11:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 3, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 3, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34430784u);
             ctx.R0 = 34429829u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34435596u, true);
@@ -411,7 +411,7 @@ public static partial class Funcs
                 return;
             }
         L12:
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 2, fullSpeed: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34430752u, 2, true);
             NTRModern.ARM9.Memory.Write32(ctx.R5 + 4, ctx.R4);
             uint savedStackPointer = ctx.R13;
             uint popBase = savedStackPointer;

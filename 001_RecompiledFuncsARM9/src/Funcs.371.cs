@@ -40,7 +40,7 @@ public static partial class Funcs
 
 
             loc_020D7070:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7060u, 8, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7060u, 8, true));
             Recomp.NoteBlock(ctx, 0x020D7070u);
             // Pending scheduler events are serviced at block boundaries once the cycle count
             // reaches the next event time.
@@ -58,7 +58,7 @@ public static partial class Funcs
             Memory.Write32(_addr + 12, ctx.R6);
             Memory.Write32(_addr + 16, ctx.R7);
             Memory.Write32(_addr + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, count: 6, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, count: 6, true);
 
             ctx.R13 = _base - 24u;
             // For the whole routine R7 keeps the caller's R1 and R5 keeps the object pointer. Both
@@ -82,17 +82,17 @@ public static partial class Funcs
             ctx.V = (int)((_cmp ^ _val) & (_cmp ^ _diff)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D8u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D8u, true));
                 goto loc_020D70D8;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, true));
             // R2 is the scan index, starting at 0.
             ctx.R2 = ctx.R0;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7090u, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7090u, true));
             goto loc_020D7090;
 
             loc_020D7084:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 5, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 5, true));
             Recomp.NoteBlock(ctx, 0x020D7084u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 0x020D7084u);
@@ -106,14 +106,14 @@ public static partial class Funcs
             // The first non-zero slot ends this scan early with R2 below 32.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7094u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7094u, true));
                 goto loc_020D7094;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 1, true));
             ctx.R2 = ctx.R2 + 0x1u;
 
             loc_020D7090:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, true));
             var _cmp0 = ctx.R2;
             var _subtrahend = 0x20u;
             var _subtract = _cmp0 - _subtrahend;
@@ -122,12 +122,12 @@ public static partial class Funcs
             // N != V is a signed less-than, so the scan covers indices 0 to 31.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7084u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D7084u, true));
                 goto loc_020D7084;
             }
 
             loc_020D7094:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 2, true));
             // R2 equals 32 only when every slot was zero. Any other value skips the helper call,
             // and because R0 is still 0 from the start, the test at the next label sends control
             // to the fill loop.
@@ -135,10 +135,10 @@ public static partial class Funcs
             ctx.Z = _cmp1 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70A2u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70A2u, true));
                 goto loc_020D70A2;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 4, arm: true) + CPUTiming.FetchCycles(0x020D70A0u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D7080u, 4, true) + CPUTiming.FetchCycles(0x020D70A0u, 1, true));
             // Arguments for FUN_020D70E4 are R0 = 0x0227AE74, R1 = the caller's original R1, and
             // R2 = the halfword at object+0x2A.
             ctx.R2 = Loads.Halfword(ctx.R5 + 0x2Au);
@@ -152,7 +152,7 @@ public static partial class Funcs
             ctx.C = _sum < _lhs;
             ctx.V = (int)((_lhs ^ _sum) & (_rhs ^ _sum)) < 0;
             ctx.R1 = _sum;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70E4u, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70E4u, true));
             // Bit 0 of the return address is set, so the call returns in Thumb state at
             // 0x020D70A2.
             ctx.R14 = 0x020D70A3u;
@@ -165,7 +165,7 @@ public static partial class Funcs
                 return;
 
             loc_020D70A2:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, true));
             var _value = ctx.R0;
             var _zero = 0u;
             var _result = _value - _zero;
@@ -176,10 +176,10 @@ public static partial class Funcs
             // fill loop. A non-zero result returns 1 with no slot written.
             if (ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70AAu, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70AAu, true));
                 goto loc_020D70AA;
             }
-            Scheduler.Cycles += (long)(1) + (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, arm: true));
+            Scheduler.Cycles += (long)(1) + (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, true));
             var _result0 = 1u;
             ctx.N = (int)_result0 < 0;
             ctx.Z = _result0 == 0u;
@@ -193,9 +193,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(_addr0 + 12);
             ctx.R7 = Memory.Read32(_addr0 + 16);
             var _load = Memory.Read32(_addr0 + 20);
-            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr0, count: 6);
+            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr0, count: 6, false);
             ctx.R13 = _sp + 24u;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load, arm: (_load & 1u) != 0u));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load, (_load & 1u) != 0u));
             // jump out of function
             if ((_load & ~1u) != _returnAddress)
             {
@@ -237,14 +237,14 @@ public static partial class Funcs
             return;
 
             loc_020D70AA:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 2, true));
             // In this second pass, R1 is the index of the slot being tested, counting from 0.
             ctx.R1 = 0u;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D2u, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D2u, true));
             goto loc_020D70D2;
 
             loc_020D70AE:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 5, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 5, true));
             Recomp.NoteBlock(ctx, 0x020D70AEu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 0x020D70AEu);
@@ -258,10 +258,10 @@ public static partial class Funcs
             // A non-zero slot is taken, so move on to the next index.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D0u, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70D0u, true));
                 goto loc_020D70D0;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 4, arm: true) + CPUTiming.FetchCycles(0x020D70C0u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70A0u, 4, true) + CPUTiming.FetchCycles(0x020D70C0u, 1, true));
             // FUN_02026998 receives R0 = the halfword at object+0x2A and R1 = the free slot's
             // index. R4 becomes the slot base, object+0x2C.
             ctx.R0 = Loads.Halfword(ctx.R5 + 0x2Au);
@@ -274,7 +274,7 @@ public static partial class Funcs
             ctx.C = _sum0 < _lhs0;
             ctx.V = (int)((_lhs0 ^ _sum0) & (_rhs0 ^ _sum0)) < 0;
             ctx.R4 = _sum0;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x02026998u, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x02026998u, true));
             ctx.R14 = 0x020D70C3u;
             Recomp.PushActiveCall(0x020D70C2u);
             Funcs.FUN_02026998(ctx);
@@ -283,7 +283,7 @@ public static partial class Funcs
                 return;
 
             loc_020D70C2:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 5, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 5, true));
             // The helper's result is stored into the free slot at object+0x2C+index*4. This relies
             // on R4 and R6 surviving the call as callee-saved registers.
             Memory.Write32(ctx.R4 + ctx.R6, ctx.R0);
@@ -298,7 +298,7 @@ public static partial class Funcs
             ctx.C = _sum1 < _lhs1;
             ctx.V = (int)((_lhs1 ^ _sum1) & (_rhs1 ^ _sum1)) < 0;
             ctx.R1 = _sum1;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x0200E468u, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x0200E468u, true));
             ctx.R14 = 0x020D70CDu;
             Recomp.PushActiveCall(0x020D70CCu);
             Funcs.FUN_0200E468(ctx);
@@ -307,7 +307,7 @@ public static partial class Funcs
                 return;
 
             loc_020D70CC:
-            Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D70C0u, 2, arm: true));
+            Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D70C0u, 2, true));
             // A slot was filled, so the result is 1.
             var _result1 = 1u;
             ctx.N = (int)_result1 < 0;
@@ -321,9 +321,9 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(_addr1 + 12);
             ctx.R7 = Memory.Read32(_addr1 + 16);
             var _load0 = Memory.Read32(_addr1 + 20);
-            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr1, count: 6);
+            Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr1, count: 6, false);
             ctx.R13 = _sp0 + 24u;
-            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load0, arm: (_load0 & 1u) != 0u));
+            Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load0, (_load0 & 1u) != 0u));
             // jump out of function
             if ((_load0 & ~1u) != _returnAddress)
             {
@@ -359,11 +359,11 @@ public static partial class Funcs
             return;
 
             loc_020D70D0:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 1, true));
             ctx.R1 = ctx.R1 + 0x1u;
 
             loc_020D70D2:
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 2, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 2, true));
             var _cmp2 = ctx.R1;
             var _subtrahend0 = 0x20u;
             var _subtract0 = (unchecked(_cmp2 - _subtrahend0));
@@ -374,10 +374,10 @@ public static partial class Funcs
             // is taken, and the result is 0.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70AEu, arm: true));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(0x020D70AEu, true));
                 goto loc_020D70AE;
             }
-            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 1, arm: true));
+            Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x020D70C0u, 1, true));
             var _result2 = 0u;
             ctx.N = (int)_result2 < 0;
             ctx.Z = _result2 == 0u;
@@ -386,7 +386,7 @@ public static partial class Funcs
             loc_020D70D8:
             do
             {
-                Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D70C0u, 1, arm: true));
+                Scheduler.Cycles += (long)(1 /* ALU */ + CPUTiming.FetchCycles(0x020D70C0u, 1, true));
                 var _sp1 = ctx.R13;
                 var _addr2 = _sp1;
                 ctx.R3 = Memory.Read32(_addr2);
@@ -395,9 +395,9 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(_addr2 + 12);
                 ctx.R7 = Memory.Read32(_addr2 + 16);
                 var _load1 = Memory.Read32(_addr2 + 20);
-                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr2, count: 6);
+                Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr2, count: 6, false);
                 ctx.R13 = _sp1 + 24u;
-                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load1, arm: (_load1 & 1u) != 0u));
+                Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_load1, (_load1 & 1u) != 0u));
                 // jump out of function
                 if ((_load1 & ~1u) != _returnAddress)
                 {

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // Address: 0x020D7128
         // Size: 0x84
@@ -162,7 +162,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34435496u);
             ctx.R0 = 36154996u;
             {
-                var res = ctx.R1 >> 16u;
+                var res = ctx.R1 >> 16;
                 ctx.N = (int)res < 0;
                 ctx.Z = res == 0u;
                 ctx.C = (ctx.R1 & 32768u) != 0u;

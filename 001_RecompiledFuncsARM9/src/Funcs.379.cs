@@ -12,7 +12,7 @@ public static partial class Funcs {
     /// Hand-translated guest routines. Each one tracks cycles, keeps guest registers and flags in
     /// ctx, and can be re-entered at a call's return point when execution resumes.
     /// </summary>
-    public static class Original {
+    public static partial class Original {
         public static void FUN_020D75EC(RecompContext ctx) {
             Recomp.NoteEntry(0x020D75EC);
             // The caller's return target with the Thumb bit cleared. A popped return equal to this

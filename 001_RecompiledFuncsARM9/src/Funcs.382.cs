@@ -105,7 +105,7 @@ public static partial class Funcs
                 unchecked { ctx.R2 = newRn_1; }
             }
             const uint target_1 = 0x0200c3cc;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_1, isArm: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_1, true);
             ctx.R14 = unchecked((uint)(0x020d790dU));
             // Records this return site so an unwind that starts inside the callee can resume here.
             Recomp.PushActiveCall(0x020d790c);
@@ -126,14 +126,14 @@ public static partial class Funcs
             // beq 0x020d791c
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d791c, isArm: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d791c, true);
                 goto L_020D791C;
 
             }
             
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020d7900, 2, true);
             const uint target_2 = 0x020d71ac;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_2, isArm: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_2, true);
             ctx.R14 = unchecked((uint)(0x020d7915U));
             Recomp.PushActiveCall(0x020d7914);
             Funcs.FUN_020D71AC(ctx);
@@ -272,14 +272,14 @@ public static partial class Funcs
             // beq 0x020d7944
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d7944, isArm: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d7944, true);
                 goto L_020D7944;
 
             }
             
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020d7920, 2, true);
             const uint target_0 = 0x020d71ac;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_0, isArm: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_0, true);
             ctx.R14 = unchecked((uint)(0x020d793dU));
             Recomp.PushActiveCall(0x020d793c);
             Funcs.FUN_020D71AC(ctx);
@@ -331,7 +331,7 @@ public static partial class Funcs
         L_020D7944:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020d7940, 2, true);
             const uint target_1 = 0x020d7958;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_1, isArm: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_1, true);
             ctx.R14 = unchecked((uint)(0x020d7949U));
             Recomp.PushActiveCall(0x020d7948);
             Funcs.FUN_020D7958(ctx);
@@ -351,7 +351,7 @@ public static partial class Funcs
             // bne 0x020d7952
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d7952, isArm: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d7952, true);
             }
             else
             {

@@ -1,14 +1,10 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using RecompiledFuncs.ARM9;
-using RecompiledFuncs.MPU;
 using System;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using System.Runtime.Intrinsics.Arm;
-using static NTRModern.ARM9.Mnemonics;
-using static NTRModern.Mnemonics;
-using static LibRecomp.ARM9.Mnemonics;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {

@@ -38,7 +38,7 @@ public static partial class Funcs
                 }
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361120u, 8, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361120u, 8, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 1, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34361136u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -75,12 +75,12 @@ public static partial class Funcs
             // A zero at +104 skips both the call and the zeroing store.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361162u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361162u, true);
                 goto _over_L1;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, sequential: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34158316u, enableMod: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34158316u, true);
             // The return address is the call site plus one, for Thumb state. The resume key is
             // 34361158.
             ctx.R14 = 34361159u;
@@ -93,11 +93,11 @@ public static partial class Funcs
             }
 
             _over_L0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, true);
             ctx.R0 = 0u;
             NTRModern.ARM9.Memory.Write32((ctx.R4 + 104u), ctx.R0);
             _over_L1:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = ctx.R0 + 136u;
             // The byte at +136 holds slot index + 19, as written at registration, and subtracting
@@ -114,11 +114,11 @@ public static partial class Funcs
 
             if (ctx.N)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, true);
                 goto _over_L2;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 2, true);
             {
                 // Signed range check: only indices 0 through 236 reach the table lookup.
                 uint _a = ctx.R0;
@@ -130,11 +130,11 @@ public static partial class Funcs
 
             if (ctx.N == ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, enableMod: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, true);
                 goto _over_L2;
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361152u, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 1, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34361216u);
             ctx.R2 = 35303644u;
             ctx.R1 = ctx.R0 << 2;
@@ -147,12 +147,12 @@ public static partial class Funcs
                 ctx.Z = _r == 0u;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, enableMod: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34361198u, true);
                     goto _over_L2;
                 }
             }
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 6, true);
             ctx.R0 = 0u;
             NTRModern.ARM9.Memory.Write32((ctx.R2 + ctx.R1), ctx.R0);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34361220u);
@@ -162,7 +162,7 @@ public static partial class Funcs
             ctx.R1 = ctx.R1 - 1u;
             NTRModern.ARM9.Memory.Write32(ctx.R0, ctx.R1);
             _over_L2:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 3, true);
             {
                 uint _a = ctx.R4;
                 uint _b = 0u;
@@ -176,7 +176,7 @@ public static partial class Funcs
 
             // FUN_020C48BC runs on every path with the object in R0, whether or not a slot was
             // cleared.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34359484u, enableMod: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34359484u, true);
             ctx.R14 = 34361205u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34361204u);
             Funcs.FUN_020C48BC(ctx);
@@ -189,7 +189,7 @@ public static partial class Funcs
             }
 
             _over_L3:
-            NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34361184u, 2, true);
             {
                 uint _a = ctx.R4;
                 uint _b = 0u;
@@ -208,7 +208,7 @@ public static partial class Funcs
                 uint _tmp = NTRModern.ARM9.Memory.Read32((_ld + 4u));
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ld, 2, isWrite: false);
                 ctx.R13 = (_sp + 8u);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, enableMod: (_tmp & 1u) != 0u);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1u) != 0u);
                 // Return addresses that match a label resume there. Others from 34361138 to
                 // 34361223 raise a jump error, and the rest are forwarded as indirect jumps.
                 if ((_tmp & 0xFFFFFFFEu) != _rtgt)

@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using C = NTRModern.ARM9.Constants;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.RecompUtils;
 using static LibRecomp.Shifter;
 
 namespace RecompiledFuncs.ARM9;
@@ -24,7 +22,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x0201F810)) goto loop_start_0x0201f810;
                 if (TakePendingResume(0x0201F820)) goto loop_start_0x0201f820;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 4, true);
             NoteBlock(ctx, 0x0201F808);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F808);
@@ -37,7 +35,7 @@ public static partial class Funcs {
             ctx.R0 = 0x0;
         // Each pass counts as its own block and may run pending events.
         loop_start_0x0201f810:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 3, true);
             NoteBlock(ctx, 0x0201F810);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F810);
@@ -53,7 +51,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F820, true);
                 goto loop_start_0x0201f820;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F800, 5, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0201F830);
             ctx.R1 = ((uint)(0x0211EFFC));
             // The word is read again before the bit is set, so the OR lands on its current value
@@ -84,7 +82,7 @@ public static partial class Funcs {
             ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
             return;
         loop_start_0x0201f820:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F820, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F820, 4, true);
             // R0 is the candidate index and R3 its single-bit mask, kept equal to 1 << R0.
             ctx.R0 = ctx.R0 + 1;
             ctx.R3 = ctx.R3 << 1;
@@ -99,7 +97,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F810, true);
                 goto loop_start_0x0201f810;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F820, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F820, 3, true);
             // All eight bits were set, so -1 is returned.
             ctx.R0 = 0x0;
             uint mvn_result = (uint)(~(ctx.R0));

@@ -24,16 +24,16 @@ public static partial class Funcs
             // pointer and R1 the callee's high word.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02024F14))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 0x02024f00, Count: 4, IsCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02024f00, 4, true);
                 Recomp.NoteBlock(ctx, address: 0x02024F0C);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, blockStart: 0x02024F0C); }
                 sp8 = ctx.R13;
                 sp12 = (uint)(sp8 - 0x10);
-                Memory.Write32(Address: sp12, ctx.R3);
-                Memory.Write32(Address: sp12 + 0x4, ctx.R4);
-                Memory.Write32(Address: sp12 + 0x8, ctx.R5);
-                Memory.Write32(Address: sp12 + 0xc, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp12, Count: 4, IsCode: true);
+                Memory.Write32(sp12, ctx.R3);
+                Memory.Write32(sp12 + 0x4, ctx.R4);
+                Memory.Write32(sp12 + 0x8, ctx.R5);
+                Memory.Write32(sp12 + 0xc, ctx.R14);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp12, 4, true);
                 ctx.R13 = sp8 - 0x10;
                 add = ctx.R0;
                 add1 = 0x00000000;
@@ -45,7 +45,7 @@ public static partial class Funcs
                 // R4 keeps the object pointer across the call, because R0 and R1 come back as a
                 // 64-bit value.
                 ctx.R4 = add2;
-                Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: 0x020043ac, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020043ac, true);
                 ctx.R14 = 0x02024F15;
                 Recomp.PushActiveCall(0x02024F14);
                 Funcs.FUN_020043AC(ctx);
@@ -56,7 +56,7 @@ public static partial class Funcs
                     if (!Recomp.TryResumeAt(0x02024F14)) { return; }
                 }
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(Address: 0x02024f00, Count: 6, IsCode: true) + CPUTiming.FetchCycles(Address: 0x02024f20, Count: 11, IsCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02024f00, 6, true) + CPUTiming.FetchCycles(0x02024f20, 11, true);
             ctx.R2 = Loads.Word(ctx.R4 + 0x8);
             ctx.R3 = Loads.Word(ctx.R4 + 0xc);
             uint sub = ctx.R0;
@@ -84,7 +84,7 @@ public static partial class Funcs
             ctx.V = ((int)(add76 ^ add79) & (int)(add77 ^ add79)) < 0;
             ctx.R2 = add79;
             // The difference is kept at +0x10 and +0x14, with the high word stored first.
-            Memory.Write32(Address: ctx.R4 + 0x14, ctx.R1);
+            Memory.Write32(ctx.R4 + 0x14, ctx.R1);
             // The 64-bit sum is shifted right by one bit. Bit 0 of the high word moves into bit 31
             // of the low word, and the unsigned shift clears the high word's top bit. For example,
             // old 10 plus difference 6 gives 8.
@@ -96,18 +96,18 @@ public static partial class Funcs
             ctx.Z = asr == 0;
             ctx.C = (ctx.R2 & 0x00000001) != 0;
             ctx.R2 = asr;
-            Memory.Write32(Address: ctx.R4 + 0x10, ctx.R5);
-            Memory.Write32(Address: ctx.R4 + 0x18, ctx.R1);
-            Memory.Write32(Address: ctx.R4 + 0x1c, ctx.R2);
+            Memory.Write32(ctx.R4 + 0x10, ctx.R5);
+            Memory.Write32(ctx.R4 + 0x18, ctx.R1);
+            Memory.Write32(ctx.R4 + 0x1c, ctx.R2);
             uint sp15 = ctx.R13;
             uint sp16 = sp15;
-            ctx.R3 = Memory.Read32(Address: sp16);
-            ctx.R4 = Memory.Read32(Address: sp16 + 0x4);
-            ctx.R5 = Memory.Read32(Address: sp16 + 0x8);
-            uint pop80 = Memory.Read32(Address: sp16 + 0xc);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp16, Count: 4, IsCode: false);
+            ctx.R3 = Memory.Read32(sp16);
+            ctx.R4 = Memory.Read32(sp16 + 0x4);
+            ctx.R5 = Memory.Read32(sp16 + 0x8);
+            uint pop80 = Memory.Read32(sp16 + 0xc);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp16, 4, false);
             ctx.R13 = sp15 + 0x10;
-            Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: pop80, IsThumb: (pop80 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pop80, (pop80 & 1) != 0);
             if ((pop80 & 0xFFFFFFFE) != returnAddress)
             {
                 // This covers 0x02024F0E up to 0x02024F35. Lower targets wrap and take the

@@ -28,7 +28,7 @@ public static partial class Funcs
                     goto L_0200350A;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 3, true);
 
             Recomp.NoteBlock(ctx, 0x020034F8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -41,7 +41,7 @@ public static partial class Funcs
             goto L_02003500;
 
             L_020034FE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020034E0u, 1, true);
 
             // Loop re-entry: events are checked on each link followed.
             Recomp.NoteBlock(ctx, 0x020034FE);
@@ -49,7 +49,7 @@ public static partial class Funcs
                 Recomp.HandleEvents(ctx, 0x020034FE);
             ctx.R0 = Loads.Word(ctx.R0 + 0x68);
             L_02003500:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 2, true);
 
             {
                 var lhs = ctx.R0;
@@ -68,7 +68,7 @@ public static partial class Funcs
                 goto L_0200350A;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 3, true);
 
             ctx.R1 = Loads.Word(ctx.R0 + 0x64);
             {
@@ -89,7 +89,7 @@ public static partial class Funcs
             }
 
             L_0200350A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003500u, 1, true);
 
             {
                 var r15Raw = unchecked(ctx.R14);

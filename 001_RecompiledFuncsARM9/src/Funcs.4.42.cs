@@ -4,7 +4,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
@@ -20,7 +19,7 @@ public static partial class Funcs {
 		public static void FUN_02029B50(RecompContext ctx) {
 			NoteEntry(0x0202_9B50);
 			uint t0 = (uint)(ctx.R14 & 0xFFFF_FFFEu);
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B40, 5, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B40, 5, true);
 			NoteBlock(ctx, 0x0202_9B50u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0202_9B50);
 			uint t1 = ctx.R0;

@@ -28,7 +28,7 @@ public static partial class Funcs
                     goto L_0203D3AE;
             }
             // stmdb r13!,{r3,lr}
-            Scheduler.Cycles += FetchCycles(0x0203D380, 4, isCode: true) + FetchCycles(0x0203D3A0, 4, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D380, 4, true) + FetchCycles(0x0203D3A0, 4, true);
             NoteBlock(ctx, 0x0203D398);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0203D398);
@@ -64,7 +64,7 @@ public static partial class Funcs
                 ctx.Z = __result == 0;
                 ctx.R1 = __result;
             }
-            Scheduler.Cycles += JumpCycles(0x02076A18, isCode: true);
+            Scheduler.Cycles += JumpCycles(0x02076A18, true);
             // Return address with bit 0 set, so the callee's return resumes at 0x0203D3A8 in Thumb
             // state.
             ctx.R14 = 0x0203D3A9u;
@@ -76,7 +76,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203D3A8))
                 return;
             L_0203D3A8:
-            Scheduler.Cycles += FetchCycles(0x0203D3A0, 2, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D3A0, 2, true);
             // cmp r0,#0
             {
                 var __a = ctx.R0;
@@ -90,11 +90,11 @@ public static partial class Funcs
             // bge L0203D3AE
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x0203D3AE, isCode: true);
+                Scheduler.Cycles += JumpCycles(0x0203D3AE, true);
                 goto L_0203D3AE;
             }
             // Reached only when R0 is negative as a signed value; the result is forced to 0.
-            Scheduler.Cycles += FetchCycles(0x0203D3A0, 1, isCode: true);
+            Scheduler.Cycles += FetchCycles(0x0203D3A0, 1, true);
             // mov r0,#0
             {
                 var __result = 0u;
@@ -105,7 +105,7 @@ public static partial class Funcs
             L_0203D3AE:
             for (; ; )
             {
-                Scheduler.Cycles += 1L + FetchCycles(0x0203D3A0, 1, isCode: true);
+                Scheduler.Cycles += 1L + FetchCycles(0x0203D3A0, 1, true);
                 {
                     var __spAt = ctx.R13;
                     ctx.R3 = Memory.Read32(__spAt + 0);

@@ -23,7 +23,7 @@ public static partial class Funcs
             // frame and R4 are expected to be set up already.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33924512u))
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924480u, 4, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924480u, 4, true);
                 Recomp.NoteBlock(ctx, 33924504u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -33,7 +33,7 @@ public static partial class Funcs
                 uint num2 = r - 8;
                 NTRModern.ARM9.Memory.Write32(num2, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(num2 + 4, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
                 ctx.R13 = r - 8;
                 uint r2 = ctx.R0;
                 uint rhs = 0u;
@@ -43,7 +43,7 @@ public static partial class Funcs
                 ctx.C = num3 < r2;
                 ctx.V = (int)(((r2 ^ num3) & (rhs ^ num3)) & 0x80000000u) != 0;
                 ctx.R4 = num3;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33913244u, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33913244u, true);
                 ctx.R14 = 33924513u;
                 Recomp.PushActiveCall(33924512u);
                 Funcs.FUN_0205799C(ctx);
@@ -53,7 +53,7 @@ public static partial class Funcs
                     return;
                 }
             }
-            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924512u, 2, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924512u, 2, true);
             uint r3 = ctx.R4;
             uint rhs2 = 0u;
             uint num4 = r3 + rhs2;
@@ -68,7 +68,7 @@ public static partial class Funcs
             // The pushed R14 is the return target, and its bit 0 picks Thumb or ARM timing and
             // state.
             uint num6 = NTRModern.ARM9.Memory.Read32(num5 + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num5, 2, hasCode32: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num5, 2, false);
             ctx.R13 = r4 + 8;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(num6, (num6 & 1) != 0);
             if ((num6 & 0xFFFFFFFEu) != num)

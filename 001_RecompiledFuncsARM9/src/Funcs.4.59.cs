@@ -115,7 +115,7 @@ public static partial class Funcs {
             }
 
             // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, flag_mask:0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, 0xFF);
         }
     }
 }

@@ -1,11 +1,9 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.HardwareHooks;
 using static NTRModern.ARM9.Scheduler;
 
 using static RecompiledFuncs.ARM9.Funcs;
-using static RecompiledFuncs.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -3,7 +3,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using Cpu = LibRecomp.ARM9.Recomp;
 using Master = RecompiledFuncs.ARM9.Funcs;
-using ET = RecompiledFuncs.ARM9.ExtraTypes;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -19,7 +19,7 @@ public static partial class Funcs {
         public static void FUN_02087884(RecompContext ctx) {
             NoteEntry(0x02087884);
             var targetReturnPointer = ctx.R14 & ~1u;
-            Scheduler.Cycles += 1L + FetchCycles(0x02087880, 14, non_seq: true) + FetchCycles(0x020878A0, 16, non_seq: true) + FetchCycles(0x020878C0, 5, non_seq: true);
+            Scheduler.Cycles += 1L + FetchCycles(0x02087880, 14, true) + FetchCycles(0x020878A0, 16, true) + FetchCycles(0x020878C0, 5, true);
             NoteBlock(ctx, 0x02087884);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02087884);
             var tmp_02087884_1 = ctx.R13;
@@ -28,7 +28,7 @@ public static partial class Funcs {
             Write32((tmp_02087884_2 + 0x4u), ctx.R4);
             Write32((tmp_02087884_2 + 0x8u), ctx.R5);
             Write32((tmp_02087884_2 + 0xCu), ctx.R14);
-            Scheduler.Cycles -= SequentialSaving(tmp_02087884_2, 4, non_seq: true);
+            Scheduler.Cycles -= SequentialSaving(tmp_02087884_2, 4, true);
             ctx.R13 = (tmp_02087884_1 - 16u);
             ctx.R5 = ctx.R1;
             ctx.R2 = 0xB0u;
@@ -95,9 +95,9 @@ public static partial class Funcs {
             ctx.R4 = Read32((tmp_02087884_12 + 0x4u));
             ctx.R5 = Read32((tmp_02087884_12 + 0x8u));
             var tmp_02087884_13 = Read32((tmp_02087884_12 + 0xCu));
-            Scheduler.Cycles -= SequentialSaving(tmp_02087884_12, 4, non_seq: false);
+            Scheduler.Cycles -= SequentialSaving(tmp_02087884_12, 4, false);
             ctx.R13 = (tmp_02087884_11 + 16u);
-            Scheduler.Cycles += JumpCycles(tmp_02087884_13, taken: ((tmp_02087884_13 & 0x1u) != 0));
+            Scheduler.Cycles += JumpCycles(tmp_02087884_13, ((tmp_02087884_13 & 0x1u) != 0));
             // There are no resume points here, so any return outside the routine goes through
             // IndirectJump.
             if ((tmp_02087884_13 & ~1u) != targetReturnPointer) {

@@ -16,13 +16,13 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x0209371C);
             uint __return = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 2, useThumbTiming:true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02093700, 2, true);
             Recomp.NoteBlock(ctx, 0x0209371Cu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0209371C);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02093720);
             ctx.R0 = 0x021a7580;
             uint r14_0209371e = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(r14_0209371e, useThumbTiming:(r14_0209371e & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(r14_0209371e, (r14_0209371e & 1u) != 0u);
             if ((r14_0209371e & ~1u) != __return)
             {
                 // A return into this routine's own bytes 0x0209371E..0x02093723 throws. Other

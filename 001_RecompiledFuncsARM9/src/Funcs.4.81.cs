@@ -27,7 +27,7 @@ public static partial class Funcs
                 // stands then.
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(34242138u)) goto L1;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 6, true);
             // Block 0x020A7E48
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34242120u);        if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
         {
@@ -38,7 +38,7 @@ public static partial class Funcs
         uint ___spAddr = ___sp -  8u;
         NTRModern.ARM9.Memory.Write32(___spAddr + 0, ctx.R4);
         NTRModern.ARM9.Memory.Write32(___spAddr + 4, ctx.R14);
-        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___spAddr, 2, true);
         ctx.R13 = ___sp -  8u;
         // mov $r4, #0x0
         ctx.R4 = 0u;
@@ -56,7 +56,7 @@ public static partial class Funcs
         ctx.V = ((add_a ^ add_res) & (add_b ^ add_res) & 0x80000000) != 0;
         ctx.R1 = add_res;
         // bl $FUN_020A6030
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34234416u, taken: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34234416u, true);
         ctx.R14 = 34242133u;
         LibRecomp.ARM9.Recomp.PushActiveCall(34242132u);
         Funcs.FUN_020A6030(ctx);
@@ -66,7 +66,7 @@ public static partial class Funcs
         if (LibRecomp.ARM9.Recomp.IsUnwinding) { if (!LibRecomp.ARM9.Recomp.TryResumeAt(34242132u)) return; }
     L0:
         ;
-        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 2, sequential: true);
+        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 2, true);
         // cmp $r0, #0x0
         uint cmp_a = ctx.R0;
         uint cmp_b = 0u;
@@ -78,12 +78,12 @@ public static partial class Funcs
         // blt $020a7e5a
         if (ctx.N != ctx.V)
         {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242138u, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34242138u, true);
         }
         else
         {
             // mov $r4, #0x1
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 1, true);
             // Zero or positive results replace -1 with 1.
             ctx.R4 = 1u;
         }
@@ -91,7 +91,7 @@ public static partial class Funcs
         while (true)
         {
             // add $r0, $r4, #0x0
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34242112u, 2, true);
             // R0 is -1 or 1 from R4. This holds if FUN_020A6030 preserved R4 as the ARM calling
             // convention requires.
             uint add1_a = ctx.R4;
@@ -107,7 +107,7 @@ public static partial class Funcs
             uint ___loopAddr = ___loopSp;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(___loopAddr + 0);
             uint ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, false);
             ctx.R13 = ___loopSp +  8u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___loopMode, (___loopMode & 1u) != 0);
             if ((___loopMode & ~1u) != __ljFrame)

@@ -26,7 +26,7 @@ public static partial class Funcs {
             Memory.Write32(__stackStart + 0x4u, ctx.R5);
             Memory.Write32(__stackStart + 0x8u, ctx.R6);
             Memory.Write32(__stackStart + 0xcu, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackStart, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackStart, 4, true);
             ctx.R13 = __origSP - 0x10u;
             ctx.R6 = Loads.Word(ctx.R0 + 8); // ldr r6, [r0, #8];
             ctx.R2 = Loads.Word(ctx.R0 + 44); // ldr r2, [r0, #0x2c];
@@ -65,7 +65,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(__stackSrc + 0x4u);
                 ctx.R6 = Memory.Read32(__stackSrc + 0x8u);
                 var __cpsrPop = Memory.Read32(__stackSrc + 0xcu);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSrc, 4, false);
                 ctx.R13 = __stackSrc + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__cpsrPop, (__cpsrPop & 1u) != 0u);
                 if ((__cpsrPop & ~1u) == __retAddr) goto LAB_020077d8_done;

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using NTRModern;
-using static NTRModern.GlobalOffsets;
 using LibRecomp;
 
 namespace RecompiledFuncs.ARM9

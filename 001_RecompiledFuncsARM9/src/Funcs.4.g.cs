@@ -112,7 +112,7 @@ public static partial class Funcs
 			Memory.Write32(addr_196 + 4, ctx.R5);
 			Memory.Write32(addr_196 + 8, ctx.R6);
 			Memory.Write32(addr_196 + 12, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_196, 4, thumb: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_196, 4, true);
 			ctx.R13 -= 224u;
 			ctx.R5 = ctx.R0;
 			ctx.R4 = ctx.R1;
@@ -608,7 +608,7 @@ public static partial class Funcs
 			ctx.R5 = Memory.Read32(addr_197 + 4);
 			ctx.R6 = Memory.Read32(addr_197 + 8);
 			uint tgt_5 = Memory.Read32(addr_197 + 12);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_197, 4, thumb: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_197, 4, false);
 			ctx.R13 += 16u;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tgt_5, (tgt_5 & 1u) != 0u);
 			if ((tgt_5 & 0xFFFFFFFEu) == pivot_51)

@@ -44,7 +44,7 @@ public static partial class Funcs
 				Memory.Write32(address4 + 12, ctx.R6);
 				Memory.Write32(address4 + 16, ctx.R7);
 				Memory.Write32(address4 + 20, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(address4, 6);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(address4, 6, true);
 				ctx.R13 = sp - 24;
 			}
 			ctx.R13 = ctx.R13 - 40u;

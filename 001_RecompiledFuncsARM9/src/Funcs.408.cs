@@ -60,7 +60,7 @@ public static partial class Funcs
             Memory.Write32(r13_1 + 12, ctx.R14);
             // The four words move as one block transfer, so the sequential-access saving is taken
             // off the cycle count.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_1, 4, isDataCycle: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_1, 4, true);
             ctx.R13 = r13_2 - 16;
             // The argument is kept in R5 across the calls that follow. Adding 0 never carries or
             // overflows, so C and V always end clear here.
@@ -72,7 +72,7 @@ public static partial class Funcs
             ctx.C = r5 < r0_1;
             ctx.V = (int)((r0_1 ^ r5) & (r3_1 ^ r5)) < 0;
             ctx.R5 = r5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02002F08, taken: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02002F08, false);
             // The return address has bit 0 set to mark Thumb state. The address recorded for
             // resume is the same value without that bit.
             ctx.R14 = 0x020D9AF9;
@@ -95,7 +95,7 @@ public static partial class Funcs
             // stored.
             Memory.Write16(ctx.R4, (ushort)ctx.R0);
             ctx.R0 = Loads.Halfword(ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02009A08, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02009A08, true);
             ctx.R14 = 0x020D9B03;
             Recomp.PushActiveCall(0x020D9B02);
             Funcs.FUN_02009A08(ctx);
@@ -116,7 +116,7 @@ public static partial class Funcs
             // label_20D9B0C.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B0C, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B0C, true);
                 goto label_20D9B0C;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B00, 3, true);
@@ -128,7 +128,7 @@ public static partial class Funcs
             ctx.C = r0_4 < r5_3;
             ctx.V = (int)((r5_3 ^ r0_4) & (r0_3 ^ r0_4)) < 0;
             ctx.R0 = r0_4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200A2B0, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200A2B0, true);
             ctx.R14 = 0x020D9B0D;
             Recomp.PushActiveCall(0x020D9B0C);
             Funcs.FUN_0200A2B0(ctx);
@@ -138,7 +138,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B00, 3, true);
             // R0 was changed by the previous calls, so the halfword is reloaded from the record.
             ctx.R0 = Loads.Halfword(ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02009A14, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02009A14, true);
             ctx.R14 = 0x020D9B13;
             Recomp.PushActiveCall(0x020D9B12);
             Funcs.FUN_02009A14(ctx);
@@ -146,7 +146,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D9B12)) return;
             resume_20D9B12:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B00, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200A2D8, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200A2D8, true);
             ctx.R14 = 0x020D9B17;
             Recomp.PushActiveCall(0x020D9B16);
             Funcs.FUN_0200A2D8(ctx);
@@ -170,7 +170,7 @@ public static partial class Funcs
             // record store.
             if (ctx.C && !ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B84, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B84, true);
                 goto label_20D9B84;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B00, 1, true) + CPUTiming.FetchCycles(0x020D9B20, 5, true);
@@ -195,7 +195,7 @@ public static partial class Funcs
             // four label addresses below are accepted; any other result throws instead of running
             // into the wrong case.
             uint pc_1 = 0x020D9B2C + ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(pc_1, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pc_1, true);
             uint indirectThumb_20D9B28 = pc_1 & ~1u;
             switch (indirectThumb_20D9B28)
             {
@@ -213,7 +213,7 @@ public static partial class Funcs
             ctx.N = (int)r1_3 < 0;
             ctx.Z = r1_3 == 0;
             ctx.R0 = r1_3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, true);
             ctx.R14 = 0x020D9B35;
             Recomp.PushActiveCall(0x020D9B34);
             Funcs.FUN_02057980(ctx);
@@ -233,11 +233,11 @@ public static partial class Funcs
             // 0.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B40, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B40, true);
                 goto label_20D9B40;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B20, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, true);
             ctx.R14 = 0x020D9B3D;
             Recomp.PushActiveCall(0x020D9B3C);
             // R0 still equals R5 here, so FUN_020D9B9C receives the new object's address.
@@ -262,7 +262,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(r13_3 + 4);
             ctx.R5 = Memory.Read32(r13_3 + 8);
             uint r14_3 = Memory.Read32(r13_3 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3, 4, isDataCycle: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3, 4, false);
             ctx.R13 = r13_4 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_3, (r14_3 & 1) != 0);
             // A popped address other than the entry one means the saved slot was changed. It is
@@ -307,7 +307,7 @@ public static partial class Funcs
             ctx.N = (int)r1_5 < 0;
             ctx.Z = r1_5 == 0;
             ctx.R0 = r1_5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, true);
             ctx.R14 = 0x020D9B4B;
             Recomp.PushActiveCall(0x020D9B4A);
             Funcs.FUN_02057980(ctx);
@@ -325,11 +325,11 @@ public static partial class Funcs
             ctx.R5 = r5_5;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B56, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B56, true);
                 goto label_20D9B56;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B40, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, true);
             ctx.R14 = 0x020D9B53;
             Recomp.PushActiveCall(0x020D9B52);
             Funcs.FUN_020D9B9C(ctx);
@@ -349,7 +349,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(r13_5 + 4);
             ctx.R5 = Memory.Read32(r13_5 + 8);
             uint r14_5 = Memory.Read32(r13_5 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_5, 4, isDataCycle: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_5, 4, false);
             ctx.R13 = r13_6 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_5, (r14_5 & 1) != 0);
             if ((r14_5 & ~1u) != entryThumb)
@@ -385,7 +385,7 @@ public static partial class Funcs
             ctx.N = (int)r1_7 < 0;
             ctx.Z = r1_7 == 0;
             ctx.R0 = r1_7;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, true);
             ctx.R14 = 0x020D9B61;
             Recomp.PushActiveCall(0x020D9B60);
             Funcs.FUN_02057980(ctx);
@@ -403,11 +403,11 @@ public static partial class Funcs
             ctx.R5 = r5_7;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B6C, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B6C, true);
                 goto label_20D9B6C;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B60, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, true);
             ctx.R14 = 0x020D9B69;
             Recomp.PushActiveCall(0x020D9B68);
             Funcs.FUN_020D9B9C(ctx);
@@ -427,7 +427,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(r13_7 + 4);
             ctx.R5 = Memory.Read32(r13_7 + 8);
             uint r14_7 = Memory.Read32(r13_7 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_7, 4, isDataCycle: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_7, 4, false);
             ctx.R13 = r13_8 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_7, (r14_7 & 1) != 0);
             if ((r14_7 & ~1u) != entryThumb)
@@ -463,7 +463,7 @@ public static partial class Funcs
             ctx.N = (int)r1_9 < 0;
             ctx.Z = r1_9 == 0;
             ctx.R0 = r1_9;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02057980, true);
             ctx.R14 = 0x020D9B77;
             Recomp.PushActiveCall(0x020D9B76);
             Funcs.FUN_02057980(ctx);
@@ -481,11 +481,11 @@ public static partial class Funcs
             ctx.R5 = r5_9;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B82, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B82, true);
                 goto label_20D9B82;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B60, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020D9B9C, true);
             ctx.R14 = 0x020D9B7F;
             Recomp.PushActiveCall(0x020D9B7E);
             Funcs.FUN_020D9B9C(ctx);
@@ -507,7 +507,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(r13_9 + 4);
             ctx.R5 = Memory.Read32(r13_9 + 8);
             uint r14_9 = Memory.Read32(r13_9 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_9, 4, isDataCycle: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_9, 4, false);
             ctx.R13 = r13_10 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_9, (r14_9 & 1) != 0);
             if ((r14_9 & ~1u) != entryThumb)

@@ -380,7 +380,7 @@ public static partial class Funcs
                 M.Write32(addr + 4, ctx.R4);
                 M.Write32(addr + 8, ctx.R14);
                 // Sequential STM/pop of 3 regs
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 3, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 3, true);
                 ctx.R13 = r13 - 12;
                 ctx.R13 = ctx.R13 - 20;
                 // With 12 bytes pushed plus 20 reserved, SP + 36 is the caller's second stack
@@ -421,7 +421,7 @@ public static partial class Funcs
                 uint t = M.Read32(_a + 8);
                 // The three pops are sequential accesses, so the saving is deducted just as it was
                 // for the push.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_a, 3, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_a, 3, false);
                 ctx.R13 = addr + 12;
                 uint target = t;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);

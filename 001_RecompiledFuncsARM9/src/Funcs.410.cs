@@ -5,6 +5,7 @@ using static LibRecomp.ARM9.CPUTiming;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
+using RecompFn = System.Action<LibRecomp.RecompContext>;
 
 namespace RecompiledFuncs.ARM9;
 

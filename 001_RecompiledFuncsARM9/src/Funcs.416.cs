@@ -53,7 +53,7 @@ public static partial class Funcs
             Memory.Write32(__new_sp + 0xC, ctx.R6);
             Memory.Write32(__new_sp + 0x10, ctx.R7);
             Memory.Write32(__new_sp + 0x14, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__new_sp, 6, true);
             ctx.R13 = __old_sp - 0x18;
 
             // sub sp, sp, #24
@@ -525,7 +525,7 @@ public static partial class Funcs
                 ctx.R7 = Memory.Read32(__lc_1 + 0x10);
                 uint ___loadtemp0 = Memory.Read32(__lc_1 + 0x14);
 
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__lc_1, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__lc_1, 6, false);
                 ctx.R13 = __lc_0 + 24;
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(___loadtemp0, (___loadtemp0 & 1u) != 0);

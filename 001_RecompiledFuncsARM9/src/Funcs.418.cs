@@ -40,7 +40,7 @@ public static partial class Funcs
             }
             // Entry cost is charged before the event check, so pending hardware events see this
             // block's cycles.
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 3, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 3, true);
             Recomp.NoteBlock(ctx, 33596996u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -52,9 +52,9 @@ public static partial class Funcs
             uint frame = stackPointer - 8;
             Memory.Write32(frame, ctx.R3);
             Memory.Write32(frame + 4, ctx.R14);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, isARM: true);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = stackPointer - 8;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596320u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596320u, true);
             // Return address is the resume point plus 1. The set low bit marks a Thumb return,
             // which the epilogue's JumpCycles and CPSR write read back.
             ctx.R14 = 33597003u;
@@ -71,8 +71,8 @@ public static partial class Funcs
                 return;
             }
             At_0200A64A:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 2, isARM: true);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597796u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 2, true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597796u, true);
             ctx.R14 = 33597007u;
             Recomp.PushActiveCall(33597006u);
             Funcs.FUN_0200A964(ctx);
@@ -82,12 +82,12 @@ public static partial class Funcs
                 return;
             }
             At_0200A64E:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 3, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 3, true);
             uint immediate = 8u;
             ctx.N = (int)immediate < 0;
             ctx.Z = immediate == 0;
             ctx.R0 = immediate;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596472u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596472u, true);
             ctx.R14 = 33597013u;
             Recomp.PushActiveCall(33597012u);
             Funcs.FUN_0200A438(ctx);
@@ -97,7 +97,7 @@ public static partial class Funcs
                 return;
             }
             At_0200A654:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 6, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596992u, 6, true);
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33597028u);
             ctx.R0 = 34692512u;
             uint zero = 0u;
@@ -107,7 +107,7 @@ public static partial class Funcs
             ctx.R1 = Loads.Word(ctx.R0);
             // Clears the word whose address is held at 34692512.
             Memory.Write32(ctx.R1, ctx.R2);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33594512u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33594512u, true);
             ctx.R14 = 33597025u;
             Recomp.PushActiveCall(33597024u);
             Funcs.FUN_02009C90(ctx);
@@ -117,12 +117,12 @@ public static partial class Funcs
                 return;
             }
             At_0200A660:
-            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 1, isARM: true);
+            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 1, true);
             uint restoredSp = ctx.R13;
             uint popFrame = restoredSp;
             ctx.R3 = Memory.Read32(popFrame);
             uint returnAddress = Memory.Read32(popFrame + 4u);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, isARM: false);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, false);
             ctx.R13 = restoredSp + 8;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
             // The popped return can differ from the link register seen at entry. In that case
@@ -188,7 +188,7 @@ public static partial class Funcs
                     goto At_0200A6DA;
                 }
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 11, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 11, true);
             Recomp.NoteBlock(ctx, 33597032u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -202,7 +202,7 @@ public static partial class Funcs
             Memory.Write32(frame + 12, ctx.R6);
             Memory.Write32(frame + 16, ctx.R7);
             Memory.Write32(frame + 20, ctx.R14);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, isARM: true);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, true);
             ctx.R13 = stackPointer - 24;
             ctx.R13 -= 8;
             ctx.R5 = ctx.R1;
@@ -221,12 +221,12 @@ public static partial class Funcs
             // as unsigned, reach the result check with R1 = 0.
             if (!ctx.C || ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 1, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 1, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597024u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 1, true);
                 uint size = ctx.R4;
                 ctx.Z = size == 0;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 3, isARM: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 3, true);
                     ctx.R0 = 31u;
                     // Start must be 32-byte aligned. A zero size or a misaligned start leaves R1 =
                     // 0 and the result 0.
@@ -234,7 +234,7 @@ public static partial class Funcs
                     ctx.Z = alignment == 0;
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 5, isARM: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 5, true);
                         Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33597152u);
                         ctx.R2 = 33521664u;
                         ctx.R3 = ctx.R5 + ctx.R4;
@@ -248,7 +248,7 @@ public static partial class Funcs
                         // (33554432). In that case R0 takes the still-zero result word.
                         if (ctx.C && !ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 4, isARM: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 4, true);
                             ctx.R2 = 2u;
                             ctx.R2 = ctx.R2 << 24;
                             uint start = ctx.R5;
@@ -256,43 +256,43 @@ public static partial class Funcs
                             ctx.C = start >= mainRamStart;
                             if (!ctx.C)
                             {
-                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 1, isARM: true);
+                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 1, true);
                                 ctx.R0 = Loads.Word(ctx.R13 + 4);
                             }
                             else
                             {
-                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597084u, isARM: true);
+                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597084u, true);
                             }
                         }
                         else
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597084u, isARM: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597084u, true);
                         }
                         goto At_0200A69C;
                     }
                 }
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, true);
             }
             else
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, true);
             }
             goto At_0200A6A2;
             At_0200A69C:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 2, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597056u, 2, true);
             uint inRange = ctx.R0;
             ctx.Z = inRange == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 1, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 1, true);
                 ctx.R1 = 1u;
             }
             else
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597090u, true);
             }
             At_0200A6A2:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 2, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 2, true);
             uint flag = ctx.R1;
             uint flagZero = 0u;
             uint flagDiff = flag - flagZero;
@@ -302,12 +302,12 @@ public static partial class Funcs
             // R6 = 1 marks the range valid until the upper-bound check clears it.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 3, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 3, true);
                 uint one = 1u;
                 ctx.N = (int)one < 0;
                 ctx.Z = one == 0;
                 ctx.R6 = one;
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33570884u, isARM: false);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33570884u, false);
                 ctx.R14 = 33597101u;
                 Recomp.PushActiveCall(33597100u);
                 Funcs.FUN_02004044(ctx);
@@ -318,10 +318,10 @@ public static partial class Funcs
                 }
                 goto At_0200A6AC;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597126u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597126u, true);
             goto At_0200A6C6;
             At_0200A6AC:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 3, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 3, true);
             ctx.R1 = ctx.R5 + ctx.R4;
             uint blockEnd = ctx.R1;
             uint boundary = ctx.R0;
@@ -334,8 +334,8 @@ public static partial class Funcs
             // Otherwise R6 stays 1.
             if (ctx.C && !ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 2, isARM: true);
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33570884u, isARM: false);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 2, true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33570884u, false);
                 ctx.R14 = 33597111u;
                 Recomp.PushActiveCall(33597110u);
                 Funcs.FUN_02004044(ctx);
@@ -346,10 +346,10 @@ public static partial class Funcs
                 }
                 goto At_0200A6B6;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597120u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597120u, true);
             goto At_0200A6C0;
             At_0200A6B6:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 4, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 4, true);
             // Bound is the second FUN_02004044 result plus 1 << 14 = 16384. A start below it
             // clears R6, so the result stays 0.
             ctx.R1 = ctx.R6 << 14;
@@ -359,28 +359,28 @@ public static partial class Funcs
             ctx.C = blockStart >= upperBound;
             if (!ctx.C)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 1, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597088u, 1, true);
                 ctx.R6 = 0u;
             }
             else
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597120u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597120u, true);
             }
             At_0200A6C0:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, true);
             uint valid = ctx.R6;
             ctx.Z = valid == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 1, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 1, true);
                 ctx.R7 = 1u;
             }
             else
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597126u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597126u, true);
             }
             At_0200A6C6:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, true);
             uint ok = ctx.R7;
             uint okZero = 0u;
             uint okDiff = ok - okZero;
@@ -390,7 +390,7 @@ public static partial class Funcs
             ctx.V = (int)((((ok ^ okZero) & (ok ^ okDiff)) >> 31) & 1) != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 6, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 6, true);
                 // Adding 0 only sets C and V the way the flag-setting move does.
                 ctx.R0 = Loads.Word(ctx.R13);
                 uint source = ctx.R0;
@@ -409,7 +409,7 @@ public static partial class Funcs
                 ctx.Z = misaligned == 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, isARM: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 2, true);
                     uint result = 1u;
                     ctx.N = (int)result < 0;
                     ctx.Z = result == 0;
@@ -417,14 +417,14 @@ public static partial class Funcs
                     Memory.Write32(ctx.R13 + 4, ctx.R0);
                     goto At_0200A6DA;
                 }
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597146u, isARM: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597146u, true);
                 goto At_0200A6DA;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597146u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597146u, true);
             At_0200A6DA:
             for (; ; )
             {
-                Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 3, isARM: true);
+                Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 3, true);
                 // The result is read before SP steps over the 8-byte local area, then the six
                 // saved registers are popped.
                 ctx.R0 = Loads.Word(ctx.R13 + 4);
@@ -437,7 +437,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(popFrame + 12u);
                 ctx.R7 = Memory.Read32(popFrame + 16u);
                 uint returnAddress = Memory.Read32(popFrame + 20u);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 6, isARM: false);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 6, false);
                 ctx.R13 = restoredSp + 24;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
                 // A popped address that is a label in this function is a jump back into it with
@@ -503,7 +503,7 @@ public static partial class Funcs
                     goto At_0200A712;
                 }
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597152u, 12, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597152u, 12, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, true);
             Recomp.NoteBlock(ctx, 33597160u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -515,7 +515,7 @@ public static partial class Funcs
             Memory.Write32(frame + 4, ctx.R4);
             Memory.Write32(frame + 8, ctx.R5);
             Memory.Write32(frame + 12, ctx.R14);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 4, isARM: true);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 4, true);
             ctx.R13 = stackPointer - 16;
             ctx.R5 = 5u;
             ctx.R3 = ctx.R0;
@@ -551,8 +551,8 @@ public static partial class Funcs
                 return;
             }
             At_0200A704:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, isARM: true);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596320u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596320u, true);
             ctx.R14 = 33597193u;
             Recomp.PushActiveCall(33597192u);
             Funcs.FUN_0200A3A0(ctx);
@@ -562,8 +562,8 @@ public static partial class Funcs
                 return;
             }
             At_0200A708:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, isARM: true);
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597796u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 2, true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597796u, true);
             ctx.R14 = 33597197u;
             Recomp.PushActiveCall(33597196u);
             Funcs.FUN_0200A964(ctx);
@@ -573,12 +573,12 @@ public static partial class Funcs
                 return;
             }
             At_0200A70C:
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 3, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 3, true);
             uint immediate = 8u;
             ctx.N = (int)immediate < 0;
             ctx.Z = immediate == 0;
             ctx.R0 = immediate;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596472u, isARM: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33596472u, true);
             ctx.R14 = 33597203u;
             Recomp.PushActiveCall(33597202u);
             Funcs.FUN_0200A438(ctx);
@@ -588,7 +588,7 @@ public static partial class Funcs
                 return;
             }
             At_0200A712:
-            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 4, isARM: true);
+            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597184u, 4, true);
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33597216u);
             ctx.R0 = 34692512u;
             ctx.R0 = Loads.Word(ctx.R0);
@@ -600,7 +600,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(popFrame + 4u);
             ctx.R5 = Memory.Read32(popFrame + 8u);
             uint returnAddress = Memory.Read32(popFrame + 12u);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 4, isARM: false);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 4, false);
             ctx.R13 = restoredSp + 16;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
             if ((returnAddress & 0xFFFFFFFEu) != linkAddress)

@@ -5,28 +5,11 @@ using NTRModern;
 using NTRModern.ARM9;
 using LibRecomp;
 using Recomp = LibRecomp.ARM9.Recomp;
-using static LibRecomp.EntryTable;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.ALU;
-using static LibRecomp.ARM9.MSR;
-using static LibRecomp.ARM9.Bit;
-using static LibRecomp.ARM9.Coprocessors;
-using static LibRecomp.ARM9.SIMD;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.I2S;
-using static NTRModern.ARM9.IPC;
-using static NTRModern.ARM9.MI;
-using static NTRModern.ARM9.MP;
-using static NTRModern.ARM9.NDMAController;
-using static NTRModern.ARM9.PXI;
-using static NTRModern.ARM9.RTC;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.SoundController;
-using static NTRModern.ARM9.SPI;
-using static NTRModern.ARM9.TimerController;
-using static NTRModern.ARM9.WiFiWaitState;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -1,8 +1,8 @@
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// 0x0200AB40 size 88
@@ -46,9 +46,9 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(spWrite0 + 4u, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(spWrite0 + 8u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(spWrite0 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spWrite0, 4, thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spWrite0, 4, true);
                 ctx.R13 = sp0 - 16u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004984u, toThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004984u, false);
                 // Bit 0 set marks a Thumb return. With that bit removed the value is the resume
                 // label after the call, e.g. 0x200AB47 resumes at 0x200AB46.
                 ctx.R14 = 0x200AB47u;
@@ -71,7 +71,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = r2 < addLhs;
                 ctx.V = (((addLhs ^ r2) & (zero0 ^ r2)) & 0x80000000u) != 0;
                 ctx.R5 = r2;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ACA8u, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ACA8u, true);
                 ctx.R14 = 0x200AB4Du;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB4Cu);
                 FUN_0200ACA8(ctx);
@@ -88,7 +88,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = cmpLhs >= cmpRhs;
                 ctx.V = (((cmpLhs ^ cmpRhs) & (cmpLhs ^ cmpRes)) & 0x80000000u) != 0;
                 // A zero R0 from FUN_0200ACA8 skips to the 0x200AB5A path.
-                if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AB5Au, toThumb: true); goto L_200ab5a; }
+                if (ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AB5Au, true); goto L_200ab5a; }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x200AB40u, 3, thumb: true);
                 uint r48 = ctx.R5;
                 uint zero1 = 0u;
@@ -98,7 +98,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = r0_1 < r48;
                 ctx.V = (((r48 ^ r0_1) & (zero1 ^ r0_1)) & 0x80000000u) != 0;
                 ctx.R0 = r0_1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004998u, toThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004998u, false);
                 ctx.R14 = 0x200AB57u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB56u);
                 FUN_02004998(ctx);
@@ -117,9 +117,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(spLoad + 4u);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(spLoad + 8u);
                 uint r14_1 = NTRModern.ARM9.Memory.Read32(spLoad + 12u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad, 4, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad, 4, false);
                 ctx.R13 = r13_1 + 16u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_1, toThumb: (r14_1 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_1, (r14_1 & 1u) != 0);
                 // A popped address other than the caller's is treated as a jump target. Two known
                 // labels continue inside this routine, other addresses inside it throw, and
                 // everything else goes through IndirectJump and then TailJump.
@@ -152,7 +152,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)r4_1 < 0;
                 ctx.Z = r4_1 == 0u;
                 ctx.R4 = r4_1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ACE8u, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ACE8u, true);
                 ctx.R14 = 0x200AB65u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB64u);
                 FUN_0200ACE8(ctx);
@@ -169,9 +169,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (((tl0_1 ^ imm0) & (tl0_1 ^ res_1)) & 0x80000000u) != 0;
                 // A nonzero result skips both remaining calls and the stores, and exits at
                 // 0x200AB82 with that result still in R0.
-                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AB82u, toThumb: true); goto L_200ab82; }
+                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AB82u, true); goto L_200ab82; }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x200AB60u, 2, thumb: true);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AFD8u, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200AFD8u, true);
                 ctx.R14 = 0x200AB6Du;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB6Cu);
                 FUN_0200AFD8(ctx);
@@ -189,7 +189,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res2 < r6_1;
                 ctx.V = (((r6_1 ^ res2) & (imm1 ^ res2)) & 0x80000000u) != 0;
                 ctx.R1 = res2;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2005FE0u, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2005FE0u, true);
                 ctx.R14 = 0x200AB75u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB74u);
                 FUN_02005FE0(ctx);
@@ -215,7 +215,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = res3 < r2_1;
                 ctx.V = (((r2_1 ^ res3) & (imm2 ^ res3)) & 0x80000000u) != 0;
                 ctx.R0 = res3;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004998u, toThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2004998u, false);
                 ctx.R14 = 0x200AB81u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200AB80u);
                 FUN_02004998(ctx);
@@ -245,9 +245,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(spLoad2 + 4u);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(spLoad2 + 8u);
                 r14_2 = NTRModern.ARM9.Memory.Read32(spLoad2 + 12u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad2, 4, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad2, 4, false);
                 ctx.R13 = r13_2 + 16u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_2, toThumb: (r14_2 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_2, (r14_2 & 1u) != 0);
                 if ((r14_2 & ~1u) == _tail0) { goto L_done; }
                 loopTarget = r14_2 & ~1u;
                 if (loopTarget == 0x200AB5Au) { goto L_200ab5a; }
@@ -293,7 +293,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(ctx.R0 + 24u, ctx.R1);
                 // With no frame the return address is simply the unchanged R14.
                 uint _tail1 = ctx.R14;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tail1, toThumb: (_tail1 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tail1, (_tail1 & 1u) != 0);
                 if ((_tail1 & ~1u) != _tail0)
                 {
                     // Targets from 0x200AB8A to 0x200AB97 lie inside this routine but have no
@@ -341,7 +341,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(spWrite0 + 16u, ctx.R14);
                 // This is the five-word frame of R3, R4, R5, R6 and R14, 20 bytes in total. Every
                 // exit pops exactly these offsets.
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spWrite0, 5, thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spWrite0, 5, true);
                 ctx.R13 = sp0 - 20u;
                 // A further 4-byte slot is reserved below the frame. R1 points at it for
                 // FUN_02003864, and its word is read back at 0x200ABB4 and 0x200ABBE.
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)r5_1 < 0;
                 ctx.Z = r5_1 == 0u;
                 ctx.R5 = r5_1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2003864u, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2003864u, true);
                 ctx.R14 = 0x200ABABu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200ABAAu);
                 FUN_02003864(ctx);
@@ -377,7 +377,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = cmpLhs >= cmpRhs;
                 ctx.V = (((cmpLhs ^ cmpRhs) & (cmpLhs ^ cmpRes)) & 0x80000000u) != 0;
                 // A nonzero result continues at 0x200ABB4, and a zero result exits returning R5.
-                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ABB4u, toThumb: true); goto L_200abb4; }
+                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ABB4u, true); goto L_200abb4; }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x200ABA0u, 3, thumb: true);
                 // The slot must be released before the pop, or the saved registers would be read
                 // one word too low.
@@ -397,9 +397,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(spLoad + 8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(spLoad + 12u);
                 uint r14_1 = NTRModern.ARM9.Memory.Read32(spLoad + 16u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad, 5, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad, 5, false);
                 ctx.R13 = r13_1 + 20u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_1, toThumb: (r14_1 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_1, (r14_1 & 1u) != 0);
                 if ((r14_1 & ~1u) != _tail0)
                 {
                     uint __target = r14_1 & ~1u;
@@ -427,7 +427,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)r4_1 < 0;
                 ctx.Z = r4_1 == 0u;
                 ctx.R4 = r4_1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2003B80u, toThumb: false);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2003B80u, false);
                 ctx.R14 = 0x200ABBFu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200ABBEu);
                 FUN_02003B80(ctx);
@@ -445,7 +445,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = flag0 == 0u;
                 // A set bit skips FUN_020038CC and exits through 0x200ABD6, returning R1, which is
                 // the slot's word.
-                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ABD6u, toThumb: true); goto L_200abd6; }
+                if (!ctx.Z) { NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200ABD6u, true); goto L_200abd6; }
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x200ABC0u, 4, thumb: true);
                 uint r0_4 = ctx.R6;
                 uint zero2 = 0u;
@@ -458,7 +458,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)r2_1 < 0;
                 ctx.Z = r2_1 == 0u;
                 ctx.R2 = r2_1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20038CCu, toThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20038CCu, true);
                 ctx.R14 = 0x200ABD1u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x200ABD0u);
                 FUN_020038CC(ctx);
@@ -484,9 +484,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(spLoad2 + 8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(spLoad2 + 12u);
                 uint r14_2 = NTRModern.ARM9.Memory.Read32(spLoad2 + 16u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad2, 5, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad2, 5, false);
                 ctx.R13 = r13_2 + 20u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_2, toThumb: (r14_2 & 1u) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_2, (r14_2 & 1u) != 0);
                 if ((r14_2 & ~1u) != _tail0)
                 {
                     uint __target = r14_2 & ~1u;
@@ -527,9 +527,9 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(spLoad3 + 8u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(spLoad3 + 12u);
                     r14_3 = NTRModern.ARM9.Memory.Read32(spLoad3 + 16u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad3, 5, thumb: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spLoad3, 5, false);
                     ctx.R13 = r13_3 + 20u;
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_3, toThumb: (r14_3 & 1u) != 0);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r14_3, (r14_3 & 1u) != 0);
                     if ((r14_3 & ~1u) == _tail0) { goto L_done; }
                     loopTarget = r14_3 & ~1u;
                     if (loopTarget == 0x200ABB4u) { goto L_200abb4; }

@@ -22,7 +22,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(34451084)) goto L0418_LOAD_R3;
                 if (Recomp.TakePendingResume(34451090)) goto L0418_CHOOSE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451040, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451040, 3, true);
             Recomp.NoteBlock(ctx, 34451060);
             // Scheduled hardware events fire before any register or memory change, so they see the
             // state this routine was entered with.
@@ -35,7 +35,7 @@ public static partial class Funcs {
             Memory.Write32(jt0423 + 4, ctx.R14);
             // Both words are pushed as one burst, which costs less than two separate stores, so
             // the saving comes back off the count.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0423, 2, isARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0423, 2, true);
             ctx.R13 = jt0422 - 8;
             uint jt0428 = ctx.R0;
             uint jt0429 = 5u;
@@ -47,10 +47,10 @@ public static partial class Funcs {
             // Unsigned "higher" needs C set and Z clear. R0 = 5 gives zero and still reads the
             // table. R0 = 6, or any negative value seen as unsigned, skips the call.
             if (ctx.C && !ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34451090, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451090, true);
                 goto L0418_CHOOSE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451040, 3, isARM9: true) + CPUTiming.FetchCycles(34451072, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451040, 3, true) + CPUTiming.FetchCycles(34451072, 3, true);
             uint jt0434 = ctx.R0;
             uint jt0435 = 0u;
             uint jt0436 = jt0434 + jt0435;
@@ -70,7 +70,7 @@ public static partial class Funcs {
             // The target is 34451080 plus the table byte. Only two targets are valid, and any
             // other byte raises SwitchError.
             uint jt0441 = 34451080u + ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0441, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0441, true);
             uint jt0442 = jt0441 & ~1u;
             switch (jt0442) {
                 case 34451084: goto L0418_LOAD_R3;
@@ -78,7 +78,7 @@ public static partial class Funcs {
             }
             throw Recomp.SwitchError("FUN_020DAE74", 34451076, jt0441);
             L0418_LOAD_R3:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451072, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451072, 3, true);
             uint jt0445 = ctx.R1;
             uint jt0446 = 0u;
             uint jt0447 = jt0445 + jt0446;
@@ -87,7 +87,7 @@ public static partial class Funcs {
             ctx.C = jt0447 < jt0445;
             ctx.V = (((jt0445 ^ jt0447) & (jt0446 ^ jt0447)) >> 31) != 0;
             ctx.R0 = jt0447;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713384, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713384, true);
             // Bit 0 set marks a return into Thumb code. The resume key is the same address without
             // that bit.
             ctx.R14 = 34451091;
@@ -102,14 +102,14 @@ public static partial class Funcs {
             // This pops R3 and the return address. A return address that points inside this
             // routine loops back to the matching label instead of leaving.
             do {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34451072, 1, isARM9: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34451072, 1, true);
                 jt0448 = ctx.R13;
                 jt0449 = jt0448;
                 ctx.R3 = Memory.Read32(jt0449);
                 jt0450 = Memory.Read32(jt0449 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0449, 2, isARM9: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0449, 2, false);
                 ctx.R13 = jt0448 + 8;
-                Scheduler.Cycles += CPUTiming.JumpCycles(jt0450, isARM9: (jt0450 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(jt0450, (jt0450 & 1) != 0);
                 if ((jt0450 & ~1u) == jt0418) goto L0418_RESTORE;
                 jt0442 = jt0450 & ~1u;
                 if (jt0442 == 34451084) goto L0418_LOAD_R3;
@@ -149,7 +149,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(34451220)) goto L0418_RESUME_R62;
                 if (Recomp.TakePendingResume(34451224)) goto L0418_RESUME_R98;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451072, 6, isARM9: true) + CPUTiming.FetchCycles(34451104, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451072, 6, true) + CPUTiming.FetchCycles(34451104, 4, true);
             Recomp.NoteBlock(ctx, 34451092);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 34451092);
@@ -167,7 +167,7 @@ public static partial class Funcs {
             Memory.Write32(jt0457 + 20, ctx.R6);
             Memory.Write32(jt0457 + 24, ctx.R7);
             Memory.Write32(jt0457 + 28, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0457, 8, isARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0457, 8, true);
             ctx.R13 = jt0456 - 32;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451228);
             ctx.R4 = 36168492;
@@ -187,14 +187,14 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451232);
             ctx.R0 = 36168504;
             Memory.Write8(ctx.R4 + 1, (byte)ctx.R6);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33573612, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33573612, true);
             ctx.R14 = 34451113;
             Recomp.PushActiveCall(34451112);
             Funcs.FUN_02004AEC(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451112)) return;
             L0418_RESUME_R14:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451104, 6, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451104, 6, true);
             ctx.R2 = 6;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451236);
             ctx.R1 = 36168656;
@@ -212,7 +212,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451124)) return;
             L0418_RESUME_R97:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451104, 6, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451104, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451240);
             ctx.R7 = 36168512;
             ctx.R0 = 0;
@@ -234,7 +234,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451136)) return;
             L0418_RESUME_R103:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 4, true);
             ctx.R0 = 10;
             // 10 << 12 gives 40960.
             uint jt0487 = ctx.R0 << 12;
@@ -242,14 +242,14 @@ public static partial class Funcs {
             ctx.Z = jt0487 == 0;
             ctx.C = (ctx.R0 & 0x100000) != 0;
             ctx.R0 = jt0487;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33712536, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33712536, true);
             ctx.R14 = 34451145;
             Recomp.PushActiveCall(34451144);
             Funcs.FUN_02026998(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451144)) return;
             L0418_RESUME_R37:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451244);
             // 34451061 is FUN_020DAE74's entry with bit 0 set, so it is passed as a Thumb code
             // address.
@@ -258,23 +258,23 @@ public static partial class Funcs {
             ctx.N = (int)jt0490 < 0;
             ctx.Z = jt0490 == 0;
             ctx.R2 = jt0490;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34456088, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34456088, true);
             ctx.R14 = 34451153;
             Recomp.PushActiveCall(34451152);
             Funcs.FUN_020DC218(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451152)) return;
             L0418_RESUME_R4:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 2, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 2, true);
             // R5 still holds the entry R0. Zero writes 0 to word 4 of the block and skips the
             // 64-byte call.
             uint jt0496 = ctx.R5;
             ctx.Z = jt0496 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34451172, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451172, true);
                 goto L0418_LOAD_R32;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 6, isARM9: true) + CPUTiming.FetchCycles(34451168, 1, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451136, 6, true) + CPUTiming.FetchCycles(34451168, 1, true);
             ctx.R0 = 1;
             Memory.Write32(ctx.R4 + 4, ctx.R0);
             ctx.R0 = ctx.R7;
@@ -288,7 +288,7 @@ public static partial class Funcs {
             ctx.N = (int)jt0506 < 0;
             ctx.Z = jt0506 == 0;
             ctx.R2 = jt0506;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33612904, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33612904, true);
             ctx.R14 = 34451171;
             Recomp.PushActiveCall(34451170);
             Funcs.FUN_0200E468(ctx);
@@ -296,14 +296,14 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451170)) return;
             // Both paths meet at 34451174 once word 4 of the block has been written.
             L0418_RESUME_R95:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 1, isARM9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34451174, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34451174, true);
             goto L0418_RESUME_R16;
             L0418_LOAD_R32:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 1, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 1, true);
             Memory.Write32(ctx.R4 + 4, ctx.R6);
             L0418_RESUME_R16:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 6, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 6, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451248);
             ctx.R5 = 36168576;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451232);
@@ -318,14 +318,14 @@ public static partial class Funcs {
             ctx.N = (int)jt0518 < 0;
             ctx.Z = jt0518 == 0;
             ctx.R2 = jt0518;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33612904, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33612904, true);
             ctx.R14 = 34451187;
             Recomp.PushActiveCall(34451186);
             Funcs.FUN_0200E468(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451186)) return;
             L0418_RESUME_R66:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 5, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 5, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451240);
             ctx.R4 = 36168512;
             ctx.R1 = 71;
@@ -337,14 +337,14 @@ public static partial class Funcs {
             ctx.C = jt0526 < jt0524;
             ctx.V = (((jt0524 ^ jt0526) & (jt0525 ^ jt0526)) >> 31) != 0;
             ctx.R0 = jt0526;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33607700, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33607700, true);
             ctx.R14 = 34451197;
             Recomp.PushActiveCall(34451196);
             Funcs.FUN_0200D014(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451196)) return;
             L0418_RESUME_R40:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 2, isARM9: true) + CPUTiming.FetchCycles(34451200, 10, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451168, 2, true) + CPUTiming.FetchCycles(34451200, 10, true);
             // The low byte of FUN_0200D014's result goes to 36168583 (36168576 + 7), just past the
             // 6 bytes given to the previous call.
             Memory.Write8(ctx.R5 + 7, (byte)ctx.R0);
@@ -371,22 +371,22 @@ public static partial class Funcs {
             ctx.C = jt0540 < jt0538;
             ctx.V = (((jt0538 ^ jt0540) & (jt0539 ^ jt0540)) >> 31) != 0;
             ctx.R2 = jt0540;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34456552, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34456552, true);
             ctx.R14 = 34451221;
             Recomp.PushActiveCall(34451220);
             Funcs.FUN_020DC3E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451220)) return;
             L0418_RESUME_R62:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451200, 2, isARM9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(34456296, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451200, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34456296, true);
             ctx.R14 = 34451225;
             Recomp.PushActiveCall(34451224);
             Funcs.FUN_020DC2E8(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34451224)) return;
             L0418_RESUME_R98:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34451200, 1, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34451200, 1, true);
             uint jt0547 = ctx.R13;
             uint jt0548 = jt0547;
             ctx.R1 = Memory.Read32(jt0548);
@@ -397,9 +397,9 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(jt0548 + 20);
             ctx.R7 = Memory.Read32(jt0548 + 24);
             uint jt0556 = Memory.Read32(jt0548 + 28);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0548, 8, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(jt0548, 8, false);
             ctx.R13 = jt0547 + 32;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0556, isARM9: (jt0556 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0556, (jt0556 & 1) != 0);
             // A popped address other than the caller's is either one of the two labels in this
             // routine or an outside target.
             if ((jt0556 & ~1u) != jt0452) {
@@ -422,7 +422,7 @@ public static partial class Funcs {
             // directly to this routine's caller. R0..R2 are passed through untouched.
             Recomp.NoteEntry(34451268);
             uint jt0558 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 2, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 2, true);
             Recomp.NoteBlock(ctx, 34451268);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 34451268);
@@ -430,7 +430,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34451272);
             ctx.R3 = 34456373;
             uint jt0562 = ctx.R3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0562, isARM9: (jt0562 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0562, (jt0562 & 1) != 0);
             // A target equal to the caller's return address is just a return.
             if ((jt0562 & ~1u) != jt0558) {
                 if ((jt0562 & ~1u) - 34451270u < 6u) throw Recomp.JumpError("FUN_020DAF44", 34451270, jt0562);
@@ -445,7 +445,7 @@ public static partial class Funcs {
             // Returns byte 2 of the state block in R0. FUN_020DAE94 clears this byte.
             Recomp.NoteEntry(34451276);
             uint jt0564 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 3, true);
             Recomp.NoteBlock(ctx, 34451276);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 34451276);
@@ -454,7 +454,7 @@ public static partial class Funcs {
             ctx.R0 = 36168492;
             ctx.R0 = Memory.Read8(ctx.R0 + 2);
             uint jt0568 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0568, isARM9: (jt0568 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0568, (jt0568 & 1) != 0);
             if ((jt0568 & ~1u) != jt0564) {
                 if ((jt0568 & ~1u) - 34451278u < 10u) throw Recomp.JumpError("FUN_020DAF4C", 34451280, jt0568);
                 uint jt0569 = ctx.R14;
@@ -468,7 +468,7 @@ public static partial class Funcs {
             // Returns byte 0 of the state block in R0.
             Recomp.NoteEntry(34451288);
             uint jt0570 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 3, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451264, 3, true);
             Recomp.NoteBlock(ctx, 34451288);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 34451288);
@@ -477,7 +477,7 @@ public static partial class Funcs {
             ctx.R0 = 36168492;
             ctx.R0 = Memory.Read8(ctx.R0);
             uint jt0574 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0574, isARM9: (jt0574 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0574, (jt0574 & 1) != 0);
             if ((jt0574 & ~1u) != jt0570) {
                 if ((jt0574 & ~1u) - 34451290u < 10u) throw Recomp.JumpError("FUN_020DAF58", 34451292, jt0574);
                 uint jt0575 = ctx.R14;
@@ -493,7 +493,7 @@ public static partial class Funcs {
             // wraps modulo 2^32.
             Recomp.NoteEntry(34451300);
             uint jt0576 = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34451296, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34451296, 4, true);
             Recomp.NoteBlock(ctx, 34451300);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 34451300);
@@ -510,7 +510,7 @@ public static partial class Funcs {
             ctx.V = (((jt0582 ^ jt0584) & (jt0583 ^ jt0584)) >> 31) != 0;
             ctx.R0 = jt0584;
             uint jt0585 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(jt0585, isARM9: (jt0585 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(jt0585, (jt0585 & 1) != 0);
             if ((jt0585 & ~1u) != jt0576) {
                 // The 10 bytes from 34451302 belong to this routine, so a return there is an
                 // error.

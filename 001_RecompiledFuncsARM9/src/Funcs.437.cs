@@ -20,7 +20,7 @@ public unsafe static partial class Funcs {
 				if (Recomp.TakePendingResume(0x020DAF78)) goto L_020DAF78;
 				if (Recomp.TakePendingResume(0x020DAF7C)) goto L_020DAF7C;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, true);
 			Recomp.NoteBlock(ctx, 0x020DAF70);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 0x020DAF70);
@@ -33,10 +33,10 @@ public unsafe static partial class Funcs {
 			ctx.C = r1 >= r0;
 			ctx.V = (int)((r1 ^ r0) & (r1 ^ r1_4)) < 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF78, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF78, true);
 				goto L_020DAF78;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, true);
 			var r1_1 = ctx.R1;
 			const uint r2 = 0x00000002u;
 			var r1_5 = r1_1 - r2;
@@ -44,17 +44,17 @@ public unsafe static partial class Funcs {
 			ctx.C = r1_1 >= r2;
 			ctx.V = (int)((r1_1 ^ r2) & (r1_1 ^ r1_5)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF7C, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF7C, true);
 				goto L_020DAF7C;
 			}
 		L_020DAF78:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, true);
 			const uint r0_1 = 0x00000001u;
 			ctx.N = (int)r0_1 < 0;
 			ctx.Z = r0_1 == 0;
 			ctx.R0 = r0_1;
 			var r14 = ctx.R14;
-			Scheduler.Cycles += CPUTiming.JumpCycles(r14, isThumb: (r14 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
 			if ((r14 & ~1u) != _retAddr_) {
 				switch (r14 & ~1u) {
 				case 0x020DAF78: goto L_020DAF78;
@@ -75,13 +75,13 @@ public unsafe static partial class Funcs {
 			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
 			return;
 		L_020DAF7C:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF60, 2, true);
 			const uint r0_2 = 0x00000000u;
 			ctx.N = (int)r0_2 < 0;
 			ctx.Z = r0_2 == 0;
 			ctx.R0 = r0_2;
 			var r14_1 = ctx.R14;
-			Scheduler.Cycles += CPUTiming.JumpCycles(r14_1, isThumb: (r14_1 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(r14_1, (r14_1 & 1) != 0);
 			if ((r14_1 & ~1u) == _retAddr_) goto _ret_end_;
 			switch (r14_1 & ~1u) {
 			case 0x020DAF78: goto L_020DAF78;
@@ -109,7 +109,7 @@ public unsafe static partial class Funcs {
 				if (Recomp.TakePendingResume(0x020DAFB2)) goto L_020DAFB2;
 				if (Recomp.TakePendingResume(0x020DAFB4)) goto L_020DAFB4;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 5, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 5, true);
 			Recomp.NoteBlock(ctx, 0x020DAF80);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 0x020DAF80);
@@ -124,97 +124,97 @@ public unsafe static partial class Funcs {
 			var r2_1 = r2 - r3;
 			ctx.Z = r2_1 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF8C, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF8C, true);
 				goto L_020DAF8C;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 1, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 1, true);
 			ctx.R3 = 0x00000000u;
 		L_020DAF8C:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, true);
 			const uint r0 = 0x00000000u;
 			var r3_1 = ctx.R3;
 			var r3_2 = r3_1 - r0;
 			ctx.Z = r3_2 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFA2, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFA2, true);
 				goto L_020DAFA2;
 			}
 			// Every path from here to L_020DAFB4 leaves R3 at 1. R1 and the halfword at +4 only
 			// choose the route and the cycle count.
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, true);
 			var r1 = ctx.R1;
 			const uint r0_1 = 0x00000080u;
 			var r1_1 = r1 - r0_1;
 			ctx.Z = r1_1 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, true);
 				goto L_020DAFB4;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 2, true);
 			var r1_2 = ctx.R1;
 			const uint r0_2 = 0x0000000Eu;
 			var r1_3 = r1_2 - r0_2;
 			ctx.Z = r1_3 == 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF9E, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAF9E, true);
 				goto L_020DAF9E;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 3, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 3, true);
 			ctx.R0 = Loads.Halfword(ctx.R0 + 0x00000004u);
 			const uint r1_4 = 0x0000000Au;
 			var r0_3 = ctx.R0;
 			var r1_5 = r0_3 - r1_4;
 			ctx.Z = r1_5 == 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, true);
 				goto L_020DAFB4;
 			}
 		L_020DAF9E:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 1, isThumb: true) + CPUTiming.FetchCycles(0x020DAFA0, 1, isThumb: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAF80, 1, true) + CPUTiming.FetchCycles(0x020DAFA0, 1, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, true);
 			goto L_020DAFB4;
 		L_020DAFA2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, true);
 			var r1_6 = ctx.R1;
 			const uint r0_4 = 0x0000000Eu;
 			var r1_7 = r1_6 - r0_4;
 			ctx.Z = r1_7 == 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, true);
 				goto L_020DAFB4;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, true);
 			var r2_2 = ctx.R2;
 			const uint r0_5 = 0x00000009u;
 			var r2_3 = r2_2 - r0_5;
 			ctx.Z = r2_3 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB2, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB2, true);
 				goto L_020DAFB2;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, true);
 			var r2_4 = ctx.R2;
 			const uint r0_6 = 0x0000000Du;
 			var r2_5 = r2_4 - r0_6;
 			ctx.Z = r2_5 == 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB2, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB2, true);
 				goto L_020DAFB2;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, true);
 			var r2_6 = ctx.R2;
 			const uint r0_7 = 0x0000000Fu;
 			var r2_7 = r2_6 - r0_7;
 			ctx.Z = r2_7 == 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFB4, true);
 				goto L_020DAFB4;
 			}
 		L_020DAFB2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 1, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 1, true);
 			ctx.R3 = 0x00000001u;
 		L_020DAFB4:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 2, true);
 			// Adding zero copies R3 into R0 and sets the flags as the Thumb instruction does.
 			var r3_3 = ctx.R3;
 			const uint r1_8 = 0x00000000u;
@@ -225,7 +225,7 @@ public unsafe static partial class Funcs {
 			ctx.V = (int)((r3_3 ^ r1_10) & (r1_8 ^ r1_10)) < 0;
 			ctx.R0 = r1_10;
 			var r14 = ctx.R14;
-			Scheduler.Cycles += CPUTiming.JumpCycles(r14, isThumb: (r14 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
 			if ((r14 & ~1u) == _retAddr_) goto _ret_end_;
 			switch (r14 & ~1u) {
 			case 0x020DAF8C: goto L_020DAF8C;
@@ -261,7 +261,7 @@ public unsafe static partial class Funcs {
 				if (Recomp.TakePendingResume(0x020DAFEE)) goto L_020DAFEE;
 				if (Recomp.TakePendingResume(0x020DAFFA)) goto L_020DAFFA;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 4, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFA0, 4, true);
 			Recomp.NoteBlock(ctx, 0x020DAFB8);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 0x020DAFB8);
@@ -274,7 +274,7 @@ public unsafe static partial class Funcs {
 			Memory.Write32(_addr_ + 4u, ctx.R4);
 			Memory.Write32(_addr_ + 8u, ctx.R5);
 			Memory.Write32(_addr_ + 12u, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_, 4, isThumb: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_, 4, true);
 			ctx.R13 = r13 - 0x00000010u;
 			var r0 = ctx.R0;
 			const uint r1 = 0x00000000u;
@@ -285,7 +285,7 @@ public unsafe static partial class Funcs {
 			ctx.V = (int)((r0 ^ r0_1) & (r1 ^ r0_1)) < 0;
 			// R4 keeps the position across the call, which overwrites R0.
 			ctx.R4 = r0_1;
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x0200B20C, isThumb: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x0200B20C, true);
 			// Bit 0 set marks a Thumb return address. PushActiveCall and TryResumeAt let an
 			// unwinding callee come back to L_020DAFC0.
 			ctx.R14 = 0x020DAFC1;
@@ -294,7 +294,7 @@ public unsafe static partial class Funcs {
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020DAFC0)) return;
 		L_020DAFC0:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 2, true);
 			var r0_2 = ctx.R0;
 			const uint r1_1 = 0x00000000u;
 			var r0_3 = r0_2 - r1_1;
@@ -303,27 +303,27 @@ public unsafe static partial class Funcs {
 			ctx.C = r0_2 >= r1_1;
 			ctx.V = (int)((r0_2 ^ r1_1) & (r0_2 ^ r0_3)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFCA, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFCA, true);
 				goto L_020DAFCA;
 			}
 		L_020DAFC4:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 2, true);
 			Recomp.NoteBlock(ctx, 0x020DAFC4);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 0x020DAFC4);
 			}
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x02004C7C, isThumb: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x02004C7C, true);
 			ctx.R14 = 0x020DAFC9;
 			Recomp.PushActiveCall(0x020DAFC8);
 			Funcs.FUN_02004C7C(ctx);
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020DAFC8)) return;
 		L_020DAFC8:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 1, isThumb: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFFA, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 1, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFFA, true);
 			goto L_020DAFFA;
 		L_020DAFCA:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 4, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 4, true);
 			ctx.R1 = 0x00000002u;
 			// 0x2 << 14 = 0x8000, the only nonzero mask routed to FUN_02004C7C.
 			ctx.R1 = ctx.R1 << 14;
@@ -335,14 +335,14 @@ public unsafe static partial class Funcs {
 			ctx.C = r0_4 >= r1_2;
 			ctx.V = (int)((r0_4 ^ r1_2) & (r0_4 ^ r0_5)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFD4, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFD4, true);
 				goto L_020DAFD4;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 1, isThumb: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFC4, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFC0, 1, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFC4, true);
 			goto L_020DAFC4;
 		L_020DAFD4:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFC0, 6, isThumb: true) + CPUTiming.FetchCycles(0x020DAFE0, 1, isThumb: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFC0, 6, true) + CPUTiming.FetchCycles(0x020DAFE0, 1, true);
 			// For the first test, R4 becomes start + 1 and bit "start" is checked. Example: with
 			// start 3 and mask 0x21, bit 3 is clear, so the loop tests bits 4 and 5 and returns 6.
 			ctx.R4 = ctx.R4 + 0x00000001u;
@@ -362,15 +362,15 @@ public unsafe static partial class Funcs {
 			var r0_6 = ctx.R1 & ctx.R0;
 			ctx.Z = r0_6 == 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFFA, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFFA, true);
 				goto L_020DAFFA;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 2, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 2, true);
 			// R5 is the wrap value, and R2 is the single bit shifted into place on each pass.
 			ctx.R5 = 0x00000001u;
 			ctx.R2 = 0x00000001u;
 		L_020DAFE6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 3, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 3, true);
 			// Events are checked on every pass, so a long search can be interrupted and resumed at
 			// L_020DAFE6.
 			Recomp.NoteBlock(ctx, 0x020DAFE6);
@@ -387,13 +387,13 @@ public unsafe static partial class Funcs {
 			// Z set or N differing from V means signed less-or-equal. Positions 1 to 16 are kept
 			// and 17 wraps to 1.
 			if (ctx.Z || (ctx.N != ctx.V)) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFEE, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFEE, true);
 				goto L_020DAFEE;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 1, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DAFE0, 1, true);
 			ctx.R4 = ctx.R5;
 		L_020DAFEE:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFE0, 6, isThumb: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFE0, 6, true);
 			ctx.R1 = ctx.R4 - 0x00000001u;
 			var r2_3 = ctx.R2;
 			const uint r3_1 = 0x00000000u;
@@ -410,11 +410,11 @@ public unsafe static partial class Funcs {
 			ctx.Z = r0_7 == 0;
 			// The loop ends only when the tested bit is set in R0.
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFE6, isThumb: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020DAFE6, true);
 				goto L_020DAFE6;
 			}
 		L_020DAFFA:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFE0, 3, isThumb: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DAFE0, 3, true);
 			var r4_3 = ctx.R4;
 			// Shifting left and then right by 16 keeps only the low halfword, so 0x00010006
 			// becomes 0x0006.
@@ -432,9 +432,9 @@ public unsafe static partial class Funcs {
 			ctx.R5 = Memory.Read32(_addr__1 + 8u);
 			// The saved LR is popped straight into the jump target, as POP {pc} would do.
 			var r14 = Memory.Read32(_addr__1 + 12u);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr__1, 4, isThumb: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr__1, 4, false);
 			ctx.R13 = r13_1 + 0x00000010u;
-			Scheduler.Cycles += CPUTiming.JumpCycles(r14, isThumb: (r14 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
 			if ((r14 & ~1u) == _retAddr_) goto _ret_end_;
 			switch (r14 & ~1u) {
 			case 0x020DAFC4: goto L_020DAFC4;
@@ -460,7 +460,7 @@ public unsafe static partial class Funcs {
 		public static void FUN_020DB000(RecompContext ctx) {
 			Recomp.NoteEntry(0x020DB000);
 			var _retAddr_ = ctx.R14 & ~1u;
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DB000, 6, isThumb: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020DB000, 6, true);
 			Recomp.NoteBlock(ctx, 0x020DB000);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) {
 				Recomp.HandleEvents(ctx, 0x020DB000);
@@ -482,7 +482,7 @@ public unsafe static partial class Funcs {
 			ctx.R2 = r2;
 			Memory.Write32(ctx.R1 + 0x00000020u, ctx.R0);
 			var r3 = ctx.R3;
-			Scheduler.Cycles += CPUTiming.JumpCycles(r3, isThumb: (r3 & 1) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(r3, (r3 & 1) != 0);
 			if ((r3 & ~1u) != _retAddr_) {
 				// Covers 0x020DB002 to 0x020DB00F, where this function has no labels to land on.
 				if (((r3 & ~1u) - 0x020DB002u) < 14u) throw Recomp.JumpError(nameof(FUN_020DB000), 0x020DB00A, r3);

@@ -160,7 +160,8 @@ namespace RecompiledFuncs.ARM9
                 // When bit 7 of the halfword is set, the result leaves out R2 and uses 16 KiB
                 // steps: R1 = 3 gives 0x0600C000. When the bit is clear, the result matches
                 // loc_02001E00.
-                ctx.WriteNZ(ctx.R3 & 0x00000080u);
+                ctx.N = false;
+                ctx.Z = (ctx.R3 & 0x00000080u) == 0;
                 if (!ctx.Z) ctx.R0 = ctx.R1 << 14;
                 if (!ctx.Z) ctx.R0 = ctx.R0 + 0x06000000u;
                 if (ctx.Z) ctx.R0 = ctx.R2 + 0x06000000u;

@@ -1,9 +1,9 @@
 using LibRecomp;
 
 namespace RecompiledFuncs.ARM9;
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Calls a function pointer found through R0, keeping R3 and R14 on the emulated stack,

@@ -60,7 +60,7 @@ public static partial class Funcs
 					goto Block_020DB71C;
 				}
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 5, true);
 			Recomp.NoteBlock(ctx, 34453188u);
 			// Pending events run at entry, before the frame is pushed, and only once Cycles has
 			// reached NextEvent.
@@ -76,7 +76,7 @@ public static partial class Funcs
 			Memory.Write32(pushBase + 4u, ctx.R4);
 			Memory.Write32(pushBase + 8u, ctx.R5);
 			Memory.Write32(pushBase + 12u, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, isLoad: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, true);
 			ctx.R13 = stackPointer - 16u;
 			uint argument = ctx.R0;
 			// Z comes from the argument itself. The load into R4 does not touch flags, so the
@@ -91,10 +91,10 @@ public static partial class Funcs
 			ctx.R4 = Loads.Word(ctx.R0 + 4u);
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453210u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453210u, true);
 				goto Block_020DB6DA;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 4, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 4, true);
 			ctx.R0 = ctx.R4;
 			uint moveSource = ctx.R5;
 			uint moveAddend = 0u;
@@ -106,7 +106,7 @@ public static partial class Funcs
 			ctx.C = moveResult < moveSource;
 			ctx.V = (int)((moveSource ^ moveResult) & (moveAddend ^ moveResult)) < 0;
 			ctx.R1 = moveResult;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34452152u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34452152u, true);
 			// 34453207 is the resume key 34453206 with bit 0 set, so the call returns in Thumb
 			// state. PushActiveCall, TryResumeAt and TakePendingResume must all use the same key.
 			ctx.R14 = 34453207u;
@@ -120,7 +120,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB6D6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 2, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 2, true);
 			uint lookupResult = ctx.R0;
 			uint lookupZero = 0u;
 			uint lookupDiff = lookupResult - lookupZero;
@@ -131,13 +131,13 @@ public static partial class Funcs
 			ctx.V = (int)((lookupResult ^ lookupZero) & (lookupResult ^ lookupDiff)) < 0;
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, true);
 				goto Block_020DB71C;
 			}
 			// R5 alone decides the branch here, whether this is reached from entry with a zero
 			// request, after a nonzero lookup, or from a popped address.
 			Block_020DB6DA:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 2, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 2, true);
 			uint request = ctx.R5;
 			uint requestZero = 0u;
 			uint requestDiff = request - requestZero;
@@ -146,10 +146,10 @@ public static partial class Funcs
 			ctx.V = (int)((request ^ requestZero) & (request ^ requestDiff)) < 0;
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453238u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453238u, true);
 				goto Block_020DB6F6;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 1, isThumbMode: true) + CPUTiming.FetchCycles(34453216u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453184u, 1, true) + CPUTiming.FetchCycles(34453216u, 5, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(34453284u);
 			ctx.R0 = 20720u;
 			uint flagValue = 1u;
@@ -161,7 +161,7 @@ public static partial class Funcs
 			// 34453189 is this routine's entry key 34453188 with bit 0 set, passed in R0 to
 			// FUN_0200B3A8.
 			ctx.R0 = 34453189u;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33600424u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33600424u, true);
 			ctx.R14 = 34453227u;
 			Recomp.PushActiveCall(34453226u);
 			Funcs.FUN_0200B3A8(ctx);
@@ -171,7 +171,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB6EA:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 5, true);
 			// The result of FUN_0200B3A8 becomes R2, R0 goes back to the state pointer, and R1 is
 			// 4.
 			ctx.R2 = ctx.R0;
@@ -185,7 +185,7 @@ public static partial class Funcs
 			ctx.N = (int)stateMode < 0;
 			ctx.Z = stateMode == 0u;
 			ctx.R1 = stateMode;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, true);
 			ctx.R14 = 34453237u;
 			Recomp.PushActiveCall(34453236u);
 			Funcs.FUN_020DB294(ctx);
@@ -195,14 +195,14 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB6F4:
-			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453216u, 1, isThumbMode: true);
+			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453216u, 1, true);
 			uint popStackPointer = ctx.R13;
 			uint popBase = popStackPointer;
 			ctx.R3 = Memory.Read32(popBase);
 			ctx.R4 = Memory.Read32(popBase + 4u);
 			ctx.R5 = Memory.Read32(popBase + 8u);
 			uint returnAddress = Memory.Read32(popBase + 12u);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, isLoad: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, false);
 			ctx.R13 = popStackPointer + 16u;
 			Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
 			uint savedLinkRegister, jumpTarget;
@@ -234,7 +234,7 @@ public static partial class Funcs
 			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
 			return;
 			Block_020DB6F6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 3, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 3, true);
 			// Only reached with a nonzero R5, so the halfword comes from the request itself.
 			ctx.R0 = Loads.Halfword(ctx.R5);
 			uint requestKind = ctx.R0;
@@ -246,11 +246,11 @@ public static partial class Funcs
 			ctx.V = (int)((requestKind ^ expectedKind) & (requestKind ^ kindDiff)) < 0;
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, true);
 				goto Block_020DB71C;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 2, isThumbMode: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(33598272u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 2, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33598272u, true);
 			ctx.R14 = 34453249u;
 			Recomp.PushActiveCall(34453248u);
 			Funcs.FUN_0200AB40(ctx);
@@ -260,7 +260,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB700:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 5, true);
 			ctx.R2 = ctx.R0;
 			uint modeBase = ctx.R4;
 			uint modeAddend = 0u;
@@ -272,7 +272,7 @@ public static partial class Funcs
 			ctx.N = (int)modeValue < 0;
 			ctx.Z = modeValue == 0u;
 			ctx.R1 = modeValue;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, true);
 			ctx.R14 = 34453259u;
 			Recomp.PushActiveCall(34453258u);
 			Funcs.FUN_020DB294(ctx);
@@ -282,7 +282,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB70A:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 2, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 2, true);
 			uint status = ctx.R0;
 			uint statusZero = 0u;
 			uint statusDiff = status - statusZero;
@@ -293,11 +293,11 @@ public static partial class Funcs
 			// A zero status skips both the clear and FUN_020DB360 and goes straight to the exit.
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453276u, true);
 			}
 			else
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 7, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(34453248u, 7, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(34453280u);
 				ctx.R0 = 36170068u;
 				ctx.R1 = 0u;
@@ -313,7 +313,7 @@ public static partial class Funcs
 				ctx.N = (int)clearValue < 0;
 				ctx.Z = clearValue == 0u;
 				ctx.R2 = clearValue;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34452320u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34452320u, true);
 				ctx.R14 = 34453277u;
 				Recomp.PushActiveCall(34453276u);
 				Funcs.FUN_020DB360(ctx);
@@ -329,14 +329,14 @@ public static partial class Funcs
 			// another frame, while the 6DA and 6F6 targets carry on inside the routine.
 			do
 			{
-				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453248u, 1, isThumbMode: true);
+				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453248u, 1, true);
 				exitStackPointer = ctx.R13;
 				exitBase = exitStackPointer;
 				ctx.R3 = Memory.Read32(exitBase);
 				ctx.R4 = Memory.Read32(exitBase + 4u);
 				ctx.R5 = Memory.Read32(exitBase + 8u);
 				exitReturnAddress = Memory.Read32(exitBase + 12u);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(exitBase, 4, isLoad: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(exitBase, 4, false);
 				ctx.R13 = exitStackPointer + 16u;
 				Scheduler.Cycles += CPUTiming.JumpCycles(exitReturnAddress, (exitReturnAddress & 1u) != 0u);
 				if ((exitReturnAddress & 0xFFFFFFFEu) == returnSignature)
@@ -401,7 +401,7 @@ public static partial class Funcs
 					goto Block_020DB772;
 				}
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 5, true);
 			Recomp.NoteBlock(ctx, 34453292u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -413,7 +413,7 @@ public static partial class Funcs
 			Memory.Write32(pushBase + 4u, ctx.R4);
 			Memory.Write32(pushBase + 8u, ctx.R5);
 			Memory.Write32(pushBase + 12u, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, isLoad: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 4, true);
 			ctx.R13 = stackPointer - 16u;
 			uint argument = ctx.R0;
 			ctx.Z = argument == 0u;
@@ -423,10 +423,10 @@ public static partial class Funcs
 			ctx.R4 = Loads.Word(ctx.R0 + 4u);
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453314u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453314u, true);
 				goto Block_020DB742;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 4, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 4, true);
 			ctx.R0 = ctx.R4;
 			uint moveSource = ctx.R5;
 			uint moveAddend = 0u;
@@ -436,7 +436,7 @@ public static partial class Funcs
 			ctx.C = moveResult < moveSource;
 			ctx.V = (int)((moveSource ^ moveResult) & (moveAddend ^ moveResult)) < 0;
 			ctx.R1 = moveResult;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34452152u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34452152u, true);
 			ctx.R14 = 34453311u;
 			Recomp.PushActiveCall(34453310u);
 			Funcs.FUN_020DB2B8(ctx);
@@ -446,7 +446,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB73E:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 1, isThumbMode: true) + CPUTiming.FetchCycles(34453312u, 1, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453280u, 1, true) + CPUTiming.FetchCycles(34453312u, 1, true);
 			uint lookupResult = ctx.R0;
 			uint lookupZero = 0u;
 			uint lookupDiff = lookupResult - lookupZero;
@@ -456,11 +456,11 @@ public static partial class Funcs
 			ctx.V = (int)((lookupResult ^ lookupZero) & (lookupResult ^ lookupDiff)) < 0;
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453362u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453362u, true);
 				goto Block_020DB772;
 			}
 			Block_020DB742:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 2, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 2, true);
 			uint request = ctx.R5;
 			uint requestZero = 0u;
 			uint requestDiff = request - requestZero;
@@ -469,10 +469,10 @@ public static partial class Funcs
 			ctx.V = (int)((request ^ requestZero) & (request ^ requestDiff)) < 0;
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453342u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453342u, true);
 				goto Block_020DB75E;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 6, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 6, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(34453368u);
 			ctx.R0 = 20720u;
 			uint flagValue = 1u;
@@ -483,7 +483,7 @@ public static partial class Funcs
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(34453372u);
 			// 34453293 is this routine's entry key 34453292 with bit 0 set.
 			ctx.R0 = 34453293u;
-			Scheduler.Cycles += CPUTiming.JumpCycles(33600624u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(33600624u, true);
 			ctx.R14 = 34453331u;
 			Recomp.PushActiveCall(34453330u);
 			Funcs.FUN_0200B470(ctx);
@@ -493,7 +493,7 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB752:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 5, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 5, true);
 			ctx.R2 = ctx.R0;
 			uint stateBase = ctx.R4;
 			uint stateAddend = 0u;
@@ -505,7 +505,7 @@ public static partial class Funcs
 			ctx.N = (int)stateMode < 0;
 			ctx.Z = stateMode == 0u;
 			ctx.R1 = stateMode;
-			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(34452116u, true);
 			ctx.R14 = 34453341u;
 			Recomp.PushActiveCall(34453340u);
 			Funcs.FUN_020DB294(ctx);
@@ -515,14 +515,14 @@ public static partial class Funcs
 				return;
 			}
 			Block_020DB75C:
-			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453312u, 1, isThumbMode: true);
+			Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453312u, 1, true);
 			uint popStackPointer = ctx.R13;
 			uint popBase = popStackPointer;
 			ctx.R3 = Memory.Read32(popBase);
 			ctx.R4 = Memory.Read32(popBase + 4u);
 			ctx.R5 = Memory.Read32(popBase + 8u);
 			uint returnAddress = Memory.Read32(popBase + 12u);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, isLoad: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, false);
 			ctx.R13 = popStackPointer + 16u;
 			Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
 			uint savedLinkRegister, jumpTarget;
@@ -550,7 +550,7 @@ public static partial class Funcs
 			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
 			return;
 			Block_020DB75E:
-			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 1, isThumbMode: true) + CPUTiming.FetchCycles(34453344u, 2, isThumbMode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 1, true) + CPUTiming.FetchCycles(34453344u, 2, true);
 			ctx.R0 = Loads.Halfword(ctx.R5);
 			uint requestKind = ctx.R0;
 			uint expectedKind = 1u;
@@ -561,11 +561,11 @@ public static partial class Funcs
 			ctx.V = (int)((requestKind ^ expectedKind) & (requestKind ^ kindDiff)) < 0;
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(34453362u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34453362u, true);
 			}
 			else
 			{
-				Scheduler.Cycles += CPUTiming.FetchCycles(34453344u, 7, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(34453344u, 7, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(34453376u);
 				ctx.R0 = 20708u;
 				ctx.R2 = 0u;
@@ -582,7 +582,7 @@ public static partial class Funcs
 				ctx.N = (int)clearMode < 0;
 				ctx.Z = clearMode == 0u;
 				ctx.R1 = clearMode;
-				Scheduler.Cycles += CPUTiming.JumpCycles(34452320u, isThumbMode: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(34452320u, true);
 				ctx.R14 = 34453363u;
 				Recomp.PushActiveCall(34453362u);
 				Funcs.FUN_020DB360(ctx);
@@ -596,14 +596,14 @@ public static partial class Funcs
 			uint exitStackPointer, exitBase, exitReturnAddress;
 			do
 			{
-				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453344u, 1, isThumbMode: true);
+				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34453344u, 1, true);
 				exitStackPointer = ctx.R13;
 				exitBase = exitStackPointer;
 				ctx.R3 = Memory.Read32(exitBase);
 				ctx.R4 = Memory.Read32(exitBase + 4u);
 				ctx.R5 = Memory.Read32(exitBase + 8u);
 				exitReturnAddress = Memory.Read32(exitBase + 12u);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(exitBase, 4, isLoad: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(exitBase, 4, false);
 				ctx.R13 = exitStackPointer + 16u;
 				Scheduler.Cycles += CPUTiming.JumpCycles(exitReturnAddress, (exitReturnAddress & 1u) != 0u);
 				if ((exitReturnAddress & 0xFFFFFFFEu) == returnSignature)

@@ -52,7 +52,7 @@ public static partial class Funcs
             Memory.Write32(v1 + 0x4, ctx.R4);
             Memory.Write32(v1 + 0x8, ctx.R5);
             Memory.Write32(v1 + 0xC, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v1, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v1, 4, true);
             ctx.R13 = v0 - 16;
             ctx.R13 = ctx.R13 - 8;
             // Z is set from R0 here and tested after the literal load, which leaves the flags
@@ -202,7 +202,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(v21 + 0x4);
             ctx.R5 = Memory.Read32(v21 + 0x8);
             uint v22 = Memory.Read32(v21 + 0xC);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v21, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v21, 4, false);
             ctx.R13 = v20 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(v22, thumb: (v22 & 1) != 0);
             // A popped return address equal to the one seen at entry is a normal return. Any other
@@ -290,7 +290,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(v33 + 0x4);
             ctx.R5 = Memory.Read32(v33 + 0x8);
             uint v34 = Memory.Read32(v33 + 0xC);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v33, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v33, 4, false);
             ctx.R13 = v32 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(v34, thumb: (v34 & 1) != 0);
             if ((v34 & ~1u) != __entry_return)
@@ -415,7 +415,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(v47 + 0x4);
             ctx.R5 = Memory.Read32(v47 + 0x8);
             uint v48 = Memory.Read32(v47 + 0xC);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v47, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v47, 4, false);
             ctx.R13 = v46 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(v48, thumb: (v48 & 1) != 0);
             if ((v48 & ~1u) != __entry_return)
@@ -501,7 +501,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(v62 + 0x4);
             ctx.R5 = Memory.Read32(v62 + 0x8);
             uint v63 = Memory.Read32(v62 + 0xC);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v62, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v62, 4, false);
             ctx.R13 = v61 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(v63, thumb: (v63 & 1) != 0);
             if ((v63 & ~1u) != __entry_return)

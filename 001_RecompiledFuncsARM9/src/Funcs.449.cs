@@ -28,7 +28,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x020DBD4E)) goto L2_020DBD4E;
                 if (TakePendingResume(0x020DBD5E)) goto L3_020DBD5E;
             }
-            Scheduler.Cycles += FetchCycles(0x020DBD20, 6, seq: true) + FetchCycles(0x020DBD40, 1, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBD20, 6, true) + FetchCycles(0x020DBD40, 1, true);
             NoteBlock(ctx, 0x020DBD34);
             // Pending scheduler events are handled at block entry once the charged cycles reach
             // NextEvent, before any register is pushed.
@@ -43,7 +43,7 @@ public static partial class Funcs
             Write32(r13_78 + 0xc, ctx.R6);
             Write32(r13_78 + 0x10, ctx.R7);
             Write32(r13_78 + 0x14, ctx.R14);
-            Scheduler.Cycles -= SequentialSaving(r13_78, 6, seq: true);
+            Scheduler.Cycles -= SequentialSaving(r13_78, 6, true);
             ctx.R13 = r13_77 - 0x18;
             ctx.R5 = ctx.R0;
             ctx.R6 = ctx.R1;
@@ -70,7 +70,7 @@ public static partial class Funcs
             // returned.
             if (IsUnwinding && !TryResumeAt(0x020DBD42)) { return; }
             L0_020DBD42:
-            Scheduler.Cycles += FetchCycles(0x020DBD40, 3, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBD40, 3, true);
             var r0_303 = ctx.R0;
             var r1_25 = 0x0u;
             var r2_113 = r0_303 + r1_25;
@@ -79,14 +79,14 @@ public static partial class Funcs
             ctx.C = r2_113 < r0_303;
             ctx.V = (int)((r0_303 ^ r2_113) & (r1_25 ^ r2_113)) < 0;
             ctx.R4 = r2_113;
-            Scheduler.Cycles += JumpCycles(0x0200B318, seq: true);
+            Scheduler.Cycles += JumpCycles(0x0200B318, true);
             ctx.R14 = 0x020DBD49;
             PushActiveCall(0x020DBD48);
             Funcs.FUN_0200B318(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBD48)) { return; }
             L1_020DBD48:
-            Scheduler.Cycles += FetchCycles(0x020DBD40, 3, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBD40, 3, true);
             var r0_305 = ctx.R4;
             var r1_26 = 0x0u;
             var r2_114 = r0_305 + r1_26;
@@ -102,7 +102,7 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBD4E)) { return; }
             L2_020DBD4E:
-            Scheduler.Cycles += FetchCycles(0x020DBD40, 8, seq: true) + ReadWordCycles(0x020DBDA8);
+            Scheduler.Cycles += FetchCycles(0x020DBD40, 8, true) + ReadWordCycles(0x020DBDA8);
             ctx.R0 = 0x227E954;
             Scheduler.Cycles += ReadWordCycles(0x020DBDAC);
             ctx.R2 = 0x5640;
@@ -130,7 +130,7 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBD5E)) { return; }
             L3_020DBD5E:
-            Scheduler.Cycles += 0x1 + FetchCycles(0x020DBD40, 1, seq: true) + FetchCycles(0x020DBD60, 16, seq: true) + FetchCycles(0x020DBD80, 16, seq: true) + FetchCycles(0x020DBDA0, 3, seq: true);
+            Scheduler.Cycles += 0x1 + FetchCycles(0x020DBD40, 1, true) + FetchCycles(0x020DBD60, 16, true) + FetchCycles(0x020DBD80, 16, true) + FetchCycles(0x020DBDA0, 3, true);
             Scheduler.Cycles += ReadWordCycles(0x020DBDB0);
             // Fields are addressed from base 0x50E4 in the record at R5. Halfwords go to 0x50E0
             // (caller's R3), 0x50E4 (0), 0x50E8 and 0x50EA. Words go to 0x50EC (1), 0x50F0 (0),
@@ -191,7 +191,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(r13_z_2 + 12);
             ctx.R7 = Memory.Read32(r13_z_2 + 16);
             var r14_1_2 = Memory.Read32(r13_z_2 + 20);
-            Scheduler.Cycles -= SequentialSaving(r13_z_2, 6, seq: false);
+            Scheduler.Cycles -= SequentialSaving(r13_z_2, 6, false);
             ctx.R13 = r13_2 + 24;
             Scheduler.Cycles += JumpCycles(r14_1_2, (r14_1_2 & 1) != 0);
             if ((r14_1_2 & ~(uint)1) != lr)
@@ -219,14 +219,14 @@ public static partial class Funcs
             // and execution goes straight to the epilogue.
             if (!HasPendingResume || !TakePendingResume(0x020DBDCE))
             {
-                Scheduler.Cycles += FetchCycles(0x020DBDA0, 6, seq: true) + FetchCycles(0x020DBDC0, 1, seq: true);
+                Scheduler.Cycles += FetchCycles(0x020DBDA0, 6, true) + FetchCycles(0x020DBDC0, 1, true);
                 NoteBlock(ctx, 0x020DBDB4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020DBDB4);
                 var r13_195 = ctx.R13;
                 var r13_196 = r13_195 - 0x8;
                 Write32(r13_196, ctx.R3);
                 Write32(r13_196 + 0x4, ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(r13_196, 2, seq: true);
+                Scheduler.Cycles -= SequentialSaving(r13_196, 2, true);
                 ctx.R13 = r13_195 - 0x8;
                 Scheduler.Cycles += ReadWordCycles(0x020DBDD0);
                 ctx.R2 = 0x50f4;
@@ -246,11 +246,11 @@ public static partial class Funcs
                 // stored at 0x50F4.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += JumpCycles(0x020DBDCE, seq: true);
+                    Scheduler.Cycles += JumpCycles(0x020DBDCE, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += FetchCycles(0x020DBDC0, 2, seq: true);
+                    Scheduler.Cycles += FetchCycles(0x020DBDC0, 2, true);
                     var r0_180 = ctx.R2;
                     var r1_11 = ctx.R1;
                     var r2_59 = r0_180 - r1_11;
@@ -260,11 +260,11 @@ public static partial class Funcs
                     ctx.V = (int)((r0_180 ^ r1_11) & (r0_180 ^ r2_59)) < 0;
                     if (ctx.Z)
                     {
-                        Scheduler.Cycles += JumpCycles(0x020DBDCE, seq: true);
+                        Scheduler.Cycles += JumpCycles(0x020DBDCE, true);
                     }
                     else
                     {
-                        Scheduler.Cycles += FetchCycles(0x020DBDC0, 4, seq: true);
+                        Scheduler.Cycles += FetchCycles(0x020DBDC0, 4, true);
                         var r0_182 = ctx.R2;
                         var r1_13 = 0x0u;
                         var r2_62 = r0_182 + r1_13;
@@ -277,7 +277,7 @@ public static partial class Funcs
                         ctx.R2 = r0_183;
                         // Passes the record in R0 unchanged, the word read from 0x50F0 in R1 and 0
                         // in R2.
-                        Scheduler.Cycles += JumpCycles(0x020DB360, seq: true);
+                        Scheduler.Cycles += JumpCycles(0x020DB360, true);
                         ctx.R14 = 0x020DBDCF;
                         PushActiveCall(0x020DBDCE);
                         Funcs.FUN_020DB360(ctx);
@@ -288,12 +288,12 @@ public static partial class Funcs
             }
             for (;;)
             {
-                Scheduler.Cycles += 0x1 + FetchCycles(0x020DBDC0, 1, seq: true);
+                Scheduler.Cycles += 0x1 + FetchCycles(0x020DBDC0, 1, true);
                 var r13_197 = ctx.R13;
                 var r13_z_99 = (uint)r13_197;
                 ctx.R3 = Memory.Read32(r13_z_99);
                 var r14_1_95 = Memory.Read32(r13_z_99 + 4);
-                Scheduler.Cycles -= SequentialSaving(r13_z_99, 2, seq: false);
+                Scheduler.Cycles -= SequentialSaving(r13_z_99, 2, false);
                 ctx.R13 = r13_197 + 8;
                 Scheduler.Cycles += JumpCycles(r14_1_95, (r14_1_95 & 1) != 0);
                 if ((r14_1_95 & ~(uint)1) != lr)
@@ -331,7 +331,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x020DBDE8)) goto L1_020DBDE8;
                 if (TakePendingResume(0x020DBE02)) goto L2_020DBE02;
             }
-            Scheduler.Cycles += FetchCycles(0x020DBDC0, 4, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBDC0, 4, true);
             NoteBlock(ctx, 0x020DBDD4);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020DBDD4);
             var r13_2 = ctx.R13;
@@ -340,7 +340,7 @@ public static partial class Funcs
             Write32(r13_3 + 0x4, ctx.R5);
             Write32(r13_3 + 0x8, ctx.R6);
             Write32(r13_3 + 0xc, ctx.R14);
-            Scheduler.Cycles -= SequentialSaving(r13_3, 4, seq: true);
+            Scheduler.Cycles -= SequentialSaving(r13_3, 4, true);
             ctx.R13 = r13_2 - 0x10;
             var r0_8 = ctx.R0;
             var r1_1 = 0x0u;
@@ -350,14 +350,14 @@ public static partial class Funcs
             ctx.C = r2_4 < r0_8;
             ctx.V = (int)((r0_8 ^ r2_4) & (r1_1 ^ r2_4)) < 0;
             ctx.R5 = r2_4;
-            Scheduler.Cycles += JumpCycles(0x020043AC, seq: true);
+            Scheduler.Cycles += JumpCycles(0x020043AC, true);
             ctx.R14 = 0x020DBDDD;
             PushActiveCall(0x020DBDDC);
             Funcs.FUN_020043AC(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBDDC)) { return; }
             L0_020DBDDC:
-            Scheduler.Cycles += FetchCycles(0x020DBDC0, 2, seq: true) + FetchCycles(0x020DBDE0, 4, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBDC0, 2, true) + FetchCycles(0x020DBDE0, 4, true);
             ctx.R6 = 0x3;
             // Keeps only bits 0–1 of the first result. R6 holds the mask 3 and is used again after
             // the next call.
@@ -367,14 +367,14 @@ public static partial class Funcs
             ctx.Z = r0_6 == 0;
             ctx.R4 = r0_6;
             Write32(ctx.R5, ctx.R0);
-            Scheduler.Cycles += JumpCycles(0x020043AC, seq: true);
+            Scheduler.Cycles += JumpCycles(0x020043AC, true);
             ctx.R14 = 0x020DBDE9;
             PushActiveCall(0x020DBDE8);
             Funcs.FUN_020043AC(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBDE8)) { return; }
             L1_020DBDE8:
-            Scheduler.Cycles += FetchCycles(0x020DBDE0, 12, seq: true) + FetchCycles(0x020DBE00, 1, seq: true);
+            Scheduler.Cycles += FetchCycles(0x020DBDE0, 12, true) + FetchCycles(0x020DBE00, 1, true);
             // R1 << 30 only reaches bits 30 and 31, which the mask with 3 clears, so the stored
             // value is bits 2–3 of the second result. For R0 = 0x1C it is 7 & 3 = 3.
             ctx.R1 = ctx.R1 << 30;
@@ -409,14 +409,14 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020DBE02)) { return; }
             L2_020DBE02:
-            Scheduler.Cycles += 0x1 + FetchCycles(0x020DBE00, 1, seq: true);
+            Scheduler.Cycles += 0x1 + FetchCycles(0x020DBE00, 1, true);
             var r13_4 = ctx.R13;
             var r13_z_1 = (uint)r13_4;
             ctx.R4 = Memory.Read32(r13_z_1);
             ctx.R5 = Memory.Read32(r13_z_1 + 4);
             ctx.R6 = Memory.Read32(r13_z_1 + 8);
             var r14_1_1 = Memory.Read32(r13_z_1 + 12);
-            Scheduler.Cycles -= SequentialSaving(r13_z_1, 4, seq: false);
+            Scheduler.Cycles -= SequentialSaving(r13_z_1, 4, false);
             ctx.R13 = r13_4 + 16;
             Scheduler.Cycles += JumpCycles(r14_1_1, (r14_1_1 & 1) != 0);
             if ((r14_1_1 & ~(uint)1) != lr)

@@ -37,7 +37,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // Fetch cycles for the entry instructions are charged before any event check or
                 // side effect.
-                Scheduler.Cycles += CPUTiming.FetchCycles(34456064, Size: 0x4, IsThumb: true) + CPUTiming.FetchCycles(34456096, Size: 0x2, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456064, 0x4, true) + CPUTiming.FetchCycles(34456096, 0x2, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x20DC218U);
 
                 // Pending scheduler events are handled before the frame is pushed, using the
@@ -66,7 +66,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.C = r2_1 + r0_3 < r2_1;
                 ctx.V = ((((r2_1 ^ (r2_1 + r0_3)) & (r0_3 ^ (r2_1 + r0_3))) >> 31) & 1U) != 0;
                 ctx.R7 = r2_1 + r0_3;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33573252, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33573252, false);
                 // The return address has bit 0 set to mark a Thumb return. 34456100 + 1 here and
                 // 34456172 - 1 further down both follow this rule.
                 ctx.R14 = 34456100+1;
@@ -78,7 +78,7 @@ namespace RecompiledFuncs.ARM9 {
                 // continue from the label below.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456100)) return;
 resume_34456100:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x5, IsThumb: true) + CPUTiming.ReadWordCycles(34456280);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x5, true) + CPUTiming.ReadWordCycles(34456280);
                 ctx.R4 = 36170076;
                 // This overwrites the saved-R3 slot at [SP] with the first FUN_02004984 result.
                 // The slot is read back as the final FUN_02004998 argument and is then popped into
@@ -94,70 +94,70 @@ resume_34456100:
                 // A nonzero word at the fixed address in R4 means setup has already run, so the
                 // chain of setup calls is skipped. Otherwise the calls run and the word is set to
                 // 1 afterwards, so they run only once.
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34456138, IsThumb: true); goto L_0D2C; } else Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34457700, IsThumb: true);
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34456138, true); goto L_0D2C; } else Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34457700, true);
                 ctx.R14 = 34456114+1;
                 Recomp.PushActiveCall(34456114);
                 FUN_020DC864(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456114)) return;
 resume_34456114:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34451472, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451472, true);
                 ctx.R14 = 34456118+1;
                 Recomp.PushActiveCall(34456118);
                 FUN_020DB010(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456118)) return;
 resume_34456118:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34457708, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34457708, true);
                 ctx.R14 = 34456122+1;
                 Recomp.PushActiveCall(34456122);
                 FUN_020DC86C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456122)) return;
 resume_34456122:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34451472, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451472, true);
                 ctx.R14 = 34456126+1;
                 Recomp.PushActiveCall(34456126);
                 FUN_020DB010(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456126)) return;
 resume_34456126:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456096, Size: 0x1, IsThumb: true) + CPUTiming.FetchCycles(Address: 34456128, Size: 0x1, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34459364, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456096, 0x1, true) + CPUTiming.FetchCycles(34456128, 0x1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34459364, true);
                 ctx.R14 = 34456130+1;
                 Recomp.PushActiveCall(34456130);
                 FUN_020DCEE4(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456130)) return;
 resume_34456130:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34451472, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451472, true);
                 ctx.R14 = 34456134+1;
                 Recomp.PushActiveCall(34456134);
                 FUN_020DB010(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456134)) return;
 resume_34456134:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true);
                 uint r0_7 = 1;
                 ctx.N = (int)r0_7 < 0;
                 ctx.Z = r0_7 == 0;
                 ctx.R0 = r0_7;
                 Memory.Write32(ctx.R4, ctx.R0);
 L_0D2C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34456476, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34456476, true);
                 ctx.R14 = 34456142+1;
                 Recomp.PushActiveCall(34456142);
                 FUN_020DC39C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456142)) return;
 resume_34456142:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true);
                 uint r1_7 = ctx.R0;
                 uint r0_9 = 0;
                 ctx.N = (int)(r1_7 - r0_9) < 0;
@@ -167,15 +167,15 @@ resume_34456142:
                 // A nonzero result from FUN_020DC39C skips the whole fill-in and the first
                 // FUN_02004998 call. It goes straight to the final FUN_02004998, which still
                 // receives the value saved at [SP].
-                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34456272, IsThumb: true); goto resume_34456272; } else Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x3, IsThumb: true);
+                if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34456272, true); goto resume_34456272; } else Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x3, true);
                 ctx.R0 = 31;
                 uint r0_13 = ctx.R0 & ctx.R5;
                 ctx.N = (int)r0_13 < 0;
                 ctx.Z = r0_13 == 0;
                 // FUN_02004C7C is called only when any of the low five bits of R5 (the incoming
                 // R0) are set. When all are clear it is skipped.
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34456156, IsThumb: true); goto L_0D6C; } else Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 33574012, IsThumb: true);
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34456156, true); goto L_0D6C; } else Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33574012, true);
                 ctx.R14 = 34456156+1;
                 Recomp.PushActiveCall(34456156);
                 FUN_02004C7C(ctx);
@@ -183,7 +183,7 @@ resume_34456142:
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456156)) return;
 resume_34456156:
 L_0D6C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456128, Size: 0x2, IsThumb: true) + CPUTiming.FetchCycles(Address: 34456160, Size: 0x5, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456128, 0x2, true) + CPUTiming.FetchCycles(34456160, 0x5, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34456280);
                 ctx.R4 = 36170076;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34456284);
@@ -207,7 +207,7 @@ L_0D6C:
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456170)) return;
 resume_34456170:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456160, Size: 0x8, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456160, 0x8, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 4U);
                 // Work area +0 gets the incoming R2 (kept in R7), and +4 gets the incoming R1
                 // (kept in R6).
@@ -222,14 +222,14 @@ resume_34456170:
                 ctx.C = r0_23 + r1_17 < r0_23;
                 ctx.V = ((((r0_23 ^ (r0_23 + r1_17)) & (r1_17 ^ (r0_23 + r1_17))) >> 31) & 1U) != 0;
                 ctx.R0 = r0_23 + r1_17;
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34454996, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34454996, true);
                 ctx.R14 = 34456188-1;
                 Recomp.PushActiveCall(34456186);
                 FUN_020DBDD4(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456186)) return;
 resume_34456186:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456160, Size: 0x3, IsThumb: true) + CPUTiming.FetchCycles(Address: 34456192, Size: 0x2, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456160, 0x3, true) + CPUTiming.FetchCycles(34456192, 0x2, true);
                 ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 4U);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34456288);
                 ctx.R0 = 22368;
@@ -241,14 +241,14 @@ resume_34456186:
                 ctx.V = ((((r1_19 ^ (r1_19 + r0_27)) & (r0_27 ^ (r1_19 + r0_27))) >> 31) & 1U) != 0;
                 // Example: for a work area at A, FUN_020DB000 receives A + 22368.
                 ctx.R0 = r1_19 + r0_27;
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34451456, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34451456, true);
                 ctx.R14 = 34456198-1;
                 Recomp.PushActiveCall(34456196);
                 FUN_020DB000(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456196)) return;
 resume_34456196:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456192, Size: 0xE, IsThumb: true) + CPUTiming.FetchCycles(Address: 34456224, Size: 0xA, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456192, 0xE, true) + CPUTiming.FetchCycles(34456224, 0xA, true);
                 ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 4U);
                 ctx.R0 = 1;
                 ctx.R1 = ctx.R1 + 240;
@@ -282,22 +282,22 @@ resume_34456196:
                 ctx.C = r1_23 + r0_37 < r1_23;
                 ctx.V = ((((r1_23 ^ (r1_23 + r0_37)) & (r0_37 ^ (r1_23 + r0_37))) >> 31) & 1U) != 0;
                 ctx.R1 = r1_23 + r0_37;
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34454836, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34454836, true);
                 ctx.R14 = 34456246-1;
                 Recomp.PushActiveCall(34456244);
                 FUN_020DBD34(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456244)) return;
 resume_34456244:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456224, Size: 0x2, IsThumb: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 33573252, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456224, 0x2, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33573252, false);
                 ctx.R14 = 34456250-1;
                 Recomp.PushActiveCall(34456248);
                 FUN_02004984(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456248)) return;
 resume_34456248:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456224, Size: 0x4, IsThumb: true) + CPUTiming.FetchCycles(Address: 34456256, Size: 0x3, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456224, 0x4, true) + CPUTiming.FetchCycles(34456256, 0x3, true);
                 // R5 keeps the second FUN_02004984 result until it is passed to FUN_02004998
                 // below.
                 ctx.R5 = ctx.R0;
@@ -312,7 +312,7 @@ resume_34456248:
                 ctx.V = ((((r2_25 ^ r1_27) & (r2_25 ^ (r2_25 - r1_27))) >> 31) & 1U) != 0;
                 // The word at area +4 (the incoming R1) is called as a hook only when it is
                 // nonzero. Zero skips straight to L_0F0A.
-                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(Target: 34456266, IsThumb: true); goto L_0F0A; } else Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456256, Size: 0x2, IsThumb: true);
+                if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(34456266, true); goto L_0F0A; } else Scheduler.Cycles += CPUTiming.FetchCycles(34456256, 0x2, true);
                 uint r1_34 = 0;
                 ctx.N = (int)r1_34 < 0;
                 ctx.Z = r1_34 == 0;
@@ -321,13 +321,13 @@ resume_34456248:
                 ctx.R14 = 34456268-1;
                 // Bit 0 of the hook address selects Thumb or ARM timing, and LookupFunc dispatches
                 // on the full address.
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: r0_42, IsThumb: (r0_42 & 1U) != 0U);
+                Scheduler.Cycles += CPUTiming.JumpCycles(r0_42, (r0_42 & 1U) != 0U);
                 ctx.R14 = 34456268-1;
                 Recomp.LookupFunc(r0_42).Invoke(ctx);
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456266)) return;
 resume_34456266:
 L_0F0A:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456256, Size: 0x3, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456256, 0x3, true);
                 uint r0_46 = ctx.R5;
                 uint r1_40 = 0;
                 ctx.N = (int)(r0_46 + r1_40) < 0;
@@ -335,23 +335,23 @@ L_0F0A:
                 ctx.C = r0_46 + r1_40 < r0_46;
                 ctx.V = ((((r0_46 ^ (r0_46 + r1_40)) & (r1_40 ^ (r0_46 + r1_40))) >> 31) & 1U) != 0;
                 ctx.R0 = r0_46 + r1_40;
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 33573272, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33573272, false);
                 ctx.R14 = 34456274-1;
                 Recomp.PushActiveCall(34456272);
                 FUN_02004998(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456272)) return;
 resume_34456272:
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 34456256, Size: 0x3, IsThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34456256, 0x3, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R13);
-                Scheduler.Cycles += CPUTiming.JumpCycles(Target: 33573272, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33573272, false);
                 ctx.R14 = 34456280-1;
                 Recomp.PushActiveCall(34456278);
                 FUN_02004998(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34456278)) return;
 resume_34456278:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(Address: 34456256, Size: 0x1, IsThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34456256, 0x1, true);
                 // Restores R3-R7 and reads the saved LR as the return target, then releases the
                 // 24-byte frame.
                 uint r13_9 = ctx.R13;

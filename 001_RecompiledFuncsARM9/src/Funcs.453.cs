@@ -22,7 +22,7 @@ public static partial class Funcs
             {
                 // Fetch cost is charged from the 32-byte-aligned address holding the code:
                 // 0x020DC3A8 rounds down to 0x020DC3A0.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, cycles: 6, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, 6, true);
                 Recomp.NoteBlock(ctx, 0x020DC3A8u);
                 // Pending scheduler events run at block entry once the cycle count reaches the
                 // next event, before this routine changes any state.
@@ -52,7 +52,7 @@ public static partial class Funcs
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, cycles: 2, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, 2, true);
                     {
                         uint value = 0x00000001u;
                         ctx.N = ((int)value) < 0;
@@ -92,7 +92,7 @@ public static partial class Funcs
             // 0x020DC3B8
             while (true)
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, cycles: 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3A0u, 2, true);
                 {
                     uint value = 0x00000000u;
                     ctx.N = ((int)value) < 0;
@@ -126,7 +126,7 @@ public static partial class Funcs
             // A resume at 0x020DC3DE skips the merge and returns whatever R0 already holds.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x020DC3DEu))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, cycles: 6, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, 6, true);
                 Recomp.NoteBlock(ctx, 0x020DC3C4u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x020DC3C4u);
@@ -152,7 +152,7 @@ public static partial class Funcs
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, cycles: 7, isCode: true) + 1;
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, 7, true) + 1;
                     {
                         // 0x5206 - 2 gives 0x5204, the offset of the halfword read next from the
                         // same base.
@@ -185,7 +185,7 @@ public static partial class Funcs
             // 0x020DC3DE
             while (true)
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, cycles: 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3C0u, 1, true);
                 {
                     uint returnTo = ctx.R14;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnTo, (returnTo & 1u) != 0);
@@ -242,7 +242,7 @@ public static partial class Funcs
                 switch (block)
                 {
                     case 0x020DC3E8u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3E0u, cycles: 8, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3E0u, 8, true);
                         Recomp.NoteBlock(ctx, 0x020DC3E8u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent)
                             Recomp.HandleEvents(ctx, 0x020DC3E8u);
@@ -257,7 +257,7 @@ public static partial class Funcs
                             Memory.Write32(address + 0x0000000Cu, ctx.R6);
                             Memory.Write32(address + 0x00000010u, ctx.R7);
                             Memory.Write32(address + 0x00000014u, ctx.R14);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, elements: 6, isCode: true);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, true);
                             ctx.R13 = ctx.R13 - 0x00000018u;
                         }
                         // The locals occupy SP+0 to SP+0xF. SP+0 is the outgoing stack argument,
@@ -300,7 +300,7 @@ public static partial class Funcs
                     case 0x020DC3F8u:
                         // This block straddles a 32-byte boundary, so its fetch is split: 4 in the
                         // 0x020DC3E0 region plus 6 in 0x020DC400.
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3E0u, cycles: 4, isCode: true) + CPUTiming.FetchCycles(0x020DC400u, cycles: 6, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC3E0u, 4, true) + CPUTiming.FetchCycles(0x020DC400u, 6, true);
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020DC460u);
                         ctx.R4 = 0x0227E95Cu;
                         Memory.Write32(ctx.R13 + 0x0000000Cu, ctx.R0);
@@ -336,7 +336,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC40Cu:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC400u, cycles: 2, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC400u, 2, true);
                         {
                             uint lhs = ctx.R0;
                             uint rhs = 0x00000000u;
@@ -354,7 +354,7 @@ public static partial class Funcs
                             block = 0x020DC456u;
                             break;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC400u, cycles: 8, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC400u, 8, true);
                         ctx.R1 = Loads.Word(ctx.R4 + 0x04u);
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020DC464u);
                         ctx.R0 = 0x00005760u;
@@ -385,7 +385,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC420u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 2, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 2, true);
                         {
                             uint lhs = ctx.R0;
                             uint rhs = 0x00000000u;
@@ -404,7 +404,7 @@ public static partial class Funcs
                             block = 0x020DC42Au;
                             break;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 2, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 2, true);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x02004C7Cu, true);
                         ctx.R14 = 0x020DC429u;
                         Recomp.PushActiveCall(0x020DC428u);
@@ -416,13 +416,13 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC428u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 1, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 1, true);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x020DC456u, true);
                         block = 0x020DC456u;
                         break;
 
                     case 0x020DC42Au:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 3, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 3, true);
                         ctx.R0 = Loads.Word(ctx.R13 + 0x00000030u);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x020DB03Cu, true);
                         ctx.R14 = 0x020DC431u;
@@ -435,7 +435,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC430u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 3, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 3, true);
                         Memory.Write32(ctx.R13 + 0x00000008u, ctx.R0);
                         {
                             uint lhs = ctx.R0;
@@ -454,7 +454,7 @@ public static partial class Funcs
                         }
                         else
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 2, isCode: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 2, true);
                             Scheduler.Cycles += CPUTiming.JumpCycles(0x02004C7Cu, true);
                             ctx.R14 = 0x020DC43Bu;
                             Recomp.PushActiveCall(0x020DC43Au);
@@ -467,7 +467,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC43Au:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, cycles: 3, isCode: true) + CPUTiming.FetchCycles(0x020DC440u, cycles: 3, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC420u, 3, true) + CPUTiming.FetchCycles(0x020DC440u, 3, true);
                         ctx.R3 = Loads.Word(ctx.R13 + 0x00000008u);
                         ctx.R0 = ctx.R4;
                         ctx.R1 = ctx.R5;
@@ -492,7 +492,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC446u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, cycles: 8, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, 8, true);
                         // After the 0x18-byte push and 0x10 bytes of locals, SP+0x28, SP+0x2C and
                         // SP+0x30 are the caller's first three stack arguments (0x10 + 0x18 =
                         // 0x28).
@@ -524,7 +524,7 @@ public static partial class Funcs
                         break;
 
                     case 0x020DC456u:
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, cycles: 3, isCode: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, 3, true);
                         ctx.R0 = Loads.Word(ctx.R13 + 0x0000000Cu);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998u, false);
                         ctx.R14 = 0x020DC45Du;
@@ -538,7 +538,7 @@ public static partial class Funcs
 
                     case 0x020DC45Cu:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, cycles: 2, isCode: true) + 1;
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC440u, 2, true) + 1;
                         ctx.R13 = ctx.R13 + 0x00000010u;
                         uint address = ctx.R13;
                         ctx.R3 = Memory.Read32(address + 0x00000000u);
@@ -549,7 +549,7 @@ public static partial class Funcs
                         uint returnTo = Memory.Read32(address + 0x00000014u);
                         // The pop is charged as six sequential reads, with isCode false, unlike
                         // the push.
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(address, elements: 6, isCode: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
                         ctx.R13 = address + 0x00000018u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(returnTo, (returnTo & 1u) != 0);
                         if ((returnTo & ~1u) != ret)
@@ -584,7 +584,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x020DC468u);
             uint ret = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC460u, cycles: 9, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC460u, 9, true);
             Recomp.NoteBlock(ctx, 0x020DC468u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020DC468u);
@@ -627,7 +627,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x020DC47Cu);
             uint ret = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC460u, cycles: 2, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC460u, 2, true);
             Recomp.NoteBlock(ctx, 0x020DC47Cu);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020DC47Cu);
@@ -659,7 +659,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(0x020DC480u);
             uint ret = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC480u, cycles: 12, isCode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020DC480u, 12, true);
             Recomp.NoteBlock(ctx, 0x020DC480u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020DC480u);

@@ -12,7 +12,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34457700u);
             uint thumbReturnPcT = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 2, true);
             Recomp.NoteBlock(ctx, 34457700u);
             // Pending scheduler events run at block entry, before any register or memory is
             // changed.
@@ -48,7 +48,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34457708u);
             uint thumbReturnPcT = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 2, true);
             Recomp.NoteBlock(ctx, 34457708u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -76,7 +76,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34457716u);
             uint thumbReturnPcT = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457696u, 3, true);
             Recomp.NoteBlock(ctx, 34457716u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -108,7 +108,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34457732u);
             uint thumbReturnPcT = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457728u, 6, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457728u, 6, true);
             Recomp.NoteBlock(ctx, 34457732u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -148,7 +148,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34457748u);
             uint thumbReturnPcT = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457728u, 6, sequential: true) + CPUTiming.FetchCycles(34457760u, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457728u, 6, true) + CPUTiming.FetchCycles(34457760u, 3, true);
             Recomp.NoteBlock(ctx, 34457748u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -214,7 +214,7 @@ public static partial class Funcs
                     goto resume_34457802;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457760u, 5, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457760u, 5, true);
             Recomp.NoteBlock(ctx, 34457776u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -226,7 +226,7 @@ public static partial class Funcs
             Memory.Write32(frameBase + 4, ctx.R14);
             // Stores after the first are sequential, so the cycles charged for them separately are
             // credited back.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 2, this_is_a_write: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 2, true);
             ctx.R13 = stackPointer - 8;
             ctx.R4 = ctx.R0;
             uint v = ctx.R0;
@@ -237,7 +237,7 @@ public static partial class Funcs
             ctx.C = resumeTarget < v;
             ctx.V = (int)((v ^ resumeTarget) & (v2 ^ resumeTarget)) < 0;
             ctx.R0 = resumeTarget;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34457748u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34457748u, true);
             // The return address is the resume point with bit 0 set, so the callee comes back in
             // Thumb state.
             ctx.R14 = 34457787u;
@@ -251,7 +251,7 @@ public static partial class Funcs
                 return;
             }
         resume_34457786:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457760u, 3, sequential: true) + CPUTiming.FetchCycles(34457792u, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457760u, 3, true) + CPUTiming.FetchCycles(34457792u, 2, true);
             // 133 << 2 = 532. The sub-entries start at 20 and 532, which are 512 bytes apart; 512
             // is the 4 bytes FUN_020DC894 writes itself plus the 508 it passes on in R2. 532 + 512
             // = 1044 is the next field written below.
@@ -265,7 +265,7 @@ public static partial class Funcs
             ctx.C = resumeTarget3 < structBase;
             ctx.V = (int)((structBase ^ resumeTarget3) & (offset ^ resumeTarget3)) < 0;
             ctx.R0 = resumeTarget3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34457748u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34457748u, true);
             ctx.R14 = 34457797u;
             Recomp.PushActiveCall(34457796u);
             Funcs.FUN_020DC894(ctx);
@@ -275,7 +275,7 @@ public static partial class Funcs
                 return;
             }
         resume_34457796:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457792u, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457792u, 3, true);
             uint structBase2 = ctx.R4;
             uint zeroOffset = 0u;
             uint resumeTarget5 = structBase2 + zeroOffset;
@@ -284,7 +284,7 @@ public static partial class Funcs
             ctx.C = resumeTarget5 < structBase2;
             ctx.V = (int)((structBase2 ^ resumeTarget5) & (zeroOffset ^ resumeTarget5)) < 0;
             ctx.R0 = resumeTarget5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34457732u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34457732u, true);
             ctx.R14 = 34457803u;
             Recomp.PushActiveCall(34457802u);
             // This runs last with R0 = record, clearing the words at offsets 1048 and 1052.
@@ -295,7 +295,7 @@ public static partial class Funcs
                 return;
             }
         resume_34457802:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457792u, 10, sequential: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457792u, 10, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34457824u);
             ctx.R1 = 65534u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34457828u);
@@ -316,7 +316,7 @@ public static partial class Funcs
             uint r43 = r42;
             ctx.R4 = Memory.Read32(r43);
             uint r44 = Memory.Read32(r43 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r43, 2, this_is_a_write: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r43, 2, false);
             // This restores R13 to its value at entry.
             ctx.R13 = r42 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(r44, (r44 & 1u) != 0);
@@ -348,7 +348,7 @@ public static partial class Funcs
                     goto resume_34457856;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 9, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 9, true);
             Recomp.NoteBlock(ctx, 34457832u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -360,7 +360,7 @@ public static partial class Funcs
             Memory.Write32(r2 + 4, ctx.R5);
             Memory.Write32(r2 + 8, ctx.R6);
             Memory.Write32(r2 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, this_is_a_write: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 4, true);
             ctx.R13 = r - 16;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34457860u);
             ctx.R6 = 36174272u;
@@ -389,7 +389,7 @@ public static partial class Funcs
                 return;
             }
         resume_34457850:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 2, true);
             uint count = ctx.R4;
             uint zero = 0u;
             uint difference = count - zero;
@@ -401,17 +401,17 @@ public static partial class Funcs
             // R5 + 4 is still written from R4.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34457856u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34457856u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 1, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34457824u, 1, true);
                 Memory.Write32(ctx.R5, ctx.R6);
             }
         resume_34457856:;
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457856u, 2, sequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457856u, 2, true);
                 // Only the low 16 bits of R4 are stored.
                 Memory.Write16(ctx.R5 + 4, (ushort)ctx.R4);
                 uint r4 = ctx.R13;
@@ -421,7 +421,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(r5 + 8);
                 // The saved R14 is popped into a local and used as the return target.
                 uint r6 = Memory.Read32(r5 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r5, 4, this_is_a_write: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r5, 4, false);
                 ctx.R13 = r4 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r6, (r6 & 1u) != 0);
                 if ((r6 & ~1u) != thumbReturnPcT)
@@ -454,7 +454,7 @@ public static partial class Funcs
             // R0 is not set on that path.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(34457908u))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(34457856u, 11, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(34457856u, 11, true);
                 Recomp.NoteBlock(ctx, 34457864u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -464,7 +464,7 @@ public static partial class Funcs
                 uint r2 = r - 8;
                 Memory.Write32(r2, ctx.R3);
                 Memory.Write32(r2 + 4, ctx.R4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 2, this_is_a_write: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r2, 2, true);
                 ctx.R13 = r - 8;
                 ctx.R3 = ctx.R1;
                 ctx.R2 = ctx.R1;
@@ -487,7 +487,7 @@ public static partial class Funcs
                 // straight to the exit.
                 if (ctx.C)
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(34457856u, 1, sequential: true) + CPUTiming.FetchCycles(34457888u, 4, sequential: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(34457856u, 1, true) + CPUTiming.FetchCycles(34457888u, 4, true);
                     ctx.R2 = ctx.R1;
                     ctx.R2 += 74;
                     ctx.R2 = Memory.Read8(ctx.R2);
@@ -500,7 +500,7 @@ public static partial class Funcs
                     ctx.V = (int)((kind ^ limit) & (kind ^ kindDifference)) < 0;
                     if (ctx.C)
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(34457888u, 5, sequential: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(34457888u, 5, true);
                         ctx.R2 = Loads.Word(ctx.R1 + 80);
                         ctx.R1 = 2u;
                         // 2 << 30 = 0x80000000, so only bit 31 of the word at offset 80 is tested;
@@ -516,7 +516,7 @@ public static partial class Funcs
                         // returns 0.
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(34457888u, 1, sequential: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(34457888u, 1, true);
                             uint resumeTarget6 = 1u;
                             ctx.N = (int)resumeTarget6 < 0;
                             ctx.Z = resumeTarget6 == 0;
@@ -524,27 +524,27 @@ public static partial class Funcs
                         }
                         else
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, isThumb: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, true);
                         }
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, true);
                     }
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(34457908u, true);
                 }
             }
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457888u, 2, sequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457888u, 2, true);
                 uint r4 = ctx.R13;
                 uint r5 = r4;
                 ctx.R3 = Memory.Read32(r5);
                 ctx.R4 = Memory.Read32(r5 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r5, 2, this_is_a_write: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r5, 2, false);
                 ctx.R13 = r4 + 8;
                 // Only R3 and R4 were pushed, so the return goes through R14 and not through a
                 // popped value.

@@ -41,7 +41,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R13 = __ldmstmBase - (uint)(8);
                             Memory.Write32(__ldmstmBase - 8, ctx.R4);
                             Memory.Write32(__ldmstmBase - 4, ctx.R5);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase - 8, 2, is16Bit: true);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase - 8, 2, true);
                     }
 
                     ctx.R0 = ctx.R0;
@@ -99,7 +99,7 @@ namespace RecompiledFuncs.ARM9
 
                     if (ctx.N != ctx.V)
                     {
-                        Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBA8, is16Bit: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles((uint)0x20DCBA8, true);
                         continue;
                     }
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles((uint)0x20DCBA0, 2, true);
@@ -110,7 +110,7 @@ namespace RecompiledFuncs.ARM9
                             uint __ldmstmBase = ctx.R13;
                             ctx.R4 = Memory.Read32(__ldmstmBase);
                             ctx.R5 = Memory.Read32(__ldmstmBase + 4);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 2, is16Bit: false);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(__ldmstmBase, 2, false);
                             ctx.R13 = __ldmstmBase + (uint)(8);
                     }
 

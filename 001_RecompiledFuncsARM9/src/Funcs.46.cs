@@ -4,9 +4,9 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Returns in R0 the tile graphics start for the layer whose settings halfword sits at

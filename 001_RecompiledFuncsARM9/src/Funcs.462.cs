@@ -57,7 +57,7 @@ namespace RecompiledFuncs.ARM9
                             Memory.Write32(frame + 12u, ctx.R6);
                             Memory.Write32(frame + 16u, ctx.R7);
                             Memory.Write32(frame + 20u, ctx.R14);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, thumb: true);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, true);
                             ctx.R13 = stackTop - 24u;
                             ctx.R3 = ctx.R0;
                             ctx.R0 = ctx.R1;
@@ -241,7 +241,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R6 = Memory.Read32(address + 12u);
                             ctx.R7 = Memory.Read32(address + 16u);
                             uint target = Memory.Read32(address + 20u);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
                             ctx.R13 = frame + 24u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) == 1);
                             if ((target & ~1u) != returnTarget)
@@ -508,7 +508,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R6 = Memory.Read32(address + 12u);
                             ctx.R7 = Memory.Read32(address + 16u);
                             uint target = Memory.Read32(address + 20u);
-                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6);
+                            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
                             ctx.R13 = frame + 24u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) == 1);
                             if ((target & ~1u) != returnTarget)

@@ -32,7 +32,7 @@ public static partial class Funcs
             Memory.Write32(r13_new_mod + 4, ctx.R3);
             Memory.Write32(r13_new_mod + 8, ctx.R4);
             Memory.Write32(r13_new_mod + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_new_mod, 4, shouldRecord: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_new_mod, 4, true);
             ctx.R13 = r13_new - 0x10;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20DD710);
             ctx.R0 = 0x202E041;

@@ -2,7 +2,6 @@ using LibRecomp;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.MMIO;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;

@@ -13,7 +13,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Runs the routine at 0x20E67F2 as one straight block of 2-byte instructions, with no

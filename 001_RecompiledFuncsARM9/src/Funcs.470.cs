@@ -11,9 +11,9 @@ namespace RecompiledFuncs.ARM9
     /// Each method here takes the emulated registers as its caller left them. It leaves either by
     /// returning to the R14 held on entry or by handing control to a computed target.
     /// </summary>
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// The body runs as one straight block. Its cycles are charged up front, and memory and

@@ -6,8 +6,8 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         /// <summary>
         /// Multiplies the 3x3 matrix at R0 by the one at R1 and stores the product at R2. Each
         /// matrix is nine signed 32-bit words in row-major order. Each result element is the dot
@@ -235,7 +235,7 @@ public static class Funcs {
                 uint target = Memory.Read32(addr_774 + 32);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_774, 9, isWrite: false);
                 ctx.R13 = popBase + 36; // 0x24
-                Scheduler.Cycles += CPUTiming.JumpCycles(target, Thumb: (target & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 // If the popped address is the caller's return address, execution simply returns.
                 // An address inside the checked range raises a jump error. Any other address is
                 // run as an indirect jump and then resumed at the return address.
@@ -299,7 +299,7 @@ public static class Funcs {
             uint restoreTarget = Memory.Read32(addr_866 + 32);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_866, 9, isWrite: false);
             ctx.R13 = restoreBase + 36; // 0x24
-            Scheduler.Cycles += CPUTiming.JumpCycles(restoreTarget, Thumb: (restoreTarget & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(restoreTarget, (restoreTarget & 1) != 0);
             if ((restoreTarget & ~1u) != returnAddr) {
                 if ((restoreTarget & ~1u) - 33522766u < 2*201) {
                     throw Recomp.JumpError("FUN_01FF844C", 33523164, restoreTarget);
@@ -405,7 +405,7 @@ public static class Funcs {
             uint target = Memory.Read32(addr_1227 + 28);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1227, 8, isWrite: false);
             ctx.R13 = popBase + 32; // 0x20
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, Thumb: (target & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
             if ((target & ~1u) != returnAddr) {
                 if ((target & ~1u) - 33523170u < 2*61) {
                     throw Recomp.JumpError("FUN_01FF85E0", 33523288, target);
@@ -467,7 +467,7 @@ public static class Funcs {
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1338, 2, isWrite: true);
             ctx.R0 = ctx.R0 + 8; // 0x8
             uint target = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, Thumb: (target & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
             if ((target & ~1u) != returnAddr) {
                 if ((target & ~1u) - 33523294u < 2*19) {
                     throw Recomp.JumpError("FUN_01FF865C", 33523328, target);

@@ -6,8 +6,8 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.Shifter;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         private static void StartBlock(RecompContext ctx, uint address) {
             Recomp.NoteBlock(ctx, address);
             // Called at every block entry, including each pass of the polling loops, so due events

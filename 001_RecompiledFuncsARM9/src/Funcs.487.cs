@@ -6,9 +6,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Reads an entry from a keyframe table and writes the interpolated value to the word

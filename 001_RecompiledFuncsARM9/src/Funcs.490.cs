@@ -8,8 +8,8 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             public static void FUN_01FFAD10(RecompContext ctx) {
                 NoteEntry(33533200u);
                 // Bit 0 marks Thumb state, so it is dropped before comparing return addresses.

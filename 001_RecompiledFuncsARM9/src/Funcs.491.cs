@@ -12,10 +12,10 @@ using static LibRecomp.ARM9.CPUTiming;
 namespace RecompiledFuncs.ARM9;
 
 /* Functions to use in place of functions in the game. */
-public static class Funcs
+public static partial class Funcs
 {
     /* Reference the original, non-recompiled versions of functions if needed. */
-    public static class Original
+    public static partial class Original
     {
         /* Address of original function prior to recomp: 0x01FFAE1C */
         public static void FUN_01FFAE1C(RecompContext ctx)

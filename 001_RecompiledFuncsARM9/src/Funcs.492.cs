@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Looks up entries of 4 bytes, each two signed 16-bit halves, in the table at R0 + R2, and

@@ -10,9 +10,9 @@ namespace RecompiledFuncs.ARM9;
 /// Each method mirrors one routine at the address range noted above it, with all register and flag
 /// state carried in ctx.
 /// </summary>
-public static class Funcs 
+public static partial class Funcs 
 {
-    public static class Original 
+    public static partial class Original 
     {
         // 0x02280458 - 0x02280460 (size: 0x8)
         public static void OV0_FUN_02280458(RecompContext ctx) 

@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using C = NTRModern.ARM9.Constants;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.RecompUtils;
 using static LibRecomp.Shifter;
 
 namespace RecompiledFuncs.ARM9;
@@ -20,7 +18,7 @@ public static partial class Funcs {
         public static void FUN_0201F834(RecompContext ctx) {
             NoteEntry(0x0201F834);
             uint funcReturn = ctx.R14 & ~1u;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F820, 6, isThumb: true) + CPUTiming.FetchCycles(0x0201F840, 2, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F820, 6, true) + CPUTiming.FetchCycles(0x0201F840, 2, true);
             NoteBlock(ctx, 0x0201F834);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F834);

@@ -33,7 +33,7 @@ namespace RecompiledFuncs.ARM9 {
                 // R4 goes at the lower address and LR above it, matching the pop.
                 Write32(_temp_address, ctx.R4);
                 Write32(_temp_address + 4, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(_temp_address, 2);
+                Cycles -= CPUTiming.SequentialSaving(_temp_address, 2, true);
                 ctx.R13 = _temp_sp - 8;
                 ctx.R4 = ctx.R0;
                 Cycles += CPUTiming.ReadWordCycles(33712004u);

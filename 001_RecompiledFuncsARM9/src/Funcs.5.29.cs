@@ -4,7 +4,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
@@ -25,7 +24,7 @@ public static partial class Funcs {
 				if (TakePendingResume(0x0202_9B88)) goto L0x0202_9B88;
 				if (TakePendingResume(0x0202_9B90)) goto L0x0202_9B90;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B40, 2, isCode: true)+CPUTiming.FetchCycles(0x0202_9B60, 13, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B40, 2, true)+CPUTiming.FetchCycles(0x0202_9B60, 13, true);
 			NoteBlock(ctx, 0x0202_9B5Cu);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0202_9B5C);
 			uint t1 = ctx.R13;
@@ -58,7 +57,7 @@ public static partial class Funcs {
 			if (ctx.C) {
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_9B82, true);
 			} else {
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B60, 3, isCode: true)+CPUTiming.FetchCycles(0x0202_9B80, 1, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B60, 3, true)+CPUTiming.FetchCycles(0x0202_9B80, 1, true);
 			ctx.R3 = Word(ctx.R0+12U);
 			ctx.R1 = (uint)((int)ctx.R3 +(int)ctx.R1);
 			Write32(ctx.R0+12U, ctx.R1);
@@ -66,12 +65,12 @@ public static partial class Funcs {
 			goto L0x0202_9B88;
 			}
 			L0x0202_9B82:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B80, 3, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B80, 3, true);
 			ctx.R3 = Word(ctx.R0+16U);
 			ctx.R1 = (uint)((int)ctx.R3 +(int)ctx.R1);
 			Write32(ctx.R0+16U, ctx.R1);
 			L0x0202_9B88:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B80, 4, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9B80, 4, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_9B9C);
 			// The size is read before FUN_02029A78 runs, because merging can rewrite this header's
 			// +12 word.
@@ -93,12 +92,12 @@ public static partial class Funcs {
 				return;
 			}
 			L0x0202_9B90:
-			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9B80, 1, isCode: true);
+			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9B80, 1, true);
 			uint t9 = ctx.R13;
 			uint t10 = t9;
 			ctx.R4 = Read32(t10);
 			uint t11 = Read32(t10+4U);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(t10, 2, isCode: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(t10, 2, false);
 			ctx.R13 = t9+8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(t11, (t11 & 1) != 0);
 			if ((t11 & 0xFFFFFFFE) == t0) goto L_Return;

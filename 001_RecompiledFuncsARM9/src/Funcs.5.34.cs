@@ -18,7 +18,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33924516u);
             uint num = ctx.R14 & 0xFFFFFFFEu;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924512u, 1, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924512u, 1, true);
             Recomp.NoteBlock(ctx, 33924516u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {

@@ -17,13 +17,13 @@ public static partial class Funcs {
         public static void FUN_020878EC(RecompContext ctx) {
             NoteEntry(0x020878EC);
             var targetReturnPointer = ctx.R14 & ~1u;
-            Scheduler.Cycles += FetchCycles(0x020878E0, 3, non_seq: true);
+            Scheduler.Cycles += FetchCycles(0x020878E0, 3, true);
             NoteBlock(ctx, 0x020878EC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020878EC);
             Write8(ctx.R0 + 0xEu, (byte)ctx.R1);
             Write16(ctx.R0 + 0x10u, (ushort)ctx.R2);
             var tmp_020878EC_1 = ctx.R14;
-            Scheduler.Cycles += JumpCycles(tmp_020878EC_1, taken: ((tmp_020878EC_1 & 0x1u) != 0));
+            Scheduler.Cycles += JumpCycles(tmp_020878EC_1, ((tmp_020878EC_1 & 0x1u) != 0));
             if ((tmp_020878EC_1 & ~1u) != targetReturnPointer) {
                 if ((tmp_020878EC_1 & ~1u) >= 0x020878EEu && (tmp_020878EC_1 & ~1u) < 0x020878F2u) throw JumpError("FUN_020878EC", 0x020878F0u, tmp_020878EC_1);
                 var returnAddress = ctx.R14;

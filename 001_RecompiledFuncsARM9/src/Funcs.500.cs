@@ -67,7 +67,7 @@ namespace RecompiledFuncs.ARM9
             }
             // The whole prologue is charged first. Any event that falls due by then is serviced
             // before the frame is built.
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176832u, 2, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 7, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176832u, 2, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 7, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36176860u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36176860u);
             // Pushes R4-R7 and the return word as one block below SP: R4 at the lowest address,
@@ -82,7 +82,7 @@ namespace RecompiledFuncs.ARM9
             global::NTRModern.ARM9.Memory.Write32((uint)(r26 + 16U), (uint)ctx.R14);
             // Consecutive stores cost less than separate ones, so the saving is taken off after
             // the full-price fetch charge.
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r26, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r26, 5, true);
             // SP moves only after the stores, then drops a further 308 bytes for locals. Frame
             // from SP up: [SP] mode, [SP+4] and [SP+8] row pointers, [SP+12] flag, [SP+16..307]
             // copied tables and results, [SP+308..327] the saved registers.
@@ -113,16 +113,16 @@ namespace RecompiledFuncs.ARM9
             // Only mode 1 continues. Any other mode goes through L1 to the mode checks at L28.
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176902u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176902u, true);
                goto L1;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 3, true);
             // The argument 11 goes in R0, and the result comes back in R0.
             uint r310 = 11U;
             ctx.N = (int)r310 < 0;
             ctx.Z = r310 == 0U;
             ctx.R0 = r310;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             // Each return word is the call-site address plus one. Bit 0 set keeps Thumb state on
             // return, and the address without that bit is the one the resume list and TryResumeAt
             // look for.
@@ -135,7 +135,7 @@ namespace RecompiledFuncs.ARM9
             // L0 later.
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36176884u)) return;
             L0:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 2, true);
             uint r321 = ctx.R0;
             uint _086 = 2U;
             uint r329 = r321 - _086;
@@ -146,10 +146,10 @@ namespace RecompiledFuncs.ARM9
             // fall through.
             if (!ctx.Z && ctx.N == ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176904u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176904u, true);
                goto L2;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 2, true);
             uint r333 = ctx.R0;
             uint _085 = 0U;
             uint r341 = r333 - _085;
@@ -160,17 +160,17 @@ namespace RecompiledFuncs.ARM9
             // A negative result (signed) skips all branch work and goes to L1.
             if (ctx.N != ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176902u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176902u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 1, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 1, true);
                if (ctx.Z)
                {
-                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176910u, V: true);
+                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176910u, true);
                   goto L3;
                }
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 1, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176864u, 1, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, true);
                uint r347 = ctx.R0;
                uint _083 = 1U;
                uint r355 = r347 - _083;
@@ -180,10 +180,10 @@ namespace RecompiledFuncs.ARM9
                // Only the exact values 0, 1 and 2 reach this chain, after the range tests above.
                if (ctx.Z)
                {
-                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176998u, V: true);
+                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176998u, true);
                   goto L11;
                }
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, true);
                uint r359 = ctx.R0;
                uint _082 = 2U;
                uint r367 = r359 - _082;
@@ -192,18 +192,18 @@ namespace RecompiledFuncs.ARM9
                ctx.V = (int)((r359 ^ _082) & (r359 ^ r367)) < 0;
                if (ctx.Z)
                {
-                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177148u, V: true);
+                  global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177148u, true);
                   goto L23;
                }
             }
             // Shared exit for skipped branches. It still passes through L28 and L31, which choose
             // by mode.
             L1:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, V: true);
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
             goto L28;
             L2:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, true);
             uint r376 = ctx.R0;
             uint _081 = 10U;
             uint r384 = r376 - _081;
@@ -214,43 +214,43 @@ namespace RecompiledFuncs.ARM9
             // straight to L28.
             if (ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177060u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177060u, true);
                goto L16;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, V: true);
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
             goto L28;
             L3:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 3, true);
             // Branch 0: the second draw uses 100 and is compared unsigned against 90, so only
             // results of 90 and above copy the table.
             uint r392 = 100U;
             ctx.N = (int)r392 < 0;
             ctx.Z = r392 == 0U;
             ctx.R0 = r392;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36176917u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36176916u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36176916u)) return;
             L4:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 2, true);
             uint r396 = ctx.R0;
             uint _080 = 90U;
             ctx.C = r396 >= _080;
             if (ctx.C)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176922u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176922u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, V: true);
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 1, true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
                goto L28;
             }
             L5:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176896u, 3, true);
             // ReadWordCycles charges the literal load that supplies the table address in R6.
             global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.ReadWordCycles(36177376u);
             ctx.R6 = 36186492u;
@@ -262,20 +262,20 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = 12U;
             // Loop head: events are checked on every pass, so a long copy still services them.
             L6:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 4, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36176928u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36176928u);
             uint r422 = ctx.R6;
             uint r52 = r422;
             ctx.R0 = global::NTRModern.ARM9.Memory.Read32((uint)r52);
             ctx.R1 = global::NTRModern.ARM9.Memory.Read32((uint)(r52 + 4U));
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r52, 2, V: false);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r52, 2, false);
             uint r427 = r422 + 8U;
             ctx.R6 = r427;
             uint r63 = ctx.R3;
             global::NTRModern.ARM9.Memory.Write32((uint)r63, (uint)ctx.R0);
             global::NTRModern.ARM9.Memory.Write32((uint)(r63 + 4U), (uint)ctx.R1);
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r63, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r63, 2, true);
             uint r434 = r63 + 8U;
             ctx.R3 = r434;
             uint _079 = 1U;
@@ -288,23 +288,23 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = r438;
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176928u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176928u, true);
                goto L6;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 3, true);
             // A draw with 3 picks one of the three 32-byte rows just copied.
             uint r444 = 3U;
             ctx.N = (int)r444 < 0;
             ctx.Z = r444 == 0U;
             ctx.R0 = r444;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36176943u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36176942u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36176942u)) return;
             L7:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 5, true);
             uint r454 = ctx.R13;
             uint r455 = r454 + 212U;
             ctx.R1 = r455;
@@ -321,7 +321,7 @@ namespace RecompiledFuncs.ARM9
             // loop below.
             global::NTRModern.ARM9.Memory.Write32(ctx.R13 + 4U, (uint)ctx.R0);
             L8:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 4, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176928u, 4, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 2, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36176952u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36176952u);
             uint r742 = ctx.R13;
@@ -342,14 +342,14 @@ namespace RecompiledFuncs.ARM9
             ctx.C = r364 < r354;
             ctx.V = (int)((r354 ^ r364) & (_4512 ^ r364)) < 0;
             ctx.R0 = r364;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36176965u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36176964u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36176964u)) return;
             L9:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 5, true);
             uint r769 = ctx.R13;
             uint r4710 = r769 + 108U;
             ctx.R1 = r4710;
@@ -367,10 +367,10 @@ namespace RecompiledFuncs.ARM9
             // Signed less-than 8, so the loop runs for indexes 0 to 7.
             if (ctx.N != ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176952u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176952u, true);
                goto L8;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 3, true);
             // Copies 4 pairs (32 bytes) into SP+76..SP+107, directly below the results at SP+108.
             global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.ReadWordCycles(36177380u);
             ctx.R6 = 36186220u;
@@ -379,20 +379,20 @@ namespace RecompiledFuncs.ARM9
             ctx.R3 = r4811;
             ctx.R2 = 4U;
             L10:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 4, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36176980u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36176980u);
             uint r815 = ctx.R6;
             uint r56 = r815;
             ctx.R0 = global::NTRModern.ARM9.Memory.Read32((uint)r56);
             ctx.R1 = global::NTRModern.ARM9.Memory.Read32((uint)(r56 + 4U));
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r56, 2, V: false);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r56, 2, false);
             uint r820 = r815 + 8U;
             ctx.R6 = r820;
             uint r68 = ctx.R3;
             global::NTRModern.ARM9.Memory.Write32((uint)r68, (uint)ctx.R0);
             global::NTRModern.ARM9.Memory.Write32((uint)(r68 + 4U), (uint)ctx.R1);
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r68, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r68, 2, true);
             uint r827 = r68 + 8U;
             ctx.R3 = r827;
             // This count-down updates only Z, unlike the one in L6. Z is the only flag the exit
@@ -402,10 +402,10 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = r7r291;
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176980u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176980u, true);
                goto L10;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 2, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176960u, 2, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 3, true);
             // OV1_FUN_022803B4 takes R0 = R4, R1 = results array, R2 = number of results and R3 =
             // the copied table. All four must be set on every path into L27.
             uint r840 = ctx.R4;
@@ -424,32 +424,32 @@ namespace RecompiledFuncs.ARM9
             uint r856 = ctx.R13;
             uint r857 = r856 + 76U;
             ctx.R3 = r857;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, true);
             goto L27;
             L11:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 3, true);
             // Branch 1: the draw continues only for results of 77 and above (unsigned).
             uint r863 = 100U;
             ctx.N = (int)r863 < 0;
             ctx.Z = r863 == 0U;
             ctx.R0 = r863;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36177005u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177004u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177004u)) return;
             L12:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 2, true);
             uint r867 = ctx.R0;
             uint _076 = 77U;
             ctx.C = r867 >= _076;
             if (!ctx.C)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
                goto L28;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 4, true);
             uint r871 = ctx.R4;
             uint _075 = 0U;
             uint r8711 = r871 + _075;
@@ -463,14 +463,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)r873 < 0;
             ctx.Z = r873 == 0U;
             ctx.R1 = r873;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177017u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177016u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177016u)) return;
             L13:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 4, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 1, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36176992u, 4, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 1, true);
             uint r880 = ctx.R13;
             uint r886 = r880 + 108U;
             global::NTRModern.ARM9.Memory.Write32((uint)(r886), (uint)ctx.R0);
@@ -484,14 +484,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)r882 < 0;
             ctx.Z = r882 == 0U;
             ctx.R1 = r882;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177027u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177026u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177026u)) return;
             L14:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 5, true);
             uint r888 = ctx.R13;
             uint r893 = r888 + 112U;
             global::NTRModern.ARM9.Memory.Write32((uint)(r893), (uint)ctx.R0);
@@ -505,14 +505,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)r891 < 0;
             ctx.Z = r891 == 0U;
             ctx.R1 = r891;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177037u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177036u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177036u)) return;
             L15:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 10, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177024u, 10, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, true);
             uint r899 = ctx.R13;
             // R3 keeps the start of the copy at SP+64, because R2 is advanced past the first pair.
             uint r8911 = r899 + 64U;
@@ -524,7 +524,7 @@ namespace RecompiledFuncs.ARM9
             uint r67 = r912;
             ctx.R0 = global::NTRModern.ARM9.Memory.Read32((uint)r67);
             ctx.R1 = global::NTRModern.ARM9.Memory.Read32((uint)(r67 + 4U));
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r67, 2, V: false);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r67, 2, false);
             uint r917 = r912 + 8U;
             ctx.R6 = r917;
             uint r914 = ctx.R2;
@@ -533,7 +533,7 @@ namespace RecompiledFuncs.ARM9
             uint r632 = r918;
             global::NTRModern.ARM9.Memory.Write32((uint)r632, (uint)ctx.R0);
             global::NTRModern.ARM9.Memory.Write32((uint)(r632 + 4U), (uint)ctx.R1);
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r632, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r632, 2, true);
             uint r925 = r918 + 8U;
             ctx.R2 = r925;
             // R6 already points 8 bytes into the table, so this reads its third word. The copy is
@@ -556,32 +556,32 @@ namespace RecompiledFuncs.ARM9
             ctx.Z = _071 == 0U;
             // A count of 3 matches the three results stored at SP+108.
             ctx.R2 = _071;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, true);
             goto L27;
             L16:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 3, true);
             // Branch 10: the draw continues only for results of 90 and above (unsigned).
             uint r953 = 100U;
             ctx.N = (int)r953 < 0;
             ctx.Z = r953 == 0U;
             ctx.R0 = r953;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36177067u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177066u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177066u)) return;
             L17:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, true);
             uint r957 = ctx.R0;
             uint _070 = 90U;
             ctx.C = r957 >= _070;
             if (!ctx.C)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
                goto L28;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 3, true);
             global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.ReadWordCycles(36177388u);
             ctx.R6 = 36186344u;
             uint r960 = ctx.R13;
@@ -591,20 +591,20 @@ namespace RecompiledFuncs.ARM9
             // branch 0 begins.
             ctx.R2 = 9U;
             L18:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 4, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36177076u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36177076u);
             uint r969 = ctx.R6;
             uint re_r364 = r969;
             ctx.R0 = global::NTRModern.ARM9.Memory.Read32((uint)re_r364);
             ctx.R1 = global::NTRModern.ARM9.Memory.Read32((uint)(re_r364 + 4U));
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)re_r364, 2, V: false);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)re_r364, 2, false);
             uint r971 = r969 + 8U;
             ctx.R6 = r971;
             uint r724 = ctx.R3;
             global::NTRModern.ARM9.Memory.Write32((uint)r724, (uint)ctx.R0);
             global::NTRModern.ARM9.Memory.Write32((uint)(r724 + 4U), (uint)ctx.R1);
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r724, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r724, 2, true);
             uint r986 = r724 + 8U;
             ctx.R3 = r986;
             uint r995 = ctx.R2;
@@ -616,22 +616,22 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = r999;
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177076u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177076u, true);
                goto L18;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 1, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177056u, 2, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 1, true);
             uint r1004 = 3U;
             ctx.N = (int)r1004 < 0;
             ctx.Z = r1004 == 0U;
             ctx.R0 = r1004;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36177091u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177090u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177090u)) return;
             L19:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 6, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 6, true);
             ctx.R1 = 24U;
             ctx.R2 = ctx.R13 + 140U;
             // Only the low 32 bits of the product are kept. Row pointer = SP+140 + result*24; for
@@ -646,7 +646,7 @@ namespace RecompiledFuncs.ARM9
             // The row pointer is parked at [SP+8] for the same reason [SP+4] is used in branch 0.
             global::NTRModern.ARM9.Memory.Write32(ctx.R13 + 8U, (uint)ctx.R0);
             L20:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 6, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 6, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36177102u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36177102u);
             uint re_r167 = ctx.R13;
@@ -664,14 +664,14 @@ namespace RecompiledFuncs.ARM9
             ctx.C = r30 < r1023;
             ctx.V = (int)((r1023 ^ r30) & (_68 ^ r30)) < 0;
             ctx.R0 = r30;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177115u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177114u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177114u)) return;
             L21:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 3, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177088u, 3, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 2, true);
             uint r1029 = ctx.R13;
             uint r10212 = r1029 + 108U;
             ctx.R1 = r10212;
@@ -688,10 +688,10 @@ namespace RecompiledFuncs.ARM9
             ctx.V = (int)((r1046 ^ _67) & (r1046 ^ r1055)) < 0;
             if (ctx.N != ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177102u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177102u, true);
                goto L20;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 3, true);
             global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.ReadWordCycles(36177392u);
             ctx.R6 = 36186172u;
             uint r1064 = ctx.R13;
@@ -701,21 +701,21 @@ namespace RecompiledFuncs.ARM9
             // branch.
             ctx.R2 = 3U;
             L22:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 4, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36177130u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36177130u);
             uint r1070 = ctx.R6;
             uint re_r561 = r1070;
             ctx.R0 = global::NTRModern.ARM9.Memory.Read32((uint)re_r561);
             ctx.R1 = global::NTRModern.ARM9.Memory.Read32((uint)(re_r561 + 4U));
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)re_r561, 2, V: false);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)re_r561, 2, false);
             uint r1075 = r1070 + 8U;
             ctx.R6 = r1075;
             uint r7029 = ctx.R3;
             uint r732 = r7029;
             global::NTRModern.ARM9.Memory.Write32((uint)(r732), (uint)ctx.R0);
             global::NTRModern.ARM9.Memory.Write32((uint)(r732 + 4U), (uint)ctx.R1);
-            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r732, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r732, 2, true);
             uint r1082 = r7029 + 8U;
             ctx.R3 = r1082;
             uint r1086 = ctx.R2 - 1U;
@@ -723,10 +723,10 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = r1086;
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177130u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177130u, true);
                goto L22;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 5, true);
             uint r1091 = ctx.R4;
             uint _66 = 0U;
             uint r1099 = r1091 + _66;
@@ -743,10 +743,10 @@ namespace RecompiledFuncs.ARM9
             uint r1113 = ctx.R13;
             uint r1114 = r1113 + 40U;
             ctx.R3 = r1114;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177202u, true);
             goto L27;
             L23:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 2, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177120u, 2, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 2, true);
             // R6 = 100 serves both as the draw argument and as the base for the ids: 100+157 =
             // 257, then 100+167 = 267. This relies on R6 coming back unchanged from FUN_02034920
             // and OV1_FUN_02280398.
@@ -755,24 +755,24 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)r1117 < 0;
             ctx.Z = r1117 == 0U;
             ctx.R6 = r1117;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33769760u, true);
             ctx.R14 = 36177157u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177156u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02034920(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177156u)) return;
             L24:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 2, true);
             uint r1121 = ctx.R0;
             uint _65 = 60U;
             // Branch 2 continues only for results of 60 and above (unsigned).
             ctx.C = r1121 >= _65;
             if (!ctx.C)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177206u, true);
                goto L28;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 5, true);
             uint r1125 = ctx.R6;
             ctx.R1 = r1125;
             uint r1127 = ctx.R4;
@@ -785,14 +785,14 @@ namespace RecompiledFuncs.ARM9
             ctx.C = r11z28 < _64;
             ctx.V = (int)((_64 ^ r11z28) & (_63 ^ r11z28)) < 0;
             ctx.R1 = r11z28;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177171u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177170u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177170u)) return;
             L25:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 6, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 6, true);
             uint r1137 = ctx.R6;
             // R6 is advanced before the call so the second id (267) survives the call in a kept
             // register.
@@ -811,14 +811,14 @@ namespace RecompiledFuncs.ARM9
             ctx.C = r11y26 < _62;
             ctx.V = (int)((_62 ^ r11y26) & (_61 ^ r11y26)) < 0;
             ctx.R1 = r11y26;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177183u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177182u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177182u)) return;
             L26:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 1, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 9, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177152u, 1, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 9, true);
             uint r1161 = ctx.R13;
             uint r1167 = r1161 + 112U;
             global::NTRModern.ARM9.Memory.Write32((uint)(r1167), (uint)ctx.R0);
@@ -849,15 +849,15 @@ namespace RecompiledFuncs.ARM9
             ctx.R1 = r1180;
             // Falls through into L27 with R0 to R3 already set.
             L27:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 2, V: true);
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 2, true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, true);
             ctx.R14 = 36177207u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177206u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_022803B4(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177206u)) return;
             L28:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 3, true);
             // The mode is read again from [SP] because R0 was overwritten. Only mode 2 adds the
             // ids 65 and 75.
             uint r1185 = global::LibRecomp.ARM9.Loads.Word(ctx.R13);
@@ -867,10 +867,10 @@ namespace RecompiledFuncs.ARM9
             ctx.Z = r11z46 == 0U;
             if (!ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177254u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177254u, true);
                goto L31;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 2, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177184u, 2, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 2, true);
             uint r1190 = ctx.R4;
             uint _056 = 0U;
             uint r11z48 = r1190 + _056;
@@ -881,14 +881,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)_055 < 0;
             ctx.Z = _055 == 0U;
             ctx.R1 = _055;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177221u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177220u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177220u)) return;
             L29:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 5, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 5, true);
             uint r1199 = ctx.R13;
             uint r11z410 = r1199 + 108U;
             global::NTRModern.ARM9.Memory.Write32((uint)(r11z410), (uint)ctx.R0);
@@ -902,14 +902,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)_053 < 0;
             ctx.Z = _053 == 0U;
             ctx.R1 = _053;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177231u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177230u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177230u)) return;
             L30:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 9, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177216u, 9, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 3, true);
             uint r1215 = ctx.R13;
             uint r11z413 = r1215 + 112U;
             global::NTRModern.ARM9.Memory.Write32((uint)(r11z413), (uint)ctx.R0);
@@ -936,14 +936,14 @@ namespace RecompiledFuncs.ARM9
             uint r129 = ctx.R13;
             uint r121 = r129 + 108U;
             ctx.R1 = r121;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, true);
             ctx.R14 = 36177255u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177254u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_022803B4(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177254u)) return;
             L31:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 4, true);
             uint r12r31 = global::LibRecomp.ARM9.Loads.Word(ctx.R13);
             ctx.R0 = r12r31;
             // R1 = mode-3, compared unsigned against 2. Modes 3, 4 and 5 give 0, 1 and 2 and
@@ -959,10 +959,10 @@ namespace RecompiledFuncs.ARM9
             ctx.V = (int)((_51 ^ _50) & (_51 ^ r12s34)) < 0;
             if (ctx.C && !ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177372u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177372u, true);
                goto L42;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 6, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 6, true);
             ctx.R0 = 0U;
             // The flag at [SP+12] starts at 0. Only L37 sets it, when a result exceeds the stored
             // limit.
@@ -976,15 +976,15 @@ namespace RecompiledFuncs.ARM9
             ctx.Z = r12W39 == 0U;
             if (ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177276u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177276u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 1, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 1, true);
                ctx.R2 = 21U;
             }
             L32:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177248u, 2, true);
             uint r12Z40 = ctx.R1;
             uint _48 = 1U;
             uint r12F41 = r12Z40 - _48;
@@ -994,20 +994,20 @@ namespace RecompiledFuncs.ARM9
             // R5+72.
             if (ctx.C && !ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177284u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177284u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 2, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 2, true);
                ctx.R0 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 72U);
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177286u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177286u, true);
                goto L34;
             }
             L33:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 1, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 1, true);
             ctx.R0 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 32U);
             L34:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 3, true);
             uint _47 = ctx.R2;
             uint r5 = ctx.R0;
             // R7 = cap - field, clamped to at most 13 by a signed compare. For example, 21-5 = 16
@@ -1021,21 +1021,21 @@ namespace RecompiledFuncs.ARM9
             ctx.V = (int)((r12L42 ^ _46) & (r12L42 ^ r12W43)) < 0;
             if (ctx.Z || ctx.N != ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177294u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177294u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 1, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 1, true);
                ctx.R7 = 13U;
             }
             L35:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 2, true);
             // R6 counts the bit index 0 to 3 for the loop at L36.
             ctx.R6 = 0U;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177332u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177332u, true);
             goto L39;
             L36:
-            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 7, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177280u, 7, true);
             global::LibRecomp.ARM9.Recomp.NoteBlock(ctx, 36177298u);
             if (global::NTRModern.ARM9.Scheduler.Cycles >= global::NTRModern.ARM9.Scheduler.NextEvent) global::LibRecomp.ARM9.Recomp.HandleEvents(ctx, 36177298u);
             uint re_r622 = ctx.R6;
@@ -1058,14 +1058,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)r1915 < 0;
             ctx.Z = r1915 == 0U;
             ctx.R1 = r1915;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176792u, true);
             ctx.R14 = 36177313u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177312u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_02280398(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177312u)) return;
             L37:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 6, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 6, true);
             ctx.R1 = 18U;
             uint r1324 = ctx.R13;
             uint r13216 = r1324 + 108U;
@@ -1086,23 +1086,23 @@ namespace RecompiledFuncs.ARM9
             // SP+108.
             if (ctx.N == ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177330u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177330u, true);
             }
             else
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 3, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 3, true);
                ctx.R0 = 1U;
                global::NTRModern.ARM9.Memory.Write32(ctx.R13 + 12U, (uint)ctx.R0);
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177336u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177336u, true);
                goto L40;
             }
             L38:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 1, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 1, true);
             uint r1339 = ctx.R6;
             uint r1341 = r1339 + 1U;
             ctx.R6 = r1341;
             L39:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 2, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 2, true);
             uint r1346 = ctx.R6;
             uint _42 = 4U;
             uint r13477 = r1346 - _42;
@@ -1111,11 +1111,11 @@ namespace RecompiledFuncs.ARM9
             // Signed less-than 4, so at most four ids are tried.
             if (ctx.N != ctx.V)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177298u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177298u, true);
                goto L36;
             }
             L40:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 3, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 3, true);
             uint r1355 = global::LibRecomp.ARM9.Loads.Word(ctx.R13 + 12U);
             ctx.R0 = r1355;
             uint r1359 = r1355;
@@ -1129,10 +1129,10 @@ namespace RecompiledFuncs.ARM9
             // Flag 0 means no result passed the limit, and nothing more is added.
             if (ctx.Z)
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177372u, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36177372u, true);
                goto L42;
             }
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 1, V: true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 4, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177312u, 1, true) + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 4, true);
             uint r1368 = ctx.R13;
             uint r1370 = r1368 + 16U;
             // R6 holds SP+16 across FUN_02019D10 so it can be passed as R3 afterwards.
@@ -1148,14 +1148,14 @@ namespace RecompiledFuncs.ARM9
             ctx.N = (int)_039 < 0;
             ctx.Z = _039 == 0U;
             ctx.R1 = _039;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33660176u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(33660176u, true);
             ctx.R14 = 36177353u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177352u);
             global::RecompiledFuncs.ARM9.Funcs.FUN_02019D10(ctx);
             global::LibRecomp.ARM9.Recomp.PopActiveCall();
             if (global::LibRecomp.ARM9.Recomp.IsUnwinding && !global::LibRecomp.ARM9.Recomp.TryResumeAt(36177352u)) return;
             L41:
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 10, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 10, true);
             ctx.R0 = 18U;
             uint r1383 = ctx.R0;
             // R0 briefly holds 288 and is overwritten by the load just below.
@@ -1181,7 +1181,7 @@ namespace RecompiledFuncs.ARM9
             ctx.C = r1437 < _37;
             ctx.V = (int)((_37 ^ r1437) & (_036 ^ r1437)) < 0;
             ctx.R3 = r1437;
-            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, V: true);
+            global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(36176820u, true);
             ctx.R14 = 36177373u;
             global::LibRecomp.ARM9.Recomp.PushActiveCall(36177372u);
             global::RecompiledFuncs.ARM9.Funcs.OV1_FUN_022803B4(ctx);
@@ -1190,7 +1190,7 @@ namespace RecompiledFuncs.ARM9
             L42:
             do
             {
-               global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 2, V: true);
+               global::NTRModern.ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(36177344u, 2, true);
                uint r143A = ctx.R13;
                // Epilogue: SP rises by 308 to the saved block, and the five words are read back in
                // push order. SP ends 20 higher, at its value on entry.
@@ -1205,7 +1205,7 @@ namespace RecompiledFuncs.ARM9
                uint r1449 = ctx.R13;
                uint r1450 = r1449 + 20U;
                uint r1451 = global::NTRModern.ARM9.Memory.Read32((uint)(r143 + 16U));
-               global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r143, 5, V: false);
+               global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)r143, 5, false);
                ctx.R13 = r1450;
                // Bit 0 of the popped word selects Thumb or ARM timing for the return jump.
                global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(r1451, (r1451 & 1U) != 0U);

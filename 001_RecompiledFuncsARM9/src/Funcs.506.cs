@@ -20,7 +20,7 @@ namespace RecompiledFuncs.ARM9
                 // right after FUN_0202B05C returns.
                 if (!(LibRecomp.ARM9.Recomp.HasPendingResume && LibRecomp.ARM9.Recomp.TakePendingResume(0x02282188u)))
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 4u, isred: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 4u, true);
                     LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x02282180u);
                     if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02282180u);
                     var __sp = ctx.R13;
@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9
                     // SP+4. SP is lowered only after both writes.
                     NTRModern.ARM9.Memory.Write32(__spa, ctx.R4);
                     NTRModern.ARM9.Memory.Write32(__spa + 4u, ctx.R14);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa, 2u, isred: true);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa, 2u, true);
                     ctx.R13 = __sp - 0x8u;
                     var _a = ctx.R0;
                     var _b = 0x0u;
@@ -42,7 +42,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.C = _add < _a;
                     ctx.V = ((int)((_a ^ _add) & (_b ^ _add))) < 0;
                     ctx.R4 = _add;
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05Cu, isred: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05Cu, true);
                     // This is return address 0x02282188 with bit 0 set to mark Thumb. The same
                     // address keys the active call and the resume check.
                     ctx.R14 = 0x02282189u;
@@ -52,7 +52,7 @@ namespace RecompiledFuncs.ARM9
                     // While unwinding, leave unless the resume target is this call site.
                     if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02282188u)) return;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 2u, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 2u, true);
                 var _a_2 = ctx.R4;
                 var _b_2 = 0x0u;
                 var _add_2 = _a_2 + _b_2;
@@ -65,7 +65,7 @@ namespace RecompiledFuncs.ARM9
                 var __spa_2 = __sp_2;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(__spa_2);
                 var __t = NTRModern.ARM9.Memory.Read32(__spa_2 + 4u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa_2, 2u, isred: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa_2, 2u, false);
                 ctx.R13 = __sp_2 + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__t, (__t & 1u) != 0u);
                 // A popped address other than the caller's return is treated as a jump, not a
@@ -97,7 +97,7 @@ namespace RecompiledFuncs.ARM9
                 // earlier calls.
                 if (LibRecomp.ARM9.Recomp.HasPendingResume && LibRecomp.ARM9.Recomp.TakePendingResume(0x02282194u)) goto L_0x02282194;
                 if (LibRecomp.ARM9.Recomp.HasPendingResume && LibRecomp.ARM9.Recomp.TakePendingResume(0x0228219Au)) goto L_0x0228219A;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 4u, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 4u, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0228218Cu);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0228218Cu);
                 var __sp = ctx.R13;
@@ -105,7 +105,7 @@ namespace RecompiledFuncs.ARM9
                 __spa -= 0x8u;
                 NTRModern.ARM9.Memory.Write32(__spa, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(__spa + 4u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa, 2u, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa, 2u, true);
                 ctx.R13 = __sp - 0x8u;
                 var _a = ctx.R0;
                 var _b = 0x0u;
@@ -115,14 +115,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = _add < _a;
                 ctx.V = ((int)((_a ^ _add) & (_b ^ _add))) < 0;
                 ctx.R4 = _add;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05Cu, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05Cu, true);
                 ctx.R14 = 0x02282195u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x02282194u);
                 Funcs.FUN_0202B05C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02282194u)) return;
             L_0x02282194:;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 3u, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 3u, true);
                 var _a_2 = ctx.R4;
                 var _b_2 = 0x0u;
                 var _add_2 = _a_2 + _b_2;
@@ -131,14 +131,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = _add_2 < _a_2;
                 ctx.V = ((int)((_a_2 ^ _add_2) & (_b_2 ^ _add_2))) < 0;
                 ctx.R0 = _add_2;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799Cu, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799Cu, true);
                 ctx.R14 = 0x0228219Bu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x0228219Au);
                 Funcs.FUN_0205799C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0228219Au)) return;
             L_0x0228219A:;
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 2u, isred: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02282180u, 2u, true);
                 var _a_3 = ctx.R4;
                 var _b_3 = 0x0u;
                 var _add_3 = _a_3 + _b_3;
@@ -151,7 +151,7 @@ namespace RecompiledFuncs.ARM9
                 var __spa_2 = __sp_2;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(__spa_2);
                 var __t = NTRModern.ARM9.Memory.Read32(__spa_2 + 4u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa_2, 2u, isred: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spa_2, 2u, false);
                 ctx.R13 = __sp_2 + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__t, (__t & 1u) != 0u);
                 if ((__t & 0xFFFFFFFEu) != _lr)

@@ -1,6 +1,5 @@
 using System;
 using LibRecomp;
-using LibRecomp.FileLoaders;
 using NTRModern.ARM9;
 using X = LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;

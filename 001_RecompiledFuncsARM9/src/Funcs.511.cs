@@ -101,7 +101,7 @@ public static partial class Funcs {
             Memory.Write32(tmp_addr, tmp);
             tmp = ctx.R14;
             Memory.Write32(tmp_addr + 0x4, tmp);
-            Scheduler.Cycles -= SequentialSaving(tmp_addr, 2);
+            Scheduler.Cycles -= SequentialSaving(tmp_addr, 2, true);
             ctx.R13 = unchecked(tmp_a - 0x8);
             ctx.R4 = ctx.R0;
             // After the 8-byte push, SP+0xc and SP+8 hold the caller's second and first stack
@@ -287,7 +287,7 @@ resume_022829c6:
             Memory.Write32(tmp_addr + 0x8, tmp);
             tmp = ctx.R3;
             Memory.Write32(tmp_addr + 0xc, tmp);
-            Scheduler.Cycles -= SequentialSaving(tmp_addr, 4);
+            Scheduler.Cycles -= SequentialSaving(tmp_addr, 4, true);
             ctx.R13 = unchecked(tmp_a - 0x10);
             Funcs.OV2_FUN_022829DE(ctx);
             return;

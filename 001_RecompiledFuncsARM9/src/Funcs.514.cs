@@ -3,9 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern;
 using NTRModern.ARM9;
-using NTRModern.HLE.Net;
-using NTRModern.HLE.FS;
-using Pica = NTRModern.GPU.Graphics;
 
 #pragma warning disable CS8600, CS8601, CS8602, CS8603, CS8604
 

@@ -1,11 +1,9 @@
 using LibRecomp;
-using LibRecomp.Attributes;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Ops;
 using static LibRecomp.ARM9.CPUTiming;
 
 #pragma warning disable CS0219

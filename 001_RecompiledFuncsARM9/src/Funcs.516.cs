@@ -32,7 +32,7 @@ public static partial class Funcs {
             // r3 goes to the lower word and r14 to +4. The pop at 0x02282f08 reads this same
             // layout and takes the r14 slot as its branch target.
             uint push02282ecc_new_sp = ctx.R13 - 8u, push02282ecc_addr = push02282ecc_new_sp; Write32(push02282ecc_addr, ctx.R3); Write32(push02282ecc_addr + 4u, ctx.R14);
-            Cycles -= SequentialSaving(push02282ecc_new_sp, 2, thumb:true);
+            Cycles -= SequentialSaving(push02282ecc_new_sp, 2, true);
             ctx.R13 = ctx.R13 - 8;
             // 0x02282ece: ldr r2, [r0, #0x4]
             ctx.R2 = Word(ctx.R0 + 4 /* 0x4 */);
@@ -173,7 +173,7 @@ public static partial class Funcs {
                 Cycles += 1 + FetchCycles(0x02282f00, 1, thumb:true);
                 // 0x02282f08: pop {r3, r14} -> {r3, r15}
                 uint return02282f08_new_sp = ctx.R13, return02282f08_addr = return02282f08_new_sp; ctx.R3 = Read32(return02282f08_addr); uint return02282f08_br = Read32(return02282f08_addr + 4u);
-                Cycles -= SequentialSaving(return02282f08_new_sp, 2, thumb:false);
+                Cycles -= SequentialSaving(return02282f08_new_sp, 2, false);
                 ctx.R13 = return02282f08_new_sp + 8u;
                 Cycles += JumpCycles(return02282f08_br, thumb:(return02282f08_br & 1u) != 0u);
                 // Popping this routine's own return address sets CPSR bit 5 (Thumb state) from R14

@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02008346U)) goto L02008346;
                     if (Recomp.TakePendingResume(0x02008352U)) goto L02008352;
                 }
-                Cycles += (long)(FetchCycles(0x02008300U, 4, Thumb: true)) + (long)(FetchCycles(0x02008320U, 1, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008300U, 4, true)) + (long)(FetchCycles(0x02008320U, 1, true));
                 Recomp.NoteBlock(ctx, 0x02008318U);
                 // Cycles are charged before this test, so HandleEvents sees the cost of the block
                 // it interrupts.
@@ -42,7 +42,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(ctx.R13 + 0x4, ctx.R4);
                 Write32(ctx.R13 + 0x8, ctx.R5);
                 Write32(ctx.R13 + 0xC, ctx.R14);
-                Cycles -= (long)(SequentialSaving(ctx.R13, 4, Thumb: true));
+                Cycles -= (long)(SequentialSaving(ctx.R13, 4, true));
                 Cycles += (long)(ReadWordCycles(0x02008354U));
                 ctx.R4 = (0x02115C80U);
                 /* ldrh r0, [r4] */
@@ -56,10 +56,10 @@ namespace RecompiledFuncs.ARM9
                 // A nonzero halfword at offset 0 skips all setup and returns at once.
                 if (!ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x02008352U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x02008352U, true));
                 goto L02008352;
                 }
-                Cycles += (long)(FetchCycles(0x02008320U, 4, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008320U, 4, true));
                 // The marker 1 is stored before any call. A nested entry during the calls below
                 // therefore takes the early exit above.
                 ctx.R0 = (0x00000001U);
@@ -67,7 +67,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = ctx.R0 == 0U;
                 /* strh r0, [r4] */
                 Write16((ctx.R4 + (0x00000000U)), (ushort)(ctx.R0));
-                Cycles += (long)(JumpCycles(0x02005F30U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x02005F30U, true));
                 // The return address carries bit 0 set for Thumb: 0x0200832A | 1 = 0x0200832B.
                 ctx.R14 = (0x0200832BU);
             Recomp.PushActiveCall(0x0200832AU);
@@ -80,7 +80,7 @@ namespace RecompiledFuncs.ARM9
                     if (!Recomp.TryResumeAt(0x0200832AU)) return;
                 }
                 L0200832A:;
-                Cycles += (long)(FetchCycles(0x02008320U, 10, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008320U, 10, true));
                 ctx.R0 = (0x00000000U);
                 /* strh r0, [r4, #0x10] */
                 Write16((ctx.R4 + (0x00000010U)), (ushort)(ctx.R0));
@@ -101,7 +101,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = (0x00000006U);
                 ctx.R4 = (0x00000001U);
                 L0200833E:;
-                Cycles += (long)(FetchCycles(0x02008320U, 1, Thumb: true)) + (long)(FetchCycles(0x02008340U, 3, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008320U, 1, true)) + (long)(FetchCycles(0x02008340U, 3, true));
                 Recomp.NoteBlock(ctx, 0x0200833EU);
                 // This check runs on every pass of the polling loop, so scheduled events keep
                 // firing while the loop waits.
@@ -112,7 +112,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = ctx.R1 == 0U;
                 ctx.C = false;
                 ctx.V = false;
-                Cycles += (long)(JumpCycles(0x0200602CU, Thumb: true));
+                Cycles += (long)(JumpCycles(0x0200602CU, true));
                 ctx.R14 = (0x02008347U);
             Recomp.PushActiveCall(0x02008346U);
                 FUN_0200602C(ctx);
@@ -122,16 +122,16 @@ namespace RecompiledFuncs.ARM9
                     if (!Recomp.TryResumeAt(0x02008346U)) return;
                 }
                 L02008346:;
-                Cycles += (long)(FetchCycles(0x02008340U, 2, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008340U, 2, true));
                 ctx.Z = ctx.R0 == 0U;
                 // A zero result repeats the call with the same arguments (6, 1). The shown code
                 // puts no bound on the number of retries.
                 if (ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x0200833EU, Thumb: true));
+                Cycles += (long)(JumpCycles(0x0200833EU, true));
                 goto L0200833E;
                 }
-                Cycles += (long)(FetchCycles(0x02008340U, 4, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008340U, 4, true));
                 Cycles += (long)(ReadWordCycles(0x02008358U));
                 // FUN_02005FE0 receives R0 = 6 and R1 = 0x020081AD.
                 ctx.R1 = (0x020081ADU);
@@ -140,7 +140,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = ctx.R0 == 0U;
                 ctx.C = false;
                 ctx.V = false;
-                Cycles += (long)(JumpCycles(0x02005FE0U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x02005FE0U, true));
                 ctx.R14 = (0x02008353U);
             Recomp.PushActiveCall(0x02008352U);
                 FUN_02005FE0(ctx);
@@ -152,14 +152,14 @@ namespace RecompiledFuncs.ARM9
                 L02008352:;
                 do
                 {
-                    Cycles += (long)(1 + FetchCycles(0x02008340U, 1, Thumb: true));
+                    Cycles += (long)(1 + FetchCycles(0x02008340U, 1, true));
                     uint ctx_r13_temp_203BCE4 = ctx.R13;
                     uint r13Copy_203BCE4 = ctx_r13_temp_203BCE4;
                     ctx.R3 = Read32(r13Copy_203BCE4 + 0x0);
                     ctx.R4 = Read32(r13Copy_203BCE4 + 0x4);
                     ctx.R5 = Read32(r13Copy_203BCE4 + 0x8);
                     uint LR_203BCE8 = Read32(r13Copy_203BCE4 + 0xC);
-                    Cycles -= (long)(SequentialSaving(r13Copy_203BCE4, 4, Thumb: false));
+                    Cycles -= (long)(SequentialSaving(r13Copy_203BCE4, 4, false));
                     ctx.R13 = ctx_r13_temp_203BCE4 + 0x10;
                     Cycles += (long)(JumpCycles(LR_203BCE8, (LR_203BCE8 & 1) != 0));
                     // A popped return address equal to the caller's, compared with bit 0 cleared,
@@ -210,7 +210,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x020083BEU)) goto L020083BE;
                     if (Recomp.TakePendingResume(0x020083CEU)) goto L020083CE;
                 }
-                Cycles += (long)(FetchCycles(0x02008340U, 2, Thumb: true)) + (long)(FetchCycles(0x02008360U, 16, Thumb: true)) + (long)(FetchCycles(0x02008380U, 12, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008340U, 2, true)) + (long)(FetchCycles(0x02008360U, 16, true)) + (long)(FetchCycles(0x02008380U, 12, true));
                 Recomp.NoteBlock(ctx, 0x0200835CU);
                 if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0200835CU);
                 // Pushes r4–r7 and lr, then reserves another 0x14 bytes. Stored at sp+0 to
@@ -221,7 +221,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(ctx.R13 + 0x8, ctx.R6);
                 Write32(ctx.R13 + 0xC, ctx.R7);
                 Write32(ctx.R13 + 0x10, ctx.R14);
-                Cycles -= (long)(SequentialSaving(ctx.R13, 5, Thumb: true));
+                Cycles -= (long)(SequentialSaving(ctx.R13, 5, true));
                 ctx.R13 -= (0x14U);
                 Cycles += (long)(ReadWordCycles(0x020083D4U));
                 // The settings hold halfwords at 0x58, 0x5A, 0x5E and 0x60 and bytes at 0x5C,
@@ -260,34 +260,34 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = ctx.R2 == 0U;
                 if (!ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x020083A4U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x020083A4U, true));
                 goto L020083A4;
                 }
-                Cycles += (long)(FetchCycles(0x02008380U, 2, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008380U, 2, true));
                 ctx.Z = ctx.R4 == 0U;
                 if (!ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x020083A4U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x020083A4U, true));
                 goto L020083A4;
                 }
-                Cycles += (long)(FetchCycles(0x02008380U, 2, Thumb: true));
+                Cycles += (long)(FetchCycles(0x02008380U, 2, true));
                 ctx.Z = ctx.R3 == 0U;
                 if (!ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x020083A4U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x020083A4U, true));
                 goto L020083A4;
                 }
-                Cycles += (long)(FetchCycles(0x020083A0U, 2, Thumb: true));
+                Cycles += (long)(FetchCycles(0x020083A0U, 2, true));
                 ctx.Z = ctx.R5 == 0U;
                 ctx.C = true;
                 ctx.V = false;
                 if (ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x020083BEU, Thumb: true));
+                Cycles += (long)(JumpCycles(0x020083BEU, true));
                 goto L020083BE;
                 }
                 L020083A4:;
-                Cycles += (long)(FetchCycles(0x020083A0U, 11, Thumb: true));
+                Cycles += (long)(FetchCycles(0x020083A0U, 11, true));
                 // The stacked arguments are the bytes at 0x5D, the halfwords at 0x5E and 0x60, and
                 // the bytes at 0x62 and 0x63. The registers carry the record, the halfwords at
                 // 0x58 and 0x5A, and the byte at 0x5C.
@@ -304,7 +304,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = false;
                 ctx.V = false;
                 ctx.R3 = ctx.R12;
-                Cycles += (long)(JumpCycles(0x02008530U, Thumb: true));
+                Cycles += (long)(JumpCycles(0x02008530U, true));
                 ctx.R14 = (0x020083BBU);
             Recomp.PushActiveCall(0x020083BAU);
                 FUN_02008530(ctx);
@@ -314,7 +314,7 @@ namespace RecompiledFuncs.ARM9
                     if (!Recomp.TryResumeAt(0x020083BAU)) return;
                 }
                 L020083BA:;
-                Cycles += (long)(FetchCycles(0x020083A0U, 2, Thumb: true));
+                Cycles += (long)(FetchCycles(0x020083A0U, 2, true));
                 // A zero result skips the clearing and returns through L020083CE. Both exit paths
                 // return R0 = 1.
                 ctx.Z = ctx.R0 == 0U;
@@ -322,11 +322,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = false;
                 if (ctx.Z)
                 {
-                Cycles += (long)(JumpCycles(0x020083CEU, Thumb: true));
+                Cycles += (long)(JumpCycles(0x020083CEU, true));
                 goto L020083CE;
                 }
                 L020083BE:;
-                Cycles += (long)(1 + FetchCycles(0x020083A0U, 1, Thumb: true)) + (long)(FetchCycles(0x020083C0U, 7, Thumb: true));
+                Cycles += (long)(1 + FetchCycles(0x020083A0U, 1, true)) + (long)(FetchCycles(0x020083C0U, 7, true));
                 ctx.R0 = (0x00000000U);
                 // The argument area must be released before the pop, or the saved registers would
                 // be read from the wrong offsets.
@@ -349,7 +349,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Read32(r13Copy_203BD08 + 0x8);
                 ctx.R7 = Read32(r13Copy_203BD08 + 0xC);
                 uint LR_203BD0C = Read32(r13Copy_203BD08 + 0x10);
-                Cycles -= (long)(SequentialSaving(r13Copy_203BD08, 5, Thumb: false));
+                Cycles -= (long)(SequentialSaving(r13Copy_203BD08, 5, false));
                 ctx.R13 = ctx_r13_temp_203BD08 + 0x14;
                 Cycles += (long)(JumpCycles(LR_203BD0C, (LR_203BD0C & 1) != 0));
                 if ((LR_203BD0C & (0xFFFFFFFE)) == LR_23FFFFE)
@@ -385,7 +385,7 @@ namespace RecompiledFuncs.ARM9
                 L020083CE:;
                 do
                 {
-                    Cycles += (long)(1 + FetchCycles(0x020083C0U, 3, Thumb: true));
+                    Cycles += (long)(1 + FetchCycles(0x020083C0U, 3, true));
                     ctx.R0 = (0x00000001U);
                     ctx.N = (int)ctx.R0 < 0;
                     ctx.Z = ctx.R0 == 0U;
@@ -398,7 +398,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Read32(r13Copy_203BD1C + 0x8);
                     ctx.R7 = Read32(r13Copy_203BD1C + 0xC);
                     uint LR_203BD20 = Read32(r13Copy_203BD1C + 0x10);
-                    Cycles -= (long)(SequentialSaving(r13Copy_203BD1C, 5, Thumb: false));
+                    Cycles -= (long)(SequentialSaving(r13Copy_203BD1C, 5, false));
                     ctx.R13 = ctx_r13_temp_203BD1C + 0x14;
                     Cycles += (long)(JumpCycles(LR_203BD20, (LR_203BD20 & 1) != 0));
                     if ((LR_203BD20 & (0xFFFFFFFE)) == LR_23FFFFE)

@@ -29,7 +29,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(36189278u)) goto L_0228345E;
                 if (Recomp.TakePendingResume(36189280u)) goto L_02283460;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 6, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 6, true);
             Recomp.NoteBlock(ctx, 36189252u);
             // Pending scheduler events run only at block starts, once the cycle count reaches the
             // next event time.
@@ -46,7 +46,7 @@ public static partial class Funcs
             Memory.Write32(regPushBase + 20, ctx.R14);
             // The six stores are sequential, so the cycles saved over separate accesses are taken
             // back off.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, true);
             ctx.R13 = saveBase - 24u;
             ctx.R5 = ctx.R0;
             // Cycles for fetching the constant from the literal word at 0x0228346C.
@@ -60,7 +60,7 @@ public static partial class Funcs
 
             // @ 0x02283450
         L_02283450:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 5, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 5, true);
             Recomp.NoteBlock(ctx, 36189264u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 36189264u);
             // The slot is at object + index*4 + 40; for example index 3 reads object + 52.
@@ -72,9 +72,9 @@ public static partial class Funcs
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = r >= v; ctx.V = (((r ^ v) & (r ^ res)) >> 31) != 0;
             }
             // Zero slots are skipped with no call and no write.
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189280u, arm9: true); goto L_02283460; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 2, arm9: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(36189296u, arm9: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189280u, true); goto L_02283460; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(36189296u, true);
             // Bit 0 set marks a Thumb return to 0x0228345E.
             ctx.R14 = 36189279u;
             Recomp.PushActiveCall(36189278u); // -> L_0228345E
@@ -86,13 +86,13 @@ public static partial class Funcs
 
             // @ 0x0228345E
         L_0228345E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 1, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189248, 1, true);
             // The slot is cleared only after its handler has returned.
             Memory.Write32(ctx.R6 + 40, ctx.R7);
 
             // @ 0x02283460
         L_02283460:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 3, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 3, true);
             ctx.R4 = ctx.R4 + 1u;
             {
                 uint r = ctx.R4, v = 20u, res = r - v;
@@ -100,8 +100,8 @@ public static partial class Funcs
                 // index is below 20, twenty passes in all.
                 ctx.N = (int)res < 0; ctx.V = (((r ^ v) & (r ^ res)) >> 31) != 0;
             }
-            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(36189264u, arm9: true); goto L_02283450; }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189280, 2, arm9: true);
+            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(36189264u, true); goto L_02283450; }
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189280, 2, true);
             {
                 uint r = ctx.R5, v = 0u, res = r + v;
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < r; ctx.V = ((((r ^ res) & (v ^ res))) >> 31) != 0;
@@ -113,7 +113,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(ctx.R13 + 12u);
             ctx.R7 = Memory.Read32(ctx.R13 + 16u);
             uint pop_32039 = Memory.Read32(ctx.R13 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, arm9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);
             ctx.R13 = ctx.R13 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(pop_32039, (pop_32039 & 1u) != 0u);
             // A popped address other than the caller's means a jump; addresses of this routine's
@@ -158,7 +158,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(36189324u)) goto L_0228348C;
                 if (Recomp.TakePendingResume(36189334u)) goto L_02283496;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 4, true);
             Recomp.NoteBlock(ctx, 36189296u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 36189296u);
             uint saveBase = ctx.R13;
@@ -169,14 +169,14 @@ public static partial class Funcs
             Memory.Write32(regPushBase + 12, ctx.R6);
             Memory.Write32(regPushBase + 16, ctx.R7);
             Memory.Write32(regPushBase + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, true);
             ctx.R13 = saveBase - 24u;
             {
                 uint r = ctx.R0, v = 0u, res = r + v;
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < r; ctx.V = ((((r ^ res) & (v ^ res))) >> 31) != 0;
             }
             ctx.R7 = ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, true);
             ctx.R14 = 36189305u;
             Recomp.PushActiveCall(36189304u); // -> L_02283478
             Funcs.FUN_02026E04(ctx);
@@ -185,18 +185,18 @@ public static partial class Funcs
 
             // @ 0x02283478
         L_02283478:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189280, 4, true);
             // R4 walks the elements, R6 holds the stride and R5 the remaining count. Control jumps
             // straight to the test, so a count of zero makes no handler calls.
             ctx.R4 = ctx.R7 + 0u;
             ctx.R6 = Loads.Word(ctx.R0 + 0u);
             ctx.R5 = Loads.Word(ctx.R0 + 4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(36189324u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(36189324u, true);
             goto L_0228348C;
 
             // @ 0x02283480
         L_02283480:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 4, true);
             Recomp.NoteBlock(ctx, 36189312u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 36189312u);
             {
@@ -218,24 +218,24 @@ public static partial class Funcs
 
             // @ 0x02283488
         L_02283488:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 2, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 2, true);
             // For example, stride 0x10 and count 3 visit the argument, +0x10 and +0x20.
             ctx.R4 = ctx.R4 + ctx.R6;
             ctx.R5 = ctx.R5 - 1u;
 
             // @ 0x0228348C
         L_0228348C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 2, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 2, true);
             // The count is unsigned and is only tested against zero.
             ctx.Z = ctx.R5 == 0u;
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189312u, arm9: true); goto L_02283480; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 3, arm9: true);
+            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189312u, true); goto L_02283480; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189312, 3, true);
             {
                 uint r = ctx.R7, v = 0u, res = r + v;
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < r; ctx.V = ((((r ^ res) & (v ^ res))) >> 31) != 0;
             }
             ctx.R0 = ctx.R7 + 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
             ctx.R14 = 36189335u;
             Recomp.PushActiveCall(36189334u); // -> L_02283496
             Funcs.FUN_02026CE8(ctx);
@@ -244,14 +244,14 @@ public static partial class Funcs
 
             // @ 0x02283496
         L_02283496:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189312, 1, arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189312, 1, true);
             ctx.R3 = Memory.Read32(ctx.R13);
             ctx.R4 = Memory.Read32(ctx.R13 + 4u);
             ctx.R5 = Memory.Read32(ctx.R13 + 8u);
             ctx.R6 = Memory.Read32(ctx.R13 + 12u);
             ctx.R7 = Memory.Read32(ctx.R13 + 16u);
             uint pop_32039 = Memory.Read32(ctx.R13 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, arm9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);
             ctx.R13 = ctx.R13 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(pop_32039, (pop_32039 & 1u) != 0u);
             if ((pop_32039 & 0xFFFFFFFE) != _origLR)
@@ -290,7 +290,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(36189372u)) goto L_022834BC;
                 if (Recomp.TakePendingResume(36189382u)) goto L_022834C6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, true);
             Recomp.NoteBlock(ctx, 36189344u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 36189344u);
             uint saveBase = ctx.R13;
@@ -301,14 +301,14 @@ public static partial class Funcs
             Memory.Write32(regPushBase + 12, ctx.R6);
             Memory.Write32(regPushBase + 16, ctx.R7);
             Memory.Write32(regPushBase + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, arm9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(regPushBase, 6, true);
             ctx.R13 = saveBase - 24u;
             {
                 uint r = ctx.R0, v = 0u, res = r + v;
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < r; ctx.V = ((((r ^ res) & (v ^ res))) >> 31) != 0;
             }
             ctx.R7 = ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713668u, true);
             ctx.R14 = 36189353u;
             Recomp.PushActiveCall(36189352u); // -> L_022834A8
             Funcs.FUN_02026E04(ctx);
@@ -317,16 +317,16 @@ public static partial class Funcs
 
             // @ 0x022834A8
         L_022834A8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, true);
             ctx.R4 = ctx.R7 + 0u;
             ctx.R6 = Loads.Word(ctx.R0 + 0u);
             ctx.R5 = Loads.Word(ctx.R0 + 4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(36189372u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(36189372u, true);
             goto L_022834BC;
 
             // @ 0x022834B0
         L_022834B0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 4, true);
             Recomp.NoteBlock(ctx, 36189360u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 36189360u);
             {
@@ -344,22 +344,22 @@ public static partial class Funcs
 
             // @ 0x022834B8
         L_022834B8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 2, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 2, true);
             ctx.R4 = ctx.R4 + ctx.R6;
             ctx.R5 = ctx.R5 - 1u;
 
             // @ 0x022834BC
         L_022834BC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 2, arm9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189344, 2, true);
             ctx.Z = ctx.R5 == 0u;
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189360u, arm9: true); goto L_022834B0; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(36189376, 3, arm9: true);
+            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(36189360u, true); goto L_022834B0; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(36189376, 3, true);
             {
                 uint r = ctx.R7, v = 0u, res = r + v;
                 ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < r; ctx.V = ((((r ^ res) & (v ^ res))) >> 31) != 0;
             }
             ctx.R0 = ctx.R7 + 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, arm9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
             ctx.R14 = 36189383u;
             Recomp.PushActiveCall(36189382u); // -> L_022834C6
             Funcs.FUN_02026CE8(ctx);
@@ -368,14 +368,14 @@ public static partial class Funcs
 
             // @ 0x022834C6
         L_022834C6:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189376, 1, arm9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36189376, 1, true);
             ctx.R3 = Memory.Read32(ctx.R13);
             ctx.R4 = Memory.Read32(ctx.R13 + 4u);
             ctx.R5 = Memory.Read32(ctx.R13 + 8u);
             ctx.R6 = Memory.Read32(ctx.R13 + 12u);
             ctx.R7 = Memory.Read32(ctx.R13 + 16u);
             uint pop_32039 = Memory.Read32(ctx.R13 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, arm9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);
             ctx.R13 = ctx.R13 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(pop_32039, (pop_32039 & 1u) != 0u);
             if ((pop_32039 & 0xFFFFFFFE) != _origLR)

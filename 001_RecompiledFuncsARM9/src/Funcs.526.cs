@@ -1,6 +1,5 @@
 using LibRecomp;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Ops;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Scheduler;

@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using NTRModern.Overlays;
 
 namespace RecompiledFuncs.ARM9;
 

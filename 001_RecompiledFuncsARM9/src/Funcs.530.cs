@@ -34,8 +34,8 @@ public static partial class Funcs
             }
             // fetch: 2@0x02280CA0 16@0x02280CC0 7@0x02280CE0 [16-bit Thumb]
             Scheduler.Cycles += FetchCycles(0x02280CA0, 2, true) + FetchCycles(0x02280CC0, 16, true) + FetchCycles(0x02280CE0, 7, true);
-            ctx.NoteBlock(0x02280CBC);
-            if (Scheduler.Cycles >= Scheduler.NextEvent) ctx.HandleEvents(0x02280CBC);
+            Recomp.NoteBlock(ctx, 0x02280CBC);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02280CBC);
             // Pushes R1–R7 and LR into 32 bytes below SP. The words at sp+0, sp+4 and sp+8 are
             // later reused as locals, so the epilogue pops those offsets into R1–R3 rather than
             // the caller's values.
@@ -85,8 +85,8 @@ public static partial class Funcs
         loop_2280CEE:
             // fetch: 9@0x02280CE0 7@0x02280D00 [16-bit Thumb]
             Scheduler.Cycles += FetchCycles(0x02280CE0, 9, true) + FetchCycles(0x02280D00, 7, true);
-            ctx.NoteBlock(0x02280CEE);
-            if (Scheduler.Cycles >= Scheduler.NextEvent) ctx.HandleEvents(0x02280CEE);
+            Recomp.NoteBlock(ctx, 0x02280CEE);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02280CEE);
             // Each slot is 16 bytes wide, so slot n's fields sit at object + n*16 + offset.
             ctx.R2 = ctx.R1 << 4;
             ctx.R3 = 42;
@@ -140,8 +140,8 @@ public static partial class Funcs
         loop_2280D26:
             // fetch: 4@0x02280D20 [16-bit Thumb]
             Scheduler.Cycles += FetchCycles(0x02280D20, 4, true);
-            ctx.NoteBlock(0x02280D26);
-            if (Scheduler.Cycles >= Scheduler.NextEvent) ctx.HandleEvents(0x02280D26);
+            Recomp.NoteBlock(ctx, 0x02280D26);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02280D26);
             {
                 var _side = ctx;
                 var _sign = ctx.R6;

@@ -75,7 +75,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b000, 4, true);
             ctx.R1 = 0x15u;
             // 0x15 << 4 = 0x150. Carry is the last bit shifted out, which is bit 28 of the source.
-            uint val_3 = ctx.R1 << 0x4u;
+            uint val_3 = ctx.R1 << 0x4;
             ctx.N = ((int)(val_3) < 0) ? true : false;
             ctx.Z = (val_3 == 0) ? true : false;
             ctx.C = ((ctx.R1 & 0x10000000u) != 0) ? true : false;

@@ -30,7 +30,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0200b12e)) goto L_0x0200b12e;
                 if (Recomp.TakePendingResume(0x0200b134)) goto L_0x0200b134;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0a0, 7, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0a0, 7, true);
             Recomp.NoteBlock(ctx, 0x0200b0ac);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0200b0ac);
@@ -44,7 +44,7 @@ public static partial class Funcs
             Memory.Write32(@ea + 0xc, ctx.R6);
             Memory.Write32(@ea + 0x10, ctx.R7);
             Memory.Write32(@ea + 0x14, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(@ea, 6, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(@ea, 6, true);
             ctx.R13 = @r20b0ac - 0x18;
             // The 0x48-byte local frame holds a result word at SP+0 and the 0x44-byte request
             // block from SP+4 to SP+0x47.
@@ -63,10 +63,10 @@ public static partial class Funcs
             // called. Execution goes straight to FUN_02004984.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b0e8, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b0e8, true);
                 goto L_0x0200b0e8;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0a0, 3, sequential: true) + CPUTiming.FetchCycles(0x0200b0c0, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0a0, 3, true) + CPUTiming.FetchCycles(0x0200b0c0, 3, true);
             // Zeros the request block: FUN_01FF98E8 gets R0 = SP+4, R1 = 0, R2 = 0x44.
             ctx.R0 = ctx.R13 + 0x4;
             ctx.R1 = 0;
@@ -85,7 +85,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b0c6))
                 return;
             L_0x0200b0c6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0c0, 13, sequential: true) + CPUTiming.FetchCycles(0x0200b0e0, 4, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0c0, 13, true) + CPUTiming.FetchCycles(0x0200b0e0, 4, true);
             // Block fields, as offsets from SP+4: halfwords 0x82 at +0, 0 at +2, 0x19 at +4 and
             // the slot index at +6. Words 0 at +8 and +0xc. Halfwords 0 at +0x10, 0 at +0x12 and
             // 0xffff at +0x1a. The argument word goes at +0x1c.
@@ -109,7 +109,7 @@ public static partial class Funcs
             Memory.Write16(ctx.R0 + 0x12, (ushort)ctx.R7);
             // FUN_02004AEC receives a pointer into the block at offset +0x14, not the block start.
             ctx.R0 = ctx.R13 + 0x18;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004aec, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004aec, true);
             ctx.R14 = 0x0200b0e9;
             Recomp.PushActiveCall(0x0200b0e8);
             Funcs.FUN_02004AEC(ctx);
@@ -117,8 +117,8 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b0e8))
                 return;
             L_0x0200b0e8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 2, sequential: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004984, isThumb: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004984, false);
             ctx.R14 = 0x0200b0ed;
             Recomp.PushActiveCall(0x0200b0ec);
             Funcs.FUN_02004984(ctx);
@@ -126,7 +126,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b0ec))
                 return;
             L_0x0200b0ec:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, true);
             // Adding 0 copies FUN_02004984's result into R7. R7 keeps it so both exits can pass it
             // to FUN_02004998.
             uint @r10b122 = ctx.R0;
@@ -137,7 +137,7 @@ public static partial class Funcs
             ctx.C = @r30b122 < @r10b122;
             ctx.V = (int)((@r10b122 ^ @r30b122) & (@r20b122 ^ @r30b122)) < 0;
             ctx.R7 = @r30b122;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200aca8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200aca8, true);
             ctx.R14 = 0x0200b0f3;
             Recomp.PushActiveCall(0x0200b0f2);
             Funcs.FUN_0200ACA8(ctx);
@@ -145,7 +145,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b0f2))
                 return;
             L_0x0200b0f2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, true);
             // A nonzero result from FUN_0200ACA8 is kept at SP+0 and becomes the return value.
             // Zero leads to the table update.
             Memory.Write32(ctx.R13, ctx.R0);
@@ -158,10 +158,10 @@ public static partial class Funcs
             ctx.V = (int)((@r10b134 ^ @r20b134) & (@r10b134 ^ @r30b134)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b104, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b104, true);
                 goto L_0x0200b104;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 3, true);
             uint @r10b140 = ctx.R7;
             uint @r20b140 = 0;
             uint @r30b140 = @r10b140 + @r20b140;
@@ -170,7 +170,7 @@ public static partial class Funcs
             ctx.C = @r30b140 < @r10b140;
             ctx.V = (int)((@r10b140 ^ @r30b140) & (@r20b140 ^ @r30b140)) < 0;
             ctx.R0 = @r30b140;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, isThumb: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = 0x0200b0ff;
             Recomp.PushActiveCall(0x0200b0fe);
             Funcs.FUN_02004998(ctx);
@@ -178,7 +178,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b0fe))
                 return;
             L_0x0200b0fe:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 1, sequential: true) + CPUTiming.FetchCycles(0x0200b100, 2, sequential: true) + 1L;
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b0e0, 1, true) + CPUTiming.FetchCycles(0x0200b100, 2, true) + 1L;
             // Reloads the saved nonzero FUN_0200ACA8 result as the return value before the frame
             // is dropped.
             ctx.R0 = Loads.Word(ctx.R13);
@@ -191,7 +191,7 @@ public static partial class Funcs
             ctx.R6 = (uint)Memory.Read32(@r10b147 + 0xc);
             ctx.R7 = (uint)Memory.Read32(@r10b147 + 0x10);
             uint @r10b14e = (uint)Memory.Read32(@r10b147 + 0x14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(@r10b147, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(@r10b147, 6, false);
             ctx.R13 = @r10b146 + 0x18;
             Scheduler.Cycles += CPUTiming.JumpCycles(@r10b14e, (@r10b14e & 1) != 0);
             // A popped address equal to the entry return address is a normal return. Anything else
@@ -215,8 +215,8 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
             return;
             L_0x0200b104:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 2, sequential: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200ac9c, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200ac9c, true);
             ctx.R14 = 0x0200b109;
             Recomp.PushActiveCall(0x0200b108);
             Funcs.FUN_0200AC9C(ctx);
@@ -224,7 +224,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b108))
                 return;
             L_0x0200b108:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 10, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 10, true);
             // Two parallel 4-byte arrays start at offsets 0xcc (callback) and 0x10c (argument)
             // from the table base. For example, slot 2 writes the callback at base+0xd4 and the
             // argument at base+0x114. The arrays are 0x40 bytes apart, so only slots 0-15 stay
@@ -247,11 +247,11 @@ public static partial class Funcs
             ctx.V = (int)((@r10b192 ^ @r20b192) & (@r10b192 ^ @r30b192)) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b12e, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b12e, true);
                 goto L_0x0200b12e;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 2, sequential: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b018, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200b018, true);
             ctx.R14 = 0x0200b121;
             Recomp.PushActiveCall(0x0200b120);
             Funcs.FUN_0200B018(ctx);
@@ -259,12 +259,12 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b120))
                 return;
             L_0x0200b120:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 4, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 4, true);
             // R5 now points at the block, because the slot index is no longer needed. The two
             // returned values are stored at +0x22 and +0x20.
             ctx.R5 = ctx.R13 + 0x4;
             Memory.Write16(ctx.R5 + 0x22, (ushort)ctx.R0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200aff4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200aff4, true);
             ctx.R14 = 0x0200b129;
             Recomp.PushActiveCall(0x0200b128);
             Funcs.FUN_0200AFF4(ctx);
@@ -272,7 +272,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b128))
                 return;
             L_0x0200b128:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, true);
             Memory.Write16(ctx.R5 + 0x20, (ushort)ctx.R0);
             ctx.R0 = ctx.R13 + 0x4;
             uint @r10b1ac = ctx.R4;
@@ -285,7 +285,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b12e))
                 return;
             L_0x0200b12e:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, true);
             // Both exit paths pass the value from FUN_02004984 to FUN_02004998. This path then
             // returns 0.
             uint @r10b1b4 = ctx.R7;
@@ -296,7 +296,7 @@ public static partial class Funcs
             ctx.C = @r30b1b4 < @r10b1b4;
             ctx.V = (int)((@r10b1b4 ^ @r30b1b4) & (@r20b1b4 ^ @r30b1b4)) < 0;
             ctx.R0 = @r30b1b4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, isThumb: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = 0x0200b135;
             Recomp.PushActiveCall(0x0200b134);
             Funcs.FUN_02004998(ctx);
@@ -304,7 +304,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200b134))
                 return;
             L_0x0200b134:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, sequential: true) + 1L;
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b120, 3, true) + 1L;
             uint @r10b1be = 0;
             ctx.N = (int)@r10b1be < 0;
             ctx.Z = @r10b1be == 0;
@@ -318,7 +318,7 @@ public static partial class Funcs
             ctx.R6 = (uint)Memory.Read32(@r10b1c4 + 0xc);
             ctx.R7 = (uint)Memory.Read32(@r10b1c4 + 0x10);
             uint @r10b1cb = (uint)Memory.Read32(@r10b1c4 + 0x14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(@r10b1c4, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(@r10b1c4, 6, false);
             ctx.R13 = @r10b1c3 + 0x18;
             Scheduler.Cycles += CPUTiming.JumpCycles(@r10b1cb, (@r10b1cb & 1) != 0);
             if ((@r10b1cb & ~0x1u) != @rXXX) {

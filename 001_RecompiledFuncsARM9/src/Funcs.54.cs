@@ -5,9 +5,9 @@ using static LibRecomp.ARM9.Loads;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Fills the table header from R0 to R3 and clears one halfword per entry. It then

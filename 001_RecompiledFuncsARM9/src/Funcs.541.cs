@@ -2,7 +2,6 @@ using System;
 using LR = LibRecomp.ARM9.Recomp;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Loads = LibRecomp.ARM9.Loads;
-using Arithmetics = LibRecomp.ARM9.Arithmetics;
 using RecompContext = LibRecomp.RecompContext;
 using Unsafe = System.Runtime.CompilerServices.Unsafe;
 using NTRModern.ARM9;

@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Bitfield;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 
@@ -64,7 +63,7 @@ public static partial class Funcs {
                 var val2 = 0u;
                 var result = val1 + val2;
                 ctx.C = result < val1;
-                ctx.V = ((val1 ^ result) & (val2 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ result) & (val2 ^ result)) < 0;
                 // R4 holds the record pointer for the rest of the routine. The calls below rely on
                 // R4 and R5 surviving, because they are restored only at the final pop.
                 ctx.R4 = result;
@@ -74,7 +73,7 @@ public static partial class Funcs {
             // movs r1, #2
             {
                 var result = 2u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R1 = result;
             }
@@ -98,10 +97,10 @@ public static partial class Funcs {
                 var val1 = ctx.R0;
                 var val2 = 0u;
                 var result = val1 - val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // bne L_0200B54A
             if (!ctx.Z) {
@@ -118,7 +117,7 @@ public static partial class Funcs {
                 var result = val1 - val2;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // bne L_0200B4DA
             if (!ctx.Z) {
@@ -130,7 +129,7 @@ public static partial class Funcs {
             // movs r0, #6
             {
                 var result = 6u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R0 = result;
             }
@@ -143,7 +142,7 @@ public static partial class Funcs {
                 var newPC = Read32(addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, newPC.IsThumb());
+                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1u) != 0);
                 // A popped PC that differs from the entry LR means the saved slot was changed.
                 // Known labels in this routine are entered directly.
                 if ((newPC & ~1u) != returnPC) {
@@ -194,7 +193,7 @@ public static partial class Funcs {
                 var result = val1 - val2;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // bne L_0200B4EA
             if (!ctx.Z) {
@@ -206,7 +205,7 @@ public static partial class Funcs {
             // movs r0, #6
             {
                 var result = 6u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R0 = result;
             }
@@ -219,7 +218,7 @@ public static partial class Funcs {
                 var newPC = Read32(addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, newPC.IsThumb());
+                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1u) != 0);
                 if ((newPC & ~1u) != returnPC) {
                     switch (newPC & ~1u) {
                         case 33600730: goto L1;
@@ -275,10 +274,10 @@ public static partial class Funcs {
                 var val1 = ctx.R1;
                 var val2 = ctx.R0;
                 var result = val1 - val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // bgt L_0200B514
             if (!ctx.Z && (ctx.N == ctx.V)) {
@@ -317,10 +316,10 @@ public static partial class Funcs {
                 var val1 = ctx.R1;
                 var val2 = ctx.R0;
                 var result = val1 - val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // ble L_0200B518
             if (ctx.Z || (ctx.N != ctx.V)) {
@@ -334,7 +333,7 @@ public static partial class Funcs {
             // movs r0, #6
             {
                 var result = 6u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R0 = result;
             }
@@ -347,7 +346,7 @@ public static partial class Funcs {
                 var newPC = Read32(addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, newPC.IsThumb());
+                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1u) != 0);
                 if ((newPC & ~1u) != returnPC) {
                     switch (newPC & ~1u) {
                         case 33600730: goto L1;
@@ -374,10 +373,10 @@ public static partial class Funcs {
                 var val1 = ctx.R4;
                 var val2 = 0u;
                 var result = val1 + val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = result < val1;
-                ctx.V = ((val1 ^ result) & (val2 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ result) & (val2 ^ result)) < 0;
                 ctx.R0 = result;
             }
             // R0 holds the record pointer.
@@ -399,10 +398,10 @@ public static partial class Funcs {
                 var val1 = ctx.R5;
                 var val2 = 0u;
                 var result = val1 + val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = result < val1;
-                ctx.V = ((val1 ^ result) & (val2 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ result) & (val2 ^ result)) < 0;
                 ctx.R1 = result;
             }
             // R0 = 7, and R1 is the caller's original R0 kept in R5.
@@ -423,13 +422,13 @@ public static partial class Funcs {
                 var val2 = 0u;
                 var result = val1 + val2;
                 ctx.C = result < val1;
-                ctx.V = ((val1 ^ result) & (val2 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ result) & (val2 ^ result)) < 0;
                 ctx.R0 = result;
             }
             // movs r1, #0x40
             {
                 var result = 64u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R1 = result;
             }
@@ -451,10 +450,10 @@ public static partial class Funcs {
                 var val1 = ctx.R1;
                 var val2 = 0u;
                 var result = val1 - val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // beq L_0200B53A
             if (ctx.Z) {
@@ -486,10 +485,10 @@ public static partial class Funcs {
                 var val1 = ctx.R4;
                 var val2 = 0u;
                 var result = val1 + val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = result < val1;
-                ctx.V = ((val1 ^ result) & (val2 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ result) & (val2 ^ result)) < 0;
                 ctx.R2 = result;
             }
             // R0 = 7, R1 = 1, R2 = the record pointer.
@@ -509,10 +508,10 @@ public static partial class Funcs {
                 var val1 = ctx.R0;
                 var val2 = 0u;
                 var result = val1 - val2;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.C = val1 >= val2;
-                ctx.V = ((val1 ^ val2) & (val1 ^ result)).IsSigned();
+                ctx.V = (int)((val1 ^ val2) & (val1 ^ result)) < 0;
             }
             // bne L_0200B54A
             if (!ctx.Z) {
@@ -524,7 +523,7 @@ public static partial class Funcs {
             // movs r0, #2
             {
                 var result = 2u;
-                ctx.N = ((int)result).IsSigned();
+                ctx.N = (int)((int)result) < 0;
                 ctx.Z = result == 0;
                 ctx.R0 = result;
             }
@@ -541,7 +540,7 @@ public static partial class Funcs {
                 // old base address.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, newPC.IsThumb());
+                Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1u) != 0);
                 if ((newPC & ~1u) != returnPC) {
                     switch (newPC & ~1u) {
                         case 33600730: goto L1;

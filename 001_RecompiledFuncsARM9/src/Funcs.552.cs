@@ -13,7 +13,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Thumb routine. It pushes R4-R6 and LR, keeps the incoming R0 in R5, and returns in

@@ -7,7 +7,6 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.InstructionHelpers;
 using System.Runtime.Intrinsics.X86;
 using NTRModern.ARM9;
 

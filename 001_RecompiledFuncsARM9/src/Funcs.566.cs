@@ -59,7 +59,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(saveAddr + 4u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 8u, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 12u, ctx.R7);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, true);
                 ctx.R13 = r13_1 - 16u;
                 // R5 ends as 1 + 255 = 256, the entry count. R6 is the low-bit mask and R3 is the
                 // entry index.
@@ -95,14 +95,14 @@ LAB_0200cfaa:
                 ctx.Z = testBits == 0u;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607606u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607606u, true);
                 }
                 else
                 {
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33607584u, 3, true);
                     ctx.R2 = ctx.R2 >> 1;
                     ctx.R2 = ctx.R2 ^ ctx.R1;
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607608u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607608u, true);
                     goto LAB_0200cfcc;
                 }
 
@@ -124,7 +124,7 @@ LAB_0200cfcc:
                     ctx.C = lhs >= rhs;
                     if (!ctx.C)
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607594u, isCode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607594u, true);
                         goto LAB_0200cfaa;
                     }
 
@@ -146,7 +146,7 @@ LAB_0200cfcc:
                     ctx.V = (int)((lhs ^ rhs) & (lhs ^ diff)) < 0;
                     if (!ctx.C)
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607590u, isCode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607590u, true);
                         goto LAB_0200cfa6;
                     }
 
@@ -157,7 +157,7 @@ LAB_0200cfcc:
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_2 + 4u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_2 + 8u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(r13_2 + 12u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 4, isCode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 4, false);
                     ctx.R13 = stackTop + 16u;
                     returnPC = ctx.R14;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnPC, (returnPC & 1) != 0);
@@ -240,7 +240,7 @@ LAB_0200cfdf:
                 NTRModern.ARM9.Memory.Write32(saveAddr + 4u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 8u, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 12u, ctx.R7);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, true);
                 ctx.R13 = r13_1 - 16u;
                 ctx.R5 = 0u;
                 // R7 holds the running CRC for the whole loop, and R5 counts the bytes consumed.
@@ -256,7 +256,7 @@ LAB_0200cfdf:
                 ctx.V = (int)((lhs ^ rhs) & (lhs ^ diff)) < 0;
                 if (!ctx.C || ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607662u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607662u, true);
                     goto LAB_0200cff2;
                 }
 
@@ -294,7 +294,7 @@ LAB_0200cfd6:
                 ctx.V = (int)((lhs ^ rhs) & (lhs ^ diff)) < 0;
                 if (!ctx.C)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607638u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607638u, true);
                     goto LAB_0200cfd6;
                 }
 
@@ -313,7 +313,7 @@ LAB_0200cff2:
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_2 + 4u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_2 + 8u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(r13_2 + 12u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 4, isCode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 4, false);
                     ctx.R13 = stackTop + 16u;
                     returnPC = ctx.R14;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnPC, (returnPC & 1) != 0);
@@ -377,7 +377,7 @@ LAB_0200d00d:
                     NTRModern.ARM9.Memory.Write32(saveAddr, ctx.R3);
                     NTRModern.ARM9.Memory.Write32(saveAddr + 4u, ctx.R4);
                     NTRModern.ARM9.Memory.Write32(saveAddr + 8u, ctx.R14);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 3, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 3, true);
                     ctx.R13 = r13_1 - 12u;
                     // The extra 4 bytes hold the CRC state word. Its address is passed as R1, so
                     // FUN_0200CFCC reads and updates it in place.
@@ -400,7 +400,7 @@ LAB_0200d00d:
                     ctx.C = sum < lhs;
                     ctx.V = (int)((lhs ^ sum) & (rhs ^ sum)) < 0;
                     ctx.R2 = sum;
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607628u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607628u, true);
                     // 33607691 is 33607690 with bit 0 set to mark Thumb. The callee clears that
                     // bit, so its returnTo equals the address recorded by PushActiveCall.
                     ctx.R14 = 33607691u;
@@ -429,7 +429,7 @@ LAB_0200d00d:
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(r13_2);
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_2 + 4u);
                 uint returnPC = NTRModern.ARM9.Memory.Read32(r13_2 + 8u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 3, isCode: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_2, 3, false);
                 ctx.R13 = stackTop + 12u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnPC, (returnPC & 1) != 0);
                 if ((returnPC & 4294967294u) != returnTo)
@@ -508,7 +508,7 @@ LAB_0200d00d:
                 NTRModern.ARM9.Memory.Write32(saveAddr + 4u, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 8u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(saveAddr + 12u, ctx.R6);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(saveAddr, 4, true);
                 ctx.R13 = r13_1 - 16u;
                 ctx.R2 = 1u;
                 ctx.R3 = 0u;
@@ -519,7 +519,7 @@ LAB_0200d00d:
                 ctx.Z = testBits == 0u;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607718u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607718u, true);
                 }
                 else
                 {
@@ -538,7 +538,7 @@ LAB_0200d026:
                 ctx.R2 = bigBlocks;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607762u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607762u, true);
                     goto LAB_0200d04e;
                 }
 
@@ -578,7 +578,7 @@ LAB_0200d034:
                 ctx.R6 = remaining;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607732u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607732u, true);
                     goto LAB_0200d034;
                 }
 
@@ -600,7 +600,7 @@ LAB_0200d034:
                 ctx.R5 = moreBlocks;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607728u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607728u, true);
                     goto LAB_0200d030;
                 }
 
@@ -613,7 +613,7 @@ LAB_0200d04e:
                 ctx.R4 = halfwords;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607776u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607776u, true);
                     goto LAB_0200d05a;
                 }
 
@@ -633,7 +633,7 @@ LAB_0200d052:
                 ctx.R4 = halfwordsLeft;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607766u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607766u, true);
                     goto LAB_0200d052;
                 }
 
@@ -645,7 +645,7 @@ LAB_0200d05a:
                 ctx.Z = oddByte == 0u;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607786u, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33607786u, true);
                 }
                 else
                 {
@@ -697,7 +697,7 @@ LAB_0200d062:
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_3 + 4u);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_3 + 8u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_3 + 12u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 4, isCode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 4, false);
                     ctx.R13 = r13_2 + 16u;
                     returnPC = ctx.R14;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnPC, (returnPC & 1) != 0);

@@ -35,7 +35,7 @@ public static partial class Funcs
                 // Words go to ascending addresses in register order. The pop at the end reads them
                 // back at the same offsets, with the saved R14 in the last slot.
                 Write32(pushTmp, ctx.R4); Write32(pushTmp + 4, ctx.R5); Write32(pushTmp + 8, ctx.R6); Write32(pushTmp + 12, ctx.R7); Write32(pushTmp + 16, ctx.R8); Write32(pushTmp + 20, ctx.R9); Write32(pushTmp + 24, ctx.R10); Write32(pushTmp + 28, ctx.R11); Write32(pushTmp + 32, ctx.R12); Write32(pushTmp + 36, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushTmp, 10, store: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushTmp, 10, true);
             ctx.R13 = pushSize - 40;
             ctx.R11 = ctx.R0;
             // This 64-byte scratch buffer below the saved registers holds the sixteen schedule
@@ -49,7 +49,7 @@ public static partial class Funcs
             uint ldmAddr = ctx.R8;
                 uint ldmTmp = ldmAddr;
                 ctx.R4 = Read32(ldmTmp); ctx.R5 = Read32(ldmTmp + 4); ctx.R6 = Read32(ldmTmp + 8); ctx.R7 = Read32(ldmTmp + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmTmp, 4, store: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmTmp, 4, false);
             ctx.R8 = ldmAddr + 16;
             // Counts the words still to swap. Each pass handles four, so there are four passes.
             ctx.R9 = 16;
@@ -75,7 +75,7 @@ public static partial class Funcs
             uint stmAddr = ctx.R1;
                 uint stmTmp = stmAddr;
                 Write32(stmTmp, ctx.R4); Write32(stmTmp + 4, ctx.R5); Write32(stmTmp + 8, ctx.R6); Write32(stmTmp + 12, ctx.R7);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(stmTmp, 4, store: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(stmTmp, 4, true);
             ctx.R1 = stmAddr + 16;
             ctx.R9 = ctx.R9 - 4;
             ctx.Z = ctx.R9 == 0;
@@ -88,7 +88,7 @@ public static partial class Funcs
                 uint ldmAddrL2 = ctx.R8;
                     uint ldmTmpL2 = ldmAddrL2;
                     ctx.R4 = Read32(ldmTmpL2); ctx.R5 = Read32(ldmTmpL2 + 4); ctx.R6 = Read32(ldmTmpL2 + 8); ctx.R7 = Read32(ldmTmpL2 + 12);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmTmpL2, 4, store: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmTmpL2, 4, false);
                 ctx.R8 = ldmAddrL2 + 16;
             }
 
@@ -105,7 +105,7 @@ public static partial class Funcs
                 ctx.R6 = Read32(ldmAddrL3 + 8);
                 ctx.R7 = Read32(ldmAddrL3 + 12);
                 ctx.R8 = Read32(ldmAddrL3 + 16);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddrL3, 5, store: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddrL3, 5, false);
             // First-phase round constant from the literal pool. R12 is free again because R13 now
             // addresses the buffer.
             ctx.R12 = Loads.Word(0x200d090);
@@ -350,7 +350,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(ldmAddrL4 + 8);
                 ctx.R9 = Read32(ldmAddrL4 + 12);
                 ctx.R10 = Read32(ldmAddrL4 + 16);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddrL4, 5, store: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddrL4, 5, false);
             ctx.R1 = ctx.R1 + ctx.R4;
             ctx.R2 = ctx.R2 + ctx.R5;
             ctx.R3 = ctx.R3 + ctx.R6;
@@ -362,7 +362,7 @@ public static partial class Funcs
                 Write32(stmAddrL2 + 8, ctx.R3);
                 Write32(stmAddrL2 + 12, ctx.R9);
                 Write32(stmAddrL2 + 16, ctx.R10);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(stmAddrL2, 5, store: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(stmAddrL2, 5, true);
             // The scratch buffer is dropped first so that the pop finds the saved registers at
             // R13.
             ctx.R13 = ctx.R13 + 64;
@@ -371,7 +371,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(popTmp); ctx.R5 = Read32(popTmp + 4); ctx.R6 = Read32(popTmp + 8); ctx.R7 = Read32(popTmp + 12); ctx.R8 = Read32(popTmp + 16); ctx.R9 = Read32(popTmp + 20); ctx.R10 = Read32(popTmp + 24); ctx.R11 = Read32(popTmp + 28); ctx.R12 = Read32(popTmp + 32);
                 // The slot that held R14 is taken as the jump target.
                 uint popTarget = Read32(popTmp + 36);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popTmp, 10, store: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popTmp, 10, false);
             ctx.R13 = popSize + 40;
             Scheduler.Cycles += CPUTiming.JumpCycles(popTarget, (popTarget & 1) != 0);
             if ((popTarget & 0xFFFFFFFE) == retTarget) goto func_return;

@@ -4,16 +4,11 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
 using System.Runtime.Intrinsics.Wasm;
-using CPU;
 using NTRModern.ARM9;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Attributes;
-using static LibRecomp.ARM9.Assertions;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Helpers;
-using static LibRecomp.ARM9.VFP;
 
 namespace RecompiledFuncs.ARM9
 {

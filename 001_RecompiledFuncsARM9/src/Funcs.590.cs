@@ -3,15 +3,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using System;
 using System.Runtime.CompilerServices;
-using static NTRModern.ARM9.FunctionLookup;
-using static NTRModern.ARM9.Misc;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.Mailbox;
-using static NTRModern.ARM9.Coprocessors.GXFIFO;
-using static NTRModern.ARM9.Video2D;
-using static NTRModern.ARM9.Video3D;
-using static NTRModern.ARM9.DMA;
 namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs

@@ -14,7 +14,7 @@ public static partial class Funcs {
         /// flag and the overflow flag. Returns the unsigned magnitude in R0.
         /// </summary>
         public static void FUN_020109E4(RecompContext ctx) {
-            Recomp.NoteEntry(AddressMap.FUN_020109E4);
+            Recomp.NoteEntry(0x020109E4u);
             // T is the return address with the Thumb bit cleared. The epilogue treats a popped PC
             // equal to it as a normal return.
             var T = ctx.R14 & 0xFFFFFFFEu;
@@ -76,8 +76,8 @@ public static partial class Funcs {
             }
             // Cycles for the prologue, up to the first branch, are charged as one block.
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020109e0, 14, true) + CPUTiming.FetchCycles(0x02010a00, 12, true);
-            Recomp.NoteBlock(ctx, AddressMap.FUN_020109E4);
-            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, AddressMap.FUN_020109E4);
+            Recomp.NoteBlock(ctx, 0x020109E4u);
+            if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020109E4u);
             var R13 = ctx.R13;
             // Local copy of the push: R3–R7 and R14 go into 24 bytes below SP, with the lowest
             // register at the lowest address.

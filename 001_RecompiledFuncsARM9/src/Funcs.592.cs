@@ -45,7 +45,7 @@ public static partial class Funcs {
             Memory.Write32(_t0027ec0199 + 4, ctx.R4);
             Memory.Write32(_t0027ec0199 + 8, ctx.R5);
             Memory.Write32(_t0027ec0199 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec0199, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec0199, 4, true);
             ctx.R13 = _trampSp0027ec0198 - 0x10;
             // 0x20-byte local frame. Words 0..0x10 are outgoing arguments. The words at 0x14, 0x18
             // and 0x1C are written only by the callee, through the pointers stored at 0, 4 and 8;
@@ -202,7 +202,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(_t0027ec01f7 + 4);
             ctx.R5 = Memory.Read32(_t0027ec01f7 + 8);
             uint _t0027ec01f8 = Memory.Read32(_t0027ec01f7 + 12u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec01f7, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec01f7, 4, false);
             ctx.R13 = _trampSp0027ec01f6 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t0027ec01f8, (_t0027ec01f8 & 1) == 1);
             // The popped PC is compared with the entry LR, bit 0 masked off. A match means an
@@ -271,7 +271,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(_t0027ec02b1 + 4);
                 ctx.R5 = Memory.Read32(_t0027ec02b1 + 8);
                 uint _t0027ec02b2 = Memory.Read32(_t0027ec02b1 + 12u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec02b1, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec02b1, 4, false);
                 ctx.R13 = _trampSp0027ec02b0 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t0027ec02b2, (_t0027ec02b2 & 1) == 1);
                 if ((_t0027ec02b2 & ~1u) == _lrS0027ec0197) {

@@ -5,10 +5,6 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Recomp;
-using static RecompiledFuncs.ARM9.Stubs;
-using static LibRecomp.ARM9.Breakpoints;
-using static NTRModern.ARM9.Stubs;
-using static LibRecomp.MemoryMappedIO;
 
 namespace RecompiledFuncs.ARM9;
 

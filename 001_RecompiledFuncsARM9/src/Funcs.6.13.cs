@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using C = NTRModern.ARM9.Constants;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.RecompUtils;
 using static LibRecomp.Shifter;
 
 namespace RecompiledFuncs.ARM9;
@@ -19,7 +17,7 @@ public static partial class Funcs {
         public static void FUN_0201F848(RecompContext ctx) {
             NoteEntry(0x0201F848);
             uint funcReturn = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F840, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F840, 6, true);
             NoteBlock(ctx, 0x0201F848);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F848);

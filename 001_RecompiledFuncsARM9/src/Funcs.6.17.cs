@@ -4,8 +4,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
-using static LibRecomp.ARM9.VirtualRegisters;
-using static LibRecomp.Byteswap;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.Shifter;

@@ -20,14 +20,14 @@ public static partial class Funcs {
             // A resume at 0x020878FE re-enters the copy loop with R2, R3 and R4 as they stand,
             // skipping the push and the buffer reservation.
             if (!HasPendingResume || !TakePendingResume(0x020878FE)) {
-                Scheduler.Cycles += FetchCycles(0x020878E0, 5, non_seq: true);
+                Scheduler.Cycles += FetchCycles(0x020878E0, 5, true);
                 NoteBlock(ctx, 0x020878F4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020878F4);
                 var tmp_020878F4_1 = ctx.R13;
                 var tmp_020878F4_2 = (tmp_020878F4_1 - 8u);
                 Write32((tmp_020878F4_2 + 0x0u), ctx.R4);
                 Write32((tmp_020878F4_2 + 0x4u), ctx.R14);
-                Scheduler.Cycles -= SequentialSaving(tmp_020878F4_2, 2, non_seq: true);
+                Scheduler.Cycles -= SequentialSaving(tmp_020878F4_2, 2, true);
                 ctx.R13 = (tmp_020878F4_1 - 8u);
                 // The buffer sits below the 8-byte R4/R14 frame.
                 ctx.R13 = (ctx.R13 - 32u);
@@ -37,7 +37,7 @@ public static partial class Funcs {
                 ctx.R2 = 0xFu;
             }
             for (;;) {
-                Scheduler.Cycles += FetchCycles(0x020878E0, 1, non_seq: true) + FetchCycles(0x02087900, 5, non_seq: true);
+                Scheduler.Cycles += FetchCycles(0x020878E0, 1, true) + FetchCycles(0x02087900, 5, true);
                 NoteBlock(ctx, 0x020878FE);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020878FE);
                 ctx.R1 = Loads.Halfword(ctx.R4);
@@ -51,8 +51,8 @@ public static partial class Funcs {
                 ctx.Z = (tmp_020878F4_5 == 0);
                 ctx.V = ((int)((tmp_020878F4_3 ^ tmp_020878F4_4) & (tmp_020878F4_3 ^ tmp_020878F4_5)) < 0);
                 ctx.R2 = tmp_020878F4_5;
-                if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x020878FE, taken: true); continue; }
-                Scheduler.Cycles += 1L + FetchCycles(0x02087900, 5, non_seq: true);
+                if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x020878FE, true); continue; }
+                Scheduler.Cycles += 1L + FetchCycles(0x02087900, 5, true);
                 var tmp_020878F4_6 = ctx.R0;
                 var tmp_020878F4_7 = (tmp_020878F4_6 << 1);
                 ctx.N = ((int)tmp_020878F4_7 < 0);
@@ -68,9 +68,9 @@ public static partial class Funcs {
                 var tmp_020878F4_9 = tmp_020878F4_8;
                 ctx.R4 = Read32(tmp_020878F4_9);
                 var tmp_020878F4_10 = Read32((tmp_020878F4_9 + 0x4u));
-                Scheduler.Cycles -= SequentialSaving(tmp_020878F4_9, 2, non_seq: false);
+                Scheduler.Cycles -= SequentialSaving(tmp_020878F4_9, 2, false);
                 ctx.R13 = (tmp_020878F4_8 + 8u);
-                Scheduler.Cycles += JumpCycles(tmp_020878F4_10, taken: ((tmp_020878F4_10 & 0x1u) != 0));
+                Scheduler.Cycles += JumpCycles(tmp_020878F4_10, ((tmp_020878F4_10 & 0x1u) != 0));
                 if ((tmp_020878F4_10 & ~1u) == targetReturnPointer) break;
                 var __unbound_target = tmp_020878F4_10 & ~1u;
                 if (__unbound_target == 0x020878FEu) continue;

@@ -6,9 +6,9 @@ using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // ======== CODE ========
 

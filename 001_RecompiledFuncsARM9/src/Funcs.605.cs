@@ -6,8 +6,8 @@ using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             /// <summary>
             /// Copies the 38-byte record at R1 into R0, then subtracts the record at R2 from it in
             /// place. Below, A is the result record at R0 and B is the record at R2. Layout as used

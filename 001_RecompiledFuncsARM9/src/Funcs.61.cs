@@ -2,7 +2,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Stores through R0 and R1 two values taken from bits read back from the stack. They come

@@ -8,15 +8,15 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /* 0x02016BDC */
         public static void FUN_02016BDC(LibRecomp.RecompContext ctx)
         {
             Recomp.NoteEntry(0x020171DCu);
             uint t3 = (uint)((ctx.R14 & ~1u) & 0xFFFFFFFEu);
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020171C0u, 2, thumbMode: true);
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020171E0u, 12, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020171C0u, 2, true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020171E0u, 12, true);
             Recomp.NoteBlock(ctx, 0x020171DCu);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -28,7 +28,7 @@ public static partial class Funcs
             Memory.Write32(t4 + 0x4, ctx.R1);
             Memory.Write32(t4 + 0x8, ctx.R2);
             Memory.Write32(t4 + 0xC, ctx.R3);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t4, 4, thumbMode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t4, 4, true);
             ctx.R13 = (uint)((uint)(t5) - 0x10);
             // Reload the saved R1, the first double's high word; the 0x7FFFFFFF mask keeps its
             // magnitude bits and drops its sign.
@@ -66,7 +66,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R13 + 0x4, t16 | t17);
             ctx.R13 = (uint)((uint)(t5));
             uint t18 = (uint)(ctx.R14);
-            Scheduler.Cycles += CPUTiming.JumpCycles(t18, thumbMode: (t18 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(t18, (t18 & 1u) != 0u);
             if ((t18 & 0xFFFFFFFEu) != (uint)t3)
             {
                 // A differing return target inside this routine's own span raises a jump error.
@@ -79,7 +79,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, t19, t3);
             }
             // CPSR bit 5, the Thumb bit, follows bit 0 of the return address.
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5)), privilegedMask: 255);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5)), 255);
         }
     }
 }

@@ -5,9 +5,9 @@ using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_02016CE0(RecompContext ctx)
             {

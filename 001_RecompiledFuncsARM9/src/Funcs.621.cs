@@ -6,7 +6,7 @@ using static NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9 {
 	public static partial class Funcs {
-		public static class Original {
+		public static partial class Original {
 			/// <summary>
 			/// Subtracts the double in R3:R2 from the double in R1:R0 (high word first, sign in bit
 			/// 31) and leaves the result in R1:R0. R4 and R14 are pushed on entry, and every path

@@ -6,9 +6,9 @@ using static LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Converts the double whose low word is in R0 and high word is in R1 into single-precision

@@ -7,7 +7,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Converts the single in R0 to a signed 32-bit integer in R0, truncating toward zero.

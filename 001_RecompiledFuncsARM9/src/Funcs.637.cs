@@ -6,9 +6,9 @@ using CPUTiming = LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9
 {
-  public static class Funcs
+  public static partial class Funcs
   {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Square root of the double in R1 (high word) and R0 (low word), with the result returned
@@ -40,12 +40,12 @@ namespace RecompiledFuncs.ARM9
           // iterations.
           if(Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02018AE4);
           {var addr = ctx.R13 - (4 * 4);
-          _ = Write32(addr, ctx.R4);
-          _ = Write32(addr + (1 * 4), ctx.R5);
-          _ = Write32(addr + (2 * 4), ctx.R6);
+          Write32(addr, ctx.R4);
+          Write32(addr + (1 * 4), ctx.R5);
+          Write32(addr + (2 * 4), ctx.R6);
           // These four slots are read back in this order by every exit, so the push and all pops
           // must stay in step.
-          _ = Write32(addr + (3 * 4), ctx.R14);
+          Write32(addr + (3 * 4), ctx.R14);
           Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
           ctx.R13 = addr;}
           Scheduler.Cycles += (((long)(CPUTiming.ReadWordCycles(0x02018C74U))));
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
           Scheduler.Cycles += (((long)(CPUTiming.ReadWordCycles(0x02018C7CU))));
           ctx.R3 = 34699036; // 0x0211771C
           ctx.R4 = 33;
-          _ = Write32(ctx.R3, ctx.R4);
+          Write32(ctx.R3, ctx.R4);
           {var addr = ctx.R13;
           ctx.R4 = Read32(addr);
           ctx.R5 = Read32(addr + 4);

@@ -1,8 +1,8 @@
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Multiplies the single-precision bit patterns in R0 and R1 and returns the product's bit

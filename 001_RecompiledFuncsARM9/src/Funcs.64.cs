@@ -3,13 +3,12 @@ using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.HardwareIO9;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             /// <summary>
             /// Unlinks the node passed in R1 from a singly linked list whose head pointer is stored
             /// at the address in R0. The link to the next node is at offset 12. Both list accesses

@@ -5,9 +5,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Block starts inside static_0_02018F50 where a pending resume or a return target can
@@ -93,7 +93,7 @@ public static class Funcs
                 {
                     case 33656656u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656640u, 4, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656672u, 5, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656640u, 4, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656672u, 5, false);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33656656u);
                         // Events are serviced before the block touches any register, so a handler
                         // sees the state as of block entry. The block address tells the runtime
@@ -137,11 +137,11 @@ public static class Funcs
                         // special-case blocks read R1 in its raw form.
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656804u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656804u, false);
                             block = 33656804u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656672u, 3, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656672u, 3, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 1, false);
                         // R12 keeps R1's sign at bit 8 for the exponent difference, while R2 takes
                         // only the exponent for the zero test.
                         ctx.R12 = ctx.R1 >> 23;
@@ -151,7 +151,7 @@ public static class Funcs
                         ctx.R2 = num8;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656868u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656868u, false);
                             block = 33656868u;
                             continue;
                         }
@@ -160,7 +160,7 @@ public static class Funcs
                     }
                     case 33656708u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 2, false);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33656708u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent)
                         {
@@ -177,11 +177,11 @@ public static class Funcs
                         ctx.R12 = num11;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656732u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656732u, false);
                         }
                         else
                         {
-                            Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 4, isSequential: false);
+                            Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 4, false);
                             // Bits shifted out of R1 are caught by the left shift by 32-d and
                             // folded into bit 0 as a sticky bit, which keeps an exact half from
                             // looking like a tie. Shift amounts are masked to 8 bits, as in an ARM
@@ -201,7 +201,7 @@ public static class Funcs
                     }
                     case 33656732u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 1, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656704u, 1, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 1, false);
                         uint num13 = ctx.R0;
                         uint num14 = ctx.R1;
                         // Both mantissas have bit 31 set after alignment, so the sum can carry out
@@ -212,11 +212,11 @@ public static class Funcs
                         ctx.R0 = num15;
                         if (!ctx.C)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656764u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656764u, false);
                         }
                         else
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 6, isSequential: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 6, false);
                             // This shifts right through the carry to put the leading one back at
                             // bit 31. The bit that falls off is ORed into bit 0 so it still counts
                             // as sticky. The exponent rises by one.
@@ -234,7 +234,7 @@ public static class Funcs
                             ctx.V = (int)((num16 ^ num17) & (num16 ^ num18)) < 0;
                             if (ctx.Z)
                             {
-                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657132u, isConditional: false);
+                                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657132u, false);
                                 block = 33657132u;
                                 continue;
                             }
@@ -244,7 +244,7 @@ public static class Funcs
                     }
                     case 33656764u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 1, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656768u, 5, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656736u, 1, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656768u, 5, false);
                         // The low byte holds the bits below the 24-bit mantissa. Adding R0 to
                         // itself drops the implicit bit, shifting right by 9 leaves the 23-bit
                         // fraction, and R3<<23 restores the exponent with the sign landing in bit
@@ -266,7 +266,7 @@ public static class Funcs
                             }
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656768u, 3, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656768u, 3, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 1, false);
                         uint num20 = ctx.R1 & 0x7Fu;
                         ctx.N = (int)num20 < 0;
                         ctx.Z = num20 == 0;
@@ -295,7 +295,7 @@ public static class Funcs
                     }
                     case 33656804u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 5, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 5, false);
                         // R3 is at most 0x1FF, so R3-256 is non-negative exactly when the sign bit
                         // at bit 8 is set. R2 becomes 0x80000000 or 0 accordingly.
                         uint num22 = ctx.R3;
@@ -316,11 +316,11 @@ public static class Funcs
                         ctx.R3 = num25;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656904u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656904u, false);
                             block = 33656904u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656800u, 2, false);
                         // With exponent 255, shifting out the forced bit 31 leaves only fraction
                         // bits. Any of them set means NaN.
                         uint num26 = ctx.R0 << 1;
@@ -330,11 +330,11 @@ public static class Funcs
                         ctx.R0 = num26;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, false);
                             block = 33657176u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 4, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 4, false);
                         // R1 is still raw here, so shifting left by 9 leaves just its fraction.
                         ctx.R12 = ctx.R1 >> 23;
                         ctx.R1 <<= 9;
@@ -344,11 +344,11 @@ public static class Funcs
                         ctx.R12 = num27;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, false);
                             block = 33657164u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 2, false);
                         uint num28 = ctx.R12;
                         uint num29 = 255u;
                         uint num30 = num28 - num29;
@@ -360,11 +360,11 @@ public static class Funcs
                         // operand is finite and the infinity stands.
                         if (ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, false);
                             block = 33657164u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656832u, 2, false);
                         uint r19 = ctx.R1;
                         uint r20 = 0u;
                         uint num31 = r19 - r20;
@@ -374,18 +374,18 @@ public static class Funcs
                         ctx.V = (int)((r19 ^ r20) & (r19 ^ num31)) < 0;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, false);
                             block = 33657164u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 1, isSequential: false);
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, isConditional: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 1, false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, false);
                         block = 33657176u;
                         continue;
                     }
                     case 33656868u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 6, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 6, false);
                         uint num32 = ctx.R3;
                         uint num33 = 256u;
                         uint num34 = num32 - num33;
@@ -405,7 +405,7 @@ public static class Funcs
                         ctx.R12 = num35;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656996u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656996u, false);
                             block = 33656996u;
                             continue;
                         }
@@ -414,7 +414,7 @@ public static class Funcs
                     }
                     case 33656892u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 1, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656864u, 1, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 1, false);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33656892u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent)
                         {
@@ -427,18 +427,18 @@ public static class Funcs
                         ctx.R1 = num36;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657176u, false);
                             block = 33657176u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 1, isSequential: false);
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, isConditional: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 1, false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, false);
                         block = 33657164u;
                         continue;
                     }
                     case 33656904u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 2, false);
                         // The larger operand has exponent 0. If only the forced bit 31 was set, it
                         // is zero and the result is taken from R1.
                         uint num37 = ctx.R0 << 1;
@@ -447,11 +447,11 @@ public static class Funcs
                         ctx.R0 = num37;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656960u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656960u, false);
                             block = 33656960u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 4, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656896u, 4, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 2, false);
                         // A denormal is treated as exponent 1 with no implicit bit, which matches
                         // its scale.
                         ctx.R3 = 1u;
@@ -463,11 +463,11 @@ public static class Funcs
                         ctx.R12 = num38;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656996u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656996u, false);
                             block = 33656996u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 2, false);
                         uint num39 = ctx.R12;
                         uint num40 = 255u;
                         uint num41 = num39 - num40;
@@ -475,23 +475,23 @@ public static class Funcs
                         ctx.V = (int)((num39 ^ num40) & (num39 ^ num41)) < 0;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656892u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656892u, false);
                             block = 33656892u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 4, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656928u, 4, false);
                         // R1 gets its implicit one, and both exponents get the sign at bit 8 back
                         // so the difference in 33656708 cancels it.
                         ctx.R1 |= 2147483648u;
                         ctx.R3 = ctx.R3 | (ctx.R2 >> 23);
                         ctx.R12 = ctx.R12 | (ctx.R2 >> 23);
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656708u, isConditional: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656708u, false);
                         block = 33656708u;
                         continue;
                     }
                     case 33656960u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 4, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 4, false);
                         // With the larger operand zero, a finite R1 is returned unchanged. An
                         // infinite R1 gives infinity and a NaN gives 0x7FFFFFFF.
                         ctx.R3 = ctx.R1 >> 23;
@@ -502,11 +502,11 @@ public static class Funcs
                         ctx.R3 = num42;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657100u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657100u, false);
                             block = 33657100u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 2, false);
                         uint num43 = ctx.R3;
                         uint num44 = 255u;
                         uint num45 = num43 - num44;
@@ -516,11 +516,11 @@ public static class Funcs
                         ctx.V = (int)((num43 ^ num44) & (num43 ^ num45)) < 0;
                         if (ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657100u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657100u, false);
                             block = 33657100u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656960u, 2, false);
                         uint r21 = ctx.R0;
                         uint r22 = 0u;
                         uint num46 = r21 - r22;
@@ -530,29 +530,29 @@ public static class Funcs
                         ctx.V = (int)((r21 ^ r22) & (r21 ^ num46)) < 0;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657164u, false);
                             block = 33657164u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 1, isSequential: false);
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657156u, isConditional: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 1, false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657156u, false);
                         block = 33657156u;
                         continue;
                     }
                     case 33656996u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 2, false);
                         // Shifting left drops the forced bit 31. Nothing left means R1 is zero.
                         uint num47 = ctx.R1 << 1;
                         ctx.Z = num47 == 0;
                         ctx.R1 = num47;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657108u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657108u, false);
                             block = 33657108u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 5, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33656992u, 5, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 1, false);
                         ctx.R1 >>= 1;
                         // The smaller denormal also counts as exponent 1 with no implicit bit, and
                         // the sign is restored at bit 8 for both values.
@@ -566,11 +566,11 @@ public static class Funcs
                         // shifting.
                         if (ctx.N)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656708u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33656708u, false);
                             block = 33656708u;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 2, false);
                         uint num49 = ctx.R0;
                         uint num50 = ctx.R1;
                         uint num51 = num49 + num50;
@@ -578,11 +578,11 @@ public static class Funcs
                         ctx.R0 = num51;
                         if (!ctx.C)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657048u, isConditional: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33657048u, false);
                         }
                         else
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 3, isSequential: false);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 3, false);
                             ctx.R1 = ctx.R0 & 1u;
                             ctx.R0 = ctx.R1 | ((ctx.R0 >> 1) | (ctx.C ? 2147483648u : 0u));
                             ctx.R12 += 1;
@@ -592,7 +592,7 @@ public static class Funcs
                     }
                     case 33657048u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 2, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 5, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657024u, 2, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 5, false);
                         uint num52 = ctx.R0;
                         uint num53 = 0u;
                         uint num54 = num52 - num53;
@@ -621,7 +621,7 @@ public static class Funcs
                             }
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 2, false);
                         uint num56 = ctx.R1 & 0x80u;
                         ctx.N = (int)num56 < 0;
                         ctx.Z = num56 == 0;
@@ -633,7 +633,7 @@ public static class Funcs
                             }
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 1, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 3, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657056u, 1, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 3, false);
                         uint num57 = ctx.R1 & 0x7Fu;
                         ctx.N = (int)num57 < 0;
                         ctx.Z = num57 == 0;
@@ -657,7 +657,7 @@ public static class Funcs
                     }
                     case 33657100u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 2, false);
                         ctx.R0 = ctx.R1;
                         if (ReturnFrom(ctx, r14, 33657104u, ref block))
                         {
@@ -667,7 +667,7 @@ public static class Funcs
                     }
                     case 33657108u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 3, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657120u, 3, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657088u, 3, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657120u, 3, false);
                         uint num59 = ctx.R0;
                         uint num60 = 0u;
                         uint num61 = num59 - num60;
@@ -701,7 +701,7 @@ public static class Funcs
                     }
                     case 33657132u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657120u, 5, isSequential: false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 1, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657120u, 5, false) + LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 1, false);
                         uint num65 = ctx.R3;
                         uint num66 = 256u;
                         uint num67 = num65 - num66;
@@ -729,7 +729,7 @@ public static class Funcs
                     }
                     case 33657156u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 2, false);
                         // 0x7FFFFFFF has every exponent bit and a nonzero fraction, so it is a
                         // NaN. It is returned regardless of the input's payload.
                         ctx.R0 = 2147483647u;
@@ -741,7 +741,7 @@ public static class Funcs
                     }
                     case 33657164u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 3, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 3, false);
                         ctx.R0 = 4278190080u;
                         ctx.R0 = ctx.R2 | (ctx.R0 >> 1);
                         if (ReturnFrom(ctx, r14, 33657172u, ref block))
@@ -752,7 +752,7 @@ public static class Funcs
                     }
                     case 33657176u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 2, isSequential: false);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33657152u, 2, false);
                         ctx.R0 = 2147483647u;
                         if (ReturnFrom(ctx, r14, 33657180u, ref block))
                         {

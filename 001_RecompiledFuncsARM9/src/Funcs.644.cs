@@ -5,9 +5,9 @@ using Scheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-	public static class Original
+	public static partial class Original
 	{
 		// size: 0x26c, type: code
 		public static void static_0_02019180(RecompContext ctx)

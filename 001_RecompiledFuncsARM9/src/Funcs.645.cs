@@ -5,8 +5,8 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
         public static void FUN_020193F8(RecompContext ctx) {
             Recomp.NoteEntry(33657848);
             // Captured before anything else because R14 is reused from L0 onward for the divisor

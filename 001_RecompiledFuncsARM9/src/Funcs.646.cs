@@ -9,9 +9,9 @@ namespace RecompiledFuncs.ARM9
     /// Holds translated ARM9 routines. Each takes the emulated register file and changes it in
     /// place.
     /// </summary>
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Divides the double in R1:R0 by the double in R3:R2 and leaves the quotient in R1:R0.

@@ -39,7 +39,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x02019DE6))
                     goto RESUME_0x02019DE6;
             }
-            Scheduler.Cycles += FetchCycles(0x02019DA0, 6, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019DA0, 6, true);
             NoteBlock(ctx, 0x02019DA0);
             // Pending events are handled before the push, so they see the registers exactly as
             // passed in.
@@ -48,7 +48,7 @@ public static partial class Funcs
             var var_8 = var_8_o - 8;
             Write32(var_8 + 0, ctx.R4);
             Write32(var_8 + 4, ctx.R5);
-            Scheduler.Cycles -= SequentialSaving(var_8, 2, arm9: true);
+            Scheduler.Cycles -= SequentialSaving(var_8, 2, true);
             ctx.R13 = var_8_o - 8;
             ctx.R2 = 0;
             // The flag byte is sign-extended and later shifted arithmetically, so a set top bit
@@ -57,10 +57,10 @@ public static partial class Funcs
             // 0x7F.
             ctx.R5 = (uint)(sbyte)Memory.Read8(ctx.R0 + ctx.R2);
             ctx.R2 = 1;
-            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DB6, arm9: true); goto RESUME_0x02019DB6; } }  // bne 0x02019db6
+            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DB6, true); goto RESUME_0x02019DB6; } }  // bne 0x02019db6
             // Charged only when the branch falls through; the taken branch charges JumpCycles
             // instead.
-            Scheduler.Cycles += 1 + FetchCycles(0x02019DA0, 5, arm9: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x02019DA0, 5, true);
             ctx.R2 = (uint)((int)ctx.R5 >> 1);
             Memory.Write32(ctx.R1, ctx.R2);
             {
@@ -78,10 +78,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 // LR is captured at entry; if it no longer matches at exit, the target is
                 // dispatched instead of returned to. One of this routine's resume labels continues
                 // here, and any other address inside the routine lands mid-block and throws.
@@ -110,13 +110,13 @@ public static partial class Funcs
                 return;
             }
             RESUME_0x02019DB6:
-            Scheduler.Cycles += FetchCycles(0x02019DA0, 4, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019DA0, 4, true);
             ctx.R2 = 2;
             // The second byte is read before its flag is tested so every longer path can use it.
             // It is zero-extended in both routines; only the first byte carries a sign.
             ctx.R4 = Memory.Read8(ctx.R0 + 1);
-            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DCC, arm9: true); goto RESUME_0x02019DCC; } }  // bne 0x02019dcc
-            Scheduler.Cycles += 1 + FetchCycles(0x02019DA0, 1, arm9: true) + FetchCycles(0x02019DC0, 6, arm9: true);
+            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DCC, true); goto RESUME_0x02019DCC; } }  // bne 0x02019dcc
+            Scheduler.Cycles += 1 + FetchCycles(0x02019DA0, 1, true) + FetchCycles(0x02019DC0, 6, true);
             ctx.R2 = (uint)((int)ctx.R5 >> 2);
             ctx.R2 = ctx.R2 << 8;
             ctx.R2 = ctx.R2 | ctx.R4;
@@ -134,10 +134,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -156,11 +156,11 @@ public static partial class Funcs
                 return;
             }
             RESUME_0x02019DCC:
-            Scheduler.Cycles += FetchCycles(0x02019DC0, 4, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019DC0, 4, true);
             ctx.R3 = 4;
             ctx.R2 = Memory.Read8(ctx.R0 + 2);
-            { ctx.Z = ((ctx.R3 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DE6, arm9: true); goto RESUME_0x02019DE6; } }  // bne 0x02019de6
-            Scheduler.Cycles += 1 + FetchCycles(0x02019DC0, 6, arm9: true) + FetchCycles(0x02019DE0, 3, arm9: true);
+            { ctx.Z = ((ctx.R3 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019DE6, true); goto RESUME_0x02019DE6; } }  // bne 0x02019de6
+            Scheduler.Cycles += 1 + FetchCycles(0x02019DC0, 6, true) + FetchCycles(0x02019DE0, 3, true);
             ctx.R3 = (uint)((int)ctx.R5 >> 3);
             // R5 no longer needs to hold the flags on this path, so it takes the shifted flag
             // byte; the pop restores the caller's R5.
@@ -182,10 +182,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -207,7 +207,7 @@ public static partial class Funcs
             // 0x56 stores 0x01123456 and advances R0 by 4. The << 24 keeps only the low eight bits
             // of the shifted flag byte, so in this routine bit 31 carries its sign.
             RESUME_0x02019DE6:
-            Scheduler.Cycles += 1 + FetchCycles(0x02019DE0, 12, arm9: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x02019DE0, 12, true);
             ctx.R5 = (uint)((int)ctx.R5 >> 3);
             ctx.R3 = Memory.Read8(ctx.R0 + 3);
             ctx.R5 = ctx.R5 << 24;
@@ -230,10 +230,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -270,19 +270,19 @@ public static partial class Funcs
                 if (TakePendingResume(0x02019E44))
                     goto RESUME_0x02019E44;
             }
-            Scheduler.Cycles += FetchCycles(0x02019E00, 5, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019E00, 5, true);
             NoteBlock(ctx, 0x02019E00);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02019E00);
             var var_8_o = ctx.R13;
             var var_8 = var_8_o - 8;
             Write32(var_8 + 0, ctx.R4);
             Write32(var_8 + 4, ctx.R5);
-            Scheduler.Cycles -= SequentialSaving(var_8, 2, arm9: true);
+            Scheduler.Cycles -= SequentialSaving(var_8, 2, true);
             ctx.R13 = var_8_o - 8;
             ctx.R5 = Memory.Read8(ctx.R0);  // always aligned
             ctx.R2 = 1;
-            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E14, arm9: true); goto RESUME_0x02019E14; } }  // bne 0x02019e14
-            Scheduler.Cycles += 1 + FetchCycles(0x02019E00, 5, arm9: true);
+            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E14, true); goto RESUME_0x02019E14; } }  // bne 0x02019e14
+            Scheduler.Cycles += 1 + FetchCycles(0x02019E00, 5, true);
             ctx.R2 = ctx.R5 >> 1;
             Memory.Write32(ctx.R1, ctx.R2);
             {
@@ -298,10 +298,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -322,11 +322,11 @@ public static partial class Funcs
                 return;
             }
             RESUME_0x02019E14:
-            Scheduler.Cycles += FetchCycles(0x02019E00, 4, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019E00, 4, true);
             ctx.R2 = 2;
             ctx.R4 = Memory.Read8(ctx.R0 + 1);
-            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E2A, arm9: true); goto RESUME_0x02019E2A; } }  // bne 0x02019e2a
-            Scheduler.Cycles += 1 + FetchCycles(0x02019E00, 2, arm9: true) + FetchCycles(0x02019E20, 5, arm9: true);
+            { ctx.Z = ((ctx.R2 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E2A, true); goto RESUME_0x02019E2A; } }  // bne 0x02019e2a
+            Scheduler.Cycles += 1 + FetchCycles(0x02019E00, 2, true) + FetchCycles(0x02019E20, 5, true);
             ctx.R2 = ctx.R5 >> 2;
             ctx.R2 = ctx.R2 << 8;
             ctx.R2 = ctx.R2 | ctx.R4;
@@ -344,10 +344,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -366,11 +366,11 @@ public static partial class Funcs
                 return;
             }
             RESUME_0x02019E2A:
-            Scheduler.Cycles += FetchCycles(0x02019E20, 4, arm9: true);
+            Scheduler.Cycles += FetchCycles(0x02019E20, 4, true);
             ctx.R3 = 4;
             ctx.R2 = Memory.Read8(ctx.R0 + 2);
-            { ctx.Z = ((ctx.R3 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E44, arm9: true); goto RESUME_0x02019E44; } }  // bne 0x02019e44
-            Scheduler.Cycles += 1 + FetchCycles(0x02019E20, 7, arm9: true) + FetchCycles(0x02019E40, 2, arm9: true);
+            { ctx.Z = ((ctx.R3 & ctx.R5) == 0); if (!ctx.Z) { Scheduler.Cycles += JumpCycles(0x02019E44, true); goto RESUME_0x02019E44; } }  // bne 0x02019e44
+            Scheduler.Cycles += 1 + FetchCycles(0x02019E20, 7, true) + FetchCycles(0x02019E40, 2, true);
             ctx.R3 = ctx.R5 >> 3;
             ctx.R5 = ctx.R3 << 16;
             ctx.R3 = ctx.R4 << 8;
@@ -390,10 +390,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)
@@ -412,7 +412,7 @@ public static partial class Funcs
                 return;
             }
             RESUME_0x02019E44:
-            Scheduler.Cycles += 1 + FetchCycles(0x02019E40, 12, arm9: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x02019E40, 12, true);
             // Logical shift: with all three flag bits set, at most five flag-byte bits reach the
             // top byte, so 0xFF gives 0x1F << 24.
             ctx.R5 = ctx.R5 >> 3;
@@ -437,10 +437,10 @@ public static partial class Funcs
                 var var_pop = var_pop_o;
                 ctx.R4 = Memory.Read32(var_pop + 0);
                 ctx.R5 = Memory.Read32(var_pop + 4);
-                Scheduler.Cycles -= SequentialSaving(var_pop, 2, arm9: false);
+                Scheduler.Cycles -= SequentialSaving(var_pop, 2, false);
                 ctx.R13 = var_pop_o + 8;
                 var branch = ctx.R14;
-                Scheduler.Cycles += JumpCycles(branch, arm9: (branch & 1) != 0);
+                Scheduler.Cycles += JumpCycles(branch, (branch & 1) != 0);
                 if ((branch & ~1u) != return_addr)
                 {
                     switch (branch & ~1u)

@@ -3,9 +3,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Walks a table of callbacks starting at 34577904 and calls each entry in turn until it
@@ -58,7 +58,7 @@ public static class Funcs
                             uint frame = sp - 8;
                             Memory.Write32(frame, ctx.R4);
                             Memory.Write32(frame + 4, ctx.R14);
-                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2);
+                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, true);
                             ctx.R13 = sp - 8;
                             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33663540u);
                             // The table base comes from the literal word at 33663540, so that
@@ -156,7 +156,7 @@ public static class Funcs
                             uint popFrame = top;
                             ctx.R4 = Memory.Read32(popFrame);
                             uint popped = Memory.Read32(popFrame + 4);
-                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, firstAccess: false);
+                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, false);
                             ctx.R13 = top + 8;
                             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1) != 0);
                             uint target = popped & 0xFFFFFFFEu;
@@ -244,7 +244,7 @@ public static class Funcs
                             Memory.Write32(frame + 4, ctx.R4);
                             Memory.Write32(frame + 8, ctx.R5);
                             Memory.Write32(frame + 12, ctx.R14);
-                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 4);
+                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 4, true);
                             ctx.R13 = sp - 16;
                             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33663580u);
                             ctx.R5 = 34699088u;
@@ -345,7 +345,7 @@ public static class Funcs
                             ctx.R4 = Memory.Read32(popFrame + 4);
                             ctx.R5 = Memory.Read32(popFrame + 8);
                             uint popped = Memory.Read32(popFrame + 12);
-                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 4, firstAccess: false);
+                            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 4, false);
                             ctx.R13 = top + 16;
                             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1) != 0);
                             uint target = popped & 0xFFFFFFFEu;
@@ -470,7 +470,7 @@ public static class Funcs
                 uint frame = sp - 8;
                 Memory.Write32(frame, ctx.R3);
                 Memory.Write32(frame + 4, ctx.R14);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, true);
                 ctx.R13 = sp - 8;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33663612u);
                 ctx.R0 = 34580012u;
@@ -493,7 +493,7 @@ public static class Funcs
                 uint popFrame = top;
                 ctx.R3 = Memory.Read32(popFrame);
                 uint popped = Memory.Read32(popFrame + 4);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, firstAccess: false);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, false);
                 ctx.R13 = top + 8;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1) != 0);
                 uint target = popped & 0xFFFFFFFEu;
@@ -544,7 +544,7 @@ public static class Funcs
             uint frame = sp - 8;
             Memory.Write32(frame, ctx.R3);
             Memory.Write32(frame + 4, ctx.R4);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = sp - 8;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33663636u);
             ctx.R3 = 34699088u;
@@ -559,7 +559,7 @@ public static class Funcs
             uint popFrame = top;
             ctx.R3 = Memory.Read32(popFrame);
             ctx.R4 = Memory.Read32(popFrame + 4);
-            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, firstAccess: false);
+            Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, false);
             ctx.R13 = top + 8;
             // Returns through R14 directly; R14 is never saved because nothing is called.
             uint target = ctx.R14;

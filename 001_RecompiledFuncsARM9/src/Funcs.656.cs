@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-  public static class Original {
+  public static partial class Original {
     /// <summary>
     /// Calls the routine at R3 once per element of the range [R0, R1), walking backwards by the
     /// stride in R2 and passing each element's address in R0. R4 to R7 are callee-saved under the

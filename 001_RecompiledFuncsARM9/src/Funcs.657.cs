@@ -9,8 +9,8 @@ namespace RecompiledFuncs.ARM9 {
     [SuppressMessage("ReSharper", "InconsistentNaming")]
     [SuppressMessage("ReSharper", "UseRawString")]
     [SuppressMessage("ReSharper", "RedundantUnsafeContext")]
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             // entrypoint: 0x0201AC5C
             public static void FUN_0201AC5C(RecompContext ctx) {
                 // Walks r1 elements of r2 bytes each starting at r0, from last to first, and calls

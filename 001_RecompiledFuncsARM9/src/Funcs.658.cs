@@ -61,7 +61,7 @@ public static partial class Funcs {
                 Memory.Write32(ctx.R13 + 4u, ctx.R0);
                 Memory.Write32(ctx.R13 + 8u, ctx.R0);
                 ctx.R0 = ctx.R13;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33663340u, armState: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33663340u, true);
                 // The return point 33664506 is passed with bit 0 set. The same address is the one
                 // registered for resume.
                 ctx.R14 = 33664507u;
@@ -150,7 +150,7 @@ public static partial class Funcs {
             Memory.Write32(pushAddr162 + 4u, ctx.R4);
             // The two-word push is one burst, so the discount that SequentialSaving reports is
             // taken back off the cycle count.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr162, 2, fetchCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr162, 2, true);
             ctx.R13 = pushBase99 - 8u;
             // Header layout as these routines use it: word +0 is the head, word +4 the tail,
             // halfword +8 the count, and halfword +10 the byte offset of the link pair inside each
@@ -184,7 +184,7 @@ public static partial class Funcs {
             uint popAddr165 = popBase100;
             ctx.R3 = Memory.Read32(popAddr165);
             ctx.R4 = Memory.Read32(popAddr165 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr165, 2, fetchCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr165, 2, false);
             ctx.R13 = popBase100 + 8u;
             uint popPC102 = ctx.R14;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC102, (popPC102 & 1u) != 0u);
@@ -220,7 +220,7 @@ public static partial class Funcs {
             uint pushAddr169 = pushBase101 - 8u;
             Memory.Write32(pushAddr169, ctx.R4);
             Memory.Write32(pushAddr169 + 4u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr169, 2, fetchCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr169, 2, true);
             ctx.R13 = pushBase101 - 8u;
             ctx.R2 = Loads.Word(ctx.R0);
             {
@@ -235,11 +235,11 @@ public static partial class Funcs {
             // Emptiness is judged by the head word alone. Head and tail must be both zero or both
             // set, because a zero head sends the node to FUN_0201AE08, which overwrites the tail.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33664562u, armState: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33664562u, true);
                 goto L1;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33664544u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33664520u, armState: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33664520u, true);
             // FUN_0201AE08 is entered with R14 at 33664561, so its plain return lands on 33664560
             // and matches its own entryThumb.
             ctx.R14 = 33664561u;
@@ -257,7 +257,7 @@ public static partial class Funcs {
             // The return address comes from the pushed stack slot, not from R14, which the call
             // into FUN_0201AE08 overwrote.
             uint popPC103 = Memory.Read32(popAddr170 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr170, 2, fetchCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr170, 2, false);
             ctx.R13 = popBase102 + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC103, (popPC103 & 1u) != 0u);
             if ((popPC103 & 4294967294u) != entryThumb) {
@@ -309,7 +309,7 @@ public static partial class Funcs {
                 // This is the same return check as after the first-entry path. A popped address
                 // equal to the append block loops back through it.
                 uint popPC104 = Memory.Read32(popAddr171 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr171, 2, fetchCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr171, 2, false);
                 ctx.R13 = popBase103 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC104, (popPC104 & 1u) != 0u);
                 if ((popPC104 & 4294967294u) != entryThumb) {
@@ -347,7 +347,7 @@ public static partial class Funcs {
             uint pushAddr162 = pushBase99 - 8u;
             Memory.Write32(pushAddr162, ctx.R4);
             Memory.Write32(pushAddr162 + 4u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr162, 2, fetchCode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr162, 2, true);
             ctx.R13 = pushBase99 - 8u;
             ctx.R2 = Loads.Word(ctx.R0);
             {
@@ -360,11 +360,11 @@ public static partial class Funcs {
                 ctx.V = (int)((a64 ^ a4) & (a64 ^ r64)) < 0;
             }
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33664606u, armState: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33664606u, true);
                 goto L1;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33664576u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33664520u, armState: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33664520u, true);
             ctx.R14 = 33664605u;
             Recomp.PushActiveCall(33664604u);
             Funcs.FUN_0201AE08(ctx);
@@ -378,7 +378,7 @@ public static partial class Funcs {
             uint popAddr166 = popBase100;
             ctx.R4 = Memory.Read32(popAddr166);
             uint popPC101 = Memory.Read32(popAddr166 + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr166, 2, fetchCode: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr166, 2, false);
             ctx.R13 = popBase100 + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC101, (popPC101 & 1u) != 0u);
             if ((popPC101 & 4294967294u) != entryThumb) {
@@ -423,7 +423,7 @@ public static partial class Funcs {
                 uint popAddr167 = popBase101;
                 ctx.R4 = Memory.Read32(popAddr167);
                 uint popPC102 = Memory.Read32(popAddr167 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr167, 2, fetchCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr167, 2, false);
                 ctx.R13 = popBase101 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC102, (popPC102 & 1u) != 0u);
                 if ((popPC102 & 4294967294u) != entryThumb) {

@@ -57,7 +57,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(entry_2 + 12, ctx.R6);
                 Memory.Write32(entry_2 + 16, ctx.R7);
                 Memory.Write32(entry_2 + 20, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(entry_2, 6, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(entry_2, 6, true);
                 ctx.R13 = R13_1 - 24;
                 // A further 24 bytes are reserved for locals, so SP ends 48 below the caller's SP.
                 // The caller's first stack argument therefore sits at SP+48.
@@ -78,7 +78,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = R6_3 < R3_3;
                 ctx.V = (int)((R3_3 ^ R6_3) & (tmp_3 ^ R6_3)) < 0;
                 ctx.R6 = R6_3;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33664976, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33664976, true);
                 // The return address is odd to mark a Thumb return. Every call in this routine
                 // follows the same pattern.
                 ctx.R14 = 33665191;
@@ -89,7 +89,7 @@ namespace RecompiledFuncs.ARM9
                 // is when this call site is the resume target.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33665190)) return;
             L0: ;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33665184, 11, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33665184, 11, true);
                 // This word and the one at SP+16 are read only after FUN_0201AFD0 has received
                 // SP+16 as its R0.
                 ctx.R0 = Loads.Word(ctx.R13 + 20);
@@ -111,7 +111,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = add_output_7 < R5_6;
                 ctx.V = (int)((R5_6 ^ add_output_7) & (tmp_6 ^ add_output_7)) < 0;
                 ctx.R0 = add_output_7;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665004, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665004, true);
                 ctx.R14 = 33665213;
                 Recomp.PushActiveCall(33665212);
                 FUN_0201AFEC(ctx);
@@ -134,21 +134,21 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((R0_10 ^ tmp_10) & (R0_10 ^ subtraction_11)) < 0;
                 if (ctx.C)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33665228, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33665228, true);
                     goto L2;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(33665216, 2, true);
                 // When the difference is under 20, SP+20 takes the SP+16 value and both helper
                 // calls are skipped.
                 Memory.Write32(ctx.R13 + 20, ctx.R1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665248, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665248, true);
                 goto L5;
             L2: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(33665216, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33665424);
                 ctx.R1 = 18002;
                 ctx.R0 = ctx.R13 + 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, true);
                 ctx.R14 = 33665237;
                 Recomp.PushActiveCall(33665236);
                 FUN_0201B028(ctx);
@@ -166,7 +166,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = R2_16 < R7_16;
                 ctx.V = (int)((R7_16 ^ R2_16) & (tmp_16 ^ R2_16)) < 0;
                 ctx.R2 = R2_16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, true);
                 ctx.R14 = 33665247;
                 Recomp.PushActiveCall(33665246);
                 FUN_0201B008(ctx);
@@ -190,19 +190,19 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((R0_29 ^ tmp_29) & (R0_29 ^ subtraction_30)) < 0;
                 if (ctx.C)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33665262, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33665262, true);
                     goto L6;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(33665248, 2, true);
                 Memory.Write32(ctx.R13 + 8, ctx.R1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665280, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665280, true);
                 goto L8;
             L6: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(33665248, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33665424);
                 ctx.R1 = 18002;
                 ctx.R0 = ctx.R13 + 8;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, true);
                 ctx.R14 = 33665271;
                 Recomp.PushActiveCall(33665270);
                 FUN_0201B028(ctx);
@@ -220,7 +220,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = R2_38 < R7_38;
                 ctx.V = (int)((R7_38 ^ R2_38) & (tmp_38 ^ R2_38)) < 0;
                 ctx.R2 = R2_38;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, true);
                 ctx.R14 = 33665281;
                 Recomp.PushActiveCall(33665280);
                 FUN_0201B008(ctx);
@@ -252,7 +252,7 @@ namespace RecompiledFuncs.ARM9
                 uint mov_53;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33665310, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33665310, true);
                     goto L9;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(33665280, 3, true);
@@ -276,7 +276,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(ctx.R13 + 4, ctx.R0);
                 ctx.R0 = ctx.R13;
                 Memory.Write32(ctx.R13, ctx.R6);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665064, true);
                 ctx.R14 = 33665325;
                 Recomp.PushActiveCall(33665324);
                 FUN_0201B028(ctx);
@@ -353,7 +353,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = add_output_167 < R0_166;
                 ctx.V = (int)((R0_166 ^ add_output_167) & (tmp_166 ^ add_output_167)) < 0;
                 ctx.R0 = add_output_167;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33665032, true);
                 ctx.R14 = 33665419;
                 Recomp.PushActiveCall(33665418);
                 FUN_0201B008(ctx);
@@ -381,7 +381,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(entry_176 + 12);
                 ctx.R7 = Memory.Read32(entry_176 + 16);
                 uint targetPC_182 = Memory.Read32(entry_176 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(entry_176, 6, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(entry_176, 6, false);
                 ctx.R13 = R13_175 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetPC_182, (targetPC_182 & 1) != 0);
                 // A popped PC other than the entry LR is handled as a jump. Targets that match a

@@ -1,6 +1,5 @@
 using LibRecomp;
 using NTRModern.ARM9;
-using static NTRModern.ARM9.Processor;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 
@@ -13,6 +12,6 @@ partial class Funcs
         /// Marks video memory banks in use, sets their mapping registers, then chains onward.
         /// </summary>
         [RecompDetour(CallsAsDetours = true)]
-        public static partial void FUN_020023B8(RecompContext ctx);
+        static partial void FUN_020023B8(RecompContext ctx);
     }
 }

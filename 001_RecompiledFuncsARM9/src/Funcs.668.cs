@@ -5,9 +5,9 @@ using Scheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Applies argument R0 as a 16-bit mask and then as a mode. Every mode, and any value
@@ -48,7 +48,7 @@ namespace RecompiledFuncs.ARM9
                         goto L02002582;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 9, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 9, true);
                 Recomp.NoteBlock(ctx, 0x02002508u);
                 // Cycles are charged before this check, so any event it runs sees this block's
                 // cost.
@@ -74,18 +74,18 @@ namespace RecompiledFuncs.ARM9
                 // Signed compare with 0x20. Modes above 0x20 take the 0x40/0x60 checks.
                 if (!ctx.Z && ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200252au, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200252au, true);
                     goto L0200252A;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 1, true);
                 // The greater-than case has already branched, so N == V here means R0 is exactly
                 // 0x20.
                 if (ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002564u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002564u, true);
                     goto L02002564;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002500u, 2, true);
                 uint lhs0 = ctx.R0;
                 uint rhs0 = 0x0;
                 uint res0 = lhs0 - rhs0;
@@ -97,21 +97,21 @@ namespace RecompiledFuncs.ARM9
                 // the bit, and negative values skip every register write.
                 if (!ctx.Z && ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002524u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002524u, true);
                     goto L02002524;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002576u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002576u, true);
                     goto L02002576;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, true);
                 goto L02002582;
 
             L02002524:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, true);
                 uint lhs10 = ctx.R0;
                 uint rhs10 = 0x10;
                 uint res10 = lhs10 - rhs10;
@@ -121,15 +121,15 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((lhs10 ^ rhs10) & (lhs10 ^ res10)) < 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002538u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002538u, true);
                     goto L02002538;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, true);
                 goto L02002582;
 
             L0200252A:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, true);
                 uint lhs40 = ctx.R0;
                 uint rhs40 = 0x40;
                 uint res40 = lhs40 - rhs40;
@@ -139,21 +139,21 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((lhs40 ^ rhs40) & (lhs40 ^ res40)) < 0;
                 if (!ctx.Z && ctx.N == ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002532u, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x02002532u, true);
                     goto L02002532;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200254cu, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200254cu, true);
                     goto L0200254C;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, true);
                 goto L02002582;
 
             L02002532:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 2, true);
                 uint lhs60 = ctx.R0;
                 uint rhs60 = 0x60;
                 uint res60 = lhs60 - rhs60;
@@ -163,15 +163,15 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((lhs60 ^ rhs60) & (lhs60 ^ res60)) < 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200255eu, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200255eu, true);
                     goto L0200255E;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, isCode: true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 1, true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, true);
                 goto L02002582;
 
             L02002538:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 4, isCode: true) + CPUTiming.FetchCycles(0x02002540u, 4, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002520u, 4, true) + CPUTiming.FetchCycles(0x02002540u, 4, true);
                 ctx.R2 = 0x1;
                 // 1 << 26 gives 0x04000000. That value shifted by 4 gives 0x40000000, so the OR
                 // sets only bit 30 of the word read from 0x04000000.
@@ -190,16 +190,16 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = mov84;
 
             L02002548:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 2, true);
                 Recomp.NoteBlock(ctx, 0x02002548u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x02002548u);
                 Storage.Write8(ctx.R0, (byte)(ctx.R1));
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002582u, true);
                 goto L02002582;
 
             L0200254C:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 9, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 9, true);
                 ctx.R2 = 0x1;
                 ctx.R2 = ctx.R2 << 26;
                 ctx.R1 = Loads.Word(ctx.R2);
@@ -214,18 +214,18 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = mov8C;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002594u);
                 ctx.R0 = 0x04000246u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002548u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002548u, true);
                 goto L02002548;
 
             L0200255E:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 1, isCode: true) + CPUTiming.FetchCycles(0x02002560u, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002540u, 1, true) + CPUTiming.FetchCycles(0x02002560u, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002594u);
                 ctx.R0 = 0x04000246u;
                 ctx.R1 = 0x8c;
                 Storage.Write8(ctx.R0, (byte)(ctx.R1));
 
             L02002564:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002560u, 9, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002560u, 9, true);
                 ctx.R2 = 0x1;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002598u);
                 ctx.R0 = 0x04000245u;
@@ -240,11 +240,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)(or2564) < 0;
                 ctx.Z = or2564 == 0;
                 ctx.R0 = or2564;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002580u, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02002580u, true);
                 goto L02002580;
 
             L02002576:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002560u, 5, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002560u, 5, true);
                 ctx.R2 = 0x01;
                 uint shifted2576 = ctx.R2 << 26;
                 ctx.C = ((ctx.R2 >> (32 - 26)) & 1) != 0;
@@ -258,11 +258,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = and2576;
 
             L02002580:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002580u, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002580u, 1, true);
                 Storage.Write32(ctx.R2, ctx.R0);
 
             L02002582:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002580u, 4, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02002580u, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0200258cu);
                 ctx.R0 = 0x02113A00u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020025a0u);

@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Bank requests map to fixed register writes: 0x10 sets 0x4000244 to 0x83. 0x20 sets
@@ -50,7 +50,7 @@ public static class Funcs
             }
             // Cycle charges are grouped by 32-byte-aligned address. A step that crosses a boundary
             // is billed to both groups, as at 0x20026BE.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 9, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 9, true);
             Recomp.NoteBlock(ctx, 0x20026A0);
             // Events are serviced once at entry, after the first block has been charged.
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x20026A0);
@@ -82,16 +82,16 @@ public static class Funcs
             // only catch equality, so each compare splits values into above, equal and below.
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026C4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026C4, true);
                 goto pending_20026C4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, true);
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026EE, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026EE, true);
                 goto pending_20026EE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 2, true);
             {
                 uint _diff = ctx.R0 - 0x10u;
                 ctx.N = (int)_diff < 0;
@@ -101,16 +101,16 @@ public static class Funcs
             }
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026BE, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026BE, true);
                 goto pending_20026BE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, true);
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F4, true);
                 goto pending_20026F4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 2, true);
             {
                 // Values below 0x10, including 0 and negatives, write no register and go straight
                 // to the tail jump.
@@ -120,10 +120,10 @@ public static class Funcs
                 ctx.C = ctx.R0 >= 0x00u;
                 ctx.V = (int)(((ctx.R0 ^ 0x00u) & (ctx.R0 ^ _diff)) & 0x80000000) != 0;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, true);
             goto pending_20026FA;
             pending_20026BE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, isThumb: true) + CPUTiming.FetchCycles(0x20026C0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026A0, 1, true) + CPUTiming.FetchCycles(0x20026C0, 1, true);
             {
                 uint _diff = ctx.R0 - 0x20u;
                 ctx.N = (int)_diff < 0;
@@ -133,14 +133,14 @@ public static class Funcs
             }
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026DC, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026DC, true);
                 goto pending_20026DC;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, true);
             goto pending_20026FA;
             pending_20026C4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, true);
             {
                 uint _diff = ctx.R0 - 0x60u;
                 ctx.N = (int)_diff < 0;
@@ -150,16 +150,16 @@ public static class Funcs
             }
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026D0, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026D0, true);
                 goto pending_20026D0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, true);
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026D6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026D6, true);
                 goto pending_20026D6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, true);
             {
                 uint _diff = ctx.R0 - 0x40u;
                 ctx.N = (int)_diff < 0;
@@ -169,14 +169,14 @@ public static class Funcs
             }
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026E2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026E2, true);
                 goto pending_20026E2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, true);
             goto pending_20026FA;
             pending_20026D0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, true);
             {
                 uint _diff = ctx.R0 - 0x70u;
                 ctx.N = (int)_diff < 0;
@@ -186,22 +186,22 @@ public static class Funcs
             }
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026E8, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x20026E8, true);
                 goto pending_20026E8;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026FA, true);
             goto pending_20026FA;
             // This falls through into the 0x20026DC block, which is what also sets 0x4000245 for
             // 0x60. The label order must stay as it is.
             pending_20026D6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002708);
             ctx.R0 = unchecked((uint)0x4000246);
             ctx.R1 = 0x8Bu;
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_20026DC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, isThumb: true) + CPUTiming.FetchCycles(0x20026E0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026C0, 2, true) + CPUTiming.FetchCycles(0x20026E0, 1, true);
             {
                 // N and Z are set as a flag-setting move leaves them. This keeps the flag state at
                 // the tail jump identical on every path.
@@ -212,10 +212,10 @@ public static class Funcs
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x200270C);
             ctx.R0 = unchecked((uint)0x4000245);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F8, true);
             goto pending_20026F8;
             pending_20026E2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, true);
             {
                 uint _d = 0x83u;
                 ctx.N = (int)_d < 0;
@@ -224,24 +224,24 @@ public static class Funcs
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002708);
             ctx.R0 = unchecked((uint)0x4000246);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x20026F8, true);
             goto pending_20026F8;
             // This falls through the next two blocks, so 0x70 writes 0x4000246, 0x4000245 and
             // 0x4000244 in that order.
             pending_20026E8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002708);
             ctx.R0 = unchecked((uint)0x4000246);
             ctx.R1 = 0x9Bu;
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_20026EE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x200270C);
             ctx.R0 = unchecked((uint)0x4000245);
             ctx.R1 = 0x93u;
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_20026F4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002710);
             ctx.R0 = unchecked((uint)0x4000244);
             {
@@ -253,10 +253,10 @@ public static class Funcs
             // This is the shared store. Every path reaching it has the register address in R0 and
             // the byte value in R1.
             pending_20026F8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 1, true);
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_20026FA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, isThumb: true) + CPUTiming.FetchCycles(0x2002700, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x20026E0, 3, true) + CPUTiming.FetchCycles(0x2002700, 1, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002704);
             ctx.R0 = unchecked((uint)0x2113A00);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002714);
@@ -302,7 +302,7 @@ public static class Funcs
         {
             Recomp.NoteEntry(0x2002718);
             uint _resumeTag = (ctx.R14 & 0xFFFFFFFEu);
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002700, 4, isThumb: true) + CPUTiming.FetchCycles(0x2002720, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002700, 4, true) + CPUTiming.FetchCycles(0x2002720, 4, true);
             Recomp.NoteBlock(ctx, 0x2002718);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2002718);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002728);
@@ -361,7 +361,7 @@ public static class Funcs
                 if (Recomp.TakePendingResume(0x2002770))
                     goto pending_2002770;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002720, 8, isThumb: true) + CPUTiming.FetchCycles(0x2002740, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002720, 8, true) + CPUTiming.FetchCycles(0x2002740, 1, true);
             Recomp.NoteBlock(ctx, 0x2002730);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2002730);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002778);
@@ -381,16 +381,16 @@ public static class Funcs
             }
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002754, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002754, true);
                 goto pending_2002754;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, true);
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200276A, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200276A, true);
                 goto pending_200276A;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, true);
             {
                 uint _diff = ctx.R0 - 0x04u;
                 ctx.N = (int)_diff < 0;
@@ -400,10 +400,10 @@ public static class Funcs
             }
             if (!ctx.Z && (ctx.N == ctx.V))
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, true);
                 goto pending_2002770;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, true);
             {
                 uint _diff = ctx.R0 - 0x00u;
                 ctx.N = (int)_diff < 0;
@@ -415,16 +415,16 @@ public static class Funcs
             // exactly 4 reaches a register write.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, true);
                 goto pending_2002770;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, true);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, true);
                 goto pending_2002770;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 2, true);
             {
                 uint _diff = ctx.R0 - 0x04u;
                 ctx.N = (int)_diff < 0;
@@ -434,14 +434,14 @@ public static class Funcs
             }
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x200275E, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x200275E, true);
                 goto pending_200275E;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, true);
             goto pending_2002770;
             pending_2002754:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 4, true);
             // 0x180 does not fit an 8-bit compare immediate, so it is built in R1 as 6 << 6.
             ctx.R1 = 6u;
             ctx.R1 = ctx.R1 << 6;
@@ -454,14 +454,14 @@ public static class Funcs
             }
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002764, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x2002764, true);
                 goto pending_2002764;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, isThumb: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x2002770, true);
             goto pending_2002770;
             pending_200275E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, isThumb: true) + CPUTiming.FetchCycles(0x2002760, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002740, 1, true) + CPUTiming.FetchCycles(0x2002760, 2, true);
             {
                 uint _d = 0x84u;
                 ctx.N = (int)_d < 0;
@@ -470,18 +470,18 @@ public static class Funcs
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x200277C);
             ctx.R0 = unchecked((uint)0x4000242);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x200276E, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x200276E, true);
             goto pending_200276E;
             // This falls into the 0x200276A block, so 0x180 writes 0x4000249 first and then
             // 0x4000248.
             pending_2002764:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002780);
             ctx.R0 = unchecked((uint)0x4000249);
             ctx.R1 = 0x81u;
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_200276A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002784);
             ctx.R0 = unchecked((uint)0x4000248);
             {
@@ -491,10 +491,10 @@ public static class Funcs
                 ctx.R1 = _d;
             }
             pending_200276E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 1, true);
             Memory.Write8(ctx.R0, (byte)ctx.R1);
             pending_2002770:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2002760, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002778);
             ctx.R0 = unchecked((uint)0x2113A00);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2002788);

@@ -28,7 +28,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(addr_1 + 4u, ctx.R4);
                 // The two-word store is charged as one sequential burst, so the saving is taken
                 // back off the count.
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_1, (byte)2, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_1, (byte)2, true));
                 ctx.R13 = old_sp - 8u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002c1cu);
                 ctx.R4 = 0x04000208;
@@ -61,7 +61,7 @@ namespace RecompiledFuncs.ARM9
                 // its entry value.
                 ctx.R3 = Read32(sp_16_4);
                 ctx.R4 = Read32(sp_16_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, false));
                 ctx.R13 = addr_2 + 0x8u;
                 var __jump = ctx.R14;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
@@ -94,7 +94,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_3 = old_sp - 8u;
                 Write32(addr_3, ctx.R3);
                 Write32(addr_3 + 4u, ctx.R4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_3, (byte)2, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_3, (byte)2, true));
                 ctx.R13 = old_sp - 8u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002c40u);
                 ctx.R4 = 0x04000208;
@@ -122,7 +122,7 @@ namespace RecompiledFuncs.ARM9
                 var sp_0_4 = addr_4;
                 ctx.R3 = Read32(sp_0_4);
                 ctx.R4 = Read32(sp_0_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_4, (byte)2, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_4, (byte)2, false));
                 ctx.R13 = addr_4 + 0x8u;
                 var __jump = ctx.R14;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
@@ -150,7 +150,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_5 = old_sp - 8u;
                 Write32(addr_5, ctx.R3);
                 Write32(addr_5 + 4u, ctx.R4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_5, (byte)2, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_5, (byte)2, true));
                 ctx.R13 = old_sp - 8u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002c64u);
                 ctx.R2 = 0x04000208;
@@ -181,7 +181,7 @@ namespace RecompiledFuncs.ARM9
                 var sp_16_4 = addr_6;
                 ctx.R3 = Read32(sp_16_4);
                 ctx.R4 = Read32(sp_16_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, false));
                 ctx.R13 = addr_6 + 0x8u;
                 var __jump = ctx.R14;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
@@ -208,7 +208,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_7 = old_sp - 8u;
                 Write32(addr_7, ctx.R3);
                 Write32(addr_7 + 4u, ctx.R4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_7, (byte)2, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_7, (byte)2, true));
                 ctx.R13 = old_sp - 8u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02002c84u);
                 ctx.R4 = 0x04000208;
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9
                 var sp_16_4 = addr_8;
                 ctx.R3 = Read32(sp_16_4);
                 ctx.R4 = Read32(sp_16_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_16_4, (byte)2, false));
                 ctx.R13 = addr_8 + 0x8u;
                 var __jump = ctx.R14;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
@@ -342,7 +342,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_16 = old_sp - 8u;
                 Write32(addr_16, ctx.R3);
                 Write32(addr_16 + 4u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_16, (byte)2, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_16, (byte)2, true));
                 ctx.R13 = old_sp - 8u;
                 // This extracts bits 8 to 14 of R1: (R1 & 0x7F00) << 8 >> 16. R1 = 0x1000 gives
                 // 0x10 and takes the flag path. R1 = 0x9000 also gives 0x10, because bit 15 is
@@ -379,7 +379,7 @@ namespace RecompiledFuncs.ARM9
                     var sp_ret = addr_17;
                     ctx.R3 = Read32(sp_ret);
                     var __ret_jump = Read32(sp_ret + 4);
-                    NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_ret, (byte)2, thumb: false));
+                    NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_ret, (byte)2, false));
                     ctx.R13 = addr_17 + 0x8u;
                     NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__ret_jump, ((__ret_jump & 1u) != 0));
                     if ((__ret_jump & ~1u) != __intra)
@@ -418,7 +418,7 @@ namespace RecompiledFuncs.ARM9
                 var sp_0_8 = addr_18;
                 ctx.R3 = Read32(sp_0_8);
                 var __jump = Read32(sp_0_8 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_8, (byte)2, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_8, (byte)2, false));
                 ctx.R13 = addr_18 + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
                 if ((__jump & ~1u) != __intra)
@@ -452,7 +452,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(addr_19 + 4u, ctx.R5);
                 Write32(addr_19 + 8u, ctx.R6);
                 Write32(addr_19 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_19, (byte)4, thumb: true));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(addr_19, (byte)4, true));
                 ctx.R13 = old_sp - 16u;
                 // The poll arguments are the same on every pass: R0 = 12, R1 = the entry R0
                 // shifted left by 8, and R2 = 0. For example, R0 = 3 gives 0x300, and bits 24 to
@@ -509,7 +509,7 @@ namespace RecompiledFuncs.ARM9
                 var __jump = Read32(sp_0_16 + 12);
                 // The 16-byte frame pushed on entry is popped here, and the saved R14 becomes the
                 // return target.
-                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_16, (byte)4, thumb: false));
+                NTRModern.ARM9.Scheduler.Cycles -= (CPUTiming.SequentialSaving(sp_0_16, (byte)4, false));
                 ctx.R13 = addr_20 + 0x10u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__jump, ((__jump & 1u) != 0));
                 if ((__jump & ~1u) != __intra)

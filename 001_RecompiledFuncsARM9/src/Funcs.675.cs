@@ -12,7 +12,6 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.CP15;
-using static NTRModern.ARM9.Utils;
 using static NTRModern.ARM9.Scheduler;
 #pragma warning disable CS0109
 

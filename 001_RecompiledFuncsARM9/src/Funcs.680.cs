@@ -13,7 +13,7 @@ public static partial class Funcs
     public static partial class Original
     {
         // Addresses at which a suspended call of FUN_0201B790 may continue.
-        private static readonly uint[] ResumePoints =
+        private static readonly uint[] ResumePoints_0201B790 =
         {
             0x0201B7A6u, 0x0201B7E8u, 0x0201B7F4u, 0x0201B808u,
             0x0201B832u, 0x0201B83Au, 0x0201B840u, 0x0201B844u,
@@ -32,7 +32,7 @@ public static partial class Funcs
             // TakePendingResume accepts. Otherwise the call starts at the entry block.
             if (Recomp.HasPendingResume)
             {
-                foreach (uint resumePoint in ResumePoints)
+                foreach (uint resumePoint in ResumePoints_0201B790)
                 {
                     if (Recomp.TakePendingResume(resumePoint))
                     {
@@ -350,7 +350,7 @@ public static partial class Funcs
                         Funcs.FUN_0200C6C0(ctx);
                         Recomp.PopActiveCall();
                         // While unwinding, control returns to the caller unless TryResumeAt
-                        // accepts this address. 0x0201B840 is listed in ResumePoints so a resumed
+                        // accepts this address. 0x0201B840 is listed in ResumePoints_0201B790 so a resumed
                         // call can continue there.
                         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201B840u))
                         {

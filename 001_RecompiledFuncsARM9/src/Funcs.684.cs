@@ -12,7 +12,7 @@ public static partial class Funcs {
             if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(33669226)) {
             // Cycles for the fetched instructions are charged before the event check, so due
             // events are handled at block entry.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669184, 4, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 5, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669184, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 5, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33669208);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33669208); }
             uint sp = ctx.R13;
@@ -21,7 +21,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(pushAddr + 4, ctx.R4);
             NTRModern.ARM9.Memory.Write32(pushAddr + 8, ctx.R14);
             // The three-word store is credited with the saving for sequential accesses.
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddr, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddr, 3, true);
             ctx.R13 = sp - 0xC;
             ctx.R13 -= 0xC;
             // An offset of 0x18 reaches back over the 0xC of pushed registers and the 0xC local
@@ -33,7 +33,7 @@ public static partial class Funcs {
             ctx.R4 = 0x20E296C;
             NTRModern.ARM9.Memory.Write32(ctx.R13 + 4, ctx.R4);
             NTRModern.ARM9.Memory.Write32(ctx.R13 + 8, ctx.R2);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669188, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669188, true);
             // The return address has bit 0 set. Returns compare addresses with bit 0 cleared, and
             // the resume key 33669226 is the same address without it.
             ctx.R14 = 33669227;
@@ -44,7 +44,7 @@ public static partial class Funcs {
             // epilogue.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33669226)) { return; }
             }
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 2, true);
             // The 0xC local area is dropped first, so the pop reads R3, R4 and the saved return
             // address from where the prologue wrote them.
             ctx.R13 += 0xC;
@@ -53,7 +53,7 @@ public static partial class Funcs {
             ctx.R3 = NTRModern.ARM9.Memory.Read32(popAddr);
             ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddr + 4);
             uint tmp = NTRModern.ARM9.Memory.Read32(popAddr + 8);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 3, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 3, false);
             ctx.R13 = popSp + 0xC;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp, (tmp & 1) != 0);
             if ((tmp & ~(uint)0x1) != ret) {
@@ -78,7 +78,7 @@ public static partial class Funcs {
             if (LibRecomp.ARM9.Recomp.TakePendingResume(33669278)) { goto L_0201C098; }
             if (LibRecomp.ARM9.Recomp.TakePendingResume(33669286)) { goto L_0201C0A4; }
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 6, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 1, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669216, 6, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 1, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33669236);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33669236); }
             uint sp = ctx.R13;
@@ -87,7 +87,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(pushAddr + 4, ctx.R4);
             NTRModern.ARM9.Memory.Write32(pushAddr + 8, ctx.R5);
             NTRModern.ARM9.Memory.Write32(pushAddr + 12, ctx.R14);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddr, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddr, 4, true);
             ctx.R13 = sp - 0x10;
             // The struct at R0 holds a byte pointer in the word at +0, a signed count of bits left
             // in the current byte at +4, and that byte at +5. R1 is the number of bits asked for
@@ -106,14 +106,14 @@ public static partial class Funcs {
             // This is a signed greater-or-equal test. When N equals V, the bits left are at least
             // the bits asked for, so the current byte alone serves the request.
             if (ctx.N == ctx.V) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669278, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669278, true);
             goto L_0201C098;
             }
             // On this path too few bits are left. The old byte is shifted left by the number of
             // bits still needed, which makes it the high part of the result. The next byte is then
             // fetched and the pointer advanced by one. Example: with 3 bits left and 5 asked, the
             // old byte shifts left by 2 and the 2 missing bits come from the top of the new byte.
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 12, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 12, true);
             ctx.R3 = LibRecomp.ARM9.Loads.Word(ctx.R0);
             ctx.R4 = ctx.R2;
             ctx.R2 = ctx.R3 + 1;
@@ -139,21 +139,21 @@ public static partial class Funcs {
             ctx.N = (int)ctx.R2 < 0;
             ctx.Z = ctx.R2 == 0;
             NTRModern.ARM9.Memory.Write8(ctx.R0 + 4, (byte)ctx.R2);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669236, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669236, true);
             ctx.R14 = 33669275;
             LibRecomp.ARM9.Recomp.PushActiveCall(33669274);
             Funcs.FUN_0201C074(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33669274)) { return; }
 L_0201C090:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 2, true);
             // R4 keeps its value across the nested call because the callee saves and restores R4
             // and R5 in its own frame.
             ctx.R4 = ctx.R4 | ctx.R0;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669286, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669286, true);
             goto L_0201C0A4;
 L_0201C098:
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 1, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669248, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 3, true);
             ctx.R1 -= ctx.R5;
             tmp = ctx.R2;
             tmp2 = 0;
@@ -166,7 +166,7 @@ L_0201C098:
             ctx.R4 = LibRecomp.Shifter.LSR(ctx.R4, ctx.R1 & 0xFF);
             NTRModern.ARM9.Memory.Write8(ctx.R0 + 4, (byte)ctx.R1);
 L_0201C0A4:
-            NTRModern.ARM9.Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 7, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 7, true);
             ctx.R0 = 8;
             ctx.R1 = 0xFF;
             tmp = ctx.R0;
@@ -194,7 +194,7 @@ L_0201C0A4:
             ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddr + 4);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(popAddr + 8);
             tmp = NTRModern.ARM9.Memory.Read32(popAddr + 12);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 4, isARM: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 4, false);
             ctx.R13 = popSp + 0x10;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp, (tmp & 1) != 0);
             if ((tmp & ~(uint)0x1) != ret) {
@@ -215,7 +215,7 @@ L_0201C0A4:
             LibRecomp.ARM9.Recomp.NoteEntry(33669300);
             uint ret = ctx.R14;
             ret = ret & ~(uint)0x1;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 6, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669280, 6, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33669300);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33669300); }
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0);
@@ -256,7 +256,7 @@ L_0201C0A4:
             if (LibRecomp.ARM9.Recomp.TakePendingResume(33669352)) { goto L_0201C0EC; }
             if (LibRecomp.ARM9.Recomp.TakePendingResume(33669364)) { goto L_0201C128; }
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33669312);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 33669312); }
             // If R0 or R1 is zero, the routine returns 0 without reading memory.
@@ -267,9 +267,9 @@ L_0201C0A4:
             ctx.C = lhs >= rhs;
             ctx.V = (int)((lhs ^ rhs) & (lhs ^ result)) < 0;
             if (ctx.Z) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669320, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669320, true);
             } else {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true);
             lhs = ctx.R1;
             rhs = 0;
             result = lhs - rhs;
@@ -277,12 +277,12 @@ L_0201C0A4:
             ctx.C = lhs >= rhs;
             ctx.V = (int)((lhs ^ rhs) & (lhs ^ result)) < 0;
             if (!ctx.Z) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669324, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669324, true);
             goto L_0201C0D0;
             }
             }
 L_0201C0C8:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true);
             lhs = 0;
             ctx.N = (int)lhs < 0;
             ctx.Z = lhs == 0;
@@ -308,23 +308,23 @@ L_0201C0C8:
             // running into the next label.
             return;
 L_0201C0D0:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 3, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 3, true);
             // The byte at R0 selects the field. 0x4A and 0x56 read offset 0x17 from R1, 0x4D reads
             // offset 0x18, and any other value returns 0.
             ctx.R0 = NTRModern.ARM9.Memory.Read8(ctx.R0);
             rhs = ctx.R0 - 0x4A;
             ctx.Z = rhs == 0;
             if (ctx.Z) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669352, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669352, true);
             goto L_0201C0EC;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true);
             lhs = ctx.R0 - 0x4D;
             ctx.Z = lhs == 0;
             if (ctx.Z) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669340, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669340, true);
             } else {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true);
             lhs = ctx.R0;
             rhs = 0x56;
             result = lhs - rhs;
@@ -332,15 +332,15 @@ L_0201C0D0:
             ctx.C = lhs >= rhs;
             ctx.V = (int)((lhs ^ rhs) & (lhs ^ result)) < 0;
             if (ctx.Z) {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669352, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669352, true);
             goto L_0201C0EC;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 1, isARM: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669364, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33669364, true);
             goto L_0201C128;
             }
 L_0201C0F8:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, isARM: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 4, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669312, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 4, true);
             ctx.R0 = NTRModern.ARM9.Memory.Read8(ctx.R1 + 0x18);
             ctx.R1 = 3;
             ctx.R0 = ctx.R0 << 1;
@@ -375,7 +375,7 @@ L_0201C0F8:
             ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 255);
             return;
 L_0201C0EC:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 6, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 6, true);
             ctx.R0 = NTRModern.ARM9.Memory.Read8(ctx.R1 + 0x17);
             ctx.R1 = 3;
             ctx.R0 = ctx.R0 << 1;
@@ -408,7 +408,7 @@ L_0201C0EC:
             ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 255);
             return;
 L_0201C128:
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 2, isARM: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33669344, 2, true);
             lhs = 0;
             ctx.N = (int)lhs < 0;
             ctx.Z = lhs == 0;

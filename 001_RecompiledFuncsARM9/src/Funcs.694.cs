@@ -3,8 +3,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9 {
-	public static class Funcs {
-		public static class Original {
+	public static partial class Funcs {
+		public static partial class Original {
 			public static void FUN_0201C9D0(RecompContext ctx) {
 				Recomp.NoteEntry(0x201c9d0);
 				// The caller's return address with bit 0 cleared. Each pop compares against it to

@@ -19,7 +19,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33924540u);
             uint num = ctx.R14 & 0xFFFFFFFEu;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924512u, 2, hasCode32: true) + CPUTiming.FetchCycles(33924544u, 4, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924512u, 2, true) + CPUTiming.FetchCycles(33924544u, 4, true);
             Recomp.NoteBlock(ctx, 33924540u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {

@@ -15,7 +15,7 @@ public static partial class Funcs {
         public static void FUN_02087918(RecompContext ctx) {
             NoteEntry(0x02087918);
             var targetReturnPointer = ctx.R14 & ~1u;
-            Scheduler.Cycles += FetchCycles(0x02087900, 3, non_seq: true);
+            Scheduler.Cycles += FetchCycles(0x02087900, 3, true);
             NoteBlock(ctx, 0x02087918);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02087918);
             ctx.R0 <<= 16;
@@ -29,7 +29,7 @@ public static partial class Funcs {
             ctx.C = ((tmp_02087918_1 & 0x8000u) != 0);
             ctx.R0 = tmp_02087918_2;
             var tmp_02087918_3 = ctx.R14;
-            Scheduler.Cycles += JumpCycles(tmp_02087918_3, taken: ((tmp_02087918_3 & 0x1u) != 0));
+            Scheduler.Cycles += JumpCycles(tmp_02087918_3, ((tmp_02087918_3 & 0x1u) != 0));
             if ((tmp_02087918_3 & ~1u) != targetReturnPointer) {
                 if ((tmp_02087918_3 & ~1u) >= 0x0208791Au && (tmp_02087918_3 & ~1u) < 0x0208791Eu) throw JumpError("FUN_02087918", 0x0208791Cu, tmp_02087918_3);
                 var returnAddress = ctx.R14;

@@ -4,9 +4,9 @@ using SCH = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Looks up the four-word key that R1 points at in the table whose header R0 points at.

@@ -10,9 +10,9 @@ namespace RecompiledFuncs.ARM9;
 /// Each method runs one routine on the register file in RecompContext and ends by returning through
 /// the emulated link register.
 /// </summary>
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Finds a section in the block at R0. The halfword at +0xC gives the offset of a table of

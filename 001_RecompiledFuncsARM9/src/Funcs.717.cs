@@ -47,7 +47,7 @@ public static partial class Funcs
             }
             // Fetch cost is split by 32-byte-aligned address: two Thumb instructions fall at
             // 33681216's region and three at 33681248's.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681216u, 2, thumbMode: true) + CPUTiming.FetchCycles(33681248u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681216u, 2, true) + CPUTiming.FetchCycles(33681248u, 3, true);
             Recomp.NoteBlock(ctx, 33681244u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -62,7 +62,7 @@ public static partial class Funcs
             Memory.Write32(num3 + 8, ctx.R5);
             Memory.Write32(num3 + 12, ctx.R14);
             // The four stores are consecutive, so part of their cost is credited back.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 4, thumbMode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 4, true);
             ctx.R13 = num2 - 16;
             ctx.R5 = ctx.R0;
             ctx.R4 = ctx.R2;
@@ -71,10 +71,10 @@ public static partial class Funcs
             ctx.Z = (num4 == 0);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681268u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681268u, true);
                 goto L_0201EF8C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 3, true);
             // This halfword is an offset from the object; a zero offset also takes the R0 = 0
             // path.
             ctx.R0 = Loads.Halfword(ctx.R5 + 52);
@@ -82,10 +82,10 @@ public static partial class Funcs
             ctx.Z = (num5 == 0);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681268u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681268u, true);
                 goto L_0201EF8C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 3, true);
             uint num6 = ctx.R5;
             uint num7 = ctx.R0;
             uint num8 = num6 + num7;
@@ -94,7 +94,7 @@ public static partial class Funcs
             ctx.C = (num8 < num6);
             ctx.V = ((int)((num6 ^ num8) & (num7 ^ num8)) < 0);
             ctx.R0 = num8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33679408u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33679408u, true);
             // The return address is the call site plus 1 so that bit 0 marks Thumb state. The even
             // value 33681266 is the one used for the resume checks.
             ctx.R14 = 33681267u;
@@ -109,15 +109,15 @@ public static partial class Funcs
             }
             goto L_0201EF84;
             L_0201EF84:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 1, thumbMode: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33681270u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 1, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33681270u, true);
             goto L_0201EF96;
             L_0201EF8C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 1, true);
             ctx.R0 = 0u;
             goto L_0201EF96;
             L_0201EF96:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 5, thumbMode: true) + CPUTiming.FetchCycles(33681280u, 6, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681248u, 5, true) + CPUTiming.FetchCycles(33681280u, 6, true);
             ctx.R2 = Loads.Word(ctx.R5 + 44);
             ctx.R1 = Loads.Halfword(ctx.R0);
             // The uint cast applies before the shift, so this is a logical shift. It keeps the low
@@ -138,11 +138,11 @@ public static partial class Funcs
             ctx.R2 = num3;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681300u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681300u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33681280u, 4, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33681280u, 4, true);
                 // Both values are at most 0xFFFF here, so LSL 15 then LSR 16 halves them, rounding
                 // down: 0x0101 becomes 0x0080.
                 ctx.R0 = ctx.R1 << 15;
@@ -154,7 +154,7 @@ public static partial class Funcs
             L_0201F004:
             while (true)
             {
-                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681280u, 3, thumbMode: true);
+                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681280u, 3, true);
                 num4 = ctx.R1;
                 num5 = ctx.R3;
                 num6 = num4 + num5;
@@ -171,7 +171,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(num10 + 4);
                 ctx.R5 = Memory.Read32(num10 + 8);
                 num7 = Memory.Read32(num10 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(num10, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(num10, 4, false);
                 ctx.R13 = num9 + 16;
                 // Bit 0 of the popped PC selects Thumb or ARM timing for the jump.
                 Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1u) != 0);
@@ -250,7 +250,7 @@ public static partial class Funcs
                     goto L_0201F010;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 9, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 9, true);
             Recomp.NoteBlock(ctx, 33681312u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -264,7 +264,7 @@ public static partial class Funcs
             Memory.Write32(num3 + 12, ctx.R6);
             Memory.Write32(num3 + 16, ctx.R7);
             Memory.Write32(num3 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 6, thumbMode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 6, true);
             ctx.R13 = num2 - 24;
             ctx.R5 = ctx.R1;
             ctx.R4 = Loads.Word(ctx.R5 + 8);
@@ -283,15 +283,15 @@ public static partial class Funcs
             // the limit 0, so any non-negative value becomes 0xFFFFFFFF.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681334u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681334u, true);
                 goto L_0201EFBE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, true);
             ctx.R3 = ctx.R0 - 1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33681340u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33681340u, true);
             goto L_0201EFCC;
             L_0201EFBE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, true);
             uint num7 = ctx.R3;
             uint num8 = 0u;
             uint num9 = num7 - num8;
@@ -301,14 +301,14 @@ public static partial class Funcs
             // by 0.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681340u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681340u, true);
                 goto L_0201EFCC;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 1, true);
             ctx.R3 = 0u;
             goto L_0201EFCC;
             L_0201EFCC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, thumbMode: true) + CPUTiming.FetchCycles(33681344u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681312u, 2, true) + CPUTiming.FetchCycles(33681344u, 5, true);
             ctx.R1 = ctx.R2 << 16;
             // LSL 4 then LSR 16 yields bits 12–27 of R3, which for these values is R3 >> 12:
             // 0x3ABC gives 3.
@@ -326,7 +326,7 @@ public static partial class Funcs
             // Carry is the last bit shifted out, which is bit 15 before the shift.
             ctx.C = ((ctx.R2 & 0x8000) != 0u);
             ctx.R2 = num2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33680072u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33680072u, true);
             ctx.R14 = 33681355u;
             Recomp.PushActiveCall(33681354u);
             Funcs.FUN_0201EAC8(ctx);
@@ -337,7 +337,7 @@ public static partial class Funcs
             }
             goto L_0201EFDE;
             L_0201EFDE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 5, true);
             // R7 keeps FUN_0201EAC8's result because later calls overwrite R0, and byte 3 of it is
             // read afterwards.
             ctx.R7 = ctx.R0;
@@ -350,7 +350,7 @@ public static partial class Funcs
             ctx.C = (num14 < num13);
             ctx.V = ((int)((num13 ^ num14) & (num3 ^ num14)) < 0);
             ctx.R0 = num14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33680024u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33680024u, true);
             ctx.R14 = 33681365u;
             Recomp.PushActiveCall(33681364u);
             Funcs.FUN_0201EA98(ctx);
@@ -361,7 +361,7 @@ public static partial class Funcs
             }
             goto L_0201EFE8;
             L_0201EFE8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 5, true);
             ctx.R1 = ctx.R0;
             ctx.R0 = Loads.Word(ctx.R5 + 20);
             uint num15 = ctx.R6;
@@ -372,7 +372,7 @@ public static partial class Funcs
             ctx.C = (num17 < num15);
             ctx.V = ((int)((num15 ^ num17) & (num16 ^ num17)) < 0);
             ctx.R2 = num17;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33681088u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33681088u, true);
             ctx.R14 = 33681375u;
             Recomp.PushActiveCall(33681374u);
             Funcs.FUN_0201EEC0(ctx);
@@ -383,7 +383,7 @@ public static partial class Funcs
             }
             goto L_0201EFEE;
             L_0201EFEE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 1, thumbMode: true) + CPUTiming.FetchCycles(33681376u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681344u, 1, true) + CPUTiming.FetchCycles(33681376u, 2, true);
             ctx.R1 = Memory.Read8(ctx.R7 + 3);
             uint num18 = ctx.R1;
             uint num19 = 255u;
@@ -394,10 +394,10 @@ public static partial class Funcs
             ctx.V = ((int)((num18 ^ num19) & (num18 ^ num20)) < 0);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681396u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681396u, true);
                 goto L_0201F010;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 3, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 3, true);
             uint num21 = ctx.R4;
             uint num22 = 0u;
             uint num23 = num21 + num22;
@@ -406,7 +406,7 @@ public static partial class Funcs
             ctx.C = (num23 < num21);
             ctx.V = ((int)((num21 ^ num23) & (num22 ^ num23)) < 0);
             ctx.R0 = num23;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33680048u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33680048u, true);
             ctx.R14 = 33681387u;
             Recomp.PushActiveCall(33681386u);
             Funcs.FUN_0201EAB0(ctx);
@@ -417,7 +417,7 @@ public static partial class Funcs
             }
             goto L_0201EFFE;
             L_0201EFFE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 5, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 5, true);
             ctx.R1 = ctx.R0;
             // The word at R5+20 is reloaded because the previous call replaced R0. R2 = R6, the
             // entry R0, so FUN_0201EF5C stores its sum at entry R0 + 20.
@@ -430,7 +430,7 @@ public static partial class Funcs
             ctx.C = (num26 < num24);
             ctx.V = ((int)((num24 ^ num26) & (num25 ^ num26)) < 0);
             ctx.R2 = num26;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33681244u, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33681244u, true);
             ctx.R14 = 33681397u;
             Recomp.PushActiveCall(33681396u);
             Funcs.FUN_0201EF5C(ctx);
@@ -443,7 +443,7 @@ public static partial class Funcs
             L_0201F010:
             while (true)
             {
-                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681376u, 1, thumbMode: true);
+                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681376u, 1, true);
                 num2 = ctx.R13;
                 num3 = (num2);
                 ctx.R3 = Memory.Read32(num3);
@@ -452,7 +452,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(num3 + 12);
                 ctx.R7 = Memory.Read32(num3 + 16);
                 num7 = Memory.Read32(num3 + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 6);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 6, false);
                 ctx.R13 = num2 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1u) != 0);
                 if ((num7 & 0xFFFFFFFE) == num)
@@ -503,7 +503,7 @@ public static partial class Funcs
                     goto L_0201F038;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 4, thumbMode: true) + CPUTiming.FetchCycles(33681408u, 6, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681376u, 4, true) + CPUTiming.FetchCycles(33681408u, 6, true);
             Recomp.NoteBlock(ctx, 33681400u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -514,7 +514,7 @@ public static partial class Funcs
             uint num3 = num2 - 8;
             Memory.Write32(num3, ctx.R3);
             Memory.Write32(num3 + 4, ctx.R4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 2, thumbMode: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 2, true);
             ctx.R13 = num2 - 8;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33681448u);
             ctx.R3 = 34580024u;
@@ -534,15 +534,15 @@ public static partial class Funcs
             // Unsigned count <= 0 means a count of zero, which skips the fill loop.
             if (!ctx.C || ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681442u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681442u, true);
                 goto L_0201F038;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681408u, 2, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681408u, 2, true);
             ctx.R1 = 1u;
             ctx.R1 = ctx.R1 << 8;
             goto L_0201F010;
             L_0201F010:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33681408u, 8, thumbMode: true) + CPUTiming.FetchCycles(33681440u, 1, thumbMode: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33681408u, 8, true) + CPUTiming.FetchCycles(33681440u, 1, true);
             // Events are checked on every pass, so scheduled events still run during a long fill.
             // Resuming at 33681424 continues with the index held in R4.
             Recomp.NoteBlock(ctx, 33681424u);
@@ -568,19 +568,19 @@ public static partial class Funcs
             // The comparison is unsigned, so the loop ends once the index reaches the count.
             if (!ctx.C)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33681424u, thumbMode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33681424u, true);
                 goto L_0201F010;
             }
             goto L_0201F038;
             L_0201F038:
             while (true)
             {
-                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681440u, 2, thumbMode: true);
+                Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(33681440u, 2, true);
                 num2 = ctx.R13;
                 num3 = num2;
                 ctx.R3 = Memory.Read32(num3);
                 ctx.R4 = Memory.Read32(num3 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(num3, 2, false);
                 ctx.R13 = num2 + 8;
                 // The return target is read from R14, not from the stack.
                 num4 = ctx.R14;

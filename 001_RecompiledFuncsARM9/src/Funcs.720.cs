@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.CP15;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.CPUTiming;
 using static NTRModern.ARM9.Scheduler;

@@ -1,10 +1,8 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using C = NTRModern.ARM9.Constants;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.RecompUtils;
 using static LibRecomp.Shifter;
 
 namespace RecompiledFuncs.ARM9;
@@ -28,7 +26,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x0201F7C6)) goto return_target_0x0201f7c6;
                 if (TakePendingResume(0x0201F7CC)) goto return_target_0x0201f7cc;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7A0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7A0, 3, true);
             NoteBlock(ctx, 0x0201F7B0);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 HandleEvents(ctx, 0x0201F7B0);
@@ -41,7 +39,7 @@ public static partial class Funcs {
             Memory.Write32(push_5_0 + 4, ctx.R4);
             Memory.Write32(push_5_0 + 8, ctx.R5);
             Memory.Write32(push_5_0 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(push_5_0, 4, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(push_5_0, 4, true);
             ctx.R13 = ((uint)(stackBase - 0x10));
             // Adding zero only copies R0 into R4 and sets flags, so C and V always come out false.
             // R4 keeps the mask for the test and for the final OR.
@@ -56,7 +54,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F7BA, true);
                 goto return_target_0x0201f7ba;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7A0, 2, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7A0, 2, true);
 
             uint mov_result_2 = 0x1;
             ctx.N = ((int)(mov_result_2)) < 0;
@@ -68,7 +66,7 @@ public static partial class Funcs {
             ctx.R4 = (uint)(Memory.Read32(load_w_1 + 4));
             ctx.R5 = (uint)(Memory.Read32(load_w_1 + 8));
             uint loadValue = (uint)Memory.Read32(load_w_1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_1, 4, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_1, 4, false);
             ctx.R13 = ((uint)(stackTop_1 + 0x10));
             Scheduler.Cycles += CPUTiming.JumpCycles(loadValue, (loadValue & 1) != 0);
             // A popped address other than the caller's may still name a label inside this
@@ -92,7 +90,7 @@ public static partial class Funcs {
             ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
             return;
             return_target_0x0201f7ba:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7A0, 3, isThumb: true) + CPUTiming.FetchCycles(0x0201F7C0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7A0, 3, true) + CPUTiming.FetchCycles(0x0201F7C0, 1, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0201F7D8);
             ctx.R5 = ((uint)(0x0211EFFC));
             ctx.R1 = (uint)(Loads.Word(ctx.R5 + 0x8));
@@ -103,7 +101,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F7C6, true);
                 goto return_target_0x0201f7c6;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7C0, 2, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7C0, 2, true);
             uint mov_result_3 = 0x0;
             ctx.N = ((int)(mov_result_3)) < 0;
             ctx.Z = mov_result_3 == 0;
@@ -114,7 +112,7 @@ public static partial class Funcs {
             ctx.R4 = (uint)(Memory.Read32(load_w_2 + 4));
             ctx.R5 = (uint)(Memory.Read32(load_w_2 + 8));
             uint loadValue_2 = (uint)Memory.Read32(load_w_2 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_2, 4, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_2, 4, false);
             ctx.R13 = ((uint)(stackTop_2 + 0x10));
             Scheduler.Cycles += CPUTiming.JumpCycles(loadValue_2, (loadValue_2 & 1) != 0);
             if (((loadValue_2 & ~1u)) != funcReturn) {
@@ -133,7 +131,7 @@ public static partial class Funcs {
             ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
             return;
             return_target_0x0201f7c6:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7C0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7C0, 3, true);
             uint mov_result_4 = 0x0;
             ctx.N = ((int)(mov_result_4)) < 0;
             ctx.Z = mov_result_4 == 0;
@@ -151,7 +149,7 @@ public static partial class Funcs {
                 return;
             }
             return_target_0x0201f7cc:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7C0, 5, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201F7C0, 5, true);
             // Reads the word again after the call instead of reusing R1, and relies on R4 and R5
             // still holding the mask and base. Example: word 0x3, mask 0x4 gives 0x7.
             ctx.R0 = (uint)(Loads.Word(ctx.R5 + 0x8));
@@ -167,7 +165,7 @@ public static partial class Funcs {
             ctx.R4 = (uint)(Memory.Read32(load_w_3 + 4));
             ctx.R5 = (uint)(Memory.Read32(load_w_3 + 8));
             uint loadValue_3 = (uint)Memory.Read32(load_w_3 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_3, 4, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_w_3, 4, false);
             ctx.R13 = ((uint)(stackTop_3 + 0x10));
             Scheduler.Cycles += CPUTiming.JumpCycles(loadValue_3, (loadValue_3 & 1) != 0);
             if (((loadValue_3 & ~1u)) != funcReturn) {

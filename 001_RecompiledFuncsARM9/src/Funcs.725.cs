@@ -35,7 +35,7 @@ namespace RecompiledFuncs.ARM9
                 // Fetch cost is charged per 32-byte chunk. 0x0201f934..0x0201f93e is six 2-byte
                 // instructions in the chunk at 0x0201f920, and 0x0201f940..0x0201f944 is three
                 // more in the next chunk.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f920, 6, isThumb: true) + CPUTiming.FetchCycles(0x0201f940, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f920, 6, true) + CPUTiming.FetchCycles(0x0201f940, 3, true);
                 Recomp.NoteBlock(ctx, 0x0201f934);
                 // Pending events are serviced at block entry, before any of this block's stores,
                 // once the counter reaches NextEvent.
@@ -92,7 +92,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201f946)) return;
                 }
                 label_0201f946:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 2, true);
                 {
                     uint result = ctx.R0;
                     ctx.Z = result == 0;
@@ -106,7 +106,7 @@ namespace RecompiledFuncs.ARM9
                     goto label_0201f968;
                 }
                 label_0201f94a:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, true);
                 Recomp.NoteBlock(ctx, 0x0201f94a);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f94a);
                 // The three tests compare a zero-extended halfword with the full 32-bit register.
@@ -125,7 +125,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, true);
                     ctx.R0 = Loads.Halfword(ctx.R1 + 56);
                     {
                         uint tmp_59r5 = (ctx.R0 - ctx.R5) & 0xFFFFFFFF;
@@ -137,7 +137,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 3, true);
                         ctx.R0 = Loads.Halfword(ctx.R1 + 58);
                         {
                             uint tmp_59r6 = (ctx.R0 - ctx.R6) & 0xFFFFFFFF;
@@ -149,7 +149,7 @@ namespace RecompiledFuncs.ARM9
                         }
                         else
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 1, isThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 1, true);
                             ctx.R4 = ctx.R4 + 1;
                         }
                     }
@@ -157,7 +157,7 @@ namespace RecompiledFuncs.ARM9
                 // The charge is 1 fetch for 0x0201f95e in the chunk at 0x0201f940, plus 2 for
                 // 0x0201f960 and 0x0201f962 in the next chunk.
                 label_0201f95e:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 1, isThumb: true) + CPUTiming.FetchCycles(0x0201f960, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f940, 1, true) + CPUTiming.FetchCycles(0x0201f960, 2, true);
                 {
                     // R0 is reloaded from R7 because the previous call's result was moved out of
                     // R0. R1 carries the current record as the previous-record argument.
@@ -176,7 +176,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201f964)) return;
                 }
                 label_0201f964:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 2, true);
                 {
                     uint result = ctx.R0;
                     ctx.Z = result == 0;
@@ -192,7 +192,7 @@ namespace RecompiledFuncs.ARM9
                 label_0201f968:
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f960, 2, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f960, 2, true);
                     {
                         uint lhs = ctx.R4;
                         uint tmp_iyt_1 = lhs + 0;
@@ -258,7 +258,7 @@ namespace RecompiledFuncs.ARM9
                 var returnSentinel_s2 = ctx.R14 & 0xFFFFFFFE;
                 if (!(Recomp.HasPendingResume && Recomp.TakePendingResume(0x0201f97c)))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 3, true);
                     Recomp.NoteBlock(ctx, 0x0201f970);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f970);
                     {
@@ -282,7 +282,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 3, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 3, true);
                         ctx.R0 = Loads.Word(ctx.R0);
                         {
                             uint lhs = ctx.R0;
@@ -300,7 +300,7 @@ namespace RecompiledFuncs.ARM9
                 do
                 {
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 1, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f960, 1, true);
                         uint branchDestination44 = ctx.R14;
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchDestination44, (branchDestination44 & 1) != 0);
                         if ((branchDestination44 & ~1u) != returnSentinel_s2)
@@ -329,7 +329,7 @@ namespace RecompiledFuncs.ARM9
                 var returnSentinel_s3 = ctx.R14 & 0xFFFFFFFE;
                 if (!(Recomp.HasPendingResume && Recomp.TakePendingResume(0x0201f99c)))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 4, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 4, true);
                     Recomp.NoteBlock(ctx, 0x0201f980);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f980);
                     uint oldSP_f980_20 = ctx.R13;
@@ -357,7 +357,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 6, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 6, true);
                         ctx.R0 = Loads.Word(ctx.R0);
                         ctx.R3 = ctx.R0;
                         ctx.R3 = ctx.R3 + 44;
@@ -378,7 +378,7 @@ namespace RecompiledFuncs.ARM9
                         }
                         else
                         {
-                            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 4, isThumb: true);
+                            Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f980, 4, true);
                             {
                                 uint lhs = ctx.R0;
                                 uint tmp_5r0 = lhs + 28;
@@ -407,7 +407,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f980, 1, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f980, 1, true);
                     {
                         uint baseAddress16 = ctx.R13;
                         uint sp16 = baseAddress16;
@@ -442,7 +442,7 @@ namespace RecompiledFuncs.ARM9
                 var returnSentinel_s6 = ctx.R14 & 0xFFFFFFFE;
                 if (!(Recomp.HasPendingResume && Recomp.TakePendingResume(0x0201f9b2)))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 4, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 4, true);
                     Recomp.NoteBlock(ctx, 0x0201f9a0);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f9a0);
                     uint oldSP_f9a0_30 = ctx.R13;
@@ -470,7 +470,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 5, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 5, true);
                         ctx.R0 = Loads.Word(ctx.R0);
                         {
                             uint lhs = ctx.R0;
@@ -491,7 +491,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f9a0, 1, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f9a0, 1, true);
                     {
                         uint baseAddress21 = ctx.R13;
                         uint sp21 = baseAddress21;
@@ -525,7 +525,7 @@ namespace RecompiledFuncs.ARM9
                 var returnSentinel_s7 = ctx.R14 & 0xFFFFFFFE;
                 if (!(Recomp.HasPendingResume && Recomp.TakePendingResume(0x0201f9c4)))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 3, true);
                     Recomp.NoteBlock(ctx, 0x0201f9b4);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f9b4);
                     {
@@ -547,7 +547,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 3, isThumb: true) + CPUTiming.FetchCycles(0x0201f9c0, 2, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9a0, 3, true) + CPUTiming.FetchCycles(0x0201f9c0, 2, true);
                         // The record pointer is read again from R0 before each store rather than
                         // kept in a register.
                         ctx.R2 = Loads.Word(ctx.R0);
@@ -566,7 +566,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 do
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 1, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 1, true);
                     {
                         uint branchDestination45 = ctx.R14;
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchDestination45, (branchDestination45 & 1) != 0);
@@ -596,7 +596,7 @@ namespace RecompiledFuncs.ARM9
                 var returnSentinel_s7 = ctx.R14 & 0xFFFFFFFE;
                 if (!(Recomp.HasPendingResume && Recomp.TakePendingResume(0x0201f9de)))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 4, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 4, true);
                     Recomp.NoteBlock(ctx, 0x0201f9c8);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0201f9c8);
                     uint oldSP_f9c8_35 = ctx.R13;
@@ -624,7 +624,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 7, isThumb: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x0201f9c0, 7, true);
                         ctx.R3 = Loads.Word(ctx.R0);
                         {
                             uint tmp_sbb_1 = 2 & 0xFFFFFFFF;
@@ -645,7 +645,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     // The pop at 0x0201f9de is in the chunk at 0x0201f9c0. The return at
                     // 0x0201f9e0 starts the next chunk, so each is charged as 1 fetch.
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f9c0, 1, isThumb: true) + CPUTiming.FetchCycles(0x0201f9e0, 1, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f9c0, 1, true) + CPUTiming.FetchCycles(0x0201f9e0, 1, true);
                     {
                         uint baseAddress25 = ctx.R13;
                         uint sp25 = baseAddress25;

@@ -1,11 +1,7 @@
-using Arch = LibRecomp.ARM9.Arch;
-using static LibRecomp.ARM9.Intrinsics;
 using static NTRModern.ARM9.Memory;
 using Memory = NTRModern.ARM9.Memory;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using IO = NTRModern.ARM9.IO;
-using DMA = NTRModern.ARM9.DMA;
 using Recomp = LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9;

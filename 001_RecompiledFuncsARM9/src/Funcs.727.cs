@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
     public static partial class Original {
-        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization | MethodImplOptions.NoProfiling)]
+        [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
         public static void FUN_0201FA60(RecompContext ctx) {
             Recomp.NoteEntry(33684064);
             // The caller's return address with the Thumb bit cleared. It is captured before the

@@ -44,7 +44,7 @@ public static unsafe partial class Funcs
             Memory.Write32(t3_newsp + 12u, ctx.R6); // 0x0201FB84
             Memory.Write32(t3_newsp + 16u, ctx.R7); // 0x0201FB88
             Memory.Write32(t3_newsp + 20u, ctx.R14); // 0x0201FB8C
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t3_newsp, 6);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t3_newsp, 6, true);
             // SP is lowered only after all six stores, and each exit raises it by the same 24
             // bytes.
             ctx.R13 = t4_sp - 24u;
@@ -429,7 +429,7 @@ public static unsafe partial class Funcs
             Memory.Write32(t7_newsp + 4u, ctx.R4); // 0x0201FBEC
             Memory.Write32(t7_newsp + 8u, ctx.R5); // 0x0201FBF0
             Memory.Write32(t7_newsp + 12u, ctx.R14); // 0x0201FBF4
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(t7_newsp, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(t7_newsp, 4, true);
             ctx.R13 = t8_sp - 16u;
             ctx.R5 = ctx.R0;
             var t11_lhs = ctx.R0;

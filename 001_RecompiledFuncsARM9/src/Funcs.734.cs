@@ -5,7 +5,6 @@ using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.Shifter;
-using static LibRecomp.Divider;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -8,7 +8,7 @@ using static NTRModern.ARM9.Memory;
 #pragma warning disable IDE1006, CS0164, CS0219
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             public static void FUN_02020360(RecompContext ctx) {
                 Recomp.NoteEntry(0x2020360u);
                 // Caller's return address with the Thumb bit cleared. The pop at L5 compares

@@ -35,11 +35,11 @@ public static partial class Funcs
             }
             // Events are checked only here, after the first block's fetch cost; later blocks just
             // add cycles.
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020600, 8, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020600, 8, true);
             Recomp.NoteBlock(ctx, 0x202060C);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x202060C);
             // Charges a word read although the constant below is assigned directly.
-            Scheduler.Cycles += (ulong)CPUTiming.ReadWordCycles(0x2020654);
+            Scheduler.Cycles += (long)CPUTiming.ReadWordCycles(0x2020654);
             ctx.R1 = 0x211fa4c;
             // R1 keeps the structure pointer until the last block re-reads the slot at +0x98
             // through it.
@@ -53,25 +53,25 @@ public static partial class Funcs
             ctx.Z = cmp == 0x0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x2020620, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x2020620, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020600, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020600, 2, true);
                 // Forces a null table address so the check that follows returns zero.
                 ctx.R3 = 0x0;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x2020622, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x2020622, true);
                 goto _l_2020622;
             }
 
         // Falls through into the null check, so these labels must stay in this order.
         _l_2020620:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 1, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 1, true);
             // Table address = block + offset, e.g. 0x02200000 + 0x100 = 0x02200100.
             ctx.R3 = ctx.R3 + ctx.R2;
 
         _l_2020622:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true);
             var tableLhs = ctx.R3;
             var tableRhs = 0x0;
             var tableDiff = tableLhs - tableRhs;
@@ -80,11 +80,11 @@ public static partial class Funcs
             ctx.V = (((tableLhs ^ tableRhs) & (tableLhs ^ tableDiff)) >> 31) != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202062a, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202062a, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
@@ -92,7 +92,7 @@ public static partial class Funcs
                 // Returns through R14. If it no longer matches ret, addresses of this routine's
                 // labels are continued here and others leave through IndirectJump and TailJump.
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -124,7 +124,7 @@ public static partial class Funcs
             }
 
         _l_202062a:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true);
             var indexLhs = ctx.R0;
             var indexRhs = 0x0;
             var indexDiff = indexLhs - indexRhs;
@@ -135,17 +135,17 @@ public static partial class Funcs
             // negative index returns zero.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x2020632, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x2020632, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -173,7 +173,7 @@ public static partial class Funcs
             }
 
         _l_2020632:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 3, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 3, true);
             // The table's first word is its entry count.
             ctx.R2 = Loads.Word(ctx.R3);
             var boundLhs = ctx.R0;
@@ -185,17 +185,17 @@ public static partial class Funcs
             // accepts only 0 to 2.
             if (!ctx.C)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202063c, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202063c, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -223,7 +223,7 @@ public static partial class Funcs
             }
 
         _l_202063c:
-            Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020620, 2, true) + (ulong)CPUTiming.FetchCycles(0x2020640, 5, true);
+            Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020620, 2, true) + (long)CPUTiming.FetchCycles(0x2020640, 5, true);
             // Entries are 4 bytes and follow the count word, so entry i sits at table + 4 + 4*i.
             ctx.R0 = ctx.R0 << 2;
             ctx.R0 = ctx.R3 + ctx.R0;
@@ -241,17 +241,17 @@ public static partial class Funcs
             // A zero entry returns zero rather than the bare block address.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(0x202064e, true);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(0x202064e, true);
             }
             else
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020640, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020640, 2, true);
                 var result = 0x0u;
                 ctx.N = (result >> 31) != 0;
                 ctx.Z = result == 0x0;
                 ctx.R0 = result;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) != ret)
                 {
                     switch (target & 0xFFFFFFFE)
@@ -281,7 +281,7 @@ public static partial class Funcs
         _l_202064e:
             while (true)
             {
-                Scheduler.Cycles += (ulong)CPUTiming.FetchCycles(0x2020640, 2, true);
+                Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x2020640, 2, true);
                 var augend = ctx.R0;
                 var addend = ctx.R2;
                 // Wraps modulo 2^32; C records the unsigned carry out of the add.
@@ -292,7 +292,7 @@ public static partial class Funcs
                 ctx.V = (((augend ^ sum) & (addend ^ sum)) >> 31) != 0;
                 ctx.R0 = sum;
                 var target = ctx.R14;
-                Scheduler.Cycles += (ulong)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
+                Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 0x1) != 0);
                 if ((target & 0xFFFFFFFE) == ret)
                 {
                     break;

@@ -7,7 +7,7 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             public static void FUN_02021154(RecompContext ctx) {
                 Recomp.NoteEntry(0x2021154);
                 // Bit 0 is cleared so this value can be compared with popped return addresses,

@@ -3,11 +3,7 @@ using System.Numerics;
 using System.Runtime.Intrinsics;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.BitOps;
-using static LibRecomp.ARM9.Stubs;
 using NTRModern.ARM9;
-using static NTRModern.ARM9.Io7;
-using static NTRModern.ARM9.Io9;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

@@ -16,7 +16,7 @@ public static partial class Funcs
             // prologue is not repeated, so the frame pushed on the first pass must still be in
             // place.
             if (Recomp.HasPendingResume) { if (Recomp.TakePendingResume(33690750u)) goto L_0202147e; if (Recomp.TakePendingResume(33690754u)) goto L_02021482; if (Recomp.TakePendingResume(33690770u)) goto L_02021492; if (Recomp.TakePendingResume(33690776u)) goto L_02021498; if (Recomp.TakePendingResume(33690788u)) goto L_020214a4; if (Recomp.TakePendingResume(33690790u)) goto L_020214a6; if (Recomp.TakePendingResume(33690800u)) goto L_020214b0; if (Recomp.TakePendingResume(33690876u)) goto L_020214fc; if (Recomp.TakePendingResume(33690908u)) goto L_0202151c; if (Recomp.TakePendingResume(33690914u)) goto L_02021522; if (Recomp.TakePendingResume(33690936u)) goto L_02021538; if (Recomp.TakePendingResume(33690946u)) goto L_02021542; if (Recomp.TakePendingResume(33690954u)) goto L_0202154a; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1460, 8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1460, 8, true);
             Recomp.NoteBlock(ctx, 0x0202_1468);
             // Pending scheduler events run only at block starts and loop heads, so they can still
             // fire on every pass of a loop.
@@ -25,7 +25,7 @@ public static partial class Funcs
             Memory.Write32(__sa, ctx.R3); Memory.Write32(__sa + 4u, ctx.R4);
             Memory.Write32(__sa + 8u, ctx.R5); Memory.Write32(__sa + 12u, ctx.R6);
             Memory.Write32(__sa + 16u, ctx.R7); Memory.Write32(__sa + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__sa, 6, Thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__sa, 6, true);
             ctx.R13 = SP - 24u; }
             ctx.R13 = ctx.R13 - 32u;
             // Both incoming arguments are kept in the frame, R0 at [sp] and R1 at [sp+4], because
@@ -41,10 +41,10 @@ public static partial class Funcs
             // The word at 0x0211fa8c gates the rebuild. If it is nonzero, only FUN_0202156C runs
             // before returning. If it is zero, execution falls into the rebuild, which first sets
             // it to 1.
-            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02021482, Thumb: true); goto L_02021482; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1460, 3, Thumb: true);
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02021482, true); goto L_02021482; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1460, 3, true);
             ctx.R0 = Loads.Word(ctx.R13 + 4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202156c, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202156c, true);
             // The return address has bit 0 set to mark Thumb state, while the active call is
             // recorded at the even address.
             ctx.R14 = 0x0202147fu;
@@ -54,13 +54,13 @@ public static partial class Funcs
             // return at once and leave the frame as it is.
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202147eu)) return;
             L_0202147e:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202_1460, 1, Thumb: true) + CPUTiming.FetchCycles(0x0202_1480, 1, Thumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202_1460, 1, true) + CPUTiming.FetchCycles(0x0202_1480, 1, true);
             ctx.R13 = ctx.R13 + 32u;
             { var SP = ctx.R13; var __la = SP;
             ctx.R3 = Memory.Read32(__la); ctx.R4 = Memory.Read32(__la + 4u);
             ctx.R5 = Memory.Read32(__la + 8u); ctx.R6 = Memory.Read32(__la + 12u);
             ctx.R7 = Memory.Read32(__la + 16u); var __ret = Memory.Read32(__la + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__la, 6, Thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__la, 6, false);
             ctx.R13 = SP + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1) != 0);
             // A return to the caller's own address, with the Thumb bit cleared, ends here. Any
@@ -77,7 +77,7 @@ public static partial class Funcs
             }
             return;
             L_02021482:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_1554);
             ctx.R7 = 0x0211_fa98;
             ctx.R1 = 1u;
@@ -92,20 +92,20 @@ public static partial class Funcs
             var _t = 0u;
             ctx.N = (int)_t < 0; ctx.Z = _t == 0;
             ctx.R5 = _t;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201adfc, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201adfc, true);
             ctx.R14 = 0x02021493u;
             Recomp.PushActiveCall(0x02021492u);
             FUN_0201ADFC(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02021492u)) return;
             L_02021492:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 3, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_1558);
             ctx.R4 = 0x0211_fabc;
             ctx.R6 = 48u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020214a6, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020214a6, true);
             goto L_020214a6;
             L_02021498:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 4, Thumb: true) + CPUTiming.FetchCycles(0x0202_14a0, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1480, 4, true) + CPUTiming.FetchCycles(0x0202_14a0, 2, true);
             Recomp.NoteBlock(ctx, 0x0202_1498);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0202_1498);
             ctx.R1 = ctx.R5;
@@ -121,16 +121,16 @@ public static partial class Funcs
             ctx.C = _z < _x;
             ctx.V = (int)((_x ^ _z) & (_y ^ _z)) < 0;
             ctx.R1 = _z;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201ae24, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201ae24, true);
             ctx.R14 = 0x020214a5u;
             Recomp.PushActiveCall(0x020214a4u);
             FUN_0201AE24(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020214a4u)) return;
             L_020214a4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 1, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 1, true);
             ctx.R5 = ctx.R5 + 1;
             L_020214a6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 2, true);
             var _aa = ctx.R5;
             var _ab = 8u;
             var _ac = _aa - _ab;
@@ -138,17 +138,17 @@ public static partial class Funcs
             ctx.C = _aa >= _ab;
             ctx.V = (int)((_aa ^ _ab) & (_aa ^ _ac)) < 0;
             // N != V is a signed less-than, so the loop repeats while R5 < 8, giving R5 = 0 to 7.
-            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02021498u, Thumb: true); goto L_02021498; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 3, Thumb: true);
+            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02021498u, true); goto L_02021498; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_155c);
             ctx.R0 = 0x0211_faa4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200392c, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0200392c, true);
             ctx.R14 = 0x020214b1u;
             Recomp.PushActiveCall(0x020214b0u);
             FUN_0200392C(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020214b0u)) return;
             L_020214b0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 8, Thumb: true) + CPUTiming.FetchCycles(0x0202_14c0, 16, Thumb: true) + CPUTiming.FetchCycles(0x0202_14e0, 14, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14a0, 8, true) + CPUTiming.FetchCycles(0x0202_14c0, 16, true) + CPUTiming.FetchCycles(0x0202_14e0, 14, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_1560);
             ctx.R1 = 0x0211_fc40;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_1550);
@@ -192,10 +192,10 @@ public static partial class Funcs
             Memory.Write32(ctx.R13 + 8u, ctx.R0);
             ctx.R7 = ctx.R7 - 68u;
             ctx.R6 = ctx.R6 - 84u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02021538, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02021538, true);
             goto L_02021538;
             L_020214fc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14e0, 2, Thumb: true) + CPUTiming.FetchCycles(0x0202_1500, 14, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_14e0, 2, true) + CPUTiming.FetchCycles(0x0202_1500, 14, true);
             Recomp.NoteBlock(ctx, 0x0202_14fc);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0202_14fc);
             ctx.R0 = 95u;
@@ -226,13 +226,13 @@ public static partial class Funcs
             // FUN_02006C5C gets the address 100 bytes into the record. FUN_0201FEBC then gets the
             // record base.
             ctx.R0 = _ag;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02006c5c, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02006c5c, true);
             ctx.R14 = 0x0202151du;
             Recomp.PushActiveCall(0x0202151cu);
             FUN_02006C5C(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202151cu)) return;
             L_0202151c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1500, 2, Thumb: true) + CPUTiming.FetchCycles(0x0202_1520, 1, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1500, 2, true) + CPUTiming.FetchCycles(0x0202_1520, 1, true);
             var _ah = ctx.R5;
             var _ai = 0u;
             var _aj = _ah + _ai;
@@ -240,13 +240,13 @@ public static partial class Funcs
             ctx.C = _aj < _ah;
             ctx.V = (int)((_ah ^ _aj) & (_ai ^ _aj)) < 0;
             ctx.R0 = _aj;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201febc, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201febc, true);
             ctx.R14 = 0x02021523u;
             Recomp.PushActiveCall(0x02021522u);
             FUN_0201FEBC(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02021522u)) return;
             L_02021522:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 11, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 11, true);
             ctx.R0 = Loads.Word(ctx.R13 + 16u);
             ctx.R1 = 0u;
             // Stores the record's own index, 0 to 3, at offset 336. R4 is incremented only after
@@ -263,7 +263,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R5 + ctx.R7, ctx.R0);
             Memory.Write32(ctx.R5 + ctx.R6, ctx.R0);
             L_02021538:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 2, true);
             var _ak = ctx.R4;
             var _al = 4u;
             var _am = _ak - _al;
@@ -271,34 +271,34 @@ public static partial class Funcs
             ctx.C = _ak >= _al;
             ctx.V = (int)((_ak ^ _al) & (_ak ^ _am)) < 0;
             // Signed less-than again, so four records are set up, for R4 = 0 to 3.
-            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_14fcu, Thumb: true); goto L_020214fc; }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 2, Thumb: true) + CPUTiming.FetchCycles(0x0202_1540, 1, Thumb: true);
+            if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_14fcu, true); goto L_020214fc; }
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1520, 2, true) + CPUTiming.FetchCycles(0x0202_1540, 1, true);
             ctx.R0 = Loads.Word(ctx.R13 + 4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202156c, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202156c, true);
             ctx.R14 = 0x02021543u;
             Recomp.PushActiveCall(0x02021542u);
             FUN_0202156C(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02021542u)) return;
             L_02021542:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1540, 4, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_1540, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202_1568);
             // 0x02120430 is 0x0211fe40 + 4 * 380, the first byte past the four records. The saved
             // incoming R0 goes in R1.
             ctx.R0 = 0x0212_0430;
             ctx.R1 = Loads.Word(ctx.R13);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02021ba8, Thumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02021ba8, true);
             ctx.R14 = 0x0202154bu;
             Recomp.PushActiveCall(0x0202154au);
             FUN_02021BA8(ctx);
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202154au)) return;
             L_0202154a:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202_1540, 2, Thumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202_1540, 2, true);
             ctx.R13 = ctx.R13 + 32u;
             { var SP = ctx.R13; var __la = SP;
             ctx.R3 = Memory.Read32(__la); ctx.R4 = Memory.Read32(__la + 4u);
             ctx.R5 = Memory.Read32(__la + 8u); ctx.R6 = Memory.Read32(__la + 12u);
             ctx.R7 = Memory.Read32(__la + 16u); var __ret = Memory.Read32(__la + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__la, 6, Thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__la, 6, false);
             ctx.R13 = SP + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1) != 0);
             if ((__ret & ~1u) != RETADDR_BASE) {

@@ -49,7 +49,7 @@ public static partial class Funcs
                     goto Resume_02021B58;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692416u, 2, multipleScalar: true) + CPUTiming.FetchCycles(33692448u, 6, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692416u, 2, true) + CPUTiming.FetchCycles(33692448u, 6, true);
             Recomp.NoteBlock(ctx, 33692444u);
             // Pending scheduler events are handled before any of this block's memory effects.
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -65,7 +65,7 @@ public static partial class Funcs
             Memory.Write32(frame + 8, ctx.R5);
             Memory.Write32(frame + 12, ctx.R14);
             // Gives back the cycles saved by storing the four words as one sequential burst.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 4, multipleScalar: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 4, true);
             ctx.R13 = sp - 16;
             // 70 << 2 = 280, so the tested word is at object + 0x118.
             ctx.R5 = 70u;
@@ -92,7 +92,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33692504u);
                 goto Resume_02021B58;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 2, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33692560u);
             // 0x02021B31 has bit 0 set, so the callee returns in Thumb state. The matching resume
             // key is the same address with bit 0 cleared.
@@ -108,7 +108,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021B30:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 4, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 4, true);
             // 280 + 88 = 368, so the callback pointer is read from object + 0x170.
             ctx.R5 += 88;
             ctx.R1 = Loads.Word(ctx.R4 + ctx.R5);
@@ -131,7 +131,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021B38:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 4, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692448u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33692508u);
             // R0 is a fixed address taken from the literal at 0x02021B5C, and R1 is the object.
             ctx.R0 = 34739472u;
@@ -153,7 +153,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021B40:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 4, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33692512u);
             ctx.R0 = 34732684u;
             ctx.R1 = Loads.Word(ctx.R0 + 4);
@@ -167,7 +167,7 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 5, multipleScalar: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 5, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33692516u);
                 // The base is that word plus 0x10E0, which is the same offset FUN_02021BA8 adds to
                 // its object before calling FUN_0201ADFC.
@@ -192,7 +192,7 @@ public static partial class Funcs
                 }
             }
         Resume_02021B52:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 3, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692480u, 3, true);
             uint source4 = ctx.R4;
             uint zero4 = 0u;
             uint moved4 = source4 + zero4;
@@ -225,7 +225,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(popAddress + 4);
                 ctx.R5 = Memory.Read32(popAddress + 8);
                 poppedReturn = Memory.Read32(popAddress + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4, false);
                 ctx.R13 = popSp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
                 if ((poppedReturn & 0xFFFFFFFEu) == returnAddress)
@@ -280,7 +280,7 @@ public static partial class Funcs
                     goto Resume_02021B82;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 7, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 7, true);
             Recomp.NoteBlock(ctx, 33692520u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -290,7 +290,7 @@ public static partial class Funcs
             uint frame = sp - 8;
             Memory.Write32(frame, ctx.R4);
             Memory.Write32(frame + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, multipleScalar: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = sp - 8;
             // 74 << 2 = 296, so the count is at object + 0x128.
             ctx.R3 = 74u;
@@ -312,7 +312,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33692546u);
                 goto Resume_02021B82;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 2, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33685252u);
             ctx.R14 = 33692539u;
             Recomp.PushActiveCall(33692538u);
@@ -323,7 +323,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021B7A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 2, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692512u, 2, true);
             uint result = ctx.R0;
             uint zero1 = 0u;
             uint difference1 = result - zero1;
@@ -347,7 +347,7 @@ public static partial class Funcs
                 uint popAddress = popSp;
                 ctx.R4 = Memory.Read32(popAddress);
                 uint poppedReturn = Memory.Read32(popAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                 ctx.R13 = popSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
                 // A popped 0x02021B82 re-enters the increment path. Other targets from 0x02021B6A
@@ -372,7 +372,7 @@ public static partial class Funcs
         Resume_02021B82:
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692544u, 7, multipleScalar: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692544u, 7, true);
                 ctx.R0 = 74u;
                 ctx.R0 <<= 2;
                 ctx.R1 = Loads.Word(ctx.R4 + ctx.R0);
@@ -392,7 +392,7 @@ public static partial class Funcs
                 uint loopAddress = loopSp;
                 ctx.R4 = Memory.Read32(loopAddress);
                 uint loopReturn = Memory.Read32(loopAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(loopAddress, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(loopAddress, 2, false);
                 ctx.R13 = loopSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loopReturn, (loopReturn & 1) != 0);
                 if ((loopReturn & 0xFFFFFFFEu) != returnAddress)
@@ -428,7 +428,7 @@ public static partial class Funcs
             // the epilogue.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33692582u))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33692544u, 6, multipleScalar: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33692544u, 6, true);
                 Recomp.NoteBlock(ctx, 33692560u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                 {
@@ -438,7 +438,7 @@ public static partial class Funcs
                 uint frame = sp - 8;
                 Memory.Write32(frame, ctx.R3);
                 Memory.Write32(frame + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, multipleScalar: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, true);
                 ctx.R13 = sp - 8;
                 ctx.R1 = 74u;
                 ctx.R1 <<= 2;
@@ -456,7 +456,7 @@ public static partial class Funcs
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(33692544u, 2, multipleScalar: true) + CPUTiming.FetchCycles(33692576u);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(33692544u, 2, true) + CPUTiming.FetchCycles(33692576u);
                     uint current = ctx.R2;
                     uint one = 1u;
                     uint decremented = current - one;
@@ -474,7 +474,7 @@ public static partial class Funcs
                     }
                     else
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(33692576u, 2, multipleScalar: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(33692576u, 2, true);
                         Scheduler.Cycles += CPUTiming.JumpCycles(33685312u);
                         ctx.R14 = 33692583u;
                         Recomp.PushActiveCall(33692582u);
@@ -494,7 +494,7 @@ public static partial class Funcs
                 uint popAddress = popSp;
                 ctx.R3 = Memory.Read32(popAddress);
                 uint poppedReturn = Memory.Read32(popAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                 ctx.R13 = popSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
                 if ((poppedReturn & 0xFFFFFFFEu) != returnAddress)
@@ -547,7 +547,7 @@ public static partial class Funcs
                     goto Resume_02021BEC;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692576u, 12, multipleScalar: true) + CPUTiming.FetchCycles(33692608u, 2, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692576u, 12, true) + CPUTiming.FetchCycles(33692608u, 2, true);
             Recomp.NoteBlock(ctx, 33692584u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -559,7 +559,7 @@ public static partial class Funcs
             Memory.Write32(frame + 4, ctx.R5);
             Memory.Write32(frame + 8, ctx.R6);
             Memory.Write32(frame + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 4, multipleScalar: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 4, true);
             ctx.R13 = sp - 16;
             // These 8 bytes below the saved registers hold the two stack arguments of
             // FUN_02003260.
@@ -595,7 +595,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021BC4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 7, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 7, true);
             ctx.R0 = ctx.R4;
             ctx.R0 += 224;
             uint objectBase1 = ctx.R5;
@@ -621,7 +621,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021BD2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 5, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 += 200;
             uint objectBase2 = ctx.R5;
@@ -642,7 +642,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021BDC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 2, multipleScalar: true) + CPUTiming.FetchCycles(33692640u, 6, multipleScalar: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33692608u, 2, true) + CPUTiming.FetchCycles(33692640u, 6, true);
             ctx.R0 = ctx.R4;
             ctx.R0 += 196;
             Memory.Write32(ctx.R5 + ctx.R0, ctx.R6);
@@ -667,7 +667,7 @@ public static partial class Funcs
                 return;
             }
         Resume_02021BEC:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692640u, 2, multipleScalar: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692640u, 2, true);
             // The argument area is dropped first so the pop reads the saved R4-R6 and LR.
             ctx.R13 += 8;
             uint popSp = ctx.R13;
@@ -676,7 +676,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(popAddress + 4);
             ctx.R6 = Memory.Read32(popAddress + 8);
             uint poppedReturn = Memory.Read32(popAddress + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4, false);
             ctx.R13 = popSp + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
             // This epilogue has no resume point. Any target from 0x02021BAA to 0x02021BF3 raises a

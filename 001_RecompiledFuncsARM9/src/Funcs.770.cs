@@ -2,14 +2,13 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.Blockloads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             public static void FUN_02021D2C(RecompContext ctx) {
             NoteEntry(33692972);
             uint target = ctx.R14 & ~1U;

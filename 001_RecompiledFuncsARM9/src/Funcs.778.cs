@@ -30,8 +30,8 @@ public static partial class Funcs
             }
             // Fetch cost is charged before the event check so that pending events see the cycles
             // spent on entry.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D00, 4, secondary: true)
-                + CPUTiming.FetchCycles(0x0202_2D20, 1, secondary: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D00, 4, true)
+                + CPUTiming.FetchCycles(0x0202_2D20, 1, true);
             Recomp.NoteBlock(ctx, 0x0202_2D18);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0202_2D18);
             ctx.R1 = Loads.Word(ctx.R0 + 0x50);
@@ -43,10 +43,10 @@ public static partial class Funcs
             var modeDiff = unchecked(ctx.R1 - 3);
             ctx.Z = 0 == modeDiff;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D30, secondary: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D30, true);
                 goto SPLIT_02022D30;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 3, secondary: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 3, true);
             ctx.R0 = Loads.Word(ctx.R0 + 0x5c);
             var lhs = ctx.R0;
             var rhs = 0u;
@@ -58,11 +58,11 @@ public static partial class Funcs
             ctx.V = (int)((lhs ^ rhs) & (lhs ^ diff)) < 0;
             // A zero word at +0x5C returns 0, and any other value returns 1.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D2C, secondary: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D2C, true);
                 goto SPLIT_02022D2C;
             }
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, secondary: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, true);
                 var result = 1u;
                 // N and Z follow the result as a flag-setting move would. With 1, both are false.
                 ctx.N = (int)result < 0;
@@ -70,7 +70,7 @@ public static partial class Funcs
                 ctx.R0 = result;
                 {
                     var __ret = ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, secondary: (__ret & 1u) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1u) != 0);
                     // When the return address lands on one of this routine's split points,
                     // execution continues there.
                     if ((__ret & 0xFFFFFFFEu) != entrySecureMode)
@@ -104,14 +104,14 @@ public static partial class Funcs
             }
             SPLIT_02022D2C:
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, secondary: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, true);
                 var result = 0u;
                 ctx.N = (int)result < 0;
                 ctx.Z = 0 == result;
                 ctx.R0 = result;
                 {
                     var __ret = ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, secondary: (__ret & 1u) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1u) != 0);
                     if ((__ret & 0xFFFFFFFEu) != entrySecureMode)
                     {
                         switch (__ret & 0xFFFFFFFEu)
@@ -136,7 +136,7 @@ public static partial class Funcs
             }
             SPLIT_02022D30:
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 3, secondary: true)
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 3, true)
                     + CPUTiming.ReadWordCycles(0x0202_2D40);
                 // This word is the literal read at 0x02022D40, whose cost was charged above.
                 ctx.R0 = 0x5350434Eu;
@@ -148,17 +148,17 @@ public static partial class Funcs
                 ctx.V = (int)((tag ^ magic) & (tag ^ tagDiff)) < 0;
                 // Only an exact match with the fixed word returns 1.
                 if (!ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D3A, secondary: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_2D3A, true);
                     goto SPLIT_02022D3A;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, secondary: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, true);
                 var result = 1u;
                 ctx.N = (int)result < 0;
                 ctx.Z = 0 == result;
                 ctx.R0 = result;
                 {
                     var __ret = ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, secondary: (__ret & 1u) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1u) != 0);
                     if ((__ret & 0xFFFFFFFEu) != entrySecureMode)
                     {
                         switch (__ret & 0xFFFFFFFEu)
@@ -183,14 +183,14 @@ public static partial class Funcs
             }
             SPLIT_02022D3A:
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, secondary: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_2D20, 2, true);
                 var result = 0u;
                 ctx.N = (int)result < 0;
                 ctx.Z = 0 == result;
                 ctx.R0 = result;
                 {
                     var __ret = ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, secondary: (__ret & 1u) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1u) != 0);
                     if ((__ret & 0xFFFFFFFEu) != entrySecureMode)
                     {
                         switch (__ret & 0xFFFFFFFEu)

@@ -31,7 +31,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Cycles are charged before the event check, so events due by this point fire
                 // before the body runs.
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023820, 9, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023820, 9, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x202382Cu);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                     LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x202382Cu);
@@ -42,7 +42,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = spBase26 - 8u;
                 NTRModern.ARM9.Memory.Write32(spMin26 + 0x0, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(spMin26 + 0x4, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin26, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin26, 2, true);
                 // R0 is overwritten below, so the object pointer lives in R4 from here to the end.
                 ctx.R4 = ctx.R0;
                 // Charges a literal load from 0x202387C; the constant itself is placed directly in
@@ -69,11 +69,11 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp62_22;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023846u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023846u, true);
                     goto body_L38;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023820, 1, isThumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 1, isThumb: true);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202364Cu, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023820, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 1, true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202364Cu, true);
                 // The return address is this call's address plus one; bit 0 set marks a Thumb
                 // return.
                 ctx.R14 = 0x2023843u;
@@ -84,13 +84,13 @@ namespace RecompiledFuncs.ARM9
                 // at once. The remaining steps and the frame pop run only on the normal path.
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2023842u)) return;
             body_L37:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, true);
                 // The slot is zeroed only after its release has returned. On the skip path the
                 // slot is already zero and is not written.
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x20, ctx.R0);
             body_L38:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 0x1Cu);
                 uint tmp109_55 = ctx.R0;
                 uint tmp81_53 = 0u;
@@ -105,22 +105,22 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp109_62;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023854u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023854u, true);
                     goto body_L40;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, isThumb: true);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023664u, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023664u, true);
                 ctx.R14 = 0x2023851u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x2023850u);
                 Funcs.FUN_02023664(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2023850u)) return;
             body_L39:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 2, true);
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x1C, ctx.R0);
             body_L40:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 0x18u);
                 uint tmp196_95 = ctx.R0;
                 uint tmp143_93 = 0u;
@@ -135,10 +135,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp196_102;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023864u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023864u, true);
                     goto body_L42;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023840, 3, true);
                 // Indirect call: reads the sub-object's first word, then the word 0xC past it (the
                 // fourth 32-bit entry, since 0xC / 4 = 3). That address is called with the
                 // sub-object still in R0. Bit 0 of the target selects Thumb or ARM jump timing.
@@ -151,11 +151,11 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.LookupFunc(jp137_4).Invoke(ctx);
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2023860u)) return;
             body_L41:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 2, true);
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x18, ctx.R0);
             body_L42:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 6, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 6, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x2023884u);
                 // Stored at offset 8 before FUN_0202318C runs on R4+8. FUN_020238EC writes this
                 // same word at offset 0 of the object it is given.
@@ -172,14 +172,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (tmp290_288 < tmp290_287);
                 ctx.V = ((int)((tmp290_287 ^ tmp290_288) & (tmp283_285 ^ tmp290_288)) < 0);
                 ctx.R0 = tmp290_288;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202318Cu, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202318Cu, true);
                 ctx.R14 = 0x2023871u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x2023870u);
                 Funcs.FUN_0202318C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2023870u)) return;
             body_L43:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 3, true);
                 // Adding zero copies R4 into R0 with flags, which always leaves C and V clear; Z
                 // is set only for a null object. FUN_0205799C receives the object itself.
                 uint tmp328_324 = ctx.R4;
@@ -190,14 +190,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (tmp328_325 < tmp328_324);
                 ctx.V = ((int)((tmp328_324 ^ tmp328_325) & (tmp320_322 ^ tmp328_325)) < 0);
                 ctx.R0 = tmp328_325;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x205799Cu, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x205799Cu, true);
                 ctx.R14 = 0x2023877u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x2023876u);
                 Funcs.FUN_0205799C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2023876u)) return;
             body_L44:
-                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023860, 2, true);
                 // The object pointer is reloaded into R0 as the return value, because R0 is not
                 // preserved across FUN_0205799C under the ARM calling convention.
                 uint tmp354_350 = ctx.R4;
@@ -213,7 +213,7 @@ namespace RecompiledFuncs.ARM9
                     uint sp117 = __spBase117;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(sp117);
                     uint t0 = NTRModern.ARM9.Memory.Read32(sp117 + 0x4u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp117, 2, isThumb: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp117, 2, false);
                     ctx.R13 = __spBase117 + 8u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t0, (t0 & 1u) != 0u);
                     // The popped return address normally equals R14 at entry. If it differs and
@@ -262,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                     if (LibRecomp.ARM9.Recomp.TakePendingResume(0x20238C0u)) goto body_L43;
                     if (LibRecomp.ARM9.Recomp.TakePendingResume(0x20238CCu)) goto body_L44;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 9, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 9, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x2023888u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                     LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x2023888u);
@@ -271,7 +271,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = spBase172 - 8u;
                 NTRModern.ARM9.Memory.Write32(spMin172 + 0x0, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(spMin172 + 0x4, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin172, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin172, 2, true);
                 ctx.R4 = ctx.R0;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x20238D0u);
                 ctx.R0 = 0x20FA994u;
@@ -295,22 +295,22 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp234_96;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238A2u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238A2u, true);
                     goto body_L39;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 2, isThumb: true);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202364Cu, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202364Cu, true);
                 ctx.R14 = 0x202389Fu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x202389Eu);
                 Funcs.FUN_0202364C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x202389Eu)) return;
             body_L38:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 1, isThumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 1, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2023880, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 1, true);
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x20, ctx.R0);
             body_L39:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 0x1Cu);
                 uint tmp320_147 = ctx.R0;
                 uint tmp291_143 = 0u;
@@ -325,22 +325,22 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp320_154;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238B0u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238B0u, true);
                     goto body_L41;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, isThumb: true);
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023664u, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x2023664u, true);
                 ctx.R14 = 0x20238ADu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x20238ACu);
                 Funcs.FUN_02023664(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x20238ACu)) return;
             body_L40:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, true);
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x1C, ctx.R0);
             body_L41:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, true);
                 ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 0x18u);
                 uint tmp406_205 = ctx.R0;
                 uint tmp377_201 = 0u;
@@ -355,10 +355,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = tmp406_212;
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238C0u, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20238C0u, true);
                     goto body_L43;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 3, true);
                 ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0);
                 ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1 + 0xCu);
                 uint jp347_4 = ctx.R1;
@@ -370,11 +370,11 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.LookupFunc(jp347_4).Invoke(ctx);
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x20238BCu)) return;
             body_L42:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238A0, 2, true);
                 ctx.R0 = 0u;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x18, ctx.R0);
             body_L43:
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 6, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 6, true);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x20238D8u);
                 ctx.R0 = 0x20FA8FCu;
                 NTRModern.ARM9.Memory.Write32(ctx.R4 + 0x8, ctx.R0);
@@ -389,14 +389,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = (tmp500_498 < tmp500_497);
                 ctx.V = ((int)((tmp500_497 ^ tmp500_498) & (tmp493_495 ^ tmp500_498)) < 0);
                 ctx.R0 = tmp500_498;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202318Cu, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x202318Cu, true);
                 ctx.R14 = 0x20238CDu;
                 LibRecomp.ARM9.Recomp.PushActiveCall(0x20238CCu);
                 Funcs.FUN_0202318C(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x20238CCu)) return;
             body_L44:
-                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 2, true);
                 // Adding zero copies the object into R0 as the return value and leaves C and V
                 // clear.
                 uint tmp528_524 = ctx.R4;
@@ -412,7 +412,7 @@ namespace RecompiledFuncs.ARM9
                     uint sp215 = __spBase215;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(sp215);
                     uint t93 = NTRModern.ARM9.Memory.Read32(sp215 + 0x4u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp215, 2, isThumb: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp215, 2, false);
                     ctx.R13 = __spBase215 + 8u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t93, (t93 & 1u) != 0u);
                     if ((t93 & ~1u) != __retAddr)
@@ -441,7 +441,7 @@ namespace RecompiledFuncs.ARM9
             {
                 LibRecomp.ARM9.Recomp.NoteEntry(0x20238DCu);
                 uint __retAddr = ctx.R14 & ~1u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238C0, 2, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x20238DCu);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                     LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x20238DCu);
@@ -476,7 +476,7 @@ namespace RecompiledFuncs.ARM9
                 // the call and runs only the exit.
                 if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(0x20238E8u))
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 4, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 4, true);
                     LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x20238E0u);
                     if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                         LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x20238E0u);
@@ -485,7 +485,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = spBase20 - 8u;
                     NTRModern.ARM9.Memory.Write32(spMin20 + 0x0, ctx.R4);
                     NTRModern.ARM9.Memory.Write32(spMin20 + 0x4, ctx.R14);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin20, 2, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spMin20, 2, true);
                     // Adding zero copies R0 into R4 and leaves C and V clear. R0 still holds the
                     // object when FUN_0205799C is called.
                     uint tmp29_25 = ctx.R0;
@@ -496,14 +496,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.C = (tmp29_26 < tmp29_25);
                     ctx.V = ((int)((tmp29_25 ^ tmp29_26) & (tmp12_10 ^ tmp29_26)) < 0);
                     ctx.R4 = tmp29_26;
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x205799Cu, isThumb: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x205799Cu, true);
                     ctx.R14 = 0x20238E9u;
                     LibRecomp.ARM9.Recomp.PushActiveCall(0x20238E8u);
                     Funcs.FUN_0205799C(ctx);
                     LibRecomp.ARM9.Recomp.PopActiveCall();
                     if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x20238E8u)) return;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 2, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 2, true);
                 // R0 may change inside FUN_0205799C, so the return value comes from R4.
                 uint tmp64_60 = ctx.R4;
                 uint tmp47_45 = 0u;
@@ -518,7 +518,7 @@ namespace RecompiledFuncs.ARM9
                     uint sp68 = __spBase68;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(sp68);
                     uint t49 = NTRModern.ARM9.Memory.Read32(sp68 + 0x4u);
-                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp68, 2, isThumb: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp68, 2, false);
                     ctx.R13 = __spBase68 + 8u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t49, (t49 & 1u) != 0u);
                     if ((t49 & ~1u) != __retAddr)
@@ -540,7 +540,7 @@ namespace RecompiledFuncs.ARM9
             {
                 LibRecomp.ARM9.Recomp.NoteEntry(0x20238ECu);
                 uint __retAddr = ctx.R14 & ~1u;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 7, isThumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20238E0, 7, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x20238ECu);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                     LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x20238ECu);

@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using System.Runtime.Intrinsics.X86;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
@@ -25,7 +24,7 @@ public static partial class Funcs
             // Bit 0 of R14 only marks Thumb state. It is stripped so the final branch target can
             // be compared as a plain address.
             var returnAddress900 = ctx.R14 & 0xFFFF_FFFE;
-            Cycles += CPUTiming.FetchCycles(0x0202_3900, 7, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3900, 7, true);
             Recomp.NoteBlock(ctx, 0x0202_3900);
             // Pending scheduler events are serviced at block entry, before any guest register or
             // memory changes.
@@ -78,7 +77,7 @@ public static partial class Funcs
             {
                 var target_0 = ctx.R14;
 
-                Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+                Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
                 // A return to the recorded caller needs no further work. Any other target is
                 // either a jump into this function's own body or a real indirect branch.
@@ -121,7 +120,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0202_3920)) goto _resume_06_0;
                 if (Recomp.TakePendingResume(0x0202_3926)) goto _resume_15_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_3900, 6, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3900, 6, true);
             Recomp.NoteBlock(ctx, 0x0202_3914);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_3914);
 
@@ -135,7 +134,7 @@ public static partial class Funcs
                 var startAddress_0 = baseAddress_0 - _temp_r13_0;
                 Write32(startAddress_0 + 0x0, ctx.R4);
                 Write32(startAddress_0 + 0x4, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, isStore: true);
+                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, true);
 
                 ctx.R13 -= _temp_r13_0;
             }
@@ -178,7 +177,7 @@ public static partial class Funcs
                 // the remaining steps are not run.
                 Recomp.PushActiveCall(_resume_06_0);
                 ctx.R14 = returnFuncLR920;
-                Cycles += CPUTiming.JumpCycles(0x0202_318C, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_318C, true);
                 Funcs.FUN_0202318C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_06_0)) return;
@@ -186,7 +185,7 @@ public static partial class Funcs
 
             // Both the normal return and a pending resume arrive at this point.
             _resume_06_0:
-            Cycles += CPUTiming.FetchCycles(0x0202_3920, 3, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3920, 3, true);
 
             // 0202_3920 	adds r0,r4,#0x0
             {
@@ -205,14 +204,14 @@ public static partial class Funcs
                 var returnFuncLR926 = 0x0202_3927u;
                 Recomp.PushActiveCall(_resume_15_0);
                 ctx.R14 = returnFuncLR926;
-                Cycles += CPUTiming.JumpCycles(0x0205_799C, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205_799C, true);
                 Funcs.FUN_0205799C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_15_0)) return;
             }
 
             _resume_15_0:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3920, 2, isCode: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3920, 2, true);
 
             // 0202_3926 	adds r0,r4,#0x0
             {
@@ -232,11 +231,11 @@ public static partial class Funcs
             ctx.R13 += 8;
             // SP has already been raised by 8, so the saved R4 and the return address are read
             // back from SP-8 and SP-4.
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, isStore: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, false);
             ctx.R4 = Read32(ctx.R13 - 8);
             var target_0 = Read32(ctx.R13 - 4);
 
-            Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+            Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
             if ((target_0 & 0xFFFFFFFE) != returnAddress914)
             {
@@ -269,7 +268,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0202_393C)) goto _resume_06_0;
                 if (Recomp.TakePendingResume(0x0202_3942)) goto _resume_15_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_3920, 6, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3920, 6, true);
             Recomp.NoteBlock(ctx, 0x0202_3930);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_3930);
 
@@ -281,7 +280,7 @@ public static partial class Funcs
                 var startAddress_0 = baseAddress_0 - _temp_r13_0;
                 Write32(startAddress_0 + 0x0, ctx.R4);
                 Write32(startAddress_0 + 0x4, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, isStore: true);
+                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, true);
 
                 ctx.R13 -= _temp_r13_0;
             }
@@ -317,14 +316,14 @@ public static partial class Funcs
                 var returnFuncLR93C = 0x0202_393Du;
                 Recomp.PushActiveCall(_resume_06_0);
                 ctx.R14 = returnFuncLR93C;
-                Cycles += CPUTiming.JumpCycles(0x0202_3320, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_3320, true);
                 Funcs.FUN_02023320(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_06_0)) return;
             }
 
             _resume_06_0:
-            Cycles += CPUTiming.FetchCycles(0x0202_3920, 2, isCode: true) + CPUTiming.FetchCycles(0x0202_3940, 1, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3920, 2, true) + CPUTiming.FetchCycles(0x0202_3940, 1, true);
 
             // 0202_393C 	adds r0,r4,#0x0
             {
@@ -343,14 +342,14 @@ public static partial class Funcs
                 var returnFuncLR942 = 0x0202_3943u;
                 Recomp.PushActiveCall(_resume_15_0);
                 ctx.R14 = returnFuncLR942;
-                Cycles += CPUTiming.JumpCycles(0x0205_799C, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0205_799C, true);
                 Funcs.FUN_0205799C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_15_0)) return;
             }
 
             _resume_15_0:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3940, 2, isCode: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3940, 2, true);
 
             // 0202_3942 	adds r0,r4,#0x0
             {
@@ -366,11 +365,11 @@ public static partial class Funcs
 
             // 0202_3944 	pop {r4,r15}
             ctx.R13 += 8;
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, isStore: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, false);
             ctx.R4 = Read32(ctx.R13 - 8);
             var target_0 = Read32(ctx.R13 - 4);
 
-            Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+            Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
             if ((target_0 & 0xFFFFFFFE) != returnAddress930)
             {
@@ -399,7 +398,7 @@ public static partial class Funcs
             {
                 if (Recomp.TakePendingResume(0x0202_3958)) goto _resume_06_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_3940, 6, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3940, 6, true);
             Recomp.NoteBlock(ctx, 0x0202_394C);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_394C);
 
@@ -411,7 +410,7 @@ public static partial class Funcs
                 var startAddress_0 = baseAddress_0 - _temp_r13_0;
                 Write32(startAddress_0 + 0x0, ctx.R4);
                 Write32(startAddress_0 + 0x4, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, isStore: true);
+                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, true);
 
                 ctx.R13 -= _temp_r13_0;
             }
@@ -447,14 +446,14 @@ public static partial class Funcs
                 var returnFuncLR958 = 0x0202_3959u;
                 Recomp.PushActiveCall(_resume_06_0);
                 ctx.R14 = returnFuncLR958;
-                Cycles += CPUTiming.JumpCycles(0x0202_318C, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_318C, true);
                 Funcs.FUN_0202318C(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_06_0)) return;
             }
 
             _resume_06_0:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3940, 2, isCode: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3940, 2, true);
 
             // 0202_3958 	adds r0,r4,#0x0
             {
@@ -470,11 +469,11 @@ public static partial class Funcs
 
             // 0202_395A 	pop {r4,r15}
             ctx.R13 += 8;
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, isStore: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, false);
             ctx.R4 = Read32(ctx.R13 - 8);
             var target_0 = Read32(ctx.R13 - 4);
 
-            Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+            Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
             if ((target_0 & 0xFFFFFFFE) != returnAddress94C)
             {
@@ -504,7 +503,7 @@ public static partial class Funcs
             {
                 if (Recomp.TakePendingResume(0x0202_396C)) goto _resume_06_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_3960, 6, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3960, 6, true);
             Recomp.NoteBlock(ctx, 0x0202_3960);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_3960);
 
@@ -516,7 +515,7 @@ public static partial class Funcs
                 var startAddress_0 = baseAddress_0 - _temp_r13_0;
                 Write32(startAddress_0 + 0x0, ctx.R4);
                 Write32(startAddress_0 + 0x4, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, isStore: true);
+                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 2, true);
 
                 ctx.R13 -= _temp_r13_0;
             }
@@ -550,14 +549,14 @@ public static partial class Funcs
                 var returnFuncLR96C = 0x0202_396Du;
                 Recomp.PushActiveCall(_resume_06_0);
                 ctx.R14 = returnFuncLR96C;
-                Cycles += CPUTiming.JumpCycles(0x0202_3320, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_3320, true);
                 Funcs.FUN_02023320(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_06_0)) return;
             }
 
             _resume_06_0:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3960, 2, isCode: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202_3960, 2, true);
 
             // 0202_396C 	adds r0,r4,#0x0
             {
@@ -573,11 +572,11 @@ public static partial class Funcs
 
             // 0202_396E 	pop {r4,r15}
             ctx.R13 += 8;
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, isStore: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 8, 2, false);
             ctx.R4 = Read32(ctx.R13 - 8);
             var target_0 = Read32(ctx.R13 - 4);
 
-            Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+            Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
             if ((target_0 & 0xFFFFFFFE) != returnAddress960)
             {
@@ -602,7 +601,7 @@ public static partial class Funcs
             // zero, so their order does not matter.
             Recomp.NoteEntry(0x0202_3974);
             var returnAddress974 = ctx.R14 & 0xFFFF_FFFE;
-            Cycles += CPUTiming.FetchCycles(0x0202_3960, 6, isCode: true) + CPUTiming.FetchCycles(0x0202_3980, 1, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3960, 6, true) + CPUTiming.FetchCycles(0x0202_3980, 1, true);
             Recomp.NoteBlock(ctx, 0x0202_3974);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_3974);
 
@@ -650,7 +649,7 @@ public static partial class Funcs
             {
                 var target_0 = ctx.R14;
 
-                Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+                Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
                 if ((target_0 & 0xFFFFFFFE) != returnAddress974)
                 {
@@ -689,7 +688,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(_resume_50_0)) goto _resume_50_0;
                 if (Recomp.TakePendingResume(_resume_51_0)) goto _resume_51_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_3980, 7, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3980, 7, true);
             Recomp.NoteBlock(ctx, 0x0202_3988);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_3988);
 
@@ -705,7 +704,7 @@ public static partial class Funcs
                 Write32(startAddress_0 + 0x4, ctx.R4);
                 Write32(startAddress_0 + 0x8, ctx.R5);
                 Write32(startAddress_0 + 0xC, ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 4, isStore: true);
+                Cycles -= CPUTiming.SequentialSaving(startAddress_0, 4, true);
 
                 ctx.R13 -= _temp_r13_0;
             }
@@ -741,26 +740,26 @@ public static partial class Funcs
 
             // 0202_3994 	beq 0x020239A8
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0202_39A8, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_39A8, true);
                 goto _resume_51_0;
             }
             // Each pointer is moved 8 bytes forward before use. For example, a word of 0x02100000
             // at offset 8 becomes R0 = 0x02100008, and that entry's link is then read from
             // 0x02100010.
-            Cycles += CPUTiming.FetchCycles(0x0202_3980, 2, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3980, 2, true);
             // 0202_3996 	adds r0,#0x8
             {
                 ctx.R0 = ctx.R0 + 0x8;
             }
 
             // 0202_3998 	b 0x020239A8
-            Cycles += CPUTiming.JumpCycles(0x0202_39A8, isThumb: true);
+            Cycles += CPUTiming.JumpCycles(0x0202_39A8, true);
             goto _resume_51_0;
 
             // This is the loop head. As its own block it services scheduler events on every pass,
             // so a long chain cannot hold them off.
             _resume_42_0:
-            Cycles += CPUTiming.FetchCycles(0x0202_3980, 3, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_3980, 3, true);
             Recomp.NoteBlock(ctx, 0x0202_399A);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x0202_399A);
 
@@ -786,10 +785,10 @@ public static partial class Funcs
 
             // 0202_399E 	beq 0x020239A2
             if (ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0202_39A2, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_39A2, true);
                 goto _resume_48_0;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202_39A0, 1, isCode: true);
+            Cycles += CPUTiming.FetchCycles(0x0202_39A0, 1, true);
             // 0202_39A0 	adds r5,#0x8
             {
                 var temp_0 = ctx.R5;
@@ -807,11 +806,11 @@ public static partial class Funcs
             {
                 // R0 holds the adjusted current entry and R5 holds the adjusted next one. R5
                 // survives the call because the callee restores it.
-                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 2, isCode: true);
+                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 2, true);
                 var returnFuncLR9A6 = 0x0202_39A7u;
                 Recomp.PushActiveCall(_resume_50_0);
                 ctx.R14 = returnFuncLR9A6;
-                Cycles += CPUTiming.JumpCycles(0x0202_3320, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_3320, true);
                 Funcs.FUN_02023320(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(_resume_50_0)) return;
@@ -820,7 +819,7 @@ public static partial class Funcs
             _resume_50_0:
             // 0202_39A6 	mov r0,r5
             {
-                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 1, isCode: true);
+                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 1, true);
                 // The saved next pointer becomes the current one. A value of zero ends the loop at
                 // the test below.
                 ctx.R0 = ctx.R5;
@@ -829,16 +828,16 @@ public static partial class Funcs
             _resume_51_0:
             // 0202_39A8 	cmp r0,#0x0
             {
-                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 2, isCode: true);
+                Cycles += CPUTiming.FetchCycles(0x0202_39A0, 2, true);
                 ctx.Z = (ctx.R0 == 0);
             }
 
             // 0202_39AA 	bne 0x0202399A
             if (!ctx.Z) {
-                Cycles += CPUTiming.JumpCycles(0x0202_399A, isThumb: true);
+                Cycles += CPUTiming.JumpCycles(0x0202_399A, true);
                 goto _resume_42_0;
             }
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202_39A0, 2, isCode: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202_39A0, 2, true);
             // 0202_39AC 	adds r0,r4,#0x0
             {
                 // R0 is zero on leaving the loop, so R4 supplies the block address as the return
@@ -855,13 +854,13 @@ public static partial class Funcs
 
             // 0202_39AE 	pop {r3-r5,r15}
             ctx.R13 += 16;
-            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 16, 4, isStore: false);
+            Cycles -= CPUTiming.SequentialSaving(ctx.R13 - 16, 4, false);
             ctx.R3 = Read32(ctx.R13 - 16);
             ctx.R4 = Read32(ctx.R13 - 12);
             ctx.R5 = Read32(ctx.R13 - 8);
             var target_0 = Read32(ctx.R13 - 4);
 
-            Cycles += CPUTiming.JumpCycles(target_0, isThumb: (target_0 & 0b1) != 0);
+            Cycles += CPUTiming.JumpCycles(target_0, (target_0 & 0b1) != 0);
 
             if ((target_0 & 0xFFFFFFFE) != returnAddress988)
             {

@@ -5,9 +5,7 @@ using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.ARM9Macros;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.FPUHelpers;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -1,15 +1,7 @@
 using System.Runtime.CompilerServices;
 using NTRModern.ARM9;
-using NTRModern.ARM9.Cores;
-using NTRModern.ARM9.Kernel;
-using NTRModern.ARM9.Services;
-using static NTRModern.ARM9.Cores.Interpreter;
-using static NTRModern.MMU;
-using static NTRModern.Emu;
 
 using LibRecomp;
-using LibRecomp.ARM9.Fast;
-using CPSR = LibRecomp.ARM9.PSR;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 
@@ -54,7 +46,7 @@ public static partial class Funcs
             // Charges the two 2-byte instructions at 0x02023f24 and 0x02023f26 to the 32-byte
             // block at 0x02023f20. Later fetches use 0x02023f40 and 0x02023f60 once the
             // instructions cross into those blocks.
-            Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
             NoteBlock(ctx, 0x02023f24);
             // Pending events run once the charge reaches the scheduler's next event, before the
             // first compare.
@@ -81,12 +73,12 @@ public static partial class Funcs
             {
                 // Only the taken branch's cycle cost is charged here; execution continues at the
                 // label matching its target.
-                Scheduler.Cycles += JumpCycles(0x02023f2c, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f2c, true);
             }
             else
             {
                 // Not taken: charges the move at 0x02023f28 and the bx at 0x02023f2a.
-                Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
                 // The Thumb immediate move sets only N and Z, so C and V still hold the compare
                 // results when control returns.
@@ -122,7 +114,7 @@ public static partial class Funcs
                         // labels has no entry point, so it is reported with the bx address.
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f2A, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f2A, target: tgt);
                         }
                         // Read before IndirectJump so the tail jump uses R14 as it stood at the
                         // bx, whatever that call does to the context.
@@ -133,7 +125,7 @@ public static partial class Funcs
 
                     // Bit 0 of R14, shifted to bit 5, replaces the T flag, giving the Thumb or ARM
                     // state that bx lr selects.
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -141,7 +133,7 @@ public static partial class Funcs
 // Each label is both the preceding bgt's target and an entry for resumed execution. The fetch
 // charge sits after the label, so it is paid on either path.
 ResumeAt02023f2c:
-            Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
             // cmp r0, #0x10
             {
@@ -157,11 +149,11 @@ ResumeAt02023f2c:
             // bgt 0x02023f34
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f34, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f34, true);
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
                 ctx.R0 = 1; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -184,20 +176,20 @@ ResumeAt02023f2c:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f32, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f32, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 ResumeAt02023f34:
-            Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
             // cmp r0, #0x20
             {
@@ -213,11 +205,11 @@ ResumeAt02023f34:
             // bgt 0x02023f3c
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f3c, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f3c, true);
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
                 ctx.R0 = 2; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -240,20 +232,20 @@ ResumeAt02023f34:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f3a, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f3a, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 ResumeAt02023f3c:
-            Scheduler.Cycles += FetchCycles(0x02023f20, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20, 2, true);
 
             // cmp r0, #0x40
             {
@@ -269,13 +261,13 @@ ResumeAt02023f3c:
             // bgt 0x02023f44
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f44, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f44, true);
             }
             else
             {
                 // The move and bx for this case lie at 0x02023f40 and above, in the next 32-byte
                 // block, hence the base of 0x02023f20 + 0x20.
-                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 2, true);
 
                 ctx.R0 = 3; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -298,20 +290,20 @@ ResumeAt02023f3c:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f42, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f42, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 ResumeAt02023f44:
-            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 2, true);
 
             // cmp r0, #0x80
             {
@@ -327,11 +319,11 @@ ResumeAt02023f44:
             // bgt 0x02023f4c
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f4c, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f4c, true);
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 2, true);
 
                 ctx.R0 = 4; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -354,20 +346,20 @@ ResumeAt02023f44:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f4a, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f4a, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 ResumeAt02023f4c:
-            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 4, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 4, true);
 
             // cmp r0, #0x100
             {
@@ -387,11 +379,11 @@ ResumeAt02023f4c:
             // bgt 0x02023f58
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f58, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f58, true);
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 2, true);
 
                 ctx.R0 = 5; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -414,21 +406,21 @@ ResumeAt02023f4c:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f56, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f56, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 // R1 = 256 << 1 = 512 is the bound for index 6.
 ResumeAt02023f58:
-            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 3, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 3, true);
 
             // lsl r1, r2, #1
             ctx.R1 = ctx.R2 << 1;
@@ -447,13 +439,13 @@ ResumeAt02023f58:
             // bgt 0x02023f62
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f62, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f62, true);
             }
             else
             {
                 // The move at 0x02023f5e is the last instruction of the 0x02023f40 block and the
                 // bx at 0x02023f60 the first of the next, so each is charged to its own block.
-                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, fetchLen: 1, corePipeline: true) + FetchCycles(0x02023f20 + 0x40, fetchLen: 1, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x20, 1, true) + FetchCycles(0x02023f20 + 0x40, 1, true);
 
                 ctx.R0 = 6; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -476,21 +468,21 @@ ResumeAt02023f58:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f60, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f60, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
 
 // R1 = 256 << 2 = 1024 is the bound for index 7, the largest one tested.
 ResumeAt02023f62:
-            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, fetchLen: 3, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, 3, true);
 
             // lsl r1, r2, #2
             ctx.R1 = ctx.R2 << 2;
@@ -509,11 +501,11 @@ ResumeAt02023f62:
             // bgt 0x02023f6c
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += JumpCycles(0x02023f6c, isCoreCode: true);
+                Scheduler.Cycles += JumpCycles(0x02023f6c, true);
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, fetchLen: 2, corePipeline: true);
+                Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, 2, true);
 
                 ctx.R0 = 7; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0;
                 // bx lr
@@ -536,14 +528,14 @@ ResumeAt02023f62:
                         }
                         if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                         {
-                            throw JumpError("FUN_02023F24", returnAddress: 0x02023f6a, target: tgt);
+                            throw JumpError("FUN_02023F24", 0x02023f6a, target: tgt);
                         }
                         var retTarget = ctx.R14;
                         IndirectJump(ctx, tgt);
                         TailJump(ctx, retTarget, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -551,7 +543,7 @@ ResumeAt02023f62:
 // Falling through the last compare means R0 exceeded 1024 as a signed value, that is 1025 to
 // 0x7FFFFFFF.
 ResumeAt02023f6c:
-            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, fetchLen: 2, corePipeline: true);
+            Scheduler.Cycles += FetchCycles(0x02023f20 + 0x40, 2, true);
 
             // mov r0, #0xff
             ctx.R0 = 0xffu;
@@ -579,14 +571,14 @@ ResumeAt02023f6c:
                     }
                     if (((tgt & ~1u) - 0x02023f26) < 0x4a)
                     {
-                        throw JumpError("FUN_02023F24", returnAddress: 0x02023f6e, target: tgt);
+                        throw JumpError("FUN_02023F24", 0x02023f6e, target: tgt);
                     }
                     var retTarget = ctx.R14;
                     IndirectJump(ctx, tgt);
                     TailJump(ctx, retTarget, ret);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSR.T) | (((ctx.R14) & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
                 return;
             }
         }

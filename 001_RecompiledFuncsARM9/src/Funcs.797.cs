@@ -6,7 +6,7 @@ using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Returns at once when every bit of R1 is already set in the status word at
         /// 0x2121800+0x34. Otherwise it calls FUN_02024610, then FUN_020249A8, then repeats

@@ -23,7 +23,7 @@ public static partial class Funcs
             // on the pushed frame and R4.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33924574u))
             {
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924544u, 7, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924544u, 7, true);
                 Recomp.NoteBlock(ctx, 33924556u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -33,7 +33,7 @@ public static partial class Funcs
                 uint num2 = r - 8;
                 NTRModern.ARM9.Memory.Write32(num2, ctx.R4);
                 NTRModern.ARM9.Memory.Write32(num2 + 4, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
                 ctx.R13 = r - 8;
                 ctx.R4 = ctx.R0;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33924580u);
@@ -51,12 +51,12 @@ public static partial class Funcs
                 // A zero word skips the call and only charges the branch to the epilogue.
                 if (ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33924574u, hasCode32: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33924574u, true);
                 }
                 else
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924544u, 2, hasCode32: true);
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, hasCode32: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924544u, 2, true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                     // The return label plus one, so bit 0 marks a Thumb return.
                     ctx.R14 = 33924575u;
                     Recomp.PushActiveCall(33924574u);
@@ -70,7 +70,7 @@ public static partial class Funcs
             }
             while (true)
             {
-                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924544u, 1, hasCode32: true) + CPUTiming.FetchCycles(33924576u, 1, hasCode32: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924544u, 1, true) + CPUTiming.FetchCycles(33924576u, 1, true);
                 uint r3 = ctx.R4;
                 uint rhs2 = 0u;
                 uint num4 = r3 + rhs2;
@@ -83,7 +83,7 @@ public static partial class Funcs
                 uint num5 = r4;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(num5);
                 uint num6 = NTRModern.ARM9.Memory.Read32(num5 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num5, 2, hasCode32: false);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num5, 2, false);
                 ctx.R13 = r4 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(num6, (num6 & 1) != 0);
                 if ((num6 & 0xFFFFFFFEu) != num)

@@ -22,19 +22,19 @@ public static partial class Funcs
             // two-word frame already being on the stack.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x02024ED0))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(Address: 0x02024ec0, Count: 8, IsCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x02024ec0, 8, true);
                 Recomp.NoteBlock(ctx, address: 0x02024EC0);
                 // Events are serviced only at block start, once the cycle count reaches NextEvent.
                 if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, blockStart: 0x02024EC0); }
                 sp8 = ctx.R13;
                 sp12 = (uint)(sp8 - 0x8);
-                Memory.Write32(Address: sp12, ctx.R4);
-                Memory.Write32(Address: sp12 + 0x4, ctx.R14);
+                Memory.Write32(sp12, ctx.R4);
+                Memory.Write32(sp12 + 0x4, ctx.R14);
                 // The two stores are charged as one sequential burst, so the saving is taken off
                 // the fetch cost added above.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp12, Count: 2, IsCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp12, 2, true);
                 ctx.R13 = sp8 - 0x8;
-                Scheduler.Cycles += CPUTiming.ReadWordCycles(Address: 0x02024ee0);
+                Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02024ee0);
                 ctx.R4 = 0x02121528;
                 // In the record at 0x02121528, words +8 and +0xC go to the callee in R0 and R1,
                 // and words +0 and +4 go in R2 and R3.
@@ -42,7 +42,7 @@ public static partial class Funcs
                 ctx.R1 = Loads.Word(ctx.R4 + 0xc);
                 ctx.R2 = Loads.Word(ctx.R4);
                 ctx.R3 = Loads.Word(ctx.R4 + 0x4);
-                Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: 0x020185c8, IsThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020185c8, false);
                 // Bit 0 set marks a Thumb return address. The active-call stack gets the even
                 // address.
                 ctx.R14 = 0x02024ed1;
@@ -57,7 +57,7 @@ public static partial class Funcs
                     if (!Recomp.TryResumeAt(0x02024ED0)) { return; }
                 }
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(Address: 0x02024ec0, Count: 8, IsCode: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02024ec0, 8, true);
             ctx.R2 = Loads.Word(ctx.R4 + 0x10);
             ctx.R3 = Loads.Word(ctx.R4 + 0x14);
             uint add = ctx.R2;
@@ -70,8 +70,8 @@ public static partial class Funcs
             ctx.R0 = add2;
             ctx.R3 = (ctx.R3 + ctx.R1) + (ctx.C ? 1u : 0u);
             // The sum replaces words +0 and +4, which were inputs to the call.
-            Memory.Write32(Address: ctx.R4, ctx.R0);
-            Memory.Write32(Address: ctx.R4 + 0x4, ctx.R3);
+            Memory.Write32(ctx.R4, ctx.R0);
+            Memory.Write32(ctx.R4 + 0x4, ctx.R3);
             uint cmp1 = ctx.R3;
             uint cmp2 = 0x00000000;
             uint cmpResult = (cmp1 + cmp2);
@@ -82,11 +82,11 @@ public static partial class Funcs
             ctx.R0 = cmpResult;
             uint sp15 = ctx.R13;
             uint sp16 = sp15;
-            ctx.R4 = Memory.Read32(Address: sp16);
-            uint pop92 = Memory.Read32(Address: sp16 + 0x4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(SourceAddress: sp16, Count: 2, IsCode: false);
+            ctx.R4 = Memory.Read32(sp16);
+            uint pop92 = Memory.Read32(sp16 + 0x4);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp16, 2, false);
             ctx.R13 = sp15 + 0x8;
-            Scheduler.Cycles += CPUTiming.JumpCycles(TargetAddress: pop92, IsThumb: (pop92 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(pop92, (pop92 & 1) != 0);
             if ((pop92 & 0xFFFFFFFE) != returnAddress)
             {
                 // The unsigned subtraction makes one compare cover both bounds: 0x02024EC2 up to

@@ -1,6 +1,5 @@
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Helpers;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
@@ -12,9 +11,9 @@ using static NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Maps flag bits of the byte at R1 onto the 32-bit word at R0, then copies the bytes

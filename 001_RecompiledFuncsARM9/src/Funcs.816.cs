@@ -42,7 +42,7 @@ public static partial class Funcs
             while (true)
             {
                 Sch.Cycles += 1 + CPUTiming.FetchCycles(0x02025B40, 1, thumb: true);
-                { uint _base = ctx.R13; uint _addr = _base; ctx.R4 = Mem.Read32(_addr); uint _jt = Mem.Read32(_addr + 4); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 2, write: false); ctx.R13 = _base + 8; Sch.Cycles += CPUTiming.JumpCycles(_jt, (_jt & 1u) != 0); if ((_jt & ~1u) != saveThumb) { if ((_jt & ~1u) == 0x02025B40u) continue; if ((_jt & ~1u) - 0x02025B36u < 12u) throw JumpError("static_0_02025B34", 0x02025B40, _jt); uint _c = ctx.R14; IndirectJump(ctx, _jt); TailJump(ctx, _c, saveThumb); } }
+                { uint _base = ctx.R13; uint _addr = _base; ctx.R4 = Mem.Read32(_addr); uint _jt = Mem.Read32(_addr + 4); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false); ctx.R13 = _base + 8; Sch.Cycles += CPUTiming.JumpCycles(_jt, (_jt & 1u) != 0); if ((_jt & ~1u) != saveThumb) { if ((_jt & ~1u) == 0x02025B40u) continue; if ((_jt & ~1u) - 0x02025B36u < 12u) throw JumpError("static_0_02025B34", 0x02025B40, _jt); uint _c = ctx.R14; IndirectJump(ctx, _jt); TailJump(ctx, _c, saveThumb); } }
                 break;
             }
             // Bit 0 of the return address selects Thumb or ARM state for the caller.
@@ -61,7 +61,7 @@ public static partial class Funcs
             Sch.Cycles += CPUTiming.FetchCycles(0x02025B40, 3, thumb: true);
             NoteBlock(ctx, 0x02025B44);
             if (Sch.Cycles >= Sch.NextEvent) HandleEvents(ctx, 0x02025B44);
-            { uint saveSP = ctx.R13; uint _addr = saveSP - 16; Mem.Write32(_addr, ctx.R3); Mem.Write32(_addr + 4, ctx.R4); Mem.Write32(_addr + 8, ctx.R5); Mem.Write32(_addr + 12, ctx.R14); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 4, write: true); ctx.R13 = saveSP - 16; }
+            { uint saveSP = ctx.R13; uint _addr = saveSP - 16; Mem.Write32(_addr, ctx.R3); Mem.Write32(_addr + 4, ctx.R4); Mem.Write32(_addr + 8, ctx.R5); Mem.Write32(_addr + 12, ctx.R14); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 4, true); ctx.R13 = saveSP - 16; }
             // R5 is the running total, so a string with no leading digit returns 0 and leaves the
             // position unchanged.
             ctx.R5 = 0u;
@@ -104,7 +104,7 @@ public static partial class Funcs
                 Sch.Cycles += 1 + CPUTiming.FetchCycles(0x02025B60, 2, thumb: true);
                 { uint _a = ctx.R5; uint _b = 0x00000000u; uint _r = _a + _b; ctx.N = (int)_r < 0; ctx.Z = _r == 0u; ctx.C = _r < _a; ctx.V = ((int)((_a ^ _r) & (_b ^ _r)) < 0); }
                 ctx.R0 = ctx.R5 + 0x00000000u;
-                { uint _base = ctx.R13; uint _addr = _base; ctx.R3 = Mem.Read32(_addr); ctx.R4 = Mem.Read32(_addr + 4); ctx.R5 = Mem.Read32(_addr + 8); uint _jt = Mem.Read32(_addr + 12); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 4, write: false); ctx.R13 = _base + 16; Sch.Cycles += CPUTiming.JumpCycles(_jt, (_jt & 1u) != 0); if ((_jt & ~1u) == saveThumb) break; { uint _r = _jt & ~1u; switch (_r) { case 0x02025B4A: goto Label_02025B4A; case 0x02025B64: continue; } } if ((_jt & ~1u) - 0x02025B46u < 34u) throw JumpError("FUN_02025B44", 0x02025B66, _jt); uint _c = ctx.R14; IndirectJump(ctx, _jt); TailJump(ctx, _c, saveThumb); }
+                { uint _base = ctx.R13; uint _addr = _base; ctx.R3 = Mem.Read32(_addr); ctx.R4 = Mem.Read32(_addr + 4); ctx.R5 = Mem.Read32(_addr + 8); uint _jt = Mem.Read32(_addr + 12); Sch.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _base + 16; Sch.Cycles += CPUTiming.JumpCycles(_jt, (_jt & 1u) != 0); if ((_jt & ~1u) == saveThumb) break; { uint _r = _jt & ~1u; switch (_r) { case 0x02025B4A: goto Label_02025B4A; case 0x02025B64: continue; } } if ((_jt & ~1u) - 0x02025B46u < 34u) throw JumpError("FUN_02025B44", 0x02025B66, _jt); uint _c = ctx.R14; IndirectJump(ctx, _jt); TailJump(ctx, _c, saveThumb); }
                 break;
             }
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);

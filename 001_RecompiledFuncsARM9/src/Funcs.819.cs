@@ -104,7 +104,7 @@ public static partial class Funcs
             }
             // Due events are checked only here at entry, so cycles charged later in this routine
             // reach HandleEvents at the next check made elsewhere.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33709952u, 10, allowWait: true) + CPUTiming.FetchCycles(33709984u, 6, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33709952u, 10, true) + CPUTiming.FetchCycles(33709984u, 6, true);
             Recomp.NoteBlock(ctx, 33709964u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 33709964u);
@@ -119,7 +119,7 @@ public static partial class Funcs
             Memory.Write32(ptr_02025f94 + 16u, ctx.R7);
             Memory.Write32(ptr_02025f94 + 20u, ctx.R14);
             // Subtracted because the six stores form one sequential burst.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_02025f94, 6, allowWait: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_02025f94, 6, true);
             ctx.R13 = gen37 - 24u;
             // These are 984 bytes of locals (508 + 476), and the epilogue adds the same two
             // amounts back. SP+0..11 and SP+12..23 are two groups of three words. The six scratch
@@ -160,7 +160,7 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 2, allowWait: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 2, true);
                 Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                 // Bit 0 set marks a Thumb return address. The even value is the resume key for
                 // this call.
@@ -175,7 +175,7 @@ public static partial class Funcs
                     return;
             }
             site_02026360:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 5, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 5, true);
             // Picks the loader path from the address of the slot group at SP+12. 2 << 24 =
             // 0x02000000 and 9 << 22 = 0x02400000. Below 0x02000000 or above 0x02400000 goes to
             // site_020263a0. An address in between, bounds included, asks FUN_02026E10: zero
@@ -192,7 +192,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710092u, true);
                 goto site_020263a0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 3, allowWait: true) + CPUTiming.FetchCycles(33710016u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33709984u, 3, true) + CPUTiming.FetchCycles(33710016u, 1, true);
             ctx.R1 = 9u;
             ctx.R1 <<= 22;
             uint gen86 = ctx.R0;
@@ -209,7 +209,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710092u, true);
                 goto site_020263a0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713680u, true);
             ctx.R14 = 33710023u;
             Recomp.PushActiveCall(33710022u);
@@ -219,7 +219,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710022u))
                 return;
             site_02026372:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 2, true);
             uint gen93 = ctx.R0;
             ctx.Z = gen93 == 0u;
             if (ctx.Z)
@@ -227,7 +227,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710060u, true);
                 goto site_0202638c;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710364u);
             ctx.R2 = 34581324u;
             // First path. FUN_0202E01C gets the scratch area at SP+504, the first entry argument
@@ -251,7 +251,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710040u))
                 return;
             site_0202637e:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 4, allowWait: true) + CPUTiming.FetchCycles(33710048u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710016u, 4, true) + CPUTiming.FetchCycles(33710048u, 1, true);
             ctx.R1 = 0u;
             uint gen111 = ctx.R7;
             uint gen112 = 0u;
@@ -273,7 +273,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710050u))
                 return;
             site_02026382:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 4, true);
             // The new handle goes to SP+16 before FUN_0202E040 runs on the scratch area, since
             // that call reuses R0.
             Memory.Write32(ctx.R13 + 16u, ctx.R0);
@@ -293,11 +293,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710058u))
                 return;
             site_02026386:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 1, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33710124u, true);
             goto site_020263b0;
             site_0202638c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710364u);
             ctx.R2 = 34581324u;
             ctx.R7 = ctx.R13 + 664u;
@@ -319,7 +319,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710074u))
                 return;
             site_02026394:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 3, allowWait: true) + CPUTiming.FetchCycles(33710080u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710048u, 3, true) + CPUTiming.FetchCycles(33710080u, 1, true);
             uint gen135 = ctx.R7;
             uint gen136 = 0u;
             uint gen137 = gen135 + gen136;
@@ -338,7 +338,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710082u))
                 return;
             site_02026398:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 4, true);
             Memory.Write32(ctx.R13 + 16u, ctx.R0);
             uint gen143 = ctx.R7;
             uint gen144 = 0u;
@@ -356,11 +356,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710090u))
                 return;
             site_0202639c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 1, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33710124u, true);
             goto site_020263b0;
             site_020263a0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710364u);
             ctx.R2 = 34581324u;
             ctx.R7 = ctx.R13 + 824u;
@@ -382,7 +382,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710106u))
                 return;
             site_020263a8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 3, allowWait: true) + CPUTiming.FetchCycles(33710112u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710080u, 3, true) + CPUTiming.FetchCycles(33710112u, 2, true);
             ctx.R1 = 0u;
             uint gen159 = ctx.R7;
             uint gen160 = 0u;
@@ -402,7 +402,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710116u))
                 return;
             site_020263ac:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 4, true);
             Memory.Write32(ctx.R13 + 16u, ctx.R0);
             uint gen167 = ctx.R7;
             uint gen168 = 0u;
@@ -420,7 +420,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710124u))
                 return;
             site_020263b0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 4, true);
             // FUN_0201B5A4 takes the handle, plus SP+20 as an out location. The word there is
             // dereferenced at offsets 16 and 20 for the first copy.
             ctx.R0 = Loads.Word(ctx.R13 + 16u);
@@ -433,7 +433,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710132u))
                 return;
             site_020263b4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 2, true);
             uint gen183 = ctx.R0;
             uint gen184 = 0u;
             uint gen185 = gen183 - gen184;
@@ -449,7 +449,7 @@ public static partial class Funcs
             }
             // On zero, release the handle with FUN_02026CE8, then clear SP+16 and call
             // FUN_02004C7C with R0 = 0. Control then proceeds to the second resource either way.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 3, true);
             ctx.R0 = Loads.Word(ctx.R13 + 16u);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
             ctx.R14 = 33710143u;
@@ -459,7 +459,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710142u))
                 return;
             site_020263b8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 1, allowWait: true) + CPUTiming.FetchCycles(33710144u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710112u, 1, true) + CPUTiming.FetchCycles(33710144u, 3, true);
             uint gen189 = 0u;
             ctx.N = (int)gen189 < 0;
             ctx.Z = gen189 == 0u;
@@ -473,7 +473,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710150u))
                 return;
             site_020263bc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 3, true);
             // Releases a handle already in SP+4 before the second load. It is skipped while the
             // slot still holds the zero written at entry.
             ctx.R0 = Loads.Word(ctx.R13 + 4u);
@@ -490,7 +490,7 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 2, allowWait: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 2, true);
                 Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
                 ctx.R14 = 33710161u;
                 Recomp.PushActiveCall(33710160u);
@@ -500,7 +500,7 @@ public static partial class Funcs
                     return;
             }
             site_020263c0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 5, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 5, true);
             // Same region test as for the first group, now on the address SP+0. It selects scratch
             // area SP+24, SP+184 or SP+344 and the word at 34581328.
             ctx.R1 = 2u;
@@ -514,7 +514,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710252u, true);
                 goto site_020263e4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 3, allowWait: true) + CPUTiming.FetchCycles(33710176u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710144u, 3, true) + CPUTiming.FetchCycles(33710176u, 1, true);
             ctx.R1 = 9u;
             ctx.R1 <<= 22;
             uint gen217 = ctx.R0;
@@ -529,7 +529,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710252u, true);
                 goto site_020263e4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713680u, true);
             ctx.R14 = 33710183u;
             Recomp.PushActiveCall(33710182u);
@@ -538,7 +538,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710182u))
                 return;
             site_020263c4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 2, true);
             uint gen224 = ctx.R0;
             ctx.Z = gen224 == 0u;
             if (ctx.Z)
@@ -546,7 +546,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710220u, true);
                 goto site_020263d4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710368u);
             ctx.R2 = 34581328u;
             ctx.R7 = ctx.R13 + 24u;
@@ -568,7 +568,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710200u))
                 return;
             site_020263c8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 4, allowWait: true) + CPUTiming.FetchCycles(33710208u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710176u, 4, true) + CPUTiming.FetchCycles(33710208u, 1, true);
             ctx.R1 = 0u;
             uint gen242 = ctx.R7;
             uint gen243 = 0u;
@@ -588,7 +588,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710210u))
                 return;
             site_020263cc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 4, true);
             // The second handle goes to SP+4.
             Memory.Write32(ctx.R13 + 4u, ctx.R0);
             uint gen250 = ctx.R7;
@@ -607,11 +607,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710218u))
                 return;
             site_020263d0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 1, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33710284u, true);
             goto site_020263f4;
             site_020263d4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710368u);
             ctx.R2 = 34581328u;
             ctx.R7 = ctx.R13 + 184u;
@@ -633,7 +633,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710234u))
                 return;
             site_020263d8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 3, allowWait: true) + CPUTiming.FetchCycles(33710240u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710208u, 3, true) + CPUTiming.FetchCycles(33710240u, 1, true);
             uint gen266 = ctx.R7;
             uint gen267 = 0u;
             uint gen268 = gen266 + gen267;
@@ -652,7 +652,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710242u))
                 return;
             site_020263dc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 4, true);
             Memory.Write32(ctx.R13 + 4u, ctx.R0);
             uint gen274 = ctx.R7;
             uint gen275 = 0u;
@@ -670,11 +670,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710250u))
                 return;
             site_020263e0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 1, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33710284u, true);
             goto site_020263f4;
             site_020263e4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 7, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 7, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33710368u);
             ctx.R2 = 34581328u;
             ctx.R7 = ctx.R13 + 344u;
@@ -696,7 +696,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710266u))
                 return;
             site_020263ec:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 3, allowWait: true) + CPUTiming.FetchCycles(33710272u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710240u, 3, true) + CPUTiming.FetchCycles(33710272u, 2, true);
             ctx.R1 = 0u;
             uint gen290 = ctx.R7;
             uint gen291 = 0u;
@@ -716,7 +716,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710276u))
                 return;
             site_020263f0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 4, true);
             Memory.Write32(ctx.R13 + 4u, ctx.R0);
             uint gen298 = ctx.R7;
             uint gen299 = 0u;
@@ -734,7 +734,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710284u))
                 return;
             site_020263f4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 4, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 4, true);
             // FUN_0201B5D4 fills SP+8 on the same pattern. On failure the handle is released with
             // FUN_02026CE8 and SP+4 is cleared.
             ctx.R0 = Loads.Word(ctx.R13 + 4u);
@@ -747,7 +747,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710292u))
                 return;
             site_020263f8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 2, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 2, true);
             uint gen312 = ctx.R0;
             uint gen313 = 0u;
             uint gen314 = gen312 - gen313;
@@ -760,7 +760,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33710310u, true);
                 goto site_02026400;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 3, true);
             ctx.R0 = Loads.Word(ctx.R13 + 4u);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713384u, true);
             ctx.R14 = 33710303u;
@@ -770,7 +770,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710302u))
                 return;
             site_020263fc:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 1, allowWait: true) + CPUTiming.FetchCycles(33710304u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710272u, 1, true) + CPUTiming.FetchCycles(33710304u, 3, true);
             uint gen318 = 0u;
             ctx.N = (int)gen318 < 0;
             ctx.Z = gen318 == 0u;
@@ -784,7 +784,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710310u))
                 return;
             site_02026400:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710304u, 6, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710304u, 6, true);
             // First copy: R0 and R2 are the words at +20 and +16 of the block stored at SP+20, and
             // R1 is the second entry argument.
             ctx.R2 = Loads.Word(ctx.R13 + 20u);
@@ -807,7 +807,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710322u))
                 return;
             site_02026404:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710304u, 7, allowWait: true) + CPUTiming.FetchCycles(33710336u, 1, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710304u, 7, true) + CPUTiming.FetchCycles(33710336u, 1, true);
             // Second copy: R0 is the word at +12 of the block stored at SP+8, and R1 is the third
             // entry argument.
             ctx.R2 = Loads.Word(ctx.R13 + 8u);
@@ -834,7 +834,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710338u))
                 return;
             site_02026408:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710336u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710336u, 3, true);
             // Tears down the second group (SP+0) with FUN_02026730 before the first (SP+12) with
             // FUN_0202674C, the reverse of load order.
             ctx.R0 = ctx.R13;
@@ -846,7 +846,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710344u))
                 return;
             site_0202640c:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33710336u, 3, allowWait: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33710336u, 3, true);
             ctx.R0 = ctx.R13 + 12u;
             Scheduler.Cycles += CPUTiming.JumpCycles(33711948u, true);
             ctx.R14 = 33710351u;
@@ -856,7 +856,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33710350u))
                 return;
             site_02026410:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33710336u, 3, allowWait: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33710336u, 3, true);
             // Drops the 984 bytes of locals, then pops R3–R7 and the return target from the
             // offsets the prologue wrote.
             ctx.R13 += 508u;
@@ -869,7 +869,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(gen348 + 12u);
             ctx.R7 = Memory.Read32(gen348 + 16u);
             uint target_02026414 = Memory.Read32(gen348 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(gen348, 6, allowWait: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(gen348, 6, false);
             ctx.R13 = gen347 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(target_02026414, (target_02026414 & 1u) != 0);
             // A popped target equal to the entry return address is an ordinary return. Other

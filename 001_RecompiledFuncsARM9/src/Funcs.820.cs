@@ -98,7 +98,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(v1 + 16u, v5);
                 // The five pushed words are sequential stores, so the sequential saving is
                 // subtracted once for the group.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(v1, 5, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(v1, 5, true);
                 ctx.R13 = v0 - 20u;
                 UInt32 v6 = ctx.R13;
                 // Local frame of 132 bytes. sp+0..31 are the outgoing stack arguments for
@@ -1454,7 +1454,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(v509 + 8u);
                     ctx.R7 = Memory.Read32(v509 + 12u);
                     UInt32 v510 = Memory.Read32(v509 + 16u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(v509, 5, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(v509, 5, false);
                     ctx.R13 = v508 + 20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v510, (v510 & 1u) != 0u);
                     // A popped address equal to the guard is a normal return to the caller.

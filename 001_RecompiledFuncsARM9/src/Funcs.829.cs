@@ -5,7 +5,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
 using SR = System.RuntimeMethodHandle;
-using NTRModern.Rom;
 
 public static unsafe partial class Funcs
 {

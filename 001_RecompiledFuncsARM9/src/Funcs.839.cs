@@ -34,7 +34,7 @@ public static partial class Funcs
                     goto L_0200348C;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 4, true);
 
             Recomp.NoteBlock(ctx, 0x02003460);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -46,7 +46,7 @@ public static partial class Funcs
                 Memory.Write32(temp_r13_4 - 0x8, ctx.R6);
                 Memory.Write32(temp_r13_4 - 0x4, ctx.R14);
                 // The saving for a four-word sequential store is subtracted from the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x10, 4, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_4 - 0x10, 4, true);
                 ctx.R13 = temp_r13_4 - 0x10;
             }
 
@@ -74,7 +74,7 @@ public static partial class Funcs
                 return;
 
             L_02003468:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 6, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 6, true);
 
             // Holds FUN_02004984's result across the later calls, where it becomes FUN_02004998's
             // argument.
@@ -100,7 +100,7 @@ public static partial class Funcs
                 goto L_0200347E;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 5, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 5, true);
 
             ctx.R0 = ctx.R5;
             {
@@ -124,7 +124,7 @@ public static partial class Funcs
                 return;
 
             L_0200347E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 1, arm: true) + CPUTiming.FetchCycles(0x02003480u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003460u, 1, true) + CPUTiming.FetchCycles(0x02003480u, 3, true);
 
             {
                 var value = 0u;
@@ -143,7 +143,7 @@ public static partial class Funcs
                 return;
 
             L_02003486:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02003480u, 3, true);
 
             {
                 var lhs = ctx.R6;
@@ -165,7 +165,7 @@ public static partial class Funcs
                 return;
 
             L_0200348C:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02003480u, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02003480u, 1, true);
 
             {
                 var temp_r13_235 = ctx.R13;
@@ -173,7 +173,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(temp_r13_235 + 0x4);
                 ctx.R6 = Memory.Read32(temp_r13_235 + 0x8);
                 var temp_r15_235 = Memory.Read32(temp_r13_235 + 0xC);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_235, 4, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r13_235, 4, false);
                 ctx.R13 = temp_r13_235 + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_r15_235, (temp_r15_235 & 1) != 0);
                 if ((temp_r15_235 & ~1u) != returnAddress)

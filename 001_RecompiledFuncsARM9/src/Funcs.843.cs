@@ -24,7 +24,7 @@ public static partial class Funcs {
                 if (TakePendingResume(0x020272b6)) goto L0;
                 if (TakePendingResume(0x020272e6)) goto L1;
             }
-            Scheduler.Cycles += FetchCycles(0x020272a0, (byte)9, isData: true);
+            Scheduler.Cycles += FetchCycles(0x020272a0, (byte)9, true);
             NoteBlock(ctx, 0x020272a4);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020272a4);
             // R1–R3 are pushed only to reserve three stack words. The outgoing stack arguments
@@ -59,7 +59,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020272b6)) return;
         L0:
-            Scheduler.Cycles += FetchCycles(0x020272a0, (byte)5, isData: true) + FetchCycles(0x020272c0, (byte)16, isData: true) + FetchCycles(0x020272e0, (byte)3, isData: true);
+            Scheduler.Cycles += FetchCycles(0x020272a0, (byte)5, true) + FetchCycles(0x020272c0, (byte)16, true) + FetchCycles(0x020272e0, (byte)3, true);
             ctx.R1 = ctx.R5;
             ctx.R1 = ctx.R1 - 48;
             // Both offsets are 312 (360 − 48), so the next read fetches the halfword just stored.
@@ -103,7 +103,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020272e6)) return;
         L1:
-            Scheduler.Cycles += 1 + FetchCycles(0x020272e0, (byte)1, isData: true);
+            Scheduler.Cycles += 1 + FetchCycles(0x020272e0, (byte)1, true);
             uint pop_base = ctx.R13;
             ctx.R1 = Read32(pop_base);
             ctx.R2 = Read32(pop_base + 4u);
@@ -111,7 +111,7 @@ public static partial class Funcs {
             ctx.R4 = Read32(pop_base + 12u);
             ctx.R5 = Read32(pop_base + 16u);
             var return_pop = Read32(pop_base + 20u);
-            Scheduler.Cycles -= SequentialSaving(pop_base, 6, isData: false);
+            Scheduler.Cycles -= SequentialSaving(pop_base, 6, false);
             ctx.R13 = pop_base + 24u;
             Scheduler.Cycles += JumpCycles(return_pop, (return_pop & 1u) != 0u);
             // A popped address inside 0x020272A6..0x020272F7 raises JumpError. Any other mismatch

@@ -4,9 +4,9 @@ using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Clears bit 15 of the 16-bit register at 0x04000304 and sets it from bit 0 of R0,
@@ -19,7 +19,7 @@ namespace RecompiledFuncs.ARM9
                 // The entry link register without its Thumb bit. A return to this address ends the
                 // routine normally, and any other target is handled as a jump elsewhere.
                 uint startingMode = ctx.R14 & ~(uint)0x1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02028440, 4, isCode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02028460, 4, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02028440, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02028460, 4, true);
                 NoteBlock(ctx, 0x02028458);
                 // Pending scheduler events are serviced only at block starts, after that block's
                 // fetch cycles are charged.
@@ -212,7 +212,7 @@ namespace RecompiledFuncs.ARM9
             {
                 NoteEntry(0x020284c8);
                 uint startingMode = ctx.R14 & ~(uint)0x1;
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020284c0, 1, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020284c0, 1, true);
                 NoteBlock(ctx, 0x020284c8);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) HandleEvents(ctx, 0x020284c8);
                 uint target = ctx.R14;

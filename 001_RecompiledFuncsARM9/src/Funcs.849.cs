@@ -49,7 +49,7 @@ public static partial class Funcs
                     goto bb_33720470_2;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 10, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 10, true);
             Recomp.NoteBlock(ctx, 33720320u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720320u);
             // Saves R3, R4, R5 and LR (16 bytes). Both exits at bb_33720462_2 and bb_33720470_2
@@ -60,7 +60,7 @@ public static partial class Funcs
             Memory.Write32(addr_ + 0x4u, ctx.R4);
             Memory.Write32(addr_ + 0x8u, ctx.R5);
             Memory.Write32(addr_ + 0xCu, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_, 4, secure: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_, 4, true);
             ctx.R13 = addr_sp - 0x10u;
             // From here R0 holds the object itself, and every handler call receives it in R0.
             ctx.R0 = Loads.Word((ctx.R0 + 0u));
@@ -79,10 +79,10 @@ public static partial class Funcs
             ctx.Z = val == 0u;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720470u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720470u, true);
                 goto bb_33720470_2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 3, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 3, true);
             // Bits 11-15 of the packed word. When they are zero, the handler is called at once and
             // no countdown is done.
             ctx.R2 = ctx.R3 << 16;
@@ -93,10 +93,10 @@ public static partial class Funcs
             ctx.R2 = r2_3;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720464u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720464u, true);
                 goto bb_33720464_2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 3, nonsequential: true)+CPUTiming.FetchCycles(33720352u, 10, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720320u, 3, true)+CPUTiming.FetchCycles(33720352u, 10, true);
             ctx.R2 = ctx.R3;
             // Decrements the 4-bit field at bits 3-6 and writes it back under mask 0x78. Only 4
             // bits are kept, so 0 would wrap to 15. Example: word 0x28 (field 5) becomes 0x20
@@ -122,10 +122,10 @@ public static partial class Funcs
             // bb_33720448_2 remains.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720448u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720448u, true);
                 goto bb_33720448_2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 3, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 3, true);
             // The countdown hit zero, so bit 2 flips. R5 receives the new value: 0 when the bit
             // was set, 1 when it was clear.
             ctx.R2 = ctx.R3 << 29;
@@ -134,20 +134,20 @@ public static partial class Funcs
             ctx.R2 = r2_25;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720382u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720382u, true);
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 2, nonsequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 2, true);
                 ctx.R5 = 1u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720384u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720384u, true);
                 goto bb_33720384_2;
             }
         bb_33720382_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 1, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720352u, 1, true);
             ctx.R5 = 0u;
         bb_33720384_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720384u, 12, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720384u, 12, true);
             // Re-read because the word was rewritten at offset 20 just before.
             ctx.R4 = Loads.Word((ctx.R0 + 20u));
             ctx.R2 = 0x4u;
@@ -164,14 +164,14 @@ public static partial class Funcs
             ctx.R2 = r2_31;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720428u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720428u, true);
                 goto bb_33720428_2;
             }
             // When the flag turns on, the counter at bits 11-15 drops by one, and 0xFFFF07FF
             // clears its old value first. On the straight path it was already checked nonzero, so
             // it does not wrap. A counter of 1 ends at 0, which sends later calls down the
             // direct-handler path.
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720384u, 4, nonsequential: true)+CPUTiming.FetchCycles(33720416u, 6, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720384u, 4, true)+CPUTiming.FetchCycles(33720416u, 6, true);
             ctx.R4 = Loads.Word(ctx.R3);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33720472u);
             ctx.R2 = 0xFFFF07FFu;
@@ -186,7 +186,7 @@ public static partial class Funcs
         // Reloads the countdown: bits 7-10 are copied into bits 3-6. Example: reload 6 gives bits
         // 3-6 = 6, that is 0x30.
         bb_33720428_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720416u, 10, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720416u, 10, true);
             ctx.R4 = Loads.Word((ctx.R0 + 20u));
             ctx.R3 = 0x78u;
             var val_5 = ctx.R4;
@@ -203,7 +203,7 @@ public static partial class Funcs
             Memory.Write32((ctx.R0 + 20u), ctx.R2);
         // The handler runs here only when bit 2 of the packed word is set.
         bb_33720448_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 4, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 4, true);
             ctx.R2 = Loads.Word((ctx.R0 + 20u));
             ctx.R2 = ctx.R2 << 29;
             var r2_48 = ctx.R2 >>> 31;
@@ -213,10 +213,10 @@ public static partial class Funcs
             ctx.R2 = r2_48;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720470u, secure: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720470u, true);
                 goto bb_33720470_2;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 3, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 3, true);
             // The handler address is read from offset 16 of the word the object starts with.
             ctx.R2 = Loads.Word(ctx.R0);
             ctx.R2 = Loads.Word((ctx.R2 + 16u));
@@ -230,14 +230,14 @@ public static partial class Funcs
             // unwinding.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33720462u)) return;
         bb_33720462_2:
-            Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720448u, 1, nonsequential: true);
+            Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720448u, 1, true);
             uint addr_sp_2 = ctx.R13;
             uint addr_2 = addr_sp_2;
             ctx.R3 = Memory.Read32(addr_2);
             ctx.R4 = Memory.Read32((addr_2 + 4u));
             ctx.R5 = Memory.Read32((addr_2 + 8u));
             uint addr_3 = Memory.Read32((addr_2 + 12u));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_2, 4, secure: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_2, 4, false);
             ctx.R13 = addr_sp_2 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(addr_3, thumb: (addr_3 & 1u) != 0u);
             // A popped address equal to the caller's LR is a plain return. Known labels jump back
@@ -274,7 +274,7 @@ public static partial class Funcs
                     }
             }
         bb_33720464_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 3, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 3, true);
             ctx.R2 = Loads.Word(ctx.R0);
             ctx.R2 = Loads.Word((ctx.R2 + 16u));
             var addr_5 = ctx.R2;
@@ -284,14 +284,14 @@ public static partial class Funcs
             Recomp.LookupFunc(addr_5)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33720470u)) return;
         bb_33720470_2:
-            Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720448u, 1, nonsequential: true);
+            Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720448u, 1, true);
             uint addr_sp_4 = ctx.R13;
             uint addr_7 = addr_sp_4;
             ctx.R3 = Memory.Read32(addr_7);
             ctx.R4 = Memory.Read32((addr_7 + 4u));
             ctx.R5 = Memory.Read32((addr_7 + 8u));
             uint addr_8 = Memory.Read32((addr_7 + 12u));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_7, 4, secure: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_7, 4, false);
             ctx.R13 = addr_sp_4 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(addr_8, thumb: (addr_8 & 1u) != 0u);
             if ((addr_8 & ~1u) == target)
@@ -335,7 +335,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33720476u);
             uint target = (ctx.R14 & ~1u);
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 1, nonsequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720448u, 1, true);
             Recomp.NoteBlock(ctx, 33720476u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720476u);
             var addr = ctx.R14;
@@ -361,7 +361,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33720480u);
             uint target = (ctx.R14 & ~1u);
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720480u, 4, nonsequential: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720480u, 4, false);
             Recomp.NoteBlock(ctx, 33720480u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720480u);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33720496u);
@@ -409,7 +409,7 @@ public static partial class Funcs
                     goto bb_33720620_2;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720480u, 3, nonsequential: false)+CPUTiming.FetchCycles(33720512u, 8, nonsequential: false)+CPUTiming.FetchCycles(33720544u, 1, nonsequential: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720480u, 3, false)+CPUTiming.FetchCycles(33720512u, 8, false)+CPUTiming.FetchCycles(33720544u, 1, false);
             Recomp.NoteBlock(ctx, 33720500u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720500u);
             // Pushes R2-R6 and LR (24 bytes). The loop below uses the slots at sp and sp+4 as
@@ -422,7 +422,7 @@ public static partial class Funcs
             Memory.Write32(addr_ + 0xCu, ctx.R5);
             Memory.Write32(addr_ + 0x10u, ctx.R6);
             Memory.Write32(addr_ + 0x14u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_, 6, secure: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_, 6, true);
             ctx.R13 = addr_sp - 0x18u;
             // Mask 0x1F00 clears bits 8-12 in the word at 0x04000000 and the one at 0x04001000.
             // This happens before the call.
@@ -439,14 +439,14 @@ public static partial class Funcs
             // the end.
             ctx.R4 = 0x0u;
             // R4 and R5 are used after this call, which relies on them being callee-saved.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33560636u, secure: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33560636u, true);
             ctx.R14 = 0x20288E4u;
             Recomp.PushActiveCall(0x20288E4u);
             Funcs.FUN_0200183C(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33720548u)) return;
         bb_33720548_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720544u, 7, nonsequential: false)+CPUTiming.FetchCycles(33720576u, 7, nonsequential: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720544u, 7, false)+CPUTiming.FetchCycles(33720576u, 7, false);
             ctx.R0 = Loads.Word(ctx.R5);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33720700u);
             ctx.R3 = 0x400100Eu;
@@ -469,7 +469,7 @@ public static partial class Funcs
             ctx.R1 = 0xC0000C00u;
             Memory.Write16(ctx.R3, (ushort)ctx.R2);
         bb_33720604_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720576u, 1, nonsequential: false)+CPUTiming.FetchCycles(33720608u, 3, nonsequential: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720576u, 1, false)+CPUTiming.FetchCycles(33720608u, 3, false);
             Recomp.NoteBlock(ctx, 33720604u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720604u);
             // Outer loop, with R0 running 0 to 2. R6 = 0xC0000C00 | R0<<6, so the added part is 0,
@@ -479,7 +479,7 @@ public static partial class Funcs
             ctx.R12 = ctx.R4;
             ctx.R6 = ctx.R2 | ctx.R1;
         bb_33720620_2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33720608u, 5, nonsequential: false)+CPUTiming.FetchCycles(33720640u, 8, nonsequential: false)+CPUTiming.FetchCycles(33720672u, 1, nonsequential: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33720608u, 5, false)+CPUTiming.FetchCycles(33720640u, 8, false)+CPUTiming.FetchCycles(33720672u, 1, false);
             Recomp.NoteBlock(ctx, 33720620u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33720620u);
             // Inner loop, with R12 running 0 to 3. The second word is 0xF000 | R0<<8 | R12<<3, and
@@ -510,12 +510,12 @@ public static partial class Funcs
             // Signed compare: loop while R12 < 4.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33720620u, secure: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33720620u, false);
                 goto bb_33720620_2;
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33720672u, 3, nonsequential: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33720672u, 3, false);
                 ctx.R0 = ctx.R0 + 1u;
                 var val_16 = ctx.R0;
                 var val_17 = 0x3u;
@@ -528,12 +528,12 @@ public static partial class Funcs
                 // the counters live only in R0 and R12.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33720604u, secure: false);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33720604u, false);
                     goto bb_33720604_2;
                 }
                 else
                 {
-                    Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720672u, 3, nonsequential: false);
+                    Scheduler.Cycles += 1+CPUTiming.FetchCycles(33720672u, 3, false);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(33720712u);
                     ctx.R0 = 34768708u;
                     // Clears the halfword at offset 10 of the same fixed base used by
@@ -547,7 +547,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32((addr_8 + 12u));
                     ctx.R6 = Memory.Read32((addr_8 + 16u));
                     uint addr_9 = Memory.Read32((addr_8 + 20u));
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_8, 6, secure: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_8, 6, false);
                     ctx.R13 = addr_sp_6 + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(addr_9, thumb: (addr_9 & 1u) != 0u);
                     if ((addr_9 & ~1u) == target)

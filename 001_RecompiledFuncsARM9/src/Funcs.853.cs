@@ -47,7 +47,7 @@ public static partial class Funcs {
 
             // Save
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, true);
             // SP is lowered only after both stores. The frame is addressed through the local sp
             // rather than ctx.R13.
             ctx.R13 -= 8;
@@ -135,7 +135,7 @@ public static partial class Funcs {
             // The return target comes from the stack slot, not ctx.R14, because the nested calls
             // overwrote R14.
             uint targetAddress = Memory.Read32(sp_copy + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_copy, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_copy, 2, false);
             ctx.R13 = r13 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetAddress, thumb: (targetAddress & 1) != 0);
             // A popped target other than the caller's return address is followed as an indirect
@@ -185,7 +185,7 @@ public static partial class Funcs {
 
             // Save
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, true);
             ctx.R13 -= 8;
 
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02_0290B8);
@@ -243,7 +243,7 @@ public static partial class Funcs {
             uint sp_copy = r13;
             ctx.R4 = Memory.Read32(sp_copy);
             uint targetAddress = Memory.Read32(sp_copy + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_copy, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_copy, 2, false);
             ctx.R13 = r13 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetAddress, thumb: (targetAddress & 1) != 0);
             if ((targetAddress & ~(uint)0b1) != returnAddress) {
@@ -440,7 +440,7 @@ public static partial class Funcs {
 
             // Save
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, true);
             ctx.R13 -= 24;
 
             // This computes R1 minus R2 for each of the three words, with wrapping unsigned
@@ -454,7 +454,7 @@ public static partial class Funcs {
             ctx.R12 = Memory.Read32(address + 4);
             // The two-word load is counted as one sequential transfer, so its cycle cost is taken
             // back.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R12 -= ctx.R3;
             ctx.R3 = Loads.Word(ctx.R1 + 8);
             ctx.R2 = Loads.Word(ctx.R2 + 8);
@@ -472,13 +472,13 @@ public static partial class Funcs {
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4);
             ctx.R2 = Memory.Read32(address + 8);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 3, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 3, false);
             // The destination is written only after all inputs are read, so R0 may alias R1 or R2.
             address = ctx.R3;
             Memory.Write32(address, ctx.R0);
             Memory.Write32(address + 4, ctx.R1);
             Memory.Write32(address + 8, ctx.R2);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 3, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 3, true);
             uint r13 = ctx.R13;
             address = r13;
             ctx.R0 = Memory.Read32(address);
@@ -487,7 +487,7 @@ public static partial class Funcs {
             ctx.R3 = Memory.Read32(address + 12);
             ctx.R4 = Memory.Read32(address + 16);
             uint targetAddress = Memory.Read32(address + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
             ctx.R13 = r13 + 24;
 
             // Epilogue
@@ -571,7 +571,7 @@ public static partial class Funcs {
 
             // Save
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, true);
             ctx.R13 -= 8;
 
             // Only the 0x020FAC14 value is stored here, before the first call. There is no earlier
@@ -614,7 +614,7 @@ public static partial class Funcs {
             sp = r13;
             ctx.R4 = Memory.Read32(sp);
             uint targetAddress = Memory.Read32(sp + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, false);
             ctx.R13 = r13 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetAddress, thumb: (targetAddress & 1) != 0);
             if ((targetAddress & ~(uint)0b1) != returnAddress) {

@@ -5,13 +5,8 @@ using Loads = LibRecomp.ARM9.Loads;
 using Stores = LibRecomp.ARM9.Stores;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.CP15;
-using static NTRModern.ARM9.Hardware;
-using static NTRModern.ARM9.Interpreter;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.Swi;
-using static NTRModern.ARM9.NDSCartridgeSlot;
-using static NTRModern.ARM9.NDSCartridgeSlotSPI;
 using OP = LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9

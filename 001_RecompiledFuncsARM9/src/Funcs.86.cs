@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Entry point for one routine run against the emulated registers in ctx. Every value it

@@ -56,7 +56,7 @@ public static partial class Funcs
             Memory.Write32(addr_1 + 12u, ctx.R6);
             Memory.Write32(addr_1 + 16u, ctx.R7);
             Memory.Write32(addr_1 + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, length: 6, startsWithLoad: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 6, true);
             ctx.R13 = ptr_0 - 24u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33724820u);
             ctx.R4 = 34771552u;
@@ -67,7 +67,7 @@ public static partial class Funcs
             // Same value: skip all work and return it as it is.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724816u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724816u, true);
                 goto L18;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33724544u, 2, true);
@@ -90,7 +90,7 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_3 ^ op1_4) & (op0_3 ^ result_5))) < 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724570u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724570u, true);
                 goto L0;
             }
             L1:
@@ -98,7 +98,7 @@ public static partial class Funcs
             Recomp.NoteBlock(ctx, 33724576u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { Recomp.HandleEvents(ctx, 33724576u); }
             // The call repeats until it returns nonzero in R0.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33723364u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33723364u, true);
             // Bit 0 is set in the return address so the callee returns in Thumb state.
             // PushActiveCall records this frame's resume point.
             ctx.R14 = 33724581u;
@@ -119,7 +119,7 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_6 ^ op1_7) & (op0_6 ^ result_8))) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724576u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724576u, true);
                 goto L1;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33724576u, 3, true);
@@ -135,11 +135,11 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_9 ^ op1_10) & (op0_9 ^ result_11))) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724664u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724664u, true);
                 goto L10;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33724576u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33564784u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33564784u, true);
             ctx.R14 = 33724595u;
             Recomp.PushActiveCall(33724594u);
             Funcs.FUN_02002870(ctx);
@@ -151,7 +151,7 @@ public static partial class Funcs
             // nonzero. The input path hands them back in reverse order (12, 20, 16) and then
             // clears offset 28.
             Memory.Write32(ctx.R4 + (uint)(sbyte)16, ctx.R0);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33564800u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33564800u, true);
             ctx.R14 = 33724601u;
             Recomp.PushActiveCall(33724600u);
             Funcs.FUN_02002880(ctx);
@@ -170,11 +170,11 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_12 ^ op1_13) & (op0_12 ^ result_14))) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724614u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724614u, true);
                 goto L6;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33724608u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33564848u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33564848u, true);
             ctx.R14 = 33724613u;
             Recomp.PushActiveCall(33724612u);
             Funcs.FUN_020028B0(ctx);
@@ -188,7 +188,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33724824u);
             ctx.R6 = 34771584u;
             ctx.R7 = 24u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33724654u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33724654u, true);
             goto L9;
             L7:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724608u, 5, true);
@@ -206,7 +206,7 @@ public static partial class Funcs
             ctx.C = result_18 < op0_16;
             ctx.V = unchecked((int)((op0_16 ^ result_18) & (op1_17 ^ result_18))) < 0;
             ctx.R0 = result_18;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33723972u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33723972u, true);
             ctx.R14 = 33724631u;
             Recomp.PushActiveCall(33724630u);
             Funcs.FUN_02029644(ctx);
@@ -226,7 +226,7 @@ public static partial class Funcs
             ctx.Z = op0_20 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724654u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724654u, true);
             }
             else
             {
@@ -256,11 +256,11 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_21 ^ op1_22) & (op0_21 ^ result_23))) < 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724620u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724620u, true);
                 goto L7;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33724640u, 1, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33724812u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33724812u, true);
             goto L17;
             L10:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724640u, 4, true) + CPUTiming.FetchCycles(33724672u, 16, true) + CPUTiming.FetchCycles(33724704u, 16, true);
@@ -316,7 +316,7 @@ public static partial class Funcs
             Memory.Write16(ctx.R1, (ushort)ctx.R3);
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724748u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724748u, true);
             }
             else
             {
@@ -341,7 +341,7 @@ public static partial class Funcs
             ctx.Z = op0_25 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724760u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724760u, true);
             }
             else
             {
@@ -350,7 +350,7 @@ public static partial class Funcs
                 ctx.R0 = 34771352u;
                 ctx.R1 = 0u;
                 Memory.Write16(ctx.R0, (ushort)ctx.R1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724784u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724784u, true);
                 goto L13;
             }
             L12:
@@ -365,7 +365,7 @@ public static partial class Funcs
             ctx.Z = op0_26 == 0u;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724784u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724784u, true);
             }
             else
             {
@@ -393,13 +393,13 @@ public static partial class Funcs
             ctx.V = unchecked((int)((op0_27 ^ op1_28) & (op0_27 ^ result_29))) < 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33724796u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33724796u, true);
             }
             else
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(33724768u, 3, true);
                 ctx.R0 = Loads.Word(ctx.R4 + (uint)(sbyte)12);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33564624u, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33564624u, true);
                 ctx.R14 = 33724797u;
                 Recomp.PushActiveCall(33724796u);
                 Funcs.FUN_020027D0(ctx);
@@ -409,7 +409,7 @@ public static partial class Funcs
             L14:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724768u, 2, true) + CPUTiming.FetchCycles(33724800u, 1, true);
             ctx.R0 = Loads.Word(ctx.R4 + (uint)(sbyte)20);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33564320u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33564320u, true);
             ctx.R14 = 33724803u;
             Recomp.PushActiveCall(33724802u);
             Funcs.FUN_020026A0(ctx);
@@ -418,7 +418,7 @@ public static partial class Funcs
             L15:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724800u, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + (uint)(sbyte)16);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33564068u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33564068u, true);
             ctx.R14 = 33724809u;
             Recomp.PushActiveCall(33724808u);
             Funcs.FUN_020025A4(ctx);
@@ -435,7 +435,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R4 + (uint)(sbyte)28, ctx.R0);
             L17:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724800u, 2, true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33723404u, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33723404u, true);
             ctx.R14 = 33724817u;
             Recomp.PushActiveCall(33724816u);
             Funcs.FUN_0202940C(ctx);
@@ -461,7 +461,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(addr_35 + 12u);
                 ctx.R7 = Memory.Read32(addr_35 + 16u);
                 uint target_36 = Memory.Read32(addr_35 + 20u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_35, length: 6, startsWithLoad: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_35, 6, false);
                 ctx.R13 = sp_34 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_36, (target_36 & 1u) != 0u);
                 if ((target_36 & ~1u) == maskedReturnTarget)

@@ -4,7 +4,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Coprocessor;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
@@ -28,7 +27,7 @@ public static partial class Funcs {
 				if (TakePendingResume(0x0202_9AB6)) goto L0x0202_9AB6;
 				if (TakePendingResume(0x0202_9AEE)) goto L0x0202_9AEE;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9A60, 4, isCode: true)+CPUTiming.FetchCycles(0x0202_9A80, 9, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9A60, 4, true)+CPUTiming.FetchCycles(0x0202_9A80, 9, true);
 			NoteBlock(ctx, 0x0202_9A78u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x0202_9A78);
 			uint t1 = ctx.R13;
@@ -64,7 +63,7 @@ public static partial class Funcs {
 			if (!ctx.Z) {
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0202_9AB6, true);
 			} else {
-				Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9A80, 7, isCode: true)+CPUTiming.FetchCycles(0x0202_9AA0, 11, isCode: true);
+				Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9A80, 7, true)+CPUTiming.FetchCycles(0x0202_9AA0, 11, true);
 			// Sizes are the low 30 bits, and the top two bits of this block are kept. For example,
 			// 0x40000010 plus a neighbour's 0x00000020 gives 0x40000030. A sum past 30 bits wraps
 			// inside the field.
@@ -106,7 +105,7 @@ public static partial class Funcs {
 			}
 			}
 			L0x0202_9AB6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AA0, 4, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AA0, 4, true);
 			ctx.R2 = Word(ctx.R5);
 			ctx.R3 = Word(ctx.R2+12U);
 			uint t10 = ctx.R3 >> 31;
@@ -119,7 +118,7 @@ public static partial class Funcs {
 			} else {
 			// This merges in the other direction. The +0 neighbour absorbs this block's size and
 			// keeps its own top two bits.
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AA0, 1, isCode: true)+CPUTiming.FetchCycles(0x0202_9AC0, 16, isCode: true)+CPUTiming.FetchCycles(0x0202_9AE0, 7, isCode: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0202_9AA0, 1, true)+CPUTiming.FetchCycles(0x0202_9AC0, 16, true)+CPUTiming.FetchCycles(0x0202_9AE0, 7, true);
 			ctx.R0 = 3U;
 			ctx.R0 = (uint)((int)ctx.R0 << 30);
 			ctx.R1 = ctx.R3;
@@ -162,7 +161,7 @@ public static partial class Funcs {
 			}
 			}
 			L0x0202_9AEE:
-			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9AE0, 1, isCode: true);
+			Scheduler.Cycles += 1L+CPUTiming.FetchCycles(0x0202_9AE0, 1, true);
 			uint t14 = ctx.R13;
 			uint t15 = t14;
 			ctx.R3 = Read32(t15);
@@ -171,7 +170,7 @@ public static partial class Funcs {
 			ctx.R6 = Read32(t15+12U);
 			ctx.R7 = Read32(t15+16U);
 			uint t16 = Read32(t15+20U);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(t15, 6, isCode: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(t15, 6, false);
 			ctx.R13 = t14+24;
 			Scheduler.Cycles += CPUTiming.JumpCycles(t16, (t16 & 1) != 0);
 			// t0 is the entry link with bit 0 cleared. A saved return equal to it is an ordinary

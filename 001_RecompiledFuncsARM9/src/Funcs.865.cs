@@ -57,7 +57,7 @@ public static partial class Funcs
                 }
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 9, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 9, true);
             Recomp.NoteBlock(ctx, 0x0202A080);
 
             // In this code events are serviced only at block starts, so cycles spent inside a
@@ -77,7 +77,7 @@ public static partial class Funcs
             Memory.Write32(_op_saddr + 12, ctx.R14);
             // Credits back cycles because the four stores form one sequential burst; the block's
             // fetch cost was already charged above.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, true);
             ctx.R13 = _op_sp - 16;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A0D4);
             ctx.R0 = 0x0212C280;
@@ -93,10 +93,10 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A0DC);
             ctx.R0 = 0x0212C284;
             ctx.R4 = Loads.Word(ctx.R0 + ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0A0, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0A0, true);
             goto L_0202A0A0;
         L_0202A092:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 6, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 6, true);
             Recomp.NoteBlock(ctx, 0x0202A092);
 
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -121,7 +121,7 @@ public static partial class Funcs
                 ctx.V = (int)(((_s1 ^ _r) & (_s2 ^ _r)) & 0x80000000u) != 0;
                 ctx.R1 = _r;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0E8, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0E8, true);
             // Bit 0 set in the link value marks a Thumb return. retaddr and the epilogue strip
             // that bit before comparing addresses.
             ctx.R14 = 0x0202A09F;
@@ -135,10 +135,10 @@ public static partial class Funcs
             }
 
         L_0202A09E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A080, 1, true);
             ctx.R5 = ctx.R5 + 1;
         L_0202A0A0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 4);
             uint _op_lhs = ctx.R5;
             uint _op_rhs = ctx.R0;
@@ -150,18 +150,18 @@ public static partial class Funcs
             // reloaded on every pass.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A092, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A092, true);
                 goto L_0202A092;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, true);
             ctx.R5 = 0;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A0E0);
             ctx.R6 = 0x0212C298;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0BA, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0BA, true);
             goto L_0202A0BA;
         L_0202A0AC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 6, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 6, true);
             Recomp.NoteBlock(ctx, 0x0202A0AC);
 
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -183,7 +183,7 @@ public static partial class Funcs
                 ctx.V = (int)(((_s1 ^ _r) & (_s2 ^ _r)) & 0x80000000u) != 0;
                 ctx.R1 = _r;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0E8, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0E8, true);
             ctx.R14 = 0x0202A0B9;
             Recomp.PushActiveCall(0x0202A0B8);
             Funcs.FUN_0202A0E8(ctx);
@@ -195,10 +195,10 @@ public static partial class Funcs
             }
 
         L_0202A0B8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 1, true);
             ctx.R5 = ctx.R5 + 1;
         L_0202A0BA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0A0, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 8);
             uint _op_lhs_u_1 = ctx.R5;
             uint _op_rhs_u_1 = ctx.R0;
@@ -209,11 +209,11 @@ public static partial class Funcs
             // each pass.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0AC, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0AC, true);
                 goto L_0202A0AC;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0C0, 8, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0C0, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A0D4);
             ctx.R0 = 0x0212C280;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A0E4);
@@ -238,7 +238,7 @@ public static partial class Funcs
                 ctx.R0 = _r;
             }
             // FUN_0202A048 receives in R0 the 36-byte slot for the index read just above.
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A048, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A048, true);
             ctx.R14 = 0x0202A0D1;
             Recomp.PushActiveCall(0x0202A0D0);
             Funcs.FUN_0202A048(ctx);
@@ -250,14 +250,14 @@ public static partial class Funcs
             }
 
         L_0202A0D0:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A0C0, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A0C0, 1, true);
             uint _op_sp_u_1 = ctx.R13;
             uint _op_saddr_u_1 = _op_sp_u_1;
             ctx.R4 = Memory.Read32(_op_saddr_u_1);
             ctx.R5 = Memory.Read32(_op_saddr_u_1 + 4);
             ctx.R6 = Memory.Read32(_op_saddr_u_1 + 8);
             uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, arm: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, false);
             ctx.R13 = _op_sp_u_1 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
             // A popped address that differs from R14 on entry means the saved slot was changed
@@ -334,7 +334,7 @@ public static partial class Funcs
                 }
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 5, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 5, true);
             Recomp.NoteBlock(ctx, 0x0202A0E8);
 
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -348,17 +348,17 @@ public static partial class Funcs
             Memory.Write32(_op_saddr + 4, ctx.R5);
             Memory.Write32(_op_saddr + 8, ctx.R6);
             Memory.Write32(_op_saddr + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, arm: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, true);
             ctx.R13 = _op_sp - 16;
             // The head (R0) and the value passed to every call (R1) move into R5 and R4, which
             // this frame saves, so they survive the calls.
             ctx.R5 = ctx.R0;
             ctx.R4 = ctx.R1;
             ctx.R1 = Loads.Word(ctx.R5 + 16);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0FC, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0FC, true);
             goto L_0202A0FC;
         L_0202A0F2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 4, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 4, true);
             Recomp.NoteBlock(ctx, 0x0202A0F2);
 
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -379,7 +379,7 @@ public static partial class Funcs
             // The next link is read before the call, so the walk does not depend on what the call
             // leaves in the current node.
             ctx.R6 = Loads.Word(ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02029AF8, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02029AF8, true);
             ctx.R14 = 0x0202A0FB;
             Recomp.PushActiveCall(0x0202A0FA);
             Funcs.FUN_02029AF8(ctx);
@@ -391,13 +391,13 @@ public static partial class Funcs
             }
 
         L_0202A0FA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 1, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 1, true);
             ctx.R1 = ctx.R6;
         // The list is circular around the head in R5. The walk starts at the word at R5+16,
         // follows the link at offset 0 of each node, and stops when a link points back to R5. If
         // R5+16 already holds R5, FUN_02029AF8 is never called.
         L_0202A0FC:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 2, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A0E0, 2, true);
             {
                 uint _s1 = ctx.R1;
                 uint _s2 = ctx.R5;
@@ -406,11 +406,11 @@ public static partial class Funcs
             }
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0F2, arm: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0202A0F2, true);
                 goto L_0202A0F2;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A100, 7, arm: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0202A100, 7, true);
             // After the walk, FUN_02029FB0 receives R0 = head, R1 = the same value, R2 = the word
             // at head+8, and R3 = the word at head+24 minus R2. R3 wraps if +24 holds the smaller
             // value.
@@ -428,7 +428,7 @@ public static partial class Funcs
                 ctx.V = (int)(((_op_lhs_u_1 ^ _op_rhs_u_1) & (_op_lhs_u_1 ^ _op_result_u_1)) & 0x80000000u) != 0;
                 ctx.R3 = _op_result_u_1;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02029FB0, arm: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02029FB0, true);
             ctx.R14 = 0x0202A10F;
             Recomp.PushActiveCall(0x0202A10E);
             Funcs.FUN_02029FB0(ctx);
@@ -440,14 +440,14 @@ public static partial class Funcs
             }
 
         L_0202A10E:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A100, 1, arm: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A100, 1, true);
             uint _op_sp_u_1 = ctx.R13;
             uint _op_saddr_u_1 = _op_sp_u_1;
             ctx.R4 = Memory.Read32(_op_saddr_u_1);
             ctx.R5 = Memory.Read32(_op_saddr_u_1 + 4);
             ctx.R6 = Memory.Read32(_op_saddr_u_1 + 8);
             uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, arm: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, false);
             ctx.R13 = _op_sp_u_1 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
             if ((_ld_u_2 & ~1u) != retaddr)
@@ -483,7 +483,7 @@ public static partial class Funcs
             // epilogue.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x0202A128))
             {
-                Scheduler.Cycles += (CPUTiming.FetchCycles(0x0202A100, 8, arm: true) + CPUTiming.FetchCycles(0x0202A120, 4, arm: true));
+                Scheduler.Cycles += (CPUTiming.FetchCycles(0x0202A100, 8, true) + CPUTiming.FetchCycles(0x0202A120, 4, true));
                 Recomp.NoteBlock(ctx, 0x0202A110);
 
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -495,7 +495,7 @@ public static partial class Funcs
                 uint _op_saddr = _op_sp - 8;
                 Memory.Write32(_op_saddr, ctx.R3);
                 Memory.Write32(_op_saddr + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 2, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 2, true);
                 ctx.R13 = _op_sp - 8;
                 ctx.R3 = ctx.R0;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A12C);
@@ -538,12 +538,12 @@ public static partial class Funcs
 
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A120, 1, arm: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A120, 1, true);
                 uint _op_sp_u_1 = ctx.R13;
                 uint _op_saddr_u_1 = _op_sp_u_1;
                 ctx.R3 = Memory.Read32(_op_saddr_u_1);
                 uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 2, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 2, false);
                 ctx.R13 = _op_sp_u_1 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
                 if ((_ld_u_2 & ~1u) != retaddr)
@@ -581,7 +581,7 @@ public static partial class Funcs
             // epilogue.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x0202A150))
             {
-                Scheduler.Cycles += (CPUTiming.FetchCycles(0x0202A120, 6, arm: true) + CPUTiming.FetchCycles(0x0202A140, 8, arm: true));
+                Scheduler.Cycles += (CPUTiming.FetchCycles(0x0202A120, 6, true) + CPUTiming.FetchCycles(0x0202A140, 8, true));
                 Recomp.NoteBlock(ctx, 0x0202A134);
 
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -595,7 +595,7 @@ public static partial class Funcs
                 Memory.Write32(_op_saddr + 4, ctx.R4);
                 Memory.Write32(_op_saddr + 8, ctx.R5);
                 Memory.Write32(_op_saddr + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, arm: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr, 4, true);
                 ctx.R13 = _op_sp - 16;
                 ctx.R5 = ctx.R0;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202A154);
@@ -637,14 +637,14 @@ public static partial class Funcs
 
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A140, 1, arm: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A140, 1, true);
                 uint _op_sp_u_1 = ctx.R13;
                 uint _op_saddr_u_1 = _op_sp_u_1;
                 ctx.R3 = Memory.Read32(_op_saddr_u_1);
                 ctx.R4 = Memory.Read32(_op_saddr_u_1 + 4);
                 ctx.R5 = Memory.Read32(_op_saddr_u_1 + 8);
                 uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, arm: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, false);
                 ctx.R13 = _op_sp_u_1 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
                 if ((_ld_u_2 & ~1u) != retaddr)

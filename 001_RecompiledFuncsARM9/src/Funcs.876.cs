@@ -8,9 +8,9 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Paints pixels from x = r3 up to, but not including, the first stack argument, on row

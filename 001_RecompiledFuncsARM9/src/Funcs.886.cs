@@ -121,7 +121,7 @@ public static partial class Funcs
             uint _pushBank_r13_adjusted = _pushBank_r13 - 8;
             Memory.Write32(_pushBank_r13_adjusted, ctx.R4);
             Memory.Write32(_pushBank_r13_adjusted + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pushBank_r13_adjusted, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pushBank_r13_adjusted, 2, true);
             ctx.R13 = _pushBank_r13 - 8;
             // R4 keeps the object pointer across the release calls, since R0 to R3 are not
             // preserved across calls.
@@ -288,7 +288,7 @@ public static partial class Funcs
             uint _popBank_r13_9 = _popBank_r13;
             ctx.R4 = Memory.Read32(_popBank_r13_9);
             uint _popBank_lr = Memory.Read32(_popBank_r13_9 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popBank_r13_9, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_popBank_r13_9, 2, false);
             ctx.R13 = _popBank_r13 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(_popBank_lr, ((_popBank_lr & 1) != 0));
             // A popped return address equal to the one seen at entry is the normal return.

@@ -52,7 +52,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0202BF8C)) goto L21;
                 if (Recomp.TakePendingResume(0x0202BF90)) goto L22;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202be20, 6, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202be20, 6, true);
             Recomp.NoteBlock(ctx, 0x0202be24);
             if (Cycles >= NextEvent)
                 Recomp.HandleEvents(ctx, 0x0202be24);
@@ -81,7 +81,7 @@ public static partial class Funcs
             if (!ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BE36, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, true);
             uint _a1 = ctx.R2;
             uint _b1 = 0u;
             uint _c1 = _a1 - _b1;
@@ -92,13 +92,13 @@ public static partial class Funcs
             if (!ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BE36, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BE20, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE20, 1, true);
             Cycles += CPUTiming.JumpCycles(0x0202BF90, true);
             goto L22;
             }
             }
 L0:
-            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, true);
             // A null new resource takes the detach path at L20: the old resource gets its slot-12
             // call if present, then +68 is cleared and r0 returns 0.
             uint _a2 = ctx.R7;
@@ -106,12 +106,12 @@ L0:
             if (!ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BE3C, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BE20, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE20, 1, true);
             Cycles += CPUTiming.JumpCycles(0x0202BF82, true);
             goto L20;
             }
 L1:
-            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BE40, 5, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE20, 2, true) + CPUTiming.FetchCycles(0x0202BE40, 5, true);
             // The new resource's slot-8 call (offset 8 of its table) comes before the old
             // resource's slot-12 call. With r2 nonzero, both can be the same object.
             ctx.R0 = ctx.R7;
@@ -144,7 +144,7 @@ L1:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BE4A))
                 return;
 L2:
-            Cycles += CPUTiming.FetchCycles(0x0202BE40, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE40, 3, true);
             // +68 is reloaded because the indirect call does not preserve r0.
             ctx.R0 = Loads.Word(ctx.R5 + 68);
             uint _a4 = ctx.R0;
@@ -157,7 +157,7 @@ L2:
             if (ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BE56, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BE40, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE40, 3, true);
             ctx.R1 = Loads.Word(ctx.R0);
             ctx.R1 = Loads.Word(ctx.R1 + 12);
             uint _t4 = ctx.R1;
@@ -169,7 +169,7 @@ L2:
                 return;
             }
 L3:
-            Cycles += CPUTiming.FetchCycles(0x0202BE40, 5, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BE60, 5, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE40, 5, true) + CPUTiming.FetchCycles(0x0202BE60, 5, true);
             // Flags word at +100: bit 3 is set and bit 4 cleared before the new resource pointer
             // is stored. Example: 0x14 becomes 0x0C.
             ctx.R1 = Loads.Word(ctx.R5 + 100);
@@ -190,12 +190,12 @@ L3:
             if (!ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BE6C, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BE60, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE60, 1, true);
             Cycles += CPUTiming.JumpCycles(0x0202BF90, true);
             goto L22;
             }
 L4:
-            Cycles += CPUTiming.FetchCycles(0x0202BE60, 4, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE60, 4, true);
             ctx.R1 = Loads.Word(ctx.R4 + 4);
             ctx.R0 = Loads.Word(ctx.R5 + 104);
             uint _a6 = ctx.R1;
@@ -212,7 +212,7 @@ L4:
                 Cycles += CPUTiming.JumpCycles(0x0202BE86, true);
                 goto L7;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202BE60, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE60, 3, true);
             // The old buffer at +72 goes to FUN_02023664 before FUN_0202A110(r4, 2) supplies the
             // replacement stored at +72.
             ctx.R0 = Loads.Word(ctx.R5 + 72);
@@ -224,7 +224,7 @@ L4:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BE7A))
                 return;
 L5:
-            Cycles += CPUTiming.FetchCycles(0x0202BE60, 3, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BE80, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE60, 3, true) + CPUTiming.FetchCycles(0x0202BE80, 1, true);
             uint _a7 = ctx.R4;
             uint _b7 = 0u;
             uint _c7 = _a7 + _b7;
@@ -243,11 +243,11 @@ L5:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BE82))
                 return;
 L6:
-            Cycles += CPUTiming.FetchCycles(0x0202BE80, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE80, 2, true);
             Write32(ctx.R5 + 72, ctx.R0);
             ctx.R6 = 1u;
 L7:
-            Cycles += CPUTiming.FetchCycles(0x0202BE80, 4, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE80, 4, true);
             ctx.R1 = Loads.Word(ctx.R4 + 12);
             ctx.R0 = Loads.Word(ctx.R5 + 108);
             uint _a8 = ctx.R1;
@@ -262,7 +262,7 @@ L7:
                 Cycles += CPUTiming.JumpCycles(0x0202BEAE, true);
                 goto L11;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202BE80, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE80, 3, true);
             ctx.R0 = Loads.Word(ctx.R5 + 80);
             Cycles += CPUTiming.JumpCycles(0x0202364C, true);
             ctx.R14 = 0x0202BE95;
@@ -272,7 +272,7 @@ L7:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BE94))
                 return;
 L8:
-            Cycles += CPUTiming.FetchCycles(0x0202BE80, 6, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BE80, 6, true);
             // r1 = 1 only when the low 3 bits of the record's first word equal 2. For example,
             // 0x1A gives 1 and 0x1B gives 0.
             ctx.R0 = Loads.Word(ctx.R4);
@@ -288,11 +288,11 @@ L8:
             if (ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BEA2, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 1, true);
             ctx.R1 = 0u;
             }
 L9:
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 4, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 4, true);
             // FUN_0202A134 takes the size at +12, the r1 flag and 2. Its result replaces the +80
             // buffer.
             ctx.R0 = Loads.Word(ctx.R4 + 12);
@@ -308,11 +308,11 @@ L9:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BEAA))
                 return;
 L10:
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, true);
             Write32(ctx.R5 + 80, ctx.R0);
             ctx.R6 = 1u;
 L11:
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, true);
             // The block at +88 is rebuilt only if at least one buffer was reallocated in this
             // call.
             uint _a11 = ctx.R6;
@@ -322,7 +322,7 @@ L11:
                 Cycles += CPUTiming.JumpCycles(0x0202BECE, true);
                 goto L14;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 3, true);
             // A null +88 skips the release call, so a first-time build works.
             ctx.R0 = Loads.Word(ctx.R5 + 88);
             uint _a12 = ctx.R0;
@@ -335,7 +335,7 @@ L11:
             if (ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BEBC, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, true);
             Cycles += CPUTiming.JumpCycles(0x02026CE8, true);
             ctx.R14 = 0x0202BEBD;
             Recomp.PushActiveCall(0x0202BEBC);
@@ -345,7 +345,7 @@ L11:
                 return;
             }
 L12:
-            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BEC0, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEA0, 2, true) + CPUTiming.FetchCycles(0x0202BEC0, 3, true);
             // The new block is sized as the sum of both record sizes. Sizes 0x100 and 0x40 request
             // 0x140.
             ctx.R1 = Loads.Word(ctx.R4 + 4);
@@ -366,7 +366,7 @@ L12:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BEC6))
                 return;
 L13:
-            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 4, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 4, true);
             Write32(ctx.R5 + 88, ctx.R0);
             // The size at +4 is reloaded because the callee does not preserve r1. +92 = +88 + that
             // size, so base B with size 0x100 gives B+0x100.
@@ -374,7 +374,7 @@ L13:
             ctx.R0 = ctx.R0 + ctx.R1;
             Write32(ctx.R5 + 92, ctx.R0);
 L14:
-            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 6, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 6, true);
             // r3 = bit 5 of the flags word (0 or 1). It is passed as the fourth argument to
             // FUN_0202B0BC along with r5+4, the record and the word at +116.
             ctx.R0 = Loads.Word(ctx.R5 + 100);
@@ -386,11 +386,11 @@ L14:
             if (ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BEDC, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 1, true);
             ctx.R3 = 0u;
             }
 L15:
-            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 2, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BEE0, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEC0, 2, true) + CPUTiming.FetchCycles(0x0202BEE0, 3, true);
             ctx.R2 = Loads.Word(ctx.R5 + 116);
             ctx.R0 = ctx.R5 + 4u;
             uint _a15 = ctx.R4;
@@ -409,7 +409,7 @@ L15:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BEE6))
                 return;
 L16:
-            Cycles += CPUTiming.FetchCycles(0x0202BEE0, 13, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BF00, 16, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BF20, 16, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BF40, 16, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BF60, 6, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BEE0, 13, true) + CPUTiming.FetchCycles(0x0202BF00, 16, true) + CPUTiming.FetchCycles(0x0202BF20, 16, true) + CPUTiming.FetchCycles(0x0202BF40, 16, true) + CPUTiming.FetchCycles(0x0202BF60, 6, true);
             // r6 is reused as the zero written to +16 and later to +84.
             ctx.R6 = 0u;
             ctx.R1 = Loads.Word(ctx.R5 + 72);
@@ -504,7 +504,7 @@ L16:
                 Cycles += CPUTiming.JumpCycles(0x0202BF72, true);
                 goto L18;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202BF60, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF60, 2, true);
             Cycles += CPUTiming.JumpCycles(0x0202364C, true);
             ctx.R14 = 0x0202BF71;
             Recomp.PushActiveCall(0x0202BF70);
@@ -513,10 +513,10 @@ L16:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BF70))
                 return;
 L17:
-            Cycles += CPUTiming.FetchCycles(0x0202BF60, 1, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF60, 1, true);
             Write32(ctx.R5 + 84, ctx.R6);
 L18:
-            Cycles += CPUTiming.FetchCycles(0x0202BF60, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF60, 3, true);
             // The handle at +76 is cleared the same way through FUN_02023664. This path has its
             // own epilogue and returns r0 = 0.
             ctx.R0 = Loads.Word(ctx.R5 + 76);
@@ -532,7 +532,7 @@ L18:
                 Cycles += CPUTiming.JumpCycles(0x0202BF90, true);
                 goto L22;
             }
-            Cycles += CPUTiming.FetchCycles(0x0202BF60, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF60, 2, true);
             Cycles += CPUTiming.JumpCycles(0x02023664, true);
             ctx.R14 = 0x0202BF7D;
             Recomp.PushActiveCall(0x0202BF7C);
@@ -541,7 +541,7 @@ L18:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202BF7C))
                 return;
 L19:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202BF60, 2, bulkOnly: true) + CPUTiming.FetchCycles(0x0202BF80, 1, bulkOnly: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202BF60, 2, true) + CPUTiming.FetchCycles(0x0202BF80, 1, true);
             uint _v19 = 0u;
             ctx.N = ((int)_v19 < 0);
             ctx.Z = _v19 == 0;
@@ -595,7 +595,7 @@ L19:
                 (((ctx.R14 & 0x1u) != 0) ? 0x20u : 0u), 0xff);
             return;
 L20:
-            Cycles += CPUTiming.FetchCycles(0x0202BF80, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF80, 2, true);
             // On the detach path r0 still holds the old resource loaded from +68. When it is null,
             // the slot-12 call is skipped.
             uint _a20 = ctx.R0;
@@ -608,7 +608,7 @@ L20:
             if (ctx.Z)
                 Cycles += CPUTiming.JumpCycles(0x0202BF8C, true);
             else {
-            Cycles += CPUTiming.FetchCycles(0x0202BF80, 3, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF80, 3, true);
             ctx.R1 = Loads.Word(ctx.R0);
             ctx.R1 = Loads.Word(ctx.R1 + 12);
             uint _t20 = ctx.R1;
@@ -620,7 +620,7 @@ L20:
                 return;
             }
 L21:
-            Cycles += CPUTiming.FetchCycles(0x0202BF80, 2, bulkOnly: true);
+            Cycles += CPUTiming.FetchCycles(0x0202BF80, 2, true);
             uint _v21 = 0u;
             ctx.N = ((int)_v21 < 0);
             ctx.Z = _v21 == 0;
@@ -628,7 +628,7 @@ L21:
             // The detach path returns r0 = 0 after clearing the resource pointer.
             Write32(ctx.R5 + 68, ctx.R0);
 L22:
-            Cycles += 1 + CPUTiming.FetchCycles(0x0202BF80, 1, bulkOnly: true);
+            Cycles += 1 + CPUTiming.FetchCycles(0x0202BF80, 1, true);
             uint _rp = ctx.R13;
             ctx.R3 = Read32(_rp +  0);
             ctx.R4 = Read32(_rp +  4);

@@ -44,7 +44,7 @@ public static partial class Funcs
 					goto block_37;
 				}
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 9, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 9, true);
 			Recomp.NoteBlock(ctx, 0x202c6c4);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 			{
@@ -62,7 +62,7 @@ public static partial class Funcs
 			Memory.Write32(sp_00 + 20, ctx.R6);
 			Memory.Write32(sp_00 + 24, ctx.R7);
 			Memory.Write32(sp_00 + 28, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00, 8, isArm9: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00, 8, true);
 			ctx.R13 = sp_04 - 32;
 			ctx.R4 = ctx.R0;
 			ctx.R7 = ctx.R1;
@@ -84,14 +84,14 @@ public static partial class Funcs
 			ctx.R2 = r2_1;
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6d8, isArm9: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6d8, true);
 				goto block_2;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 1, isArm9: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c800, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 1, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c800, true);
 			goto block_37;
 		block_2:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 3, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 3, true);
 			// A zero word at +68 skips all drawing.
 			ctx.R2 = Loads.Word(ctx.R4 + 68);
 			uint r0_7 = (ctx.R2);
@@ -103,14 +103,14 @@ public static partial class Funcs
 			ctx.V = ((int)(((r0_7 ^ r1_4) & (r0_7 ^ r0_8)) << 0) < 0);
 			if (!ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6e0, isArm9: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6e0, true);
 				goto block_3;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 1, isArm9: true);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c800, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6c0, 1, true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c800, true);
 			goto block_37;
 		block_3:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 7, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 7, true);
 			ctx.R2 = Loads.Word(ctx.R4 + 72);
 			// Shifting left 23 and then right 30 isolates bits 7-8 of the same word. Only a
 			// non-zero result calls FUN_0202C814.
@@ -125,15 +125,15 @@ public static partial class Funcs
 			Memory.Write32(ctx.R13 + 4, ctx.R2);
 			if (ctx.Z)
 			{
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6f6, isArm9: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x202c6f6, true);
 				goto block_8;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 4, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 4, true);
 			// The call gets pointers to the copies of +72 and +80 on the stack, so it can replace
 			// them before they are reloaded at +8 and +4.
 			ctx.R1 = ctx.R13 + 8;
 			ctx.R2 = ctx.R13 + 4;
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c814, isArm9: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c814, true);
 			// The +1 marks the return address as Thumb.
 			ctx.R14 = 0x202c6f6 + 1;
 			Recomp.PushActiveCall(0x202c6f6);
@@ -145,9 +145,9 @@ public static partial class Funcs
 				return;
 			}
 		block_8:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 3, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 3, true);
 			ctx.R0 = Loads.Word(ctx.R13 + 8);
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c0a0, isArm9: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c0a0, true);
 			ctx.R14 = 0x202c6fc + 1;
 			Recomp.PushActiveCall(0x202c6fc);
 			Funcs.FUN_0202C0A0(ctx);
@@ -157,13 +157,13 @@ public static partial class Funcs
 				return;
 			}
 		block_9:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 2, isArm9: true) + CPUTiming.FetchCycles(0x202c700, 2, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c6e0, 2, true) + CPUTiming.FetchCycles(0x202c700, 2, true);
 			ctx.R0 = Loads.Word(ctx.R13 + 4);
 			uint r1_14 = (0u);
 			ctx.N = ((int)(r1_14 << 0) < 0);
 			ctx.Z = (r1_14 == 0u);
 			ctx.R1 = r1_14;
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c0f0, isArm9: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x202c0f0, true);
 			ctx.R14 = 0x202c704 + 1;
 			Recomp.PushActiveCall(0x202c704);
 			Funcs.FUN_0202C0F0(ctx);
@@ -173,7 +173,7 @@ public static partial class Funcs
 				return;
 			}
 		block_10:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c700, 14, isArm9: true) + CPUTiming.FetchCycles(0x202c720, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c740, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c760, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c780, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c7a0, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c7c0, 16, isArm9: true) + CPUTiming.FetchCycles(0x202c7e0, 16, isArm9: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x202c700, 14, true) + CPUTiming.FetchCycles(0x202c720, 16, true) + CPUTiming.FetchCycles(0x202c740, 16, true) + CPUTiming.FetchCycles(0x202c760, 16, true) + CPUTiming.FetchCycles(0x202c780, 16, true) + CPUTiming.FetchCycles(0x202c7a0, 16, true) + CPUTiming.FetchCycles(0x202c7c0, 16, true) + CPUTiming.FetchCycles(0x202c7e0, 16, true);
 			Memory.Write16(ctx.R4 + 32, (ushort)ctx.R7);
 			ctx.R0 = 12;
 			ctx.R0 = Loads.SignedHalfword(ctx.R4 + ctx.R0);
@@ -324,7 +324,7 @@ public static partial class Funcs
 			ctx.R1 = r1_96;
 			Memory.Write32(ctx.R0, ctx.R1);
 		block_37:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x202c800, 1, isArm9: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x202c800, 1, true);
 			uint sp_0a = ctx.R13;
 			uint sp_06 = sp_0a;
 			ctx.R1 = Memory.Read32(sp_06);
@@ -335,7 +335,7 @@ public static partial class Funcs
 			ctx.R6 = Memory.Read32(sp_06 + 20);
 			ctx.R7 = Memory.Read32(sp_06 + 24);
 			uint sp_02 = Memory.Read32(sp_06 + 28);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_06, 8, isArm9: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_06, 8, false);
 			ctx.R13 = sp_0a + 32;
 			Scheduler.Cycles += CPUTiming.JumpCycles(sp_02, (sp_02 & 1) != 0);
 			// Only a popped address equal to the caller's return ends normally. The low bit then

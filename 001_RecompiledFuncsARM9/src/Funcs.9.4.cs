@@ -19,7 +19,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33924584u);
             uint num = ctx.R14 & 0xFFFFFFFEu;
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924576u, 6, hasCode32: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33924576u, 6, true);
             Recomp.NoteBlock(ctx, 33924584u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {

@@ -5,7 +5,7 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Calls the handler of the object stored at R0+0x10 if there is one, then stores R1 there.
         /// It copies two fields from R1's object into R0's object and sets two mode bits at R0+0x4

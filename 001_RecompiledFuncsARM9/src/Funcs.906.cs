@@ -9,9 +9,6 @@ using addr = System.UInt32;
 using NTRModern;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using Reg = LibRecomp.ARM9.Reg;
-using static LibRecomp.ARM9.Rounding;
-using static RecompiledFuncs.ARM9.W;
 using System.Runtime.CompilerServices;
 using System;
 

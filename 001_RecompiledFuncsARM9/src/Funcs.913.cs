@@ -22,7 +22,7 @@ public static partial class Funcs {
         if (Recomp.TakePendingResume(0x0202D9D6)) goto _resume_0x0202D9D6;
         if (Recomp.TakePendingResume(0x0202D9DE)) goto _resume_0x0202D9DE;
       }
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D980, 0x00000008, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D980, 0x00000008, true);
       Recomp.NoteBlock(ctx, 0x0202D984);
       if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0202D984);
       var _ra_024c_qb = ctx.R13;
@@ -37,7 +37,7 @@ public static partial class Funcs {
       Memory.Write32(_ra_024c_td + 28, (uint)ctx.R14);
       // The eight-word push is charged as a sequential burst, so its sequential savings are taken
       // back off the cycles.
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_024c_td, 8, Thumb: true);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_024c_td, 8, true);
       ctx.R13 = _ra_024c_qb - (uint)0x00000020;
       ctx.R7 = (uint)ctx.R1;
       ctx.R5 = (uint)ctx.R0;
@@ -60,7 +60,7 @@ public static partial class Funcs {
       Recomp.PopActiveCall();
       if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202D994)) return;
       _resume_0x0202D994:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D980, 0x00000006, Thumb: true) + CPUTiming.FetchCycles(0x0202D9A0, 0x00000002, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D980, 0x00000006, true) + CPUTiming.FetchCycles(0x0202D9A0, 0x00000002, true);
       // Slots [sp] and [sp+4] are the saved R1 and R2. The exit pops therefore hand the caller R1
       // = this bound and R2 = R5+0x58, not their values on entry.
       Memory.Write32(ctx.R13, (uint)ctx.R0);
@@ -77,7 +77,7 @@ public static partial class Funcs {
       Scheduler.Cycles += CPUTiming.JumpCycles(0x0202D9D6, true);
       goto _resume_0x0202D9D6;
       _resume_0x0202D9A4:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000003, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000003, true);
       Recomp.NoteBlock(ctx, 0x0202D9A4);
       if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0202D9A4);
       var _ra_02f1_fd = (uint)ctx.R5;
@@ -95,7 +95,7 @@ public static partial class Funcs {
       Recomp.PopActiveCall();
       if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202D9AA)) return;
       _resume_0x0202D9AA:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000005, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000005, true);
       ctx.R1 = (uint)Loads.Word(ctx.R13 + 4);
       var _ra_0313_gj = (uint)ctx.R5;
       var _ra_0314_bn = (uint)0x00000000;
@@ -116,7 +116,7 @@ public static partial class Funcs {
       Recomp.PopActiveCall();
       if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202D9B4)) return;
       _resume_0x0202D9B4:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000004, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000004, true);
       ctx.R1 = (uint)Loads.Word(ctx.R5 + 88);
       Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0202D9E4);
       ctx.R0 = (uint)(uint)0x4B4E4843;
@@ -131,7 +131,7 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.JumpCycles(0x0202D9DE, true);
         goto _resume_0x0202D9DE;
       }
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000002, Thumb: true) + CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9A0, 0x00000002, true) + CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, true);
       // The identifier at R5+96 is compared with the word R7 points at, which is the caller's R1.
       ctx.R1 = (uint)Loads.Word(ctx.R5 + 96);
       ctx.R0 = (uint)Loads.Word(ctx.R7);
@@ -143,7 +143,7 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.JumpCycles(0x0202D9CC, true);
         goto _resume_0x0202D9CC;
       }
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, true);
       var _ra_0380_vh = (uint)ctx.R6;
       var _ra_0381_bn = (uint)0x00000001;
       var _ra_0382_xj = _ra_0380_vh - _ra_0381_bn;
@@ -158,7 +158,7 @@ public static partial class Funcs {
         Scheduler.Cycles += CPUTiming.JumpCycles(0x0202D9CC, true);
         goto _resume_0x0202D9CC;
       }
-      Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, Thumb: true);
+      Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202D9C0, 0x00000002, true);
       var _ra_0388_bg = (uint)(uint)0x00000001;
       ctx.N = (int)_ra_0388_bg < 0;
       ctx.Z = _ra_0388_bg == 0;
@@ -173,7 +173,7 @@ public static partial class Funcs {
       ctx.R6 = Memory.Read32(_ra_0391_uk + 20);
       ctx.R7 = Memory.Read32(_ra_0391_uk + 24);
       var _ra_03a1_to = Memory.Read32(_ra_0391_uk + 28);
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_0391_uk, 8, Thumb: false);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_0391_uk, 8, false);
       ctx.R13 = _ra_0390_xj + (uint)0x00000020;
       Scheduler.Cycles += CPUTiming.JumpCycles(_ra_03a1_to, (_ra_03a1_to & 1) != 0);
       // The popped word is compared with its low bit cleared.
@@ -198,7 +198,7 @@ public static partial class Funcs {
       ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
       return;
       _resume_0x0202D9CC:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000005, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000005, true);
       // Advances past the chunk: offset += size at R5+100, plus 16 header bytes. For example,
       // offset 0x40 and size 0x20 give 0x70.
       ctx.R0 = (uint)Loads.Word(ctx.R5 + 100);
@@ -211,7 +211,7 @@ public static partial class Funcs {
       ctx.R0 = (uint)(_ra_03ba_hg + _ra_03bb_me);
       Memory.Write32(ctx.R4, (uint)ctx.R0);
       _resume_0x0202D9D6:
-      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000004, Thumb: true);
+      Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000004, true);
       ctx.R1 = (uint)Loads.Word(ctx.R5 + 84);
       ctx.R0 = (uint)Loads.Word(ctx.R13);
       var _ra_03ca_fd = (uint)ctx.R1;
@@ -228,7 +228,7 @@ public static partial class Funcs {
         goto _resume_0x0202D9A4;
       }
       _resume_0x0202D9DE:
-      Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202D9C0, 0x00000001, Thumb: true) + CPUTiming.FetchCycles(0x0202D9E0, 0x00000001, Thumb: true);
+      Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202D9C0, 0x00000001, true) + CPUTiming.FetchCycles(0x0202D9E0, 0x00000001, true);
       // This is the only exit that returns 0: a tag mismatch or reaching the bound.
       var _ra_03d6_en = (uint)(uint)0x00000000;
       ctx.N = (int)_ra_03d6_en < 0;
@@ -244,7 +244,7 @@ public static partial class Funcs {
       ctx.R6 = Memory.Read32(_ra_03d9_uk + 20);
       ctx.R7 = Memory.Read32(_ra_03d9_uk + 24);
       var _ra_03df_rz = Memory.Read32(_ra_03d9_uk + 28);
-      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_03d9_uk, 8, Thumb: false);
+      Scheduler.Cycles -= CPUTiming.SequentialSaving(_ra_03d9_uk, 8, false);
       ctx.R13 = _ra_03d8_xj + (uint)0x00000020;
       Scheduler.Cycles += CPUTiming.JumpCycles(_ra_03df_rz, (_ra_03df_rz & 1) != 0);
       if ((_ra_03df_rz & ~(uint)1) == _ra_019f_tw) {

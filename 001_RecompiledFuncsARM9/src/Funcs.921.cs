@@ -30,7 +30,7 @@ public static partial class Funcs
                 // pending resume key, skipping the prologue. The 16-byte frame is then expected to
                 // be on the stack already, since every exit pops it.
                 if (LibRecomp.ARM9.Recomp.HasPendingResume) { if (LibRecomp.ARM9.Recomp.TakePendingResume(33742684u)) { goto L_0202dfb8; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742690u)) { goto L_0202dfbe; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742698u)) { goto L_0202dfca; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742702u)) { goto L_0202dfce; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742724u)) { goto L_0202dfe4; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742728u)) { goto L_0202dfe8; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742738u)) { goto L_0202dff2; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742750u)) { goto L_0202dffe; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742758u)) { goto L_0202e006; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742760u)) { goto L_0202e008; } if (LibRecomp.ARM9.Recomp.TakePendingResume(33742774u)) { goto L_0202e016; } }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 5u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 5u, true);
                 Recomp.NoteBlock(ctx, 33742668u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 33742668u);
@@ -42,7 +42,7 @@ public static partial class Funcs
                 Memory.Write32(_frame_116_80 + 4u, ctx.R5);
                 Memory.Write32(_frame_116_80 + 8u, ctx.R6);
                 Memory.Write32(_frame_116_80 + 12u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_80, 4u, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_80, 4u, true);
                 ctx.R13 = R13 - 16u;
                 // R5 keeps the object, R6 the first string and R4 the second string. All three are
                 // read again after the calls, so they sit in registers this routine saves and
@@ -55,13 +55,13 @@ public static partial class Funcs
                 ctx.R4 = R2;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742684u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742684u, true);
                     // Conditional branch taken
                     goto L_0202dfb8;
                 }
                 // Flag-setting copy of R4 into R0 as the call argument. Adding zero always leaves
                 // C and V clear.
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 3u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 3u, true);
                 var R4 = ctx.R4;
                 uint value_116_164 = 0u;
                 uint _value_116_164 = R4 + value_116_164;
@@ -71,7 +71,7 @@ public static partial class Funcs
                 ctx.C = result_116_164 < R4;
                 ctx.V = (int)((R4 ^ result_116_164) & (value_116_164 ^ result_116_164)) < 0;
                 ctx.R0 = result_116_164;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, true);
                 // Return address is the resume key plus one; the set low bit marks a Thumb return
                 // (33742684 + 1 = 33742685).
                 ctx.R14 = 33742685u;
@@ -82,7 +82,7 @@ public static partial class Funcs
                 // stop here and let the unwind continue upward.
                 if (LibRecomp.ARM9.Recomp.IsUnwinding) { bool labelResume_116_184 = LibRecomp.ARM9.Recomp.TryResumeAt(33742684u); if (!labelResume_116_184) { return; } }
             L_0202dfb8:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 2u, isThumb: true) + CPUTiming.FetchCycles(33742688u, 1u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742656u, 2u, true) + CPUTiming.FetchCycles(33742688u, 1u, true);
                 var R6 = ctx.R6;
                 uint value_116_196 = 0u;
                 uint _value_116_196 = R6 + value_116_196;
@@ -92,23 +92,23 @@ public static partial class Funcs
                 ctx.C = result_116_196 < R6;
                 ctx.V = (int)((R6 ^ result_116_196) & (value_116_196 ^ result_116_196)) < 0;
                 ctx.R0 = result_116_196;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33619232u, true);
                 ctx.R14 = 33742691u;
                 LibRecomp.ARM9.Recomp.PushActiveCall(33742690u);
                 Funcs.FUN_0200FD20(ctx);
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding) { bool labelResume_116_216 = LibRecomp.ARM9.Recomp.TryResumeAt(33742690u); if (!labelResume_116_216) { return; } }
             L_0202dfbe:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 4u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 4u, true);
                 // The buffer starts 4 bytes into the object because word 0 receives the pointer
                 // stored later. R1 and R2 stay zero as offsets for the byte loads.
                 ctx.R0 = ctx.R5 + 4u;
                 ctx.R1 = 0u;
                 ctx.R2 = 0u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742702u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742702u, true);
                 goto L_0202dfce;
             L_0202dfca:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 2u, true);
                 // Event check at the loop head lets scheduled events run during long copies.
                 Recomp.NoteBlock(ctx, 33742698u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -116,7 +116,7 @@ public static partial class Funcs
                 ctx.R0 = ctx.R0 + 1u;
                 ctx.R6 = ctx.R6 + 1u;
             L_0202dfce:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 5u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 5u, true);
                 // The terminator is copied before the test, so the loop exits with R0 on the
                 // written zero byte, ready to be overwritten by an append.
                 ctx.R3 = (uint)(sbyte)Memory.Read8(ctx.R6 + ctx.R1);
@@ -126,11 +126,11 @@ public static partial class Funcs
                 ctx.Z = R3 == 0u;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742698u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742698u, true);
                     // Conditional branch taken
                     goto L_0202dfca;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 3u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 3u, true);
                 // Word 0 gets the terminator address. With "ab" at X+4, [X] = X+6.
                 Memory.Write32(ctx.R5, ctx.R0);
                 var R4_1 = ctx.R4;
@@ -138,24 +138,24 @@ public static partial class Funcs
                 ctx.Z = R4_1 == 0u;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742738u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742738u, true);
                     // Conditional branch taken
                     goto L_0202dff2;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 1u, isThumb: true) + CPUTiming.FetchCycles(33742720u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742688u, 1u, true) + CPUTiming.FetchCycles(33742720u, 2u, true);
                 ctx.R1 = 0u;
                 ctx.R2 = 0u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742728u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742728u, true);
                 goto L_0202dfe8;
             L_0202dfe4:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 2u, true);
                 Recomp.NoteBlock(ctx, 33742724u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 33742724u);
                 ctx.R0 = ctx.R0 + 1u;
                 ctx.R4 = ctx.R4 + 1u;
             L_0202dfe8:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 5u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 5u, true);
                 // Appends directly over the first string's terminator, with no byte inserted
                 // between the two strings. Example: "ab" + "cd" gives "abcd" and leaves R0 at X+8.
                 ctx.R3 = (uint)(sbyte)Memory.Read8(ctx.R4 + ctx.R1);
@@ -165,12 +165,12 @@ public static partial class Funcs
                 ctx.Z = R3_1 == 0u;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742724u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742724u, true);
                     // Conditional branch taken
                     goto L_0202dfe4;
                 }
             L_0202dff2:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 4u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 4u, true);
                 ctx.R1 = 0u;
                 // Writes the final terminator at R0, where both paths leave the string end.
                 Memory.Write8(ctx.R0, (byte)ctx.R1);
@@ -186,17 +186,17 @@ public static partial class Funcs
                 // second string was given, and only then does the backward scan run.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, true);
                     // Conditional branch taken
                     goto L_0202e016;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 2u, true);
                 // Lower bound for the backward scan is the buffer start.
                 ctx.R2 = ctx.R5 + 4u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33742760u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33742760u, true);
                 goto L_0202e008;
             L_0202dffe:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 1u, isThumb: true) + CPUTiming.FetchCycles(33742752u, 1u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742720u, 1u, true) + CPUTiming.FetchCycles(33742752u, 1u, true);
                 Recomp.NoteBlock(ctx, 33742750u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 33742750u);
@@ -212,11 +212,11 @@ public static partial class Funcs
                 // Not a dot, so step back and keep scanning.
                 if (!jcond_116_360)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742758u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742758u, true);
                     // Conditional branch taken
                     goto L_0202e006;
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742752u, 2u, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742752u, 2u, true);
                 // A dot was found, so word 0 now points at it. Example: "dir/file.txt" gives [X] =
                 // X+12.
                 Memory.Write32(ctx.R5, ctx.R0);
@@ -226,7 +226,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_frame_116_378_16 + 4u);
                 ctx.R6 = Memory.Read32(_frame_116_378_16 + 8u);
                 var R14_4 = Memory.Read32(_frame_116_378_16 + 12u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_378_16, 4u, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_378_16, 4u, false);
                 ctx.R13 = _frame_116_378_48 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(R14_4, (R14_4 & 1u) != 0u);
                 // The popped return address differs from the entry R14. A target at a block of
@@ -265,10 +265,10 @@ public static partial class Funcs
             // of the tested characters, so the scan always moves back at least once before testing
             // real text.
             L_0202e006:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 1u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 1u, true);
                 ctx.R0 = ctx.R0 - 1u;
             L_0202e008:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 2u, true);
                 var R0 = ctx.R0;
                 var R2_1 = ctx.R2;
                 uint value_116_403 = R2_1;
@@ -284,11 +284,11 @@ public static partial class Funcs
                 var jcond_116_404 = !ctx.C || ctx.Z;
                 if (jcond_116_404)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, true);
                     // Conditional branch taken
                     goto L_0202e016;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 3u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 3u, true);
                 // Bytes load sign-extended. '/', '\\' and '.' are below 128, so bytes of 128 or
                 // more never match them.
                 ctx.R3 = (uint)(sbyte)Memory.Read8(ctx.R0 + ctx.R1);
@@ -305,11 +305,11 @@ public static partial class Funcs
                 // "dir.d/file" leaves [X] = X+14.
                 if (jcond_116_430)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742774u, true);
                     // Conditional branch taken
                     goto L_0202e016;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 2u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 2u, true);
                 var R3_4 = ctx.R3;
                 uint value_116_454 = 92u;
                 uint _value_116_454 = R3_4 - value_116_454;
@@ -322,21 +322,21 @@ public static partial class Funcs
                 // A '\\' likewise ends the scan. Any other byte goes on to the '.' test.
                 if (!jcond_116_455)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33742750u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33742750u, true);
                     // Conditional branch taken
                     goto L_0202dffe;
                 }
             L_0202e016:;
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742752u, 1u, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742752u, 1u, true);
                     var _frame_116_469_48 = ctx.R13;
                     var _frame_116_469_16 = _frame_116_469_48;
                     ctx.R4 = Memory.Read32(_frame_116_469_16);
                     ctx.R5 = Memory.Read32(_frame_116_469_16 + 4u);
                     ctx.R6 = Memory.Read32(_frame_116_469_16 + 8u);
                     var R14_2 = Memory.Read32(_frame_116_469_16 + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_469_16, 4u, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_469_16, 4u, false);
                     ctx.R13 = _frame_116_469_48 + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(R14_2, (R14_2 & 1u) != 0u);
                     // A normal return to the caller skips the dispatch.
@@ -378,7 +378,7 @@ public static partial class Funcs
             Recomp.NoteEntry(33742776u);
             {
                 var R14 = ctx.R14 & 4294967294u;
-                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 4u, isThumb: true) + CPUTiming.FetchCycles(33742784u, 7u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33742752u, 4u, true) + CPUTiming.FetchCycles(33742784u, 7u, true);
                 Recomp.NoteBlock(ctx, 33742776u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 33742776u);
@@ -427,7 +427,7 @@ public static partial class Funcs
                 // holding R4 and R14 must already be on the stack because the exit pops it.
                 if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(33742832u))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(33742784u, 6u, isThumb: true) + CPUTiming.FetchCycles(33742816u, 8u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(33742784u, 6u, true) + CPUTiming.FetchCycles(33742816u, 8u, true);
                     Recomp.NoteBlock(ctx, 33742804u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                         Recomp.HandleEvents(ctx, 33742804u);
@@ -435,7 +435,7 @@ public static partial class Funcs
                     var _frame_116_825_8 = R13 - 8u;
                     Memory.Write32(_frame_116_825_8, ctx.R4);
                     Memory.Write32(_frame_116_825_8 + 4u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_825_8, 2u, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_825_8, 2u, true);
                     ctx.R13 = R13 - 8u;
                     // R4 keeps the object because it is read back after the call.
                     var R0 = ctx.R0;
@@ -460,7 +460,7 @@ public static partial class Funcs
                     ctx.Z = result_116_874 == 0;
                     ctx.R3 = result_116_874;
                     Memory.Write32(ctx.R4 + 80u, ctx.R3);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33740780u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33740780u, true);
                     // Return address 33742833 is the resume key 33742832 plus the Thumb bit.
                     ctx.R14 = 33742833u;
                     LibRecomp.ARM9.Recomp.PushActiveCall(33742832u);
@@ -468,7 +468,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.PopActiveCall();
                     if (LibRecomp.ARM9.Recomp.IsUnwinding) { bool labelResume_116_885 = LibRecomp.ARM9.Recomp.TryResumeAt(33742832u); if (!labelResume_116_885) { return; } }
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742816u, 2u, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742816u, 2u, true);
                 var R4 = ctx.R4;
                 uint value_116_942 = 0u;
                 uint _value_116_942 = R4 + value_116_942;
@@ -483,7 +483,7 @@ public static partial class Funcs
                 var _frame_116_960_0 = _frame_116_960_8;
                 ctx.R4 = Memory.Read32(_frame_116_960_0);
                 var R14_1 = Memory.Read32(_frame_116_960_0 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_960_0, 2u, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_960_0, 2u, false);
                 ctx.R13 = _frame_116_960_8 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(R14_1, (R14_1 & 1u) != 0u);
                 if ((R14_1 & 4294967294u) != R14)
@@ -509,7 +509,7 @@ public static partial class Funcs
                 var R14 = ctx.R14 & 4294967294u;
                 if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(33742868u))
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(33742816u, 4u, isThumb: true) + CPUTiming.FetchCycles(33742848u, 10u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(33742816u, 4u, true) + CPUTiming.FetchCycles(33742848u, 10u, true);
                     Recomp.NoteBlock(ctx, 33742840u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                         Recomp.HandleEvents(ctx, 33742840u);
@@ -517,7 +517,7 @@ public static partial class Funcs
                     var _frame_116_1013_8 = R13 - 8u;
                     Memory.Write32(_frame_116_1013_8, ctx.R4);
                     Memory.Write32(_frame_116_1013_8 + 4u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_1013_8, 2u, isThumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_1013_8, 2u, true);
                     ctx.R13 = R13 - 8u;
                     var R0 = ctx.R0;
                     uint value_116_1037 = 0u;
@@ -541,14 +541,14 @@ public static partial class Funcs
                     ctx.Z = result_116_1062 == 0;
                     ctx.R3 = result_116_1062;
                     Memory.Write32(ctx.R4 + 80u, ctx.R3);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33740780u, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33740780u, true);
                     ctx.R14 = 33742869u;
                     LibRecomp.ARM9.Recomp.PushActiveCall(33742868u);
                     Funcs.FUN_0202D7EC(ctx);
                     LibRecomp.ARM9.Recomp.PopActiveCall();
                     if (LibRecomp.ARM9.Recomp.IsUnwinding) { bool labelResume_116_1073 = LibRecomp.ARM9.Recomp.TryResumeAt(33742868u); if (!labelResume_116_1073) { return; } }
                 }
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742848u, 2u, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742848u, 2u, true);
                 var R4 = ctx.R4;
                 uint value_116_1130 = 0u;
                 uint _value_116_1130 = R4 + value_116_1130;
@@ -562,7 +562,7 @@ public static partial class Funcs
                 var _frame_116_1148_0 = _frame_116_1148_8;
                 ctx.R4 = Memory.Read32(_frame_116_1148_0);
                 var R14_1 = Memory.Read32(_frame_116_1148_0 + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_1148_0, 2u, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_1148_0, 2u, false);
                 ctx.R13 = _frame_116_1148_8 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(R14_1, (R14_1 & 1u) != 0u);
                 if ((R14_1 & 4294967294u) != R14)

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using NTRModern.ARM9;
-using static NTRModern.NTR;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using MEM = NTRModern.ARM9.Memory;

@@ -3,7 +3,6 @@ namespace RecompiledFuncs.ARM9;
 using System;
 using System.Runtime.CompilerServices;
 using LibRecomp;
-using LibRecomp.Attributes;
 using LibRecomp.ARM9;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;

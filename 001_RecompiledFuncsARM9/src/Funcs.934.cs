@@ -5,9 +5,9 @@ using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// R0 is the record being filled, R1 the source data, and the low halfword of R2 is

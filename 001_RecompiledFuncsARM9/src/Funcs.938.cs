@@ -47,7 +47,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(addrBlk1, ctx.R4);
                 Memory.Write32((addrBlk1 + 4u), ctx.R14);
                 // saving 2 register(s)
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 2, isInstruction: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 2, true);
                 ctx.R13 = ((uint)ctx.R13 - 8u);
 
                 ctx.R4 = ctx.R0;
@@ -78,7 +78,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 ctx.R0 = Loads.Word((uint)ctx.R0);
                 ctx.R1 = Loads.Word((uint)ctx.R1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33748776u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33748776u, true);
                 // Return address is the call site plus 1; bit 0 marks a Thumb return, and
                 // PushActiveCall uses the call site without that bit.
                 ctx.R14 = 33750147u;
@@ -129,7 +129,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((int)((__src1 ^ __res1) & (__imm1 ^ __res1)) < 0);
                     ctx.R1 = __res1;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33750960u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33750960u, true);
                 ctx.R14 = 33750193u;
                 Recomp.PushActiveCall(33750192u);
                 ARM9.Funcs.FUN_0202FFB0(ctx);
@@ -144,7 +144,7 @@ namespace RecompiledFuncs.ARM9
                 // popping 2 register(s)
                 ctx.R4 = Memory.Read32(addrBlk2);
                 uint pc = Memory.Read32((addrBlk2 + 4u));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 2, isInstruction: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 2, false);
                 ctx.R13 = ((uint)ctx.R13 + 8u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1u) != 0);
                 // A popped pc matching the caller's address is a normal return. A pc strictly
@@ -222,7 +222,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((addrBlk1 + 8u), ctx.R6);
                 Memory.Write32((addrBlk1 + 12u), ctx.R14);
                 // saving 4 register(s)
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, isInstruction: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, true);
                 ctx.R13 = ((uint)ctx.R13 - 16u);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33750292u);
                 // R5 keeps the 414 offset until the loop body reuses it; 414 - 6 = 408 addresses
@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9
                 // store runs.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33750288u, isInstruction: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33750288u, true);
                     goto L_0202FD10;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(33750208u, 4, true);
@@ -261,7 +261,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((int)((__src1 ^ __res1) & (__imm1 ^ __res1)) < 0);
                     ctx.R0 = __res1;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33669944u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33669944u, true);
                 ctx.R14 = 33750217u;
                 Recomp.PushActiveCall(33750216u);
                 ARM9.Funcs.FUN_0201C338(ctx);
@@ -292,7 +292,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.C = (__src1 & (1u << 30)) != 0;
                     ctx.R0 = __res1;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33712536u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33712536u, true);
                 ctx.R14 = 33750235u;
                 Recomp.PushActiveCall(33750234u);
                 ARM9.Funcs.FUN_02026998(ctx);
@@ -313,7 +313,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = ctx.R5;
 
                 ctx.R3 = ctx.R3 - 6u;
-                Scheduler.Cycles += CPUTiming.JumpCycles(33750268u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33750268u, true);
                 goto L_0202FCFC;
 
             L_0202FCE8:
@@ -327,7 +327,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = NewTemp1 == 0u;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33750256u, isInstruction: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33750256u, true);
                 }
                 else
                 {
@@ -364,7 +364,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 if (!ctx.C)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(33750248u, isInstruction: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(33750248u, true);
                     goto L_0202FCE8;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(33750272u, 4, true);
@@ -380,7 +380,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((int)((__src1 ^ __res1) & (__imm1 ^ __res1)) < 0);
                     ctx.R0 = __res1;
                 }
-                Scheduler.Cycles += CPUTiming.JumpCycles(33751408u, isInstruction: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33751408u, true);
                 ctx.R14 = 33750289u;
                 Recomp.PushActiveCall(33750288u);
                 ARM9.Funcs.FUN_02030170(ctx);
@@ -397,7 +397,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Memory.Read32((addrBlk2 + 4u));
                 ctx.R6 = Memory.Read32((addrBlk2 + 8u));
                 uint pc = Memory.Read32((addrBlk2 + 12u));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, isInstruction: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, false);
                 ctx.R13 = ((uint)ctx.R13 + 16u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1u) != 0);
                 // A popped pc may land on one of the loop labels, and those resume in place. Any
@@ -448,7 +448,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((addrBlk1 + 8u), ctx.R5);
                 Memory.Write32((addrBlk1 + 12u), ctx.R14);
                 // saving 4 register(s)
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, isInstruction: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, true);
                 ctx.R13 = ((uint)ctx.R13 - 16u);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33750388u);
                 ctx.R1 = 34582620u;
@@ -522,7 +522,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32((addrBlk2 + 4u));
                 ctx.R5 = Memory.Read32((addrBlk2 + 8u));
                 uint pc = Memory.Read32((addrBlk2 + 12u));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, isInstruction: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, false);
                 ctx.R13 = ((uint)ctx.R13 + 16u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1u) != 0);
                 if ((pc & ~1u) == saveCondition)
@@ -558,7 +558,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((addrBlk1 + 8u), ctx.R5);
                 Memory.Write32((addrBlk1 + 12u), ctx.R14);
                 // saving 4 register(s)
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, isInstruction: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk1, 4, true);
                 ctx.R13 = ((uint)ctx.R13 - 16u);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33750480u);
                 ctx.R1 = 34582620u;
@@ -626,7 +626,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32((addrBlk2 + 4u));
                 ctx.R5 = Memory.Read32((addrBlk2 + 8u));
                 uint pc = Memory.Read32((addrBlk2 + 12u));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, isInstruction: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addrBlk2, 4, false);
                 ctx.R13 = ((uint)ctx.R13 + 16u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1u) != 0);
                 if ((pc & ~1u) == saveCondition)

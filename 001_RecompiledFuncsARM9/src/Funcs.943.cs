@@ -30,7 +30,7 @@ public static partial class Funcs
             //lsl r0, r0, #0xc
             uint FUN_02030504_shifted = ctx.R0 << (int) (0xc & 0x1f); ctx.N = (int) FUN_02030504_shifted < 0; ctx.Z = FUN_02030504_shifted == 0; ctx.C = (ctx.R0 & (1u << (32 - 0xc))) != 0; ctx.R0 = FUN_02030504_shifted;
             uint FUN_02030504_tailjump_02030510 = ctx.R14;
-            Scheduler.Cycles += CPUTiming.JumpCycles(FUN_02030504_tailjump_02030510, isThumb: (FUN_02030504_tailjump_02030510 & 1u) != 0u);
+            Scheduler.Cycles += CPUTiming.JumpCycles(FUN_02030504_tailjump_02030510, (FUN_02030504_tailjump_02030510 & 1u) != 0u);
             if ((FUN_02030504_tailjump_02030510 & ~1u) != FUN_02030504_exit) {
                 // out of function jump to: FUN_02030504
                 if ((FUN_02030504_tailjump_02030510 & ~1u) - 0x02030506 < 6) {

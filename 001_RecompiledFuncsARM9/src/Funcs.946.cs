@@ -45,7 +45,7 @@ public static partial class Funcs {
       Memory.Write32(_t11 + 4,ctx.R4);
       Memory.Write32(_t11 + 8,ctx.R5);
       Memory.Write32(_t11 + 12,ctx.R14);
-      Cycles -= SequentialSaving(_t11, 4, thumb: true);
+      Cycles -= SequentialSaving(_t11, 4, true);
       ctx.R13 = _t10 - 16;
       ctx.R4 = ctx.R0;
       ctx.R0 = Loads.Word(ctx.R4 + (uint)16);
@@ -161,7 +161,7 @@ public static partial class Funcs {
       ctx.R4 = Memory.Read32(_t156 + 4);
       ctx.R5 = Memory.Read32(_t156 + 8);
       uint _t157 = Memory.Read32(_t156 + 12);
-      Cycles -= SequentialSaving(_t156, 4, thumb: false);
+      Cycles -= SequentialSaving(_t156, 4, false);
       ctx.R13 = _t155 + 16;
       Cycles += JumpCycles(_t157, (_t157 & 1) != 0);
       // A popped address equal to the caller's return address is a plain return. Anything else is
@@ -247,7 +247,7 @@ public static partial class Funcs {
       ctx.R4 = Memory.Read32(_t60 + 4);
       ctx.R5 = Memory.Read32(_t60 + 8);
       uint _t61 = Memory.Read32(_t60 + 12);
-      Cycles -= SequentialSaving(_t60, 4, thumb: false);
+      Cycles -= SequentialSaving(_t60, 4, false);
       ctx.R13 = _t59 + 16;
       Cycles += JumpCycles(_t61, (_t61 & 1) != 0);
       if ((_t61 & ~(uint)1) != entryThumb) {
@@ -286,7 +286,7 @@ public static partial class Funcs {
       Memory.Write32(_t67 + 4,ctx.R5);
       Memory.Write32(_t67 + 8,ctx.R6);
       Memory.Write32(_t67 + 12,ctx.R14);
-      Cycles -= SequentialSaving(_t67, 4, thumb: true);
+      Cycles -= SequentialSaving(_t67, 4, true);
       ctx.R13 = _t66 - 16;
       // This reserves a 16-byte stack buffer below the saved registers. R4 walks it as the write
       // pointer.
@@ -394,7 +394,7 @@ public static partial class Funcs {
       ctx.R5 = Memory.Read32(_t84 + 4);
       ctx.R6 = Memory.Read32(_t84 + 8);
       uint _t86 = Memory.Read32(_t84 + 12);
-      Cycles -= SequentialSaving(_t84, 4, thumb: false);
+      Cycles -= SequentialSaving(_t84, 4, false);
       ctx.R13 = _t85 + 16;
       Cycles += JumpCycles(_t86, (_t86 & 1) != 0);
       if ((_t86 & ~(uint)1) != entryThumb) {

@@ -22,14 +22,14 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(33754088u)) goto L0;
                 if (Recomp.TakePendingResume(33754096u)) goto L1;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754048u, 7, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754048u, 7, true);
             Recomp.NoteBlock(ctx, 33754064u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754064u);
             uint sp = ctx.R13;
             uint pushAddr = (sp - (0x8u));
             Memory.Write32(pushAddr, ctx.R4);
             Memory.Write32((pushAddr + 0x4u), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 2, isARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 2, true);
             ctx.R13 = (sp - (0x8u));
             ctx.R1 = 0x19u;
             ctx.R4 = ctx.R0;
@@ -39,9 +39,9 @@ public static partial class Funcs {
             uint loaded = (ctx.R0);
             ctx.Z = (loaded) == 0x0u;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33754088u, isARM9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33754088u, true);
             } else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33754048u, 1, isARM9: true) + CPUTiming.FetchCycles(33754080u, 4, isARM9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33754048u, 1, true) + CPUTiming.FetchCycles(33754080u, 4, true);
                 // 0x190 - 0x30 = 0x160, so the sum below leaves R1 = R4 + 0x160.
                 ctx.R1 = (ctx.R1 - (0x30u));
                 uint lhs = (ctx.R4);
@@ -68,7 +68,7 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33754088u)) return;
             }
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754080u, 4, isARM9: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754080u, 4, true);
             // Adding zero leaves C and V always clear, while N and Z follow R4.
             ctx.R4 = (ctx.R4 + (0x18u));
             uint addLhs = (ctx.R4);
@@ -79,22 +79,22 @@ public static partial class Funcs {
             ctx.C = (addResult) < (addLhs);
             ctx.V = ((int)(((addLhs ^ addResult) & (addRhs ^ addResult))) < 0);
             ctx.R0 = (addResult);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33753904u, isARM9: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33753904u, true);
             ctx.R14 = 33754097u;
             Recomp.PushActiveCall(33754096u);
             Funcs.FUN_02030B30(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33754096u)) return;
             L1:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754080u, 1, isARM9: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754080u, 1, true);
             uint popSp = (ctx.R13);
             uint popAddr = (popSp);
             ctx.R4 = Memory.Read32(popAddr);
             uint returnSlot = (popAddr + 0x4u);
             uint target = Memory.Read32(returnSlot);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
             ctx.R13 = (popSp + 0x8u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 // 0x02030BE8 is L0, so a return there continues in this frame.
                 if ((target & ~1u) == 33754088u) goto L0;
@@ -117,7 +117,7 @@ public static partial class Funcs {
         public static void FUN_02030BF4(RecompContext ctx) {
             Recomp.NoteEntry(33754100u);
             uint returnAddress = ctx.R14 & ~1u;
-            Scheduler.Cycles += 2 + CPUTiming.FetchCycles(33754080u, 6, isARM9: true) + CPUTiming.FetchCycles(33754112u, 3, isARM9: true);
+            Scheduler.Cycles += 2 + CPUTiming.FetchCycles(33754080u, 6, true) + CPUTiming.FetchCycles(33754112u, 3, true);
             Recomp.NoteBlock(ctx, 33754100u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754100u);
             uint sp = ctx.R13;
@@ -152,7 +152,7 @@ public static partial class Funcs {
             // unless the caller's own return address is 0x0202FA88.
             uint target = Memory.Read32(returnSlot);
             ctx.R13 = (returnSp + 0x4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 // Targets from 0x02030BF6 to 0x02030C0F fall inside this routine and raise a jump
                 // error.
@@ -170,7 +170,7 @@ public static partial class Funcs {
         public static void FUN_02030C10(RecompContext ctx) {
             Recomp.NoteEntry(33754128u);
             uint returnAddress = ctx.R14 & ~1u;
-            Scheduler.Cycles += 2 + CPUTiming.FetchCycles(33754112u, 8, isARM9: true) + CPUTiming.FetchCycles(33754144u, 1, isARM9: true);
+            Scheduler.Cycles += 2 + CPUTiming.FetchCycles(33754112u, 8, true) + CPUTiming.FetchCycles(33754144u, 1, true);
             Recomp.NoteBlock(ctx, 33754128u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754128u);
             uint sp = ctx.R13;
@@ -201,7 +201,7 @@ public static partial class Funcs {
             uint returnSlot = (returnSp);
             uint target = Memory.Read32(returnSlot);
             ctx.R13 = (returnSp + 0x4u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 if ((target & ~1u) - 33754130u < 26u) throw Recomp.JumpError("FUN_02030C10", 33754144u, target);
                 uint savedLr = ctx.R14;
@@ -222,14 +222,14 @@ public static partial class Funcs {
             // The only resume point is the return from FUN_020326DC, so a resume skips the whole
             // first block.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33754196u)) {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33754144u, 5, isARM9: false) + CPUTiming.FetchCycles(33754176u, 5, isARM9: false);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33754144u, 5, false) + CPUTiming.FetchCycles(33754176u, 5, false);
                 Recomp.NoteBlock(ctx, 33754156u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754156u);
                 uint sp = (ctx.R13);
                 uint pushAddr = (sp - (0x8u));
                 Memory.Write32(pushAddr, ctx.R3);
                 Memory.Write32((pushAddr + 0x4u), ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 2, isARM9: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 2, true);
                 ctx.R13 = (sp - (0x8u));
                 // The results read later at SP+0x22 and SP+0x24 sit 0x1E and 0x20 bytes into the
                 // buffer at SP+4.
@@ -241,14 +241,14 @@ public static partial class Funcs {
                 ctx.R0 = (ctx.R13 + 0x4u);
                 Memory.Write32(ctx.R13, ctx.R12);
                 ctx.R1 = (ctx.R14 + 0xA4u);
-                Scheduler.Cycles += CPUTiming.JumpCycles(33760988u, isARM9: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33760988u, false);
                 ctx.R14 = 33754196u;
                 Recomp.PushActiveCall(33754196u);
                 Funcs.FUN_020326DC(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33754196u)) return;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754176u, 3, isARM9: false) + CPUTiming.FetchCycles(33754208u, 8, isARM9: false);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754176u, 3, false) + CPUTiming.FetchCycles(33754208u, 8, false);
             ctx.R0 = Loads.Halfword(ctx.R13 + 0x22u);
             uint halfword = (ctx.R0);
             // Shifting left 31 and then right 31 keeps only bit 0: 0x8003 gives 1.
@@ -281,9 +281,9 @@ public static partial class Funcs {
             ctx.R3 = Memory.Read32(popAddr);
             uint returnSlot = (popAddr + 0x4u);
             uint target = Memory.Read32(returnSlot);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
             ctx.R13 = (popSp + 0x8u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 if ((target & ~1u) - 33754158u < 82u) throw Recomp.JumpError("FUN_02030C2C", 33754236u, target);
                 uint savedLr = ctx.R14;
@@ -300,7 +300,7 @@ public static partial class Funcs {
         public static void FUN_02030CC4(RecompContext ctx) {
             Recomp.NoteEntry(33754308u);
             uint returnAddress = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754304u, 5, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754304u, 5, false);
             Recomp.NoteBlock(ctx, 33754308u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754308u);
             ctx.R1 = (ctx.R2 << 0xC);
@@ -312,7 +312,7 @@ public static partial class Funcs {
             uint result = (index * stride + ctx.R0);
             ctx.R0 = (result);
             uint target = (ctx.R14);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 if ((target & ~1u) - 33754310u < 18u) throw Recomp.JumpError("FUN_02030CC4", 33754324u, target);
                 uint savedLr = ctx.R14;
@@ -328,12 +328,12 @@ public static partial class Funcs {
         public static void FUN_02030CD8(RecompContext ctx) {
             Recomp.NoteEntry(33754328u);
             uint returnAddress = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754304u, 2, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754304u, 2, false);
             Recomp.NoteBlock(ctx, 33754328u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754328u);
             ctx.R0 = (ctx.R0 + 0xCu);
             uint target = (ctx.R14);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 if ((target & ~1u) - 33754330u < 6u) throw Recomp.JumpError("FUN_02030CD8", 33754332u, target);
                 uint savedLr = ctx.R14;
@@ -349,12 +349,12 @@ public static partial class Funcs {
         public static void FUN_02030CE0(RecompContext ctx) {
             Recomp.NoteEntry(33754336u);
             uint returnAddress = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 2, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 2, false);
             Recomp.NoteBlock(ctx, 33754336u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754336u);
             ctx.R0 = (ctx.R0 + 0x20u);
             uint target = (ctx.R14);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 if ((target & ~1u) - 33754338u < 6u) throw Recomp.JumpError("FUN_02030CE0", 33754340u, target);
                 uint savedLr = ctx.R14;
@@ -378,7 +378,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(33754376u)) goto L2;
                 if (Recomp.TakePendingResume(33754416u)) goto L3;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 5, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 5, false);
             Recomp.NoteBlock(ctx, 33754344u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754344u);
             uint sp = ctx.R13;
@@ -387,7 +387,7 @@ public static partial class Funcs {
             Memory.Write32((pushAddr + 0x4u), ctx.R5);
             Memory.Write32((pushAddr + 0x8u), ctx.R6);
             Memory.Write32((pushAddr + 0xCu), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 4, isARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushAddr, 4, true);
             ctx.R13 = (sp - (0x10u));
             ctx.R6 = (ctx.R0 + 0xA4u);
             // R4 and R5 keep 0 and 1 across the calls. They are the values chosen below for "field
@@ -395,25 +395,25 @@ public static partial class Funcs {
             ctx.R4 = (0x0u);
             ctx.R5 = (0x1u);
             // The first entry is tested before any call, so the loop may run zero times.
-            Scheduler.Cycles += CPUTiming.JumpCycles(33754376u, isARM9: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33754376u, false);
             goto L2;
             L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 1, isARM9: false) + CPUTiming.FetchCycles(33754368u, 1, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754336u, 1, false) + CPUTiming.FetchCycles(33754368u, 1, false);
             Recomp.NoteBlock(ctx, 33754364u);
             // This check runs on every pass, so scheduled events are handled during a long walk.
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33754364u);
             ctx.R0 = (ctx.R6);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33754240u, isARM9: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33754240u, false);
             ctx.R14 = 33754372u;
             Recomp.PushActiveCall(33754372u);
             Funcs.FUN_02030C80(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33754372u)) return;
             L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754368u, 1, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754368u, 1, false);
             ctx.R6 = (ctx.R6 + ctx.R0);
             L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754368u, 6, isARM9: false) + CPUTiming.FetchCycles(33754400u, 2, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754368u, 6, false) + CPUTiming.FetchCycles(33754400u, 2, false);
             ctx.R0 = Loads.Word(ctx.R6 + 0x10u);
             uint word = (ctx.R0);
             // Shifting left 1 and then right 29 keeps bits 28-30: a word of 0x70000000 gives 7 and
@@ -438,20 +438,20 @@ public static partial class Funcs {
             ctx.V = ((int)(((cmpLhs ^ cmpRhs) & (cmpLhs ^ cmpDiff))) < 0);
             // A nonzero value means the field is not 7, so the walk continues.
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33754364u, isARM9: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33754364u, false);
                 goto L0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33754400u, 2, isARM9: false);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33754400u, 2, false);
             // The terminating entry is measured as well, so the result points past it.
             ctx.R0 = (ctx.R6);
-            Scheduler.Cycles += CPUTiming.JumpCycles(33754240u, isARM9: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33754240u, false);
             ctx.R14 = 33754416u;
             Recomp.PushActiveCall(33754416u);
             Funcs.FUN_02030C80(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33754416u)) return;
             L3:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754400u, 2, isARM9: false);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33754400u, 2, false);
             ctx.R0 = (ctx.R6 + ctx.R0);
             uint popSp = (ctx.R13);
             uint popAddr = (popSp);
@@ -459,9 +459,9 @@ public static partial class Funcs {
             ctx.R5 = Memory.Read32((popAddr + 0x4u));
             ctx.R6 = Memory.Read32((popAddr + 0x8u));
             uint target = Memory.Read32((popAddr + 0xCu));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, isARM9: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
             ctx.R13 = (popSp + 0x10u);
-            Scheduler.Cycles += CPUTiming.JumpCycles(target, isARM9: (target & 0x1u) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 0x1u) != 0);
             if ((target & ~1u) != returnAddress) {
                 // A popped target that is one of the loop labels continues in this frame.
                 switch (target & ~1u) {

@@ -62,7 +62,7 @@ public static partial class Funcs
         uint addr_00000004 = sp_00000004 - 8;
         Memory.Write32(addr_00000004, ctx.R4);
         Memory.Write32(addr_00000004 + 4, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000004, 2, isRead: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000004, 2, true);
         ctx.R13 = sp_00000004 - 8;
         //  ldr         r12,[r1,#0x4]
         ctx.R12 = Word(ctx.R1 + 0x4u);
@@ -113,7 +113,7 @@ public static partial class Funcs
             uint addr_00000014 = sp_00000014;
             ctx.R4 = Memory.Read32(addr_00000014);
             uint val_00000018 = Memory.Read32(addr_00000014 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000014, 2, isRead: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000014, 2, false);
             ctx.R13 = sp_00000014 + 8;
             // Unknown jump
             Scheduler.Cycles += CPUTiming.JumpCycles(val_00000018, (val_00000018 & 1) != 0);
@@ -162,7 +162,7 @@ public static partial class Funcs
         uint backup_15 = ctx.R1 + 0x4u;
         Memory.Write32(backup_15, (uint)(ctx.R2));
         Memory.Write32(backup_15 + 4, (uint)(ctx.R3));
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(backup_15, 2, isRead: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(backup_15, 2, true);
         ctx.R12 = Word(ctx.R13 + 0x8u);
         // The table lives at R0+0x1D38 (base pointer) and its count at R0+0x1D3C. The
         // displacements over 0xFFF are reached through R0+0x1000.
@@ -231,7 +231,7 @@ public static partial class Funcs
         uint addr_000000f0 = sp_000000f0;
         ctx.R4 = Memory.Read32(addr_000000f0);
         uint val_000000f4 = Memory.Read32(addr_000000f0 + 4);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_000000f0, 2, isRead: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_000000f0, 2, false);
         ctx.R13 = sp_000000f0 + 8;
         // Unknown jump
         Scheduler.Cycles += CPUTiming.JumpCycles(val_000000f4, (val_000000f4 & 1) != 0);
@@ -296,7 +296,7 @@ public static partial class Funcs
             uint addr_000000f8 = sp_000000f8;
             ctx.R4 = Memory.Read32(addr_000000f8);
             uint val_000000fc = Memory.Read32(addr_000000f8 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_000000f8, 2, isRead: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_000000f8, 2, false);
             ctx.R13 = sp_000000f8 + 8;
             // Unknown jump
             Scheduler.Cycles += CPUTiming.JumpCycles(val_000000fc, (val_000000fc & 1) != 0);
@@ -384,7 +384,7 @@ public static partial class Funcs
         ctx.R4 = Memory.Read32(addr_0000003c + 4);
         ctx.R5 = Memory.Read32(addr_0000003c + 8);
         uint val_0000004c = Memory.Read32(addr_0000003c + 0xc);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0000003c, 4, isRead: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0000003c, 4, false);
         ctx.R13 = sp_0000003c + 0x10;
         // Unknown jump
         Scheduler.Cycles += CPUTiming.JumpCycles(val_0000004c, (val_0000004c & 1) != 0);
@@ -451,7 +451,7 @@ public static partial class Funcs
         // Min x and max x are stored as a pair, and the y pair is written after it.
         Memory.Write32(backup_16, (uint)(ctx.R5));
         Memory.Write32(backup_16 + 4, (uint)(ctx.R14));
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(backup_16, 2, isRead: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(backup_16, 2, true);
         //  sub         r12,r4,r3
         ctx.R12 = ctx.R4 - ctx.R3;
         //  add         r3,r4,r3
@@ -603,7 +603,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(addr_00000044 + 4);
             ctx.R5 = Memory.Read32(addr_00000044 + 8);
             uint val_00000054 = Memory.Read32(addr_00000044 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000044, 4, isRead: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000044, 4, false);
             ctx.R13 = sp_00000044 + 16;
             // Unknown jump
             Scheduler.Cycles += CPUTiming.JumpCycles(val_00000054, (val_00000054 & 1) != 0);
@@ -694,7 +694,7 @@ public static partial class Funcs
         ctx.R4 = Memory.Read32(addr_0000005c + 4);
         ctx.R5 = Memory.Read32(addr_0000005c + 8);
         uint val_0000006c = Memory.Read32(addr_0000005c + 12);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0000005c, 4, isRead: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0000005c, 4, false);
         ctx.R13 = sp_0000005c + 16;
         // Unknown jump
         Scheduler.Cycles += CPUTiming.JumpCycles(val_0000006c, (val_0000006c & 1) != 0);

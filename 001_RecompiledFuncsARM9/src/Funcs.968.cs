@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.Helpers;
 using static LibRecomp.ARM9.Recomp;
 
 using MemoryARM9 = NTRModern.ARM9.Memory;
@@ -51,7 +50,7 @@ public static partial class Funcs
                 MemoryARM9.Write32(_sp_addr + 12, ctx.R14);
                 // The four consecutive word stores cost less than four separate accesses, so the
                 // saving is subtracted.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 4, true);
                 ctx.R13 = _sp_orig - 16;
             }
             // 0x0203311e: sub sp, sp, #0x10
@@ -239,7 +238,7 @@ public static partial class Funcs
                 uint _sp_addr = _sp_orig - 8;
                 MemoryARM9.Write32(_sp_addr + 0, ctx.R4);
                 MemoryARM9.Write32(_sp_addr + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 2, true);
                 ctx.R13 = _sp_orig - 8;
             }
             // 0x02033152: sub sp, sp, #0x10
@@ -403,7 +402,7 @@ public static partial class Funcs
                 MemoryARM9.Write32(_sp_addr + 4, ctx.R5);
                 MemoryARM9.Write32(_sp_addr + 8, ctx.R6);
                 MemoryARM9.Write32(_sp_addr + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_addr, 4, true);
                 ctx.R13 = _sp_orig - 16;
             }
             // 0x02033182: mov r5, r0

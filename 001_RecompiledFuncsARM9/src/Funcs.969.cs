@@ -41,7 +41,7 @@ namespace RecompiledFuncs.ARM9
                     // R4 goes at sp-8 and R14 at sp-4, matching the pop below, which reads R4
                     // first. The second store is counted as sequential, which is why cycles are
                     // taken back.
-                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2);
+                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2, true);
                 }
                 ctx.R13 = (ctx.R13 - 8u);
                 ctx.R13 = (ctx.R13 - 16u);
@@ -138,7 +138,7 @@ L_020331F8:
                 NoteBlock(ctx, 0x020331FC);
                 if (NTR.Scheduler.Cycles >= NTR.Scheduler.NextEvent) HandleEvents(ctx, 0x020331FC);
                 {
-                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2);
+                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2, true);
                 }
                 ctx.R13 = (ctx.R13 - 8u);
                 ctx.R13 = (ctx.R13 - 16u);
@@ -217,7 +217,7 @@ L_02033218:
                 NoteBlock(ctx, 0x0203321C);
                 if (NTR.Scheduler.Cycles >= NTR.Scheduler.NextEvent) HandleEvents(ctx, 0x0203321C);
                 {
-                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2);
+                    uint _sp = ctx.R13; uint _addr = (_sp - 8u); NTR.Memory.Write32(_addr, ctx.R4); NTR.Memory.Write32(_addr + 4u, ctx.R14); NTR.Scheduler.Cycles -= CPU.SequentialSaving(_addr, 2, true);
                 }
                 ctx.R13 = (ctx.R13 - 8u);
                 ctx.R13 = (ctx.R13 - 16u);

@@ -3,14 +3,13 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using NTRModern.Memory;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             // sub_203356C
             public static void FUN_0203356C(RecompContext ctx)

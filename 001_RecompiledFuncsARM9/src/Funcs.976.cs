@@ -2,7 +2,6 @@ namespace RecompiledFuncs.ARM9;
 
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.CPU;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;

@@ -723,7 +723,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020339C0u)) return;
             resume_L31:
-            NTRModern.ARM9.Scheduler.Cycles += 1 + NTRModern.ARM9.CPUTiming.FetchCycles(0x020339C0u, 5, true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020339C0u, 5, true);
             {
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020339CCu);
                 // This is the same literal slot read at the start, now receiving R4.

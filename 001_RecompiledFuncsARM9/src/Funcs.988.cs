@@ -10,7 +10,7 @@ public static partial class Funcs
     /// Every routine reaches machine state only through the registers in ctx, Memory, Loads and
     /// Scheduler. Arguments and results travel in R0 to R3.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Calls FUN_020A532C with R0, then builds a four-word block on the stack from its result

@@ -3,8 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.RecompHooks;
-using static NTRModern.ARM9.JumpTable;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -517,7 +515,7 @@ public static partial class Funcs
               }
               else if ((popv_pop & ~1u) >= 0x02003C7Eu && (((popv_pop & ~1u) - 0x02003C7Eu) < 174))
               {
-                throw Recomp.JumpError(functionName: "FUN_02003C7C", expected: 0x02003D26, actual: popv_pop);
+                throw Recomp.JumpError("FUN_02003C7C", 0x02003D26, popv_pop);
               }
               else
               {

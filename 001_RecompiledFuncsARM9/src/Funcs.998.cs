@@ -31,7 +31,7 @@ public static partial class Funcs
                 var sp = ctx.R13;
                 ctx.R3 = Read32(sp);
                 var target = Read32(sp + 4);
-                Cycles -= SequentialSaving(sp, 2, thumbMode: false);
+                Cycles -= SequentialSaving(sp, 2, false);
                 ctx.R13 = sp + 8;
                 Cycles += JumpCycles(target, (target & 1) != 0);
                 next = target & ~1u;
@@ -83,7 +83,7 @@ public static partial class Funcs
 
             if (block == 0)
             {
-                Cycles += FetchCycles(33570144, 3, thumbMode: true);
+                Cycles += FetchCycles(33570144, 3, true);
                 NoteBlock(ctx, 33570164);
                 // Pending events run before the frame is pushed, so they see the registers as they
                 // were on entry.
@@ -93,7 +93,7 @@ public static partial class Funcs
                 var frame = stackTop - 8;
                 Write32(frame, ctx.R3);
                 Write32(frame + 4, ctx.R14);
-                Cycles -= SequentialSaving(frame, 2, thumbMode: true);
+                Cycles -= SequentialSaving(frame, 2, true);
                 // Pushes r3 and lr as an 8-byte frame. Every exit path pops the same two words.
                 ctx.R13 = stackTop - 8;
                 var region = ctx.R0;
@@ -111,7 +111,7 @@ public static partial class Funcs
                 }
                 else
                 {
-                    Cycles += FetchCycles(33570144, 3, thumbMode: true) + FetchCycles(33570176, 3, thumbMode: true);
+                    Cycles += FetchCycles(33570144, 3, true) + FetchCycles(33570176, 3, true);
                     var index = ctx.R0;
                     var doubled = index + index;
                     ctx.V = (((index ^ doubled) & (index ^ doubled)) >> 31) != 0;
@@ -144,7 +144,7 @@ public static partial class Funcs
                 {
                     case 33570196:
                     {
-                        Cycles += 1 + FetchCycles(33570176, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570176, 2, true);
                         Cycles += ReadWordCycles(33570292);
                         ctx.R0 = 37617664;
                         if (!PopReturn(33570198, out block))
@@ -153,7 +153,7 @@ public static partial class Funcs
                     }
                     case 33570200:
                     {
-                        Cycles += FetchCycles(33570176, 4, thumbMode: true);
+                        Cycles += FetchCycles(33570176, 4, true);
                         Cycles += ReadWordCycles(33570296);
                         ctx.R0 = 34684152;
                         ctx.R0 = Word(ctx.R0 + 4);
@@ -170,7 +170,7 @@ public static partial class Funcs
                             block = 33570212;
                             continue;
                         }
-                        Cycles += 1 + FetchCycles(33570208, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570208, 2, true);
                         ctx.N = false;
                         ctx.Z = true;
                         ctx.R0 = 0;
@@ -180,7 +180,7 @@ public static partial class Funcs
                     }
                     case 33570212:
                     {
-                        Cycles += FetchCycles(33570208, 2, thumbMode: true);
+                        Cycles += FetchCycles(33570208, 2, true);
                         Cycles += JumpCycles(33568648, true);
                         // The low bit set in 33570217 marks a Thumb return to 33570216.
                         ctx.R14 = 33570217;
@@ -196,7 +196,7 @@ public static partial class Funcs
                     }
                     case 33570216:
                     {
-                        Cycles += FetchCycles(33570208, 4, thumbMode: true);
+                        Cycles += FetchCycles(33570208, 4, true);
                         ctx.R1 = 15;
                         // Only the low 4 bits of FUN_02003788's result are tested. A value of 1
                         // returns zero; any other value returns 39 << 20 = 40894464.
@@ -213,7 +213,7 @@ public static partial class Funcs
                             block = 33570228;
                             continue;
                         }
-                        Cycles += 1 + FetchCycles(33570208, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570208, 2, true);
                         ctx.N = false;
                         ctx.Z = true;
                         ctx.R0 = 0;
@@ -223,7 +223,7 @@ public static partial class Funcs
                     }
                     case 33570228:
                     {
-                        Cycles += 1 + FetchCycles(33570208, 3, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570208, 3, true);
                         ctx.R0 = 39;
                         var shifted = ctx.R0 << 20;
                         ctx.N = (int)shifted < 0;
@@ -238,7 +238,7 @@ public static partial class Funcs
                     }
                     case 33570234:
                     {
-                        Cycles += 1 + FetchCycles(33570208, 3, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570208, 3, true);
                         ctx.R0 = 2;
                         // 2 << 24 = 33554432. Carry is bit 8 of the original value.
                         var shifted = ctx.R0 << 24;
@@ -252,7 +252,7 @@ public static partial class Funcs
                     }
                     case 33570240:
                     {
-                        Cycles += FetchCycles(33570240, 9, thumbMode: true);
+                        Cycles += FetchCycles(33570240, 9, true);
                         ctx.R1 = 254;
                         Cycles += ReadWordCycles(33570300);
                         ctx.R0 = 41811968;
@@ -277,7 +277,7 @@ public static partial class Funcs
                             block = 33570268;
                             continue;
                         }
-                        Cycles += FetchCycles(33570240, 3, thumbMode: true);
+                        Cycles += FetchCycles(33570240, 3, true);
                         Cycles += ReadWordCycles(33570312);
                         ctx.R1 = 41812096;
                         var left = ctx.R0;
@@ -295,7 +295,7 @@ public static partial class Funcs
                             block = 33570290;
                             continue;
                         }
-                        Cycles += 1 + FetchCycles(33570240, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570240, 2, true);
                         var addend = ctx.R1;
                         var addZero = 0u;
                         // Adding zero only sets flags. The result returned is R1 (41812096).
@@ -311,7 +311,7 @@ public static partial class Funcs
                     }
                     case 33570268:
                     {
-                        Cycles += FetchCycles(33570240, 1, thumbMode: true);
+                        Cycles += FetchCycles(33570240, 1, true);
                         // N == V after the compare with zero means R1 >= 0 when read as signed.
                         // That path returns R2 - R1; otherwise 41812096 - R1 is returned.
                         if (ctx.N == ctx.V)
@@ -320,7 +320,7 @@ public static partial class Funcs
                             block = 33570276;
                             continue;
                         }
-                        Cycles += 1 + FetchCycles(33570240, 1, thumbMode: true) + FetchCycles(33570272, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570240, 1, true) + FetchCycles(33570272, 2, true);
                         Cycles += ReadWordCycles(33570312);
                         ctx.R0 = 41812096;
                         var left = ctx.R0;
@@ -337,7 +337,7 @@ public static partial class Funcs
                     }
                     case 33570276:
                     {
-                        Cycles += 1 + FetchCycles(33570272, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570272, 2, true);
                         var left = ctx.R2;
                         var right = ctx.R1;
                         var diff = left - right;
@@ -352,7 +352,7 @@ public static partial class Funcs
                     }
                     case 33570280:
                     {
-                        Cycles += 1 + FetchCycles(33570272, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570272, 2, true);
                         Cycles += ReadWordCycles(33570316);
                         ctx.R0 = 50329216;
                         if (!PopReturn(33570282, out block))
@@ -361,7 +361,7 @@ public static partial class Funcs
                     }
                     case 33570284:
                     {
-                        Cycles += 1 + FetchCycles(33570272, 2, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570272, 2, true);
                         Cycles += ReadWordCycles(33570320);
                         ctx.R0 = 58687488;
                         if (!PopReturn(33570286, out block))
@@ -370,7 +370,7 @@ public static partial class Funcs
                     }
                     case 33570288:
                     {
-                        Cycles += FetchCycles(33570272, 1, thumbMode: true);
+                        Cycles += FetchCycles(33570272, 1, true);
                         ctx.N = false;
                         ctx.Z = true;
                         ctx.R0 = 0;
@@ -381,7 +381,7 @@ public static partial class Funcs
                     }
                     case 33570290:
                     {
-                        Cycles += 1 + FetchCycles(33570272, 1, thumbMode: true);
+                        Cycles += 1 + FetchCycles(33570272, 1, true);
                         if (!PopReturn(33570290, out block))
                             return;
                         continue;

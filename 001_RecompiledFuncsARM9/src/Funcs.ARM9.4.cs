@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(33602954))
                         goto L2;
                 }
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 3, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 3, true);
                 Recomp.NoteBlock(ctx, 33602916);
                 // Pending scheduler events run at block boundaries, before the block's own work.
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -43,7 +43,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(bp + 4, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(bp + 8, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(bp + 12, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(bp, 4, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(bp, 4, true);
                 ctx.R13 = var_sp - 16;
                 uint cmp_value = ctx.R0;
                 uint v = 0;
@@ -56,12 +56,12 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = result;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33602926, thumbMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33602926, true);
                 }
                 else
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 2, thumbMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 2, true);
                     uint sa = 6;
                     ctx.N = sa >> 31 != 0;
                     ctx.Z = sa == 0;
@@ -73,9 +73,9 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(address + 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(address + 8);
                     return_addr_2 = NTRModern.ARM9.Memory.Read32(address + 12);
-                    NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, thumbMode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 4, false);
                     ctx.R13 = baseValue + 16;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_2, thumbMode: (return_addr_2 & 1) != 0);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_2, (return_addr_2 & 1) != 0);
                     // The popped return address may differ from the entry R14. Targets inside this
                     // routine resume at a label, and anything else leaves through an indirect
                     // jump.
@@ -100,7 +100,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
                 L0:
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 4, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 4, true);
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33602964);
                 // R4 keeps this offset until the epilogue, because later steps derive offsets 2070
                 // and 2076 from it.
@@ -114,12 +114,12 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = ((cmp_value_2 ^ v_2) & (cmp_value_2 ^ result_2)) >> 31 != 0;
                 if (!ctx.Z)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33602938, thumbMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33602938, true);
                 }
                 else
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 2, thumbMode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 2, true);
                     uint sa_2 = 3;
                     ctx.N = sa_2 >> 31 != 0;
                     ctx.Z = sa_2 == 0;
@@ -131,9 +131,9 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(address_3 + 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(address_3 + 8);
                     return_addr_3 = NTRModern.ARM9.Memory.Read32(address_3 + 12);
-                    NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address_3, 4, thumbMode: false);
+                    NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address_3, 4, false);
                     ctx.R13 = baseValue_3 + 16;
-                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_3, thumbMode: (return_addr_3 & 1) != 0);
+                    NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_3, (return_addr_3 & 1) != 0);
                     if ((return_addr_3 & 0xFFFFFFFE) != return_addr)
                     {
                         switch (return_addr_3 & 0xFFFFFFFE)
@@ -151,7 +151,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
                 L1:
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 3, thumbMode: true) + CPUTiming.FetchCycles(33602944, 5, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602912, 3, true) + CPUTiming.FetchCycles(33602944, 5, true);
                 ctx.R0 = ctx.R4;
                 uint rn_3 = ctx.R0;
                 uint rm_3 = 8;
@@ -167,7 +167,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = sa_3 >> 31 != 0;
                 ctx.Z = sa_3 == 0;
                 ctx.R6 = sa_3;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33599660, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(33599660, true);
                 // The odd value returns to the resume point L2 in Thumb state.
                 ctx.R14 = 33602955;
                 // Recording the call site lets an unwind through FUN_0200B0AC come back to L2
@@ -181,7 +181,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 L2:
                 NTRModern.ARM9.Scheduler.Cycles += 1;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602944, 5, thumbMode: true);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33602944, 5, true);
                 // R4, R5 and R6 are read after the call, so FUN_0200B0AC must leave them as they
                 // were. R6 is the zero written here.
                 NTRModern.ARM9.Memory.Write16(ctx.R5 + ctx.R4, (ushort)ctx.R6);
@@ -204,9 +204,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(address_2 + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(address_2 + 8);
                 return_addr_5 = NTRModern.ARM9.Memory.Read32(address_2 + 12);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address_2, 4, thumbMode: false);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(address_2, 4, false);
                 ctx.R13 = baseValue_2 + 16;
-                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_5, thumbMode: (return_addr_5 & 1) != 0);
+                NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(return_addr_5, (return_addr_5 & 1) != 0);
                 if ((return_addr_5 & 0xFFFFFFFE) != return_addr)
                 {
                     switch (return_addr_5 & 0xFFFFFFFE)

@@ -4,11 +4,9 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.BoolLUT;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.RecompOps;
 
 
 namespace RecompiledFuncs.ARM9;

@@ -48,7 +48,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(_3 + 4, ctx.R14);
                 // Both stores hit consecutive words, so the sequential-access saving is taken off
                 // the cycles already charged.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 // R13 moves only after both stores are done.
                 ctx.R13 = _virt - 8;
                 // R4 keeps the incoming R0 across both calls, since each callee can overwrite R0.
@@ -152,7 +152,7 @@ namespace RecompiledFuncs.ARM9
                 var _3 = _virt - 8; // push R4, R14
                 Memory.Write32(_3 , ctx.R4);
                 Memory.Write32(_3 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 ctx.R13 = _virt - 8;
                 ctx.R4 = ctx.R0;
                 {
@@ -230,7 +230,7 @@ namespace RecompiledFuncs.ARM9
                 var _3 = _virt - 8; // push R4, R14
                 Memory.Write32(_3 , ctx.R4);
                 Memory.Write32(_3 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 ctx.R13 = _virt - 8;
                 ctx.R4 = ctx.R0;
                 {
@@ -303,7 +303,7 @@ namespace RecompiledFuncs.ARM9
                 var _3 = _virt - 8; // push R4, R14
                 Memory.Write32(_3 , ctx.R4);
                 Memory.Write32(_3 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 ctx.R13 = _virt - 8;
                 ctx.R4 = ctx.R0;
                 {
@@ -378,7 +378,7 @@ namespace RecompiledFuncs.ARM9
                 var _3 = _virt - 8; // push R4, R14
                 Memory.Write32(_3 , ctx.R4);
                 Memory.Write32(_3 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 ctx.R13 = _virt - 8;
                 ctx.R4 = ctx.R0;
                 {
@@ -453,7 +453,7 @@ namespace RecompiledFuncs.ARM9
                 var _3 = _virt - 8; // push R4, R14
                 Memory.Write32(_3 , ctx.R4);
                 Memory.Write32(_3 + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_3, 2, true);
                 ctx.R13 = _virt - 8;
                 ctx.R4 = ctx.R0;
                 {

@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static RecompiledFuncs.ARM9.Globals;
 
 namespace RecompiledFuncs.ARM9;
 

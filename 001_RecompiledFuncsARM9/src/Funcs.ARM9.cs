@@ -4,9 +4,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Multiplies the 4×4 matrix at R0 by the 4×4 matrix at R1 and stores the product at

@@ -35,7 +35,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020DA370)) goto L_020DA370;
                 if (Recomp.TakePendingResume(0x020DA37A)) goto L_020DA37A;
             }
-            Cycles += CPUTiming.FetchCycles(0x020DA340, 4, isThumb: true) + CPUTiming.FetchCycles(0x020DA360, 4, isThumb: true);
+            Cycles += CPUTiming.FetchCycles(0x020DA340, 4, true) + CPUTiming.FetchCycles(0x020DA360, 4, true);
             Recomp.NoteBlock(ctx, 0x020DA358);
             // Pending scheduler events run before the body once the cycle count reaches the next
             // event.
@@ -48,7 +48,7 @@ public static partial class Funcs
             Memory.Write32(unchecked(var_t2 + 12u), ctx.R14);
             // A multi-register transfer costs less than separate accesses, so the saving is taken
             // back off the count.
-            Cycles -= CPUTiming.SequentialSaving(var_t2, count:4, isThumb:true);
+            Cycles -= CPUTiming.SequentialSaving(var_t2, count:4, true);
             ctx.R13 = unchecked(var_sp - 0x10u);
             // R5 holds the object read from R0+8, and every later step works on it. R0 itself is
             // not used again after the halfword write below.
@@ -92,7 +92,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(unchecked(var_t4 + 4u));
             ctx.R5 = Memory.Read32(unchecked(var_t4 + 8u));
             uint var_t3 = Memory.Read32(unchecked(var_t4 + 12u));
-            Cycles -= CPUTiming.SequentialSaving(var_t4, count:4, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t4, count:4, false);
             ctx.R13 = unchecked(var_3C + 0x10u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t3, (var_t3 & 1u) != 0);
             // A popped address equal to the caller's return address, ignoring the Thumb bit, is a
@@ -128,14 +128,14 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020DA38E)) goto L_020DA38E;
                 if (Recomp.TakePendingResume(0x020DA39E)) goto L_020DA39E;
             }
-            Cycles += CPUTiming.FetchCycles(0x020DA380, 3, isThumb: true);
+            Cycles += CPUTiming.FetchCycles(0x020DA380, 3, true);
             Recomp.NoteBlock(ctx, 0x020DA384);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x020DA384);
             uint var_sp = ctx.R13;
             uint var_t2 = unchecked(var_sp - 0x08u);
             Memory.Write32(var_t2, ctx.R4);
             Memory.Write32(unchecked(var_t2 + 4u), ctx.R14);
-            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, isThumb:true);
+            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, true);
             ctx.R13 = unchecked(var_sp - 0x08u);
             { uint _ax = ctx.R0; uint _ay = (uint)0; uint _r = unchecked(_ax + _ay); ctx.Z = (_r == 0); ctx.C = _r < _ax; ctx.V = ((int)((_ax ^ _r) & (_ay ^ _r)) < 0); ctx.R4 = _r; }
             // A zero R0 returns 1 without reading any field. A nonzero R0 is kept in R4 so the
@@ -151,7 +151,7 @@ public static partial class Funcs
             var_t2 = var_sp;
             ctx.R4 = Memory.Read32(var_t2);
             uint var_t3 = Memory.Read32(unchecked(var_t2 + 4u));
-            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, false);
             ctx.R13 = unchecked(var_sp + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t3, (var_t3 & 1u) != 0);
             if ((var_t3 & ~1u) != __lr) goto L_020DA39C;
@@ -186,7 +186,7 @@ public static partial class Funcs
             uint var_t7 = var_3C;
             ctx.R4 = Memory.Read32(var_t7);
             uint var_t8 = Memory.Read32(unchecked(var_t7 + 4u));
-            Cycles -= CPUTiming.SequentialSaving(var_t7, count:2, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t7, count:2, false);
             ctx.R13 = unchecked(var_3C + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t8, (var_t8 & 1u) != 0);
             if ((var_t8 & ~1u) != __lr) goto L_020DA3AA;
@@ -231,7 +231,7 @@ public static partial class Funcs
             Memory.Write32(unchecked(var_t3 + 4u), ctx.R4);
             Memory.Write32(unchecked(var_t3 + 8u), ctx.R5);
             Memory.Write32(unchecked(var_t3 + 12u), ctx.R14);
-            Cycles -= CPUTiming.SequentialSaving(var_t3, count:4, isThumb:true);
+            Cycles -= CPUTiming.SequentialSaving(var_t3, count:4, true);
             ctx.R13 = unchecked(var_sp - 0x10u);
             ctx.R2 = ctx.R1;
             ctx.R3 = ctx.R0;
@@ -248,14 +248,14 @@ public static partial class Funcs
             uint var_t5 = var_t4;
             ctx.R0 = Memory.Read32(var_t5);
             ctx.R1 = Memory.Read32(unchecked(var_t5 + 4u));
-            Cycles -= CPUTiming.SequentialSaving(var_t5, count:2, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t5, count:2, false);
             ctx.R5 = unchecked(var_t4 + 0x08u);
             ctx.R4 = unchecked(ctx.R4 + 0x8u);
             uint var_t6 = ctx.R4;
             uint var_t7 = var_t6;
             Memory.Write32(var_t7, ctx.R0);
             Memory.Write32(unchecked(var_t7 + 4u), ctx.R1);
-            Cycles -= CPUTiming.SequentialSaving(var_t7, count:2, isThumb:true);
+            Cycles -= CPUTiming.SequentialSaving(var_t7, count:2, true);
             ctx.R4 = unchecked(var_t6 + 0x08u);
             // After the two-word block copy, R5 is source + 16, so this copies the word at offset
             // 16. The whole record is 0x24 bytes, copied field by field in ascending order.
@@ -281,7 +281,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(unchecked(var_t8 + 4u));
             ctx.R5 = Memory.Read32(unchecked(var_t8 + 8u));
             uint var_t9 = Memory.Read32(unchecked(var_t8 + 12u));
-            Cycles -= CPUTiming.SequentialSaving(var_t8, count:4, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t8, count:4, false);
             ctx.R13 = unchecked(var_3C + 0x10u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t9, (var_t9 & 1u) != 0);
             if ((var_t9 & ~1u) != __lr) goto L_020DA402;
@@ -312,14 +312,14 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020DA3F8)) goto L_020DA3F8;
                 if (Recomp.TakePendingResume(0x020DA402)) goto L_020DA402;
             }
-            Cycles += CPUTiming.FetchCycles(0x020DA3E0, 8, isThumb: true);
+            Cycles += CPUTiming.FetchCycles(0x020DA3E0, 8, true);
             Recomp.NoteBlock(ctx, 0x020DA3E8);
             if (Cycles >= NextEvent) Recomp.HandleEvents(ctx, 0x020DA3E8);
             uint var_sp = ctx.R13;
             uint var_t2 = unchecked(var_sp - 0x08u);
             Memory.Write32(var_t2, ctx.R4);
             Memory.Write32(unchecked(var_t2 + 4u), ctx.R14);
-            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, isThumb:true);
+            Cycles -= CPUTiming.SequentialSaving(var_t2, count:2, true);
             ctx.R13 = unchecked(var_sp - 0x08u);
             Cycles += CPUTiming.ReadWordCycles(0x020DA418);
             // The constant comes from the literal pool, and its read is costed separately from the
@@ -375,7 +375,7 @@ public static partial class Funcs
             uint var_t4 = var_sp;
             ctx.R4 = Memory.Read32(var_t4);
             uint var_t5 = Memory.Read32(unchecked(var_t4 + 4u));
-            Cycles -= CPUTiming.SequentialSaving(var_t4, count:2, isThumb:false);
+            Cycles -= CPUTiming.SequentialSaving(var_t4, count:2, false);
             ctx.R13 = unchecked(var_sp + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t5, (var_t5 & 1u) != 0);
             if ((var_t5 & ~1u) != __lr) goto L_020DA414;

@@ -2,18 +2,12 @@ using System;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
-using LibRecomp.Attributes;
 using NTRModern;
-using static LibRecomp.ARM9.Cpu;
-using static LibRecomp.ARM9.Psr;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 using Memory = NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.ARM9.GPU.Math;
-using static NTRModern.ARM9.GPU.Render3D;
-using static NTRModern.ARM9.GPU.Render2D;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -47,7 +41,7 @@ public static partial class Funcs
             Memory.Write32(sp_1 + 0x4u, ctx.R4);
             Memory.Write32(sp_1 + 0x8u, ctx.R5);
             Memory.Write32(sp_1 + 0xcu, ctx.R14);
-            Cycles -= SequentialSaving(sp_1, 4, nonseq: true);
+            Cycles -= SequentialSaving(sp_1, 4, true);
             ctx.R13 = sp - 0x10u;
             // Z records whether the record is null, and the branch below tests it after R4 has
             // been loaded.
@@ -145,7 +139,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp_3 + 0x4u);
             ctx.R5 = Memory.Read32(sp_3 + 0x8u);
             uint pc = Memory.Read32(sp_3 + 0xcu);
-            Cycles -= SequentialSaving(sp_3, 4, nonseq: false);
+            Cycles -= SequentialSaving(sp_3, 4, false);
             ctx.R13 = sp_2 + 0x10u;
             // A popped address equal to the entry return address is a plain return. CPSR bit 5,
             // the Thumb bit, is then set from bit 0 of R14.
@@ -210,7 +204,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp_5 + 0x4u);
             ctx.R5 = Memory.Read32(sp_5 + 0x8u);
             uint pc_6 = Memory.Read32(sp_5 + 0xcu);
-            Cycles -= SequentialSaving(sp_5, 4, nonseq: false);
+            Cycles -= SequentialSaving(sp_5, 4, false);
             ctx.R13 = sp_4 + 0x10u;
             Cycles += JumpCycles(pc_6, (pc_6 & 1u) != 0);
             if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
@@ -243,7 +237,7 @@ public static partial class Funcs
             Memory.Write32(sp_1 + 0x4u, ctx.R4);
             Memory.Write32(sp_1 + 0x8u, ctx.R5);
             Memory.Write32(sp_1 + 0xcu, ctx.R14);
-            Cycles -= SequentialSaving(sp_1, 4, nonseq: true);
+            Cycles -= SequentialSaving(sp_1, 4, true);
             ctx.R13 = sp - 0x10u;
             uint _v0 = ctx.R0;
             ctx.Z = _v0 == 0u;
@@ -327,7 +321,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp_3 + 0x4u);
             ctx.R5 = Memory.Read32(sp_3 + 0x8u);
             uint pc = Memory.Read32(sp_3 + 0xcu);
-            Cycles -= SequentialSaving(sp_3, 4, nonseq: false);
+            Cycles -= SequentialSaving(sp_3, 4, false);
             ctx.R13 = sp_2 + 0x10u;
             Cycles += JumpCycles(pc, (pc & 1u) != 0);
             if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
@@ -384,7 +378,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(sp_5 + 0x4u);
             ctx.R5 = Memory.Read32(sp_5 + 0x8u);
             uint pc_6 = Memory.Read32(sp_5 + 0xcu);
-            Cycles -= SequentialSaving(sp_5, 4, nonseq: false);
+            Cycles -= SequentialSaving(sp_5, 4, false);
             ctx.R13 = sp_4 + 0x10u;
             Cycles += JumpCycles(pc_6, (pc_6 & 1u) != 0);
             if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }

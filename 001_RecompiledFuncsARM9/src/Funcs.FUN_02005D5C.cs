@@ -35,7 +35,7 @@ public static partial class Funcs
             }
             // Counts are Thumb halfwords per 32-byte block. The push and adds at 0x5D5C and 0x5D5E
             // lie in the block at 0x5D40. Both halves of the bl lie in the block at 0x5D60.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D40u, 2, Thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 2, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D40u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 2, true);
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5D5Cu);
 	    	// Due events are serviced before the block runs, once the cycle count reaches the next
 	    	// event.
@@ -53,7 +53,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Memory.Write32(sp1 + 12u, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(sp1 + 16u, ctx.R7);
                 NTRModern.ARM9.Memory.Write32(sp1 + 20u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 6, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 6, true);
                 ctx.R13 = sp0 - 24u;
             }
             // adds r5, r0, #0
@@ -70,7 +70,7 @@ public static partial class Funcs
                 ctx.R5 = r;
             }
             // bl 0x20056ec
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56ECu, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56ECu, true);
             // The return address is 0x5D64 with bit 0 set, so the return continues in Thumb state.
             ctx.R14 = (uint)(0x0200_5D65u | 1u);
             // The call site is recorded so that an unwinding callee can later be resumed at
@@ -82,7 +82,7 @@ public static partial class Funcs
             // That lets the unwind reach outer frames.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5D64u)) return;
             resume_0200_5D64:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 4, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 4, true);
             // mov r6, r5
             ctx.R6 = ctx.R5;
             // movs r4, #0x0
@@ -94,7 +94,7 @@ public static partial class Funcs
             // This is the loop head, run once per slot index R4 = 0..3. R6 = base + 0x18 is the
             // address of slot 0, and R7 = 60 is the second argument on the direct path.
             resume_0200_5D6C:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 5, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 5, true);
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5D6Cu);
 	    	if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -116,10 +116,10 @@ public static partial class Funcs
             // beq 0x5da2
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DA2u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DA2u, true);
                 goto resume_0200_5DA2;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 4, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 4, true);
             // ldr r0, [r3, #0x18]
             ctx.R0 = Word(ctx.R3 + 24u);
             // adds r1, r6, r1
@@ -136,12 +136,12 @@ public static partial class Funcs
             // bne 0x5d88
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D88u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D88u, true);
                 goto resume_0200_5D88;
             }
             // On the direct path, the block's +0x18 word is replaced with the slot's second word,
             // then FUN_02003B9C(block, 60) is called.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 1, Thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 4, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D60u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 4, true);
             // ldr r0, [r2, #0x1c]
             ctx.R0 = Word(ctx.R2 + 28u);
             // mov r1, r7
@@ -159,12 +159,12 @@ public static partial class Funcs
                 ctx.V = (~(op1 ^ op2) & (op1 ^ r) & 0x80000000u) != 0;
                 ctx.R0 = r;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D9Eu, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D9Eu, true);
             goto resume_0200_5D9E;
             // On the chain path, the code follows +4 links starting from the block's +0x18 word.
             // It looks for the node whose +4 word is the slot address.
             resume_0200_5D88:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 2, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 2, true);
             // cmp r0, #0x0
             {
                 uint lhs = ctx.R0;
@@ -177,13 +177,13 @@ public static partial class Funcs
             // beq 0x5d98
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D98u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D98u, true);
                 goto resume_0200_5D98;
             }
             // This is the head of the walk. Events are serviced on every step, so a long chain
             // still lets due events run.
             resume_0200_5D8C:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, true);
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5D8Cu);
 	    	if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -205,10 +205,10 @@ public static partial class Funcs
             // beq 0x5d98
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D98u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D98u, true);
                 goto resume_0200_5D98;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, true);
             // mov r0, r3
             ctx.R0 = ctx.R3;
             // cmp r3, #0x0
@@ -223,13 +223,13 @@ public static partial class Funcs
             // bne 0x5d8c
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D8Cu, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D8Cu, true);
                 goto resume_0200_5D8C;
             }
             // The matching node's +4 link is replaced with the slot's second word, then
             // FUN_02003B9C(node, 8) is called.
             resume_0200_5D98:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 3, true);
             // ldr r1, [r2, #0x1c]
             ctx.R1 = Word(ctx.R2 + 28u);
             // str r1, [r0, #0x4]
@@ -241,9 +241,9 @@ public static partial class Funcs
                 ctx.Z = val == 0;
             }
             resume_0200_5D9E:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 1, Thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5D80u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, true);
             // blx 0x2003b9c
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_3B9Cu, Thumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_3B9Cu, false);
             // blx enters FUN_02003B9C in ARM state. Bit 0 of the return address brings execution
             // back in Thumb state at 0x5DA2.
             ctx.R14 = (uint)(0x0200_5DA3u | 1u);
@@ -252,7 +252,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5DA2u)) return;
             resume_0200_5DA2:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 3, true);
             // adds r4, #0x1
             ctx.R4 = ctx.R4 + 1u;
             // cmp r4, #0x4
@@ -270,11 +270,11 @@ public static partial class Funcs
             // blt 0x5d6c
             if (ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D6Cu, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5D6Cu, true);
                 goto resume_0200_5D6C;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 2, Thumb: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56FCu, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 2, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56FCu, true);
             // bl 0x20056fc
             ctx.R14 = (uint)(0x0200_5DADu | 1u);
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0200_5DACu);
@@ -282,7 +282,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5DACu)) return;
             resume_0200_5DAC:;
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, true);
             // pop { r3, r4, r5, r6, r7, pc }
             {
                 uint sp0 = ctx.R13;
@@ -293,7 +293,7 @@ public static partial class Funcs
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp1 + 12u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(sp1 + 16u);
                 uint value = NTRModern.ARM9.Memory.Read32(sp1 + 20u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 6, Thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 6, false);
                 ctx.R13 = sp0 + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, (value & 1u) != 0u);
                 // A popped PC other than the caller's return is treated as a branch. Known labels

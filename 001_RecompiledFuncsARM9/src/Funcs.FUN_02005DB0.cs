@@ -29,7 +29,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x0200_5DD4u)) goto resume_0200_5DD4;
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x0200_5DD8u)) goto resume_0200_5DD8;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 4, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 4, true);
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5DB0u);
 	    	if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -43,7 +43,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Memory.Write32(sp1 + 4u, ctx.R5);
                 NTRModern.ARM9.Memory.Write32(sp1 + 8u, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(sp1 + 12u, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 4, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 4, true);
                 ctx.R13 = sp0 - 16u;
             }
             // adds r4, r0, #0
@@ -58,7 +58,7 @@ public static partial class Funcs
                 ctx.R4 = r;
             }
             // bl 0x20056ec
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56ECu, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56ECu, true);
             ctx.R14 = (uint)(0x0200_5DB9u | 1u);
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0200_5DB8u);
             Funcs.FUN_020056EC(ctx);
@@ -66,7 +66,7 @@ public static partial class Funcs
             // While unwinding, this returns at once unless TryResumeAt accepts this return point.
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5DB8u)) return;
             resume_0200_5DB8:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 3, true);
             // ldr r0, [r4, #0x18]
             ctx.R0 = Word(ctx.R4 + 24u);
             // cmp r0, #0x0
@@ -83,10 +83,10 @@ public static partial class Funcs
             // beq 0x5dd4
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DD4u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DD4u, true);
                 goto resume_0200_5DD4;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, Thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 1, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DA0u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 1, true);
             // movs r4, #0x0
             ctx.R4 = 0u;
             // movs r6, #0x8
@@ -94,7 +94,7 @@ public static partial class Funcs
             // R4 now holds zero for the stores, and R6 = 8 is the second argument. The object
             // pointer is not needed after this point.
             resume_0200_5DC2:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 6, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 6, true);
 	    	// This is the loop head, run once per block. The next link at +4 is read into R5
 	    	// before the block's two words are zeroed, because that zeroing would erase it.
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5DC2u);
@@ -120,7 +120,7 @@ public static partial class Funcs
             // str r4, [r0, #0x4]
             NTRModern.ARM9.Memory.Write32(ctx.R0 + 4u, ctx.R4);
             // blx 0x2003b9c
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_3B9Cu, Thumb: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_3B9Cu, false);
             // bit 0 set makes the return from the ARM-state callee resume in Thumb at 0x5DCE.
             ctx.R14 = (uint)(0x0200_5DCFu | 1u);
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0200_5DCEu);
@@ -128,7 +128,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5DCEu)) return;
             resume_0200_5DCE:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 3, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 3, true);
             // mov r0, r5
             ctx.R0 = ctx.R5;
             // cmp r5, #0x0
@@ -146,12 +146,12 @@ public static partial class Funcs
             // bne 0x5dc2
             if (!ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DC2u, Thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_5DC2u, true);
                 goto resume_0200_5DC2;
             }
             resume_0200_5DD4:;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 2, Thumb: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56FCu, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 2, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200_56FCu, true);
             // bl 0x20056fc
             ctx.R14 = (uint)(0x0200_5DD9u | 1u);
             LibRecomp.ARM9.Recomp.PushActiveCall(0x0200_5DD8u);
@@ -159,7 +159,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0200_5DD8u)) return;
             resume_0200_5DD8:;
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 1, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 1, true);
             // pop { r4, r5, r6, pc }
             {
                 uint sp0 = ctx.R13;
@@ -168,7 +168,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp1 + 4u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp1 + 8u);
                 uint value = NTRModern.ARM9.Memory.Read32(sp1 + 12u);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 4, Thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp1, 4, false);
                 ctx.R13 = sp0 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value, (value & 1u) != 0u);
                 // A popped PC other than the caller's return is a branch. 0x5DC2 and 0x5DD4 are

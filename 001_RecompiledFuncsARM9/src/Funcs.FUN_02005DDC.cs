@@ -16,7 +16,7 @@ public static partial class Funcs
             // resume points, and R14 still holds the caller's return at the bx.
             LibRecomp.ARM9.Recomp.NoteEntry(0x0200_5DDCu);
             uint tailReturn = ctx.R14 & ~1u;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 2, Thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DE0u, 6, Thumb: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DC0u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200_5DE0u, 6, true);
 	    	LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200_5DDCu);
 	    	if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {

@@ -4,7 +4,6 @@ using System;
 using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
 using Memory = NTRModern.ARM9.Memory;
-using IO = NTRModern.ARM9.IO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;
@@ -64,7 +63,7 @@ public static partial class Funcs
             uint rhs_1 = 10u;
             uint sub_result = lhs_1 - rhs_1;
             ctx.C = lhs_1 >= rhs_1;
-            ctx.V = LibRecomp.BaseHelpers.SubOverflow(lhs_1, rhs_1, sub_result);
+            ctx.V = (int)((lhs_1 ^ rhs_1) & (lhs_1 ^ sub_result)) < 0;
             // Carry clear means the digit is below 10, so check the next one. Otherwise the whole
             // input is rejected before anything is summed.
             if (!ctx.C) {
@@ -117,7 +116,7 @@ public static partial class Funcs
             uint rhs_2 = 8u;
             uint sub_result_1 = lhs_2 - rhs_2;
             ctx.N = ((int)(sub_result_1)) < 0;
-            ctx.V = LibRecomp.BaseHelpers.SubOverflow(lhs_2, rhs_2, sub_result_1);
+            ctx.V = (int)((lhs_2 ^ rhs_2) & (lhs_2 ^ sub_result_1)) < 0;
             if (ctx.N != ctx.V) {
                 Scheduler.Cycles += Timing.JumpCycles((uint)(0x02009564u), true);
                 goto @L02009564;
@@ -155,7 +154,7 @@ public static partial class Funcs
             uint rhs_4 = 8u;
             uint sub_result_2 = lhs_4 - rhs_4;
             ctx.N = ((int)(sub_result_2)) < 0;
-            ctx.V = LibRecomp.BaseHelpers.SubOverflow(lhs_4, rhs_4, sub_result_2);
+            ctx.V = (int)((lhs_4 ^ rhs_4) & (lhs_4 ^ sub_result_2)) < 0;
             if (ctx.N != ctx.V) {
                 Scheduler.Cycles += Timing.JumpCycles((uint)(0x02009586u), true);
                 goto @L02009586;
@@ -167,7 +166,7 @@ public static partial class Funcs
                 ctx.N = ((int)(add_result_3)) < 0;
                 ctx.Z = add_result_3 == 0;
                 ctx.C = add_result_3 < lhs_5;
-                ctx.V = LibRecomp.BaseHelpers.AddOverflow(lhs_5, rhs_5, add_result_3);
+                ctx.V = (int)((lhs_5 ^ add_result_3) & (rhs_5 ^ add_result_3)) < 0;
                 // The sum is returned in R0 with flags set from it, so callers can branch on zero.
                 ctx.R0 = add_result_3;
                 uint sp_3 = ctx.R13;

@@ -4,7 +4,6 @@ using System;
 using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
 using Memory = NTRModern.ARM9.Memory;
-using IO = NTRModern.ARM9.IO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;
@@ -43,7 +42,7 @@ public static partial class Funcs
                 ctx.N = ((int)(sub_result)) < 0;
                 ctx.Z = sub_result == 0;
                 ctx.C = lhs >= rhs;
-                ctx.V = LibRecomp.BaseHelpers.SubOverflow(lhs, rhs, sub_result);
+                ctx.V = (int)((lhs ^ rhs) & (lhs ^ sub_result)) < 0;
                 // Z set means the word still reads 1, so the loop polls again.
                 if (ctx.Z) {
                     Scheduler.Cycles += Timing.JumpCycles((uint)(0x020095B4u), false);

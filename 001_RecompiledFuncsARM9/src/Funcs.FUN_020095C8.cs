@@ -4,7 +4,6 @@ using System;
 using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
 using Memory = NTRModern.ARM9.Memory;
-using IO = NTRModern.ARM9.IO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;

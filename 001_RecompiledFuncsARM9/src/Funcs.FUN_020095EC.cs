@@ -4,7 +4,6 @@ using System;
 using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
 using Memory = NTRModern.ARM9.Memory;
-using IO = NTRModern.ARM9.IO;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;
@@ -41,7 +40,7 @@ public static partial class Funcs
             uint lhs = ctx.R0;
             uint rhs = 0u;
             uint add_result_1 = lhs + rhs;
-            ctx.V = LibRecomp.BaseHelpers.AddOverflow(lhs, rhs, add_result_1);
+            ctx.V = (int)((lhs ^ add_result_1) & (rhs ^ add_result_1)) < 0;
             ctx.R1 = add_result_1;
             ctx.R2 = ctx.R1 << 8;
             ctx.R1 = 0x7F;
@@ -74,7 +73,7 @@ public static partial class Funcs
             uint rhs_1 = 0u;
             uint sub_result_1 = lhs_1 - rhs_1;
             ctx.N = ((int)(sub_result_1)) < 0;
-            ctx.V = LibRecomp.BaseHelpers.SubOverflow(lhs_1, rhs_1, sub_result_1);
+            ctx.V = (int)((lhs_1 ^ rhs_1) & (lhs_1 ^ sub_result_1)) < 0;
             // Signed less-than: a negative result skips setting R4. Zero or positive results make
             // R4 1.
             if (ctx.N != ctx.V) {
@@ -92,7 +91,7 @@ public static partial class Funcs
                 ctx.N = ((int)(add_result_3)) < 0;
                 ctx.Z = add_result_3 == 0;
                 ctx.C = add_result_3 < add_result_2;
-                ctx.V = LibRecomp.BaseHelpers.AddOverflow(add_result_2, rhs_2, add_result_3);
+                ctx.V = (int)((add_result_2 ^ add_result_3) & (rhs_2 ^ add_result_3)) < 0;
                 ctx.R0 = add_result_3;
                 uint sp_1 = ctx.R13;
                 uint addr_1 = sp_1;

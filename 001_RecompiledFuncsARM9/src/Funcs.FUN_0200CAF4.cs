@@ -38,8 +38,8 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.TakePendingResume(0x200cb5au)) goto resume_7;
                 if (Recomp.TakePendingResume(0x200cb64u)) goto resume_8;
             }
-            Cycles += CPUTiming.FetchCycles(0x200cae0u, 6, thumbMode: true);
-            Cycles += CPUTiming.FetchCycles(0x200cb00u, 7, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cae0u, 6, true);
+            Cycles += CPUTiming.FetchCycles(0x200cb00u, 7, true);
 
             Recomp.NoteBlock(ctx, 0x200caf4u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -57,7 +57,7 @@ namespace RecompiledFuncs.ARM9
                 Write32((r13_1 + 12u), ctx.R6);
                 Write32((r13_1 + 16u), ctx.R7);
                 Write32((r13_1 + 20u), ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(r13_1, 6, thumbMode: true);
+                Cycles -= CPUTiming.SequentialSaving(r13_1, 6, true);
                 ctx.R13 = r13 - 24u;
             }
 
@@ -93,7 +93,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = (val) == 0;
                 ctx.R2 = val;
             }
-            Cycles += CPUTiming.JumpCycles(0x200ca60u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200ca60u, true);
             ctx.R14 = 0x200cb0fu;
             Recomp.PushActiveCall(0x200cb0eu);
             Funcs.FUN_0200CA60(ctx);
@@ -102,7 +102,7 @@ namespace RecompiledFuncs.ARM9
             // once without running the rest.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb0eu)) return;
             resume_1:;
-            Cycles += CPUTiming.FetchCycles(0x200cb00u, 9, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb00u, 9, true);
             // The word is loaded again rather than reusing the earlier R2, so it reflects the
             // value after FUN_0200CA60.
             ctx.R2 = Word(ctx.R5 + 0x10u);
@@ -130,10 +130,10 @@ namespace RecompiledFuncs.ARM9
             // here, then 56 in the new block.
             if (ctx.C)
             {
-                Cycles += CPUTiming.JumpCycles(0x200cb34u, thumbMode: true);
+                Cycles += CPUTiming.JumpCycles(0x200cb34u, true);
                 goto resume_4;
             }
-            Cycles += CPUTiming.FetchCycles(0x200cb20u, 6, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb20u, 6, true);
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 24u;
             ctx.R0 = ctx.R0 + ctx.R4;
@@ -154,7 +154,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb2cu)) return;
             resume_2:;
-            Cycles += CPUTiming.FetchCycles(0x200cb20u, 3, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb20u, 3, true);
             {
                 var a = ctx.R5;
                 uint b = 0u;
@@ -165,17 +165,17 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((a ^ result) & (b ^ result)) < 0;
                 ctx.R0 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x200c700u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200c700u, true);
             ctx.R14 = 0x200cb33u;
             Recomp.PushActiveCall(0x200cb32u);
             Funcs.FUN_0200C700(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb32u)) return;
             resume_3:;
-            Cycles += CPUTiming.FetchCycles(0x200cb20u, 1, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb20u, 1, true);
             ctx.R2 = 0x00000040u;
             resume_4:;
-            Cycles += CPUTiming.FetchCycles(0x200cb20u, 2, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb20u, 2, true);
             {
                 uint a = ctx.R2;
                 uint b = 0x8u;
@@ -187,10 +187,10 @@ namespace RecompiledFuncs.ARM9
             // so the call is skipped. For example, offset 56 gives R2 = 8 and no call.
             if (!ctx.C || ctx.Z)
             {
-                Cycles += CPUTiming.JumpCycles(0x200cb46u, thumbMode: true);
+                Cycles += CPUTiming.JumpCycles(0x200cb46u, true);
                 goto resume_5;
             }
-            Cycles += CPUTiming.FetchCycles(0x200cb20u, 4, thumbMode: true) + CPUTiming.FetchCycles(0x200cb40u, 3, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb20u, 4, true) + CPUTiming.FetchCycles(0x200cb40u, 3, true);
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 24u;
             ctx.R0 = ctx.R0 + ctx.R4;
@@ -214,7 +214,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb46u)) return;
             resume_5:;
-            Cycles += CPUTiming.FetchCycles(0x200cb40u, 5, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb40u, 5, true);
             {
                 var a = ctx.R5;
                 var b = 0u;
@@ -228,14 +228,14 @@ namespace RecompiledFuncs.ARM9
             // R5+80..87 are the last 8 bytes of the 64-byte block at R5+24.
             Write32(ctx.R5 + 80u, ctx.R7);
             Write32(ctx.R5 + 84u, ctx.R6);
-            Cycles += CPUTiming.JumpCycles(0x200c700u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200c700u, true);
             ctx.R14 = 0x200cb51u;
             Recomp.PushActiveCall(0x200cb50u);
             Funcs.FUN_0200C700(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb50u)) return;
             resume_6:;
-            Cycles += CPUTiming.FetchCycles(0x200cb40u, 5, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb40u, 5, true);
             // This is the R1 that was stored at [sp] on entry.
             ctx.R1 = Word(ctx.R13);
             {
@@ -259,7 +259,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb5au)) return;
             resume_7:;
-            Cycles += CPUTiming.FetchCycles(0x200cb40u, 3, thumbMode: true) + CPUTiming.FetchCycles(0x200cb60u, 2, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb40u, 3, true) + CPUTiming.FetchCycles(0x200cb60u, 2, true);
             {
                 var a = ctx.R5;
                 uint b = 0u;
@@ -283,7 +283,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb64u)) return;
             resume_8:;
-            Cycles += 1u + CPUTiming.FetchCycles(0x200cb60u, 1, thumbMode: true);
+            Cycles += 1u + CPUTiming.FetchCycles(0x200cb60u, 1, true);
             {
                 var sp = ctx.R13;
                 var taddr = (uint)sp;
@@ -293,9 +293,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Read32(taddr + 12);
                 ctx.R7 = Read32(taddr + 16);
                 var newPc = Read32(taddr + 20);
-                Cycles -= CPUTiming.SequentialSaving(taddr, 6, thumbMode: false);
+                Cycles -= CPUTiming.SequentialSaving(taddr, 6, false);
                 ctx.R13 = sp + 24;
-                Cycles += CPUTiming.JumpCycles(newPc, thumbMode: (newPc & 1) != 0);
+                Cycles += CPUTiming.JumpCycles(newPc, (newPc & 1) != 0);
                 // A saved LR other than the entry's return address is treated as a jump. Known
                 // labels in this function continue there, and other addresses inside it throw.
                 // Outside addresses go through IndirectJump, then TailJump back to the caller.

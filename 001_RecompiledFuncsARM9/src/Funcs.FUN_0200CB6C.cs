@@ -27,7 +27,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.TakePendingResume(0x200cb88u)) goto resume_2;
                 if (Recomp.TakePendingResume(0x200cb90u)) goto resume_3;
             }
-            Cycles += CPUTiming.FetchCycles(0x200cb60u, 9, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb60u, 9, true);
 
             Recomp.NoteBlock(ctx, 0x200cb6cu);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -43,7 +43,7 @@ namespace RecompiledFuncs.ARM9
                 Write32((r13_1 + 12u), ctx.R6);
                 Write32((r13_1 + 16u), ctx.R7);
                 Write32((r13_1 + 20u), ctx.R14);
-                Cycles -= CPUTiming.SequentialSaving(r13_1, 6, thumbMode: true);
+                Cycles -= CPUTiming.SequentialSaving(r13_1, 6, true);
                 ctx.R13 = r13 - 24u;
             }
             // 88 bytes matches what FUN_0200CAF4 touches: its last call covers R0 to R0+87. A
@@ -65,14 +65,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((a ^ sum) & (b ^ sum)) < 0;
                 ctx.R0 = sum;
             }
-            Cycles += CPUTiming.JumpCycles(0x200ca38u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200ca38u, true);
             ctx.R14 = 0x200cb7fu;
             Recomp.PushActiveCall(0x200cb7eu);
             Funcs.FUN_0200CA38(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb7eu)) return;
             resume_1:;
-            Cycles += CPUTiming.FetchCycles(0x200cb60u, 1, thumbMode: true) + CPUTiming.FetchCycles(0x200cb80u, 4, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb60u, 1, true) + CPUTiming.FetchCycles(0x200cb80u, 4, true);
             ctx.R0 = ctx.R7;
             ctx.R1 = ctx.R4;
             {
@@ -85,14 +85,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((a ^ sum) & (b ^ sum)) < 0;
                 ctx.R2 = sum;
             }
-            Cycles += CPUTiming.JumpCycles(0x200ca60u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200ca60u, true);
             ctx.R14 = 0x200cb89u;
             Recomp.PushActiveCall(0x200cb88u);
             Funcs.FUN_0200CA60(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb88u)) return;
             resume_2:;
-            Cycles += CPUTiming.FetchCycles(0x200cb80u, 4, thumbMode: true);
+            Cycles += CPUTiming.FetchCycles(0x200cb80u, 4, true);
             ctx.R0 = ctx.R7;
             {
                 var a = ctx.R5;
@@ -104,14 +104,14 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)((a ^ result) & (b ^ result)) < 0;
                 ctx.R1 = result;
             }
-            Cycles += CPUTiming.JumpCycles(0x200caf4u, thumbMode: true);
+            Cycles += CPUTiming.JumpCycles(0x200caf4u, true);
             ctx.R14 = 0x200cb91u;
             Recomp.PushActiveCall(0x200cb90u);
             Funcs.FUN_0200CAF4(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cb90u)) return;
             resume_3:;
-            Cycles += 1u + CPUTiming.FetchCycles(0x200cb80u, 2, thumbMode: true);
+            Cycles += 1u + CPUTiming.FetchCycles(0x200cb80u, 2, true);
             // Must release exactly the 88 bytes taken at entry, or the pop reads the wrong slots.
             ctx.R13 = ctx.R13 + 88u;
             {
@@ -123,9 +123,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Read32(taddr + 12);
                 ctx.R7 = Read32(taddr + 16);
                 var newPc = Read32(taddr + 20);
-                Cycles -= CPUTiming.SequentialSaving(taddr, 6, thumbMode: false);
+                Cycles -= CPUTiming.SequentialSaving(taddr, 6, false);
                 ctx.R13 = sp + 24;
-                Cycles += CPUTiming.JumpCycles(newPc, thumbMode: (newPc & 1) != 0);
+                Cycles += CPUTiming.JumpCycles(newPc, (newPc & 1) != 0);
                 if ((newPc & ~1u) != entryAddress)
                 {
                     // This function has no in-body labels to continue at, so any target inside it

@@ -27,7 +27,7 @@ namespace RecompiledFuncs.ARM9
             // resumed state.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x200cba8u))
             {
-                Cycles += CPUTiming.FetchCycles(0x200cb80u, 6, thumbMode: true) + CPUTiming.FetchCycles(0x200cba0u, 4, thumbMode: true);
+                Cycles += CPUTiming.FetchCycles(0x200cb80u, 6, true) + CPUTiming.FetchCycles(0x200cba0u, 4, true);
 
                 Recomp.NoteBlock(ctx, 0x200cb94u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -41,7 +41,7 @@ namespace RecompiledFuncs.ARM9
                     Write32((r13_1 + 4u), ctx.R5);
                     Write32((r13_1 + 8u), ctx.R6);
                     Write32((r13_1 + 12u), ctx.R14);
-                    Cycles -= CPUTiming.SequentialSaving(r13_1, 4, thumbMode: true);
+                    Cycles -= CPUTiming.SequentialSaving(r13_1, 4, true);
                     ctx.R13 = r13 - 16u;
                 }
                 ctx.R5 = ctx.R0;
@@ -64,14 +64,14 @@ namespace RecompiledFuncs.ARM9
                 Write32(ctx.R5 + 0x18u, ctx.R1);
                 Write32(ctx.R5 + 0x38u, ctx.R1);
                 // The callee is timed in ARM state (thumbMode: false), unlike this Thumb routine.
-                Cycles += CPUTiming.JumpCycles(0x200d0a0u, thumbMode: false);
+                Cycles += CPUTiming.JumpCycles(0x200d0a0u, false);
                 ctx.R14 = 0x200cba9u;
                 Recomp.PushActiveCall(0x200cba8u);
                 Funcs.FUN_0200D0A0(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200cba8u)) return;
             }
-            Cycles += 1u + CPUTiming.FetchCycles(0x200cba0u, 3, thumbMode: true);
+            Cycles += 1u + CPUTiming.FetchCycles(0x200cba0u, 3, true);
             // These writes must come before the pop, while R5 still points at the structure.
             Write32(ctx.R5 + 0x18u, ctx.R6);
             Write32(ctx.R5 + 0x38u, ctx.R4);
@@ -82,9 +82,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Read32(taddr + 4);
                 ctx.R6 = Read32(taddr + 8);
                 var newPc = Read32(taddr + 12);
-                Cycles -= CPUTiming.SequentialSaving(taddr, 4, thumbMode: false);
+                Cycles -= CPUTiming.SequentialSaving(taddr, 4, false);
                 ctx.R13 = sp + 16;
-                Cycles += CPUTiming.JumpCycles(newPc, thumbMode: (newPc & 1) != 0);
+                Cycles += CPUTiming.JumpCycles(newPc, (newPc & 1) != 0);
                 if ((newPc & ~1u) != entryAddress)
                 {
                     if ((newPc & ~1u) >= 0x200cb96u && (newPc & ~1u) <= 0x200cbadu) throw Recomp.JumpError("FUN_0200CB94", 0x200cbacu, newPc);

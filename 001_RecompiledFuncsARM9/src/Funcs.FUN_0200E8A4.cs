@@ -1,6 +1,5 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Runtime;
 using NTRModern.ARM9;
 using System;
 using System.Runtime;

@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// Builds five 24-byte objects and stores them in slots 4, 8, 12, 16 and 20 of the block at

@@ -61,7 +61,7 @@ public static partial class Funcs {
                 Memory.Write32(sp - 8, ctx.R6);
                 Memory.Write32(sp - 4, ctx.R14);
                 // Savings from the sequential 4-word store are subtracted from the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 16, words: 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 16, 4, true);
                 ctx.R13 = sp - 16;
             }
             /* 02093726 sub sp, #0x90 */
@@ -469,7 +469,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(sp + 4);
                 ctx.R6 = Memory.Read32(sp + 8);
                 uint ret = Memory.Read32(sp + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, words: 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ret, thumb: (ret & 1u) != 0);
                 uint target = ret & ~1u;

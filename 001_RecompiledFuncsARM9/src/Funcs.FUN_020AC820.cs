@@ -2,9 +2,7 @@
 using static LibRecomp.ARM9.Recomp;
 using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.MMIO;
 using NTRModern.ARM9;
-using NTRModern.Memory;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -4,7 +4,6 @@ using NTRModern;
 using NTRModern.ARM9;
 using LibRecomp;
 using LibRecomp.ARM9;
-using static LibRecomp.ARM9.FloatTypes;
 
 namespace RecompiledFuncs.ARM9;
 

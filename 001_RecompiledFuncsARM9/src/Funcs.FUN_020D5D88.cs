@@ -1,6 +1,5 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Overlays;
 using NTRModern.ARM9;
 using System.Numerics;
 using System.Runtime.Intrinsics;

@@ -31,7 +31,7 @@ namespace RecompiledFuncs.ARM9
                     if (TakePendingResume(0x020CFEEAu)) goto L3;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFE60u, 6, arm9: true) + CPUTiming.FetchCycles(0x020CFE80u, 16, arm9: true) + CPUTiming.FetchCycles(0x020CFEA0u, 16, arm9: true) + CPUTiming.FetchCycles(0x020CFEC0u, 1, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFE60u, 6, true) + CPUTiming.FetchCycles(0x020CFE80u, 16, true) + CPUTiming.FetchCycles(0x020CFEA0u, 16, true) + CPUTiming.FetchCycles(0x020CFEC0u, 1, true);
                 NoteBlock(ctx, 0x020CFE74u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFE74u);
                 {
@@ -93,7 +93,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = ctx.R1 + 152u;
                 Memory.Write32(ctx.R1, ctx.R0);
             L0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 6, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 6, true);
                 NoteBlock(ctx, 0x020CFEC2u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFEC2u);
                 // This clears the halfword at +24 + 2*i. For i = 63 that is +150, so the loop
@@ -114,11 +114,11 @@ namespace RecompiledFuncs.ARM9
                 // 0 to 63.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFEC2u, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFEC2u, true);
                     goto L0;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 2, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 2, true);
                 {
                     uint t4 = ctx.R4;
                     uint t5 = 0u;
@@ -133,11 +133,11 @@ namespace RecompiledFuncs.ARM9
                 // at +152 stays zero.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFEEAu, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFEEAu, true);
                     goto L3;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 3, true);
                 {
                     uint t6 = ctx.R4;
                     uint t7 = 0u;
@@ -149,13 +149,13 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = t8;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, true);
                 ctx.R14 = (uint)0x020CFED9u;
                 // R14 holds the return address with bit 0 set for Thumb. If an unwind is in
                 // progress and cannot resume here, the function returns at once.
                 PushActiveCall(0x020CFED8u); Funcs.FUN_02025A54(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFED8u)) return;
             L1:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 4, arm9: true) + CPUTiming.FetchCycles(0x020CFEE0u, 1, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEC0u, 4, true) + CPUTiming.FetchCycles(0x020CFEE0u, 1, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 24u;
                 {
@@ -169,13 +169,13 @@ namespace RecompiledFuncs.ARM9
                     ctx.R1 = t0;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, true);
                 ctx.R14 = (uint)0x020CFEE3u;
                 // The arguments are R0 = the buffer at +24 and R1 = the R4 value also passed to
                 // FUN_02025A54.
                 PushActiveCall(0x020CFEE2u); Funcs.FUN_0203C1A0(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFEE2u)) return;
             L2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 4, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 4, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 24u;
                 {
@@ -199,15 +199,15 @@ namespace RecompiledFuncs.ARM9
                 // resumes the clearing loop.
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFEE0u, 1, arm9: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFEE0u, 1, true);
                     uint sp = ctx.R13;
                     ctx.R3 = Memory.Read32(sp);
                     ctx.R4 = Memory.Read32(sp + 4u);
                     ctx.R5 = Memory.Read32(sp + 8u);
                     returnAddress = Memory.Read32(sp + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, arm9: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 16u;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, arm9: (returnAddress & 1u) != 0u);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
                     if ((returnAddress & ~1u) == returnTarget)
                     {
                         goto L4;
@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
                     if (TakePendingResume(0x020CFF28u)) goto L2;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 8, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 8, true);
                 NoteBlock(ctx, 0x020CFEECu);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFEECu);
                 {
@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(t0 + 4u, ctx.R4);
                     Memory.Write32(t0 + 8u, ctx.R5);
                     Memory.Write32(t0 + 12u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 4, arm9: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 4, true);
                     ctx.R13 = t1 - 16u;
                 }
 
@@ -285,11 +285,11 @@ namespace RecompiledFuncs.ARM9
 
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF28u, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF28u, true);
                     goto L2;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 2, arm9: true) + CPUTiming.FetchCycles(0x020CFF00u, 4, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFEE0u, 2, true) + CPUTiming.FetchCycles(0x020CFF00u, 4, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 156u;
                 // Only the low 16 bits are kept, and they are written before the helpers run.
@@ -305,11 +305,11 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = t0;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, true);
                 ctx.R14 = (uint)0x020CFF09u;
                 PushActiveCall(0x020CFF08u); Funcs.FUN_02025A54(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFF08u)) return;
             L0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF00u, 5, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF00u, 5, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 24u;
                 {
@@ -323,11 +323,11 @@ namespace RecompiledFuncs.ARM9
                     ctx.R1 = t0;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, true);
                 ctx.R14 = (uint)0x020CFF13u;
                 PushActiveCall(0x020CFF12u); Funcs.FUN_0203C1A0(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFF12u)) return;
             L1:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF00u, 7, arm9: true) + CPUTiming.FetchCycles(0x020CFF20u, 4, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF00u, 7, true) + CPUTiming.FetchCycles(0x020CFF20u, 4, true);
                 ctx.R1 = ctx.R5;
                 ctx.R0 = ctx.R5;
                 ctx.R1 = ctx.R1 + 24u;
@@ -359,15 +359,15 @@ namespace RecompiledFuncs.ARM9
             L2:
                 while (true)
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFF20u, 1, arm9: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFF20u, 1, true);
                     uint sp = ctx.R13;
                     ctx.R3 = Memory.Read32(sp);
                     ctx.R4 = Memory.Read32(sp + 4u);
                     ctx.R5 = Memory.Read32(sp + 8u);
                     uint returnAddress = Memory.Read32(sp + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, arm9: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 16u;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, arm9: (returnAddress & 1u) != 0u);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
                     {
                         uint t12 = returnAddress & ~1u;
                         if (t12 != returnTarget)
@@ -401,7 +401,7 @@ namespace RecompiledFuncs.ARM9
             {
                 NoteEntry(0x020CFF2Cu);
                 uint returnTarget = ctx.R14 & ~1u;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF20u, 2, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF20u, 2, true);
                 NoteBlock(ctx, 0x020CFF2Cu);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFF2Cu);
                 // This charges the literal-pool word read at 0x020CFF30.
@@ -410,7 +410,7 @@ namespace RecompiledFuncs.ARM9
                 // R0 to R2 unchanged; only R3 is overwritten.
                 ctx.R3 = 0x020CFF35u;
                 uint jumpAddress = ctx.R3;
-                Scheduler.Cycles += CPUTiming.JumpCycles(jumpAddress, arm9: (jumpAddress & 1u) != 0u);
+                Scheduler.Cycles += CPUTiming.JumpCycles(jumpAddress, (jumpAddress & 1u) != 0u);
                 {
                     uint t1 = jumpAddress & ~1u;
                     if (t1 != returnTarget)
@@ -447,7 +447,7 @@ namespace RecompiledFuncs.ARM9
                     if (TakePendingResume(0x020CFF88u)) goto L6;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF20u, 6, arm9: true) + CPUTiming.FetchCycles(0x020CFF40u, 2, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF20u, 6, true) + CPUTiming.FetchCycles(0x020CFF40u, 2, true);
                 NoteBlock(ctx, 0x020CFF34u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFF34u);
                 {
@@ -457,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(t0 + 4u, ctx.R5);
                     Memory.Write32(t0 + 8u, ctx.R6);
                     Memory.Write32(t0 + 12u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 4, arm9: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(t0, 4, true);
                     ctx.R13 = t1 - 16u;
                 }
 
@@ -470,10 +470,10 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R6;
                 ctx.R1 = ctx.R1 + 24u;
                 // The loop is entered at the terminator check, so two empty strings compare equal.
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF52u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF52u, true);
                 goto L2;
             L0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, true);
                 NoteBlock(ctx, 0x020CFF44u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020CFF44u);
                 ctx.R3 = Loads.Halfword(ctx.R1);
@@ -484,22 +484,22 @@ namespace RecompiledFuncs.ARM9
 
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF4Eu, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF4Eu, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 2, true);
                     // The first mismatch ends the scan; no further units are read.
                     ctx.R4 = 1u;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF5Eu, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF5Eu, true);
                     goto L3;
                 }
             L1:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 2, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 2, true);
                 ctx.R0 = ctx.R0 + 2u;
                 ctx.R1 = ctx.R1 + 2u;
             L2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, true);
                 ctx.R2 = Loads.Halfword(ctx.R0);
                 // Once the source string ends, the strings are equal only if the buffer also ends
                 // here. Otherwise L0 compares 0 with a non-zero unit and sets the flag; "AB"
@@ -507,29 +507,29 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = (ctx.R2 == 0u);
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF44u, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF44u, true);
                     goto L0;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 3, true);
                 ctx.R3 = Loads.Halfword(ctx.R1);
                 ctx.Z = (ctx.R3 == 0u);
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF44u, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF44u, true);
                     goto L0;
                 }
 
             L3:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 1, arm9: true) + CPUTiming.FetchCycles(0x020CFF60u, 1, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF40u, 1, true) + CPUTiming.FetchCycles(0x020CFF60u, 1, true);
                 ctx.Z = (ctx.R4 == 0u);
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF88u, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFF88u, true);
                     goto L6;
                 }
 
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 3, true);
                 {
                     uint t3 = ctx.R6;
                     uint t4 = 0u;
@@ -541,11 +541,11 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = t0;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02025A54u, true);
                 ctx.R14 = (uint)0x020CFF69u;
                 PushActiveCall(0x020CFF68u); Funcs.FUN_02025A54(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFF68u)) return;
             L4:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 5, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 5, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 24u;
                 {
@@ -559,11 +559,11 @@ namespace RecompiledFuncs.ARM9
                     ctx.R1 = t0;
                 }
 
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, arm9: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C1A0u, true);
                 ctx.R14 = (uint)0x020CFF73u;
                 PushActiveCall(0x020CFF72u); Funcs.FUN_0203C1A0(ctx); PopActiveCall();if (IsUnwinding && !TryResumeAt(0x020CFF72u)) return;
             L5:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 7, arm9: true) + CPUTiming.FetchCycles(0x020CFF80u, 4, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CFF60u, 7, true) + CPUTiming.FetchCycles(0x020CFF80u, 4, true);
                 ctx.R1 = ctx.R5;
                 ctx.R0 = ctx.R5;
                 ctx.R1 = ctx.R1 + 24u;
@@ -579,7 +579,7 @@ namespace RecompiledFuncs.ARM9
                 uint returnAddress, target;
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFF80u, 2, arm9: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFF80u, 2, true);
                     {
                         // The return value is copied from R4 before the pop restores R4.
                         uint t7 = ctx.R4;
@@ -597,9 +597,9 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(sp + 4u);
                     ctx.R6 = Memory.Read32(sp + 8u);
                     returnAddress = Memory.Read32(sp + 12u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, arm9: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 16u;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, arm9: (returnAddress & 1u) != 0u);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
                     if ((returnAddress & ~1u) == returnTarget)
                     {
                         goto L7;

@@ -18,7 +18,7 @@ namespace RecompiledFuncs.ARM9
         /// a chain of calls each guarded for suspend and resume, and an epilogue that checks the
         /// popped link value.
         /// </summary>
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_020DD3BC(RecompContext ctx)
             {
@@ -54,7 +54,7 @@ namespace RecompiledFuncs.ARM9
                 uint __prev_sp = (uint)(__sp - (int)((uint)(1 * 4) + 4u));
                 Memory.Write32(__prev_sp, ctx.R4);
                 Memory.Write32(__prev_sp + 4u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 2, true);
                 // R13 is updated only after both stores, which use the precomputed address rather
                 // than the live register.
                 ctx.R13 = (uint)(__sp - (int)((uint)(1 * 4) + 4u));
@@ -109,7 +109,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(__epilogue_sp);
                 uint __target_lr = Memory.Read32(__epilogue_sp + 4u);
                 // Credit for reading the two saved words back to back, as at the push.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 2, false);
                 ctx.R13 = __epilogue_sp + 8u;
                 // Bit 0 of the popped value selects Thumb or ARM timing for the jump.
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target_lr, (__target_lr & 1u) != 0u);
@@ -166,7 +166,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(__prev_sp + 4u, ctx.R4);
                 Memory.Write32(__prev_sp + 8u, ctx.R5);
                 Memory.Write32(__prev_sp + 12u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 4, true);
                 ctx.R13 = (uint)(__sp - (int)((uint)(3 * 4) + 4u));
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34460684u);
                 ctx.R4 = 34808900u;
@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(__epilogue_sp + 4u);
                 ctx.R5 = Memory.Read32(__epilogue_sp + 8u);
                 uint __target_lr = Memory.Read32(__epilogue_sp + 12u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 4, false);
                 ctx.R13 = __epilogue_sp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target_lr, (__target_lr & 1u) != 0u);
                 if ((__target_lr & ~1u) != __return_address)
@@ -306,7 +306,7 @@ namespace RecompiledFuncs.ARM9
                 uint __prev_sp = (uint)(__sp - (int)((uint)(1 * 4) + 4u));
                 Memory.Write32(__prev_sp, ctx.R4);
                 Memory.Write32(__prev_sp + 4u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__prev_sp, 2, true);
                 ctx.R13 = (uint)(__sp - (int)((uint)(1 * 4) + 4u));
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34460808u);
                 // Each of the five steps in this routine loads a new address into R4 and calls a
@@ -506,7 +506,7 @@ namespace RecompiledFuncs.ARM9
                 var __epilogue_sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__epilogue_sp);
                 uint __target_lr = Memory.Read32(__epilogue_sp + 4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_sp, 2, false);
                 ctx.R13 = __epilogue_sp + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target_lr, (__target_lr & 1u) != 0u);
                 if ((__target_lr & ~1u) != __return_address)

@@ -35,7 +35,7 @@ public static partial class Funcs
 
             // This charges fetches for the 14 halfword instructions from 0x02280780 up to the
             // first branch at 0x0228079A.
-            Cycles += FetchCycles(36177792, 14, arm9: true);
+            Cycles += FetchCycles(36177792, 14, true);
 
             NoteBlock(ctx, 36177792);
             if (Cycles >= NextEvent)
@@ -49,7 +49,7 @@ public static partial class Funcs
             Write32(insn_037 + 4, ctx.R5);
             Write32(insn_037 + 8, ctx.R6);
             Write32(insn_037 + 12, ctx.R14);
-            Cycles -= SequentialSaving(insn_037, 4, arm9: true);
+            Cycles -= SequentialSaving(insn_037, 4, true);
             ctx.R13 = insn_036 - 0x10;
 
             // 0x02280782
@@ -120,7 +120,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177838, true);
                 goto target_022807AE;
             }
-            Cycles += FetchCycles(36177792, 2, arm9: true);
+            Cycles += FetchCycles(36177792, 2, true);
 
             // 0x0228079c
             // cmp r6, r3
@@ -138,7 +138,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177838, true);
                 goto target_022807AE;
             }
-            Cycles += FetchCycles(36177824, 3, arm9: true);
+            Cycles += FetchCycles(36177824, 3, true);
 
             // 0x022807a0
             // ldr r1, [r1, #0xc]
@@ -160,7 +160,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177838, true);
                 goto target_022807AE;
             }
-            Cycles += FetchCycles(36177824, 2, arm9: true);
+            Cycles += FetchCycles(36177824, 2, true);
 
             // 0x022807a6
             // cmp r1, r0
@@ -179,7 +179,7 @@ public static partial class Funcs
                 goto target_022807AE;
             }
             // All four strict bounds held, so the result is 1.
-            Cycles += 1 + FetchCycles(36177824, 2, arm9: true);
+            Cycles += 1 + FetchCycles(36177824, 2, true);
 
             // 0x022807aa
             // mov r0, #1
@@ -196,7 +196,7 @@ public static partial class Funcs
             ctx.R5 = Read32(insn_052 + 4);
             ctx.R6 = Read32(insn_052 + 8);
             var insn_053 = Read32(insn_052 + 12);
-            Cycles -= SequentialSaving(insn_052, 4, arm9: false);
+            Cycles -= SequentialSaving(insn_052, 4, false);
             ctx.R13 = insn_051 + 0x10;
 
             Cycles += JumpCycles(insn_053, (insn_053 & 1) != 0);
@@ -222,7 +222,7 @@ public static partial class Funcs
 
             target_022807AE: // 0x022807ae
             // mov r0, #0
-            Cycles += 1 + FetchCycles(36177824, 2, arm9: true);
+            Cycles += 1 + FetchCycles(36177824, 2, true);
             var insn_054 = 0u;
             ctx.N = (int)insn_054 < 0;
             ctx.Z = insn_054 == 0;
@@ -236,7 +236,7 @@ public static partial class Funcs
             ctx.R5 = Read32(insn_056 + 4);
             ctx.R6 = Read32(insn_056 + 8);
             var insn_057 = Read32(insn_056 + 12);
-            Cycles -= SequentialSaving(insn_056, 4, arm9: false);
+            Cycles -= SequentialSaving(insn_056, 4, false);
             ctx.R13 = insn_055 + 0x10;
 
             Cycles += JumpCycles(insn_057, (insn_057 & 1) != 0);
@@ -280,7 +280,7 @@ public static partial class Funcs
                     goto target_0228080E;
             }
 
-            Cycles += FetchCycles(36177824, 6, arm9: true) + FetchCycles(36177856, 2, arm9: true);
+            Cycles += FetchCycles(36177824, 6, true) + FetchCycles(36177856, 2, true);
 
             NoteBlock(ctx, 36177844);
             if (Cycles >= NextEvent)
@@ -296,7 +296,7 @@ public static partial class Funcs
             Write32(insn_049 + 12, ctx.R6);
             Write32(insn_049 + 16, ctx.R7);
             Write32(insn_049 + 20, ctx.R14);
-            Cycles -= SequentialSaving(insn_049, 6, arm9: true);
+            Cycles -= SequentialSaving(insn_049, 6, true);
             ctx.R13 = insn_048 - 0x18;
 
             // 0x022807b6
@@ -334,7 +334,7 @@ public static partial class Funcs
             // on the stack. So r2 must start at 0x28 and the copy must finish before sp is used as
             // the table base.
             target_022807C4: // 0x022807c4
-            Cycles += 1 + FetchCycles(36177856, 4, arm9: true);
+            Cycles += 1 + FetchCycles(36177856, 4, true);
             NoteBlock(ctx, 36177860);
             if (Cycles >= NextEvent)
                 HandleEvents(ctx, 36177860);
@@ -345,7 +345,7 @@ public static partial class Funcs
             var insn_051 = insn_050;
             ctx.R0 = Read32(insn_051 + 0);
             ctx.R1 = Read32(insn_051 + 4);
-            Cycles -= SequentialSaving(insn_051, 2, arm9: false);
+            Cycles -= SequentialSaving(insn_051, 2, false);
             ctx.R6 = insn_050 + 8;
 
             // 0x022807c6
@@ -354,7 +354,7 @@ public static partial class Funcs
             var insn_053 = insn_052;
             Write32(insn_053 + 0, ctx.R0);
             Write32(insn_053 + 4, ctx.R1);
-            Cycles -= SequentialSaving(insn_053, 2, arm9: true);
+            Cycles -= SequentialSaving(insn_053, 2, true);
             ctx.R3 = insn_052 + 8;
 
             // 0x022807c8
@@ -374,7 +374,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177860, true);
                 goto target_022807C4;
             }
-            Cycles += FetchCycles(36177856, 3, arm9: true);
+            Cycles += FetchCycles(36177856, 3, true);
 
             // 0x022807cc
             // mov r0, #0x64
@@ -399,7 +399,7 @@ public static partial class Funcs
 
             target_022807D2: // 0x022807d2
             // mov r2, #0x50
-            Cycles += FetchCycles(36177856, 7, arm9: true) + FetchCycles(36177888, 5, arm9: true);
+            Cycles += FetchCycles(36177856, 7, true) + FetchCycles(36177888, 5, true);
             // The callee result plus one is sign-extended from 16 bits, so a result of 0 to 99
             // gives r1 = 1 to 100.
             ctx.R2 = 0x50;
@@ -457,7 +457,7 @@ public static partial class Funcs
             // that makes r1 negative is chosen. With weights 30, 30, 20, 15, 5 and r1 = 61, the
             // remainders are 31, then 1, then -19, so index 2 is picked.
             target_022807EA: // 0x022807ea
-            Cycles += FetchCycles(36177888, 8, arm9: true);
+            Cycles += FetchCycles(36177888, 8, true);
             NoteBlock(ctx, 36177898);
             if (Cycles >= NextEvent)
                 HandleEvents(ctx, 36177898);
@@ -500,7 +500,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177924, true);
                 goto target_02280804;
             }
-            Cycles += FetchCycles(36177888, 3, arm9: true);
+            Cycles += FetchCycles(36177888, 3, true);
 
             // 0x022807fa
             // add r0, #1
@@ -525,7 +525,7 @@ public static partial class Funcs
             // After index 4 the scan restarts at index 0, because r4 holds 0. The loop ends only
             // once r1 goes negative. With the weights above summing to 100, r1 = 100 reaches
             // exactly 0 after index 4, and index 0 is then picked.
-            Cycles += FetchCycles(36177920, 2, arm9: true);
+            Cycles += FetchCycles(36177920, 2, true);
 
             // 0x02280800
             // mov r0, r4
@@ -538,7 +538,7 @@ public static partial class Funcs
 
             target_02280804: // 0x02280804
             // cmp r7, #0
-            Cycles += FetchCycles(36177920, 2, arm9: true);
+            Cycles += FetchCycles(36177920, 2, true);
             // The adjustment applies only when the third argument (r7) is zero or positive as a
             // signed value.
             var insn_072 = ctx.R7;
@@ -556,7 +556,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177934, true);
                 goto target_0228080E;
             }
-            Cycles += FetchCycles(36177920, 2, arm9: true);
+            Cycles += FetchCycles(36177920, 2, true);
 
             // 0x02280808
             // cmp r0, #2
@@ -575,7 +575,7 @@ public static partial class Funcs
                 Cycles += JumpCycles(36177934, true);
                 goto target_0228080E;
             }
-            Cycles += FetchCycles(36177920, 1, arm9: true);
+            Cycles += FetchCycles(36177920, 1, true);
 
             // 0x0228080c
             // mov r0, #3
@@ -587,7 +587,7 @@ public static partial class Funcs
 
             target_0228080E: // 0x0228080e
             // add sp, #0x140
-            Cycles += 1 + FetchCycles(36177920, 2, arm9: true);
+            Cycles += 1 + FetchCycles(36177920, 2, true);
             // The local table must be released before the pop so the pop reads the saved r3 to r7
             // and lr.
             ctx.R13 = ctx.R13 + 0x140;
@@ -602,7 +602,7 @@ public static partial class Funcs
             ctx.R6 = Read32(insn_082 + 12);
             ctx.R7 = Read32(insn_082 + 16);
             var insn_083 = Read32(insn_082 + 20);
-            Cycles -= SequentialSaving(insn_082, 6, arm9: false);
+            Cycles -= SequentialSaving(insn_082, 6, false);
             ctx.R13 = insn_081 + 0x18;
 
             Cycles += JumpCycles(insn_083, (insn_083 & 1) != 0);

@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void OV2_FUN_02283568(RecompContext ctx)
         {

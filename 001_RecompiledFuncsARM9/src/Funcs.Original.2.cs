@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020BADC0(RecompContext ctx) // 0x020badc0
         {

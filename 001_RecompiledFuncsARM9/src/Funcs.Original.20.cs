@@ -8,8 +8,6 @@ using NTRModern;
 using NTRModern.ARM9;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Recompiled;
-using VariableBank = LibRecomp.ARM9.VariableBank;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -172,7 +172,7 @@ public static partial class Funcs
             Memory.Write32(sp_1 + 12, ctx.R6);
             Memory.Write32(sp_1 + 16, ctx.R7);
             Memory.Write32(sp_1 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 6, thumb:true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_1, 6, true);
             ctx.R13 = sp_0 - 24;
             ctx.R13 = ctx.R13 - 0xc8;
             // R4-R7 survive the calls below under the ARM calling convention. R5 keeps the object
@@ -260,7 +260,7 @@ public static partial class Funcs
             // The return address comes from the stack slot, not from R14, so a changed slot
             // redirects the exit.
             uint jump_1 = Memory.Read32(sp_135 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_135, 6, thumb:false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_135, 6, false);
             ctx.R13 = sp_134 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(jump_1, thumb:(jump_1 & 1) != 0);
             uint bctr_1 = jump_1 & ~1U;
@@ -898,7 +898,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(sp_338 + 12);
             ctx.R7 = Memory.Read32(sp_338 + 16);
             jump_1 = Memory.Read32(sp_338 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_338, 6, thumb:false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_338, 6, false);
             ctx.R13 = sp_337 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(jump_1, thumb:(jump_1 & 1) != 0);
             bctr_1 = jump_1 & ~1U;

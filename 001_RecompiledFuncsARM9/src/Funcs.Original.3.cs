@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Setters;
 using static NTRModern.ARM9.Memory;
 using RecompiledFuncs;
 

@@ -11,7 +11,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         // REGISTERS: R0 R1 R2 R3 R4 R5 R6 R13 R14
         // C FLAGS: none
@@ -268,7 +268,7 @@ public static unsafe partial class Funcs
             Memory.Write32(Rsp1 + 16U, ctx.R14);
             // The five stores are charged as one sequential burst, so SequentialSaving is taken
             // off the running count.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(Rsp1, 5);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(Rsp1, 5, true);
             ctx.R13 = (Rsp0 - 20U);
             // The 12 extra bytes hold the three stacked arguments that L_0204C028 writes for
             // FUN_02045898. The epilogue gives them back before popping.

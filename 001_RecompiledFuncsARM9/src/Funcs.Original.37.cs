@@ -51,7 +51,7 @@ public static partial class Funcs
             Memory.Write32(R13 + 12, ctx.R6);
             Memory.Write32(R13 + 16, ctx.R7);
             Memory.Write32(R13 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(R13, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(R13, 6, true);
             ctx.R13 -= 24;
 
             ctx.R0 = 0x00000026;
@@ -269,7 +269,7 @@ L_020525C6_44c65c58a9bd17dd:
 
             var R15 = Memory.Read32(R13 + 20);
 
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(R13, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(R13, 6, false);
             ctx.R13 += 24;
 
             Scheduler.Cycles += CPUTiming.JumpCycles(R15, thumb: (R15 & 1) != 0);

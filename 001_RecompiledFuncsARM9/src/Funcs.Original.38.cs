@@ -77,7 +77,7 @@ public static partial class Funcs
             uint addr2 = oldSp2 + 0;
             ctx.R3 = Memory.Read32(addr2);
             uint popPC = Memory.Read32(addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
             ctx.R13 = oldSp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             // Equal means an ordinary return to the caller. Any other target is handled below.
@@ -153,7 +153,7 @@ public static partial class Funcs
             uint addr2 = oldSp2 + 0;
             ctx.R3 = Memory.Read32(addr2);
             uint popPC = Memory.Read32(addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
             ctx.R13 = oldSp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             if ((popPC & ~1u) != returnAddress)
@@ -388,7 +388,7 @@ public static partial class Funcs
             uint popPC = Memory.Read32(addr2 + 12);
             // R3, R4 and R5 come back from ascending addresses in push order, and the return
             // address is read from +12. SP rises by 16 to its entry value.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 4, false);
             ctx.R13 = oldSp2 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             if ((popPC & ~1u) != returnAddress)
@@ -471,7 +471,7 @@ public static partial class Funcs
             uint addr2 = oldSp2 + 0;
             ctx.R4 = Memory.Read32(addr2);
             uint popPC = Memory.Read32(addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
             ctx.R13 = oldSp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             if ((popPC & ~1u) != returnAddress)
@@ -593,7 +593,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(addr2 + 4);
             ctx.R5 = Memory.Read32(addr2 + 8);
             uint popPC = Memory.Read32(addr2 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 4, false);
             ctx.R13 = oldSp2 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             if ((popPC & ~1u) != returnAddress)
@@ -675,7 +675,7 @@ public static partial class Funcs
             uint addr2 = oldSp2 + 0;
             ctx.R4 = Memory.Read32(addr2);
             uint popPC = Memory.Read32(addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
             ctx.R13 = oldSp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPC, (popPC & 1u) != 0);
             if ((popPC & ~1u) != returnAddress)

@@ -10,7 +10,7 @@ public static partial class Funcs
     /// Each routine follows one Thumb function of five halfword instructions plus a two-halfword
     /// call pair, 20 bytes in all, so the six entry points sit 0x14 apart.
     /// </summary>
-    public static class Original
+    public static partial class Original
     {
         // Address: 0x02056FA0
         public static void FUN_02056FA0(RecompContext ctx)

@@ -4,7 +4,6 @@ using System;
 using System.Numerics;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.JIT;
 using NTRModern.ARM9;
 
 public static partial class Funcs

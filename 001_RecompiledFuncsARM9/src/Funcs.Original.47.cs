@@ -7,9 +7,9 @@ namespace RecompiledFuncs.ARM9
 	using static NTRModern.ARM9.Memory;
 	using static LibRecomp.ARM9.CPUTiming;
 	using static LibRecomp.ARM9.Loads;
-	public static class Funcs
+	public static partial class Funcs
 	{
-		public static class Original
+		public static partial class Original
 		{
 			/// <summary>
 			/// Returns 1 in R0 if the word at R4+184 is zero or the halfword at R4+180 is 0xFFFF.

@@ -42,7 +42,7 @@ public static partial class Funcs
             }
             // Fetch cost is charged per 32-byte-aligned block, with the number of instructions run
             // in that block. 0x02005830 lies in the block starting at 0x02005820.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005820, 4, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005820, 4, true);
             Recomp.NoteBlock(ctx, 0x02005830);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x02005830);
@@ -70,7 +70,7 @@ public static partial class Funcs
             ctx.C = R5 < R13_orig;
             ctx.V = (((R13_orig ^ R5) & (R1_tst ^ R5)) & unchecked((uint)Int32.MinValue)) != 0;
             ctx.R5 = R5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B5C, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B5C, true);
             // The link value 0x02005839 is the return address 0x02005838 with bit 0 set, which
             // marks a return into Thumb code.
             ctx.R14 = 0x02005839;
@@ -85,7 +85,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005838))
                 return;
         L_02005838:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005820, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005820, 2, true);
             R13_orig = ctx.R0;
             var R2 = 0u;
             var tmp311 = R13_orig - R2;
@@ -96,10 +96,10 @@ public static partial class Funcs
             // Subtracting zero always leaves C true and V false, so only Z decides this branch.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005840, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005840, true);
                 goto L_02005840;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005820, 2, enableCodeCache: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005820, 2, true);
             var R0 = 0u;
             ctx.N = (Int32)R0 < 0;
             ctx.Z = R0 == 0;
@@ -111,7 +111,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(tmp411 + 4);
             ctx.R5 = Memory.Read32(tmp411 + 8);
             var R14_ldm = Memory.Read32(tmp411 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp411, 4, waitState0: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp411, 4, false);
             ctx.R13 = R13_idt + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(R14_ldm, (R14_ldm & 1) != 0);
             // A popped value equal to the caller's return address is a plain return. Any other
@@ -150,8 +150,8 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
         L_02005840:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, enableCodeCache: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, true);
             ctx.R14 = 0x02005845;
             Recomp.PushActiveCall(0x02005844);
             Funcs.FUN_02005B2C(ctx);
@@ -159,7 +159,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005844))
                 return;
         L_02005844:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
             R13_orig = ctx.R0;
             var R2_cmp0 = 0u;
             var tmp831 = R13_orig - R2_cmp0;
@@ -170,10 +170,10 @@ public static partial class Funcs
             // A nonzero result from the first FUN_02005B2C call is returned unchanged.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200588C, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200588C, true);
                 goto L_0200588C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 4, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 4, true);
             ctx.R4 = 1; // MOV R4, #1
             R13_orig = ctx.R5;
             var R1_add0 = 0u;
@@ -189,10 +189,10 @@ public static partial class Funcs
             ctx.Z = R13_orig == 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005854, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005854, true);
                 goto L_02005854;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005840, 2, enableCodeCache: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005840, 2, true);
             var R0_mov = 0u;
             ctx.N = (Int32)R0_mov < 0;
             ctx.Z = R0_mov == 0;
@@ -203,7 +203,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(tmp1051 + 4);
             ctx.R5 = Memory.Read32(tmp1051 + 8);
             R14_ldm = Memory.Read32(tmp1051 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp1051, 4, waitState0: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp1051, 4, false);
             ctx.R13 = R13_idt4 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(R14_ldm, (R14_ldm & 1) != 0);
             if ((R14_ldm & 0xFFFFFFFE) != R14_paclr)
@@ -234,8 +234,8 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
         L_02005854:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, enableCodeCache: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005AA8, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005AA8, true);
             ctx.R14 = 0x02005859;
             Recomp.PushActiveCall(0x02005858);
             Funcs.FUN_02005AA8(ctx);
@@ -243,7 +243,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005858))
                 return;
         L_02005858:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
             R13_orig = ctx.R0;
             var R2_cmp = 0u;
             var tmp1391 = R13_orig - R2_cmp;
@@ -256,16 +256,16 @@ public static partial class Funcs
             // R4, #0 below.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005872, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005872, true);
                 goto L_02005872;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 1, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 1, true);
             ctx.R4 = 0; // MOV R4, #0
         // Wait loop that calls FUN_02005790 with R4, which is 0 on this path, until it returns 0.
         // Each pass goes through the event check below, so pending events are handled while the
         // loop repeats.
         L_0200585E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 1, enableCodeCache: true) + CPUTiming.FetchCycles(0x02005860, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 1, true) + CPUTiming.FetchCycles(0x02005860, 2, true);
             Recomp.NoteBlock(ctx, 0x0200585E);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0200585E);
@@ -277,7 +277,7 @@ public static partial class Funcs
             ctx.C = tmp1491 < R13_orig;
             ctx.V = (((R13_orig ^ tmp1491) & (R2_mov ^ tmp1491)) & unchecked((uint)Int32.MinValue)) != 0;
             ctx.R0 = tmp1491;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005790, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005790, true);
             ctx.R14 = 0x02005865;
             Recomp.PushActiveCall(0x02005864);
             Funcs.FUN_02005790(ctx);
@@ -285,7 +285,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005864))
                 return;
         L_02005864:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, true);
             R13_orig = ctx.R0;
             var R1_cmp0 = 0u;
             var tmp1531 = R13_orig - R1_cmp0;
@@ -295,11 +295,11 @@ public static partial class Funcs
             ctx.V = (((R13_orig ^ R1_cmp0) & (R13_orig ^ tmp1531)) & unchecked((uint)Int32.MinValue)) != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200585E, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200585E, true);
                 goto L_0200585E;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, enableCodeCache: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, true);
             ctx.R14 = 0x0200586D;
             Recomp.PushActiveCall(0x0200586C);
             Funcs.FUN_02005B2C(ctx);
@@ -307,7 +307,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200586C))
                 return;
         L_0200586C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, true);
             R13_orig = ctx.R0;
             var R1_cmp = 0u;
             var tmp1651 = R13_orig - R1_cmp;
@@ -319,17 +319,17 @@ public static partial class Funcs
             // continues at FUN_02005B14.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005878, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02005878, true);
                 goto L_02005878;
             }
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005860, 1, enableCodeCache: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005860, 1, true);
             var R13_idt5 = ctx.R13;
             var tmp1721 = R13_idt5;
             ctx.R3 = Memory.Read32(tmp1721);
             ctx.R4 = Memory.Read32(tmp1721 + 4);
             ctx.R5 = Memory.Read32(tmp1721 + 8);
             R14_ldm = Memory.Read32(tmp1721 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp1721, 4, waitState0: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp1721, 4, false);
             ctx.R13 = R13_idt5 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(R14_ldm, (R14_ldm & 1) != 0);
             if ((R14_ldm & 0xFFFFFFFE) != R14_paclr)
@@ -361,7 +361,7 @@ public static partial class Funcs
             return;
         // Reached from the signed test above with R4 = 1, so FUN_020058B8 receives 1.
         L_02005872:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 3, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 3, true);
             R13_orig = ctx.R4;
             var R1_add = 0u;
             var tmp1811 = R13_orig + R1_add;
@@ -370,7 +370,7 @@ public static partial class Funcs
             ctx.C = tmp1811 < R13_orig;
             ctx.V = (((R13_orig ^ tmp1811) & (R1_add ^ tmp1811)) & unchecked((uint)Int32.MinValue)) != 0;
             ctx.R0 = tmp1811;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020058B8, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020058B8, true);
             ctx.R14 = 0x02005879;
             Recomp.PushActiveCall(0x02005878);
             Funcs.FUN_020058B8(ctx);
@@ -378,8 +378,8 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005878))
                 return;
         L_02005878:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, enableCodeCache: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B14, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B14, true);
             ctx.R14 = 0x0200587D;
             Recomp.PushActiveCall(0x0200587C);
             Funcs.FUN_02005B14(ctx);
@@ -387,12 +387,12 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0200587C))
                 return;
         L_0200587C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 1, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 1, true);
             ctx.R4 = 1; // MOV R4, #1
         // Final wait loop. FUN_02005790(1) runs on each pass and its result is not tested. The
         // loop ends only when FUN_02005B2C returns nonzero, and that value is returned.
         L_0200587E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 1, enableCodeCache: true) + CPUTiming.FetchCycles(0x02005880, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005860, 1, true) + CPUTiming.FetchCycles(0x02005880, 2, true);
             Recomp.NoteBlock(ctx, 0x0200587E);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x0200587E);
@@ -404,7 +404,7 @@ public static partial class Funcs
             ctx.C = tmp2211 < R13_orig;
             ctx.V = (((R13_orig ^ tmp2211) & (R2_add ^ tmp2211)) & unchecked((uint)Int32.MinValue)) != 0;
             ctx.R0 = tmp2211;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005790, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005790, true);
             ctx.R14 = 0x02005885;
             Recomp.PushActiveCall(0x02005884);
             Funcs.FUN_02005790(ctx);
@@ -412,8 +412,8 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005884))
                 return;
         L_02005884:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 2, enableCodeCache: true);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 2, true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005B2C, true);
             ctx.R14 = 0x02005889;
             Recomp.PushActiveCall(0x02005888);
             Funcs.FUN_02005B2C(ctx);
@@ -421,7 +421,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005888))
                 return;
         L_02005888:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 2, true);
             R13_orig = ctx.R0;
             var R1_cmp2 = 0u;
             var tmp2341 = R13_orig - R1_cmp2;
@@ -431,20 +431,20 @@ public static partial class Funcs
             ctx.V = (((R13_orig ^ R1_cmp2) & (R13_orig ^ tmp2341)) & unchecked((uint)Int32.MinValue)) != 0;
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200587E, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0200587E, true);
                 goto L_0200587E;
             }
         // Shared exit for the paths that return a nonzero FUN_02005B2C result. R0 is left as the
         // callee set it.
         L_0200588C:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005880, 1, enableCodeCache: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005880, 1, true);
             var R13_idt7 = ctx.R13;
             var tmp2091 = R13_idt7;
             ctx.R3 = Memory.Read32(tmp2091);
             ctx.R4 = Memory.Read32(tmp2091 + 4);
             ctx.R5 = Memory.Read32(tmp2091 + 8);
             R14_ldm = Memory.Read32(tmp2091 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2091, 4, waitState0: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp2091, 4, false);
             ctx.R13 = R13_idt7 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(R14_ldm, (R14_ldm & 1) != 0);
             if ((R14_ldm & 0xFFFFFFFE) != R14_paclr)
@@ -493,7 +493,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x020058A6)) goto L_020058A6;
                 if (Recomp.TakePendingResume(0x020058B0)) goto L_020058B0;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 4, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 4, true);
             Recomp.NoteBlock(ctx, 0x02005890);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x02005890);
@@ -514,7 +514,7 @@ public static partial class Funcs
             ctx.C = R4 < R13_orig;
             ctx.V = (((R13_orig ^ R4) & (R1_tst ^ R4)) & unchecked((uint)Int32.MinValue)) != 0;
             ctx.R4 = R4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004984, fromEnableCodeCache: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004984, false);
             ctx.R14 = 0x02005899;
             Recomp.PushActiveCall(0x02005898);
             Funcs.FUN_02004984(ctx);
@@ -522,7 +522,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02005898))
                 return;
         L_02005898:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 4, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02005880, 4, true);
             // The read of the literal word at 0x020058B4 is still charged, even though the loaded
             // value is fixed at 0x02113E34 here.
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020058B4);
@@ -537,20 +537,20 @@ public static partial class Funcs
             ctx.V = (((R13_orig ^ R0_cmp) & (R13_orig ^ tmp271)) & unchecked((uint)Int32.MinValue)) != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020058A4, fromEnableCodeCache: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020058A4, true);
                 goto L_020058A4;
             }
             // Empty list: the item becomes the head at +8.
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 2, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 2, true);
             Memory.Write32(ctx.R1 + 8, ctx.R4);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020058A6, fromEnableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020058A6, true);
             goto L_020058A6;
         L_020058A4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 1, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 1, true);
             // Non-empty list: the old tail's link word at +0 now points to the item.
             Memory.Write32(ctx.R2, ctx.R4);
         L_020058A6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 5, enableCodeCache: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020058A0, 5, true);
             // The item becomes the tail and its link is cleared, so the chain ends at it. For
             // example, appending B to a list holding only A sets A+0 = B, header+12 = B and B+0 =
             // 0, while the head at +8 stays A.
@@ -560,7 +560,7 @@ public static partial class Funcs
             ctx.Z = R1_mov == 0;
             ctx.R1 = R1_mov;
             Memory.Write32(ctx.R4, ctx.R1);
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, fromEnableCodeCache: false);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004998, false);
             ctx.R14 = 0x020058b1;
             Recomp.PushActiveCall(0x020058B0);
             Funcs.FUN_02004998(ctx);
@@ -570,12 +570,12 @@ public static partial class Funcs
         // Pops R4 and the link value, then dispatches as in FUN_02005830. Here the body spans
         // 0x02005892 up to 0x020058B8, which takes in the literal word at 0x020058B4.
         L_020058B0:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020058A0, 1, enableCodeCache: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020058A0, 1, true);
             var R13_idt = ctx.R13;
             var tmp411 = R13_idt;
             ctx.R4 = Memory.Read32(tmp411);
             var R14_pop = Memory.Read32(tmp411 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp411, 2, waitState0: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp411, 2, false);
             ctx.R13 = R13_idt + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(R14_pop, (R14_pop & 1) != 0);
             if ((R14_pop & 0xFFFFFFFE) != R14_paclr)

@@ -129,7 +129,7 @@ public static unsafe partial class Funcs
                 // Fetch cost is counted against 32-byte aligned bases. A block that crosses a
                 // boundary, such as the one at 0x020C1EDC, splits its instruction count across two
                 // bases.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 7, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 7, true);
                 Recomp.NoteBlock(ctx, 0x020C1EC8);
                 // Pending events are checked only here at entry. No later block in this function
                 // compares Cycles against NextEvent, so a whole path's cost is added before the
@@ -164,17 +164,17 @@ public static unsafe partial class Funcs
                 // Otherwise the stored state is kept.
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1EDC, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1EDC, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 3, true);
                     ctx.R1 = 2;
                     ctx.R0 = ctx.R0 - 4;
                     Memory.Write16(ctx.R4 + ctx.R0, (ushort)(ctx.R1));
                 }
                 __BLOCK_START_020C1EDC:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 2, isThumb: true) + CPUTiming.FetchCycles(0x020C1EE0, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EC0, 2, true) + CPUTiming.FetchCycles(0x020C1EE0, 3, true);
                 // 0x71 << 2 = 0x1C4, the state halfword. R5 keeps this offset until 0x020C1F1C
                 // replaces it. The 0x020C1F94 path adds 8 and 0xC to it to reach +0x1CC and
                 // +0x1D0.
@@ -193,16 +193,16 @@ public static unsafe partial class Funcs
                 // as 0xFFFFFFFF, which is above 3.
                 if (!ctx.C || ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1EE8, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1EE8, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 1, isThumb: true);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 1, true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, true);
                     goto __BLOCK_START_020C2040;
                 }
                 __BLOCK_START_020C1EE8:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 6, true);
                 uint v_020C1EE8 = (uint)(ctx.R0);
                 uint v_020C1EEA = (uint)(ctx.R0);
                 uint sum_020C1EEA = unchecked(v_020C1EE8 + v_020C1EEA);
@@ -221,7 +221,7 @@ public static unsafe partial class Funcs
                 ctx.C = (ctx.R0 & 0x00008000) != 0;
                 ctx.R0 = v_020C1EF0;
                 uint v_020C1EF2 = (uint)(0x020C1EF6 + ctx.R0);
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1EF2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1EF2, true);
                 switch (v_020C1EF2 & ~1u)
                 {
                     case 0x020C1EFC:
@@ -237,7 +237,7 @@ public static unsafe partial class Funcs
                 // as an error, not followed.
                 throw Recomp.SwitchError("FUN_020C1EC8", 0x020C1EF2, v_020C1EF2);
                 __BLOCK_START_020C1EFC:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 2, isThumb: true) + CPUTiming.FetchCycles(0x020C1F00, 5, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1EE0, 2, true) + CPUTiming.FetchCycles(0x020C1F00, 5, true);
                 ctx.R1 = (uint)(ctx.R4);
                 ctx.R0 = (uint)(ctx.R4);
                 // R1 = object + 0x74 (0x44 + 0x30) and R0 = object + 0xE8. FUN_02029164 is entered
@@ -252,7 +252,7 @@ public static unsafe partial class Funcs
                 ctx.C = sum_020C1F06 < v_020C1F04;
                 ctx.V = (((v_020C1F04 ^ sum_020C1F06) & (v_020C1F06 ^ sum_020C1F06)) >> 31) != 0;
                 ctx.R1 = sum_020C1F06;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02029164, isThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02029164, false);
                 // R14 holds the return address with bit 0 set, as a Thumb BL leaves it.
                 ctx.R14 = (uint)0x020C1F0B;
                 Recomp.PushActiveCall(0x020C1F0A);
@@ -262,7 +262,7 @@ public static unsafe partial class Funcs
                 // site. In that case it continues at the label below.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F0A)) return;
                 __after_call_1F0A:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F00, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F00, 6, true);
                 // Handler call: R0 = table pointer, R1 = object, R2 = 0, target = word at table+8.
                 // LookupFunc resolves the address at run time, and bit 0 selects Thumb timing.
                 ctx.R0 = ctx.R5 + 0x4;
@@ -280,12 +280,12 @@ public static unsafe partial class Funcs
                 ctx.R2 = v_020C1F14;
                 uint v_020C1F16 = (uint)(ctx.R3);
                 ctx.R14 = (uint)0x020C1F17;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F16, isThumb: ((v_020C1F16 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F16, ((v_020C1F16 & 1U) != 0));
                 ctx.R14 = (uint)0x020C1F17;
                 Recomp.LookupFunc(v_020C1F16)(ctx);
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F16)) return;
                 __after_call_1F16:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F00, 3, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F00, 3, true);
                 uint v_020C1F18 = (uint)(0x0000_0001);
                 ctx.N = (int)v_020C1F18 < 0;
                 ctx.Z = v_020C1F18 == 0;
@@ -303,7 +303,7 @@ public static unsafe partial class Funcs
                 uint v_020C1F1A = Memory.Read32(__spAddr_020C1F1A + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C1F1A, 8, false);
                 ctx.R13 = __spAddr_020C1F1A + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F1A, isThumb: ((v_020C1F1A & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F1A, ((v_020C1F1A & 1U) != 0));
                 // If the popped PC is not the caller's return address, it is dispatched as a jump.
                 // A known block of this function is entered directly, an unknown address inside it
                 // throws, and an outside address leaves through IndirectJump.
@@ -365,7 +365,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C1F1C:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F00, 2, isThumb: true) + CPUTiming.FetchCycles(0x020C1F20, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F00, 2, true) + CPUTiming.FetchCycles(0x020C1F20, 6, true);
                 ctx.R1 = (uint)(ctx.R4);
                 ctx.R0 = (uint)(ctx.R4);
                 ctx.R1 = ctx.R1 + 0x44;
@@ -382,22 +382,22 @@ public static unsafe partial class Funcs
                 // R5 defaults to 4. If FUN_020290F0 returns nonzero, R5 becomes
                 // FUN_020BF3BC(object) instead. R5 is the candidate state for the checks below.
                 ctx.R5 = v_020C1F28;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020290F0, isThumb: false);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020290F0, false);
                 ctx.R14 = (uint)0x020C1F2D;
                 Recomp.PushActiveCall(0x020C1F2C);
                 Funcs.FUN_020290F0(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F2C)) return;
                 __after_call_1F2C:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 2, true);
                 uint v_020C1F2C = (uint)(ctx.R0);
                 ctx.Z = v_020C1F2C == 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1F38, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1F38, true);
                     goto __BLOCK_START_020C1F38;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 3, true);
                 uint v_020C1F30 = (uint)(ctx.R4);
                 uint v_020C1F32 = (uint)(0x0000_0000);
                 uint sum_020C1F32 = unchecked(v_020C1F30 + v_020C1F32);
@@ -406,19 +406,19 @@ public static unsafe partial class Funcs
                 ctx.C = sum_020C1F32 < v_020C1F30;
                 ctx.V = (((v_020C1F30 ^ sum_020C1F32) & (v_020C1F32 ^ sum_020C1F32)) >> 31) != 0;
                 ctx.R0 = sum_020C1F32;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF3BC, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF3BC, true);
                 ctx.R14 = (uint)0x020C1F37;
                 Recomp.PushActiveCall(0x020C1F36);
                 Funcs.FUN_020BF3BC(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F36)) return;
                 __after_call_1F36:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F20, 1, true);
                 // R5 holds the result across the next block. R4–R7 are callee-saved under the ARM
                 // procedure call standard, while R0–R3 are not.
                 ctx.R5 = ctx.R0;
                 __BLOCK_START_020C1F38:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F20, 4, isThumb: true) + CPUTiming.FetchCycles(0x020C1F40, 4, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F20, 4, true) + CPUTiming.FetchCycles(0x020C1F40, 4, true);
                 ctx.R6 = 0x0000_0072;
                 uint v_020C1F3A = (uint)(ctx.R6 << 2);
                 // LSL #2 shifts bit 30 out last, so bit 30 becomes C.
@@ -438,10 +438,10 @@ public static unsafe partial class Funcs
                 // (table, object, R5). The function then returns without writing the state.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1F52, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C1F52, true);
                     goto __BLOCK_START_020C1F52;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 4, true);
                 ctx.R3 = Loads.Word((ctx.R0) + 0x8);
                 ctx.R1 = (uint)(ctx.R4);
                 uint v_020C1F4C = (uint)(ctx.R5);
@@ -454,12 +454,12 @@ public static unsafe partial class Funcs
                 ctx.R2 = sum_020C1F4E;
                 uint v_020C1F50 = (uint)(ctx.R3);
                 ctx.R14 = (uint)0x020C1F51;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F50, isThumb: ((v_020C1F50 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F50, ((v_020C1F50 & 1U) != 0));
                 ctx.R14 = (uint)0x020C1F51;
                 Recomp.LookupFunc(v_020C1F50)(ctx);
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F50)) return;
                 __after_call_1F50:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F40, 1, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F40, 1, true);
                 uint __spAddr_020C1F50 = (uint)ctx.R13;
                 ctx.R1 = Memory.Read32(__spAddr_020C1F50 + 0);
                 ctx.R2 = Memory.Read32(__spAddr_020C1F50 + 4);
@@ -471,7 +471,7 @@ public static unsafe partial class Funcs
                 uint v_020C1F50_pc = Memory.Read32(__spAddr_020C1F50 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C1F50, 8, false);
                 ctx.R13 = __spAddr_020C1F50 + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F50_pc, isThumb: ((v_020C1F50_pc & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F50_pc, ((v_020C1F50_pc & 1U) != 0));
                 if ((v_020C1F50_pc & ~1u) != __retJump)
                 {
                     uint v_020C1F50_target = (uint)(v_020C1F50_pc & ~1u);
@@ -521,7 +521,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C1F52:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 3, true);
                 // R5 - 4 is compared unsigned, so only 4–8 reach the table, as indexes 0–4. Below
                 // 4 wraps around and above 8 exceeds 4; both exit. Example: R5 = 2 gives
                 // 0xFFFFFFFE.
@@ -535,10 +535,10 @@ public static unsafe partial class Funcs
                 ctx.V = (((v_020C1F54 ^ v_020C1F56) & (v_020C1F54 ^ diff_020C1F56)) >> 31) != 0;
                 if (ctx.C && !ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, true);
                     goto __BLOCK_START_020C2040;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 4, isThumb: true) + CPUTiming.FetchCycles(0x020C1F60, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F40, 4, true) + CPUTiming.FetchCycles(0x020C1F60, 2, true);
                 uint v_020C1F58 = (uint)(ctx.R0);
                 uint v_020C1F5A = (uint)(ctx.R0);
                 uint sum_020C1F5A = unchecked(v_020C1F58 + v_020C1F5A);
@@ -555,7 +555,7 @@ public static unsafe partial class Funcs
                 ctx.C = (ctx.R0 & 0x00008000) != 0;
                 ctx.R0 = v_020C1F5E;
                 uint v_020C1F62 = (uint)(0x020C1F66 + ctx.R0);
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F62, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F62, true);
                 switch (v_020C1F62 & ~1u)
                 {
                     case 0x020C1F6E:
@@ -568,7 +568,7 @@ public static unsafe partial class Funcs
                 // Only these three targets are accepted; anything else throws.
                 throw Recomp.SwitchError("FUN_020C1EC8", 0x020C1F62, v_020C1F62);
                 __BLOCK_START_020C1F6E:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F60, 9, isThumb: true) + CPUTiming.FetchCycles(0x020C1F80, 2, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F60, 9, true) + CPUTiming.FetchCycles(0x020C1F80, 2, true);
                 // This clears the halfword at +0x1CC, the countdown read at 0x020C1FCA.
                 // FUN_01FF9A60 is then called with (object+0xE8, object+0x1D0, 12).
                 ctx.R1 = 0x0000_0000;
@@ -595,7 +595,7 @@ public static unsafe partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F84)) return;
                 __after_call_1F84:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F80, 4, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F80, 4, true);
                 ctx.R1 = 0x0000_0003;
                 uint v_020C1F86 = (uint)(ctx.R6);
                 uint v_020C1F88 = (uint)((uint)(4u));
@@ -618,7 +618,7 @@ public static unsafe partial class Funcs
                 uint v_020C1F8A = Memory.Read32(__spAddr_020C1F8A + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C1F8A, 8, false);
                 ctx.R13 = __spAddr_020C1F8A + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F8A, isThumb: ((v_020C1F8A & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F8A, ((v_020C1F8A & 1U) != 0));
                 if ((v_020C1F8A & ~1u) != __retJump)
                 {
                     uint v_020C1F8A_target = (uint)(v_020C1F8A & ~1u);
@@ -668,7 +668,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C1F8C:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F80, 4, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1F80, 4, true);
                 ctx.R1 = 0x0000_0002;
                 uint v_020C1F8E = (uint)(ctx.R6);
                 uint v_020C1F90 = (uint)((uint)(4u));
@@ -691,7 +691,7 @@ public static unsafe partial class Funcs
                 uint v_020C1F92 = Memory.Read32(__spAddr_020C1F92 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C1F92, 8, false);
                 ctx.R13 = __spAddr_020C1F92 + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F92, isThumb: ((v_020C1F92 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1F92, ((v_020C1F92 & 1U) != 0));
                 if ((v_020C1F92 & ~1u) != __retJump)
                 {
                     uint v_020C1F92_target = (uint)(v_020C1F92 & ~1u);
@@ -741,7 +741,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C1F94:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F80, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F80, 3, true);
                 uint v_020C1F96 = (uint)(ctx.R4);
                 uint v_020C1F98 = (uint)(0x0000_0000);
                 uint sum_020C1F98 = unchecked(v_020C1F96 + v_020C1F98);
@@ -750,14 +750,14 @@ public static unsafe partial class Funcs
                 ctx.C = sum_020C1F98 < v_020C1F96;
                 ctx.V = (((v_020C1F96 ^ sum_020C1F98) & (v_020C1F98 ^ sum_020C1F98)) >> 31) != 0;
                 ctx.R0 = sum_020C1F98;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF3BC, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF3BC, true);
                 ctx.R14 = (uint)0x020C1F9B;
                 Recomp.PushActiveCall(0x020C1F9A);
                 Funcs.FUN_020BF3BC(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1F9A)) return;
                 __after_call_1F9A:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F80, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1F80, 3, true);
                 // FUN_020BF3BC(object) - 4 uses the same unsigned window of 0–4 as above.
                 ctx.R0 = ctx.R0 - 4;
                 uint v_020C1F9C = (uint)(ctx.R0);
@@ -769,10 +769,10 @@ public static unsafe partial class Funcs
                 ctx.V = (((v_020C1F9C ^ v_020C1F9E) & (v_020C1F9C ^ diff_020C1F9E)) >> 31) != 0;
                 if (ctx.C && !ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2040, true);
                     goto __BLOCK_START_020C2040;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FA0, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FA0, 6, true);
                 uint v_020C1FA0 = (uint)(ctx.R0);
                 uint v_020C1FA2 = (uint)(ctx.R0);
                 uint sum_020C1FA2 = unchecked(v_020C1FA0 + v_020C1FA2);
@@ -789,7 +789,7 @@ public static unsafe partial class Funcs
                 ctx.C = (ctx.R0 & 0x00008000) != 0;
                 ctx.R0 = v_020C1FA6;
                 uint v_020C1FAA = (uint)(0x020C1FAE + ctx.R0);
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1FAA, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1FAA, true);
                 switch (v_020C1FAA & ~1u)
                 {
                     case 0x020C1FB6:
@@ -801,7 +801,7 @@ public static unsafe partial class Funcs
                 }
                 throw Recomp.SwitchError("FUN_020C1EC8", 0x020C1FAA, v_020C1FAA);
                 __BLOCK_START_020C1FB6:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FA0, 5, isThumb: true) + CPUTiming.FetchCycles(0x020C1FC0, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FA0, 5, true) + CPUTiming.FetchCycles(0x020C1FC0, 3, true);
                 ctx.R1 = (uint)ctx.R5;
                 // On this path R5 is still 0x1C4 from the entry block, so R1 = object + 0x1D0.
                 ctx.R1 = ctx.R1 + 0xc;
@@ -818,14 +818,14 @@ public static unsafe partial class Funcs
                 ctx.N = (int)v_020C1FC2 < 0;
                 ctx.Z = v_020C1FC2 == 0;
                 ctx.R2 = v_020C1FC2;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF1B8, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF1B8, true);
                 ctx.R14 = (uint)0x020C1FC7;
                 Recomp.PushActiveCall(0x020C1FC6);
                 Funcs.FUN_020BF1B8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1FC6)) return;
                 __after_call_1FC6:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1FC0, 2, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C1FC0, 2, true);
                 Memory.Write16(ctx.R4 + ctx.R5, (ushort)(ctx.R6));
                 uint __spAddr_020C1FC8 = (uint)ctx.R13;
                 ctx.R1 = Memory.Read32(__spAddr_020C1FC8 + 0);
@@ -838,7 +838,7 @@ public static unsafe partial class Funcs
                 uint v_020C1FC8 = Memory.Read32(__spAddr_020C1FC8 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C1FC8, 8, false);
                 ctx.R13 = __spAddr_020C1FC8 + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1FC8, isThumb: ((v_020C1FC8 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C1FC8, ((v_020C1FC8 & 1U) != 0));
                 if ((v_020C1FC8 & ~1u) != __retJump)
                 {
                     uint v_020C1FC8_target = (uint)(v_020C1FC8 & ~1u);
@@ -888,7 +888,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C1FCA:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FC0, 5, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FC0, 5, true);
                 ctx.R0 = (uint)ctx.R5;
                 ctx.R0 = ctx.R0 + 0x8;
                 // The countdown halfword sits at +0x1CC (0x1C4 + 8). If it is nonzero, it is
@@ -899,10 +899,10 @@ public static unsafe partial class Funcs
                 ctx.Z = v_020C1FD0 == 0;
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2034, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020C2034, true);
                     goto __BLOCK_START_020C2034;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FC0, 6, isThumb: true) + CPUTiming.FetchCycles(0x020C1FE0, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FC0, 6, true) + CPUTiming.FetchCycles(0x020C1FE0, 1, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 0xc;
                 uint v_020C1FD8 = (uint)(ctx.R4);
@@ -926,7 +926,7 @@ public static unsafe partial class Funcs
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1FE2)) return;
                 __after_call_1FE2:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FE0, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FE0, 4, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020C2044);
                 // R0 comes from the literal word at 0x020C2044, hence the word-read cost.
                 // FUN_020BF184 gets it with R1 = 0.
@@ -935,14 +935,14 @@ public static unsafe partial class Funcs
                 ctx.N = (int)v_020C1FE6 < 0;
                 ctx.Z = v_020C1FE6 == 0;
                 ctx.R1 = v_020C1FE6;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF184, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF184, true);
                 ctx.R14 = (uint)0x020C1FEB;
                 Recomp.PushActiveCall(0x020C1FEA);
                 Funcs.FUN_020BF184(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C1FEA)) return;
                 __after_call_1FEA:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FE0, 11, isThumb: true) + CPUTiming.FetchCycles(0x020C2000, 15, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C1FE0, 11, true) + CPUTiming.FetchCycles(0x020C2000, 15, true);
                 // R7 packs two 4-bit fields, bits 0–3 and bits 16–19. Each becomes a weight of 32
                 // minus the field, so 17 to 32. The weight is multiplied by the word at
                 // object+0x8C and added to buffer words 0 and 2. Example: R7 = 0x00050003 with a
@@ -983,14 +983,14 @@ public static unsafe partial class Funcs
                 ctx.R0 = sum_020C2018;
                 // FUN_020BF1B8 receives (object, buffer, 0) with the adjusted buffer.
                 ctx.R1 = ctx.R13;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF1B8, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020BF1B8, true);
                 ctx.R14 = (uint)0x020C201F;
                 Recomp.PushActiveCall(0x020C201E);
                 Funcs.FUN_020BF1B8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C201E)) return;
                 __after_call_201E:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C2000, 1, isThumb: true) + CPUTiming.FetchCycles(0x020C2020, 10, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C2000, 1, true) + CPUTiming.FetchCycles(0x020C2020, 10, true);
                 // 0x20 + 0xE0 = 0x100; bit 4 of the word at +0x100 is cleared. R6 still holds 0x20
                 // after the calls, so adding 0xE0 gives the same 0x100.
                 ctx.R0 = 0x0000_0020;
@@ -1023,7 +1023,7 @@ public static unsafe partial class Funcs
                 uint v_020C2032 = Memory.Read32(__spAddr_020C2032 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C2032, 8, false);
                 ctx.R13 = __spAddr_020C2032 + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C2032, isThumb: ((v_020C2032 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C2032, ((v_020C2032 & 1U) != 0));
                 if ((v_020C2032 & ~1u) != __retJump)
                 {
                     uint v_020C2032_target = (uint)(v_020C2032 & ~1u);
@@ -1073,7 +1073,7 @@ public static unsafe partial class Funcs
                     return;
                 }
                 __BLOCK_START_020C2034:;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C2020, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C2020, 6, true);
                 ctx.R0 = ctx.R5;
                 ctx.R0 = ctx.R0 + 0x8;
                 // From 0x020C1FCA this runs only when the count is nonzero, so on that path it
@@ -1091,7 +1091,7 @@ public static unsafe partial class Funcs
                 // Common exit for states outside the tables and for finished paths. It uses the
                 // same pop and return check as the other exits.
                 __BLOCK_START_020C2040:;
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C2040, 1, isThumb: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C2040, 1, true);
                 uint __spAddr_020C2040 = (uint)ctx.R13;
                 ctx.R1 = Memory.Read32(__spAddr_020C2040 + 0);
                 ctx.R2 = Memory.Read32(__spAddr_020C2040 + 4);
@@ -1103,7 +1103,7 @@ public static unsafe partial class Funcs
                 uint v_020C2040 = Memory.Read32(__spAddr_020C2040 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAddr_020C2040, 8, false);
                 ctx.R13 = __spAddr_020C2040 + 0x20;
-                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C2040, isThumb: ((v_020C2040 & 1U) != 0));
+                Scheduler.Cycles += CPUTiming.JumpCycles(v_020C2040, ((v_020C2040 & 1U) != 0));
                 if ((v_020C2040 & ~1u) != __retJump)
                 {
                     uint v_020C2040_target = (uint)(v_020C2040 & ~1u);

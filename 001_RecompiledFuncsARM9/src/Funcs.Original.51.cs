@@ -340,7 +340,7 @@ public static partial class Funcs
             // The six consecutive word writes are charged by subtracting
             // CPUTiming.SequentialSaving for that address. The pop at the end does the same for
             // its six reads.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 6, write: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 6, true);
             ctx.R13 = sp - 24u;
             // The frame is now 64 bytes. The saved R3, R4, R5, R6, R7 and R14 sit at sp+40 to
             // sp+63, and sp+0 to sp+39 hold locals that must outlive calls. The slots are: sp+0 =
@@ -3048,7 +3048,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(staPopPC_spTmp + 12);
             ctx.R7 = Memory.Read32(staPopPC_spTmp + 16);
             uint staPopPC_retTmp = Memory.Read32(staPopPC_spTmp + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(staPopPC_spTmp, 6, write: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(staPopPC_spTmp, 6, false);
             ctx.R13 = m519 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(staPopPC_retTmp, (staPopPC_retTmp & 1) != 0);
             // Taken when the popped return address, with bit 0 cleared, differs from the R14 seen

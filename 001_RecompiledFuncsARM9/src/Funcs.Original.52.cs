@@ -2,12 +2,10 @@ using System;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM9;
-using NTRModern.ARM9.HLE;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Funcs;
 
 
 namespace RecompiledFuncs.ARM9;

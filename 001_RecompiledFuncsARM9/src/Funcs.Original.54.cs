@@ -18,7 +18,7 @@ namespace RecompiledFuncs.ARM9
         uint bo;
         uint bp;
         uint bq;
-        uint br;
+        long br;
         uint bs;
         uint bt;
         uint bu;

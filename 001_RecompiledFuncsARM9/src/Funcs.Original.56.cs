@@ -51,7 +51,7 @@ public static partial class Funcs
                 Write32(EA + 12, (uint)ctx.R6);
                 Write32(EA + 16, (uint)ctx.R7);
                 Write32(EA + 20, (uint)ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, true);
                 ctx.R13 = RSP - 24;
             }
             // Keep the table in R4, the key in R7 and the length in R6, because the calls below
@@ -185,7 +185,7 @@ public static partial class Funcs
                 ctx.R6 = (uint)Read32(EA + 12);
                 ctx.R7 = (uint)Read32(EA + 16);
                 uint _retval = (uint)Read32(EA + 20);
-                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, false);
                 ctx.R13 = EA + 24;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_retval, thumb: (_retval & 1u) != 0);
                 // A return address other than the caller's is either a label in this routine or an
@@ -208,7 +208,7 @@ public static partial class Funcs
                     IndirectJump(ctx, _retval);
                     TailJump(ctx, _RA, RA);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)StatusFlag.T) | ((uint)ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1) << 5, 0xFF);
                 return;
             }
         loc_20ABF98:
@@ -388,7 +388,7 @@ public static partial class Funcs
                 ctx.R6 = (uint)Read32(EA + 12);
                 ctx.R7 = (uint)Read32(EA + 16);
                 uint _retval = (uint)Read32(EA + 20);
-                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, false);
                 ctx.R13 = EA + 24;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_retval, thumb: (_retval & 1u) != 0);
                 if ((_retval & ~1u) != RA)
@@ -409,7 +409,7 @@ public static partial class Funcs
                     TailJump(ctx, _RA, RA);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)StatusFlag.T) | ((uint)ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Hashes R1 bytes of text at R0 and returns the hash in R0. A zero length returns 0
@@ -436,7 +436,7 @@ public static partial class Funcs
                 Write32(EA + 12, (uint)ctx.R6);
                 Write32(EA + 16, (uint)ctx.R7);
                 Write32(EA + 20, (uint)ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, true);
                 ctx.R13 = RSP - 24;
             }
             // Step is (length >> 5) | 1, so it is at least 1. Keys under 32 bytes use step 1 and
@@ -495,7 +495,7 @@ public static partial class Funcs
                 ctx.R6 = (uint)Read32(EA + 12);
                 ctx.R7 = (uint)Read32(EA + 16);
                 uint _retval = (uint)Read32(EA + 20);
-                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, false);
                 ctx.R13 = EA + 24;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_retval, thumb: (_retval & 1u) != 0);
                 if ((_retval & ~1u) != RA)
@@ -514,7 +514,7 @@ public static partial class Funcs
                     TailJump(ctx, _RA, RA);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)StatusFlag.T) | ((uint)ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1) << 5, 0xFF);
         }
     }
 }

@@ -11,7 +11,7 @@ using static LibRecomp.Shifter;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_020B3278(LibRecomp.RecompContext ctx)
         {

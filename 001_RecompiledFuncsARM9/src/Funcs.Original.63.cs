@@ -38,7 +38,7 @@ public static partial class Funcs
         Memory.Write32((temp_sp_12 - 32) + 20, ctx.R6);
         Memory.Write32((temp_sp_12 - 32) + 24, ctx.R7);
         Memory.Write32((temp_sp_12 - 32) + 28, ctx.R14);
-        Scheduler.Cycles -= SequentialSaving(temp_sp_12 - 32, 8);
+        Scheduler.Cycles -= SequentialSaving(temp_sp_12 - 32, 8, true);
         ctx.R13 = temp_sp_12 - 32;
         // R5 keeps the record pointer for the whole function. R0 is copied from it before each
         // helper that takes the record.

@@ -24,7 +24,7 @@ public static partial class Funcs
             // Bit 0 of the link register only selects Thumb state, so it is masked off before
             // return targets are compared.
             uint entryMask = ctx.R14 & unchecked((uint)~1);
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA20, 4, isThumb: true) + CPUTiming.FetchCycles(0x200CA40, 8, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA20, 4, true) + CPUTiming.FetchCycles(0x200CA40, 8, true);
             Recomp.NoteBlock(ctx, 0x200CA38);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x200CA38);
 
@@ -61,7 +61,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, nextEntryAddr, entryMask);
             }
             // Bit 0 of R14 becomes the CPSR T bit (bit 5) on return, as with BX.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & (uint)Mode.Thumb) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
         }
     }
 }

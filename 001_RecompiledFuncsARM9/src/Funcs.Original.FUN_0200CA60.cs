@@ -35,7 +35,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x200CAEE)) goto L_FUN_0200CA60_8E;
             }
             #pragma warning restore CS0429
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA60, 16, isThumb: true) + CPUTiming.FetchCycles(0x200CA80, 6, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA60, 16, true) + CPUTiming.FetchCycles(0x200CA80, 6, true);
             Recomp.NoteBlock(ctx, 0x200CA60);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x200CA60);
 
@@ -98,7 +98,7 @@ public static partial class Funcs
                 goto L_FUN_0200CA60_3C;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 2, true);
             {
                 // start cmp_imm, inlined
                 var cmpimmLhs3 = ctx.R0;
@@ -116,7 +116,7 @@ public static partial class Funcs
                 goto L_FUN_0200CA60_8E;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 5, true);
             // The whole input is appended after the buffered bytes: R0 = data, R1 =
             // state+24+buffered, R2 = length.
             ctx.R5 = ((uint)(ctx.R5 + 24));
@@ -141,7 +141,7 @@ public static partial class Funcs
             // The append-only case ends here and returns without processing a block.
             L_FUN_0200CA60_3A: ;
 
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200CA80, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200CA80, 1, true);
             var addr1 = ctx.R13;
             ctx.R3 = Memory.Read32((uint)(addr1));
             ctx.R4 = Memory.Read32((uint)(addr1 + 4));
@@ -167,11 +167,11 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, nextEntryAddr, entryMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & (uint)Mode.Thumb) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
             return;
             L_FUN_0200CA60_3C: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 2, isThumb: true) + CPUTiming.FetchCycles(0x200CAA0, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CA80, 2, true) + CPUTiming.FetchCycles(0x200CAA0, 5, true);
             // The buffer is topped up with exactly R6 bytes so it holds 64, then the state goes to
             // FUN_0200C700.
             ctx.R2 = ctx.R5;
@@ -197,7 +197,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200CAAA)) return;
             L_FUN_0200CA60_4A: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 3, true);
             // start add_imm, inlined
             var addLhs3 = ctx.R5;
             var addRhs3 = 0x0u;
@@ -217,7 +217,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200CAB0)) return;
             L_FUN_0200CA60_50: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 7, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 7, true);
             // [SP] becomes the bytes left after the top-up. R4 points past the consumed input. R6
             // = whole 64-byte chunks left. Example: 10 buffered, 200 supplied: top-up 54, 146
             // left, 2 chunks, 18 tail bytes.
@@ -242,13 +242,13 @@ public static partial class Funcs
                 goto L_FUN_0200CA60_7A;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 1, isThumb: true) + CPUTiming.FetchCycles(0x200CAC0, 1, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAA0, 1, true) + CPUTiming.FetchCycles(0x200CAC0, 1, true);
             // Each whole chunk is first staged in the buffer at +24 and processed from there.
             ctx.R7 = ctx.R5;
             ctx.R7 = ((uint)(ctx.R7 + 24));
             L_FUN_0200CA60_62: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 5, true);
             Recomp.NoteBlock(ctx, 0x200CAC2);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x200CAC2);
             ctx.R0 = ctx.R4;
@@ -273,7 +273,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200CACC)) return;
             L_FUN_0200CA60_6C: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 4, true);
             ctx.R0 = ctx.R5;
             // start add_imm, inlined
             var addLhs5 = ctx.R4;
@@ -294,7 +294,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x200CAD4)) return;
             L_FUN_0200CA60_74: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 3, true);
             // Counts down the chunks; the loop runs while the counter stays positive.
             ctx.R6 = ((uint)(ctx.R6 - 1));
             {
@@ -313,7 +313,7 @@ public static partial class Funcs
             }
             L_FUN_0200CA60_7A: ;
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 3, isThumb: true) + CPUTiming.FetchCycles(0x200CAE0, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAC0, 3, true) + CPUTiming.FetchCycles(0x200CAE0, 2, true);
             // Tail = remaining mod 64. It is placed at the start of the emptied buffer and left
             // unprocessed. Its size matches the low 6 bits of the stored count, which the next
             // call relies on. In the example, 210 & 63 = 18.
@@ -337,7 +337,7 @@ public static partial class Funcs
                 goto L_FUN_0200CA60_8E;
             }
 
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAE0, 5, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x200CAE0, 5, true);
             ctx.R5 = ((uint)(ctx.R5 + 24));
             ctx.R0 = ctx.R4;
             // start add_imm, inlined
@@ -360,7 +360,7 @@ public static partial class Funcs
             L_FUN_0200CA60_8E: ;
 
             // Shared epilogue for the zero-length, loop-only and tail cases.
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200CAE0, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200CAE0, 1, true);
             var addr2 = ctx.R13;
             ctx.R3 = Memory.Read32((uint)(addr2));
             ctx.R4 = Memory.Read32((uint)(addr2 + 4));
@@ -384,7 +384,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress2);
                 Recomp.TailJump(ctx, nextEntryAddr2, entryMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & (uint)Mode.Thumb) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -28,7 +28,7 @@ public static partial class Funcs
 				if (Recomp.TakePendingResume(33814504u)) goto L_33814504;
 				if (Recomp.TakePendingResume(33814526u)) goto L_33814526;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f780u, 11, allowBranch: true); // 33814400
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f780u, 11, true); // 33814400
 			Recomp.NoteBlock(ctx, 33814404u);
 			// Pending scheduler events run at block entry once the cycle count reaches NextEvent.
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -42,7 +42,7 @@ public static partial class Funcs
 			Memory.Write32(_ea_0 + 16, ctx.R14);
 			// The five stacked words are sequential, so a saving is taken back off the cycle
 			// count.
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea_0, 5, write: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea_0, 5, true);
 			ctx.R13 = ctx.R13 - 20;
 			// sub sp, sp, #0x24
 			ctx.R13 = ctx.R13 - 36;
@@ -86,7 +86,7 @@ public static partial class Funcs
 		// The r0 from FUN_0206BF90 is kept at sp+8 as the slot base. r7 starts at 0xFFFFFFFF, so
 		// the result is one less than the valid count. sp+0x10 keeps -1 for a comparison below.
 		L_33814426:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f780u, 3, allowBranch: true) + CPUTiming.FetchCycles(0x0203f7a0u, 5, allowBranch: true); // 33814400/33814432
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f780u, 3, true) + CPUTiming.FetchCycles(0x0203f7a0u, 5, true); // 33814400/33814432
 			// str r0, [sp, #8]
 			Memory.Write32(ctx.R13 + 8, ctx.R0);
 			// ldr r0, [sp]
@@ -106,7 +106,7 @@ public static partial class Funcs
 		// Loop head: slot r4 sits at base + r4*48 (slot 5 at base + 240), and its word at +0x10 is
 		// set to 1 while it is filled.
 		L_33814442:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7a0u, 11, allowBranch: true) + CPUTiming.FetchCycles(0x0203f7c0u, 2, allowBranch: true); // 33814432/33814464
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7a0u, 11, true) + CPUTiming.FetchCycles(0x0203f7c0u, 2, true); // 33814432/33814464
 			Recomp.NoteBlock(ctx, 33814442u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 				Recomp.HandleEvents(ctx, 33814442u);
@@ -149,7 +149,7 @@ public static partial class Funcs
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203f7feu, true); // 33814526
 				goto L_33814526;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7c0u, 7, allowBranch: true); // 33814464
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7c0u, 7, true); // 33814464
 			// lsl r0, r4, #2
 			ctx.R0 = ctx.R4 << 2;
 			ctx.N = (int)(ctx.R0) < 0;
@@ -175,7 +175,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33814482u)) return;
 		L_33814482:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7c0u, 7, allowBranch: true); // 33814464
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7c0u, 7, true); // 33814464
 			// ldr r1, [pc, #0x3c]
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203f810u); // 33814544
 			ctx.R1 = 0x20fcdecu;
@@ -204,7 +204,7 @@ public static partial class Funcs
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203f7e8u, true); // 33814504
 				goto L_33814504;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 2, allowBranch: true); // 33814496
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 2, true); // 33814496
 			// bl #-0x11bc
 			Scheduler.Cycles += CPUTiming.JumpCycles(0x0203e628u, true); // 33809960
 			ctx.R14 = 33814501u;
@@ -213,7 +213,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33814500u)) return;
 		L_33814500:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 2, allowBranch: true); // 33814496
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 2, true); // 33814496
 			// cmp r0, #0
 			uint _tmp_11 = ctx.R0;
 			// A zero result skips the copy, so the slot is not counted and its busy word stays 1.
@@ -227,7 +227,7 @@ public static partial class Funcs
 		// Three values go to +0x20, +0x24 and +0x28, and the busy word is cleared only after all
 		// three are written.
 		L_33814504:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 11, allowBranch: true); // 33814496
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 11, true); // 33814496
 			// add r0, sp, #0x14
 			ctx.R0 = ctx.R13 + 20;
 			// ldrb r0, [r0, #2]
@@ -253,7 +253,7 @@ public static partial class Funcs
 			// str r0, [r5, #0x10]
 			Memory.Write32(ctx.R5 + 16, ctx.R0);
 		L_33814526:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 1, allowBranch: true) + CPUTiming.FetchCycles(0x0203f800u, 2, allowBranch: true); // 33814496/33814528
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f7e0u, 1, true) + CPUTiming.FetchCycles(0x0203f800u, 2, true); // 33814496/33814528
 			// add r4, r4, #1
 			ctx.R4 = ctx.R4 + 1;
 			uint _tmp_12 = ctx.R4;
@@ -268,7 +268,7 @@ public static partial class Funcs
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203f7aau, true); // 33814442
 				goto L_33814442;
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203f800u, 3, allowBranch: true); // 33814528
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203f800u, 3, true); // 33814528
 			// mov r0, r7
 			uint _tmp_15 = ctx.R7;
 			// A Thumb move between low registers sets N and Z, while C and V always end 0 because
@@ -290,7 +290,7 @@ public static partial class Funcs
 			ctx.R6 = Memory.Read32(_tmp_18 + 8);
 			ctx.R7 = Memory.Read32(_tmp_18 + 12);
 			uint _tmp_19 = Memory.Read32(_tmp_18 + 16);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_18, 5, write: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_18, 5, false);
 			ctx.R13 = _ea_1 + 20;
 			Scheduler.Cycles += CPUTiming.JumpCycles(_tmp_19, (_tmp_19 & 1) != 0);
 			// A pop to the caller's address ends normally; any other target is handled as a jump.

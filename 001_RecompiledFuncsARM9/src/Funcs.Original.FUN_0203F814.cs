@@ -24,7 +24,7 @@ public static partial class Funcs
 				if (Recomp.TakePendingResume(33814572u)) goto L_33814572;
 				if (Recomp.TakePendingResume(33814632u)) goto L_33814632;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f800u, 4, allowBranch: true); // 33814528
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f800u, 4, true); // 33814528
 			Recomp.NoteBlock(ctx, 33814548u);
 			if (Scheduler.Cycles >= Scheduler.NextEvent)
 				Recomp.HandleEvents(ctx, 33814548u);
@@ -36,7 +36,7 @@ public static partial class Funcs
 			Memory.Write32(_ea_0 + 12, ctx.R6);
 			Memory.Write32(_ea_0 + 16, ctx.R7);
 			Memory.Write32(_ea_0 + 20, ctx.R14);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea_0, 6, write: true);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea_0, 6, true);
 			ctx.R13 = ctx.R13 - 24;
 			// mov r4, r1
 			ctx.R4 = ctx.R1;
@@ -59,7 +59,7 @@ public static partial class Funcs
 			Recomp.PopActiveCall();
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33814556u)) return;
 		L_33814556:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f800u, 2, allowBranch: true) + CPUTiming.FetchCycles(0x0203f820u, 6, allowBranch: true); // 33814528/33814560
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f800u, 2, true) + CPUTiming.FetchCycles(0x0203f820u, 6, true); // 33814528/33814560
 			// r12 keeps the slot base returned by FUN_0206BF90 because r0 is reused as scratch.
 			ctx.R12 = ctx.R0;
 			// mov r3, #0
@@ -83,7 +83,7 @@ public static partial class Funcs
 			// reads entry r4 + r2. For example, r4 = 2 and r2 = 1 give offset 72.
 			ctx.R5 = _tmp_4;
 		L_33814572:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f820u, 10, allowBranch: true) + CPUTiming.FetchCycles(0x0203f840u, 1, allowBranch: true); // 33814560/33814592
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f820u, 10, true) + CPUTiming.FetchCycles(0x0203f840u, 1, true); // 33814560/33814592
 			// Loop head: slot r2 sits at base + r2*48, and its word at +0x10 is set to 1 while it
 			// is filled.
 			LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33814572u);
@@ -122,7 +122,7 @@ public static partial class Funcs
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203f868u, true); // 33814632
 				goto L_33814632;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f840u, 15, allowBranch: true) + CPUTiming.FetchCycles(0x0203f860u, 4, allowBranch: true); // 33814592/33814624
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f840u, 15, true) + CPUTiming.FetchCycles(0x0203f860u, 4, true); // 33814592/33814624
 			// ldr r6, [r7, #0x48]
 			ctx.R6 = Loads.Word(ctx.R7 + 72);
 			// mov r0, #0x18
@@ -166,7 +166,7 @@ public static partial class Funcs
 			// str r0, [r1, #0x10]
 			Memory.Write32(ctx.R1 + 16, ctx.R0);
 		L_33814632:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f860u, 3, allowBranch: true); // 33814624
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x0203f860u, 3, true); // 33814624
 			// add r2, r2, #1
 			ctx.R2 = ctx.R2 + 1;
 			uint _tmp_10 = ctx.R2;
@@ -181,7 +181,7 @@ public static partial class Funcs
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203f82cu, true); // 33814572
 				goto L_33814572;
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203f860u, 2, allowBranch: true); // 33814624
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203f860u, 2, true); // 33814624
 			// mov r0, r3
 			ctx.R0 = ctx.R3;
 			// r3 started at -1, so the result is the valid count minus one, and 0xFFFFFFFF when
@@ -203,7 +203,7 @@ public static partial class Funcs
 			ctx.R6 = Memory.Read32(_tmp_16 + 12);
 			ctx.R7 = Memory.Read32(_tmp_16 + 16);
 			uint _tmp_17 = Memory.Read32(_tmp_16 + 20);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_16, 6, write: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_16, 6, false);
 			ctx.R13 = _ea_1 + 24;
 			Scheduler.Cycles += CPUTiming.JumpCycles(_tmp_17, (_tmp_17 & 1) != 0);
 			// A pop to the caller's address returns normally; loop labels are re-entered, and

@@ -430,9 +430,9 @@ public static partial class Funcs
                 }
             }
             if (resumePoint <= 1) {
-                ulong fetchCycles = CPUTiming.FetchCycles(33937056u, 12, true);
+                long fetchCycles = CPUTiming.FetchCycles(33937056u, 12, true);
                 Scheduler.Cycles += fetchCycles;
-                ulong readCycles = CPUTiming.ReadWordCycles(33937092u);
+                long readCycles = CPUTiming.ReadWordCycles(33937092u);
                 Scheduler.Cycles += readCycles;
                 ctx.R1 = 35242232u;
                 // R0 must still hold FUN_02026C94's result here, including after a resume at point
@@ -476,7 +476,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32((transferAddress + 12u));
             ctx.R7 = Memory.Read32((transferAddress + 16u));
             uint value = Memory.Read32((transferAddress + 20u));
-            ulong savedCycles = CPUTiming.SequentialSaving(transferAddress, 6, false);
+            long savedCycles = CPUTiming.SequentialSaving(transferAddress, 6, false);
             Scheduler.Cycles -= savedCycles;
             ctx.R13 = (r13_2 + 24u);
             Scheduler.Cycles += CPUTiming.JumpCycles(value, (value & 1u) != 0u);

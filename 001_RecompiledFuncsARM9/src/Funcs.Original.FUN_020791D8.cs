@@ -45,7 +45,7 @@ public static partial class Funcs
             // layout back and adds 8.
             Memory.Write32(ctx.R13, ctx.R4);
             Memory.Write32(ctx.R13 + 0x4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, accessingARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34050580);
             ctx.R2 = 34771354;
             ctx.R3 = 2;
@@ -155,7 +155,7 @@ public static partial class Funcs
                 // throws. Anything outside runs as an indirect jump followed by a tail jump.
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050560, 1, true);
                 // pop        {r4 r15}
-                { uint r_sp = ctx.R13; uint r_sp_local = r_sp; ctx.R4 = Memory.Read32(r_sp_local + 0x0); { uint r_sp_load = r_sp_local + 0x4; uint r_pc = Memory.Read32(r_sp_load); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, accessingARM9: false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050544) goto loc_020791F0; if (r_pc_arg == 34050550) goto loc_020791F6; if (r_pc_arg == 34050570) goto loc_0207920A; if (r_pc_arg == 34050576) goto loc_02079210; if (r_pc_arg >= 34050522 && r_pc_arg < 34050592) throw Recomp.JumpError("FUN_020791D8", 34050576, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
+                { uint r_sp = ctx.R13; uint r_sp_local = r_sp; ctx.R4 = Memory.Read32(r_sp_local + 0x0); { uint r_sp_load = r_sp_local + 0x4; uint r_pc = Memory.Read32(r_sp_load); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050544) goto loc_020791F0; if (r_pc_arg == 34050550) goto loc_020791F6; if (r_pc_arg == 34050570) goto loc_0207920A; if (r_pc_arg == 34050576) goto loc_02079210; if (r_pc_arg >= 34050522 && r_pc_arg < 34050592) throw Recomp.JumpError("FUN_020791D8", 34050576, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
                 // CPSR bit 5 is taken from bit 0 of R14, so the instruction-set state follows that
                 // address.
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);

@@ -39,7 +39,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R13 + 0x4, ctx.R4);
             Memory.Write32(ctx.R13 + 0x8, ctx.R5);
             Memory.Write32(ctx.R13 + 0xC, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, accessingARM9: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34050744);
             ctx.R1 = 35250688;
             // movs       r5, #0x0
@@ -88,7 +88,7 @@ public static partial class Funcs
                 }
                 // pop        {r3, r4, r5, r15}
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050720, 1, true);
-                { uint r_sp = ctx.R13; uint r_sp_local_11 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_11 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_11 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_11 + 0x8); { uint r_sp_load15 = r_sp_local_11 + 0xC; uint r_pc = Memory.Read32(r_sp_load15); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, accessingARM9: false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050726) continue; if (r_pc_arg >= 34050718 && r_pc_arg < 34050748) throw Recomp.JumpError("FUN_0207929C", 34050742, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
+                { uint r_sp = ctx.R13; uint r_sp_local_11 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_11 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_11 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_11 + 0x8); { uint r_sp_load15 = r_sp_local_11 + 0xC; uint r_pc = Memory.Read32(r_sp_load15); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050726) continue; if (r_pc_arg >= 34050718 && r_pc_arg < 34050748) throw Recomp.JumpError("FUN_0207929C", 34050742, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
 
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
                 return;

@@ -46,7 +46,7 @@ public static partial class Funcs
                 {
                     case -1:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34281248u, 11, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34281248u, 11, true);
                         Recomp.NoteBlock(ctx, 34281252u);
                         if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                         {
@@ -63,7 +63,7 @@ public static partial class Funcs
                         NTRModern.ARM9.Memory.Write32(frame + 12u, ctx.R5);
                         NTRModern.ARM9.Memory.Write32(frame + 16u, ctx.R6);
                         NTRModern.ARM9.Memory.Write32(frame + 20u, ctx.R14);
-                        NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, true);
                         ctx.R13 = sp - 24u;
                         ctx.R1 = 0u;
                         ctx.R3 = 2u;
@@ -94,7 +94,7 @@ public static partial class Funcs
                     }
                     case 0:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281248u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281248u, 2, true);
                         uint value = ctx.R0;
                         uint res_1 = value - 0u;
                         ctx.N = (int)res_1 < 0;
@@ -106,12 +106,12 @@ public static partial class Funcs
                         // when bit 31 of r0 is clear.
                         if (ctx.N == ctx.V)
                         {
-                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281288u, taken: true);
+                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281288u, true);
                             block = 2;
                             break;
                         }
 
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281248u, 1, thumbMode: true) + CPUTiming.FetchCycles(34281280u, 3, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281248u, 1, true) + CPUTiming.FetchCycles(34281280u, 3, true);
                         NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34281384u);
                         ctx.R1 = 34647288u;
                         ctx.R0 = AddsZero_020B1724(ctx, ctx.R5);
@@ -120,13 +120,13 @@ public static partial class Funcs
                         break;
                     }
                     case 1:
-                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281280u, 1, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281280u, 1, true);
                         block = Return_020B1724(ctx, 34281286u, returnAddr);
                         if (block < 0) { return; }
                         break;
                     case 2:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 4, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 4, true);
                         // This loads the object pointer stored in the sp slot, reads its table
                         // pointer, and calls the entry at offset 24 with the object in r0.
                         ctx.R0 = Loads.Word(ctx.R13);
@@ -146,17 +146,17 @@ public static partial class Funcs
                         break;
                     }
                     case 3:
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 2, true);
                         // Only Z is updated here. A non-zero result skips the failure report.
                         ctx.Z = ctx.R0 == 0u;
                         if (!ctx.Z)
                         {
-                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281310u, taken: true);
+                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281310u, true);
                             block = 5;
                             break;
                         }
 
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 4, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 4, true);
                         NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34281388u);
                         ctx.R1 = 34647305u;
                         ctx.R0 = AddsZero_020B1724(ctx, ctx.R5);
@@ -164,13 +164,13 @@ public static partial class Funcs
                         block = 4;
                         break;
                     case 4:
-                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281280u, 1, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281280u, 1, true);
                         block = Return_020B1724(ctx, 34281308u, returnAddr);
                         if (block < 0) { return; }
                         break;
                     case 5:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 1, thumbMode: true) + CPUTiming.FetchCycles(34281312u, 5, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281280u, 1, true) + CPUTiming.FetchCycles(34281312u, 5, true);
                         uint value = ctx.R5;
                         uint res_7 = value + 0u;
                         ctx.C = res_7 < value;
@@ -191,19 +191,19 @@ public static partial class Funcs
                     }
                     case 6:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 2, true);
                         uint value = ctx.R0;
                         uint res_12 = value - 0u;
                         ctx.N = (int)res_12 < 0;
                         ctx.V = (int)((value ^ 0u) & (value ^ res_12)) < 0;
                         if (ctx.N == ctx.V)
                         {
-                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281336u, taken: true);
+                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281336u, true);
                             block = 8;
                             break;
                         }
 
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 4, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 4, true);
                         NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34281392u);
                         ctx.R1 = 34647372u;
                         ctx.R0 = AddsZero_020B1724(ctx, ctx.R5);
@@ -212,12 +212,12 @@ public static partial class Funcs
                         break;
                     }
                     case 7:
-                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281312u, 1, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281312u, 1, true);
                         block = Return_020B1724(ctx, 34281334u, returnAddr);
                         if (block < 0) { return; }
                         break;
                     case 8:
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 4, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281312u, 4, true);
                         ctx.R0 = ctx.R5;
                         ctx.R1 = AddsZero_020B1724(ctx, ctx.R4);
                         if (!Call_020B1724(ctx, Funcs.FUN_020B0890, 34277520u, 34281344u)) { return; }
@@ -225,7 +225,7 @@ public static partial class Funcs
                         break;
                     case 9:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 7, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 7, true);
                         ctx.R4 = ctx.R0;
                         // The arguments are the object from [sp], the value from [sp+4], and the
                         // result of FUN_020B0890. The call goes through table offset 4.
@@ -245,19 +245,19 @@ public static partial class Funcs
                     }
                     case 10:
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 2, true);
                         // The block continues only when the virtual call returns the same value
                         // FUN_020B0890 produced.
                         uint res_19 = ctx.R4 - ctx.R0;
                         ctx.Z = res_19 == 0u;
                         if (ctx.Z)
                         {
-                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281372u, taken: true);
+                            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34281372u, true);
                             block = 12;
                             break;
                         }
 
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 4, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 4, true);
                         NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34281396u);
                         ctx.R1 = 34647348u;
                         ctx.R0 = AddsZero_020B1724(ctx, ctx.R5);
@@ -266,12 +266,12 @@ public static partial class Funcs
                         break;
                     }
                     case 11:
-                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281344u, 1, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281344u, 1, true);
                         block = Return_020B1724(ctx, 34281370u, returnAddr);
                         if (block < 0) { return; }
                         break;
                     case 12:
-                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 2, thumbMode: true) + CPUTiming.FetchCycles(34281376u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34281344u, 2, true) + CPUTiming.FetchCycles(34281376u, 2, true);
                         ctx.R0 = ctx.R5;
                         ctx.R1 = AddsZero_020B1724(ctx, ctx.R4);
                         if (!Call_020B1724(ctx, Funcs.FUN_020A4490, 34227344u, 34281380u)) { return; }
@@ -280,7 +280,7 @@ public static partial class Funcs
                     // This is reached only after FUN_020A4490 and returns r6, which holds 1. The
                     // failure blocks instead return whatever FUN_020A5B64 left in r0.
                     default:
-                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281376u, 2, thumbMode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281376u, 2, true);
                         ctx.R0 = AddsZero_020B1724(ctx, ctx.R6);
                         block = Return_020B1724(ctx, 34281382u, returnAddr);
                         if (block < 0) { return; }
@@ -304,7 +304,7 @@ public static partial class Funcs
         // Direct call; false when the stack is unwinding past this function.
         private static bool Call_020B1724(RecompContext ctx, Action<RecompContext> callee, uint calleeAddr, uint callSite)
         {
-            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(calleeAddr, taken: true);
+            NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(calleeAddr, true);
             // Adding one marks the return address as Thumb.
             ctx.R14 = callSite + 1u;
             Recomp.PushActiveCall(callSite);
@@ -347,7 +347,7 @@ public static partial class Funcs
             ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 12u);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 16u);
             uint target = NTRModern.ARM9.Memory.Read32(sp + 20u);
-            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, thumbMode: false);
+            NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false);
             ctx.R13 = sp + 24u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
             // A popped target other than the caller's return address is either a block start in

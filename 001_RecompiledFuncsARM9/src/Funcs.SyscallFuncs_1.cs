@@ -80,7 +80,7 @@ public static unsafe partial class Funcs
 					Memory.Write32(frame + 20, ctx.R14);
 					// The six stores are charged as one sequential burst, so the saving is
 					// subtracted after the fetch cost.
-					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, thumb: true);
+					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, true);
 					ctx.R13 = stack - 24;
 					ctx.R4 = ctx.R0;
 					ctx.R2 = Loads.Word(ctx.R4 + 80);
@@ -305,7 +305,7 @@ public static unsafe partial class Funcs
 					ctx.R4 = Memory.Read32(stack + 12);
 					ctx.R5 = Memory.Read32(stack + 16);
 					uint target = Memory.Read32(stack + 20);
-					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, thumb: false);
+					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, false);
 					ctx.R13 = stack + 24;
 					NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					// The popped link normally equals the caller's link with bit 0 cleared. Any
@@ -405,7 +405,7 @@ public static unsafe partial class Funcs
 					ctx.R4 = Memory.Read32(stack + 12);
 					ctx.R5 = Memory.Read32(stack + 16);
 					uint target = Memory.Read32(stack + 20);
-					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, thumb: false);
+					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, false);
 					ctx.R13 = stack + 24;
 					NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & 0xFFFFFFFEu) != returnAddress)
@@ -471,7 +471,7 @@ public static unsafe partial class Funcs
 					ctx.R4 = Memory.Read32(stack + 12);
 					ctx.R5 = Memory.Read32(stack + 16);
 					uint target = Memory.Read32(stack + 20);
-					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, thumb: false);
+					NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack, 6, false);
 					ctx.R13 = stack + 24;
 					NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & 0xFFFFFFFEu) != returnAddress)

@@ -103,7 +103,7 @@ public static partial class Funcs
             Memory.Write32(addr + 20, ctx.R6);
             Memory.Write32(addr + 24, ctx.R7);
             Memory.Write32(addr + 28, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, true);
             ctx.R13 = sp - 32;
             ctx.R4 = ctx.R0;
             ctx.R6 = ctx.R2;
@@ -444,7 +444,7 @@ public static partial class Funcs
                 ctx.R7 = Memory.Read32(__addr0 + 24);
                 uint __s0 = Memory.Read32(__addr0 + 28);
                 // This restore is timed as ARM-state accesses, while the save was timed as Thumb.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr0, 8, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr0, 8, false);
                 ctx.R13 = __src_0 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__s0, (__s0 & 1) != 0);
                 // A return address that matches the entry LR is a normal return.

@@ -12,7 +12,7 @@ namespace RecompiledFuncs.ARM9;
 #pragma warning disable IDE0034 // Default expression is simplifiable
 #pragma warning disable IDE0059 // Value assigned is never read
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         // Compiler-friendly entry point for FUN_0207B43C.
         public static void FUN_0207B43C(LibRecomp.RecompContext ctx)
         {
@@ -53,7 +53,7 @@ public static unsafe partial class Funcs {
                 Write32(__ea + 4, ctx.R14);
                 // Two stack words are written back to back, so part of the per-access cost charged
                 // elsewhere is handed back here.
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 2, writing: true);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 2, true);
                 ctx.R13 = __sp - 8;
             }
             // 0x0207B43e: adds r4, r0, 0
@@ -384,7 +384,7 @@ public static unsafe partial class Funcs {
                 uint __ea = __sp - 8;
                 Write32(__ea, ctx.R4);
                 Write32(__ea + 4, ctx.R14);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 2, writing: true);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 2, true);
                 ctx.R13 = __sp - 8;
             }
             // 0x0207B4a6: mov r4, r0
@@ -493,7 +493,7 @@ public static unsafe partial class Funcs {
                 Write32(__ea + 16, ctx.R7);
                 Write32(__ea + 20, ctx.R14);
                 // Six words are written sequentially, so part of the cost is refunded here.
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 6, writing: true);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ea, 6, true);
                 ctx.R13 = __sp - 24;
             }
             // 0x0207B4ba: ldr r4, [pc, 40]

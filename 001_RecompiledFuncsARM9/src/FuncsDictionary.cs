@@ -47,7 +47,7 @@ public static partial class Funcs
                     {
                         // Cycles are charged before the event check, so a due event is serviced at
                         // this block's start, before any of its work.
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, sCycles: 5, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, 5, true);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E024u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E024u);
                         // Pushing R0–R3 just below the caller's stack arguments makes them one
@@ -74,13 +74,13 @@ public static partial class Funcs
                         ctx.R4 = 0x0219FA18u;
                         // Enters at the loop test, so the bound is checked before slot 0 is looked
                         // at.
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0AEu, takenExtra: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0AEu, true);
                         block = 0x0203E0AEu;
                         continue;
                     }
                     case 0x0203E02Eu:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, sCycles: 5, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, 5, true);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E02Eu);
                         if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E02Eu);
                         // Slot stride is 64 bytes. Index 1 would be base 0x0219FA18 + 64 =
@@ -93,11 +93,11 @@ public static partial class Funcs
                         ctx.Z = v0 == 0;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0ACu, takenExtra: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0ACu, true);
                             block = 0x0203E0ACu;
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, sCycles: 2, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, 2, true);
                         // First copy: 6 halfwords from sp+8 (saved R0–R2) into slot bytes 0..11.
                         // R1 already points at the slot.
                         ctx.R5 = ctx.R13 + 8u;
@@ -107,7 +107,7 @@ public static partial class Funcs
                     }
                     case 0x0203E03Cu:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, sCycles: 2, nonSeq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, sCycles: 4, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E020u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, 4, true);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E03Cu);
                         if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E03Cu);
                         // R5 is the source, R1 the destination and R4 the halfwords left; the loop
@@ -121,10 +121,10 @@ public static partial class Funcs
                         ctx.R4 = v1;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E03Cu, takenExtra: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E03Cu, true);
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, sCycles: 4, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, 4, true);
                         Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x0203E0BCu);
                         // Second copy: 10 halfwords from sp+20 (saved R3 and caller stack bytes
                         // 0..15) into slot bytes 12..31. 0x0219FA24 is base + 12.
@@ -137,7 +137,7 @@ public static partial class Funcs
                     }
                     case 0x0203E050u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, sCycles: 6, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, 6, true);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E050u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E050u);
                         ctx.R1 = LibRecomp.ARM9.Loads.Halfword(ctx.R5);
@@ -149,10 +149,10 @@ public static partial class Funcs
                         ctx.R3 = v2;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E050u, takenExtra: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E050u, true);
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, sCycles: 2, nonSeq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E060u, sCycles: 16, nonSeq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E080u, sCycles: 11, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E040u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E060u, 16, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E080u, 11, true);
                         // The remaining fields keep the same mapping, sp+8+k to slot+k: word sp+40
                         // to +32 (0x0219FA38), halfword sp+44 to +36, and bytes sp+46..sp+51 to
                         // +38..+43.
@@ -203,7 +203,7 @@ public static partial class Funcs
                     }
                     case 0x0203E096u:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E080u, sCycles: 5, nonSeq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, sCycles: 1, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E080u, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, 1, true);
                         LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E096u);
                         if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E096u);
                         ctx.R1 = Memory.Read8(ctx.R5);
@@ -215,10 +215,10 @@ public static partial class Funcs
                         ctx.R3 = remaining;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E096u, takenExtra: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E096u, true);
                             continue;
                         }
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, sCycles: 5, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, 5, true);
                         // Last byte: sp+71 goes to slot +63 (0x0219FA57), which completes all 64
                         // bytes.
                         ctx.R1 = ctx.R13 + 40u;
@@ -226,13 +226,13 @@ public static partial class Funcs
                         Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x0203E0E4u);
                         ctx.R1 = 0x0219FA57u;
                         Memory.Write8(ctx.R1 + ctx.R2, (byte)ctx.R3);
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0B2u, takenExtra: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E0B2u, true);
                         block = 0x0203E0B2u;
                         continue;
                     }
                     case 0x0203E0ACu:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, sCycles: 1, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, 1, true);
                         // Slot is taken, so the next index is tried.
                         ctx.R0 = ctx.R0 + 1;
                         block = 0x0203E0AEu;
@@ -240,7 +240,7 @@ public static partial class Funcs
                     }
                     case 0x0203E0AEu:
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, sCycles: 2, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, 2, true);
                         uint index = ctx.R0;
                         uint limit = 1u;
                         // Signed compare that loops while index < 1. When slot 0 is found used,
@@ -248,7 +248,7 @@ public static partial class Funcs
                         uint diff = index - limit; ctx.N = (int)diff < 0; ctx.Z = diff == 0; ctx.C = index >= limit; ctx.V = (int)((index ^ limit) & (index ^ diff)) < 0;
                         if (ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E02Eu, takenExtra: true);
+                            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E02Eu, true);
                             block = 0x0203E02Eu;
                             continue;
                         }
@@ -259,7 +259,7 @@ public static partial class Funcs
                     {
                         // Epilogue: restores R4 and R5, then drops the 16-byte R0–R3 area without
                         // reloading it, so R0 keeps the result.
-                        Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, sCycles: 3, nonSeq: true);
+                        Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0A0u, 3, true);
                         uint sp2 = ctx.R13;
                         uint _t2 = sp2;
                         ctx.R4 = Memory.Read32(_t2);
@@ -316,7 +316,7 @@ public static partial class Funcs
             // still hold the slot offset.
             if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(0x0203E0FAu))
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0E0u, sCycles: 9, nonSeq: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0E0u, 9, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E0E8u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E0E8u);
                 var sp0 = ctx.R13;
@@ -341,7 +341,7 @@ public static partial class Funcs
                 // R4 = 0 is the value stored into the occupancy word after the call, so the code
                 // relies on R4 being unchanged across it.
                 ctx.R4 = zero;
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200E480u, takenExtra: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0200E480u, true);
                 // Return address 0x0203E0FA with bit 0 set, which marks Thumb code.
                 ctx.R14 = 0x0203E0FBu;
                 // Records 0x0203E0FA as the active return point, so an interruption inside the
@@ -353,7 +353,7 @@ public static partial class Funcs
                 // Otherwise the code after the call runs.
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0203E0FAu)) return;
             }
-            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0E0u, sCycles: 3, nonSeq: true);
+            Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E0E0u, 3, true);
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x0203E104u);
             ctx.R0 = 0x0219FA38u;
             // Marks the slot free for FUN_0203E024, which only writes slots whose word at +32 is
@@ -394,7 +394,7 @@ public static partial class Funcs
             // A resume at 0x0203E114, the return instruction, goes straight to returning.
             if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(0x0203E114u))
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, sCycles: 5, nonSeq: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, 5, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E108u);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E108u);
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x0203E118u);
@@ -407,11 +407,11 @@ public static partial class Funcs
                 if (ctx.Z)
                 {
                     // Free slot, so R0 stays 0.
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E114u, takenExtra: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E114u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, sCycles: 1, nonSeq: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, 1, true);
                     uint v4 = ctx.R0;
                     uint v5 = 1u;
                     uint sum = v4 + v5; ctx.N = (int)sum < 0; ctx.Z = sum == 0; ctx.C = sum < v4; ctx.V = (int)((v4 ^ sum) & (v5 ^ sum)) < 0;
@@ -420,7 +420,7 @@ public static partial class Funcs
             }
             while (true)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, sCycles: 1, nonSeq: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, 1, true);
                 uint ret = ctx.R14;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ret, (ret & 1) != 0);
                 if ((ret & ~1u) != bailout)
@@ -449,14 +449,14 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x0203E11Cu);
             var bailout = ctx.R14 & ~1u;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, sCycles: 2, nonSeq: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E100u, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E11Cu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E11Cu);
             uint v0 = 0u;
             ctx.N = (int)v0 < 0;
             ctx.Z = v0 == 0;
             ctx.R2 = v0;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E12Eu, takenExtra: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E12Eu, true);
             uint link = ctx.R14;
             Funcs.static_0_0203E12E(ctx);
             LibRecomp.ARM9.Recomp.TailJump(ctx, link, bailout);
@@ -478,7 +478,7 @@ public static partial class Funcs
             {
                 if (!resumed)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 4, nonSeq: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 4, true);
                     LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E120u);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E120u);
                     ctx.R1 = ctx.R2;
@@ -488,11 +488,11 @@ public static partial class Funcs
                     { var _a = v2; var _b = v3; var _r = _a - _b; ctx.Z = _r == 0; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ _r)) < 0; }
                     if (!ctx.Z)
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E12Cu, takenExtra: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E12Cu, true);
                     }
                     else
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 2, nonSeq: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 2, true);
                         uint v4 = 1u;
                         ctx.N = (int)v4 < 0;
                         ctx.Z = v4 == 0;
@@ -522,7 +522,7 @@ public static partial class Funcs
                 var restart = false;
                 while (true)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 3, nonSeq: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 3, true);
                     ctx.R2 = ctx.R2 + 1;
                     uint v8 = ctx.R2;
                     uint v9 = 6u;
@@ -530,11 +530,11 @@ public static partial class Funcs
                     uint diff; { var _a = v8; var _b = v9; diff = _a - _b; ctx.N = (int)diff < 0; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ diff)) < 0; }
                     if (ctx.N != ctx.V)
                     {
-                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E120u, takenExtra: true);
+                        Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E120u, true);
                         restart = true;
                         break;
                     }
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 2, nonSeq: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 2, true);
                     uint zero = 0u;
                     ctx.N = (int)zero < 0;
                     ctx.Z = zero == 0;
@@ -570,7 +570,7 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x0203E12Eu);
             var bailout = ctx.R14 & ~1u;
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 2, nonSeq: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 2, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0203E12Eu);
             if (Scheduler.Cycles >= Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0203E12Eu);
             uint v0 = ctx.R2;
@@ -578,13 +578,13 @@ public static partial class Funcs
             uint diff; { var _a = v0; var _b = v1; diff = _a - _b; ctx.N = (int)diff < 0; ctx.Z = diff == 0; ctx.C = _a >= _b; ctx.V = (int)((_a ^ _b) & (_a ^ diff)) < 0; }
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E120u, takenExtra: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0203E120u, true);
                 uint callLink = ctx.R14;
                 Funcs.FUN_0203E120(ctx);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, callLink, bailout);
                 return;
             }
-            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, sCycles: 2, nonSeq: true);
+            Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203E120u, 2, true);
             uint zero = 0u;
             ctx.N = (int)zero < 0;
             ctx.Z = zero == 0;

@@ -28,7 +28,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(__sp + 0xc);
                 ctx.R7 = Memory.Read32(__sp + 0x10);
                 uint __ret = Memory.Read32(__sp + 0x14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, p: false, c: 6);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, isWrite: false, count: 6);
                 ctx.R13 = __sp + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__ret, (__ret & 1u) != 0);
                 // A popped address equal to the caller's R14, captured at entry, is an ordinary
@@ -89,7 +89,7 @@ public static partial class Funcs
                 {
                     case 0x020A9474:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9460, p: true, c: 6) + CPUTiming.FetchCycles(0x020A9480, p: true, c: 5);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9460, thumb: true, count: 6) + CPUTiming.FetchCycles(0x020A9480, thumb: true, count: 5);
                         Recomp.NoteBlock(ctx, 0x020A9474);
                         // Pending scheduler events are serviced only here, once per call, before
                         // the frame is pushed.
@@ -106,7 +106,7 @@ public static partial class Funcs
                         Memory.Write32(sp + 0x14, ctx.R14);
                         // Stores to consecutive words cost less than separate ones, so the saving
                         // is taken off the cycle count.
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, p: true, c: 6);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, isWrite: true, count: 6);
                         ctx.R13 = saveArea - 0x18;
                         // Entry r1 is kept in r6 and entry r2 in r7. Every loader call therefore
                         // receives them swapped: r1 = entry r2 and r2 = entry r1.
@@ -126,7 +126,7 @@ public static partial class Funcs
                         // Adding 0 is a flag-setting move, so C and V always come out clear here.
                         ctx.N = (int)_sum < 0; ctx.Z = _sum == 0u; ctx.C = _sum < _addend; ctx.V = (((_addend ^ _sum) & (0u ^ _sum)) & 0x80000000u) != 0u;
                         ctx.R4 = _sum;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, true);
                         // The return address has bit 0 set to mark a Thumb return. The active-call
                         // record and the resume check use the even block address.
                         ctx.R14 = 0x020A948B;
@@ -141,18 +141,18 @@ public static partial class Funcs
                     }
                     case 0x020A948A:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, thumb: true, count: 2);
                         uint _lhs = ctx.R0;
                         uint _diff = _lhs - 0u;
                         ctx.Z = _diff == 0u; ctx.C = _lhs >= 0u; ctx.V = (((_lhs ^ 0u) & (_lhs ^ _diff)) & 0x80000000u) != 0u;
                         // A zero result from the first load returns 0 before the tag is ever read.
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A9492, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A9492, true);
                             state = 0x020A9492;
                             continue;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9480, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9480, thumb: true, count: 2);
                         uint _result = 0u;
                         ctx.N = (int)_result < 0; ctx.Z = _result == 0;
                         ctx.R0 = _result;
@@ -163,7 +163,7 @@ public static partial class Funcs
                     }
                     case 0x020A9492:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, p: true, c: 4);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, thumb: true, count: 4);
                         // The tag is the first word of the block that r4 points at.
                         ctx.R1 = Loads.Word(ctx.R4);
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020A9534);
@@ -176,11 +176,11 @@ public static partial class Funcs
                         // for example, 0x08000010 goes there.
                         if (!ctx.Z && ctx.N == ctx.V)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94B0, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94B0, true);
                             state = 0x020A94B0;
                             continue;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, p: true, c: 3);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9480, thumb: true, count: 3);
                         // r2 becomes 0x05000002, the low end of the middle range.
                         ctx.R2 = ctx.R0 - 2;
                         uint _lhs_1 = ctx.R1;
@@ -191,38 +191,38 @@ public static partial class Funcs
                         // such as 0x80000000, counts as negative and also lands there.
                         if (ctx.N != ctx.V)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94A8, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94A8, true);
                             state = 0x020A94A8;
                             continue;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 1);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 1);
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94EA, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94EA, true);
                             state = 0x020A94EA;
                             continue;
                         }
                         // Only 0x05000003 and 0x05000004 remain here. 0x05000004 loads one
                         // sub-block, and 0x05000003 falls to the helper path.
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 2);
                         uint _lhs_3 = ctx.R1;
                         uint _rhs_4 = ctx.R0;
                         uint _diff_5 = _lhs_3 - _rhs_4;
                         ctx.N = (int)_diff_5 < 0; ctx.Z = _diff_5 == 0u; ctx.C = _lhs_3 >= _rhs_4; ctx.V = (((_lhs_3 ^ _rhs_4) & (_lhs_3 ^ _diff_5)) & 0x80000000u) != 0u;
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A9502, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A9502, true);
                             state = 0x020A9502;
                             continue;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 1);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, p: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 1);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, true);
                         state = 0x020A951A;
                         continue;
                     }
                     case 0x020A94A8:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 3);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 3);
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020A9538);
                         ctx.R0 = 0x01000001;
                         uint _lhs_2 = ctx.R1;
@@ -233,18 +233,18 @@ public static partial class Funcs
                         // 0x05000002 takes the helper path.
                         if (ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, true);
                             state = 0x020A952E;
                             continue;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 1);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, p: true);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 1);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, true);
                         state = 0x020A951A;
                         continue;
                     }
                     case 0x020A94B0:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 3);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 3);
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020A953C);
                         ctx.R0 = 0x08000010;
                         uint _lhs_302 = ctx.R1;
@@ -255,11 +255,11 @@ public static partial class Funcs
                         // the others take the helper path.
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A951A, true);
                             state = 0x020A951A;
                             continue;
                         }
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, p: true, c: 5) + CPUTiming.FetchCycles(0x020A94C0, p: true, c: 4);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94A0, thumb: true, count: 5) + CPUTiming.FetchCycles(0x020A94C0, thumb: true, count: 4);
                         ctx.R0 = 4;
                         Memory.Write32(ctx.R13, ctx.R0);
                         // r3 becomes P, the word at block+4. The first load starts at P+0x14 with
@@ -273,7 +273,7 @@ public static partial class Funcs
                         uint _sum_34 = _addend_32 + 0x14u;
                         ctx.N = (int)_sum_34 < 0; ctx.Z = _sum_34 == 0u; ctx.C = _sum_34 < _addend_32; ctx.V = (((_addend_32 ^ _sum_34) & (0x14u ^ _sum_34)) & 0x80000000u) != 0u;
                         ctx.R3 = _sum_34;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, true);
                         ctx.R14 = 0x020A94C9;
                         Recomp.PushActiveCall(0x020A94C8);
                         Funcs.FUN_020A93E8(ctx);
@@ -284,7 +284,7 @@ public static partial class Funcs
                     }
                     case 0x020A94C8:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94C0, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94C0, thumb: true, count: 2);
                         uint _lhs_35 = ctx.R0;
                         uint _diff_37 = _lhs_35 - 0u;
                         ctx.Z = _diff_37 == 0u; ctx.C = _lhs_35 >= 0u; ctx.V = (((_lhs_35 ^ 0u) & (_lhs_35 ^ _diff_37)) & 0x80000000u) != 0u;
@@ -292,11 +292,11 @@ public static partial class Funcs
                         // second load is not attempted.
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94D0, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A94D0, true);
                             state = 0x020A94D0;
                             continue;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94C0, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94C0, thumb: true, count: 2);
                         uint _result_39 = 0u;
                         ctx.N = (int)_result_39 < 0; ctx.Z = _result_39 == 0;
                         ctx.R0 = _result_39;
@@ -306,7 +306,7 @@ public static partial class Funcs
                     }
                     case 0x020A94D0:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94C0, p: true, c: 8) + CPUTiming.FetchCycles(0x020A94E0, p: true, c: 1);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94C0, thumb: true, count: 8) + CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 1);
                         // P and the word at P+0x14 are read again after the first load returns, so
                         // the second call sees memory as the first call left it.
                         ctx.R3 = Loads.Word(ctx.R4 + 0x4);
@@ -321,7 +321,7 @@ public static partial class Funcs
                         uint _sum_692 = _addend_690 + 0x1Cu;
                         ctx.N = (int)_sum_692 < 0; ctx.Z = _sum_692 == 0u; ctx.C = _sum_692 < _addend_690; ctx.V = (((_addend_690 ^ _sum_692) & (0x1Cu ^ _sum_692)) & 0x80000000u) != 0u;
                         ctx.R3 = _sum_692;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, true);
                         ctx.R14 = 0x020A94E3;
                         Recomp.PushActiveCall(0x020A94E2);
                         Funcs.FUN_020A93E8(ctx);
@@ -332,18 +332,18 @@ public static partial class Funcs
                     }
                     case 0x020A94E2:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 2);
                         uint _lhs_690 = ctx.R0;
                         uint _diff_696 = _lhs_690 - 0u;
                         ctx.Z = _diff_696 == 0u; ctx.C = _lhs_690 >= 0u; ctx.V = (((_lhs_690 ^ 0u) & (_lhs_690 ^ _diff_696)) & 0x80000000u) != 0u;
                         // Success of the second load returns 1; failure returns 0.
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, true);
                             state = 0x020A952E;
                             continue;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94E0, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 2);
                         uint _result_700 = 0u;
                         ctx.N = (int)_result_700 < 0; ctx.Z = _result_700 == 0;
                         ctx.R0 = _result_700;
@@ -355,7 +355,7 @@ public static partial class Funcs
                     {
                         // Tag 0x05000002 loads one sub-block starting at block+4 with a fifth
                         // argument of 4. For example, a block at 0x02100000 gives r3 = 0x02100004.
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, p: true, c: 8);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 8);
                         ctx.R0 = 4;
                         Memory.Write32(ctx.R13, ctx.R0);
                         ctx.R0 = ctx.R5;
@@ -365,7 +365,7 @@ public static partial class Funcs
                         uint _sum_846 = _addend_844 + 0x4u;
                         ctx.N = (int)_sum_846 < 0; ctx.Z = _sum_846 == 0u; ctx.C = _sum_846 < _addend_844; ctx.V = (((_addend_844 ^ _sum_846) & (0x4u ^ _sum_846)) & 0x80000000u) != 0u;
                         ctx.R3 = _sum_846;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, true);
                         ctx.R14 = 0x020A94FB;
                         Recomp.PushActiveCall(0x020A94FA);
                         Funcs.FUN_020A93E8(ctx);
@@ -376,17 +376,17 @@ public static partial class Funcs
                     }
                     case 0x020A94FA:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 2);
                         uint _lhs_844 = ctx.R0;
                         uint _diff_850 = _lhs_844 - 0u;
                         ctx.Z = _diff_850 == 0u; ctx.C = _lhs_844 >= 0u; ctx.V = (((_lhs_844 ^ 0u) & (_lhs_844 ^ _diff_850)) & 0x80000000u) != 0u;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, true);
                             state = 0x020A952E;
                             continue;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94E0, p: true, c: 1) + CPUTiming.FetchCycles(0x020A9500, p: true, c: 1);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A94E0, thumb: true, count: 1) + CPUTiming.FetchCycles(0x020A9500, thumb: true, count: 1);
                         uint _result_854 = 0u;
                         ctx.N = (int)_result_854 < 0; ctx.Z = _result_854 == 0;
                         ctx.R0 = _result_854;
@@ -398,7 +398,7 @@ public static partial class Funcs
                     {
                         // Tag 0x05000004 performs the same single load as 0x05000002, at block+4
                         // with a fifth argument of 4.
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, p: true, c: 8);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, thumb: true, count: 8);
                         ctx.R0 = 4;
                         Memory.Write32(ctx.R13, ctx.R0);
                         ctx.R0 = ctx.R5;
@@ -408,7 +408,7 @@ public static partial class Funcs
                         uint _sum_902 = _addend_900 + 0x4u;
                         ctx.N = (int)_sum_902 < 0; ctx.Z = _sum_902 == 0u; ctx.C = _sum_902 < _addend_900; ctx.V = (((_addend_900 ^ _sum_902) & (0x4u ^ _sum_902)) & 0x80000000u) != 0u;
                         ctx.R3 = _sum_902;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A93E8, true);
                         ctx.R14 = 0x020A9513;
                         Recomp.PushActiveCall(0x020A9512);
                         Funcs.FUN_020A93E8(ctx);
@@ -419,17 +419,17 @@ public static partial class Funcs
                     }
                     case 0x020A9512:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, p: true, c: 2);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, thumb: true, count: 2);
                         uint _lhs_910 = ctx.R0;
                         uint _diff_912 = _lhs_910 - 0u;
                         ctx.Z = _diff_912 == 0u; ctx.C = _lhs_910 >= 0u; ctx.V = (((_lhs_910 ^ 0u) & (_lhs_910 ^ _diff_912)) & 0x80000000u) != 0u;
                         if (!ctx.Z)
                         {
-                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, p: true);
+                            Scheduler.Cycles += CPUTiming.JumpCycles(0x020A952E, true);
                             state = 0x020A952E;
                             continue;
                         }
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9500, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9500, thumb: true, count: 2);
                         uint _result_516 = 0u;
                         ctx.N = (int)_result_516 < 0; ctx.Z = _result_516 == 0;
                         ctx.R0 = _result_516;
@@ -439,11 +439,11 @@ public static partial class Funcs
                     }
                     case 0x020A951A:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, p: true, c: 3);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9500, thumb: true, count: 3);
                         // Helper path: the tag itself goes to FUN_020A8C28. Its result then goes
                         // to FUN_020B30B4 as r2, with entry r0 in r0 and 0x02109DE8 in r1.
                         ctx.R0 = Loads.Word(ctx.R4);
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8C28, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020A8C28, true);
                         ctx.R14 = 0x020A9521;
                         Recomp.PushActiveCall(0x020A9520);
                         Funcs.FUN_020A8C28(ctx);
@@ -454,7 +454,7 @@ public static partial class Funcs
                     }
                     case 0x020A9520:
                     {
-                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9520, p: true, c: 5);
+                        Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9520, thumb: true, count: 5);
                         ctx.R2 = ctx.R0;
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020A9540);
                         ctx.R1 = 0x02109DE8;
@@ -462,7 +462,7 @@ public static partial class Funcs
                         uint _sum_1149 = _addend_1147 + 0u;
                         ctx.N = (int)_sum_1149 < 0; ctx.Z = _sum_1149 == 0u; ctx.C = _sum_1149 < _addend_1147; ctx.V = (((_addend_1147 ^ _sum_1149) & (0u ^ _sum_1149)) & 0x80000000u) != 0u;
                         ctx.R0 = _sum_1149;
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B30B4, p: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x020B30B4, true);
                         ctx.R14 = 0x020A952B;
                         Recomp.PushActiveCall(0x020A952A);
                         Funcs.FUN_020B30B4(ctx);
@@ -474,7 +474,7 @@ public static partial class Funcs
                     case 0x020A952A:
                     {
                         // The helper path always returns 0, whatever the two helpers returned.
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9520, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9520, thumb: true, count: 2);
                         // mov r0, #0
                         uint _result_1155 = 0u;
                         ctx.N = (int)_result_1155 < 0; ctx.Z = _result_1155 == 0;
@@ -487,7 +487,7 @@ public static partial class Funcs
                     {
                         // This is the only exit that returns 1, reached by 0x01000001 or by a
                         // successful final load.
-                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9520, p: true, c: 2);
+                        Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A9520, thumb: true, count: 2);
                         // mov r0, #1
                         uint _result_537 = 1u;
                         ctx.N = (int)_result_537 < 0; ctx.Z = _result_537 == 0;

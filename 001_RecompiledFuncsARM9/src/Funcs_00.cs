@@ -1,12 +1,7 @@
 using System.Numerics;
-using System.Numerics.Tensors;
 using LibRecomp;
 using NTRModern.ARM9;
 
-using static LibRecomp.ARM9.Enumerate;
-using static LibRecomp.ARM9.RegNames;
-using static LibRecomp.ARM9.Immediate;
-using static LibRecomp.ARM9.FlagNames;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Loads;
@@ -42,7 +37,7 @@ public static partial class Funcs
             var frame = stack - 8u;
             Write32(frame, ctx.R4);
             Write32(frame + 4, ctx.R14);
-            Scheduler.Cycles -= SequentialSaving(frame, 2);
+            Scheduler.Cycles -= SequentialSaving(frame, 2, true);
             // R13 is lowered only after both words are written; the pop below reads R4 and the
             // return target back from this 8-byte frame.
             ctx.R13 = stack - 8;

@@ -7,11 +7,8 @@ using static NTRModern.ARM9.Scheduler;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Recomp = LibRecomp.ARM9.Recomp;
 using Memory = NTRModern.ARM9.Memory;
-using Cp15 = NTRModern.ARM9.Cp15;
-using Math = LibRecomp.ARM9.Math;
 using Loads = LibRecomp.ARM9.Loads;
 using Stores = LibRecomp.ARM9.Stores;
-using Syscalls = LibRecomp.ARM9.Syscalls;
 namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs

@@ -54,7 +54,7 @@ public static partial class Funcs
             Memory.Write32(__tmp_0 + 12, ctx.R6);
             Memory.Write32(__tmp_0 + 16, ctx.R7);
             Memory.Write32(__tmp_0 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 6, true);
             ctx.R13 = sp - 24;
             ctx.R5 = ctx.R0;
             ctx.R4 = ctx.R1;
@@ -230,7 +230,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(__tmp_1 + 12);
             ctx.R7 = Memory.Read32(__tmp_1 + 16);
             uint tmp181 = Memory.Read32(__tmp_1 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 6, false);
             ctx.R13 = tmp170 + 24;
             // Bit 0 of the popped address selects Thumb or ARM timing for the return.
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp181, (tmp181 & 1U) != 0);
@@ -286,7 +286,7 @@ public static partial class Funcs
             Memory.Write32(__tmp_0 + 4, ctx.R4);
             Memory.Write32(__tmp_0 + 8, ctx.R5);
             Memory.Write32(__tmp_0 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 4, true);
             ctx.R13 = sp - 16;
             ctx.R5 = ctx.R0;
             // Adding zero copies R1 and always clears C and V.
@@ -375,7 +375,7 @@ public static partial class Funcs
             // The saved return address is read into a local, and R14 is left as the last call set
             // it.
             uint tmp111 = Memory.Read32(__tmp_1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 4, false);
             ctx.R13 = tmp100 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp111, (tmp111 & 1U) != 0);
             if ((tmp111 & ~1U) != pendingReturnAddr)
@@ -420,7 +420,7 @@ public static partial class Funcs
             Memory.Write32(__tmp_0 + 4, ctx.R4);
             Memory.Write32(__tmp_0 + 8, ctx.R5);
             Memory.Write32(__tmp_0 + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_0, 4, true);
             ctx.R13 = sp - 16;
             // These copies must precede the writes to R0–R2 below. Moving any of them later would
             // pass the new values instead of the arguments.
@@ -472,7 +472,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(__tmp_1 + 4);
             ctx.R5 = Memory.Read32(__tmp_1 + 8);
             uint tmp54 = Memory.Read32(__tmp_1 + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmp_1, 4, false);
             ctx.R13 = tmp43 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp54, (tmp54 & 1U) != 0);
             if ((tmp54 & ~1U) != pendingReturnAddr)

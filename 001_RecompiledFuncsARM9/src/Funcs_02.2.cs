@@ -1,12 +1,7 @@
 using System.Numerics;
-using System.Numerics.Tensors;
 using LibRecomp;
 using NTRModern.ARM9;
 
-using static LibRecomp.ARM9.Enumerate;
-using static LibRecomp.ARM9.RegNames;
-using static LibRecomp.ARM9.Immediate;
-using static LibRecomp.ARM9.FlagNames;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Loads;
@@ -47,7 +42,7 @@ public static partial class Funcs
             Write32(frame + 4, ctx.R4);
             Write32(frame + 8, ctx.R5);
             Write32(frame + 12, ctx.R14);
-            Scheduler.Cycles -= SequentialSaving(frame, 4);
+            Scheduler.Cycles -= SequentialSaving(frame, 4, true);
             ctx.R13 = stack - 16;
             {
                 // R5 keeps this pointer across the calls below and is restored from the frame at

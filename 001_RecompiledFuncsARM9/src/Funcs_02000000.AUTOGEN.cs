@@ -8,7 +8,7 @@ using static LibRecomp.ARM9.Recomp;
 namespace RecompiledFuncs.ARM9;
 
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Guest function: 0x0202D3B8
         /// </summary>

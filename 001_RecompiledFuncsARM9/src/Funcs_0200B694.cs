@@ -12,7 +12,7 @@ using Memory = NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             public static void FUN_020A9898(RecompContext ctx) {
                 // address: 0x020A9898
                 Recomp.NoteEntry(0x020A9898);
@@ -25,7 +25,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.TakePendingResume(0x020A98B2)) goto L_020A98B2;
                     if (Recomp.TakePendingResume(0x020A98C4)) goto L_020A98C4;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9880, 4, arm9: true) + CPUTiming.FetchCycles(0x020A98A0, 3, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020A9880, 4, true) + CPUTiming.FetchCycles(0x020A98A0, 3, true);
                 Recomp.NoteBlock(ctx, 0x020A9898);
                 // address: 0x020A9898
                 // push {r4, lr}
@@ -37,7 +37,7 @@ namespace RecompiledFuncs.ARM9 {
                     Memory.Write32(ea + 4u, ctx.R14);
                     // The two stores are sequential, so the cycles saved by that access are
                     // refunded.
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, arm9: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ea, 2, true);
                     ctx.R13 = sp - 8u;
                 }
                 // address: 0x020A989A
@@ -67,9 +67,9 @@ namespace RecompiledFuncs.ARM9 {
                 // address: 0x020A98A4
                 // bne 0x20a98b2
                 if (!ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A98B2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A98B2, true);
                 } else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 6, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 6, true);
                     // address: 0x020A98A6
                     // ldr r0, [0x020a98cc]
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020A98CC);
@@ -92,7 +92,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     // address: 0x020A98AE
                     // bl 0x200dfc8
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200DFC8, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0200DFC8, true);
                     // The low bit set marks a Thumb return. When this value is popped, it selects
                     // Thumb timing, and once masked it equals 0x020A98B2.
                     ctx.R14 = 0x020A98B3;
@@ -104,7 +104,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020A98B2)) return;
                 }
                 L_020A98B2:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 5, arm9: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 5, true);
                 ctx.R0 = 2u;
                 ctx.R1 = Loads.Word(ctx.R4);
                 // 2 << 26 = 0x08000000, which tests bit 27 of the first word of the record. The
@@ -113,9 +113,9 @@ namespace RecompiledFuncs.ARM9 {
                 uint diff_1 = ctx.R0 & ctx.R1;
                 ctx.Z = (diff_1 == 0);
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A98C4, arm9: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020A98C4, true);
                 } else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 2, arm9: true) + CPUTiming.FetchCycles(0x020A98C0, 2, arm9: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020A98A0, 2, true) + CPUTiming.FetchCycles(0x020A98C0, 2, true);
                     // r1 now holds the second stored value, used as an address. The word at offset
                     // 4 of that target is incremented.
                     ctx.R1 = Loads.Word(ctx.R4 + 4u);
@@ -129,7 +129,7 @@ namespace RecompiledFuncs.ARM9 {
                 do {
                     // address: 0x020A98C4
                     // adds r0, r4, #0
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A98C0, 2, arm9: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A98C0, 2, true);
                     {
                     uint a_1 = ctx.R4;
                     uint b_1 = 0u;
@@ -149,7 +149,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint ea_1 = sp_1;
                     ctx.R4 = Memory.Read32(ea_1);
                     uint t = Memory.Read32(ea_1 + 4u);
-                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_1, 2, arm9: false);
+                        Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_1, 2, false);
                         ctx.R13 = sp_1 + 8u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(t, (t & 1u) != 0);
                         uint ldReturn = t &~ 1u;

@@ -32,7 +32,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Memory.Write32(_m + 4, ctx.R14);
                 // The second of the two stores is sequential, so the cycles it saves are taken
                 // back off.
-                Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_m, 2, thumb: true);
+                Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_m, 2, true);
                 ctx.R13 = _sp - 8;
                 {
                     var _rn = ctx.R1;
@@ -56,7 +56,7 @@ public static partial class Funcs
                     // further on.
                     ctx.R1 = NTRModern.ARM9.Memory.Read32(_al);
                     ctx.R2 = NTRModern.ARM9.Memory.Read32(_al + 4);
-                    Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_al, 2, thumb: false);
+                    Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_al, 2, false);
                     ctx.R3 = _a + 8;
                 }
                 Scheduler.Cycles += ARM9.CPUTiming.JumpCycles(34233132u, thumb: true);
@@ -79,7 +79,7 @@ public static partial class Funcs
             // The return goes through the popped word in _t, not through R14.
             ctx.R3 = NTRModern.ARM9.Memory.Read32(_al1 + 0);
             var _t = NTRModern.ARM9.Memory.Read32(_al1 + 4);
-            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_al1, 2, thumb: false);
+            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_al1, 2, false);
             ctx.R13 = _sr + 8;
             Scheduler.Cycles += ARM9.CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
             if ((_t & ~1u) != __ret)
@@ -133,7 +133,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(___m + 12, ctx.R6);
             NTRModern.ARM9.Memory.Write32(___m + 16, ctx.R7);
             NTRModern.ARM9.Memory.Write32(___m + 20, ctx.R14);
-            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(___m, 6, thumb: true);
+            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(___m, 6, true);
             ctx.R13 = ___sp - 24;
             // 16 bytes of locals sit below the 24-byte saved block; the exit adds them back before
             // popping.
@@ -424,7 +424,7 @@ public static partial class Funcs
             ctx.R6 = NTRModern.ARM9.Memory.Read32(_p + 12);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(_p + 16);
             var _t = NTRModern.ARM9.Memory.Read32(_p + 20);
-            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_p, 6, thumb: false);
+            Scheduler.Cycles -= ARM9.CPUTiming.SequentialSaving(_p, 6, false);
             ctx.R13 = _sp + 24;
             Scheduler.Cycles += ARM9.CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
             if ((_t & ~1u) != __ret)

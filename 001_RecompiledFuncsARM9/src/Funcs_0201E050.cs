@@ -49,7 +49,7 @@ public static partial class Funcs
             Memory.Write32((uint)(pushBase + 8), ctx.R6);
             Memory.Write32((uint)(pushBase + 12), ctx.R7);
             Memory.Write32((uint)(pushBase + 16), ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(pushBase, 5, true);
             ctx.R13 = savedSp - (uint)20;
             // This reserves 36 bytes of locals below the saved R4–R7 and LR. R7 later points here,
             // and the same space is passed to FUN_0201E504 and FUN_020018FC.
@@ -452,7 +452,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32((uint)(popBase + 8));
                 ctx.R7 = Memory.Read32((uint)(popBase + 12));
                 returnAddr = Memory.Read32((uint)(popBase + 16));
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, false);
                 ctx.R13 = sp + (uint)20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, thumb: (returnAddr & 1) != 0);
                 // Returning straight to the caller's own return address leaves through gbx. Any

@@ -50,7 +50,7 @@ public static partial class Funcs {
             uint _T1A0 = _T198 - 8u;
             Memory.Write32(_T1A0 + 0u, ctx.R3);
             Memory.Write32(_T1A0 + 4u, ctx.R4);
-            Scheduler.Cycles -= SequentialSaving(_T1A0, 2, thumb: true);
+            Scheduler.Cycles -= SequentialSaving(_T1A0, 2, true);
             ctx.R13 = _T198 - 8u;
             // R3 becomes bit 29. It is doubled to bit 30 at label_1, so R3 must still hold this
             // value when control reaches label_1.
@@ -83,7 +83,7 @@ public static partial class Funcs {
             uint _T040 = _T028;
             ctx.R3 = Memory.Read32(_T040 + 0u);
             ctx.R4 = Memory.Read32(_T040 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T040, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T040, 2, false);
             ctx.R13 = _T028 + 8;
             uint _T058 = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T058, thumb: (_T058 & 1u) != 0u);
@@ -151,7 +151,7 @@ label_0:
             uint _T178 = _T165;
             ctx.R3 = Memory.Read32(_T178 + 0u);
             ctx.R4 = Memory.Read32(_T178 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T178, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T178, 2, false);
             ctx.R13 = _T165 + 8;
             uint _T196 = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T196, thumb: (_T196 & 1u) != 0u);
@@ -237,7 +237,7 @@ label_1:
             uint _T345 = _T332;
             ctx.R3 = Memory.Read32(_T345 + 0u);
             ctx.R4 = Memory.Read32(_T345 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T345, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T345, 2, false);
             ctx.R13 = _T332 + 8;
             uint _T363 = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T363, thumb: (_T363 & 1u) != 0u);
@@ -284,7 +284,7 @@ label_3:
             uint _T3DC = _T3C9;
             ctx.R3 = Memory.Read32(_T3DC + 0u);
             ctx.R4 = Memory.Read32(_T3DC + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T3DC, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T3DC, 2, false);
             ctx.R13 = _T3C9 + 8;
             uint _T3FA = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T3FA, thumb: (_T3FA & 1u) != 0u);
@@ -352,7 +352,7 @@ label_4:
             uint _T581 = _T56E;
             ctx.R3 = Memory.Read32(_T581 + 0u);
             ctx.R4 = Memory.Read32(_T581 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T581, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T581, 2, false);
             ctx.R13 = _T56E + 8;
             uint _T59F = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T59F, thumb: (_T59F & 1u) != 0u);
@@ -462,7 +462,7 @@ label_7:
             uint _T728 = _T710;
             ctx.R3 = Memory.Read32(_T728 + 0u);
             ctx.R4 = Memory.Read32(_T728 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T728, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T728, 2, false);
             ctx.R13 = _T710 + 8;
             uint _T746 = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T746, thumb: (_T746 & 1u) != 0u);
@@ -510,7 +510,7 @@ label_9:
             uint _T7E9 = _T7D6;
             ctx.R3 = Memory.Read32(_T7E9 + 0u);
             ctx.R4 = Memory.Read32(_T7E9 + 4u);
-            Scheduler.Cycles -= SequentialSaving(_T7E9, 2, thumb: false);
+            Scheduler.Cycles -= SequentialSaving(_T7E9, 2, false);
             ctx.R13 = _T7D6 + 8;
             uint _T807 = ctx.R14;
             Scheduler.Cycles += JumpCycles(_T807, thumb: (_T807 & 1u) != 0u);
@@ -580,7 +580,7 @@ label_10:
                 uint _T99C = _T984;
                 ctx.R3 = Memory.Read32(_T99C + 0u);
                 ctx.R4 = Memory.Read32(_T99C + 4u);
-                Scheduler.Cycles -= SequentialSaving(_T99C, 2, thumb: false);
+                Scheduler.Cycles -= SequentialSaving(_T99C, 2, false);
                 ctx.R13 = _T984 + 8;
                 uint _T9BA = ctx.R14;
                 Scheduler.Cycles += JumpCycles(_T9BA, thumb: (_T9BA & 1u) != 0u);

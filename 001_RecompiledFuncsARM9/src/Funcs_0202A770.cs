@@ -56,7 +56,7 @@ public static partial class Funcs
             Memory.Write32(sp1 + 0x8, ctx.R6);
             Memory.Write32(sp1 + 0xC, ctx.R7);
             Memory.Write32(sp1 + 0x10, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1, 5, true);
             ctx.R13 = sp0 - 0x14;
             ctx.R13 = ctx.R13 - 0x14;
             // Local layout: [sp] holds the incoming R1, which is later passed to FUN_0202A028.
@@ -498,7 +498,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(e9 + 0x8);
             ctx.R7 = Memory.Read32(e9 + 0xC);
             uint ea = Memory.Read32(e9 + 0x10);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(e9, 5, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(e9, 5, false);
             ctx.R13 = e8 + 0x14;
             Scheduler.Cycles += CPUTiming.JumpCycles(ea, thumb: ((ea) & 1U) != 0U);
             // A popped address equal to the entry return address is the normal return.

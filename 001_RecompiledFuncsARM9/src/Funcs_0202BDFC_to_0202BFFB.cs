@@ -6,11 +6,8 @@ using LibRecomp.ARM9;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.CPUTiming;
-using static LibRecomp.ARM9.Intrinsics;
-using static LibRecomp.ARM9.Saturation;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.MMIO;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9

@@ -27,7 +27,7 @@ public static partial class Funcs {
 				if (Recomp.TakePendingResume(0x0203023e)) goto arm9_0203023e;
 				if (Recomp.TakePendingResume(0x0203024e)) goto arm9_0203024e;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, instructionWidth: 4, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, 4, true);
 			Recomp.NoteBlock(ctx, 0x02030208);
 			// Cycles are added before this check, so pending events see the entry fetch already
 			// counted.
@@ -38,16 +38,16 @@ public static partial class Funcs {
 			// incoming values.
 			ctx.Z = ctx.R1 - ctx.R2 == 0x00000000;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030214, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030214, true);
 				goto arm9_02030214;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, 2, true);
 			ctx.R1 = 0x00000028u;
 			// Loaded signed so that a stored 0xFFFF becomes 0xFFFFFFFF and compares equal to the
 			// -1 test above.
 			ctx.R1 = Loads.SignedHalfword(ctx.R0 + ctx.R1);
 			arm9_02030214:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, instructionWidth: 4, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, 4, true);
 			ctx.R2 = 0x00000028u;
 			ctx.R2 = Loads.SignedHalfword(ctx.R0 + ctx.R2);
 			ctx.N = (Int32)(ctx.R1 - ctx.R2) < 0;
@@ -55,12 +55,12 @@ public static partial class Funcs {
 			ctx.C = ctx.R1 >= ctx.R2;
 			ctx.V = (Int32)((ctx.R1 ^ ctx.R2) & (ctx.R1 ^ ctx.R1 - ctx.R2)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030220, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030220, true);
 				goto arm9_02030220;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030200, 2, true);
 			ctx.R0 = Loads.Word(ctx.R0 + 0x00000038u);
-			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, condPassed: (ctx.R14 & 0b1u) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, (ctx.R14 & 0b1u) != 0);
 			// Within these checks, a target inside this routine resumes at its label, and any
 			// other address inside the routine's range throws. An address outside it goes to the
 			// runtime.
@@ -85,7 +85,7 @@ public static partial class Funcs {
 			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0b1u) << 5), 0xFF);
 			return;
 			arm9_02030220:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, instructionWidth: 7, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, 7, true);
 			ctx.R0 = Loads.Word(ctx.R0 + 0x00000008u);
 			ctx.R3 = 0x00000000u;
 			ctx.R2 = ctx.R0 + 0x00000004u;
@@ -99,7 +99,7 @@ public static partial class Funcs {
 			// 0xFFFF survives when every slot is null or at the maximum.
 			ctx.R2 = 0x0000ffffu;
 			arm9_0203022e:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, instructionWidth: 4, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, 4, true);
 			Recomp.NoteBlock(ctx, 0x0203022e);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0203022e);
 			ctx.R0 = ctx.R3 << 2;
@@ -107,47 +107,47 @@ public static partial class Funcs {
 			// A null slot pointer is skipped without being read through.
 			ctx.Z = ctx.R0 == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203023e, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203023e, true);
 				goto arm9_0203023e;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, 3, true);
 			ctx.R0 = Loads.Halfword(ctx.R0 + 0x00000004u);
 			// Unsigned compare, and equal values do not replace the current minimum, so the first
 			// slot with the minimum wins.
 			ctx.C = ctx.R0 >= ctx.R2;
 			if (ctx.C) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203023e, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203023e, true);
 				goto arm9_0203023e;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, instructionWidth: 1, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, 1, true);
 			ctx.R2 = ctx.R0;
 			arm9_0203023e:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, instructionWidth: 1, sequential: true) + CPUTiming.FetchCycles(0x02030240, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030220, 1, true) + CPUTiming.FetchCycles(0x02030240, 2, true);
 			ctx.R3 = ctx.R3 + 0x00000001u;
 			ctx.N = (Int32)(ctx.R3 - 0x00000005u) < 0;
 			ctx.V = (Int32)((ctx.R3 ^ 0x00000005u) & (ctx.R3 ^ ctx.R3 - 0x00000005u)) < 0;
 			// Signed less-than against 5, so R3 walks the slots 0 through 4.
 			if (ctx.N != ctx.V) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203022e, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203022e, true);
 				goto arm9_0203022e;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, 3, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02030254);
 			ctx.R0 = 0x0000ffffu;
 			ctx.Z = ctx.R2 - ctx.R0 == 0x00000000;
 			ctx.C = ctx.R2 >= ctx.R0;
 			ctx.V = (Int32)((ctx.R2 ^ ctx.R0) & (ctx.R2 ^ ctx.R2 - ctx.R0)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203024e, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203024e, true);
 				goto arm9_0203024e;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, 2, true);
 			// Mimics a flag-setting move of zero: N cleared and Z set, while C and V keep the
 			// values from the sentinel compare.
 			ctx.N = false;
 			ctx.Z = true;
 			ctx.R0 = 0x00000000u;
-			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, condPassed: (ctx.R14 & 0b1u) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, (ctx.R14 & 0b1u) != 0);
 			if ((ctx.R14 & 0xFFFFFFFEu) != ReturnAddress) {
 				switch (ctx.R14 & 0xFFFFFFFEu) {
 					case 0x02030214: goto arm9_02030214;
@@ -167,7 +167,7 @@ public static partial class Funcs {
 			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0b1u) << 5), 0xFF);
 			return;
 			arm9_0203024e:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, 3, true);
 			ctx.V = (Int32)((ctx.R2 ^ 0x00000001u) & (ctx.R2 ^ ctx.R2 - 0x00000001u)) < 0;
 			// V comes from the subtraction, while N, Z and C come from the shift below. For
 			// example, a minimum of 3 returns 2 << 12 = 0x2000.
@@ -177,7 +177,7 @@ public static partial class Funcs {
 			// Carry is the last bit shifted out, bit 20 of the value before the shift.
 			ctx.C = (ctx.R0 & 0x00100000u) != 0;
 			ctx.R0 = ctx.R0 << 12;
-			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, condPassed: (ctx.R14 & 0b1u) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R14, (ctx.R14 & 0b1u) != 0);
 			if ((ctx.R14 & 0xFFFFFFFEu) != ReturnAddress) {
 				switch (ctx.R14 & 0xFFFFFFFEu) {
 					case 0x02030214: goto arm9_02030214;
@@ -217,7 +217,7 @@ public static partial class Funcs {
 				if (Recomp.TakePendingResume(0x020302ea)) goto arm9_020302ea;
 				if (Recomp.TakePendingResume(0x020302ee)) goto arm9_020302ee;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, instructionWidth: 4, sequential: true) + CPUTiming.FetchCycles(0x02030260, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030240, 4, true) + CPUTiming.FetchCycles(0x02030260, 3, true);
 			Recomp.NoteBlock(ctx, 0x02030258);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02030258);
 			// Pushes R3–R7 and R14 in register order from the lowest address, 24 bytes in all; the
@@ -242,20 +242,20 @@ public static partial class Funcs {
 			ctx.C = ctx.R0 >= 0x00000001u;
 			ctx.V = (Int32)((ctx.R0 ^ 0x00000001u) & (ctx.R0 ^ ctx.R0 - 0x00000001u)) < 0;
 			if (!ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, true);
 				goto arm9_020302ee;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, 3, true);
 			ctx.R1 = Loads.Word(ctx.R4 + 0x00000008u);
 			ctx.N = (Int32)(ctx.R1 - 0x00000000u) < 0;
 			ctx.Z = ctx.R1 - 0x00000000u == 0x00000000;
 			ctx.C = ctx.R1 >= 0x00000000u;
 			ctx.V = (Int32)((ctx.R1 ^ 0x00000000u) & (ctx.R1 ^ ctx.R1 - 0x00000000u)) < 0;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, true);
 				goto arm9_020302ee;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, instructionWidth: 6, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, 6, true);
 			ctx.R2 = ctx.R2 + 0x000000a0u;
 			ctx.R3 = Loads.Word(ctx.R2);
 			ctx.R0 = 0x00000000u;
@@ -264,17 +264,17 @@ public static partial class Funcs {
 			ctx.R2 = 0x00000000u;
 			ctx.R6 = 0x00000001u;
 			arm9_02030278:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, instructionWidth: 4, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030260, 4, true);
 			Recomp.NoteBlock(ctx, 0x02030278);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02030278);
 			ctx.R5 = ctx.R2 << 2;
 			ctx.R5 = Loads.Word(ctx.R1 + ctx.R5);
 			ctx.Z = ctx.R5 == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203028a, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x0203028a, true);
 				goto arm9_0203028a;
 			}
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02030280, instructionWidth: 5, sequential: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02030280, 5, true);
 			ctx.C = ctx.R6 + 0x00000000u < ctx.R6;
 			ctx.R5 = ctx.R6 + 0x00000000u;
 			// Bit R2 is set for each non-null slot. For example, slots 0 and 2 non-null give a
@@ -284,16 +284,16 @@ public static partial class Funcs {
 			ctx.R5 = (UInt32)((Int32)ctx.R5 >> 16);
 			ctx.R0 = ctx.R0 | ctx.R5;
 			arm9_0203028a:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, 3, true);
 			ctx.R2 = ctx.R2 + 0x00000001u;
 			// This loop stops on an unsigned compare, unlike the signed one in FUN_02030208.
 			ctx.C = ctx.R2 >= 0x00000005u;
 			ctx.V = (Int32)((ctx.R2 ^ 0x00000005u) & (ctx.R2 ^ ctx.R2 - 0x00000005u)) < 0;
 			if (!ctx.C) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030278, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x02030278, true);
 				goto arm9_02030278;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, instructionWidth: 6, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, 6, true);
 			Memory.Write16(ctx.R4 + 0x00000026u, (UInt16)ctx.R0);
 			ctx.R0 = 0x00000026u;
 			ctx.R1 = Loads.SignedHalfword(ctx.R4 + ctx.R0);
@@ -301,10 +301,10 @@ public static partial class Funcs {
 			// Table filling runs only when bit 0 or bit 1 of the new mask is set.
 			ctx.Z = (ctx.R0 & ctx.R1) == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302cc, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302cc, true);
 				goto arm9_020302cc;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, instructionWidth: 2, sequential: true) + CPUTiming.FetchCycles(0x020302a0, instructionWidth: 4, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x02030280, 2, true) + CPUTiming.FetchCycles(0x020302a0, 4, true);
 			ctx.R5 = 0x00000066u;
 			ctx.R2 = 0x00000000u;
 			ctx.R0 = 0x00000001u;
@@ -312,11 +312,11 @@ public static partial class Funcs {
 			// immediate here.
 			ctx.R5 = ctx.R5 << 2;
 			ctx.R6 = 0x0000001fu;
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x020302c6, condPassed: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x020302c6, true);
 			// Enters at the bound check, so a zero byte at +0x17 runs no iterations.
 			goto arm9_020302c6;
 			arm9_020302a8:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020302a0, instructionWidth: 10, sequential: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020302a0, 10, true);
 			Recomp.NoteBlock(ctx, 0x020302a8);
 			if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020302a8);
 			ctx.R7 = ctx.R2;
@@ -332,41 +332,41 @@ public static partial class Funcs {
 			ctx.R7 = Loads.Word(ctx.R7 + 0x0000003cu);
 			ctx.Z = (ctx.R1 & ctx.R7) == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302c4, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302c4, true);
 				goto arm9_020302c4;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302a0, instructionWidth: 2, sequential: true) + CPUTiming.FetchCycles(0x020302c0, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302a0, 2, true) + CPUTiming.FetchCycles(0x020302c0, 2, true);
 			ctx.R1 = Loads.Word(ctx.R4 + 0x00000004u);
 			ctx.R7 = Loads.Word(ctx.R1 + ctx.R5);
 			ctx.R1 = ctx.R2 << 2;
 			// Writes this object into entry R2 of the table, 4 bytes per entry.
 			Memory.Write32(ctx.R7 + ctx.R1, ctx.R4);
 			arm9_020302c4:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, instructionWidth: 1, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, 1, true);
 			ctx.R2 = ctx.R2 + 0x00000001u;
 			arm9_020302c6:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, instructionWidth: 3, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, 3, true);
 			// The bound is re-read every pass and compared signed.
 			ctx.R1 = Memory.Read8(ctx.R3 + 0x00000017u);
 			ctx.N = (Int32)(ctx.R2 - ctx.R1) < 0;
 			ctx.C = ctx.R2 >= ctx.R1;
 			ctx.V = (Int32)((ctx.R2 ^ ctx.R1) & (ctx.R2 ^ ctx.R2 - ctx.R1)) < 0;
 			if (ctx.N != ctx.V) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302a8, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302a8, true);
 				goto arm9_020302a8;
 			}
 			arm9_020302cc:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, instructionWidth: 5, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, 5, true);
 			ctx.R0 = 0x00000026u;
 			ctx.R1 = Loads.SignedHalfword(ctx.R4 + ctx.R0);
 			ctx.R0 = 0x00000008u;
 			ctx.N = (Int32)(ctx.R1 & ctx.R0) < 0;
 			ctx.Z = (ctx.R1 & ctx.R0) == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ee, true);
 				goto arm9_020302ee;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, instructionWidth: 5, sequential: true) + CPUTiming.FetchCycles(0x020302e0, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302c0, 5, true) + CPUTiming.FetchCycles(0x020302e0, 2, true);
 			ctx.R1 = Loads.Word(ctx.R4 + 0x00000004u);
 			// 8 << 11 = 0x4000, so this tests bit 14 of the halfword.
 			ctx.R0 = ctx.R0 << 11;
@@ -378,24 +378,24 @@ public static partial class Funcs {
 			ctx.N = (Int32)(ctx.R0 & ctx.R1) < 0;
 			ctx.Z = (ctx.R0 & ctx.R1) == 0x00000000;
 			if (ctx.Z) {
-				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302e8, condPassed: true);
+				Scheduler.Cycles += CPUTiming.JumpCycles(0x020302e8, true);
 				goto arm9_020302e8;
 			}
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, 2, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020302f4);
 			ctx.R1 = 0x0202f73du;
-			Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ea, condPassed: true);
+			Scheduler.Cycles += CPUTiming.JumpCycles(0x020302ea, true);
 			goto arm9_020302ea;
 			arm9_020302e8:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, instructionWidth: 1, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, 1, true);
 			Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020302f8);
 			ctx.R1 = 0x0202f741u;
 			arm9_020302ea:
-			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, instructionWidth: 2, sequential: true);
+			Scheduler.Cycles += CPUTiming.FetchCycles(0x020302e0, 2, true);
 			ctx.R0 = Loads.Word(ctx.R4 + 0x0000001cu);
 			Memory.Write32(ctx.R0 + 0x0000000cu, ctx.R1);
 			arm9_020302ee:
-			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020302e0, instructionWidth: 1, sequential: true);
+			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020302e0, 1, true);
 			var popAddress = ctx.R13;
 			ctx.R3 = Memory.Read32(popAddress);
 			ctx.R4 = Memory.Read32(popAddress + 0x00000004u);
@@ -407,7 +407,7 @@ public static partial class Funcs {
 			var returnTarget = Memory.Read32(popAddress + 0x00000014u);
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 6, false);
 			ctx.R13 = popAddress + 0x00000018u;
-			Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, condPassed: (returnTarget & 0b1u) != 0);
+			Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 0b1u) != 0);
 			if ((returnTarget & 0xFFFFFFFEu) != ReturnAddress) {
 				switch (returnTarget & 0xFFFFFFFEu) {
 					case 0x02030278: goto arm9_02030278;

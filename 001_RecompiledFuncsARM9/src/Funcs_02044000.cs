@@ -90,7 +90,7 @@ public static partial class Funcs
                     goto Loc_020B1598;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 10, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 10, true);
             Recomp.NoteBlock(ctx, 34280708u);
             // Pending events are handled at block entry, before any guest memory is touched, so
             // they see the state from before this routine ran.
@@ -109,7 +109,7 @@ public static partial class Funcs
             Memory.Write32(frameBase + 12, ctx.R5);
             Memory.Write32(frameBase + 16, ctx.R6);
             Memory.Write32(frameBase + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 6, isThumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frameBase, 6, true);
             ctx.R13 = stackPointer - 24;
             ctx.R1 = 0u;
             ctx.R3 = 2u;
@@ -132,7 +132,7 @@ public static partial class Funcs
             ctx.C = baseSum < baseValue;
             ctx.V = (int)((baseValue ^ baseSum) & (baseOffset ^ baseSum)) < 0;
             ctx.R5 = baseSum;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34230980u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34230980u, true);
             ctx.R14 = 34280729u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280728u);
             Funcs.FUN_020A52C4(ctx);
@@ -142,7 +142,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1518:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 2, true);
             uint status = ctx.R0;
             uint statusCompared = 0u;
             uint statusDifference = status - statusCompared;
@@ -154,10 +154,10 @@ public static partial class Funcs
             // result falls through to the failure report.
             if (ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34280742u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34280742u, true);
                 goto Loc_020B1526;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 2, isThumb: true) + CPUTiming.FetchCycles(34280736u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280704u, 2, true) + CPUTiming.FetchCycles(34280736u, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34280860u);
             // Failure path: the object goes in R0 and this fixed address in R1. The routine then
             // returns with whatever R0 that call leaves, not 1.
@@ -170,7 +170,7 @@ public static partial class Funcs
             ctx.C = objectArg1 < objectValue1;
             ctx.V = (int)((objectValue1 ^ objectArg1) & (objectOffset1 ^ objectArg1)) < 0;
             ctx.R0 = objectArg1;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
             ctx.R14 = 34280741u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280740u);
             Funcs.FUN_020A5B64(ctx);
@@ -180,7 +180,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1524:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280736u, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280736u, 1, true);
             uint framePointer1 = ctx.R13;
             uint popAddress1 = framePointer1;
             ctx.R2 = Memory.Read32(popAddress1);
@@ -189,9 +189,9 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(popAddress1 + 12);
             ctx.R6 = Memory.Read32(popAddress1 + 16);
             uint popTarget1 = Memory.Read32(popAddress1 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress1, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress1, 6, false);
             ctx.R13 = framePointer1 + 24;
-            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget1, isThumb: (popTarget1 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget1, (popTarget1 & 1) != 0);
             // The popped value normally equals the caller's return address. Any other value means
             // the stack was rewritten during an unwind. Targets on a resume label re-enter there.
             // A target that lies inside this routine but on no label raises JumpError; the check
@@ -232,7 +232,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
             return;
         Loc_020B1526:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 4, true);
             // Loads the object saved at [sp+4], then the word at its first field, and calls the
             // entry 24 bytes into that table. This is an indirect call, so the target is resolved
             // at run time.
@@ -241,7 +241,7 @@ public static partial class Funcs
             ctx.R1 = Word(ctx.R1 + 24);
             uint callTarget1 = ctx.R1;
             ctx.R14 = 34280751u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget1, isThumb: (callTarget1 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget1, (callTarget1 & 1) != 0);
             ctx.R14 = 34280751u;
             Recomp.LookupFunc(callTarget1)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34280750u))
@@ -249,17 +249,17 @@ public static partial class Funcs
                 return;
             }
         Loc_020B152E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 2, true);
             uint lookupResult = ctx.R0;
             ctx.Z = lookupResult == 0;
             // A nonzero result continues the main path. Zero reports failure with a different
             // constant and returns through the shared epilogue.
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34280764u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34280764u, true);
                 goto Loc_020B153C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34280864u);
             ctx.R1 = 34647305u;
             uint objectValue2 = ctx.R5;
@@ -270,7 +270,7 @@ public static partial class Funcs
             ctx.C = objectArg2 < objectValue2;
             ctx.V = (int)((objectValue2 ^ objectArg2) & (objectOffset2 ^ objectArg2)) < 0;
             ctx.R0 = objectArg2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
             ctx.R14 = 34280763u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280762u);
             Funcs.FUN_020A5B64(ctx);
@@ -280,7 +280,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B153A:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280736u, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280736u, 1, true);
             uint framePointer2 = ctx.R13;
             uint popAddress2 = framePointer2;
             ctx.R2 = Memory.Read32(popAddress2);
@@ -289,9 +289,9 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(popAddress2 + 12);
             ctx.R6 = Memory.Read32(popAddress2 + 16);
             uint popTarget2 = Memory.Read32(popAddress2 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress2, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress2, 6, false);
             ctx.R13 = framePointer2 + 24;
-            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget2, isThumb: (popTarget2 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget2, (popTarget2 & 1) != 0);
             if ((popTarget2 & 0xFFFFFFFEu) != returnTarget)
             {
                 switch (popTarget2 & 0xFFFFFFFEu)
@@ -326,7 +326,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
             return;
         Loc_020B153C:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 2, isThumb: true) + CPUTiming.FetchCycles(34280768u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 2, true) + CPUTiming.FetchCycles(34280768u, 3, true);
             uint objectValue3 = ctx.R5;
             uint objectOffset3 = 0u;
             uint objectArg3 = objectValue3 + objectOffset3;
@@ -340,7 +340,7 @@ public static partial class Funcs
             ctx.Z = mode == 0;
             ctx.R1 = mode;
             ctx.R2 = ctx.R13;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34230400u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34230400u, true);
             ctx.R14 = 34280775u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280774u);
             Funcs.FUN_020A5080(ctx);
@@ -350,7 +350,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1546:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, true);
             // Calls the table entry 16 bytes in on the same object. Its result in R0 serves as the
             // upper limit for the count.
             ctx.R0 = Word(ctx.R13 + 4);
@@ -358,7 +358,7 @@ public static partial class Funcs
             ctx.R1 = Word(ctx.R1 + 16);
             uint callTarget2 = ctx.R1;
             ctx.R14 = 34280783u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget2, isThumb: (callTarget2 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget2, (callTarget2 & 1) != 0);
             ctx.R14 = 34280783u;
             Recomp.LookupFunc(callTarget2)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34280782u))
@@ -366,7 +366,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B154E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, true);
             ctx.R1 = Word(ctx.R13);
             ctx.R4 = ctx.R1;
             uint storedValue = ctx.R1;
@@ -382,16 +382,16 @@ public static partial class Funcs
             // second call's result.
             if (ctx.Z || ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34280804u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34280804u, true);
                 goto Loc_020B1564;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 4, true);
             ctx.R0 = Word(ctx.R13 + 4);
             ctx.R1 = Word(ctx.R0);
             ctx.R1 = Word(ctx.R1 + 16);
             uint callTarget3 = ctx.R1;
             ctx.R14 = 34280799u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget3, isThumb: (callTarget3 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget3, (callTarget3 & 1) != 0);
             ctx.R14 = 34280799u;
             Recomp.LookupFunc(callTarget3)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34280798u))
@@ -399,12 +399,12 @@ public static partial class Funcs
                 return;
             }
         Loc_020B155E:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 1, isThumb: true) + CPUTiming.FetchCycles(34280800u, 2, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280768u, 1, true) + CPUTiming.FetchCycles(34280800u, 2, true);
             ctx.R4 = ctx.R0;
             ctx.R1 = ctx.R4;
             Memory.Write32(ctx.R13, ctx.R4);
         Loc_020B1564:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 3, true);
             // The result of this call is kept in R6 and passed to the next two calls.
             uint objectValue4 = ctx.R5;
             uint objectOffset4 = 0u;
@@ -414,7 +414,7 @@ public static partial class Funcs
             ctx.C = objectArg4 < objectValue4;
             ctx.V = (int)((objectValue4 ^ objectArg4) & (objectOffset4 ^ objectArg4)) < 0;
             ctx.R0 = objectArg4;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233920u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233920u, true);
             ctx.R14 = 34280811u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280810u);
             Funcs.FUN_020A5E40(ctx);
@@ -424,7 +424,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B156A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 7, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 7, true);
             // Calls the object's first table entry with R0 = object, R1 = R6 and R2 = the count.
             // Its result replaces R4.
             ctx.R6 = ctx.R0;
@@ -442,7 +442,7 @@ public static partial class Funcs
             ctx.R3 = Word(ctx.R3);
             uint callTarget4 = ctx.R3;
             ctx.R14 = 34280825u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget4, isThumb: (callTarget4 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(callTarget4, (callTarget4 & 1) != 0);
             ctx.R14 = 34280825u;
             Recomp.LookupFunc(callTarget4)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34280824u))
@@ -450,7 +450,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1578:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 3, true);
             ctx.R4 = ctx.R0;
             uint readCount = ctx.R4;
             uint readCompared = 0u;
@@ -462,10 +462,10 @@ public static partial class Funcs
             // third failure report.
             if (!ctx.Z && ctx.N == ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(34280840u, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(34280840u, true);
                 goto Loc_020B1588;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 1, isThumb: true) + CPUTiming.FetchCycles(34280832u, 3, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280800u, 1, true) + CPUTiming.FetchCycles(34280832u, 3, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34280868u);
             ctx.R1 = 34647327u;
             uint objectValue5 = ctx.R5;
@@ -476,7 +476,7 @@ public static partial class Funcs
             ctx.C = objectArg5 < objectValue5;
             ctx.V = (int)((objectValue5 ^ objectArg5) & (objectOffset5 ^ objectArg5)) < 0;
             ctx.R0 = objectArg5;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34233188u, true);
             ctx.R14 = 34280839u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280838u);
             Funcs.FUN_020A5B64(ctx);
@@ -486,7 +486,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1586:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280832u, 1, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280832u, 1, true);
             uint framePointer3 = ctx.R13;
             uint popAddress3 = framePointer3;
             ctx.R2 = Memory.Read32(popAddress3);
@@ -495,9 +495,9 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(popAddress3 + 12);
             ctx.R6 = Memory.Read32(popAddress3 + 16);
             uint popTarget3 = Memory.Read32(popAddress3 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress3, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress3, 6, false);
             ctx.R13 = framePointer3 + 24;
-            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget3, isThumb: (popTarget3 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget3, (popTarget3 & 1) != 0);
             if ((popTarget3 & 0xFFFFFFFEu) != returnTarget)
             {
                 switch (popTarget3 & 0xFFFFFFFEu)
@@ -532,7 +532,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
             return;
         Loc_020B1588:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280832u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280832u, 4, true);
             // R0 here is the object and R1 the result count from the call at table entry 0.
             ctx.R0 = ctx.R5;
             uint sizeValue2 = ctx.R4;
@@ -543,7 +543,7 @@ public static partial class Funcs
             ctx.C = sizeArg2 < sizeValue2;
             ctx.V = (int)((sizeValue2 ^ sizeArg2) & (sizeOffset2 ^ sizeArg2)) < 0;
             ctx.R1 = sizeArg2;
-            Scheduler.Cycles += CPUTiming.JumpCycles(34277556u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34277556u, true);
             ctx.R14 = 34280849u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280848u);
             Funcs.FUN_020B08B4(ctx);
@@ -553,7 +553,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1590:
-            Scheduler.Cycles += CPUTiming.FetchCycles(34280832u, 4, isThumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34280832u, 4, true);
             // R0 is left as whatever the previous call returned. R1 and R2 carry R6 and the count
             // into this call.
             ctx.R1 = ctx.R6;
@@ -565,7 +565,7 @@ public static partial class Funcs
             ctx.C = sizeArg3 < sizeValue3;
             ctx.V = (int)((sizeValue3 ^ sizeArg3) & (sizeOffset3 ^ sizeArg3)) < 0;
             ctx.R2 = sizeArg3;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33612904u, isThumb: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33612904u, true);
             ctx.R14 = 34280857u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34280856u);
             Funcs.FUN_0200E468(ctx);
@@ -575,7 +575,7 @@ public static partial class Funcs
                 return;
             }
         Loc_020B1598:
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280832u, 2, isThumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34280832u, 2, true);
             // Success path: loads 1 into R0 and then pops the frame. R2–R6 come back as the caller
             // had them.
             uint resultValue = 1u;
@@ -590,9 +590,9 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(popAddress4 + 12);
             ctx.R6 = Memory.Read32(popAddress4 + 16);
             uint popTarget4 = Memory.Read32(popAddress4 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress4, 6, isThumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress4, 6, false);
             ctx.R13 = framePointer4 + 24;
-            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget4, isThumb: (popTarget4 & 1) != 0);
+            Scheduler.Cycles += CPUTiming.JumpCycles(popTarget4, (popTarget4 & 1) != 0);
             if ((popTarget4 & 0xFFFFFFFEu) != returnTarget)
             {
                 switch (popTarget4 & 0xFFFFFFFEu)

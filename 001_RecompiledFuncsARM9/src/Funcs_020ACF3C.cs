@@ -56,7 +56,7 @@ public static partial class Funcs
             }
             // Charge the fetch cycles for the prologue block before the event check, so pending
             // events see the cycles already spent.
-            Scheduler.Cycles += FetchCycles(34262816u, 2, preIncrement: true) + FetchCycles(34262848u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262816u, 2, true) + FetchCycles(34262848u, 6, true);
             NoteBlock(ctx, 34262844u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 34262844u);
             // Push R1 to R7 and R14 as eight words, lowest register at the lowest address. For
@@ -99,7 +99,7 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34262892u, true);
                 goto L1;
             }
-            Scheduler.Cycles += FetchCycles(34262848u, 1, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262848u, 1, true);
             // After greater-than has failed, N equal to V can only mean equal. That value is the
             // one special case that calls FUN_020A4174 and returns straight away.
             if (ctx.N == ctx.V)
@@ -107,7 +107,7 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34262916u, true);
                 goto L3;
             }
-            Scheduler.Cycles += FetchCycles(34262848u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262848u, 3, true);
             Scheduler.Cycles += ReadWordCycles(34263132u);
             ctx.R1 = 16777224u;
             uint lcmp = (uint)ctx.R0;
@@ -124,18 +124,18 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(34262848u, 1, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262848u, 1, true);
                 if (ctx.Z == true)
                 {
                     Scheduler.Cycles += JumpCycles(34262972u, true);
                     goto L10;
                 }
-                Scheduler.Cycles += FetchCycles(34262848u, 1, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262848u, 1, true);
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
         L0:
-            Scheduler.Cycles += FetchCycles(34262848u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262848u, 3, true);
             Scheduler.Cycles += ReadWordCycles(34263136u);
             ctx.R2 = 83886084u;
             uint lkcmp = (uint)ctx.R0;
@@ -150,7 +150,7 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
-            Scheduler.Cycles += FetchCycles(34262848u, 1, preIncrement: true) + FetchCycles(34262880u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262848u, 1, true) + FetchCycles(34262880u, 2, true);
             // R1 becomes 83886082, the low end of the three codes 83886082 to 83886084 handled
             // here. Anything below it goes to L16.
             ctx.R1 = ctx.R2 - 2u;
@@ -165,13 +165,13 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
-            Scheduler.Cycles += FetchCycles(34262880u, 1, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262880u, 1, true);
             if (ctx.Z == true)
             {
                 Scheduler.Cycles += JumpCycles(34262954u, true);
                 goto L8;
             }
-            Scheduler.Cycles += FetchCycles(34262880u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262880u, 2, true);
             // Only Z is updated here, as the code takes it from the subtraction. By now the code
             // lies in 83886083 to 83886084, and only 83886084 goes on to L5. The value 83886083
             // goes to L16.
@@ -182,11 +182,11 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34262924u, true);
                 goto L5;
             }
-            Scheduler.Cycles += FetchCycles(34262880u, 1, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262880u, 1, true);
             Scheduler.Cycles += JumpCycles(34263040u, true);
             goto L16;
         L1:
-            Scheduler.Cycles += FetchCycles(34262880u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262880u, 3, true);
             Scheduler.Cycles += ReadWordCycles(34263140u);
             ctx.R1 = 167772288u;
             uint ln = (uint)ctx.R0;
@@ -203,13 +203,13 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(34262880u, 1, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262880u, 1, true);
                 if (ctx.N == ctx.V)
                 {
                     Scheduler.Cycles += JumpCycles(34262998u, true);
                     goto L13;
                 }
-                Scheduler.Cycles += FetchCycles(34262880u, 3, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262880u, 3, true);
                 // R1 becomes 167772192. A code equal to that also goes to L13. Every other code in
                 // this band goes to L16.
                 ctx.R1 = ctx.R1 - 96u;
@@ -220,12 +220,12 @@ public static partial class Funcs
                     Scheduler.Cycles += JumpCycles(34262998u, true);
                     goto L13;
                 }
-                Scheduler.Cycles += FetchCycles(34262880u, 1, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262880u, 1, true);
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
         L2:
-            Scheduler.Cycles += FetchCycles(34262880u, 2, preIncrement: true) + FetchCycles(34262912u, 1, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262880u, 2, true) + FetchCycles(34262912u, 1, true);
             Scheduler.Cycles += ReadWordCycles(34263144u);
             ctx.R1 = 167804928u;
             uint lj = (uint)ctx.R0;
@@ -237,11 +237,11 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34262998u, true);
                 goto L13;
             }
-            Scheduler.Cycles += FetchCycles(34262912u, 1, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262912u, 1, true);
             Scheduler.Cycles += JumpCycles(34263040u, true);
             goto L16;
         L3:
-            Scheduler.Cycles += FetchCycles(34262912u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262912u, 3, true);
             // Adding zero copies R6 into R0, sets N and Z from it, and always clears C and V,
             // because the sum equals the operand. The same pattern recurs below wherever a
             // register is moved with flags set.
@@ -269,7 +269,7 @@ public static partial class Funcs
         // Epilogue for the single-call path at L3. It pops the eight words pushed in the prologue
         // and undoes the 32-byte SP adjustment.
         L4:
-            Scheduler.Cycles += 1 + FetchCycles(34262912u, 1, preIncrement: true);
+            Scheduler.Cycles += 1 + FetchCycles(34262912u, 1, true);
             uint lp = (uint)ctx.R13;
             uint ad = lp;
             ctx.R1 = (uint)Memory.Read32(ad);
@@ -329,7 +329,7 @@ public static partial class Funcs
         // R0 is the word at R5+140 and R1 is 51, then FUN_020ABB5C is called. L8 repeats this with
         // 51, L11 with 6 and L16 with 24.
         L5:
-            Scheduler.Cycles += FetchCycles(34262912u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262912u, 6, true);
             uint lac = (uint)ctx.R5;
             uint rac = (uint)140u;
             uint sumac = lac + rac;
@@ -351,7 +351,7 @@ public static partial class Funcs
                 return;
             }
         L6:
-            Scheduler.Cycles += FetchCycles(34262912u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262912u, 4, true);
             uint lad = (uint)ctx.R0;
             uint rad = (uint)0u;
             uint sumad = lad + rad;
@@ -372,7 +372,7 @@ public static partial class Funcs
                 return;
             }
         L7:
-            Scheduler.Cycles += FetchCycles(34262944u, 5, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262944u, 5, true);
             // The two result registers of FUN_02018244 move to R2 and R3 as arguments for the
             // shared call at L19.
             ctx.R2 = (uint)ctx.R0;
@@ -390,7 +390,7 @@ public static partial class Funcs
             Scheduler.Cycles += JumpCycles(34263068u, true);
             goto L19;
         L8:
-            Scheduler.Cycles += FetchCycles(34262944u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262944u, 6, true);
             uint laf = (uint)ctx.R5;
             uint raf = (uint)140u;
             uint sumaf = laf + raf;
@@ -412,7 +412,7 @@ public static partial class Funcs
                 return;
             }
         L9:
-            Scheduler.Cycles += FetchCycles(34262944u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262944u, 3, true);
             Scheduler.Cycles += ReadWordCycles(34263152u);
             ctx.R1 = 34644475u;
             // R2 is the word at R4+4, read after R1 is set.
@@ -420,7 +420,7 @@ public static partial class Funcs
             Scheduler.Cycles += JumpCycles(34263068u, true);
             goto L19;
         L10:
-            Scheduler.Cycles += FetchCycles(34262944u, 2, preIncrement: true) + FetchCycles(34262976u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262944u, 2, true) + FetchCycles(34262976u, 2, true);
             // From here R4 no longer points to the object. It becomes 34644478 when the word at
             // R4+4 is nonzero and 34644483 when it is zero. L12 then passes R4 as R1.
             ctx.R0 = Word(ctx.R4 + 4u);
@@ -434,12 +434,12 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += FetchCycles(34262976u, 1, preIncrement: true);
+                Scheduler.Cycles += FetchCycles(34262976u, 1, true);
                 Scheduler.Cycles += ReadWordCycles(34263160u);
                 ctx.R4 = 34644483u;
             }
         L11:
-            Scheduler.Cycles += FetchCycles(34262976u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262976u, 6, true);
             uint lag = (uint)ctx.R5;
             uint rag = (uint)140u;
             uint sumag = lag + rag;
@@ -461,7 +461,7 @@ public static partial class Funcs
                 return;
             }
         L12:
-            Scheduler.Cycles += FetchCycles(34262976u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262976u, 2, true);
             uint lah = (uint)ctx.R4;
             uint rah = (uint)0u;
             uint sumah = lah + rah;
@@ -473,7 +473,7 @@ public static partial class Funcs
             Scheduler.Cycles += JumpCycles(34263068u, true);
             goto L19;
         L13:
-            Scheduler.Cycles += FetchCycles(34262976u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262976u, 4, true);
             // Two loads: the word at R4+4, then the word 24 bytes past it. If that second word is
             // zero, go to L16 without calling FUN_020B0008.
             ctx.R0 = Word(ctx.R4 + 4u);
@@ -485,7 +485,7 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
-            Scheduler.Cycles += FetchCycles(34262976u, 1, preIncrement: true) + FetchCycles(34263008u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34262976u, 1, true) + FetchCycles(34263008u, 3, true);
             ctx.R0 = (uint)ctx.R5;
             uint law = (uint)ctx.R4;
             uint raw = (uint)0u;
@@ -505,7 +505,7 @@ public static partial class Funcs
                 return;
             }
         L14:
-            Scheduler.Cycles += FetchCycles(34263008u, 7, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263008u, 7, true);
             ctx.R1 = Word(ctx.R4 + 4u);
             uint lai = (uint)ctx.R5;
             uint rai = (uint)0u;
@@ -531,7 +531,7 @@ public static partial class Funcs
                 return;
             }
         L15:
-            Scheduler.Cycles += FetchCycles(34263008u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263008u, 2, true);
             // A zero result goes to L16. Otherwise the word at R6 is compared with the first
             // threshold. When they are equal, the routine returns at L25 without the L16 to L24
             // calls.
@@ -542,7 +542,7 @@ public static partial class Funcs
                 Scheduler.Cycles += JumpCycles(34263040u, true);
                 goto L16;
             }
-            Scheduler.Cycles += FetchCycles(34263008u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263008u, 4, true);
             ctx.R1 = Word(ctx.R6);
             Scheduler.Cycles += ReadWordCycles(34263128u);
             ctx.R0 = 134217744u;
@@ -561,7 +561,7 @@ public static partial class Funcs
         // L16 is the common fallback that every unmatched code reaches. L15 also falls into it
         // when the word at R6 differs from the threshold.
         L16:
-            Scheduler.Cycles += FetchCycles(34263040u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263040u, 6, true);
             uint laj = (uint)ctx.R5;
             uint raj = (uint)140u;
             uint sumaj = laj + raj;
@@ -583,7 +583,7 @@ public static partial class Funcs
                 return;
             }
         L17:
-            Scheduler.Cycles += FetchCycles(34263040u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263040u, 4, true);
             // R7 keeps the FUN_020ABB5C result across the FUN_020A8D40 call, where R0 is R4.
             ctx.R7 = (uint)ctx.R0;
             uint laj2 = (uint)ctx.R4;
@@ -604,7 +604,7 @@ public static partial class Funcs
                 return;
             }
         L18:
-            Scheduler.Cycles += FetchCycles(34263040u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263040u, 4, true);
             // Arguments for L19: R0 is the saved R7, R1 is 34644489, R2 is the FUN_020A8D40 result
             // and R3 is the word at R4+4.
             ctx.R2 = (uint)ctx.R0;
@@ -622,7 +622,7 @@ public static partial class Funcs
         // Shared call to FUN_0200FBC4. Each path arrives with R0 to R3 already set, so its setup
         // must stay just before the jump here.
         L19:
-            Scheduler.Cycles += FetchCycles(34263040u, 2, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263040u, 2, true);
             Scheduler.Cycles += JumpCycles(33618884u, true);
             ctx.R14 = 34263073u;
             PushActiveCall(34263072u);
@@ -633,7 +633,7 @@ public static partial class Funcs
                 return;
             }
         L20:
-            Scheduler.Cycles += FetchCycles(34263072u, 8, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263072u, 8, true);
             ctx.R0 = (uint)ctx.R5;
             ctx.R0 = ctx.R0 + 140u;
             // R4 becomes all bits set, which is -1. It is passed to FUN_020ABB5C here and as R2 to
@@ -659,7 +659,7 @@ public static partial class Funcs
                 return;
             }
         L21:
-            Scheduler.Cycles += FetchCycles(34263072u, 6, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263072u, 6, true);
             // R5 is advanced by 140 for good, so R5 now points at the field rather than the base.
             ctx.R5 = ctx.R5 + 140u;
             ctx.R1 = (uint)ctx.R0;
@@ -682,7 +682,7 @@ public static partial class Funcs
                 return;
             }
         L22:
-            Scheduler.Cycles += FetchCycles(34263072u, 2, preIncrement: true) + FetchCycles(34263104u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263072u, 2, true) + FetchCycles(34263104u, 3, true);
             // R4 becomes SP+4, inside this routine's own frame. It is then passed to FUN_020A410C,
             // FUN_020A4174 and FUN_020A414C in turn, so those three calls share one stack area.
             ctx.R4 = ctx.R13 + 4u;
@@ -705,7 +705,7 @@ public static partial class Funcs
                 return;
             }
         L23:
-            Scheduler.Cycles += FetchCycles(34263104u, 4, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263104u, 4, true);
             ctx.R0 = (uint)ctx.R6;
             uint lan = (uint)ctx.R4;
             uint ran = (uint)0u;
@@ -725,7 +725,7 @@ public static partial class Funcs
                 return;
             }
         L24:
-            Scheduler.Cycles += FetchCycles(34263104u, 3, preIncrement: true);
+            Scheduler.Cycles += FetchCycles(34263104u, 3, true);
             uint lar = (uint)ctx.R4;
             uint rar = (uint)0u;
             uint sumar = lar + rar;
@@ -749,7 +749,7 @@ public static partial class Funcs
             {
                 // Same epilogue as L4. A return from FUN_020A414C and the early exit from L15 both
                 // arrive here.
-                Scheduler.Cycles += 1 + FetchCycles(34263104u, 1, preIncrement: true);
+                Scheduler.Cycles += 1 + FetchCycles(34263104u, 1, true);
                 uint lao = (uint)ctx.R13;
                 uint az = lao;
                 ctx.R1 = (uint)Memory.Read32(az);

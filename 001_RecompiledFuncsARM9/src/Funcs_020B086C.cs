@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9
 
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_020B086C(RecompContext ctx)
             {
@@ -46,7 +46,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(sp4268 + 8u, ctx.R4);
                 Memory.Write32(sp4268 + 0xCu, ctx.R14);
                 // The four stores are sequential, so the rate charged per access is reduced here.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp4268, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp4268, 4, true);
                 ctx.R13 = sp4272 - 0x10u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34277516u);
                 ctx.R3 = 2147483650u;
@@ -109,7 +109,7 @@ L_FUN_020B08B8:
                     ctx.R3 = Memory.Read32(popAddr + 4u);
                     ctx.R4 = Memory.Read32(popAddr + 8u);
                     uint target = Memory.Read32(popAddr + 0xCu);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                     ctx.R13 = spPop + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                     // Returning to the caller is the usual case. A target inside this routine is
@@ -152,7 +152,7 @@ L_FUN_020B08C2:
                     ctx.R3 = Memory.Read32(popAddr + 4u);
                     ctx.R4 = Memory.Read32(popAddr + 8u);
                     uint target = Memory.Read32(popAddr + 0xCu);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                     ctx.R13 = spPop + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                     if ((target & ~1u) != ret)

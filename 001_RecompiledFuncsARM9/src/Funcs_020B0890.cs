@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9
 
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_020B0890(RecompContext ctx)
             {
@@ -47,7 +47,7 @@ namespace RecompiledFuncs.ARM9
                 // the epilogue reloads R3 from whatever was left there.
                 Memory.Write32(sp4268, ctx.R3);
                 Memory.Write32(sp4268 + 4u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp4268, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(sp4268, 2, true);
                 ctx.R13 = sp4272 - 0x8u;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(34277552u);
                 ctx.R3 = 2147483650u;
@@ -95,7 +95,7 @@ L_FUN_020B08DA:
                     uint popAddr = spPop;
                     ctx.R3 = Memory.Read32(popAddr);
                     uint target = Memory.Read32(popAddr + 4u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                     ctx.R13 = spPop + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                     // Returning to the caller is the usual case. Targets matching a label here
@@ -149,7 +149,7 @@ L_FUN_020B08EC:
                     uint popAddr = spPop;
                     ctx.R3 = Memory.Read32(popAddr);
                     uint target = Memory.Read32(popAddr + 4u);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                     ctx.R13 = spPop + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                     if ((target & ~1u) != ret)

@@ -29,11 +29,11 @@ Recomp.NoteEntry(0x020CBE40);
                 if (Recomp.TakePendingResume(0x020CBE52))
                     goto L_020CBE52;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 4, isCode32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 4, true);
             Recomp.NoteBlock(ctx, 0x020CBE40);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020CBE40);
-            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 16; ctx.R13 = _oldSP - 16; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 4, isCode32: true); }
+            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 16; ctx.R13 = _oldSP - 16; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 4, true); }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020CBE5C);
             // R4 is the table base, R5 the entry index (0 to 31) and R6 the 24-byte stride.
             ctx.R4 = 35305756u; // 0x021AB91C
@@ -42,7 +42,7 @@ Recomp.NoteEntry(0x020CBE40);
 
             L_020CBE48:
             // Block 1
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 5, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 5, true);
             Recomp.NoteBlock(ctx, 0x020CBE48);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -66,7 +66,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 5, isCode32: true);
                 ctx.V = (int)((_r0 ^ _result) & (_r1 ^ _result)) < 0;
                 ctx.R0 = _result;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBD78, isCode32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBD78, true);
             // The return address has its low bit set; resume and return checks mask it off and see
             // 0x020CBE52.
             ctx.R14 = 0x020CBE53u;
@@ -80,7 +80,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 5, isCode32: true);
 
             L_020CBE52:
             // Block 2
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 3, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 3, true);
             ctx.R5 = ctx.R5 + 1;
             {
                 uint _r0 = ctx.R5;
@@ -97,13 +97,13 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE40, 3, isCode32: true);
             // if it points inside this function, or is followed as an indirect tail jump.
             if (ctx.N != ctx.V)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE48, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE48, true);
                 goto L_020CBE48;
             }
 
             // Block 3
-Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBE40, 1, isCode32: true);
-            { uint _v = ctx.R13; uint _base = _v; ctx.R4 = NTRModern.ARM9.Memory.Read32(_base); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 8); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 4, isCode32: false); ctx.R13 = _v + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, isCode32: (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE48u) goto L_020CBE48; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE42u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE40", 0x020CBE58u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBE40, 1, true);
+            { uint _v = ctx.R13; uint _base = _v; ctx.R4 = NTRModern.ARM9.Memory.Read32(_base); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 8); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 4, false); ctx.R13 = _v + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE48u) goto L_020CBE48; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE42u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE40", 0x020CBE58u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
         }
     }
 }

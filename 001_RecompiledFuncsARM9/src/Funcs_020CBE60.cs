@@ -22,7 +22,7 @@ Recomp.NoteEntry(0x020CBE60);
                 if (Recomp.TakePendingResume(0x020CBE70))
                     goto L_020CBE70;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, isCode32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, true);
             Recomp.NoteBlock(ctx, 0x020CBE60);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020CBE60);
@@ -42,11 +42,11 @@ Recomp.NoteEntry(0x020CBE60);
             // Only Z decides this branch; the compare does not write N.
             if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE70, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE70, true);
                 goto L_020CBE70;
             }
             // Block 1
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020CBE7C);
             ctx.R1 = 35305756u; // 0x021AB91C
             ctx.R0 = 0x00000010u;
@@ -59,7 +59,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, isCode32: true);
             // return that follows goes through R14; a target inside this function other than
             // 0x020CBE70 raises a jump error.
             ctx.R0 = (uint)(sbyte)NTRModern.ARM9.Memory.Read8(ctx.R1 + ctx.R0);
-            { uint _v = ctx.R14; uint _pcTarget = _v; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, isCode32: (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE70u) goto L_020CBE70; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE62u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE60", 0x020CBE6Eu, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { uint _v = ctx.R14; uint _pcTarget = _v; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE70u) goto L_020CBE70; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE62u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE60", 0x020CBE6Eu, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
 
             // The loop exists only so the return stub can re-enter this block with continue when
             // R14 points at 0x020CBE70; otherwise break ends it after one pass.
@@ -67,7 +67,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 4, isCode32: true);
             while (true)
             {
             // Block 2
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 3, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 3, true);
             ctx.R0 = 0x00000000u;
             {
                 uint _r0 = ctx.R0;
@@ -77,7 +77,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE60, 3, isCode32: true);
                 ctx.Z = _result == 0;
                 ctx.R0 = _result;
             }
-            { uint _v = ctx.R14; uint _pcTarget = _v; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, isCode32: (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE70u) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE62u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE60", 0x020CBE74u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+            { uint _v = ctx.R14; uint _pcTarget = _v; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE70u) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE62u < 0x1Eu) throw Recomp.JumpError("FUN_020CBE60", 0x020CBE74u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
             break; }
         }
     }

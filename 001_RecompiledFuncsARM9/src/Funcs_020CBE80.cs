@@ -30,11 +30,11 @@ Recomp.NoteEntry(0x020CBE80);
                 if (Recomp.TakePendingResume(0x020CBEAC))
                     goto L_020CBEAC;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 4, isCode32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 4, true);
             Recomp.NoteBlock(ctx, 0x020CBE80);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020CBE80);
-            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 24; ctx.R13 = _oldSP - 24; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R3); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 16, ctx.R7); NTRModern.ARM9.Memory.Write32(_spBase + 20, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 6, isCode32: true); }
+            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 24; ctx.R13 = _oldSP - 24; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R3); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 16, ctx.R7); NTRModern.ARM9.Memory.Write32(_spBase + 20, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 6, true); }
             // R7 keeps the caller's R0 for every call; R4 is the index and R6 the bit-0 mask.
             ctx.R7 = ctx.R0;
             ctx.R4 = 0x00000002u;
@@ -42,7 +42,7 @@ Recomp.NoteEntry(0x020CBE80);
 
             L_020CBE88:
             // Block 1
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 9, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 9, true);
             Recomp.NoteBlock(ctx, 0x020CBE88);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -73,11 +73,11 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 9, isCode32: true);
             ctx.R0 = ctx.R0 >> 31;
             { uint _v = ctx.R0; ctx.Z = _v == 0; } if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEAC, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEAC, true);
                 goto L_020CBEAC;
             }
             // Block 2
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 3, isCode32: true) + CPUTiming.FetchCycles(0x020CBEA0, 1, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 3, true) + CPUTiming.FetchCycles(0x020CBEA0, 1, true);
             ctx.R0 = ctx.R5;
             {
                 uint _r0 = ctx.R7;
@@ -89,7 +89,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 3, isCode32: true) + CPUTi
                 ctx.V = (int)((_r0 ^ _result) & (_r1 ^ _result)) < 0;
                 ctx.R1 = _result;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F8D0u, isCode32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F8D0u, true);
             ctx.R14 = 0x020CBEA3u;
             // If an unwind inside FUN_0201F8D0 cannot resume at 0x020CBEA2, this function returns
             // at once, before its epilogue runs.
@@ -101,7 +101,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBE80, 3, isCode32: true) + CPUTi
 
             L_020CBEA2:
             // Block 3
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 5, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 5, true);
             // The halfword is read again after the call, so any changes FUN_0201F8D0 made to it
             // are kept.
             ctx.R1 = Loads.Halfword(ctx.R5 + 20);
@@ -128,7 +128,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 5, isCode32: true);
             while (true)
             {
                 // Block 4
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 3, isCode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 3, true);
                 ctx.R4 = ctx.R4 + 1;
                 {
                     uint _r0 = ctx.R4;
@@ -142,13 +142,13 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 5, isCode32: true);
                 // Signed less-than against 32, so the last index handled is 31.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE88, isCode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBE88, true);
                     goto L_020CBE88;
                 }
 
                 // Block 5
-Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBEA0, 1, isCode32: true);
-                { uint _v = ctx.R13; uint _base = _v; ctx.R3 = NTRModern.ARM9.Memory.Read32(_base); ctx.R4 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 8); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 12); ctx.R7 = NTRModern.ARM9.Memory.Read32(_base + 16); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 6, isCode32: false); ctx.R13 = _v + 24; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, isCode32: (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE88u) goto L_020CBE88; if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEACu) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE82u < 0x36u) throw Recomp.JumpError("FUN_020CBE80", 0x020CBEB2u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBEA0, 1, true);
+                { uint _v = ctx.R13; uint _base = _v; ctx.R3 = NTRModern.ARM9.Memory.Read32(_base); ctx.R4 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 8); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 12); ctx.R7 = NTRModern.ARM9.Memory.Read32(_base + 16); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 6, false); ctx.R13 = _v + 24; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBE88u) goto L_020CBE88; if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEACu) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBE82u < 0x36u) throw Recomp.JumpError("FUN_020CBE80", 0x020CBEB2u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
                 break; }
         }
     }

@@ -32,11 +32,11 @@ Recomp.NoteEntry(0x020CBEB8);
                 if (Recomp.TakePendingResume(0x020CBEFE))
                     goto L_020CBEFE;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 4, isCode32: true) + CPUTiming.FetchCycles(0x020CBEC0, 4, isCode32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEA0, 4, true) + CPUTiming.FetchCycles(0x020CBEC0, 4, true);
             Recomp.NoteBlock(ctx, 0x020CBEB8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 Recomp.HandleEvents(ctx, 0x020CBEB8);
-            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 32; ctx.R13 = _oldSP - 32; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R1); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R2); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R3); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 16, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 20, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 24, ctx.R7); NTRModern.ARM9.Memory.Write32(_spBase + 28, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 8, isCode32: true); }
+            { uint _oldSP = ctx.R13; uint _spBase = _oldSP - 32; ctx.R13 = _oldSP - 32; NTRModern.ARM9.Memory.Write32(_spBase, ctx.R1); NTRModern.ARM9.Memory.Write32(_spBase + 4, ctx.R2); NTRModern.ARM9.Memory.Write32(_spBase + 8, ctx.R3); NTRModern.ARM9.Memory.Write32(_spBase + 12, ctx.R4); NTRModern.ARM9.Memory.Write32(_spBase + 16, ctx.R5); NTRModern.ARM9.Memory.Write32(_spBase + 20, ctx.R6); NTRModern.ARM9.Memory.Write32(_spBase + 24, ctx.R7); NTRModern.ARM9.Memory.Write32(_spBase + 28, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase, 8, true); }
             ctx.R7 = ctx.R0;
             {
                 // Shifting left 16 and then arithmetic right 16 sign-extends the low half of R2.
@@ -61,7 +61,7 @@ Recomp.NoteEntry(0x020CBEB8);
 
             L_020CBEC8:
             // Block 1
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 9, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 9, true);
             Recomp.NoteBlock(ctx, 0x020CBEC8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -89,11 +89,11 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 9, isCode32: true);
             ctx.R0 = ctx.R0 >> 31;
             { uint _v = ctx.R0; ctx.Z = _v == 0; } if (ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, true);
                 goto L_020CBEFE;
             }
             // Block 2
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 3, isCode32: true) + CPUTiming.FetchCycles(0x020CBEE0, 1, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 3, true) + CPUTiming.FetchCycles(0x020CBEE0, 1, true);
             // The compare uses all 32 bits of R7, the unchanged entry R0. A halfword of 0xFFFF at
             // offset 8 reads as 0xFFFFFFFF, so it matches only R0 = 0xFFFFFFFF, not 0x0000FFFF.
             ctx.R0 = 0x00000008u;
@@ -106,11 +106,11 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEC0, 3, isCode32: true) + CPUTi
             }
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, true);
                 goto L_020CBEFE;
             }
             // Block 3
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, true);
             // The second key is the R1 word stored at R13. It is compared unextended against the
             // signed halfword at offset 10, under the same rule as the first key.
             ctx.R0 = 0x0000000Au;
@@ -123,11 +123,11 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, isCode32: true);
             }
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, isCode32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEFE, true);
                 goto L_020CBEFE;
             }
             // Block 4
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 4, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 4, true);
             // R1 for the call is the sign-extended R2 stored at R13 + 4.
             ctx.R1 = Loads.Word(ctx.R13 + 4);
             {
@@ -140,7 +140,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 4, isCode32: true);
                 ctx.V = (int)((_r0 ^ _result) & (_r1 ^ _result)) < 0;
                 ctx.R0 = _result;
             }
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F8D0u, isCode32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x0201F8D0u, true);
             ctx.R14 = 0x020CBEF5u;
             Recomp.PushActiveCall(0x020CBEF4);
             // If an unwind inside FUN_0201F8D0 cannot resume at 0x020CBEF4, this function returns
@@ -152,7 +152,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 4, isCode32: true);
 
             L_020CBEF4:
             // Block 5
-Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, isCode32: true);
+Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, true);
             // The halfword is re-read after the call so the callee's changes survive; clearing bit
             // 0 and ORing in 1 leaves bit 0 set.
             ctx.R1 = Loads.Halfword(ctx.R5 + 20);
@@ -178,7 +178,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, isCode32: true);
             while (true)
             {
                 // Block 6
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 1, isCode32: true) + CPUTiming.FetchCycles(0x020CBF00, 2, isCode32: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 1, true) + CPUTiming.FetchCycles(0x020CBF00, 2, true);
                 ctx.R4 = ctx.R4 + 1;
                 {
                     uint _r0 = ctx.R4;
@@ -192,13 +192,13 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x020CBEE0, 5, isCode32: true);
                 // Signed less-than against 32, so the last index checked is 31.
                 if (ctx.N != ctx.V)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEC8, isCode32: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020CBEC8, true);
                     goto L_020CBEC8;
                 }
 
                 // Block 7
-Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBF00, 1, isCode32: true);
-                { uint _v = ctx.R13; uint _base = _v; ctx.R1 = NTRModern.ARM9.Memory.Read32(_base); ctx.R2 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R3 = NTRModern.ARM9.Memory.Read32(_base + 8); ctx.R4 = NTRModern.ARM9.Memory.Read32(_base + 12); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 16); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 20); ctx.R7 = NTRModern.ARM9.Memory.Read32(_base + 24); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 28); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 8, isCode32: false); ctx.R13 = _v + 32; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, isCode32: (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEC8u) goto L_020CBEC8; if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEFEu) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBEBAu < 0x52u) throw Recomp.JumpError("FUN_020CBEB8", 0x020CBF04u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CBF00, 1, true);
+                { uint _v = ctx.R13; uint _base = _v; ctx.R1 = NTRModern.ARM9.Memory.Read32(_base); ctx.R2 = NTRModern.ARM9.Memory.Read32(_base + 4); ctx.R3 = NTRModern.ARM9.Memory.Read32(_base + 8); ctx.R4 = NTRModern.ARM9.Memory.Read32(_base + 12); ctx.R5 = NTRModern.ARM9.Memory.Read32(_base + 16); ctx.R6 = NTRModern.ARM9.Memory.Read32(_base + 20); ctx.R7 = NTRModern.ARM9.Memory.Read32(_base + 24); uint _pcTarget = NTRModern.ARM9.Memory.Read32(_base + 28); Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 8, false); ctx.R13 = _v + 32; Scheduler.Cycles += CPUTiming.JumpCycles(_pcTarget, (_pcTarget & 1) != 0); if ((_pcTarget & 0xFFFFFFFEu) != r14in) { if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEC8u) goto L_020CBEC8; if ((_pcTarget & 0xFFFFFFFEu) == 0x020CBEFEu) continue; if ((_pcTarget & 0xFFFFFFFEu) - 0x020CBEBAu < 0x52u) throw Recomp.JumpError("FUN_020CBEB8", 0x020CBF04u, _pcTarget); { uint _return = ctx.R14; Recomp.IndirectJump(ctx, _pcTarget); Recomp.TailJump(ctx, _return, r14in); } } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
                 break; }
         }
     }

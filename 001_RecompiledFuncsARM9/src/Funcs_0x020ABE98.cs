@@ -3,8 +3,6 @@ using System.Numerics;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
-using LibRecomp.Types;
-using LibRecomp.Containers;
 using Memory = NTRModern.ARM9.Memory;
 using NTRModern.ARM9;
 

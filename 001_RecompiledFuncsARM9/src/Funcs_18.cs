@@ -34,7 +34,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0200C052u)) goto L_0200C052u;
                 if (Recomp.TakePendingResume(0x0200C058u)) goto L_0200C058u;
             }
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFC0u, size: 2, arm: true) + CPUTiming.FetchCycles(0x0200BFE0u, size: 2, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFC0u, 2, true) + CPUTiming.FetchCycles(0x0200BFE0u, 2, true);
             Recomp.NoteBlock(ctx, 0x0200BFDCu);
             // Due scheduler events run before the frame is pushed.
             if (SchedulerClient.Cycles >= SchedulerClient.NextEvent)
@@ -51,7 +51,7 @@ public static partial class Funcs
             MemoryClient.Write32(temp_r13_0 + 12u, ctx.R14);
             // The saving from storing the four words sequentially is credited back after the
             // stores.
-            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_0, size: 4, arm: true);
+            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_0, 4, true);
             ctx.R13 = temp_sp_2 - 16u;
             // Adding zero copies R0 into R5 and sets N and Z from it. C and V always come out
             // clear.
@@ -63,7 +63,7 @@ public static partial class Funcs
             ctx.C = temp_r0_2 < temp_r0;
             ctx.V = (int)((temp_r0 ^ temp_r0_2) & (temp_r1 ^ temp_r0_2)) < 0;
             ctx.R5 = temp_r0_2;
-            SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33598620u, arm: true);
+            SchedulerClient.Cycles += CPUTiming.JumpCycles(33598620u, true);
             // Bit 0 of the return address marks Thumb state. The call site is pushed so that an
             // unwind can resume at L_0200BFE4u.
             ctx.R14 = 0x0200BFE5u;
@@ -77,7 +77,7 @@ public static partial class Funcs
                 return;
             }
         L_0200BFE4u:
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFE0u, size: 11, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFE0u, 11, true);
             // The base is R0 as returned by FUN_0200AC9C, and the index is the halfword at R5+10
             // scaled by 4. With index 3, R4 is read from base+280 (67<<2 = 268, plus 12) and R1
             // from base+216.
@@ -100,11 +100,11 @@ public static partial class Funcs
             uint temp_r0_4;
             if (ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603584u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603584u, true);
             }
             else
             {
-                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFE0u, size: 3, arm: true);
+                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200BFE0u, 3, true);
                 SchedulerClient.Cycles += CPUTiming.ReadWordCycles(0x0200C060u);
                 ctx.R0 = 0x0200C131u;
                 temp_r1_2 = ctx.R1;
@@ -116,12 +116,12 @@ public static partial class Funcs
                 ctx.V = (int)((temp_r1_2 ^ temp_r1_3) & (temp_r1_2 ^ temp_r0_4)) < 0;
                 if (!ctx.Z)
                 {
-                    SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603672u, arm: true);
+                    SchedulerClient.Cycles += CPUTiming.JumpCycles(33603672u, true);
                     goto L_0200C058u;
                 }
             }
         L_0200C000u:
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, size: 2, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, 2, true);
             uint temp_r0_5 = ctx.R4;
             uint temp_r1_4 = 0u;
             uint temp_r0_6 = temp_r0_5 - temp_r1_4;
@@ -132,10 +132,10 @@ public static partial class Funcs
             // A zero entry pointer ends the routine here, so no write goes through R4 = 0.
             if (ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603672u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603672u, true);
                 goto L_0200C058u;
             }
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, size: 3, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, 3, true);
             // The word at R5+32 must equal R4, otherwise nothing is written.
             ctx.R0 = Loads.Word(ctx.R5 + 32u);
             uint temp_r0_7 = ctx.R4;
@@ -147,11 +147,11 @@ public static partial class Funcs
             ctx.V = (int)((temp_r0_7 ^ temp_r1_5) & (temp_r0_7 ^ temp_r0_8)) < 0;
             if (!ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603672u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603672u, true);
                 goto L_0200C058u;
             }
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, size: 2, arm: true);
-            SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33599476u, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, 2, true);
+            SchedulerClient.Cycles += CPUTiming.JumpCycles(33599476u, true);
             ctx.R14 = 0x0200C00Fu;
             Recomp.PushActiveCall(0x0200C00Eu);
             Funcs.FUN_0200AFF4(ctx);
@@ -161,7 +161,7 @@ public static partial class Funcs
                 return;
             }
         L_0200C00Eu:
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, size: 3, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, 3, true);
             // A nonzero halfword at R5+2 takes the path that compares it against 10. If it is zero
             // and FUN_0200AFF4 returned nonzero, the routine skips to the epilogue.
             ctx.R1 = Loads.Halfword(ctx.R5 + 2u);
@@ -169,11 +169,11 @@ public static partial class Funcs
             ctx.Z = temp_r1_6 == 0u;
             if (!ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603638u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603638u, true);
             }
             else
             {
-                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, size: 2, arm: true);
+                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C000u, 2, true);
                 uint temp_r0_9 = ctx.R0;
                 uint temp_r1_7 = 0u;
                 uint temp_r0_10 = temp_r0_9 - temp_r1_7;
@@ -183,10 +183,10 @@ public static partial class Funcs
                 ctx.V = (int)((temp_r0_9 ^ temp_r1_7) & (temp_r0_9 ^ temp_r0_10)) < 0;
                 if (!ctx.Z)
                 {
-                    SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603672u, arm: true);
+                    SchedulerClient.Cycles += CPUTiming.JumpCycles(33603672u, true);
                     goto L_0200C058u;
                 }
-                SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C000u, size: 4, arm: true) + CPUTiming.FetchCycles(0x0200C020u, size: 11, arm: true);
+                SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C000u, 4, true) + CPUTiming.FetchCycles(0x0200C020u, 11, true);
                 ctx.R0 = Loads.Halfword(ctx.R5 + 26u);
                 SchedulerClient.Cycles += CPUTiming.ReadWordCycles(0x0200C064u);
                 ctx.R1 = 2058u;
@@ -224,7 +224,7 @@ public static partial class Funcs
                 // The return address is popped into a local rather than ctx.R14, so TailJump below
                 // receives the R14 value from before the pop.
                 uint temp_lr = MemoryClient.Read32(temp_r13_2 + 12u);
-                SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_2, size: 4, arm: false);
+                SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_2, 4, false);
                 ctx.R13 = temp_sp_3 + 16u;
                 SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr, (temp_lr & 1u) != 0u);
                 if ((temp_lr & 0xFFFFFFFEu) == function_lr)
@@ -278,7 +278,7 @@ public static partial class Funcs
                 }
             }
         L_0200C036u:
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, size: 2, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, 2, true);
             uint temp_r1_9 = ctx.R1;
             uint temp_r1_0 = 10u;
             uint temp_r5 = temp_r1_9 - temp_r1_0;
@@ -290,10 +290,10 @@ public static partial class Funcs
             // FUN_0200AFF4 returned nonzero.
             if (!ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603666u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603666u, true);
                 goto L_0200C052u;
             }
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, size: 2, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, 2, true);
             uint temp_r0_13 = ctx.R0;
             uint temp_r1_10 = 0u;
             uint temp_r5_2 = temp_r0_13 - temp_r1_10;
@@ -302,11 +302,11 @@ public static partial class Funcs
             ctx.V = (int)((temp_r0_13 ^ temp_r1_10) & (temp_r0_13 ^ temp_r5_2)) < 0;
             if (ctx.Z)
             {
-                SchedulerClient.Cycles += CPUTiming.JumpCycles(jump_target: 33603658u, arm: true);
+                SchedulerClient.Cycles += CPUTiming.JumpCycles(33603658u, true);
             }
             else
             {
-                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, size: 1, arm: true) + CPUTiming.FetchCycles(0x0200C040u, size: 5, arm: true);
+                SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C020u, 1, true) + CPUTiming.FetchCycles(0x0200C040u, 5, true);
                 SchedulerClient.Cycles += CPUTiming.ReadWordCycles(0x0200C064u);
                 ctx.R1 = 2058u;
                 ctx.R0 = Loads.Halfword(ctx.R4 + ctx.R1);
@@ -325,7 +325,7 @@ public static partial class Funcs
         // Both paths through the R5+2 check that do not store 5 end here, storing mode 4 and
         // returning.
         L_0200C04Au:
-            SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C040u, size: 4, arm: true);
+            SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C040u, 4, true);
             SchedulerClient.Cycles += CPUTiming.ReadWordCycles(0x0200C068u);
             ctx.R0 = 2076u;
             uint temp_r1_13 = 4u;
@@ -339,7 +339,7 @@ public static partial class Funcs
             ctx.R4 = MemoryClient.Read32(temp_r13_3 + 4u);
             ctx.R5 = MemoryClient.Read32(temp_r13_3 + 8u);
             uint temp_lr_2 = MemoryClient.Read32(temp_r13_3 + 12u);
-            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_3, size: 4, arm: false);
+            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_3, 4, false);
             ctx.R13 = temp_sp_4 + 16u;
             SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr_2, (temp_lr_2 & 1u) != 0u);
             if ((temp_lr_2 & 0xFFFFFFFEu) == function_lr)
@@ -387,7 +387,7 @@ public static partial class Funcs
                 }
             }
         L_0200C052u:
-            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C040u, size: 3, arm: true);
+            SchedulerClient.Cycles += CPUTiming.FetchCycles(0x0200C040u, 3, true);
             SchedulerClient.Cycles += CPUTiming.ReadWordCycles(0x0200C068u);
             ctx.R0 = 2076u;
             uint temp_r1_14 = 5u;
@@ -397,14 +397,14 @@ public static partial class Funcs
             MemoryClient.Write16(ctx.R4 + ctx.R0, (ushort)ctx.R1);
         // This is the shared epilogue for every early exit. It pops the frame pushed at entry.
         L_0200C058u:
-            SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C040u, size: 1, arm: true);
+            SchedulerClient.Cycles += 1L + CPUTiming.FetchCycles(0x0200C040u, 1, true);
             uint temp_sp_5 = ctx.R13;
             uint temp_r13_4 = temp_sp_5;
             ctx.R3 = MemoryClient.Read32(temp_r13_4);
             ctx.R4 = MemoryClient.Read32(temp_r13_4 + 4u);
             ctx.R5 = MemoryClient.Read32(temp_r13_4 + 8u);
             uint temp_lr_3 = MemoryClient.Read32(temp_r13_4 + 12u);
-            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_4, size: 4, arm: false);
+            SchedulerClient.Cycles -= CPUTiming.SequentialSaving(temp_r13_4, 4, false);
             ctx.R13 = temp_sp_5 + 16u;
             SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr_3, (temp_lr_3 & 1u) != 0u);
             if ((temp_lr_3 & 0xFFFFFFFEu) == function_lr)

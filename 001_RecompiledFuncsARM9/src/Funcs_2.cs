@@ -107,7 +107,7 @@ public static partial class Funcs
             // FetchCycles is keyed by 32-byte-aligned blocks (34369312, 34369344, ...), so a run
             // that crosses a block boundary is charged as two terms. Taken branches add JumpCycles
             // for their target. HandleEvents runs only once the scheduler has reached NextEvent.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 7, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34369320u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
@@ -126,7 +126,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(dst18 + 16, ctx.R14);
             // SequentialSaving is subtracted once per multi-word transfer, using that transfer's
             // base address and word count.
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(dst18, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(dst18, 5, true);
             ctx.R13 = (old17) - (20u);
             ctx.R13 = (ctx.R13) - (108u);
             // R4 holds the object base for the rest of the routine, except on the L1 path. Fields
@@ -146,18 +146,18 @@ public static partial class Funcs
             // A zero word continues with the movement at L2.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369352u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369352u, true);
                 goto L2;
             }
             L0: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 3, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34369334u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
             {
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 34369334u);
             }
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R4) + (104u));
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34158316u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34158316u, true);
             // R14 is the call site + 1. Bit 0 marks a Thumb return, and the site matches the
             // resume label that follows the call.
             ctx.R14 = 34369341u;
@@ -176,7 +176,7 @@ public static partial class Funcs
             // with R0 = 0. R4 is advanced to R4+100 on the way. Nothing on this path reads the
             // object base afterwards, and the epilogue restores R4 from the stack.
             L1: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369312u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 4, true);
             ctx.R0 = 0u;
             NTRModern.ARM9.Memory.Write32((ctx.R4) + (104u), ctx.R0);
             ctx.R1 = 1u;
@@ -189,10 +189,10 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((val19222) ^ (res19422)) & unchecked((off19322) ^ (res19422))))) < 0);
             ctx.R4 = res19422;
             NTRModern.ARM9.Memory.Write8(ctx.R4, (byte)(ctx.R1));
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370066u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370066u, true);
             goto L42;
             L2: ;
-            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 11, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 11, true);
             // Copies R4+140..151 to SP+84..95 as a two-word block plus one word. This pre-move
             // copy is what the step is added to at L13/L14, and it is passed again at L24.
             ctx.R3 = ctx.R4;
@@ -201,14 +201,14 @@ public static partial class Funcs
             uint a21 = addr20;
             ctx.R0 = NTRModern.ARM9.Memory.Read32(a21);
             ctx.R1 = NTRModern.ARM9.Memory.Read32(a21 + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a21, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a21, 2, false);
             ctx.R3 = (addr20) + (8u);
             ctx.R2 = (ctx.R13) + (84u);
             uint addr22 = ctx.R2;
             uint a23 = addr22;
             NTRModern.ARM9.Memory.Write32(a23, ctx.R0);
             NTRModern.ARM9.Memory.Write32(a23 + 4, ctx.R1);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a23, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a23, 2, true);
             ctx.R2 = (addr22) + (8u);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R3);
             NTRModern.ARM9.Memory.Write32(ctx.R2, ctx.R0);
@@ -222,10 +222,10 @@ public static partial class Funcs
             ctx.C = (unchecked(lhs24) >= unchecked(rhs25));
             if (ctx.C == false)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369390u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369390u, true);
                 goto L3;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369344u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 2, true);
             ctx.R0 = (ctx.R0) - (19u);
             uint rn26 = ctx.R0;
             uint op227 = 237u;
@@ -234,10 +234,10 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((rn26) ^ (op227)) & unchecked((rn26) ^ (dn28))))) < 0);
             if (ctx.N == ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369390u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369390u, true);
                 goto L3;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 5, true);
             ctx.R1 = (ctx.R0) << ((int)2);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370072u);
             ctx.R0 = 35303644u;
@@ -251,15 +251,15 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((rn29) ^ (op230)) & unchecked((rn29) ^ (dn31))))) < 0);
             if (ctx.Z == false)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369392u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369392u, true);
                 goto L4;
             }
             L3: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 1, sequential: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369670u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369670u, true);
             goto L21;
             L4: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 3, true);
             // Virtual dispatch: word 0 of the object points to a table whose slot +12 holds the
             // target. LookupFunc maps that game address to its method, and bit 0 of the target
             // selects the Thumb timing in JumpCycles.
@@ -275,7 +275,7 @@ public static partial class Funcs
                 return;
             }
             L5: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 5, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369376u, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 1, true);
             // R0 = SP+96 and R1 = the returned object + 36. SP+96 is the value later measured
             // against and copied into R4+140.
             ctx.R1 = ctx.R0;
@@ -289,7 +289,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn35) < unchecked(rn33));
             ctx.V = ((((int)(unchecked((rn33) ^ (dn35)) & unchecked((op234) ^ (dn35))))) < 0);
             ctx.R1 = dn35;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, true);
             ctx.R14 = 34369411u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369410u);
             Funcs.FUN_02095118(ctx);
@@ -301,7 +301,7 @@ public static partial class Funcs
             L6: ;
             // FUN_01FF8FC0 receives SP+96, R4+140 and the output area SP+72, the same order L33
             // uses after a step.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 7, true);
             ctx.R1 = ctx.R4;
             ctx.R7 = (ctx.R13) + (72u);
             ctx.R0 = ctx.R6;
@@ -324,7 +324,7 @@ public static partial class Funcs
                 return;
             }
             L7: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 6, true);
             // R5 = 0 is the zero high word for both rounding adds at L13 and L14. The third word
             // of the difference vector (SP+80) is cleared before its first two words go to
             // FUN_02001560 and the vector goes to FUN_02099890.
@@ -335,7 +335,7 @@ public static partial class Funcs
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R13) + (76u));
             ctx.R1 = LibRecomp.ARM9.Loads.Word((ctx.R13) + (72u));
             NTRModern.ARM9.Memory.Write32((ctx.R13) + (80u), ctx.R5);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33559904u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33559904u, true);
             ctx.R14 = 34369437u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369436u);
             Funcs.FUN_02001560(ctx);
@@ -345,7 +345,7 @@ public static partial class Funcs
                 return;
             }
             L8: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369408u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 4, true);
             ctx.R1 = ctx.R4;
             ctx.R1 = (ctx.R1) + (160u);
             // The result of FUN_02001560 is stored at R4+160. L16 and L26 use it as the key into
@@ -359,7 +359,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn42) < unchecked(rn40));
             ctx.V = ((((int)(unchecked((rn40) ^ (dn42)) & unchecked((op241) ^ (dn42))))) < 0);
             ctx.R0 = dn42;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34183312u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34183312u, true);
             ctx.R14 = 34369449u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369448u);
             Funcs.FUN_02099890(ctx);
@@ -369,7 +369,7 @@ public static partial class Funcs
                 return;
             }
             L9: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 5, true);
             ctx.R1 = ctx.R4;
             ctx.R1 = (ctx.R1) + (176u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1);
@@ -384,10 +384,10 @@ public static partial class Funcs
             // position never passes the target.
             if (ctx.N == ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369470u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369470u, true);
                 goto L11;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0) + (140u);
             uint rn46 = ctx.R6;
@@ -398,7 +398,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn48) < unchecked(rn46));
             ctx.V = ((((int)(unchecked((rn46) ^ (dn48)) & unchecked((op247) ^ (dn48))))) < 0);
             ctx.R1 = dn48;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, true);
             ctx.R14 = 34369469u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369468u);
             Funcs.FUN_02095118(ctx);
@@ -408,11 +408,11 @@ public static partial class Funcs
                 return;
             }
             L10: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 1, sequential: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369554u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369554u, true);
             goto L15;
             L11: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369440u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 3, true);
             ctx.R0 = ctx.R7;
             uint rn49 = ctx.R7;
             byte op250 = (byte)(0u);
@@ -432,7 +432,7 @@ public static partial class Funcs
                 return;
             }
             L12: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 8, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 8, true);
             ctx.R2 = ctx.R4;
             uint rn52 = ctx.R2;
             ushort op253 = (ushort)(176u);
@@ -449,7 +449,7 @@ public static partial class Funcs
             ctx.Z = (rhs50) == 0u;
             ctx.C = ((ctx.R2 & (1u << ((int)30))) != 0u);
             ctx.R3 = rhs50;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, prefetch: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, false);
             ctx.R14 = 34369495u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369494u);
             Funcs.FUN_020185C8(ctx);
@@ -463,7 +463,7 @@ public static partial class Funcs
             // the carry going into the high word (R5 is 0 from L7), then bits 12..43 are kept as
             // (hi << 20) | (lo >> 12). Example: 2048 * 8192 = 16777216; adding 2048 and shifting
             // right by 12 gives 4096.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 5, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369504u, 15, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369472u, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369504u, 15, true);
             ctx.R6 = 2u;
             ctx.R6 = (ctx.R6) << ((int)10);
             uint lhs54 = ctx.R0;
@@ -497,7 +497,7 @@ public static partial class Funcs
             ctx.Z = (rhs60) == 0u;
             ctx.C = ((ctx.R2 & (1u << ((int)30))) != 0u);
             ctx.R3 = rhs60;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, prefetch: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, false);
             ctx.R14 = 34369535u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369534u);
             Funcs.FUN_020185C8(ctx);
@@ -507,7 +507,7 @@ public static partial class Funcs
                 return;
             }
             L14: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369504u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369536u, 9, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369504u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369536u, 9, true);
             uint lhs61 = ctx.R0;
             uint rhs62 = ctx.R6;
             uint res61863 = (lhs61) + (rhs62);
@@ -523,7 +523,7 @@ public static partial class Funcs
             ctx.R0 = (ctx.R0) + (144u);
             NTRModern.ARM9.Memory.Write32(ctx.R0, ctx.R1);
             L15: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369536u, 7, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369568u, 9, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369536u, 7, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369568u, 9, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0) + (144u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0);
@@ -562,7 +562,7 @@ public static partial class Funcs
                 return;
             }
             L16: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369568u, 7, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369568u, 7, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 7, true);
             ctx.R1 = ctx.R4;
             ctx.R1 = (ctx.R1) + (160u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1);
@@ -598,7 +598,7 @@ public static partial class Funcs
                 return;
             }
             L17: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 6, true);
             // Passes R5+36 and the position at R4+140 in the same order as the snap after L9,
             // which writes SP+96 into R4+140.
             ctx.R0 = ctx.R5;
@@ -612,7 +612,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn76) < unchecked(rn73));
             ctx.V = ((((int)(unchecked((rn73) ^ (dn76)) & unchecked((op274) ^ (dn76))))) < 0);
             ctx.R1 = dn76;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, true);
             ctx.R14 = 34369627u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369626u);
             Funcs.FUN_02095118(ctx);
@@ -622,7 +622,7 @@ public static partial class Funcs
                 return;
             }
             L18: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 3, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369600u, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 4, true);
             // R2 = 32768 >> 3 = 4096 and R3 = 0xFFFFF000 (-4096). 4096 is also stored at [SP] as
             // the fifth argument, and both R0 and R1 are the object in R5.
             ctx.R2 = (ctx.R6) >> ((int)3);
@@ -648,7 +648,7 @@ public static partial class Funcs
                 return;
             }
             L19: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 6, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R5) + (32u));
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370084u);
             // [R5+32] becomes its signed product with 410, scaled by 4096 with rounding. R3 = 0 is
@@ -662,7 +662,7 @@ public static partial class Funcs
             ctx.N = (((int)op182) < 0);
             ctx.Z = (op182) == 0u;
             ctx.R3 = op182;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, prefetch: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, false);
             ctx.R14 = 34369653u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369652u);
             Funcs.FUN_020185C8(ctx);
@@ -672,7 +672,7 @@ public static partial class Funcs
                 return;
             }
             L20: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 6, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369632u, 6, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 3, true);
             ctx.R2 = (ctx.R6) >> ((int)4);
             uint lhs84 = ctx.R0;
             uint rhs85 = ctx.R2;
@@ -686,12 +686,12 @@ public static partial class Funcs
             ctx.R1 = (ctx.R2) >> ((int)12);
             ctx.R1 = (ctx.R1) | (ctx.R0);
             NTRModern.ARM9.Memory.Write32((ctx.R5) + (32u), ctx.R1);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369898u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369898u, true);
             goto L33;
             // Fallback when no usable table entry exists. The 12 bytes at fixed address 34574288
             // are copied to SP+60, and R5 keeps that address for the calls that follow.
             L21: ;
-            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 11, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 11, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370092u);
             ctx.R3 = 34574288u;
             ctx.R2 = (ctx.R13) + (60u);
@@ -699,14 +699,14 @@ public static partial class Funcs
             uint a89 = addr88;
             ctx.R0 = NTRModern.ARM9.Memory.Read32(a89);
             ctx.R1 = NTRModern.ARM9.Memory.Read32(a89 + 4);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a89, 2, sequential: false);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a89, 2, false);
             ctx.R3 = (addr88) + (8u);
             ctx.R5 = ctx.R2;
             uint addr90 = ctx.R2;
             uint a91 = addr90;
             NTRModern.ARM9.Memory.Write32(a91, ctx.R0);
             NTRModern.ARM9.Memory.Write32(a91 + 4, ctx.R1);
-            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a91, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a91, 2, true);
             ctx.R2 = (addr90) + (8u);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R3);
             NTRModern.ARM9.Memory.Write32(ctx.R2, ctx.R0);
@@ -730,7 +730,7 @@ public static partial class Funcs
                 return;
             }
             L22: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 2, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369664u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 3, true);
             ctx.R6 = (ctx.R13) + (12u);
             uint rn97 = ctx.R6;
             byte op298 = (byte)(0u);
@@ -752,7 +752,7 @@ public static partial class Funcs
                 return;
             }
             L23: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 9, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 9, true);
             ctx.R7 = 0u;
             ctx.R0 = ctx.R5;
             ctx.R1 = ctx.R6;
@@ -781,7 +781,7 @@ public static partial class Funcs
             L24: ;
             // FUN_01FF9210 receives the step from R4+176, the vector at SP+60, the pre-move
             // snapshot at SP+84 and the position at R4+140.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369728u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369696u, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369728u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0) + (176u);
             ctx.R3 = ctx.R4;
@@ -806,7 +806,7 @@ public static partial class Funcs
                 return;
             }
             L25: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369728u, 11, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369760u, 5, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369728u, 11, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369760u, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0) + (144u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0);
@@ -839,7 +839,7 @@ public static partial class Funcs
                 return;
             }
             L26: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369760u, 11, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369760u, 11, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 3, true);
             ctx.R1 = ctx.R4;
             ctx.R1 = (ctx.R1) + (160u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R1);
@@ -870,7 +870,7 @@ public static partial class Funcs
                 return;
             }
             L27: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 6, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = ctx.R4;
             ctx.R0 = (ctx.R0) + (36u);
@@ -882,7 +882,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn121) < unchecked(rn118));
             ctx.V = ((((int)(unchecked((rn118) ^ (dn121)) & unchecked((op2119) ^ (dn121))))) < 0);
             ctx.R1 = dn121;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34165016u, true);
             ctx.R14 = 34369811u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369810u);
             Funcs.FUN_02095118(ctx);
@@ -892,7 +892,7 @@ public static partial class Funcs
                 return;
             }
             L28: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369792u, 7, true);
             ctx.R2 = (ctx.R6) >> ((int)3);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370080u);
             ctx.R3 = 4294963200u;
@@ -916,7 +916,7 @@ public static partial class Funcs
                 return;
             }
             L29: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369824u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369824u, 6, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R5) + (32u));
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370084u);
             ctx.R2 = 410u;
@@ -927,7 +927,7 @@ public static partial class Funcs
             ctx.N = (((int)op2127) < 0);
             ctx.Z = (op2127) == 0u;
             ctx.R3 = op2127;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, prefetch: false);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33654216u, false);
             ctx.R14 = 34369837u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369836u);
             Funcs.FUN_020185C8(ctx);
@@ -937,7 +937,7 @@ public static partial class Funcs
                 return;
             }
             L30: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369824u, 10, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369824u, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 4, true);
             ctx.R2 = (ctx.R6) >> ((int)4);
             uint lhs128 = ctx.R0;
             uint rhs129 = ctx.R2;
@@ -967,10 +967,10 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((lhs130) ^ (rhs131)) & unchecked((lhs130) ^ (dn132))))) < 0);
             if (ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, true);
                 goto L31;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 4, true);
             ctx.R0 = 18u;
             ctx.R0 = (ctx.R0) << ((int)16);
             uint lhs133 = ctx.R1;
@@ -982,10 +982,10 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((lhs133) ^ (rhs134)) & unchecked((lhs133) ^ (dn135))))) < 0);
             if (ctx.Z == false && ctx.N == ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, true);
                 goto L31;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 7, true);
             ctx.R0 = ctx.R4;
             ctx.R0 = (ctx.R0) + (144u);
             ctx.R1 = LibRecomp.ARM9.Loads.Word(ctx.R0);
@@ -1003,10 +1003,10 @@ public static partial class Funcs
             // inclusive reach L32 and return 1, and anything larger goes to L31.
             if (ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369894u, true);
                 goto L31;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369856u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 3, true);
             ctx.R0 = 14u;
             ctx.R0 = (ctx.R0) << ((int)16);
             uint lhs139 = ctx.R1;
@@ -1018,23 +1018,23 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((lhs139) ^ (rhs140)) & unchecked((lhs139) ^ (dn141))))) < 0);
             if (ctx.Z || ctx.N != ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369896u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369896u, true);
                 goto L32;
             }
             L31: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 1, true);
             // L31 and L40 both lead back to L0, which always leaves through L42 with R0 = 0. These
             // branches do not form a loop.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369334u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369334u, true);
             goto L0;
             L32: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 1, sequential: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370064u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370064u, true);
             goto L41;
             // After a step, the difference between the target (SP+96) and the new position is
             // rebuilt into SP+72. This overwrites the direction produced at L11.
             L33: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 7, true);
             ctx.R1 = ctx.R4;
             ctx.R5 = (ctx.R13) + (72u);
             ctx.R0 = (ctx.R13) + (96u);
@@ -1057,7 +1057,7 @@ public static partial class Funcs
                 return;
             }
             L34: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 4, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369888u, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 1, true);
             ctx.R0 = 0u;
             NTRModern.ARM9.Memory.Write32((ctx.R13) + (80u), ctx.R0);
             uint rn147 = ctx.R5;
@@ -1068,7 +1068,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn150) < unchecked(rn147));
             ctx.V = ((((int)(unchecked((rn147) ^ (dn150)) & unchecked((op2148) ^ (dn150))))) < 0);
             ctx.R0 = dn150;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34183312u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34183312u, true);
             ctx.R14 = 34369923u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369922u);
             Funcs.FUN_02099890(ctx);
@@ -1078,7 +1078,7 @@ public static partial class Funcs
                 return;
             }
             L35: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 3, true);
             // Arrival test. A remaining length below 65536 (R6 << 1) counts as arrived. A length
             // of 65536 or more leaves with R0 = 1 through L41. The compare is signed.
             ctx.R1 = (ctx.R6) << ((int)1);
@@ -1090,10 +1090,10 @@ public static partial class Funcs
             ctx.V = ((((int)(unchecked((lhs151) ^ (rhs152)) & unchecked((lhs151) ^ (dn153))))) < 0);
             if (ctx.N == ctx.V)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370064u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370064u, true);
                 goto L41;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 12, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369920u, 12, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 6, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R4) + (104u));
             ctx.R7 = 1u;
             ctx.R0 = NTRModern.ARM9.Memory.Read8((ctx.R0) + (7u));
@@ -1122,10 +1122,10 @@ public static partial class Funcs
             ctx.Z = ((lhs158) == 0u);
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370028u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370028u, true);
                 goto L39;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 4, true);
             // R0 = 6 - 110 = -104 (0xFFFFFF98) is the argument to FUN_02026998. The result is kept
             // in R5, which survives FUN_02026E04, and is tested at L37.
             ctx.R0 = 6u;
@@ -1137,7 +1137,7 @@ public static partial class Funcs
             ctx.C = (unchecked(rn159) >= unchecked(op2160));
             ctx.V = ((((int)(unchecked((rn159) ^ (op2160)) & unchecked((rn159) ^ (dn161))))) < 0);
             ctx.R0 = dn161;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33712536u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33712536u, true);
             ctx.R14 = 34369973u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369972u);
             Funcs.FUN_02026998(ctx);
@@ -1147,7 +1147,7 @@ public static partial class Funcs
                 return;
             }
             L36: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 3, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 3, true);
             uint rn162 = ctx.R0;
             uint op2163 = 0u;
             uint dn164 = (rn162) + (op2163);
@@ -1156,7 +1156,7 @@ public static partial class Funcs
             ctx.C = (unchecked(dn164) < unchecked(rn162));
             ctx.V = ((((int)(unchecked((rn162) ^ (dn164)) & unchecked((op2163) ^ (dn164))))) < 0);
             ctx.R5 = dn164;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33713668u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33713668u, true);
             ctx.R14 = 34369979u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34369978u);
             Funcs.FUN_02026E04(ctx);
@@ -1166,7 +1166,7 @@ public static partial class Funcs
                 return;
             }
             L37: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 3, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 2, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369952u, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 2, true);
             ctx.R1 = 104u;
             // Stores 104 and 1 into the first two words at the address returned by FUN_02026E04.
             // This happens before the R5 test, so it runs even when R5 is zero.
@@ -1176,10 +1176,10 @@ public static partial class Funcs
             ctx.Z = ((lhs165) == 0u);
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370028u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370028u, true);
                 goto L39;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 4, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 4, true);
             uint rn166 = ctx.R4;
             byte op2167 = (byte)(0u);
             uint dn168 = (rn166) + (op2167);
@@ -1200,7 +1200,7 @@ public static partial class Funcs
                 return;
             }
             L38: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 10, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 6, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34369984u, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 6, true);
             ctx.R3 = ctx.R0;
             // The stack arguments read R6 (still 32768) before R6 is reused for the record offset
             // a few lines down. This store has to stay ahead of that reuse.
@@ -1228,7 +1228,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370096u);
             ctx.R2 = 34624234u;
             ctx.R2 = NTRModern.ARM9.Memory.Read8((ctx.R2) + (ctx.R6));
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34357888u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34357888u, true);
             ctx.R14 = 34370029u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34370028u);
             Funcs.FUN_020C4280(ctx);
@@ -1238,7 +1238,7 @@ public static partial class Funcs
                 return;
             }
             L39: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 9, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 9, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word((ctx.R4) + (104u));
             ctx.R1 = LibRecomp.ARM9.Loads.Halfword((ctx.R0) + (4u));
             ctx.R0 = 6u;
@@ -1260,10 +1260,10 @@ public static partial class Funcs
             // [SP].
             if (ctx.C && ctx.Z == false)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370062u, prefetch: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34370062u, true);
                 goto L40;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 1, sequential: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 7, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370016u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 7, true);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(34370100u);
             ctx.R0 = 429u;
             ctx.R1 = 0u;
@@ -1279,7 +1279,7 @@ public static partial class Funcs
             ctx.Z = (op3182) == 0u;
             ctx.R3 = op3182;
             NTRModern.ARM9.Memory.Write32(ctx.R13, ctx.R1);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34392736u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34392736u, true);
             ctx.R14 = 34370063u;
             LibRecomp.ARM9.Recomp.PushActiveCall(34370062u);
             Funcs.FUN_020CCAA0(ctx);
@@ -1289,11 +1289,11 @@ public static partial class Funcs
                 return;
             }
             L40: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 1, sequential: true);
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369334u, prefetch: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 1, true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34369334u, true);
             goto L0;
             L41: ;
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 1, sequential: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 1, true);
             uint op1183 = 1u;
             ctx.N = (((int)op1183) < 0);
             ctx.Z = (op1183) == 0u;
@@ -1301,7 +1301,7 @@ public static partial class Funcs
             L42: ;
             while (true)
             {
-                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 2, sequential: true);
+                NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 2, true);
                 // Releases the 108-byte local area before popping R4-R7 and the return address,
                 // which mirrors the prologue.
                 ctx.R13 = (ctx.R13) + (108u);
@@ -1312,7 +1312,7 @@ public static partial class Funcs
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(a185 + 8);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(a185 + 12);
                 uint dest186 = NTRModern.ARM9.Memory.Read32(a185 + 16);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a185, 5, sequential: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a185, 5, false);
                 ctx.R13 = (addr184) + (20u);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(dest186, (dest186 & 1) != 0);
                 // The popped word and the caller's return address are compared with bit 0 cleared

@@ -46,7 +46,7 @@ public static partial class Funcs
                     goto resume_0203E562;
                 }
             }
-            Cycles += FetchCycles(0x203E4C0, 9, arm9: true);
+            Cycles += FetchCycles(0x203E4C0, 9, true);
             Recomp.NoteBlock(ctx, 0x203E4C4);
             // Events are checked only at entry and at the loop head, once per entry walked.
             if (Cycles >= NextEvent)
@@ -67,7 +67,7 @@ public static partial class Funcs
             Write32(savedSp_203E4C7 + 28, ctx.R14);
             // The eight words go to consecutive addresses, so the sequential-access saving is
             // taken off.
-            Cycles -= SequentialSaving(savedSp_203E4C7, 8, arm9: true);
+            Cycles -= SequentialSaving(savedSp_203E4C7, 8, true);
             ctx.R13 = oldSp_203E4C7 - 32;
             ctx.R6 = ctx.R2;
             ctx.R2 = 0;
@@ -83,7 +83,7 @@ public static partial class Funcs
             ctx.R4 = 0;
             Write32((ctx.R13) + 0, ctx.R0);
 resume_0203E4D6:
-            Cycles += FetchCycles(0x203E4C0, 5, arm9: true) + FetchCycles(0x203E4E0, 3, arm9: true);
+            Cycles += FetchCycles(0x203E4C0, 5, true) + FetchCycles(0x203E4E0, 3, true);
             Recomp.NoteBlock(ctx, 0x203E4D6);
             if (Cycles >= NextEvent)
             {
@@ -106,10 +106,10 @@ resume_0203E4D6:
             ctx.Z = _unused_44 == (uint)(0);
             if (!ctx.Z)
             {
-                Cycles += JumpCycles(0x203E4F2, arm9: true);
+                Cycles += JumpCycles(0x203E4F2, true);
                 goto resume_0203E4F2;
             }
-            Cycles += FetchCycles(0x203E4E0, 6, arm9: true);
+            Cycles += FetchCycles(0x203E4E0, 6, true);
             // MOV R0, #48
             ctx.R0 = 48;
             // Records are 48 bytes apart in the array passed in R2, so index 3 is R2 + 144.
@@ -119,10 +119,10 @@ resume_0203E4D6:
             // MOV R0, #1
             ctx.R0 = 1;
             Write32((ctx.R1) + 16, ctx.R0);
-            Cycles += JumpCycles(0x203E562, arm9: true);
+            Cycles += JumpCycles(0x203E562, true);
             goto resume_0203E562;
 resume_0203E4F2:
-            Cycles += FetchCycles(0x203E4E0, 7, arm9: true) + FetchCycles(0x203E500, 1, arm9: true);
+            Cycles += FetchCycles(0x203E4E0, 7, true) + FetchCycles(0x203E500, 1, true);
             // [sp+8] counts used entries, including those whose byte 1 is -1. It becomes the
             // return value.
             ctx.R0 = Loads.Word((ctx.R13) + 8);
@@ -139,10 +139,10 @@ resume_0203E4F2:
             ctx.Z = _unused_77 == (uint)(0);
             if (ctx.Z)
             {
-                Cycles += JumpCycles(0x203E53C, arm9: true);
+                Cycles += JumpCycles(0x203E53C, true);
                 goto resume_0203E53C;
             }
-            Cycles += FetchCycles(0x203E500, 15, arm9: true) + FetchCycles(0x203E520, 1, arm9: true);
+            Cycles += FetchCycles(0x203E500, 15, true) + FetchCycles(0x203E520, 1, true);
             // MOV R0, #48
             ctx.R0 = 48;
             uint _unused_83 = ctx.R4 * ctx.R0;
@@ -179,7 +179,7 @@ resume_0203E4F2:
             // The halfword is parked in the frame because FUN_0206BF90 may overwrite R0-R3. It is
             // reloaded as the first argument of FUN_0203D120.
             Write32((ctx.R13) + 4, ctx.R1);
-            Cycles += JumpCycles(0x206BF90, arm9: true);
+            Cycles += JumpCycles(0x206BF90, true);
             ctx.R14 = 0x203E523;
             Recomp.PushActiveCall(0x203E522);
             Funcs.FUN_0206BF90(ctx);
@@ -191,7 +191,7 @@ resume_0203E4F2:
                 return;
             }
 resume_0203E522:
-            Cycles += FetchCycles(0x203E520, 5, arm9: true);
+            Cycles += FetchCycles(0x203E520, 5, true);
             // Adding 0 moves the result of FUN_0206BF90 into R7 and sets C and V. R7 is kept
             // across the next call, so the fields at +32 to +40 go through that result, not
             // through the record address.
@@ -207,7 +207,7 @@ resume_0203E522:
             ctx.N = (int)_op_122 < 0;
             ctx.Z = _op_122 == 0u;
             ctx.R1 = _op_122;
-            Cycles += JumpCycles(0x203D120, arm9: true);
+            Cycles += JumpCycles(0x203D120, true);
             ctx.R14 = 0x203E52D;
             Recomp.PushActiveCall(0x203E52C);
             Funcs.FUN_0203D120(ctx);
@@ -217,7 +217,7 @@ resume_0203E522:
                 return;
             }
 resume_0203E52C:
-            Cycles += FetchCycles(0x203E520, 8, arm9: true);
+            Cycles += FetchCycles(0x203E520, 8, true);
             Write32((ctx.R7) + 32, ctx.R0);
             // MOV R0, #1
             ctx.R0 = 1;
@@ -229,10 +229,10 @@ resume_0203E52C:
             // LDSB R0, [R5, R0]
             ctx.R0 = (uint)(sbyte)Read8(ctx.R5 + ctx.R0);
             Write32((ctx.R7) + 40, ctx.R0);
-            Cycles += JumpCycles(0x203E562, arm9: true);
+            Cycles += JumpCycles(0x203E562, true);
             goto resume_0203E562;
 resume_0203E53C:
-            Cycles += FetchCycles(0x203E520, 2, arm9: true) + FetchCycles(0x203E540, 5, arm9: true);
+            Cycles += FetchCycles(0x203E520, 2, true) + FetchCycles(0x203E540, 5, true);
             // MOV R0, #48
             ctx.R0 = 48;
             uint _unused_142 = ctx.R4 * ctx.R0;
@@ -249,7 +249,7 @@ resume_0203E53C:
             ctx.Z = _unused_146 == 0u;
             ctx.R1 = _unused_146;
             Write32((ctx.R0) + 32, ctx.R1);
-            Cycles += JumpCycles(0x206BF90, arm9: true);
+            Cycles += JumpCycles(0x206BF90, true);
             ctx.R14 = 0x203E54B;
             Recomp.PushActiveCall(0x203E54A);
             Funcs.FUN_0206BF90(ctx);
@@ -259,7 +259,7 @@ resume_0203E53C:
                 return;
             }
 resume_0203E54A:
-            Cycles += FetchCycles(0x203E540, 11, arm9: true) + FetchCycles(0x203E560, 1, arm9: true);
+            Cycles += FetchCycles(0x203E540, 11, true) + FetchCycles(0x203E560, 1, true);
             // MOV R1, #20
             ctx.R1 = 20;
             ctx.R2 = ctx.R4;
@@ -285,7 +285,7 @@ resume_0203E54A:
 resume_0203E562:
             do
             {
-                Cycles += FetchCycles(0x203E560, 3, arm9: true);
+                Cycles += FetchCycles(0x203E560, 3, true);
                 // ADD R4, #1
                 ctx.R4 = ctx.R4 + 1;
                 uint _op_170 = ctx.R4;
@@ -299,10 +299,10 @@ resume_0203E562:
                 // visited.
                 if (ctx.N != ctx.V)
                 {
-                    Cycles += JumpCycles(0x203E4D6, arm9: true);
+                    Cycles += JumpCycles(0x203E4D6, true);
                     goto resume_0203E4D6;
                 }
-                Cycles += 1 + FetchCycles(0x203E560, 2, arm9: true);
+                Cycles += 1 + FetchCycles(0x203E560, 2, true);
                 // R0 returns the used-entry count, 0 to 5.
                 ctx.R0 = Loads.Word((ctx.R13) + 8);
                 uint _unused_178 = ctx.R13;
@@ -315,7 +315,7 @@ resume_0203E562:
                 ctx.R6 = Read32(_op_179 + 20);
                 ctx.R7 = Read32(_op_179 + 24);
                 result_185 = Read32(_op_179 + 28);
-                Cycles -= SequentialSaving(_op_179, 8, arm9: false);
+                Cycles -= SequentialSaving(_op_179, 8, false);
                 ctx.R13 = _unused_178 + 32;
                 Cycles += JumpCycles(result_185, (result_185 & 1u) != 0u);
                 // Bit 0 of the popped word only selects Thumb state, so it is masked off. A match
@@ -384,7 +384,7 @@ L_exit:
                     goto resume_0203E614;
                 }
             }
-            Cycles += FetchCycles(0x203E560, 6, arm9: true) + FetchCycles(0x203E580, 2, arm9: true);
+            Cycles += FetchCycles(0x203E560, 6, true) + FetchCycles(0x203E580, 2, true);
             Recomp.NoteBlock(ctx, 0x203E574);
             if (Cycles >= NextEvent)
             {
@@ -400,7 +400,7 @@ L_exit:
             Write32(savedSp_203E577 + 20, ctx.R6);
             Write32(savedSp_203E577 + 24, ctx.R7);
             Write32(savedSp_203E577 + 28, ctx.R14);
-            Cycles -= SequentialSaving(savedSp_203E577, 8, arm9: true);
+            Cycles -= SequentialSaving(savedSp_203E577, 8, true);
             ctx.R13 = oldSp_203E577 - 32;
             ctx.R6 = ctx.R2;
             ctx.R2 = 0;
@@ -414,7 +414,7 @@ L_exit:
             // Here the group base stays in R5 and the used-entry counter lives at [sp+4].
             ctx.R5 = ctx.R0 + ctx.R2;
 resume_0203E584:
-            Cycles += FetchCycles(0x203E580, 7, arm9: true);
+            Cycles += FetchCycles(0x203E580, 7, true);
             Recomp.NoteBlock(ctx, 0x203E584);
             if (Cycles >= NextEvent)
             {
@@ -432,10 +432,10 @@ resume_0203E584:
             ctx.Z = _unused_243 == (uint)(0);
             if (!ctx.Z)
             {
-                Cycles += JumpCycles(0x203E59E, arm9: true);
+                Cycles += JumpCycles(0x203E59E, true);
                 goto resume_0203E59E;
             }
-            Cycles += FetchCycles(0x203E580, 6, arm9: true);
+            Cycles += FetchCycles(0x203E580, 6, true);
             // MOV R0, #48
             ctx.R0 = 48;
             uint _unused_249 = ctx.R4 * ctx.R0;
@@ -444,10 +444,10 @@ resume_0203E584:
             // MOV R0, #1
             ctx.R0 = 1;
             Write32((ctx.R1) + 16, ctx.R0);
-            Cycles += JumpCycles(0x203E614, arm9: true);
+            Cycles += JumpCycles(0x203E614, true);
             goto resume_0203E614;
 resume_0203E59E:
-            Cycles += FetchCycles(0x203E580, 1, arm9: true) + FetchCycles(0x203E5A0, 8, arm9: true);
+            Cycles += FetchCycles(0x203E580, 1, true) + FetchCycles(0x203E5A0, 8, true);
             ctx.R1 = Loads.Word((ctx.R13) + 4);
             // ADD R1, #1
             ctx.R1 = ctx.R1 + 1;
@@ -464,10 +464,10 @@ resume_0203E59E:
             ctx.Z = _unused_274 == (uint)(0);
             if (ctx.Z)
             {
-                Cycles += JumpCycles(0x203E5F0, arm9: true);
+                Cycles += JumpCycles(0x203E5F0, true);
                 goto resume_0203E5F0;
             }
-            Cycles += FetchCycles(0x203E5A0, 7, arm9: true);
+            Cycles += FetchCycles(0x203E5A0, 7, true);
             // MOV R0, #48
             ctx.R0 = 48;
             uint _unused_280 = ctx.R4 * ctx.R0;
@@ -484,7 +484,7 @@ resume_0203E59E:
             ctx.Z = _unused_286 == 0u;
             ctx.R1 = _unused_286;
             Write32((ctx.R0) + 32, ctx.R1);
-            Cycles += JumpCycles(0x206BF90, arm9: true);
+            Cycles += JumpCycles(0x206BF90, true);
             ctx.R14 = 0x203E5BF;
             Recomp.PushActiveCall(0x203E5BE);
             Funcs.FUN_0206BF90(ctx);
@@ -494,7 +494,7 @@ resume_0203E59E:
                 return;
             }
 resume_0203E5BE:
-            Cycles += FetchCycles(0x203E5A0, 1, arm9: true) + FetchCycles(0x203E5C0, 15, arm9: true);
+            Cycles += FetchCycles(0x203E5A0, 1, true) + FetchCycles(0x203E5C0, 15, true);
             // R7 keeps the result of FUN_0206BF90 across the next call, and the fields at +32 to
             // +40 are written through it.
             ctx.R7 = ctx.R0;
@@ -533,7 +533,7 @@ resume_0203E5BE:
             ctx.R0 = _unused_313;
             // LDRSH R0, [R0, #20]
             ctx.R0 = Loads.Halfword((ctx.R0) + 20);
-            Cycles += JumpCycles(0x203D120, arm9: true);
+            Cycles += JumpCycles(0x203D120, true);
             ctx.R14 = 0x203E5DF;
             Recomp.PushActiveCall(0x203E5DE);
             Funcs.FUN_0203D120(ctx);
@@ -543,7 +543,7 @@ resume_0203E5BE:
                 return;
             }
 resume_0203E5DE:
-            Cycles += FetchCycles(0x203E5C0, 1, arm9: true) + FetchCycles(0x203E5E0, 8, arm9: true);
+            Cycles += FetchCycles(0x203E5C0, 1, true) + FetchCycles(0x203E5E0, 8, true);
             Write32((ctx.R7) + 32, ctx.R0);
             // LDR R1, [R13, #0]
             ctx.R1 = Loads.Word((ctx.R13) + 0);
@@ -558,10 +558,10 @@ resume_0203E5DE:
             // LDSB R0, [R1, R0]
             ctx.R0 = (uint)(sbyte)Read8(ctx.R1 + ctx.R0);
             Write32((ctx.R7) + 40, ctx.R0);
-            Cycles += JumpCycles(0x203E614, arm9: true);
+            Cycles += JumpCycles(0x203E614, true);
             goto resume_0203E614;
 resume_0203E5F0:
-            Cycles += FetchCycles(0x203E5E0, 7, arm9: true);
+            Cycles += FetchCycles(0x203E5E0, 7, true);
             // MOV R0, #48
             ctx.R0 = 48;
             uint _unused_326 = ctx.R4 * ctx.R0;
@@ -578,7 +578,7 @@ resume_0203E5F0:
             ctx.Z = _unused_332 == 0u;
             ctx.R1 = _unused_332;
             Write32((ctx.R0) + 32, ctx.R1);
-            Cycles += JumpCycles(0x206BF90, arm9: true);
+            Cycles += JumpCycles(0x206BF90, true);
             ctx.R14 = 0x203E5FF;
             Recomp.PushActiveCall(0x203E5FE);
             Funcs.FUN_0206BF90(ctx);
@@ -588,7 +588,7 @@ resume_0203E5F0:
                 return;
             }
 resume_0203E5FE:
-            Cycles += FetchCycles(0x203E5E0, 1, arm9: true) + FetchCycles(0x203E600, 10, arm9: true);
+            Cycles += FetchCycles(0x203E5E0, 1, true) + FetchCycles(0x203E600, 10, true);
             // MOV R1, #20
             ctx.R1 = 20;
             uint _op_338 = ctx.R4;
@@ -617,7 +617,7 @@ resume_0203E5FE:
 resume_0203E614:
             do
             {
-                Cycles += FetchCycles(0x203E600, 3, arm9: true);
+                Cycles += FetchCycles(0x203E600, 3, true);
                 // ADD R4, #1
                 ctx.R4 = ctx.R4 + 1;
                 uint _op_355 = ctx.R4;
@@ -630,10 +630,10 @@ resume_0203E614:
                 // Signed less-than: R4 runs 0 to 4, so five entries are always visited.
                 if (ctx.N != ctx.V)
                 {
-                    Cycles += JumpCycles(0x203E584, arm9: true);
+                    Cycles += JumpCycles(0x203E584, true);
                     goto resume_0203E584;
                 }
-                Cycles += 1 + FetchCycles(0x203E600, 2, arm9: true);
+                Cycles += 1 + FetchCycles(0x203E600, 2, true);
                 // R0 returns the used-entry count, 0 to 5.
                 ctx.R0 = Loads.Word((ctx.R13) + 4);
                 uint _unused_363 = ctx.R13;
@@ -646,7 +646,7 @@ resume_0203E614:
                 ctx.R6 = Read32(_op_364 + 20);
                 ctx.R7 = Read32(_op_364 + 24);
                 result_370 = Read32(_op_364 + 28);
-                Cycles -= SequentialSaving(_op_364, 8, arm9: false);
+                Cycles -= SequentialSaving(_op_364, 8, false);
                 ctx.R13 = _unused_363 + 32;
                 Cycles += JumpCycles(result_370, (result_370 & 1u) != 0u);
                 if ((result_370 & ~1u) == returnPoint) goto L_exit;

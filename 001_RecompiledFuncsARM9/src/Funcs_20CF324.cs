@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.MemoryUtils;
 using LibRecomp.ARM9;
 using LibRecomp;
 using NTRModern.ARM9;
@@ -32,7 +31,7 @@ public static partial class Funcs
             Memory.Write32(_ea + 4, ctx.R4);
             Memory.Write32(_ea + 8, ctx.R5);
             Memory.Write32(_ea + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, (int)4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, (int)4, true);
             ctx.R13 = _add - 16;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020CF340);
             ctx.R5 = 0x02273C24;
@@ -89,7 +88,7 @@ public static partial class Funcs
               ctx.R4 = Memory.Read32(_addr1 + 4);
               ctx.R5 = Memory.Read32(_addr1 + 8);
               uint _v3 = Memory.Read32(_addr1 + 12);
-              Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr1, (int)4, thumb: false);
+              Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr1, (int)4, false);
               ctx.R13 = _add1 + 16;
               Scheduler.Cycles += CPUTiming.JumpCycles(_v3, (_v3 & 1) != 0);
               if ((_v3 & ~1U) != returnAddress) {

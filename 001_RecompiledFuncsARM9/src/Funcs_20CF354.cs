@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.MemoryUtils;
 using LibRecomp.ARM9;
 using LibRecomp;
 using NTRModern.ARM9;

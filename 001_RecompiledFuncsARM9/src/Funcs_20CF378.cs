@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.MemoryUtils;
 using LibRecomp.ARM9;
 using LibRecomp;
 using NTRModern.ARM9;
@@ -28,7 +27,7 @@ public static partial class Funcs
             uint _ea = _add - 8;
             Memory.Write32(_ea, ctx.R4);
             Memory.Write32(_ea + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, (int)2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, (int)2, true);
             ctx.R13 = _add - 8;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020CF390);
             ctx.R1 = 0x021129FC;
@@ -84,7 +83,7 @@ public static partial class Funcs
             uint _addr2 = _add3;
             ctx.R4 = Memory.Read32(_addr2);
             uint _v7 = Memory.Read32(_addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr2, (int)2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr2, (int)2, false);
             ctx.R13 = _add3 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(_v7, (_v7 & 1) != 0);
             // Any return address inside this function other than the caller's raises a jump error.

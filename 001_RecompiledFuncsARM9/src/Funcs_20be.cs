@@ -47,7 +47,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(address_0 + 12u, ctx.R6);
             NTRModern.ARM9.Memory.Write32(address_0 + 16u, ctx.R7);
             NTRModern.ARM9.Memory.Write32(address_0 + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_0, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_0, 6, true);
             ctx.R13 = originalR13_0 - 24u;
             // R4 keeps the argument in R0 as the mode. Flags are set as by a flag-setting move,
             // and adding 0 always leaves C and V clear.
@@ -104,7 +104,7 @@ public static partial class Funcs {
             ctx.R6 = Read32(address_1 + 12);
             ctx.R7 = Read32(address_1 + 16);
             uint savedLr_1 = Read32(address_1 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_1, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_1, 6, false);
             ctx.R13 = ctx.R13 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(savedLr_1, thumb: (savedLr_1 & 1) != 0);
             // The popped return address is compared with the entry link register, both with bit 0
@@ -311,7 +311,7 @@ public static partial class Funcs {
             ctx.R6 = Read32(address_9 + 12);
             ctx.R7 = Read32(address_9 + 16);
             uint savedLr_9 = Read32(address_9 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_9, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_9, 6, false);
             ctx.R13 = ctx.R13 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(savedLr_9, thumb: (savedLr_9 & 1) != 0);
             if ((savedLr_9 & ~1u) != _savedLr) {
@@ -429,7 +429,7 @@ public static partial class Funcs {
             ctx.R6 = Read32(address_16 + 12);
             ctx.R7 = Read32(address_16 + 16);
             uint savedLr_16 = Read32(address_16 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_16, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address_16, 6, false);
             ctx.R13 = ctx.R13 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(savedLr_16, thumb: (savedLr_16 & 1) != 0);
             if ((savedLr_16 & ~1u) != _savedLr) {

@@ -7,7 +7,6 @@ using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.FuncTable;
 
 public static partial class Funcs
 {

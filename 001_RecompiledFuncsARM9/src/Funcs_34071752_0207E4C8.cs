@@ -34,7 +34,7 @@ public static partial class Funcs
                 if (Recomp.TakePendingResume(0x0207E504)) goto L_5;
                 if (Recomp.TakePendingResume(0x0207E518)) goto L_6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 2, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 2, true);
 
             Recomp.NoteBlock(ctx, 0x0207E4C8);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -57,7 +57,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0207E518, true);
                 goto L_6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 4, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 4, true);
             ctx.R2 = ctx.R0;
             // For R0 below 20 the subtraction wraps to a large unsigned value, so bhi sends those
             // categories to L_5 as well. Only 20 to 23 reach the table.
@@ -76,7 +76,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0207E504, true);
                 goto L_5;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 6, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4C0, 6, true);
             {
                 uint lhsALU = ctx.R2;
                 uint rhsALU = 0;
@@ -106,7 +106,7 @@ public static partial class Funcs
             }
         L_1:;
             // 0x0207E4E4: ldr r0, =0x0219FC78
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207E51C);
             ctx.R0 = 0x0219FC78;
             {
@@ -158,7 +158,7 @@ public static partial class Funcs
             }
         L_2:;
             // 0x0207E4EC: ldr r0, =0x0219F918
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207E520);
             ctx.R0 = 0x0219F918;
             {
@@ -202,7 +202,7 @@ public static partial class Funcs
             }
         L_3:;
             // 0x0207E4F4: ldr r0, =0x0219F960
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207E524);
             ctx.R0 = 0x0219F960;
             {
@@ -244,7 +244,7 @@ public static partial class Funcs
             }
         L_4:;
             // 0x0207E4FC: ldr r0, =0x0219FF6C
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 2, isSequential: true) + CPUTiming.FetchCycles(0x0207E500, 2, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E4E0, 2, true) + CPUTiming.FetchCycles(0x0207E500, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207E528);
             ctx.R0 = 0x0219FF6C;
             {
@@ -286,7 +286,7 @@ public static partial class Funcs
             }
         L_5:;
             // 0x0207E504: ldr r2, =0x256
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E500, 10, isSequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E500, 10, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207E52C);
             ctx.R2 = 0x256;
             // Each category spans 0x256 bytes and each index spans 20 bytes. The sum wraps as
@@ -349,7 +349,7 @@ public static partial class Funcs
             while (true)
             {
                 // 0x0207E518: movs r0, #0
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E500, 2, isSequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0207E500, 2, true);
                 {
                     // movs updates only N and Z, so C and V keep their values from the first
                     // compare.

@@ -29,7 +29,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(33706874u)) goto L10;
                 if (Recomp.TakePendingResume(33706884u)) goto L11;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706496u, 4, aligned32: true) + CPUTiming.FetchCycles(33706528u, 6, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706496u, 4, true) + CPUTiming.FetchCycles(33706528u, 6, true);
             Recomp.NoteBlock(ctx, 33706520u);
             // Events that are due run before the frame is pushed, so they see the caller's
             // registers.
@@ -46,7 +46,7 @@ public static partial class Funcs {
             Memory.Write32(num2 + 12, ctx.R6);
             Memory.Write32(num2 + 16, ctx.R7);
             Memory.Write32(num2 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 6, aligned32: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 6, true);
             ctx.R13 = num - 24;
             ctx.R6 = ctx.R2;
             ctx.R2 = Loads.Word(ctx.R13 + 28);
@@ -58,10 +58,10 @@ public static partial class Funcs {
             uint num3 = ctx.R1;
             ctx.Z = num3 == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33706712u, aligned32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33706712u, true);
                 goto L4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706528u, 10, aligned32: true) + CPUTiming.FetchCycles(33706560u, 16, aligned32: true) + CPUTiming.FetchCycles(33706592u, 16, aligned32: true) + CPUTiming.FetchCycles(33706624u, 16, aligned32: true) + CPUTiming.FetchCycles(33706656u, 5, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706528u, 10, true) + CPUTiming.FetchCycles(33706560u, 16, true) + CPUTiming.FetchCycles(33706592u, 16, true) + CPUTiming.FetchCycles(33706624u, 16, true) + CPUTiming.FetchCycles(33706656u, 5, true);
             ctx.R5 = 1u;
             ctx.R5 <<= 26;
             ctx.R1 = 14u;
@@ -142,10 +142,10 @@ public static partial class Funcs {
             // The compare is unsigned, so indices above 8, negatives included, skip the table and
             // leave field +36 as it was.
             if (ctx.C && !ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33706874u, aligned32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33706874u, true);
                 goto L10;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706656u, 6, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706656u, 6, true);
             // The index is doubled and the halfword at 33706678 + 2*index is a signed offset from
             // 33706680. An entry that leads to no listed block throws SwitchError.
             ctx.R0 += ctx.R0;
@@ -154,7 +154,7 @@ public static partial class Funcs {
             ctx.R0 <<= 16;
             ctx.R0 = (uint)((int)ctx.R0 >> 16);
             uint num7 = 33706680u + ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(num7, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(num7, true);
             num = num7 & 0xFFFFFFFE;
             if (num <= 33706700u) {
                 switch (num) {
@@ -175,27 +175,27 @@ public static partial class Funcs {
             }
             throw Recomp.SwitchError("FUN_02025218", 33706676u, num7);
         L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, true);
             ctx.R0 = 0u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, true);
             ctx.R0 = 1u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, true);
             ctx.R0 = 2u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 2, true);
             ctx.R0 = 3u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 4, aligned32: true) + CPUTiming.FetchCycles(33706720u, 16, aligned32: true) + CPUTiming.FetchCycles(33706752u, 16, aligned32: true) + CPUTiming.FetchCycles(33706784u, 16, aligned32: true) + CPUTiming.FetchCycles(33706816u, 10, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706688u, 4, true) + CPUTiming.FetchCycles(33706720u, 16, true) + CPUTiming.FetchCycles(33706752u, 16, true) + CPUTiming.FetchCycles(33706784u, 16, true) + CPUTiming.FetchCycles(33706816u, 10, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33706892u);
             ctx.R5 = 67112960u;
             ctx.R1 = 14u;
@@ -264,10 +264,10 @@ public static partial class Funcs {
             ctx.Z = num9 == 0;
             ctx.C = num10 >= num8;
             if (ctx.C && !ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(33706874u, aligned32: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(33706874u, true);
                 goto L10;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706816u, 6, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706816u, 6, true);
             ctx.R0 = ctx.R0 + 33706842u;
             // This path reads a byte table, so the index is not doubled and the offset cannot be
             // negative. Its targets give modes 4-7, against 0-3 on the other path.
@@ -275,7 +275,7 @@ public static partial class Funcs {
             ctx.R0 <<= 16;
             ctx.R0 = (uint)((int)ctx.R0 >> 16);
             uint num11 = 33706850u + ctx.R0;
-            Scheduler.Cycles += CPUTiming.JumpCycles(num11, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(num11, true);
             num = num11 & 0xFFFFFFFE;
             if (num <= 33706862u) {
                 switch (num) {
@@ -296,29 +296,29 @@ public static partial class Funcs {
             }
             throw Recomp.SwitchError("FUN_02025218", 33706846u, num11);
         L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, true);
             ctx.R0 = 4u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, true);
             ctx.R0 = 5u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 2, true);
             ctx.R0 = 6u;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706872u, true);
             goto L9;
         L8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 1, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 1, true);
             ctx.R0 = 7u;
         L9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 1, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 1, true);
             // Field +36 is the slot index that FUN_02025390 reads.
             Memory.Write32(ctx.R4 + 36, ctx.R0);
         L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 3, aligned32: true) + CPUTiming.FetchCycles(33706880u, 2, aligned32: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33706848u, 3, true) + CPUTiming.FetchCycles(33706880u, 2, true);
             // The entry is always registered at position 0,0.
             uint num12 = ctx.R4;
             uint num13 = 0u;
@@ -331,7 +331,7 @@ public static partial class Funcs {
             ctx.N = (int)num15 < 0;
             ctx.Z = num15 == 0;
             ctx.R2 = num15;
-            Scheduler.Cycles += CPUTiming.JumpCycles(33706896u, aligned32: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(33706896u, true);
             ctx.R14 = 33706885u;
             Recomp.PushActiveCall(33706884u);
             Funcs.FUN_02025390(ctx);
@@ -339,7 +339,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33706884u))
                 return;
         L11:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33706880u, 1, aligned32: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33706880u, 1, true);
             uint addr = ctx.R13;
             uint addr2 = addr;
             ctx.R3 = Memory.Read32(addr2);
@@ -348,7 +348,7 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(addr2 + 12);
             ctx.R7 = Memory.Read32(addr2 + 16);
             uint num16 = Memory.Read32(addr2 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 6, aligned32: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 6, false);
             ctx.R13 = addr + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(num16, (num16 & 1) != 0);
             // A popped return address that differs from the entry LR is dispatched. Addresses of
@@ -411,7 +411,7 @@ public static partial class Funcs {
         public static void FUN_02025390(RecompContext ctx) {
             Recomp.NoteEntry(33706896u);
             uint lr = ctx.R14 & 4294967294u;
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33706880u, 8, aligned32: true) + CPUTiming.FetchCycles(33706912u, 9, aligned32: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33706880u, 8, true) + CPUTiming.FetchCycles(33706912u, 9, true);
             Recomp.NoteBlock(ctx, 33706896u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) {
                 Recomp.HandleEvents(ctx, 33706896u);
@@ -420,7 +420,7 @@ public static partial class Funcs {
             uint num2 = num - 8;
             Memory.Write32(num2, ctx.R4);
             Memory.Write32(num2 + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, aligned32: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
             ctx.R13 = num - 8;
             ctx.R0 = Loads.Word(ctx.R0 + 36);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33706932u);
@@ -454,7 +454,7 @@ public static partial class Funcs {
             uint addr2 = addr;
             ctx.R4 = Memory.Read32(addr2);
             uint num7 = Memory.Read32(addr2 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, aligned32: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 2, false);
             ctx.R13 = addr + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1) != 0);
             if ((num7 & 0xFFFFFFFE) != lr) {

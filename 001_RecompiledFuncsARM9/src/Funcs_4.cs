@@ -9,7 +9,6 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Arithmetic;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 

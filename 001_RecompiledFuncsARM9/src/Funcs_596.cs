@@ -5,14 +5,6 @@ using NTRModern.ARM9;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Norms;
-using static LibRecomp.ARM9.Longs;
-using static LibRecomp.ARM9.CPU;
-using static LibRecomp.ARM9.Helpers;
-using static NTRModern.ARM9.Sound;
-using static NTRModern.ARM9.System;
-using static NTRModern.ARM9.MathFuncs;
-using static NTRModern.ARM9.Memory.VRAM;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -20,7 +20,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x2072924)) goto resume_0x2072924;
                 if (Recomp.TakePendingResume(0x207292e)) goto resume_0x207292e;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072900, 6, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072900, 6, true);
             
             Recomp.NoteBlock(ctx, 0x207290c);
             // The block's fetch cycles are charged before this check, so due hardware events are
@@ -49,7 +49,7 @@ public static partial class Funcs {
             ctx.R4 = ctx.R0 + ctx.R1;
             ctx.R7 = 80;
             resume_0x2072918:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072900, 4, Thumb: true) + CPUTiming.FetchCycles(0x2072920, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072900, 4, true) + CPUTiming.FetchCycles(0x2072920, 2, true);
             
             Recomp.NoteBlock(ctx, 0x2072918);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072918);
@@ -86,7 +86,7 @@ public static partial class Funcs {
             // the unwind carries on into the caller.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2072924)) return;
             resume_0x2072924:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 2, true);
             {
                 uint _temp = ctx.R0;
                 ctx.Z = _temp == 0;
@@ -98,7 +98,7 @@ public static partial class Funcs {
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 3, Thumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 3, true);
                     {
                         uint _temp4 = ctx.R4;
                         uint _temp5 = ctx.R6;
@@ -120,7 +120,7 @@ public static partial class Funcs {
             resume_0x207292e:;
             do
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 3, Thumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 3, true);
                 ctx.R5 = ctx.R5 + (uint)1;
                 {
                     uint _temp = ctx.R5;
@@ -142,7 +142,7 @@ public static partial class Funcs {
                 else
                 {
                     // One extra cycle is charged for the register-list load on top of its fetch.
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072920, 1, Thumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072920, 1, true);
                     uint _retAddr1;
                     {
                         uint _temp = ctx.R13;
@@ -191,7 +191,7 @@ public static partial class Funcs {
         {
             Recomp.NoteEntry(0x2072938);
             var _savedLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 1, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 1, true);
             
             Recomp.NoteBlock(ctx, 0x2072938);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072938);
@@ -213,7 +213,7 @@ public static partial class Funcs {
         {
             Recomp.NoteEntry(0x207293c);
             var _savedLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 2, true);
             
             Recomp.NoteBlock(ctx, 0x207293c);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x207293c);
@@ -244,7 +244,7 @@ public static partial class Funcs {
         {
             Recomp.NoteEntry(0x2072940);
             var _savedLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, true);
             
             Recomp.NoteBlock(ctx, 0x2072940);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072940);
@@ -276,7 +276,7 @@ public static partial class Funcs {
             // loop below pops the frame pushed before suspension.
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x2072954))
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 8, Thumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 8, true);
                 
                 Recomp.NoteBlock(ctx, 0x2072944);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072944);
@@ -320,7 +320,7 @@ public static partial class Funcs {
             
             while (true)
             {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072940, 1, Thumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072940, 1, true);
                 uint _retAddr6;
                 {
                     uint _temp = ctx.R13;
@@ -354,7 +354,7 @@ public static partial class Funcs {
         {
             Recomp.NoteEntry(0x2072958);
             var _savedLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, true);
             
             Recomp.NoteBlock(ctx, 0x2072958);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072958);
@@ -382,7 +382,7 @@ public static partial class Funcs {
         {
             Recomp.NoteEntry(0x207295c);
             var _savedLR = ctx.R14 & ~1u;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072940, 2, true);
             
             Recomp.NoteBlock(ctx, 0x207295c);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x207295c);
@@ -417,7 +417,7 @@ public static partial class Funcs {
                 if (Recomp.TakePendingResume(0x2072974)) goto resume_0x2072974;
                 if (Recomp.TakePendingResume(0x207297a)) goto resume_0x207297a;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072960, 10, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072960, 10, true);
             
             Recomp.NoteBlock(ctx, 0x2072960);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x2072960);
@@ -466,7 +466,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2072974)) return;
             resume_0x2072974:;
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072960, 3, Thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x2072960, 3, true);
             {
                 // Adding zero copies R4 into R0 and sets N and Z from it; C and V always come out
                 // cleared.
@@ -486,7 +486,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x207297a)) return;
             resume_0x207297a:;
-            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072960, 2, Thumb: true);
+            Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072960, 2, true);
             {
                 uint _temp = ctx.R4;
                 uint _temp2 = 0;

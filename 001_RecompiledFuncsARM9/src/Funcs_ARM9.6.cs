@@ -10,7 +10,7 @@ namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             public static void FUN_02034EB0(LibRecomp.RecompContext ctx)
             {
@@ -27,7 +27,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x02034ec4)) goto label_02034ec4;
                     if (Recomp.TakePendingResume(0x02034ec6)) goto label_02034ec6;
                 }
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EA0u, 6, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EA0u, 6, true);
                 Recomp.NoteBlock(ctx, 0x02034EB0);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02034EB0);
                 // push {r4-r6, r14}
@@ -37,7 +37,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32((__sb + 4u), ctx.R5);
                 Memory.Write32((__sb + 8u), ctx.R6);
                 Memory.Write32((__sb + 12u), ctx.R14);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 4, is32: true);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 4, true);
                 ctx.R13 = __sp - 16u;
                 // ldr r2, [r0, #0x124]
                 ctx.R2 = 0x49u;
@@ -52,11 +52,11 @@ namespace RecompiledFuncs.ARM9
                 // beq 0x02034ec0
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC0u, is32: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC0u, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EA0u, 2, is32: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EA0u, 2, true);
                 // cmp r2, r1
                 var __cmp_a2 = ctx.R2;
                 var __cmp_b = ctx.R1;
@@ -66,20 +66,20 @@ namespace RecompiledFuncs.ARM9
                 // bne 0x02034ec4
                 if (!ctx.Z)
                 {
-                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC4u, is32: true);
+                    Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC4u, true);
                     goto label_02034ec4;
                 }
                 }
             // r6 ends up 1 when r1 is zero or equals the old word at offset 0x124. It is 0 only
             // when r1 is nonzero and differs. The equal case falls through to here.
             label_02034ec0:
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 2, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 2, true);
                 // mov r6, #1
                 ctx.R6 = 1u;
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC6u, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02034EC6u, true);
                 goto label_02034ec6;
             label_02034ec4:
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 1, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 1, true);
                 // mov r6, #0
                 ctx.R6 = 0u;
             label_02034ec6:
@@ -88,7 +88,7 @@ namespace RecompiledFuncs.ARM9
                 // Bit 0 of the halfword at offset 0x13A is replaced by bit 0 of r6, and the other
                 // fifteen bits are kept. For example, 0x0006 with r6 = 1 becomes 0x0007. The loop
                 // body runs again only when the popped return address is this routine's own label.
-                Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 12, is32: true);
+                Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ec0u, 12, true);
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02034ee0u);
                 // mov r4, #0x13a
                 ctx.R4 = 0x13au;
@@ -131,7 +131,7 @@ namespace RecompiledFuncs.ARM9
                 var __arm32_pop_loaded_R6 = Memory.Read32((__arm32_pop_addr + 8u));
                 ctx.R6 = __arm32_pop_loaded_R6;
                 var __arm32_pop_loaded_R15 = Memory.Read32((__arm32_pop_addr + 12u));
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 4, is32: false);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 4, false);
                 ctx.R13 = __sb + 16u;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__arm32_pop_loaded_R15, (__arm32_pop_loaded_R15 & 1u) != 0u);
                 var __arm32_tail_target = ((__arm32_pop_loaded_R15 & ~1u));
@@ -174,7 +174,7 @@ label_02034edc:
             {
                 Recomp.NoteEntry(0x02034EE4);
                 uint __p2_tail_target = ((ctx.R14) & ~1u);
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EE0u, 3, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034EE0u, 3, true);
                 Recomp.NoteBlock(ctx, 0x02034EE4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02034EE4);
                 // add r0, #0xc8
@@ -223,7 +223,7 @@ label_02034edc:
                     if (Recomp.TakePendingResume(0x02034f08)) goto label_02034f08;
                     if (Recomp.TakePendingResume(0x02034f0c)) goto label_02034f0c;
                 }
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ee0u, 5, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ee0u, 5, true);
                 Recomp.NoteBlock(ctx, 0x02034EEC);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x02034EEC);
                 // push {r4, r14}
@@ -231,7 +231,7 @@ label_02034edc:
                 var __sb = __sp - 8u;
                 Memory.Write32(__sb, ctx.R4);
                 Memory.Write32((__sb + 4u), ctx.R14);
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 2, is32: true);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 2, true);
                 ctx.R13 = __sp - 8u;
                 // sub sp, #0x10
                 ctx.R13 = ctx.R13 - 0x10u;
@@ -245,7 +245,7 @@ label_02034edc:
                 ctx.C = __arm32_add_r < __arm32_add_a;
                 ctx.V = ((int)((__arm32_add_a ^ __arm32_add_r) & (__arm32_add_b ^ __arm32_add_r))) < 0;
                 ctx.R4 = __arm32_add_r;
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020A532Cu, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020A532Cu, true);
                 // bl FUN_020a532c
                 ctx.R14 = 0x02034ef7u;
                 Recomp.PushActiveCall(0x02034ef6);
@@ -255,7 +255,7 @@ label_02034edc:
                 // without releasing its stack space or restoring r4.
                 if ((Recomp.IsUnwinding) && !Recomp.TryResumeAt(0x02034ef6)) return;
             label_02034ef6:
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ee0u, 5, is32: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 4, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034ee0u, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 4, true);
                 // mov r1, sp
                 ctx.R1 = ctx.R13;
                 // str r0, [sp, #8]
@@ -284,7 +284,7 @@ label_02034edc:
                 // FUN_02032CE4 is called with r0 pointing at the 16-byte record and r1 set to 0.
                 // In that record, [sp] and [sp+8] hold the result of FUN_020A532C, and [sp+4] and
                 // [sp+12] hold the original r0. The four stores must stay ahead of this call.
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02032CE4u, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02032CE4u, true);
                 // bl FUN_02032ce4
                 ctx.R14 = 0x02034f09u;
                 Recomp.PushActiveCall(0x02034f08);
@@ -292,10 +292,10 @@ label_02034edc:
                 Recomp.PopActiveCall();
                 if ((Recomp.IsUnwinding) && !Recomp.TryResumeAt(0x02034f08)) return;
             label_02034f08:
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 2, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 2, true);
                 // FUN_02068084 receives whatever FUN_02032CE4 left in the registers, because
                 // nothing is set up between the two calls.
-                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02068084u, is32: true);
+                Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02068084u, true);
                 // bl FUN_02068084
                 ctx.R14 = 0x02034f0du;
                 Recomp.PushActiveCall(0x02034f0c);
@@ -303,7 +303,7 @@ label_02034edc:
                 Recomp.PopActiveCall();
                 if ((Recomp.IsUnwinding) && !Recomp.TryResumeAt(0x02034f0c)) return;
             label_02034f0c:
-                Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 3, is32: true);
+                Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02034f00u, 3, true);
                 // mov r0, #0
                 ctx.N = false;
                 ctx.Z = true;
@@ -317,7 +317,7 @@ label_02034edc:
                 var __arm32_pop_loaded_R4 = Memory.Read32(__sb);
                 ctx.R4 = __arm32_pop_loaded_R4;
                 var __arm32_pop_loaded_R15 = Memory.Read32((__sb + 4u));
-                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 2, is32: false);
+                Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sb, 2, false);
                 ctx.R13 = __sb + 8u;
                 var __arm32_tail_target2 = ((__arm32_pop_loaded_R15 & ~1u));
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__arm32_pop_loaded_R15, (__arm32_pop_loaded_R15 & 1u) != 0u);

@@ -10,14 +10,7 @@ using NTRModern.ARM9;
 
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Atomics;
-using static LibRecomp.ARM9.BitOperations;
-using static LibRecomp.ARM9.Divides;
-using static LibRecomp.ARM9.FancyBitOperations;
-using static LibRecomp.ARM9.Fpu;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.StatusRegisters;
-using static LibRecomp.ARM9.Vectors;
 
 #pragma warning disable CS1591
 

@@ -7,7 +7,7 @@ using ST = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Saves r2, r3, r4 and the return address, passes r0, 2 and a pointer to a stack word to
         /// FUN_020A50C0, and feeds the word it leaves through FUN_02018244, FUN_02016CE0 and

@@ -2,7 +2,6 @@ using System.Numerics;
 using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using RecompiledFuncs.ARM7;
 using NTRModern.ARM7;
 
 namespace RecompiledFuncs.ARM9;

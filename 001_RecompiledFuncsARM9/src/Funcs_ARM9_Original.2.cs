@@ -44,7 +44,7 @@ public static partial class Funcs
             Memory.Write32(eim + 8u, ctx.R6);
             Memory.Write32(eim + 12u, ctx.R7);
             Memory.Write32(eim + 16u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(eim, 5, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(eim, 5, true);
             ctx.R13 = eil - 20u;
             // 44 bytes of locals: word at SP+0 is the "exceeded" flag, SP+4..SP+11 is the area
             // handed to FUN_02019D10, SP+12 holds the last value from OV1_FUN_02280398.
@@ -272,7 +272,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(ejt + 8u);
                 ctx.R7 = Memory.Read32(ejt + 12u);
                 uint eju = Memory.Read32(ejt + 16u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(ejt, 5, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(ejt, 5, false);
                 ctx.R13 = ejs + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(eju, (eju & 1u) != 0u);
                 // A return to the caller's address ends the routine; any other target is treated

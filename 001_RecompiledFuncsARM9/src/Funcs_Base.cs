@@ -29,7 +29,7 @@ namespace RecompiledFuncs.ARM9 {
 				Memory.Write32(_memAddr5, ctx.R3);
 				Memory.Write32(_memAddr5 + 4u, ctx.R4);
 				Memory.Write32(_memAddr5 + 8u, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(_memAddr5, 3, thumb: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(_memAddr5, 3, true);
 				ctx.R13 = _memBase4 - 12u;
 				// A 20-byte local frame. The words at SP+0 through SP+16 are used below.
 				ctx.R13 = ctx.R13 - 20u;
@@ -132,7 +132,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R3 = Memory.Read32(_memAddr17);
 				ctx.R4 = Memory.Read32(_memAddr17 + 4u);
 				uint _memVal16 = Memory.Read32(_memAddr17 + 8u);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(_memAddr17, 3, thumb: false);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(_memAddr17, 3, false);
 				ctx.R13 = _memBase16 + 12u;
 				// Bit 0 of the popped address selects Thumb timing.
 				Scheduler.Cycles += CPUTiming.JumpCycles(_memVal16, (_memVal16 & 1u) != 0u);

@@ -1,16 +1,16 @@
 namespace RecompiledFuncs.ARM9;
 
-using static LibRecomp.Helpers;
-using static NTRModern.ARM9.NTR;
 using System;
 using System.Numerics;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
+using u32 = System.UInt32;
+using u8 = System.Byte;
 
 public static unsafe partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         /// <summary>
         /// Copies a six-word weight table to the stack and sums the weights of the record's filled
         /// slots. It then draws a value, picks a slot by weight and retries until FUN_0208E23C

@@ -5,8 +5,6 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.SignExtend;
-using static LibRecomp.ARM9.Unknown;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -4,7 +4,6 @@ using System.Runtime.Intrinsics.Arm;
 // Magic usings to import common helper functionality automatically
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
-using static LibRecomp.ARM9.MMIOHelpers;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;

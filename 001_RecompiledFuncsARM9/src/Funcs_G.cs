@@ -4,6 +4,7 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
+using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -5,6 +5,7 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Stores;
+using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 

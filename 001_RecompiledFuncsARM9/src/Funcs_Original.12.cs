@@ -20,7 +20,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // Cycles are charged before the event check so that pending events see the
                 // up-to-date count.
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0A0, 4, isCode: true) + CPUTiming.FetchCycles(0x0203C0C0, 1, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0A0, 4, true) + CPUTiming.FetchCycles(0x0203C0C0, 1, true);
                 Recomp.NoteBlock(ctx, 0x0203C0B8);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x0203C0B8);
@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(__addr, ctx.R4);
                 Memory.Write32(__addr + 4, ctx.R14);
                 // The two stores are sequential, so part of their cost is refunded.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, isCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, true);
                 // SP moves only after both stores. R4 sits at the lower address and R14 above it,
                 // matching the pop order.
                 ctx.R13 = __sp - 8;
@@ -44,7 +44,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R1 = ctx.R0 - 1;
 
             __L0:; // 0x0203C0C2
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 3, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 3, true);
                 Recomp.NoteBlock(ctx, 0x0203C0C2);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x0203C0C2);
@@ -56,17 +56,17 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = __something == 0u;
                 // Conditional jump
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0CA, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0CA, true);
                     goto __L1;
                 }
                 else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 1, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 1, true);
                     ctx.R0 = ctx.R0 + 1;
                 }
 
             __L1:; // 0x0203C0CA
                 while (true) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 3, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 3, true);
                     ctx.R4 = ctx.R4 + 1;
                     var __dst = ctx.R4;
                     var __src = 4;
@@ -79,18 +79,18 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.V = (int)((__dst ^ __src) & (__dst ^ __result)) < 0;
                     // Conditional jump
                     if (ctx.N != ctx.V) {
-                        Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0C2, isCode: true);
+                        Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0C2, true);
                         goto __L0;
                     }
                     else {
-                        Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C0C0, 1, isCode: true);
+                        Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C0C0, 1, true);
                     }
                     // Pop { R4, R14 }
                     var __popSp = ctx.R13;
                     var __popAddr = __popSp;
                     ctx.R4 = Memory.Read32(__popAddr);
                     var __value = Memory.Read32(__popAddr + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 2, false);
                     ctx.R13 = __popSp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__value, (__value & 0x1) != 0);
                     // Only the popped address decides where execution goes; returning to the
@@ -118,7 +118,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
                 // The Thumb bit (bit 5) is replaced by bit 0 of R14; all other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSRFlags.Thumb) | ((ctx.R14 & 0x1) << 5), (byte)CPUMode.All);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_0203C0D8(RecompContext ctx) {
@@ -130,7 +130,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.TakePendingResume(0x0203C0F8)) goto __L2;
                     if (Recomp.TakePendingResume(0x0203C10C)) goto __L3;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 4, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0C0, 4, true);
                 Recomp.NoteBlock(ctx, 0x0203C0D8);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x0203C0D8);
@@ -139,12 +139,12 @@ namespace RecompiledFuncs.ARM9 {
                 var __addr = __sp - 8;
                 Memory.Write32(__addr, ctx.R4);
                 Memory.Write32(__addr + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, isCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, true);
                 ctx.R13 = __sp - 8;
                 // These 16 bytes hold the four stack arguments written at 186 to 200. They are
                 // released at 212, before the pop.
                 ctx.R13 = ctx.R13 - 16;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020624A8, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020624A8, true);
                 // The return address has bit 0 set so the return continues in Thumb state.
                 ctx.R14 = 0x0203C0E1;
                 Recomp.PushActiveCall(0x0203C0E0);
@@ -156,7 +156,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
 
             __L0:; // 0x0203C0E0
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 2, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 2, true);
                 var __source = ctx.R0;
                 var __value = 0x00000000;
                 var __result = (uint)(__source + __value);
@@ -169,16 +169,16 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R4 = __result;
                 // Conditional jump
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C10C, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C10C, true);
                     goto __L3;
                 }
                 else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 4, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 4, true);
                 }
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203C110);
                 ctx.R0 = 0x02121CF4;
                 ctx.R0 = Loads.Word(ctx.R0 + 36);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C118, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C118, true);
                 ctx.R14 = 0x0203C0ED;
                 Recomp.PushActiveCall(0x0203C0EC);
                 Funcs.FUN_0203C118(ctx);
@@ -187,7 +187,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
 
             __L1:; // 0x0203C0EC
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 5, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 5, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203C114);
                 ctx.R0 = 0x020FCDEC;
                 ctx.R2 = 0x00000001;
@@ -197,16 +197,16 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = __cmp == 0u;
                 // Conditional jump
                 if (ctx.Z) {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0F8, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C0F8, true);
                     goto __L2;
                 }
                 else {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 1, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 1, true);
                     ctx.R2 = 0x00000000;
                 }
 
             __L2:; // 0x0203C0F8
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 4, isCode: true) + CPUTiming.FetchCycles(0x0203C100, 6, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C0E0, 4, true) + CPUTiming.FetchCycles(0x0203C100, 6, true);
                 ctx.R1 = 0x00000000;
                 // The four stack arguments are 0, 0, 1 and 0, at offsets 0, 4, 8 and 12.
                 Memory.Write32(ctx.R13 + 0, ctx.R1);
@@ -226,7 +226,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = __zero == 0;
                 ctx.R3 = __zero;
                 Memory.Write32(ctx.R13 + 12, ctx.R1);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0206FC38, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0206FC38, true);
                 ctx.R14 = 0x0203C10D;
                 Recomp.PushActiveCall(0x0203C10C);
                 Funcs.FUN_0206FC38(ctx);
@@ -236,14 +236,14 @@ namespace RecompiledFuncs.ARM9 {
 
             __L3:; // 0x0203C10C
                 while (true) {
-                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C100, 2, isCode: true);
+                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C100, 2, true);
                     ctx.R13 = ctx.R13 + 16;
                     // Pop { R4, R14 }
                     var __popSp = ctx.R13;
                     var __popAddr = __popSp;
                     ctx.R4 = Memory.Read32(__popAddr);
                     var __popValue = Memory.Read32(__popAddr + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 2, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 2, false);
                     ctx.R13 = __popSp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popValue, (__popValue & 0x1) != 0);
                     if ((__popValue & ~1u) == __return_addr) {
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSRFlags.Thumb) | ((ctx.R14 & 0x1) << 5), (byte)CPUMode.All);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_0203C118(RecompContext ctx) {
@@ -275,7 +275,7 @@ namespace RecompiledFuncs.ARM9 {
                 // This routine has a single resume point, so resuming skips the whole prologue and
                 // call and continues right after it.
                 if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x0203C134)) {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C100, 4, isCode: true) + CPUTiming.FetchCycles(0x0203C120, 10, isCode: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C100, 4, true) + CPUTiming.FetchCycles(0x0203C120, 10, true);
                     Recomp.NoteBlock(ctx, 0x0203C118);
                     if (Scheduler.Cycles >= Scheduler.NextEvent) {
                         Recomp.HandleEvents(ctx, 0x0203C118);
@@ -288,7 +288,7 @@ namespace RecompiledFuncs.ARM9 {
                     Memory.Write32(__addr + 12, ctx.R4);
                     Memory.Write32(__addr + 16, ctx.R5);
                     Memory.Write32(__addr + 20, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, isCode: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, true);
                     ctx.R13 = __sp - 24;
                     var __source = ctx.R0;
                     var __value = 0x00000000;
@@ -316,7 +316,7 @@ namespace RecompiledFuncs.ARM9 {
                     // R0 is the word at R5+20; R5 keeps the original R0 for the store after the
                     // call.
                     ctx.R0 = Loads.Word(ctx.R5 + 20);
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C138, isCode: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x0203C138, true);
                     ctx.R14 = 0x0203C135;
                     Recomp.PushActiveCall(0x0203C134);
                     Funcs.FUN_0203C138(ctx);
@@ -324,7 +324,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203C134))
                         return;
                 }
-                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C120, 2, isCode: true);
+                Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C120, 2, true);
                 // R4 was set to 0 before the call and the callee restores it, so on the normal
                 // path this stores zero at R5+40.
                 Memory.Write32(ctx.R5 + 40, ctx.R4);
@@ -337,7 +337,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R4 = Memory.Read32(__popAddr + 12);
                 ctx.R5 = Memory.Read32(__popAddr + 16);
                 var __popValue = Memory.Read32(__popAddr + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 6, isCode: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 6, false);
                 ctx.R13 = __popSp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__popValue, (__popValue & 0x1) != 0);
                 // The empty branch is the normal return and falls through to the CPSR update.
@@ -351,7 +351,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, __popValue);
                     Recomp.TailJump(ctx, __tail_call_lr, __return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSRFlags.Thumb) | ((ctx.R14 & 0x1) << 5), (byte)CPUMode.All);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_0203C138(RecompContext ctx) {
@@ -361,7 +361,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Recomp.TakePendingResume(0x0203C148)) goto __L0;
                     if (Recomp.TakePendingResume(0x0203C15E)) goto __L1;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C120, 4, isCode: true) + CPUTiming.FetchCycles(0x0203C140, 4, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C120, 4, true) + CPUTiming.FetchCycles(0x0203C140, 4, true);
                 Recomp.NoteBlock(ctx, 0x0203C138);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x0203C138);
@@ -376,7 +376,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(__addr + 20, ctx.R6);
                 Memory.Write32(__addr + 24, ctx.R7);
                 Memory.Write32(__addr + 28, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 8, isCode: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 8, true);
                 ctx.R13 = __sp - 32;
                 // R5, R6, R7 and R4 hold the incoming R0 to R3, so they survive the call to
                 // FUN_02058A74.
@@ -393,7 +393,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.C = __result < __source;
                 ctx.V = (int)((__source ^ __result) & (__value ^ __result)) < 0;
                 ctx.R4 = __result;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02058A74, isCode: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02058A74, true);
                 ctx.R14 = 0x0203C149;
                 Recomp.PushActiveCall(0x0203C148);
                 Funcs.FUN_02058A74(ctx);
@@ -402,7 +402,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
 
             __L0:; // 0x0203C148
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C140, 11, isCode: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x0203C140, 11, true);
                 // Offset 32 skips the eight saved words and reaches the caller's first stack
                 // argument. For FUN_0203C118 that is the halfword it read from offset 30.
                 ctx.R0 = Loads.Word(ctx.R13 + 32);
@@ -439,7 +439,7 @@ namespace RecompiledFuncs.ARM9 {
 
             __L1:; // 0x0203C15E
                 while (true) {
-                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C140, 1, isCode: true);
+                    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C140, 1, true);
                     var __popSp = ctx.R13;
                     var __popAddr = __popSp;
                     ctx.R1 = Memory.Read32(__popAddr);
@@ -450,7 +450,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R6 = Memory.Read32(__popAddr + 20);
                     ctx.R7 = Memory.Read32(__popAddr + 24);
                     var __popValue = Memory.Read32(__popAddr + 28);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 8, isCode: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 8, false);
                     ctx.R13 = __popSp + 32;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popValue, (__popValue & 0x1) != 0);
                     if ((__popValue & ~1u) == __return_addr) {
@@ -470,7 +470,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)CPSRFlags.Thumb) | ((ctx.R14 & 0x1) << 5), (byte)CPUMode.All);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
             }
         }
     }

@@ -40,7 +40,7 @@ public static unsafe partial class Funcs
                 Memory.Write32(addr + 12, ctx.R14);
                 // The saving the timing model grants for four consecutive stores is taken back off
                 // the cycle count.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
                 // SP moves only after the stores. They fill upward from the lowest address, with
                 // R14 in the top slot that the pop reads back at addr + 12.
                 ctx.R13 = sp - 16;
@@ -123,7 +123,7 @@ public static unsafe partial class Funcs
                 // This is the slot R14 was pushed into, and its value decides where execution goes
                 // next.
                 popPC_r123_ret = Memory.Read32(addr + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = sp + 16;
                 // Bit 0 of the popped address picks Thumb or ARM timing for the return.
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC_r123_ret, (popPC_r123_ret & 1) != 0);
@@ -176,7 +176,7 @@ public static unsafe partial class Funcs
                 Memory.Write32(addr + 4, ctx.R4);
                 Memory.Write32(addr + 8, ctx.R5);
                 Memory.Write32(addr + 12, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, true);
                 ctx.R13 = sp - 16;
             }
             // adds r4, r0, #0
@@ -268,7 +268,7 @@ public static unsafe partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8);
                 uint popPC_r123_ret;
                 popPC_r123_ret = Memory.Read32(addr + 12);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC_r123_ret, (popPC_r123_ret & 1) != 0);
                 if ((popPC_r123_ret & ~1u) != r__entry_lr)
@@ -329,7 +329,7 @@ public static unsafe partial class Funcs
                 Memory.Write32(addr + 20, ctx.R6);
                 Memory.Write32(addr + 24, ctx.R7);
                 Memory.Write32(addr + 28, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, true);
                 ctx.R13 = sp - 32;
             }
             // ldr r4, [PTR_DAT_0205805c_02057a78] = 34739496
@@ -592,7 +592,7 @@ public static unsafe partial class Funcs
                 ctx.R7 = Memory.Read32(addr + 24);
                 uint popPC_r1234567_ret;
                 popPC_r1234567_ret = Memory.Read32(addr + 28);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, false);
                 ctx.R13 = sp + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC_r1234567_ret, (popPC_r1234567_ret & 1) != 0);
                 if ((popPC_r1234567_ret & ~1u) != r__entry_lr)

@@ -6,7 +6,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-	public static class Original
+	public static partial class Original
 	{
 		public static void FUN_020611BC(RecompContext ctx)
 		{
@@ -27,7 +27,7 @@ public static partial class Funcs
 				uint num2 = r - 8;
 				Memory.Write32(num2, ctx.R4);
 				Memory.Write32(num2 + 4, ctx.R14);
-				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, thumb: true);
+				Scheduler.Cycles -= CPUTiming.SequentialSaving(num2, 2, true);
 				ctx.R13 = r - 8;
 				ctx.R4 = Loads.Halfword(ctx.R0);
 				ctx.R3 = 4u;
@@ -59,7 +59,7 @@ public static partial class Funcs
 			uint num6 = r2;
 			ctx.R4 = Memory.Read32(num6);
 			uint num7 = Memory.Read32(num6 + 4);
-			Scheduler.Cycles -= CPUTiming.SequentialSaving(num6, 2, thumb: false);
+			Scheduler.Cycles -= CPUTiming.SequentialSaving(num6, 2, false);
 			ctx.R13 = r2 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(num7, (num7 & 1) != 0);
 			if ((num7 & 0xFFFFFFFEu) != num)

@@ -63,7 +63,7 @@ public static partial class Funcs {
             Memory.Write32(sp_new, ctx.R4);
             Memory.Write32(sp_new + 4, ctx.R5);
             Memory.Write32(sp_new + 8, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 3, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 3, true);
             ctx.R13 = (sp_old - 12);
             ctx.R13 = (ctx.R13 - 164);
             // Frame layout: the word at sp receives the 4-byte result, and the state block starts
@@ -155,7 +155,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(sp_tmp);
             ctx.R5 = Memory.Read32(sp_tmp + 4);
             var r14_tmp = Memory.Read32(sp_tmp + 8);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 3, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 3, false);
             ctx.R13 = sp_tmp + 12;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x0207654E && (r14_tmp & ~1u) < 0x02076588) throw Recomp.JumpError("FUN_0207654C", 0x02076582, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }
@@ -187,7 +187,7 @@ public static partial class Funcs {
             Memory.Write32(sp_new + 12, ctx.R6);
             Memory.Write32(sp_new + 16, ctx.R7);
             Memory.Write32(sp_new + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 6, true);
             ctx.R13 = (sp_old - 24);
             // r3 is pushed along with the rest, giving 24 saved bytes. With 160 local bytes the
             // frame is 184, a multiple of 8.
@@ -264,7 +264,7 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(sp_tmp + 12);
             ctx.R7 = Memory.Read32(sp_tmp + 16);
             var r14_tmp = Memory.Read32(sp_tmp + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 6, false);
             ctx.R13 = sp_tmp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x0207658A && (r14_tmp & ~1u) < 0x020765C0) throw Recomp.JumpError("FUN_02076588", 0x020765B8, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }
@@ -296,7 +296,7 @@ public static partial class Funcs {
             Memory.Write32(sp_new + 12, ctx.R6);
             Memory.Write32(sp_new + 16, ctx.R7);
             Memory.Write32(sp_new + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_new, 6, true);
             ctx.R13 = (sp_old - 24);
             ctx.R13 = (ctx.R13 - 160);
             ctx.R5 = ctx.R1;
@@ -367,7 +367,7 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(sp_tmp + 12);
             ctx.R7 = Memory.Read32(sp_tmp + 16);
             var r14_tmp = Memory.Read32(sp_tmp + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_tmp, 6, false);
             ctx.R13 = sp_tmp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x020765C2 && (r14_tmp & ~1u) < 0x020765FC) throw Recomp.JumpError("FUN_020765C0", 0x020765F4, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }

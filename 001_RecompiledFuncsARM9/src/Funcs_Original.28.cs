@@ -257,7 +257,8 @@ namespace RecompiledFuncs.ARM9
                     uint __add_lhs = ctx.R2;
                     uint __add_rhs = ctx.R1;
                     uint __add_result = __add_lhs + __add_rhs;
-                    ctx.UpdateNZ(__add_result);
+                    ctx.N = (int)__add_result < 0;
+                    ctx.Z = __add_result == 0;
                     ctx.C = __add_result < __add_lhs;
                     ctx.V = ((int)((__add_lhs ^ __add_result) & (__add_rhs ^ __add_result)) < 0);
                     ctx.R0 = __add_result;
@@ -365,7 +366,8 @@ namespace RecompiledFuncs.ARM9
                     uint __mul_r = unchecked(__mul_a * __mul_b);
                     ctx.R1 = __mul_r;
                 }
-                ctx.UpdateNZ(ctx.R1);
+                ctx.N = (int)ctx.R1 < 0;
+                ctx.Z = ctx.R1 == 0;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(34179844u);
                 /* 02098B08: LDR R0, [PC, #100]         */
                 ctx.R0 = 35282664u;
@@ -390,7 +392,8 @@ namespace RecompiledFuncs.ARM9
                     uint __cmp_lhs = ctx.R0;
                     uint __cmp_rhs = 0u;
                     uint __cmp_result = __cmp_lhs - __cmp_rhs;
-                    ctx.UpdateNZ(__cmp_result);
+                    ctx.N = (int)__cmp_result < 0;
+                    ctx.Z = __cmp_result == 0;
                     ctx.C = __cmp_lhs >= __cmp_rhs;
                     ctx.V = (int)((__cmp_lhs ^ __cmp_rhs) & (__cmp_lhs ^ __cmp_result)) < 0;
                 }
@@ -410,7 +413,8 @@ namespace RecompiledFuncs.ARM9
                     uint __add_lhs = ctx.R4;
                     uint __add_rhs = 0u;
                     uint __add_result = __add_lhs + __add_rhs;
-                    ctx.UpdateNZ(__add_result);
+                    ctx.N = (int)__add_result < 0;
+                    ctx.Z = __add_result == 0;
                     ctx.C = __add_result < __add_lhs;
                     ctx.V = ((int)((__add_lhs ^ __add_result) & (__add_rhs ^ __add_result)) < 0);
                     ctx.R1 = __add_result;

@@ -99,7 +99,7 @@ public static partial class Funcs
             Memory.Write32(frame + 0x14, ctx.R6);
             Memory.Write32(frame + 0x18, ctx.R7);
             Memory.Write32(frame + 0x1c, ctx.R14);
-            Cycles -= (long)CPUTiming.SequentialSaving(frame, 0x8, thumb: true);
+            Cycles -= (long)CPUTiming.SequentialSaving(frame, 0x8, true);
 
             ctx.R13 = stackPointer - 32;
             // The object stays in R5 for the whole routine. Each later call that takes the object
@@ -1138,7 +1138,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(frame + 0x14);
             ctx.R7 = Memory.Read32(frame + 0x18);
             target = Memory.Read32(frame + 0x1c);
-            Cycles -= (long)CPUTiming.SequentialSaving(frame, 0x8, thumb: false);
+            Cycles -= (long)CPUTiming.SequentialSaving(frame, 0x8, false);
             // Releases the 32-byte frame.
             ctx.R13 = stackPointer + 32;
             Cycles += (long)CPUTiming.JumpCycles(target, thumb: (target & 1) != 0);

@@ -48,7 +48,7 @@ public static unsafe partial class Funcs
                 Memory.Write32(_t0 + 4u, ctx.R4);
                 Memory.Write32(_t0 + 8u, ctx.R5);
                 Memory.Write32(_t0 + 12u, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0, 4);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0, 4, true);
                 ctx.R13 = unchecked(sp - 16u);
             }
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x20202CC);
@@ -195,7 +195,7 @@ public static unsafe partial class Funcs
                             if ((_v0 & ~1U) - 0x2020282U < 0x4Eu) throw Recomp.JumpError("FUN_02020280", 0x20202AEU, _v0);
                             var _lr = ctx.R14;
                             Recomp.IndirectJump(ctx, _v0);
-                            Recomp.TailJump(ctx, in _lr, _ret);
+                            Recomp.TailJump(ctx, _lr, _ret);
                         }
                         break;
                     }
@@ -299,7 +299,7 @@ public static unsafe partial class Funcs
                             if ((_v0 & ~1U) - 0x2020282U < 0x4Eu) throw Recomp.JumpError("FUN_02020280", 0x20202CAU, _v0);
                             var _lr = ctx.R14;
                             Recomp.IndirectJump(ctx, _v0);
-                            Recomp.TailJump(ctx, in _lr, _ret);
+                            Recomp.TailJump(ctx, _lr, _ret);
                         }
                         break;
                     }

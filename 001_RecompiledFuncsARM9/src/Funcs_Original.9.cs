@@ -1,13 +1,10 @@
 using LibRecomp;
-using static LibRecomp.ARM9.Intrinsics;
-using static LibRecomp.ARM9.Calc;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Loads = LibRecomp.ARM9.Loads;
 using Recomp = LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.CPSRFlags;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 

@@ -89,7 +89,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(ptr + 12, ctx.R6);
                 NTRModern.ARM9.Memory.Write32(ptr + 16, ctx.R7);
                 NTRModern.ARM9.Memory.Write32(ptr + 20, ctx.R14);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ptr, 6, thumb: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ptr, 6, true);
                 ctx.R13 = var_ra - 24;
                 // Adds 72 more bytes of locals. SP+0 and SP+4 hold fill arguments, and SP+8..SP+23
                 // hold the halfword block at R4. SP+24, SP+36, SP+48 and SP+60 are passed to
@@ -1050,7 +1050,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(read_ptr0 + 12);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(read_ptr0 + 16);
                 uint target_1 = NTRModern.ARM9.Memory.Read32(read_ptr0 + 20);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(read_ptr0, 6, thumb: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(read_ptr0, 6, false);
                 ctx.R13 = ptr1 + 24;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_1, (target_1 & 1) != 0);
                 // A popped target equal to the entry return address is the normal return. Any

@@ -30,7 +30,7 @@ namespace RecompiledFuncs.ARM9 {
                     Memory.Write32((__eaddr + 12), ctx.R6);
                     Memory.Write32((__eaddr + 16), ctx.R7);
                     Memory.Write32((__eaddr + 20), ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__eaddr, 6, thumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(__eaddr, 6, true);
                     ctx.R13 = __sp24 - 24;
                     // Order matters: R4 takes R2 before R2 is overwritten, and R2 ends up holding
                     // the original R3.
@@ -107,7 +107,7 @@ namespace RecompiledFuncs.ARM9 {
                     __r6 = Memory.Read32((ctx.R13 + 12));
                     __r7 = Memory.Read32((ctx.R13 + 16));
                     __eaddr = Memory.Read32((ctx.R13 + 20));
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, thumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);
                     ctx.R3 = __r3;
                     ctx.R4 = __r4;
                     ctx.R5 = __r5;

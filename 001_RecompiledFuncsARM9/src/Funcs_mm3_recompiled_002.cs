@@ -26,7 +26,7 @@ L02004D50:
                 if (Recomp.TakePendingResume(33574294)) goto L02004D96;
                 if (Recomp.TakePendingResume(33574300)) goto L02004D9C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D40, 5, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D40, 5, true);
             Recomp.NoteBlock(ctx, 33574224);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574224);
             uint sp = ctx.R13;
@@ -37,7 +37,7 @@ L02004D50:
             Memory.Write32(sp_21 + 12, ctx.R6);
             Memory.Write32(sp_21 + 16, ctx.R7);
             Memory.Write32(sp_21 + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_21, 6, storeStreaming: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_21, 6, true);
             ctx.R13 = sp - 24;
             ctx.R7 = ctx.R1;
             ctx.R1 = ctx.R2;
@@ -51,10 +51,10 @@ L02004D50:
             // A zero length skips both waits and the call and goes straight to the epilogue with
             // the saved registers.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D9C, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D9C, true);
                 goto L02004D9C;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D40, 3, loadStreaming: true) + CPUTiming.FetchCycles(0x02004D60, 4, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D40, 3, true) + CPUTiming.FetchCycles(0x02004D60, 4, true);
             // The register offset is (channel * 3 + 2) * 4, which is 12 bytes per channel plus 8.
             // Channel 1 gives 20, so with the base in R4 (0x040000B0) the poll reads 0x040000C4.
             ctx.R2 = ctx.R0 << 1 & 0xFFFFFFFFu;
@@ -67,7 +67,7 @@ L02004D50:
             // 2 << 30 is 0x80000000, so only the top bit of the channel's word is tested.
             ctx.R2 = ctx.R2 << 30 & 0xFFFFFFFFu;
 L02004D68:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 3, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 3, true);
             Recomp.NoteBlock(ctx, 33574248);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574248);
             // This loop busy-waits until the top bit clears. The event check at the head of the
@@ -76,20 +76,20 @@ L02004D68:
             uint result = ctx.R6 & ctx.R2;
             ctx.Z = result == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D68, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D68, true);
                 goto L02004D68;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 3, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 3, true);
             // The pushed block is 24 bytes, so sp + 24 is the first argument the caller passed on
             // the stack. A zero there selects the 22 / selector 5 path.
             ctx.R2 = Word(ctx.R13 + 24);
             uint result_35 = ctx.R2;
             ctx.Z = result_35 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D80, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D80, true);
                 goto L02004D80;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 6, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D60, 6, true);
             // The value 18 goes into the outgoing stack slot read by FUN_01FF96C0; the other path
             // stores 22.
             ctx.R2 = (uint)18;
@@ -102,10 +102,10 @@ L02004D68:
             ctx.V = ((int)((rn ^ result_37) & (operand2 ^ result_37)) < 0);
             ctx.R2 = result_37 & 0xFFFFFFFFu;
             ctx.R3 = (uint)133;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D8A, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D8A, true);
             goto L02004D8A;
 L02004D80:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 5, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 5, true);
             ctx.R2 = (uint)22;
             Memory.Write32(ctx.R13, ctx.R2);
             ctx.R6 = ctx.R3 >> 2;
@@ -116,7 +116,7 @@ L02004D80:
             ctx.R2 = result_75 & 0xFFFFFFFFu;
             ctx.R3 = (uint)5;
 L02004D8A:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 4, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 4, true);
             // The shift by 24 puts the selector in bits 24..31, and carry takes bit 8, the last
             // bit shifted out. A selector of 133 gives 0x85000000 and 5 gives 0x05000000. The word
             // count in R6 is then ORed into the low bits.
@@ -138,13 +138,13 @@ L02004D8A:
             // at once without running the second wait or the epilogue.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33574290)) return;
 L02004D92:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 2, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 2, true);
             ctx.R0 = (uint)2;
             uint immediate_106 = (uint)(ctx.R0 << 30);
             ctx.C = (ctx.R0 & 4) != 0;
             ctx.R0 = immediate_106;
 L02004D96:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 3, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004D80, 3, true);
             Recomp.NoteBlock(ctx, 33574294);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574294);
             // This poll on the same top bit runs after the call, so the routine only returns once
@@ -154,12 +154,12 @@ L02004D96:
             ctx.N = (int)result_120 < 0;
             ctx.Z = result_120 == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D96, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004D96, true);
                 goto L02004D96;
             }
 L02004D9C:
             do {
-                Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004D80, 1, loadStreaming: true));
+                Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004D80, 1, true));
                 uint sp_169 = ctx.R13;
                 uint addr = sp_169;
                 ctx.R3 = Memory.Read32(addr);
@@ -168,7 +168,7 @@ L02004D9C:
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
                 uint rlist = Memory.Read32(addr + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = sp_169 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rlist, (rlist & 1) != 0);
                 uint _branchTarget = rlist & 0xFFFFFFFEu;
@@ -208,7 +208,7 @@ L02004DA4:
                 if (Recomp.TakePendingResume(33574398)) goto L02004DFE;
                 if (Recomp.TakePendingResume(33574404)) goto L02004E04;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 7, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 7, true);
             Recomp.NoteBlock(ctx, 33574308);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574308);
             uint sp = ctx.R13;
@@ -218,7 +218,7 @@ L02004DA4:
             Memory.Write32(sp_21 + 8, ctx.R6);
             Memory.Write32(sp_21 + 12, ctx.R7);
             Memory.Write32(sp_21 + 16, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_21, 5, storeStreaming: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_21, 5, true);
             ctx.R13 = sp - 20;
             // Twelve more bytes are reserved here. sp + 0 is the outgoing stack argument, and sp +
             // 4 and sp + 8 keep R1 and R2 for use after the first call.
@@ -236,10 +236,10 @@ L02004DA4:
             ctx.R6 = result_26 & 0xFFFFFFFFu;
             // A zero length skips everything, including FUN_02005158.
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004E04, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004E04, true);
                 goto L02004E04;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 4, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 4, true);
             uint on = ctx.R6;
             uint operand2_ = (uint)0;
             uint _result = on + operand2_ & 0xFFFFFFFFu;
@@ -253,14 +253,14 @@ L02004DA4:
             ctx.Z = result_216 == 0;
             // FUN_02005158 is called with R3 = 0, the length in R2, and R0, R1 unchanged.
             ctx.R3 = result_216 & 0xFFFFFFFFu;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005158, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02005158, true);
             ctx.R14 = (uint)33574331;
             Recomp.PushActiveCall(33574330);
             Funcs.FUN_02005158(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33574330)) return;
 L02004DBA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 3, loadStreaming: true) + CPUTiming.FetchCycles(0x02004DC0, 4, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DA0, 3, true) + CPUTiming.FetchCycles(0x02004DC0, 4, true);
             // The offset is rebuilt from R7 because R0 is not kept across the call. The layout is
             // the same (channel * 3 + 2) * 4 as in FUN_02004D50.
             ctx.R0 = ctx.R7 << 1 & 0xFFFFFFFFu;
@@ -272,27 +272,27 @@ L02004DBA:
             ctx.R4 = (uint)67109040;
             ctx.R0 = ctx.R0 << 30 & 0xFFFFFFFFu;
 L02004DC8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 3, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 3, true);
             Recomp.NoteBlock(ctx, 33574344);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574344);
             ctx.R1 = Word(ctx.R5 + ctx.R4);
             uint result = ctx.R1 & ctx.R0;
             ctx.Z = result == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DC8, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DC8, true);
                 goto L02004DC8;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 3, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 3, true);
             // The 20 pushed bytes plus the 12 reserved put the caller's first stack argument at sp
             // + 32. A zero there selects the 6 / selector 1 path.
             ctx.R0 = Word(ctx.R13 + 32);
             uint result_174 = ctx.R0;
             ctx.Z = result_174 == 0;
             if (ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DE4, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DE4, true);
                 goto L02004DE4;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 6, loadStreaming: true) + CPUTiming.FetchCycles(0x02004DE0, 2, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DC0, 6, true) + CPUTiming.FetchCycles(0x02004DE0, 2, true);
             ctx.R0 = (uint)2;
             Memory.Write32(ctx.R13, ctx.R0);
             uint rn_220 = ctx.R7;
@@ -305,10 +305,10 @@ L02004DC8:
             ctx.R2 = Word(ctx.R13 + 8);
             ctx.R6 = ctx.R6 >> 2;
             ctx.R3 = (uint)33;
-            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DF2, taken: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DF2, true);
             goto L02004DF2;
 L02004DE4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 7, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 7, true);
             // This is the path for a zero stack argument; it stores 6 where the other path stores
             // 2.
             ctx.R0 = (uint)6;
@@ -323,7 +323,7 @@ L02004DE4:
             ctx.R6 = ctx.R6 >> 2;
             ctx.R3 = (uint)1;
 L02004DF2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 4, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 4, true);
             // The shift by 26 takes carry from bit 6. A selector of 33 gives 0x84000000 and 1
             // gives 0x04000000. The word count in R6 fills the low bits.
             uint immediate = (uint)(ctx.R3 << 26);
@@ -340,13 +340,13 @@ L02004DF2:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33574394)) return;
 L02004DFA:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 2, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 2, true);
             ctx.R0 = (uint)2;
             uint immediate_264 = (uint)(ctx.R0 << 30);
             ctx.C = (ctx.R0 & 4) != 0;
             ctx.R0 = immediate_264;
 L02004DFE:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 1, loadStreaming: true) + CPUTiming.FetchCycles(0x02004E00, 2, loadStreaming: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x02004DE0, 1, true) + CPUTiming.FetchCycles(0x02004E00, 2, true);
             Recomp.NoteBlock(ctx, 33574398);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 33574398);
             ctx.R1 = Word(ctx.R5 + ctx.R4);
@@ -354,12 +354,12 @@ L02004DFE:
             ctx.N = (int)result_277 < 0;
             ctx.Z = result_277 == 0;
             if (!ctx.Z) {
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DFE, taken: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x02004DFE, true);
                 goto L02004DFE;
             }
 L02004E04:
             do {
-                Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004E00, 2, loadStreaming: true));
+                Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004E00, 2, true));
                 // The 12-byte local area is released first so the pop reads the five saved words.
                 ctx.R13 += 12;
                 uint sp_326 = ctx.R13;
@@ -369,7 +369,7 @@ L02004E04:
                 ctx.R6 = Memory.Read32(addr + 8);
                 ctx.R7 = Memory.Read32(addr + 12);
                 uint rlist = Memory.Read32(addr + 16);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                 ctx.R13 = sp_326 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rlist, (rlist & 1) != 0);
                 uint _branchTarget = rlist & 0xFFFFFFFEu;

@@ -19,7 +19,7 @@ public static partial class Funcs {
     /// so long as they weren't detected as stubs or skipped.
     /// Copy and paste from there and then un-indent the code to quickly recompile.
     /// </remarks>
-    public static class Original {
+    public static partial class Original {
         public static void FUN_020029CC(RecompContext ctx) {
             Recomp.NoteEntry(0x020029CC);
             // returning instruction address, used at the end for making sure this function only returns to the exact instruction that called it
@@ -144,10 +144,10 @@ public static partial class Funcs {
             }
             // STMDB SP!, {R4,R5,R6,LR}
             uint cfbSp024 = ctx.R13;
-            Memory.Write32(cfbSp024 + -16, ctx.R4);
-            Memory.Write32(cfbSp024 + 4 + -16, ctx.R5);
-            Memory.Write32(cfbSp024 + 8 + -16, ctx.R6);
-            Memory.Write32(cfbSp024 + 12 + -16, ctx.R14);
+            Memory.Write32(cfbSp024 - 16, ctx.R4);
+            Memory.Write32(cfbSp024 + 4 - 16, ctx.R5);
+            Memory.Write32(cfbSp024 + 8 - 16, ctx.R6);
+            Memory.Write32(cfbSp024 + 12 - 16, ctx.R14);
             // The four stores form one STMDB burst, so the saving for sequential accesses is taken
             // off the cycle count. R13 is lowered only after the stores, which address from the
             // old SP minus 16.
@@ -396,10 +396,10 @@ public static partial class Funcs {
             }
             // PUSH {R3,R4,R5,LR}
             uint cfbSp044 = ctx.R13;
-            Memory.Write32(cfbSp044 + -16, ctx.R3);
-            Memory.Write32(cfbSp044 + 4 + -16, ctx.R4);
-            Memory.Write32(cfbSp044 + 8 + -16, ctx.R5);
-            Memory.Write32(cfbSp044 + 12 + -16, ctx.R14);
+            Memory.Write32(cfbSp044 - 16, ctx.R3);
+            Memory.Write32(cfbSp044 + 4 - 16, ctx.R4);
+            Memory.Write32(cfbSp044 + 8 - 16, ctx.R5);
+            Memory.Write32(cfbSp044 + 12 - 16, ctx.R14);
             // Same burst accounting as a four-register STMDB. R13 drops by 16 only after all four
             // stores.
             Scheduler.Cycles -= CPUTiming.SequentialSaving(cfbSp044 - 16, 4, true);

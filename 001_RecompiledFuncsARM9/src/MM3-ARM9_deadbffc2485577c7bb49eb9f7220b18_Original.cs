@@ -6,8 +6,6 @@ using Loads = LibRecomp.ARM9.Loads;
 using Stores = LibRecomp.ARM9.Stores;
 using CP15 = NTRModern.ARM9.CP15;
 using Memory = NTRModern.ARM9.Memory;
-using Registers = NTRModern.ARM9.Registers;
-using Reciprocal = NTRModern.ARM9.Reciprocal;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using NTRModern.ARM9;
 

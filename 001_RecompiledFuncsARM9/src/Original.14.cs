@@ -6,9 +6,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Entry R0 is kept in R5 and entry R1 in R4, and R2 selects path 1, 2 or 3. Each path

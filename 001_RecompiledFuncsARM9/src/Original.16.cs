@@ -9,7 +9,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
 {
-	public static class Original
+	public static partial class Original
 	{
 		/// <summary>
 		/// Walks the entry table at R0 and, when bit 3 of the halfword at R0+10 is set, also the

@@ -9,7 +9,7 @@ public static partial class Funcs
         /// choose one of several exits. It returns through the return address popped from that
         /// stack. Depending on the exit, R0 holds 1, R6 or R4.
         /// </summary>
-        public static partial void FUN_0204F124(LibRecomp.RecompContext ctx)
+        public static void FUN_0204F124(LibRecomp.RecompContext ctx)
         {
             LibRecomp.ARM9.Recomp.NoteEntry(33878308u);
             // This is the entry return address with bit 0, the Thumb marker, cleared. Every exit

@@ -6,13 +6,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using NTRModern.ARM9;
-using static NTRModern.ARM9.VFP;
-using static NTRModern.ARM9.DSMath;
-using static NTRModern.ARM9.CP15Ops;
 
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_0205A8B4(RecompContext ctx) {
             Recomp.NoteEntry(33925300u);
             uint _rl = (ctx.R14 & ~1u);

@@ -16,7 +16,7 @@ namespace RecompiledFuncs.ARM9
                 NoteEntry(0x020624A8u);
                 // Bit 0 of LR only marks Thumb state, so it is cleared here to compare with popped
                 // return addresses later.
-                var retAddress = ctx.LR & 0xFFFFFFFEu;
+                var retAddress = ctx.R14 & 0xFFFFFFFEu;
                 // Resumable entries skip the prologue, since the stack frame and R4/R5 are still
                 // in place from the interrupted run. Each TakePendingResume consumes the pending
                 // target, so at most one branch is taken.
@@ -61,7 +61,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(ctx.R13 + 0, ctx.R3);
                 Memory.Write32(ctx.R13 + 4, ctx.R4);
                 Memory.Write32(ctx.R13 + 8, ctx.R5);
-                Memory.Write32(ctx.R13 + 12, ctx.LR);
+                Memory.Write32(ctx.R13 + 12, ctx.R14);
                 // The sequential-access saving of the four-word store is taken off the cycles
                 // already counted.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, true);
@@ -97,7 +97,7 @@ namespace RecompiledFuncs.ARM9
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0206F49Cu, true);
                 // The odd return address marks a Thumb return to 0x020624BA.
-                ctx.LR = 0x020624BBu;
+                ctx.R14 = 0x020624BBu;
                 // The call site is recorded so an unwind can resume right after this call.
                 PushActiveCall(0x020624BAu);
                 Funcs.FUN_0206F49C(ctx);
@@ -162,7 +162,7 @@ namespace RecompiledFuncs.ARM9
                         {
                             throw JumpError("FUN_020624A8", 0x020624C0u, lr);
                         }
-                        var indjmp_020624d4 = ctx.LR;
+                        var indjmp_020624d4 = ctx.R14;
                         // Any other address runs as an indirect jump. The caller's return is then
                         // continued through TailJump.
                         IndirectJump(ctx, lr);
@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = res_020624dc;
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0206F49Cu, true);
-                ctx.LR = 0x020624D1u;
+                ctx.R14 = 0x020624D1u;
                 PushActiveCall(0x020624D0u);
                 Funcs.FUN_0206F49C(ctx);
                 PopActiveCall();
@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                         {
                             throw JumpError("FUN_020624A8", 0x020624D6u, lr);
                         }
-                        var indjmp_020624ec = ctx.LR;
+                        var indjmp_020624ec = ctx.R14;
                         IndirectJump(ctx, lr);
                         TailJump(ctx, indjmp_020624ec, retAddress);
                     }
@@ -301,7 +301,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = res_020624f8;
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0206F49Cu, true);
-                ctx.LR = 0x020624E7u;
+                ctx.R14 = 0x020624E7u;
                 PushActiveCall(0x020624E6u);
                 Funcs.FUN_0206F49C(ctx);
                 PopActiveCall();
@@ -354,7 +354,7 @@ namespace RecompiledFuncs.ARM9
                         {
                             throw JumpError("FUN_020624A8", 0x020624ECu, lr);
                         }
-                        var indjmp_020624e8 = ctx.LR;
+                        var indjmp_020624e8 = ctx.R14;
                         IndirectJump(ctx, lr);
                         TailJump(ctx, indjmp_020624e8, retAddress);
                     }
@@ -396,7 +396,7 @@ namespace RecompiledFuncs.ARM9
                     {
                         throw JumpError("FUN_020624A8", 0x020624F0u, lr_020624f0);
                     }
-                    var indjmp_02061bf4 = ctx.LR;
+                    var indjmp_02061bf4 = ctx.R14;
                     IndirectJump(ctx, lr_020624f0);
                     TailJump(ctx, indjmp_02061bf4, retAddress);
                 }

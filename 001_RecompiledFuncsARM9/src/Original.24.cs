@@ -1,8 +1,8 @@
 using System.Runtime.CompilerServices;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             /// <summary>
             /// Walks the objects listed at the first argument, calling per-object routines through
             /// the global receiver's table. For objects passing the +232/+234 test, it writes

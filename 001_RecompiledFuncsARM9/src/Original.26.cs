@@ -11,7 +11,7 @@ namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs // Class containing the recompiled functions
 {
-    public static class Original
+    public static partial class Original
     {
         // FUN_020790e4
         public static void FUN_020790E4(RecompContext ctx)
@@ -22,7 +22,7 @@ public static partial class Funcs // Class containing the recompiled functions
             // 5 gives 0. Each step stores 8 to its own halfword flag, and the index is returned in
             // R0.
             NoteEntry(0x20790E4U);
-            uint tailLR = ctx.LR & ~1u;
+            uint tailLR = ctx.R14 & ~1u;
             // On resume, execution enters at a recorded label instead of replaying the prologue,
             // which would push R4 and LR a second time.
             if (HasPendingResume)
@@ -36,7 +36,7 @@ public static partial class Funcs // Class containing the recompiled functions
             NoteBlock(ctx, 0x20790E4U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { HandleEvents(ctx, 0x20790E4U); }
             ctx.R13 -= 8;
-            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.LR);
+            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.R14);
             Scheduler.Cycles -= SequentialSaving(ctx.R13 + 0, 2, true);
             Scheduler.Cycles += ReadWordCycles(0x207911C); ctx.R2 = 0x212919A; /* ldr r2, =0x212919A */
             ctx.R3 = 32;
@@ -117,13 +117,13 @@ public static partial class Funcs // Class containing the recompiled functions
                 // The span is 0x20790E6 through 0x2079127, since 0x20790E6 + 0x42 = 0x2079128.
                 // Addresses below the start wrap to large unsigned values and fail the test.
                 if ((emit_rr_52 & ~1u) - 0x20790E6u < 0x42u) { throw JumpError("FUN_020790E4", 0x2079118u, emit_rr_52); }
-                var tail_lr_55 = ctx.LR;
+                var tail_lr_55 = ctx.R14;
                 IndirectJump(ctx, emit_rr_52);
                 TailJump(ctx, tail_lr_55, tailLR);
             }
             // Copies bit 0 of LR into CPSR bit 5, the Thumb state bit, so the caller continues in
             // the instruction set its return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.LR & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
         }
 
         // FUN_02079128
@@ -132,7 +132,7 @@ public static partial class Funcs // Class containing the recompiled functions
             // Returns R0 ANDed with the halfword at 0x212919A, cut to 16 bits. A nonzero result
             // means at least one requested bit is set.
             NoteEntry(0x2079128U);
-            uint tailLR = ctx.LR & ~1u;
+            uint tailLR = ctx.R14 & ~1u;
             Scheduler.Cycles += FetchCycles(0x2079120, 6, true);
             NoteBlock(ctx, 0x2079128U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { HandleEvents(ctx, 0x2079128U); }
@@ -146,17 +146,17 @@ public static partial class Funcs // Class containing the recompiled functions
             ctx.Z = emit_val_1 == 0;
             ctx.C = (ctx.R0 & 0x8000U) != 0;
             ctx.R0 = emit_val_1; // lsrs r0, r0, #16
-            var emit_rr_3 = ctx.LR;
+            var emit_rr_3 = ctx.R14;
             Scheduler.Cycles += JumpCycles(emit_rr_3, (emit_rr_3 & 1) != 0);
             if ((emit_rr_3 & ~1u) != tailLR)
             {
                 // The span is 0x207912A through 0x2079137, since 0x207912A + 0xE = 0x2079138.
                 if ((emit_rr_3 & ~1u) - 0x207912Au < 0xEu) { throw JumpError("FUN_02079128", 0x2079132u, emit_rr_3); }
-                var tail_lr_6 = ctx.LR;
+                var tail_lr_6 = ctx.R14;
                 IndirectJump(ctx, emit_rr_3);
                 TailJump(ctx, tail_lr_6, tailLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.LR & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
         }
 
         // FUN_02079138
@@ -166,7 +166,7 @@ public static partial class Funcs // Class containing the recompiled functions
             // FUN_020790A8. It then fills four words of the structure at R2 and returns the new
             // index.
             NoteEntry(0x2079138U);
-            uint tailLR = ctx.LR & ~1u;
+            uint tailLR = ctx.R14 & ~1u;
             if (HasPendingResume)
             {
                 if (TakePendingResume(0x2079142u)) goto L_2079142;
@@ -176,7 +176,7 @@ public static partial class Funcs // Class containing the recompiled functions
             NoteBlock(ctx, 0x2079138U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { HandleEvents(ctx, 0x2079138U); }
             ctx.R13 -= 16;
-            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.R5); Memory.Write32(ctx.R13 + 8, ctx.R6); Memory.Write32(ctx.R13 + 12, ctx.LR);
+            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.R5); Memory.Write32(ctx.R13 + 8, ctx.R6); Memory.Write32(ctx.R13 + 12, ctx.R14);
             Scheduler.Cycles -= SequentialSaving(ctx.R13 + 0, 4, true);
             // R1 and R2 are kept in R6 and R5 because FUN_020790E4 overwrites R1 and R2 before it
             // returns.
@@ -190,7 +190,7 @@ public static partial class Funcs // Class containing the recompiled functions
             Scheduler.Cycles += JumpCycles(0x20790E4, true); /* bl FUN_020790e4 */
             // The return address has bit 0 set to mark Thumb state, while PushActiveCall records
             // the even address so an unwind can resume at L_2079142.
-            ctx.LR = 0x2079143;
+            ctx.R14 = 0x2079143;
             PushActiveCall(0x2079142);
             Funcs.FUN_020790E4(ctx);
             PopActiveCall();
@@ -208,7 +208,7 @@ public static partial class Funcs // Class containing the recompiled functions
             ctx.V = ((emit_lhs_27 ^ (emit_val_29)) & (emit_rhs_28 ^ (emit_val_29))) >> 31 == 1;
             ctx.R4 = emit_val_29; /* adds r4, r0, #0 */
             Scheduler.Cycles += JumpCycles(0x20790A8, true); /* bl FUN_020790a8 */
-            ctx.LR = 0x2079149;
+            ctx.R14 = 0x2079149;
             PushActiveCall(0x2079148);
             Funcs.FUN_020790A8(ctx);
             PopActiveCall();
@@ -244,11 +244,11 @@ public static partial class Funcs // Class containing the recompiled functions
             {
                 // The span is 0x207913A through 0x2079163, since 0x207913A + 0x2A = 0x2079164.
                 if ((emit_rr_49 & ~1u) - 0x207913Au < 0x2Au) { throw JumpError("FUN_02079138", 0x207915Cu, emit_rr_49); }
-                var tail_lr_51 = ctx.LR;
+                var tail_lr_51 = ctx.R14;
                 IndirectJump(ctx, emit_rr_49);
                 TailJump(ctx, tail_lr_51, tailLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.LR & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
         }
 
         // FUN_02079164
@@ -259,7 +259,7 @@ public static partial class Funcs // Class containing the recompiled functions
             // stepping the same way until the word table at 0x21A48B8 holds R2 at the index. It
             // then stores 8 to that direction's flag.
             NoteEntry(0x2079164U);
-            uint tailLR = ctx.LR & ~1u;
+            uint tailLR = ctx.R14 & ~1u;
             if (HasPendingResume)
             {
                 if (TakePendingResume(0x207917CU)) goto L_207917c;
@@ -275,7 +275,7 @@ public static partial class Funcs // Class containing the recompiled functions
             NoteBlock(ctx, 0x2079164U);
             if (Scheduler.Cycles >= Scheduler.NextEvent) { HandleEvents(ctx, 0x2079164U); }
             ctx.R13 -= 16;
-            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.R5); Memory.Write32(ctx.R13 + 8, ctx.R6); Memory.Write32(ctx.R13 + 12, ctx.LR);
+            Memory.Write32(ctx.R13 + 0, ctx.R4); Memory.Write32(ctx.R13 + 4, ctx.R5); Memory.Write32(ctx.R13 + 8, ctx.R6); Memory.Write32(ctx.R13 + 12, ctx.R14);
             Scheduler.Cycles -= SequentialSaving(ctx.R13 + 0, 4, true);
             Scheduler.Cycles += ReadWordCycles(0x20791C8); ctx.R3 = 0x212919A; /* ldr r3, =0x212919A */
             ctx.R4 = 2;
@@ -408,11 +408,11 @@ public static partial class Funcs // Class containing the recompiled functions
                 }
                 // The span is 0x2079166 through 0x20791D7, since 0x2079166 + 0x72 = 0x20791D8.
                 if ((emit_rr_68 & ~1u) - 0x2079166u < 0x72u) { throw JumpError("FUN_02079164", 0x20791C6u, emit_rr_68); }
-                var tail_lr_70 = ctx.LR;
+                var tail_lr_70 = ctx.R14;
                 IndirectJump(ctx, emit_rr_68);
                 TailJump(ctx, tail_lr_70, tailLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.LR & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
         }
     }
 }

@@ -7,7 +7,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ARM9.Ops;
 
 namespace RecompiledFuncs.ARM9;
 

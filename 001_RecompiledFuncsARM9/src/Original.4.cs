@@ -47,7 +47,7 @@ Memory.Write32(r13_w2 + 8, ctx.R5);
 Memory.Write32(r13_w2 + 12, ctx.R6);
 Memory.Write32(r13_w2 + 16, ctx.R7);
 Memory.Write32(r13_w2 + 20, ctx.R14);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_w2, 6, thumb: true);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_w2, 6, true);
 ctx.R13 = r13_sp2 - 24;
 // This reserves 280 bytes of locals. The text buffer starts at SP+24, and SP+8 and SP+4 hold
 // values passed by address to helpers.
@@ -280,7 +280,7 @@ ctx.R5 = Memory.Read32(r13_w9 + 8);
 ctx.R6 = Memory.Read32(r13_w9 + 12);
 ctx.R7 = Memory.Read32(r13_w9 + 16);
 uint _30ce62_ln = Memory.Read32(r13_w9 + 20);
-Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_w9, 6, thumb: false);
+Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_w9, 6, false);
 ctx.R13 = r13_sp9 + 24;
 Scheduler.Cycles += CPUTiming.JumpCycles(_30ce62_ln, thumb: (_30ce62_ln & 1) != 0);
 uint _30ce62_target = _30ce62_ln & ~(uint)1;

@@ -12,9 +12,9 @@ using static System.Runtime.Intrinsics.Vector128;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         /// <summary>
         /// No info for this address ⚠️
@@ -48,7 +48,7 @@ public static class Funcs
             // Bit 0 marks Thumb state and is not part of the address, so it is cleared here and in
             // the comparison with R14 below.
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000060, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000060, 2, true);
             NoteBlock(ctx, 0x02000070);
             // Events that are due run before the service call and again after it at 0x02000072,
             // each with the cycle count charged up to that address.
@@ -57,10 +57,10 @@ public static class Funcs
             // then as a return to the next Thumb instruction.
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 21);
-            Cycles += JumpCycles(0x02000072, isThumb: true);
+            Cycles += JumpCycles(0x02000072, true);
             NoteBlock(ctx, 0x02000072);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000072);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             // If R14 no longer matches the value taken on entry, the code at the new target is run
             // from here before this method returns.
             if ((ctx.R14 & ~1u) != returnAddress)
@@ -88,15 +88,15 @@ public static class Funcs
         {
             NoteEntry(0x020000DC);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x020000C0, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x020000C0, 2, true);
             NoteBlock(ctx, 0x020000DC);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020000DC);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 15);
-            Cycles += JumpCycles(0x020000DE, isThumb: true);
+            Cycles += JumpCycles(0x020000DE, true);
             NoteBlock(ctx, 0x020000DE);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020000DE);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x020000DEu < 2u)
@@ -114,15 +114,15 @@ public static class Funcs
         {
             NoteEntry(0x0200013A);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000120, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000120, 2, true);
             NoteBlock(ctx, 0x0200013A);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200013A);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 19);
-            Cycles += JumpCycles(0x0200013C, isThumb: true);
+            Cycles += JumpCycles(0x0200013C, true);
             NoteBlock(ctx, 0x0200013C);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200013C);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x0200013Cu < 2u)
@@ -140,15 +140,15 @@ public static class Funcs
         {
             NoteEntry(0x020001A6);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x020001A0, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x020001A0, 2, true);
             NoteBlock(ctx, 0x020001A6);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020001A6);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 14);
-            Cycles += JumpCycles(0x020001A8, isThumb: true);
+            Cycles += JumpCycles(0x020001A8, true);
             NoteBlock(ctx, 0x020001A8);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020001A8);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x020001A8u < 2u)
@@ -166,15 +166,15 @@ public static class Funcs
         {
             NoteEntry(0x02000214);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000200, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000200, 2, true);
             NoteBlock(ctx, 0x02000214);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000214);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 9);
-            Cycles += JumpCycles(0x02000216, isThumb: true);
+            Cycles += JumpCycles(0x02000216, true);
             NoteBlock(ctx, 0x02000216);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000216);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x02000216u < 2u)
@@ -192,15 +192,15 @@ public static class Funcs
         {
             NoteEntry(0x02000278);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000260, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000260, 2, true);
             NoteBlock(ctx, 0x02000278);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000278);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 4);
-            Cycles += JumpCycles(0x0200027A, isThumb: true);
+            Cycles += JumpCycles(0x0200027A, true);
             NoteBlock(ctx, 0x0200027A);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200027A);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x0200027Au < 2u)
@@ -221,16 +221,16 @@ public static class Funcs
             // The fetch address is the block start rounded down to 32 bytes, so 0x020002DE becomes
             // 0x020002C0. The next instruction at 0x020002E0 sits in the following 32-byte block,
             // so each block is charged one new cycle instead of two in one.
-            Cycles += FetchCycles(0x020002C0, newCycles: 1, isFullWait: true)
-                + FetchCycles(0x020002E0, newCycles: 1, isFullWait: true);
+            Cycles += FetchCycles(0x020002C0, 1, true)
+                + FetchCycles(0x020002E0, 1, true);
             NoteBlock(ctx, 0x020002DE);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020002DE);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 20);
-            Cycles += JumpCycles(0x020002E0, isThumb: true);
+            Cycles += JumpCycles(0x020002E0, true);
             NoteBlock(ctx, 0x020002E0);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020002E0);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x020002E0u < 2u)
@@ -248,15 +248,15 @@ public static class Funcs
         {
             NoteEntry(0x02000348);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000340, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000340, 2, true);
             NoteBlock(ctx, 0x02000348);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000348);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 16);
-            Cycles += JumpCycles(0x0200034A, isThumb: true);
+            Cycles += JumpCycles(0x0200034A, true);
             NoteBlock(ctx, 0x0200034A);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200034A);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x0200034Au < 2u)
@@ -274,12 +274,12 @@ public static class Funcs
         {
             NoteEntry(0x020003B2);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x020003A0, newCycles: 3, isFullWait: true);
+            Cycles += FetchCycles(0x020003A0, 3, true);
             NoteBlock(ctx, 0x020003B2);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020003B2);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 9);
-            Cycles += JumpCycles(0x020003B4, isThumb: true);
+            Cycles += JumpCycles(0x020003B4, true);
             NoteBlock(ctx, 0x020003B4);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x020003B4);
             uint temp0 = ctx.R1;
@@ -292,7 +292,7 @@ public static class Funcs
             ctx.C = temp2 < temp0;
             ctx.V = (int)((temp0 ^ temp2) & (temp1 ^ temp2)) < 0;
             ctx.R0 = temp2;
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x020003B4u < 4u)
@@ -312,16 +312,16 @@ public static class Funcs
             uint returnAddress = ctx.R14 & ~1u;
             // This has the same 32-byte split as FUN_020002DE: 0x0200041E and 0x02000420 are
             // charged in separate blocks.
-            Cycles += FetchCycles(0x02000400, newCycles: 1, isFullWait: true)
-                + FetchCycles(0x02000420, newCycles: 1, isFullWait: true);
+            Cycles += FetchCycles(0x02000400, 1, true)
+                + FetchCycles(0x02000420, 1, true);
             NoteBlock(ctx, 0x0200041E);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200041E);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 18);
-            Cycles += JumpCycles(0x02000420, isThumb: true);
+            Cycles += JumpCycles(0x02000420, true);
             NoteBlock(ctx, 0x02000420);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000420);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x02000420u < 2u)
@@ -340,8 +340,8 @@ public static class Funcs
             NoteEntry(0x02000440);
             uint returnAddress = ctx.R14 & ~1u;
             // The 11 new cycles span two 32-byte blocks, 0x02000440 and 0x02000460, split 8 and 3.
-            Cycles += FetchCycles(0x02000440, newCycles: 8, isFullWait: false)
-                + FetchCycles(0x02000460, newCycles: 3, isFullWait: false);
+            Cycles += FetchCycles(0x02000440, 8, false)
+                + FetchCycles(0x02000460, 3, false);
             NoteBlock(ctx, 0x02000440);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000440);
             Cycles += ReadWordCycles(0x0200046C);
@@ -371,7 +371,7 @@ public static class Funcs
             if (ctx.Z) ctx.R1 = 917168234;
             if (ctx.Z) Write32(ctx.R0 + 168, ctx.R1);
             if (ctx.Z) Write32(ctx.R0 + 488, ctx.R1);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 // Here the own-body window is 58 bytes from 0x02000442, so a return to anything
@@ -390,14 +390,14 @@ public static class Funcs
         public static void FUN_02000494(RecompContext ctx) // 02000494
         {
             NoteEntry(0x02000494);
-            Cycles += FetchCycles(0x02000480, newCycles: 1, isFullWait: true);
+            Cycles += FetchCycles(0x02000480, 1, true);
             NoteBlock(ctx, 0x02000494);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000494);
             Cycles += JumpCycles(0xFFFF0008, false);
             // No return address is captured and CPSR is not written in this routine. After service
             // 0 and the event check, control goes straight back to the C# caller.
             SWI(ctx, 0);
-            Cycles += JumpCycles(0x02000496, isThumb: true);
+            Cycles += JumpCycles(0x02000496, true);
             NoteBlock(ctx, 0x02000496);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000496);
         }
@@ -408,7 +408,7 @@ public static class Funcs
         {
             NoteEntry(0x02000514);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000500, newCycles: 3, isFullWait: true);
+            Cycles += FetchCycles(0x02000500, 3, true);
             NoteBlock(ctx, 0x02000514);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000514);
             // Only N and Z are set here, and C and V keep the caller's values. R2 is 0 when
@@ -419,10 +419,10 @@ public static class Funcs
             ctx.R2 = temp0;
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 5);
-            Cycles += JumpCycles(0x02000518, isThumb: true);
+            Cycles += JumpCycles(0x02000518, true);
             NoteBlock(ctx, 0x02000518);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x02000518);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x02000516u < 4u)
@@ -440,15 +440,15 @@ public static class Funcs
         {
             NoteEntry(0x0200056A);
             uint returnAddress = ctx.R14 & ~1u;
-            Cycles += FetchCycles(0x02000560, newCycles: 2, isFullWait: true);
+            Cycles += FetchCycles(0x02000560, 2, true);
             NoteBlock(ctx, 0x0200056A);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200056A);
             Cycles += JumpCycles(0xFFFF0008, false);
             SWI(ctx, 3);
-            Cycles += JumpCycles(0x0200056C, isThumb: true);
+            Cycles += JumpCycles(0x0200056C, true);
             NoteBlock(ctx, 0x0200056C);
             if (Cycles >= NextEvent) HandleEvents(ctx, 0x0200056C);
-            Cycles += JumpCycles(ctx.R14, isThumb: (ctx.R14 & 1) != 0);
+            Cycles += JumpCycles(ctx.R14, (ctx.R14 & 1) != 0);
             if ((ctx.R14 & ~1u) != returnAddress)
             {
                 if ((ctx.R14 & ~1u) - 0x0200056Cu < 2u)

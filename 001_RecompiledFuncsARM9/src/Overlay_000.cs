@@ -142,7 +142,7 @@ public static void FUN_0203AB9C(RecompContext ctx)
     Memory.Write32(writeAddr + 12, ctx.R7);
     Memory.Write32(writeAddr + 16, ctx.R14);
     // The five stores are back-to-back, so part of their cost is refunded as sequential accesses.
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(writeAddr, 5, thumb: true);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(writeAddr, 5, true);
     ctx.R13 = r13_0 - 20u;
     ctx.R13 -= 164u;
     uint op1_0 = ctx.R0;
@@ -722,7 +722,7 @@ L20:
     uint base_0 = addr_2;
     ctx.R1 = Memory.Read32(base_0);
     ctx.R2 = Memory.Read32(base_0 + 4);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_0, 2, thumb: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_0, 2, false);
     ctx.R3 = ctx.R3 + 8;
     Scheduler.Cycles += CPUTiming.JumpCycles(34233132u, thumb: true);
     ctx.R14 = 33795429u;
@@ -759,7 +759,7 @@ L22:
     ctx.R6 = Memory.Read32(addr_3 + 8);
     ctx.R7 = Memory.Read32(addr_3 + 12);
     uint tmp_0 = Memory.Read32(addr_3 + 16);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_1, 5, thumb: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_1, 5, false);
     ctx.R13 = ctx.R13 + 20u;
     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_0, (tmp_0 & 1) != 0);
     // The normal exit is when the popped return address matches the caller's R14 from entry. An

@@ -1,14 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using static LibRecomp.ARM9.CPUMode;
-using static LibRecomp.IO;
 using static NTRModern.ARM9.Scheduler;
 using static NTRModern.ARM9.Memory;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.Debug;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -258,7 +255,7 @@ LAB_020012E4:
                     ctx.R9 = Read32(tmpAddr + 24); ;
                     {
                         uint tmp = Read32(tmpAddr + 28);
-                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmpAddr, 8);
+                        NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmpAddr, 8, false);
                         ctx.R13 = addr + (uint)32;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp, (tmp & 1) != 0);
                         // A popped return address equal to the entry LR is a normal return. Any

@@ -181,7 +181,7 @@ public static partial class Funcs {
             var temp85 = ctx.R13;
             Memory.Write32(temp85 - 8, ctx.R4); // push {r4, r14}
             Memory.Write32(temp85 - 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp85 - 8, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp85 - 8, 2, true);
             ctx.R13 = temp85 - 8;
             // r4 becomes 1 when r1 is zero and 0 otherwise, so bit 1 of the entry ends up set only
             // for a zero r1.
@@ -227,7 +227,7 @@ public static partial class Funcs {
             var temp116 = ctx.R13;
             ctx.R4 = Memory.Read32(temp116); // pop {r4, r15}
             var temp118 = Memory.Read32(temp116 + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp116, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp116, 2, false);
             ctx.R13 = temp116 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(temp118, (temp118 & 1) != 0);
             if ((temp118 & ~1u) != _tailReturn) {
@@ -267,7 +267,7 @@ public static partial class Funcs {
             Memory.Write32(temp79 - 12, ctx.R6);
             Memory.Write32(temp79 - 8, ctx.R7);
             Memory.Write32(temp79 - 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp79 - 24, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp79 - 24, 6, true);
             ctx.R13 = temp79 - 24;
             ctx.R5 = ctx.R0;
             var temp81 = ctx.R1;
@@ -408,7 +408,7 @@ public static partial class Funcs {
             ctx.R6 = Memory.Read32(temp135 + 12);
             ctx.R7 = Memory.Read32(temp135 + 16);
             var temp137 = Memory.Read32(temp135 + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp135, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(temp135, 6, false);
             ctx.R13 = temp135 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(temp137, (temp137 & 1) != 0);
             if ((temp137 & ~1u) != _tailReturn) {

@@ -56,7 +56,7 @@ public static partial class Funcs
           Memory.Write32(base_addr + 8, ctx.R5);
           Memory.Write32(base_addr + 12, ctx.R14);
           // Cycle adjustment for sequential store
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, numRegs: 4, true);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, 4, true);
           ctx.R13 = old_r13 - 16;
           // Cycle adjustment for reading
           Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207aa60);
@@ -181,7 +181,7 @@ public static partial class Funcs
           ctx.R5 = Memory.Read32(pop_addr46 + 8);
           uint target46 = Memory.Read32(pop_addr46 + 12);
           // Cycle adjustment for sequential load
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr46, numRegs: 4, false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr46, 4, false);
           ctx.R13 = pop_addr46 + 16;
           // Cycle adjustment for branching out of recompiled code
           Scheduler.Cycles += CPUTiming.JumpCycles(target46, thumb: (target46 & 1u) != 0);
@@ -248,7 +248,7 @@ public static partial class Funcs
           ctx.R5 = Memory.Read32(pop_addr56 + 8);
           uint target56 = Memory.Read32(pop_addr56 + 12);
           // Cycle adjustment for sequential load
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr56, numRegs: 4, false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr56, 4, false);
           ctx.R13 = pop_addr56 + 16;
           // Cycle adjustment for branching out of recompiled code
           Scheduler.Cycles += CPUTiming.JumpCycles(target56, thumb: (target56 & 1u) != 0);
@@ -318,7 +318,7 @@ public static partial class Funcs
           ctx.R5 = Memory.Read32(pop_addr76 + 8);
           uint target76 = Memory.Read32(pop_addr76 + 12);
           // Cycle adjustment for sequential load
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr76, numRegs: 4, false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr76, 4, false);
           ctx.R13 = pop_addr76 + 16;
           // Cycle adjustment for branching out of recompiled code
           Scheduler.Cycles += CPUTiming.JumpCycles(target76, thumb: (target76 & 1u) != 0);
@@ -360,7 +360,7 @@ public static partial class Funcs
           Memory.Write32(base_addr + 0, ctx.R3);
           Memory.Write32(base_addr + 4, ctx.R14);
           // Cycle adjustment for sequential store
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, numRegs: 2, true);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, 2, true);
           ctx.R13 = old_r13 - 8;
           // Only R0 is set before the first call. FUN_020B5788 receives whatever registers
           // FUN_020B4C00 leaves.
@@ -394,7 +394,7 @@ public static partial class Funcs
           ctx.R3 = Memory.Read32(pop_addr + 0);
           uint target = Memory.Read32(pop_addr + 4);
           // Cycle adjustment for sequential load
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr, numRegs: 2, false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr, 2, false);
           ctx.R13 = pop_addr + 8;
           // Cycle adjustment for branching out of recompiled code
           Scheduler.Cycles += CPUTiming.JumpCycles(target, thumb: (target & 1u) != 0);
@@ -432,7 +432,7 @@ public static partial class Funcs
           Memory.Write32(base_addr + 0, ctx.R3);
           Memory.Write32(base_addr + 4, ctx.R14);
           // Cycle adjustment for sequential store
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, numRegs: 2, true);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(base_addr, 2, true);
           ctx.R13 = old_r13 - 8;
           uint result = 30;
           ctx.N = (int)result < 0;
@@ -464,7 +464,7 @@ public static partial class Funcs
           ctx.R3 = Memory.Read32(pop_addr + 0);
           uint target = Memory.Read32(pop_addr + 4);
           // Cycle adjustment for sequential load
-          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr, numRegs: 2, false);
+          Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_addr, 2, false);
           ctx.R13 = pop_addr + 8;
           // Cycle adjustment for branching out of recompiled code
           Scheduler.Cycles += CPUTiming.JumpCycles(target, thumb: (target & 1u) != 0);

@@ -1,8 +1,8 @@
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             /// <summary>
             /// Tests one bit of the array that starts 4 bytes past R0, with R1 as the bit index. R0
@@ -16,7 +16,7 @@ namespace RecompiledFuncs.ARM9
                 // return below runs.
                 if (!LibRecomp.ARM9.Recomp.HasPendingResume || !LibRecomp.ARM9.Recomp.TakePendingResume(34326632u))
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(34326592u, 16, isCode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 3, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += 2 + LibRecomp.ARM9.CPUTiming.FetchCycles(34326592u, 16, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 3, true);
                     LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34326592u);
                     // Pending scheduler events are serviced before the block touches memory.
                     if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
@@ -64,11 +64,11 @@ namespace RecompiledFuncs.ARM9
                     // 1.
                     if (ctx.Z)
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34326632u, isArm: true);
+                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(34326632u, true);
                     }
                     else
                     {
-                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 1, isCode: true);
+                        NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 1, true);
                         uint zero = 0u;
                         ctx.N = (int)zero < 0;
                         ctx.Z = zero == 0;
@@ -77,7 +77,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 while (true)
                 {
-                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 1, isCode: true);
+                    NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 1, true);
                     uint target = ctx.R14;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1) != 0);
                     // A return to the link address saved at entry just leaves this method. Any
@@ -114,7 +114,7 @@ namespace RecompiledFuncs.ARM9
             {
                 LibRecomp.ARM9.Recomp.NoteEntry(34326636u);
                 uint ptr = ctx.R14 & 4294967294u;
-                NTRModern.ARM9.Scheduler.Cycles += 3 + LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 10, isCode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34326656u, 9, isCode: true);
+                NTRModern.ARM9.Scheduler.Cycles += 3 + LibRecomp.ARM9.CPUTiming.FetchCycles(34326624u, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34326656u, 9, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 34326636u);
                 if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 {
@@ -129,7 +129,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Memory.Write32(pushAddress + 12, ctx.R14);
                 // The four pushed words are consecutive, so the sequential-access saving is taken
                 // back off the count.
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddress, 4, isARM: true);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(pushAddress, 4, true);
                 ctx.R13 = stackPointer - 16;
                 ctx.R4 = ctx.R0 + 4;
                 ctx.R0 = (uint)((int)ctx.R1 >> 4);
@@ -170,7 +170,7 @@ namespace RecompiledFuncs.ARM9
                 // The return address comes from the stacked copy, while the check below compares
                 // it with the link value taken at entry.
                 uint target = NTRModern.ARM9.Memory.Read32(addr + 12);
-                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 4, isARM: false);
+                NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = popPointer + 16;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1) != 0);
                 if ((target & 4294967294u) != ptr)

@@ -43,7 +43,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(spPushBase + 20, ctx.R14);
                 // The six stores after the first are sequential, so their saving is taken back off
                 // the count already charged.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPushBase, 6, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPushBase, 6, true);
                 ctx.R13 = spBefore - 24;
                 ctx.R5 = ctx.R0;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207B5A0);
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Memory.Read32(spPopBase + 12);
                 ctx.R7 = Memory.Read32(spPopBase + 16);
                 uint tempVar_36 = Memory.Read32(spPopBase + 20);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPopBase, 6, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPopBase, 6, false);
                 ctx.R13 = spAfter + 24;
                 // Bit 0 of the popped value picks between Thumb and ARM timing for the return
                 // branch.
@@ -332,7 +332,7 @@ namespace RecompiledFuncs.ARM9
                 uint spPushBase = spBeforePush - 8;
                 Memory.Write32(spPushBase + 0, ctx.R4);
                 Memory.Write32(spPushBase + 4, ctx.R14);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPushBase, 2, thumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPushBase, 2, true);
                 ctx.R13 = spBeforePush - 8;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0207B5DC);
                 ctx.R4 = 0x021A47F0;
@@ -420,7 +420,7 @@ namespace RecompiledFuncs.ARM9
                 uint spPopBase = spBeforePop;
                 ctx.R4 = Memory.Read32(spPopBase + 0);
                 uint tempVar_16 = Memory.Read32(spPopBase + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPopBase, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(spPopBase, 2, false);
                 ctx.R13 = spBeforePop + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tempVar_16, (tempVar_16 & 1u) != 0);
                 if ((tempVar_16 & 0xFFFFFFFE) != savedReturn)

@@ -27,7 +27,7 @@ namespace RecompiledFuncs.ARM9
 					if (LibRecomp.ARM9.Recomp.TakePendingResume(33562690)) goto lbl_2002042;
 					if (LibRecomp.ARM9.Recomp.TakePendingResume(33562702)) goto lbl_200204E;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 3, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 3, true);
 				LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33562636);
 				// Pending events run at block entry, before any register or memory state changes,
 				// so they see the caller's state.
@@ -44,9 +44,9 @@ namespace RecompiledFuncs.ARM9
 				NTRModern.ARM9.Memory.Write32(_newSP + 4, ctx.R14);
 				// Two consecutive stores are cheaper than two separate ones, so the sequential
 				// discount is taken back off the count.
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSP, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSP, 2, true);
 				ctx.R13 = _oldSP - 8;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33564752, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33564752, true);
 				// The return address is 0x2002012 with bit 0 set, so the callee returns in Thumb
 				// state.
 				ctx.R14 = 33562643;
@@ -57,7 +57,7 @@ namespace RecompiledFuncs.ARM9
 				// this call site; otherwise it hands control back up.
 				if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33562642)) return;
 				lbl_2002012:;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 4, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 4, true);
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33562716);
 				// ldr r1, [pc, #0x100]
 				ctx.R1 = 34683332;
@@ -81,20 +81,20 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackImgSize = !ctx.Z && (ctx.N == ctx.V);
 				if (bl_condition_ProtUnpackImgSize)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562666, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562666, true);
 					goto lbl_200202A;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 1, true);
 				bool bl_condition_205;
 				// This is reached only when R0 is not greater than 32, so GE here means R0 is
 				// exactly 32.
 				bl_condition_205 = ctx.N == ctx.V;
 				if (bl_condition_205)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562702, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562702, true);
 					goto lbl_200204E;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562624, 2, true);
 				uint alu_result_ProtUnpackImgSize_1;
 				uint alu_op1_ProtUnpackImgSize_1;
 				// cmp r0, #0
@@ -110,12 +110,12 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackImgSize_1 = !ctx.Z && (ctx.N == ctx.V);
 				if (bl_condition_ProtUnpackImgSize_1)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562660, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562660, true);
 					goto lbl_2002024;
 				}
 				// The compare is repeated before the return, so the caller gets flags from cmp r0,
 				// #0 on this path.
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
 				// cmp r0, #0
 				uint alu_op1_inlined48_ProtUnpackImgSize = ctx.R0;
 				uint alu_op2_inlined48_ProtUnpackImgSize = 0u;
@@ -129,7 +129,7 @@ namespace RecompiledFuncs.ARM9
 				uint addr_lr30_ProtUnpackImgSize = tmp_lr30_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr30_ProtUnpackImgSize);
 				uint tmp_lr30_inlined49_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr30_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr30_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr30_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr30_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr30_inlined49_ProtUnpackImgSize, (tmp_lr30_inlined49_ProtUnpackImgSize & 1) != 0);
@@ -163,7 +163,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002024:;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
 				uint alu_result_ProtUnpackImgSize_2;
 				uint alu_op1_ProtUnpackImgSize_2;
 				// cmp r0, #0x10
@@ -180,16 +180,16 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackImgSize_2 = ctx.Z;
 				if (bl_condition_ProtUnpackImgSize_2)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562680, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562680, true);
 					goto lbl_2002038;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, true);
 				// ldmfd sp!, { r3, pc }
 				uint tmp_lr34_ProtUnpackImgSize = ctx.R13;
 				uint addr_lr34_ProtUnpackImgSize = tmp_lr34_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr34_ProtUnpackImgSize);
 				uint tmp_lr34_inlined50_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr34_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr34_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr34_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr34_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr34_inlined50_ProtUnpackImgSize, (tmp_lr34_inlined50_ProtUnpackImgSize & 1) != 0);
@@ -213,7 +213,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_200202A:;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
 				uint alu_result_ProtUnpackImgSize_3;
 				uint alu_op1_ProtUnpackImgSize_3;
 				// cmp r0, #0x40
@@ -229,26 +229,26 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackImgSize_3 = !ctx.Z && (ctx.N == ctx.V);
 				if (bl_condition_ProtUnpackImgSize_3)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562674, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562674, true);
 					goto lbl_2002032;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, true);
 				bool bl_condition_222;
 				// This is reached only when R0 is at most 64, so Z means exactly 64. Values 33..63
 				// return without setting a base.
 				bl_condition_222 = ctx.Z;
 				if (bl_condition_222)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562690, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562690, true);
 					goto lbl_2002042;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, true);
 				// ldmfd sp!, { r3, pc }
 				uint tmp_lr37_ProtUnpackImgSize = ctx.R13;
 				uint addr_lr37_ProtUnpackImgSize = tmp_lr37_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr37_ProtUnpackImgSize);
 				uint tmp_lr37_inlined51_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr37_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr37_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr37_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr37_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr37_inlined51_ProtUnpackImgSize, (tmp_lr37_inlined51_ProtUnpackImgSize & 1) != 0);
@@ -272,7 +272,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002032:;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
 				uint alu_result_ProtUnpackImgSize_4;
 				uint alu_op1_ProtUnpackImgSize_4;
 				// cmp r0, #0x60
@@ -288,16 +288,16 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackImgSize_4 = ctx.Z;
 				if (bl_condition_ProtUnpackImgSize_4)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562702, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562702, true);
 					goto lbl_200204E;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 1, true);
 				// ldmfd sp!, { r3, pc }
 				uint tmp_lr40_ProtUnpackImgSize = ctx.R13;
 				uint addr_lr40_ProtUnpackImgSize = tmp_lr40_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr40_ProtUnpackImgSize);
 				uint tmp_lr40_inlined52_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr40_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr40_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr40_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr40_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr40_inlined52_ProtUnpackImgSize, (tmp_lr40_inlined52_ProtUnpackImgSize & 1) != 0);
@@ -321,7 +321,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002038:;
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 4, thumbMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 1, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 1, true);
 				// ldr r0, [pc, #0xc0]
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33562720);
 				ctx.R0 = 109576192;
@@ -342,7 +342,7 @@ namespace RecompiledFuncs.ARM9
 				uint addr_lr44_ProtUnpackImgSize = tmp_lr44_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr44_ProtUnpackImgSize);
 				uint tmp_lr44_inlined53_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr44_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr44_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr44_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr44_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr44_inlined53_ProtUnpackImgSize, (tmp_lr44_inlined53_ProtUnpackImgSize & 1) != 0);
@@ -367,7 +367,7 @@ namespace RecompiledFuncs.ARM9
 				return;
 				lbl_2002042:;
 				// Mode 64 path: the size word at +0xC is built as 1 << 14 = 16384.
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 6, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 6, true);
 				// ldr r0, [pc, #0xb8]
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33562724);
 				ctx.R0 = 109658112;
@@ -391,7 +391,7 @@ namespace RecompiledFuncs.ARM9
 				uint addr_lr47_ProtUnpackImgSize = tmp_lr47_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr47_ProtUnpackImgSize);
 				uint tmp_lr47_inlined54_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr47_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr47_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr47_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr47_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr47_inlined54_ProtUnpackImgSize, (tmp_lr47_inlined54_ProtUnpackImgSize & 1) != 0);
@@ -415,7 +415,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_200204E:;
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 6, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 6, true);
 				// ldr r1, [pc, #0xb8]
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.ReadWordCycles(33562728);
 				// Mode 32/96 path. R1 carries the value and R0 the pointer, because the mode in R0
@@ -439,7 +439,7 @@ namespace RecompiledFuncs.ARM9
 				uint addr_lr50_ProtUnpackImgSize = tmp_lr50_ProtUnpackImgSize;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_lr50_ProtUnpackImgSize);
 				uint tmp_lr50_inlined55_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr50_ProtUnpackImgSize + 4u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr50_ProtUnpackImgSize, 2, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr50_ProtUnpackImgSize, 2, false);
 				ctx.R13 = tmp_lr50_ProtUnpackImgSize + 8u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr50_inlined55_ProtUnpackImgSize, (tmp_lr50_inlined55_ProtUnpackImgSize & 1) != 0);
@@ -480,7 +480,7 @@ namespace RecompiledFuncs.ARM9
 				}
 				// Fetch time for the whole prologue straight-line run is charged once, before the
 				// event check.
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562720, 10, thumbMode: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33562752, 5, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562720, 10, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33562752, 5, true);
 				LibRecomp.ARM9.Recomp.NoteBlock(ctx, 33562732);
 				if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
 				{
@@ -495,7 +495,7 @@ namespace RecompiledFuncs.ARM9
 				NTRModern.ARM9.Memory.Write32(_newSP + 8, ctx.R5);
 				NTRModern.ARM9.Memory.Write32(_newSP + 12, ctx.R6);
 				NTRModern.ARM9.Memory.Write32(_newSP + 16, ctx.R14);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSP, 5, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_newSP, 5, true);
 				ctx.R13 = _oldSP - 20;
 				// sub sp, sp, #0xc
 				ctx.R13 = ctx.R13 - 12u;
@@ -535,10 +535,10 @@ namespace RecompiledFuncs.ARM9
 				bl_condition_ProtUnpackInit = ctx.Z;
 				if (bl_condition_ProtUnpackInit)
 				{
-					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562788, thumbMode: true);
+					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33562788, true);
 					goto lbl_20020A4;
 				}
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562752, 11, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562752, 11, true);
 				// mov r0, #0
 				ctx.R0 = 0u;
 				// str r0, [sp]
@@ -569,7 +569,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.C = result_ProtUnpackInit_1 < op1_ProtUnpackInit_1;
 				ctx.V = (((int)(op1_ProtUnpackInit_1 ^ result_ProtUnpackInit_1) & (int)(op2_ProtUnpackInit_1 ^ result_ProtUnpackInit_1)) < 0);
 				ctx.R3 = result_ProtUnpackInit_1;
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33574760, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33574760, true);
 				// The return address is 0x20020A0 with bit 0 set, so the callee returns in Thumb
 				// state.
 				ctx.R14 = 33562785;
@@ -579,7 +579,7 @@ namespace RecompiledFuncs.ARM9
 				if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33562784)) return;
 				lbl_20020A0:;
 				// add sp, sp, #0xc
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 2, true);
 				ctx.R13 = ctx.R13 + 12u;
 				// ldmfd sp!, { r3, r4, r5, r6, pc }
 				uint tmp_lr56_ProtUnpackImgSize = ctx.R13;
@@ -589,7 +589,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_lr56_ProtUnpackImgSize + 8u);
 				ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_lr56_ProtUnpackImgSize + 12u);
 				uint tmp_lr56_inlined57_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr56_ProtUnpackImgSize + 16u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr56_ProtUnpackImgSize, 5, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr56_ProtUnpackImgSize, 5, false);
 				ctx.R13 = tmp_lr56_ProtUnpackImgSize + 20u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr56_inlined57_ProtUnpackImgSize, (tmp_lr56_inlined57_ProtUnpackImgSize & 1) != 0);
@@ -612,7 +612,7 @@ namespace RecompiledFuncs.ARM9
 				lbl_20020A4:;
 				// All-ones path. R0 and R2 still hold the caller's values here, so only R1 needs
 				// to change.
-				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 3, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 3, true);
 				uint result_ProtUnpackInit_2;
 				uint op1_ProtUnpackInit_2 = ctx.R3;
 				uint op2_ProtUnpackInit_2 = 0u;
@@ -631,7 +631,7 @@ namespace RecompiledFuncs.ARM9
 				if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33562794)) return;
 				lbl_20020AA:;
 				// add sp, sp, #0xc
-				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 2, thumbMode: true);
+				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562784, 2, true);
 				ctx.R13 = ctx.R13 + 12u;
 				// ldmfd sp!, { r3, r4, r5, r6, pc }
 				uint tmp_lr62_ProtUnpackImgSize = ctx.R13;
@@ -641,7 +641,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_lr62_ProtUnpackImgSize + 8u);
 				ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_lr62_ProtUnpackImgSize + 12u);
 				uint tmp_lr62_inlined58_ProtUnpackImgSize = NTRModern.ARM9.Memory.Read32(addr_lr62_ProtUnpackImgSize + 16u);
-				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr62_ProtUnpackImgSize, 5, thumbMode: false);
+				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_lr62_ProtUnpackImgSize, 5, false);
 				ctx.R13 = tmp_lr62_ProtUnpackImgSize + 20u;
 				// bx lr
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_lr62_inlined58_ProtUnpackImgSize, (tmp_lr62_inlined58_ProtUnpackImgSize & 1) != 0);

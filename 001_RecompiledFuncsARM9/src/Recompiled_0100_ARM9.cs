@@ -68,7 +68,7 @@ public static void FUN_020D246C(RecompContext ctx)
     if (Recomp.TakePendingResume(34416338u)) goto block_50;
     if (Recomp.TakePendingResume(34416340u)) goto block_51;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415712u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415712u, 5, true);
     Recomp.NoteBlock(ctx, 34415724u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34415724u);
     uint sp_N447 = ctx.R13;
@@ -81,7 +81,7 @@ public static void FUN_020D246C(RecompContext ctx)
     Memory.Write32(spAddr_N447 + 8u, ctx.R6);
     Memory.Write32(spAddr_N447 + 12u, ctx.R7);
     Memory.Write32(spAddr_N447 + 16u, ctx.R14);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr_N447, 5, executionEnded: true);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr_N447, 5, true);
     ctx.R13 = sp_N447 - 20u;
     ctx.R13 = ctx.R13 - 284u;
     // R4 keeps the incoming argument across the call, because R0 is overwritten by the result.
@@ -105,7 +105,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415734u)) return;
     }
     block_1:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415712u, 5, executionEnded: true) + CPUTiming.FetchCycles(34415744u, 7, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415712u, 5, true) + CPUTiming.FetchCycles(34415744u, 7, true);
     Memory.Write32(ctx.R13 + 20u, ctx.R0);
     Memory.Write32(ctx.R13 + 12u, ctx.R0);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34416344u);
@@ -124,22 +124,22 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415762u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 2, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 2, true);
         ctx.R0 = 1;
         Scheduler.Cycles += CPUTiming.JumpCycles(34415764u, true);
         goto block_3;
     }
     block_2:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 1, true);
     ctx.R0 = 0;
     block_3:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 2, true);
     uint _s29 = ctx.R0;
     ctx.Z = _s29 == 0u;
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415778u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 3, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 3, true);
         // Signed compare: only values 162 through 164 reach the number entry at block_9. Anything
         // else, or a zero word at R4, takes the buffer path at block_4.
         ctx.R0 = Loads.Word(ctx.R4 + 12u);
@@ -152,7 +152,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (cond32) {
             Scheduler.Cycles += CPUTiming.JumpCycles(34415778u, true);
         } else {
-            Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 1, executionEnded: true) + CPUTiming.FetchCycles(34415776u, 1, executionEnded: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(34415744u, 1, true) + CPUTiming.FetchCycles(34415776u, 1, true);
             uint _s2982 = ctx.R0;
             uint _s2983 = 164u;
             uint _r2985 = _s2982 - _s2983;
@@ -167,7 +167,7 @@ public static void FUN_020D246C(RecompContext ctx)
         }
     }
     block_4:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 5, true);
     // The buffer runs from sp+28 to the end of the 284-byte frame, which is 256 bytes.
     ctx.R4 = ctx.R13 + 28u;
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34416348u);
@@ -189,7 +189,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415788u)) return;
     }
     block_5:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 3, true);
     uint _s39 = ctx.R4;
     uint _s40 = 0u;
     uint _r41 = _s39 + _s40;
@@ -207,7 +207,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415794u)) return;
     }
     block_6:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 4, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 4, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34416352u);
     ctx.R1 = 34680708u;
     uint _s43 = ctx.R4;
@@ -228,7 +228,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415802u)) return;
     }
     block_7:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 3, executionEnded: true) + CPUTiming.FetchCycles(34415808u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415776u, 3, true) + CPUTiming.FetchCycles(34415808u, 1, true);
     // Whatever FUN_020A5B64 returns in R0 is left unchanged through block_51 and becomes this
     // routine's return value.
     ctx.R0 = Loads.Word(ctx.R13 + 16u);
@@ -249,11 +249,11 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415810u)) return;
     }
     block_8:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 1, true);
     Scheduler.Cycles += CPUTiming.JumpCycles(34416340u, true);
     goto block_51;
     block_9:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 9, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 9, true);
     ctx.R0 = 1;
     Memory.Write32(ctx.R4 + 32u, ctx.R0);
     uint _s51 = ctx.R0;
@@ -272,7 +272,7 @@ public static void FUN_020D246C(RecompContext ctx)
     Scheduler.Cycles += CPUTiming.JumpCycles(34415834u, true);
     goto block_11;
     block_10:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 2, true);
     Recomp.NoteBlock(ctx, 34415830u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34415830u);
     Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
@@ -284,7 +284,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34415834u)) return;
     }
     block_11:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 3, executionEnded: true) + CPUTiming.FetchCycles(34415840u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415808u, 3, true) + CPUTiming.FetchCycles(34415840u, 2, true);
     // Keeps calling FUN_020249A8 until none of the mask bits are set in the halfword at R5. The
     // entry loop only starts once all of them have cleared.
     ctx.R0 = Loads.Halfword(ctx.R5);
@@ -299,7 +299,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34415830u, true);
         goto block_10;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415840u, 10, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415840u, 10, true);
     ctx.R0 = 0;
     // sp+8 is the column (0..2), R7 is the row (0..3), and sp+4 is nonzero while the loop runs. R5
     // points at the value and R6 at the count.
@@ -314,7 +314,7 @@ public static void FUN_020D246C(RecompContext ctx)
     Scheduler.Cycles += CPUTiming.JumpCycles(34416262u, true);
     goto block_41;
     block_12:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415840u, 4, executionEnded: true) + CPUTiming.FetchCycles(34415872u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415840u, 4, true) + CPUTiming.FetchCycles(34415872u, 3, true);
     Recomp.NoteBlock(ctx, 34415864u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34415864u);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34416364u);
@@ -330,7 +330,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34415898u, true);
         goto block_14;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 3, true);
     // Row wraps from 3 back to 0.
     ctx.R7 = ctx.R7 + 1u;
     uint _s89 = ctx.R7;
@@ -343,11 +343,11 @@ public static void FUN_020D246C(RecompContext ctx)
     if (cond92) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415886u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 1, true);
         ctx.R7 = 0;
     }
     block_13:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 6, true);
     // Cell = column + 3 * row + 1, using (R7 << 1) + R7 for 3 * R7. For example, row 2 and column
     // 1 give 1 + 6 + 1 = 8. Rows 0..3 and columns 0..2 keep the cell in 1..12.
     ctx.R1 = ctx.R7 << 1;
@@ -361,7 +361,7 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R1 = _r106;
     Memory.Write32(ctx.R4 + 32u, ctx.R1);
     block_14:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 3, executionEnded: true) + CPUTiming.FetchCycles(34415904u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415872u, 3, true) + CPUTiming.FetchCycles(34415904u, 2, true);
     ctx.R1 = 128u;
     ctx.R1 = ctx.R1 & ctx.R0;
     ctx.R1 = ctx.R1 << 16;
@@ -372,7 +372,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34415926u, true);
         goto block_16;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 2, true);
     // Row wraps from 0 to 3.
     uint _s113 = ctx.R7 - 1u;
     ctx.N = (int)_s113 < 0;
@@ -380,11 +380,11 @@ public static void FUN_020D246C(RecompContext ctx)
     if (!ctx.N) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415914u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 1, true);
         ctx.R7 = 3;
     }
     block_15:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 6, true);
     ctx.R1 = ctx.R7 << 1;
     ctx.R2 = ctx.R7 + ctx.R1;
     ctx.R1 = Loads.Word(ctx.R13 + 8u);
@@ -396,7 +396,7 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R1 = _r117;
     Memory.Write32(ctx.R4 + 32u, ctx.R1);
     block_16:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415904u, 5, true);
     ctx.R1 = 16u;
     ctx.R1 = ctx.R1 & ctx.R0;
     ctx.R1 = ctx.R1 << 16;
@@ -407,7 +407,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34415962u, true);
         goto block_18;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 5, true);
     ctx.R1 = Loads.Word(ctx.R13 + 8u);
     // Column wraps from 2 back to 0.
     ctx.R1 = ctx.R1 + 1u;
@@ -422,12 +422,12 @@ public static void FUN_020D246C(RecompContext ctx)
     if (cond127) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415950u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 2, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 2, true);
         ctx.R1 = 0;
         Memory.Write32(ctx.R13 + 8u, ctx.R1);
     }
     block_17:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 6, true);
     ctx.R1 = ctx.R7 << 1;
     ctx.R2 = ctx.R7 + ctx.R1;
     ctx.R1 = Loads.Word(ctx.R13 + 8u);
@@ -439,7 +439,7 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R1 = _r131;
     Memory.Write32(ctx.R4 + 32u, ctx.R1);
     block_18:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 3, executionEnded: true) + CPUTiming.FetchCycles(34415968u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415936u, 3, true) + CPUTiming.FetchCycles(34415968u, 2, true);
     ctx.R1 = 32u;
     ctx.R1 = ctx.R1 & ctx.R0;
     ctx.R1 = ctx.R1 << 16;
@@ -450,7 +450,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34415996u, true);
         goto block_20;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 4, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 4, true);
     ctx.R1 = Loads.Word(ctx.R13 + 8u);
     // Column wraps from 0 to 2.
     uint _r137 = ctx.R1 - 1u;
@@ -460,12 +460,12 @@ public static void FUN_020D246C(RecompContext ctx)
     if (!ctx.N) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34415984u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 2, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 2, true);
         ctx.R1 = 2;
         Memory.Write32(ctx.R13 + 8u, ctx.R1);
     }
     block_19:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 6, true);
     ctx.R1 = ctx.R7 << 1;
     ctx.R2 = ctx.R7 + ctx.R1;
     ctx.R1 = Loads.Word(ctx.R13 + 8u);
@@ -477,7 +477,7 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R1 = _r141;
     Memory.Write32(ctx.R4 + 32u, ctx.R1);
     block_20:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 2, executionEnded: true) + CPUTiming.FetchCycles(34416000u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34415968u, 2, true) + CPUTiming.FetchCycles(34416000u, 3, true);
     ctx.R1 = 1u;
     ctx.R0 = ctx.R0 & ctx.R1;
     ctx.R0 = ctx.R0 << 16;
@@ -488,7 +488,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416170u, true);
         goto block_35;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 3, true);
     // Confirm dispatches on the cell: 1 goes to block_26, 2 to block_21, 3 to block_25, and 4..12
     // to block_30.
     ctx.R0 = Loads.Word(ctx.R4 + 32u);
@@ -499,13 +499,13 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416074u, true);
         goto block_26;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 2, true);
     uint _s149 = ctx.R1 - 1u;
     ctx.Z = _s149 == 0u;
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416022u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 2, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 2, true);
         uint _s151 = ctx.R1;
         uint _s152 = 2u;
         uint _r153 = _s151 - _s152;
@@ -516,12 +516,12 @@ public static void FUN_020D246C(RecompContext ctx)
             Scheduler.Cycles += CPUTiming.JumpCycles(34416064u, true);
             goto block_25;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 1, true);
         Scheduler.Cycles += CPUTiming.JumpCycles(34416108u, true);
         goto block_30;
     }
     block_21:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 5, executionEnded: true) + CPUTiming.FetchCycles(34416032u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416000u, 5, true) + CPUTiming.FetchCycles(34416032u, 1, true);
     // The digit count is decremented before it is tested. With count 0 it becomes -1, which the
     // test below treats like zero, so the entry resets to empty.
     ctx.R0 = Loads.Word(ctx.R6);
@@ -540,7 +540,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416052u, true);
         goto block_23;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 3, true);
     ctx.R0 = Loads.Word(ctx.R4 + 36u);
     uint _s163 = ctx.R0;
     uint _s164 = 0u;
@@ -554,7 +554,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416062u, true);
         goto block_24;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 4, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 4, true);
     // The value is replaced by FUN_020185E8(value, 10) only while the count is still above 0 and
     // the value is positive.
     ctx.R0 = Loads.Word(ctx.R5);
@@ -571,12 +571,12 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416048u)) return;
     }
     block_22:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 2, true);
     Memory.Write32(ctx.R5, ctx.R0);
     Scheduler.Cycles += CPUTiming.JumpCycles(34416062u, true);
     goto block_24;
     block_23:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 5, true);
     // With the count at zero, the entry becomes empty: value -1, count 0.
     ctx.R0 = 0;
     ctx.R0 = ~ctx.R0;
@@ -584,11 +584,11 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R0 = 0;
     Memory.Write32(ctx.R4 + 40u, ctx.R0);
     block_24:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416032u, 1, true);
     Scheduler.Cycles += CPUTiming.JumpCycles(34416154u, true);
     goto block_33;
     block_25:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 5, true);
     // Cell 3 clears the loop flag, so the loop ends after this pass. FUN_020CCAA0 gets 39 here
     // instead of 43.
     ctx.R0 = 0;
@@ -598,7 +598,7 @@ public static void FUN_020D246C(RecompContext ctx)
     Scheduler.Cycles += CPUTiming.JumpCycles(34416160u, true);
     goto block_34;
     block_26:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, true);
     // Cell 1 appends a 0, with at most 8 digits. At 8 digits the press only calls FUN_020CCAA0
     // with 43.
     ctx.R0 = Loads.Word(ctx.R4 + 40u);
@@ -612,7 +612,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416106u, true);
         goto block_29;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, true);
     ctx.R0 = Loads.Word(ctx.R4 + 36u);
     uint _s181 = ctx.R0;
     uint _s182 = 0u;
@@ -622,7 +622,7 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.N == ctx.V) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416092u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 3, true);
         // An empty value becomes 0, because multiplying -1 by 10 would give -10.
         ctx.R0 = 0;
         Memory.Write32(ctx.R4 + 36u, ctx.R0);
@@ -630,14 +630,14 @@ public static void FUN_020D246C(RecompContext ctx)
         goto block_28;
     }
     block_27:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 2, executionEnded: true) + CPUTiming.FetchCycles(34416096u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416064u, 2, true) + CPUTiming.FetchCycles(34416096u, 2, true);
     ctx.R1 = Loads.Word(ctx.R5);
     ctx.R0 = 10u;
     uint _s186 = ctx.R1 * ctx.R0;
     ctx.R0 = _s186;
     Memory.Write32(ctx.R5, ctx.R0);
     block_28:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, true);
     ctx.R0 = Loads.Word(ctx.R6);
     uint _s189 = ctx.R0;
     uint _s190 = 1u;
@@ -647,11 +647,11 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R0 = _r191;
     Memory.Write32(ctx.R6, ctx.R0);
     block_29:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 1, true);
     Scheduler.Cycles += CPUTiming.JumpCycles(34416154u, true);
     goto block_33;
     block_30:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, true);
     // Cells 4..12 append digits 1..9, where digit = cell - 3. For example, value 42 with cell 7
     // gives 42 * 10 + 4 = 424. The 8-digit cap keeps the value at or below 99,999,999, which fits
     // in a signed 32-bit word.
@@ -666,7 +666,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416154u, true);
         goto block_33;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, true);
     ctx.R1 = Loads.Word(ctx.R4 + 36u);
     uint _s197 = ctx.R1;
     uint _s198 = 0u;
@@ -676,14 +676,14 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.N == ctx.V) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416126u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 3, true);
         ctx.R0 = ctx.R0 - 3u;
         Memory.Write32(ctx.R4 + 36u, ctx.R0);
         Scheduler.Cycles += CPUTiming.JumpCycles(34416148u, true);
         goto block_32;
     }
     block_31:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 1, executionEnded: true) + CPUTiming.FetchCycles(34416128u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416096u, 1, true) + CPUTiming.FetchCycles(34416128u, 6, true);
     ctx.R1 = Loads.Word(ctx.R5);
     ctx.R0 = 10u;
     uint _s202 = ctx.R1 * ctx.R0;
@@ -695,14 +695,14 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416148u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 4, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 4, true);
         ctx.R1 = Loads.Word(ctx.R5);
         ctx.R0 = ctx.R0 - 3u;
         ctx.R0 = ctx.R1 + ctx.R0;
         Memory.Write32(ctx.R5, ctx.R0);
     }
     block_32:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 3, true);
     ctx.R0 = Loads.Word(ctx.R6);
     uint _s209 = ctx.R0;
     uint _s210 = 1u;
@@ -712,13 +712,13 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R0 = _r211;
     Memory.Write32(ctx.R6, ctx.R0);
     block_33:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416128u, 3, true);
     ctx.R0 = 0;
     // [sp] is the fifth call argument, placed on the stack after R0-R3.
     Memory.Write32(ctx.R13, ctx.R0);
     ctx.R0 = 43;
     block_34:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 5, true);
     ctx.R1 = 0;
     ctx.R2 = 0;
     uint _r218 = 16u;
@@ -734,7 +734,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416170u)) return;
     }
     block_35:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 7, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 7, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34416364u);
     ctx.R0 = 34771354u;
     ctx.R1 = Loads.Halfword(ctx.R0);
@@ -750,7 +750,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416258u, true);
         goto block_40;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 3, true);
     // If this button is pressed with count 0, the value becomes -1 and the loop flag is cleared.
     // The screen then ends with an empty entry, and FUN_020CCAA0 is not called.
     ctx.R0 = Loads.Word(ctx.R4 + 40u);
@@ -763,7 +763,7 @@ public static void FUN_020D246C(RecompContext ctx)
     if (!ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416202u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 1, executionEnded: true) + CPUTiming.FetchCycles(34416192u, 5, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416160u, 1, true) + CPUTiming.FetchCycles(34416192u, 5, true);
         ctx.R0 = 0;
         ctx.R0 = ~ctx.R0;
         Memory.Write32(ctx.R4 + 36u, ctx.R0);
@@ -776,7 +776,7 @@ public static void FUN_020D246C(RecompContext ctx)
         goto block_40;
     }
     block_36:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 6, true);
     // Otherwise this is the same digit removal as cell 2. The difference is that a value of 0 or
     // less skips FUN_020CCAA0 entirely.
     ctx.R0 = Loads.Word(ctx.R6);
@@ -795,7 +795,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416234u, true);
         goto block_38;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 3, true);
     ctx.R0 = Loads.Word(ctx.R4 + 36u);
     uint _s244 = ctx.R0;
     uint _s245 = 0u;
@@ -809,7 +809,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416258u, true);
         goto block_40;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 2, executionEnded: true) + CPUTiming.FetchCycles(34416224u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416192u, 2, true) + CPUTiming.FetchCycles(34416224u, 2, true);
     ctx.R0 = Loads.Word(ctx.R5);
     uint _r253 = 10u;
     ctx.N = (int)_r253 < 0;
@@ -824,20 +824,20 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416228u)) return;
     }
     block_37:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 3, true);
     Memory.Write32(ctx.R5, ctx.R0);
     ctx.R0 = 0;
     Scheduler.Cycles += CPUTiming.JumpCycles(34416244u, true);
     goto block_39;
     block_38:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 5, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 5, true);
     ctx.R0 = 0;
     ctx.R0 = ~ctx.R0;
     Memory.Write32(ctx.R4 + 36u, ctx.R0);
     ctx.R0 = 0;
     Memory.Write32(ctx.R4 + 40u, ctx.R0);
     block_39:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 6, executionEnded: true) + CPUTiming.FetchCycles(34416256u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416224u, 6, true) + CPUTiming.FetchCycles(34416256u, 1, true);
     Memory.Write32(ctx.R13, ctx.R0);
     ctx.R0 = 43;
     ctx.R1 = 0;
@@ -855,7 +855,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416258u)) return;
     }
     block_40:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 2, true);
     // Called once per loop pass, just like the wait loop.
     Scheduler.Cycles += CPUTiming.JumpCycles(33704360u, true);
     ctx.R14 = 0x020D2687;
@@ -866,7 +866,7 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416262u)) return;
     }
     block_41:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 3, true);
     // The loop repeats until sp+4 is cleared, either by cell 3 or by the empty-entry exit.
     ctx.R0 = Loads.Word(ctx.R13 + 4u);
     uint _s259 = ctx.R0;
@@ -877,12 +877,12 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416270u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 1, true);
         Scheduler.Cycles += CPUTiming.JumpCycles(34415864u, true);
         goto block_12;
     }
     block_42:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 6, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 6, true);
     ctx.R1 = 0;
     // R5 = value and R6 = count. If the value is -1, the comparison is skipped and R1 still holds
     // 0xFFFFFFFF for FUN_020A4490.
@@ -900,7 +900,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416332u, true);
         goto block_49;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 3, executionEnded: true) + CPUTiming.FetchCycles(34416288u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416256u, 3, true) + CPUTiming.FetchCycles(34416288u, 1, true);
     ctx.R0 = ctx.R13 + 12u;
     uint _r271 = 0u;
     ctx.N = (int)_r271 < 0;
@@ -915,13 +915,13 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416290u)) return;
     }
     block_43:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 3, true);
     ctx.R7 = ctx.R0;
     ctx.R4 = 1;
     Scheduler.Cycles += CPUTiming.JumpCycles(34416304u, true);
     goto block_46;
     block_44:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 3, true);
     Recomp.NoteBlock(ctx, 34416296u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34416296u);
     uint _r274 = 10u;
@@ -937,10 +937,10 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416302u)) return;
     }
     block_45:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 1, true);
     ctx.R4 = ctx.R4 + 1u;
     block_46:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, true);
     // R4 counts how many times FUN_020185E8 with 10 is applied before the signed result is 9 or
     // less. The count starts at 1, so a result already at 9 or less gives 1.
     uint _s275 = ctx.R0;
@@ -955,7 +955,7 @@ public static void FUN_020D246C(RecompContext ctx)
         Scheduler.Cycles += CPUTiming.JumpCycles(34416296u, true);
         goto block_44;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, true);
     // A match needs two things: the loop count in R4 must equal the stored digit count, and the
     // result in R7 must equal the value. Typing 0,0,7 gives value 7 with count 3, so it passes
     // only if the loop above also reaches 3.
@@ -964,24 +964,24 @@ public static void FUN_020D246C(RecompContext ctx)
     if (ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416316u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, true);
         ctx.R0 = 0;
         Scheduler.Cycles += CPUTiming.JumpCycles(34416324u, true);
         goto block_48;
     }
     block_47:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, executionEnded: true) + CPUTiming.FetchCycles(34416320u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416288u, 2, true) + CPUTiming.FetchCycles(34416320u, 1, true);
     ctx.R0 = 0;
     uint _r287 = ctx.R7 - ctx.R5;
     ctx.Z = _r287 == 0u;
     if (!ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416324u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, true);
         ctx.R0 = 1;
     }
     block_48:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 3, true);
     // R1 = 1 on a match, 0 otherwise.
     ctx.R1 = 1;
     uint _s290 = ctx.R0;
@@ -994,14 +994,14 @@ public static void FUN_020D246C(RecompContext ctx)
     if (!ctx.Z) {
         Scheduler.Cycles += CPUTiming.JumpCycles(34416332u, true);
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, executionEnded: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, true);
         uint _s293 = 0u;
         ctx.N = (int)_s293 < 0;
         ctx.Z = _s293 == 0u;
         ctx.R1 = _s293;
     }
     block_49:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 3, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 3, true);
     // FUN_020A4490 receives the incoming argument and R1, which is 1 on a match, 0 on a mismatch,
     // or 0xFFFFFFFF when the entry was left empty.
     ctx.R0 = Loads.Word(ctx.R13 + 16u);
@@ -1014,14 +1014,14 @@ public static void FUN_020D246C(RecompContext ctx)
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34416338u)) return;
     }
     block_50:;
-    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, executionEnded: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34416320u, 1, true);
     // Every path through the number entry returns 1.
     uint _s297 = 1u;
     ctx.N = (int)_s297 < 0;
     ctx.Z = _s297 == 0u;
     ctx.R0 = _s297;
     block_51:;
-    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34416320u, 2, executionEnded: true);
+    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34416320u, 2, true);
     ctx.R13 = ctx.R13 + 284u;
     uint sp_N448 = ctx.R13;
     uint spAddr_N448 = sp_N448;
@@ -1030,7 +1030,7 @@ public static void FUN_020D246C(RecompContext ctx)
     ctx.R6 = Memory.Read32(spAddr_N448 + 8u);
     ctx.R7 = Memory.Read32(spAddr_N448 + 12u);
     uint _n448 = Memory.Read32(spAddr_N448 + 16u);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr_N448, 5, executionEnded: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr_N448, 5, false);
     ctx.R13 = sp_N448 + 20u;
     Scheduler.Cycles += CPUTiming.JumpCycles(_n448, (_n448 & 1u) != 0u);
     // A normal return to the caller.

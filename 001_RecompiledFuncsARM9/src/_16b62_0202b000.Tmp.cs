@@ -130,7 +130,7 @@ public static partial class Funcs
                 // point at that pair again here.
                 ctx.R4 = Memory.Read32(___target_sp_16);
                 var _after_target = Memory.Read32(___target_sp_16 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_16, 2);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_16, 2, false);
                 ctx.R13 = ___saved_sp_8 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_after_target, (_after_target & 1) != 0);
                 if ((_after_target & 0xFFFFFFFE) == return_address) goto L_020CF324;
@@ -467,7 +467,7 @@ public static partial class Funcs
                 var ___target_sp_4 = ctx.R13;
                 ctx.R4 = Memory.Read32(___target_sp_4);
                 var _after_target = Memory.Read32(___target_sp_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2, false);
                 // This relies on both callees having left R13 where the prologue put it.
                 ctx.R13 = ctx.R13 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_after_target, (_after_target & 1) != 0);
@@ -582,7 +582,7 @@ public static partial class Funcs
                 var ___target_sp_4 = ctx.R13;
                 ctx.R4 = Memory.Read32(___target_sp_4);
                 var _after_target = Memory.Read32(___target_sp_4 + 4);
-                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2);
+                NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2, false);
                 ctx.R13 = ctx.R13 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_after_target, (_after_target & 1) != 0);
                 if ((_after_target & 0xFFFFFFFE) == return_address) goto L_020CF306;

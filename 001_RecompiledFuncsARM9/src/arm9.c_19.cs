@@ -1,6 +1,5 @@
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Calculate;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;

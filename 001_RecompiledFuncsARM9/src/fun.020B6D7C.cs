@@ -28,7 +28,7 @@ public static partial class Funcs
             }
             // Fetch cycles for the whole block are charged up front, so pending events can run
             // here before any register is saved.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d60u, 2, seq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d80u, 14, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d60u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d80u, 14, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020b6d7cu);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020b6d7cu);
 
@@ -96,7 +96,7 @@ public static partial class Funcs
             }
 
             // bl 0x020258d4
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020258d4u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020258d4u, true);
             // Bit 0 set marks a Thumb return. The id given to PushActiveCall is the same address
             // with bit 0 clear.
             ctx.R14 = 0x020b6d9du;
@@ -109,7 +109,7 @@ public static partial class Funcs
             l_resume_020b6d9c:
 
             // mov r0, #0xc0
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d80u, 2, seq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 8, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6d80u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 8, true);
             // Two stack slots are filled before the next call: [sp] gets 0xc0 and [sp+4] gets 0,
             // since r4 was zeroed at entry.
             ctx.R0 = 0xc0u;
@@ -145,7 +145,7 @@ public static partial class Funcs
             }
 
             // bl 0x0205221c
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205221cu, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205221cu, true);
             ctx.R14 = 0x020b6db1u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6db0u);
             RecompiledFuncs.ARM9.Funcs.FUN_0205221C(ctx);
@@ -153,7 +153,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020b6db0u)) return;
             l_resume_020b6db0:
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 7, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 7, true);
 
             // str r5, [sp]
             NTRModern.ARM9.Memory.Write32(ctx.R13, ctx.R5);
@@ -177,7 +177,7 @@ public static partial class Funcs
             }
 
             // bl 0x02052030
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02052030u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02052030u, true);
             ctx.R14 = 0x020b6dbfu;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6dbeu);
             RecompiledFuncs.ARM9.Funcs.FUN_02052030(ctx);
@@ -186,8 +186,8 @@ public static partial class Funcs
             l_resume_020b6dbe:
 
             NTRModern.ARM9.Scheduler.Cycles += 1
-                + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 1, seq: true)
-                + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 2, seq: true);
+                + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6da0u, 1, true)
+                + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 2, true);
             // Releases 508 + 12 = 520 bytes. The pop below finds the saved registers only if this
             // matches the subtractions made at entry.
             ctx.R13 = ctx.R13 + 508u;   // add sp, sp, #0x1fc

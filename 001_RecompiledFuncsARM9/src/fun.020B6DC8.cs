@@ -22,7 +22,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x020b6ddau))
                     goto l_resume_020b6dda;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 4, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020b6dc8u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020b6dc8u);
 
@@ -49,7 +49,7 @@ public static partial class Funcs
             }
 
             // bl 0x020d09b4
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d09b4u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d09b4u, true);
             ctx.R14 = 0x020b6dd1u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6dd0u);
             RecompiledFuncs.ARM9.Funcs.FUN_020D09B4(ctx);
@@ -58,7 +58,7 @@ public static partial class Funcs
             l_resume_020b6dd0:
 
             // str r0, [r4, #0xc]
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 5, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 5, true);
             // r0 here is the return value of FUN_020D09B4.
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 12u, ctx.R0);
 
@@ -78,7 +78,7 @@ public static partial class Funcs
             }
 
             // bl 0x020d0730
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d0730u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020d0730u, true);
             ctx.R14 = 0x020b6ddbu;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6ddau);
             RecompiledFuncs.ARM9.Funcs.FUN_020D0730(ctx);
@@ -86,7 +86,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020b6ddau)) return;
             l_resume_020b6dda:
 
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 1, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6dc0u, 1, true);
 
             // ldmia sp!, {r4, lr}
             {

@@ -16,7 +16,7 @@ public static partial class Funcs
             // and goes straight to copying r4 into r0.
             if (!LibRecomp.ARM9.Recomp.HasPendingResume||!LibRecomp.ARM9.Recomp.TakePendingResume(0x020b6de8u))
             {
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 4, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 4, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020b6de0u);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020b6de0u);
 
@@ -41,7 +41,7 @@ public static partial class Funcs
             }
 
             // bl 0x020cf3b4
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020cf3b4u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020cf3b4u, true);
             ctx.R14 = 0x020b6de9u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6de8u);
             RecompiledFuncs.ARM9.Funcs.FUN_020CF3B4(ctx);
@@ -53,7 +53,7 @@ public static partial class Funcs
 
             }
             // add r0, r4, #0
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 2, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 2, true);
             {
                 // r4 still holds the argument, so r0 on return equals r0 on entry; called with
                 // 0x1000, the routine returns 0x1000.

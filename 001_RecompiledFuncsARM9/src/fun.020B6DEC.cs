@@ -33,7 +33,7 @@ public static partial class Funcs
             }
             // The block fetch is charged up front. Each conditional branch then charges either the
             // taken jump or the fall-through fetch.
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 7, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 7, true);
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x020b6decu);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x020b6decu);
 
@@ -74,13 +74,13 @@ public static partial class Funcs
             // A zero at +0x14 skips both the call and the clearing store.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020b6e02u, seq: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020b6e02u, true);
                 goto l_after_mfree_14;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 2, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 2, true);
 
             // bl 0x020bb854
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020bb854u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020bb854u, true);
             ctx.R14 = 0x020b6dffu;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6dfeu);
             RecompiledFuncs.ARM9.Funcs.FUN_020BB854(ctx);
@@ -89,7 +89,7 @@ public static partial class Funcs
             l_resume_020b6dfe:
 
             // mov r0, #0
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 1, seq: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 1, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6de0u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 1, true);
             // Because the field is cleared after the call, running this routine again on the same
             // object finds 0 and makes no call.
             ctx.R0 = 0u;
@@ -99,7 +99,7 @@ public static partial class Funcs
             l_after_mfree_14:
 
             // ldr r0, [r4, #0x18]
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, true);
             ctx.R0 = LibRecomp.ARM9.Loads.Word(ctx.R4 + 24u);
 
             // cmp r0, #0
@@ -114,13 +114,13 @@ public static partial class Funcs
             // The same rule applies to +0x18: zero skips the call and the store.
             if (ctx.Z)
             {
-                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020b6e10u, seq: true);
+                NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020b6e10u, true);
                 goto l_after_mfree_18;
             }
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, true);
 
             // bl 0x020bb82c
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020bb82cu, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020bb82cu, true);
             ctx.R14 = 0x020b6e0du;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6e0cu);
             RecompiledFuncs.ARM9.Funcs.FUN_020BB82C(ctx);
@@ -129,7 +129,7 @@ public static partial class Funcs
             l_resume_020b6e0c:
 
             // mov r0, #0
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, true);
 
             // str r0, [r4, #0x18]
             ctx.R0 = 0u;
@@ -138,7 +138,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 24u, ctx.R0);
             l_after_mfree_18:
 
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, true);
 
             // add r0, r4, #0
             {
@@ -153,7 +153,7 @@ public static partial class Funcs
             }
 
             // bl 0x020cf3b4
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020cf3b4u, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020cf3b4u, true);
             ctx.R14 = 0x020b6e17u;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6e16u);
             RecompiledFuncs.ARM9.Funcs.FUN_020CF3B4(ctx);
@@ -162,7 +162,7 @@ public static partial class Funcs
             l_resume_020b6e16:
 
             // add r0, r4, #0
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 3, true);
             {
                 uint a = ctx.R4, b = 0u, r = a + b;
                 ctx.N = (int)r < 0;
@@ -173,7 +173,7 @@ public static partial class Funcs
             }
 
             // bl 0x0205799c
-            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799cu, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799cu, true);
             ctx.R14 = 0x020b6e1du;
             LibRecomp.ARM9.Recomp.PushActiveCall(0x020b6e1cu);
             RecompiledFuncs.ARM9.Funcs.FUN_0205799C(ctx);
@@ -182,7 +182,7 @@ public static partial class Funcs
             l_resume_020b6e1c:
 
             // add r0, r4, #0
-            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, seq: true);
+            NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020b6e00u, 2, true);
             {
                 // Returns the object pointer in r0, the same value the routine received.
                 uint a = ctx.R4, b = 0u, r = a + b;

@@ -51,7 +51,7 @@ public static void FUN_020BBA88(RecompContext ctx)
     }
     // Fetch costs are charged per 32-byte aligned block: 34323072, 34323104, 34323136 and so on,
     // each 32 apart, with numWords counting the words used in that block.
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, numWords: 6, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, 6, true);
     Recomp.NoteBlock(ctx, 34323080);
     // Pending events are serviced before the push. An event handler therefore never sees a
     // half-built frame.
@@ -69,7 +69,7 @@ public static void FUN_020BBA88(RecompContext ctx)
     Memory.Write32(__addr + 12u, ctx.R6);
     Memory.Write32(__addr + 16u, ctx.R7);
     Memory.Write32(__addr + 20u, ctx.R14);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, numWords: 6, loadSingle: true);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, true);
     }
     // The frame is 0x18 bytes (6 words).
     ctx.R13 = sp - 0x18u;
@@ -91,7 +91,7 @@ public static void FUN_020BBA88(RecompContext ctx)
     ctx.R7 = 0x219F804u;
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34323424u);
     ctx.R5 = 0x219F7F4u;
-    Scheduler.Cycles += CPUTiming.JumpCycles(34322652u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34322652u, true);
     // The link value is the resume address plus 1. The low bit is masked off wherever return
     // addresses are compared.
     ctx.R14 = 34323093u;
@@ -102,7 +102,7 @@ public static void FUN_020BBA88(RecompContext ctx)
     // continues outward past this routine.
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323092)) return;
 L_0:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, numWords: 5, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, 5, true);
     {
         uint __a = ctx.R4;
         uint __b = 0x0u;
@@ -121,14 +121,14 @@ L_0:
         // 0. It is callee-saved, so it stays 0 through the helper call.
         ctx.R4 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34322988u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34322988u, true);
     ctx.R14 = 34323103u;
     Recomp.PushActiveCall(34323102);
     Funcs.FUN_020BBA2C(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323102)) return;
 L_1:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, numWords: 1, sequential: true) + CPUTiming.FetchCycles(34323104u, numWords: 4, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323072u, 1, true) + CPUTiming.FetchCycles(34323104u, 4, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34323428u);
     ctx.R0 = 0x21A5C9Au;
     // Sign-extended byte, so values 0x80..0xFF become negative.
@@ -149,16 +149,16 @@ L_1:
     // to L_24 and writes nothing.
     if (ctx.C && !ctx.Z)
     {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34323104u, numWords: 1, sequential: true);
-        Scheduler.Cycles += CPUTiming.JumpCycles(34323416u, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34323104u, 1, true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34323416u, true);
         goto L_24;
     }
     else
     {
-        Scheduler.Cycles += CPUTiming.JumpCycles(34323114u, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34323114u, true);
     }
 L_2:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323104u, numWords: 6, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323104u, 6, true);
     {
         {
             uint __a = ctx.R0;
@@ -184,7 +184,7 @@ L_2:
         // only nine distinct destinations exist.
         uint __target = 0x20BBAB8u + ctx.R0;
         uint __lhs = __target & ~1u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__target, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__target, true);
         switch (__lhs)
         {
             case 34323158: goto L_3;
@@ -202,7 +202,7 @@ L_2:
         }
     }
 L_3:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323136u, numWords: 5, sequential: true) + CPUTiming.FetchCycles(34323168u, numWords: 8, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323136u, 5, true) + CPUTiming.FetchCycles(34323168u, 8, true);
     {
         // R4 is 0 here, so R0 becomes 0xFFFFFFFF. Slot 0 of both tables gets 0, and slots 1..3 get
         // 0xFF.
@@ -249,9 +249,9 @@ L_3:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         // The normal return: the popped word matches the caller's link value.
         if ((__loaded & ~1u) == returnMask) goto ret_26;
         // A popped word that names a label inside this routine continues locally instead of
@@ -288,7 +288,7 @@ ret_26:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_4:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323168u, numWords: 6, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323168u, 6, true);
     // R2 ends as 0x70 - 0x71 = 0xFFFFFFFF (-1), the marker for an empty slot. R1 = 0x70 is the
     // record size, and R3 = 7 is the value stored.
     ctx.R2 = 0x70u;
@@ -300,7 +300,7 @@ L_4:
     ctx.R1 = 0x70u;
     ctx.R2 = ctx.R2 - 0x71u;
 L_5:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323168u, numWords: 2, sequential: true) + CPUTiming.FetchCycles(34323200u, numWords: 1, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323168u, 2, true) + CPUTiming.FetchCycles(34323200u, 1, true);
     // The loop head checks events on every pass, so a long run of slots cannot delay pending
     // events.
     Recomp.NoteBlock(ctx, 34323196);
@@ -314,7 +314,7 @@ L_5:
     // A slot holding -1 is skipped and nothing is written.
     if (!ctx.Z)
     {
-        Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, numWords: 6, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, 6, true);
         ctx.R5 = ctx.R7;
         {
             // Record address = 0x21A0BCC + slot * 0x70. For example, slot value 2 gives 0x21A0CAC,
@@ -332,19 +332,19 @@ L_5:
         // Byte 13 is set to 7 only while it is still 0. A non-zero value is kept.
         if (!ctx.Z)
         {
-            Scheduler.Cycles += CPUTiming.JumpCycles(34323216u, sameRegion: true);
+            Scheduler.Cycles += CPUTiming.JumpCycles(34323216u, true);
             goto L_6;
         }
-        Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, numWords: 1, sequential: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, 1, true);
         // strb r3, [r7, #0xd] r7
         Memory.Write8(ctx.R7 + 13u, (byte)ctx.R3);
     }
     else
     {
-        Scheduler.Cycles += CPUTiming.JumpCycles(34323216u, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34323216u, true);
     }
 L_6:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, numWords: 3, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, 3, true);
     // R4 enters the loop at 0, so the body runs for slots 0..3.
     ctx.R4 = ctx.R4 + 0x1u;
     {
@@ -359,10 +359,10 @@ L_6:
     // Signed less-than (N != V): the loop repeats while R4 < 4.
     if (ctx.N != ctx.V)
     {
-        Scheduler.Cycles += CPUTiming.JumpCycles(34323196u, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34323196u, true);
         goto L_5;
     }
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323200u, numWords: 1, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323200u, 1, true);
     {
         uint __base = ctx.R13;
         uint __addr = __base;
@@ -372,9 +372,9 @@ L_6:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_27;
         switch (__loaded & ~1u)
         {
@@ -403,7 +403,7 @@ ret_27:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_7:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, numWords: 4, sequential: true) + CPUTiming.FetchCycles(34323232u, numWords: 1, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, 4, true) + CPUTiming.FetchCycles(34323232u, 1, true);
     // The helper is called three times with pairs (0x20,0x13), (0x21,0x14), (0x22,0x15). R6 keeps
     // 0x20 for the table write afterward.
     ctx.R0 = 0x20u;
@@ -414,14 +414,14 @@ L_7:
         ctx.Z = __t == 0u;
         ctx.R6 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323235u;
     Recomp.PushActiveCall(34323234);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323234)) return;
 L_8:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323232u, numWords: 4, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323232u, 4, true);
     ctx.R0 = 0x21u;
     {
         uint __t = 0x14u;
@@ -429,14 +429,14 @@ L_8:
         ctx.Z = __t == 0u;
         ctx.R1 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323243u;
     Recomp.PushActiveCall(34323242);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323242)) return;
 L_9:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323232u, numWords: 5, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323232u, 5, true);
     ctx.R0 = 0x22u;
     // R4 = 0x15 survives the call as a callee-saved register and is turned into -1 below.
     ctx.R4 = 0x15u;
@@ -446,14 +446,14 @@ L_9:
         ctx.Z = __t == 0u;
         ctx.R1 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323253u;
     Recomp.PushActiveCall(34323252);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323252)) return;
 L_10:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323232u, numWords: 6, sequential: true) + CPUTiming.FetchCycles(34323264u, numWords: 6, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323232u, 6, true) + CPUTiming.FetchCycles(34323264u, 6, true);
     {
         // 0x15 - 0x16 = 0xFFFFFFFF, so every byte stored from R4 below is 0xFF.
         uint __a = ctx.R4;
@@ -496,9 +496,9 @@ L_10:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_28;
         switch (__loaded & ~1u)
         {
@@ -527,7 +527,7 @@ ret_28:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_11:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323264u, numWords: 4, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323264u, 4, true);
     ctx.R0 = 0x20u;
     {
         uint __t = 0x16u;
@@ -535,14 +535,14 @@ L_11:
         ctx.Z = __t == 0u;
         ctx.R1 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323285u;
     Recomp.PushActiveCall(34323284);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323284)) return;
 L_12:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323264u, numWords: 5, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323264u, 5, true);
     ctx.R0 = 0x21u;
     // The pair (0x21,0x16); R6 = 0x21 is kept for the slot-2 store.
     ctx.R1 = 0x16u;
@@ -552,14 +552,14 @@ L_12:
         ctx.Z = __t == 0u;
         ctx.R6 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323295u;
     Recomp.PushActiveCall(34323294);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323294)) return;
 L_13:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323264u, numWords: 1, sequential: true) + CPUTiming.FetchCycles(34323296u, numWords: 10, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323264u, 1, true) + CPUTiming.FetchCycles(34323296u, 10, true);
     // strb r4, [r5]
     Memory.Write8(ctx.R5, (byte)ctx.R4);
     // R4 is still 0 from before the first helper call. The R5 table becomes 0, 0x20, 0x21, 0xFF.
@@ -598,9 +598,9 @@ L_13:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_29;
         switch (__loaded & ~1u)
         {
@@ -629,7 +629,7 @@ ret_29:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_14:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323296u, numWords: 6, sequential: true) + CPUTiming.FetchCycles(34323328u, numWords: 4, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323296u, 6, true) + CPUTiming.FetchCycles(34323328u, 4, true);
     // strb r4, [r5]
     Memory.Write8(ctx.R5, (byte)ctx.R4);
     {
@@ -666,9 +666,9 @@ L_14:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_31;
         switch (__loaded & ~1u)
         {
@@ -697,7 +697,7 @@ ret_31:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_15:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, numWords: 5, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, 5, true);
     ctx.R0 = 0x20u;
     ctx.R1 = 0x13u;
     {
@@ -706,14 +706,14 @@ L_15:
         ctx.Z = __t == 0u;
         ctx.R6 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323347u;
     Recomp.PushActiveCall(34323346);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323346)) return;
 L_16:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, numWords: 4, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, 4, true);
     ctx.R0 = 0x21u;
     {
         uint __t = 0x14u;
@@ -721,14 +721,14 @@ L_16:
         ctx.Z = __t == 0u;
         ctx.R1 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323355u;
     Recomp.PushActiveCall(34323354);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323354)) return;
 L_17:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, numWords: 3, sequential: true) + CPUTiming.FetchCycles(34323360u, numWords: 1, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, 3, true) + CPUTiming.FetchCycles(34323360u, 1, true);
     ctx.R0 = 0x22u;
     {
         uint __t = 0x15u;
@@ -736,14 +736,14 @@ L_17:
         ctx.Z = __t == 0u;
         ctx.R1 = __t;
     }
-    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34041384u, true);
     ctx.R14 = 34323363u;
     Recomp.PushActiveCall(34323362);
     Funcs.FUN_02076E28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323362)) return;
 L_18:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, numWords: 5, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, 5, true);
     // strb r4, [r5]
     Memory.Write8(ctx.R5, (byte)ctx.R4);
     {
@@ -755,14 +755,14 @@ L_18:
     }
     // strb r6, [r5, 1]
     Memory.Write8(ctx.R5 + 1u, (byte)ctx.R6);
-    Scheduler.Cycles += CPUTiming.JumpCycles(34107764u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34107764u, true);
     ctx.R14 = 34323373u;
     Recomp.PushActiveCall(34323372);
     Funcs.FUN_02087174(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34323372)) return;
 L_19:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, numWords: 2, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, 2, true);
     {
         // Signed compare: a result of 50 or more stores 0x22 into slot 2, and anything smaller
         // stores 0x21. For example, 49 gives 0x21 and 50 gives 0x22.
@@ -775,19 +775,19 @@ L_19:
     }
     if (ctx.N == ctx.V)
     {
-        Scheduler.Cycles += CPUTiming.JumpCycles(34323380u, sameRegion: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(34323380u, true);
         goto L_20;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, numWords: 2, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, 2, true);
     ctx.R0 = 0x21u;
-    Scheduler.Cycles += CPUTiming.JumpCycles(34323382u, sameRegion: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(34323382u, true);
     goto L_21;
 // Also reached directly through the switch in the exit blocks, where R0 is whatever was live.
 L_20:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, numWords: 1, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323360u, 1, true);
     ctx.R0 = 0x22u;
 L_21:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323360u, numWords: 5, sequential: true) + CPUTiming.FetchCycles(34323392u, numWords: 5, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323360u, 5, true) + CPUTiming.FetchCycles(34323392u, 5, true);
     // strb r0, [r5, 2]
     Memory.Write8(ctx.R5 + 2u, (byte)ctx.R0);
     // R0 = 0 is the byte for R7 slot 0, and R1 = ~0 = 0xFFFFFFFF is the byte for the remaining
@@ -820,9 +820,9 @@ L_21:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_32;
         switch (__loaded & ~1u)
         {
@@ -851,7 +851,7 @@ ret_32:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_22:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323392u, numWords: 4, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323392u, 4, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34323436u);
     // Byte 5 of 0x21A9B00 (address 0x21A9B05) gets 2 in this case. L_23 stores 1 there and then
     // falls into the plain exit.
@@ -873,9 +873,9 @@ L_22:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_33;
         switch (__loaded & ~1u)
         {
@@ -904,7 +904,7 @@ ret_33:
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
     return;
 L_23:
-    Scheduler.Cycles += CPUTiming.FetchCycles(34323392u, numWords: 3, sequential: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(34323392u, 3, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34323436u);
     ctx.R0 = 0x21A9B00u;
     {
@@ -918,7 +918,7 @@ L_23:
 // The shared exit for out-of-range modes, for modes whose case writes nothing, and for the
 // fall-through from L_23.
 L_24:
-    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323392u, numWords: 1, sequential: true);
+    Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323392u, 1, true);
     {
         uint __base = ctx.R13;
         uint __addr = __base;
@@ -928,9 +928,9 @@ L_24:
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
         uint __loaded = Memory.Read32(__addr + 20u);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, numWords: 6, loadSingle: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
-        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, sameRegion: (__loaded & 1u) != 0u);
+        Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
         if ((__loaded & ~1u) == returnMask) goto ret_34;
         switch (__loaded & ~1u)
         {

@@ -3,15 +3,13 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
-using static NTRModern.ARM9.ARM9;
-using static RecompiledFuncs.ARM9.Globals;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs
+public static partial class Funcs
 {
-    public static class Original
+    public static partial class Original
     {
         public static void FUN_0206CAB8(RecompContext ctx)
         {

@@ -1,7 +1,7 @@
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void FUN_0207E1F4(LibRecomp.RecompContext ctx)
         {
             LibRecomp.ARM9.Recomp.NoteEntry(34071028u);

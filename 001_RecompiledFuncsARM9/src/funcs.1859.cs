@@ -8,7 +8,6 @@ using NTRModern;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Multiply;
 
 namespace RecompiledFuncs.ARM9
 {

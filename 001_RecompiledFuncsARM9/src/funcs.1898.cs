@@ -1,7 +1,5 @@
 using LibRecomp;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.VFP;
-using static NTRModern.ARM9.Overlays;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;

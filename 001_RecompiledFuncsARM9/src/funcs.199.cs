@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using static LibRecomp.ARM9.Bitwise;
 #pragma warning disable CS0162
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {

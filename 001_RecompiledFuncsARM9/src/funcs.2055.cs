@@ -1,6 +1,5 @@
 using LibRecomp;
 using NTRModern.ARM9;
-using static LibRecomp.Helpers;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.CPUTiming;
@@ -102,7 +101,7 @@ public static partial class Funcs
             Write32(push_base + 20u, ctx.R6);
             Write32(push_base + 24u, ctx.R7);
             Write32(push_base + 28u, ctx.R14);
-            Scheduler.Cycles -= (long)SequentialSaving(push_base, 8, thumb: true);
+            Scheduler.Cycles -= (long)SequentialSaving(push_base, 8, true);
             ctx.R13 = sp - 32u;
             // Adding 0 is a flag-setting move. R5 keeps the object pointer from R0 for the rest of
             // the routine, and C and V always come out false.
@@ -489,7 +488,7 @@ public static partial class Funcs
             ctx.R6 = Read32(r12 + 20u);
             ctx.R7 = Read32(r12 + 24u);
             var r14 = Read32(r12 + 28u);
-            Scheduler.Cycles -= (long)SequentialSaving(r12, 8, thumb: false);
+            Scheduler.Cycles -= (long)SequentialSaving(r12, 8, false);
             ctx.R13 = r13 + 32;
             Scheduler.Cycles += (long)JumpCycles(r14, (r14 & 1) != 0); // register pop return
             // Control leaves the plain return path only when the popped return address, with bit 0

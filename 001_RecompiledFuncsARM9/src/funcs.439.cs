@@ -5,9 +5,9 @@ using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9
 {
-    public static class Funcs
+    public static partial class Funcs
     {
-        public static class Original
+        public static partial class Original
         {
             // rom: ARM9.bin from 0211A400-02133DA4
             public static void FUN_020DB084(RecompContext ctx)

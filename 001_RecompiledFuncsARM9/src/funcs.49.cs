@@ -4,8 +4,8 @@ namespace RecompiledFuncs.ARM9 {
     /// example 33563232 = 0x02002260. Registers and flags live in the context, and the stack lives
     /// in emulated memory.
     /// </summary>
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             /// <summary>
             /// Unless the word at 34578020 is 0xFFFFFFFF, this first calls FUN_02005014. It then
             /// passes the word at offset 20 of the block at 34683360 to FUN_020025A4 and clears

@@ -8,7 +8,7 @@ using Sched = NTRModern.ARM9.Scheduler;
 using CPU = LibRecomp.ARM9.CPUTiming;
 
 public static partial class Funcs {
-    public static class Original {
+    public static partial class Original {
         public static void OV1_FUN_02280904(RecompContext ctx) {
             Recomp.NoteEntry(36178180u);
             // R14 with bit 0 cleared is the caller's return address; a popped return address equal

@@ -72,7 +72,7 @@ namespace RecompiledFuncs.ARM9
             Memory.Write32(store_address + 0xcu, ctx.R5);
             Memory.Write32(store_address + 0x10u, ctx.R6);
             Memory.Write32(store_address + 0x14u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(store_address + 0x0u, 6, @thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(store_address + 0x0u, 6, true);
             ctx.R13 = var_reg_13 - 0x18u;
             var var_reg_0 = ctx.R0;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020bcd5cu);
@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bcd00u, 1, @thumb: true);
             ctx.R5 = (uint)((int)ctx.R1 >> 12);
         __after_branch_r0_gt_0x2_r5_0x2_store_r6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020bcd00u, 6, @thumb: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020bcd00u, 6, true);
             ctx.R1 = 0x3u;
             // 3 << 8 = 0x300. R4 keeps the address of the shared-object slot for the rest of the
             // routine.
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R5 = Memory.Read32(load_offset + 0xc);
             ctx.R6 = Memory.Read32(load_offset + 0x10);
             var __saved_lr = Memory.Read32(load_offset + 0x14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_offset + 0x0, 6, @thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(load_offset + 0x0, 6, false);
             ctx.R13 = load_address + 0x18;
             Scheduler.Cycles += CPUTiming.JumpCycles(__saved_lr, (__saved_lr & 1u) != 0);
             // A saved return address that differs from the entry value is dispatched. A known

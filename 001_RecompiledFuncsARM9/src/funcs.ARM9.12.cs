@@ -31,7 +31,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x020A3CA8)) goto L_a3ca8;
                 if (TakePendingResume(0x020A3CB6)) goto L_a3cb6;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 7, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 7, true);
             NoteBlock(ctx, 0x020A3C80);
             // Pending events are serviced only after this block's fetch cycles are counted.
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020A3C80);
@@ -41,7 +41,7 @@ public static partial class Funcs
             // discount for the two stores.
             Memory.Write32(tmp23, ctx.R4);
             Memory.Write32(tmp23 + 4, ctx.R14);
-            (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp23, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp23, 2, true);
             ctx.R13 = tmp22 - 0x08;
             ctx.R4 = ctx.R0;
             ctx.R0 += 0x78;
@@ -57,18 +57,18 @@ public static partial class Funcs
             }
             if (!ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3C92, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3C92, true);
                 goto L_a3c92;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 2, true);
             ctx.R0 = (System.UInt32)0x1;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3C94, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3C94, true);
             goto L_a3c94;
         L_a3c92:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 1, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 1, true);
             ctx.R0 = (System.UInt32)0x0;
         L_a3c94:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 2, true);
             {
                 var tmp24 = ctx.R0;
                 var tmp25 = 0x0;
@@ -79,10 +79,10 @@ public static partial class Funcs
             // epilogue.
             if (ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CB6, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CB6, true);
                 goto L_a3cb6;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 4, dataLoadInBurst: true) + CPUTiming.FetchCycles(0x020A3CA0, 4, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3C80, 4, true) + CPUTiming.FetchCycles(0x020A3CA0, 4, true);
             ctx.R1 = (System.UInt32)Loads.Word(ctx.R4 + 0x68);
             ctx.R0 = (System.UInt32)0x4;
             // Only bit 0x4 is added. The other bits of the word at +0x68 are written back
@@ -106,11 +106,11 @@ public static partial class Funcs
             ctx.R1 = (System.UInt32)Loads.Word((uint)ctx.R1 + 0x18);
             var tmp33 = (uint)ctx.R1;
             ctx.R14 = 0x020A3CA9;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp33, dataLoadInBurst: (tmp33 & 1) != 0);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp33, (tmp33 & 1) != 0);
             ctx.R14 = 0x020A3CA9;
             { LookupFunc(tmp33)(ctx); if (IsUnwinding && !TryResumeAt(0x020A3CA8)) return; }
         L_a3ca8:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CA0, 7, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CA0, 7, true);
             ctx.R0 = ctx.R4;
             ctx.R1 = 0x0;
             ctx.R0 += 0x90;
@@ -125,7 +125,7 @@ public static partial class Funcs
                 ctx.N = (int)tmp37 < 0; ctx.Z = tmp37 == 0; ctx.C = tmp37 < tmp30; ctx.V = (~((int)(tmp30 ^ tmp36)) & (int)(tmp30 ^ tmp37)) < 0;
                 ctx.R0 = tmp37;
             }
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x0202489C, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x0202489C, true);
             ctx.R14 = 0x020A3CB7;
             PushActiveCall(0x020A3CB6); Funcs.FUN_0202489C(ctx); PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020A3CB6)) return;
@@ -136,14 +136,14 @@ public static partial class Funcs
                 uint tmp38, tmp39, tmp40, tmp41;
                 do
                 {
-                    (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3CA0, 1, dataLoadInBurst: true);
+                    (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3CA0, 1, true);
                     tmp38 = ctx.R13;
                     tmp39 = tmp38;
                     ctx.R4 = Memory.Read32(tmp39);
                     tmp40 = Memory.Read32(tmp39 + 4);
-                    (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp39, 2, dataLoadInBurst: false);
+                    (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp39, 2, false);
                     ctx.R13 = tmp38 + 0x08;
-                    (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp40, dataLoadInBurst: (tmp40 & 1) != 0);
+                    (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp40, (tmp40 & 1) != 0);
                     // Bit 0, the Thumb marker, is masked off so the popped address can be compared
                     // with retOff.
                     if (unchecked((int)(tmp40 & ~1u)) == (int)((uint)retOff)) goto L_retOut;
@@ -173,7 +173,7 @@ public static partial class Funcs
             }
         L_retOut: ;
             // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, writing all fields.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), fields: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Same 0xFFFF test on +0x78. On a match it clears bit 0x2 of +0x68, calls FUN_020C4B80,
@@ -193,7 +193,7 @@ public static partial class Funcs
                 if (TakePendingResume(0x020A3D10)) goto L_a3d10;
                 if (TakePendingResume(0x020A3D30)) goto L_a3d30;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CA0, 2, dataLoadInBurst: true) + CPUTiming.FetchCycles(0x020A3CC0, 5, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CA0, 2, true) + CPUTiming.FetchCycles(0x020A3CC0, 5, true);
             NoteBlock(ctx, 0x020A3CBC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020A3CBC);
             var tmp22 = ctx.R13;
@@ -206,7 +206,7 @@ public static partial class Funcs
             Memory.Write32(tmp23 + 0xC, ctx.R5);
             Memory.Write32(tmp23 + 0x10, ctx.R6);
             Memory.Write32(tmp23 + 0x14, ctx.R14);
-            (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp23, 6, dataLoadInBurst: true);
+            (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp23, 6, true);
             ctx.R13 = tmp22 - 0x18;
             // The object is kept in R5 so it survives the calls below.
             ctx.R5 = ctx.R0;
@@ -220,18 +220,18 @@ public static partial class Funcs
             }
             if (!ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CCE, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CCE, true);
                 goto L_a3cce;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 2, true);
             ctx.R0 = (System.UInt32)0x1;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CD0, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3CD0, true);
             goto L_a3cd0;
         L_a3cce:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 1, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 1, true);
             ctx.R0 = (System.UInt32)0x0;
         L_a3cd0:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 2, true);
             {
                 var tmp24 = ctx.R0;
                 var tmp25 = 0x0;
@@ -240,10 +240,10 @@ public static partial class Funcs
             }
             if (ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D30, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D30, true);
                 goto L_a3d30;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 6, dataLoadInBurst: true) + CPUTiming.FetchCycles(0x020A3CE0, 3, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CC0, 6, true) + CPUTiming.FetchCycles(0x020A3CE0, 3, true);
             ctx.R1 = (System.UInt32)Loads.Word(ctx.R5 + 0x68);
             ctx.R0 = (System.UInt32)0x2;
             // Bit-clear of 0x2. All other bits of the word at +0x68 are kept.
@@ -264,12 +264,12 @@ public static partial class Funcs
             // R4 starts as 1, meaning skip the follow-up call, unless it is cleared after
             // FUN_020950E4.
             ctx.R4 = (uint)tmp33;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020C4B80, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020C4B80, true);
             ctx.R14 = 0x020A3CE7;
             PushActiveCall(0x020A3CE6); Funcs.FUN_020C4B80(ctx); PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020A3CE6)) return;
         L_a3ce6:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CE0, 9, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CE0, 9, true);
             ctx.R0 = ctx.R5;
             // R6 holds 0 both for the store to +0x90 and for clearing R4 later.
             ctx.R6 = 0x0;
@@ -289,12 +289,12 @@ public static partial class Funcs
             ctx.N = (int)tmp38 < 0; ctx.Z = tmp38 == 0; ctx.C = (tmp38 < 0x0); ctx.V = (~((int)((0x0) ^ (uint)0)) & (int)((0x0) ^ (uint)(tmp38))) < 0;
             // Flag-setting move of zero: Z ends set and N, C and V clear.
             ctx.R2 = (uint)tmp38;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020247D8, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020247D8, true);
             ctx.R14 = 0x020A3CF9;
             PushActiveCall(0x020A3CF8); Funcs.FUN_020247D8(ctx); PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020A3CF8)) return;
         L_a3cf8:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CE0, 4, dataLoadInBurst: true) + CPUTiming.FetchCycles(0x020A3D00, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3CE0, 4, true) + CPUTiming.FetchCycles(0x020A3D00, 2, true);
             ctx.R1 = (System.UInt32)0x46;
             // 0x46 << 2 = 0x118, so R1 becomes object+0x118.
             ctx.R1 = ctx.R1 << 2;
@@ -308,12 +308,12 @@ public static partial class Funcs
                 ctx.N = (int)tmp29 < 0; ctx.Z = tmp29 == 0; ctx.C = tmp29 < tmp27; ctx.V = (~((int)(tmp27 ^ tmp28)) & (int)(tmp27 ^ tmp29)) < 0;
                 ctx.R1 = tmp29;
             }
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020950E4, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020950E4, true);
             ctx.R14 = 0x020A3D05;
             PushActiveCall(0x020A3D04); Funcs.FUN_020950E4(ctx); PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x020A3D04)) return;
         L_a3d04:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 5, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 5, true);
             ctx.R0 = (System.UInt32)Loads.Word(ctx.R5 + 0x68);
             ctx.R0 = ctx.R0 << 26;
             // Shifting left by 26 and then right by 31 isolates bit 5 (0x20). For example, 0x24
@@ -329,13 +329,13 @@ public static partial class Funcs
             // preserved across calls, as the ARM calling convention requires.
             if (ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D10, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D10, true);
                 goto L_a3d10;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 1, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 1, true);
             ctx.R4 = (System.UInt32)ctx.R6;
         L_a3d10:
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 2, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 2, true);
             {
                 var tmp44 = ctx.R4;
                 var tmp45 = 0x0;
@@ -345,10 +345,10 @@ public static partial class Funcs
             // A nonzero R4 (bit 5 was set) skips the follow-up call.
             if (!ctx.Z)
             {
-                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D30, dataLoadInBurst: true);
+                (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3D30, true);
                 goto L_a3d30;
             }
-            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 6, dataLoadInBurst: true) + CPUTiming.FetchCycles(0x020A3D20, 8, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.FetchCycles(0x020A3D00, 6, true) + CPUTiming.FetchCycles(0x020A3D20, 8, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = 0x6;
             ctx.R0 += 0x96;
@@ -374,7 +374,7 @@ public static partial class Funcs
             // For LSL #12 the carry is the last bit shifted out, bit 20. R3 becomes 1 << 12 =
             // 0x1000.
             ctx.N = (int)tmp50 < 0; ctx.Z = tmp50 == 0; ctx.C = ((uint)ctx.R3 & 0x00100000u) != 0; ctx.R3 = tmp50;
-            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3B2C, dataLoadInBurst: true);
+            (Scheduler.Cycles) += CPUTiming.JumpCycles(0x020A3B2C, true);
             ctx.R14 = 0x020A3D31;
             // Arguments are R0 = object, R1 = 6, R2 = 0 and R3 = 0x1000, plus 0 and 1 on the
             // stack.
@@ -385,7 +385,7 @@ public static partial class Funcs
                 uint tmp51, tmp52, tmp53, tmp54;
                 do
                 {
-                    (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3D20, 1, dataLoadInBurst: true);
+                    (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3D20, 1, true);
                     tmp51 = ctx.R13;
                     tmp52 = tmp51;
                     ctx.R2 = Memory.Read32(tmp52);
@@ -394,9 +394,9 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(tmp52 + 0xC);
                     ctx.R6 = Memory.Read32(tmp52 + 0x10);
                     tmp53 = Memory.Read32(tmp52 + 0x14);
-                    (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp52, 6, dataLoadInBurst: false);
+                    (Scheduler.Cycles) -= CPUTiming.SequentialSaving(tmp52, 6, false);
                     ctx.R13 = tmp51 + 0x18;
-                    (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp53, dataLoadInBurst: (tmp53 & 1) != 0);
+                    (Scheduler.Cycles) += CPUTiming.JumpCycles(tmp53, (tmp53 & 1) != 0);
                     if (unchecked((int)(tmp53 & ~1u)) == (int)((uint)retOff)) goto L_retOut;
                     tmp54 = tmp53 & ~1u;
                     if (tmp54 <= 0x020A3CD0)
@@ -420,7 +420,7 @@ public static partial class Funcs
                 }
             }
         L_retOut: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), fields: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
         }
     }
 }

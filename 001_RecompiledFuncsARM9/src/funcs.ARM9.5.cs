@@ -4,8 +4,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9 {
-    public static class Funcs {
-        public static class Original {
+    public static partial class Funcs {
+        public static partial class Original {
             public static void FUN_02032910(RecompContext ctx) {
                 Recomp.NoteEntry(0x2032910);
                 // Bit 0 is the Thumb bit; clearing it lets this compare with popped return

@@ -7,8 +7,8 @@ using static NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9;
 
-public static class Funcs {
-    public static class Original {
+public static partial class Funcs {
+    public static partial class Original {
 
 /// <summary>
 /// Reads the record entry at R0 selected by the index halfword at R3. It fills and runs six slots

@@ -51,7 +51,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(addr + 12u, ctx.R6);
                 Write32(addr + 16u, ctx.R7);
                 Write32(addr + 20u, ctx.R14);
-                Cycles -= (long)SequentialSaving(addr, 6, thumb: true);
+                Cycles -= (long)SequentialSaving(addr, 6, true);
                 ctx.R13 = tmp - 24u;
                 // A further 16 bytes of locals below the saved registers. The epilogue releases
                 // exactly these 16 bytes before popping, so the two sizes must stay equal.
@@ -269,7 +269,7 @@ ResumePoint_02035E48: ;
                     uint addr_02035E46_1 = addr_02035E46;
                     ctx.R3 = Read32(addr_02035E46_1); ctx.R4 = Read32(addr_02035E46_1 + 4u); ctx.R5 = Read32(addr_02035E46_1 + 8u); ctx.R6 = Read32(addr_02035E46_1 + 12u); ctx.R7 = Read32(addr_02035E46_1 + 16u);
                     _t_02035E46 = Read32(addr_02035E46_1 + 20u);
-                    Cycles -= (long)SequentialSaving(addr_02035E46_1, 6, thumb: false);
+                    Cycles -= (long)SequentialSaving(addr_02035E46_1, 6, false);
                     ctx.R13 = addr_02035E46 + 24u;
                     Cycles += (long)JumpCycles(_t_02035E46, thumb: (_t_02035E46 & 1u) != 0u);
                     // A popped PC that equals the LR this routine was entered with (Thumb bit
@@ -327,7 +327,7 @@ ResumePoint_02035E48: ;
                 Write32(addr + 4u, ctx.R4);
                 Write32(addr + 8u, ctx.R5);
                 Write32(addr + 12u, ctx.R14);
-                Cycles -= (long)SequentialSaving(addr, 4, thumb: true);
+                Cycles -= (long)SequentialSaving(addr, 4, true);
                 ctx.R13 = tmp - 16u;
                 ctx.R13 = ctx.R13 - 16u;
                 uint a = ctx.R0;
@@ -501,7 +501,7 @@ Label_02035EC6: ;
                     uint addr_02035ECC_1 = addr_02035ECC;
                     ctx.R3 = Read32(addr_02035ECC_1); ctx.R4 = Read32(addr_02035ECC_1 + 4u); ctx.R5 = Read32(addr_02035ECC_1 + 8u);
                     _t_02035ECC = Read32(addr_02035ECC_1 + 12u);
-                    Cycles -= (long)SequentialSaving(addr_02035ECC_1, 4, thumb: false);
+                    Cycles -= (long)SequentialSaving(addr_02035ECC_1, 4, false);
                     ctx.R13 = addr_02035ECC + 16u;
                     Cycles += (long)JumpCycles(_t_02035ECC, thumb: (_t_02035ECC & 1u) != 0u);
                     // A popped PC equal to the entry LR is a plain return. The T bit of CPSR is

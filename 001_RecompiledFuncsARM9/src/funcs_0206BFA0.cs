@@ -4,7 +4,7 @@ using LibRecomp.ARM9;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
-        public static class Original {
+        public static partial class Original {
             public static void FUN_0206BFA0(LibRecomp.RecompContext ctx) {
                 Recomp.NoteEntry(0x0206BFA0);
                 // The return address is captured before any call overwrites R14. Bit 0 is cleared

@@ -7,7 +7,7 @@ using static NTRModern.ARM9.Memory;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs {
-public static class Original {
+public static partial class Original {
 public static void FUN_0206447C(RecompContext ctx) {
     Recomp.NoteEntry(0x0206447C);
     uint targetAddress = ctx.R14 & ~1U;
@@ -40,7 +40,7 @@ public static void FUN_0206447C(RecompContext ctx) {
         if (Recomp.TakePendingResume(0x02064540)) goto resume_21;
         if (Recomp.TakePendingResume(0x02064542)) goto label_108514_return;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064460, 2, Thumb: true) + CPUTiming.FetchCycles(0x2064480, 6, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064460, 2, true) + CPUTiming.FetchCycles(0x2064480, 6, true);
     Recomp.NoteBlock(ctx, 0x0206447C);
     // Pending scheduler events run before any register or memory change in this block.
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0206447C);
@@ -54,7 +54,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     Write32(sp1 + 12U, ctx.R7);
     Write32(sp1 + 16U, ctx.R14);
     // Five consecutive word stores cost less than five separate ones, so the saving is subtracted.
-    Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)sp1, 5, Thumb: true);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)sp1, 5, true);
     ctx.R13 = sp0 - 20;
     // Layout of the 76 local bytes: objects at +0, +12, +40, +52 and +64. The one at +12 is passed
     // to FUN_02062BC8 and FUN_02062BE8, and the others to FUN_020B2560.
@@ -72,7 +72,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r7 < r3;
     ctx.V = (int)((r3 ^ r7) & (r3_0 ^ r7)) < 0;
     ctx.R7 = r7;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2EE0, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2EE0, true);
     ctx.R14 = 0x206448D;
     Recomp.PushActiveCall(0x206448C);
     Funcs.FUN_020B2EE0(ctx);
@@ -81,7 +81,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     // resumed, so the unwind passes up to outer frames.
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206448C)) return;
     resume_1:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064480, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064480, 5, true);
     var r0_7 = ctx.R0;
     var r0_8 = 0U;
     var r1_14 = r0_7 + r0_8;
@@ -95,36 +95,36 @@ public static void FUN_0206447C(RecompContext ctx) {
     // cycles added above.
     ctx.R2 = 0x020FFC21U;
     ctx.R0 = ctx.R13 + 64;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2B28, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2B28, true);
     ctx.R14 = 0x2064497;
     Recomp.PushActiveCall(0x2064496);
     Funcs.FUN_020B2B28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02064496)) return;
     resume_2:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064480, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064480, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0206454C);
     ctx.R2 = 0x020FFC30U;
     ctx.R0 = ctx.R13 + 52;
     // The buffer at +52 is built from the one at +64, so +64 must be filled first.
     ctx.R1 = ctx.R13 + 64;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2B28, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2B28, true);
     ctx.R14 = 0x20644A1;
     Recomp.PushActiveCall(0x20644A0);
     Funcs.FUN_020B2B28(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644A0)) return;
     resume_3:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, true);
     ctx.R0 = ctx.R13 + 52;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B27D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B27D8, true);
     ctx.R14 = 0x20644A7;
     Recomp.PushActiveCall(0x20644A6);
     Funcs.FUN_020B27D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644A6)) return;
     resume_4:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 2, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 2, true);
     var r1 = ctx.R0;
     var r1_0 = 0U;
     var r1_1 = r1 - r1_0;
@@ -135,56 +135,56 @@ public static void FUN_0206447C(RecompContext ctx) {
     // A zero result from FUN_020B27D8 on the buffer at +52 leads to the main path. A nonzero
     // result goes through the early exit, which returns 0.
     if (ctx.Z) {
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x20644C0, Thumb: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x20644C0, true);
         goto label_36_branch_taken_1;
     }
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, true);
     ctx.R0 = ctx.R13 + 52;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B27D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B27D8, true);
     ctx.R14 = 0x20644B1;
     Recomp.PushActiveCall(0x20644B0);
     Funcs.FUN_020B27D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644B0)) return;
     resume_5:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, true);
     ctx.R0 = ctx.R13 + 52;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x20644B7;
     Recomp.PushActiveCall(0x20644B6);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644B6)) return;
     resume_6:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 3, true);
     ctx.R0 = ctx.R13 + 64;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x20644BD;
     Recomp.PushActiveCall(0x20644BC);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644BC)) return;
     resume_7:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 2, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644A0, 2, true);
     var r1_2 = 0U;
     ctx.N = (int)r1_2 < 0;
     ctx.Z = r1_2 == 0U;
     ctx.R0 = r1_2;
     // The early exit has passed only the buffers at +52 and +64 to FUN_020B2560. The buffers at
     // +0, +12 and +40 are set up only on the main path.
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x2064542, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x2064542, true);
     goto label_108514_return;
     label_36_branch_taken_1:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 3, true);
     ctx.R0 = ctx.R13 + 40;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2E8C, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2E8C, true);
     ctx.R14 = 0x20644C7;
     Recomp.PushActiveCall(0x20644C6);
     Funcs.FUN_020B2E8C(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644C6)) return;
     resume_8:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02064550);
     ctx.R1 = 0x020FFC3DU;
     ctx.R0 = ctx.R13 + 40;
@@ -196,7 +196,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r2 < r0;
     ctx.V = (int)((r0 ^ r2) & (r1_3 ^ r2)) < 0;
     ctx.R2 = r2;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, true);
     ctx.R14 = 0x20644D1;
     Recomp.PushActiveCall(0x20644D0);
     // Each formatting call appends to the buffer at +40, taking one argument per constant. The
@@ -205,7 +205,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644D0)) return;
     resume_9:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02064554);
     ctx.R1 = 0x020FFC42U;
     ctx.R0 = ctx.R13 + 40;
@@ -217,14 +217,14 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r2_0 < r0_0;
     ctx.V = (int)((r0_0 ^ r2_0) & (r1_4 ^ r2_0)) < 0;
     ctx.R2 = r2_0;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, true);
     ctx.R14 = 0x20644DB;
     Recomp.PushActiveCall(0x20644DA);
     Funcs.FUN_020B28D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644DA)) return;
     resume_10:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 3, Thumb: true) + CPUTiming.FetchCycles(0x20644E0, 2, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644C0, 3, true) + CPUTiming.FetchCycles(0x20644E0, 2, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02064558);
     ctx.R1 = 0x020FFC47U;
     ctx.R0 = ctx.R13 + 40;
@@ -236,14 +236,14 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r2_1 < r0_1;
     ctx.V = (int)((r0_1 ^ r2_1) & (r1_5 ^ r2_1)) < 0;
     ctx.R2 = r2_1;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, true);
     ctx.R14 = 0x20644E5;
     Recomp.PushActiveCall(0x20644E4);
     Funcs.FUN_020B28D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644E4)) return;
     resume_11:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0206455C);
     ctx.R1 = 0x020FFC4AU;
     ctx.R0 = ctx.R13 + 40;
@@ -255,28 +255,28 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r2_3 < r2_2;
     ctx.V = (int)((r2_2 ^ r2_3) & (r1_6 ^ r2_3)) < 0;
     ctx.R2 = r2_3;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, true);
     ctx.R14 = 0x20644EF;
     Recomp.PushActiveCall(0x20644EE);
     Funcs.FUN_020B28D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644EE)) return;
     resume_12:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02064560);
     ctx.R1 = 0x020FFC51U;
     // R13+96 is 76 bytes of locals plus 20 saved bytes, which is the caller's stack pointer at
     // entry. The word there is the fifth argument, formatted after the four register arguments.
     ctx.R2 = Loads.Word(ctx.R13 + 96);
     ctx.R0 = ctx.R13 + 40;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B28D8, true);
     ctx.R14 = 0x20644F9;
     Recomp.PushActiveCall(0x20644F8);
     Funcs.FUN_020B28D8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020644F8)) return;
     resume_13:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 4, Thumb: true) + CPUTiming.FetchCycles(0x2064500, 4, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x20644E0, 4, true) + CPUTiming.FetchCycles(0x2064500, 4, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02064564);
     // The second argument to FUN_02062BC8 is the word stored at 0x021A77F0, not that address
     // itself.
@@ -295,14 +295,14 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.R0 = r0_3;
     ctx.R2 = ctx.R13 + 64;
     ctx.R3 = ctx.R13 + 52;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062BC8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062BC8, true);
     ctx.R14 = 0x2064509;
     Recomp.PushActiveCall(0x2064508);
     Funcs.FUN_02062BC8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2064508)) return;
     resume_14:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 5, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 5, true);
     ctx.R5 = ctx.R13 + 0U;
     var r1_8 = ctx.R5;
     var r1_9 = 0U;
@@ -313,14 +313,14 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.V = (int)((r1_8 ^ r1_10) & (r1_9 ^ r1_10)) < 0;
     ctx.R0 = r1_10;
     ctx.R1 = ctx.R13 + 40;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20395E4, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20395E4, true);
     ctx.R14 = 0x2064513;
     Recomp.PushActiveCall(0x2064512);
     Funcs.FUN_020395E4(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02064512)) return;
     resume_15:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 4, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 4, true);
     ctx.R0 = ctx.R4 + 0U;
     var r2_4 = ctx.R5;
     var r1_11 = 0U;
@@ -330,14 +330,14 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r2_5 < r2_4;
     ctx.V = (int)((r2_4 ^ r2_5) & (r1_11 ^ r2_5)) < 0;
     ctx.R1 = r2_5;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062AFC, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062AFC, true);
     ctx.R14 = 0x206451B;
     Recomp.PushActiveCall(0x206451A);
     Funcs.FUN_02062AFC(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206451A)) return;
     resume_16:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064500, 3, true);
     // The result is normalised to 1 or 0. R4 starts at 1 and is cleared only when the lookup
     // returns zero, and it is kept across the cleanup calls until it becomes R0.
     ctx.R4 = 1U;
@@ -349,64 +349,64 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.C = r0_4 >= r1_12;
     ctx.V = (int)((r0_4 ^ r1_12) & (r0_4 ^ r2_6)) < 0;
     if (!ctx.Z) {
-        Scheduler.Cycles += CPUTiming.JumpCycles(0x2064522, Thumb: true);
+        Scheduler.Cycles += CPUTiming.JumpCycles(0x2064522, true);
         goto label_324_call_target;
     } else {
-        Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 1, Thumb: true);
+        Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 1, true);
         var r4_0 = 0U;
         ctx.N = (int)r4_0 < 0;
         ctx.Z = r4_0 == 0U;
         ctx.R4 = r4_0;
     }
     label_324_call_target:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, true);
     // Cleanup covers +0, +12, +40, +52 and +64, in reverse order of creation. The object at +12
     // goes through FUN_02062BE8 rather than FUN_020B2560.
     ctx.R0 = ctx.R13 + 0U;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x2064529;
     Recomp.PushActiveCall(0x2064528);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2064528)) return;
     resume_17:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, true);
     ctx.R0 = ctx.R13 + 12;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062BE8, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x2062BE8, true);
     ctx.R14 = 0x206452F;
     Recomp.PushActiveCall(0x206452E);
     Funcs.FUN_02062BE8(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206452E)) return;
     resume_18:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, true);
     ctx.R0 = ctx.R13 + 40;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x2064535;
     Recomp.PushActiveCall(0x2064534);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02064534)) return;
     resume_19:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, true);
     ctx.R0 = ctx.R13 + 52;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x206453B;
     Recomp.PushActiveCall(0x206453A);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206453A)) return;
     resume_20:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064520, 3, true);
     ctx.R0 = ctx.R13 + 64;
-    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, Thumb: true);
+    Scheduler.Cycles += CPUTiming.JumpCycles(0x20B2560, true);
     ctx.R14 = 0x2064541;
     Recomp.PushActiveCall(0x2064540);
     Funcs.FUN_020B2560(ctx);
     Recomp.PopActiveCall();
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02064540)) return;
     resume_21:
-    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064540, 1, Thumb: true);
+    Scheduler.Cycles += CPUTiming.FetchCycles(0x2064540, 1, true);
     var r0_5 = ctx.R4;
     var r1_13 = 0U;
     var r0_6 = r0_5 + r1_13;
@@ -416,7 +416,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.V = (int)((r0_5 ^ r0_6) & (r1_13 ^ r0_6)) < 0;
     ctx.R0 = r0_6;
     label_108514_return:
-    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2064540, 2, Thumb: true);
+    Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2064540, 2, true);
     // The 76 local bytes are dropped first, so the saved registers are read from the same place
     // they were stored.
     ctx.R13 = ctx.R13 + 76U;
@@ -427,9 +427,9 @@ public static void FUN_0206447C(RecompContext ctx) {
     ctx.R6 = Read32(tA + 8U);
     ctx.R7 = Read32(tA + 12U);
     var lr = Read32(tA + 16U);
-    Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)tA, 5, Thumb: false);
+    Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)tA, 5, false);
     ctx.R13 = sp2 + 20U;
-    Scheduler.Cycles += CPUTiming.JumpCycles(lr, Thumb: (lr & 1U) != 0U);
+    Scheduler.Cycles += CPUTiming.JumpCycles(lr, (lr & 1U) != 0U);
     // targetAddress is the return address the caller passed in R14, with bit 0 cleared. A popped
     // LR that matches it is an ordinary return. A match with one of the labels below re-enters
     // this function instead.

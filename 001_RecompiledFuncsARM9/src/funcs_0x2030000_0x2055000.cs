@@ -35,7 +35,7 @@ public static partial class Funcs
                     goto resumeAfter_FUN_020249A8_33803984;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33803936u, 6, isSeq: true) + CPUTiming.FetchCycles(33803968u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33803936u, 6, true) + CPUTiming.FetchCycles(33803968u, 2, true);
             Recomp.NoteBlock(ctx, 33803956u);
             // Events that are due by the cycle count run before the block body.
             if (Scheduler.Cycles >= Scheduler.NextEvent)
@@ -46,7 +46,7 @@ public static partial class Funcs
             uint num = value - 8;
             Memory.Write32(num, ctx.R3);
             Memory.Write32(num + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num, 2, isSeq: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num, 2, true);
             ctx.R13 = value - 8;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33803988u);
             ctx.R0 = 34741492u;
@@ -75,7 +75,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0205CEA8_33803972:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 4, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 4, true);
             ctx.R0 = 0u;
             uint num3 = 74u;
             ctx.N = (int)num3 < 0;
@@ -93,7 +93,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0205CEA8_33803980:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 2, true);
             Recomp.NoteBlock(ctx, 33803980u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -109,7 +109,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020249A8_33803984:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 1, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 1, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33803980u, true);
             // Unconditional branch back into the wait loop. The only exits are the returns in the
             // unwinding checks after each call.
@@ -208,7 +208,7 @@ public static partial class Funcs
                     goto resumeAfter_loc_0203CFF0_33804180;
                 }
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 4, isSeq: true) + CPUTiming.FetchCycles(33804000u, 3, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33803968u, 4, true) + CPUTiming.FetchCycles(33804000u, 3, true);
             Recomp.NoteBlock(ctx, 33803992u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -223,7 +223,7 @@ public static partial class Funcs
             Memory.Write32(num + 8, ctx.R6);
             Memory.Write32(num + 12, ctx.R7);
             Memory.Write32(num + 16, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(num, 5, isSeq: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(num, 5, true);
             ctx.R13 = value - 20;
             // A 140-byte local area sits below the five saved words. R7 later holds its base, and
             // SP+20, SP+24 and SP+34 are fields inside it.
@@ -249,7 +249,7 @@ public static partial class Funcs
             }
             else
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 2, isSeq: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 2, true);
                 uint num3 = 0u;
                 ctx.N = (int)num3 < 0;
                 ctx.Z = num3 == 0;
@@ -258,7 +258,7 @@ public static partial class Funcs
                 goto resumeAfter_loc_0203CFF0_33804180;
             }
         resumeAfter_loc_0203CF1A_33804010:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 9, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 9, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804184u);
             ctx.R0 = 34740234u;
             ctx.R1 = 1u;
@@ -281,7 +281,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0205C7B4_33804028:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 2, isSeq: true) + CPUTiming.FetchCycles(33804032u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804000u, 2, true) + CPUTiming.FetchCycles(33804032u, 2, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804188u);
             ctx.R4 = 34741492u;
             ctx.R0 = Word(ctx.R4 + 36);
@@ -295,7 +295,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0203C118_33804036:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 7, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 7, true);
             ctx.R0 = Word(ctx.R4 + 36);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804192u);
             ctx.R1 = 34598034u;
@@ -322,7 +322,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0203CFA8_33804050:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 5, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 5, true);
             ctx.R0 = 1u;
             ctx.R1 = 0u;
             uint num6 = 0u;
@@ -339,7 +339,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0205C15C_33804060:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804032u, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33956092u, true);
             ctx.R14 = 33804065u;
             Recomp.PushActiveCall(33804064u);
@@ -350,7 +350,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020620FC_33804064:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 8, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 8, true);
             ctx.R1 = ctx.R13;
             // The result of FUN_020620FC is kept as a halfword at SP+34.
             Memory.Write16(ctx.R1 + 34, (ushort)ctx.R0);
@@ -378,7 +378,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D896C_33804080:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 5, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 5, true);
             ctx.R0 = ctx.R7;
             // Adding 0 copies R5 into R1 while setting flags. With 0 added, C and V always end up
             // false.
@@ -401,7 +401,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D89EC_33804090:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 3, isSeq: true) + CPUTiming.FetchCycles(33804096u, 1, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804064u, 3, true) + CPUTiming.FetchCycles(33804096u, 1, true);
             ctx.R0 = ctx.R7;
             uint value7 = ctx.R5;
             uint num12 = 0u;
@@ -421,13 +421,13 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D8EAC_33804098:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 1, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 1, true);
             // The first pass skips the FUN_020249A8 call and goes straight to the FUN_020D9170
             // check.
             Scheduler.Cycles += CPUTiming.JumpCycles(33804104u, true);
             goto resumeAfter_FUN_020249A8_33804104;
         resumeAfter_loc_0203CFA0_33804100:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 2, true);
             Recomp.NoteBlock(ctx, 33804100u);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
             {
@@ -443,7 +443,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020249A8_33804104:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 3, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 3, true);
             uint value8 = ctx.R7;
             uint num14 = 0u;
             uint num15 = value8 + num14;
@@ -462,7 +462,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D9170_33804110:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 2, true);
             uint value9 = ctx.R0;
             uint right2 = 0u;
             uint num16 = value9 - right2;
@@ -477,7 +477,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(33804100u, true);
                 goto resumeAfter_loc_0203CFA0_33804100;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 4, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 4, true);
             // R4 is reloaded with the same global before the second FUN_0203C118 call. The read of
             // its +36 field reflects any change made during the loop.
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804188u);
@@ -493,7 +493,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0203C118_33804122:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 3, isSeq: true) + CPUTiming.FetchCycles(33804128u, 3, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804096u, 3, true) + CPUTiming.FetchCycles(33804128u, 3, true);
             ctx.R0 = 0u;
             ctx.R1 = 0u;
             ctx.R2 = 0u;
@@ -511,7 +511,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_0205C15C_33804134:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804128u, 12, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804128u, 12, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804184u);
             ctx.R1 = 34740234u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(33804196u);
@@ -536,7 +536,7 @@ public static partial class Funcs
             ctx.V = ((value10 ^ right3) & (value10 ^ num18)) >> 31 != 0;
             if (!ctx.Z)
             {
-                Scheduler.Cycles += CPUTiming.FetchCycles(33804128u, 1, isSeq: true) + CPUTiming.FetchCycles(33804160u, 1, isSeq: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(33804128u, 1, true) + CPUTiming.FetchCycles(33804160u, 1, true);
                 // FUN_0203CEB4 never returns normally. The code after this call runs only when
                 // 33804162 is accepted as a resume point.
                 Scheduler.Cycles += CPUTiming.JumpCycles(33803956u, true);
@@ -553,7 +553,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(33804172u, true);
             goto resumeAfter_loc_0203CFE0_33804172;
         resumeAfter_FUN_0203CEB4_33804162:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 3, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 3, true);
             uint value11 = ctx.R7;
             uint num19 = 0u;
             uint num20 = value11 + num19;
@@ -572,7 +572,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D89A4_33804168:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 2, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 2, true);
             // This path returns 0, because R6 was reset to 0 before the second FUN_0205C15C call.
             uint value12 = ctx.R6;
             uint num21 = 0u;
@@ -585,7 +585,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(33804180u, true);
             goto resumeAfter_loc_0203CFF0_33804180;
         resumeAfter_loc_0203CFE0_33804172:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 3, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 3, true);
             uint value13 = ctx.R7;
             uint num23 = 0u;
             uint num24 = value13 + num23;
@@ -604,7 +604,7 @@ public static partial class Funcs
                 return;
             }
         resumeAfter_FUN_020D89A4_33804178:
-            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 1, isSeq: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(33804160u, 1, true);
             // This path returns 1, because R5 was set to 1 when the flag byte was written.
             uint value14 = ctx.R5;
             uint num25 = 0u;
@@ -615,7 +615,7 @@ public static partial class Funcs
             ctx.V = ((value14 ^ num26) & (num25 ^ num26)) >> 31 != 0;
             ctx.R0 = num26;
         resumeAfter_loc_0203CFF0_33804180:
-            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33804160u, 2, isSeq: true);
+            Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33804160u, 2, true);
             ctx.R13 += 140;
             uint num27 = ctx.R13;
             uint address = num27;
@@ -624,7 +624,7 @@ public static partial class Funcs
             ctx.R6 = Memory.Read32(address + 8);
             ctx.R7 = Memory.Read32(address + 12);
             uint num28 = Memory.Read32(address + 16);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 5, isSeq: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 5, false);
             ctx.R13 = num27 + 20;
             // Bit 0 of the popped address selects Thumb timing for the return jump.
             Scheduler.Cycles += CPUTiming.JumpCycles(num28, (num28 & 1) == 1);

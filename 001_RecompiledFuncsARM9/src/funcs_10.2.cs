@@ -45,7 +45,7 @@ public static partial class Funcs {
                 else if (Recomp.TakePendingResume(0x020C6534)) goto L23;
                 else if (Recomp.TakePendingResume(0x020C653C)) goto L24;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6380, 6, sequential: true) + CPUTiming.FetchCycles(0x020C63A0, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6380, 6, true) + CPUTiming.FetchCycles(0x020C63A0, 2, true);
             Recomp.NoteBlock(ctx, 0x020C6394);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020C6394);
             // 0x020C6394: push { r3-r7, lr }
@@ -81,7 +81,7 @@ public static partial class Funcs {
             // Otherwise it returns at once and leaves the unwind to its callers.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C63A4)) return;
         L0:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 8, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020C6544);
             ctx.R0 = 34656264;
             Memory.Write32(ctx.R5 + 104, ctx.R4);
@@ -97,7 +97,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C63B4)) return;
         L1:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 2, true);
             // A zero result from FUN_02098988 selects the default 2. Otherwise the byte at R0 +
             // 0x6D picks a row 176 bytes wide and that row's first byte is used. Example: an index
             // byte of 3 reads offset 528.
@@ -106,7 +106,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C63C8, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 4, sequential: true) + CPUTiming.FetchCycles(0x020C63C0, 4, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63A0, 4, true) + CPUTiming.FetchCycles(0x020C63C0, 4, true);
                 ctx.R0 += 0x6d;
                 ctx.R1 = Memory.Read8(ctx.R0);
                 ctx.R0 = 176;
@@ -119,10 +119,10 @@ public static partial class Funcs {
                 goto L3;
             }
         L2:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63C0, 1, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63C0, 1, true);
             ctx.R1 = 2;
         L3:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63C0, 11, sequential: true) + CPUTiming.FetchCycles(0x020C63E0, 10, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63C0, 11, true) + CPUTiming.FetchCycles(0x020C63E0, 10, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0x78;
             // The byte chosen above is kept at R5 + 0x78 and tested again at L13.
@@ -161,7 +161,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C63F4)) return;
         L4:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63E0, 6, sequential: true) + CPUTiming.FetchCycles(0x020C6400, 10, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C63E0, 6, true) + CPUTiming.FetchCycles(0x020C6400, 10, true);
             ctx.R1 = Loads.Halfword(ctx.R4 + 4);
             ctx.R0 = 6;
             ctx.R2 = ctx.R1;
@@ -187,7 +187,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C6438, true);
                 goto L6;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6400, 6, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6400, 6, true);
             ctx.R0 = ctx.R5;
             ctx.R6 += 36;
             ctx.R0 += 0x8C;
@@ -199,7 +199,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C6420)) return;
         L5:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 12, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 12, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0x94;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -216,7 +216,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020C646E, true);
             goto L10;
         L6:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 3, true);
             ctx.R0 = Memory.Read8(ctx.R4 + 7);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02098988, true);
             ctx.R14 = 0x020C643F;
@@ -225,7 +225,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C643E)) return;
         L7:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 1, sequential: true) + CPUTiming.FetchCycles(0x020C6440, 1, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6420, 1, true) + CPUTiming.FetchCycles(0x020C6440, 1, true);
             ctx.Z = ctx.R0 == 0;
             // From here on R4 no longer points at the incoming record. It holds the pointer
             // returned by FUN_02098988.
@@ -234,7 +234,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C647E, true);
                 goto L12;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6440, 6, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6440, 6, true);
             ctx.R0 = ctx.R5;
             ctx.R6 += 36;
             ctx.R0 += 0x8C;
@@ -246,7 +246,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C644E)) return;
         L8:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6440, 9, sequential: true) + CPUTiming.FetchCycles(0x020C6460, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6440, 9, true) + CPUTiming.FetchCycles(0x020C6460, 3, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0x94;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -267,13 +267,13 @@ public static partial class Funcs {
             Recomp.LookupFunc(ctx.R1)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C6466)) return;
         L9:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 4, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 4, true);
             ctx.R1 = ctx.R0;
             ctx.R0 = ctx.R5;
             ctx.R0 += 0xB4;
             ctx.R1 = AddWithFlags(ctx.R1, 36U);
         L10:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02095118, true);
             ctx.R14 = 0x020C6473;
             Recomp.PushActiveCall(0x020C6472);
@@ -281,7 +281,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C6472)) return;
         L11:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 6, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 6, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0xBC;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -292,7 +292,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020C64C0, true);
             goto L16;
         L12:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 1, sequential: true) + CPUTiming.FetchCycles(0x020C6480, 5, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6460, 1, true) + CPUTiming.FetchCycles(0x020C6480, 5, true);
             ctx.R0 = ctx.R5;
             ctx.R6 += 36;
             ctx.R0 += 0x8C;
@@ -304,7 +304,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C648A)) return;
         L13:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6480, 11, sequential: true) + CPUTiming.FetchCycles(0x020C64A0, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6480, 11, true) + CPUTiming.FetchCycles(0x020C64A0, 2, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0x94;
             ctx.R1 = Loads.Word(ctx.R0);
@@ -323,16 +323,16 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C64A8, true);
             }
             else {
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 2, sequential: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 2, true);
                 ctx.R1 = 10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C64AA, true);
                 goto L15;
             }
         L14:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 1, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 1, true);
             ctx.R1 = 54;
         L15:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 11, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64A0, 11, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = ctx.R1 << 14;
             ctx.R0 += 0xB4;
@@ -346,7 +346,7 @@ public static partial class Funcs {
             ctx.R1 = 14;
             ctx.R1 = ctx.R1 << 14;
         L16:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 7, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 7, true);
             ctx.R0 = ctx.R5;
             ctx.R0 += 0xBC;
             Memory.Write32(ctx.R0, ctx.R1);
@@ -361,7 +361,7 @@ public static partial class Funcs {
             Recomp.LookupFunc(ctx.R1)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C64CE)) return;
         L17:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 8, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 8, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020C6558);
             ctx.R2 = 34475000;
             ctx.R1 = 0;
@@ -378,7 +378,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C64DE)) return;
         L18:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 1, sequential: true) + CPUTiming.FetchCycles(0x020C64E0, 5, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64C0, 1, true) + CPUTiming.FetchCycles(0x020C64E0, 5, true);
             ctx.R0 = ctx.R4;
             ctx.R1 = ctx.R5;
             ctx.R0 += 36;
@@ -390,7 +390,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C64EA)) return;
         L19:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64E0, 8, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64E0, 8, true);
             // R6 = 2 << 11 = 0x1000 is passed at sp+0 and in R2, and is reused as R3 for
             // FUN_020C499C. R3 = 0xFFFFF000 is its negation.
             ctx.R6 = ctx.R7 << 11;
@@ -407,7 +407,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C64FA)) return;
         L20:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64E0, 3, sequential: true) + CPUTiming.FetchCycles(0x020C6500, 3, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C64E0, 3, true) + CPUTiming.FetchCycles(0x020C6500, 3, true);
             ctx.R0 = Loads.Word(ctx.R4 + 32);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020C6560);
             ctx.R2 = 410;
@@ -427,7 +427,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C6506)) return;
         L21:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6500, 11, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6500, 11, true);
             // R1:R0 is used as one 64-bit value. Adding 0x800 (2 << 10) with carry into R1 and
             // keeping bits 12 to 43 divides by 4096 and rounds halves up. Example: R1:R0 =
             // 0:0x1800 becomes 0x2000, stored as 2.
@@ -449,14 +449,14 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C651C)) return;
         L22:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6500, 2, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6500, 2, true);
             ctx.Z = ctx.R0 == 0;
             // A zero result from FUN_020C4980 skips both FUN_020C499C and FUN_020C4A2C.
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020C653C, true);
                 goto L24;
             }
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6520, 10, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6520, 10, true);
             ctx.R0 = 0;
             Memory.Write32(ctx.R13, ctx.R0);
             ctx.R0 = 1;
@@ -472,7 +472,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020C6534)) return;
         L23:
-            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6520, 4, sequential: true);
+            Scheduler.Cycles += CPUTiming.FetchCycles(0x020C6520, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020C6568);
             ctx.R1 = 34655564;
             ctx.R0 = AddWithFlags(ctx.R5, 0U);
@@ -486,7 +486,7 @@ public static partial class Funcs {
             uint RI;
             uint RM;
             do {
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020C6520, 2, sequential: true) + CPUTiming.FetchCycles(0x020C6540, 1, sequential: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020C6520, 2, true) + CPUTiming.FetchCycles(0x020C6540, 1, true);
                 // The object pointer received in R0 is returned in R0.
                 ctx.R0 = AddWithFlags(ctx.R5, 0U);
                 // The 16-byte local area is released first so the pop reads the six words pushed

@@ -81,7 +81,7 @@ public static partial class Funcs
             Memory.Write32(address + 12u, ctx.R6);
             Memory.Write32(address + 16u, ctx.R7);
             Memory.Write32(address + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, true);
             ctx.R13 = frame - 24u;
             // This reserves 488 bytes of locals, 512 with the 24 pushed. [0] holds the incoming R3
             // and [4] holds the FUN_02087190 result. [8], [32], [56] and [80] are 24-byte byte
@@ -110,13 +110,13 @@ public static partial class Funcs
             address = temp + 0u;
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R3 = temp + 8u;
             temp = ctx.R2;
             address = temp + 0u;
             Memory.Write32(address, ctx.R0);
             Memory.Write32(address + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, true);
             ctx.R2 = temp + 8u;
             // The loop ends when the counter reaches zero. It is always set to 12 before entry, so
             // it never wraps.
@@ -142,13 +142,13 @@ public static partial class Funcs
             address = temp + 0u;
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R3 = temp + 8u;
             temp = ctx.R2;
             address = temp + 0u;
             Memory.Write32(address, ctx.R0);
             Memory.Write32(address + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, true);
             ctx.R2 = temp + 8u;
             temp = ctx.R6 - 1u;
             ctx.Z = temp == 0;
@@ -172,13 +172,13 @@ public static partial class Funcs
             address = temp + 0u;
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R3 = temp + 8u;
             temp = ctx.R2;
             address = temp + 0u;
             Memory.Write32(address, ctx.R0);
             Memory.Write32(address + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, true);
             ctx.R2 = temp + 8u;
             temp = ctx.R6 - 1u;
             ctx.Z = temp == 0;
@@ -202,13 +202,13 @@ public static partial class Funcs
             address = temp + 0u;
             ctx.R0 = Memory.Read32(address);
             ctx.R1 = Memory.Read32(address + 4u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R3 = temp + 8u;
             temp = ctx.R2;
             address = temp + 0u;
             Memory.Write32(address, ctx.R0);
             Memory.Write32(address + 4u, ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, true);
             ctx.R2 = temp + 8u;
             temp = ctx.R6 - 1u;
             ctx.Z = temp == 0;
@@ -1138,7 +1138,7 @@ public static partial class Funcs
             ctx.R7 = Memory.Read32(address + 16u);
             // This is the popped PC; its low bit chooses the state used for the jump cycles.
             target = Memory.Read32(address + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
             ctx.R13 = frame + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(target, thumb: (target & 1u) != 0);
             // Only a popped return address equal to the caller's link, ignoring the Thumb bit,

@@ -1315,7 +1315,7 @@ public static partial class Funcs {
                     else {
                         // A target outside the routine is handed to the indirect jump, and then
                         // treated as a tail call that returns to this routine's caller.
-                        ulong ret_sentinel = ctx.R14;
+                        uint ret_sentinel = ctx.R14;
                         Recomp.IndirectJump(ctx, new_pc);
                         Recomp.TailJump(ctx, ret_sentinel, returnAddress);
                         goto L53;

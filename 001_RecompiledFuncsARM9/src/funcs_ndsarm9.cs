@@ -39,7 +39,7 @@ public static partial class Funcs
             Memory.Write32(_pr0 + 12u, ctx.R5);
             Memory.Write32(_pr0 + 16u, ctx.R6);
             Memory.Write32(_pr0 + 20u, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pr0, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_pr0, 6, true);
             ctx.R13 = _r13 - 24u;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34276612);
             ctx.R3 = 2147483650u;
@@ -94,7 +94,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_plp0 + 12u);
             ctx.R6 = Memory.Read32(_plp0 + 16u);
             uint _alu_pc = Memory.Read32(_plp0 + 20u);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_plp0, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_plp0, 6, false);
             ctx.R13 = _plp1 + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_alu_pc, thumb: (_alu_pc & 1u) != 0u);
             if (!((_alu_pc & 0xFFFFFFFEu) == alreadyThumb)) {
@@ -249,7 +249,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_rd_sp_ra_addr + 12);
             ctx.R6 = Memory.Read32(_rd_sp_ra_addr + 16);
             uint _ret_lp = Memory.Read32(_rd_sp_ra_addr + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(_rd_sp_ra_addr, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(_rd_sp_ra_addr, 6, false);
             ctx.R13 = _rd_sp_ra_base + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(_ret_lp, (_ret_lp & 1u) != 0u);
             if ((_ret_lp & 0xFFFFFFFEu) == alreadyThumb) break;

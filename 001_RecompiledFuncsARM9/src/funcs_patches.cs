@@ -7,8 +7,6 @@ using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
-using static LibRecomp.ARM9.Helpers;
-using static LibRecomp.ARM9.CP15;
 namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs

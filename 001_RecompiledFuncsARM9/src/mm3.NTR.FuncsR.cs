@@ -53,7 +53,7 @@ public static partial class Funcs
             Memory.Write32(frame, ctx.R4);
             Memory.Write32(frame + 4, ctx.R14);
             // The second word is a sequential access, so its saved cycles are taken back off.
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = stack - 8;
             // R4 holds the object for the whole routine and is restored from the frame on exit.
             ctx.R4 = ctx.R0;
@@ -197,7 +197,7 @@ public static partial class Funcs
             uint address = stackTop;
             ctx.R4 = Memory.Read32(address);
             uint returnAddress = Memory.Read32(address + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R13 = stackTop + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0);
             // The popped return address is compared, bit 0 ignored, with the link held at entry.
@@ -273,7 +273,7 @@ public static partial class Funcs
             uint frame = stack - 8;
             Memory.Write32(frame, ctx.R4);
             Memory.Write32(frame + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = stack - 8;
             ctx.R4 = ctx.R0;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(34244972u);
@@ -421,7 +421,7 @@ public static partial class Funcs
             uint address = stackTop;
             ctx.R4 = Memory.Read32(address);
             uint returnAddress = Memory.Read32(address + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R13 = stackTop + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0);
             if ((returnAddress & 0xFFFFFFFEu) != returnTarget)
@@ -476,7 +476,7 @@ public static partial class Funcs
             uint frame = stack - 8;
             Memory.Write32(frame, ctx.R4);
             Memory.Write32(frame + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, true);
             ctx.R13 = stack - 8;
             ctx.R0 = Loads.Word(ctx.R0 + 28);
             // Entries are 8 bytes, so index 5 gives offset 40. R2 is used as given, and indices of
@@ -529,7 +529,7 @@ public static partial class Funcs
             uint address = stackTop;
             ctx.R4 = Memory.Read32(address);
             uint returnAddress = Memory.Read32(address + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false);
             ctx.R13 = stackTop + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0);
             if ((returnAddress & 0xFFFFFFFEu) != returnTarget)
@@ -563,7 +563,7 @@ public static partial class Funcs
                 uint emptyAddress = emptyStackTop;
                 ctx.R4 = Memory.Read32(emptyAddress);
                 uint emptyReturnAddress = Memory.Read32(emptyAddress + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(emptyAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(emptyAddress, 2, false);
                 ctx.R13 = emptyStackTop + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(emptyReturnAddress, (emptyReturnAddress & 1u) != 0);
                 if ((emptyReturnAddress & 0xFFFFFFFEu) != returnTarget)

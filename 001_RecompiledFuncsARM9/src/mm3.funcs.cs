@@ -39,7 +39,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(r1t8 + 4, (uint)ctx.R14);
                 // Two back-to-back word stores cost less than two separate ones, so the sequential
                 // saving is taken off the fetch charge.
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r1t8, 2, isThumb: true);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r1t8, 2, true);
                 ctx.R13 = (uint)__spDelta - 8;
                 ctx.R2 = Loads.Halfword(ctx.R0 + 2);
                 uint r1 = (uint)(ctx.R2);
@@ -48,10 +48,10 @@ namespace RecompiledFuncs.ARM9
                 // function-pointer step at __resume_L1 runs.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C1E, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C1E, true);
                     goto __resume_L1;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C00, 6, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C00, 6, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C30);
                 ctx.R0 = 36156608;
                 ctx.R1 = 9;
@@ -66,7 +66,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = r1_1 < (uint)(ctx.R2);
                 ctx.V = (int)(((ctx.R2 ^ r1_1) & (0 ^ r1_1)) & 0x80000000U) < 0;
                 ctx.R0 = r1_1;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D71AC, isThumb: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D71AC, true);
                 // Bit 0 set marks the return address 0x020D7C1C as Thumb.
                 ctx.R14 = 0x020D7C1D;
                 Recomp.PushActiveCall(0x020D7C1C);
@@ -76,14 +76,14 @@ namespace RecompiledFuncs.ARM9
                 // 0x020D7C1C. Otherwise it leaves so outer frames can unwind.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D7C1C)) return;
             __resume_L0:
-                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7C00, 1, isThumb: true);
+                Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7C00, 1, true);
                 __spDelta = ctx.R13;
                 uint r1_3 = (uint)ctx.R13;
                 ctx.R3 = Memory.Read32(r1_3);
                 uint r1_4 = Memory.Read32(r1_3 + 4);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(r1_3, 2, isThumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(r1_3, 2, false);
                 ctx.R13 = (uint)__spDelta + 8;
-                Scheduler.Cycles += CPUTiming.JumpCycles(r1_4, isThumb: (r1_4 & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(r1_4, (r1_4 & 1) != 0);
                 // The popped word went to the PC, not R14. If it differs from the caller's return,
                 // it is routed as a branch.
                 if ((r1_4 & 0xFFFFFFFEu) != __returnThumb)
@@ -108,7 +108,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
                 return;
             __resume_L1:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C00, 1, isThumb: true) + CPUTiming.FetchCycles(0x020D7C20, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C00, 1, true) + CPUTiming.FetchCycles(0x020D7C20, 3, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C30);
                 ctx.R1 = 36156608;
                 ctx.R1 = Loads.Word(ctx.R1 + 40);
@@ -123,14 +123,14 @@ namespace RecompiledFuncs.ARM9
                 // and the call is skipped.
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C28, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C28, true);
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 1, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 1, true);
                     uint r1_e = (uint)ctx.R1;
                     ctx.R14 = 0x020D7C29;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(r1_e, isThumb: (r1_e & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(r1_e, (r1_e & 1) != 0);
                     ctx.R14 = 0x020D7C29;
                     Recomp.LookupFunc(r1_e).Invoke(ctx);
                     // Same unwinding rule as the first call, with 0x020D7C28 as the resume point.
@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9
                 // popped again each pass.
                 do
                 {
-                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7C20, 4, isThumb: true);
+                    Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7C20, 4, true);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C30);
                     ctx.R0 = 36156608;
                     uint r0 = 1;
@@ -156,9 +156,9 @@ namespace RecompiledFuncs.ARM9
                     uint r2_c = r1_c;
                     ctx.R3 = Memory.Read32(r2_c);
                     r1_d = Memory.Read32(r2_c + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(r2_c, 2, isThumb: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(r2_c, 2, false);
                     ctx.R13 = r1_c + 8;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(r1_d, isThumb: (r1_d & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(r1_d, (r1_d & 1) != 0);
                     if ((r1_d & 0xFFFFFFFEu) == __returnThumb) goto __resume_L3;
                     if ((r1_d & 0xFFFFFFFEu) == 0x020D7C1E) goto __resume_L1;
                 } while ((r1_d & 0xFFFFFFFEu) == 0x020D7C28);
@@ -179,7 +179,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.TakePendingResume(0x020D7C3E)) goto __resume_L0;
                     if (Recomp.TakePendingResume(0x020D7C40)) goto __resume_L1;
                 }
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 3, true);
                 Recomp.NoteBlock(ctx, 0x020D7C34);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020D7C34);
                 // R0 is overwritten with the halfword at R0+2. Zero stores 0 at offset 28, and any
@@ -193,21 +193,21 @@ namespace RecompiledFuncs.ARM9
                 ctx.V = (int)(((r0 ^ r1) & (r0 ^ __rtemp0)) & 0x80000000U) < 0;
                 if (ctx.Z)
                 {
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C3E, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C3E, true);
                      goto __resume_L0;
                 }
                 else
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 2, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 2, true);
                     r0 = 10;
                     ctx.N = ((int)(r0)) < 0;
                     ctx.Z = r0 == 0;
                     ctx.R1 = r0;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C40, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(0x020D7C40, true);
                      goto __resume_L1;
                 }
             __resume_L0:
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 1, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C20, 1, true);
                 uint r1_0 = 0;
                 ctx.N = ((int)(r1_0)) < 0;
                 ctx.Z = r1_0 == 0;
@@ -218,12 +218,12 @@ namespace RecompiledFuncs.ARM9
                 // to their block the same way as in FUN_020D7C08.
                 do
                 {
-                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 3, isThumb: true);
+                    Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 3, true);
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C48);
                     ctx.R0 = 36156608;
                     Memory.Write32(ctx.R0 + 28, (uint)ctx.R1);
                     r14_ret = (uint)ctx.R14;
-                    Scheduler.Cycles += CPUTiming.JumpCycles(r14_ret, isThumb: (r14_ret & 1) != 0);
+                    Scheduler.Cycles += CPUTiming.JumpCycles(r14_ret, (r14_ret & 1) != 0);
                     if ((r14_ret & 0xFFFFFFFEu) == __returnThumb) goto __resume_L2;
                     if ((r14_ret & 0xFFFFFFFEu) == 0x020D7C3E) goto __resume_L0;
                 } while ((r14_ret & 0xFFFFFFFEu) == 0x020D7C40);
@@ -240,7 +240,7 @@ namespace RecompiledFuncs.ARM9
             {
                 Recomp.NoteEntry(0x020D7C4C);
                 uint __returnThumb = ctx.R14 & 0xFFFFFFFEu;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 3, true);
                 Recomp.NoteBlock(ctx, 0x020D7C4C);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020D7C4C);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C54);
@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = 36156800;
                 Memory.Write32(ctx.R1 + 8, (uint)ctx.R0);
                 uint r14_thumb = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, isThumb: (r14_thumb & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, (r14_thumb & 1) != 0);
                 if ((r14_thumb & 0xFFFFFFFEu) != __returnThumb)
                 {
                     if ((r14_thumb & 0xFFFFFFFEu) >= 0x020D7C4E && (r14_thumb & 0xFFFFFFFEu) < 0x020D7C58) throw Recomp.JumpError("FUN_020D7C4C", 0x020D7C50, r14_thumb);
@@ -264,7 +264,7 @@ namespace RecompiledFuncs.ARM9
             {
                 Recomp.NoteEntry(0x020D7C58);
                 uint __returnThumb = ctx.R14 & 0xFFFFFFFEu;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 4, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C40, 4, true);
                 Recomp.NoteBlock(ctx, 0x020D7C58);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020D7C58);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C60);
@@ -274,7 +274,7 @@ namespace RecompiledFuncs.ARM9
                 // dropped.
                 Memory.Write16(ctx.R2 + 4, (ushort)ctx.R1);
                 uint r14_thumb = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, isThumb: (r14_thumb & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, (r14_thumb & 1) != 0);
                 if ((r14_thumb & 0xFFFFFFFEu) != __returnThumb)
                 {
                     if ((r14_thumb & 0xFFFFFFFEu) >= 0x020D7C5A && (r14_thumb & 0xFFFFFFFEu) < 0x020D7C64) throw Recomp.JumpError("FUN_020D7C58", 0x020D7C5E, r14_thumb);
@@ -289,7 +289,7 @@ namespace RecompiledFuncs.ARM9
             {
                 Recomp.NoteEntry(0x020D7C64);
                 uint __returnThumb = ctx.R14 & 0xFFFFFFFEu;
-                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C60, 3, isThumb: true);
+                Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C60, 3, true);
                 Recomp.NoteBlock(ctx, 0x020D7C64);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x020D7C64);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D7C6C);
@@ -298,7 +298,7 @@ namespace RecompiledFuncs.ARM9
                 // depending on which routine wrote it last.
                 ctx.R0 = Loads.Word(ctx.R0 + 28);
                 uint r14_thumb = ctx.R14;
-                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, isThumb: (r14_thumb & 1) != 0);
+                Scheduler.Cycles += CPUTiming.JumpCycles(r14_thumb, (r14_thumb & 1) != 0);
                 if ((r14_thumb & 0xFFFFFFFEu) != __returnThumb)
                 {
                     if ((r14_thumb & 0xFFFFFFFEu) >= 0x020D7C66 && (r14_thumb & 0xFFFFFFFEu) < 0x020D7C70) throw Recomp.JumpError("FUN_020D7C64", 0x020D7C68, r14_thumb);

@@ -34,7 +34,7 @@ public static partial class Funcs
             Memory.Write32(sa_ + 12, ctx.R6);
             Memory.Write32(sa_ + 16, ctx.R7);
             Memory.Write32(sa_ + 20, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 6, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 6, true);
             ctx.R13 = sp_ - 24;
             ctx.R13 -= 0x00000078u;
             ctx.R4 = 67;
@@ -171,7 +171,7 @@ L6:
             ctx.R6 = Memory.Read32(v145_ + 12);
             ctx.R7 = Memory.Read32(v145_ + 16);
             var v146_ = Memory.Read32(v145_ + 20);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v145_, 6, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v145_, 6, false);
             ctx.R13 = v144_ + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(v146_, (v146_ & 1u) != 0);
             if ((v146_ & ~1u) != returnTarget_)
@@ -204,7 +204,7 @@ L6:
             Memory.Write32(sa_ + 4, ctx.R4);
             Memory.Write32(sa_ + 8, ctx.R5);
             Memory.Write32(sa_ + 12, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 4, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 4, true);
             ctx.R13 = sp_ - 16;
             ctx.R13 -= 16;
             ctx.R4 = ctx.R0;
@@ -308,7 +308,7 @@ L3:
             ctx.R4 = Memory.Read32(v97_ + 4);
             ctx.R5 = Memory.Read32(v97_ + 8);
             var v98_ = Memory.Read32(v97_ + 12);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v97_, 4, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v97_, 4, false);
             ctx.R13 = v96_ + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(v98_, (v98_ & 1u) != 0);
             if ((v98_ & ~1u) != returnTarget_)
@@ -356,7 +356,7 @@ L3:
             uint sa_ = sp_ - 8;
             Memory.Write32(sa_, ctx.R4);
             Memory.Write32(sa_ + 4, ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 2, thumb: true);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(sa_, 2, true);
             ctx.R13 = sp_ - 8;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02027C50);
             ctx.R1 = 34770404;
@@ -427,7 +427,7 @@ L2:
             var v54_ = v53_;
             ctx.R4 = Memory.Read32(v54_);
             var v55_ = Memory.Read32(v54_ + 4);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving(v54_, 2, thumb: false);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving(v54_, 2, false);
             ctx.R13 = v53_ + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(v55_, (v55_ & 1u) != 0);
             if ((v55_ & ~1u) != returnTarget_)

@@ -22,7 +22,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint sp = ctx.R13;
                     Memory.Write32(sp - 0x8u, ctx.R4);
                     Memory.Write32(sp - 0x4u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 0x8u, 2, thumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 0x8u, 2, true);
                     ctx.R13 = sp - 0x8;
                     uint source = ctx.R0;
                     uint operand = 0u;
@@ -68,7 +68,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint popAddress = stackTop;
                 ctx.R4 = Memory.Read32(popAddress);
                 uint jumpTarget = Memory.Read32(popAddress + 0x4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                 ctx.R13 = stackTop + 8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0u);
                 // A popped address other than the caller's return address is taken as an indirect
@@ -106,7 +106,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint sp = ctx.R13;
                     Memory.Write32(sp - 0x8u, ctx.R4);
                     Memory.Write32(sp - 0x4u, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 0x8u, 2, thumb: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 0x8u, 2, true);
                     ctx.R13 = sp - 0x8;
                     uint source = ctx.R0;
                     uint operand = 0u;
@@ -163,7 +163,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint popAddress = stackTop;
                 ctx.R4 = Memory.Read32(popAddress);
                 uint jumpTarget = Memory.Read32(popAddress + 0x4u);
-                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, thumb: false);
+                Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                 ctx.R13 = stackTop + 8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0u);
                 if ((jumpTarget & 0xfffffffe) != returnTarget) {

@@ -48,7 +48,7 @@ public static partial class Original
         Memory.Write32(sp - 12, ctx.R6);
         Memory.Write32(sp - 8, ctx.R7);
         Memory.Write32(sp - 4, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 24, 6, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 24, 6, true);
         ctx.R13 = sp - 24;
         ctx.R5 = ctx.R0;
         ctx.R0 = Loads.Word(ctx.R5 + 4);
@@ -196,7 +196,7 @@ public static partial class Original
         ctx.R6 = Memory.Read32(savePtr + 12);
         ctx.R7 = Memory.Read32(savePtr + 16);
         var pcVal = Memory.Read32(savePtr + 20);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 6, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 6, false);
         ctx.R13 = spBefore + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(pcVal, thumb: (pcVal & 1) != 0);
         // When the popped return address is not the caller's, control goes on elsewhere. A label
@@ -248,7 +248,7 @@ public static partial class Original
         var sp = ctx.R13;
         Memory.Write32(sp - 8, ctx.R4);
         Memory.Write32(sp - 4, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 8, 2, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 8, 2, true);
         ctx.R13 = sp - 8;
         ctx.R4 = ctx.R0;
         // 0x43 shifted left by 2 is 268 (0x10C). FUN_02023118 is therefore called on r4 + 268,
@@ -332,7 +332,7 @@ public static partial class Original
         var savePtr = spBefore;
         ctx.R4 = Memory.Read32(savePtr);
         var pcVal = Memory.Read32(savePtr + 4);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 2, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 2, false);
         ctx.R13 = spBefore + 8;
         Scheduler.Cycles += CPUTiming.JumpCycles(pcVal, thumb: (pcVal & 1) != 0);
         if ((pcVal & ~1u) != savedReturnAddress)
@@ -373,7 +373,7 @@ public static partial class Original
         var sp = ctx.R13;
         Memory.Write32(sp - 8, ctx.R4);
         Memory.Write32(sp - 4, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 8, 2, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 8, 2, true);
         ctx.R13 = sp - 8;
         ctx.R4 = ctx.R0;
         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02283418);
@@ -431,7 +431,7 @@ public static partial class Original
         var savePtr = spBefore;
         ctx.R4 = Memory.Read32(savePtr);
         var pcVal = Memory.Read32(savePtr + 4);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 2, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 2, false);
         ctx.R13 = spBefore + 8;
         Scheduler.Cycles += CPUTiming.JumpCycles(pcVal, thumb: (pcVal & 1) != 0);
         if ((pcVal & ~1u) != savedReturnAddress)

@@ -40,7 +40,7 @@ public static partial class Original
         Memory.Write32(sp - 12, ctx.R6);
         Memory.Write32(sp - 8, ctx.R7);
         Memory.Write32(sp - 4, ctx.R14);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 24, 6, thumb: true);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(sp - 24, 6, true);
         ctx.R13 = sp - 24;
         // adds r7, r0, #0
         {
@@ -148,7 +148,7 @@ public static partial class Original
         ctx.R6 = Memory.Read32(savePtr + 12);
         ctx.R7 = Memory.Read32(savePtr + 16);
         var pcVal = Memory.Read32(savePtr + 20);
-        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 6, thumb: false);
+        Scheduler.Cycles -= CPUTiming.SequentialSaving(savePtr, 6, false);
         ctx.R13 = spBefore + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(pcVal, thumb: (pcVal & 1) != 0);
         if ((pcVal & ~1u) != savedReturnAddress)

@@ -39,7 +39,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(base_ + 4, ctx.R14);
                     // Storing the two words back to back costs less than two separate accesses, so
                     // the saving is taken off the cycle count.
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, isArithmetic: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, true);
                     // SP drops only after both stores, as in a full-descending push: R4 sits at
                     // the lower address and R14 above it.
                     ctx.R13 = sp - 8;
@@ -60,7 +60,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)i < 0;
                 ctx.Z = i == 0;
                 ctx.R1 = i;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D08F4, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D08F4, true);
                 // Bit 0 set marks a Thumb return address. The matching resume label is the same
                 // value with bit 0 cleared, 0x020BAD0A.
                 ctx.R14 = 0x020BAD0B;
@@ -74,7 +74,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020BAD0A)) return;
 L_020BAD0A:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020BAD00, 2, true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFC74, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFC74, true);
                 ctx.R14 = 0x020BAD0F;
                 Recomp.PushActiveCall(0x020BAD0E);
                 Funcs.FUN_020CFC74(ctx);
@@ -89,7 +89,7 @@ L_020BAD0E:
                 ctx.C = sum_1 < v_1;
                 ctx.V = (int)((v_1 ^ sum_1) & (add_value_1 ^ sum_1)) < 0;
                 ctx.R0 = sum_1;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, true);
                 ctx.R14 = 0x020BAD15;
                 Recomp.PushActiveCall(0x020BAD14);
                 Funcs.FUN_020CF3B4(ctx);
@@ -104,7 +104,7 @@ L_020BAD14:
                 ctx.C = sum_2 < v_2;
                 ctx.V = (int)((v_2 ^ sum_2) & (add_value_2 ^ sum_2)) < 0;
                 ctx.R0 = sum_2;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, true);
                 ctx.R14 = 0x020BAD1B;
                 Recomp.PushActiveCall(0x020BAD1A);
                 Funcs.FUN_0205799C(ctx);
@@ -126,7 +126,7 @@ L_020BAD1A:
                     // The saved R14 comes back as the jump target rather than into R14, as a pop
                     // into PC would.
                     uint func_return = Memory.Read32(v_4 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, isArithmetic: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     // Bit 0 of the popped value selects Thumb timing for the jump.
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
@@ -176,12 +176,12 @@ L_020BAD1A:
                     Memory.Write32(base_ + 4, ctx.R2);
                     Memory.Write32(base_ + 8, ctx.R3);
                     Memory.Write32(base_ + 12, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 4, isArithmetic: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 4, true);
                     ctx.R13 = sp - 16;
                 }
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020BAD44);
                 ctx.R1 = 0x020F0D2C;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0730, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D0730, true);
                 ctx.R14 = 0x020BAD2D;
                 Recomp.PushActiveCall(0x020BAD2C);
                 Funcs.FUN_020D0730(ctx);
@@ -205,7 +205,7 @@ L_020BAD2C:
                 ctx.Z = i == 0;
                 ctx.R3 = i;
                 Memory.Write32(ctx.R13 + 8, ctx.R0);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B63AC, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020B63AC, true);
                 ctx.R14 = 0x020BAD43;
                 Recomp.PushActiveCall(0x020BAD42);
                 Funcs.FUN_020B63AC(ctx);
@@ -220,7 +220,7 @@ L_020BAD42:
                     ctx.R2 = Memory.Read32(v_17 + 4);
                     ctx.R3 = Memory.Read32(v_17 + 8);
                     uint func_return = Memory.Read32(v_17 + 12);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 4, isArithmetic: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 4, false);
                     ctx.R13 = addr_0 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
                     if ((func_return & ~1u) != func_1_thumb)
@@ -256,7 +256,7 @@ L_020BAD42:
                     uint base_ = sp - 8;
                     Memory.Write32(base_, ctx.R4);
                     Memory.Write32(base_ + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, isArithmetic: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, true);
                     ctx.R13 = sp - 8;
                 }
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020BAD64);
@@ -271,7 +271,7 @@ L_020BAD42:
                 ctx.N = (int)i < 0;
                 ctx.Z = i == 0;
                 ctx.R1 = i;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D08F4, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020D08F4, true);
                 ctx.R14 = 0x020BAD57;
                 Recomp.PushActiveCall(0x020BAD56);
                 Funcs.FUN_020D08F4(ctx);
@@ -279,7 +279,7 @@ L_020BAD42:
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020BAD56)) return;
 L_020BAD56:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020BAD40, 2, true);
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFC74, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CFC74, true);
                 ctx.R14 = 0x020BAD5B;
                 Recomp.PushActiveCall(0x020BAD5A);
                 Funcs.FUN_020CFC74(ctx);
@@ -294,7 +294,7 @@ L_020BAD5A:
                 ctx.C = sum_1 < v_1;
                 ctx.V = (int)((v_1 ^ sum_1) & (add_value_1 ^ sum_1)) < 0;
                 ctx.R0 = sum_1;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, true);
                 ctx.R14 = 0x020BAD61;
                 Recomp.PushActiveCall(0x020BAD60);
                 Funcs.FUN_020CF3B4(ctx);
@@ -314,7 +314,7 @@ L_020BAD60:
                     uint v_3 = addr_0;
                     ctx.R4 = Memory.Read32(v_3);
                     uint func_return = Memory.Read32(v_3 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, isArithmetic: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
                     if ((func_return & ~1u) != func_1_thumb)
@@ -348,7 +348,7 @@ L_020BAD60:
                     uint base_ = sp - 8;
                     Memory.Write32(base_, ctx.R4);
                     Memory.Write32(base_ + 4, ctx.R14);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, isArithmetic: true);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(base_, 2, true);
                     ctx.R13 = sp - 8;
                 }
                 // Here the copy into R4 sets all four flags. With zero added, C and V are false
@@ -360,7 +360,7 @@ L_020BAD60:
                 ctx.C = sum < v;
                 ctx.V = (int)((v ^ sum) & (add_value ^ sum)) < 0;
                 ctx.R4 = sum;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x020CF3B4, true);
                 ctx.R14 = 0x020BAD71;
                 Recomp.PushActiveCall(0x020BAD70);
                 Funcs.FUN_020CF3B4(ctx);
@@ -375,7 +375,7 @@ L_020BAD70:
                 ctx.C = sum_1 < v_1;
                 ctx.V = (int)((v_1 ^ sum_1) & (add_value_1 ^ sum_1)) < 0;
                 ctx.R0 = sum_1;
-                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, fromArithmetic: true);
+                Scheduler.Cycles += CPUTiming.JumpCycles(0x0205799C, true);
                 ctx.R14 = 0x020BAD77;
                 Recomp.PushActiveCall(0x020BAD76);
                 Funcs.FUN_0205799C(ctx);
@@ -395,7 +395,7 @@ L_020BAD76:
                     uint v_3 = addr_0;
                     ctx.R4 = Memory.Read32(v_3);
                     uint func_return = Memory.Read32(v_3 + 4);
-                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, isArithmetic: false);
+                    Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
                     if ((func_return & ~1u) != func_1_thumb)

@@ -7,14 +7,8 @@ using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using static LibRecomp.ArithOps;
-using static LibRecomp.Helpers;
-using static NTRModern.ARM9.Bus;
 using static NTRModern.ARM9.Memory;
-using static NTRModern.ARM9.MMU;
-using static NTRModern.ARM9.Port;
 using static NTRModern.ARM9.Scheduler;
-using static NTRModern.INTC;
 namespace RecompiledFuncs.ARM9;
 
 [SuppressMessage("ReSharper", "TailRecursiveCall")]

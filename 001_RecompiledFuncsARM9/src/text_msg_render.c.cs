@@ -39,7 +39,7 @@ public static partial class Funcs
                 M.Write32(sp_57 + 4, ctx.R4);
                 M.Write32(sp_57 + 8, ctx.R5);
                 M.Write32(sp_57 + 12, ctx.R14);
-                S.Cycles -= CPUTiming.SequentialSaving(sp_57, 4, thumb: true);
+                S.Cycles -= CPUTiming.SequentialSaving(sp_57, 4, true);
                 // SP moves only after all four stores are made through the new base.
                 ctx.R13 = sp_56 - 16;
                 // 0x0207c296: mov r3, #112
@@ -76,7 +76,7 @@ public static partial class Funcs
                 // A zero flag byte leaves the counter unchanged and goes straight to the pop.
                 if (ctx.Z)
                 {
-                    S.Cycles += CPUTiming.JumpCycles(0x0207C2BE, isThumb: true);
+                    S.Cycles += CPUTiming.JumpCycles(0x0207C2BE, true);
                 }
                 else
                 {
@@ -120,7 +120,7 @@ public static partial class Funcs
                 ctx.R4 = M.Read32(sp_59 + 4);
                 ctx.R5 = M.Read32(sp_59 + 8);
                 uint val_30 = M.Read32(sp_59 + 12);
-                S.Cycles -= CPUTiming.SequentialSaving(sp_59, 4, thumb: false);
+                S.Cycles -= CPUTiming.SequentialSaving(sp_59, 4, false);
                 ctx.R13 = sp_58 + 16;
                 // Bit 0 of the popped value selects Thumb or ARM timing for the jump.
                 S.Cycles += CPUTiming.JumpCycles(val_30, (val_30 & 1) != 0);
@@ -167,7 +167,7 @@ public static partial class Funcs
                 uint sp_61 = sp_60 - 8;
                 M.Write32(sp_61, ctx.R4);
                 M.Write32(sp_61 + 4, ctx.R14);
-                S.Cycles -= CPUTiming.SequentialSaving(sp_61, 2, thumb: true);
+                S.Cycles -= CPUTiming.SequentialSaving(sp_61, 2, true);
                 ctx.R13 = sp_60 - 8;
                 // 0x0207c2c2: mov r3, #112
                 ctx.R3 = 112;
@@ -203,7 +203,7 @@ public static partial class Funcs
                 // An inactive entry, with a zero flag byte, returns 1 from the block below.
                 if (ctx.Z)
                 {
-                    S.Cycles += CPUTiming.JumpCycles(0x0207C2E2, isThumb: true);
+                    S.Cycles += CPUTiming.JumpCycles(0x0207C2E2, true);
                 }
                 else
                 {
@@ -233,7 +233,7 @@ public static partial class Funcs
                     uint sp_63 = sp_62;
                     ctx.R4 = M.Read32(sp_63);
                     uint val_33 = M.Read32(sp_63 + 4);
-                    S.Cycles -= CPUTiming.SequentialSaving(sp_63, 2, thumb: false);
+                    S.Cycles -= CPUTiming.SequentialSaving(sp_63, 2, false);
                     ctx.R13 = sp_62 + 8;
                     S.Cycles += CPUTiming.JumpCycles(val_33, (val_33 & 1) != 0);
                     uint target = val_33 & ~1u;
@@ -274,7 +274,7 @@ public static partial class Funcs
                 uint sp_65 = sp_64;
                 ctx.R4 = M.Read32(sp_65);
                 uint val_34 = M.Read32(sp_65 + 4);
-                S.Cycles -= CPUTiming.SequentialSaving(sp_65, 2, thumb: false);
+                S.Cycles -= CPUTiming.SequentialSaving(sp_65, 2, false);
                 ctx.R13 = sp_64 + 8;
                 S.Cycles += CPUTiming.JumpCycles(val_34, (val_34 & 1) != 0);
                 uint target_1 = val_34 & ~1u;

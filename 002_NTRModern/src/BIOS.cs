@@ -113,7 +113,7 @@ internal static class BIOS
 	}
 
 	/// <summary>Halts until an enabled interrupt is requested; the next event check then takes it.</summary>
-	static void Halt(Processor processor)
+	internal static void Halt(Processor processor)
 	{
 		var interrupts = Hardware.InterruptsOf(processor);
 		SystemClock.Halt(processor, () => interrupts.IsRequested);

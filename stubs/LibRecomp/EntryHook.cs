@@ -20,7 +20,6 @@ static class EntryHook
 		runtime.LookupFunc(entry);
 		return () =>
 		{
-			runtime.ResetTable();
 			var ctx = new RecompContext(processor);
 			runtime.SetBootState(ctx, entry);
 			runtime.Run(ctx, entry);

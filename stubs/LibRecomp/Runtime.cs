@@ -174,6 +174,9 @@ internal sealed class Runtime(Processor processor, string assemblyName)
 			overlay = id;
 			name = name[(separator + 1)..];
 		}
+		// The ARM7's static routines are named static_1_xxxxxxxx and static_2_xxxxxxxx.
+		if (name.StartsWith("static_", StringComparison.Ordinal) && name.Length == 17)
+			name = "FUN_" + name[9..];
 		return name.Length == 12 && name.StartsWith("FUN_", StringComparison.Ordinal)
 			&& uint.TryParse(name.AsSpan(4), System.Globalization.NumberStyles.AllowHexSpecifier, null, out address);
 	}

@@ -189,7 +189,7 @@ internal static class IO
 		{
 			case 0:
 				break;
-			case HaltMode: SystemClock.Halt(Processor.ARM7, () => Interrupts.IsRequested); break;
+			case HaltMode: BIOS.Halt(Processor.ARM7); break;
 			default: throw new NotSupportedException($"HALTCNT 0x{value:X2} isn't supported.");
 		}
 	}

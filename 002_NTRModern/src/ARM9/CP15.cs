@@ -158,7 +158,7 @@ public static class CP15
 			// IME says, and the next event check then takes it.
 			case (0, 7, 0, 4):
 			case (0, 7, 8, 2):
-				SystemClock.Halt(Processor.ARM9, () => IO.Interrupts.IsRequested);
+				BIOS.Halt(Processor.ARM9);
 				break;
 
 			case (0, 7, 5, 0):

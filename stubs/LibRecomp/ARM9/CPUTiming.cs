@@ -11,10 +11,10 @@ namespace LibRecomp.ARM9;
 public static class CPUTiming
 {
 	/// <summary>
-	/// The cycles fetching <paramref name="count"/> instructions from a 32-byte line costs. Code is
-	/// taken as Thumb, which nearly all of it is, unless said otherwise.
+	/// The cycles fetching <paramref name="count"/> instructions (one unless said) from a 32-byte line
+	/// costs. Code is taken as Thumb, which nearly all of it is, unless said otherwise.
 	/// </summary>
-	public static long FetchCycles(uint address, long count, bool thumb = true) => Memory.FetchCycles(address, (int)count, thumb);
+	public static long FetchCycles(uint address, long count = 1, bool thumb = true) => Memory.FetchCycles(address, (int)count, thumb);
 
 	/// <summary>The cycles a jump costs: the fetches at the target, whose bit 0 is ignored.</summary>
 	public static long JumpCycles(uint target, bool thumb = true) => Memory.JumpCycles(target & (thumb ? ~1u : ~3u), thumb);

@@ -2,7 +2,9 @@ using System.Runtime.InteropServices;
 using NTRModern;
 using NTRModern.ARM9;
 using Xunit;
+using ARM7Funcs = RecompiledFuncs.ARM7.Funcs;
 using ARM7Memory = NTRModern.ARM7.Memory;
+using ARM9Funcs = RecompiledFuncs.ARM9.Funcs;
 
 namespace Tests;
 
@@ -246,46 +248,44 @@ public class HardwareTests
             BitConverter.GetBytes(4u).CopyTo(image, header + 12);
             BitConverter.GetBytes(word).CopyTo(image, (int)offset);
         }
-        var entries = new List<(Processor, uint)>();
         uint arm9Binary = 0, arm7Binary = 0;
         int vBlanks = 0, frames = 0, lastLine = -1;
-        var lookup = Game.LookupEntry;
-        // These stand for the runtime's entry routines: each runs its processor, taking events as
-        // they come due, and the ARM9 takes VBlank interrupts.
-        Game.LookupEntry = (processor, entry) =>
+        // The entry addresses lead to routines set here through the recompiled code's patch slots,
+        // which the runtime's LookupFunc reaches; so does the ARM9's VBlank handler. Each entry
+        // runs its processor, taking events and interrupts through the runtime as they come due.
+        const uint Handler = 0x02000070;
+        var saved = (ARM9Funcs.Patches.FUN_02000800, ARM9Funcs.Patches.FUN_02000070, ARM7Funcs.Patches.FUN_02380000);
+        ARM9Funcs.Patches.FUN_02000800 = ctx =>
         {
-            entries.Add((processor, entry));
-            return processor == Processor.ARM9
-                ? () =>
-                {
-                    arm9Binary = Memory.Read32(0x02000000);
-                    Memory.Write16(0x04000004, 1 << 3);
-                    Memory.Write32(0x04000210, (uint)Interrupt.VBlank);
-                    Memory.Write32(0x04000208, 1);
-                    while (true)
-                    {
-                        Scheduler.Cycles += 1000;
-                        if (Scheduler.Cycles >= Scheduler.NextEvent)
-                            SystemClock.Synchronize(Processor.ARM9);
-                        if (IO.Interrupts.IsPending)
-                        {
-                            vBlanks++;
-                            Memory.Write32(0x04000214, (uint)Interrupt.VBlank);
-                        }
-                    }
-                }
-                : () =>
-                {
-                    arm7Binary = ARM7Memory.Read32(0x02380000);
-                    SaveMemory.Data[0] = 0x5A;
-                    SaveMemory.IsModified = true;
-                    while (true)
-                    {
-                        NTRModern.ARM7.Scheduler.Cycles += 1000;
-                        if (NTRModern.ARM7.Scheduler.Cycles >= NTRModern.ARM7.Scheduler.NextEvent)
-                            SystemClock.Synchronize(Processor.ARM7);
-                    }
-                };
+            arm9Binary = Memory.Read32(0x02000000);
+            Memory.Write32(CP15.DTCMBase + 0x3FFC, Handler);
+            Memory.Write16(0x04000004, 1 << 3);
+            Memory.Write32(0x04000210, (uint)Interrupt.VBlank);
+            Memory.Write32(0x04000208, 1);
+            ctx.WriteCPSR(ctx.CPSR & ~0x80u, 1);
+            while (true)
+            {
+                Scheduler.Cycles += 1000;
+                if (Scheduler.Cycles >= Scheduler.NextEvent)
+                    LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x02000800);
+            }
+        };
+        ARM9Funcs.Patches.FUN_02000070 = irq =>
+        {
+            vBlanks++;
+            Memory.Write32(0x04000214, (uint)Interrupt.VBlank);
+        };
+        ARM7Funcs.Patches.FUN_02380000 = ctx =>
+        {
+            arm7Binary = ARM7Memory.Read32(0x02380000);
+            SaveMemory.Data[0] = 0x5A;
+            SaveMemory.IsModified = true;
+            while (true)
+            {
+                NTRModern.ARM7.Scheduler.Cycles += 1000;
+                if (NTRModern.ARM7.Scheduler.Cycles >= NTRModern.ARM7.Scheduler.NextEvent)
+                    LibRecomp.ARM7.Recomp.HandleEvents(ctx, 0x02380000);
+            }
         };
         void OnFrame(VideoFrame frame)
         {
@@ -312,11 +312,10 @@ public class HardwareTests
         {
             Video.FrameFinished -= OnFrame;
             Video.SetSpeedMultiplier(1);
-            Game.LookupEntry = lookup;
+            (ARM9Funcs.Patches.FUN_02000800, ARM9Funcs.Patches.FUN_02000070, ARM7Funcs.Patches.FUN_02380000) = saved;
         }
 
         Assert.Empty(errors);
-        Assert.Equal([(Processor.ARM9, 0x02000800u), (Processor.ARM7, 0x02380000u)], entries);
         Assert.Equal((0x11223344u, 0x55667788u), (arm9Binary, arm7Binary));
         Assert.InRange(frames, 3, int.MaxValue);
         Assert.Equal(Video.VisibleLines, lastLine);

@@ -142,7 +142,7 @@ internal sealed class HostSettings
         Sdl3Native.SDL_SCANCODE_E,    // R
         Sdl3Native.SDL_SCANCODE_1,    // Select
         Sdl3Native.SDL_SCANCODE_2,    // Start
-        Sdl3Native.SDL_SCANCODE_F1,   // Recorder
+        Sdl3Native.SDL_SCANCODE_F1,   // OpenMenu
         Sdl3Native.SDL_SCANCODE_F11,  // Fullscreen
         Sdl3Native.SDL_SCANCODE_TAB,  // FastForward
     ];
@@ -151,23 +151,23 @@ internal sealed class HostSettings
     public int[] PadBindings { get; } = new int[15];
 
     /// <summary>
-    /// Any slot not listed, including every index past Start, gives Buttons.NONE.
+    /// Any slot not listed, including every index past Start, gives Buttons.None.
     /// </summary>
     public static Buttons ButtonForSlot(int slot) => (ControlSlot)slot switch
     {
-        ControlSlot.Up => Buttons.UP,
-        ControlSlot.Down => Buttons.DOWN,
-        ControlSlot.Left => Buttons.LEFT,
-        ControlSlot.Right => Buttons.RIGHT,
+        ControlSlot.Up => Buttons.Up,
+        ControlSlot.Down => Buttons.Down,
+        ControlSlot.Left => Buttons.Left,
+        ControlSlot.Right => Buttons.Right,
         ControlSlot.A => Buttons.A,
         ControlSlot.B => Buttons.B,
         ControlSlot.X => Buttons.X,
         ControlSlot.Y => Buttons.Y,
         ControlSlot.L => Buttons.L,
         ControlSlot.R => Buttons.R,
-        ControlSlot.Select => Buttons.SELECT,
-        ControlSlot.Start => Buttons.START,
-        _ => Buttons.NONE
+        ControlSlot.Select => Buttons.Select,
+        ControlSlot.Start => Buttons.Start,
+        _ => Buttons.None
     };
 
     /// <summary>
@@ -407,6 +407,71 @@ internal sealed class HostSettings
 
         }
         return settings;
+    }
+
+    /// <summary>
+    /// The settings as the native UI takes them; FromNative is the reverse.
+    /// </summary>
+    public unsafe UiBridge.Mm3UiSettings ToNative()
+    {
+        var native = new UiBridge.Mm3UiSettings
+        {
+            Language = (int)Language,
+            ScreenLayout = (int)Layout,
+            SwapScreens = SwapScreens ? 1 : 0,
+            WindowScale = Scale,
+            Fullscreen = Fullscreen ? 1 : 0,
+            MarginWidth = MarginWidth,
+            Volume = Volume,
+            Muted = Muted ? 1 : 0,
+            SkipLauncher = SkipLauncher ? 1 : 0,
+            UiScale = UiScale,
+            PipCorner = (int)PipCorner,
+            PipSize = PipSize,
+            PipPreferOutside = PipPreferOutside ? 1 : 0,
+            GraphicsFilter = (int)Filter,
+            FastForwardSpeed = FastForwardSpeed,
+            PauseUnfocused = PauseUnfocused ? 1 : 0,
+            FieldCameraDist = FieldCameraDist,
+            BattleCameraZoom = BattleCameraZoom,
+            BattleHudSplit = BattleHudSplit ? 1 : 0,
+            ShowPerfOverlay = ShowPerfOverlay ? 1 : 0
+        };
+        for (int i = 0; i < UiBridge.ControlCount; i++)
+        {
+            native.KeyBindings[i] = KeyScancodes[i];
+            native.PadBindings[i] = PadBindings[i];
+        }
+        return native;
+    }
+
+    public unsafe void FromNative(UiBridge.Mm3UiSettings native)
+    {
+        Language = (AppLanguage)native.Language;
+        Layout = (ScreenLayoutMode)native.ScreenLayout;
+        SwapScreens = native.SwapScreens != 0;
+        Scale = native.WindowScale;
+        Fullscreen = native.Fullscreen != 0;
+        MarginWidth = native.MarginWidth;
+        Volume = native.Volume;
+        Muted = native.Muted != 0;
+        SkipLauncher = native.SkipLauncher != 0;
+        UiScale = native.UiScale;
+        PipCorner = (NDSRenderer.PipCorner)native.PipCorner;
+        PipSize = native.PipSize;
+        PipPreferOutside = native.PipPreferOutside != 0;
+        Filter = (NDSRenderer.GraphicsFilter)native.GraphicsFilter;
+        FastForwardSpeed = native.FastForwardSpeed;
+        PauseUnfocused = native.PauseUnfocused != 0;
+        FieldCameraDist = native.FieldCameraDist;
+        BattleCameraZoom = native.BattleCameraZoom;
+        BattleHudSplit = native.BattleHudSplit != 0;
+        ShowPerfOverlay = native.ShowPerfOverlay != 0;
+        for (int i = 0; i < UiBridge.ControlCount; i++)
+        {
+            KeyScancodes[i] = native.KeyBindings[i];
+            PadBindings[i] = native.PadBindings[i];
+        }
     }
 
     /// <summary>

@@ -18,17 +18,18 @@ internal static class Program {
     private static readonly int[] DefaultCaptureMilestones =
         [150, 390, 600, 860, 1000, 1150, 1400, 1650];
 
-    public static void Main(string[] args) {
+    public static unsafe void Main(string[] args) {
         // When the first argument is a positive integer it becomes autoEndFrames, and any non-zero
         // value disables the main-loop auto-press.
         bool autoPress = args.Any(a => a.Equals("--autopress", StringComparison.OrdinalIgnoreCase));
         bool autoNewGame = args.Any(a => a.Equals("--autonewgame", StringComparison.OrdinalIgnoreCase));
+        bool autoStart = args.Any(a => a.Equals("--autostart", StringComparison.OrdinalIgnoreCase));
         int autoEndFrames = args.Length > 0 &&
                          int.TryParse(args[0], out int n) && n > 0 ? n : 0;
 
         _dataFolder = Path.Combine(AppContext.BaseDirectory, "mm3-data");
         _settingsPath = Path.Combine(_dataFolder, "settings.cfg");
-        _settings = HostSettings.LoadOrDefault(_settingsPath);
+        _settings = HostSettings.Load(_settingsPath);
 
         // Menu and in-game button actions are marshalled here so SDL, surface
         // destruction, shell, and emulation operations stay on one thread and
@@ -36,17 +37,22 @@ internal static class Program {
 
         if (!InitSdlWindow())
             return;
+        var uiSettings = _settings.ToNative();
+        if (!UiBridge.mm3_ui_init(_sdlWindow, &uiSettings, &OnUiAction))
+            Console.Error.WriteLine("UI: mm3_ui_init failed.");
         SyncAndApplyDisplay(resizeWindow: true);
 
         _renderer = new FrameRenderer(
             GetSdlVulkanExtensions(),
             CreateVulkanSurface,
             _width, _height,
-            getMargins: null, getInsets: null);
+            getMargins: null, getInsets: null,
+            hooks: new UiBridge.VulkanRenderHooks());
         TryLoadBattleBackdrop();
         _renderer.SetDisplayOptions(GetEffectiveSizing(), GetViewOptions());
 
         var errorSignal = new ManualResetEventSlim(false);
+        string? gameError = null;
         var margins = new FrameMargins();
 
         // prior-frame state for the on-change debug line
@@ -62,9 +68,9 @@ internal static class Program {
         // index the same register block in frame.Lines.
         int engineBWordOffset = 6720;
 
-        // Runs once per emulated frame on the thread that raises FrameReady. Everything this
+        // Runs once per emulated frame on the thread that raises FrameFinished. Everything this
         // callback does, including the pause wait at the end, delays the next frame.
-        Video.FrameReady += frame => {
+        Video.FrameFinished += frame => {
             long frameStart = Stopwatch.GetTimestamp();
             long prevTs = Interlocked.Exchange(ref s_prevFrameTs, frameStart);
             // The first frame has no previous timestamp, so 16.67 ms is assumed for it.
@@ -176,7 +182,11 @@ internal static class Program {
             return;
         }
 
-        StartEmulation();
+        // Without SkipLauncher or --autostart the prelaunch screen opens, and LaunchGame starts.
+        if (_settings.SkipLauncher || autoStart)
+            StartEmulation();
+        else
+            UiBridge.mm3_ui_open_prelaunch();
 
         SyncAndApplyDisplay(resizeWindow: false);
 
@@ -186,10 +196,23 @@ internal static class Program {
         double accumulator = 0.0;
         double fixedStep = 1000.0 / 60.0;
         long autoPressStartFrame = 0;
+        string captureDir = Path.Combine(AppContext.BaseDirectory, "captures");
+        int nextMilestone = 0;
 
         while (_running) {
             PumpSdlEvents();
             PollSdlInputs();
+            while (s_actionQueue.TryDequeue(out var queued)) {
+                if (queued.action == Mm3Action.LaunchGame)
+                    StartEmulation();
+                else
+                    HandleAction(queued.action, queued.arg, queued.path);
+            }
+            // A game error ends the run once it has been shown.
+            if (errorSignal.IsSet) {
+                MessageBox.Error(Title, gameError ?? "The game stopped.");
+                break;
+            }
             // Elapsed time is capped at 100 ms, so after a stall at most 6 frames are pumped to
             // catch up.
             double dt = Math.Min(sw.Elapsed.TotalMilliseconds, 100.0);
@@ -212,6 +235,7 @@ internal static class Program {
                 }
             }
 
+            SendTelemetry();
             UiBridge.mm3_ui_draw();
 
             var (wx, wy) = Sdl3Native.GetDrawableSize(_sdlWindow);
@@ -266,6 +290,24 @@ internal static class Program {
             {
                 Thread.Yield();
             }
+
+            // With autoEndFrames N, each milestone below N is captured once it is reached, and
+            // frame N is captured last before the run ends.
+            if (autoEndFrames > 0) {
+                long frame = Interlocked.Read(ref s_frames);
+                if (nextMilestone < DefaultCaptureMilestones.Length &&
+                    DefaultCaptureMilestones[nextMilestone] < autoEndFrames &&
+                    frame >= DefaultCaptureMilestones[nextMilestone]) {
+                    nextMilestone++;
+                    Directory.CreateDirectory(captureDir);
+                    CaptureAndSaveFrame(captureDir, frame);
+                }
+                if (frame >= autoEndFrames) {
+                    Directory.CreateDirectory(captureDir);
+                    CaptureAndSaveFrame(captureDir, frame, isFinal: true);
+                    _running = false;
+                }
+            }
         }
 
         CleanupAll();
@@ -286,10 +328,14 @@ internal static class Program {
                 : Model.DSLite;
             bool started = Game.Start(GameId, model, userSettings, msg => {
                 Console.Error.WriteLine("GAME ERROR: " + msg);
+                gameError = msg;
                 errorSignal.Set();
             });
-            if (started)
+            if (started) {
                 _emulationStarted = true;
+                _audioOut = new SdlAudioOut(Sound.SampleRate);
+                Sound.SamplesReady += OnSamplesReady;
+            }
             return started;
         }
     }
@@ -308,23 +354,28 @@ internal static class Program {
     /// If a ROM is already valid, this only records its path when none is known yet. Otherwise the
     /// found ROM must pass SelectROM, and _activeRomPath is set only after it does.
     /// </summary>
-    private static bool EnsureRomStored(string? romOverride) {
+    internal static bool EnsureRomStored(string? romOverride) {
         if (Game.IsROMValid(GameId)) {
             _activeRomPath ??= FindRomPath(romOverride, _dataFolder);
             return true;
         }
         string? romPath = FindRomPath(romOverride, _dataFolder);
-        return romPath != null && Game.SelectROM(romPath, GameId) == ROMValidationError.None
+        return romPath != null && Game.SelectROM(romPath, GameId, RomSha1) == ROMValidationError.None
             && (_activeRomPath = romPath) != null;
     }
 
     /// <summary>
-    /// Audio is unsubscribed before its stream is destroyed, so no late sample write reaches a
-    /// disposed stream. The UI shuts down before the window is destroyed. Zeroing _sdlWindow makes
-    /// a second call skip the SDL teardown.
+    /// _running is cleared first, so a frame held in the pause wait lets go, and then the game is
+    /// stopped, which writes its save memory back, so no frame reaches a disposed renderer. Audio
+    /// is unsubscribed before its stream is destroyed, so no late sample write reaches a disposed
+    /// stream. The UI shuts down before the window is destroyed. Zeroing _sdlWindow makes a second
+    /// call skip the SDL teardown.
     /// </summary>
     private static void CleanupAll()
     {
+        _running = false;
+        if (_emulationStarted)
+            Game.Quit();
         Sound.SamplesReady -= OnSamplesReady;
         _audioOut?.Dispose();
         _renderer?.Dispose();
@@ -337,7 +388,7 @@ internal static class Program {
         }
     }
 
-    private static void InstallCleanPatches() {
+    internal static void InstallCleanPatches() {
         RecompiledFuncs.ARM9.Funcs.Patches.FUN_020036F8 = ctx => {
             LibRecomp.ARM9.Recomp.SaveContext(ctx, RecompiledFuncs.ARM9.Funcs.Original.FUN_020036F8);
         };
@@ -794,7 +845,7 @@ internal static class Program {
     /// word 6720. The margins stay empty unless display mode bits 16 and 17 equal 1 and bit 8 is
     /// set. Only layers 1 to 3 that are enabled and tiled in the current mode are used.
     /// </summary>
-    private static void PopulateWidescreenBackgroundMargins(VideoFrame frame, FrameMargins margins) {
+    internal static void PopulateWidescreenBackgroundMargins(VideoFrame frame, FrameMargins margins) {
         var displayControls = frame.Lines.AsSpan(6720, 33);
         uint dispCntA = displayControls[0];
         if ((dispCntA & 0x30000) != 0x10000)
@@ -897,7 +948,7 @@ internal static class Program {
     /// Writes an 8-bit RGBA PNG with filter type 0 on every row. rgba must hold at least
     /// width*height*4 bytes.
     /// </summary>
-    private static void WritePngRgba(string path, int width, int height, byte[] rgba) {
+    internal static void WritePngRgba(string path, int width, int height, byte[] rgba) {
         using var fs = File.Create(path);
         ReadOnlySpan<byte> signature = [137, 80, 78, 71, 13, 10, 26, 10];
         fs.Write(signature);
@@ -966,7 +1017,7 @@ internal static class Program {
 
         int logicalWidth = (_settings.Layout == ScreenLayoutMode.Horizontal
             ? sourceWidth * 2 : sourceWidth) * scale;
-        int logicalHeight = (_settings.Layout == ScreenLayoutMode.Vertical
+        int logicalHeight = (_settings.Layout == ScreenLayoutMode.Stacked
             ? NdsHeight : NdsHeight / 2) * scale;
 
         int targetWidth = Math.Max(logicalWidth, 1024);
@@ -1102,7 +1153,7 @@ internal static class Program {
     /// Accepts only 8-bit, non-interlaced RGB or RGBA PNGs and returns tightly packed RGBA rows.
     /// Chunk CRCs are not checked. Any exception, including truncated image data, returns false.
     /// </summary>
-    private static bool TryDecodePngRgba(string path, out int width, out int height, out byte[] rgba) {
+    internal static bool TryDecodePngRgba(string path, out int width, out int height, out byte[] rgba) {
         static byte Paeth(byte left, byte up, byte upLeft) {
             int estimate = left + up - upLeft;
             int distanceLeft = Math.Abs(estimate - left);
@@ -1254,6 +1305,141 @@ internal static class Program {
         s_actionQueue.Enqueue(((Mm3Action)action, arg, path));
     }
 
+    /// <summary>
+    /// Carries out one queued action on the main loop's thread. LaunchGame is the loop's own, as
+    /// starting needs its error signal. Arg 0 opens a file dialog, whose callback queues the same
+    /// action again with arg 1 and the chosen path.
+    /// </summary>
+    internal static unsafe void HandleAction(Mm3Action action, int arg, string? path) {
+        switch (action) {
+            case Mm3Action.ResumeGame:
+                _paused = false;
+                break;
+            case Mm3Action.PauseGame:
+                _paused = true;
+                break;
+            case Mm3Action.ResetGame:
+                RestartProcess(autoStart: true);
+                break;
+            case Mm3Action.Quit:
+                _running = false;
+                break;
+            case Mm3Action.SettingsChanged: {
+                // The window is resized only when a setting that sizes it changed.
+                var (scale, layout, marginWidth) = (_settings.Scale, _settings.Layout, _settings.MarginWidth);
+                var native = new UiBridge.Mm3UiSettings();
+                UiBridge.mm3_ui_get_settings(&native);
+                _settings.FromNative(native);
+                SyncAndApplyDisplay(resizeWindow: scale != _settings.Scale || layout != _settings.Layout ||
+                    marginWidth != _settings.MarginWidth);
+                break;
+            }
+            case Mm3Action.SelectRom when arg == 0: {
+                nint userdata = AllocFilter("Nintendo DS ROM"u8, "nds"u8, out var filter);
+                Sdl3Native.SDL_ShowOpenFileDialog(&OnRomDialogCallback, userdata, _sdlWindow, filter, 1, _dataFolder, false);
+                break;
+            }
+            case Mm3Action.SelectRom when arg == 1 && path != null:
+                _settings.CustomRomPath = path;
+                _settings.Save(_settingsPath);
+                EnsureRomStored(path);
+                break;
+            case Mm3Action.ImportSave when arg == 0: {
+                nint userdata = AllocFilter("Save file"u8, "sav"u8, out var filter);
+                Sdl3Native.SDL_ShowOpenFileDialog(&OnImportSaveDialogCallback, userdata, _sdlWindow, filter, 1, _dataFolder, false);
+                break;
+            }
+            case Mm3Action.ImportSave when arg == 1 && path != null:
+                SaveMemory.Load(File.ReadAllBytes(path));
+                Directory.CreateDirectory(Path.GetDirectoryName(SaveFilePath)!);
+                File.Copy(path, SaveFilePath, overwrite: true);
+                break;
+            case Mm3Action.ExportSave when arg == 0: {
+                nint userdata = AllocFilter("Save file"u8, "sav"u8, out var filter);
+                Sdl3Native.SDL_ShowSaveFileDialog(&OnExportSaveDialogCallback, userdata, _sdlWindow, filter, 1, _dataFolder);
+                break;
+            }
+            case Mm3Action.ExportSave when arg == 1 && path != null:
+                File.WriteAllBytes(path, SaveMemory.Data.ToArray());
+                break;
+            case Mm3Action.SaveBattery:
+                Directory.CreateDirectory(Path.GetDirectoryName(SaveFilePath)!);
+                File.WriteAllBytes(SaveFilePath, SaveMemory.Data.ToArray());
+                break;
+            case Mm3Action.StepFrame:
+                Interlocked.Increment(ref _stepRequests);
+                break;
+            case Mm3Action.ForceBrightClear:
+                Engine2D.A.MasterBrightness = 0;
+                Engine2D.B.MasterBrightness = 0;
+                break;
+            case Mm3Action.ToggleFullscreen:
+                _settings.Fullscreen = !_settings.Fullscreen;
+                SyncAndApplyDisplay(resizeWindow: false);
+                break;
+            case Mm3Action.CycleLayout:
+                _settings.Layout = Next(_settings.Layout);
+                SyncAndApplyDisplay(resizeWindow: true);
+                break;
+            case Mm3Action.ToggleSwap:
+                _settings.SwapScreens = !_settings.SwapScreens;
+                SyncAndApplyDisplay(resizeWindow: false);
+                break;
+            case Mm3Action.CycleFilter:
+                _settings.Filter = Next(_settings.Filter);
+                SyncAndApplyDisplay(resizeWindow: false);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// The member after value in declaration order, wrapping from the last to the first.
+    /// </summary>
+    private static T Next<T>(T value) where T : struct, Enum {
+        T[] values = Enum.GetValues<T>();
+        return values[(Array.IndexOf(values, value) + 1) % values.Length];
+    }
+
+    /// <summary>
+    /// The game's save file in the saves folder, beside the firmware file StartEmulation looks for.
+    /// </summary>
+    private static string SaveFilePath => Path.Combine(_dataFolder, "saves", GameId + ".sav");
+
+    /// <summary>
+    /// Sent once per main loop pass. Frame rate and speed come from the last frame time, where
+    /// 100% is 60 frames a second.
+    /// </summary>
+    private static unsafe void SendTelemetry() {
+        double frameMs = s_lastFrameMs;
+        var telemetry = new UiBridge.Mm3DebugTelemetry {
+            Fps = frameMs > 0 ? (float)(1000.0 / frameMs) : 0f,
+            CpuSpeedPct = frameMs > 0 ? (float)(100.0 * (1000.0 / 60.0) / frameMs) : 0f,
+            FrameMs = (float)frameMs,
+            MaxFrameMs = (float)s_maxFrameMs,
+            Arm9Pc = LibRecomp.ARM9.Recomp.LastPC,
+            Arm7Pc = LibRecomp.ARM7.Recomp.LastPC,
+            DispA = s_lastDispA,
+            DispB = s_lastDispB,
+            BrightA = (ushort)s_lastBrightA,
+            BrightB = (ushort)s_lastBrightB,
+            BldCntA = (ushort)s_lastBldA,
+            BldCntB = (ushort)s_lastBldB,
+            Disp3dCnt = s_lastDisp3d,
+            VramNz = s_lastVramNz,
+            PalNz = s_lastPalNz,
+            OamNz = s_lastOamNz,
+            FrameCount = (ulong)Interlocked.Read(ref s_frames),
+            Paused = _paused ? 1 : 0,
+            GameRunning = _emulationStarted ? 1 : 0,
+            RomReady = _activeRomPath != null ? 1 : 0,
+            FastForwarding = _fastForwarding ? 1 : 0,
+        };
+        // A long name is cut, leaving the last byte as the terminating zero.
+        System.Text.Unicode.Utf8.FromUtf16(Path.GetFileName(_activeRomPath) ?? "",
+            new Span<byte>(telemetry.RomLabel, 259), out _, out _);
+        UiBridge.mm3_ui_update(&telemetry);
+    }
+
     private sealed class DialogAlloc {
         private readonly unsafe byte* name;
         private readonly unsafe byte* pat;
@@ -1334,6 +1520,10 @@ internal static class Program {
         if (!string.IsNullOrEmpty(processPath))
         {
             var psi = new ProcessStartInfo(processPath) { UseShellExecute = false };
+            // Started through the dotnet host, the process path is dotnet's, which needs the
+            // program's own assembly first.
+            if (Path.GetFileNameWithoutExtension(processPath) == "dotnet")
+                psi.ArgumentList.Add(typeof(Program).Assembly.Location);
             if (autoStart) psi.ArgumentList.Add("--autostart");
             Process.Start(psi);
         }
@@ -1355,7 +1545,7 @@ internal static class Program {
 
     /// <summary>
     /// 128 bytes holds one SDL3 SDL_Event. The fields are read at fixed offsets: button at 24 and
-    /// x, y at 28 and 32 for button events, and x, y at 24 and 28 for motion. A quit event returns
+    /// x, y at 28 and 32 for button events, and x, y at 28 and 32 for motion. A quit event returns
     /// at once and leaves any later events queued.
     /// </summary>
     private static unsafe void PumpSdlEvents() {
@@ -1372,6 +1562,8 @@ internal static class Program {
                     _windowFocused = false;
                 } else if (type == Sdl3Native.SDL_EVENT_WINDOW_FOCUS_GAINED) {
                     _windowFocused = true;
+                } else if (type == Sdl3Native.SDL_EVENT_WINDOW_PIXEL_SIZE_CHANGED) {
+                    Sdl3Native.SDL_GetWindowSizeInPixels(_sdlWindow, out _width, out _height);
                 }
 
                 // Always pass to MM3 UI first
@@ -1395,8 +1587,8 @@ internal static class Program {
                     }
                 } else if (type == Sdl3Native.SDL_EVENT_MOUSE_MOTION) {
                     if (_mouseDown) {
-                        float x = *(float*)(ptr + 24);
-                        float y = *(float*)(ptr + 28);
+                        float x = *(float*)(ptr + 28);
+                        float y = *(float*)(ptr + 32);
                         HandleTouchAtWindowPoint(x, y);
                     }
                 } else if (type == Sdl3Native.SDL_EVENT_MOUSE_BUTTON_UP) {
@@ -1411,8 +1603,8 @@ internal static class Program {
 
     /// <summary>
     /// Function keys act only on the frame they go down, and are ignored while the menu is open.
-    /// Key slots 0 to 11 are console buttons, 13 is fullscreen and 14 is fast-forward. A scancode
-    /// of 0 or one outside the state array means the slot is unbound.
+    /// Key slots 0 to 11 are console buttons, 12 opens the menu, 13 is fullscreen and 14 is
+    /// fast-forward. A scancode of 0 or one outside the state array means the slot is unbound.
     /// </summary>
     private static unsafe void PollSdlInputs() {
         byte* state = Sdl3Native.SDL_GetKeyboardState(out int numKeys);
@@ -1426,15 +1618,15 @@ internal static class Program {
         _prevFullscreenKey = fsDown;
 
         bool menuOpen = UiBridge.mm3_ui_is_menu_open();
-        bool f2Down = (int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F2 < numKeys && state[(int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F2] != 0;
+        bool f2Down = (int)Sdl3Native.SDL_SCANCODE_F2 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F2] != 0;
         if (f2Down && !_prevF2Key && !menuOpen)
             s_actionQueue.Enqueue((Mm3Action.CycleLayout, 0, null));
         _prevF2Key = f2Down;
-        bool f3Down = (int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F3 < numKeys && state[(int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F3] != 0;
+        bool f3Down = (int)Sdl3Native.SDL_SCANCODE_F3 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F3] != 0;
         if (f3Down && !_prevF3Key && !menuOpen)
             s_actionQueue.Enqueue((Mm3Action.ToggleSwap, 0, null));
         _prevF3Key = f3Down;
-        bool f4Down = (int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F4 < numKeys && state[(int)Sdl3Native.SDL_Scancode.SDL_SCANCODE_F4] != 0;
+        bool f4Down = (int)Sdl3Native.SDL_SCANCODE_F4 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F4] != 0;
         if (f4Down && !_prevF4Key && !menuOpen)
         {
             s_actionQueue.Enqueue((Mm3Action.CycleFilter, 0, null));
@@ -1452,6 +1644,8 @@ internal static class Program {
 
         int ffSc = _settings.KeyScancodes[14];
         bool ffDown = ffSc > 0 && ffSc < numKeys && state[ffSc] != 0;
+        int menuSc = _settings.KeyScancodes[12];
+        bool menuDown = menuSc > 0 && menuSc < numKeys && state[menuSc] != 0;
 
         Buttons pressed = Buttons.None;
         for (int i = 0; i < 12; i++) {
@@ -1501,6 +1695,19 @@ internal static class Program {
             if (ly < -16384) pressed |= Buttons.Up;
             if (ly > 16384) pressed |= Buttons.Down;
 
+            int menuBind = _settings.PadBindings[12];
+            if (menuBind != 0) {
+                int type = (menuBind >> 16) & 0xFF;
+                bool positive = ((menuBind >> 8) & 0xFF) != 0;
+                int code = menuBind & 0xFF;
+                if (type == 1) {
+                    if (Sdl3Native.SDL_GetGamepadButton(_activeGamepad, code)) menuDown = true;
+                } else if (type == 2) {
+                    short val = Sdl3Native.SDL_GetGamepadAxis(_activeGamepad, code);
+                    if ((positive && val >= 16384) || (!positive && val <= -16384)) menuDown = true;
+                }
+            }
+
             int ffBind = _settings.PadBindings[14];
             if (ffBind != 0) {
                 int type = (ffBind >> 16) & 0xFF;
@@ -1514,6 +1721,12 @@ internal static class Program {
                 }
             }
         }
+
+        // The menu key acts on the pass it goes down, and the main loop pauses while the menu is
+        // open.
+        if (menuDown && !_prevMenuKey)
+            UiBridge.mm3_ui_open_menu_bar();
+        _prevMenuKey = menuDown;
 
         _fastForwarding = ffDown;
         Video.SetSpeedMultiplier(_fastForwarding ? _settings.GetFastForwardMultiplier() : 1.0f);
@@ -1664,6 +1877,18 @@ internal static class Program {
         }
     }
 
+    /// <summary>
+    /// The host's own error box: the message goes to standard error first, then into SDL's modal
+    /// box, which returns once it is closed.
+    /// </summary>
+    private static class MessageBox {
+        public static void Error(string title, string message) {
+            Console.Error.WriteLine($"{title}: {message}");
+            if (!Sdl3Native.SDL_ShowSimpleMessageBox(Sdl3Native.SDL_MESSAGEBOX_ERROR, title, message, _sdlWindow))
+                Console.Error.WriteLine("SDL_ShowSimpleMessageBox failed: " + Sdl3Native.GetErrorString());
+        }
+    }
+
     private static nint _sdlWindow = 0;
     /// <summary>
     /// Drawable size in pixels, used to map mouse positions to the frame.
@@ -1681,9 +1906,9 @@ internal static class Program {
     private static string? _activeRomPath = null;
     private static bool _isFullscreen = false;
     private static bool _hasAppliedFirstScale = false;
-    private static HostSettings _settings = new();
-    private static string _settingsPath = "";
-    private static string _dataFolder = "";
+    internal static HostSettings _settings = new();
+    internal static string _settingsPath = "";
+    internal static string _dataFolder = "";
     private static bool _windowFocused = true;
     private static nint _activeGamepad = 0;
 
@@ -1691,6 +1916,7 @@ internal static class Program {
     private static bool _prevF2Key = false;
     private static bool _prevF3Key = false;
     private static bool _prevF4Key = false;
+    private static bool _prevMenuKey = false;
     private static bool _fastForwarding = false;
 
     /// <summary>

@@ -26,15 +26,25 @@ internal static unsafe partial class Sdl3Native
     /// fills.
     /// </summary>
     public const uint SDL_EVENT_QUIT = 0x100;
-    public const uint SDL_EVENT_WINDOW_FOCUS_GAINED = 0x20C;
-    public const uint SDL_EVENT_WINDOW_FOCUS_LOST = 0x20D;
-    public const uint SDL_EVENT_WINDOW_PIXEL_SIZE_CHANGED = 0x206;
+    public const uint SDL_EVENT_WINDOW_FOCUS_GAINED = 0x20E;
+    public const uint SDL_EVENT_WINDOW_FOCUS_LOST = 0x20F;
+    public const uint SDL_EVENT_WINDOW_PIXEL_SIZE_CHANGED = 0x207;
     public const uint SDL_EVENT_KEY_DOWN = 0x300;
     public const uint SDL_EVENT_KEY_UP = 0x301;
     public const uint SDL_EVENT_MOUSE_MOTION = 0x400;
     public const uint SDL_EVENT_MOUSE_BUTTON_DOWN = 0x401;
     public const uint SDL_EVENT_MOUSE_BUTTON_UP = 0x402;
     public const uint SDL_EVENT_DROP_FILE = 0x1000;
+
+    public const byte SDL_BUTTON_LEFT = 1;
+
+    public enum SDL_GamepadAxis
+    {
+        SDL_GAMEPAD_AXIS_LEFTX = 0,
+        SDL_GAMEPAD_AXIS_LEFTY = 1
+    }
+
+    public const uint SDL_MESSAGEBOX_ERROR = 0x10;
 
     public const uint SDL_AUDIO_S16 = 0x8010;
     public const uint SDL_AUDIO_DEVICE_DEFAULT_PLAYBACK = 0xFFFFFFFF;
@@ -141,6 +151,15 @@ internal static unsafe partial class Sdl3Native
     [LibraryImport("SDL3")]
     [return: MarshalAs(UnmanagedType.I1)]
     public static partial bool SDL_GetWindowSize(nint window, out int w, out int h);
+
+    /// <summary>
+    /// The drawable size in pixels, as SDL_GetWindowSizeInPixels gives it.
+    /// </summary>
+    public static (int width, int height) GetDrawableSize(nint window)
+    {
+        SDL_GetWindowSizeInPixels(window, out int w, out int h);
+        return (w, h);
+    }
 
     /// <summary>
     /// The returned array belongs to SDL and is not released with SDL_free.
@@ -259,6 +278,13 @@ internal static unsafe partial class Sdl3Native
         SDL_DialogFileFilter* filters,
         int nfilters,
         string? defaultLocation);
+
+    /// <summary>
+    /// Blocks until the box is closed. A zero window gives a box with no parent.
+    /// </summary>
+    [LibraryImport("SDL3", StringMarshalling = StringMarshalling.Utf8)]
+    [return: MarshalAs(UnmanagedType.I1)]
+    public static partial bool SDL_ShowSimpleMessageBox(uint flags, string title, string message, nint window);
 
     /// <summary>
     /// Falls back to fixed text only when SDL hands back a null pointer.

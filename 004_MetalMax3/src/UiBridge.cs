@@ -126,6 +126,15 @@ internal static class UiBridge
     [DllImport("mm3_ui", CallingConvention = CallingConvention.Cdecl)]
     public static extern void mm3_ui_open_menu_bar();
 
+    [DllImport("mm3_ui", CallingConvention = CallingConvention.Cdecl)]
+    public static extern void mm3_ui_draw();
+
+    /// <summary>
+    /// width and height are the drawable size in pixels.
+    /// </summary>
+    [DllImport("mm3_ui", CallingConvention = CallingConvention.Cdecl)]
+    public static extern void mm3_ui_render(nint sdlWindow, uint width, uint height);
+
     // ----- Vulkan frontend bridge -----
 
     [DllImport("mm3_ui", EntryPoint = "mm3_ui_vk_init", CallingConvention = CallingConvention.Cdecl)]

@@ -51,14 +51,7 @@ public static partial class Funcs
             // R6 keeps the object pointer, because R0 is overwritten by every call.
             ctx.R6 = ctx.R0;
             // The four sub-parts sit at +16, +28, +40 and +52 from the object, 12 bytes apart.
-            {
-                uint addLeft = ctx.R0, addRight = 16, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 16);
             Scheduler.Cycles += CPUTiming.JumpCycles(34285044, true);
             // The return address is the call site plus 1, so bit 0 marks a return into Thumb code.
             ctx.R14 = 33793935;
@@ -69,14 +62,7 @@ public static partial class Funcs
         L_L0:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793920, 4, true);
             ctx.R0 = ctx.R6;
-            {
-                uint addLeft = ctx.R0, addRight = 28, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 28);
             Scheduler.Cycles += CPUTiming.JumpCycles(34285044, true);
             ctx.R14 = 33793943;
             Recomp.PushActiveCall(33793942);
@@ -86,14 +72,7 @@ public static partial class Funcs
         L_L1:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793920, 4, true);
             ctx.R0 = ctx.R6;
-            {
-                uint addLeft = ctx.R0, addRight = 40, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 40);
             Scheduler.Cycles += CPUTiming.JumpCycles(34285044, true);
             ctx.R14 = 33793951;
             Recomp.PushActiveCall(33793950);
@@ -103,14 +82,7 @@ public static partial class Funcs
         L_L2:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793920, 1, true) + CPUTiming.FetchCycles(33793952, 3, true);
             ctx.R0 = ctx.R6;
-            {
-                uint addLeft = ctx.R0, addRight = 52, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 52);
             Scheduler.Cycles += CPUTiming.JumpCycles(34285044, true);
             ctx.R14 = 33793959;
             Recomp.PushActiveCall(33793958);
@@ -120,14 +92,7 @@ public static partial class Funcs
         L_L3:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793952, 3, true);
             ctx.R0 = ctx.R6;
-            {
-                uint addLeft = ctx.R0, addRight = 0, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 0);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713668, true);
             ctx.R14 = 33793965;
             Recomp.PushActiveCall(33793964);
@@ -153,14 +118,7 @@ public static partial class Funcs
             // R5 starts at the object itself, and its sub-parts are processed in reverse order:
             // +52, +40, +28, then +16.
             ctx.R0 = ctx.R5;
-            {
-                uint addLeft = ctx.R0, addRight = 52, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 52);
             Scheduler.Cycles += CPUTiming.JumpCycles(34284896, true);
             ctx.R14 = 33793981;
             Recomp.PushActiveCall(33793980);
@@ -170,14 +128,7 @@ public static partial class Funcs
         L_L6:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793952, 2, true) + CPUTiming.FetchCycles(33793984, 2, true);
             ctx.R0 = ctx.R5;
-            {
-                uint addLeft = ctx.R0, addRight = 40, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 40);
             Scheduler.Cycles += CPUTiming.JumpCycles(34284896, true);
             ctx.R14 = 33793989;
             Recomp.PushActiveCall(33793988);
@@ -187,14 +138,7 @@ public static partial class Funcs
         L_L7:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793984, 4, true);
             ctx.R0 = ctx.R5;
-            {
-                uint addLeft = ctx.R0, addRight = 28, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 28);
             Scheduler.Cycles += CPUTiming.JumpCycles(34284896, true);
             ctx.R14 = 33793997;
             Recomp.PushActiveCall(33793996);
@@ -204,14 +148,7 @@ public static partial class Funcs
         L_L8:
             Scheduler.Cycles += CPUTiming.FetchCycles(33793984, 4, true);
             ctx.R0 = ctx.R5;
-            {
-                uint addLeft = ctx.R0, addRight = 16, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R0, 16);
             Scheduler.Cycles += CPUTiming.JumpCycles(34284896, true);
             ctx.R14 = 33794005;
             Recomp.PushActiveCall(33794004);
@@ -222,7 +159,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(33793984, 2, true);
             // This moves on to the next entry; with a stride of 64, for example, R5 goes from the
             // object to object+64.
-            ctx.R5 = ctx.R5 + ctx.R7;
+            ctx.R5 = ctx.ADD_32(ctx.R5, ctx.R7);
             // Plain subtraction is enough here because Z is set from R4 directly at the loop test.
             ctx.R4 = ctx.R4 - 1;
         L_L10:
@@ -235,14 +172,7 @@ public static partial class Funcs
                 goto L_L5;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33793984, 2, true) + CPUTiming.FetchCycles(33794016, 1, true);
-            {
-                uint addLeft = ctx.R6, addRight = 0, addSum = addLeft + addRight;
-                ctx.N = (int)addSum < 0;
-                ctx.Z = addSum == 0;
-                ctx.C = addSum < addLeft;
-                ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                ctx.R0 = addSum;
-            }
+            ctx.R0 = ctx.ADDS_32(ctx.R6, 0);
             Scheduler.Cycles += CPUTiming.JumpCycles(33713384, true);
             ctx.R14 = 33794019;
             Recomp.PushActiveCall(33794018);

@@ -64,14 +64,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R1 = LibRecomp.ARM9.Loads.Halfword((uint)ctx.R1);
                     // R0 + 0xB8 replaces the base in R0, so later steps only use the word loaded
                     // from there.
-                    {
-                        uint addLeft = (uint)(ctx.R0), addRight = unchecked((uint)0xB8), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R0 = addSum;
-                    }
+                    ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R0), unchecked((uint)0xB8), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     ctx.R0 = LibRecomp.ARM9.Loads.Word((uint)ctx.R0);
                     ctx.R1 = ctx.R1 << 30;
                     // This extracts bit 1 of the halfword. For example, 0x0003 shifted left by 30
@@ -141,14 +134,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)(ctx.R13 - 8U), 2, true);
                     ctx.R13 = ctx.R13 - 8U;
                     // Adding 0 copies R0 into R4, sets N and Z from it, and clears C and V.
-                    {
-                        uint addLeft = (uint)(ctx.R0), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R4 = addSum;
-                    }
+                    ctx.R4 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R0), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202C4E8U, true);
                     // The return address is 0x0206EF64 with bit 0 set for Thumb. PushActiveCall
                     // and the resume check use the even address.
@@ -168,14 +154,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF60U, 3, true);
                     // R0 is reloaded from R4, so the second callee gets the value this routine
                     // received.
-                    {
-                        uint addLeft = (uint)(ctx.R4), addRight = unchecked((uint)0x0), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R0 = addSum;
-                    }
+                    ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0x0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799CU, true);
                     ctx.R14 = 0x0206EF6BU;
                     LibRecomp.ARM9.Recomp.PushActiveCall(0x0206EF6AU);
@@ -187,14 +166,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF60U, 2, true);
-                {
-                    uint addLeft = (uint)(ctx.R4), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                    ctx.N = (int)addSum < 0;
-                    ctx.Z = addSum == 0;
-                    ctx.C = addSum < addLeft;
-                    ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                    ctx.R0 = addSum;
-                }
+                ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                 {
                     uint _pc_0206EF70 = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF70);
@@ -236,14 +208,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 - 8U + 4U), (uint)(ctx.R14));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)(ctx.R13 - 8U), 2, true);
                     ctx.R13 = ctx.R13 - 8U;
-                    {
-                        uint addLeft = (uint)(ctx.R0), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R4 = addSum;
-                    }
+                    ctx.R4 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R0), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05CU, true);
                     ctx.R14 = 0x0206EF79U;
                     LibRecomp.ARM9.Recomp.PushActiveCall(0x0206EF78U);
@@ -255,14 +220,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF60U, 2, true);
-                {
-                    uint addLeft = (uint)(ctx.R4), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                    ctx.N = (int)addSum < 0;
-                    ctx.Z = addSum == 0;
-                    ctx.C = addSum < addLeft;
-                    ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                    ctx.R0 = addSum;
-                }
+                ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                 {
                     uint _pc_0206EF7C = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF7C);
@@ -310,14 +268,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Memory.Write32((uint)(ctx.R13 - 8U + 4U), (uint)(ctx.R14));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving((uint)(ctx.R13 - 8U), 2, true);
                     ctx.R13 = ctx.R13 - 8U;
-                    {
-                        uint addLeft = (uint)(ctx.R0), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R4 = addSum;
-                    }
+                    ctx.R4 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R0), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0202B05CU, true);
                     ctx.R14 = 0x0206EF85U;
                     LibRecomp.ARM9.Recomp.PushActiveCall(0x0206EF84U);
@@ -331,14 +282,7 @@ namespace RecompiledFuncs.ARM9
                 if (_resume_stage < 2)
                 {
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF80U, 3, true);
-                    {
-                        uint addLeft = (uint)(ctx.R4), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                        ctx.N = (int)addSum < 0;
-                        ctx.Z = addSum == 0;
-                        ctx.C = addSum < addLeft;
-                        ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                        ctx.R0 = addSum;
-                    }
+                    ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x0205799CU, true);
                     ctx.R14 = 0x0206EF8BU;
                     LibRecomp.ARM9.Recomp.PushActiveCall(0x0206EF8AU);
@@ -350,14 +294,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF80U, 2, true);
-                {
-                    uint addLeft = (uint)(ctx.R4), addRight = unchecked((uint)0), addSum = addLeft + addRight;
-                    ctx.N = (int)addSum < 0;
-                    ctx.Z = addSum == 0;
-                    ctx.C = addSum < addLeft;
-                    ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-                    ctx.R0 = addSum;
-                }
+                ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
                 {
                     uint _pc_0206EF90 = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF90);

@@ -25,14 +25,7 @@ public static partial class Funcs {
 				ctx.R13 = (uint)(int)(t50 - 8);
 				uint t57 = (uint)(ctx.R0);
 				uint t58 = (uint)(0);
-				{
-					uint addLeft = t57, addRight = t58, addSum = addLeft + addRight;
-					ctx.N = (int)addSum < 0;
-					ctx.Z = addSum == 0;
-					ctx.C = addSum < addLeft;
-					ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-					ctx.R4 = addSum;
-				}
+				(ctx.R4, ctx.N, ctx.Z, ctx.C, ctx.V) = Recomp.AddS(t57, t58);
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x20C4FE8, true);
 				// Bit 0 set marks a Thumb return to 0x20C62E4.
 				ctx.R14 = 0x20C62E5;
@@ -48,14 +41,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += (1 + CPUTiming.FetchCycles(0x20C62E0, 2, true));
 			uint t134 = (uint)(ctx.R4);
 			uint t135 = (uint)(0);
-			{
-				uint addLeft = t134, addRight = t135, addSum = addLeft + addRight;
-				ctx.N = (int)addSum < 0;
-				ctx.Z = addSum == 0;
-				ctx.C = addSum < addLeft;
-				ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-				ctx.R0 = addSum;
-			}
+			(ctx.R0, ctx.N, ctx.Z, ctx.C, ctx.V) = Recomp.AddS(t134, t135);
 			uint t136 = (uint)(ctx.R13);
 			uint t137 = t136;
 			ctx.R4 = Memory.Read32(t137 + 0x0);
@@ -107,14 +93,7 @@ public static partial class Funcs {
 				ctx.R13 = (uint)(int)(t175 - 8);
 				uint t182 = (uint)(ctx.R0);
 				uint t183 = (uint)(0);
-				{
-					uint addLeft = t182, addRight = t183, addSum = addLeft + addRight;
-					ctx.N = (int)addSum < 0;
-					ctx.Z = addSum == 0;
-					ctx.C = addSum < addLeft;
-					ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-					ctx.R4 = addSum;
-				}
+				(ctx.R4, ctx.N, ctx.Z, ctx.C, ctx.V) = Recomp.AddS(t182, t183);
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x20C4FE8, true);
 				ctx.R14 = 0x20C62F1;
 				Recomp.PushActiveCall(0x20C62F0);
@@ -129,14 +108,7 @@ public static partial class Funcs {
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x20C62E0, 3, true);
 				uint t259 = (uint)(ctx.R4);
 				uint t260 = (uint)(0);
-				{
-					uint addLeft = t259, addRight = t260, addSum = addLeft + addRight;
-					ctx.N = (int)addSum < 0;
-					ctx.Z = addSum == 0;
-					ctx.C = addSum < addLeft;
-					ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-					ctx.R0 = addSum;
-				}
+				(ctx.R0, ctx.N, ctx.Z, ctx.C, ctx.V) = Recomp.AddS(t259, t260);
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x205799C, true);
 				ctx.R14 = 0x20C62F7;
 				Recomp.PushActiveCall(0x20C62F6);
@@ -149,14 +121,7 @@ public static partial class Funcs {
 			Scheduler.Cycles += (1 + CPUTiming.FetchCycles(0x20C62E0, 2, true));
 			uint t302 = (uint)(ctx.R4);
 			uint t303 = (uint)(0);
-			{
-				uint addLeft = t302, addRight = t303, addSum = addLeft + addRight;
-				ctx.N = (int)addSum < 0;
-				ctx.Z = addSum == 0;
-				ctx.C = addSum < addLeft;
-				ctx.V = (int)((addLeft ^ addSum) & (addRight ^ addSum)) < 0;
-				ctx.R0 = addSum;
-			}
+			(ctx.R0, ctx.N, ctx.Z, ctx.C, ctx.V) = Recomp.AddS(t302, t303);
 			uint t304 = (uint)(ctx.R13);
 			uint t305 = t304;
 			ctx.R4 = Memory.Read32(t305 + 0x0);

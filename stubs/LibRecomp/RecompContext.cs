@@ -103,6 +103,12 @@ public sealed class RecompContext
 		V = (int)((left ^ right) & (left ^ result)) < 0;
 	}
 
+	/// <summary>ADDS: the sum, setting N, Z, C and V from it.</summary>
+	public uint ADDS_32(uint left, uint right) => ARM32Utility.AddCarryOverflow(left, right, false, ref N, ref Z, ref C, ref V);
+
+	/// <summary>ADD: the sum, leaving the flags.</summary>
+	public uint ADD_32(uint left, uint right) => left + right;
+
 	/// <summary>Reads a register of the User/System bank whatever the current mode.</summary>
 	public uint ReadUserRegister(int index)
 	{

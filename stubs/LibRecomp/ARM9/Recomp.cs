@@ -13,6 +13,14 @@ public static class Recomp
 {
 	internal static readonly Runtime Runtime = new(Processor.ARM9, "RecompiledFuncs.ARM9");
 
+	/// <summary>ADDS: the sum and the N, Z, C and V it leaves.</summary>
+	public static (uint Sum, bool N, bool Z, bool C, bool V) AddS(uint left, uint right)
+	{
+		bool n = false, z = false, c = false, v = false;
+		uint sum = ARM32Utility.AddCarryOverflow(left, right, false, ref n, ref z, ref c, ref v);
+		return (sum, n, z, c, v);
+	}
+
 	/// <summary>The address of the block the ARM9 most recently entered.</summary>
 	public static uint LastPC => Runtime.LastPC;
 

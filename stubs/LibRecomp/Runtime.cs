@@ -54,7 +54,7 @@ internal sealed class Runtime(Processor processor, string assemblyName)
 	readonly Dictionary<uint, uint> _resumeRoutines = [];
 
 	// The address table: the main routines plus the loaded overlays' and registered ones.
-	Dictionary<uint, Action<RecompContext>> _routines, _main;
+	Dictionary<uint, Action<RecompContext>> _routines;
 	Dictionary<uint, KeyValuePair<uint, Action<RecompContext>>[]> _overlays;
 	uint[] _sortedEntries;
 	readonly Lock _tableLock = new();
@@ -94,18 +94,6 @@ internal sealed class Runtime(Processor processor, string assemblyName)
 				_routines[address] = routine;
 			_sortedEntries = null;
 		}
-	}
-
-	/// <summary>Goes back to the main routines alone, as at boot.</summary>
-	public void ResetTable()
-	{
-		_ = Routines;
-		lock (_tableLock)
-		{
-			_routines = new(_main);
-			_sortedEntries = null;
-		}
-		_resumeRoutines.Clear();
 	}
 
 	Dictionary<uint, Action<RecompContext>> Routines
@@ -158,8 +146,7 @@ internal sealed class Runtime(Processor processor, string assemblyName)
 		}
 
 		_overlays = overlays.ToDictionary(pair => pair.Key, pair => pair.Value.ToArray());
-		_main = main;
-		_routines = new(main);
+		_routines = main;
 	}
 
 	static bool TryParseName(string name, out uint? overlay, out uint address)

@@ -143,8 +143,8 @@ public static partial class Original
           Recomp.IndirectJump(ctx, _t);
           Recomp.TailJump(ctx, _lr, saved_return);
         }
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
       }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveOptimization)]

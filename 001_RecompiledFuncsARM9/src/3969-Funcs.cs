@@ -617,8 +617,8 @@ L_02072396:
 	var oldLinkReg = ctx.R14;
 	Recomp.IndirectJump(ctx, (v8));
 	Recomp.TailJump(ctx, oldLinkReg, target);
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb bit, and leaves the other CPSR bits as they are.
+// Copies bit 0 of the popped return word into CPSR bit 5, the Thumb bit, and leaves the other CPSR bits as they are.
 epilogue:
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xff); }
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v8 & 0x1) << 5), 0xff); }
 }
 }

@@ -56,7 +56,6 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = _asum;
                 }
                 // mov r4, #0x64 (100)
-                ctx.R0 = 100u;
                 ctx.N = 0 > 100;
                 ctx.Z = 0 == 100u;
                 ctx.R4 = 100u;

@@ -33,6 +33,7 @@ namespace RecompiledFuncs.ARM9
 					else if (LibRecomp.ARM9.Recomp.TakePendingResume(33711528u)) block = 33711528u;
 				}
 				bool running = true;
+				uint? return_thumb = null;
 				while (running)
 				{
 					switch (block)
@@ -267,6 +268,7 @@ namespace RecompiledFuncs.ARM9
 							// Returning to the caller's own address ends this routine normally.
 							if (return_target_clean == r14_address_clean)
 							{
+								return_thumb = return_target & 1u;
 								running = false;
 								break;
 							}
@@ -289,8 +291,9 @@ namespace RecompiledFuncs.ARM9
 						}
 					}
 				}
-				// The Thumb bit (CPSR bit 5) is set from bit 0 of R14.
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+				// The Thumb bit (CPSR bit 5) is set from bit 0 of the popped return address on a
+				// normal return, and from bit 0 of R14 otherwise.
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (return_thumb ?? (ctx.R14 & 1u)) << 5, 255);
 			}
 		}
 	}

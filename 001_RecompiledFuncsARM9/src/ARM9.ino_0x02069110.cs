@@ -402,8 +402,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t_02065CA6);
                 Recomp.TailJump(ctx, savedLR_, savedMode);
             }
-            // The Thumb state bit, CPSR bit 5, is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state bit, CPSR bit 5, is rebuilt from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t_02065CA6 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -13,6 +13,7 @@ public static partial class Funcs
             Recomp.NoteEntry(0x201C630);
             // Bit 0 is dropped so the popped LR can be compared regardless of the Thumb bit.
             uint returnThumb = ctx.R14 & ~1u;
+            uint poppedLR = ctx.R14;
             // After an unwind, execution re-enters at the call site or block recorded as pending
             // instead of at the top. Each label here must stay in step with the PushActiveCall and
             // TryResumeAt addresses below.
@@ -285,6 +286,7 @@ public static partial class Funcs
                     ctx.R6 = Memory.Read32(addr + 12);
                     ctx.R7 = Memory.Read32(addr + 16);
                     uint addr_14 = Memory.Read32(addr + 20);
+                    poppedLR = addr_14;
                     NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = ctx.R13 + 24;
                     NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(addr_14, (addr_14 & 1u) != 0u);
@@ -313,13 +315,14 @@ public static partial class Funcs
                         uint returnAddr = ctx.R14;
                         Recomp.IndirectJump(ctx, addr_14);
                         Recomp.TailJump(ctx, returnAddr, returnThumb);
+                        poppedLR = ctx.R14;
                         break;
                     }
                     }
                 }
             }
         l_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((poppedLR & 0x1u) << 5), 0xFF);
         }
     }
 

@@ -389,9 +389,9 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, savedLr);
             Recomp.TailJump(ctx, returnTarget, resumeMode);
         }
-        // CPSR bit 5 (Thumb state) is taken from the low bit of R14. The 0xFF mask lets the whole
-        // low byte be rewritten.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // CPSR bit 5 (Thumb state) is taken from the low bit of the popped return address. The
+        // 0xFF mask lets the whole low byte be rewritten.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((savedLr & 1u) << 5), 0xFF);
     }
 }
 }

@@ -449,9 +449,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_return);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, beyondCaller, returnThumb);
             }
-            // The T bit (CPSR bit 5) is taken from bit 0 of the current R14, not from the popped
-            // value.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The T bit (CPSR bit 5) is taken from bit 0 of the popped return value.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popped_return & 1u) << 5), 0xFF);
             return;
         __resume_36177674:
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(36177664u, 8, true);
@@ -533,7 +532,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_return_1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, beyondCaller_1, returnThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popped_return_1 & 1u) << 5), 0xFF);
             return;
         __resume_36177708:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(36177696u, 7, true);
@@ -590,7 +589,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_return_2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, beyondCaller_2, returnThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popped_return_2 & 1u) << 5), 0xFF);
             return;
         __resume_36177726:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(36177696u, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(36177728u, 4, true);
@@ -676,7 +675,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_return_3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, beyondCaller_3, returnThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popped_return_3 & 1u) << 5), 0xFF);
             return;
         __resume_36177764:
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(36177760u, 2, true);
@@ -716,7 +715,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_return_4);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, beyondCaller_4, returnThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popped_return_4 & 1u) << 5), 0xFF);
         }
     }
 }

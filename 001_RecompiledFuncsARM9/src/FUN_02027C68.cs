@@ -798,9 +798,9 @@ uint link = ctx.R14;
 Recomp.IndirectJump(ctx, target);
 Recomp.TailJump(ctx, link, entry_thumb);
 }
-// Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of R14, so the caller resumes in
+// Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of the popped address, so the caller resumes in
 // the instruction set its return address encodes.
-ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u)<<5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((target & 1u)<<5), 0xFF);
 }
 }
 }

@@ -912,9 +912,9 @@ uint _lr = ctx.R14;
 IndirectJump(ctx, _ptr_val26378);
 TailJump(ctx, _lr, _retAddr);
 L_return:;
-// Bit 5 of CPSR is cleared and then set from bit 0 of R14. Only the low eight bits are written
+// Bit 5 of CPSR is cleared and then set from bit 0 of the popped return address. Only the low eight bits are written
 // (mask 0xFF).
-ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_ptr_val26378 & 1u) << 5, 0xFF);
  }
 }
 }

@@ -421,9 +421,9 @@ __loc_r0202ddb8:
         Recomp.IndirectJump(ctx, _rettmp52);
         Recomp.TailJump(ctx, _lrtmp53, thumbOffset);
     __thumbReturn:;
-        // Bit 5 of CPSR (the Thumb flag) is copied from bit 0 of R14. Every R14 value written in
+        // Bit 5 of CPSR (the Thumb flag) is copied from bit 0 of the popped return address. Every R14 value written in
         // this routine has that bit set.
-        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_rettmp52 & 1) << 5), 255);
     } while (false);
 }
 }

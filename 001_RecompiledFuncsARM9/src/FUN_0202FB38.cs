@@ -399,8 +399,8 @@ uint _sc = ctx.R14 & ~1u;
         if (((or_lr & ~1u) - 0x0202FB3Au) < 0x112u) throw JumpError("FUN_0202FB38", 0x0202FC3Cu, or_lr);
         uint _rlr = ctx.R14; IndirectJump(ctx, or_lr); TailJump(ctx, _rlr, _sc);
     }
-// The Thumb bit in CPSR follows bit 0 of R14.
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FFu);
+// The Thumb bit in CPSR follows bit 0 of the popped return address.
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((or_lr & 1u) << 5), 0x000000FFu);
 }
 }
 }

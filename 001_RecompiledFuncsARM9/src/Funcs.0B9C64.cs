@@ -223,9 +223,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, savedTailReturn, savedReturn);
                 }
-                // CPSR bit 5, the Thumb state bit, is copied from bit 0 of R14; the other bits
-                // come from the current CPSR.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is copied from bit 0 of the popped return
+                // address; the other bits come from the current CPSR.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddress & 1) << 5), 0xFF);
             }
         }
     }

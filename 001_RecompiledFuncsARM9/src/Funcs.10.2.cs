@@ -75,7 +75,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ret_tmp);
                 Recomp.TailJump(ctx, ret_lr2, ret_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((_ret_tmp & 1U) << 5), 0xFF);
         }
     }
 }

@@ -1867,9 +1867,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, savedLr, resumePc);
             }
-            // Rewrites CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps every other
-            // bit.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Rewrites CPSR bit 5, the Thumb state bit, from bit 0 of the return target and keeps
+            // every other bit.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 255);
         }
     }
 }

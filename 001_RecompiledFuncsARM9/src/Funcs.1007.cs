@@ -167,9 +167,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poppedLink_11200);
                 Recomp.TailJump(ctx, returnLink_11200, savedLink);
             }
-            // Copy bit 0 of R14 into the CPSR T bit (bit 5) so the caller continues in the
+            // Copy bit 0 of the popped link into the CPSR T bit (bit 5) so the caller continues in the
             // matching instruction state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedLink_11200 & 1) << 5, 255);
         __recomp_end: ;
         }
     }

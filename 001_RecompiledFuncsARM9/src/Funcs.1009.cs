@@ -176,8 +176,8 @@ public static partial class Funcs {
             // ldm r0, {r5, r6}
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02035F00u, 4, true);
             ctx.R4 = ctx.R7;
-            ctx.R6 = Word(ctx.R0 + 0);
-            ctx.R5 = Word(ctx.R0 + 4);
+            ctx.R5 = Word(ctx.R0 + 0);
+            ctx.R6 = Word(ctx.R0 + 4);
             // b 0x2035f1c
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02035F1Cu, true);
             goto __resume_L6;

@@ -472,7 +472,7 @@ public static partial class Funcs {
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, link, ret);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                         return;
                     }
                 }

@@ -248,8 +248,8 @@ public static partial class Funcs
             // plus 164.
             ctx.R1 = Loads.Word(ctx.R1 + 12u);
             ctx.R5 = ctx.R13 + 48;
-            // R2 and R3 keep only the low 16 bits of the two FUN_02032D04 results. Because the
-            // values are unsigned, 0x00012345 becomes 0x2345.
+            // R2 keeps only the low 16 bits of the first FUN_02032D04 result, so 0x00012345
+            // becomes 0x2345. R3 takes the low 16 bits of the second result, sign-extended.
             ctx.R2 = ctx.R4 << 16;
             ctx.R3 = ctx.R3 << 16;
             ctx.R0 = ctx.R5;
@@ -261,7 +261,7 @@ public static partial class Funcs
             ctx.R2 = ctx.R2 >> 16;
             uint tlr_asr1_v = ctx.R3;
             uint tlr_asr1_sh = 16;
-            uint tlr_asr1_r = tlr_asr1_v >> (int)tlr_asr1_sh;
+            uint tlr_asr1_r = (uint)((int)tlr_asr1_v >> (int)tlr_asr1_sh);
             ctx.N = ((int)tlr_asr1_r) < 0;
             ctx.Z = tlr_asr1_r == 0u;
             ctx.C = ((tlr_asr1_v >> ((int)tlr_asr1_sh - 1)) & 1u) != 0;

@@ -1260,9 +1260,9 @@ public static partial class Funcs {
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, linkRegister, returnAddress);
                     }
-                    // 0xffffffdf clears CPSR bit 5 (0x20), the Thumb state bit. Bit 0 of R14,
-                    // shifted left by 5, is put in its place.
-                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 255);
+                    // 0xffffffdf clears CPSR bit 5 (0x20), the Thumb state bit. Bit 0 of the
+                    // popped return word, shifted left by 5, is put in its place.
+                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((target & 1u) << 5), 255);
                     return;
                 }
                 }

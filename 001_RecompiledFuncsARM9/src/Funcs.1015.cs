@@ -487,9 +487,9 @@ public static partial class Funcs
             __ftmp_43 = ctx.R14;
             Recomp.IndirectJump(ctx, lr);
             Recomp.TailJump(ctx, __ftmp_43, __entryMode);
-        // Clears CPSR bit 5 and then sets it from bit 0 of R14, so an odd R14 sets 0x20 (Thumb
-        // state).
-        _L_Exit_0: ctx.WriteCPSR((uint)(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 >> 0x00000000) & 0x00000001) << 0x00000005), 0x000000FF);
+        // Clears CPSR bit 5 and then sets it from bit 0 of the popped return address, so an odd
+        // address sets 0x20 (Thumb state).
+        _L_Exit_0: ctx.WriteCPSR((uint)(ctx.CPSR & 0xFFFFFFDFu | ((lr >> 0x00000000) & 0x00000001) << 0x00000005), 0x000000FF);
         }
 
     }

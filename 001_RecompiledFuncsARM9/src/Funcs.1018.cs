@@ -528,7 +528,7 @@ public static partial class Funcs {
       Scheduler.Cycles += CPUTiming.FetchCycles(33778464u, 6, true);
       Scheduler.Cycles += CPUTiming.ReadWordCycles(33778548u);
       // 0xFF8FFFFF has bits 20-22 clear (0x00700000), so ANDing clears the whole three-bit field.
-      ctx.R1 = 4293918719u;
+      ctx.R1 = 4287627263u;
       // 02036B2A: AND r1, r2
       ctx.R1 = ctx.R1 & ctx.R2;
       // 02036B2C: STR r1, [r0, #0x10]

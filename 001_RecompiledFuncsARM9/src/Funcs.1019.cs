@@ -626,7 +626,7 @@ L23:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, popPc);
         LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnAddress);
 L24:
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popPc & 1u) << 5), 0xFF);
       } while(false);
     }
   }

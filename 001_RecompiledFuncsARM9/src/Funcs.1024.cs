@@ -1006,12 +1006,12 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _retAddr);
             // Recomp.TailJump(ctx, R14, _modeBase);
             Recomp.TailJump(ctx, _linkAddr, _modeBase);
-        // Bit 5 of the ARM CPSR is the Thumb state bit. It is set from bit 0 of R14, so execution
-        // returns in the state that bit selects.
+        // Bit 5 of the ARM CPSR is the Thumb state bit. It is set from bit 0 of the popped return
+        // address, so execution returns in the state that bit selects.
         L_16:
             ;
-            // CPSR = (CPSR & ~0x00000020) | ((R14 & 1) << 5);
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // CPSR = (CPSR & ~0x00000020) | ((_retAddr & 1) << 5);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_retAddr & 1) << 5), 0xff);
             // return;
             return;
         }

@@ -439,9 +439,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // This copies bit 0 of R14 into CPSR bit 5 so the processor state matches the
-                // return address.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+                // This copies bit 0 of the popped address into CPSR bit 5 so the processor state
+                // matches the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (r15 & 1u) << 5, 255);
             }
         }
     }

@@ -615,7 +615,7 @@ public static partial class Funcs
 			LibRecomp.ARM9.Recomp.IndirectJump(ctx, target_pop);
 			LibRecomp.ARM9.Recomp.TailJump(ctx, saved_r14, return_addr);
 		return_to_caller:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_pop & 1) << 5), 0xff);
 		}
 	}
 }

@@ -256,8 +256,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popPC);
                 Recomp.TailJump(ctx, returnAddr, savedReturn);
             }
-            // Bit 5 of CPSR, the Thumb flag, is replaced by bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb flag, is replaced by bit 0 of the popped PC.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((popPC & 1) << 5), 0xFF);
         }
     }
 }

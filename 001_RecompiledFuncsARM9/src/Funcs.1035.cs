@@ -421,7 +421,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, temp_r1_64);
             Recomp.TailJump(ctx, temp_r14_65, ARM_RETURN_ADDRESS);
             L14:
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((ctx.R14 & 0x00000001) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((temp_r1_64 & 0x00000001) << 5), 0x000000ff);
         }
         
     }

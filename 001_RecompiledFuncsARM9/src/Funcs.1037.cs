@@ -447,10 +447,10 @@ L_02037CAC:
             TailJump(ctx, returnAddress, r12);
             }
             }
-            }
-            // This clears CPSR bit 5 (the T flag) and sets it from bit 0 of R14, so the caller
+            // This clears CPSR bit 5 (the T flag) and sets it from bit 0 of the popped target, so the caller
             // resumes in the state that its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
+            }
         }
 
     }

@@ -370,7 +370,7 @@ public static partial class Funcs
                     break;
             }
         resume_entry_0:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddr & 1) << 5), 0xFF);
         }
     }
 }

@@ -430,9 +430,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // The Thumb state bit (0x20) is taken from bit 0 of R14, so execution continues in
-                // the mode that address encodes.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb state bit (0x20) is taken from bit 0 of the popped return address, so
+                // execution continues in the mode that address encodes.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((final_uint_94 & 1u) << 5), 0xFF);
             }
         }
     }

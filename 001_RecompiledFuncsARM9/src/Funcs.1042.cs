@@ -285,8 +285,8 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, t8);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, resume, initialThunk);
 			}
-			// Bit 5 of CPSR is the Thumb state bit, and it is written from bit 0 of R14.
-			ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+			// Bit 5 of CPSR is the Thumb state bit, and it is written from bit 0 of the popped return address.
+			ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t8 & 1) << 5, 0xFF);
 			return;
 		}
 	}

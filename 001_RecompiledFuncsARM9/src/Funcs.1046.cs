@@ -23,6 +23,7 @@ public static partial class Funcs {
             // Bit 0 only marks the instruction set, so it is cleared here. The epilogue compares
             // the popped return address with this masked copy to recognise an ordinary return.
             r14 = r14 & 0xfffffffeU;
+            uint retLink = 0;
 
             // On resume, control jumps straight to the label after the interrupted call and skips
             // the prologue. The saved registers and locals from the interrupted run stay on the
@@ -3309,7 +3310,7 @@ public static partial class Funcs {
 
             // This is the ordinary return: the popped slot matches the return address captured at
             // entry, ignoring bit 0. Any other value is treated below as a jump target.
-            if ((retAddr & 0xfffffffe) == r14) goto _L_return;
+            if ((retAddr & 0xfffffffe) == r14) { retLink = retAddr; goto _L_return; }
 
             // An address inside the routine re-enters it at the matching label. These labels are
             // block starts, not only resume points.
@@ -3389,13 +3390,14 @@ public static partial class Funcs {
             uint to = ctx.R14;
             IndirectJump(ctx, retAddr);
             TailJump(ctx, to, r14);
+            retLink = ctx.R14;
             } while (false);
 
         // Bit 0 of the return address selects the instruction set. The mask 0xffffffdf clears CPSR
-        // bit 5, the Thumb bit, and the shift copies bit 0 of R14 into it, so an odd return
-        // address continues in Thumb state.
+        // bit 5, the Thumb bit, and the shift copies bit 0 of the return address into it, so an
+        // odd return address continues in Thumb state.
         _L_return:
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((retLink & 0x00000001) << 5), 0xff);
         }
     }
 }

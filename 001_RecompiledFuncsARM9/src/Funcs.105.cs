@@ -19,6 +19,7 @@ public static partial class Funcs
             // Entry LR with the Thumb bit cleared; the popped LR is compared against it at exit to
             // tell a plain return from a jump elsewhere.
             uint __recomp_ret_addr = ctx.R14 & ~1u;
+            uint __recomp_pop_tgt = 0;
             if (Recomp.HasPendingResume)
             {
                 // Each resume point sits just after a call, so a resumed run skips the prologue
@@ -166,7 +167,7 @@ public static partial class Funcs
             // A popped LR equal to the entry LR is an ordinary return. One of the two resume
             // addresses re-enters at its label; any other address inside this routine raises a
             // jump error.
-            if ((tgt & ~1u) == __recomp_ret_addr) { goto RECOMP_tail_FUN_020BE744; }
+            if ((tgt & ~1u) == __recomp_ret_addr) { __recomp_pop_tgt = tgt; goto RECOMP_tail_FUN_020BE744; }
             switch (tgt & ~1u)
             {
                 case 0x020BE782: goto L1;
@@ -177,10 +178,10 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, tgt);
             Recomp.TailJump(ctx, __retTgt, __recomp_ret_addr);
         } while (false);
-            // CPSR bit 5 (Thumb) is copied from LR bit 0, so the caller continues in its own
-            // instruction set.
+            // CPSR bit 5 (Thumb) is copied from bit 0 of the popped return address, so the caller
+            // continues in its own instruction set.
             RECOMP_tail_FUN_020BE744:
-ctx.WriteCPSR(ctx.CPSR & ~((uint)1 << 5) | (ctx.R14 & 0x1) << 5, 0xFF);
+ctx.WriteCPSR(ctx.CPSR & ~((uint)1 << 5) | (__recomp_pop_tgt & 0x1) << 5, 0xFF);
         }
     }
 }

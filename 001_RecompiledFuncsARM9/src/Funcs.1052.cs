@@ -586,9 +586,9 @@ L21                 :;
                 // Branch: 1S+1N
                 uint rt15 = ctx.R14; IndirectJump(ctx, jump14); TailJump(ctx, rt15, ret);
 L22                 :;
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14. The value written keeps every
-                // other CPSR bit as it was.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the popped return address. The value
+                // written keeps every other CPSR bit as it was.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (jump14 & 1u) << 5, 0xFF);
             }
         }
     }

@@ -172,8 +172,8 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, __fnParentLink, returnAddr);
                     }
                 }
-                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__pc & 1u) << 5, 0xFF);
             }
         }
     }

@@ -380,7 +380,7 @@ public static unsafe partial class Funcs
             // str r4, [sp, #4]
             Memory.Write32(ctx.R13 + 4u, ctx.R4);
             {
-                // R6 = 0 is the value R5 takes when the second call returns nonzero.
+                // R6 = 0 is the value R5 takes when the second call returns 0.
                 uint _ldr_v = 0u;
                 ctx.N = (int)_ldr_v < 0;
                 ctx.Z = _ldr_v == 0u;
@@ -412,7 +412,7 @@ public static unsafe partial class Funcs
             ctx.R1 = 1u;
             // mov r5, #1
             {
-                // R5 = 1 is the default, kept when the second call returns 0.
+                // R5 = 1 is the default, kept when the second call returns nonzero.
                 uint _ldr_v = 1u;
                 ctx.N = (int)_ldr_v < 0;
                 ctx.Z = _ldr_v == 0u;
@@ -433,11 +433,11 @@ public static unsafe partial class Funcs
                 ctx.Z = _ldr_v == 0u;
             }
             // bne
-            if (ctx.Z) {
-                // On a zero result, branch over the mov so R5 stays 1.
+            if (!ctx.Z) {
+                // On a nonzero result, branch over the mov so R5 stays 1.
                 Scheduler.Cycles += CPUTiming.JumpCycles(33788896u, true);
             } else {
-                // On a nonzero result, R5 takes R6, which is 0.
+                // On a zero result, R5 takes R6, which is 0.
                 Scheduler.Cycles += CPUTiming.FetchCycles(33788864u, 1, true);
                 // mov r5, r6
                 ctx.R5 = ctx.R6;

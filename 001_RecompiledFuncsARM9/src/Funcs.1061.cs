@@ -308,9 +308,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, mwlr, savedReturn);
                     break;
             }
-            // Bit 5 of CPSR (the Thumb state) is set from bit 0 of R14.
+            // Bit 5 of CPSR (the Thumb state) is set from bit 0 of the popped return target.
             L10:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((mwt & 1U) << 5), 0xFF);
         }
     }
 }

@@ -618,8 +618,8 @@ namespace RecompiledFuncs.ARM9
 					Recomp.TailJump(ctx, callerReturn, returnAddress);
 				}
 				// 4294967263 is ~0x20, so this sets only CPSR bit 5, the Thumb state bit, from bit
-				// 0 of R14 and leaves the other bits as they were.
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+				// 0 of the popped return address and leaves the other bits as they were.
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (poppedTarget & 1u) << 5, 255);
 			}
 		}
 	}

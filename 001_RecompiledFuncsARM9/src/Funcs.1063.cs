@@ -196,9 +196,9 @@ L6:
                 Recomp.IndirectJump(ctx, return_addr_1);
                 Recomp.TailJump(ctx, return_addr_2, return_addr);
             }
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14, as a BX-style return
-            // would set it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the popped return address, as a
+            // BX-style return would set it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return_addr_1 & 0x1u) << 5), 0xff);
         }
     }
 }

@@ -757,8 +757,8 @@ L29:;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _rt, _tl);
 L30:;
-                // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the popped LR.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_tmp & 1u) << 5), 255);
             }
         }
     }

@@ -139,8 +139,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, pc);
                     Recomp.TailJump(ctx, r0, lr);
                 }
-                // The CPSR Thumb bit (0x20) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // The CPSR Thumb bit (0x20) is set from bit 0 of the popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xff);
                 return;
             }
         }

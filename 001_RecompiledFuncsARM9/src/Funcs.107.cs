@@ -662,8 +662,8 @@ L13:
                 Recomp.IndirectJump(ctx, tmp_pc_13);
                 Recomp.TailJump(ctx, jump_return, _returnAddress);
             }
-            // CPSR bit 5 (Thumb) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (Thumb) is set from bit 0 of the popped PC.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_pc_13 & 1u) << 5, 0xFF);
         }
     }
 }

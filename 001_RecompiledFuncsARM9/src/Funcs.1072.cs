@@ -515,7 +515,8 @@ public static partial class Funcs
                 // A popped target equal to the entry LR, ignoring bit 0, is the normal return.
                 if ((pcTarget & ~1u) == savedLR)
                 {
-                    break;
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcTarget & 1) << 5), 0xFF);
+                    return;
                 }
                 // If the saved slot was changed, a target inside this routine continues at its
                 // label.

@@ -1329,10 +1329,10 @@ public static partial class Funcs {
                             Recomp.IndirectJump(ctx, newPc);
                             Recomp.TailJump(ctx, tmp, savedFlags);
                         }
-                        // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14, and the rest of
-                        // the low byte is kept. For example, CPSR 0x1F with an odd R14 becomes
-                        // 0x3F. This also runs after a tail jump comes back.
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                        // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the popped word, and
+                        // the rest of the low byte is kept. For example, CPSR 0x1F with an odd
+                        // popped word becomes 0x3F. This also runs after a tail jump comes back.
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (newPc & 1u) << 5, 0xFF);
                         return;
                     }
                 }

@@ -341,9 +341,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, nextAddr);
                 Recomp.TailJump(ctx, _savedLR, funcAddr);
             }
-            // Like a BX return, bit 0 of R14 selects Thumb state by setting or clearing CPSR bit 5
-            // (0x20).
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Like a BX return, bit 0 of the popped return address selects Thumb state by setting
+            // or clearing CPSR bit 5 (0x20).
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((nextAddr & 1) << 5), 0xFF);
             return;
 
         }

@@ -82,7 +82,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, _jmp);
                     Recomp.TailJump(ctx, _save_lr, _clearLr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | ((_jmp & 1u) << 5), 255);
             }
         }
     }

@@ -402,7 +402,7 @@ L13:
             ctx.R13 = __sp1 + 20u;
             Scheduler.Cycles += CPUTiming.JumpCycles(__pc0, (__pc0 & 1u) != 0u);
             // A popped PC equal to the caller's return address is the normal exit.
-            if ((__pc0 & ~1u) == __retMask) goto __per_func_exit;
+            if ((__pc0 & ~1u) == __retMask) { ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pc0 & 1u) << 5), 255u); return; }
             // A popped address that matches a label of this routine continues there.
             switch (__pc0 & ~1u)
             {

@@ -644,7 +644,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _popPc63);
                     TailJump(ctx, _savedLr64, _retAddr);
                 bb_exit:
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_popPc63 & 1u) << 5), 0xFF);
                 }
             }
         }

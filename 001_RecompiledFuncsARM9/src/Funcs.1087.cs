@@ -190,8 +190,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_37);
                 Recomp.TailJump(ctx, tailTarget, __returnAddress);
             }
-            // Sets CPSR bit 5 (the Thumb bit) from bit 0 of R14 and keeps every other bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets CPSR bit 5 (the Thumb bit) from bit 0 of the popped return address and keeps every other bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_37 & 1u) << 5), 255);
         }
     }
 }

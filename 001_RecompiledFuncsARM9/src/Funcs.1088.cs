@@ -105,8 +105,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _0203B9E8_ret_1);
                     Recomp.TailJump(ctx, _0203B9E8_ret_own, FUN_0203B9E8_ret);
                 }
-                // Replaces CPSR bit 5 (Thumb state) with bit 0 of R14 and keeps every other bit.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Replaces CPSR bit 5 (Thumb state) with bit 0 of the popped return address and keeps every other bit.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_0203B9E8_ret_1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -241,8 +241,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t4e);
                 Recomp.TailJump(ctx, saved_lr_t16, restoreCpsrT);
             }
-            // Bit 5 of CPSR is the Thumb flag, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag, and it is taken from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t4e & 0x1u) << 5), 0xFF);
             return;
         }
     }

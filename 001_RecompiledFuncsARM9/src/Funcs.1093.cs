@@ -518,7 +518,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, r13_291);
                 Recomp.TailJump(ctx, linkscratch, resume);
             L_exit:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r13_291 & 1u) << 5, 0xff);
             }
         }
     }

@@ -87,7 +87,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, ret_lr2, ret_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R3 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -360,7 +360,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ejecp);
             Recomp.TailJump(ctx, ecgc, ejela);
         L_0203D1B2:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ejecp & 1) << 5), 0xFF);
             return;
         }
     }

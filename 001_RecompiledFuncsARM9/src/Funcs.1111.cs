@@ -165,8 +165,8 @@ public static partial class Funcs
                 TailJump(ctx, returnAddressJ, returnAddress);
             }
             // Mask 0xFFFFFFDF clears CPSR bit 5, the Thumb flag, and then sets it from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((ctx.R14 & 1) << 5), 0xFF);
+            // the popped return word.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((temp_r14 & 1) << 5), 0xFF);
         }
     }
 }

@@ -499,8 +499,8 @@ public static partial class Funcs {
             IndirectJump(ctx, _v26);
             TailJump(ctx, _return, _lr);
             L15:;
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of r14 and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0x000000FF);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the popped return address and keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v26 & 0x1u) << 5), 0x000000FF);
         }
     }
 }

@@ -472,9 +472,9 @@ L15:;
             // through TailJump with the current R14 and the entry return target.
             uint nextPC3 = ctx.R14; IndirectJump(ctx, valLR); TailJump(ctx, nextPC3, resumeTarget);
 L16:;
-            // CPSR bit 5 is the Thumb (T) bit. 0xFFFFFFDF clears it, and bit 0 of R14 sets it
-            // again.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb (T) bit. 0xFFFFFFDF clears it, and bit 0 of the popped
+            // return address sets it again.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((valLR & 1) << 5), 0xFF);
         }
 
         }

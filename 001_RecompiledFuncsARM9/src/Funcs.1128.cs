@@ -22,6 +22,7 @@ public static partial class Funcs {
             // Bit 0 marks Thumb state, so it is cleared before comparing with the popped return
             // address on exit.
             uint returnAddr = ctx.R14 & ~1u;
+            uint exitTarget;
             // A pending resume re-enters at the label after the matching call or branch target,
             // skipping the prologue and any earlier stores.
             if (Recomp.HasPendingResume) {
@@ -206,6 +207,7 @@ public static partial class Funcs {
                 ctx.R6 = Read32(save_base + 12);
                 ctx.R7 = Read32(save_base + 16);
                 uint restore_target = Read32(save_base + 20);
+                exitTarget = restore_target;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(save_base, 6, false);
                 ctx.R13 = raw_sp + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(restore_target, (restore_target & 1u) != 0);
@@ -233,9 +235,9 @@ public static partial class Funcs {
                 }
             rc_1fda91f4_block_exit:;
             } while (false);
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the processor state matches the
-            // return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the popped return target, so the processor
+            // state matches the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (exitTarget & 1) << 5, 255);
         }
     }
 }

@@ -634,8 +634,8 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
-                        // CPSR bit 5 is the Thumb state bit, and it is replaced with bit 0 of R14.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        // CPSR bit 5 is the Thumb state bit, and it is replaced with bit 0 of the popped target.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                         return;
                     }
                 }

@@ -380,7 +380,7 @@ public static unsafe partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, LR);
             LibRecomp.ARM9.Recomp.TailJump(ctx, LR_, __cspr_mode);
         restore_cpsr:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((LR & 1u) << 5), 0xFF);
         }
     }
 }

@@ -830,7 +830,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, savedTarget);
             Recomp.TailJump(ctx, callerLR, __entryP);
             __return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), (byte) 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((savedTarget & 1u) << 5), (byte) 0xFF);
         }
     }
 }

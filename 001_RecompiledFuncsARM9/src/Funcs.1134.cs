@@ -202,10 +202,10 @@ namespace RecompiledFuncs.ARM9
                 uint temp_R14 = ctx.R14;
                 Recomp.IndirectJump(ctx, temp_LR);
                 Recomp.TailJump(ctx, temp_R14, THUMB_BIT_MASK_R14);
-                // Sets CPSR bit 5 (Thumb) from bit 0 of R14, so the caller resumes in the right
-                // instruction mode.
+                // Sets CPSR bit 5 (Thumb) from bit 0 of the popped return address, so the caller
+                // resumes in the right instruction mode.
                 ret:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_LR & 0x1) << 5), 0xFF);
             }
         }
     }

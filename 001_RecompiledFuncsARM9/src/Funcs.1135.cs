@@ -710,9 +710,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, __ret);
                 Recomp.TailJump(ctx, __retTemp, entryLink);
             __return_to_caller:;
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 on the normal
-                // return path.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the popped return
+                // address on the normal return path.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret & 1u) << 5), 0xFF);
             }
         }
     }

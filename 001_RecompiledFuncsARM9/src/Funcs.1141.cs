@@ -617,8 +617,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, return_target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, saved_lr, entry_return);
             }
-            // Bit 5 of the CPSR is the Thumb bit; it is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            // Bit 5 of the CPSR is the Thumb bit; it is taken from bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (return_target & 1U) << 5, 0xFF);
         }
     }
 }

@@ -215,7 +215,7 @@ L14:
             if (((__pc & ~1u) - 0x02040512u) < 174u) throw JumpError("FUN_02040510", 0x020405A8u, __pc);
             { uint __retthumb = ctx.R14; IndirectJump(ctx, __pc); TailJump(ctx, __retthumb, ret_lr); }
             L15:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((__pc & 1u) << 5)), 0xFF);
         }
     }
 }

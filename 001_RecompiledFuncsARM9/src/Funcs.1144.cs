@@ -971,8 +971,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
                 // Normal return: mask 4294967263 clears CPSR bit 5, the Thumb state bit, which is
-                // then set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 0xFF);
+                // then set from bit 0 of the popped return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTarget & 1u) << 5, 0xFF);
             }
         }
     }

@@ -933,7 +933,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((target & 0x00000001) << 5), 0xff);
         }
     }
 }

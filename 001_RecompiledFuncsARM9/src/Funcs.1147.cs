@@ -832,9 +832,9 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailCallTempReg, process_mode);
             }
 
-            // On a normal return, CPSR bit 5 (Thumb state) takes bit 0 of R14. 4294967263 is
-            // 0xFFFFFFDF, the mask that clears that bit.
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((((ctx.R14 & 1u)) << 5))), 255);
+            // On a normal return, CPSR bit 5 (Thumb state) takes bit 0 of the popped return
+            // address. 4294967263 is 0xFFFFFFDF, the mask that clears that bit.
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((((value & 1u)) << 5))), 255);
             return;
         }
     }

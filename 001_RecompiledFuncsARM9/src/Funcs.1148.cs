@@ -876,8 +876,8 @@ public static partial class Funcs {
                 // to the caller's return.
                 TailJump(ctx, callerReturn, __dispatchReturn);
             }
-            // Replaces CPSR bit 5 with bit 0 of R14 and keeps the other bits.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            // Replaces CPSR bit 5 with bit 0 of the popped return address and keeps the other bits.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddress & 1) << 5), 0xFF);
         }
     }
 }

@@ -258,8 +258,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, savedLink, eip_mode);
             }
-            // Clears CPSR bit 5, the Thumb bit, and then sets it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Clears CPSR bit 5, the Thumb bit, and then sets it from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ret & 1) << 5), 0xFF);
         }
 
     }

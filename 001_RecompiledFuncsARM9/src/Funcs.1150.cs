@@ -2096,9 +2096,9 @@ public static partial class Funcs
                     break;
                 }
             }
-            // Bit 5 of the CPSR (0x20) is the Thumb state bit. It is set from bit 0 of R14, and
-            // every other CPSR bit is kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of the CPSR (0x20) is the Thumb state bit. It is set from bit 0 of the popped
+            // return address, and every other CPSR bit is kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_TMP_188 & 1) << 5), 0xFF);
         }
     }
 }

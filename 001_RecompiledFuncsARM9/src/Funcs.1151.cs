@@ -1021,7 +1021,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, afterAddress, returnAddress_4358);
                 }
                 // no intermediate jump; restore thumb state and return
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnAddress_4968 & 1) << 5), 0xFF);
             }
         }
     }

@@ -2936,7 +2936,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33825900u)) return;
             L129:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33825888u, 1, true);
-            // Passes each non-zero word among array indices 0..16 to FUN_02026CE8.
+            // Passes each non-zero word among array indices 0..32 to FUN_02026CE8.
             ctx.R5 = 0u;
             L130:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33825888u, 5, true);
@@ -2968,7 +2968,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33825888u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33825920u, 1, true);
             ctx.R5 += 1u;
             uint R0_238 = ctx.R5;
-            uint R1_211 = 17u;
+            uint R1_211 = 33u;
             uint R0_240 = R0_238 - R1_211;
             ctx.N = (int)R0_240 < 0;
             ctx.V = ((R0_238 ^ R1_211) & (R0_238 ^ R0_240)) >> 31 != 0;
@@ -3363,10 +3363,10 @@ public static partial class Funcs
             uint t = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, R15_5);
             LibRecomp.ARM9.Recomp.TailJump(ctx, t, R14);
-            // Sets the Thumb state bit, CPSR bit 5, from bit 0 of ctx.R14 and leaves the other
-            // CPSR bits as they are.
+            // Sets the Thumb state bit, CPSR bit 5, from bit 0 of the popped return address and
+            // leaves the other CPSR bits as they are.
             L132:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (R15_5 & 1u) << 5, 255);
         }
     }
 }

@@ -862,8 +862,8 @@ namespace RecompiledFuncs.ARM9
           LibRecomp.ARM9.Recomp.IndirectJump(ctx, t_33827812);
           LibRecomp.ARM9.Recomp.TailJump(ctx, _lr, link);
         }
-        // On a normal return, the CPSR Thumb bit (bit 5) is taken from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // On a normal return, the CPSR Thumb bit (bit 5) is taken from bit 0 of the popped return address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t_33827812 & 1u) << 5), 0xFF);
       }
     }
   }

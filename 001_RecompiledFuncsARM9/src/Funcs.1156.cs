@@ -471,7 +471,7 @@ g_0200B244:
                 { uint ekh = ctx.R14;
                 Recomp.IndirectJump(ctx, ekd); Recomp.TailJump(ctx, ekh, lr); }
 g_020013A8:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ekd & 1) << 5), 0xFF);
                 }}
             }
         }

@@ -1979,7 +1979,7 @@ public static partial class Funcs
             }
             L_InterworkReturn:
             uint cpsr = ctx.CPSR;
-            uint thumbBit = ctx.R14 & 1U; ctx.WriteCPSR((cpsr & ~(1U << 5)) | (thumbBit << 5), 255);
+            uint thumbBit = poppedPc & 1U; ctx.WriteCPSR((cpsr & ~(1U << 5)) | (thumbBit << 5), 255);
         }
     }
 }

@@ -14,7 +14,7 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x0204393Cu);
             uint _fn = (ctx.R14 & 0xFFFFFFFEu);
-            NTRModern.ARM9.Scheduler.Cycles += (long)(LibRecomp.ARM9.CPUTiming.FetchCycles(0x020438E0u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02043940u, 11, true));
+            NTRModern.ARM9.Scheduler.Cycles += (long)(LibRecomp.ARM9.CPUTiming.FetchCycles(0x02043920u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02043940u, 11, true));
             LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0204393Cu);
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent) { LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x0204393Cu); }
             NTRModern.ARM9.Scheduler.Cycles += (long)(LibRecomp.ARM9.CPUTiming.ReadWordCycles(0x02043958u));

@@ -1012,9 +1012,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _target);
                     TailJump(ctx, _t, _ret);
                 }
-                // Bit 0 of LR selects the instruction set on return, so it is copied into CPSR bit
-                // 5, the Thumb bit.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the popped return address selects the instruction set on return, so it
+                // is copied into CPSR bit 5, the Thumb bit.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_target & 1u) << 5), 0xFF);
             }
         }
     }

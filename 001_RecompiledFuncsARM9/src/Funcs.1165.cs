@@ -2940,8 +2940,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, result_180);
                     Recomp.TailJump(ctx, jtSavedRetAddr, target);
                 }
-                // The CPSR T bit (bit 5) takes bit 0 of R14, and every other CPSR bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The CPSR T bit (bit 5) takes bit 0 of the popped return address, and every other
+                // CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((result_180 & 1u) << 5), 0xFF);
             }
         }
     }

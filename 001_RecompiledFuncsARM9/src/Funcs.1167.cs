@@ -939,9 +939,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, targetR14, _returnAddress);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14, and the value
+            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of the popped pc, and the value
             // written keeps every other bit of CPSR.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 255);
         }
     }
 }

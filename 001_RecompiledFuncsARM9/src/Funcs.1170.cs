@@ -235,9 +235,9 @@ public static partial class Funcs
                         TailJump(ctx, _tmp1, _retAddr);
                     }
                 }
-                // Bit 5 of CPSR is cleared and then set from bit 0 of R14, so that state bit
-                // follows the low bit of the return register.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 255);
+                // Bit 5 of CPSR is cleared and then set from bit 0 of the popped return word, so
+                // that state bit follows the low bit of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ret0 & 0x00000001u) << 5), 255);
             }
         }
     }

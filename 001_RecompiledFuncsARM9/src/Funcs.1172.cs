@@ -859,9 +859,9 @@ public static partial class Funcs
                 CPU.IndirectJump(ctx, r14);
                 CPU.TailJump(ctx, tmp_02044FE4, saveMask);
             }
-            // On a normal return, the CPSR Thumb bit (bit 5) is set from bit 0 of R14, as BX would
-            // do.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // On a normal return, the CPSR Thumb bit (bit 5) is set from bit 0 of the popped return
+            // address, as BX would do.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14 & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -1254,7 +1254,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33838562u)) return;
         L45:
             Scheduler.Cycles += CPUTiming.FetchCycles(33838560u, 1);
-            ctx.R7 = ctx.R4 + 1u;
+            ctx.R7 = ctx.R7 + 1u;
         L46:
             Scheduler.Cycles += CPUTiming.FetchCycles(33838560u, 2);
             uint _cmp1_15 = ctx.R7;

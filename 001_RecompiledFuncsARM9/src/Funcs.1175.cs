@@ -158,7 +158,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp020457C4);
                 Recomp.TailJump(ctx, tmp, __ra);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp020457C4 & 1u) << 5), 0xff);
         }
     }
 }

@@ -113,6 +113,7 @@ public static partial class Funcs
             L1_020458d2:
             /* AddSpImm: add_sp_sp_imm */ ctx.R13 = unchecked(ctx.R13 + 36u);
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020458c0u, 2, /* thumb */ true); /* pop_r4_r5_r6_r7_pc */
+            uint __poppedPc;
             {
                 uint __addr = ctx.R13, __b0 = __addr;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(__b0);
@@ -120,6 +121,7 @@ public static partial class Funcs
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(__b0 + 8u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(__b0 + 12u);
                     uint r15 = NTRModern.ARM9.Memory.Read32(__b0 + 16u);
+                    __poppedPc = r15;
                     NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__b0, /* r4, r5, r6, r7, pc */ 5, /* thumb */ false);
                     ctx.R13 = __addr + 20u;
                     NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1u) != 0u); /* bx_lr */
@@ -137,9 +139,9 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __lr, r14SavedForReturn);
                     }
             }
-            // The Thumb bit (CPSR bit 5) follows bit 0 of lr: an odd lr sets it and an even lr
-            // clears it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // The Thumb bit (CPSR bit 5) follows bit 0 of the popped pc: an odd pc sets it and an
+            // even pc clears it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__poppedPc & 1u) << 5, 255);
         }
     }
 }

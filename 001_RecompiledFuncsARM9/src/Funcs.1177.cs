@@ -309,9 +309,9 @@ namespace RecompiledFuncs.ARM9
                 // Indirect jump/call: check if actual target matches an original function
                 Recomp.TailJump(ctx, __retAddr_0x02045A5A, funcReturnAddr);
             return_0x020459C6:;
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, so the state
-                // follows that bit.
-                ctx.WriteCPSR(((ctx.CPSR & ~(0x00000020u)) | ((ctx.R14 & 1u) << 5)), 0xff);
+                // Bit 0 of the popped return address is copied into CPSR bit 5, the Thumb state
+                // bit, so the state follows that bit.
+                ctx.WriteCPSR(((ctx.CPSR & ~(0x00000020u)) | ((tmp_0x02045A64 & 1u) << 5)), 0xff);
             }
         }
     }

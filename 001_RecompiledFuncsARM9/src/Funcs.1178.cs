@@ -1850,7 +1850,7 @@ namespace RecompiledFuncs.ARM9 {
         L_02045E14:; //  addr: 02045E14
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2045E00u, 4, true);
                 ctx.R0 = ctx.R13 + 16; // ADD R0 R13 #0x10
-                ctx.R0 = Loads.Halfword(ctx.R0 + 18); // LDRSH R0 [R0+0x12]
+                ctx.R0 = (uint)(short)Loads.Halfword(ctx.R0 + 18); // LDRSH R0 [R0+0x12]
                 // Only Z is computed, so the match is exact equality of the halfword with R7.
                 uint diff65 = ctx.R0 - ctx.R7;
                 ctx.Z = diff65 == 0;
@@ -1859,7 +1859,7 @@ namespace RecompiledFuncs.ARM9 {
                 } else {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x2045E00u, 2, true) + CPUTiming.FetchCycles(0x2045E20u, 1, true);
                     ctx.R0 = ctx.R13 + 16; // ADD R0 R13 #0x10
-                    ctx.R5 = Loads.Halfword(ctx.R0 + 20); // LDRSH R5 [R0+0x14]
+                    ctx.R5 = (uint)(short)Loads.Halfword(ctx.R0 + 20); // LDRSH R5 [R0+0x14]
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x2045E3Au, true);
                     goto L_02045E3A;
                 }
@@ -2900,7 +2900,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, popTarget);
                 Recomp.TailJump(ctx, link, returnAddress);
         L_Return:;
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popTarget & 1u) << 5), 0xFF);
             }
         }
     }

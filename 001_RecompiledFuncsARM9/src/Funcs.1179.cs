@@ -236,7 +236,7 @@ public static partial class Funcs
             ctx.Z = r0_44 == 0u;
             ctx.C = r5_55 >= r1_38;
             ctx.V = (int)((r5_55 ^ r1_38) & (r5_55 ^ r0_44)) < 0;
-            if (!ctx.Z)
+            if (ctx.Z)
             {
                 Sched.Cycles += CPUTiming.JumpCycles(0x20464b4, true);
             }
@@ -1280,10 +1280,10 @@ public static partial class Funcs
             uint lr_70_742 = ctx.R14;
             Recomp.IndirectJump(ctx, r5_120_712);
             Recomp.TailJump(ctx, lr_70_742, lr_77);
-            // Sets the CPSR T bit (bit 5) from bit 0 of the current R14 and leaves every other
+            // Sets the CPSR T bit (bit 5) from bit 0 of the popped return address and leaves every other
             // CPSR bit as it was.
             L_020466d0:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (r5_120_712 & 1u) << 5, 0xFF);
         }
     }
 }

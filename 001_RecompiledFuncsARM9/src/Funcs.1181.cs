@@ -1654,9 +1654,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnTarget);
             Recomp.TailJump(ctx, savedLinkRegister, resumeAddress);
         }
-        // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of R14, so
-        // an odd link value continues in Thumb state.
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+        // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of the popped
+        // return address, so an odd link value continues in Thumb state.
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnTarget & 1u) << 5), 255);
     }
     }
 }

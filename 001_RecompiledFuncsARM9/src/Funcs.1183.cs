@@ -2481,9 +2481,9 @@ Recomp.NoteBlock(ctx, 33849278u);
                 Recomp.TailJump(ctx, returnLink, ret);
             }
 
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, the same odd-address
-            // convention used for every return address written to R14 in this routine.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped return address,
+            // so an even address returns in ARM state and an odd one in Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15_1 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -960,9 +960,9 @@ public static partial class Funcs
 						break;
 				}
 			}
-			// Sets the Thumb bit (CPSR bit 5) from bit 0 of R14. The 0xFF mask writes the whole
-			// control byte.
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 0x1u)) << 5), 0xFF);
+			// Sets the Thumb bit (CPSR bit 5) from bit 0 of the popped return target. The 0xFF mask
+			// writes the whole control byte.
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((r16_2 & 0x1u)) << 5), 0xFF);
 		}
 	}
 }

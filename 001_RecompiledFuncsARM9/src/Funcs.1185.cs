@@ -938,7 +938,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnTarget);
             Recomp.TailJump(ctx, callerReturn, entryReturn);
         L42:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1) << 5), 255);
         }
     }
 }

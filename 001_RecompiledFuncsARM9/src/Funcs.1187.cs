@@ -1105,9 +1105,9 @@ public static unsafe partial class Funcs
             // so the tail jump can still return to the entry caller.
             Recomp.IndirectJump(ctx, r0_67);
             Recomp.TailJump(ctx, r14, r_index_addr);
-        // Bit 0 of R14 is copied into CPSR bit 5. The mask 0xFFFFFFDF clears only that bit.
+        // Bit 0 of the popped return address is copied into CPSR bit 5. The mask 0xFFFFFFDF clears only that bit.
         end:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((r0_67 & 0x00000001) << 5), 255);
         }
     }
 }

@@ -123,10 +123,11 @@ namespace RecompiledFuncs.ARM9
                 // This pops the two words pushed at entry, restoring SP to its value on entry.
                 ctx.R13 = (uint)(FUN_020496D0_0x02049c70_addr + 8);
                 ctx.R3 = FUN_020496D0_0x02049c70_val3;
+                ctx.R14 = FUN_020496D0_0x02049c70_val14;
                 /* bx lr */
                 Scheduler.Cycles += CPUTiming.JumpCycles(FUN_020496D0_0x02049c70_val14, (FUN_020496D0_0x02049c70_val14 & 1) != 0);
-                // The popped link value is only used as the branch target and is never written
-                // back to R14. When it matches the caller's return address, the routine returns
+                // The popped link value is written back to R14 and used as the branch target.
+                // When it matches the caller's return address, the routine returns
                 // normally; otherwise it is dispatched as a jump.
                 if ((FUN_020496D0_0x02049c70_val14 & ~1u) != returnPC) {
                     switch (FUN_020496D0_0x02049c70_val14 & ~1u) {
@@ -204,6 +205,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)FUN_020496D0_0x02049c7c_addr, 2, false);
                 ctx.R13 = (uint)(FUN_020496D0_0x02049c7c_addr + 8);
                 ctx.R3 = FUN_020496D0_0x02049c7c_val3;
+                ctx.R14 = FUN_020496D0_0x02049c7c_val14;
                 /* bx lr */
                 Scheduler.Cycles += CPUTiming.JumpCycles(FUN_020496D0_0x02049c7c_val14, (FUN_020496D0_0x02049c7c_val14 & 1) != 0);
                 if ((FUN_020496D0_0x02049c7c_val14 & ~1u) != returnPC) {
@@ -252,6 +254,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)FUN_020496D0_0x02049c88_addr, 2, false);
                 ctx.R13 = (uint)(FUN_020496D0_0x02049c88_addr + 8);
                 ctx.R3 = FUN_020496D0_0x02049c88_val3;
+                ctx.R14 = FUN_020496D0_0x02049c88_val14;
                 /* bx lr */
                 Scheduler.Cycles += CPUTiming.JumpCycles(FUN_020496D0_0x02049c88_val14, (FUN_020496D0_0x02049c88_val14 & 1) != 0);
                 if ((FUN_020496D0_0x02049c88_val14 & ~1u) != returnPC) {

@@ -433,9 +433,9 @@ public static partial class Funcs {
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, load_tmp_0);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
-                        // The mask clears CPSR bit 5 (Thumb state), and bit 0 of R14 is then
-                        // copied into it. For example, R14 = 0x02049D27 sets the bit.
-                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+                        // The mask clears CPSR bit 5 (Thumb state), and bit 0 of the popped
+                        // address is then copied into it. For example, an odd address sets the bit.
+                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (load_tmp_0 & 1U) << 5, 255);
                         return;
                     }
                 }

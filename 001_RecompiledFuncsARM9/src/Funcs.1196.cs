@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, sp_222D);
             LibRecomp.ARM9.Recomp.TailJump(ctx, on_ret_ra_222D, _start);
         block_init_1:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp_222D & 0x1u) << 5), 0xFF);
             return;
             }
         }

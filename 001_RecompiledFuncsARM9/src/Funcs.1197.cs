@@ -1628,10 +1628,10 @@ namespace RecompiledFuncs.ARM9
                             }
                         }
                     }
+                    // Set the CPSR T bit (bit 5, cleared by the mask 0xFFFFFFDF) from bit 0 of the
+                    // popped PC, so the processor state matches the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((new_pc & 1) << 5), 0xFF);
                 }
-                // Set the CPSR T bit (bit 5, cleared by the mask 0xFFFFFFDF) from bit 0 of R14, so
-                // the processor state matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1) << 5), 0xFF);
             }
         }
     }

@@ -651,8 +651,8 @@ RETURN_TO_CALLER:
 					Recomp.IndirectJump(ctx, returnAddress);
 					Recomp.TailJump(ctx, jumpTarget, initialLrBits);
 				}
-				// Bit 5 (0x20) of CPSR is the Thumb state bit, and here it follows bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				// Bit 5 (0x20) of CPSR is the Thumb state bit, and here it follows bit 0 of the popped address.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
             }
         }
     }

@@ -1865,9 +1865,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, lr);
             }
 
-            // CPSR bit 5 is the ARM Thumb state bit. It is replaced by bit 0 of R14 and the other
-            // CPSR bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 is the ARM Thumb state bit. It is replaced by bit 0 of the popped return
+            // address and the other CPSR bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (mem_0_1 & 1u) << 5, 255);
         }
     }
 }

@@ -1552,9 +1552,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkReg, retAddr);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the current R14,
-            // not from the popped target.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the popped target,
+            // not from the current R14.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
     }
 }

@@ -2025,8 +2025,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLink, _tailMask);
             }
             // On a plain return only CPSR bit 5 (0x20, the Thumb state bit) changes, and it is
-            // taken from bit 0 of ctx.R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // taken from bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 255);
         }
     }
 }

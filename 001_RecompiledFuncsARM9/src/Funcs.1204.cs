@@ -909,9 +909,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, linkRegister, returnTarget);
             L_exit: ;
-            // The T bit (CPSR bit 5) is taken from bit 0 of R14. For example, R14 = 0x02001235
-            // sets T, and R14 = 0x02001234 clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The T bit (CPSR bit 5) is taken from bit 0 of the popped return address. For example,
+            // 0x02001235 sets T, and 0x02001234 clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1u) << 5), 255);
         }
     }
 }

@@ -864,9 +864,10 @@ public static partial class Funcs
             var resumeAddr = ctx.R14;
             Recomp.IndirectJump(ctx, returnAddr);
             Recomp.TailJump(ctx, resumeAddr, callerThumb);
-        // Bit 5 of CPSR, the T bit, is replaced with bit 0 of R14. All other bits are kept.
+        // Bit 5 of CPSR, the T bit, is replaced with bit 0 of the popped return address. All other
+        // bits are kept.
         L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
         }
     }
 }

@@ -970,9 +970,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, r14_108);
                     Recomp.TailJump(ctx, r2_86, r14_76);
                 }
-                // Copies bit 0 of ctx.R14 into CPSR bit 5, the Thumb-state bit, before returning
-                // to the caller.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 255);
+                // Copies bit 0 of the popped return word into CPSR bit 5, the Thumb-state bit,
+                // before returning to the caller.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14_108 & 0x1u) << 5), 255);
             }
         }
     }

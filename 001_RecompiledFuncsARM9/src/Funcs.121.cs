@@ -708,7 +708,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, popReturn);
                 Recomp.TailJump(ctx, savedLr, returnTarget);
                 L27:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popReturn & 1) << 5), 0xFF);
             }
         }
     }

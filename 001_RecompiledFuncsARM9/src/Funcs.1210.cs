@@ -1802,9 +1802,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLinkRegister, cycleReturnTarget);
             }
-            // 0x20 is the Thumb state bit of the CPSR. It is set from bit 0 of R14, and every
-            // other bit is kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // 0x20 is the Thumb state bit of the CPSR. It is set from bit 0 of the popped return
+            // address, and every other bit is kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 255);
         }
     }
 }

@@ -1189,8 +1189,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, r14_1, rt);
                 }
                 // The value written is the old CPSR with bit 5, the Thumb state bit, replaced by
-                // bit 0 of ctx.R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x000020U | (ctx.R14 & 1) << 5, 0xff);
+                // bit 0 of the popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x000020U | (r14 & 1) << 5, 0xff);
             }
         }
     }

@@ -1594,9 +1594,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLink, returnTarget);
             }
-            // The CPSR Thumb bit (bit 5) is set from bit 0 of R14, so the state on return matches
-            // the link address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The CPSR Thumb bit (bit 5) is set from bit 0 of the popped return address, so the
+            // state on return matches the link address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
         }
     }
 }

@@ -362,9 +362,9 @@ L_02050DCA:
             Recomp.IndirectJump(ctx, _loaded_pc_15);
             Recomp.TailJump(ctx, _return_lr_15, resume_k_after_15);
           }
-          // Bit 5 of CPSR (Thumb state) is taken from bit 0 of R14; the mask 0xFFFFFFDF clears
-          // only that bit first.
-          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+          // Bit 5 of CPSR (Thumb state) is taken from bit 0 of the popped PC; the mask 0xFFFFFFDF
+          // clears only that bit first.
+          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_loaded_pc_15 & 1u) << 5), 0xFF);
         }
     }
   }

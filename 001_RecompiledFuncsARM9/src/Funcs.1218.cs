@@ -509,9 +509,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lr_1);
                 Recomp.TailJump(ctx, _ret, _fn);
             }
-            // Bit 0 of R14 selects the instruction set. Shifting it to bit 5 sets or clears the T
-            // flag. Example: R14 = 0x02000001 gives CPSR | 0x20.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the popped return address selects the instruction set. Shifting it to bit 5
+            // sets or clears the T flag. Example: 0x02000001 gives CPSR | 0x20.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr_1 & 1u) << 5), 0xFF);
         }
     }
 }

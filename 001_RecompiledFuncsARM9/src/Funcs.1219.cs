@@ -254,9 +254,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, @target);
                         Recomp.TailJump(ctx, @origLr, EntryReturnLr);
                     }
-                    // Only CPSR bit 5 is replaced, taking bit 0 of the current R14. All other bits
-                    // are kept.
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Only CPSR bit 5 is replaced, taking bit 0 of the popped return address. All
+                    // other bits are kept.
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((@target & 1u) << 5), 0xFF);
                     return;
                 }
             }

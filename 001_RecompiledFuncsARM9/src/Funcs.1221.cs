@@ -449,8 +449,8 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Bit 5 is the Thumb state bit, and it follows the low bit of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                // Bit 5 is the Thumb state bit, and it follows the low bit of the popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (R14_1 & 0x1u) << 5, 0xFF);
             }
         }
     }

@@ -1513,8 +1513,9 @@ L_02051772:
                     TailJump(ctx, retLR_02051772, savedLR);
                 }
 
-                // Bit 5 of CPSR, the Thumb state bit, is cleared and then set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR, the Thumb state bit, is cleared and then set from bit 0 of the
+                // popped return word.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rawAddrClassic_02051772 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -222,8 +222,8 @@ L6:
           Recomp.TailJump(ctx, returnAddress, targetAddress);
         }
       }
-      // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+      // Sets the Thumb bit (CPSR bit 5) from bit 0 of the popped return address.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedValue & 1u) << 5), 0xFF);
     }
   }
 }

@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                     switch (___retaddr_4 & ~1u)
                     {
                         case var _ when (___retaddr_4 & ~1u) == ____recomp_return:
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((___retaddr_4 & 1u) << 5), 255);
                             return;
                         case 0x0200495eu:
                             goto L_0x0200495e;

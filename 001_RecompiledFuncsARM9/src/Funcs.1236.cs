@@ -19,6 +19,7 @@ public static partial class Funcs
             // The low bit only selects the instruction set, so exit checks compare return
             // addresses with it cleared.
             uint returnTarget = ctx.R14 & ~1u;
+            uint poppedTarget = returnTarget;
             // When resuming after an unwind, execution re-enters right after one of the two calls
             // below. No other resume point exists here.
             if (Recomp.HasPendingResume)
@@ -111,6 +112,7 @@ retaddr_33890882:
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp_4u + 20u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(sp_4u + 24u);
                 uint v_0u = NTRModern.ARM9.Memory.Read32(sp_4u + 28u);
+                poppedTarget = v_0u;
                 Cycles -= CPUTiming.SequentialSaving(sp_4u, 8, false);
                 ctx.R13 = (uint)((sp_3u + 32) & 0xffffffff);
                 Cycles += CPUTiming.JumpCycles(v_0u, (v_0u & 1u) != 0u);
@@ -131,7 +133,7 @@ retaddr_33890882:
                 break;
             }
             // CPSR bit 5 takes the return address's low bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 >> 0) & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((poppedTarget >> 0) & 1u) << 5), 0xff);
         }
 
         public static void FUN_02052244(RecompContext ctx)

@@ -687,9 +687,9 @@ public static partial class Funcs
                 // return to the caller. Any other value is followed as a jump.
                 if ((jump & ~1U) == lr)
                 {
-                    // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of the current
-                    // R14 before control goes back to the caller.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+                    // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of the popped
+                    // return address before control goes back to the caller.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | (jump & 1U) << 5, 255);
                     return;
                 }
                 // A saved return address that is a block start inside this routine continues at

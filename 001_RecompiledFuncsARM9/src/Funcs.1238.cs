@@ -403,9 +403,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, pop_1);
             Recomp.TailJump(ctx, target_return, NextReturn);
         }
-        // The CPU state bit (CPSR bit 5) is set from bit 0 of R14, matching the instruction set
+        // The CPU state bit (CPSR bit 5) is set from bit 0 of the popped return address, matching the instruction set
         // the caller returns in.
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pop_1 & 1) << 5), 0xFF);
         }
     }
 }

@@ -665,7 +665,7 @@ L_0205271A:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, eip);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailEntry33892080u, entryBit);
 L_020526A8:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eip & 1u) << 5), 255);
                 return;
             }
         }

@@ -379,8 +379,8 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.TailJump(ctx, prev, __entryLR);
                     }
                 }
-                // Bit 0 of R14 sets CPSR bit 5 (0x20), the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // Bit 0 of the popped return address sets CPSR bit 5 (0x20), the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r13_p28 & 1u) << 5), 0xFFu);
             }
         }
     }

@@ -630,7 +630,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, __ret);
             Recomp.TailJump(ctx, savedCallStackTop, r14);
 
-            L_02052C85: ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            L_02052C85: ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret & 1u) << 5), 0xFF);
 
             static uint AddS(RecompContext c, uint a, uint b)
             {

@@ -1267,9 +1267,9 @@ public static partial class Funcs
                     break;
                 }
             }
-            // CPSR bit 5 is the ARM Thumb (T) bit. It is set from bit 0 of R14, so the execution
-            // state on exit follows that bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the ARM Thumb (T) bit. It is set from bit 0 of the popped return
+            // target, so the execution state on exit follows that bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -500,8 +500,8 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, returnTarget_020C0198);
                     Recomp.TailJump(ctx, branchTarget_020C0198, returnResume_020C0198);
                 }
-                // Bit 5 of CPSR (the Thumb state bit) is copied from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // Bit 5 of CPSR (the Thumb state bit) is copied from bit 0 of the popped return target.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget_020C0198 & 1u) << 5), 0xff);
             }
         }
     }

@@ -19,10 +19,10 @@ public static partial class Funcs
             NoteEntry(0x2057784);
             // Return address without the Thumb bit. A return target equal to it is a plain return.
             uint lr_2L = ctx.R14 & ~1u;
-            // A pending resume at 0x20577a8 skips the prologue and the call and continues straight
+            // A pending resume at 0x2057798 skips the prologue and the call and continues straight
             // after the call. The code there relies on R4 and R5 already holding the record
             // pointer and the byte count.
-            if (!(HasPendingResume && TakePendingResume(0x20577a8)))
+            if (!(HasPendingResume && TakePendingResume(0x2057798)))
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2057780, 10, true);
                 NoteBlock(ctx, 0x2057784);
@@ -57,12 +57,12 @@ public static partial class Funcs
                 Scheduler.Cycles += 2;
                 // Bit 0 set marks the return as Thumb, while the active call entry uses the even
                 // address.
-                ctx.R14 = 0x20577a9;
-                PushActiveCall(0x20577a8);
+                ctx.R14 = 0x2057799;
+                PushActiveCall(0x2057798);
                 Funcs.FUN_01FF9A60(ctx);
                 PopActiveCall();
                 // While unwinding, leave unless the runtime resumes right after this call.
-                if (IsUnwinding && !TryResumeAt(0x20577a8))
+                if (IsUnwinding && !TryResumeAt(0x2057798))
                     return;
             }
 

@@ -308,9 +308,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_22);
                 Recomp.TailJump(ctx, original_lr, lr);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14. Only the low eight bits
-            // are written.
-            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (ctx.R14 & 1) << 5, 0b1111_1111);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the popped return target. Only
+            // the low eight bits are written.
+            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (tmp_22 & 1) << 5, 0b1111_1111);
         }
     }
 }

@@ -574,7 +574,7 @@ L24:
                     throw JumpError("FUN_02057C10", 0x02057DFE, _ret);
                 { var _lr = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _lr, @as); }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ret & 1) << 5), 255);
         }
     }
 }

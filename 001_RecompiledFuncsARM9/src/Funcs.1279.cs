@@ -655,10 +655,10 @@ public static partial class Funcs
             _214_local61 = ctx.R14;
             Recomp.IndirectJump(ctx, _212_local59);
             Recomp.TailJump(ctx, _214_local61, currentTarget);
-            // Bit 5 of CPSR takes bit 0 of R14, and every other bit is kept. For example, with R14
-            // = 33918365 the bit is set.
+            // Bit 5 of CPSR takes bit 0 of the popped return address, and every other bit is kept.
+            // For example, with a popped address of 33918365 the bit is set.
             Label23:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_212_local59 & 1u) << 5), 255);
         }
     }
 }

@@ -435,8 +435,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loaded);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, __returnAddr);
             }
-            // Bit 5 of CPSR is taken from bit 0 of R14; the other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is taken from bit 0 of the popped return address; the other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((loaded & 1u) << 5), 0xFF);
         }
     }
 }

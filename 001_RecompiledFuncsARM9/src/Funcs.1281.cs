@@ -621,9 +621,9 @@ L22:
                     Recomp.TailJump(ctx, r14, _return_addr);
                 }
             }
-            // Bit 5 of CPSR is set from the low bit of R14 and cleared when that bit is zero, so
-            // the caller continues in its own instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is set from the low bit of the popped return value and cleared when
+            // that bit is zero, so the caller continues in its own instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pc & 1) << 5), 0xFF);
         }
     }
 }

@@ -233,8 +233,8 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, rb);
 				Recomp.TailJump(ctx, r14, ret);
 			}
-			// The Thumb state bit follows bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) != 0 ? 0x20u : 0u), 0xFF);
+			// The Thumb state bit follows bit 0 of the popped return target rb.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rb & 1) != 0 ? 0x20u : 0u), 0xFF);
 		}
 	}
 }

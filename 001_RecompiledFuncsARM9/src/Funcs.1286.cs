@@ -213,8 +213,8 @@ l_0205982A:
                         break;
                 }
             }
-            // CPSR bit 5 (Thumb) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 255);
+            // CPSR bit 5 (Thumb) follows bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (_return_target_local_44 & 1) << 5, 255);
         }
     }
 }

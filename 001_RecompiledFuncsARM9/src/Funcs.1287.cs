@@ -609,8 +609,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ra7c);
                 Recomp.TailJump(ctx, __retLR, ra58);
             }
-            // Bit 5 of CPSR, the T bit, is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // Bit 5 of CPSR, the T bit, is set from bit 0 of the popped return address, and all other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ra7c & 0x1) << 5), 0xff);
         }
     }
 }

@@ -668,9 +668,9 @@ public static partial class Funcs
             // up to 33921963, inside this routine's body, and those throw. Any other target is
             // dispatched as an indirect jump and then tail-jumped toward the caller.
             if ((t103 & ~1u) != retSentinel) { if ((t103 & ~1u) - 33921514u < 450u) throw Recomp.JumpError("FUN_020599E8", 33921922, t103); var lr02059bb8 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, t103); LibRecomp.ARM9.Recomp.TailJump(ctx, lr02059bb8, retSentinel); }
-            // The Thumb state bit, bit 5 of CPSR, is replaced by bit 0 of R14, and all other bits
-            // are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << (5)), 0xFF);
+            // The Thumb state bit, bit 5 of CPSR, is replaced by bit 0 of the popped return
+            // address, and all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((t103 & 1u) << (5)), 0xFF);
             return;
         }
     }

@@ -115,8 +115,8 @@ __l0_020C0F5C:
                 IndirectJump(ctx, __t730e);
                 TailJump(ctx, __lr, __ret);
             }
-            // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((ctx.R14 & 0x1) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is taken from bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((__t730e & 0x1) << 5), 0xFF);
         }
     }
 }

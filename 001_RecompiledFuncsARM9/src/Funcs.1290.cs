@@ -387,8 +387,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_addr_0);
                 Recomp.TailJump(ctx, __tail_lr_0, fnTarget_1);
             }
-            // CPSR bit 5 (T) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+            // CPSR bit 5 (T) is set from bit 0 of the popped return target.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target_addr_0 & 1) << 5, 0xff);
         }
 
         /// <summary>

@@ -125,8 +125,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, __ct0203c016);
                     TailJump(ctx, ra, ret);
                 }
-                // The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1u) << 5, 255); //  T<-bit0
+                // The Thumb bit (CPSR bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__ct0203c016 & 1u) << 5, 255); //  T<-bit0
             }
         }
     }

@@ -57,6 +57,7 @@ namespace RecompiledFuncs.ARM9
                 // mvns reads r4, which held the argument before the call, and drops the callee's
                 // r0. An input of 0 gives 0xFFFFFFFF and 1 gives 0xFFFFFFFE. The loop repeats only
                 // when the popped pc is 0x0203C09C.
+                uint __ct1;
                 while (true)
                 {
                     // block 0x0203c09c
@@ -66,7 +67,7 @@ namespace RecompiledFuncs.ARM9
                     // 0x0203c09e  pop {r4, r15}
                     uint __sp = ctx.R13;
                     ctx.R4 = Memory.Read32(__sp); //  -> r4
-                    uint __ct1 = Memory.Read32(__sp + 4); //  -> pc
+                    __ct1 = Memory.Read32(__sp + 4); //  -> pc
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                     ctx.R13 = __sp + 8; //  (0)
                     Scheduler.Cycles += CPUTiming.JumpCycles(__ct1, (__ct1 & 1) != 0);
@@ -85,8 +86,8 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1u) << 5, 255); //  T<-bit0
+                // The Thumb bit (CPSR bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__ct1 & 1u) << 5, 255); //  T<-bit0
             }
         }
     }

@@ -184,8 +184,8 @@ public static partial class Funcs
                     TailJump(ctx, return_addr, startThumb);
                 }
 
-                // Bit 5 of CPSR is the Thumb bit, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((ctx.R14 & 1) << 5)), 255);
+                // Bit 5 of CPSR is the Thumb bit, and it is set from bit 0 of the return address.
+                ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((target & 1) << 5)), 255);
             }
         }
         /// <summary>
@@ -271,6 +271,7 @@ public static partial class Funcs
             }
 
             Cycles += 2 + FetchCycles(0x02012260, 4, true);
+            uint target;
             {
                 var old_sp = (uint)ctx.R13;
                 var sp = old_sp;
@@ -293,7 +294,7 @@ public static partial class Funcs
                 }
 
                 {
-                    var target = (uint)ctx.R3;
+                    target = (uint)ctx.R3;
 
                     Cycles += JumpCycles(target, (target & 1) != 0);
 
@@ -311,7 +312,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((target & 1) << 5)), 255);
         }
         /// <summary>
         /// Formats into the buffer at R0, which holds R1 16-bit units, with R2 and R3 passed on to
@@ -321,6 +322,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_02012270(RecompContext ctx)
         {
+            uint target;
             NoteEntry(0x02012270);
 
             var startThumb = ctx.R14 & ~1U;
@@ -484,7 +486,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(sp);
                 ctx.R5 = Read32(sp + 4);
                 ctx.R6 = Read32(sp + 8);
-                var target = Read32(sp + 12);
+                target = Read32(sp + 12);
 
                 Cycles -= SequentialSaving(sp, 4, false);
 
@@ -514,7 +516,7 @@ public static partial class Funcs
                     TailJump(ctx, return_addr, startThumb);
                 }
 
-                ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((ctx.R14 & 1) << 5)), 255);
+                ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((target & 1) << 5)), 255);
                 return;
             }
 
@@ -559,7 +561,7 @@ public static partial class Funcs
                     ctx.R4 = Read32(sp);
                     ctx.R5 = Read32(sp + 4);
                     ctx.R6 = Read32(sp + 8);
-                    var target = Read32(sp + 12);
+                    target = Read32(sp + 12);
 
                     Cycles -= SequentialSaving(sp, 4, false);
 
@@ -593,7 +595,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1 << 5) | ((target & 1) << 5)), 255);
         }
         /// <summary>
         /// Counts the 16-bit units before the first zero unit at R0 and returns the count in R0.

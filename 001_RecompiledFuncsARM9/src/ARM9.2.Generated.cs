@@ -292,8 +292,9 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r14_1);
 					Recomp.TailJump(ctx, r142, r14);
 				}
-				// Sets CPSR bit 5 (Thumb) from bit 0 of ctx.R14 and keeps all other bits.
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255);
+				// Sets CPSR bit 5 (Thumb) from bit 0 of the return address and keeps all other
+				// bits.
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_1 & 1) << 5), 255);
 			}
 
 			public static void FUN_020321E0(RecompContext ctx)
@@ -370,7 +371,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r14_1);
 					Recomp.TailJump(ctx, op2, r14);
 				}
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255);
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_1 & 1) << 5), 255);
 			}
 
 			public static void FUN_02032218(RecompContext ctx)
@@ -439,7 +440,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r14_1);
 					Recomp.TailJump(ctx, r142, r14);
 				}
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255);
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_1 & 1) << 5), 255);
 			}
 		}
 	}

@@ -196,6 +196,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205C810)) return;
                 L_0205C810:
+                uint ra;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0205C800u, 1, true);
                     uint addr = ctx.R13;
@@ -206,7 +207,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R7 = Memory.Read32(addr + 16);
                     // The saved R14 becomes the jump target; if it equals ra0, this is an ordinary
                     // return.
-                    uint ra = Memory.Read32(addr + 20);
+                    ra = Memory.Read32(addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ra, (ra & 1) != 0);
@@ -219,7 +220,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, ra_call, ra0);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ra & 1U) << 5), 0xFF);
             }
         }
     }

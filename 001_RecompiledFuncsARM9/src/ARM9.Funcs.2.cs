@@ -175,7 +175,7 @@ public static partial class Funcs
             if ((((_returnTarget & ~1u) - 0x2029EF2u) < 0x2Au)) throw Recomp.JumpError("FUN_02029EF0", 0x2029F16u, _returnTarget);
             uint callerRa = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget); Recomp.TailJump(ctx, callerRa, entryThumb);
         L4:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((_returnTarget & 1u) << 5)), 0xFF);
         }
         /// <summary>
         /// Recompiled function FUN_02029F1C @ 0x02029f1c
@@ -482,7 +482,7 @@ public static partial class Funcs
             if ((((_returnTarget & ~1u) - 0x2029F1Eu) < 0x92u)) throw Recomp.JumpError("FUN_02029F1C", 0x2029FA6u, _returnTarget);
             uint callerRa = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget); Recomp.TailJump(ctx, callerRa, entryThumb);
         L11:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((_returnTarget & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -364,9 +364,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, gotoIndirCheck, cpsrCheck);
             }
-            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14 so execution
-            // continues in the state that address names.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & (uint)1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address so
+            // execution continues in the state that address names.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((returnAddr & (uint)1) << 5), 0xFF);
             return;
         L11:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A7CA0U, 6, true);
@@ -444,7 +444,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, gotoIndirCheck_2, cpsrCheck);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & (uint)1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((returnAddr2 & (uint)1) << 5), 0xFF);
             return;
         L14:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A7CA0U, 1, true);
@@ -531,7 +531,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, gotoIndirCheck_3, cpsrCheck);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & (uint)1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((returnAddr3 & (uint)1) << 5), 0xFF);
         }
     }
 }

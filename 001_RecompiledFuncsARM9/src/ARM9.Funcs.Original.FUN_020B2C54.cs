@@ -205,8 +205,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _TV);
                     TailJump(ctx, _oldLR, _finalRT);
                 }
-                // Copies bit 0 of r14 into the Thumb bit of CPSR.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                // Copies bit 0 of the return address into the Thumb bit of CPSR.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_TV & 1u)) << 5), 0xFF);
             }
         }
     }

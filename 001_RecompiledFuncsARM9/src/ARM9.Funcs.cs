@@ -143,9 +143,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _restore_LR_0x020c94a2);
                     Recomp.TailJump(ctx, _tmp_new_LR, FUN_020c945c_lr);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of R14, and all
-                // other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the return
+                // address, and all other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_restore_LR_0x020c94a2 & 1u) << 5), 255);
             }
             /// <summary>
             /// This has the same prologue and chain walk as FUN_020C9478, calling FUN_0209E9CC per
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _restore_LR_0x020c94be);
                     Recomp.TailJump(ctx, _tmp_new_LR, FUN_020c945c_lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_restore_LR_0x020c94be & 1u) << 5), 255);
             }
             /// <summary>
             /// This thunk subtracts 24 from R0 and jumps to a fixed Thumb address. R2, R13 and R14

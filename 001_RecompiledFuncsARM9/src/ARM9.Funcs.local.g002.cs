@@ -345,9 +345,10 @@ namespace RecompiledFuncs.ARM9
           Recomp.TailJump(ctx, link, ret);
           break;
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_20 & 1u) << 5, 255);
       return;
       L_0x203FC20:
+      uint temp_22;
       do
       {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x203FC20u, 2, thumb: true);
@@ -361,7 +362,7 @@ namespace RecompiledFuncs.ARM9
         ctx.R4 = Memory.Read32(addr);
         ctx.R5 = Memory.Read32(addr + 4u);
         ctx.R6 = Memory.Read32(addr + 8u);
-        uint temp_22 = Memory.Read32(addr + 12u);
+        temp_22 = Memory.Read32(addr + 12u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
         ctx.R13 = temp_0 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(temp_22, (temp_22 & 1u) != 0u);
@@ -381,7 +382,7 @@ namespace RecompiledFuncs.ARM9
         }
       }
       while (false);
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_22 & 1u) << 5, 255);
     }
 
     }

@@ -1856,9 +1856,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, exit_return_address, function_exit_marker);
                 }
-                // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14. All other bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return address. All
+                // other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddress & 1u) << 5), 0xFF);
             }
 
         }

@@ -131,7 +131,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, _lr);
                 Recomp.TailJump(ctx, _tb, lr_);
             _done:
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_lr & 1u) << 5, 0xFF);
             }
 
             /// <summary>
@@ -309,7 +309,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, _lr);
                 Recomp.TailJump(ctx, _tb, lr_);
             _done:
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_lr & 1u) << 5, 0xFF);
             }
 
             /// <summary>

@@ -410,7 +410,7 @@ public static partial class Funcs
             }
             { var __del = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, __retDest2); LibRecomp.ARM9.Recomp.TailJump(ctx, __del, __R14); }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retDest2 & 1u) << 5), 255);
         }
     }
 }

@@ -128,8 +128,8 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, _16);
 					Recomp.TailJump(ctx, _4_20D896C, lr);
 				}
-				// The CPSR Thumb bit (bit 5) takes bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				// The CPSR Thumb bit (bit 5) takes bit 0 of the return address.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_16 & 1u) << 5), 255);
 			}
 			
 			/// <summary>
@@ -211,7 +211,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, _4_20D8A4C);
 					Recomp.TailJump(ctx, _4_20D89A4, lr);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_4_20D8A4C & 1u) << 5), 255);
 			}
 			
 			/// <summary>
@@ -310,7 +310,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, _8_20D89F4);
 					Recomp.TailJump(ctx, _4_20D89C4, lr);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_8_20D89F4 & 1u) << 5), 255);
 			}
 		}
 	}

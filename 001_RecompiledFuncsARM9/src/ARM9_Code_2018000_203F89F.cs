@@ -277,6 +277,7 @@ public static void FUN_02033028(RecompContext ctx) {
     LookupFunc(target_020330f4)(ctx);
     if (IsUnwinding && !TryResumeAt(0x020330a4)) return; // Call returning into current function
     L_020330a4:
+    uint mdLoad_02033114_3_0;
     while (true) { // Return to caller via inferred loop
         Scheduler.Cycles += 1;
         Scheduler.Cycles += CPUTiming.FetchCycles(0x020330a0, 6, true);
@@ -296,7 +297,7 @@ public static void FUN_02033028(RecompContext ctx) {
         ctx.R5 = Read32(base_02033116 + 8);
         ctx.R6 = Read32(base_02033116 + 12);
         ctx.R7 = Read32(base_02033116 + 16);
-        uint mdLoad_02033114_3_0 = Read32(base_02033116 + 20);
+        mdLoad_02033114_3_0 = Read32(base_02033116 + 20);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(base_02033116, 6, false);
         ctx.R13 = base_02033116 + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(mdLoad_02033114_3_0, (mdLoad_02033114_3_0 & 1u) != 0);
@@ -318,7 +319,7 @@ public static void FUN_02033028(RecompContext ctx) {
         break;
     }
     // Restore CPU mode variables
-    ctx.WriteCPSR((ctx.CPSR & 0b11111111111111111111111111011111) | ((ctx.R14 & 1) << 5), 0b11111111);
+    ctx.WriteCPSR((ctx.CPSR & 0b11111111111111111111111111011111) | ((mdLoad_02033114_3_0 & 1) << 5), 0b11111111);
 
 }
 
@@ -433,6 +434,7 @@ public static void FUN_020330B4(RecompContext ctx) {
         if (IsUnwinding && !TryResumeAt(0x02033102)) return; // Scheduler resume checkpoint
     }
     L_02033102:
+    uint mdLoad_0203312a_2_0;
     while (true) { // Return to caller via inferred loop
         Scheduler.Cycles += 1;
         Scheduler.Cycles += CPUTiming.FetchCycles(0x02033100, 1, true);
@@ -442,7 +444,7 @@ public static void FUN_020330B4(RecompContext ctx) {
         ctx.R5 = Read32(base_02033124 + 8);
         ctx.R6 = Read32(base_02033124 + 12);
         ctx.R7 = Read32(base_02033124 + 16);
-        uint mdLoad_0203312a_2_0 = Read32(base_02033124 + 20);
+        mdLoad_0203312a_2_0 = Read32(base_02033124 + 20);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(base_02033124, 6, false);
         ctx.R13 = base_02033124 + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(mdLoad_0203312a_2_0, (mdLoad_0203312a_2_0 & 1u) != 0);
@@ -463,7 +465,7 @@ public static void FUN_020330B4(RecompContext ctx) {
         break;
     }
     // Restore CPU mode variables
-    ctx.WriteCPSR((ctx.CPSR & 0b11111111111111111111111111011111) | ((ctx.R14 & 1) << 5), 0b11111111);
+    ctx.WriteCPSR((ctx.CPSR & 0b11111111111111111111111111011111) | ((mdLoad_0203312a_2_0 & 1) << 5), 0b11111111);
 
 }
 

@@ -136,7 +136,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, returnAddress, to_resume);
             L_Exit:
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((target & 1u) << 5), 0xFF);
             }
 
             Func(ctx);
@@ -210,7 +210,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, returnAddress, to_resume);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((target & 1u) << 5), 0xFF);
             }
 
             Func(ctx);
@@ -431,7 +431,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, returnAddress, to_resume);
             L_Exit:
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((target & 1u) << 5), 0xFF);
             }
 
             Func(ctx);

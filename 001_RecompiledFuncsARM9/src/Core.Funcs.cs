@@ -265,9 +265,9 @@ public static partial class Funcs {
                     IndirectJump(ctx, Result_0);
                     TailJump(ctx, _r14_save, _regLR);
                 }
-                // Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of R14, keeping
-                // every other CPSR bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of the return
+                // address, keeping every other CPSR bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((Result_0 & 1) << 5), 0xFF);
                 return;
             }
             resume_0201AD62:
@@ -311,7 +311,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, Result_1);
                 TailJump(ctx, _r14_save, _regLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((Result_1 & 1) << 5), 0xFF);
             return;
             resume_0201AD68:
             Cycles += 1 + FetchCycles(0x0201AD60, 3, true);
@@ -354,7 +354,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, Result_2);
                 TailJump(ctx, _r14_save, _regLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((Result_2 & 1) << 5), 0xFF);
         }
 
         // Address: 0x0201AD70
@@ -469,6 +469,7 @@ public static partial class Funcs {
                 }
             }
             resume_0201AD9E:
+            uint Result_0;
             do {
                 Cycles += 1 + FetchCycles(0x0201AD80, 1, true);
                 var TMP_r13_1 = ctx.R13;
@@ -476,7 +477,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(TMP_calladdr_1);
                 ctx.R4 = Memory.Read32(TMP_calladdr_1 + 4);
                 ctx.R5 = Memory.Read32(TMP_calladdr_1 + 8);
-                var Result_0 = Memory.Read32(TMP_calladdr_1 + 12);
+                Result_0 = Memory.Read32(TMP_calladdr_1 + 12);
                 Cycles -= SequentialSaving(TMP_calladdr_1, 4, false);
                 ctx.R13 = (TMP_r13_1 + 16);
                 Cycles += JumpCycles(Result_0, (Result_0 & 1) != 0);
@@ -496,7 +497,7 @@ public static partial class Funcs {
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((Result_0 & 1) << 5), 0xFF);
         }
 
         // Address: 0x0201ADA0

@@ -387,8 +387,8 @@ L_0208B5BE:
                 Recomp.TailJump(ctx, lr, saveLR);
             }
 
-            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1u) << 5), 0xff);
+            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((value3 & 1u) << 5), 0xff);
             return;
 L_0208B5C0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208b5c0, 0x2, true);
@@ -471,7 +471,7 @@ L_0208B5D0:
                 Recomp.TailJump(ctx, lr, saveLR);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((value5 & 1u) << 5), 0xff);
         }
     }
 }

@@ -98,8 +98,9 @@ l_02003522:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_0200a11c);
 LibRecomp.ARM9.Recomp.TailJump(ctx, jumpScratch, R14_SAVED);
     }
-    // Copies bit 0 of R14 into CPSR bit 5 so the Thumb state matches the return address.
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+    // Copies bit 0 of the return address into CPSR bit 5 so the Thumb state matches the return
+    // address.
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((r14_0200a11c & 0x00000001u) << 5), 0xff);
 }
 
 }

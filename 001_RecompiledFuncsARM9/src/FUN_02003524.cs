@@ -193,7 +193,7 @@ l_02003554:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_0200a170);
 LibRecomp.ARM9.Recomp.TailJump(ctx, jumpScratch, R14_SAVED);
     }
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((r14_0200a170 & 0x00000001u) << 5), 0xff);
     return;
 l_02003558:
     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02003540u, 3, true);
@@ -307,7 +307,7 @@ l_02003580:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_0200a1b4);
 LibRecomp.ARM9.Recomp.TailJump(ctx, jumpScratch, R14_SAVED);
     }
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((r14_0200a1b4 & 0x00000001u) << 5), 0xff);
 }
 }
 }

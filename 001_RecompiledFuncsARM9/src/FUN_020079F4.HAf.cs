@@ -164,8 +164,9 @@ l_02007a28:
                         break;
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. It is cleared and set again from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is the Thumb state bit. It is cleared and set again from bit 0 of the
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((var_100 & 1u) << 5), 255);
             return;
 // Reached only with a zero fifth argument, and falls through into the shared epilogue.
 l_02007a3c:
@@ -200,7 +201,7 @@ l_02007a40:
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((var_i & 1u) << 5), 255);
         }
     }
 }

@@ -108,7 +108,7 @@ l_02007a6a:
                             break;
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((var_v & 1u) << 5), 255);
                 break;
             }
         }

@@ -123,7 +123,7 @@ l_02007a9c:
                             break;
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((var_v & 1u) << 5), 255);
                 break;
             }
         }

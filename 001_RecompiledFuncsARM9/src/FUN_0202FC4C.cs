@@ -67,12 +67,13 @@ uint _sc = ctx.R14 & ~1u;
     // The link is cleared only after FUN_0202F410 has been given it in R0.
     Memory.Write32(ctx.R4, ctx.R0);
 Resume_0202FC62:
+    uint or_lr;
     while (true) {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202FC60u, 1, true);
         uint sp_6 = ctx.R13;
         uint sp_7 = sp_6;
         ctx.R4 = Memory.Read32(sp_7 + 0u);
-        uint or_lr = Memory.Read32(sp_7 + 4u);
+        or_lr = Memory.Read32(sp_7 + 4u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_7, 2, false);
         ctx.R13 = sp_6 + 8u;
         Scheduler.Cycles += CPUTiming.JumpCycles(or_lr, (or_lr & 1u) != 0);
@@ -84,7 +85,7 @@ Resume_0202FC62:
         }
         break;
     }
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FFu);
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((or_lr & 1u) << 5), 0x000000FFu);
 }
 }
 }

@@ -134,8 +134,9 @@ public static void FUN_02036788(RecompContext ctx) {
         IndirectJump(ctx, lretaddr0);
         TailJump(ctx, tlr, bl);
     }
-    // Bit 0 of R14 sets the CPSR T bit (0x20), so the mode matches the return target.
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5 /*T*/, 0xff);
+    // Bit 0 of the return address sets the CPSR T bit (0x20), so the mode matches the return
+    // target.
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lretaddr0 & 0x1u) << 5 /*T*/, 0xff);
 }
 
 }

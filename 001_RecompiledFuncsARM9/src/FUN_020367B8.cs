@@ -244,7 +244,7 @@ for_condition_33777642:;
     TailJump(ctx, tlr, bl);
     
 epilog_1:;
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5 /*T*/, 0xff);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lretaddr1 & 0x1u) << 5 /*T*/, 0xff);
 }
 
 }

@@ -123,7 +123,7 @@ L2:
             Recomp.IndirectJump(ctx, __pcVal);
             Recomp.TailJump(ctx, __tailLr, __funcEntry);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) >> 0) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((__pcVal & 1u) >> 0) << 5), 0xFF);
         return;
     }
 }

@@ -90,6 +90,7 @@ ctx.R13 = ctx.R13 - 8;
 			}
 		}
 		L_020A7E88:
+		uint __sweep_target;
 		if (true)
 		{
 		while (true)
@@ -111,7 +112,7 @@ ctx.R13 = ctx.R13 - 8;
 			uint __addr = ctx.R13;
 var __reglist_base = __addr;
 ctx.R4 = Memory.Read32(__reglist_base);
-uint __sweep_target = Memory.Read32(__reglist_base + 4u);
+__sweep_target = Memory.Read32(__reglist_base + 4u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(__reglist_base, 2, false);
 ctx.R13 = ctx.R13 + 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(__sweep_target, (__sweep_target & 1) != 0);
@@ -134,8 +135,8 @@ goto L_020A7E88;
 			break;
 		}
 		}
-		// The CPSR Thumb bit follows bit 0 of r14.
-		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+		// The CPSR Thumb bit follows bit 0 of the return address.
+		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)__sweep_target & 1u) << 5), 0xFF);
     }
 }
 }

@@ -92,6 +92,7 @@ ctx.R13 = ctx.R13 - 8;
 			}
 		}
 		L_020A7E9C:
+		uint __sweep_target;
 		if (true)
 		{
 		while (true)
@@ -113,7 +114,7 @@ ctx.R13 = ctx.R13 - 8;
 			uint __addr = ctx.R13;
 var __reglist_base = __addr;
 ctx.R4 = Memory.Read32(__reglist_base);
-uint __sweep_target = Memory.Read32(__reglist_base + 4u);
+__sweep_target = Memory.Read32(__reglist_base + 4u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(__reglist_base, 2, false);
 ctx.R13 = ctx.R13 + 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(__sweep_target, (__sweep_target & 1) != 0);
@@ -137,8 +138,8 @@ goto L_020A7E9C;
 			break;
 		}
 		}
-		// Bit 5 of CPSR is set from bit 0 of r14.
-		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+		// Bit 5 of CPSR is set from bit 0 of the return address.
+		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)__sweep_target & 1u) << 5), 0xFF);
     }
 }
 }

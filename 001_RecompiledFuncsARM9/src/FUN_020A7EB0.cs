@@ -187,6 +187,7 @@ ctx.R13 = ctx.R13 - 32;
 			}
 		}
 		L_020A7EE2:
+		uint __sweep_target;
 		if (true)
 		{
 		while (true)
@@ -228,7 +229,7 @@ ctx.R4 = Memory.Read32(__reglist_base + 12u);
 ctx.R5 = Memory.Read32(__reglist_base + 16u);
 ctx.R6 = Memory.Read32(__reglist_base + 20u);
 ctx.R7 = Memory.Read32(__reglist_base + 24u);
-uint __sweep_target = Memory.Read32(__reglist_base + 28u);
+__sweep_target = Memory.Read32(__reglist_base + 28u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(__reglist_base, 8, false);
 ctx.R13 = ctx.R13 + 32;
 Scheduler.Cycles += CPUTiming.JumpCycles(__sweep_target, (__sweep_target & 1) != 0);
@@ -260,7 +261,7 @@ goto L_020A7EE2;
 			break;
 		}
 		}
-		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+		ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | (((uint)__sweep_target & 1u) << 5), 0xFF);
     }
 }
 }

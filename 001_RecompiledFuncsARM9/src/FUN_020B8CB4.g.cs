@@ -203,7 +203,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, popTarget);
                     TailJump(ctx, returnAddr, expectedReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x020u) | ((popTarget & 1u) << 5), 0xFF);
             }
         }
     }

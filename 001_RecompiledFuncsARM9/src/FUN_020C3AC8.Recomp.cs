@@ -240,6 +240,7 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34356088)) return;
             }
         L_020c3b78:
+            uint targetReturn;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34356064, 1, true);
                 uint uVar17 = ctx.R13;
@@ -255,7 +256,7 @@ public static partial class Funcs {
                 uint uVar19 = Memory.Read32(uVar18 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar18, 8, false);
                 ctx.R13 = uVar17 + 8 * 4;
-                var targetReturn = uVar19;
+                targetReturn = uVar19;
                 Scheduler.Cycles += CPUTiming.JumpCycles(targetReturn, (targetReturn & 1) != 0);
                 if ((targetReturn & ~1u) == addr) goto UnwindReturn;
                 switch (targetReturn & ~1u) {
@@ -274,7 +275,7 @@ public static partial class Funcs {
                 }
             }
 UnwindReturn:
-            ctx.WriteCPSR((ctx.CPSR & ~0x0000_0020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0000_0020u) | ((targetReturn & 1u) << 5), 0xff);
             return;
         }
     }

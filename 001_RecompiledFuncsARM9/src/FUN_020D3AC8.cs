@@ -133,7 +133,7 @@ public static void FUN_020D3AC8(RecompContext ctx) // 20D3AC8h Overlay 31
 	Recomp.IndirectJump(ctx, r14);
 	Recomp.TailJump(ctx, r14_1, fnAddr);
 	L_020D3AF4:
-	ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((ctx.R14 >> 0) & 1) << 5), 0xFF);
+	ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((r14 >> 0) & 1) << 5), 0xFF);
 }
 }
 }

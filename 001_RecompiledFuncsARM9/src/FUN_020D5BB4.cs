@@ -161,7 +161,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _addr);
         Recomp.TailJump(ctx, _temp_lr, returnAddr);
     }
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_addr & 1u) << 5), 0xFF);
     return;
     block_5:
     Scheduler.Cycles += CPUTiming.FetchCycles(0x20d5bc0u, 2, true);
@@ -280,7 +280,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _addr_2);
         Recomp.TailJump(ctx, _temp_lr_2, returnAddr);
     }
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_addr_2 & 1u) << 5), 0xFF);
     return;
     block_15:
     Scheduler.Cycles += CPUTiming.FetchCycles(0x20d5c00u, 2, true);
@@ -454,7 +454,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _addr_4);
         Recomp.TailJump(ctx, _temp_lr_4, returnAddr);
     }
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_addr_4 & 1u) << 5), 0xFF);
     return;
     block_29:
     Scheduler.Cycles += CPUTiming.FetchCycles(0x20d5c40u, 1, true) + CPUTiming.FetchCycles(0x20d5c60u, 3, true);
@@ -477,6 +477,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
     // The R0 left by FUN_0200B228 is stored into the word at +8.
     Memory.Write32(ctx.R4 + 8u, ctx.R0);
     block_33:
+    uint _addr_3;
     do {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20d5c60u, 1, true);
         uint _val_12 = ctx.R13;
@@ -484,7 +485,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
         ctx.R3 = Memory.Read32(_sp_3);
         ctx.R4 = Memory.Read32(_sp_3 + 4u);
         ctx.R5 = Memory.Read32(_sp_3 + 8u);
-        uint _addr_3 = Memory.Read32(_sp_3 + 12u);
+        _addr_3 = Memory.Read32(_sp_3 + 12u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_3, 4, false);
         ctx.R13 = _val_12 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(_addr_3, (_addr_3 & 1u) != 0);
@@ -512,7 +513,7 @@ public static void FUN_020D5BB4(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _addr_3);
         Recomp.TailJump(ctx, _temp_lr_3, returnAddr);
     } while (false);
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_addr_3 & 1u) << 5), 0xFF);
 }
 
 }

@@ -129,9 +129,9 @@ L_20d7780:
     IndirectJump(ctx, vif_163);
     TailJump(ctx, savedLR_673, savedReg);
   }
-  // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of R14, and all other bits are
-  // kept.
-  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+  // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of the return address, and all
+  // other bits are kept.
+  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((vif_163 & 1) << 5), 0xFF);
   return;
 L_20d7786:
   Scheduler.Cycles += FetchCycles(0x20d7780, 3, true);
@@ -212,7 +212,7 @@ L_20d7794:
     IndirectJump(ctx, vif_167);
     TailJump(ctx, savedLR_674, savedReg);
   }
-  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((vif_167 & 1) << 5), 0xFF);
   return;
 L_20d779e:
   Scheduler.Cycles += FetchCycles(0x20d7780, 1, true) + FetchCycles(0x20d77a0, 2, true);
@@ -551,7 +551,7 @@ L_20d784c:
     IndirectJump(ctx, vif_171);
     TailJump(ctx, savedLR_675, savedReg);
   }
-  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((vif_171 & 1) << 5), 0xFF);
   return;
 L_20d7856:
   Scheduler.Cycles += FetchCycles(0x20d7840, 2, true);
@@ -615,7 +615,7 @@ L_20d7862:
     IndirectJump(ctx, vif_175);
     TailJump(ctx, savedLR_676, savedReg);
   }
-  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((vif_175 & 1) << 5), 0xFF);
 }
 }
 }

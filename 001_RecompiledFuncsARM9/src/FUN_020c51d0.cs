@@ -548,9 +548,9 @@ public static partial class Original
                 Recomp.IndirectJump(ctx, ret_addr);
                 Recomp.TailJump(ctx, saved_lr, func_entry);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, so the caller resumes in the
-            // right instruction set.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, so the caller
+            // resumes in the right instruction set.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ret_addr & 1u) << 5, 255);
         }
     }
 

@@ -196,9 +196,9 @@ public static partial class Original {
         if ((pc_31 & 0xFFFFFFFEu) != lr_148) switch (pc_31 & 0xFFFFFFFEu) { case 34452890u: goto L1;
                 case 34452946u: goto L6;
                 case 34453008u: goto L11; default: if ((pc_31 & 0xFFFFFFFEu) - 34452870u < 158u) throw JumpError("FUN_020DB584", 34452944u, pc_31); uint __lr_193 = ctx.R14; IndirectJump(ctx, pc_31); TailJump(ctx, __lr_193, lr_148); break; }
-        // This clears CPSR bit 5 (mask 0xFFFFFFDF) and copies bit 0 of R14 into it, so the
-        // instruction-set state follows the return address.
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // This clears CPSR bit 5 (mask 0xFFFFFFDF) and copies bit 0 of the return address into it,
+        // so the instruction-set state follows the return address.
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_31 & 1u) << 5), 0xFF);
         return;
         L6:
         Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB5C0u, 3, true);
@@ -349,7 +349,7 @@ public static partial class Original {
         // addresses from 34452870 up to 34453027 throw.
         if ((pc_32 & 0xFFFFFFFEu) - 34452870u < 158u) throw JumpError("FUN_020DB584", 34453008u, pc_32); uint __lr_194 = ctx.R14; IndirectJump(ctx, pc_32); TailJump(ctx, __lr_194, lr_148);
         L12:
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_32 & 1u) << 5), 0xFF);
     }
 }
 }

@@ -457,9 +457,9 @@ L11:;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, ejt);
             LibRecomp.ARM9.Recomp.TailJump(ctx, ejv, @as);
 L12:;
-            // On return, CPSR bit 5 (the Thumb flag) is set from bit 0 of R14. No other CPSR bit
-            // changes.
-            ctx.WriteCPSR(ctx.CPSR & (~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0b11111111);
+            // On return, CPSR bit 5 (the Thumb flag) is set from bit 0 of the return address. No
+            // other CPSR bit changes.
+            ctx.WriteCPSR(ctx.CPSR & (~(1U << 5)) | ((ejt & 1U) << 5), 0b11111111);
         }
     }
 }

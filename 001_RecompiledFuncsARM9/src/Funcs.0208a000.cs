@@ -533,9 +533,9 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_r15_1303);
                 TailJump(ctx, __func_return, saved_returnAddress);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (0x20), so the caller continues in the
-            // matching Thumb or ARM state.
-            ctx.WriteCPSR(((ctx.CPSR & ~((uint)0x20)) | ((ctx.R14 & (uint)1) << 5)), 0xFF); return;
+            // Copies bit 0 of the return address into the CPSR T bit (0x20), so the caller
+            // continues in the matching Thumb or ARM state.
+            ctx.WriteCPSR(((ctx.CPSR & ~((uint)0x20)) | ((temp_r15_1303 & (uint)1) << 5)), 0xFF); return;
             l_L15:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089D80u, 5, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02089DD0u);
@@ -655,7 +655,7 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_r15_1304);
                 TailJump(ctx, __func_return, saved_returnAddress);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~((uint)0x20)) | ((ctx.R14 & (uint)1) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~((uint)0x20)) | ((temp_r15_1304 & (uint)1) << 5)), 0xFF);
         }
     }
 }

@@ -189,7 +189,7 @@ public static partial class Funcs
                     IndirectJump(ctx, temp);
                     TailJump(ctx, ret, staticReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (temp & 1) << 5, 255);
             }
             return;
         }

@@ -142,8 +142,8 @@ namespace RecompiledFuncs.ARM9 {
                     TailJump(ctx, return_address2, return_address);
                 }
                 // Bit 5 of CPSR is the Thumb state bit. It is cleared and then reloaded from bit 0
-                // of R14, so a return address of 0x020CFE03 leaves Thumb state on.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)ctx.R14 & 0x00000001U) << 5 ), 0xFF);
+                // of the return address, so a return address of 0x020CFE03 leaves Thumb state on.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)loaded_pc & 0x00000001U) << 5 ), 0xFF);
             }
 
             // Entry: 020CFE10  Size: 24  Thumb
@@ -198,7 +198,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, loaded_pc);
                     TailJump(ctx, return_address2, return_address);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)ctx.R14 & 0x00000001U) << 5 ), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)loaded_pc & 0x00000001U) << 5 ), 0xFF);
             }
 
             // Entry: 020CFE28  Size: 4  Thumb
@@ -262,7 +262,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, loaded_pc);
                     TailJump(ctx, return_address2, return_address);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)ctx.R14 & 0x00000001U) << 5 ), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)loaded_pc & 0x00000001U) << 5 ), 0xFF);
             }
 
             // Entry: 020CFE38  Size: 60  Thumb
@@ -339,7 +339,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, loaded_pc);
                     TailJump(ctx, return_address2, return_address);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)ctx.R14 & 0x00000001U) << 5 ), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ( ((uint)loaded_pc & 0x00000001U) << 5 ), 0xFF);
             }
         }
 

@@ -190,8 +190,8 @@ L_02003f48:
                 IndirectJump(ctx, _lrtmp);
                 TailJump(ctx, _retaddr, T);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((ctx.R14 & 1) << 5)), 255);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((_lrtmp & 1) << 5)), 255);
             return;
 L_02003f4c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02003f40, 2, s);
@@ -335,7 +335,7 @@ L_02003f80:
                 IndirectJump(ctx, _lrtmp_1);
                 TailJump(ctx, _retaddr_1, T);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((_lrtmp_1 & 1) << 5)), 255);
             return;
 L_02003f84:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02003f80, 4, s);
@@ -512,7 +512,7 @@ L_02003fc4:
                 IndirectJump(ctx, _lrtmp_2);
                 TailJump(ctx, _retaddr_2, T);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | ((_lrtmp_2 & 1) << 5)), 255);
         }
     }
 }

@@ -545,9 +545,9 @@ namespace RecompiledFuncs.ARM9
             IndirectJump(ctx, _target2);
             TailJump(ctx, _tmpLR, __retAddr);
             L_ret:;
-            // Bit 0 of R14 becomes CPSR bit 5, so execution returns in the instruction set that
-            // the link value names.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Bit 0 of the return address becomes CPSR bit 5, so execution returns in the
+            // instruction set that the return address names.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_target2 & 1u) << 5)), 0xFF);
         }
         }
     }

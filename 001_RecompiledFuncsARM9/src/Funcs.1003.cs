@@ -96,6 +96,7 @@ public static partial class Funcs
                     block = 0x020353D8;
                 }
             }
+            uint returnTarget;
             while (true)
             {
                 if (block == 0x02035328)
@@ -539,7 +540,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(savedFrame + 8);
                 ctx.R6 = Memory.Read32(savedFrame + 12);
                 ctx.R7 = Memory.Read32(savedFrame + 16);
-                uint returnTarget = Memory.Read32(savedFrame + 20);
+                returnTarget = Memory.Read32(savedFrame + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFrame, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1U) != 0U);
@@ -584,9 +585,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 break;
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 as it stands on
-            // exit, and the 0xFFFFFFDF mask clears only that bit first.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1U) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address as
+            // it stands on exit, and the 0xFFFFFFDF mask clears only that bit first.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((returnTarget & 1U) << 5), 255);
         }
     }
 }

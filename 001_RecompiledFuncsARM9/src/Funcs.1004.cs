@@ -131,9 +131,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _pc_value);
                 Recomp.TailJump(ctx, _return_, _tail_);
             }
-            // This runs after both the plain return and TailJump. It copies bit 0 of R14 into CPSR
-            // bit 5 and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14) & 1u) << 5), (byte)0xFF);
+            // This runs after both the plain return and TailJump. It copies bit 0 of the return
+            // address into CPSR bit 5 and keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((_pc_value) & 1u) << 5), (byte)0xFF);
         }
     }
 }

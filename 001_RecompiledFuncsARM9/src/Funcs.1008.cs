@@ -253,7 +253,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, __pr0);
             Recomp.TailJump(ctx, __indR14, __linkTarget);
             L7:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF); // POP {r4-r6, pc}
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__pr0 & 1) << 5), 0xFF); // POP {r4-r6, pc}
         }
         // 0x02035D54 .. 0x02035DD8
         public static void FUN_02035D54(RecompContext ctx)
@@ -586,7 +586,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, __pr0);
             Recomp.TailJump(ctx, __indR14, __linkTarget);
             L12:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF); // POP {r3-r7, pc}
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__pr0 & 1) << 5), 0xFF); // POP {r3-r7, pc}
         }
     }
 }

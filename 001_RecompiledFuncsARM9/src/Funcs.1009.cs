@@ -295,9 +295,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, _pc0);
                 TailJump(ctx, _pc0Tail, savedReturnAddress);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is copied from bit 0 of R14. All other bits are
-            // kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is copied from bit 0 of the return address. All
+            // other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_pc0 & 1) << 5, 0xFF);
         }
 
         /// <summary>
@@ -374,7 +374,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _pc0);
                 TailJump(ctx, _pc0Tail, savedReturnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_pc0 & 1) << 5, 0xFF);
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _pc0);
                 TailJump(ctx, _pc0Tail, savedReturnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_pc0 & 1) << 5, 0xFF);
         }
     }
 }

@@ -1888,6 +1888,7 @@ public static partial class Funcs {
                 ctx.V = (int)((__a ^ __sum) & (__b ^ __sum)) < 0;
                 ctx.R0 = __sum;
             }
+            uint __tmp;
             {
                 // Undo the 68-byte local area first. R13 then points at the five words pushed at
                 // entry: R4, R5, R6, R7, then the return word.
@@ -1899,7 +1900,7 @@ public static partial class Funcs {
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(__addr + 12);
                 // The fifth word is the return address saved at entry. It becomes the next PC and
                 // is not written back to R14.
-                uint __tmp = NTRModern.ARM9.Memory.Read32(__addr + 16);
+                __tmp = NTRModern.ARM9.Memory.Read32(__addr + 16);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 5, false);
                 ctx.R13 = __addr + 20;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__tmp, (__tmp & 1) != 0);
@@ -1960,10 +1961,10 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __tmp);
                 Recomp.TailJump(ctx, __lr, __target);
             }
-        // Sets CPSR bit 5 (0x20, the Thumb state bit) from bit 0 of R14 and leaves all other CPSR
-        // bits as they were.
+        // Sets CPSR bit 5 (0x20, the Thumb state bit) from bit 0 of the return address and leaves
+        // all other CPSR bits as they were.
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tmp & 1) << 5), 0xFF);
         }
     }
 }

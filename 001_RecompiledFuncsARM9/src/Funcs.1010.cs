@@ -177,8 +177,8 @@ Lret_2035fdc:
             Recomp.IndirectJump(ctx, tmp19);
             Recomp.TailJump(ctx, tmp20, resumeReturn);
         }
-        // Sets CPSR bit 5, the Thumb bit, from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+        // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp19 & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -241,6 +241,7 @@ Lret_2036004:
             Scheduler.Cycles += CPUTiming.JumpCycles(33775596, true);
         }
 Lret_2036008:
+        uint tmp14;
         while (true)
         {
             Scheduler.Cycles += 1 + (long)CPUTiming.FetchCycles(33775584U, 10, true);
@@ -263,7 +264,7 @@ Lret_2036008:
             ctx.R3 = Memory.Read32(tmp13 + 0);
             ctx.R4 = Memory.Read32(tmp13 + 4);
             ctx.R5 = Memory.Read32(tmp13 + 8);
-            uint tmp14 = Memory.Read32(tmp13 + 12);
+            tmp14 = Memory.Read32(tmp13 + 12);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp13, 4, false);
             ctx.R13 = tmp12 + 16U;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp14, (tmp14 & 1) != 0);
@@ -282,7 +283,7 @@ Lret_2036008:
             Recomp.TailJump(ctx, tmp15, resumeReturn);
             break;
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp14 & 1u) << 5), 255);
     }
 }
 

@@ -289,6 +289,7 @@ L_02036100:
                 NTRModern.ARM9.Memory.Write16(ctx.R4 + 0x24u, (ushort)ctx.R0);
 L_02036112:
                 ;
+                uint __addr_73;
                 do
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02036100u, 3, true);
@@ -306,7 +307,7 @@ L_02036112:
                     ctx.R5 = Memory.Read32(__saveBase_72 + 8);
                     ctx.R6 = Memory.Read32(__saveBase_72 + 12);
                     ctx.R7 = Memory.Read32(__saveBase_72 + 16);
-                    uint __addr_73 = Memory.Read32(__saveBase_72 + 20);
+                    __addr_73 = Memory.Read32(__saveBase_72 + 20);
                     NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__saveBase_72, 6, false);
                     ctx.R13 = __coreSaveBase_72 + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__addr_73, (__addr_73 & 1u) != 0u);
@@ -343,8 +344,8 @@ L___restart_tail_call_1: ;
                     goto __tailcall_restart;
 __tailcall_restart: ;
                 } while (false);
-                // CPSR bit 5 (Thumb) follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (Thumb) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__addr_73 & 1u) << 5), 0xFF);
             }
 
             // func 0x0203611C -> 0x02036168 (76 bytes)

@@ -525,9 +525,9 @@ public static partial class Funcs
             // caller.
             if ((tlr_pop1_r & 0xFFFFFFFEu) == tlr_last_resume_tail)
             {
-                // Bit 5 of CPSR is the Thumb flag. It is rebuilt from bit 0 of R14, and all other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb flag. It is rebuilt from bit 0 of the return address,
+                // and all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tlr_pop1_r & 1u) << 5), 0xFF);
                 return;
             }
             // These return addresses fall inside this routine and map back onto its own labels, so
@@ -554,7 +554,7 @@ public static partial class Funcs
                 uint host_dispatch_t = ctx.R14;
                 Recomp.IndirectJump(ctx, tlr_pop1_r);
                 Recomp.TailJump(ctx, host_dispatch_t, tlr_last_resume_tail);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tlr_pop1_r & 1u) << 5), 0xFF);
             }
         }
     }

@@ -245,10 +245,11 @@ public static partial class Funcs
             Scheduler.Cycles += (long)(1L + CPUTiming.FetchCycles(0x02036940, 1, true) + CPUTiming.FetchCycles(0x02036960, 2, true));
             { uint res = 0u; ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.R0 = res; }
             ctx.R13 = ctx.R13 + 0x10u;
-            { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); ctx.R6 = Memory.Read32(_addr + 12); ctx.R7 = Memory.Read32(_addr + 16); { uint candidate_799e = Memory.Read32(_addr + 20); Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr, 6, false); ctx.R13 = (uint)(_addr + 24); Scheduler.Cycles += (long)CPUTiming.JumpCycles(candidate_799e, (candidate_799e & 1) != 0); if ((candidate_799e & ~1u) == _returnTo) goto L_return; switch (candidate_799e & ~1u) { case 33777984: goto L_resume_33777984; case 33777994: goto L_resume_33777994; case 33778004: goto L_resume_33778004; case 33778014: goto L_resume_33778014; default: if ((candidate_799e & ~1u) - 33777898u < 134u) throw Recomp.JumpError("FUN_020368E8", 33778018u, candidate_799e); { uint _t = ctx.R14; Recomp.IndirectJump(ctx, candidate_799e); Recomp.TailJump(ctx, _t, _returnTo); } goto L_return; } } }
+            uint candidate_799e;
+            { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); ctx.R6 = Memory.Read32(_addr + 12); ctx.R7 = Memory.Read32(_addr + 16); { candidate_799e = Memory.Read32(_addr + 20); Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr, 6, false); ctx.R13 = (uint)(_addr + 24); Scheduler.Cycles += (long)CPUTiming.JumpCycles(candidate_799e, (candidate_799e & 1) != 0); if ((candidate_799e & ~1u) == _returnTo) goto L_return; switch (candidate_799e & ~1u) { case 33777984: goto L_resume_33777984; case 33777994: goto L_resume_33777994; case 33778004: goto L_resume_33778004; case 33778014: goto L_resume_33778014; default: if ((candidate_799e & ~1u) - 33777898u < 134u) throw Recomp.JumpError("FUN_020368E8", 33778018u, candidate_799e); { uint _t = ctx.R14; Recomp.IndirectJump(ctx, candidate_799e); Recomp.TailJump(ctx, _t, _returnTo); } goto L_return; } } }
         L_return:;
-            // Sets the Thumb bit (CPSR 0x20) from bit 0 of R14.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the Thumb bit (CPSR 0x20) from bit 0 of the return address.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((candidate_799e & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -406,9 +407,10 @@ public static partial class Funcs
             Scheduler.Cycles += (long)(1L + CPUTiming.FetchCycles(0x020369A0, 1, true) + CPUTiming.FetchCycles(0x020369C0, 2, true));
             { uint res = 0u; ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.R0 = res; }
             ctx.R13 = ctx.R13 + 0x10u;
-            { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); { uint candidate_79ca = Memory.Read32(_addr + 12); Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = (uint)(_addr + 16); Scheduler.Cycles += (long)CPUTiming.JumpCycles(candidate_79ca, (candidate_79ca & 1) != 0); if ((candidate_79ca & ~1u) == _returnTo) goto L_return; switch (candidate_79ca & ~1u) { case 33778104: goto L_resume_33778104; case 33778108: goto L_resume_33778108; case 33778110: goto L_resume_33778110; default: if ((candidate_79ca & ~1u) - 33778034u < 98u) throw Recomp.JumpError("FUN_02036970", 33778114u, candidate_79ca); { uint _t = ctx.R14; Recomp.IndirectJump(ctx, candidate_79ca); Recomp.TailJump(ctx, _t, _returnTo); } goto L_return; } } }
+            uint candidate_79ca;
+            { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); { candidate_79ca = Memory.Read32(_addr + 12); Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = (uint)(_addr + 16); Scheduler.Cycles += (long)CPUTiming.JumpCycles(candidate_79ca, (candidate_79ca & 1) != 0); if ((candidate_79ca & ~1u) == _returnTo) goto L_return; switch (candidate_79ca & ~1u) { case 33778104: goto L_resume_33778104; case 33778108: goto L_resume_33778108; case 33778110: goto L_resume_33778110; default: if ((candidate_79ca & ~1u) - 33778034u < 98u) throw Recomp.JumpError("FUN_02036970", 33778114u, candidate_79ca); { uint _t = ctx.R14; Recomp.IndirectJump(ctx, candidate_79ca); Recomp.TailJump(ctx, _t, _returnTo); } goto L_return; } } }
         L_return:;
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((candidate_79ca & 1) << 5), 0xFF);
         }
     }
 }

@@ -10,6 +10,7 @@ public static partial class Funcs {
   public static partial class Original {
     // Entry 33778308 (0x2036A84)
     public static void FUN_02036A84(RecompContext ctx) {
+      uint targetAddr;
       // Handles one argument in r0 and always returns 0 in r0. It fetches a value, looks up four
       // entries from a 16-byte local area, and gets an object r5 through table slot 0x2C. When r5
       // is non-zero, it sets or clears bits 20-22 of the word at offset 0x10 of a second object.
@@ -213,7 +214,7 @@ public static partial class Funcs {
       }
       // 02036ABC: BLX r4
       {
-        uint targetAddr = ctx.R4;
+        targetAddr = ctx.R4;
         Scheduler.Cycles += CPUTiming.JumpCycles(targetAddr, (targetAddr & 1) != 0);
       }
       ctx.R14 = 33778367u;
@@ -326,7 +327,7 @@ public static partial class Funcs {
       {
         // This call goes through slot 0x20 of the same table, with r5 in r1. The object it returns
         // in r0 owns the status word at offset 0x10.
-        uint targetAddr = ctx.R2;
+        targetAddr = ctx.R2;
         Scheduler.Cycles += CPUTiming.JumpCycles(targetAddr, (targetAddr & 1) != 0);
       }
       ctx.R14 = 33778407u;
@@ -729,7 +730,7 @@ public static partial class Funcs {
         ctx.R5 = Memory.Read32(addr + 8);
         ctx.R6 = Memory.Read32(addr + 12);
         ctx.R7 = Memory.Read32(addr + 16);
-        uint targetAddr = Memory.Read32(addr + 20);
+        targetAddr = Memory.Read32(addr + 20);
         Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addr, 6, false);
         ctx.R13 = sp + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(targetAddr, (targetAddr & 1) != 0);
@@ -801,9 +802,9 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, targetAddr);
         Recomp.TailJump(ctx, savedLR, origLR);
       } while (false);
-      // CPSR bit 5, the Thumb state bit, is taken from bit 0 of R14. For example, 0x2036A8F sets
-      // it.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+      // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address. For example,
+      // 0x2036A8F sets it.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((targetAddr & 1) << 5), 0xFF);
     }
   }
 

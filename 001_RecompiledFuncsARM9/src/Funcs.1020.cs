@@ -158,8 +158,8 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tcRet, __frame);
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((__rhs & 1) << 5), 255);
         }
 
         /// <summary>
@@ -280,7 +280,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tcRet, __frame);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((__rhs & 1) << 5), 255);
         }
 
         /// <summary>
@@ -413,7 +413,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tcRet, __frame);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((__rhs & 1) << 5), 255);
         }
 
         /// <summary>
@@ -543,7 +543,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tcRet, __frame);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((__rhs & 1) << 5), 255);
         }
     }
 }

@@ -444,8 +444,8 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(_FUN_02036E0A_ldmpop_pc, (_FUN_02036E0A_ldmpop_pc & 1) != 0);
             // A popped address equal to the return address recorded at entry is a normal return.
             // Bit 0 is masked on both sides because it only marks Thumb state, and CPSR bit 5 (the
-            // T bit) is rewritten from bit 0 of R14 before leaving.
-            if ((_FUN_02036E0A_ldmpop_pc & 0xfffffffe) == _FUN_02036D1C_entry) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff); return; }
+            // T bit) is rewritten from bit 0 of the popped address before leaving.
+            if ((_FUN_02036E0A_ldmpop_pc & 0xfffffffe) == _FUN_02036D1C_entry) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_FUN_02036E0A_ldmpop_pc & 1u) << 5), 0xff); return; }
             // The popped address can point back into this routine, and each label reachable that
             // way is matched here with the Thumb bit cleared.
             var _indirectHandled = _FUN_02036E0A_ldmpop_pc & 0xfffffffe;
@@ -470,7 +470,7 @@ public static partial class Funcs
             var _FUN_02036E0A_return = ctx.R14;
             Recomp.IndirectJump(ctx, _FUN_02036E0A_ldmpop_pc);
             Recomp.TailJump(ctx, _FUN_02036E0A_return, _FUN_02036D1C_entry);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_FUN_02036E0A_ldmpop_pc & 1u) << 5), 0xff);
         }
 
     }

@@ -187,7 +187,7 @@ public static unsafe partial class Funcs
             {
                 // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
                 ctx.WriteCPSR(
-                    (ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5),
+                    (ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5),
                     0xFF);
                 return;
             }
@@ -200,7 +200,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, returnAddress);
             Recomp.TailJump(ctx, __fl, returnBit);
             ctx.WriteCPSR(
-                (ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5),
+                (ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5),
                 0xFF);
             return;
             }
@@ -314,7 +314,7 @@ public static unsafe partial class Funcs
             if ((returnAddress & ~1u) == returnBit)
             {
                 ctx.WriteCPSR(
-                    (ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5),
+                    (ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5),
                     0xFF);
                 return;
             }
@@ -328,7 +328,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, returnAddress);
             Recomp.TailJump(ctx, __fl, returnBit);
             ctx.WriteCPSR(
-                (ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5),
+                (ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5),
                 0xFF);
             return;
             }

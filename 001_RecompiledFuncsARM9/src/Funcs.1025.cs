@@ -382,7 +382,7 @@ public static partial class Funcs
             // Addresses outside the routine leave through an indirect jump.
             var r15_11 = ctx.R14; Recomp.IndirectJump(ctx, r14_1); Recomp.TailJump(ctx, r15_11, r9);
 label_0x203725E_r15:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14_1 & 1u) << 5, 255);
             return;
         }
 
@@ -460,7 +460,7 @@ label_0x203725E_r15:
             if ((r14_1 & ~1u) >= 0x203723A && (r14_1 & ~1u) < 0x2037254) throw Recomp.JumpError("FUN_02037238", 33780302, r14_1);
             var r15_7 = ctx.R14; Recomp.IndirectJump(ctx, r14_1); Recomp.TailJump(ctx, r15_7, r9);
 label_0x20372A6_r5:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14_1 & 1u) << 5, 255);
             return;
         }
     }

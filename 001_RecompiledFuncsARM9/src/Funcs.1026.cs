@@ -219,9 +219,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, mem);
                 TailJump(ctx, tailR14, R14Saved);
             }
-            // This sets the T bit (0x20) of CPSR from bit 0 of R14, so a return to an odd address
-            // continues in Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            // This sets the T bit (0x20) of CPSR from bit 0 of the return address, so a return to
+            // an odd address continues in Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((mem & 1U) << 5), 0xff);
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, mem);
                 TailJump(ctx, tailR14, R14Saved);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((mem & 1U) << 5), 0xff);
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, mem);
                 TailJump(ctx, tailR14, R14Saved);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((mem & 1U) << 5), 0xff);
         }
 
         /// <summary>
@@ -523,7 +523,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, mem);
                 TailJump(ctx, tailR14, R14Saved);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((mem & 1U) << 5), 0xff);
         }
 
     }

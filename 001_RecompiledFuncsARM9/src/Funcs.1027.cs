@@ -117,9 +117,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, linkRegister, funcReturn);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, as a branch-exchange
-            // would.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF); // Bx
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, as a
+            // branch-exchange would.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress & 1) << 5), 0xFF); // Bx
         }
         /// <summary>
         /// Same pattern as the routine above, but with three calls and no R1 load.
@@ -194,7 +194,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, linkRegister, funcReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF); // Bx
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress & 1) << 5), 0xFF); // Bx
         }
     }
 }

@@ -593,9 +593,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp103);
                 Recomp.TailJump(ctx, back104, @target);
             }
-            // This copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and leaves all other
-            // bits unchanged.
-            ctx.WriteCPSR(ctx.CPSR & ~ 32U | (ctx.R14 & 1U) << 5, 255);
+            // This copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and
+            // leaves all other bits unchanged.
+            ctx.WriteCPSR(ctx.CPSR & ~ 32U | (tmp103 & 1U) << 5, 255);
         }
     }
 }

@@ -159,8 +159,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5, the Thumb flag, follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            // CPSR bit 5, the Thumb flag, follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((spRet5 & 1u) << 5), 0xFFu);
         }
     }
 }

@@ -758,10 +758,10 @@ public static partial class Funcs
             // R14 and the entry return address.
             Recomp.IndirectJump(ctx, uVar85);
             Recomp.TailJump(ctx, uVar87, uVar1);
-            // The Thumb bit (CPSR bit 5) is set from bit 0 of R14. For example, R14 = 0x0203763F
-            // selects Thumb.
+            // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address. For example, the
+            // return address = 0x0203763F selects Thumb.
             L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uVar85 & 1u) << 5), 0xff);
         }
     }
 }

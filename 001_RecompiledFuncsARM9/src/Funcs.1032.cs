@@ -169,8 +169,8 @@ namespace RecompiledFuncs.ARM9
                 // so one compare covers 0x020377AA through 0x020377E7 (0x020377AA + 62). Any other
                 // target runs as an indirect jump followed by a tail jump.
                 if ((sp_490 & ~(uint)1u) != lr_27) { if (unchecked((sp_490 & ~(uint)1u) - 33781674u) < 62u) throw Recomp.JumpError("FUN_020377A8", 0x020377E6u, sp_490); uint tco_4 = ctx.R14; Recomp.IndirectJump(ctx, sp_490); Recomp.TailJump(ctx, tco_4, lr_27); }
-                // Sets CPSR bit 5 (the Thumb bit) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                // Sets CPSR bit 5 (the Thumb bit) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((sp_490 & 1) << 5), 255);
             }
             public static void FUN_020377E8(LibRecomp.RecompContext ctx)
             {
@@ -289,7 +289,7 @@ namespace RecompiledFuncs.ARM9
                 // Same check as in FUN_020377A8. Here 0x020377EA + 50 covers 0x020377EA through
                 // 0x0203781B, this routine's own body after its entry.
                 if ((sp_490 & ~(uint)1u) != lr_27) { if (unchecked((sp_490 & ~(uint)1u) - 33781738u) < 50u) throw Recomp.JumpError("FUN_020377E8", 0x0203781Au, sp_490); uint tco_4 = ctx.R14; Recomp.IndirectJump(ctx, sp_490); Recomp.TailJump(ctx, tco_4, lr_27); }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((sp_490 & 1) << 5), 255);
             }
         }
     }

@@ -180,6 +180,7 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33782700u)) return;
 L5:
 {
+uint r14;
 while (true)
 {
     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33782688u, 3, thumb: true);
@@ -194,7 +195,7 @@ while (true)
         ctx.R4 = Memory.Read32(r13_18);
         ctx.R5 = Memory.Read32(r13_18 + 4);
         ctx.R6 = Memory.Read32(r13_18 + 8);
-        uint r14 = Memory.Read32(r13_18 + 12);
+        r14 = Memory.Read32(r13_18 + 12);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, false);
         ctx.R13 = r13_18 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
@@ -215,8 +216,8 @@ while (true)
         break;
     }
 }
-// The Thumb bit 0x20 of CPSR is rewritten from bit 0 of R14.
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+// The Thumb bit 0x20 of CPSR is rewritten from bit 0 of the return address.
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 0xFF);
 }
             }
 
@@ -422,6 +423,7 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33782816u)) return;
 L7:
 {
+uint r14;
 while (true)
 {
     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33782816u, 3, thumb: true);
@@ -435,7 +437,7 @@ while (true)
         ctx.R4 = Memory.Read32(r13_28);
         ctx.R5 = Memory.Read32(r13_28 + 4);
         ctx.R6 = Memory.Read32(r13_28 + 8);
-        uint r14 = Memory.Read32(r13_28 + 12);
+        r14 = Memory.Read32(r13_28 + 12);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_28, 4, false);
         ctx.R13 = r13_28 + 16u;
         Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
@@ -452,7 +454,7 @@ while (true)
         break;
     }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 0xFF);
 }
             }
         }

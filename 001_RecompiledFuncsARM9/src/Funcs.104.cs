@@ -241,8 +241,9 @@ public static partial class Funcs {
 
             {
               uint term2 = value;
+              uint dest;
               {
-                uint dest = term2;
+                dest = term2;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest, (dest & 0b1) != 0);
               }
               uint target = term2 & ~1U;
@@ -271,7 +272,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, term2);
                 Recomp.TailJump(ctx, termLink, term);
               }
-              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0b11111111);
+              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((dest & 1) << 5), 0b11111111);
             }
           }
         }
@@ -749,8 +750,9 @@ public static partial class Funcs {
 
             {
               uint term2 = value;
+              uint dest;
               {
-                uint dest = term2;
+                dest = term2;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest, (dest & 0b1) != 0);
               }
               uint target = term2 & ~1U;
@@ -785,7 +787,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, term2);
                 Recomp.TailJump(ctx, termLink, term);
               }
-              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0b11111111);
+              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((dest & 1) << 5), 0b11111111);
             }
           }
         }
@@ -982,8 +984,9 @@ public static partial class Funcs {
 
             {
               uint term2 = value;
+              uint dest;
               {
-                uint dest = term2;
+                dest = term2;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest, (dest & 0b1) != 0);
               }
               uint target = term2 & ~1U;
@@ -1006,7 +1009,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, term2);
                 Recomp.TailJump(ctx, termLink, term);
               }
-              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0b11111111);
+              ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((dest & 1) << 5), 0b11111111);
             }
           }
         }

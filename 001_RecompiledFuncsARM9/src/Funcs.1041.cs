@@ -535,7 +535,7 @@ L_02037F5C:
                 { var _implTarget = ctx.R14; Recomp.IndirectJump(ctx, _popEA); Recomp.TailJump(ctx, _implTarget, retTaggedMask); }
             }
 __countedReturn:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_popEA & 1u) << 5, 255);
         }
     }
 }

@@ -1222,9 +1222,9 @@ namespace RecompiledFuncs.ARM9
                 uint result51 = ctx.R14;
                 Recomp.IndirectJump(ctx, dest213);
                 Recomp.TailJump(ctx, result51, parentPC);
-            // This sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of R14.
+            // This sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of the return address.
             label_return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((dest213 & 0x1) << 5), 0x000000ff);
             }
         }
     }

@@ -114,9 +114,8 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sm_loadAddr, 4, false);
                 ctx.R13 = __sm_loadBase + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__sm_retLoad, (__sm_retLoad & 1u) != 0);
-                // Bit 5 of CPSR is the Thumb bit. It is taken from bit 0 of R14, not from the
-                // popped value.
-                if ((__sm_retLoad & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff); return; }
+                // Bit 5 of CPSR is the Thumb bit. It is taken from bit 0 of the popped value.
+                if ((__sm_retLoad & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__sm_retLoad & 1u) << 5), 0xff); return; }
                 switch (__sm_retLoad & ~1u) {
                     case 0x02038400u: goto __resume_02038400;
                     case 0x02038408u: goto __resume_02038408;
@@ -135,7 +134,7 @@ public static partial class Funcs
                         }
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__sm_retLoad & 1u) << 5), 0xff);
                 return;
             }
             __resume_02038400:;
@@ -175,14 +174,14 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__pop_16_addr, 4, false);
                 ctx.R13 = __pop_16_base + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__pop_16_pc, (__pop_16_pc & 1u) != 0);
-                if ((__pop_16_pc & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff); return; }
+                if ((__pop_16_pc & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_16_pc & 1u) << 5), 0xff); return; }
                 if ((__pop_16_pc & ~1u) == 0x02038400u) goto __resume_02038400;
             } while ((__pop_16_pc & ~1u) == 0x02038408u);
             if ((__pop_16_pc & ~1u) - 0x020383DEu < 0x2Cu) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020383DC", 0x02038408u, __pop_16_pc);
             var __ret_lr_2 = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pop_16_pc);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __ret_lr_2, __sm_retThumb);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_16_pc & 1u) << 5), 0xff);
         }
 
         /// <summary>
@@ -361,7 +360,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sm_loadAddr, 6, false);
             ctx.R13 = __sm_loadBase + 24u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__sm_retLoad, (__sm_retLoad & 1u) != 0);
-            if ((__sm_retLoad & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff); return; }
+            if ((__sm_retLoad & ~1u) == __sm_retThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__sm_retLoad & 1u) << 5), 0xff); return; }
             switch (__sm_retLoad & ~1u) {
                 case 0x02038430u: goto __resume_02038430;
                 case 0x02038438u: goto __resume_02038438;
@@ -379,7 +378,7 @@ public static partial class Funcs
                     }
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__sm_retLoad & 1u) << 5), 0xff);
         }
     }
 }

@@ -388,9 +388,9 @@ public static partial class Funcs
             IndirectJump(ctx, _v_post);
             TailJump(ctx, _return_addr_3301, return_target);
           _fn_return:;
-            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of R14, and the other bits are kept
-            // from the current CPSR.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of the return address, and the other
+            // bits are kept from the current CPSR.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_v_post & 1U) << 5), 0xFF);
         }
 
         // Address range: 0x02038c60 - 0x02038cc4
@@ -663,7 +663,7 @@ public static partial class Funcs
             IndirectJump(ctx, _v_post);
             TailJump(ctx, _return_addr_3307, return_target);
           _fn_return:;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_v_post & 1U) << 5), 0xFF);
         }
     }
 }

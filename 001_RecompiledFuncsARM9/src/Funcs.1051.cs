@@ -247,6 +247,7 @@ __block_0x02038D26:
 __resume_33787182:
 __block_0x02038D2E:
         // block 0x02038D2E
+        uint target_48;
         do
         {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787168u, 3, true);
@@ -259,7 +260,7 @@ __block_0x02038D2E:
             uint addr_48 = ctx.R13;
             uint lr_save_48 = addr_48;
             ctx.R4 = Memory.Read32(lr_save_48);
-            uint target_48 = Memory.Read32((uint)(lr_save_48 + 4));
+            target_48 = Memory.Read32((uint)(lr_save_48 + 4));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(lr_save_48, 2, false);
             ctx.R13 = addr_48 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(target_48, (target_48 & 1) != 0);
@@ -290,10 +291,10 @@ __block_0x02038D2E:
             Recomp.TailJump(ctx, lr_tail_48, returnFuncTarget);
             break;
         } while (true);
-        // This sets the Thumb bit (0x20) of CPSR from the low bit of R14, so the caller continues
-        // in the state it called from.
+        // This sets the Thumb bit (0x20) of CPSR from the low bit of the return address, so the
+        // caller continues in the state it called from.
         FuncExit:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_48 & 1) << 5), 255);
         }
     }
 }

@@ -360,6 +360,7 @@ public static partial class Funcs
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0U;
         loc_02038EE8:
+            uint popLr;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787616U, 2, true);
@@ -370,7 +371,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(loadAddress);
                 ctx.R5 = Memory.Read32(loadAddress + 4U);
                 ctx.R6 = Memory.Read32(loadAddress + 8U);
-                uint popLr = Memory.Read32(loadAddress + 12U);
+                popLr = Memory.Read32(loadAddress + 12U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, false);
                 ctx.R13 = popAddress + 16U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLr, (popLr & 1) != 0);
@@ -402,9 +403,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popLr);
                 Recomp.TailJump(ctx, indirectReturn, returnAddress);
             } while (false);
-            // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of R14. The mask
-            // limits the write to the low control byte.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 0x00000001) << 5, 0b0000_0000_0000_0000_0000_0000_1111_1111);
+            // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of the return
+            // address. The mask limits the write to the low control byte.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (popLr & 0x00000001) << 5, 0b0000_0000_0000_0000_0000_0000_1111_1111);
         }
         /// <summary>
         /// This calls FUN_020A532C and builds the same four-word record at sp: result, argument,
@@ -538,6 +539,7 @@ public static partial class Funcs
             ctx.R0 = 0U;
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0U;
+            uint popLr;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33787680U, 3, true);
@@ -547,7 +549,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(loadAddress);
                 ctx.R4 = Memory.Read32(loadAddress + 4U);
                 ctx.R5 = Memory.Read32(loadAddress + 8U);
-                uint popLr = Memory.Read32(loadAddress + 12U);
+                popLr = Memory.Read32(loadAddress + 12U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddress, 4, false);
                 ctx.R13 = popAddress + 16U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLr, (popLr & 1) != 0);
@@ -562,7 +564,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popLr);
                 Recomp.TailJump(ctx, indirectReturn, returnAddress);
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 0x00000001) << 5, 0b0000_0000_0000_0000_0000_0000_1111_1111);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (popLr & 0x00000001) << 5, 0b0000_0000_0000_0000_0000_0000_1111_1111);
         }
     }
 }

@@ -123,11 +123,12 @@ public static partial class Funcs
             // add sp, #0x10
             ctx.R13 = ctx.R13 + 16u;
             // pop {r4, pc}
+            uint jumpTarget;
             {
                 uint var_sp = ctx.R13;
                 uint var_regs = var_sp;
                 ctx.R4 = Memory.Read32(var_regs);
-                uint jumpTarget = Memory.Read32(var_regs + 4);
+                jumpTarget = Memory.Read32(var_regs + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(var_regs, 2, false);
                 ctx.R13 = var_sp + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0);
@@ -147,7 +148,7 @@ public static partial class Funcs
                 }
             }
             // set the Thumb state from the return address
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget & 1u) << 5), 0xFF);
         }
     }
 }

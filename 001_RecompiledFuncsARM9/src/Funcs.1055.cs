@@ -293,9 +293,9 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, _s9_23h);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, _s9_24LrTgt, _returnTarget);
 			}
-			// Bit 0 of R14 is copied into the CPSR T bit (bit 5), so an odd R14 leaves the CPU in
-			// Thumb state.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+			// Bit 0 of the return address is copied into the CPSR T bit (bit 5), so an odd the
+			// return address leaves the CPU in Thumb state.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_s9_23h & 1) << 5), 0xFF);
 		}
 
 		/// <summary>
@@ -485,7 +485,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, _s9_22u);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, _s9_22LrTgt, _returnTarget);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_s9_21h & 1) << 5), 0xFF);
 		}
 	}
 }

@@ -128,8 +128,9 @@ L2:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, Pc_L2A3439);
         LibRecomp.ARM9.Recomp.TailJump(ctx, t, breakTo);
     }
-    // Bit 5 of CPSR is the Thumb T bit. It is cleared, then set again from bit 0 of R14.
-    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    // Bit 5 of CPSR is the Thumb T bit. It is cleared, then set again from bit 0 of the return
+    // address.
+    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((Pc_L2A3439 & 0x1u) << 5), 0xFF);
             }
 
             public static void FUN_02039104(LibRecomp.RecompContext ctx) {
@@ -308,7 +309,7 @@ L5:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, Pc_L2A3725);
         LibRecomp.ARM9.Recomp.TailJump(ctx, t, breakTo);
     }
-    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((Pc_L2A3725 & 0x1u) << 5), 0xFF);
             }
 
             public static void FUN_02039160(LibRecomp.RecompContext ctx) {
@@ -404,7 +405,7 @@ L2:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, Pc_L2A3AFE);
         LibRecomp.ARM9.Recomp.TailJump(ctx, t, breakTo);
     }
-    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((Pc_L2A3AFE & 0x1u) << 5), 0xFF);
             }
 
             public static void FUN_02039184(LibRecomp.RecompContext ctx) {
@@ -530,7 +531,7 @@ L4:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, Pc_L2A3BA9);
         LibRecomp.ARM9.Recomp.TailJump(ctx, t, breakTo);
     }
-    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR(( ctx.CPSR & 0xFFFFFFDF) | ((Pc_L2A3BA9 & 0x1u) << 5), 0xFF);
             }
         }
     }

@@ -280,9 +280,10 @@ label_0203935C:
                 uint returnAddr = ctx.R14;
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, returnAddr, callerReturn);
-// Sets the CPSR T bit (bit 5) from bit 0 of R14. The mask 0xFFFFFFDF clears only that bit.
+// Sets the CPSR T bit (bit 5) from bit 0 of the return address. The mask 0xFFFFFFDF clears only
+// that bit.
 label_exit:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnTarget & 1) << 5), 255);
             }
             /// <summary>
             /// Saves R3–R5 and LR, reserves 16 bytes, and fills the frame as FUN_020392DC does. It
@@ -447,7 +448,7 @@ label_020393A2:
                     Recomp.TailJump(ctx, returnAddr, callerReturn);
                 }
                 // Runs after both the normal return and the TailJump path.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnTarget & 1) << 5), 255);
             }
         }
     }

@@ -170,9 +170,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _lr_restored);
                     Recomp.TailJump(ctx, target, _lr);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, and every other bit
-                // is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xff);
+                // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit, and
+                // every other bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_lr_restored & 0x1U) << 5), 0xff);
             }
 
             /// <summary>
@@ -252,7 +252,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _lr_restored);
                     Recomp.TailJump(ctx, target, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_lr_restored & 0x1U) << 5), 0xff);
             }
 
             /// <summary>
@@ -534,7 +534,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _lr_restored);
                     Recomp.TailJump(ctx, target, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_lr_restored & 0x1U) << 5), 0xff);
             }
         }
     }

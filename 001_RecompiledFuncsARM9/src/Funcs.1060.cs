@@ -295,7 +295,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _lr_target);
                 Recomp.TailJump(ctx, _tj_lr, ldr_r14_saved);
             _TR_FUNC_RET_LO:
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u)) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((_lr_target & 1u)) << 5), 0xFFu);
                 return;
             }
         }
@@ -577,7 +577,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _lr_target);
                 Recomp.TailJump(ctx, _tj_lr, ldr_r14_saved);
             _TR_FUNC_RET_LO:
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u)) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((_lr_target & 1u)) << 5), 0xFFu);
                 return;
             }
         }
@@ -648,7 +648,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _lr_target);
                 Recomp.TailJump(ctx, _tj_lr, ldr_r14_saved);
             _TR_FUNC_RET_LO:
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u)) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((_lr_target & 1u)) << 5), 0xFFu);
                 return;
             }
         }

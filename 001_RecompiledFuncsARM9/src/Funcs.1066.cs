@@ -690,10 +690,11 @@ namespace RecompiledFuncs.ARM9
                 uint linkRegister = ctx.R14;
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
-                // 4294967263 is 0xFFFFFFDF, which clears CPSR bit 5. Bit 0 of R14 is then shifted
-                // into that position, so the Thumb state follows the low bit of the link register.
+                // 4294967263 is 0xFFFFFFDF, which clears CPSR bit 5. Bit 0 of the return address is
+                // then shifted into that position, so the Thumb state follows the low bit of the
+                // return address.
                 L_33:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTarget & 1u) << 5, 255);
             }
         }
     }

@@ -164,6 +164,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = 0x1;
                 L_02039AF4:
 
+                uint value30;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02039AE0, 3, true);
@@ -182,7 +183,7 @@ namespace RecompiledFuncs.ARM9
                     uint addr29 = addr28;
 
                     ctx.R4 = Memory.Read32(addr29);
-                    uint value30 = Memory.Read32(addr29 + 4);
+                    value30 = Memory.Read32(addr29 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr29, 2, false);
                     ctx.R13 = addr28 + (2u) * 4;
                     Scheduler.Cycles += CPUTiming.JumpCycles(value30, (value30 & 1) != 0);
@@ -203,9 +204,9 @@ namespace RecompiledFuncs.ARM9
                     L_02039B44: ;
                 }
                 while (false);
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, leaving every other
-                // bit as it was.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, leaving
+                // every other bit as it was.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((value30 & 1u) << 5), 0xff);
             }
 
             public static void FUN_02039B08(RecompContext ctx)
@@ -459,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, value47);
                     Recomp.TailJump(ctx, retAddr49, lr2);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((value47 & 1u) << 5), 0xff);
             }
         }
     }

@@ -233,10 +233,10 @@ namespace RecompiledFuncs.ARM9
                 // A target outside the routine runs as an indirect jump. TailJump then gets R14 as
                 // read before that jump and the caller's masked return address.
                 Recomp.IndirectJump(ctx, _popTarget); Recomp.TailJump(ctx, _retBase, __restoreMask);
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14 so the state matches
-            // the return address.
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address so the
+            // state matches the return address.
             L_funcEnd:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popTarget & 1u) << 5), 0xFF);
             }
 
             /// <summary>

@@ -766,9 +766,9 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, savedLink, returnAddress);
                     }
-                    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the current
-                    // R14, and all other CPSR bits are kept.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the current the
+                    // return address, and all other CPSR bits are kept.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 }
             }
         }

@@ -374,6 +374,7 @@ namespace RecompiledFuncs.ARM9
                     goto L_0x02039f10;
                 }
             L_0x02039f20:
+                uint _v462;
                 do
                 {
                     Cycles += 1 + FetchCycles(0x2039f20, 3, true);
@@ -390,7 +391,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(_lg_v460 + 8);
                     ctx.R6 = Read32(_lg_v460 + 12);
                     ctx.R7 = Read32(_lg_v460 + 16);
-                    uint _v462 = Read32(_lg_v460 + 20);
+                    _v462 = Read32(_lg_v460 + 20);
                     Cycles -= SequentialSaving(_lg_v460, 6, false);
                     ctx.R13 = _v461 + 24;
                     Cycles += JumpCycles(_v462, (_v462 & 1) != 0);
@@ -425,9 +426,9 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
                 while (true);
-            // The CPSR T bit (bit 5) is set from bit 0 of R14.
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address.
             L_return:
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_v462 & 1) << 5, 255);
             }
         }
     }

@@ -742,6 +742,7 @@ public static partial class Funcs {
     ctx.Z = io == 0;
     ctx.R0 = io;
     L32:;
+    uint ir;
     do {
       Cycles += 1 + CPUTiming.FetchCycles(0x0203A300u, 3, true);
       // This must undo exactly the 508 + 40 bytes reserved at entry, or the pops below read the
@@ -756,7 +757,7 @@ public static partial class Funcs {
       ctx.R5 = Read32(iq + 4);
       ctx.R6 = Read32(iq + 8);
       ctx.R7 = Read32(iq + 12);
-      uint ir = Read32(iq + 16);
+      ir = Read32(iq + 16);
       Cycles -= CPUTiming.SequentialSaving(iq, 5, false);
       ctx.R13 = ip + 20;
       Cycles += CPUTiming.JumpCycles(ir, (ir & 1) != 0);
@@ -791,9 +792,9 @@ public static partial class Funcs {
       }
     } while (false);
     L33:;
-    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, and the other bits are
-    // kept.
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, and the
+    // other bits are kept.
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ir & 1u) << 5), 0xFF);
   }
   }
 }

@@ -470,6 +470,7 @@ public static partial class Funcs
             ctx.R3 = 0;
         L14:
 
+            uint pcTarget;
             while (true)
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x203A3C0, 2, true);
@@ -508,7 +509,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(sp + 8);
                 ctx.R6 = Memory.Read32(sp + 12);
                 ctx.R7 = Memory.Read32(sp + 16);
-                var pcTarget = Memory.Read32(sp + 20);
+                pcTarget = Memory.Read32(sp + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pcTarget, (pcTarget & 1) != 0);
@@ -560,7 +561,7 @@ public static partial class Funcs
             }
 
             // POP finished
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcTarget & 1) << 5), 0xFF);
         }
     }
 }

@@ -212,8 +212,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value);
                 Recomp.TailJump(ctx, lr, return_addr);
             }
-            // The Thumb state bit, CPSR bit 5, is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1) << 5, 255);
+            // The Thumb state bit, CPSR bit 5, is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (value & 1) << 5, 255);
             return;
         }
     }

@@ -384,7 +384,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, returnTarget);
 			Recomp.TailJump(ctx, savedLr, returnAddress);
 			ReturnToCaller:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnTarget & 1) << 5), 255);
 		}
 	}
 }

@@ -253,9 +253,9 @@ public static partial class Funcs
             // LiftTail
             LibRecomp.ARM9.Recomp.TailJump(ctx, _tailTarget2999, _lr);
         L9:;
-          // Clears bit 5 (Thumb state) of CPSR and sets it from bit 0 of R14. For example,
-          // 0x203AF05 leaves Thumb state on.
-          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+          // Clears bit 5 (Thumb state) of CPSR and sets it from bit 0 of the return address. For
+          // example, 0x203AF05 leaves Thumb state on.
+          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v2998read & 1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -314,7 +314,7 @@ public static partial class Funcs
             // LiftTail
             LibRecomp.ARM9.Recomp.TailJump(ctx, _tailTarget2934, _lr);
         L2:;
-          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v2933read & 1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -487,7 +487,7 @@ public static partial class Funcs
             // LiftTail
             LibRecomp.ARM9.Recomp.TailJump(ctx, _tailTarget3027, _lr);
         L5:;
-          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v3026read & 1u) << 5), 0xFF);
         }
     }
 }

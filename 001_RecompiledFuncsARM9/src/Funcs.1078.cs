@@ -199,9 +199,9 @@ after_4:
         Recomp.TailJump(ctx, retLR_p279, entryLR);
     }
 
-    // Sets the CPSR T bit (bit 5) from bit 0 of lr, so execution resumes in the state the caller
-    // used.
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0b11111111);
+    // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so execution resumes in the
+    // state the caller used.
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddr_p278 & 1u) << 5), 0b11111111);
 }
 
         /// <summary>
@@ -369,7 +369,7 @@ after_3:
         Recomp.TailJump(ctx, retLR_p331, entryLR);
     }
 
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0b11111111);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddr_p330 & 1u) << 5), 0b11111111);
 }
 
         /// <summary>
@@ -439,7 +439,7 @@ after_3:
         Recomp.TailJump(ctx, retLR_p154, entryLR);
     }
 
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0b11111111);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddr_p153 & 1u) << 5), 0b11111111);
 }
 
         /// <summary>
@@ -556,7 +556,7 @@ after_2:
         Recomp.TailJump(ctx, retLR_p258, entryLR);
     }
 
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0b11111111);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnAddr_p257 & 1u) << 5), 0b11111111);
 }
     }
 }

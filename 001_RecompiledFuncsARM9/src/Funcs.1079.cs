@@ -364,9 +364,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __saved_lr);
                 Recomp.TailJump(ctx, savedLR, returnAddress);
             }
-            // Bit 5 of CPSR, the Thumb state, is replaced by bit 0 of R14; the other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state, is replaced by bit 0 of the return address; the other
+            // bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__saved_lr & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __saved_lr);
                 Recomp.TailJump(ctx, savedLR, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__saved_lr & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -646,7 +646,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __saved_lr);
                 Recomp.TailJump(ctx, savedLR, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__saved_lr & 1) << 5), 0xFF);
         }
     }
 }

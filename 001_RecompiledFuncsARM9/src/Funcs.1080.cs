@@ -303,6 +303,7 @@ public static partial class Funcs
       Recomp.PopActiveCall();
       if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x203B292)) return;
     L11:
+      uint tmp_55;
       for (;;) {
         Scheduler.Cycles += 1L;
         Scheduler.Cycles += CPUTiming.FetchCycles(0x203B280, 2, true);
@@ -316,7 +317,7 @@ public static partial class Funcs
         ctx.R5 = Memory.Read32((uint)(r15_44 + 0x8u));
         ctx.R6 = Memory.Read32((uint)(r15_44 + 0xCu));
         ctx.R7 = Memory.Read32((uint)(r15_44 + 0x10u));
-        var tmp_55 = Memory.Read32((uint)(r15_44 + 0x14u));
+        tmp_55 = Memory.Read32((uint)(r15_44 + 0x14u));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_44, 6, false);
         ctx.R13 = (r13_15 + 0x18u);
         Scheduler.Cycles += CPUTiming.JumpCycles((uint)tmp_55, ((tmp_55) & (0x1u)) != 0u);
@@ -334,9 +335,9 @@ public static partial class Funcs
         Recomp.TailJump(ctx, old_r14_20, return_target);
         break;
       }
-      // Set the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the state its
-      // return address encodes.
-      ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 0x00000001u) << 5)), 0xFF);
+      // Set the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes in the
+      // state its return address encodes.
+      ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmp_55 & 0x00000001u) << 5)), 0xFF);
     }
 
     [MethodImpl(MethodImplOptions.AggressiveOptimization | MethodImplOptions.AggressiveInlining)]
@@ -487,7 +488,7 @@ public static partial class Funcs
       Recomp.IndirectJump(ctx, (uint)tmp_128);
       Recomp.TailJump(ctx, old_r14_21, return_target);
     end_73:
-      ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 0x00000001u) << 5)), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmp_128 & 0x00000001u) << 5)), 0xFF);
     }
   }
 }

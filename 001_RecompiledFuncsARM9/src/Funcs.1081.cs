@@ -302,6 +302,7 @@ namespace RecompiledFuncs.ARM9
                 // 0x0203B356 : add sp, sp, #0x10
                 ctx.R13 = ctx.R13 + (uint)(0x10);
                 // 0x0203B358 : pop {r3, r4, r5, r6, r7, pc}
+                uint _temp_pc;
                 {
                     // Mirror of the entry push: r3..r7 come from ascending addresses, pc from
                     // sp+20, and sp ends 24 higher.
@@ -311,7 +312,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(addr + 8);
                     ctx.R6 = Read32(addr + 12);
                     ctx.R7 = Read32(addr + 16);
-                    uint _temp_pc = Read32((uint)(addr + 20));
+                    _temp_pc = Read32((uint)(addr + 20));
                     Cycles -= (CPUTiming.SequentialSaving(addr, 6, /* Increasing */ false));
                     ctx.R13 = addr + 24;
                     Cycles += (CPUTiming.JumpCycles(_temp_pc, /* currentThumb */ (_temp_pc & 1) != 0));
@@ -350,9 +351,10 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-        // CPSR bit 5, the Thumb state bit, is taken from bit 0 of r14 before returning.
+        // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address before
+        // returning.
         tail_jump:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((_temp_pc & 0x1) << 5), 0xFF);
                 return;
             }
         }

@@ -424,7 +424,7 @@ L13:
             Recomp.TailJump(ctx, __pc1, __retMask);
             } while (false);
 __per_func_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pc0 & 1u) << 5), 255u);
         }
     }
 }

@@ -26,6 +26,7 @@ public static partial class Funcs {
                 else if (Recomp.TakePendingResume(0x0203B5E8)) stage = 5;
                 else if (Recomp.TakePendingResume(0x0203B5F4)) stage = 6;
             }
+            uint returnAddress;
             while (true) {
                 if (stage <= 0) {
                     // The cycle count for the entry block is added before pending events are
@@ -221,7 +222,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(savedFrame);
                 ctx.R5 = Memory.Read32(savedFrame + 4);
                 ctx.R6 = Memory.Read32(savedFrame + 8);
-                uint returnAddress = Memory.Read32(savedFrame + 12);
+                returnAddress = Memory.Read32(savedFrame + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFrame, 4, false);
                 ctx.R13 = savedFrame + 0x10;
                 // Bit 0 of the popped address chooses Thumb or ARM timing for the return jump.
@@ -246,9 +247,9 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, linkRegister, callerReturn);
                 break;
             }
-            // Sets the CPSR Thumb bit (bit 5, 0x20) from bit 0 of R14. For example, R14 =
-            // 0x0203B5AB sets it, and an even R14 clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            // Sets the CPSR Thumb bit (bit 5, 0x20) from bit 0 of the return address. For example,
+            // the return address = 0x0203B5AB sets it, and an even the return address clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1) << 5), 0xff);
         }
         
         // Function at 0203B604
@@ -263,6 +264,7 @@ public static partial class Funcs {
                 else if (Recomp.TakePendingResume(0x0203B62E)) stage = 4;
                 else if (Recomp.TakePendingResume(0x0203B636)) stage = 5;
             }
+            uint returnAddress;
             while (true) {
                 if (stage <= 0) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x0203B600, 5, true);
@@ -372,7 +374,7 @@ public static partial class Funcs {
                 ctx.R13 = ctx.R13 + 0x10;
                 uint savedFrame = ctx.R13;
                 ctx.R4 = Memory.Read32(savedFrame);
-                uint returnAddress = Memory.Read32(savedFrame + 4);
+                returnAddress = Memory.Read32(savedFrame + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFrame, 2, false);
                 ctx.R13 = savedFrame + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
@@ -390,7 +392,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, linkRegister, callerReturn);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1) << 5), 0xff);
         }
     }
 }

@@ -506,7 +506,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, r14_198);
             Recomp.TailJump(ctx, r14_199, localReturnTag);
         Lret:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_198 & 1u) << 5), 0xff);
             return;
         }
     }

@@ -250,9 +250,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popret22_97);
                 Recomp.TailJump(ctx, injmp, ret);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of R14, and all other
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of the return address,
+            // and all other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popret22_97 & 1u) << 5), 255);
         }
 
         /* @0203b768 */
@@ -412,7 +412,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popret22_116);
                 Recomp.TailJump(ctx, injmp, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popret22_116 & 1u) << 5), 255);
         }
 
         /* @0203b7c0 */
@@ -582,7 +582,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popret22_121);
                 Recomp.TailJump(ctx, injmp, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popret22_121 & 1u) << 5), 255);
         }
     }
 }

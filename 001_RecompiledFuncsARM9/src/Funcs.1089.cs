@@ -776,7 +776,7 @@ public static unsafe partial class Funcs {
                 Recomp.TailJump(ctx, _lr2, entryPC);
             }
             // keep N/Z/C/V so tail-calling callers can read them.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_0203BEE6_lr & 1) << 5), 255);
         }
     }
 }

@@ -298,13 +298,14 @@ public static partial class Funcs
                 ctx.R13 = _res;
             }
             /* load_multiple: ldm base_reg=r13 (writeback load) */
+            uint _t;
             {
                 uint _base = ctx.R13;
                 uint _addr = _base;
                 ctx.R4 = Memory.Read32(_addr + 0);
                 ctx.R5 = Memory.Read32(_addr + 4);
                 ctx.R6 = Memory.Read32(_addr + 8);
-                uint _t = Memory.Read32(_addr + 12);
+                _t = Memory.Read32(_addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
                 ctx.R13 = _base + (4u * 4u);
                 /* writes: T */ Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
@@ -330,9 +331,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __returnPC, REG_T0);
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. This copies bit 0 of R14 into it and keeps every
-            // other bit.
-            ctx.WriteCPSR(ctx.CPSR & (~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. This copies bit 0 of the return address into it
+            // and keeps every other bit.
+            ctx.WriteCPSR(ctx.CPSR & (~32u) | ((_t & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -576,13 +577,14 @@ public static partial class Funcs
                 ctx.R0 = _res;
             }
             /* load_multiple: ldm base_reg=r13 (writeback load) */
+            uint _t;
             {
                 uint _base = ctx.R13;
                 uint _addr = _base;
                 ctx.R4 = Memory.Read32(_addr + 0);
                 ctx.R5 = Memory.Read32(_addr + 4);
                 ctx.R6 = Memory.Read32(_addr + 8);
-                uint _t = Memory.Read32(_addr + 12);
+                _t = Memory.Read32(_addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
                 ctx.R13 = _base + (4u * 4u);
                 /* writes: T */ Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
@@ -597,7 +599,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __returnPC, REG_T0);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & (~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & (~32u) | ((_t & 1u) << 5), 0xFF);
         }
     }
 }

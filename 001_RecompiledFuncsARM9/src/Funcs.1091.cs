@@ -348,8 +348,8 @@ public static void FUN_0203C204(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _pc);
         Recomp.TailJump(ctx, _retLR, _returnAddress);
     }
-    // CPSR bit 5 is the Thumb bit, and it is taken from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 255);
+    // CPSR bit 5 is the Thumb bit, and it is taken from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_pc & 1) << 5, 255);
 }
 
 // Original rip address: 33800904
@@ -450,7 +450,7 @@ public static void FUN_0203C2C8(RecompContext ctx) {
         Recomp.IndirectJump(ctx, _pc);
         Recomp.TailJump(ctx, _retLR, _returnAddress);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 255);
+    ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_pc & 1) << 5, 255);
 }
 
         }

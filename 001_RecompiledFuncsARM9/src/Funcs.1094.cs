@@ -299,10 +299,10 @@ public static partial class Funcs {
       uint temp_r14_FUN_0203C45C = ctx.R14;
       IndirectJump(ctx, temp_r15_FUN_0203C45C);
       TailJump(ctx, temp_r14_FUN_0203C45C, returnAddress_FUN_0203C45C);
-      // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of R14 on every exit
-      // path.
+      // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of the return address on
+      // every exit path.
       jumpReturn:
-      ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_r15_FUN_0203C45C & 1u) << 5), 0xFF);
     }
 
     /// <summary>
@@ -545,9 +545,10 @@ public static partial class Funcs {
       uint temp_r14_FUN_0203C4BC = ctx.R14;
       IndirectJump(ctx, temp_r15_FUN_0203C4BC);
       TailJump(ctx, temp_r14_FUN_0203C4BC, returnAddress_FUN_0203C4BC);
-      // Bit 5 of CPSR is the Thumb state bit, taken from bit 0 of R14 on every exit path.
+      // Bit 5 of CPSR is the Thumb state bit, taken from bit 0 of the return address on every exit
+      // path.
       jumpReturn:
-      ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_r15_FUN_0203C4BC & 1u) << 5), 0xFF);
     }
   }
 }

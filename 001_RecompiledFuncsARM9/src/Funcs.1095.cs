@@ -442,9 +442,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, savedLr, nextPc);
             }
-            // Only bit 5, the Thumb state bit, is replaced, taking its value from bit 0 of R14.
-            // All other CPSR bits pass through from the current value.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Only bit 5, the Thumb state bit, is replaced, taking its value from bit 0 of the
+            // return address. All other CPSR bits pass through from the current value.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((retAddr & 1) << 5), 0xFF);
         }
     }
 }

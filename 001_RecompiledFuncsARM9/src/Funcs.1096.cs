@@ -1365,10 +1365,10 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, t4, ra);
                 break;
             }
-        // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of R14, so execution
-        // continues in the mode that address names.
+        // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of the return address, so
+        // execution continues in the mode that address names.
         L_0208073E:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << (int)5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t3 & 1u) << (int)5), 0xFF);
         }
     }
 }

@@ -251,7 +251,7 @@ public static unsafe partial class Funcs
             }
         L_0x203c934:
             // Epilogue
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((loadResult & 1u) << 5), 0x000000FF);
         }
         public static void FUN_0203C918(RecompContext ctx)
         {
@@ -410,7 +410,7 @@ public static unsafe partial class Funcs
             }
         L_0x203c9a0:
             // Epilogue
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((loadResult & 1u) << 5), 0x000000FF);
         }
         public static void FUN_0203C964(RecompContext ctx)
         {
@@ -556,7 +556,7 @@ public static unsafe partial class Funcs
             }
         L_0x203c9ec:
             // Epilogue
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((loadResult & 1u) << 5), 0x000000FF);
         }
     }
 }

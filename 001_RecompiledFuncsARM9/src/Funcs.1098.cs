@@ -1339,10 +1339,10 @@ public static partial class Funcs {
             uint saved_r14 = ctx.R14;
             IndirectJump(ctx, jump_return_target);
             TailJump(ctx, saved_r14, @as);
-            // On every way out, CPSR bit 5 (the T bit) is set from bit 0 of R14, and the other
-            // CPSR bits are kept.
+            // On every way out, CPSR bit 5 (the T bit) is set from bit 0 of the return address, and
+            // the other CPSR bits are kept.
             indirect_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((jump_return_target & 1) << 5), 0xFF);
         }
     }
 }

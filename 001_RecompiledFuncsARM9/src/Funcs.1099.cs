@@ -46,10 +46,11 @@ public static unsafe partial class Funcs {
 	// The old byte at 0x21324d0 is returned in R0, and the byte is then cleared to zero.
 	ctx.R0 = Memory.Read8(ctx.R1);
 	Memory.Write8(ctx.R1, (byte)ctx.R2);
+	uint target;
 	{
 	uint sp = ctx.R13;
 	ctx.R3 = Memory.Read32(sp);
-	uint target = Memory.Read32(sp + 4);
+	target = Memory.Read32(sp + 4);
 	Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, false);
 	ctx.R13 = sp + 8;
 	Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -64,9 +65,9 @@ public static unsafe partial class Funcs {
 		Recomp.TailJump(ctx, lr, retAddr);
 	}
 	}
-	// Bit 5 of CPSR (Thumb) is taken from bit 0 of R14, so the return resumes in the caller's
-	// instruction set.
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+	// Bit 5 of CPSR (Thumb) is taken from bit 0 of the return address, so the return resumes in the
+	// caller's instruction set.
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 255);
 }
 
 public static void FUN_0203CCB8(RecompContext ctx) {
@@ -179,10 +180,11 @@ public static void FUN_0203CCB8(RecompContext ctx) {
 	ctx.N = false;
 	ctx.Z = true;
 	ctx.R0 = 0;
+	uint target;
 	{
 	uint sp = ctx.R13;
 	ctx.R4 = Memory.Read32(sp);
-	uint target = Memory.Read32(sp + 4);
+	target = Memory.Read32(sp + 4);
 	Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, false);
 	ctx.R13 = sp + 8;
 	Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -202,7 +204,7 @@ public static void FUN_0203CCB8(RecompContext ctx) {
 		Recomp.TailJump(ctx, lr, retAddr);
 	}
 	}
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 255);
 }
 
 public static void FUN_0203CCE4(RecompContext ctx) {

@@ -260,9 +260,9 @@ public static partial class Funcs
         uint pclh_0_1 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, pclh_0_0); LibRecomp.ARM9.Recomp.TailJump(ctx, pclh_0_1, @return);
         __return:
         ;
-        // Only bit 5 of CPSR, the Thumb bit, is replaced, and it takes bit 0 of R14. All other
-        // bits are kept.
-        ctx.WriteCPSR(((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x00000001) << 5)), 0xff);
+        // Only bit 5 of CPSR, the Thumb bit, is replaced, and it takes bit 0 of the return address.
+        // All other bits are kept.
+        ctx.WriteCPSR(((ctx.CPSR & 0xffffffdf) | ((pclh_0_0 & 0x00000001) << 5)), 0xff);
     }
 
     }
@@ -530,9 +530,9 @@ public static partial class Funcs
         uint pclh_52_1 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, pclh_52_0); LibRecomp.ARM9.Recomp.TailJump(ctx, pclh_52_1, @return);
         __return:
         ;
-        // CPSR bit 5 is set from bit 0 of R14, and the mask 0xFFFFFFDF leaves every other bit
-        // unchanged.
-        ctx.WriteCPSR(((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x00000001) << 5)), 0xff);
+        // CPSR bit 5 is set from bit 0 of the return address, and the mask 0xFFFFFFDF leaves every
+        // other bit unchanged.
+        ctx.WriteCPSR(((ctx.CPSR & 0xffffffdf) | ((pclh_52_0 & 0x00000001) << 5)), 0xff);
     }
 
     }

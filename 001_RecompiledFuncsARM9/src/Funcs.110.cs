@@ -391,8 +391,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __pop_return);
                 Recomp.TailJump(ctx, __jump_saved_r14, __return_address);
             }
-            // Restore T bit from the link register
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore T bit from the return address
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_return & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -645,8 +645,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __pop_return);
                 Recomp.TailJump(ctx, __jump_saved_r14, __return_address);
             }
-            // Restore T bit from the link register
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore T bit from the return address
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_return & 1u) << 5), 0xFF);
         }
     }
 }

@@ -143,9 +143,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, num13);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r, num);
             }
-            // Only bit 5, the Thumb state, changes: 0xFFFFFFDF clears it and R14's low bit refills
-            // it, so R14 = 33804233 sets it.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // Only bit 5, the Thumb state, changes: 0xFFFFFFDF clears it and the return address's
+            // low bit refills it, so the return address = 33804233 sets it.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((num13 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, num9);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r, num);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((num9 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, num9);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r, num);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((num9 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -389,7 +389,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, num9);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r, num);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((num9 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, num12);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r, num);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((num12 & 1) << 5), 255);
         }
     }
 }

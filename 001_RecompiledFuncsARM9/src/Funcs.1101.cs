@@ -117,8 +117,9 @@ public static partial class Funcs
                     // R14 and the original return address.
                     Recomp.IndirectJump(ctx, __nt27); Recomp.TailJump(ctx, __ha, __lr_this);
                 }
-                // Sets CPSR bit 5 from bit 0 of R14, so Thumb state follows the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5 from bit 0 of the return address, so Thumb state follows the
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__nt27 & 1u) << 5), 255);
                 return;
             }
             L_0203D0A4:
@@ -337,7 +338,7 @@ public static partial class Funcs
                 uint __h3 = ctx.R14;
                 Recomp.IndirectJump(ctx, __nt2); Recomp.TailJump(ctx, __h3, __lr_this);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__nt2 & 1u) << 5), 255);
         }
 
         public static void FUN_0203D0EC(RecompContext ctx)
@@ -472,7 +473,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(__nt3, (__nt3 & 1u) != 0u);
             if ((__nt3 & ~1u) == __lr_this)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__nt3 & 1u) << 5), 255);
                 return;
             }
             if ((__nt3 & ~1u) == 0x0203D102u) goto L_0203D102;
@@ -481,7 +482,7 @@ public static partial class Funcs
             if ((__nt3 & ~1u) - 0x0203D0EEu < 50u) throw Recomp.JumpError("FUN_0203D0EC", 0x0203D11Au, __nt3);
             uint __h4 = ctx.R14;
             Recomp.IndirectJump(ctx, __nt3); Recomp.TailJump(ctx, __h4, __lr_this);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__nt3 & 1u) << 5), 255);
         }
     }
 }

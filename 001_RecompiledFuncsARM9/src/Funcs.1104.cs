@@ -168,7 +168,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, tailTarget, savedTarget);
             }
             done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0203D2B0 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Loads the same kind of record as FUN_0203D284 and returns 0 when the word at buffer+4
@@ -326,7 +326,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, tailTarget, savedTarget);
             }
             done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0203D2E2 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Returns the halfword at offset 34 of entry R0 in a table at 0x021A1B8C whose entries are

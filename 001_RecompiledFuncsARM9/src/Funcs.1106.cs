@@ -159,9 +159,9 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                // The Thumb bit (0x20) of CPSR is taken from bit 0 of R14, the value R14 holds on
-                // this path.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1) << 5, 0xFF);
+                // The Thumb bit (0x20) of CPSR is taken from bit 0 of the return address, the value
+                // the return address holds on this path.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (t_65 & 1) << 5, 0xFF);
                 return;
             }
         L_2: 
@@ -212,7 +212,7 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (t_75 & 1) << 5, 0xFF);
                 return;
             }
         L_3: 
@@ -314,7 +314,7 @@ public static partial class Funcs {
                                 break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1) << 5, 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (t_115 & 1) << 5, 0xFF);
                     return;
                 }
             } while (true);

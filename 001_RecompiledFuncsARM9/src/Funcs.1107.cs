@@ -331,7 +331,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, addr7);
             Recomp.TailJump(ctx, r14, ldrReturnBase7);
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((addr7 & 1u) << 5), 0xff);
         }
     }
 }

@@ -155,8 +155,8 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, _0x003CDABF);
                         Recomp.TailJump(ctx, tr_0x0203d4b0, lr);
                     }
-                    // CPSR bit 5 (T) is taken from bit 0 of R14 before returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 255);
+                    // CPSR bit 5 (T) is taken from bit 0 of the return address before returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_0x003CDABF & 1U) << 5), 255);
                     return;
                 }
             }
@@ -435,7 +435,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _0x003CDC45);
                     Recomp.TailJump(ctx, tr_0x0203d4fa, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_0x003CDC45 & 1U) << 5), 255);
             }
         }
 
@@ -921,7 +921,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _0x003CDDAA);
                     Recomp.TailJump(ctx, tr_0x0203d57e, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_0x003CDDAA & 1U) << 5), 255);
             }
         }
     }

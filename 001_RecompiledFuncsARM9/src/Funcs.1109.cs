@@ -342,6 +342,7 @@ public static partial class Funcs
             // 0 and 3 plus one 0xFF slot give 5.
             ctx.R6 = ctx.R6 + ctx.R0;
             loc_0203D630:
+            uint tmp10;
             do
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0203D620, 3, true);
@@ -377,7 +378,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(spm + 8);
                     ctx.R6 = Memory.Read32(spm + 12);
                     ctx.R7 = Memory.Read32(spm + 16);
-                    var tmp10 = Memory.Read32(spm + 20);
+                    tmp10 = Memory.Read32(spm + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(spm, 6, false);
                     ctx.R13 = sp + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, (tmp10 & 1) != 0);
@@ -391,7 +392,7 @@ public static partial class Funcs
                 }
             } while (true);
             loc_return_0203D608:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp10 & 1u) << 5, 0xFF);
         }
     }
 }

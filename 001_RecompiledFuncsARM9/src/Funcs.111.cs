@@ -210,9 +210,9 @@ public static partial class Funcs {
                 // original caller, using the R14 captured before that jump.
                 uint __retLR12 = ctx.R14; IndirectJump(ctx, __newPC12); TailJump(ctx, __retLR12, callerLr);
             }
-            // The CPSR T bit (0x20) is taken from bit 0 of R14. For example, R14 = 0x020BEEB5 sets
-            // it and R14 = 0x020BEEB4 clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The CPSR T bit (0x20) is taken from bit 0 of the return address. For example, the
+            // return address = 0x020BEEB5 sets it and the return address = 0x020BEEB4 clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPC12 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ public static partial class Funcs {
                 }
                 uint __retLR18 = ctx.R14; IndirectJump(ctx, __newPC18); TailJump(ctx, __retLR18, callerLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPC18 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ public static partial class Funcs {
                 }
                 uint __retLR24 = ctx.R14; IndirectJump(ctx, __newPC24); TailJump(ctx, __retLR24, callerLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPC24 & 1u) << 5), 0xFF);
         }
     }
 }

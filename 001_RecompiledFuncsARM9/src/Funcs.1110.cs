@@ -145,6 +145,7 @@ public static partial class Funcs
             ctx.Z = ctx.R0 == 0u;
             ctx.C = ctx.R0 < ctx.R4;
             ctx.V = (((ctx.R4 ^ ctx.R0) & (0u ^ ctx.R0)) >> 31) != 0;
+            uint popDest;
             {
                 uint sp = ctx.R13;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(sp);
@@ -152,7 +153,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 0x00000008u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 0x0000000Cu);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(sp + 0x00000010u);
-                uint popDest = NTRModern.ARM9.Memory.Read32(sp + 0x00000014u);
+                popDest = NTRModern.ARM9.Memory.Read32(sp + 0x00000014u);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 6, false);
                 ctx.R13 = unchecked(sp + 0x00000018u);
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popDest, (popDest & 1u) != 0);
@@ -175,7 +176,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, oldLR, _lastPc);
             }
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((popDest & 1u) << 5), 0xFF);
             return;
         }
 
@@ -444,6 +445,7 @@ public static partial class Funcs
             ctx.V = (((ctx.R4 ^ ctx.R0) & (0u ^ ctx.R0)) >> 31) != 0;
             // The local frame is dropped first so the pop finds the saved registers at sp.
             ctx.R13 = unchecked(ctx.R13 + 0x00000018u);
+            uint popDest;
             {
                 uint sp = ctx.R13;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(sp);
@@ -451,7 +453,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 0x00000008u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 0x0000000Cu);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(sp + 0x00000010u);
-                uint popDest = NTRModern.ARM9.Memory.Read32(sp + 0x00000014u);
+                popDest = NTRModern.ARM9.Memory.Read32(sp + 0x00000014u);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 6, false);
                 ctx.R13 = unchecked(sp + 0x00000018u);
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popDest, (popDest & 1u) != 0);
@@ -474,7 +476,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, oldLR, _lastPc);
             }
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((popDest & 1u) << 5), 0xFF);
             return;
         }
     }

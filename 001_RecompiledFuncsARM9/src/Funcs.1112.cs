@@ -295,7 +295,7 @@ var var_764571 = ctx.R14;
 Recomp.IndirectJump(ctx, var_764569);
 Recomp.TailJump(ctx, var_764571, var_746294_1);
 }
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((var_764569 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Returns in R0 the index of the first of 32 records, each 112 bytes from 35261388, whose
@@ -500,7 +500,7 @@ var var_748706 = ctx.R14;
 Recomp.IndirectJump(ctx, var_748704);
 Recomp.TailJump(ctx, var_748706, var_748294_1);
 }
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((var_748704 & 1u) << 5), 0xFF);
         }
     }
 }

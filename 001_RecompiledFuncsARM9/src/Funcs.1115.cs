@@ -315,7 +315,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, var_23);
             Recomp.TailJump(ctx, (var_25), retLr_1);
             L_end:
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((var_23 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, var_16);
                 Recomp.TailJump(ctx, (var_17), retLr_1);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((var_16 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -491,6 +491,7 @@ public static partial class Funcs {
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203DDC6)) { return; }
                 }
             }
+            uint var_8;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203DDC0, 3, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0203DDCC);
@@ -501,7 +502,7 @@ public static partial class Funcs {
                 var var_6 = ctx.R13;
                 var var_7 = var_6;
                 ctx.R3 = Memory.Read32(var_7);
-                var var_8 = Memory.Read32(var_7 + 4);
+                var_8 = Memory.Read32(var_7 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(var_7, 2, false);
                 ctx.R13 = var_6 + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(var_8, (var_8 & 1) != 0);
@@ -517,7 +518,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | ((var_8 & 1) << 5), 0xFF);
         }
     }
 }

@@ -223,9 +223,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, origLr, thumbTarget);
                     }
 
-                        // Sets CPSR bit 5 (Thumb state) from bit 0 of ctx.R14 and keeps the other
-                        // bits.
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                        // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address and keeps
+                        // the other bits.
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)lrDo & 1u) << 5), 0xFF);
                 }
             }
 
@@ -483,7 +483,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, origLr, thumbTarget);
                     }
 
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)lrEig & 1u) << 5), 0xFF);
                     return;
                     }
                 }
@@ -531,7 +531,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, origLr, thumbTarget);
                     }
 
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)lrEio & 1u) << 5), 0xFF);
                     }
             }
         }

@@ -100,6 +100,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = ctx.R5 + 1u;
                 __resume_0203DEA0_0203DEBE_counted:;
                 /* block 0203DEBE: 0000001E */
+                uint __target;
                 do
                 {
                     // BLT is a signed test (N != V), so a table word with the top bit set counts
@@ -125,7 +126,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 2 * 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 3 * 4);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 4 * 4);
-                    { uint __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 5 * 4);
+                    { __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 5 * 4);
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 6, false);
                         ctx.R13 += 6 * 4;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__target, (__target & 1u) != 0);
@@ -157,8 +158,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 } while (false);
-                // Copies bit 0 of R14 into CPSR bit 5 and keeps every other CPSR bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5 and keeps every other CPSR
+                // bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -242,7 +244,8 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33808096u, 1, true);
                 /* POP {r4,r15} */
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 0 * 4);
-                { uint __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 1 * 4);
+                uint __target;
+                { __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 1 * 4);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 2, false);
                     ctx.R13 += 2 * 4;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__target, (__target & 1u) != 0);
@@ -258,7 +261,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_0, __ret);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -362,6 +365,7 @@ namespace RecompiledFuncs.ARM9
                 // inside the do block, so each path pays them once. The ADDS leaves N set when
                 // nothing matched and Z set when slot 0 matched.
                 __resume_0203DEF0_0203DF12_counted:;
+                uint __target;
                 do
                 {
                     /* block 0203DF12: 00000022 */
@@ -372,7 +376,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 0 * 4);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 1 * 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 2 * 4);
-                    { uint __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 3 * 4);
+                    { __target = NTRModern.ARM9.Memory.Read32(ctx.R13 + 3 * 4);
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 4, false);
                         ctx.R13 += 4 * 4;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__target, (__target & 1u) != 0);
@@ -396,7 +400,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 } while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             }
         }
     }

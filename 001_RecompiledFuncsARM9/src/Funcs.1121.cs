@@ -220,8 +220,9 @@ public static unsafe partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp_53, (tmp_53 & 1) != 0);
             if ((tmp_53 & ~1u) == resumeReturn)
             {
-                // CPSR bit 5 is the Thumb state bit. Here it is taken from bit 0 of ctx.R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14) & 1u) << 5, 0xff);
+                // CPSR bit 5 is the Thumb state bit. Here it is taken from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_53) & 1u) << 5, 0xff);
                 return;
             }
             // A popped address inside this function resumes at the matching label. Any other
@@ -241,7 +242,7 @@ public static unsafe partial class Funcs
                         Recomp.IndirectJump(ctx, tmp_53);
                         Recomp.TailJump(ctx, tmp_54, resumeReturn);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14) & 1u) << 5, 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_53) & 1u) << 5, 0xff);
                     return;
             }
         }
@@ -561,7 +562,7 @@ public static unsafe partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp_54, (tmp_54 & 1) != 0);
             if ((tmp_54 & ~1u) == resumeReturn)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14) & 1u) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_54) & 1u) << 5, 0xff);
                 return;
             }
             switch (tmp_54 & ~1u)
@@ -578,7 +579,7 @@ public static unsafe partial class Funcs
                         Recomp.IndirectJump(ctx, tmp_54);
                         Recomp.TailJump(ctx, tmp_55, resumeReturn);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14) & 1u) << 5, 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_54) & 1u) << 5, 0xff);
                     return;
             }
         }

@@ -79,12 +79,13 @@ public static partial class Funcs {
             }
             Memory.Write32(ctx.R4 + 0x24, ctx.R0);
         resume_0203e436:;
+            uint ___lr;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203e420u, 1, true);
                 uint _a = ctx.R13;
                 uint _ldm = _a;
                 ctx.R4 = Memory.Read32(_ldm);
-                uint ___lr = Memory.Read32(_ldm + 0x4);
+                ___lr = Memory.Read32(_ldm + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ldm, 2, false);
                 ctx.R13 = _a + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(___lr, (___lr & 1) != 0);
@@ -105,9 +106,9 @@ public static partial class Funcs {
                     }
                 }
             } while (false);
-        // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of R14.
+        // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of the return address.
         done:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (___lr & 1) << 5, 0xff);
             return;
         }
         /// <summary>
@@ -305,6 +306,7 @@ public static partial class Funcs {
             Funcs.FUN_0205C7B4(ctx); PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x0203e49e)) return;
         resume_0203e49e:;
+            uint ___lr;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203e480, 1, true);
                 uint _a = ctx.R13;
@@ -314,7 +316,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_ldm + 0x8);
                 ctx.R6 = Memory.Read32(_ldm + 0xc);
                 ctx.R7 = Memory.Read32(_ldm + 0x10);
-                uint ___lr = Memory.Read32(_ldm + 0x14);
+                ___lr = Memory.Read32(_ldm + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ldm, 6, false);
                 ctx.R13 = _a + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(___lr, (___lr & 1) != 0);
@@ -337,7 +339,7 @@ public static partial class Funcs {
                 }
             } while (false);
         done:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (___lr & 1) << 5, 0xff);
             return;
         }
         /// <summary>

@@ -784,6 +784,7 @@ public static partial class Funcs
             }
 
             L_9:
+            uint ldr_ret_7e28_r14;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33810656, 11, thumb: true);
@@ -816,7 +817,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_0_7e28, 6,
                     false);
                 ctx.R13 = sp_0_7e28 + 24;
-                var ldr_ret_7e28_r14 = sp_0_7e28_r14;
+                ldr_ret_7e28_r14 = sp_0_7e28_r14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ldr_ret_7e28_r14,
                     thumb: (ldr_ret_7e28_r14 & 1) != 0);
                 var ldr_ret_7e28_r14_cap = ldr_ret_7e28_r14 & 0xfffffffe;
@@ -918,9 +919,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __ret, __entrySavedMode);
             } while (false);
 
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in Thumb state
-            // only when its return address was odd.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes
+            // in Thumb state only when its return address was odd.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ldr_ret_7e28_r14 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -539,7 +539,7 @@ public static partial class Funcs
             IndirectJump(ctx, r15);
             TailJump(ctx, retAddr, c0203E92C);
             L0x203ea54: ;
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r15 & 1u) << 5, 255);
         }
     }
 }

@@ -66,6 +66,7 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0203EA76u)) return;
                 resumeStage = 1;
             }
+            uint target_0203EA60t;
             while (true) {
                 if (resumeStage <= 1) {
                     Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0203EA60u, 3, true);
@@ -168,7 +169,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(reglist_0203EA60t + 8u);
                 ctx.R6 = Read32(reglist_0203EA60t + 12u);
                 ctx.R7 = Read32(reglist_0203EA60t + 16u);
-                uint target_0203EA60t = Read32(reglist_0203EA60t + 20u);
+                target_0203EA60t = Read32(reglist_0203EA60t + 20u);
                 Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(reglist_0203EA60t, 6, false);
                 ctx.R13 = oldSp_0203EA60t + 24u;
                 Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target_0203EA60t, (target_0203EA60t & 1u) != 0);
@@ -199,8 +200,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, tempLR_0203EA60t, returnAddressThumb);
                 break;
             }
-            // The Thumb state bit (bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb state bit (bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0203EA60t & 1u) << 5), 255);
         }
     }
 }

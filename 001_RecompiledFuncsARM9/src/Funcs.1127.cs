@@ -564,7 +564,7 @@ public static partial class Funcs {
                     }
             }
         L_EXIT:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((target & 1u) << 5), 255);
         }
     }
 }

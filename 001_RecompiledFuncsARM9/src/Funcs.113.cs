@@ -389,6 +389,7 @@ namespace RecompiledFuncs.ARM9
                 // The upper word of the second call's result becomes the return value.
                 ctx.R3 = ctx.R1;
                 ResumeBlock_120:
+                uint v37;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337184, 2, true);
@@ -408,7 +409,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(v34);
                     ctx.R4 = Memory.Read32(v34 + 4);
                     ctx.R5 = Memory.Read32(v34 + 8);
-                    uint v37 = Memory.Read32(v34 + 12);
+                    v37 = Memory.Read32(v34 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(v34, 4, false);
                     ctx.R13 = (uint)(v33 + 16);
                     Scheduler.Cycles += CPUTiming.JumpCycles(v37, ((v37 & 1) != 0));
@@ -423,7 +424,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) >> 0) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v37 & 0x1u) >> 0) << 5), 255);
             }
         }
     }

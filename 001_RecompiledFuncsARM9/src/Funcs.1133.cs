@@ -637,7 +637,7 @@ public static partial class Funcs
                 // state from bit 0 of R14.
                 if ((target_3 & ~1u) == ret)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_3 & 1u) << 5), 0xff);
                     return;
                 }
                 // A popped address that lands inside this function continues at the matching label
@@ -703,7 +703,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, retv_3, ret);
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_3 & 1u) << 5), 0xff);
                     return;
                 }
                 }

@@ -233,8 +233,8 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, ldm_14);
             Recomp.TailJump(ctx, lr_5, lr_4);
         L_return:;
-            // Sets CPSR bit 5 (Thumb) from bit 0 of R14 and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets CPSR bit 5 (Thumb) from bit 0 of the return address and keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ldm_14 & 1u) << 5), 255);
         }
 
         public static void FUN_0203F6E4(RecompContext ctx)
@@ -446,8 +446,8 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, ldm_15);
             Recomp.TailJump(ctx, lr_5, lr_4);
         L_return:;
-            // Sets the Thumb bit from bit 0 of R14, as in FUN_0203F644.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the Thumb bit from bit 0 of the return address, as in FUN_0203F644.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ldm_15 & 1u) << 5), 255);
         }
     }
 }

@@ -194,6 +194,7 @@ public static partial class Funcs
                 ctx.C = ((ulong)_res_2 != _wideres_2);
                 ctx.V = ((_lhs_2 ^ _res_2) & (_rhs_2 ^ _res_2) & 0x80000000U) != 0;
                 ctx.R0 = _res_2;
+                uint _target_0;
                 {
                     uint _sp = ctx.R13;
                     // R1 and R2 come back as the entry R0 and R3 stashed in those reused words,
@@ -205,7 +206,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_sp + 16);
                     ctx.R6 = Memory.Read32(_sp + 20);
                     ctx.R7 = Memory.Read32(_sp + 24);
-                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
+                    _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
                     ctx.R13 = _sp + 32;
                     Cycles += CPUTiming.JumpCycles(_target_0, (_target_0 & 1) != 0);
                     // Only a saved LR equal to the caller's return address counts as a normal
@@ -222,8 +223,8 @@ public static partial class Funcs
                     TailJump(ctx, _ret_0_0, r14);
                     pop_pc_0_return:;
                 }
-                // The T bit (0x20) follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                // The T bit (0x20) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target_0 & 1) << 5), 255);
                 return;
             }
         }
@@ -398,6 +399,7 @@ public static partial class Funcs
                 ctx.C = ((ulong)_res_2 != _wideres_2);
                 ctx.V = ((_lhs_2 ^ _res_2) & (_rhs_2 ^ _res_2) & 0x80000000U) != 0;
                 ctx.R0 = _res_2;
+                uint _target_0;
                 {
                     uint _sp = ctx.R13;
                     ctx.R1 = Memory.Read32(_sp);
@@ -407,7 +409,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_sp + 16);
                     ctx.R6 = Memory.Read32(_sp + 20);
                     ctx.R7 = Memory.Read32(_sp + 24);
-                    var _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
+                    _target_0 = Memory.Read32(_sp + 28); Cycles -= CPUTiming.SequentialSaving(_sp, 8, false);
                     ctx.R13 = _sp + 32;
                     Cycles += CPUTiming.JumpCycles(_target_0, (_target_0 & 1) != 0);
                     if ((_target_0 & ~1UL) == r14) goto pop_pc_0_return;
@@ -423,7 +425,7 @@ public static partial class Funcs
                     TailJump(ctx, _ret_0_0, r14);
                     pop_pc_0_return:;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target_0 & 1) << 5), 255);
                 return;
             }
         }

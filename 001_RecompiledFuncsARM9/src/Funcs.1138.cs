@@ -116,8 +116,8 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, pc);
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                // Clears CPSR bit 5 (the Thumb bit), then sets it from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+                // Clears CPSR bit 5 (the Thumb bit), then sets it from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (pc & 1) << 5, 0xff);
                 return;
             }
             LAB_0203f96e:
@@ -272,7 +272,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
             LAB_return:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (target & 1) << 5, 0xff);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
             LAB_return:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (target & 1) << 5, 0xff);
         }
     }
 }

@@ -263,6 +263,7 @@ namespace RecompiledFuncs.ARM9
                 Write32(ctx.R0 + 16, ctx.R1);
             // r5 advances, and the body repeats while r5 < 6 as a signed compare.
             entry_33815268:
+                uint var14_SP_2;
                 while (true)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles((uint)33815264, 3);
@@ -303,7 +304,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(var_SP_2 + 4);
                     ctx.R6 = Read32(var_SP_2 + 8);
                     ctx.R7 = Read32(var_SP_2 + 12);
-                    uint var14_SP_2 = Read32(var_SP_2 + 16);
+                    var14_SP_2 = Read32(var_SP_2 + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(var_SP_2, 5, false);
                     ctx.R13 = temp_sp_2 + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(var14_SP_2, (var14_SP_2 & 1) == 1);
@@ -339,7 +340,7 @@ namespace RecompiledFuncs.ARM9
                 }
             end:
                 /* bx r14 */
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((var14_SP_2 & 1) << 5), 0xFF);
                 return;
             }
             /// <summary>
@@ -613,7 +614,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _trampoline_ret_lr4, _trampoline_ret_fun);
                 }
                 /* bx r14 */
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((var14_SP_4 & 1) << 5), 0xFF);
                 return;
             }
             /// <summary>

@@ -142,6 +142,7 @@ public static partial class Funcs {
     return;
    }
    L_020BF2AC:
+   uint new_pc_020bf2b0;
    while (true) {
     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34337440u, 2, true);
     // add     SP, SP, #0x24
@@ -151,7 +152,7 @@ public static partial class Funcs {
     // ldmia   SP!, {r4, r5, pc}
     ctx.R4 = Memory.Read32(addr_020bf2b0 + 0u);
     ctx.R5 = Memory.Read32(addr_020bf2b0 + 4u);
-    uint new_pc_020bf2b0 = Memory.Read32(addr_020bf2b0 + 8u);
+    new_pc_020bf2b0 = Memory.Read32(addr_020bf2b0 + 8u);
     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf2b0, 3, false);
     // Write-back of 3 words: SP = base + 12, undoing the prologue push.
     ctx.R13 = base_020bf2b0 + 12;
@@ -179,9 +180,9 @@ public static partial class Funcs {
     }
     break;
    }
-   // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of R14 as R14 stands at this
-   // point.
-   ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+   // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of the return address as the
+   // return address stands at this point.
+   ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((new_pc_020bf2b0 & 0x1u) << 5), 0xFF);
    return;
   }
 
@@ -577,6 +578,7 @@ public static partial class Funcs {
     ctx.R1 = 2;
    }
    L_020BF340:
+   uint new_pc_020bf364;
    while (true) {
     // In the common tail, R1 (0 to 3) is stored at object + 248 (0xF8). Then the word at object +
     // 256 is updated.
@@ -628,7 +630,7 @@ public static partial class Funcs {
     ctx.R5 = Memory.Read32(addr_020bf364 + 4u);
     ctx.R6 = Memory.Read32(addr_020bf364 + 8u);
     ctx.R7 = Memory.Read32(addr_020bf364 + 12u);
-    uint new_pc_020bf364 = Memory.Read32(addr_020bf364 + 16u);
+    new_pc_020bf364 = Memory.Read32(addr_020bf364 + 16u);
     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_020bf364, 5, false);
     // Write-back of 5 words: SP = base + 20, undoing the prologue push. The 28 bytes of locals
     // were released just before.
@@ -664,7 +666,7 @@ public static partial class Funcs {
     }
     break;
    }
-   ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+   ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((new_pc_020bf364 & 0x1u) << 5), 0xFF);
    return;
   }
  }

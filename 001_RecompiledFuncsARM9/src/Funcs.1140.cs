@@ -2375,10 +2375,10 @@ partial class Funcs
             uint saved_lr = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_addr);
             LibRecomp.ARM9.Recomp.TailJump(ctx, saved_lr, func_end);
-        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 and the other CPSR bits
-        // are kept.
+        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address and the
+        // other CPSR bits are kept.
         R14:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ret_addr & 1u) << 5, 255);
         }
     }
 }

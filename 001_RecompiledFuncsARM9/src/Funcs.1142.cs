@@ -568,6 +568,7 @@ public static unsafe partial class Funcs
                 ctx.V = (int)((a ^ c) & (b ^ c)) < 0;
                 ctx.R0 = c;
             }
+            uint target;
             {
                 // pop {r3, r4, r5, r6, r7, pc}
                 uint eo = ctx.R13;
@@ -576,7 +577,7 @@ public static unsafe partial class Funcs
                 ctx.R5 = Read32(eo + 8u);
                 ctx.R6 = Read32(eo + 12u);
                 ctx.R7 = Read32(eo + 16u);
-                uint target = Read32(eo + 20u);
+                target = Read32(eo + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(eo, 6, false);
                 ctx.R13 = eo + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -609,8 +610,9 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, returnAddress, at);
                 }
             }
-            // Only bit 5 of CPSR, the Thumb state bit, is replaced. It is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            // Only bit 5 of CPSR, the Thumb state bit, is replaced. It is set from bit 0 of the
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 0xFF);
         }
     }
 }

@@ -137,9 +137,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, newLr_020424ac);
                 Recomp.TailJump(ctx, retAddr_020424ac, entryLr_020424ac);
             }
-            // Bit 5 of CPSR is the Thumb flag. It is taken from bit 0 of R14, and only the low
-            // byte of CPSR is written.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1)) << 5), 0x000000FF);
+            // Bit 5 of CPSR is the Thumb flag. It is taken from bit 0 of the return address, and
+            // only the low byte of CPSR is written.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((newLr_020424ac & 1)) << 5), 0x000000FF);
         }
 
         // 0x020424E8 - 0x02042513 (44 bytes)
@@ -256,7 +256,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, newLr_020424e8);
                 Recomp.TailJump(ctx, retAddr_020424e8, entryLr_020424e8);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1)) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((newLr_020424e8 & 1)) << 5), 0x000000FF);
         }
 
         // 0x02042514 - 0x0204252B (24 bytes)

@@ -699,7 +699,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, __slot_020426B4);
             Recomp.TailJump(ctx, __savedLr_020426B4, __fnThumb);
             L_ReturnToCaller:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__slot_020426B4 & 1u) << 5), 0xFF);
         }
 
     }

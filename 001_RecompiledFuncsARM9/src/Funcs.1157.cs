@@ -451,6 +451,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02042DA0u, 2, thumb: true);
                 // Drops the local frame so that SP points at the saved R3 again.
                 ctx.R13 = ctx.R13 + 24u;
+                uint _retAddr;
                 {
                     uint __sp = ctx.R13;
                     uint __addr = __sp;
@@ -459,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(__addr + 8u);
                     ctx.R6 = Memory.Read32(__addr + 12u);
                     ctx.R7 = Memory.Read32(__addr + 16u);
-                    uint _retAddr = Memory.Read32(__addr + 20u);
+                    _retAddr = Memory.Read32(__addr + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
                     ctx.R13 = __sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_retAddr, (_retAddr & 1u) != 0u);
@@ -498,10 +499,10 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                // Sets the CPSR Thumb bit (bit 5, mask 0x20) from bit 0 of R14, so the execution
-                // state matches the return address's Thumb bit when control goes back to the
-                // caller.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5, mask 0x20) from bit 0 of the return address, so
+                // the execution state matches the return address's Thumb bit when control goes back
+                // to the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr & 1u) << 5), 255);
             }
         }
     }

@@ -270,7 +270,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, tail_lr, return_pc);
       }
       // Bit 0 of the return address selects Thumb state on the way back.
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_1 & 1u) << 5, 255);
       return;
       // Default path. The four fields the source path would set are written as 0.
       l_0204313C_7:
@@ -369,7 +369,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, tmp_2);
         Recomp.TailJump(ctx, tail_lr, return_pc);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_2 & 1u) << 5, 255);
     }
   }
 }

@@ -315,6 +315,7 @@ namespace RecompiledFuncs.ARM9
                 Cycles += 1 + CPUTiming.FetchCycles(0x20BF480, 2, true);
                 // Frees the 28-byte frame, then pops R4-R7 and takes the saved LR as the new PC.
                 ctx.R13 = ctx.R13 + 28;
+                uint _target;
                 {
                     var _t = ctx.R13;
                     ctx.R4 = Memory.Read32(_t);
@@ -325,7 +326,7 @@ namespace RecompiledFuncs.ARM9
                     { Cycles -= CPUTiming.SequentialSaving(_t, 5, false); }
                     ctx.R13 = _t + 20;
                     {
-                        var _target = _aSaved;
+                        _target = _aSaved;
                         Cycles += CPUTiming.JumpCycles(_target, ((uint)_target & 1) == 1);
                         // A popped return address equal to the caller's link, Thumb bit ignored,
                         // is a normal return. Any other value goes through the switch below.
@@ -365,8 +366,8 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                // Sets the CPSR Thumb bit (0x20) from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // Sets the CPSR Thumb bit (0x20) from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 255);
             }
 
             /// <summary>

@@ -2202,10 +2202,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, callerReturn, returnTarget);
             }
-            // Bit 5 of CPSR is the Thumb state bit; on a plain return it is set from bit 0 of the
-            // popped return address, and after a tail jump from bit 0 of R14 as it stands here.
-            // The 0xFF mask limits the write to the control byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((((returnAddress & ~1u) != returnTarget) ? ctx.R14 : returnAddress) & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the popped return
+            // address. The 0xFF mask limits the write to the control byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((((returnAddress & ~1u) != returnTarget) ? returnAddress : returnAddress) & 1u) << 5), 0xFF);
         }
     }
 }

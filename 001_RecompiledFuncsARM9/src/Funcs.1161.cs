@@ -314,7 +314,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _tw_target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tw_lr, _fn);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_tw_target & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -513,7 +513,7 @@ public static partial class Funcs
                 // is replaced with the low bit of R14.
                 if ((jumpTarget & 4294967294u) == returnTarget)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jumpTarget & 1u) << 5), 255);
                     return;
                 }
                 uint targetAddress = jumpTarget & 4294967294u;
@@ -541,7 +541,7 @@ public static partial class Funcs
                 uint returnAddress = ctx.R14;
                 Recomp.IndirectJump(ctx, jumpTarget);
                 Recomp.TailJump(ctx, returnAddress, returnTarget);
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jumpTarget & 1u) << 5), 255);
                 return;
             }
         }

@@ -470,7 +470,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, finalLr, __lr);
           }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~32U) | ((retarget & 1U) << 5), 0xff);
         return;
       }
     }

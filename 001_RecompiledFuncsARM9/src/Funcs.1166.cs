@@ -229,7 +229,7 @@ public static partial class Funcs {
                 if ((r14r & ~1u) - 33834042u < 138u) { throw Recomp.JumpError("FUN_02044438", 33834168, r14r); }
                 uint retFn = ctx.R14; Recomp.IndirectJump(ctx, r14r); Recomp.TailJump(ctx, retFn, r14Orig);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14r & 1) << 5), 0xFF);
         }
         /// <summary>
         /// Copies two halfwords from [R1] to [R0]. The sign-extending load makes no difference
@@ -470,7 +470,7 @@ public static partial class Funcs {
                 if ((r14r & ~1u) - 33834194u < 146u) { throw Recomp.JumpError("FUN_020444D0", 33834334, r14r); }
                 uint retFn = ctx.R14; Recomp.IndirectJump(ctx, r14r); Recomp.TailJump(ctx, retFn, r14Orig);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14r & 1) << 5), 0xFF);
         }
     }
 }

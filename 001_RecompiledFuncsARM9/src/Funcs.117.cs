@@ -1224,10 +1224,10 @@ public static partial class Funcs
             uint link_3 = ctx.R14;
             Recomp.IndirectJump(ctx, value_102);
             Recomp.TailJump(ctx, link_3, returnAddress_6);
-            // Copies bit 0 of R14 into CPSR bit 5, the ARM Thumb state bit, and keeps every other
-            // bit.
+            // Copies bit 0 of the return address into CPSR bit 5, the ARM Thumb state bit, and
+            // keeps every other bit.
             L33:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((uint)(ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((uint)(value_102 & 1) << 5), 255);
         }
     }
 }

@@ -464,6 +464,7 @@ namespace RecompiledFuncs.ARM9 {
                 // This is the epilogue. The early-exit path jumps here directly, and the resume
                 // list can also enter here.
                 L_33836964:
+                uint _110;
                 do {
                     // When the popped address is this label itself, continue runs the epilogue
                     // again on the next frame up and charges the extra cycle again.
@@ -476,7 +477,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Read32(_109 + 8);
                     ctx.R6 = Read32(_109 + 12);
                     ctx.R7 = Read32(_109 + 16);
-                    uint _110 = Read32(_109 + 20);
+                    _110 = Read32(_109 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_109, 6, false);
                     ctx.R13 = sb + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_110, (_110 & 1) != 0);
@@ -518,7 +519,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                 } while(true);
                 L_33836966:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_110 & 1) << 5)), 255);
                 return;
             }
         }

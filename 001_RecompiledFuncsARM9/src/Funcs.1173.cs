@@ -1505,10 +1505,10 @@ public static partial class Funcs
             // saved return address.
             Recomp.IndirectJump(ctx, fun02045210_pc);
             Recomp.TailJump(ctx, fun02045210_jt_0, fun02045210_return);
-        // Bit 0 of R14 becomes the CPSR Thumb bit (0x20), so the caller resumes in the state its
-        // return address asks for.
+        // Bit 0 of the return address becomes the CPSR Thumb bit (0x20), so the caller resumes in
+        // the state its return address asks for.
         fun02045210_finish:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fun02045210_pc & 1) << 5), 0xFF);
         }
     }
 }

@@ -334,6 +334,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x204576e)) return;
             __204576e: ;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2045760, 1, true);
+            uint __target;
             {
             // POP { r3-r7, pc }
             uint __addr = ctx.R13;
@@ -342,7 +343,7 @@ public static partial class Funcs {
             ctx.R5 = Memory.Read32(__addr + 8);
             ctx.R6 = Memory.Read32(__addr + 12);
             ctx.R7 = Memory.Read32(__addr + 16);
-            uint __target = Memory.Read32(__addr + 20);
+            __target = Memory.Read32(__addr + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
             ctx.R13 = __addr + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -367,7 +368,7 @@ public static partial class Funcs {
             // The CPSR T bit (bit 5) is copied from bit 0 of the return address, so the caller
             // resumes in the matching instruction set.
             __return_FUN_02045668:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 1) << 5), 0xff);
         }
 
         public static void FUN_0204578C(RecompContext ctx) {
@@ -487,11 +488,12 @@ public static partial class Funcs {
             // pop, so the pop reads the saved R4 and LR.
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20457a0, 2, true);
             ctx.R13 = ctx.R13 + 224;
+            uint __target;
             {
             // POP { r4, pc }
             uint __addr = ctx.R13;
             ctx.R4 = Memory.Read32(__addr);
-            uint __target = Memory.Read32(__addr + 4);
+            __target = Memory.Read32(__addr + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, false);
             ctx.R13 = __addr + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -505,7 +507,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, __savedLR, __entryLR);
             }
             __return_FUN_0204578C:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 1) << 5), 0xff);
         }
     }
 }

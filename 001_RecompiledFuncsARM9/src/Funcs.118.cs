@@ -119,6 +119,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020bf7a2u)) return;
             block_5:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020bf7a0u, 1, thumb: true);
+            uint out_lr;
             {
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32(addr + 0u);
@@ -126,7 +127,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(addr + 8u);
                 ctx.R6 = Memory.Read32(addr + 12u);
                 ctx.R7 = Memory.Read32(addr + 16u);
-                uint out_lr = Memory.Read32(addr + 20u);
+                out_lr = Memory.Read32(addr + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(out_lr, thumb: (out_lr & 1) != 0);
@@ -148,9 +149,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, saved_lr, imported_lr_base);
                 }
             }
-            // Copies the Thumb bit (bit 0 of R14) into CPSR bit 5, so the caller resumes in the
-            // matching instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xff);
+            // Copies the Thumb bit (bit 0 of the return address) into CPSR bit 5, so the caller
+            // resumes in the matching instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((out_lr & 1) << 5), 0xff);
         }
     }
 }

@@ -934,7 +934,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, var_93);
             Recomp.TailJump(ctx, var_95, returnAddress);
             L_return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((((var_93 & 0xFFFFFFFEu) == returnAddress) ? var_93 : ctx.R14) & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((((var_93 & 0xFFFFFFFEu) == returnAddress) ? var_93 : var_93) & 1u) << 5, 255);
         }
     }
 }

@@ -1447,10 +1447,10 @@ public static partial class Funcs {
             // with the R14 held before that jump and with the caller's return address.
             Recomp.IndirectJump(ctx, popped);
             Recomp.TailJump(ctx, t, savedPower);
-        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, every other bit is
-        // kept, and 0xFF is the field mask passed along.
+        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, every
+        // other bit is kept, and 0xFF is the field mask passed along.
         Finished:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popped & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -2433,9 +2433,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, jumpAddress);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLinkRegister, returnAddress);
             }
-            // This clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of
-            // ctx.R14. It runs on the plain return path and also whenever TailJump returns.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xff);
+            // This clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of the
+            // return address. It runs on the plain return path and also whenever TailJump returns.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((jumpAddress & 1u) << 5), 0xff);
         }
     }
 }

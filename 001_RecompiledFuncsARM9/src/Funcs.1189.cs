@@ -142,8 +142,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, (FUN_020496D0_0x02049c70_val14));
                     Recomp.TailJump(ctx, FUN_020496D0_0x02049c70_lr, returnPC);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((FUN_020496D0_0x02049c70_val14 & 1U) << 5), 0xFF);
                 return;
                 L3: ;
                 /* ldr r0, [pc, #152] */
@@ -220,7 +220,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, (FUN_020496D0_0x02049c7c_val14));
                     Recomp.TailJump(ctx, FUN_020496D0_0x02049c7c_lr, returnPC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((FUN_020496D0_0x02049c7c_val14 & 1U) << 5), 0xFF);
                 return;
                 L7: ;
                 /* ldr r0, [pc, #80] */
@@ -268,7 +268,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, (FUN_020496D0_0x02049c88_val14));
                     Recomp.TailJump(ctx, FUN_020496D0_0x02049c88_lr, returnPC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((FUN_020496D0_0x02049c88_val14 & 1U) << 5), 0xFF);
             }
         }
     }

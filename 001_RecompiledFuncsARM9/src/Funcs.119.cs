@@ -555,9 +555,9 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, temp61, return_thunk);
                         goto fallthrough;
         }
-    // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of R14.
+    // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of the return address.
     fallthrough:
-        ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((temp60 & 1) << 5), 255);
     } while (false);
     }
 }

@@ -2143,7 +2143,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, lr_0);
             Recomp.TailJump(ctx, r14_5, addr);
         tail_call_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_0 & 1u) << 5), 0xFF);
             return;
         }
     }

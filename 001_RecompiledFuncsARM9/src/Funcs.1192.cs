@@ -393,7 +393,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, luq2);
                 Recomp.TailJump(ctx, luq0, lr_exit);
             };
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((luq2 & 1u) << 5), 0xff);
         }
         
     }

@@ -1418,9 +1418,10 @@ L_0204B26C:
                 uint callerR14 = ctx.R14;
                 Recomp.IndirectJump(ctx, r14);
                 Recomp.TailJump(ctx, callerR14, _retAddr);
-// CPSR bit 5, the Thumb state bit, is cleared by the mask and then set from bit 0 of R14.
+// CPSR bit 5, the Thumb state bit, is cleared by the mask and then set from bit 0 of the return
+// address.
 L_Exit:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14 & 1u) << 5), 255);
             }
         }
     }

@@ -786,9 +786,9 @@ uint retJumpTable_204B172 = ctx.R14;
 Recomp.IndirectJump(ctx, sp_204b170_saveMask);
 Recomp.TailJump(ctx, retJumpTable_204B172, unwindTarget);
 unwind_done_0x204B172: ;
-// The mask 4294967263 clears only CPSR bit 5, the ARM Thumb state bit. It is then refilled from
-// bit 0 of R14, so the caller resumes in the state its return address encodes.
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+// The mask 4294967263 clears only CPSR bit 5, the ARM Thumb state bit. It is then refilled from bit
+// 0 of the return address, so the caller resumes in the state its return address encodes.
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((sp_204b170_saveMask & 1u) << 5), 255);
         }
     }
 }

@@ -2234,9 +2234,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, tmp254);
             Recomp.TailJump(ctx, __final_lr, _thumbRA);
             __return:;
-            // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of R14, and all other bits are
-            // kept. For example, an odd R14 sets the flag.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of the return address, and all other
+            // bits are kept. For example, an odd the return address sets the flag.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp254 & 1u) << 5), 255);
         }
     }
 }

@@ -304,8 +304,8 @@ public static partial class Funcs
             }
 
             // 4294967263 clears bit 5, the CPSR Thumb bit. That bit is then reloaded from bit 0 of
-            // R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            // the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc & 1u) << 5), 255);
             return;
             L3:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864736u, 2, true);
@@ -430,7 +430,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_1, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_1 & 1u) << 5), 255);
             return;
             L7:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864768u, 9, true);
@@ -529,7 +529,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_2, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_2 & 1u) << 5), 255);
             return;
             L9:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864768u, 2, true) + CPUTiming.FetchCycles(33864800u, 2, true);
@@ -659,7 +659,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_3, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_3 & 1u) << 5), 255);
             return;
             L12:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864800u, 3, true) + CPUTiming.FetchCycles(33864832u, 2, true);
@@ -821,7 +821,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_4, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_4 & 1u) << 5), 255);
             return;
             L16:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864864u, 4, true);
@@ -993,7 +993,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_5, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_5 & 1u) << 5), 255);
             return;
             L20:
             Scheduler.Cycles += CPUTiming.FetchCycles(33864928u, 3, true);
@@ -1103,7 +1103,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_6, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((newpc_6 & 1u) << 5), 255);
         }
     }
 }

@@ -664,9 +664,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnTarget);
                     TailJump(ctx, returnAddress, LR);
                 }
-                // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of R14, and the
-                // other bits of the value are kept.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+                // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of the return
+                // address, and the other bits of the value are kept.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (returnTarget & 1u) << 5, 255);
             }
         }
     }

@@ -377,8 +377,9 @@ public static partial class Funcs {
           case 0x0204BFC4: { goto loc_resume_21; }
         }
       }
-      // Copies bit 0 of R14 into CPSR bit 5, the T bit. All other CPSR bits keep their value.
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+      // Copies bit 0 of the return address into CPSR bit 5, the T bit. All other CPSR bits keep
+      // their value.
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnTarget & 1u) << 5), 0xFF);
       return;
       loc_resume_17:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x0204BFA0, 3, true) + CPUTiming.ReadWordCycles(0x0204BFE0);
@@ -464,7 +465,7 @@ public static partial class Funcs {
         IndirectJump(ctx, loopTarget);
         TailJump(ctx, savedLrLoop, returnAddress);
       }
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((loopTarget & 1u) << 5), 0xFF);
     }
   }
 }

@@ -586,9 +586,9 @@ namespace RecompiledFuncs.ARM9
                 // to the address held in R14.
                 Recomp.IndirectJump(ctx, old_lr_002);
                 Recomp.TailJump(ctx, target, saved__036);
-                // Sets CPSR bit 5, the Thumb-state flag, from bit 0 of R14.
+                // Sets CPSR bit 5, the Thumb-state flag, from bit 0 of the return address.
                 __pop_return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 0x1U) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (old_lr_002 & 0x1U) << 5, 0xFF);
             }
         }
     }

@@ -1626,9 +1626,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, hou);
             Recomp.TailJump(ctx, how, r14_override);
             // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF clears it, and it is then
-            // set from bit 0 of R14.
+            // set from bit 0 of the return address.
             L81:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((hou & 1U) << 5), 0xFF);
         }
     }
 }

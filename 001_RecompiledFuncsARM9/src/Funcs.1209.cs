@@ -451,9 +451,9 @@ public static partial class Funcs
                 IndirectJump(ctx, loadPC7);
                 TailJump(ctx, targetSwitch, __entryResumeMask);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5). The 0xff mask limits the write to
-            // the control byte.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0x000000ff);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5). The 0xff mask limits
+            // the write to the control byte.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((loadPC7 & 1u) << 5), 0x000000ff);
         }
     }
 }

@@ -107,8 +107,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t12);
                 Recomp.TailJump(ctx, _ret, _t0);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 255);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((_t12 & 1U) << 5), 255);
         }
     }
 }

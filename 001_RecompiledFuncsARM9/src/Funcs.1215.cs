@@ -745,8 +745,8 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadResult12);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14_8_528, func_addr);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state flag.
-                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((ctx.R14) & 1) << 5), 255);
+                // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state flag.
+                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((loadResult12) & 1) << 5), 255);
             }
         }
     }

@@ -123,9 +123,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedRa, mark);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (0x20, bit 5), so the caller resumes in the
-            // state its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Copies bit 0 of the return address into the CPSR T bit (0x20, bit 5), so the caller
+            // resumes in the state its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 255);
             return;
         }
 
@@ -352,7 +352,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedRa, mark);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 255);
             return;
         }
     }

@@ -350,7 +350,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.TailJump(ctx, savedR14, r14Masked);
                 
                 End_020BFFBC:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 0x1) << 5), 0xFF);
                 return;
             }
             
@@ -517,7 +517,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.TailJump(ctx, savedR14, r14Masked);
                 
                 End_020C0038:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 0x1) << 5), 0xFF);
                 return;
             }
         }

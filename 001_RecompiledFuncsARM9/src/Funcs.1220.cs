@@ -1347,9 +1347,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14);
                     Recomp.TailJump(ctx, target_0, r7);
                 }
-                // Bit 5 of CPSR is the Thumb bit. It is set from bit 0 of ctx.R14, and the other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb bit. It is set from bit 0 of the return address, and
+                // the other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r14 & 1u) << 5), 255);
             }
         }
     }

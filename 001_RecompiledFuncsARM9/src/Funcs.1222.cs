@@ -362,9 +362,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, __ind, __return_to);
             __done__:;
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, as an interworking
-            // return would.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) != 0 ? 1u : 0u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, as an
+            // interworking return would.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((target & 1u) != 0 ? 1u : 0u) << 5), 255);
         }
     }
 }

@@ -94,8 +94,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_167);
                     Recomp.TailJump(ctx, originalReturn_148, entryAddress);
                 }
-                // Returns with the CPSR T bit (bit 5) copied from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                // Returns with the CPSR T bit (bit 5) copied from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_167 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -167,7 +167,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_170);
                     Recomp.TailJump(ctx, originalReturn_151, entryAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_170 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -229,7 +229,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_170);
                     Recomp.TailJump(ctx, originalReturn_151, entryAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_170 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -460,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_316);
                     Recomp.TailJump(ctx, originalReturn_319, entryAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_316 & 1) << 5), 0xFF);
             }
         }
     }

@@ -2890,8 +2890,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, slot, up);
             }
             // Bit 5 of CPSR is the Thumb state flag. 0xffffffdf clears only that bit, and it is
-            // refilled from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // refilled from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ret & 1) << 5), 0xff);
         }
     }
 }

@@ -306,6 +306,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R0 + 2;
                 Memory.Write32((uint)(ctx.R13 + 32), ctx.R0);
             Label_02052102:
+                uint _jt51;
                 while (true)
                 {
                     // The loop ends at the first zero halfword and the cursor steps 2 bytes per
@@ -351,7 +352,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R13 = ctx.R13 + 16;
                     }
                     {
-                        uint _jt51 = ctx.R3;
+                        _jt51 = ctx.R3;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_jt51, (_jt51 & 1) != 0);
                         // The popped return address is compared with bit 0 cleared, since that bit
                         // only carries the Thumb state. A match is an ordinary return to the
@@ -386,9 +387,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // CPSR bit 5 (the T bit) is set from bit 0 of R14, so execution state follows the
-                // return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (the T bit) is set from bit 0 of the return address, so execution
+                // state follows the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_jt51 & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -451,12 +452,13 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33890602)) return;
             Label_02052134:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33890592, 1, true);
+                uint __lr;
                 {
                     // The saved R14 is popped into a local and used as the return target; R14
                     // itself is not reloaded.
                     uint __a54 = ctx.R13;
                     ctx.R4 = Memory.Read32(__a54 + 0u);
-                    uint __lr = Memory.Read32(__a54 + 4u);
+                    __lr = Memory.Read32(__a54 + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__a54, 2, false);
                     ctx.R13 = (uint)(ctx.R13 + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0);
@@ -469,7 +471,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _se55, retTarget);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__lr & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020040B4(RecompContext ctx)

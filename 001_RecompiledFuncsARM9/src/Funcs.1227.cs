@@ -409,6 +409,7 @@ public static partial class Funcs
 
             // 0x02004138: POP {r3, r14}            ; [r3, r13+] = [r13, r13+4]
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004120, 1, false); // LDM pipeline; fetch at 1 (mid)
+            uint _bx_t1_;
             {
                 uint _t0_ = ctx.R13; // LDM lowest address
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(_t0_);
@@ -417,7 +418,7 @@ public static partial class Funcs
                 ctx.R13 = _t0_ + 8;
                 // The popped word, not R14, is the return target. It is compared with the R14
                 // captured on entry.
-                uint _bx_t1_ = _t1_;
+                _bx_t1_ = _t1_;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_bx_t1_, (_bx_t1_ & 1) != 0); // BX pipeline refill
                 if ((_bx_t1_ & 0xFFFFFFFE) != _bx_target_0_)
                 {
@@ -431,7 +432,7 @@ public static partial class Funcs
                 }
             }
             // BX epilogue: restore Thumb bit to caller's
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) * 0x20), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_bx_t1_ & 1) * 0x20), 0xFF);
         }
 
         /// <summary>

@@ -127,6 +127,7 @@ public static partial class Funcs {
             // Clears the +4 word. Only a nonzero +4 makes the handler restart the timer.
             Memory.Write32(ctx.R5 + 0x4u, ctx.R4);
             label_02004352:;
+            uint fn_0200431C_lr0;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004340u, 1, true);
                 uint fn_0200431C_sp0 = ctx.R13;
@@ -134,7 +135,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(fn_0200431C_baseAddress0);
                 ctx.R4 = Memory.Read32(fn_0200431C_baseAddress0 + 0x4u);
                 ctx.R5 = Memory.Read32(fn_0200431C_baseAddress0 + 0x8u);
-                uint fn_0200431C_lr0 = Memory.Read32(fn_0200431C_baseAddress0 + 0xCu);
+                fn_0200431C_lr0 = Memory.Read32(fn_0200431C_baseAddress0 + 0xCu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(fn_0200431C_baseAddress0, 4, false);
                 ctx.R13 = fn_0200431C_sp0 + 0x10;
                 // A popped LR equal to the caller's return ends the function. A target inside this
@@ -150,9 +151,9 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // Sets CPSR bit 5 (Thumb) from bit 0 of R14, so the caller resumes in the state its
-            // return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+            // Sets CPSR bit 5 (Thumb) from bit 0 of the return address, so the caller resumes in
+            // the state its return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fn_0200431C_lr0 & 0x1u) << 5), 255);
         }
         /// <summary>
         /// Returns the setup flag halfword from 0x02113DC4 in R0. It is zero until FUN_0200431C has
@@ -425,7 +426,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, fn_020043AC_lr0);
                 Recomp.TailJump(ctx, target6, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fn_020043AC_lr0 & 0x1u) << 5), 255);
         }
         /// <summary>
         /// Returns the raw timer halfword from 0x04000100 in R0, without the overflow count.

@@ -458,6 +458,7 @@ public static unsafe partial class Funcs
                 return;
             }
         L_020C00F6:
+            uint retAddr;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20C00E0u, 2, true);
                 // The 0x20-byte area must be released before the pop, so the saved registers are
@@ -468,7 +469,7 @@ public static unsafe partial class Funcs
                 ctx.R3 = Memory.Read32(sp);
                 ctx.R4 = Memory.Read32(sp + 0x4u);
                 ctx.R5 = Memory.Read32(sp + 0x8u);
-                uint retAddr = Memory.Read32(sp + 0xCu);
+                retAddr = Memory.Read32(sp + 0xCu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                 ctx.R13 = sp0 + 0x10u;
 
@@ -506,9 +507,10 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, retLr, entryLr);
             }
-        // The Thumb bit of CPSR is set from bit 0 of R14, and the rest of the register is kept.
+        // The Thumb bit of CPSR is set from bit 0 of the return address, and the rest of the
+        // register is kept.
         L_020C00F8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 0x1u) << 5), 0xFF);
         }
 
     }

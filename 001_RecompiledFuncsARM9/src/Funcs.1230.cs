@@ -222,7 +222,7 @@ public static partial class Funcs
                 TailJump(ctx, __targetPC, ctx_r14_thumb);
             }
             // Bit 5 of CPSR, the Thumb state bit, follows the low bit of the return address.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_dest & 1u) << 5), 0xFF);
         }
         // Entry: 02004494
         
@@ -307,7 +307,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _dest);
                 TailJump(ctx, __targetPC, ctx_r14_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_dest & 1u) << 5), 0xFF);
         }
         // Entry: 020044B8
         

@@ -202,8 +202,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, dest);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __retLr, entryThumb);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((dest & 1u) << 5), 0xff);
         }
 
     }

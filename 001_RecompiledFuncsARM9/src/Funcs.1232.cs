@@ -202,7 +202,7 @@ public static partial class Funcs
                     throw JumpError("FUN_02004704", 0x0200473E, indirectNextPC);
                 var __savedLR = ctx.R14; IndirectJump(ctx, indirectNextPC); TailJump(ctx, __savedLR, __naturalTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255); return;
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indirectNextPC & 1) << 5), 255); return;
         L_02004740:
             SchedulerARM9.Cycles += CPUTiming.FetchCycles(0x02004740, 3, true);
             // A null next means no node sorts after the entry, so it is appended at the tail.
@@ -244,7 +244,7 @@ public static partial class Funcs
                     throw JumpError("FUN_02004704", 0x0200474A, indirectNextPC);
                 var __savedLR = ctx.R14; IndirectJump(ctx, indirectNextPC); TailJump(ctx, __savedLR, __naturalTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255); return;
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indirectNextPC & 1) << 5), 255); return;
         }
     }
 }

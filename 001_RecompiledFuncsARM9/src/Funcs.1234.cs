@@ -12,6 +12,7 @@ public static partial class Funcs {
         /// the alarm being handled.
         /// </summary>
         public static void FUN_02004834(RecompContext ctx) {
+            uint _target;
             Recomp.NoteEntry(33572916 /* 0x02004834 */);
             uint return0 = ctx.R14 & 0xFFFFFFFE;
             // A resume re-enters at the label after the interrupted call and skips the prologue,
@@ -272,7 +273,7 @@ public static partial class Funcs {
             // at the label below.
             ctx.R0 = Loads.Word(ctx.R4 + 4);
             {
-                uint _target = ctx.R5;
+                _target = ctx.R5;
                 ctx.R14 = 33573073 /* 0x020048D1 */;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
                 ctx.R14 = 33573073 /* 0x020048D1 */;
@@ -351,7 +352,7 @@ public static partial class Funcs {
             ctx.R7 = Memory.Read32((uint)(ctx.R13 + 16));
             {
                 uint addr = ctx.R13;
-                uint _target = Memory.Read32((uint)(addr + 20));
+                _target = Memory.Read32((uint)(addr + 20));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
@@ -382,7 +383,7 @@ public static partial class Funcs {
                 }
             }
             return_0:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (_target & 1) << 5, 0xFF);
             return;
         }
     }

@@ -376,7 +376,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, ____recomp_tail_return, ____recomp_return);
                             break;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((___retaddr_4 & 1u) << 5), 255);
                     return;
                 }
             }

@@ -184,7 +184,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _ret);
                     Recomp.TailJump(ctx, _lr, startLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((_ret & 1u) << 5), 0xFF); return; }
             L_2052752:
 
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02052740, 0x04, true);
@@ -340,7 +340,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _ret);
                     Recomp.TailJump(ctx, _lr, startLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((_ret & 1u) << 5), 0xFF); return; }
             L_20527AA:
 
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020527A0, 0x02, true);

@@ -224,8 +224,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _ldrpc2322);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _rv2322, returnMarker);
             }
-            // Bit 5 of CPSR is the Thumb bit, taken here from bit 0 of R14.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 0xFF);
+            // Bit 5 of CPSR is the Thumb bit, taken here from bit 0 of the return address.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_ldrpc2322 & 1) << 5)), 0xFF);
             return;
             L4:
             NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(0x02052800, 4, true));
@@ -442,7 +442,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _ldrpc2350);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _rv2322, returnMarker);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_ldrpc2350 & 1) << 5)), 0xFF);
             return;
             L11:
             NTRModern.ARM9.Scheduler.Cycles += (LibRecomp.ARM9.CPUTiming.FetchCycles(0x02052860, 2, true));

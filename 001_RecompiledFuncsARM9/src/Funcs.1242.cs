@@ -817,6 +817,7 @@ public static partial class Funcs
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2052a80, 2, true);
             // Must match the 36 subtracted on entry, or the pops below read the wrong slots.
             ctx.R13 = ctx.R13 + 36;
+            uint val_0x2052a96;
             {
                 /* POP {r4-r7, pc} */
                 uint addr_0x2052a96 = ctx.R13;
@@ -824,7 +825,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr_0x2052a96 + 4);
                 ctx.R6 = Memory.Read32(addr_0x2052a96 + 8);
                 ctx.R7 = Memory.Read32(addr_0x2052a96 + 12);
-                uint val_0x2052a96 = Memory.Read32(addr_0x2052a96 + 16);
+                val_0x2052a96 = Memory.Read32(addr_0x2052a96 + 16);
                 // Update Cycles for LDM
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0x2052a96, 5, false);
                 ctx.R13 = addr_0x2052a96 + 20;
@@ -833,7 +834,7 @@ public static partial class Funcs
                 // Normal return. The CPSR T bit is written from bit 0 of R14.
                 if ((val_0x2052a96 & ~1U) == _RETURN_ADDRESS)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((val_0x2052a96 & 1) << 5), 255);
                     return;
                 }
                 // A popped PC that names a label in this function resumes there instead of
@@ -894,7 +895,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val_0x2052a96);
                 Recomp.TailJump(ctx, lr_0x2052a96, _RETURN_ADDRESS);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((val_0x2052a96 & 1) << 5), 255);
         }
     }
 }

@@ -401,8 +401,9 @@ loc_02052FE2:;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(TMP_ldmia_src_062, 6, false);
             ctx.R13 = TMP_ldmia_src_062 + 24;
 
+            uint target_098;
             {
-                var target_098 = TMP_ldmia_src_084;
+                target_098 = TMP_ldmia_src_084;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_098, (target_098 & 1u) != 0);
                 if ((target_098 & ~1u) != LVL_lr) {
                     var TMP_dest_098 = target_098 & ~1u;
@@ -436,7 +437,7 @@ loc_02052FE2:;
                     Recomp.TailJump(ctx, LVL_ret_098, LVL_lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target_098 & 1u) << 5), 0xFF);
             return; //FUN_02052F64
 loc_02052FE8:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02052FE0, 3, true);
@@ -473,8 +474,9 @@ loc_02052FF0:;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(TMP_ldmia_src_098, 6, false);
             ctx.R13 = TMP_ldmia_src_098 + 24;
 
+            uint target_114;
             {
-                var target_114 = TMP_ldmia_src_106;
+                target_114 = TMP_ldmia_src_106;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_114, (target_114 & 1u) != 0);
                 if ((target_114 & ~1u) != LVL_lr) {
                     var TMP_dest_114 = target_114 & ~1u;
@@ -508,7 +510,7 @@ loc_02052FF0:;
                     Recomp.TailJump(ctx, LVL_ret_114, LVL_lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target_114 & 1u) << 5), 0xFF);
             return; //FUN_02052F64
 loc_02052FF6:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02052FE0, 2, true);
@@ -608,8 +610,9 @@ loc_02053028:;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(TMP_ldmia_src_161, 6, false);
             ctx.R13 = TMP_ldmia_src_161 + 24;
 
+            uint target_186;
             {
-                var target_186 = TMP_ldmia_src_178;
+                target_186 = TMP_ldmia_src_178;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_186, (target_186 & 1u) != 0);
                 if ((target_186 & ~1u) != LVL_lr) {
                     var TMP_dest_186 = target_186 & ~1u;
@@ -643,7 +646,7 @@ loc_02053028:;
                     Recomp.TailJump(ctx, LVL_ret_186, LVL_lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target_186 & 1u) << 5), 0xFF);
             return; //FUN_02052F64
         }
     }

@@ -1304,10 +1304,10 @@ public static partial class Funcs
 			var savedLr = ctx.R14;
 			LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedPc);
 			LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, __RET);
-		// CPSR bit 5 is set from bit 0 of LR, so execution continues in Thumb or ARM state as the
-		// return address says. The 0xFF mask limits the write to the control byte.
+		// CPSR bit 5 is set from bit 0 of the return address, so execution continues in Thumb or
+		// ARM state as the return address says. The 0xFF mask limits the write to the control byte.
 		L_02055120_return:
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedPc & 1u) << 5, 0x000000FF);
 		}
 
 	}

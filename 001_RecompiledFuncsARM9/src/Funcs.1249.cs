@@ -1350,6 +1350,7 @@ public static partial class Funcs {
             // Epilogue. It drops the 44-byte area first and then pops the five saved words. The
             // saved R14 comes back as the new pc, so a value written into that stack slot
             // redirects the return.
+            uint pc;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33904128, 2, true); //  LDMIA r13!,{r4,r5,r6,r7,r14}
                 ctx.R13 = ctx.R13 + 44;
@@ -1359,7 +1360,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(addr + 4);
                 ctx.R6 = Read32(addr + 8);
                 ctx.R7 = Read32(addr + 12);
-                var pc = Read32(addr + 16);
+                pc = Read32(addr + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                 ctx.R13 = src + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
@@ -1406,10 +1407,10 @@ public static partial class Funcs {
                         break;
                 }
             } while (false);
-            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14 so the caller resumes in the
-            // instruction set its return address selects. Only the low control byte of CPSR is
-            // written.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address so the caller
+            // resumes in the instruction set its return address selects. Only the low control byte
+            // of CPSR is written.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFFu);
         }
     }
 }

@@ -100,8 +100,8 @@ public static unsafe partial class Funcs {
 					Recomp.IndirectJump(ctx, tmp_63);
 					Recomp.TailJump(ctx, stored_lr, lr_ret);
 				}
-				// The Thumb flag (CPSR bit 5) is taken from bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				// The Thumb flag (CPSR bit 5) is taken from bit 0 of the return address.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_63 & 1u) << 5), 0xFF);
 			}
 		}
 
@@ -162,7 +162,7 @@ public static unsafe partial class Funcs {
 					Recomp.IndirectJump(ctx, tmp_31);
 					Recomp.TailJump(ctx, stored_lr, lr_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_31 & 1u) << 5), 0xFF);
 			}
 		}
 
@@ -243,7 +243,7 @@ public static unsafe partial class Funcs {
 					Recomp.IndirectJump(ctx, tmp_63);
 					Recomp.TailJump(ctx, stored_lr, lr_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_63 & 1u) << 5), 0xFF);
 			}
 		}
 
@@ -304,7 +304,7 @@ public static unsafe partial class Funcs {
 					Recomp.IndirectJump(ctx, tmp_31);
 					Recomp.TailJump(ctx, stored_lr, lr_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_31 & 1u) << 5), 0xFF);
 			}
 		}
 
@@ -445,7 +445,7 @@ goto block_4;
 						Recomp.IndirectJump(ctx, tmp_31);
 						Recomp.TailJump(ctx, stored_lr, lr_ret);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_31 & 1u) << 5), 0xFF);
 				}
 				return;
 			}
@@ -518,7 +518,7 @@ goto block_4;
 					Recomp.IndirectJump(ctx, tmp_31);
 					Recomp.TailJump(ctx, stored_lr, lr_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_31 & 1u) << 5), 0xFF);
 			}
 		}
 

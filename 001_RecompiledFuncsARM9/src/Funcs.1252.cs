@@ -113,9 +113,9 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            // Bit 5 of the CPSR is the Thumb (T) bit. It is replaced with bit 0 of R14, and the
-            // 255 mask argument is passed unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of the CPSR is the Thumb (T) bit. It is replaced with bit 0 of the return
+            // address, and the 255 mask argument is passed unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -188,7 +188,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, linkRegister, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
     }
 

@@ -186,8 +186,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __lr, returnAddress);
                     }
                     // Bit 5 of CPSR is the Thumb state; on a plain return it is set from bit 0 of
-                    // R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t1 & 1u) << 5), 0xFF);
                 }
             }
             public static void FUN_020570C0(RecompContext ctx)
@@ -323,7 +323,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __t1);
                         Recomp.TailJump(ctx, __lr, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t1 & 1u) << 5), 0xFF);
                 }
             }
             public static void FUN_020570FC(RecompContext ctx)
@@ -417,7 +417,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __t1);
                         Recomp.TailJump(ctx, __lr, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t1 & 1u) << 5), 0xFF);
                 }
             }
         }

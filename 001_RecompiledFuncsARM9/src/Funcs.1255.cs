@@ -242,8 +242,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, num13);
 				Recomp.TailJump(ctx, r9, num);
 			}
-			// Clears CPSR bit 5 (Thumb) and sets it from bit 0 of LR.
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			// Clears CPSR bit 5 (Thumb) and sets it from bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num13 & 1) << 5), 255);
 		}
 
 		public static void FUN_02057218(RecompContext ctx)
@@ -489,7 +489,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, num16);
 				Recomp.TailJump(ctx, r10, num);
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num16 & 1) << 5), 255);
 		}
 
 		public static void FUN_02057270(RecompContext ctx)
@@ -615,7 +615,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, num9);
 				Recomp.TailJump(ctx, r5, num);
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num9 & 1) << 5), 255);
 		}
 	}
 }

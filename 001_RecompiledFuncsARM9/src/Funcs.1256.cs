@@ -291,9 +291,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLr, ___target);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and all other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and all
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -613,7 +613,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLr, ___target);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
         }
     }
 }

@@ -164,8 +164,8 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, V8, callerAddr);
             }
             
-            // Copies bit 0 of R14 into the CPSR Thumb bit (bit 5).
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // Copies bit 0 of the return address into the CPSR Thumb bit (bit 5).
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 1) << 5, 0xFF);
         }
     }
 }

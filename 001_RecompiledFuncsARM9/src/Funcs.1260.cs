@@ -141,8 +141,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value);
                 Recomp.TailJump(ctx, linkReg, returnAddr);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5 (0x20), the Thumb state bit.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            // Bit 0 of the return address is copied into CPSR bit 5 (0x20), the Thumb state bit.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (value & 0x1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -426,7 +426,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value);
                 Recomp.TailJump(ctx, linkReg, returnAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (value & 0x1u) << 5, 0xFF);
         }
     }
 }

@@ -99,8 +99,8 @@ public static partial class Funcs
                 IndirectJump(ctx, pc_44);
                 TailJump(ctx, (uint)tmp_45, lr_2L);
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((pc_44 & 1) << 5)), 255);
         }
 
         /// <summary>
@@ -425,7 +425,7 @@ public static partial class Funcs
                 IndirectJump(ctx, pc_63);
                 TailJump(ctx, (uint)tmp_64, lr_2L);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((pc_63 & 1) << 5)), 255);
         }
     }
 }

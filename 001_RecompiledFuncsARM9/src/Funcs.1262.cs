@@ -167,9 +167,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, loadedPC);
                 Recomp.TailJump(ctx, returnLR, origLr);
             }
-            // CPSR bit 5 (0x20, the Thumb flag) is taken from bit 0 of LR, so execution continues
-            // in the state encoded in the return address.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), (int)0xFF);
+            // CPSR bit 5 (0x20, the Thumb flag) is taken from bit 0 of the return address, so
+            // execution continues in the state encoded in the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadedPC & 1) << 5), (int)0xFF);
             return;
             L_0205782A:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02057820, 4, true);
@@ -218,7 +218,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, loadedPC2);
                 Recomp.TailJump(ctx, returnLR, origLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), (int)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadedPC2 & 1) << 5), (int)0xFF);
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, loadedPC2);
                 Recomp.TailJump(ctx, returnLR, origLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), (int)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadedPC2 & 1) << 5), (int)0xFF);
         }
 
         /// <summary>
@@ -410,12 +410,13 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205788C)) return;
             resumeLoop:;
+            uint loadedPC;
             while (true)
             {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02057880, 1, true);
             var sp2 = ctx.R13;
             ctx.R4 = Memory.Read32((uint)sp2 +  0);
-            var loadedPC = Memory.Read32((uint)sp2 +  4);
+            loadedPC = Memory.Read32((uint)sp2 +  4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)sp2, 2, false);
             ctx.R13 = sp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(loadedPC, (loadedPC & 1) != 0);
@@ -434,7 +435,7 @@ public static partial class Funcs
             }
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), (int)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadedPC & 1) << 5), (int)0xFF);
         }
     }
 }

@@ -210,9 +210,9 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, _kTarget_0);
 				Recomp.TailJump(ctx, _kRet_0, R14_entry);
 			}
-			// CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of R14; for
-			// example, R14 = 0x02057B21 sets it.
-			ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 0xFF);
+			// CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of the
+			// return address; for example, the return address = 0x02057B21 sets it.
+			ctx.WriteCPSR(ctx.CPSR & ~32u | ((_kTarget_0 & 1u) << 5), 0xFF);
 		}
 
 		/// <summary>ARM9 0x02057B28</summary>
@@ -620,7 +620,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, _kTarget_0);
 				Recomp.TailJump(ctx, _kRet_0, R14_entry);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR(ctx.CPSR & ~32u | ((_kTarget_0 & 1u) << 5), 0xFF);
 		}
 
 		/// <summary>ARM9 0x02057BA8</summary>

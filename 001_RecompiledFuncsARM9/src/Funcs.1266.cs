@@ -116,9 +116,9 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r12_0);
 					Recomp.TailJump(ctx, savedLR, r14Save);
 				}
-				// Bit 5 (T) of CPSR is cleared and then set from the low bit of R14, so the mode
-				// matches the return target.
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+				// Bit 5 (T) of CPSR is cleared and then set from the low bit of the return address,
+				// so the mode matches the return target.
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r12_0 & 1) << 5), 0xFF);
 			}
 
 			public static void FUN_02057BE0(RecompContext ctx)
@@ -197,7 +197,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r12_3);
 					Recomp.TailJump(ctx, savedLR, r14Save);
 				}
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r12_3 & 1) << 5), 0xFF);
 			}
 
 			public static void FUN_02057BFC(RecompContext ctx)
@@ -262,7 +262,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r12_4);
 					Recomp.TailJump(ctx, savedLR, r14Save);
 				}
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r12_4 & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -287,8 +287,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, from, __return);
                 }
                 // Mask 0xFFFFFFDF clears CPSR bit 5, the Thumb flag, which is then refilled from
-                // bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_12 & 1u) << 5), 0xFF);
                 return;
                 L_020C0AD6:
                 uint s_12_1;
@@ -313,7 +313,7 @@ namespace RecompiledFuncs.ARM9
                     Scheduler.Cycles += CPUTiming.JumpCycles(s_12_1, (s_12_1 & 1u) != 0);
                     if ((s_12_1 & ~1u) == __return)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_12_1 & 1u) << 5), 0xFF);
                         return;
                     }
                     switch (s_12_1 & ~1u)
@@ -331,7 +331,7 @@ namespace RecompiledFuncs.ARM9
                 var from_1 = ctx.R14;
                 Recomp.IndirectJump(ctx, s_12_1);
                 Recomp.TailJump(ctx, from_1, __return);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_12_1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -149,9 +149,9 @@ public static partial class Funcs
             uint ltmp289B5019 = ctx.R14;
             Recomp.IndirectJump(ctx, tmp289B5019);
             Recomp.TailJump(ctx, ltmp289B5019, regLrOrigOdd);
-            // On a plain return, CPSR bit 5 (T) is set from bit 0 of R14.
+            // On a plain return, CPSR bit 5 (T) is set from bit 0 of the return address.
             label_return: 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp289B5019 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Packs one halfword entry at R0 with read-modify-write steps, keeping the bits not
@@ -359,7 +359,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, tmpE2CD987);
             Recomp.TailJump(ctx, ltmpE2CD987, regLrOrigOdd);
             label_return: 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmpE2CD987 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Setup routine: calls FUN_0205A5E8 with R0 and R1, stores a fixed word at [R0], then
@@ -455,7 +455,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp0D8B501A);
                 Recomp.TailJump(ctx, ltmp0D8B501A, regLrOrigOdd);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp0D8B501A & 1u) << 5), 0xFF);
         }
     }
 }

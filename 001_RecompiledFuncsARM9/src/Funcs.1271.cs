@@ -573,9 +573,9 @@ namespace RecompiledFuncs.ARM9
                 // a tail call.
                 IndirectJump(ctx, num48);
                 TailJump(ctx, savedLink, returnAddress);
-            // Clears CPSR bit 5 (Thumb) and sets it from bit 0 of R14.
+            // Clears CPSR bit 5 (Thumb) and sets it from bit 0 of the return address.
             LAB_020580EE:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num48 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -694,7 +694,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, num10);
                     TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num10 & 1) << 5), 255);
             }
         }
     }

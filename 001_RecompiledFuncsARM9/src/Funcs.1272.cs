@@ -100,6 +100,7 @@ namespace RecompiledFuncs.ARM9
                 if (IsUnwinding && !TryResumeAt(0x020581B0)) return;
                 }
                 l_020581B0:
+                uint _pop_10;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020581A0, 1, true);
                     {
@@ -108,7 +109,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R4 = Memory.Read32(_a_4404);
                         ctx.R5 = Memory.Read32(_a_4404 + 4);
                         ctx.R6 = Memory.Read32(_a_4404 + 8);
-                        uint _pop_10 = Memory.Read32(_a_4404 + 12);
+                        _pop_10 = Memory.Read32(_a_4404 + 12);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_4404, 4, false);
                         ctx.R13 = _sp_0 + 16;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_pop_10, (_pop_10 & 1) != 0);
@@ -126,9 +127,9 @@ namespace RecompiledFuncs.ARM9
                         break;
                     }
                 }
-                // Bit 5 is the Thumb state, copied from bit 0 of R14 so the caller resumes in the
-                // matching instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((ctx.R14) & 1) << 5), 0b1111_1111);
+                // Bit 5 is the Thumb state, copied from bit 0 of the return address so the caller
+                // resumes in the matching instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((_pop_10) & 1) << 5), 0b1111_1111);
                 return;
             }
 
@@ -248,6 +249,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = ctx.R3 >> 5;
                 ctx.R1 = ctx.R1 & ctx.R2; ctx.N = (int)(ctx.R1) < 0; ctx.Z = ctx.R1 == 0;
                 l_02058214:
+                uint _pop_10;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02058200, 2, true);
                     // Both paths meet here, so the +20 halfword holds an 8-bit field when bit 0 is
@@ -259,7 +261,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R4 = Memory.Read32(_a_4404);
                         ctx.R5 = Memory.Read32(_a_4404 + 4);
                         ctx.R6 = Memory.Read32(_a_4404 + 8);
-                        uint _pop_10 = Memory.Read32(_a_4404 + 12);
+                        _pop_10 = Memory.Read32(_a_4404 + 12);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_4404, 4, false);
                         ctx.R13 = _sp_0 + 16;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_pop_10, (_pop_10 & 1) != 0);
@@ -281,7 +283,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((ctx.R14) & 1) << 5), 0b1111_1111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((_pop_10) & 1) << 5), 0b1111_1111);
                 return;
             }
 
@@ -346,7 +348,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, _pop_8);
                         TailJump(ctx, _ret, _lr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((ctx.R14) & 1) << 5), 0b1111_1111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((_pop_8) & 1) << 5), 0b1111_1111);
                     return;
                 }
             }
@@ -409,7 +411,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, _pop_8);
                         TailJump(ctx, _ret, _lr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((ctx.R14) & 1) << 5), 0b1111_1111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b0010_0000U) | (((_pop_8) & 1) << 5), 0b1111_1111);
                     return;
                 }
             }

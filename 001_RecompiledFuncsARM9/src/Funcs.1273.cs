@@ -126,7 +126,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, link, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
     }
 }

@@ -392,7 +392,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, branchLink, expectedReturnAddress);
                 }
                 /* pop {r3 - r7, pc} */
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPc & 1) << 5), 0xFF);
                 return;
               L10:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020587C0, 4, true);
@@ -597,7 +597,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.TailJump(ctx, branchLink, expectedReturnAddress);
               L17:
                 /* pop {r3 - r7, pc} */
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1) << 5), 0xFF);
             }
         }
     }

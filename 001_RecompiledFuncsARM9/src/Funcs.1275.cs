@@ -264,8 +264,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r12_1870, lr_2502);
             }
 
-            // Bit 5 of CPSR is replaced by bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is replaced by bit 0 of the return address, and all other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((v_1854 & 1) << 5), 0xFF);
             return;
         L_020588B6:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33917088, 5, true) + CPUTiming.FetchCycles(33917120, 1, true);
@@ -313,7 +314,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r12_1874, lr_2502);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((v_1858 & 1) << 5), 0xFF);
         }
     }
 }

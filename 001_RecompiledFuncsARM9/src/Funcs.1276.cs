@@ -378,7 +378,7 @@ namespace RecompiledFuncs.ARM9
 					TailJump(ctx, origLR, funcBase);
 				}
 				L10:
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 0x1u) << 5)), 255);
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((newPC & 0x1u) << 5)), 255);
 			}
 
 			/* size=0x20 bytes */
@@ -601,7 +601,7 @@ namespace RecompiledFuncs.ARM9
 					TailJump(ctx, origLR, funcBase);
 				}
 				L5:
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 0x1u) << 5)), 255);
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((newPC & 0x1u) << 5)), 255);
 			}
 		}
 	}

@@ -411,6 +411,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += 1 + FetchCycles(33917696u, 1, true);
 
                 // POP
+                uint __ret;
                 {
                     // R3–R7 are restored from the stack, so the values this routine gave them
                     // never reach the caller.
@@ -420,7 +421,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(__sp + 0x08);
                     ctx.R6 = Read32(__sp + 0x0C);
                     ctx.R7 = Read32(__sp + 0x10);
-                    var __ret = Read32(__sp + 0x14);
+                    __ret = Read32(__sp + 0x14);
                     Scheduler.Cycles -= SequentialSaving(__sp, 6, false);
                     ctx.R13 = __sp + 24u;
 
@@ -446,7 +447,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((__ret & 1u) << 5), 0xFF);
                 return;
             L_2058B64:;
                 Scheduler.Cycles += FetchCycles(33917696u, 4, true);
@@ -512,7 +513,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Read32(__sp + 0x08);
                         ctx.R6 = Read32(__sp + 0x0C);
                         ctx.R7 = Read32(__sp + 0x10);
-                        var __ret = Read32(__sp + 0x14);
+                        __ret = Read32(__sp + 0x14);
                         Scheduler.Cycles -= SequentialSaving(__sp, 6, false);
                         ctx.R13 = __sp + 24u;
 
@@ -533,7 +534,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((__ret & 1u) << 5), 0xFF);
                     return;
                 }
             }

@@ -1508,6 +1508,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34344750u)) return;
             L_34344750:
+                uint sp152;
                 do {
                     // Release the 52 bytes of locals and pop R4-R7 plus the return address from
                     // the prologue's slots. The pop is charged minus its sequential saving, then
@@ -1520,7 +1521,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(sp151 + 4u);
                     ctx.R6 = Memory.Read32(sp151 + 8u);
                     ctx.R7 = Memory.Read32(sp151 + 12u);
-                    uint sp152 = Memory.Read32(sp151 + 16u);
+                    sp152 = Memory.Read32(sp151 + 16u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp151, 5, false);
                     ctx.R13 = (uint)(sp150 + 20);
                     uint branchTarget8 = sp152;
@@ -1529,7 +1530,7 @@ namespace RecompiledFuncs.ARM9 {
                     // caller's. CPSR bit 5 (0x20) is the Thumb state bit, and it is set from bit 0
                     // of ctx.R14.
                     if ((sp152 & ~1u) == r14) {
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((branchTarget8 & 1u) << 5), 255);
                         return;
                     }
                     // A popped address naming one of this routine's labels continues there in the
@@ -1646,7 +1647,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, sp152);
                     Recomp.TailJump(ctx, sp153, r14);
                 } while (false);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((sp152 & 1u) << 5), 255);
             }
         }
     }

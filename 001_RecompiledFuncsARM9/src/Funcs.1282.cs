@@ -156,6 +156,7 @@ namespace RecompiledFuncs.ARM9
                 }
             }
             L2:
+            uint __lr;
             for (;;)
             {
             Cycles += 1 + FetchCycles(0x2059180, 1, true);
@@ -164,7 +165,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R4 = Read32(__addr);
             ctx.R5 = Read32(__addr + 4);
             ctx.R6 = Read32(__addr + 8);
-            uint __lr = Read32(__addr + 12);
+            __lr = Read32(__addr + 12);
             Cycles -= SequentialSaving(__addr, 4, false);
             ctx.R13 = __top + 16u;
             Cycles += JumpCycles(__lr, (__lr & 1u) != 0u);
@@ -185,7 +186,7 @@ namespace RecompiledFuncs.ARM9
             }
             // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address, which keeps
             // the caller in its own instruction set.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__lr & 0x1u) << 5), 0xFF);
         }
             public static void FUN_02059198(RecompContext ctx)
             {
@@ -354,6 +355,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = __r;
             }
             L4:
+            uint __lr;
             for (;;)
             {
                 Cycles += 1 + FetchCycles(0x20591E0, 2, true);
@@ -365,7 +367,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Read32(__addr);
                 ctx.R5 = Read32(__addr + 4);
                 ctx.R6 = Read32(__addr + 8);
-                uint __lr = Read32(__addr + 12);
+                __lr = Read32(__addr + 12);
                 Cycles -= SequentialSaving(__addr, 4, false);
                 ctx.R13 = __top + 16u;
                 Cycles += JumpCycles(__lr, (__lr & 1u) != 0u);
@@ -392,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, __ret, lr);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__lr & 0x1u) << 5), 0xFF);
         }
         }
     }

@@ -747,9 +747,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, tmp_64, returnAddress);
                     }
                 }
-                // Bit 5 of CPSR is the Thumb state. It is set from bit 0 of R14 so that the
-                // instruction set at the return point matches the caller's.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+                // Bit 5 of CPSR is the Thumb state. It is set from bit 0 of the return address so
+                // that the instruction set at the return point matches the caller's.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (tmp_63 & 1) << 5, 0xFF);
             }
         }
     }

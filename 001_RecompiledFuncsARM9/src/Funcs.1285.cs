@@ -599,8 +599,9 @@ public static partial class Funcs {
                     if ((__ret & ~1u) is >= 33920438u and < 33920932u) throw Recomp.JumpError("FUN_020595B4", 33920880u, __ret);
                     { uint R14_block = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, R14_block, __RA0); }
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5 (0x20), and the other bits are kept.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xff);
+                // Bit 0 of the return address is copied into CPSR bit 5 (0x20), and the other bits
+                // are kept.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((__ret & 1u) << 5)), 0xff);
                 return; } } }
     }
 }

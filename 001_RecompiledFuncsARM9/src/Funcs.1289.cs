@@ -268,9 +268,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, jumpTarget);
                 Recomp.TailJump(ctx, retAddr, entryLR);
             returnToCaller: ;
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the
-                // state its return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller
+                // resumes in the state its return address encodes.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((jumpTarget & 1u) << 5), 0xFF);
             }
         }
     }

@@ -227,13 +227,14 @@ namespace RecompiledFuncs.ARM9
                     if (IsUnwinding && !TryResumeAt(0x02059E06u))
                         return;
                 }
+                uint target;
                 while (true)
                 {
                     Cycles += 1L + CPUTiming.FetchCycles(0x02059E00u, 1, true);
                     uint stackPointer = ctx.R13;
                     // The pop restores R3, and the saved R14 becomes the jump target.
                     ctx.R3 = Memory.Read32(stackPointer);
-                    uint target = Memory.Read32(stackPointer + 4u);
+                    target = Memory.Read32(stackPointer + 4u);
                     Cycles -= CPUTiming.SequentialSaving(stackPointer, 2, false);
                     ctx.R13 = stackPointer + 8u;
                     Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -250,7 +251,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>

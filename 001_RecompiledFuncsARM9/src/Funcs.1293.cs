@@ -92,7 +92,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, _t89);
         Recomp.TailJump(ctx, _ret90, block0);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~32U | (_t89 & 1) << 5, 255);
     }
     
     /// <summary>
@@ -254,7 +254,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, _t98);
         Recomp.TailJump(ctx, _ret99, block0);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~32U | (_t98 & 1) << 5, 255);
     }
   }
 }

@@ -412,8 +412,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, jump_target);
                 Recomp.TailJump(ctx, return_cpsr, return_target);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the ARM Thumb-state bit.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            // Copies bit 0 of the return address into CPSR bit 5, the ARM Thumb-state bit.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 255);
         }
         /// <summary>
         /// Recompiled from "FUN_0205A41C" (0205A41C-0205A427).
@@ -485,7 +485,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, jump_target);
                 Recomp.TailJump(ctx, return_cpsr, return_target);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 255);
         }
         /// <summary>
         /// Recompiled from "FUN_0205A428" (0205A428-0205A45F).
@@ -569,7 +569,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, jump_target);
                 Recomp.TailJump(ctx, return_cpsr, return_target);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 255);
         }
     }
 }

@@ -91,6 +91,7 @@ public static partial class Funcs
             }
             // The loop lets a popped return target of 0x205A61A re-enter the block at that
             // address, just as the original jump would.
+            uint returnTarget;
             while (true)
             {
                 if (!resumeAfterSecondCall)
@@ -133,7 +134,7 @@ public static partial class Funcs
                 uint stackPointer = ctx.R13;
                 uint frameAddress = stackPointer;
                 ctx.R4 = Memory.Read32(frameAddress);
-                uint returnTarget = Memory.Read32(frameAddress + 0x4);
+                returnTarget = Memory.Read32(frameAddress + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddress, 0x2, false);
                 ctx.R13 = stackPointer + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 0x1) != 0);
@@ -161,9 +162,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // The T bit (CPSR bit 5) is set from bit 0 of R14, so execution continues in the state
-            // encoded in the return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            // The T bit (CPSR bit 5) is set from bit 0 of the return address, so execution
+            // continues in the state encoded in the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnTarget & 0x1) << 5), 0xFF);
         }
         public static void FUN_0205A628(RecompContext ctx)
         {
@@ -214,6 +215,7 @@ public static partial class Funcs
                     }
                 }
             }
+            uint returnTarget;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x205A620, 0x2, true);
@@ -228,7 +230,7 @@ public static partial class Funcs
                 uint stackPointer = ctx.R13;
                 uint frameAddress = stackPointer;
                 ctx.R4 = Memory.Read32(frameAddress);
-                uint returnTarget = Memory.Read32(frameAddress + 0x4);
+                returnTarget = Memory.Read32(frameAddress + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddress, 0x2, false);
                 ctx.R13 = stackPointer + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 0x1) != 0);
@@ -250,7 +252,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnTarget & 0x1) << 5), 0xFF);
         }
         /// <summary>
         /// This is a leaf routine. It pushes no frame and returns through R14 as it stands, so it
@@ -409,7 +411,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, tailLinkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnTarget & 0x1) << 5), 0xFF);
         }
         public static void FUN_0205A694(RecompContext ctx)
         {
@@ -470,7 +472,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, tailLinkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnTarget & 0x1) << 5), 0xFF);
         }
         public static void FUN_0205A6AC(RecompContext ctx)
         {
@@ -530,7 +532,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnTarget);
                 Recomp.TailJump(ctx, tailLinkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((returnTarget & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -302,8 +302,9 @@ L_0x0205A854:
                 Recomp.TailJump(ctx, temp_lr2, temp_lr);
             }
 
-            // CPSR bit 5 (Thumb) is set from bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (Thumb) is set from bit 0 of the return address, and the other bits are
+            // kept.
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u) | ((temp_pc & 1u) << 5), 255);
         }
     }
 }

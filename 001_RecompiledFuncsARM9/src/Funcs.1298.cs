@@ -169,7 +169,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _rs_i_0);
                 Recomp.TailJump(ctx, callerLR, callerReturnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((_rs_i_0 & 1u) << 5)), 0xFF);
         }
 
     }

@@ -653,7 +653,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, mpop__val_0x0205B24C);
             Recomp.TailJump(ctx, returnLink, caller);
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((mpop__val_0x0205B24C & 1u) << 5), 0xFF);
             return;
         }
     }

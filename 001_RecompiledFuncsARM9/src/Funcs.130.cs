@@ -1014,6 +1014,7 @@ public static partial class Funcs {
         L_0x020C178E:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020C1780u, 2, true);
             ctx.R13 = ctx.R13 + (uint)(148u);
+            uint _target;
             {
                 #region POP {r4-r7, pc}
                 uint _sp = ctx.R13;
@@ -1022,7 +1023,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_sp_a + 4);
                 ctx.R6 = Memory.Read32(_sp_a + 8);
                 ctx.R7 = Memory.Read32(_sp_a + 12);
-                uint _target = Memory.Read32(_sp_a + 16);
+                _target = Memory.Read32(_sp_a + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_a, 5, false);
                 ctx.R13 = _sp + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0);
@@ -1067,7 +1068,7 @@ public static partial class Funcs {
         // instruction set its return address encodes.
         L_fn_return:
             #region Epilogue
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((uint)(ctx.R14) & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((uint)(_target) & 0x00000001u) << 5), 0xFF);
             #endregion
         }
     }

@@ -96,9 +96,8 @@ namespace RecompiledFuncs.ARM9
                     // jump was made.
                     Recomp.TailJump(ctx, _v93, ra);
                 }
-                // CPSR bit 5 is set from bit 0 of R14 as it stands now. That is the value the last
-                // call left, not the popped word.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // CPSR bit 5 is set from bit 0 of the popped word.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_92 & 0x1u) << 5), 0xFF);
                 return;
             label_0x205b26c:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x205b260, 4, true);
@@ -154,7 +153,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t_111);
                     Recomp.TailJump(ctx, _v112, ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_111 & 0x1u) << 5), 0xFF);
             }
 
             // FUN_0205B278
@@ -523,7 +522,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t_196);
                     Recomp.TailJump(ctx, _v197, ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_196 & 0x1u) << 5), 0xFF);
             }
         }
     }

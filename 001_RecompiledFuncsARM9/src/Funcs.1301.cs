@@ -284,9 +284,9 @@ public static partial class Funcs
             var _82 = ctx.R14;
             Recomp.IndirectJump(ctx, _81);
             Recomp.TailJump(ctx, _82, extLR);
-        // Sets the CPSR T bit (bit 5) from bit 0 of R14 and keeps all other bits.
+        // Sets the CPSR T bit (bit 5) from bit 0 of the return address and keeps all other bits.
         jump_resolved_0x0205b3f8:
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((_81 & 1) << 5), 0xFF);
         }
     }
 }

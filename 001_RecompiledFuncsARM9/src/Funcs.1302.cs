@@ -88,10 +88,11 @@ public static partial class Funcs {
 
             ARM.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x205B3C0, 1, true);
             uint addr_22 = ctx.R13;
+            uint target_22;
             {
                 uint mem_22 = addr_22;
                 ctx.R4 = ARM.Memory.Read32(mem_22);
-                var target_22 = ARM.Memory.Read32(mem_22 + 4);
+                target_22 = ARM.Memory.Read32(mem_22 + 4);
                 ctx.R13 = addr_22 + 8;
                 ARM.Scheduler.Cycles -= CPUTiming.SequentialSaving(mem_22, 2, false);
                 ARM.Scheduler.Cycles += CPUTiming.JumpCycles(target_22, (target_22 & 0x1) != 0);
@@ -106,8 +107,8 @@ public static partial class Funcs {
                 }
             }
 
-            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (target_22&1)<<5, 0xFF);
         }
     }
 }

@@ -2495,9 +2495,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __resumeAddr);
                 Recomp.TailJump(ctx, __savedLr, __returnAddr);
             }
-        // Only CPSR bit 5 changes here. It is cleared, then set from bit 0 of R14.
+        // Only CPSR bit 5 changes here. It is cleared, then set from bit 0 of the return address.
         __return_dispatch__:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((__resumeAddr & 1u) << 5), 0xFF);
         }
     }
 }

@@ -180,8 +180,9 @@ public static partial class Original
 			IndirectJump(ctx, target_BC3C);
 			TailJump(ctx, _tco_BC42_tmp, savedLR);
 		}
-		// 4294967263 clears bit 5 of CPSR (the Thumb bit), and bit 0 of R14 is copied into it.
-		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+		// 4294967263 clears bit 5 of CPSR (the Thumb bit), and bit 0 of the return address is
+		// copied into it.
+		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target_BC3C & 1) << 5), 255);
 	}
 
 	/// <summary>
@@ -226,6 +227,7 @@ public static partial class Original
 		}
 
 	_after_call_0205BBE8_0:
+		uint target_C04;
 		for (;;)
 		{
 			Cycles += 1 + FetchCycles(/*0x0205BBE0*/ 33930208u, 2, /*true*/ true);
@@ -236,7 +238,7 @@ public static partial class Original
 			uint r13_C04 = ctx.R13;
 			uint r13_C04_10 = r13_C04;
 			ctx.R4 = Read32(r13_C04_10);
-			var target_C04 = Read32(r13_C04_10+4);
+			target_C04 = Read32(r13_C04_10+4);
 			Cycles -= SequentialSaving(r13_C04_10, 2, false);
 			ctx.R13 = r13_C04 + 8;
 			Cycles += JumpCycles(target_C04, (target_C04 & 1) != 0);
@@ -254,7 +256,7 @@ public static partial class Original
 			}
 			break;
 		}
-		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target_C04 & 1) << 5), 255);
 	}
 
 	/// <summary>
@@ -356,6 +358,7 @@ public static partial class Original
 		goto _after_block_0205BC00;
 
 	_after_call_0205BBF4_3:
+		uint target_C2C;
 		for (;;)
 		{
 			Cycles += 1 + FetchCycles(/*0x0205BC00*/ 33930240u, 1, /*true*/ true);
@@ -364,7 +367,7 @@ public static partial class Original
 			ctx.R4 = Read32(r13_C2C_10);
 			ctx.R5 = Read32(r13_C2C_10+4);
 			ctx.R6 = Read32(r13_C2C_10+8);
-			var target_C2C = Read32(r13_C2C_10+12);
+			target_C2C = Read32(r13_C2C_10+12);
 			Cycles -= SequentialSaving(r13_C2C_10, 4, false);
 			ctx.R13 = r13_C2C + 16;
 			Cycles += JumpCycles(target_C2C, (target_C2C & 1) != 0);
@@ -382,7 +385,7 @@ public static partial class Original
 			TailJump(ctx, _tco_C2E_tmp, savedLR);
 			break;
 		}
-		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target_C2C & 1) << 5), 255);
 	}
 
 	/// <summary>
@@ -495,6 +498,7 @@ public static partial class Original
 		goto _after_block_0205BC36;
 
 	_after_call_0205BC28_3:
+		uint target_C64;
 		for (;;)
 		{
 			Cycles += 1 + FetchCycles(/*0x0205BC40*/ 33930304u, 1, /*true*/ true);
@@ -505,7 +509,7 @@ public static partial class Original
 			ctx.R5 = Read32(r13_C64_10+8);
 			ctx.R6 = Read32(r13_C64_10+12);
 			ctx.R7 = Read32(r13_C64_10+16);
-			var target_C64 = Read32(r13_C64_10+20);
+			target_C64 = Read32(r13_C64_10+20);
 			Cycles -= SequentialSaving(r13_C64_10, 6, false);
 			ctx.R13 = r13_C64 + 24;
 			Cycles += JumpCycles(target_C64, (target_C64 & 1) != 0);
@@ -521,7 +525,7 @@ public static partial class Original
 			TailJump(ctx, _tco_C68_tmp, savedLR);
 			break;
 		}
-		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target_C64 & 1) << 5), 255);
 	}
 
 }

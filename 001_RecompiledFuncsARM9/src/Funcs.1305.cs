@@ -331,7 +331,7 @@ Recomp.NoteEntry(33930440U);
         // The CPSR Thumb bit (bit 5) follows bit 0 of R14, so the caller continues in its own
         // instruction set.
         L_Return: // Catch early returns back to the caller
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tmp_452 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -476,9 +476,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = r13_102 + 0x18u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(__lr_103, (__lr_103 & 1u) != 0);
                 if ((__lr_103 & ~1u) == mode) {
-                    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 before
-                    // returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+                    // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return
+                    // address before returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__lr_103 & 0x1u) << 5, 0xFF);
                     return;
                 }
                 // A return address that lands inside this function is followed to its label
@@ -502,7 +502,7 @@ namespace RecompiledFuncs.ARM9
                 uint __saveR14 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __lr_103);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __saveR14, mode);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__lr_103 & 0x1u) << 5, 0xFF);
                 return;
             __resume_205C0A2:;
                 Scheduler.Cycles += (long)(CPUTiming.FetchCycles(0x205C0A0u, 9, true));
@@ -624,7 +624,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = r13_121 + 0x18u;
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(__lr_121, (__lr_121 & 1u) != 0);
                     if ((__lr_121 & ~1u) == mode) {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__lr_121 & 0x1u) << 5, 0xFF);
                         return;
                     }
                     switch(__lr_121 & ~1u){
@@ -642,7 +642,7 @@ namespace RecompiledFuncs.ARM9
                 uint __saveR14_122 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __lr_121);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __saveR14_122, mode);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__lr_121 & 0x1u) << 5, 0xFF);
             }
         }
     }

@@ -154,8 +154,8 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_loadBase_139, 4, false);
                 ctx.R13 = _old_sp_139 + 0x00000010u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_retFromList_139, (_retFromList_139 & 1u) != 0u);
-                // On a normal return, the T bit is taken from bit 0 of R14.
-                if ((_retFromList_139 & 0xFFFFFFFEu) == _returnTarget23452688) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF); return; }
+                // On a normal return, the T bit is taken from bit 0 of the return address.
+                if ((_retFromList_139 & 0xFFFFFFFEu) == _returnTarget23452688) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retFromList_139 & 0x00000001u) << 5), 0x000000FF); return; }
                 uint _indirectTarget_139 = _retFromList_139 & 0xFFFFFFFEu;
                 switch (_indirectTarget_139)
                 {
@@ -169,7 +169,7 @@ public static partial class Funcs
                 uint _rTargetCopy_139 = ctx.R14;
                 Recomp.IndirectJump(ctx, _retFromList_139);
                 Recomp.TailJump(ctx, _rTargetCopy_139, _returnTarget23452688);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retFromList_139 & 0x00000001u) << 5), 0x000000FF);
                 return;
             }
             while (false);

@@ -151,8 +151,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, raw_1);
                 Recomp.TailJump(ctx, uVar__0, returnAddr0);
             }
-            // Clears CPSR bit 5 (the Thumb bit) and sets it from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            // Clears CPSR bit 5 (the Thumb bit) and sets it from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (raw_1 & 1u) << 5, 0xFF);
             return;
             l_0205c16e_label_2:
             Scheduler.Cycles += CPUTiming.FetchCycles(33931616u, 2, true);
@@ -348,7 +348,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, raw_5);
                 Recomp.TailJump(ctx, uVar__2, returnAddr0);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (raw_5 & 1u) << 5, 0xFF);
             return;
             l_0205c1be_label_9:
             Scheduler.Cycles += CPUTiming.FetchCycles(33931680u, 1, true) + CPUTiming.FetchCycles(33931712u, 6, true);
@@ -439,7 +439,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, raw_8);
             Recomp.TailJump(ctx, uVar__3, returnAddr0);
             l_0205c1e0_label_13:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (raw_8 & 1u) << 5, 0xFF);
         }
     }
 }

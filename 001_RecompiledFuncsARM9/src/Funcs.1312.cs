@@ -287,8 +287,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __target_pop);
                     Recomp.TailJump(ctx, __tail_pop, __return_pc);
                 }
-                // Bit 5 of CPSR is the Thumb bit, and it is replaced by bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb bit, and it is replaced by bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop & 1) << 5), 0xFF);
                 return;
                 L8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0205C2C0u, 3, true) + CPUTiming.FetchCycles(0x0205C2E0u, 1, true);
@@ -342,7 +343,7 @@ public static partial class Funcs
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target_pop2, (__target_pop2 & 1) != 0);
                     if ((__target_pop2 & 0xFFFFFFFEu) == __return_pc)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop2 & 1) << 5), 0xFF);
                         return;
                     }
                     switch (__target_pop2 & 0xFFFFFFFEu)
@@ -358,7 +359,7 @@ public static partial class Funcs
                 var __tail_pop2 = ctx.R14;
                 Recomp.IndirectJump(ctx, __target_pop2);
                 Recomp.TailJump(ctx, __tail_pop2, __return_pc);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop2 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -427,7 +428,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __target_pop3);
                     Recomp.TailJump(ctx, __tail_pop3, __return_pc);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop3 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// This stores R1 at R0+24. A nonzero R1 leads to FUN_020247D8 with R1 = R2 = 0, and a
@@ -499,7 +500,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __target_pop);
                     Recomp.TailJump(ctx, __tail_pop, __return_pc);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop & 1) << 5), 0xFF);
                 return;
                 L1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0205C320u, 2, true);
@@ -531,7 +532,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __target_pop2);
                     Recomp.TailJump(ctx, __tail_pop2, __return_pc);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target_pop2 & 1) << 5), 0xFF);
             }
     }
 }

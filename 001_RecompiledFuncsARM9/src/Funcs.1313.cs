@@ -338,8 +338,8 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, __r15);
                 Recomp.TailJump(ctx, __target, CALL_TARGET);
             }
-            // CPSR bit 5 (T) is set from bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (T) is set from bit 0 of the return address, and the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__r15 & 1u) << 5), 0xFF);
             return;
             // Second branch, reached when R0 or R1 was zero. It calls FUN_0205C0EC with R0 = 4 and
             // R1 = the incoming R0.
@@ -588,7 +588,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_0);
                 Recomp.TailJump(ctx, __target, CALL_TARGET);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__r15_0 & 1u) << 5), 0xFF);
             return;
             // Release branch. It marks offset 0x10 of the object as 1, calls FUN_0206A638 with R1
             // = 0, and empties the slot.
@@ -673,7 +673,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_1);
                 Recomp.TailJump(ctx, __target, CALL_TARGET);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__r15_1 & 1u) << 5), 0xFF);
             return;
         }
     }

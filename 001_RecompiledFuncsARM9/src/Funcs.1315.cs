@@ -274,9 +274,9 @@ public static partial class Funcs {
                     IndirectJump(ctx, target_addr);
                     TailJump(ctx, tmplr, branchRootMask);
                 }
-                // Copies bit 0 of R14 into the CPSR T bit (0x20) and keeps the other bits, e.g.
-                // R14 = 0x0205c515 gives T = 1.
-                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((ctx.R14 << 5) & 0x20u))), 0xFF);
+                // Copies bit 0 of the return address into the CPSR T bit (0x20) and keeps the other
+                // bits, e.g. the return address = 0x0205c515 gives T = 1.
+                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((target_addr << 5) & 0x20u))), 0xFF);
                 return;
             }
         L_0205c50c:
@@ -453,7 +453,7 @@ public static partial class Funcs {
                     IndirectJump(ctx, target_addr);
                     TailJump(ctx, tmplr, branchRootMask);
                 }
-                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((ctx.R14 << 5) & 0x20u))), 0xFF);
+                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((target_addr << 5) & 0x20u))), 0xFF);
                 return;
             }
         L_0205c574:
@@ -520,7 +520,7 @@ public static partial class Funcs {
                     IndirectJump(ctx, target_addr);
                     TailJump(ctx, tmplr, branchRootMask);
                 }
-                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((ctx.R14 << 5) & 0x20u))), 0xFF);
+                ctx.WriteCPSR((((ctx.CPSR & ~0x20u) | ((target_addr << 5) & 0x20u))), 0xFF);
                 return;
             }
         }

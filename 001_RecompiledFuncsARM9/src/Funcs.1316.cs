@@ -360,13 +360,14 @@ namespace RecompiledFuncs.ARM9
                 // One cycle is charged on top of the fetch cost before the store and pop.
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x205c600, 2, true);
                 Memory.Write32(ctx.R6 + 20, ctx.R4);
+                uint r14_val;
                 {
                     uint sp_top = ctx.R13;
                     uint addr = sp_top;
                     ctx.R4 = Memory.Read32(addr);
                     ctx.R5 = Memory.Read32(addr + 4);
                     ctx.R6 = Memory.Read32(addr + 8);
-                    uint r14_val = Memory.Read32(addr + 12);
+                    r14_val = Memory.Read32(addr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = sp_top + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14_val, (r14_val & 1) != 0);
@@ -393,9 +394,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_val);
                     Recomp.TailJump(ctx, _ret, returnAddress);
                 }
-            // CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of R14.
+            // CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of the
+            // return address.
             finish_0:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_val & 1) << 5), 0xFF);
                 return;
             after_11:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x205c600, 4, true);
@@ -669,7 +671,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(addr);
                     ctx.R5 = Memory.Read32(addr + 4);
                     ctx.R6 = Memory.Read32(addr + 8);
-                    uint r14_val = Memory.Read32(addr + 12);
+                    r14_val = Memory.Read32(addr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = sp_top + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14_val, (r14_val & 1) != 0);
@@ -688,7 +690,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, _ret, returnAddress);
                 }
             finish_1:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_val & 1) << 5), 0xFF);
                 return;
             after_21:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x205c680, 7, true);
@@ -760,7 +762,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(addr);
                     ctx.R5 = Memory.Read32(addr + 4);
                     ctx.R6 = Memory.Read32(addr + 8);
-                    uint r14_val = Memory.Read32(addr + 12);
+                    r14_val = Memory.Read32(addr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = sp_top + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14_val, (r14_val & 1) != 0);
@@ -779,7 +781,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, _ret, returnAddress);
                 }
             finish_2:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_val & 1) << 5), 0xFF);
             }
         }
     }

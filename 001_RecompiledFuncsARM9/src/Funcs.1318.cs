@@ -361,9 +361,9 @@ public static unsafe partial class Funcs
                 // address.
                 lr_jump_0 = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, lr_jump_0, saved_lr);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the state
-            // its return address selects.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes
+            // in the state its return address selects.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((target & 1u) << 5), 0xff);
             return;
             l_0x0205c75e:
             Cycles += 1 + CPUTiming.FetchCycles(0x0205c740, 1, true) + CPUTiming.FetchCycles(0x0205c760, 5, true);
@@ -405,7 +405,7 @@ public static unsafe partial class Funcs
                 if ((target2 & ~(uint)1u) - 0x0205c6e2 < 182) throw Recomp.JumpError("FUN_0205C6E0", 0x0205c768, target2);
                 lr_jump_0 = ctx.R14; Recomp.IndirectJump(ctx, target2); Recomp.TailJump(ctx, lr_jump_0, saved_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((target2 & 1u) << 5), 0xff);
             return;
             l_0x0205c76a:
             Cycles += CPUTiming.FetchCycles(0x0205c760, 4, true);
@@ -470,7 +470,7 @@ public static unsafe partial class Funcs
             if ((target3 & ~(uint)1u) - 0x0205c6e2 < 182) throw Recomp.JumpError("FUN_0205C6E0", 0x0205c77a, target3);
             lr_jump_0 = ctx.R14; Recomp.IndirectJump(ctx, target3); Recomp.TailJump(ctx, lr_jump_0, saved_lr);
             l_0x0205c77b:
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((target3 & 1u) << 5), 0xff);
         }
         /// <summary>
         /// Pushes R3 and R14, then passes the word at R0 + 0x10 (4 bytes in when non-zero), the old
@@ -563,7 +563,7 @@ public static unsafe partial class Funcs
                 if ((target & ~(uint)1u) - 0x0205c79a < 24) throw Recomp.JumpError("FUN_0205C798", 0x0205c7b0, target);
                 uint lr_jump_0 = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, lr_jump_0, saved_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((target & 1u) << 5), 0xff);
         }
     }
 }

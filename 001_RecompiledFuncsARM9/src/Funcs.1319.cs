@@ -212,8 +212,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // This sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 before returning.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), (byte)0xFF);
+            // This sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address before
+            // returning.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__recomp_tmp_9 & 1) << 5), (byte)0xFF);
             return;
         // Slot 1 passes index 0 to FUN_020C9E24, and slot n passes n - 1.
         loc_205C842:;
@@ -743,7 +744,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), (byte)0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__recomp_tmp_77 & 1) << 5), (byte)0xFF);
             return;
         loc_205C952:;
             // On the R0 == 0 path, FUN_0206A638 is called with 0 for base + 480 and then for base
@@ -845,7 +846,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), (byte)0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__recomp_tmp_92 & 1) << 5), (byte)0xFF);
         }
     }
 }

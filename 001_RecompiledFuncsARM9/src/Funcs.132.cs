@@ -897,7 +897,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _jt_tgt_0x20C2686);
                 Recomp.TailJump(ctx, _t_0x20C2686, _ent_R14);
                 L_return_0x20C2686:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_jt_tgt_0x20C2686 & 1U) << 5), 0xFF);
             } while (false);
         }
     }

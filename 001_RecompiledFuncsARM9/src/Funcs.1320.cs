@@ -225,7 +225,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_a);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_a, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_a & 1u) << 5), 0xFF); return; }
         L_0205C99A:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33933696, 3, true) + CPUTiming.FetchCycles(33933728, 5, true);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33933880);
@@ -336,7 +336,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_b);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_b, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_b & 1u) << 5), 0xFF); return; }
         L_0205C9BA:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33933728, 3, true) + CPUTiming.FetchCycles(33933760, 2, true);
             // R1 keeps 128 past this block. L_0205C9FA masks the second halfword with R1, so this
@@ -431,7 +431,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_c);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_c, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_c & 1u) << 5), 0xFF); return; }
         L_0205C9D4:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33933760, 6, true);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.ReadWordCycles(33933884);
@@ -563,7 +563,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_d);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_d, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_d & 1u) << 5), 0xFF); return; }
         L_0205C9FA:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33933824, 4, true);
             // Tests bit 128 of the second halfword, using the 128 left in R1 by L_0205C9BA.
@@ -682,7 +682,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_e);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_e, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_e & 1u) << 5), 0xFF); return; }
         L_0205CA26:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33933856, 4, true);
             // With neither bit set in the second halfword, the limit goes back to 20 and the
@@ -747,7 +747,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jtTgt_FUN_0205CAA0_T0_f);
                 Recomp.TailJump(ctx, tailReturn0_FUN_0205CAA0_f, prevLR);
             }
-            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jtTgt_FUN_0205CAA0_T0_f & 1u) << 5), 0xFF); return; }
         }
     }
 }

@@ -129,8 +129,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, rs1, func__return_addr__);
                 }
                 // 0xFFFFFFDF clears only CPSR bit 5, the Thumb state bit, which is then set from
-                // bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((func__return_addr___ & 1u) << 5), 0xFF);
             }
 
             // NOTE: Uses the Thumb instruction set
@@ -366,7 +366,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, pc_0205CF0C);
                     Recomp.TailJump(ctx, rs1, func__return_addr__);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_0205CF0C & 1u) << 5), 0xFF);
             }
         }
     }

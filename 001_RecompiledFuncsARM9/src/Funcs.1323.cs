@@ -2529,9 +2529,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, link, __return);
                 }
-                // Only CPSR bit 5 changes here: 0xFFFFFFDF clears it, and bit 0 of R14 sets it
-                // again, so an odd link value leaves the core in Thumb state.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                // Only CPSR bit 5 changes here: 0xFFFFFFDF clears it, and bit 0 of the return
+                // address sets it again, so an odd return address leaves the core in Thumb state.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnAddress & 1u) << 5, 255);
             }
         }
     }

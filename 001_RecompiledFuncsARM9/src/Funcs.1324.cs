@@ -188,8 +188,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, retTarget, target);
             }
 
-            // Sets the CPSR Thumb bit (0x20) from bit 0 of LR, as a BX return would.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (0x20) from bit 0 of the return address, as a BX return
+            // would.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((v485358 & 1u) << 5), 0xFF);
             return;
         l_0205D566:
             Scheduler.Cycles += CPUTiming.FetchCycles(33936736u, 5, thumb: true);
@@ -243,7 +244,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, v485388);
             Recomp.TailJump(ctx, retTarget2, target);
         l_0205D5EA:
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((v485388 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -506,7 +506,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnAddr);
             Recomp.TailJump(ctx, linkReg, ret);
             ResumeAt_end:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((returnAddr & 1u) << 5), 255);
         }
 
         /// <summary>

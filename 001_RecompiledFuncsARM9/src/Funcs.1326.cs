@@ -127,8 +127,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, __returnTarget);
                     Recomp.TailJump(ctx, __tailLR, __returnAddr);
                 }
-                // CPSR bit 5, the Thumb bit, is copied from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5, the Thumb bit, is copied from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__returnTarget & 1u) << 5), 0xff);
             }
         }
     }

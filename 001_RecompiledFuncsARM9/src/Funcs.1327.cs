@@ -312,8 +312,8 @@ public static partial class Funcs
                 TailJump(ctx, __table_branch_temp_4, _RETURN_ADDR);
             }
 
-            // Thumb state (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (ctx.R14 & 1) << 5, 0xff);
+            // Thumb state (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (__labeled_temp_3 & 1) << 5, 0xff);
         }
     }
 }

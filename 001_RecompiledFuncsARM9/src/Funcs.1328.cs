@@ -12,6 +12,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0205D920(LibRecomp.RecompContext ctx)
             {
+                uint _a1;
                 Recomp.NoteEntry(0x0205d920u);
                 // Bit 0 of the return address only selects the instruction set, so it is cleared
                 // here and again in the comparison at the exit.
@@ -76,7 +77,7 @@ namespace RecompiledFuncs.ARM9
                     // the 28 bytes reserved next, the frame is 0x14 + 0x1C = 0x30 bytes. That is
                     // why the caller's stack arguments are read at R13+0x30 and R13+0x34.
                     uint _a0 = ctx.R13;
-                    uint _a1 = (_a0 - 0x00000014u);
+                    _a1 = (_a0 - 0x00000014u);
                     Memory.Write32(_a1, ctx.R4);
                     Memory.Write32(_a1 + 4, ctx.R5);
                     Memory.Write32(_a1 + 8, ctx.R6);
@@ -831,7 +832,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_a0 + 4);
                     ctx.R6 = Memory.Read32(_a0 + 8);
                     ctx.R7 = Memory.Read32(_a0 + 12);
-                    uint _a1 = Memory.Read32(_a0 + 16);
+                    _a1 = Memory.Read32(_a0 + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_a0, 5, false);
                     ctx.R13 = _a0 + 0x00000014u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_a1, (_a1 & 1u) != 0u);
@@ -886,7 +887,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             L_exit:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_a1 & 1u) << 5), 0xFF);
             }
 
         }

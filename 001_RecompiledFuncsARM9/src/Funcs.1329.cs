@@ -305,9 +305,10 @@ namespace RecompiledFuncs.ARM9
                 // continues toward the original return target.
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, __saveLR, __retTarget);
-                // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 when returning.
+                // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address when
+                // returning.
                 __retLabel:
-                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((returnAddress & 1) & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -399,7 +400,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __saveLR, __retTarget);
                 }
 
-                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((returnAddress & 1) & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -551,7 +552,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, __saveLR, __retTarget);
                 __retLabel:
-                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((returnAddress & 1) & 1) << 5)), 0xFF);
             }
         }
     }

@@ -1554,6 +1554,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(33939882)) return;
             L_0x0205E1AA:
             bool popCallerPC;
+            uint pop_value_var0;
             do {
             Scheduler.Cycles += 1+CPUTiming.FetchCycles(33939872, 2);
             ctx.R13 = ctx.R13+148u;
@@ -1563,7 +1564,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(pop_temp_var0+4u);
             ctx.R6 = Memory.Read32(pop_temp_var0+8u);
             ctx.R7 = Memory.Read32(pop_temp_var0+12u);
-            var pop_value_var0 = Memory.Read32(pop_temp_var0+16u);
+            pop_value_var0 = Memory.Read32(pop_temp_var0+16u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_temp_var0, 5, false);
             ctx.R13 = temp_sp_var2+20u;
             Scheduler.Cycles += CPUTiming.JumpCycles(pop_value_var0, (pop_value_var0 & 1) != 0);
@@ -1660,7 +1661,7 @@ public static partial class Funcs
             }
             } while (!popCallerPC);
             ContinueAt33939884:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((pop_value_var0 & 1) << 5), 0xFF);
         }
     }
 }

@@ -237,8 +237,8 @@ namespace RecompiledFuncs.ARM9
                             }
                     }
                 }
-                // Thumb state follows bit 0 of lr, as bx would set it.
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 0xFF);  // bx lr
+                // Thumb state follows bit 0 of the return address, as bx would set it.
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((target & 1) << 5)), 0xFF);  // bx lr
             }
 
             // FUN_0205E25C @ entry 0205e25c
@@ -358,7 +358,7 @@ namespace RecompiledFuncs.ARM9
                             }
                     }
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 0xFF);  // bx lr
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((target & 1) << 5)), 0xFF);  // bx lr
             }
         }
     }

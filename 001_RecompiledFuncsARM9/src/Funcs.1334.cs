@@ -161,7 +161,7 @@ public static partial class Funcs
             /* 0x0205E51C */     Recomp.IndirectJump(ctx, _t9);
             /* 0x0205E51C */     Recomp.TailJump(ctx, _t10, fn0205E4F8_retAddr);
             /* 0x0205E51C */ }
-            /* 0x0205E51C */ ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            /* 0x0205E51C */ ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t9 & 1u) << 5), 0xFF);
             /* 0x0205E51C */ return;
             /* 0x0205E51E */ target3:
             /* 0x0205E51E */ Scheduler.Cycles += CPUTiming.FetchCycles(0x0205E500u, 1, true) + CPUTiming.FetchCycles(0x0205E520u, 3, true);
@@ -477,7 +477,7 @@ public static partial class Funcs
             /* 0x0205E59C */     Recomp.IndirectJump(ctx, _t41);
             /* 0x0205E59C */     Recomp.TailJump(ctx, _t42, fn0205E4F8_retAddr);
             /* 0x0205E59C */ }
-            /* 0x0205E59C */ ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            /* 0x0205E59C */ ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t41 & 1u) << 5), 0xFF);
             /* 0x0205E59C */ return;
         }
     }

@@ -288,9 +288,9 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, returnAddress);
 			Recomp.TailJump(ctx, linkRegister, entryReturn);
 			// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address in
-			// R14.
+			// the return address.
 			Exit:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddress & 1) << 5), 255);
 		}
 
 		public static void FUN_0205E774(RecompContext ctx)

@@ -606,10 +606,10 @@ public static partial class Funcs {
     uint r14 = ctx.R14;
     Recomp.IndirectJump(ctx, r12_9);
     Recomp.TailJump(ctx, r14, @as);
-    // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the right
-    // instruction set.
+    // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes in the
+    // right instruction set.
     returnToCaller:
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r12_9 & 1u) << 5), 0xFF);
 }
     }
 }

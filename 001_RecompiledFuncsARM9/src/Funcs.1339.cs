@@ -211,8 +211,8 @@ public static void FUN_0205EC40(RecompContext ctx)
         Recomp.IndirectJump(ctx, returnAddress);
         Recomp.TailJump(ctx, link, callerReturn);
     }
-    // Bit 5 of CPSR (Thumb state) is copied from bit 0 of R14 before returning.
-    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+    // Bit 5 of CPSR (Thumb state) is copied from bit 0 of the return address before returning.
+    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (returnAddress & 1) << 5, 0xFF);
     return;
 
     LAB_0205ec7c:
@@ -389,7 +389,7 @@ public static void FUN_0205EC40(RecompContext ctx)
     Recomp.TailJump(ctx, link, callerReturn);
 
     LAB_0205ecc0_return:
-    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (returnAddress & 1) << 5, 0xFF);
 }
 
     /// <summary>
@@ -521,7 +521,7 @@ public static void FUN_0205EC40(RecompContext ctx)
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (returnAddress & 1) << 5, 0xFF);
     }
 
     /// <summary>
@@ -641,7 +641,7 @@ public static void FUN_0205EC40(RecompContext ctx)
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (returnAddress & 1) << 5, 0xFF);
     }
         }
     }

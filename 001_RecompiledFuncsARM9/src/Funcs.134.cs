@@ -105,6 +105,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34351904u, 1, true);
             ctx.R4 = 1u;
             L2:
+            uint eiq;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34351904u, 2, true);
@@ -121,7 +122,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(eip);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(eip + 4u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(eip + 8u);
-                uint eiq = NTRModern.ARM9.Memory.Read32(eip + 12u);
+                eiq = NTRModern.ARM9.Memory.Read32(eip + 12u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(eip, 4, false);
                 ctx.R13 = eio + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(eiq, (eiq & 1u) != 0u);
@@ -144,9 +145,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of R14 so execution
-            // resumes in the mode the return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of the return address
+            // so execution resumes in the mode the return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (eiq & 1u) << 5, 255);
         }
     }
 }

@@ -287,8 +287,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, val_17);
                     Recomp.TailJump(ctx, val_18, slr);
                 }
-                // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+                // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (val_17 & 1) << 5, 0xff);
                 #endregion
             }
 
@@ -438,6 +438,7 @@ namespace RecompiledFuncs.ARM9
                 // Each pass frees the 24-byte local space and pops R4 and the return address. A
                 // return to 0x0205ee8a runs the epilogue again, and a return to 0x0205ee78
                 // re-enters the store path.
+                uint val_14;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0205ee80, 2, true);
@@ -445,7 +446,7 @@ namespace RecompiledFuncs.ARM9
                     uint val_12 = ctx.R13;
                     uint val_13 = val_12;
                     ctx.R4 = Memory.Read32(val_13);
-                    uint val_14 = Memory.Read32(val_13 + 4);
+                    val_14 = Memory.Read32(val_13 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(val_13, 2, false);
                     ctx.R13 = val_12 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val_14, ( val_14 & 1 ) != 0);
@@ -468,8 +469,9 @@ namespace RecompiledFuncs.ARM9
 
                 #region Block 6
 
-                // Bit 5 of CPSR (the Thumb state bit) follows bit 0 of R14 on the way out.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+                // Bit 5 of CPSR (the Thumb state bit) follows bit 0 of the return address on the
+                // way out.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (val_14 & 1) << 5, 0xff);
                 #endregion
             }
         }

@@ -247,8 +247,8 @@ namespace RecompiledFuncs.ARM9
                 // ordinary return.
                 if ((new_pc & ~1u) == savedRA)
                 {
-                    // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                    // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (new_pc & 1) << 5, 255);
                     return;
                 }
                 switch (new_pc & ~1u)
@@ -267,7 +267,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, saveTarget, savedRA);
                         break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (new_pc & 1) << 5, 255);
             }
 
             public static void FUN_0205EEF4(RecompContext ctx)

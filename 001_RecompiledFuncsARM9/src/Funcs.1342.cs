@@ -539,8 +539,9 @@ public static partial class Funcs
                             break;
                     }
                 }
-                // CPSR bit 5 (Thumb state) is set from bit 0 of R14 before returning.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (Thumb state) is set from bit 0 of the return address before
+                // returning.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPC & 1u) << 5), 0xFF);
                 return;
             }
             BLXRet_205F004:;
@@ -611,7 +612,7 @@ public static partial class Funcs
                         break;
                 }
                 ReturnToCaller_:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPC_2 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -168,9 +168,9 @@ public static partial class Funcs
             }
             
             ret_0205F034: ;
-            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of LR so the execution state
-            // matches the return target.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), (byte)0xFF);
+            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address so the
+            // execution state matches the return target.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((retTmp_5 & 0x1) << 5), (byte)0xFF);
             return;
         }
 
@@ -328,7 +328,7 @@ public static partial class Funcs
             }
             
             ret_0205F074: ;
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), (byte)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((retTmp_5 & 0x1) << 5), (byte)0xFF);
             return;
         }
 
@@ -519,7 +519,7 @@ public static partial class Funcs
             }
             
             ret_0205F0BC: ;
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), (byte)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((retTmp_11 & 0x1) << 5), (byte)0xFF);
             return;
         }
 
@@ -643,7 +643,7 @@ public static partial class Funcs
             }
             
             ret_0205F110: ;
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), (byte)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((retTmp_3 & 0x1) << 5), (byte)0xFF);
             return;
         }
 

@@ -1040,9 +1040,9 @@ uint previousReturn = ctx.R14;
 // jump.
 Recomp.IndirectJump(ctx, returnTarget);
 Recomp.TailJump(ctx, previousReturn, FUN_0205F138_ReturnThumbTag);
-// Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
+// Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
 L37:
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
 }
     }
 }

@@ -1220,7 +1220,7 @@ public static partial class Funcs {
             IndirectJump(ctx, popped);
             TailJump(ctx, returnAddress, returnTarget);
         lbl_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((popped & 0x00000001u) << 5), 255);
         }
     }
 }

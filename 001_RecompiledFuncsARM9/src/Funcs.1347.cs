@@ -225,6 +225,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 32, ctx.R0);
         L33945534:;
             // The do/while(false) lets a normal return break out to the CPSR update.
+            uint LDMPC;
             do
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33945504U, 1, true);
@@ -233,7 +234,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(LDMO);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(LDMO + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(LDMO + 8);
-                uint LDMPC = NTRModern.ARM9.Memory.Read32(LDMO + 12);
+                LDMPC = NTRModern.ARM9.Memory.Read32(LDMO + 12);
                 {
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(LDMO, 4, false);
                 }
@@ -270,7 +271,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, R14T, T);
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((LDMPC & 1) << 5), 0xFF);
         }
     }
 }

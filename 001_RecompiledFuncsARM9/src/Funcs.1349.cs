@@ -568,8 +568,8 @@ public static partial class Funcs {
                 break;
             }
             // 4294967263 clears only bit 5, the Thumb state bit, which is then set from bit 0 of
-            // R14; mask 255 limits the write to the low byte.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), mask: 255);
+            // the return address; mask 255 limits the write to the low byte.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((local_spill_6 & 1U) << 5), mask: 255);
         }
     }
 }

@@ -561,9 +561,9 @@ public static partial class Funcs {
             
             L21: 
             {
-                // Sets CPSR bit 5, ARM's Thumb-state flag, from bit 0 of R14 before returning to
-                // the caller.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                // Sets CPSR bit 5, ARM's Thumb-state flag, from bit 0 of the return address before
+                // returning to the caller.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14_78 & 1) << 5), 0xFF);
                 return;
             }
         }

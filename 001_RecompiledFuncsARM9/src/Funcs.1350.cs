@@ -81,9 +81,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, POP_LR);
                 Recomp.TailJump(ctx, nextLR, entry_LR);
             }
-            // CPSR bit 5 is the Thumb bit. It is taken from bit 0 of LR to match the state the BX
-            // returns in.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x00000001) << 5, 0xFF); //BX
+            // CPSR bit 5 is the Thumb bit. It is taken from bit 0 of the return address to match
+            // the state the BX returns in.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (POP_LR & 0x00000001) << 5, 0xFF); //BX
             return;
         }
         public static void FUN_0205FED4(RecompContext ctx)
@@ -342,7 +342,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, POP_LR);
                 Recomp.TailJump(ctx, nextLR, entry_LR);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x00000001) << 5, 0xFF); //BX
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (POP_LR & 0x00000001) << 5, 0xFF); //BX
             return;
         }
     }

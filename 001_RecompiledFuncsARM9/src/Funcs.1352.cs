@@ -245,8 +245,8 @@ label_0206008E:
             }
 #endregion
 #region FUN_02060068_FuncEnd
-            // Bit 5 of CPSR is the Thumb flag, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb flag, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((targetAddr & 1u) << 5), 255);
 #endregion
         }
     }

@@ -1471,10 +1471,10 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __tailTarget, __tailJumpTo);
             }
 
-            // Bit 5 of the CPSR is the Thumb flag. It is set from bit 0 of R14, so an odd return
-            // address resumes in Thumb state. The 0xFF mask limits the write to the low CPSR byte,
-            // and every other bit of that byte is kept from the current value.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of the CPSR is the Thumb flag. It is set from bit 0 of the return address, so
+            // an odd return address resumes in Thumb state. The 0xFF mask limits the write to the
+            // low CPSR byte, and every other bit of that byte is kept from the current value.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((POP_PC & 1u) << 5), 0xFF);
         }
     }
 }

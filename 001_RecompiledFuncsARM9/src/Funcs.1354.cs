@@ -106,8 +106,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, lr, fexit);
             }
-            // Bit 5 of CPSR is the Thumb flag, taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (ctx.R14 & 1) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb flag, taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (ret & 1) << 5, 0xFF);
             return;
         L1:
             Scheduler.Cycles += 3 + CPUTiming.FetchCycles(33948416u, 7, true) + CPUTiming.FetchCycles(33948448u, 12, true);
@@ -173,7 +173,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, exitRet);
                 Recomp.TailJump(ctx, lr, fexit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (exitRet & 1) << 5, 0xFF);
         }
 
         /// <summary>
@@ -501,6 +501,7 @@ public static partial class Funcs
                 goto L13;
             }
         L17:
+            uint ret;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33948608u, 1, true);
@@ -511,7 +512,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(popAddr + 8);
                 ctx.R6 = Memory.Read32(popAddr + 12);
                 ctx.R7 = Memory.Read32(popAddr + 16);
-                uint ret = Memory.Read32(popAddr + 20);
+                ret = Memory.Read32(popAddr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 6, false);
                 ctx.R13 = popSp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ret, (ret & 1) != 0);
@@ -534,7 +535,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr, fexit);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDF) | (ret & 1) << 5, 0xFF);
         }
     }
 }

@@ -196,9 +196,9 @@ public unsafe static partial class Funcs
             uint d_05 = ctx.R14;
             Recomp.IndirectJump(ctx, v8);
             Recomp.TailJump(ctx, d_05, addrMask);
-        // On return, CPSR bit 5, the Thumb state, is taken from bit 0 of R14.
+        // On return, CPSR bit 5, the Thumb state, is taken from bit 0 of the return address.
         L_return:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1) & 0x1u) << 5)), 255); return;
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((v8 & 1) & 0x1u) << 5)), 255); return;
         }
 
         public static void FUN_02060440(RecompContext ctx)
@@ -372,7 +372,7 @@ public unsafe static partial class Funcs
             Recomp.IndirectJump(ctx, v6);
             Recomp.TailJump(ctx, d_05, addrMask);
         L_return:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1) & 0x1u) << 5)), 255); return;
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((v6 & 1) & 0x1u) << 5)), 255); return;
         }
 
         public static void FUN_02060488(RecompContext ctx)

@@ -163,9 +163,9 @@ public static partial class Funcs {
                     }
                 }
             }
-            // Bit 5 of CPSR is the Thumb flag. Copying it from bit 0 of R14 matches how a BX
-            // return selects the instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb flag. Copying it from bit 0 of the return address matches
+            // how a BX return selects the instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r14_1 & 1u) << 5), 0xff);
             return;
             L_020604ca: ;
             Scheduler.Cycles += FetchCycles(0x020604c0u, 2, true);
@@ -264,7 +264,7 @@ public static partial class Funcs {
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r14_2 & 1u) << 5), 0xff);
                 return;
             }
         }

@@ -175,8 +175,9 @@ namespace RecompiledFuncs.ARM9
             // The normal return is to the caller's own address. Any other popped address is routed
             // below.
             if((tmp10&4294967294) == (resumeTarget)) {
-                // 4294967263 clears bit 5 only (32). Bit 5 is then set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+                // 4294967263 clears bit 5 only (32). Bit 5 is then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp10&1)<<5), 255);
                 return;
             }
             // Popped addresses that name a label of this routine re-enter it at that label.
@@ -204,7 +205,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, target1, resumeTarget);
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp10&1)<<5), 255);
             return;
             L3:
             Scheduler.Cycles += CPUTiming.FetchCycles(33948992U, 2, true);
@@ -249,7 +250,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R13 = tmp15 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp17, (tmp17 & 1)!=0);
             if((tmp17&4294967294) == (resumeTarget)) {
-                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp17&1)<<5), 255);
                 return;
             }
             switch(tmp17 & 4294967294) {
@@ -272,7 +273,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, target2, resumeTarget);
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp17&1)<<5), 255);
             return;
             L5:
             Scheduler.Cycles += CPUTiming.FetchCycles(33948992U, 2, true);
@@ -338,7 +339,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R13 = tmp25 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp27, (tmp27 & 1)!=0);
             if((tmp27&4294967294) == (resumeTarget)) {
-                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp27&1)<<5), 255);
                 return;
             }
             switch(tmp27 & 4294967294) {
@@ -361,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, target3, resumeTarget);
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14&1)<<5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((tmp27&1)<<5), 255);
         }
         }
     }

@@ -197,7 +197,7 @@ public static unsafe partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_150 & 1U) << 5)), 255);
             return;
             L4:;
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33949088U, 2, true);
@@ -235,7 +235,7 @@ public static unsafe partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_154 & 1U) << 5)), 255);
             return;
             L5:;
             Scheduler.Cycles += CPUTiming.FetchCycles(33949088U, 4, true);
@@ -291,7 +291,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_161 & 1U) << 5)), 255);
                 return;
             }
             L6:;
@@ -373,7 +373,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_170 & 1U) << 5)), 255);
                 return;
             }
             L8:;
@@ -438,7 +438,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_177 & 1U) << 5)), 255);
                 return;
             }
             L9:;
@@ -515,7 +515,7 @@ public static unsafe partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_187 & 1U) << 5)), 255);
             return;
             L11:;
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33949152U, 2, true);
@@ -553,7 +553,7 @@ public static unsafe partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263U) | ((_191 & 1U) << 5)), 255);
         }
     }
 }

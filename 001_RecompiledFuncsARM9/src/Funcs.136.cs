@@ -299,7 +299,7 @@ resume_1:
                     Recomp.IndirectJump(ctx, TmpPC);
                     Recomp.TailJump(ctx, old_lr, helper_save_lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(TmpPC & 1) << 5), 0xFF);
             }
 
             // Address: 0x020c2cf4
@@ -463,7 +463,7 @@ resume_1:
                     Recomp.IndirectJump(ctx, TmpPC);
                     Recomp.TailJump(ctx, old_lr, helper_save_lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(TmpPC & 1) << 5), 0xFF);
             }
 
             // Address: 0x020c2d4c
@@ -601,7 +601,7 @@ resume_2:
                     Recomp.IndirectJump(ctx, TmpPC);
                     Recomp.TailJump(ctx, old_lr, helper_save_lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((uint)(TmpPC & 1) << 5), 0xFF);
             }
         }
     }

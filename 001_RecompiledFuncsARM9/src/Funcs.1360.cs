@@ -249,7 +249,7 @@ public static partial class Funcs
         // Thumb.
         __return:
             // bx lr
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 0x1u) << 5, 0xff);
         }
 
         /// <summary>
@@ -391,7 +391,7 @@ public static partial class Funcs
             uint link = ctx.R14; Recomp.IndirectJump(ctx, ret); Recomp.TailJump(ctx, link, returnAddress);
         __return:
             // bx lr
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 0x1u) << 5, 0xff);
         }
 
         /// <summary>
@@ -401,6 +401,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_02060A58(RecompContext ctx) // arm 60: 02060a58..02060a7c
         {
+            uint ret;
             Recomp.NoteEntry(0x02060a58);
             uint returnAddress = ctx.R14 & ~0x1u;
             if (Recomp.HasPendingResume)
@@ -446,7 +447,7 @@ public static partial class Funcs
                 // mov r0, #0x1
                 ctx.R0 = 0x00000001; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0u;
                 // pop {r4, pc}
-                uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); uint ret = Memory.Read32(sp + 4); Scheduler.Cycles -= SequentialSaving(sp, 2, false); ctx.R13 = sp + 0x8;
+                uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); ret = Memory.Read32(sp + 4); Scheduler.Cycles -= SequentialSaving(sp, 2, false); ctx.R13 = sp + 0x8;
                 Scheduler.Cycles += JumpCycles(ret, (ret & 0x1u) != 0);
                 if ((ret & ~0x1u) != returnAddress)
                 {
@@ -456,7 +457,7 @@ public static partial class Funcs
                     if ((ret & ~0x1u) - 0x02060a5a < 0x22) throw Recomp.JumpError("FUN_02060A58", 0x02060a72, ret);
                     uint link = ctx.R14; Recomp.IndirectJump(ctx, ret); Recomp.TailJump(ctx, link, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff); return;
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 0x1u) << 5, 0xff); return;
             }
         // Sentinel slot: returns 0. The loop repeats only while the popped address points back at
         // this block.
@@ -467,7 +468,7 @@ public static partial class Funcs
                 // mov r0, #0x0
                 ctx.R0 = 0x00000000; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0u;
                 // pop {r4, pc}
-                uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); uint ret = Memory.Read32(sp + 4); Scheduler.Cycles -= SequentialSaving(sp, 2, false); ctx.R13 = sp + 0x8;
+                uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); ret = Memory.Read32(sp + 4); Scheduler.Cycles -= SequentialSaving(sp, 2, false); ctx.R13 = sp + 0x8;
                 Scheduler.Cycles += JumpCycles(ret, (ret & 0x1u) != 0);
                 if ((ret & ~0x1u) != returnAddress)
                 {
@@ -478,7 +479,7 @@ public static partial class Funcs
                 break;
             }
             // bx lr
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 0x1u) << 5, 0xff);
         }
     }
 }

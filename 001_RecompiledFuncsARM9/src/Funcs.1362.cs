@@ -641,6 +641,7 @@ public static partial class Funcs
             // early exit. Only the processing paths reach this store.
             Memory.Write8(ctx.R0 + ctx.R6, (byte) ctx.R1);
             L02060e7e:
+            uint c_eip16;
             {
                 // add sp,0x7c ; pop {r4,r5,r6,r7,pc}
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02060e60, 1, true) + CPUTiming.FetchCycles(0x02060e80, 1, true);
@@ -652,7 +653,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(sp_t_pop + 4u);
                 ctx.R6 = Memory.Read32(sp_t_pop + 8u);
                 ctx.R7 = Memory.Read32(sp_t_pop + 12u);
-                uint c_eip16 = Memory.Read32(sp_t_pop + 16u);
+                c_eip16 = Memory.Read32(sp_t_pop + 16u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_t_pop, 5, false);
                 ctx.R13 = sp_b_pop + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(c_eip16, (c_eip16 & 1u) != 0);
@@ -686,10 +687,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, c_eip16);
                 Recomp.TailJump(ctx, c_t16, seed);
             }
-            // Bit 5 of CPSR (the Thumb bit) is cleared and then set from bit 0 of R14, with the
-            // mask of 0xFF.
+            // Bit 5 of CPSR (the Thumb bit) is cleared and then set from bit 0 of the return
+            // address, with the mask of 0xFF.
             Done:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((c_eip16 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -1589,7 +1589,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(33951424, 2, thumb: true);
             Recomp.IndirectJump(ctx, _111);
             Recomp.TailJump(ctx, _113, returnAddress);
         L43:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((_111 & 1) << 5)), 255);
             return;
 
         }

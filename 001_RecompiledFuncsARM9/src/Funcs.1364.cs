@@ -2340,9 +2340,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, v244);
                 Recomp.TailJump(ctx, lr, ReturnAddress);
             }
-            // Sets the T flag (CPSR bit 5) from bit 0 of R14. 0xFFFFFFDF clears bit 5, and (R14 &
-            // 1) << 5 puts the Thumb bit back. Example: an R14 of 0x020616E7 sets T.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 255);
+            // Sets the T flag (CPSR bit 5) from bit 0 of the return address. 0xFFFFFFDF clears bit
+            // 5, and (the return address & 1) << 5 puts the Thumb bit back. Example: an the return
+            // address of 0x020616E7 sets T.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v244 & 1) << 5, 255);
         }
     }
 }

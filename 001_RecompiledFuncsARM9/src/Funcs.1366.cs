@@ -77,10 +77,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020617e0u)) return;
             L1: ;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020617e0u, 1, thumb: true);
+            uint t5;
             {
             uint t4 = ctx.R13, t3 = t4;
             ctx.R3 = Memory.Read32(t3);
-            uint t5 = Memory.Read32(t3 + 4u);
+            t5 = Memory.Read32(t3 + 4u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(t3, 2, false);
             ctx.R13 = t4 + 8u;
             // 020617e0: pop     {r3,pc}
@@ -100,7 +101,7 @@ public static partial class Funcs
             }
             }
             // 020617e0: pop     {r3,pc}
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t5 & 1u) << 5), mask: 0xFF);
         }
 
         /// <summary>
@@ -390,6 +391,7 @@ public static partial class Funcs
             // 16 bits, which hold the whole result because both operands fit in 16 bits.
             Memory.Write16(ctx.R1 + 0x24, (ushort)ctx.R0);
                 // 02061858: pop     {r3-r7,pc}
+                uint t9;
                 {
                 uint sp = ctx.R13, t8 = sp;
                 ctx.R3 = Memory.Read32(t8);
@@ -397,7 +399,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(t8 + 8);
                 ctx.R6 = Memory.Read32(t8 + 12);
                 ctx.R7 = Memory.Read32(t8 + 16);
-                uint t9 = Memory.Read32(t8 + 20);
+                t9 = Memory.Read32(t8 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t8, 6, false);
                 ctx.R13 = sp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t9, (t9 & 1u) != 0);
@@ -420,7 +422,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _addr, _guestNextAddr);
                 }
                 }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t9 & 1u) << 5), mask: 0xFF);
             // The normal path ends here, and L8 below is reached only by goto.
             return;
             L8: ;
@@ -480,7 +482,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, _retAddr, _guestNextAddr);
             L9: ;
             // 0206186e: pop     {r3-r7,pc}
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t13 & 1u) << 5), mask: 0xFF);
         }
 
         /// <summary>

@@ -2776,9 +2776,9 @@ public static partial class Funcs
             uint savedLr = ctx.R14;
             IndirectJump(ctx, returnTarget);
             TailJump(ctx, savedLr, retAddr);
-            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14.
+            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address.
             return_to_caller:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget & 1u) << 5), 255);
         }
     }
 }

@@ -463,8 +463,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14_1);
                 Recomp.TailJump(ctx, r14_2, _unwind_resume);
             } while (false);
-            // The Thumb state bit (CPSR bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 0x1) << 5, 0xff);
+            // The Thumb state bit (CPSR bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (r14_1 & 0x1) << 5, 0xff);
         }
     }
 }

@@ -284,9 +284,9 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, _t1_144);
 				Recomp.TailJump(ctx, _t1_145, lr);
 			}
-			// Replaces only CPSR bit 5 (the Thumb bit) with bit 0 of R14 and keeps every other
-			// bit.
-			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+			// Replaces only CPSR bit 5 (the Thumb bit) with bit 0 of the return address and keeps
+			// every other bit.
+			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_t1_144 & 1U) << 5, 255);
 		}
 
 		public static void FUN_02062188(RecompContext ctx)
@@ -378,7 +378,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, _t1_141);
 				Recomp.TailJump(ctx, _t1_142, lr);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_t1_141 & 1U) << 5, 255);
 		}
 
 		public static void FUN_020621B0(RecompContext ctx)
@@ -445,7 +445,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, _t1_140);
 				Recomp.TailJump(ctx, _t1_141, lr);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_t1_140 & 1U) << 5, 255);
 		}
 	}
 }

@@ -444,7 +444,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target1);
                 Recomp.TailJump(ctx, __returnTarget1, __savedReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target1 & 1u) << 5), 255);
         }
         ///<address>0x020c2e64</address>
         public static void FUN_020C2E64(RecompContext ctx)
@@ -713,7 +713,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target1);
                 Recomp.TailJump(ctx, __returnTarget1, __savedReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target1 & 1u) << 5), 255);
         }
     }
 }

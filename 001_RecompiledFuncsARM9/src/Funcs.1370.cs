@@ -138,9 +138,9 @@ public static partial class Funcs {
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__retaddr, (__retaddr & 1) != 0);
-                // A saved return address equal to the entry LR is the normal return. Bit 0 of R14
-                // then sets the Thumb bit (0x20) in CPSR.
-                if ((__retaddr & ~(uint)1) == lr) { ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) << 5)), 255); return; }
+                // A saved return address equal to the entry the return address is the normal
+                // return. Bit 0 of the return address then sets the Thumb bit (0x20) in CPSR.
+                if ((__retaddr & ~(uint)1) == lr) { ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((__retaddr & 1) << 5)), 255); return; }
                 switch (__retaddr & ~(uint)1) {
                     case 0x020621d8: goto resume_020621d8;
                     case 0x020621e0: goto resume_020621e0;
@@ -154,7 +154,7 @@ public static partial class Funcs {
                 // Any address outside this function continues as an indirect jump.
                 Recomp.IndirectJump(ctx, __retaddr);
                 Recomp.TailJump(ctx, __rawTarget, lr);
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) << 5)), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((__retaddr & 1) << 5)), 255);
             }
         }
     }

@@ -422,9 +422,9 @@ namespace RecompiledFuncs.ARM9 {
 					// this routine's caller afterwards.
 					Recomp.TailJump(ctx, temp_252, r14_21);
 				}
-				// Clears CPSR bit 5 and sets it from bit 0 of R14, so the Thumb state follows the
-				// return address.
-				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+				// Clears CPSR bit 5 and sets it from bit 0 of the return address, so the Thumb
+				// state follows the return address.
+				ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_246 & 1u) << 5), 255);
 			}
 		}
 	}

@@ -374,7 +374,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp5 & 0x1) << 5), 0xFF);
                 return;
             }
             
@@ -445,7 +445,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp11 & 0x1) << 5), 0xFF);
                 return;
             }
             
@@ -520,7 +520,7 @@ public static unsafe partial class Funcs
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp18 & 0x1) << 5), 0xFF);
                 return;
             }
             
@@ -557,7 +557,7 @@ public static unsafe partial class Funcs
                 break;
             }
     L_020624A0:
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp23 & 0x1) << 5), 0xFF);
             return;
         }
     }

@@ -395,8 +395,8 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTo);
             LibRecomp.ARM9.Recomp.TailJump(ctx, linkReg, retAddr);
             L8: ;
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTo & 1u) << 5), 255);
         }
     }
 }

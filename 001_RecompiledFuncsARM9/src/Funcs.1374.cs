@@ -848,6 +848,7 @@ namespace RecompiledFuncs.ARM9
                 if (IsUnwinding && !TryResumeAt(33958432u)) return;
                 }
             L62:
+                uint target;
                 while (true)
                 {
                 // r0 = 1 on every path that reaches the epilogue. The loop lets a popped target
@@ -866,7 +867,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R6 = Read32(popBase + 12);
                 ctx.R7 = Read32(popBase + 16);
                 // The saved r14 is popped as the branch target, as in pop {..., pc}.
-                uint target = Read32(popBase + 20);
+                target = Read32(popBase + 20);
                 Scheduler.Cycles -= SequentialSaving(popBase, 6, false);
                 ctx.R13 = popTop + 24u;
                 Scheduler.Cycles += JumpCycles(target, (target & 1) != 0);
@@ -909,7 +910,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, callerReturn, returnAddress); goto L63;
                 }
             L63:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 255);
                 return;
             }
         }

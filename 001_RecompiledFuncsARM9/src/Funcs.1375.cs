@@ -272,8 +272,8 @@ public static partial class Funcs
 					Recomp.TailJump(ctx, _tail2D, _PC2E);
 					goto L5;
 				} while(true);
-				// Sets CPSR bit 5 (Thumb, mask 32) from bit 0 of R14.
-				L5:ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+				// Sets CPSR bit 5 (Thumb, mask 32) from bit 0 of the return address.
+				L5:ctx.WriteCPSR(ctx.CPSR & ~32u | ((_retPC & 1u) << 5), 255);
 			}
 		}
 	}

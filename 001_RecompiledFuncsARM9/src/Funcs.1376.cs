@@ -133,8 +133,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            // Clears CPSR bit 5, the Thumb state bit, and then sets it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Clears CPSR bit 5, the Thumb state bit, and then sets it from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -627,7 +628,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, linkRegister, returnAddress);
             Done:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget & 1u) << 5), 255);
         }
     }
 }

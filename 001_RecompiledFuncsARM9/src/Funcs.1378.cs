@@ -323,7 +323,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_3548, 4, false);
                 ctx.R13 = (rt_3549 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(r14_3550, (r14_3550 & 1) != 0);
-                if ((r14_3550 & 4294967294) == restoreMode) { ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255); return; }
+                if ((r14_3550 & 4294967294) == restoreMode) { ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((r14_3550 & 1u) << 5)), 255); return; }
                 switch (r14_3550 & 4294967294)
                 {
                     case 33960538u: goto L_33960538;
@@ -343,7 +343,7 @@ namespace RecompiledFuncs.ARM9
                 uint savedR14_3551 = ctx.R14;
                 Recomp.IndirectJump(ctx, r14_3550);
                 Recomp.TailJump(ctx, savedR14_3551, restoreMode);
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((r14_3550 & 1u) << 5)), 255);
                 return;
             L_33960606:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33960576, 1, true) + CPUTiming.FetchCycles(33960608, 3, true);
@@ -373,7 +373,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_3558, 4, false);
                 ctx.R13 = (rt_3559 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(r14_3560, (r14_3560 & 1) != 0);
-                if ((r14_3560 & 4294967294) == restoreMode) { ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255); ; return; }
+                if ((r14_3560 & 4294967294) == restoreMode) { ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((r14_3560 & 1u) << 5)), 255); ; return; }
                 switch (r14_3560 & 4294967294)
                 {
                     case 33960538u: goto L_33960538;
@@ -392,7 +392,7 @@ namespace RecompiledFuncs.ARM9
                 uint savedR14_3561 = ctx.R14;
                 Recomp.IndirectJump(ctx, r14_3560);
                 Recomp.TailJump(ctx, savedR14_3561, restoreMode);
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((r14_3560 & 1u) << 5)), 255);
             }
         }
     }

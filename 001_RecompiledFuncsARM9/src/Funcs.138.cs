@@ -1182,6 +1182,7 @@ public static partial class Funcs
             ctx.Z = value260 == 0x0;
             ctx.R0 = value260;
         block_34353510:
+            uint target262;
             do
             {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34353504, 2, true);
@@ -1194,7 +1195,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(r13_next261 + 4);
             ctx.R6 = Memory.Read32(r13_next261 + 8);
             ctx.R7 = Memory.Read32(r13_next261 + 12);
-            uint target262 = Memory.Read32(r13_next261 + 16);
+            target262 = Memory.Read32(r13_next261 + 16);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_next261, 5, false);
             ctx.R13 = (uint)(r13_address261 + 0x14);
             Scheduler.Cycles += CPUTiming.JumpCycles(target262, (target262 & 0x1) != 0);
@@ -1268,7 +1269,7 @@ public static partial class Funcs
             } while (false);
 
             ret_address34352892u:
-            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | ((target262 & 0x1) << 5)), 0xFF);
             return;
         }
     }

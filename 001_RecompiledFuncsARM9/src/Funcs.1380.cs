@@ -449,7 +449,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp50);
                 Recomp.TailJump(ctx, tempLR, retAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp50 & 1u) << 5), 255);
         }
     }
 }

@@ -308,9 +308,9 @@ L16: ;
                     // value from before the jump together with the entry link.
                     Recomp.TailJump(ctx, retLR, savedLR);
                 }
-                // Sets CPSR bit 5 from bit 0 of R14. An odd link value puts the state bit on and
-                // an even one clears it; the other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5 from bit 0 of the return address. An odd return address puts the
+                // state bit on and an even one clears it; the other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 1u) << 5), 255);
             }
         }
     }

@@ -325,8 +325,8 @@ l_0206409C:
                 Recomp.TailJump(ctx, _020640C4_jumptbl_temp, resumePC);
             }
 
-            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_020640C4_op2 & 1) << 5), 0xFF);
 
             return;
         }
@@ -530,7 +530,7 @@ l_020640EC:
                 Recomp.TailJump(ctx, _02064110_jumptbl_temp, resumePC);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_02064110_op2 & 1) << 5), 0xFF);
 
             return;
         }

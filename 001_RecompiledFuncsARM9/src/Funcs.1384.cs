@@ -278,9 +278,9 @@ L_0206446E:
 			var _op_lr = ctx.R14;
 			IndirectJump(ctx, _op_22206);
 			TailJump(ctx, _op_lr, _LR);
-// CPSR bit 5, the Thumb bit, follows bit 0 of R14.
+// CPSR bit 5, the Thumb bit, follows bit 0 of the return address.
 L_Return:
-			ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((_op_22206 & 1) << 5), 0xFF);
 		}
 	}
 }

@@ -611,10 +611,10 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _returnLR, _entryLR);
                     break;
             }
-        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 so the state matches the
-        // return address.
+        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address so the
+        // state matches the return address.
         exit_mid_loop:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v55 & 1u) << 5), 255);
         }
     }
 }

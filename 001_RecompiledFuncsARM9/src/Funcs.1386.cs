@@ -316,7 +316,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, new_lr_1422);
                     Recomp.TailJump(ctx, returnAddr_1422, expectedTarget_1422);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_lr_1422 & 1u) << 5), 255u);
                 break;
             }
         }
@@ -423,7 +423,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, new_lr_1424);
                 Recomp.TailJump(ctx, returnAddr_1424, expectedTarget_1426);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_lr_1424 & 1u) << 5), 255u);
             return;
         resume_33965846:
             Scheduler.Cycles += CPUTiming.FetchCycles(33965824u, 2, true);
@@ -490,7 +490,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, new_lr_1426);
                     Recomp.TailJump(ctx, returnAddr_1426, expectedTarget_1426);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_lr_1426 & 1u) << 5), 255u);
                 break;
             }
         }

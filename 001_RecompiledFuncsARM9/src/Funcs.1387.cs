@@ -112,8 +112,8 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, t_hijack);
                 Recomp.TailJump(ctx, ___lr_hijack, __lr);
               }
-              // CPSR bit 5 (Thumb state) is copied from bit 0 of R14.
-              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14) & 1u) << 5), 0xff);
+              // CPSR bit 5 (Thumb state) is copied from bit 0 of the return address.
+              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((t_hijack) & 1u) << 5), 0xff);
               return;
             }
               Label_02064756:
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, t_hijack);
                 Recomp.TailJump(ctx, ___lr_hijack, __lr);
               }
-              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14) & 1u) << 5), 0xff);
+              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((t_hijack) & 1u) << 5), 0xff);
               return;
             }
             }

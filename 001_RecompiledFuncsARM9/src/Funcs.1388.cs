@@ -1709,9 +1709,9 @@ L_02064d68:
             uint tmp_lr = ctx.R14;
             Recomp.IndirectJump(ctx, tmp_target);
             Recomp.TailJump(ctx, tmp_lr, returnAddress);
-// The T flag, bit 5 of CPSR, is set from bit 0 of R14.
+// The T flag, bit 5 of CPSR, is set from bit 0 of the return address.
 L_return:
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_target & 1) << 5), 0xFF);
             }
         }
     }

@@ -195,8 +195,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, popped_thumb, saved_thumb);
             }
 
-            // The T bit (bit 5) of CPSR follows bit 0 of R14, which the pop left unchanged.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // The T bit (bit 5) of CPSR follows bit 0 of the return address, which the pop left
+            // unchanged.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popm4_setpc & 1u) << 5, 0xFF);
             return;
             L_020c31a6:;
             uint sp_post2, address_popm42, popm43_setpc, masked2;
@@ -231,7 +232,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, popm43_setpc);
             LibRecomp.ARM9.Recomp.TailJump(ctx, popped_thumb_14, saved_thumb);
             L_return:;
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popm43_setpc & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -633,7 +634,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, popped_thumb, saved_thumb);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popm4_setpc & 1u) << 5, 0xFF);
         }
     }
 }

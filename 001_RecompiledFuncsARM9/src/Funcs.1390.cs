@@ -113,8 +113,8 @@ public static partial class Funcs {
             IndirectJump(ctx, addrLR_1);
             TailJump(ctx, retOuter, retA);
         }
-        // Bit 0 of R14 becomes the CPSR T bit (0x20).
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // Bit 0 of the return address becomes the CPSR T bit (0x20).
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((addrLR_1 & 1u) << 5), 0xFF);
     }
     }
 }

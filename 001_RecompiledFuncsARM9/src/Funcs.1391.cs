@@ -2099,9 +2099,9 @@ public static partial class Funcs
             // before that call and this function's return address.
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, savedLr, returnAddress);
-        // Clears CPSR bit 5, the Thumb flag, and sets it again from bit 0 of R14.
+        // Clears CPSR bit 5, the Thumb flag, and sets it again from bit 0 of the return address.
         L_Return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (popTarget & 1u) << 5, 255);
         }
     }
 }

@@ -162,9 +162,9 @@ __resume_0x02065686:
                  Scheduler.Cycles -= CPUTiming.SequentialSaving(_adr, 2, false);
                  ctx.R13 = _eio + 8u; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(ein, (ein & 1u) != 0u);
-                // When the popped PC is the caller's return address, the Thumb flag (CPSR bit 5)
-                // is set from LR bit 0 and the routine returns.
-                if ((ein & ~1u) == _return_target) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return; };
+                // When the popped PC is the caller's return address, the Thumb flag (CPSR bit 5) is
+                // set from its bit 0 and the routine returns.
+                if ((ein & ~1u) == _return_target) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ein & 1u) << 5), 0xFF); return; };
                 switch (ein & ~1u)
                 {
                 case 0x02065696u: goto __block_0x02065696;
@@ -183,7 +183,7 @@ __resume_0x02065686:
             // Any target outside this routine is dispatched through the indirect jump.
             Recomp.IndirectJump(ctx, ein);
             Recomp.TailJump(ctx, _lr, _return_target);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ein & 1u) << 5), 0xFF);
         }
     }
 }

@@ -443,6 +443,7 @@ L_02065770:
             ctx.N = (int)v39 < 0; ctx.Z = v39 == 0u;
             ctx.R0 = v39;
 L_02065772:
+            uint v42;
             while (true)
             {
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33969984u, 2, true);
@@ -457,7 +458,7 @@ L_02065772:
             ctx.R5 = Memory.Read32(v41 + 8u);
             ctx.R6 = Memory.Read32(v41 + 12u);
             ctx.R7 = Memory.Read32(v41 + 16u);
-            uint v42 = Memory.Read32(v41 + 20u);
+            v42 = Memory.Read32(v41 + 20u);
 
             Scheduler.Cycles -= CPUTiming.SequentialSaving(v41, 6, false);
             ctx.R13 = v40 + 24u;
@@ -519,7 +520,7 @@ if ((v42 & ~1u) - 33969834u < 198u) throw Recomp.JumpError("FUN_020656A8", 33970
             break;
             }
 __return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v42 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -665,6 +665,7 @@ namespace RecompiledFuncs.ARM9
                 // them.
                 ctx.R0 = l26Zero;
                 anchor_L27:
+                uint pop_lr;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33970400, 2, true);
@@ -678,7 +679,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(pop_tmp + 8);
                     ctx.R6 = Memory.Read32(pop_tmp + 12);
                     ctx.R7 = Memory.Read32(pop_tmp + 16);
-                    uint pop_lr = Memory.Read32(pop_tmp + 20);
+                    pop_lr = Memory.Read32(pop_tmp + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_tmp, 6, false);
                     ctx.R13 = pop_addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(pop_lr, (pop_lr & 1) != 0);
@@ -723,7 +724,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 } while (false);
                 return_cleanup:
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFFu);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((pop_lr & 1u) << 5)), 0xFFu);
                 return;
             }
         }

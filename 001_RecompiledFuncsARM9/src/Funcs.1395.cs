@@ -710,9 +710,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _ret);
                     TailJump(ctx, _tail_lr, _ia_base);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is replaced with bit 0 of R14, and
-                // every other CPSR bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit. It is replaced with bit 0 of the return
+                // address, and every other CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 0xFF);
             }
         }
     }

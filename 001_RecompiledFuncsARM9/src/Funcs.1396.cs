@@ -312,8 +312,9 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_168);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_165, r14_entry);
 			}
-			// Sets the CPSR T bit (bit 5) from bit 0 of R14 and keeps every other bit as it was.
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			// Sets the CPSR T bit (bit 5) from bit 0 of the return address and keeps every other
+			// bit as it was.
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_168 & 1u) << 5), 0xFF);
 			return;
 			block_14:;
 			uint r14_175;
@@ -334,7 +335,7 @@ public static partial class Funcs {
 				// block_14 address repeats this exit, a block_12 address switches to returning 1,
 				// and anything else leaves the loop.
 				if ((r14_175 & ~1u) == r14_entry) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_175 & 1u) << 5), 0xFF);
 					return;
 				} else if ((r14_175 & ~1u) == 33971044u) {
 					goto block_12;

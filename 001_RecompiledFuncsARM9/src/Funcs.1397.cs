@@ -150,9 +150,9 @@ public static partial class Funcs
                 uint fb = ctx.R14;
                 Recomp.IndirectJump(ctx, fa); Recomp.TailJump(ctx, fb, ew);
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of LR, so the caller resumes in its own
-            // instruction set.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address, so the caller resumes
+            // in its own instruction set.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((fa & 1u) << 5), 0xFF);
         }
     }
 }

@@ -295,7 +295,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tempLR1, posFlags);
             } while (loop0);
             block_13:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (target0 & 1) << 5, 255);
             return;
         }
     }

@@ -424,8 +424,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __pendingReturn2, return_target);
                 }
             }
-            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of the return address, and all other
+            // bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v5 & 1u) << 5, 255);
         }
     }
 }

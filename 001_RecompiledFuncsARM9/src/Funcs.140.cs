@@ -1718,7 +1718,7 @@ namespace RecompiledFuncs.ARM9
                             // from bit 0 of R14.
                             if ((u2 & ~1U) == saveThumb)
                             {
-                                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((u2 & 1U) << 5), 255);
                                 return;
                             }
                             UInt32 aligned = u2 & ~1U;
@@ -1743,7 +1743,7 @@ namespace RecompiledFuncs.ARM9
                             UInt32 saveReturn = ctx.R14;
                             Recomp.IndirectJump(ctx, u2);
                             Recomp.TailJump(ctx, saveReturn, saveThumb);
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((u2 & 1U) << 5), 255);
                             return;
                         }
                     }

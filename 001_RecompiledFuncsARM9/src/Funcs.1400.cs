@@ -659,9 +659,9 @@ public static partial class Funcs
                 }
             }
 
-            // Bit 5 of CPSR is set from bit 0 of R14. A return address with its low bit set, like
-            // the 33979609 built for each call, leaves the processor in Thumb state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xff);
+            // Bit 5 of CPSR is set from bit 0 of the return address. A return address with its low
+            // bit set, like the 33979609 built for each call, leaves the processor in Thumb state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target31 & 1) << 5), 0xff);
         }
     }
 }

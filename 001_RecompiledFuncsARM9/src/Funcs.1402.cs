@@ -17,6 +17,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0206809C(RecompContext ctx)
             {
+                uint target;
                 Recomp.NoteEntry(33980572u);
                 // The Thumb bit is cleared so the comparison at the end against the popped return
                 // address ignores instruction-set mode.
@@ -517,7 +518,7 @@ namespace RecompiledFuncs.ARM9
             {
                 // Calls slot 12 of the table pointed to by the object's first word. The low bit of
                 // the target selects Thumb timing.
-                uint target = ctx.R5;
+                target = ctx.R5;
                 ctx.R14 = 33980949u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33980949u;
@@ -590,7 +591,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33980989u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33980989u;
@@ -765,7 +766,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = Loads.Word(ctx.R5 + 12u);
             ctx.R6 = Loads.Word(ctx.R6 + 12u);
             {
-                uint target = ctx.R6;
+                target = ctx.R6;
                 ctx.R14 = 33981075u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981075u;
@@ -792,7 +793,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981099u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981099u;
@@ -828,7 +829,7 @@ namespace RecompiledFuncs.ARM9
             }
             ctx.R5 = Loads.Word(ctx.R5 + 12u);
             {
-                uint target = ctx.R5;
+                target = ctx.R5;
                 ctx.R14 = 33981127u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981127u;
@@ -864,7 +865,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981155u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981155u;
@@ -978,7 +979,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R2 = Loads.Word(ctx.R5 + 12u);
             ctx.R6 = Loads.Word(ctx.R6 + 12u);
             {
-                uint target = ctx.R6;
+                target = ctx.R6;
                 ctx.R14 = 33981235u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981235u;
@@ -1005,7 +1006,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981259u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981259u;
@@ -1040,7 +1041,7 @@ namespace RecompiledFuncs.ARM9
             }
             ctx.R5 = Loads.Word(ctx.R5 + 12u);
             {
-                uint target = ctx.R5;
+                target = ctx.R5;
                 ctx.R14 = 33981287u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981287u;
@@ -1076,7 +1077,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981315u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981315u;
@@ -1283,7 +1284,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R3 = Loads.Word(ctx.R0 + 0u);
             ctx.R3 = Loads.Word(ctx.R3 + 28u);
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981559u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981559u;
@@ -1311,7 +1312,7 @@ namespace RecompiledFuncs.ARM9
             }
             ctx.R3 = Loads.Word(ctx.R3 + 28u);
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981573u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981573u;
@@ -1330,7 +1331,7 @@ namespace RecompiledFuncs.ARM9
             {
                 // The byte at offset 20 selects a 20-byte entry. For example, a byte value of 2
                 // gives 40, so R2 = 35242808 + 40 + 4.
-                uint target = ctx.R3 * ctx.R2;
+                target = ctx.R3 * ctx.R2;
                 ctx.R2 = target;
             }
             ctx.R3 = Loads.Word(ctx.R0 + 0u);
@@ -1350,7 +1351,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = result;
             }
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981597u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981597u;
@@ -1377,7 +1378,7 @@ namespace RecompiledFuncs.ARM9
             // Slot 52 of the variant object is called with R1 = 0.
             ctx.R2 = Loads.Word(ctx.R2 + 52u);
             {
-                uint target = ctx.R2;
+                target = ctx.R2;
                 ctx.R14 = 33981607u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981607u;
@@ -1420,7 +1421,7 @@ namespace RecompiledFuncs.ARM9
             {
                 // Same 20-byte indexing as the nonnegative path, but the word at offset 0 of the
                 // entry is passed here, not its address + 4.
-                uint target = ctx.R1 * ctx.R3;
+                target = ctx.R1 * ctx.R3;
                 ctx.R3 = target;
             }
             Cycles += CPUTiming.ReadWordCycles(33981692u);
@@ -1435,7 +1436,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R3 = Loads.Word(ctx.R0 + 0u);
             ctx.R3 = Loads.Word(ctx.R3 + 16u);
             {
-                uint target = ctx.R3;
+                target = ctx.R3;
                 ctx.R14 = 33981641u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981641u;
@@ -1480,7 +1481,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R1 = Loads.Word(ctx.R0 + 0u);
             ctx.R1 = Loads.Word(ctx.R1 + 8u);
             {
-                uint target = ctx.R1;
+                target = ctx.R1;
                 ctx.R14 = 33981665u;
                 Cycles += CPUTiming.JumpCycles(target, ((target & 1) != 0) ? true : false);
                 ctx.R14 = 33981665u;
@@ -1546,7 +1547,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Memory.Read32((uint)sp_add + 8u);
                 ctx.R6 = Memory.Read32((uint)sp_add + 12u);
                 ctx.R7 = Memory.Read32((uint)sp_add + 16u);
-                uint target = Memory.Read32((uint)sp_add + 20u);
+                target = Memory.Read32((uint)sp_add + 20u);
                 Cycles -= CPUTiming.SequentialSaving(sp_add, 6, false);
                 // 24 bytes for the six words pushed on entry.
                 ctx.R13 = sp_add + 24u;
@@ -1663,8 +1664,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, target_tmp, ret);
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. Here it takes bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. Here it takes bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5)), 0xFF);
             return;
         }
     }

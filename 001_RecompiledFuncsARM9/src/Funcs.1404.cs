@@ -908,9 +908,9 @@ public static partial class Funcs
             // given the current R14 and the entry lr.
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, target); LibRecomp.ARM9.Recomp.TailJump(ctx, sr, lr);
             Label_WalkerExit:;
-            // Bit 5 of the CPSR is the ARM Thumb state bit. It is set from bit 0 of R14, the same
-            // rule a BX return uses to choose Thumb or ARM state.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of the CPSR is the ARM Thumb state bit. It is set from bit 0 of the return
+            // address, the same rule a BX return uses to choose Thumb or ARM state.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

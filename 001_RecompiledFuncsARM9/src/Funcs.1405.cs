@@ -46,7 +46,7 @@ public static partial class Funcs {
             Cycles += 1 + CPUTiming.FetchCycles(0x02068840, 2, true);
             { uint rn = ctx.R4; uint op2 = 0u; uint res = rn + op2; ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < rn; ctx.V = (int)((rn ^ res) & (op2 ^ res)) < 0; ctx.R0 = res; }
             // 0x02068842: ldmia r13!, {r4, r15}
-            { uint addrB = ctx.R13; uint via = addrB; ctx.R4 = Read32(via + 0); uint pcv = Read32(via + 4); Cycles -= CPUTiming.SequentialSaving(via, 2, false); ctx.R13 = addrB + 8; Cycles += CPUTiming.JumpCycles(pcv, (pcv & 1u) != 0); if ((pcv & ~1u) != _lr) { if ((pcv & ~1u) - 0x02068836u < 0x12u) throw Recomp.JumpError("FUN_02068834", 0x02068842, pcv); uint _retLR = ctx.R14; Recomp.IndirectJump(ctx, pcv); Recomp.TailJump(ctx, _retLR, _lr); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+            { uint addrB = ctx.R13; uint via = addrB; ctx.R4 = Read32(via + 0); uint pcv = Read32(via + 4); Cycles -= CPUTiming.SequentialSaving(via, 2, false); ctx.R13 = addrB + 8; Cycles += CPUTiming.JumpCycles(pcv, (pcv & 1u) != 0); if ((pcv & ~1u) != _lr) { if ((pcv & ~1u) - 0x02068836u < 0x12u) throw Recomp.JumpError("FUN_02068834", 0x02068842, pcv); uint _retLR = ctx.R14; Recomp.IndirectJump(ctx, pcv); Recomp.TailJump(ctx, _retLR, _lr); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcv & 1u) << 5), 0xFF); }
         }
 
         // 0x02068848-0x0206885c
@@ -95,7 +95,7 @@ public static partial class Funcs {
             Cycles += 1 + CPUTiming.FetchCycles(0x02068840, 2, true);
             { uint rn = ctx.R4; uint op2 = 0u; uint res = rn + op2; ctx.N = (int)res < 0; ctx.Z = res == 0; ctx.C = res < rn; ctx.V = (int)((rn ^ res) & (op2 ^ res)) < 0; ctx.R0 = res; }
             // 0x0206885C: ldmia r13!, {r4, r15}
-            { uint addrB = ctx.R13; uint via = addrB; ctx.R4 = Read32(via + 0); uint pcv = Read32(via + 4); Cycles -= CPUTiming.SequentialSaving(via, 2, false); ctx.R13 = addrB + 8; Cycles += CPUTiming.JumpCycles(pcv, (pcv & 1u) != 0); if ((pcv & ~1u) != _lr) { if ((pcv & ~1u) - 0x0206884Au < 0x1Au) throw Recomp.JumpError("FUN_02068848", 0x0206885C, pcv); uint _retLR = ctx.R14; Recomp.IndirectJump(ctx, pcv); Recomp.TailJump(ctx, _retLR, _lr); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+            { uint addrB = ctx.R13; uint via = addrB; ctx.R4 = Read32(via + 0); uint pcv = Read32(via + 4); Cycles -= CPUTiming.SequentialSaving(via, 2, false); ctx.R13 = addrB + 8; Cycles += CPUTiming.JumpCycles(pcv, (pcv & 1u) != 0); if ((pcv & ~1u) != _lr) { if ((pcv & ~1u) - 0x0206884Au < 0x1Au) throw Recomp.JumpError("FUN_02068848", 0x0206885C, pcv); uint _retLR = ctx.R14; Recomp.IndirectJump(ctx, pcv); Recomp.TailJump(ctx, _retLR, _lr); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcv & 1u) << 5), 0xFF); }
         }
     }
 }

@@ -1667,10 +1667,10 @@ namespace RecompiledFuncs.ARM9
                 emu = ctx.R14;
                 Recomp.IndirectJump(ctx, emt);
                 Recomp.TailJump(ctx, emu, @as);
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. 4294967263 clears only
-                // bit 5 before the OR.
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+                // 4294967263 clears only bit 5 before the OR.
                 end:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255u);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((emt & 1u) << 5), 255u);
             }
         }
     }

@@ -97,9 +97,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __LR_tmp_33, __LRBits_02068B28);
                 }
             }
-            // Copies bit 0 of R14 into the T bit (0x20) of CPSR. For example, R14 ending in 1
-            // gives 1 << 5 = 0x20, so Thumb state is set.
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (ctx.R14 & 0x01) << 5, 0xFF);
+            // Copies bit 0 of the return address into the T bit (0x20) of CPSR. For example, the
+            // return address ending in 1 gives 1 << 5 = 0x20, so Thumb state is set.
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (r14_tmp_34 & 0x01) << 5, 0xFF);
         }
         
         
@@ -211,7 +211,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __LR_tmp_73, __LRBits_02068B3C);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (ctx.R14 & 0x01) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (r14_tmp_74 & 0x01) << 5, 0xFF);
         }
         
         public static void FUN_02068B58(RecompContext ctx)
@@ -285,7 +285,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __LR_tmp_56, __LRBits_02068B58);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (ctx.R14 & 0x01) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (r14_tmp_57 & 0x01) << 5, 0xFF);
         }
         
         
@@ -392,7 +392,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __LR_tmp_59, __LRBits_02068B70);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (ctx.R14 & 0x01) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x00000020)) | (r14_tmp_60 & 0x01) << 5, 0xFF);
         }
     }
 }

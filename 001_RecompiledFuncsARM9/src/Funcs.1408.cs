@@ -122,8 +122,8 @@ public static partial class Funcs
                 ARM9.Recomp.IndirectJump(ctx, ctrdt);
                 ARM9.Recomp.TailJump(ctx, savedLr, cpsrT);
             }
-            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctrdt & 1u) << 5), 0xFF);
             return;
         L_L1:
             NTRModern.ARM9.Scheduler.Cycles += ARM9.CPUTiming.FetchCycles(33983392, 6, true);
@@ -279,7 +279,7 @@ public static partial class Funcs
                 ARM9.Recomp.IndirectJump(ctx, ctrel);
                 ARM9.Recomp.TailJump(ctx, savedLr, cpsrT);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctrel & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02068C1C(RecompContext ctx)
@@ -345,7 +345,7 @@ public static partial class Funcs
                 ARM9.Recomp.IndirectJump(ctx, ctrer);
                 ARM9.Recomp.TailJump(ctx, savedLr, cpsrT);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctrer & 1u) << 5), 0xFF);
         }
     }
 }

@@ -33,11 +33,12 @@ ctx.R14 = 33983755u;
 Recomp.LookupFunc(ctx.R4)(ctx);
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206_8D0A)) return;
 }
+uint jb;
 while (true) {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206_8D00, 1, true);
 var hp = ctx.R13;
 var iu = hp;
-ctx.R2 = Memory.Read32(iu); ctx.R3 = Memory.Read32(iu + 4); ctx.R4 = Memory.Read32(iu + 8); var jb = Memory.Read32(iu + 12);
+ctx.R2 = Memory.Read32(iu); ctx.R3 = Memory.Read32(iu + 4); ctx.R4 = Memory.Read32(iu + 8); jb = Memory.Read32(iu + 12);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(iu, 4, false);
 ctx.R13 = hp + 16;
 Scheduler.Cycles += CPUTiming.JumpCycles(jb, (jb & 1) != 0);
@@ -51,8 +52,8 @@ Recomp.TailJump(ctx, jr, retAddr);
 }
 break;
 }
-// CPSR bit 5 (Thumb state) follows bit 0 of R14.
-ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFFu); // setpsr r14
+// CPSR bit 5 (Thumb state) follows bit 0 of the return address.
+ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (jb & 1u) << 5, 0xFFu); // setpsr r14
 return;
 }
 

@@ -385,9 +385,9 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, savedLink, returnAddress);
                         }
-                        // Only CPSR bit 5 (Thumb) changes, taken from bit 0 of R14. All other bits
-                        // are kept.
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                        // Only CPSR bit 5 (Thumb) changes, taken from bit 0 of the return address.
+                        // All other bits are kept.
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5), 255);
                         return;
                     }
                     case 34354738u:
@@ -447,7 +447,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, savedLink, returnAddress);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5), 255);
                         return;
                     }
                 }
@@ -528,13 +528,14 @@ public static partial class Funcs
             }
             // The loop repeats the pop only when the popped target is this epilogue's own address.
             // Each pass consumes another 8-byte frame.
+            uint target;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354752u, 1, true);
                 uint sp = ctx.R13;
                 uint frame = sp;
                 ctx.R3 = Memory.Read32(frame);
-                uint target = Memory.Read32(frame + 4);
+                target = Memory.Read32(frame + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, isWrite: false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -557,7 +558,7 @@ public static partial class Funcs
                 break;
             }
             while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5), 255);
         }
 
         /// <summary>
@@ -639,13 +640,14 @@ public static partial class Funcs
                     Memory.Write32(ctx.R0, ctx.R1);
                 }
             }
+            uint target;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34354816u, 1, true);
                 uint sp = ctx.R13;
                 uint frame = sp;
                 ctx.R4 = Memory.Read32(frame);
-                uint target = Memory.Read32(frame + 4);
+                target = Memory.Read32(frame + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, isWrite: false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -668,7 +670,7 @@ public static partial class Funcs
                 break;
             }
             while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5), 255);
         }
     }
 }

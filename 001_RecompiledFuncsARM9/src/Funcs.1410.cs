@@ -571,9 +571,10 @@ public static partial class Funcs
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _poppedPC);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, _lr, _thumb_retaddr);
                         }
-                        // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, so an
-                        // odd return address resumes in Thumb state and an even one in ARM state.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return
+                        // address, so an odd return address resumes in Thumb state and an even one
+                        // in ARM state.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_poppedPC & 1u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -111,8 +111,8 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t14);
             Recomp.TailJump(ctx, _callerLr1, _callerLr);
         return_4:;
-            // Restore Thumb state (CPSR bit 5, value 32) from LR's low bit.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore Thumb state (CPSR bit 5, value 32) from the return address's low bit.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t14 & 1u) << 5), 0xFF);
             return;
         }
         public static void FUN_02068F30(RecompContext ctx) {
@@ -181,7 +181,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t8);
             Recomp.TailJump(ctx, _callerLr1, _callerLr);
         return_1:;
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t8 & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -289,12 +289,13 @@ public static partial class Funcs
             fn_02068FEE:
             Scheduler.Cycles += (long)1 + FetchCycles(0x2068FE0, 1, true);
             /* 0002068FEE */
+            uint _pc;
             {
                 uint _sp = ctx.R13;
                 ctx.R4 = Read32(_sp + 0x0);
                 ctx.R5 = Read32(_sp + 0x4);
                 ctx.R6 = Read32(_sp + 0x8);
-                uint _pc = Read32(_sp + 0xC);
+                _pc = Read32(_sp + 0xC);
                 Scheduler.Cycles -= SequentialSaving(_sp, 4, false);
                 ctx.R13 = _sp + 0x10;
                 Scheduler.Cycles += JumpCycles(_pc, (_pc & 1) != 0);
@@ -320,8 +321,9 @@ public static partial class Funcs
                     TailJump(ctx, _r12_thumb, _r14_thumb);
                 }
             }
-            // Bit 5 of CPSR is the Thumb flag. Only that bit is replaced, with bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag. Only that bit is replaced, with bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x1u << 5)) | ((_pc & 1) << 5), 0xFF);
             // The method must return here, otherwise it would fall into the fn_02068FF0 path.
             return;
             // This label is reached only from the bls branch, a resume or an epilogue jump.
@@ -351,7 +353,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(_sp + 0x0);
                 ctx.R5 = Read32(_sp + 0x4);
                 ctx.R6 = Read32(_sp + 0x8);
-                uint _pc = Read32(_sp + 0xC);
+                _pc = Read32(_sp + 0xC);
                 Scheduler.Cycles -= SequentialSaving(_sp, 4, false);
                 ctx.R13 = _sp + 0x10;
                 Scheduler.Cycles += JumpCycles(_pc, (_pc & 1) != 0);
@@ -372,7 +374,7 @@ public static partial class Funcs
                     TailJump(ctx, _r12_thumb, _r14_thumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x1u << 5)) | ((_pc & 1) << 5), 0xFF);
         }
     }
 }

@@ -160,9 +160,9 @@ public static partial class Funcs {
 				break;
 		}
 		}
-		// CPSR bit 5 is copied from bit 0 of R14, so the caller continues in the instruction set
-		// its return address encodes.
-		ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+		// CPSR bit 5 is copied from bit 0 of the return address, so the caller continues in the
+		// instruction set its return address encodes.
+		ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((__t33984785 & 1) << 5), 0xFF);
 	}
 	public static void FUN_02069118(RecompContext ctx) {
 		NoteEntry(33984792);    // 2069118
@@ -541,7 +541,7 @@ public static partial class Funcs {
 				break;
 		}
 		}
-		ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+		ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | ((__t33985067 & 1) << 5), 0xFF);
 	}
 	}
 }

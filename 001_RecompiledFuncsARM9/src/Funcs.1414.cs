@@ -112,7 +112,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc_10);
                 Recomp.TailJump(ctx, lr_14, pc_00);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_10 & 1) << 5), 0xFF);
         }
         public static void FUN_0206926C(RecompContext ctx) {
             Recomp.NoteEntry(0x0206926C);
@@ -144,6 +144,7 @@ public static partial class Funcs {
             }
             // A popped return address of 0x02069276 re-runs this epilogue as if the call had just
             // returned. That is the only mid-function target accepted.
+            uint pc_0C;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069260, 1, true);
                 var r13_2C = ctx.R13;
@@ -151,7 +152,7 @@ public static partial class Funcs {
                 ctx.R2 = Memory.Read32(r13_18);
                 ctx.R3 = Memory.Read32(r13_18 + 4);
                 ctx.R4 = Memory.Read32(r13_18 + 8);
-                var pc_0C = Memory.Read32(r13_18 + 12);
+                pc_0C = Memory.Read32(r13_18 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_18, 4, false);
                 ctx.R13 = r13_2C + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_0C, (pc_0C & 1) != 0);
@@ -166,7 +167,7 @@ public static partial class Funcs {
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_0C & 1) << 5), 0xFF);
         }
         public static void FUN_02069278(RecompContext ctx) {
             Recomp.NoteEntry(0x02069278);
@@ -220,12 +221,13 @@ public static partial class Funcs {
             Recomp.LookupFunc(addr_30)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206928E)) return;
             cont_at_0206928E:
+            uint pc_08;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02069280, 1, true);
                 var r13_30 = ctx.R13;
                 var r13_1C = r13_30;
                 ctx.R3 = Memory.Read32(r13_1C);
-                var pc_08 = Memory.Read32(r13_1C + 4);
+                pc_08 = Memory.Read32(r13_1C + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_1C, 2, false);
                 ctx.R13 = r13_30 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_08, (pc_08 & 1) != 0);
@@ -242,7 +244,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, lr_14, pc_00);
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_08 & 1) << 5), 0xFF);
         }
         public static void FUN_020049F4(RecompContext ctx) {
             Recomp.NoteEntry(0x020049F4);
@@ -329,12 +331,13 @@ public static partial class Funcs {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x02004A0E, true);
                 }
             }
+            uint pc_08;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004A00, 1, true);
                 var r13_2C = ctx.R13;
                 var r13_3C = r13_2C;
                 ctx.R3 = Memory.Read32(r13_3C);
-                var pc_08 = Memory.Read32(r13_3C + 4);
+                pc_08 = Memory.Read32(r13_3C + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3C, 2, false);
                 ctx.R13 = r13_2C + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pc_08, (pc_08 & 1) != 0);
@@ -349,7 +352,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, lr_14, pc_00);
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_08 & 1) << 5), 0xFF);
         }
         public static void FUN_02004A10(RecompContext ctx) {
             Recomp.NoteEntry(0x02004A10);
@@ -407,7 +410,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc_08);
                 Recomp.TailJump(ctx, lr_14, pc_00);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_08 & 1) << 5), 0xFF);
         }
         public static void FUN_02004A24(RecompContext ctx) {
             Recomp.NoteEntry(0x02004A24);
@@ -448,7 +451,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc_04);
                 Recomp.TailJump(ctx, lr_14, pc_00);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc_04 & 1) << 5), 0xFF);
         }
         public static void FUN_02004A30(RecompContext ctx) {
             Recomp.NoteEntry(0x02004A30);

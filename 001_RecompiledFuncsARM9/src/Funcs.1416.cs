@@ -405,7 +405,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, addr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, target, return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((ctx.R14 & 0x1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((addr & 0x1) << 5), 0xff);
                 return;
             }
 
@@ -526,7 +526,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, addr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, target, return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((ctx.R14 & 0x1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((addr & 0x1) << 5), 0xff);
                 return;
             }
 

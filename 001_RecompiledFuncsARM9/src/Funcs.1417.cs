@@ -164,6 +164,7 @@ public static partial class Funcs
                 goto L_02004E52;
             }
         L_02004E58:
+            uint _t_20;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004e40u, 1, true);
@@ -174,7 +175,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_a_20 + 8);
                 ctx.R6 = Memory.Read32(_a_20 + 12);
                 ctx.R7 = Memory.Read32(_a_20 + 16);
-                var _t_20 = Memory.Read32(_a_20 + 20);
+                _t_20 = Memory.Read32(_a_20 + 20);
                 // The six loads are sequential too, so their discount is taken off.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_20, 6, false);
                 ctx.R13 = _p_20 + 24;
@@ -201,7 +202,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _ret_21, __return);
             } while (false);
         L_end:
-            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(1 << 5)) | ((ctx.R14 & 1u) << 5), (int)0xFF);
+            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(1 << 5)) | ((_t_20 & 1u) << 5), (int)0xFF);
         }
         /// <summary>ARM @ 0x02004e60</summary>
         public static void FUN_02004E60(RecompContext ctx)
@@ -358,6 +359,7 @@ public static partial class Funcs
                 goto L_02004EB8;
             }
         L_02004EBE:
+            uint _t_33;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02004ea0u, 1, true) + CPUTiming.FetchCycles(0x02004ec0u, 1, true);
@@ -369,7 +371,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_a_33 + 4);
                 ctx.R6 = Memory.Read32(_a_33 + 8);
                 ctx.R7 = Memory.Read32(_a_33 + 12);
-                var _t_33 = Memory.Read32(_a_33 + 16);
+                _t_33 = Memory.Read32(_a_33 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_a_33, 5, false);
                 ctx.R13 = _p_33 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t_33, (_t_33 & 1) != 0);
@@ -391,7 +393,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _ret_34, __return);
             } while (false);
         L_end:
-            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(1 << 5)) | ((ctx.R14 & 1u) << 5), (int)0xFF);
+            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(1 << 5)) | ((_t_33 & 1u) << 5), (int)0xFF);
         }
     }
 }

@@ -202,9 +202,9 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __savedT);
                 }
             }
-            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14, and all other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address, and all
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__ret0 & 1u) << 5), 0xFF);
             return;
             // Path for a nonzero entry R3. FUN_02005014 gets the entry R0, and FUN_02002B9C runs
             // afterwards only when R4 is nonzero.
@@ -353,7 +353,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __savedT);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__ret1 & 1u) << 5), 0xFF);
             return;
             // Reached when SP+40 is zero after FUN_02002B9C ran. The command is (0x11 << 26) | (R5
             // >> 2), e.g. 0x44000080 for R5 = 0x200, with 4 stored at SP+0.
@@ -428,7 +428,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __savedT);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__ret2 & 1u) << 5), 0xFF);
             return;
             // Reached when R4 was zero, so FUN_02002B9C did not run. A nonzero SP+40 selects (0x21
             // << 26) | (R5 >> 2), e.g. 0x84000080 for R5 = 0x200, with 0 stored at SP+0.
@@ -513,7 +513,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __savedT);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__ret3 & 1u) << 5), 0xFF);
             return;
             // Reached with zero R4 and zero SP+40. The command is (4 << 24) | (R5 >> 2), e.g.
             // 0x04000080 for R5 = 0x200, with 4 stored at SP+0. Like the other three command
@@ -589,7 +589,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __savedT);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__ret4 & 1u) << 5), 0xFF);
         }
     }
 }

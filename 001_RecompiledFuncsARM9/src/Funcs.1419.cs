@@ -157,8 +157,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnVal);
                     Recomp.TailJump(ctx, callLr, returnTail);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5 (0x20), the Thumb-state flag.
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                // Copies bit 0 of the return address into CPSR bit 5 (0x20), the Thumb-state flag.
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (returnVal & 1u) << 5, 255);
             }
             /// <summary>
             /// Stops the channel numbered R0 with two read-modify-write passes on its word at
@@ -291,7 +291,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnVal);
                     Recomp.TailJump(ctx, callLr, returnTail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (returnVal & 1u) << 5, 255);
             }
             /// <summary>
             /// Stops channels 0, 1, 2 and 3 in that order through FUN_02005050. R0 ends as 3. R3 is
@@ -382,7 +382,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnVal);
                     Recomp.TailJump(ctx, callLr, returnTail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (returnVal & 1u) << 5, 255);
             }
         }
     }

@@ -103,9 +103,9 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __tmp, __lr_caller);
             }
             
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the mode matches the return
-            // address. For example, 0x020C36A3 has bit 0 set, which gives T = 1.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the mode matches the
+            // return address. For example, 0x020C36A3 has bit 0 set, which gives T = 1.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_7 & 1u) << 5), 255);
             return;
 
         Block_020C36A4:
@@ -148,7 +148,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __tmp, __lr_caller);
             }
             
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_37 & 1u) << 5), 255);
         }
         public static void FUN_020C36B0(RecompContext ctx)
         {
@@ -262,7 +262,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __tmp, __lr_caller);
             }
             
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_78 & 1u) << 5), 255);
         }
         public static void FUN_020C36E8(RecompContext ctx)
         {
@@ -343,7 +343,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __tmp, __lr_caller);
             }
             
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_21 & 1u) << 5), 255);
         }
         public static void FUN_020C36FC(RecompContext ctx)
         {
@@ -434,7 +434,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __tmp, __lr_caller);
             }
             
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_22 & 1u) << 5), 255);
         }
         public static void FUN_020C371C(RecompContext ctx)
         {

@@ -588,7 +588,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, jumpTarget);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget & 1u) << 5), 255);
         }
     }
 }

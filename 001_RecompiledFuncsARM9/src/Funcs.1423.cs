@@ -187,8 +187,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, POP_result_1_PC);
                     TailJump(ctx, should_return_0, returnAddress);
                 }
-                // CPSR bit 5 is the Thumb state bit; it is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit; it is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((POP_result_1_PC & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -285,7 +285,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, POP_result_1_PC);
                     TailJump(ctx, should_return_0, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((POP_result_1_PC & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -353,7 +353,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, POP_result_0_PC);
                     TailJump(ctx, should_return_0, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((POP_result_0_PC & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -417,7 +417,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, POP_result_0_PC);
                     TailJump(ctx, should_return_0, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((POP_result_0_PC & 1u) << 5), 255);
             }
 
         }

@@ -324,9 +324,9 @@ L_02069350:
                 Recomp.IndirectJump(ctx, __savedLR);
                 Recomp.TailJump(ctx, __retLR, __retAddr);
             }
-            // CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of R14 as an
-            // interworking return would.
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of the return address as
+            // an interworking return would.
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (__savedLR & 1u) << 5, 0xFF);
         }
     }
 }

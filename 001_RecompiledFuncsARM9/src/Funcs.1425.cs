@@ -486,9 +486,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_nj);
                 Recomp.TailJump(ctx, tmp_cry, return_addr);
             }
-            // Bit 5 of the CPSR, the Thumb state bit, is set from bit 0 of r14. All other CPSR
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            // Bit 5 of the CPSR, the Thumb state bit, is set from bit 0 of the return address. All
+            // other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_nj & 0x00000001u) << 5), 0xff);
         }
 
         /// <param name="ctx">The recompilation context.</param>
@@ -573,7 +573,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_nj);
                 Recomp.TailJump(ctx, tmp_cry, return_addr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_nj & 0x00000001u) << 5), 0xff);
         }
     }
 }

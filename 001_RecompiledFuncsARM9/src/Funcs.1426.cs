@@ -62,9 +62,9 @@ public static partial class Funcs
                 if ((_loadPc_ & ~1u) - 0x02069516 < 0x16u) throw JumpError("FUN_02069514", 0x02069522, _loadPc_);
                 var _link_ret_ = ctx.R14; IndirectJump(ctx, _loadPc_); TailJump(ctx, _link_ret_, resume);
             }
-            // Only CPSR bit 5 (Thumb state) changes, and it takes bit 0 of R14. For example,
-            // 0x02069521 sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 >> 0) & 0x1u) << 5), 0xff);
+            // Only CPSR bit 5 (Thumb state) changes, and it takes bit 0 of the return address. For
+            // example, 0x02069521 sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_loadPc_ >> 0) & 0x1u) << 5), 0xff);
             return;
         }
         public static void FUN_0206952C(RecompContext ctx)
@@ -106,7 +106,7 @@ public static partial class Funcs
                 if ((_loadPc_ & ~1u) - 0x0206952E < 0xAu) throw JumpError("FUN_0206952C", 0x02069536, _loadPc_);
                 var _link_ret_ = ctx.R14; IndirectJump(ctx, _loadPc_); TailJump(ctx, _link_ret_, resume);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 >> 0) & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_loadPc_ >> 0) & 0x1u) << 5), 0xff);
             return;
         }
         public static void FUN_02069538(RecompContext ctx)
@@ -161,7 +161,7 @@ public static partial class Funcs
                 if ((_loadPc_ & ~1u) - 0x0206953A < 0x10u) throw JumpError("FUN_02069538", 0x02069548, _loadPc_);
                 var _link_ret_ = ctx.R14; IndirectJump(ctx, _loadPc_); TailJump(ctx, _link_ret_, resume);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 >> 0) & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_loadPc_ >> 0) & 0x1u) << 5), 0xff);
             return;
         }
         /// <summary>
@@ -336,7 +336,7 @@ public static partial class Funcs
                 if ((_loadPc_ & ~1u) - 0x02069586 < 0x10u) throw JumpError("FUN_02069584", 0x02069594, _loadPc_);
                 var _link_ret_ = ctx.R14; IndirectJump(ctx, _loadPc_); TailJump(ctx, _link_ret_, resume);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 >> 0) & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_loadPc_ >> 0) & 0x1u) << 5), 0xff);
             return;
         }
         /// <summary>
@@ -397,7 +397,7 @@ public static partial class Funcs
                     if ((_loadPc_ & ~1u) - 0x0206959A < 0x14u) throw JumpError("FUN_02069598", 0x020695AC, _loadPc_);
                     var _link_ret_ = ctx.R14; IndirectJump(ctx, _loadPc_); TailJump(ctx, _link_ret_, resume);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 >> 0) & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_loadPc_ >> 0) & 0x1u) << 5), 0xff);
                 return;
             }
         }

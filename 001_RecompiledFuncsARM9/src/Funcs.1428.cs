@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, tmp30);
                     Recomp.TailJump(ctx, tail, bl);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp30 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -464,7 +464,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, tmp22);
                     Recomp.TailJump(ctx, tail, bl);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp22 & 1) << 5), 0xFF);
             }
         }
     }

@@ -170,8 +170,9 @@ public static partial class Funcs
                 IndirectJump(ctx, _nd);
                 TailJump(ctx, _tp, return_addr);
             }
-            // CPSR bit 5 (Thumb) is taken from bit 0 of R14, and only the low byte is written.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, and only the low byte
+            // is written.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_nd & 1u) << 5, 0xFF);
             return;
         }
     }

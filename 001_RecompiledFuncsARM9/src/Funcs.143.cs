@@ -307,6 +307,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R1 + 16, ctx.R0);
 
             label_020C37DA:;
+            uint __pop_t;
             while (true)
             {
                    
@@ -316,7 +317,7 @@ public static partial class Funcs
                     ctx.R3 = Memory.Read32(addr0);
                     ctx.R4 = Memory.Read32(addr0 + 4);
                     ctx.R5 = Memory.Read32(addr0 + 8);
-                    var __pop_t = Memory.Read32(addr0 + 12);
+                    __pop_t = Memory.Read32(addr0 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr0, 4, false);
                     ctx.R13 = (uint)(r13_148 + 16);
                     Scheduler.Cycles += CPUTiming.JumpCycles(__pop_t, (__pop_t & 1u) != 0);
@@ -355,9 +356,9 @@ public static partial class Funcs
                     }
                     break;
             }
-            // Copies bit 0 of R14 into the CPSR T bit (0x20) and keeps every other CPSR bit, so
-            // the state flag follows R14's low bit on the way out.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into the CPSR T bit (0x20) and keeps every other
+            // CPSR bit, so the state flag follows the return address's low bit on the way out.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_t & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Returns 1 in R0 when bit 0 of the halfword at R0+72 is set, and 0 otherwise. It has no
@@ -584,7 +585,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop_t & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Subtracts 148 from R0 and continues at the Thumb target 0x020BEEDD, with R2 unchanged.

@@ -238,7 +238,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, lr, return_address);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xff);
         }
     }
 }

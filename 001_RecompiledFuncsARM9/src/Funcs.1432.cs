@@ -136,10 +136,11 @@ public static partial class Funcs {
             }
 
             //  0x02069A94: LDMIA        sp!,{ r4 r14 }
+            uint newLr;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr + 0x0);
-                uint newLr = Memory.Read32(addr + 0x4);
+                newLr = Memory.Read32(addr + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newLr, (newLr & 1u) != 0u);
@@ -155,9 +156,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, linkTarget, __return);
                 }
             }
-            // CPSR bit 5, the Thumb bit, is cleared and then set again from bit 0 of r14. For
-            // example, r14 = 0x02069A93 sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb bit, is cleared and then set again from bit 0 of the return
+            // address. For example, the return address = 0x02069A93 sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((newLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -108,9 +108,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, result_13d56);
                     Recomp.TailJump(ctx, retAddr, returnAddress);
                 }
-                // Bit 5 of the CPSR, the Thumb bit, is taken from bit 0 of R14, with 0xFF as the
-                // write mask.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of the CPSR, the Thumb bit, is taken from bit 0 of the return address, with
+                // 0xFF as the write mask.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((result_13d56 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// This has the same shape as FUN_02069B0C but only one call. With a single resume
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, result_13e5b);
                     Recomp.TailJump(ctx, retAddr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((result_13e5b & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Calls FUN_0202CBE8 three times, with R0 set to R1, R1+4 and R1+8 and with R1 set to
@@ -308,7 +308,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, result_13efe);
                     Recomp.TailJump(ctx, retAddr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((result_13efe & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Leaf routine that subtracts the three words at R1 from the three words at R0, in
@@ -465,7 +465,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, result_14031);
                     Recomp.TailJump(ctx, retAddr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((result_14031 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Copies two words from R1 to R0. Both are loaded before either store, so a

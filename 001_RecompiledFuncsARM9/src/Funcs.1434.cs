@@ -74,8 +74,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, value_2);
                 Recomp.TailJump(ctx, r14_1, addr1);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((value_2 & 1) << 5), 255);
         }
     }
 }

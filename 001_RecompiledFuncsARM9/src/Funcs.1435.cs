@@ -115,7 +115,7 @@ public static partial class Funcs {
             ctx.R13 = addend2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(jumpTmp8, (jumpTmp8 & 1) != 0);
             if ((jumpTmp8 & 0xFFFFFFFE) != tailLR) { if ((jumpTmp8 & 0xFFFFFFFE) - 0x02069C6A < 0xA) { throw Recomp.JumpError("FUN_02069C68", 0x02069C6A + 8, jumpTmp8); } uint saveLR = ctx.R14; Recomp.IndirectJump(ctx, jumpTmp8); Recomp.TailJump(ctx, saveLR, tailLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTmp8 & 1) << 5), 255);
         }
 
         /// <summary>

@@ -487,8 +487,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __newPc147);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __tail148, __returnTarget);
             }
-            // Bit 5 of CPSR is the Thumb-state bit, and it is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb-state bit, and it is rebuilt from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (__newPc147 & 1U) << 5, 0xFF);
     }
 
         /// <summary>

@@ -207,8 +207,8 @@ public static partial class Funcs {
       Recomp.IndirectJump(ctx, lr_call);
       Recomp.TailJump(ctx, _call_from, addrmask); return;
     }
-    // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+    // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((lr_call & 1U) << 5), 0xff);
     exit:;
     }
     }

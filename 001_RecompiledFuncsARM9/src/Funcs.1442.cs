@@ -120,9 +120,9 @@ public static partial class Funcs
                 IndirectJump(ctx, lr);
                 TailJump(ctx, tailLr, returnAddress);
             }
-            // Bit 5 of CPSR is the Thumb bit. Only that bit changes, and it is copied from bit 0
-            // of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb bit. Only that bit changes, and it is copied from bit 0 of
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr & 1) << 5), 0xFF);
         }
 
         /// <summary>

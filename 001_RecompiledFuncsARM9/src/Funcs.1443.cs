@@ -346,6 +346,7 @@ namespace RecompiledFuncs.ARM9
             resume_33990056:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33990048, 2, true);
                 ctx.R13 = ctx.R13 + 24;
+                uint __target;
                 {
                     var __sp = ctx.R13;
                     ctx.R3 = Memory.Read32(__sp + 0);
@@ -353,7 +354,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(__sp + 8);
                     ctx.R6 = Memory.Read32(__sp + 12);
                     ctx.R7 = Memory.Read32(__sp + 16);
-                    var __target = Memory.Read32(__sp + 20);
+                    __target = Memory.Read32(__sp + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 6, false);
                     ctx.R13 = __sp + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -376,8 +377,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __returnAddress, callerReturn);
                     }
                 }
-                // Bit 5 of CPSR follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((__target & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -435,10 +436,11 @@ namespace RecompiledFuncs.ARM9
                 // R4 still holds the table base here because FUN_0206A4F0 restores R4 from its own
                 // frame before returning. The caller gets the new slot +16 handle in R0.
                 ctx.R0 = Loads.Word(ctx.R4 + 16);
+                uint __target;
                 {
                     var __sp = ctx.R13;
                     ctx.R4 = Memory.Read32(__sp + 0);
-                    var __target = Memory.Read32(__sp + 4);
+                    __target = Memory.Read32(__sp + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                     ctx.R13 = __sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -452,7 +454,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __returnAddress, callerReturn);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((__target & 1u) << 5), 0xFF);
                 return;
 
             }

@@ -98,9 +98,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, lr);
                 Recomp.TailJump(ctx, ret, unwindGuard);
             }
-            // CPSR bit 5 (T) is set from bit 0 of R14. The 0xFF mask limits the write to the low
-            // byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1) << 5), 0x000000FF);
+            // CPSR bit 5 (T) is set from bit 0 of the return address. The 0xFF mask limits the
+            // write to the low byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((lr & 0x1) << 5), 0x000000FF);
         }
 
         /// <param name="ctx">Recompiler context.</param>
@@ -201,7 +201,7 @@ public static partial class Funcs {
                             goto R2;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((lr & 0x1) << 5), 0x000000FF);
                 return;
             }                                                          ///   
         // R2 is reached from both early exits, from a zero result of the indirect call, and
@@ -232,7 +232,7 @@ public static partial class Funcs {
                         goto R2;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((lr_1 & 0x1) << 5), 0x000000FF);
         }
 
         /// <param name="ctx">Recompiler context.</param>
@@ -336,7 +336,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, lr);
                 Recomp.TailJump(ctx, ret, unwindGuard);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((lr & 0x1) << 5), 0x000000FF);
         }
     }
 }

@@ -170,9 +170,9 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, branchReturnAddress, returnAddress);
                 }
 
-                // Sets CPSR bit 5 (Thumb) from bit 0 of R14 and keeps every other bit, so the
-                // state after return follows R14's mode bit.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets CPSR bit 5 (Thumb) from bit 0 of the return address and keeps every other
+                // bit, so the state after return follows the return address's mode bit.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnTarget & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, branchReturnAddress, returnAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnTarget & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -450,7 +450,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, branchReturnAddress, returnAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnTarget & 1U) << 5), 0xFF);
             }
         }
     }

@@ -500,6 +500,7 @@ public static partial class Funcs
       ctx.R0 = __a96r;
       Memory.Write32(ctx.R0, ctx.R1);
       L_0206B608:
+      uint __spl0;
       do
       {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206B600u, 1, true);
@@ -508,7 +509,7 @@ public static partial class Funcs
         ctx.R3 = Memory.Read32(__spb0 + 0x0u);
         ctx.R4 = Memory.Read32(__spb0 + 0x4u);
         ctx.R5 = Memory.Read32(__spb0 + 0x8u);
-        uint __spl0 = Memory.Read32(__spb0 + 0xCu);
+        __spl0 = Memory.Read32(__spb0 + 0xCu);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__spb0, 4, false);
         ctx.R13 = __spm0 + 0x10u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__spl0, (__spl0 & 1u) != 0u);
@@ -559,9 +560,9 @@ public static partial class Funcs
         }
       }
       while (true);
-      // CPSR bit 5 (the Thumb bit) follows bit 0 of R14.
+      // CPSR bit 5 (the Thumb bit) follows bit 0 of the return address.
       L_Exit:
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__spl0 & 0x00000001u) << 5), 255);
     }
   }
 }

@@ -231,8 +231,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _lr);
             Recomp.TailJump(ctx, _tco, entryLR);
 PP_0688_stack: ;
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_lr & 1u) << 5, 255);
             return;
         }
     }

@@ -378,9 +378,9 @@ namespace RecompiledFuncs.ARM9
                     // The usual case: the popped address is the caller's return address.
                     if ((_popped & ~1u) == _ret)
                     {
-                        // Copies bit 0 of R14 into CPSR bit 5 (the T bit), so the caller resumes
-                        // in the matching ARM or Thumb state.
-                        ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // Copies bit 0 of the return address into CPSR bit 5 (the T bit), so the
+                        // caller resumes in the matching ARM or Thumb state.
+                        ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                         return;
                     }
 
@@ -416,7 +416,7 @@ namespace RecompiledFuncs.ARM9
                 uint _lr = ctx.R14;
                 Recomp.IndirectJump(ctx, _popped);
                 Recomp.TailJump(ctx, _lr, _ret);
-                ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
             }
 
             public static void FUN_0206B740(RecompContext ctx)
@@ -513,7 +513,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, _lr, _ret);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0u & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
             }
 
             public static void FUN_0206B75C(RecompContext ctx)

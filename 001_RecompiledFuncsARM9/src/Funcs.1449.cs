@@ -670,8 +670,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, setReturn);
                         Recomp.TailJump(ctx, setLink, callerReturn);
                     }
-                    // The T bit (CPSR bit 5) is set from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((ctx.R14 & 1) << 5), 0xff);
+                    // The T bit (CPSR bit 5) is set from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((setReturn & 1) << 5), 0xff);
                     return;
                 }
             LAB_0206b8b4:
@@ -780,7 +780,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, clearReturn);
                     Recomp.TailJump(ctx, clearLink, callerReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((clearReturn & 1) << 5), 0xff);
             }
         }
     }

@@ -427,10 +427,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, retBase_0, rel1_0);
                 }
-                // Sets the CPSR T bit (bit 5) from LR bit 0 so the caller resumes in the
-                // instruction set it called from.
+                // Sets the CPSR T bit (bit 5) from the return address bit 0 so the caller resumes
+                // in the instruction set it called from.
                 rel1_0:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((r14_1 & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -249,6 +249,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 L_206B9F6:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206B9E0, 2, true);
+                uint __Temp0;
                 {
                     /* add */
                     {
@@ -269,7 +270,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(__movAddr__ + 8);
                     ctx.R6 = Memory.Read32(__movAddr__ + 12);
                     ctx.R7 = Memory.Read32(__movAddr__ + 16);
-                    uint __Temp0 = Memory.Read32(__movAddr__ + 20);
+                    __Temp0 = Memory.Read32(__movAddr__ + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__movAddr__, 6, false);
                     ctx.R13 = __movSource__ + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__Temp0, (__Temp0 & 1u) != 0);
@@ -291,8 +292,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __linkReg, __returnAddr);
                     }
                 }
-                // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14 before returning.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address before
+                // returning.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__Temp0 & 1u) << 5, 0xFF);
             }
 
             /// <summary>
@@ -584,6 +586,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 L_206BA70:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206BA60, 2, true);
+                uint __Temp0_0;
                 {
                     /* add */
                     {
@@ -604,7 +607,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(__movAddr__ + 8);
                     ctx.R6 = Memory.Read32(__movAddr__ + 12);
                     ctx.R7 = Memory.Read32(__movAddr__ + 16);
-                    uint __Temp0_0 = Memory.Read32(__movAddr__ + 20);
+                    __Temp0_0 = Memory.Read32(__movAddr__ + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__movAddr__, 6, false);
                     ctx.R13 = __movSource__ + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__Temp0_0, (__Temp0_0 & 1u) != 0);
@@ -627,8 +630,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __linkReg, __returnAddr);
                     }
                 }
-                // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14 before returning.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address before
+                // returning.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__Temp0_0 & 1u) << 5, 0xFF);
             }
         }
     }

@@ -82,8 +82,8 @@ public static partial class Funcs
             uint uVar13 = uVar12;
             Scheduler.Cycles += JumpCycles(uVar13, (uVar13 & 1) != 0);
             if ((uVar13 & ~(uint)1) == uVar4) {
-                // The T bit (bit 5) is taken from bit 0 of R14, not from the popped address.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+                // The T bit (bit 5) is taken from bit 0 of the popped address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar13 & 1) << 5);
                 return;
             }
             uint uVar14 = ctx.R14;
@@ -95,7 +95,7 @@ public static partial class Funcs
             // Once the jump has run, TailJump gets the current R14 and the expected return
             // address.
             TailJump(ctx, uVar14, uVar4);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar13 & 1) << 5);
         }
 
         /// <summary>
@@ -151,14 +151,14 @@ public static partial class Funcs
             uint uVar13 = uVar12;
             Scheduler.Cycles += JumpCycles(uVar13, (uVar13 & 1) != 0);
             if ((uVar13 & ~(uint)1) == uVar4) {
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar13 & 1) << 5);
                 return;
             }
             uint uVar14 = ctx.R14;
             if ((uVar13 & ~(uint)1) - 33995402 < 10) throw JumpError("FUN_0206BA88", 33995410, uVar13);
             IndirectJump(ctx, uVar13);
             TailJump(ctx, uVar14, uVar4);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar13 & 1) << 5);
         }
 
         /// <summary>
@@ -226,6 +226,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 + 184;
             Write32(ctx.R0, ctx.R1);
             L1:
+            uint uVar16;
             do {
                 // @0206baae
                 Scheduler.Cycles += 1 + FetchCycles(33995424, 9, true) + FetchCycles(33995456, 4, true);
@@ -257,7 +258,7 @@ public static partial class Funcs
                 uint uVar15 = Read32(addr15 + 4);
                 Scheduler.Cycles -= SequentialSaving(addr15, 2, false);
                 ctx.R13 = uVar14 + 8;
-                uint uVar16 = uVar15;
+                uVar16 = uVar15;
                 Scheduler.Cycles += JumpCycles(uVar16, (uVar16 & 1) != 0);
                 if ((uVar16 & ~(uint)1) == uVar4) break;
                 uint uVar17 = uVar16 & ~(uint)1;
@@ -272,7 +273,7 @@ public static partial class Funcs
                 TailJump(ctx, uVar18, uVar4);
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar16 & 1) << 5);
         }
 
         /// <summary>
@@ -386,6 +387,7 @@ public static partial class Funcs
                 if (IsUnwinding && !TryResumeAt(33995516)) return;
             }
             L1:
+            uint uVar27;
             do {
                 // @0206bafc
                 Scheduler.Cycles += 1 + FetchCycles(33995488, 1, true);
@@ -395,7 +397,7 @@ public static partial class Funcs
                 uint uVar26 = Read32(addr26 + 4);
                 Scheduler.Cycles -= SequentialSaving(addr26, 2, false);
                 ctx.R13 = uVar25 + 8;
-                uint uVar27 = uVar26;
+                uVar27 = uVar26;
                 Scheduler.Cycles += JumpCycles(uVar27, (uVar27 & 1) != 0);
                 if ((uVar27 & ~(uint)1) == uVar4) break;
                 uint uVar28 = uVar27 & ~(uint)1;
@@ -408,7 +410,7 @@ public static partial class Funcs
                 TailJump(ctx, uVar29, uVar4);
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (uVar27 & 1) << 5);
         }
 
         /// <summary>

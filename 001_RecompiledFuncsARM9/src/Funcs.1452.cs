@@ -332,8 +332,8 @@ public static unsafe partial class Funcs { public static partial class Original 
 		Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_e256, 3, false);
 		ctx.R13 = _tmp_e256 + 12;
 		Scheduler.Cycles += CPUTiming.JumpCycles(target_pc, (target_pc & 1) != 0);
-		// The normal return path. CPSR's T bit (0x20) is taken from bit 0 of R14.
-		if ((target_pc & ~1u) == return_addr) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255); return; }
+		// The normal return path. CPSR's T bit (0x20) is taken from bit 0 of the return address.
+		if ((target_pc & ~1u) == return_addr) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_pc & 1) << 5), 255); return; }
 		// A popped PC that lands on a block start inside this function continues at that label.
 		switch (target_pc & ~1u) {
 			case 33995602: goto L045cc0;  // FUN_0206BB34
@@ -348,15 +348,16 @@ public static unsafe partial class Funcs { public static partial class Original 
 		// Any other address inside this function is not a block start, so it is treated as an
 		// error.
 		if ((target_pc & ~1u) >= 33995574 && (target_pc & ~1u) <= 33995716) { throw Recomp.JumpError("FUN_0206BB34", 33995716, target_pc); }
+		uint jump_target;
 		{
 			// Targets outside the function are run as an indirect jump, then control continues as
 			// a tail jump to return_addr.
-			uint jump_target = target_pc;
+			jump_target = target_pc;
 			uint old_r14 = ctx.R14;
 			Recomp.IndirectJump(ctx, jump_target);
 			Recomp.TailJump(ctx, old_r14, return_addr);
 		}
-		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_target & 1) << 5), 255);
 		return;
 	}
 
@@ -529,20 +530,21 @@ public static unsafe partial class Funcs { public static partial class Original 
 		Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp_e332, 2, false);
 		ctx.R13 = _tmp_e332 + 8;
 		Scheduler.Cycles += CPUTiming.JumpCycles(target_pc, (target_pc & 1) != 0);
-		if ((target_pc & ~1u) == return_addr) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255); return; }
+		if ((target_pc & ~1u) == return_addr) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_pc & 1) << 5), 255); return; }
 		switch (target_pc & ~1u) {
 			// The only resume target inside this function is the shared reset block.
 			case 33995782: goto L0462e8;  // FUN_0206BBC8
 		}
 		// Any other address within this function's range is not a valid block start.
 		if ((target_pc & ~1u) >= 33995722 && (target_pc & ~1u) <= 33995824) { throw Recomp.JumpError("FUN_0206BBC8", 33995824, target_pc); }
+		uint jump_target;
 		{
-			uint jump_target = target_pc;
+			jump_target = target_pc;
 			uint old_r14 = ctx.R14;
 			Recomp.IndirectJump(ctx, jump_target);
 			Recomp.TailJump(ctx, old_r14, return_addr);
 		}
-		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_target & 1) << 5), 255);
 		return;
 	}
 }}

@@ -836,9 +836,10 @@ L_0206bdf2:
     uint savedLr = ctx.R14;
     Recomp.IndirectJump(ctx, lr_21);
     Recomp.TailJump(ctx, savedLr, entryLr);
-// Bit 0 of R14 sets the CPSR T bit (bit 5), selecting the instruction state returned to.
+// Bit 0 of the return address sets the CPSR T bit (bit 5), selecting the instruction state returned
+// to.
 L_exit:
-    ctx.WriteCPSR((ctx.CPSR &~ 0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR &~ 0x20U) | ((lr_21 & 1) << 5), 0xFF);
 }
     }
 }

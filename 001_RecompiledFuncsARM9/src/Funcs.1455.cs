@@ -160,7 +160,7 @@ public static partial class Funcs {
           break;
         }
     // bx r14
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_value_2_ & 1U) << 5), 255);
     }
 
     /// <summary>

@@ -160,9 +160,9 @@ public static partial class Funcs {
                         break;
                 }
             }
-            // CPSR bit 5 is rebuilt from bit 0 of R14 so the state on exit matches the return
-            // address. All other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is rebuilt from bit 0 of the return address so the state on exit matches
+            // the return address. All other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldT163630 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldT163684 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -395,7 +395,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldT163708 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -513,7 +513,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldT163855 & 1) << 5), 0xFF);
         }
     }
 }

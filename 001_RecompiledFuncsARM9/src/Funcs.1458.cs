@@ -106,8 +106,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, retAddr_2);
             Recomp.TailJump(ctx, switchRetAddr_2, retAddr_1);
         tail_pop_pc:;
-            // Bit 5 of CPSR is the Thumb bit. It is rewritten from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb bit. It is rewritten from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((retAddr_2 & 1) << 5), 255);
         }
 
         // 206c298-206c2cf, 56 bytes
@@ -253,7 +253,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, retAddr_3);
             Recomp.TailJump(ctx, switchRetAddr_3, retAddr_1);
         tail_pop_pc:;
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((retAddr_3 & 1) << 5), 255);
         }
     }
 }

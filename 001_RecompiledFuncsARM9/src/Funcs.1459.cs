@@ -105,10 +105,11 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = _res;
                 }
                 // 0206c410: pop { r4, r15 }
+                uint _val;
                 {
                     var _ea = ctx.R13;
                     ctx.R4 = Memory.Read32(_ea);
-                    var _val = Memory.Read32(_ea + 4);
+                    _val = Memory.Read32(_ea + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
                     ctx.R13 = _ea + 0x8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_val, (_val & 1) != 0);
@@ -128,14 +129,15 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _link, rp_0206C400);
                     }
                 }
-                // Sets the CPSR Thumb bit (bit 5, 0x20) from the low bit of R14, so the
-                // instruction set state on return follows that link value.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets the CPSR Thumb bit (bit 5, 0x20) from the low bit of the return address, so
+                // the instruction set state on return follows that link value.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_val & 1U) << 5), 0xFF);
             }
 
             // Function: FUN_0206C414 (ram:0206c414)
             public static void FUN_0206C414(RecompContext ctx)
             {
+                uint _val;
                 Recomp.NoteEntry(0x206C414);
                 // Link save (function exit: FUN_0206C414)
                 var rp_0206C414 = ctx.R14 & 0xFFFFFFFE;
@@ -252,7 +254,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x206C420, 1, true);
                 // 0206c42e: movs r1, #0x0
                 {
-                    var _val = 0x0U;
+                    _val = 0x0U;
                     ctx.N = (int)_val < 0;
                     ctx.Z = _val == 0;
                     ctx.R1 = _val;
@@ -320,7 +322,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x206C440, 1, true);
                 // 0206c44e: movs r1, #0x0
                 {
-                    var _val = 0x0U;
+                    _val = 0x0U;
                     ctx.N = (int)_val < 0;
                     ctx.Z = _val == 0;
                     ctx.R1 = _val;
@@ -361,7 +363,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = 0x219E228;
                 // 0206c466: movs r1, #0x0
                 {
-                    var _val = 0x0U;
+                    _val = 0x0U;
                     ctx.N = (int)_val < 0;
                     ctx.Z = _val == 0;
                     ctx.R1 = _val;
@@ -387,7 +389,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(_ea);
                     ctx.R4 = Memory.Read32(_ea + 4);
                     ctx.R5 = Memory.Read32(_ea + 8);
-                    var _val = Memory.Read32(_ea + 12);
+                    _val = Memory.Read32(_ea + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 4, false);
                     ctx.R13 = _ea + 0x10;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_val, (_val & 1) != 0);
@@ -419,7 +421,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _link, rp_0206C414);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_val & 1U) << 5), 0xFF);
             }
         }
     }

@@ -134,9 +134,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, value_4);
                         Recomp.TailJump(ctx, return_address, return_addr);
                     }
-                    // Bit 5 of CPSR is the Thumb state bit; it is replaced with bit 0 of R14
-                    // before returning.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                    // Bit 5 of CPSR is the Thumb state bit; it is replaced with bit 0 of the return
+                    // address before returning.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_4 & 1) << 5, 0xff);
                 }
             }
 
@@ -219,7 +219,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, value_3);
                         Recomp.TailJump(ctx, return_address, return_addr);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_3 & 1) << 5, 0xff);
                 }
             }
 
@@ -572,7 +572,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, value_11);
                         Recomp.TailJump(ctx, return_address, return_addr);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_11 & 1) << 5, 0xff);
                 }
             }
         }

@@ -174,9 +174,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, uVar22);
                 Recomp.TailJump(ctx, r14, uVar1);
             }
-            // This clears CPSR bit 5, the Thumb state bit, and copies bit 0 of R14 into it.
+            // This clears CPSR bit 5, the Thumb state bit, and copies bit 0 of the return address
+            // into it.
             done:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar22 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -361,7 +362,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, r14, uVar1);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar26 & 1u) << 5, 0xFF);
             // This return keeps the normal exit from falling through into callRet_5.
             return;
             callRet_5:
@@ -432,7 +433,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r14, uVar1);
             }
             done:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar20 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -502,6 +503,7 @@ public static partial class Funcs
                 }
             }
             }
+            uint uVar13;
             while (true)
             {
                 // pop r3, pc
@@ -512,7 +514,7 @@ public static partial class Funcs
                 uint uVar12 = Memory.Read32(uVar11 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar11, 2, false);
                 ctx.R13 = uVar10 + 8;
-                uint uVar13 = uVar12;
+                uVar13 = uVar12;
                 Scheduler.Cycles += CPUTiming.JumpCycles(uVar13, (uVar13 & 1) != 0);
                 if ((uVar12 & ~1u) == uVar1)
                 {
@@ -536,7 +538,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar13 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -125,9 +125,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __restore_ret_9);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __saveRet_13, __retFlag);
                 }
-                // Sets the CPSR T bit (bit 5, value 32) from bit 0 of R14, so the instruction-set
-                // state matches the return address.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+                // Sets the CPSR T bit (bit 5, value 32) from bit 0 of the return address, so the
+                // instruction-set state matches the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (__restore_ret_9 & 1) << 5, 0xFF);
             }
 
             /// <summary>
@@ -279,7 +279,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __restore_ret_11);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __saveRet_12, __retFlag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (__restore_ret_11 & 1) << 5, 0xFF);
             }
 
             /// <summary>
@@ -479,7 +479,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __restore_ret_24);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __saveRet_25, __retFlag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (__restore_ret_24 & 1) << 5, 0xFF);
             }
         }
     }

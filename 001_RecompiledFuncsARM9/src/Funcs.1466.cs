@@ -152,8 +152,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _ret51, _cur);
             }
             // Bit 5 of the CPSR (mask 0x20, cleared by 0xFFFFFFDF) is the Thumb state bit; it is
-            // set from the low bit of R14, so the state follows the return address.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5),
+            // set from the low bit of the return address, so the state follows the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t52 & 1u) << 5),
                 0xFF);
             return;
         L1:
@@ -212,7 +212,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t54);
                 Recomp.TailJump(ctx, _ret52, _cur);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5),
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t54 & 1u) << 5),
                 0xFF);
             return;
         L3:
@@ -312,7 +312,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t56);
                 Recomp.TailJump(ctx, _ret53, _cur);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5),
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t56 & 1u) << 5),
                 0xFF);
             return;
         L7:
@@ -371,7 +371,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t58);
                 Recomp.TailJump(ctx, _ret54, _cur);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5),
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t58 & 1u) << 5),
                 0xFF);
 
             /* END: 0206CE80 */

@@ -273,8 +273,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __ldm_target_119);
                 Recomp.TailJump(ctx, __jump_target_120, __return_addr);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 before returning to the caller.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xffu);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address before returning to
+            // the caller.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldm_target_119 & 1u) << 5), 0xffu);
             return;
             // Reached from the bit 0 test with R0 = object + 0x1A0 and R2 = 0x5EE still live.
             // Writes +0x1C4 = +0x0C plus +0x5F8, +0x1C8 = +0x10 plus +0x5FC, and copies +0x14 to
@@ -351,7 +352,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __ldm_target_135);
                 Recomp.TailJump(ctx, __jump_target_136, __return_addr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xffu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldm_target_135 & 1u) << 5), 0xffu);
             return;
             loc_206cf50: ;
             // Stepping mode. The block at +0x08 holds signed requests. +0x18 steps the level and
@@ -944,7 +945,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __ldm_target_271);
                 Recomp.TailJump(ctx, __jump_target_272, __return_addr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xffu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldm_target_271 & 1u) << 5), 0xffu);
         }
     }
 }

@@ -99,8 +99,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ____r140);
                 Recomp.TailJump(ctx, pop_pc, ____r14_orig);
             }
-            // CPSR bit 5, the Thumb flag, is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // CPSR bit 5, the Thumb flag, is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((____r140 & 0x1) << 5), 0xff);
         }
     }
 }

@@ -360,8 +360,8 @@ namespace RecompiledFuncs.ARM9
 							break;
 					}
 				}
-				// CPSR bit 5 (the Thumb state bit) takes bit 0 of R14.
-				ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5)), 255);
+				// CPSR bit 5 (the Thumb state bit) takes bit 0 of the return address.
+				ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((temp_ret & 1) << 5)), 255);
 			}
 
 			// 0206D2C0 
@@ -493,7 +493,7 @@ namespace RecompiledFuncs.ARM9
 							break;
 					}
 				}
-				ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5)), 255);
+				ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((temp_ret & 1) << 5)), 255);
 			}
 
 

@@ -166,9 +166,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, returnA);
                 Recomp.TailJump(ctx, savedLRA, initialLR);
             }
-            // Bit 5 of CPSR is the Thumb bit and follows bit 0 of R14. For example, R14 =
-            // 0x206D301 sets it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb bit and follows bit 0 of the return address. For example,
+            // the return address = 0x206D301 sets it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnA & 1U) << 5), 0xFF);
             return;
             FUN_0206D2EC_0206D308:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x206D300U, 6, true);
@@ -241,7 +241,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, returnB);
                 Recomp.TailJump(ctx, savedLRB, initialLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnB & 1U) << 5), 0xFF);
             return;
             FUN_0206D2EC_0206D31A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x206D300U, 2, true);
@@ -429,7 +429,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, returnC);
                 Recomp.TailJump(ctx, savedLRC, initialLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnC & 1U) << 5), 0xFF);
             return;
             FUN_0206D2EC_0206D372:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x206D360U, 6, true);
@@ -454,6 +454,7 @@ public static unsafe partial class Funcs {
                 ctx.R1 = oneB;
             }
             FUN_0206D2EC_0206D380:
+            uint returnD;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206D380U, 2, true);
                 Memory.Write32(ctx.R5 + 0x30U, ctx.R1);
@@ -464,7 +465,7 @@ public static unsafe partial class Funcs {
                 ctx.R3 = Memory.Read32(popBaseD + 0x8U);
                 ctx.R4 = Memory.Read32(popBaseD + 0xCU);
                 ctx.R5 = Memory.Read32(popBaseD + 0x10U);
-                uint returnD = Memory.Read32(popBaseD + 0x14U);
+                returnD = Memory.Read32(popBaseD + 0x14U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popBaseD, 6, false);
                 ctx.R13 = popSpD + 0x18U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnD, (returnD & 1U) != 0);
@@ -502,7 +503,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, returnD);
                 Recomp.TailJump(ctx, savedLRD, initialLR);
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((returnD & 1U) << 5), 0xFF);
         }
     }
 }

@@ -2970,12 +2970,12 @@ public static partial class Funcs
             uint linkRegister = ctx.R14;
             Recomp.IndirectJump(ctx, num086);
             Recomp.TailJump(ctx, linkRegister, returnAddress);
-        // 4294967263 is ~32, which clears only CPSR bit 5, the ARM Thumb state bit. The bit is
-        // then taken from bit 0 of ctx.R14 as it stands here. That is the last return site plus
-        // one written in the body (for example, 34003507 sets it), or the entry value if no call
-        // ran.
+        // 4294967263 is ~32, which clears only CPSR bit 5, the ARM Thumb state bit. The bit is then
+        // taken from bit 0 of the return address as it stands here. That is the last return site
+        // plus one written in the body (for example, 34003507 sets it), or the entry value if no
+        // call ran.
         L134:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((num086 & 1U) << 5), 255);
         }
     }
 }

@@ -17,6 +17,7 @@ public static unsafe partial class Funcs
         /// picks a slot and refills it through calls on the block at R0 + 144.
         /// </summary>
         public static void FUN_0206DA3C(RecompContext ctx) {
+    uint _newReturn;
     Recomp.NoteEntry(34003516u);
     // This is the caller's return address with the Thumb bit cleared. The epilogue compares the
     // popped return against it to tell a plain return from a jump.
@@ -101,7 +102,7 @@ public static unsafe partial class Funcs
                 ctx.R5 = Read32(addr + 8u);
                 ctx.R6 = Read32(addr + 12u);
                 ctx.R7 = Read32(addr + 16u);
-                uint _newReturn = Read32(addr + 20u);
+                _newReturn = Read32(addr + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = oldSP + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_newReturn, (_newReturn & 1) != 0);
@@ -424,7 +425,7 @@ public static unsafe partial class Funcs
             ctx.R5 = Read32(addr + 8u);
             ctx.R6 = Read32(addr + 12u);
             ctx.R7 = Read32(addr + 16u);
-            uint _newReturn = Read32(addr + 20u);
+            _newReturn = Read32(addr + 20u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
             ctx.R13 = oldSP + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_newReturn, (_newReturn & 1) != 0);
@@ -449,7 +450,7 @@ public static unsafe partial class Funcs
                 }
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_newReturn & 1u) << 5), 0xff);
 }
     }
 }

@@ -468,7 +468,7 @@ public static partial class Funcs
 
             if ((__saved_r14_2 & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14_2 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -492,7 +492,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __saved_r14_2);
                     Recomp.TailJump(ctx, _caller, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14_2 & 1u) << 5), 0xFF);
                 return;
             }
 

@@ -219,8 +219,8 @@ namespace RecompiledFuncs.ARM9
                         break;
                 }
                 _p34004118_end_2:;
-                // CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_target34004118 & 1u) << 5), 255);
             }
         }
     }

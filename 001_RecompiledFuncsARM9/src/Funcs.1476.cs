@@ -372,7 +372,7 @@ public static partial class Funcs
                     throw JumpError("FUN_0206DC98", 0x206dd2a, _tgt2);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tgt2 & 1) << 5), 0xFF);
         }
     }
 }

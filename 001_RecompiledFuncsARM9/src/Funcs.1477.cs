@@ -195,9 +195,9 @@ L_0206DF34:;
                 Recomp.IndirectJump(ctx, rpcWB235);
                 Recomp.TailJump(ctx, t236, rp);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of LR, so an odd return address continues in
-            // Thumb state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so an odd return
+            // address continues in Thumb state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (rpcWB235 & 1U) << 5, 0xFF);
         }
     }
 }

@@ -123,6 +123,7 @@ public static partial class Funcs {
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206dfc4))
 				return;
 			L_0206dfc4:
+			uint switchValue;
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206dfc0, 5, true);
 				ctx.R0 = Loads.Word(ctx.R5 + 8);
@@ -142,7 +143,7 @@ public static partial class Funcs {
 				ctx.R3 = Memory.Read32(ctx.R13);
 				ctx.R4 = Memory.Read32(ctx.R13 + 4);
 				ctx.R5 = Memory.Read32(ctx.R13 + 8);
-				var switchValue = Memory.Read32(ctx.R13 + 12);
+				switchValue = Memory.Read32(ctx.R13 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false);
 				ctx.R13 += 0x10;
 				Scheduler.Cycles += CPUTiming.JumpCycles(switchValue, (switchValue & 1) != 0);
@@ -164,9 +165,9 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			// CPSR bit 5 (0b100000) is the Thumb flag. It is set from the low bit of R14 so the
-			// state after return follows the return address.
-			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((ctx.R14 & 0x1U) << 5));
+			// CPSR bit 5 (0b100000) is the Thumb flag. It is set from the low bit of the return
+			// address so the state after return follows the return address.
+			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((switchValue & 0x1U) << 5));
 		}
 	}
 }

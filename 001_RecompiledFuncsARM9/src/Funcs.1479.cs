@@ -82,9 +82,9 @@ public static partial class Funcs
                 IndirectJump(ctx, target_09);
                 TailJump(ctx, ret, lr);
             }
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14 so execution continues in the
-            // caller's instruction set.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address so execution
+            // continues in the caller's instruction set.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (target_09 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_0206E130(RecompContext ctx)
@@ -122,7 +122,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target_11);
                 TailJump(ctx, ret, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (target_11 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_0206E140(RecompContext ctx)

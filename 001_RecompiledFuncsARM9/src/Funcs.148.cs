@@ -423,7 +423,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedReturn);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (poppedReturn & 1u) << 5, 255);
             }
 
             /// <summary>
@@ -540,7 +540,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedReturn);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (poppedReturn & 1u) << 5, 255);
             }
         }
     }

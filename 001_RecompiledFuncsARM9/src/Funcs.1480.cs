@@ -277,9 +277,9 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, ret);
         Recomp.TailJump(ctx, jlr, tail);
       }
-      // Copies bit 0 of LR into CPSR bit 5, the Thumb state bit, so execution continues in the
-      // instruction set the caller used.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+      // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, so execution
+      // continues in the instruction set the caller used.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 0x1u) << 5), 0xff);
     }
 
     /// <summary>
@@ -390,7 +390,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, ret);
         Recomp.TailJump(ctx, jlr, tail);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 0x1u) << 5), 0xff);
     }
 
     /// <summary>

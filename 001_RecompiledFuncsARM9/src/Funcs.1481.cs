@@ -95,12 +95,13 @@ public static partial class Funcs {
 
         L_0206E25A:
             // 0206E25A: POP { R3, R15 }
+            uint _load_0;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206E240u, 1, true);
                 uint SP_1 = ctx.R13;
                 uint _base_0 = SP_1;
                 ctx.R3 = Memory.Read32(_base_0);
-                uint _load_0 = Memory.Read32(_base_0 + 4);
+                _load_0 = Memory.Read32(_base_0 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_base_0, 2, false);
                 ctx.R13 = SP_1 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_load_0, (_load_0 & 1u) != 0u);
@@ -123,10 +124,10 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, R14_1, R14_0);
             }
 
-        // Bit 5 of CPSR follows bit 0 of R14, so the caller resumes in the matching instruction
-        // set.
+        // Bit 5 of CPSR follows bit 0 of the return address, so the caller resumes in the matching
+        // instruction set.
         L_Return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_load_0 & 0x00000001u) << 5), 0xFF);
         }
         #endregion
     }

@@ -779,7 +779,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget);
                 Recomp.TailJump(ctx, __retSave, __ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (popTarget & 1) << 5, 0xFF);
         }
     }
 }

@@ -106,9 +106,9 @@ namespace RecompiledFuncs.ARM9 {
                         // Any other target goes through IndirectJump. R14 is read first so that
                         // TailJump receives the link from before that jump.
                         uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                        // CPSR bit 5, the Thumb state bit, takes bit 0 of R14. The mask keeps
-                        // every other CPSR bit.
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                        // CPSR bit 5, the Thumb state bit, takes bit 0 of the return address. The
+                        // mask keeps every other CPSR bit.
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                         return; 
                     }
                 L1:;
@@ -154,7 +154,7 @@ namespace RecompiledFuncs.ARM9 {
                         if ((value & ~(uint)1) - 0x0206e532u <= 0x29u) 
                         throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E530", 0x206e550u, value);
                         uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                         return; 
                     }
                 L2:;
@@ -187,7 +187,7 @@ namespace RecompiledFuncs.ARM9 {
                             if ((value & ~(uint)1) - 0x0206e532u <= 0x29u) 
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E530", 0x206e554u, value);
                             uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                             return; 
                         }
                     }
@@ -373,7 +373,7 @@ namespace RecompiledFuncs.ARM9 {
                         if ((value & ~(uint)1) - 0x0206e572u <= 0x35u) 
                         throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E570", 0x206e586u, value);
                         uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                         return; 
                     }
                     L1:;
@@ -456,7 +456,7 @@ namespace RecompiledFuncs.ARM9 {
                         if ((value & ~(uint)1) - 0x0206e572u <= 0x35u) 
                         throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E570", 0x206e59cu, value);
                         uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                         return; 
                     }
                 L4:;
@@ -493,7 +493,7 @@ namespace RecompiledFuncs.ARM9 {
                             if ((value & ~(uint)1) - 0x0206e572u <= 0x35u) 
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E570", 0x206e5a0u, value);
                             uint link = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, value); LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress); }
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((value & 0x1) << 5), 0xFF);
                             return; 
                         }
                     }

@@ -549,7 +549,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rts15);
                 Recomp.TailJump(ctx, returnTarget, lr);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u | (((int)ctx.R14 & 1)) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u | (((int)rts15 & 1)) << 5), 0xFF);
         }
         public static void FUN_0206ECD8(RecompContext ctx)
         {

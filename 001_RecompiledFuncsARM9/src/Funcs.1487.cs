@@ -403,7 +403,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, tmp104);
                 TailJump(ctx, tmp105, return_addr);
             POP_PC_0206EDB2:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp104 & 0x1u) << 5), 0xFF);
             }
         }
     }

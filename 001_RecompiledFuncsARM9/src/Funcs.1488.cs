@@ -479,9 +479,9 @@ L_0206EEF8:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __restoreLR);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, __returnToCaller);
                 }
-                // Sets the T bit (CPSR bit 5, 0x20) from bit 0 of R14, so the caller continues in
-                // the instruction set its return address names.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the T bit (CPSR bit 5, 0x20) from bit 0 of the return address, so the caller
+                // continues in the instruction set its return address names.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__restoreLR & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Copies three words (12 bytes) from the fixed block at 0x020E4D38 to the address in

@@ -167,11 +167,12 @@ namespace RecompiledFuncs.ARM9
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF60U, 2, true);
                 ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
+                uint _pc_0206EF74;
                 {
                     uint _pc_0206EF70 = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF70);
                     // The return target is the word saved from R14 on entry, not the current R14.
-                    uint _pc_0206EF74 = NTRModern.ARM9.Memory.Read32(_pc_0206EF70 + 4U);
+                    _pc_0206EF74 = NTRModern.ARM9.Memory.Read32(_pc_0206EF70 + 4U);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_pc_0206EF70, 2, false);
                     ctx.R13 = _pc_0206EF70 + 8;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_pc_0206EF74, (_pc_0206EF74 & 1) != 0);
@@ -185,7 +186,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _ls_r14_entry_mask, _r14_entry_mask);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (_pc_0206EF74 & 1U) << 5, 0xFF);
             }
 
             /// <summary>
@@ -221,10 +222,11 @@ namespace RecompiledFuncs.ARM9
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF60U, 2, true);
                 ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
+                uint _pc_0206EF80;
                 {
                     uint _pc_0206EF7C = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF7C);
-                    uint _pc_0206EF80 = NTRModern.ARM9.Memory.Read32(_pc_0206EF7C + 4U);
+                    _pc_0206EF80 = NTRModern.ARM9.Memory.Read32(_pc_0206EF7C + 4U);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_pc_0206EF7C, 2, false);
                     ctx.R13 = _pc_0206EF7C + 8;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_pc_0206EF80, (_pc_0206EF80 & 1) != 0);
@@ -238,7 +240,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _ls_r14_entry_mask, _r14_entry_mask);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (_pc_0206EF80 & 1U) << 5, 0xFF);
             }
 
             /// <summary>
@@ -295,10 +297,11 @@ namespace RecompiledFuncs.ARM9
                 }
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0206EF80U, 2, true);
                 ctx.R0 = LibRecomp.ARM32Utility.AddCarryOverflow((uint)(ctx.R4), unchecked((uint)0), false, ref ctx.N, ref ctx.Z, ref ctx.C, ref ctx.V);
+                uint _pc_0206EF94;
                 {
                     uint _pc_0206EF90 = ctx.R13;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_pc_0206EF90);
-                    uint _pc_0206EF94 = NTRModern.ARM9.Memory.Read32(_pc_0206EF90 + 4U);
+                    _pc_0206EF94 = NTRModern.ARM9.Memory.Read32(_pc_0206EF90 + 4U);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_pc_0206EF90, 2, false);
                     ctx.R13 = _pc_0206EF90 + 8;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_pc_0206EF94, (_pc_0206EF94 & 1) != 0);
@@ -312,7 +315,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _ls_r14_entry_mask, _r14_entry_mask);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20U | (_pc_0206EF94 & 1U) << 5, 0xFF);
             }
         }
     }

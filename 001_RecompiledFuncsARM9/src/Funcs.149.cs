@@ -106,13 +106,14 @@ namespace RecompiledFuncs.ARM9 {
                 // address of 0x020c4144 run the pop again.
                 block_0x020c4144:
                 resume_0x020c4144:
+                uint value_17;
                 while (true) {
                     // One cycle is added beyond the fetch for the pop that loads PC.
                     Scheduler.Cycles += 1 + FetchCycles(0x020c4140U, 1, true);
                     uint target_15 = ctx.R13;
                     uint ea_16 = target_15;
                     ctx.R3 = Memory.Read32(ea_16);
-                    uint value_17 = Memory.Read32(ea_16 + 4);
+                    value_17 = Memory.Read32(ea_16 + 4);
                     Scheduler.Cycles -= SequentialSaving(ea_16, 2, false);
                     ctx.R13 = target_15 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_17, (value_17 & 1) != 0);
@@ -132,8 +133,9 @@ namespace RecompiledFuncs.ARM9 {
                     TailJump(ctx, savedLR, saveLR);
                     break;
                 }
-                // Only CPSR bit 5 changes, set from bit 0 of R14; every other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                // Only CPSR bit 5 changes, set from bit 0 of the return address; every other bit is
+                // kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((value_17 & 0x1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -284,12 +286,13 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 block_0x020c4172:
                 resume_0x020c4172:
+                uint value_36;
                 while (true) {
                     Scheduler.Cycles += 1 + FetchCycles(0x020c4160U, 1, true);
                     uint target_34 = ctx.R13;
                     uint ea_35 = target_34;
                     ctx.R3 = Memory.Read32(ea_35);
-                    uint value_36 = Memory.Read32(ea_35 + 4);
+                    value_36 = Memory.Read32(ea_35 + 4);
                     Scheduler.Cycles -= SequentialSaving(ea_35, 2, false);
                     ctx.R13 = target_34 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_36, (value_36 & 1) != 0);
@@ -304,7 +307,7 @@ namespace RecompiledFuncs.ARM9 {
                     TailJump(ctx, savedLR, saveLR);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((value_36 & 0x1U) << 5), 0xFF);
             }
 
             /// <summary>

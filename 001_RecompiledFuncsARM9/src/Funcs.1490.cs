@@ -332,8 +332,9 @@ public static partial class Funcs
                 }
             }
 
-            // CPSR bit 5 (0x20) is set from bit 0 of R14, so the Thumb state follows that bit.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 (0x20) is set from bit 0 of the return address, so the Thumb state follows
+            // that bit.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (temp5b & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -410,7 +411,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tempLR16, function_epilogue);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (temp & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -513,7 +514,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tempLR17, function_epilogue);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (temp & 1u) << 5, 255);
         }
     }
 }

@@ -98,9 +98,11 @@ public static partial class Funcs
         // an indirect jump followed by a tail jump.
         resume_206F02E:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206F020u, 1, true);
-            { uint addr = ctx.R13; ctx.R3 = Read32(addr + 0); ctx.R4 = Read32(addr + 4); ctx.R5 = Read32(addr + 8); ctx.R6 = Read32(addr + 12); ctx.R7 = Read32(addr + 16); uint __pc = Read32(addr + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 += 24; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F018u: goto resume_206F018; case 0x206F020u: goto resume_206F020; case 0x206F024u: goto resume_206F024; case 0x206F002u: case 0x206F004u: case 0x206F006u: case 0x206F008u: case 0x206F00Au: case 0x206F00Cu: case 0x206F00Eu: case 0x206F010u: case 0x206F012u: case 0x206F014u: case 0x206F016u: case 0x206F01Au: case 0x206F01Cu: case 0x206F01Eu: case 0x206F022u: case 0x206F026u: case 0x206F028u: case 0x206F02Au: case 0x206F02Cu: case 0x206F02Eu: var ex05 = Recomp.JumpError("FUN_0206F000", 0x206F02Eu, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
-            // Bit 5 (0x20) of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            uint __pc;
+            { uint addr = ctx.R13; ctx.R3 = Read32(addr + 0); ctx.R4 = Read32(addr + 4); ctx.R5 = Read32(addr + 8); ctx.R6 = Read32(addr + 12); ctx.R7 = Read32(addr + 16); __pc = Read32(addr + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 += 24; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F018u: goto resume_206F018; case 0x206F020u: goto resume_206F020; case 0x206F024u: goto resume_206F024; case 0x206F002u: case 0x206F004u: case 0x206F006u: case 0x206F008u: case 0x206F00Au: case 0x206F00Cu: case 0x206F00Eu: case 0x206F010u: case 0x206F012u: case 0x206F014u: case 0x206F016u: case 0x206F01Au: case 0x206F01Cu: case 0x206F01Eu: case 0x206F022u: case 0x206F026u: case 0x206F028u: case 0x206F02Au: case 0x206F02Cu: case 0x206F02Eu: var ex05 = Recomp.JumpError("FUN_0206F000", 0x206F02Eu, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
+            // Bit 5 (0x20) of CPSR is the Thumb state bit, and it is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__pc & 1u) << 5, 255);
         }
 
         // @ 0x0206F030
@@ -129,8 +131,9 @@ public static partial class Funcs
             // own result is discarded.
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206F020u, 2, true);
             { uint lhs = ctx.R4, rhs = 0u, res = lhs + rhs; ctx.N = (int)res < 0; ctx.Z = res == 0u; ctx.C = res < lhs; ctx.V = (int)((lhs ^ res) & (rhs ^ res)) < 0; ctx.R0 = res; }
-            { uint addr = ctx.R13; ctx.R4 = Read32(addr + 0); uint __pc = Read32(addr + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F032u: case 0x206F034u: case 0x206F036u: case 0x206F038u: case 0x206F03Au: var ex05 = Recomp.JumpError("FUN_0206F030", 0x206F03Au, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            uint __pc;
+            { uint addr = ctx.R13; ctx.R4 = Read32(addr + 0); __pc = Read32(addr + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F032u: case 0x206F034u: case 0x206F036u: case 0x206F038u: case 0x206F03Au: var ex05 = Recomp.JumpError("FUN_0206F030", 0x206F03Au, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__pc & 1u) << 5, 255);
         }
 
         // @ 0x0206F03C
@@ -166,8 +169,9 @@ public static partial class Funcs
         resume_206F04A:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206F040u, 2, true);
             { uint lhs = ctx.R4, rhs = 0u, res = lhs + rhs; ctx.N = (int)res < 0; ctx.Z = res == 0u; ctx.C = res < lhs; ctx.V = (int)((lhs ^ res) & (rhs ^ res)) < 0; ctx.R0 = res; }
-            { uint addr = ctx.R13; ctx.R4 = Read32(addr + 0); uint __pc = Read32(addr + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F03Eu: case 0x206F040u: case 0x206F042u: case 0x206F044u: case 0x206F046u: case 0x206F048u: case 0x206F04Au: case 0x206F04Cu: var ex05 = Recomp.JumpError("FUN_0206F03C", 0x206F04Cu, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            uint __pc;
+            { uint addr = ctx.R13; ctx.R4 = Read32(addr + 0); __pc = Read32(addr + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false); ctx.R13 += 8; Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u); if ((__pc & ~1u) != __lrE1) { switch (__pc & ~1u) { case 0x206F03Eu: case 0x206F040u: case 0x206F042u: case 0x206F044u: case 0x206F046u: case 0x206F048u: case 0x206F04Au: case 0x206F04Cu: var ex05 = Recomp.JumpError("FUN_0206F03C", 0x206F04Cu, __pc); throw ex05; default: uint SPSR = ctx.R14; Recomp.IndirectJump(ctx, __pc); Recomp.TailJump(ctx, SPSR, __lrE1); break; } } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__pc & 1u) << 5, 255);
         }
     }
 }

@@ -239,8 +239,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, jump);
                     TailJump(ctx, temp_19, entrypoint);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 255);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump & 0x1U) << 5), 255);
             } // Range: 0x0206F050 - 0x0206F0A0
             /// <summary>
             /// Returns in R0 the word at index R0 of the 4-byte table at 0x21032cc; R0 = 3 reads
@@ -439,7 +439,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, jump);
                     TailJump(ctx, temp_10, entrypoint);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump & 0x1U) << 5), 255);
             } // Range: 0x0206F0BC - 0x0206F0E4
             /// <summary>
             /// Moves R0 back by 0x24 and jumps to 0x206ce1c in Thumb state, with R2 unchanged on

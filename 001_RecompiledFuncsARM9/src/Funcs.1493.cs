@@ -452,7 +452,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
             }
             /// <summary>
             /// Tears the object down. It rewrites the word at offset 0, and hands a nonzero word at
@@ -525,6 +525,7 @@ namespace RecompiledFuncs.ARM9 {
                     NTRModern.ARM9.Memory.Write32(ctx.R4 + 4u, ctx.R0);
                     resumePoint = 2;
                 }
+                uint target;
                 while (true) {
                     if (resumePoint == 2) {
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34009568u, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34009600u, 1, true);
@@ -558,7 +559,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint popBase = ctx.R13;
                     uint popAddress = popBase;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddress);
-                    uint target = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
+                    target = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddress, 2, false);
                     ctx.R13 = popBase + 8u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -580,7 +581,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
             }
         }
     }

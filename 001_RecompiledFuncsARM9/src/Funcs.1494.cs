@@ -128,8 +128,8 @@ loc_206F230:
                     Recomp.IndirectJump(ctx, ldm_val_1520_1);
                     Recomp.TailJump(ctx, old_lr_1520, cpsr_test);
                 }
-                // CPSR bit 5, the Thumb state, follows bit 0 of LR.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state, follows bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ldm_val_1520_1 & 1u) << 5), 0xFF);
             }
 
         }

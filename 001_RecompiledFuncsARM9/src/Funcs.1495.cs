@@ -983,8 +983,8 @@ L_0x0206F40C:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, value);
             LibRecomp.ARM9.Recomp.TailJump(ctx, saved_lr, ret);
 endFunction:;
-            // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((uint)((uint)((uint)(ctx.CPSR & (~32u))) | (uint)(((uint)(ctx.R14 & 1u)) << 5)), 255);
+            // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((uint)((uint)((uint)(ctx.CPSR & (~32u))) | (uint)(((uint)(value & 1u)) << 5)), 255);
         }
     }
 }

@@ -148,6 +148,7 @@ public static partial class Funcs
                     __resume = 0x0206F442u;
                 }
             }
+            uint __rtarget;
             while (true)
             {
                 // These blocks run in order, each setting __resume to the next one. A resumed call
@@ -232,7 +233,7 @@ public static partial class Funcs
                 Cycles += 1 + FetchCycles(0x0206F460, 1, true);
                 var __r14 = ctx.R13; var __raddr = __r14;
                 ctx.R4 = Read32(__raddr + 0);
-                var __rtarget = Read32(__raddr + 4);
+                __rtarget = Read32(__raddr + 4);
                 Cycles -= SequentialSaving(__raddr, 2, false);
                 ctx.R13 = __r14 + 8;
                 Cycles += JumpCycles(__rtarget, (__rtarget & 1u) != 0u);
@@ -251,11 +252,12 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __lr, __savedRA);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__rtarget & 1u) << 5), 0xFF);
         }
 
         public static void FUN_0206F480(RecompContext ctx)
         {
+            uint __rtarget;
             LibRecomp.ARM9.Recomp.NoteEntry(0x0206F480);
             var __savedRA = ctx.R14 & ~1u;
             var __resume = 0u;
@@ -307,7 +309,7 @@ public static partial class Funcs
                     ctx.R0 = c;
                     var __r14 = ctx.R13; var __raddr = __r14;
                     ctx.R4 = Read32(__raddr + 0);
-                    var __rtarget = Read32(__raddr + 4);
+                    __rtarget = Read32(__raddr + 4);
                     Cycles -= SequentialSaving(__raddr, 2, false);
                     ctx.R13 = __r14 + 8;
                     Cycles += JumpCycles(__rtarget, (__rtarget & 1u) != 0u);
@@ -374,7 +376,7 @@ public static partial class Funcs
                 Cycles += 1 + FetchCycles(0x0206F480, 1, true);
                 var __r14 = ctx.R13; var __raddr = __r14;
                 ctx.R4 = Read32(__raddr + 0);
-                var __rtarget = Read32(__raddr + 4);
+                __rtarget = Read32(__raddr + 4);
                 Cycles -= SequentialSaving(__raddr, 2, false);
                 ctx.R13 = __r14 + 8;
                 Cycles += JumpCycles(__rtarget, (__rtarget & 1u) != 0u);
@@ -387,7 +389,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __lr, __savedRA);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__rtarget & 1u) << 5), 0xFF);
         }
     }
 }

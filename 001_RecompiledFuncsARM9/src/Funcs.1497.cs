@@ -249,7 +249,7 @@ if ((__liveEntry1 - 34010270U) < 0x5E) throw Recomp.JumpError("FUN_0206F49C", 0x
 uint __retR1 = ctx.R14; Recomp.IndirectJump(ctx, __targetR1); Recomp.TailJump(ctx, __retR1, __entryBase);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 255); return;
+ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__targetR1 & 1) << 5, 255); return;
 _L1E4AB668:
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34010336U, 2, true);
 // mov r0, #0
@@ -276,7 +276,7 @@ if ((__liveEntry2 - 34010270U) < 0x5E) throw Recomp.JumpError("FUN_0206F49C", 0x
 uint __retR2 = ctx.R14; Recomp.IndirectJump(ctx, __targetR2); Recomp.TailJump(ctx, __retR2, __entryBase);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 255); return;
+ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__targetR2 & 1) << 5, 255); return;
 }
 
         [MethodImpl(MethodImplOptions.AggressiveOptimization)]
@@ -529,7 +529,7 @@ if ((__liveEntry3 - 34010366U) < 0x70) throw Recomp.JumpError("FUN_0206F4FC", 0x
 uint __retR3 = ctx.R14; Recomp.IndirectJump(ctx, __targetR3); Recomp.TailJump(ctx, __retR3, __entryBase);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 255); return;
+ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__targetR3 & 1) << 5, 255); return;
 }
 }
 }

@@ -1524,9 +1524,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r14_3, target);
             }
 
-            // Sets the CPSR T bit (bit 5) from the low bit of R14 and keeps every other bit as it
-            // was.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from the low bit of the return address and keeps every
+            // other bit as it was.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_2 & 1) << 5), 255);
         }
 
     }

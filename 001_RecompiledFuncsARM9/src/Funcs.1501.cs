@@ -955,8 +955,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _polr_lr);
                 Recomp.TailJump(ctx, _ind_r14, _entry_r14);
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of R14 as a bx does.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1u) << 5), 0xff); // bx r14
+            // Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of the return address
+            // as a bx does.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((_polr_lr & 1u) << 5), 0xff); // bx r14
         }
     }
 }

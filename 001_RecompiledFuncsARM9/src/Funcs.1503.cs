@@ -233,7 +233,7 @@ Scheduler.Cycles -= CPUTiming.SequentialSaving(_mi, 2, false);
 ctx.R13 = ctx.R13 + 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1u) != 0u);
 if ((popPc & ~1u) != caller) { if ((popPc & ~1u) - 34013606u < 46u) throw Recomp.JumpError("FUN_020701A4",34013644u,popPc); uint lr = ctx.R14; Recomp.IndirectJump(ctx, popPc); Recomp.TailJump(ctx, lr, caller); }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -372,9 +372,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, returnTarget);
                     Recomp.TailJump(ctx, savedLr, label_02070752_ra);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, so the state
-                // matches the mode of the return address.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return address,
+                // so the state matches the mode of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTarget & 1u) << 5, 255);
             }
         }
     }

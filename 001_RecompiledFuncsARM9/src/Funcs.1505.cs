@@ -509,9 +509,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14 so the caller continues in
-            // the state its return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), mask: 0xFF);
+            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address so the caller
+            // continues in the state its return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target2 & 1) << 5), mask: 0xFF);
         }
     }
 }

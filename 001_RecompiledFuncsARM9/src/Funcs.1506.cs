@@ -432,9 +432,9 @@ public static partial class Funcs
                             // with the R14 saved just before it.
                             Recomp.TailJump(ctx, savedReturn, FUN_020702F8_start);
                         }
-                        // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14
-                        // before returning.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the
+                        // return address before returning.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((cse6 & 1u) << 5), 255);
                         return;
                     }
                     default:
@@ -620,7 +620,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, cse3);
                             Recomp.TailJump(ctx, savedReturn, FUN_02070388_start);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((cse3 & 1u) << 5), 255);
                         return;
                     }
                     default:

@@ -110,9 +110,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, val_18);
                 TailJump(ctx, oldLr, LR);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14. For example, R14 = 0x020703CF
-            // gives T = 1.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address. For example, the
+            // return address = 0x020703CF gives T = 1.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_18 & 1) << 5), 255);
         }
 
         public static void FUN_020703DC(RecompContext ctx) {
@@ -216,7 +216,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, val_18);
                 TailJump(ctx, oldLr, LR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_18 & 1) << 5), 255);
         }
 
     }

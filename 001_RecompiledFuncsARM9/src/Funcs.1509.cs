@@ -314,7 +314,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, mm3_020713E4);
                 Recomp.TailJump(ctx, mm3_020713E4_link, mm3_entryReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (mm3_020713E4 & 1U) << 5, 255);
             return;
         L_020713C4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020713C0U, 6, true);
@@ -415,7 +415,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, mm3_02071442);
                 Recomp.TailJump(ctx, mm3_02071442_link, mm3_entryReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (mm3_02071442 & 1U) << 5, 255);
         }
 
         /// <summary>
@@ -542,7 +542,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, mm3_0207142F);
                 Recomp.TailJump(ctx, mm3_0207142F_link, mm3_entryReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (mm3_0207142F & 1U) << 5, 255);
         }
     }
 }

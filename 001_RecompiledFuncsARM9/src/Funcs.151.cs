@@ -199,7 +199,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target_90916183);
                         Recomp.TailJump(ctx, raReturn, ra);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_90916183 & 1u) << 5), 0xFF);
                     return;
                 }
             // This is reached only from the nonzero branch above. It returns, so the +0x34 check
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target_208354332);
                     Recomp.TailJump(ctx, raReturn, ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_208354332 & 1u) << 5), 0xFF);
                 return;
             L_020C4250:
                 Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020C4240u, 3, true);
@@ -348,7 +348,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target_91692088);
                         Recomp.TailJump(ctx, raReturn, ra);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_91692088 & 1u) << 5), 0xFF);
                     return;
                 }
             L_020C4278:
@@ -382,9 +382,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target_89864772);
                     Recomp.TailJump(ctx, raReturn, ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_89864772 & 1u) << 5), 0xFF);
                 return;
             L_020C427C:
+                uint target_89968728;
                 while (true)
                 {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020C4260u, 2, true);
@@ -394,7 +395,7 @@ namespace RecompiledFuncs.ARM9
                     uint raddr = ctx.R13;
                     uint addr = raddr;
                     ctx.R4 = Memory.Read32(addr);
-                    var target_89968728 = Memory.Read32(addr + 4);
+                    target_89968728 = Memory.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = raddr + (8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(target_89968728, (target_89968728 & 1u) != 0);
@@ -417,7 +418,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, raReturn, ra);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_89968728 & 1u) << 5), 0xFF);
             }
 
             // 0x020C4280: enter FUN_020C4280
@@ -580,7 +581,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target_65605828);
                     Recomp.TailJump(ctx, raReturn, ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_65605828 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -85,6 +85,7 @@ namespace RecompiledFuncs.ARM9 {
                 // increment, so the pass with R2 = 3 writes R4+0x38+12 = R4+0x44. R1 holds the
                 // zero stored at +4.
                 L_0207142A:
+                uint lr_2;
                 while (true) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x02071420, 6, true);
                     Recomp.NoteBlock(ctx, 0x0207142A);
@@ -117,7 +118,7 @@ namespace RecompiledFuncs.ARM9 {
                     var temp_r13_2 = ctx.R13;
                     var sp_2 = temp_r13_2;
                     ctx.R4 = Memory.Read32(sp_2);
-                    uint lr_2 = Memory.Read32(sp_2 + 4);
+                    lr_2 = Memory.Read32(sp_2 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_2, 2, false);
                     ctx.R13 = temp_r13_2 + 0x8U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_2, (lr_2 & 1) != 0);
@@ -137,8 +138,8 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                // On return, the Thumb state bit (CPSR bit 5) follows bit 0 of the link register.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // On return, the Thumb state bit (CPSR bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((lr_2 & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -229,7 +230,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, lr_2);
                     Recomp.TailJump(ctx, __jump_target_10, next);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((lr_2 & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -412,6 +413,7 @@ namespace RecompiledFuncs.ARM9 {
                 Funcs.FUN_02072BE8(ctx);
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020714AA)) return;
+                uint lr_4;
                 L_020714AA: {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020714A0, 2, true);
                     uint __original_r10_14 = ctx.R5;
@@ -429,7 +431,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(sp_4 + 8);
                     ctx.R6 = Memory.Read32(sp_4 + 12);
                     ctx.R7 = Memory.Read32(sp_4 + 16);
-                    uint lr_4 = Memory.Read32(sp_4 + 20);
+                    lr_4 = Memory.Read32(sp_4 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_4, 6, false);
                     ctx.R13 = temp_r13_4 + 0x18U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_4, (lr_4 & 1) != 0);
@@ -450,7 +452,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, __jump_target_17, next);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((lr_4 & 1U) << 5), 0xFF);
             }
         }
     }

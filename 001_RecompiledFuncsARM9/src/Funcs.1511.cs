@@ -383,10 +383,10 @@ public static partial class Funcs
                             break;
                     }
                 }
-                // This sets the CPSR T bit (bit 5) from bit 0 of R14 with mask 0xFF. On the normal
-                // path R14 still holds the odd return address of the last call, so the T bit ends
-                // set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // This sets the CPSR T bit (bit 5) from bit 0 of the return address with mask 0xFF.
+                // On the normal path the return address still holds the odd return address of the
+                // last call, so the T bit ends set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ec & 1u) << 5), 0xFF);
             }
         }
 
@@ -700,8 +700,8 @@ public static partial class Funcs
                             break;
                     }
                 }
-                // The T bit is taken from bit 0 of R14, as in FUN_020714B4.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The T bit is taken from bit 0 of the return address, as in FUN_020714B4.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ec & 1u) << 5), 0xFF);
             }
         }
     }

@@ -139,9 +139,9 @@ public static unsafe partial class Funcs
                 if (((r13_0000р&~1U) - 0x2071562U) <= 0x25U) throw LibRecomp.ARM9.Recomp.JumpError("FUN_02071560", 0x2071586U, r13_0000р);
                 _retSlot = ctx.R14/*entry r14 slot*/;LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13_0000р); LibRecomp.ARM9.Recomp.TailJump(ctx, _retSlot, _tailTarget);
             }
-            // CPSR bit 5 (0x20) is replaced by bit 0 of R14, so the instruction set on return
-            // follows that bit.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 0x1U) << 5, 0xFF);// switch to THUMB (BX r14 tail)
+            // CPSR bit 5 (0x20) is replaced by bit 0 of the return address, so the instruction set
+            // on return follows that bit.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (r13_0000р & 0x1U) << 5, 0xFF);// switch to THUMB (BX the return address tail)
             return;
         }
 
@@ -249,7 +249,7 @@ public static unsafe partial class Funcs
                 if (((r13_0000р&~1U) - 0x207158AU) <= 0x25U) throw LibRecomp.ARM9.Recomp.JumpError("FUN_02071588", 0x20715AEU, r13_0000р);
                 _retSlot = ctx.R14/*entry r14 slot*/;LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13_0000р); LibRecomp.ARM9.Recomp.TailJump(ctx, _retSlot, _tailTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 0x1U) << 5, 0xFF);// switch to THUMB (BX r14 tail)
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (r13_0000р & 0x1U) << 5, 0xFF);// switch to THUMB (BX the return address tail)
             return;
         }
 
@@ -336,7 +336,7 @@ public static unsafe partial class Funcs
                 if (((r13_0000р&~1U) - 0x20715B2U) <= 0x27U) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020715B0", 0x20715D8U, r13_0000р);
                 _retSlot = ctx.R14/*entry r14 slot*/;LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13_0000р); LibRecomp.ARM9.Recomp.TailJump(ctx, _retSlot, _tailTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 0x1U) << 5, 0xFF);// switch to THUMB (BX r14 tail)
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (r13_0000р & 0x1U) << 5, 0xFF);// switch to THUMB (BX the return address tail)
             return;
         }
     }

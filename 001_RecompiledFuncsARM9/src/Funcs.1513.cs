@@ -615,7 +615,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _lrv);
             Recomp.TailJump(ctx, _jt, _localReturn);
         __jt_return:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_lrv & 1) << 5), 0xFF);
         }
     }
 }

@@ -251,8 +251,8 @@ public static partial class Funcs
                 IndirectJump(ctx, address);
                 TailJump(ctx, returnAddress, resumeLoc);
             }
-            // CPSR bit 5 (mask 0xffffffdf clears it) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1U) << 5), 0xff);
+            // CPSR bit 5 (mask 0xffffffdf clears it) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((address & 1U) << 5), 0xff);
             return;
         }
         /// <summary>
@@ -390,7 +390,7 @@ public static partial class Funcs
                 IndirectJump(ctx, address1);
                 TailJump(ctx, returnAddress1, resumeLoc);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((address1 & 1U) << 5), 0xff);
             return;
         }
         /// <summary>
@@ -535,7 +535,7 @@ public static partial class Funcs
                 IndirectJump(ctx, address2);
                 TailJump(ctx, returnAddress2, resumeLoc);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((address2 & 1U) << 5), 0xff);
             return;
         }
     }

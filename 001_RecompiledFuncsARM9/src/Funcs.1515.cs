@@ -244,8 +244,8 @@ namespace RecompiledFuncs.ARM9
 		                    Recomp.IndirectJump(ctx, temp_pc);
 		                    Recomp.TailJump(ctx, temp_lr, returnAddress);
 		                }
-		                // CPSR bit 5, the Thumb bit, is taken from bit 0 of r14.
-		                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+		                // CPSR bit 5, the Thumb bit, is taken from bit 0 of the return address.
+		                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_pc & 0x1u) << 5), 0xff);
 		                return;
 		            }
 		        }

@@ -104,8 +104,9 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr0, 2, false);
             ctx.R13 = popSp0 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__t_020717cc, (__t_020717cc & 1u) != 0u);
-            // Normal return. CPSR bit 5 (mask 0x20) is cleared and then set from bit 0 of R14.
-            if ((__t_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            // Normal return. CPSR bit 5 (mask 0x20) is cleared and then set from bit 0 of the
+            // return address.
+            if ((__t_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t_020717cc & 1u) << 5), 0xFF); return; }
             // A popped address that names a block start in this function continues at that block
             // instead of returning.
             switch (__t_020717cc & ~1u)
@@ -130,7 +131,7 @@ public static partial class Funcs
                     uint savedLr0 = ctx.R14;
                     Recomp.IndirectJump(ctx, __t_020717cc);
                     Recomp.TailJump(ctx, savedLr0, RET);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t_020717cc & 1u) << 5), 0xFF);
                     return;
             }
             L1:
@@ -229,7 +230,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr1, 2, false);
             ctx.R13 = popSp1 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__t0_020717cc, (__t0_020717cc & 1u) != 0u);
-            if ((__t0_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            if ((__t0_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t0_020717cc & 1u) << 5), 0xFF); return; }
             switch (__t0_020717cc & ~1u)
             {
                 // Many block starts are indirectly jumped to, so we need to handle that here.
@@ -247,7 +248,7 @@ public static partial class Funcs
                     uint savedLr1 = ctx.R14;
                     Recomp.IndirectJump(ctx, __t0_020717cc);
                     Recomp.TailJump(ctx, savedLr1, RET);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t0_020717cc & 1u) << 5), 0xFF);
                     return;
             }
             L7:
@@ -353,7 +354,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr2, 2, false);
             ctx.R13 = popSp2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__t1_020717cc, (__t1_020717cc & 1u) != 0u);
-            if ((__t1_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+            if ((__t1_020717cc & ~1u) == (RET & ~1u)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t1_020717cc & 1u) << 5), 0xFF); return; }
             switch (__t1_020717cc & ~1u)
             {
                 // Many block starts are indirectly jumped to, so we need to handle that here.
@@ -371,7 +372,7 @@ public static partial class Funcs
                     uint savedLr2 = ctx.R14;
                     Recomp.IndirectJump(ctx, __t1_020717cc);
                     Recomp.TailJump(ctx, savedLr2, RET);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t1_020717cc & 1u) << 5), 0xFF);
                     return;
             }
             L12:
@@ -469,13 +470,14 @@ public static partial class Funcs
             // path.
             L16:
 
+            uint __t2_020717cc;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34019424u, 1, true);
                 uint popSp3 = ctx.R13;
                 uint popAddr3 = popSp3;
                 ctx.R4 = Memory.Read32(popAddr3);
-                uint __t2_020717cc = Memory.Read32(popAddr3 + 4); // temporary so that R13 executes first
+                __t2_020717cc = Memory.Read32(popAddr3 + 4); // temporary so that R13 executes first
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr3, 2, false);
                 ctx.R13 = popSp3 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__t2_020717cc, (__t2_020717cc & 1u) != 0u);
@@ -504,7 +506,7 @@ public static partial class Funcs
                 }
             }
             while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t2_020717cc & 1u) << 5), 0xFF); return;
          }
     } // class Original
 } // class Funcs

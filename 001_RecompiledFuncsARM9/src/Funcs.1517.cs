@@ -62,7 +62,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, t3);
                 TailJump(ctx, FUNRETTO_02071A68, FUNEND_02071A5B);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t3 & 1) << 5, 0xFF);
         }
     }
 }

@@ -358,7 +358,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((v43 & 1u) << 5)), 255);
             return;
 
             L7:
@@ -471,7 +471,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((v61 & 1u) << 5)), 255);
             return;
 
             L11:
@@ -583,7 +583,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((v78 & 1u) << 5)), 255);
         }
     }
 }

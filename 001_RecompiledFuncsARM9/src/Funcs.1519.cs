@@ -329,7 +329,7 @@ public static partial class Funcs {
                     break;
             }
         L_02071d4e_epilog:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcVal & 1u) << 5), 255);
             return;
         }
     }

@@ -2321,9 +2321,10 @@ namespace RecompiledFuncs.ARM9
                 uint savedLR = ctx.R14;
                 Recompiler.IndirectJump(ctx, returnAddress);
                 Recompiler.TailJump(ctx, savedLR, savedFunctionLR);
-            // Bit 5 of CPSR is the Thumb state bit. Here it is set from bit 0 of R14.
+            // Bit 5 of CPSR is the Thumb state bit. Here it is set from bit 0 of the return
+            // address.
             L68_00:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xff);
             }
         }
     }

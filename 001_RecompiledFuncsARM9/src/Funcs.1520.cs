@@ -532,8 +532,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, sp8c_r14);
                 Recomp.TailJump(ctx, lrDisp, returnCpsr);
             }
-            // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp8c_r14 & 1u) << 5), 0xFF);
         }
     }
 }

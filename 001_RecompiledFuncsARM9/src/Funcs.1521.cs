@@ -147,6 +147,7 @@ public static partial class Funcs
                 }
             }
             Block_205:;
+            uint tr_r14_0x18;
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02071FA0u, 1, true);
                 r13_below = ctx.R13;
@@ -156,7 +157,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tr_above_0x18 + 8);
                 ctx.R6 = Memory.Read32(tr_above_0x18 + 12);
                 ctx.R7 = Memory.Read32(tr_above_0x18 + 16);
-                uint tr_r14_0x18 = Memory.Read32(tr_above_0x18 + 20);
+                tr_r14_0x18 = Memory.Read32(tr_above_0x18 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tr_above_0x18, 6, false);
                 ctx.R13 = r13_below + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tr_r14_0x18, (tr_r14_0x18 & 1u) != 0);
@@ -180,8 +181,8 @@ public static partial class Funcs
                 }
             }
             Block_206:;
-            // Sets CPSR bit 5 (0x20) from bit 0 of R14 and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Sets CPSR bit 5 (0x20) from bit 0 of the return address and keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tr_r14_0x18 & 0x1u) << 5), 0xFF);
             return;
         }
 

@@ -1402,9 +1402,9 @@ namespace RecompiledFuncs.ARM9
 				}
 				
 				L_exit:;
-				// Clears CPSR bit 5, the Thumb state bit (mask 0xFFFFFFDF), then sets it from bit
-				// 0 of R14.
-				ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+				// Clears CPSR bit 5, the Thumb state bit (mask 0xFFFFFFDF), then sets it from bit 0
+				// of the return address.
+				ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((return_pc & 1U) << 5), 255);
 			}
 		}
 	}

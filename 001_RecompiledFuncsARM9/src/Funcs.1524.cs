@@ -226,8 +226,8 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __newPcValue);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __lr, self);
             }
-            // Thumb state (CPSR bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Thumb state (CPSR bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__newPcValue & 1u) << 5), 255);
         }
     }
 }

@@ -87,10 +87,11 @@ namespace RecompiledFuncs.ARM9
             resume_020724B0:
                 Scheduler.Cycles += (1) + CPUTiming.FetchCycles(0x020724a0, 1, true);
                 // pop {r4, pc}
+                uint returnAddress;
                 {
                     var addr = ctx.R13;
                     ctx.R4 = Memory.Read32(addr + 0);
-                    var returnAddress = Memory.Read32(addr + 4);
+                    returnAddress = Memory.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = ctx.R13 + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -111,8 +112,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, target, __return_target);
                     }
                 }
-                // Sets CPSR bit 5, the Thumb bit, from bit 0 of the current r14.
-                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5, the Thumb bit, from bit 0 of the current the return address.
+                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((returnAddress & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -365,6 +366,7 @@ namespace RecompiledFuncs.ARM9
             resume_02072520:
                 Scheduler.Cycles += (1) + CPUTiming.FetchCycles(0x02072520, 1, true);
                 // pop {r1, r2, r3, r4, r5, r6, r7, pc}
+                uint returnAddress;
                 {
                     var addr = ctx.R13;
                     ctx.R1 = Memory.Read32(addr + 0);
@@ -374,7 +376,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(addr + 16);
                     ctx.R6 = Memory.Read32(addr + 20);
                     ctx.R7 = Memory.Read32(addr + 24);
-                    var returnAddress = Memory.Read32(addr + 28);
+                    returnAddress = Memory.Read32(addr + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, false);
                     ctx.R13 = ctx.R13 + 32u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -402,7 +404,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, target, __return_target);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((returnAddress & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -523,12 +525,13 @@ namespace RecompiledFuncs.ARM9
             resume_0207254A:
                 Scheduler.Cycles += (1) + CPUTiming.FetchCycles(0x02072540, 1, true);
                 // pop {r3, r4, r5, pc}
+                uint returnAddress;
                 {
                     var addr = ctx.R13;
                     ctx.R3 = Memory.Read32(addr + 0);
                     ctx.R4 = Memory.Read32(addr + 4);
                     ctx.R5 = Memory.Read32(addr + 8);
-                    var returnAddress = Memory.Read32(addr + 12);
+                    returnAddress = Memory.Read32(addr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = ctx.R13 + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -552,7 +555,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, target, __return_target);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & (~(uint)0x20)) | ((returnAddress & 1u) << 5), 255);
             }
         }
     }

@@ -506,7 +506,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, spilled2);
             Recomp.TailJump(ctx, spilled3, savedTag);
             pop:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((spilled2 & 1u) << 5), 0xFF);
             } while (false);
         }
     }

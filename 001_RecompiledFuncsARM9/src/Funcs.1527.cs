@@ -231,8 +231,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, lhs, returnAddress);
             }
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (ctx.R14 & 1) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (target & 1) << 5, 0xFF);
             return;
         }
 
@@ -303,7 +303,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lhs, returnAddress);
                 break;
             } while( true );
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (target & 1) << 5, 0xFF);
             return;
         }
 
@@ -500,7 +500,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, lhs, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | (target & 1) << 5, 0xFF);
             return;
         }
     }

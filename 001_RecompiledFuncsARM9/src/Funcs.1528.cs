@@ -242,8 +242,8 @@ public static partial class Funcs
                 RECOMP.IndirectJump(ctx, (uint)reg);
                 RECOMP.TailJump(ctx, __saved_lr, return_target_masked);
             }
-            // Clears the Thumb bit (bit 5) of CPSR and sets it from bit 0 of R14.
-            ctx.WriteCPSR((uint)((uint)ctx.CPSR & ~0x20UL) | (((uint)ctx.R14 & (uint)1) << 5), 0xff);
+            // Clears the Thumb bit (bit 5) of CPSR and sets it from bit 0 of the return address.
+            ctx.WriteCPSR((uint)((uint)ctx.CPSR & ~0x20UL) | (((uint)reg & (uint)1) << 5), 0xff);
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ public static partial class Funcs
                 RECOMP.IndirectJump(ctx, (uint)reg);
                 RECOMP.TailJump(ctx, __saved_lr, return_target_masked);
             }
-            ctx.WriteCPSR((uint)((uint)ctx.CPSR & ~0x20UL) | (((uint)ctx.R14 & (uint)1) << 5), 0xff);
+            ctx.WriteCPSR((uint)((uint)ctx.CPSR & ~0x20UL) | (((uint)reg & (uint)1) << 5), 0xff);
         }
 
     }

@@ -90,8 +90,8 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, rtsRet, lr);
       }
-      // Only CPSR bit 5, the Thumb bit, changes here. It is taken from bit 0 of R14.
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+      // Only CPSR bit 5, the Thumb bit, changes here. It is taken from bit 0 of the return address.
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
       return;
       } // 02072884 pop {r4,pc}
     }
@@ -206,7 +206,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, rtsRet, lr);
       }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
       return;
       } // 020728AE pop {r4,pc}
     }
@@ -353,7 +353,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, rtsRet, lr);
       }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
       return;
       } // 020728E2 pop {r3-r7,pc}
     }
@@ -479,7 +479,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, rtsRet, lr);
       }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
       return;
       } // 02072906 pop {r3-r5,pc}
       // Both failed checks land here and return 0.
@@ -510,7 +510,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, rtsRet, lr);
       }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
       } // 0207290A pop {r3-r5,pc}
     }
   }

@@ -170,9 +170,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r0_28);
                     Recomp.TailJump(ctx, savedLr_2, lr);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF clears it, and bit 0
-                // of R14 sets it again.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF clears it, and bit 0 of
+                // the return address sets it again.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((r0_28 & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -311,7 +311,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r0_29);
                     Recomp.TailJump(ctx, savedLr_3, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((r0_29 & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -457,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r0_29);
                     Recomp.TailJump(ctx, savedLr_3, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((r0_29 & 1u) << 5), 255);
             }
         }
     }

@@ -203,7 +203,7 @@ switch (targ0 & 0xFFFFFFFEu) {
 }
 label34023908:
 
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targ0 & 1) << 5));
 
             }
         }

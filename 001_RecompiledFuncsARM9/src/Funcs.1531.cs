@@ -149,8 +149,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val_);
                 Recomp.TailJump(ctx, branch_lr_1, ret__);
             }
-            // CPSR bit 5 is the Thumb flag; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            // CPSR bit 5 is the Thumb flag; it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_ & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A54: FUN_02072A54 */
         public static void FUN_02072A54(RecompContext ctx)
@@ -264,7 +264,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val_);
                 Recomp.TailJump(ctx, branch_lr_1, ret__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (uint)(0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_ & 1) << 5), (uint)(0xFF));
         }
         /* FUNC 0x02072A70: FUN_02072A70 */
         public static void FUN_02072A70(RecompContext ctx)

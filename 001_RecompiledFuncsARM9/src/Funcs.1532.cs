@@ -377,10 +377,10 @@ public static partial class Funcs
             uint GlyQF = ctx.R14;
             Recomp.IndirectJump(ctx, gv1kV);
             Recomp.TailJump(ctx, GlyQF, kN0Kc);
-        // Bit 5 of CPSR is the Thumb state bit. The exit replaces it with bit 0 of R14 and keeps
-        // the other bits.
+        // Bit 5 of CPSR is the Thumb state bit. The exit replaces it with bit 0 of the return
+        // address and keeps the other bits.
         label_0x02072b5c:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (gv1kV & 1U) << 5, 0xff);
         }
 
         /// <summary>
@@ -704,7 +704,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, OnD7L);
             Recomp.TailJump(ctx, gepKP, fWWd3);
         label_0x02072c20:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (OnD7L & 1U) << 5, 0xff);
         }
     }
 }

@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9{
                     IndirectJump(ctx, tmp44);
                     TailJump(ctx, _origReturnAddr, _entryReturnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp44 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -264,6 +264,7 @@ namespace RecompiledFuncs.ARM9{
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02072BE0u, 1, true);
                 ctx.R0 = ctx.R5;
                 __resume_2072BFC:
+                uint tmp47;
                 while (true) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x02072BE0u, 2, true);
                     uint cmpIn = ctx.R0;
@@ -291,7 +292,7 @@ namespace RecompiledFuncs.ARM9{
                     ctx.R3 = Memory.Read32(tmp46 + 0);
                     ctx.R4 = Memory.Read32(tmp46 + 4);
                     ctx.R5 = Memory.Read32(tmp46 + 8);
-                    uint tmp47 = Memory.Read32(tmp46 + 12);
+                    tmp47 = Memory.Read32(tmp46 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp46 + 0, 4, false);
                     ctx.R13 = tmp46 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp47, (tmp47 & 1) != 0);
@@ -315,7 +316,7 @@ namespace RecompiledFuncs.ARM9{
                     TailJump(ctx, _origReturnAddr, _entryReturnAddr);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp47 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -429,7 +430,7 @@ namespace RecompiledFuncs.ARM9{
                     IndirectJump(ctx, tmp50);
                     TailJump(ctx, _origReturnAddr, _entryReturnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp50 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -481,6 +482,7 @@ namespace RecompiledFuncs.ARM9{
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02072C40u, 1, true);
                 ctx.R0 = ctx.R5;
                 __resume_2072C44:
+                uint tmp53;
                 while (true) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x02072C40u, 2, true);
                     uint cmpIn = ctx.R0;
@@ -506,7 +508,7 @@ namespace RecompiledFuncs.ARM9{
                     ctx.R3 = Memory.Read32(tmp52 + 0);
                     ctx.R4 = Memory.Read32(tmp52 + 4);
                     ctx.R5 = Memory.Read32(tmp52 + 8);
-                    uint tmp53 = Memory.Read32(tmp52 + 12);
+                    tmp53 = Memory.Read32(tmp52 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp52 + 0, 4, false);
                     ctx.R13 = tmp52 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp53, (tmp53 & 1) != 0);
@@ -527,7 +529,7 @@ namespace RecompiledFuncs.ARM9{
                     TailJump(ctx, _origReturnAddr, _entryReturnAddr);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp53 & 1) << 5), 0xFF);
             }
         }
     }

@@ -579,6 +579,7 @@ public static partial class Funcs
                     }
                 }
             }
+            uint jumpTarget_1;
             while (true)
             {
                 // Charges one fetch from the line at 0x02072D40 plus one fixed cycle on every
@@ -589,7 +590,7 @@ public static partial class Funcs
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(t11);
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(t11 + 4u);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(t11 + 8u);
-                uint jumpTarget_1 = NTRModern.ARM9.Memory.Read32(t11 + 12u);
+                jumpTarget_1 = NTRModern.ARM9.Memory.Read32(t11 + 12u);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(t11, 4, false);
                 ctx.R13 = t10 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget_1, (jumpTarget_1 & 1u) != 0u);
@@ -612,7 +613,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget_1 & 1u) << 5), 255);
         }
     }
 }

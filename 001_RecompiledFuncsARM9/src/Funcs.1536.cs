@@ -384,7 +384,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, sp_35D, entryLr);
                     lr_0x02072E49:
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 1u) << 5, 0xFF);
                     return;
                 }
             }

@@ -560,10 +560,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _t29v);
                     Recomp.TailJump(ctx, _t31v, entryLink);
                 }
-            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of R14, as in an interworking
-            // return.
+            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the return address, as in an
+            // interworking return.
             finish:
-                ctx.WriteCPSR(((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~32U) | ((_t29v & 1U) << 5)), 0xFF);
             }
         }
     }

@@ -472,9 +472,10 @@ public static partial class Funcs
 			// caller's return address.
 			Recomp.IndirectJump(ctx, tmp4_1);
 			Recomp.TailJump(ctx, Tb482, Tb3Old);
-		// For a normal return, CPSR bit 5 (the Thumb state bit) is taken from bit 0 of R14.
+		// For a normal return, CPSR bit 5 (the Thumb state bit) is taken from bit 0 of the return
+		// address.
 		L19:
-			ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tmp4_1 & 1) << 5), 255);
 	}
     }
 }

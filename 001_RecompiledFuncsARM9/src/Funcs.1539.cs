@@ -155,6 +155,7 @@ public static unsafe partial class Funcs
             ctx.R0 = ctx.R14;
             Write32(ctx.R3 + ctx.R1, ctx.R0);
         L3:
+            uint tmp_20;
             do {
             Cycles += 1 + FetchCycles(0x020730E0, 1, true);
             uint tmp_18 = ctx.R13;
@@ -164,7 +165,7 @@ public static unsafe partial class Funcs
             ctx.R5 = Read32(tmp_19 + 8);
             ctx.R6 = Read32(tmp_19 + 12);
             ctx.R7 = Read32(tmp_19 + 16);
-            uint tmp_20 = Read32(tmp_19 + 20);
+            tmp_20 = Read32(tmp_19 + 20);
             Cycles -= SequentialSaving(tmp_19, 6, false);
             ctx.R13 = tmp_18 + 24;
             Cycles += JumpCycles(tmp_20, (tmp_20 & 1) != 0);
@@ -186,7 +187,7 @@ public static unsafe partial class Funcs
             break;
             } while (false);
         L5:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (tmp_20 & 1) << 5, 0xFF);
             return;
         }
 
@@ -352,6 +353,7 @@ public static unsafe partial class Funcs
             Write32(ctx.R0 + 12, ctx.R1);
             ctx.R3 = ctx.R3 + 1U;
         L7:
+            uint tmp_45;
             do {
             Cycles += FetchCycles(0x02073140, 2, true);
             uint tmp_40 = ctx.R3;
@@ -375,7 +377,7 @@ public static unsafe partial class Funcs
             ctx.R5 = Read32(tmp_44 + 4);
             ctx.R6 = Read32(tmp_44 + 8);
             ctx.R7 = Read32(tmp_44 + 12);
-            uint tmp_45 = Read32(tmp_44 + 16);
+            tmp_45 = Read32(tmp_44 + 16);
             Cycles -= SequentialSaving(tmp_44, 5, false);
             ctx.R13 = tmp_43 + 20;
             Cycles += JumpCycles(tmp_45, (tmp_45 & 1) != 0);
@@ -397,7 +399,7 @@ public static unsafe partial class Funcs
             break;
             } while (false);
         L8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (tmp_45 & 1) << 5, 0xFF);
             return;
         }
     }

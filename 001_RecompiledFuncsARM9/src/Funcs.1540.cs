@@ -236,8 +236,8 @@ public static unsafe partial class Funcs
             }
             } while((_ret & ~1u) == 0x20731dau);
         L_20731dc:;
-            // Sets the Thumb bit (CPSR bit 5) from bit 0 of LR.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_ret & 1u) << 5, 255);
         }
     }
 }

@@ -211,8 +211,8 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, _ssca);
                     TailJump(ctx, _ssdb, returnAddr);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ssca & 1) << 5), 0xff);
                 return;
                 _resume_0x02073294:
                 Cycles += FetchCycles(0x02073280u, 2, true);
@@ -321,7 +321,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, _sski);
                     TailJump(ctx, _sskj, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sski & 1) << 5), 0xff);
             }
         }
     }

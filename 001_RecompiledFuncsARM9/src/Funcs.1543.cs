@@ -459,9 +459,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ret);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ___tail_fx_ret2, ___framework_restore_thumb);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of r14 and keeps all other bits, so
-            // execution continues in the state the return address asks for.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address and keeps all other
+            // bits, so execution continues in the state the return address asks for.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 1u) << 5), 0xFF);
             return;
         // Same epilogue as above, reached only from the zero-entry path. Both copies must keep the
         // same register order and dispatch targets.
@@ -493,7 +493,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ret_l16);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ___tail_fx_ret3, ___framework_restore_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret_l16 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

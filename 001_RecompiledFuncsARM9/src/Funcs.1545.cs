@@ -349,7 +349,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1) << 5), 255);
         }
 
         /// <summary>
@@ -631,7 +631,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1) << 5), 255);
         }
 
         /// <summary>
@@ -763,7 +763,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1) << 5), 255);
         }
     }
 }

@@ -604,6 +604,7 @@ public static partial class Funcs
                     if (IsUnwinding && !TryResumeAt(34027770)) return;
                 }
             }
+            uint target;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34027744, 3, true);
@@ -622,7 +623,7 @@ public static partial class Funcs
                     uint _r14Tmp = Memory.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = SP + 0x00000008;
-                    uint target = _r14Tmp;
+                    target = _r14Tmp;
                     bool condPass = (_r14Tmp & 1) != 0;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, condPass);
                     if ((target & ~1u) == LR) break;
@@ -635,7 +636,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x1u) << 5), 0xFF);
             return;
         }
     }

@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((tmp_PC_60) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         L_02073962:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x2073960, 1, true);
@@ -410,7 +410,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((tmp_PC_62) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         // Entry 0 is filled here. R1 is 0 or 10, and the callback is skipped only for 0.
         L_0207398e:
@@ -509,7 +509,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((tmp_PC_64) >> 0)) << 5) & 0x00000020u), 0xFF);
             }
 
         /// <summary>
@@ -559,7 +559,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((tmp_R3_64) >> 0)) << 5) & 0x00000020u), 0xFF);
             }
 
         /// <summary>

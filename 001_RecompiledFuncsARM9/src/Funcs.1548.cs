@@ -194,7 +194,7 @@ public static partial class Funcs
             IndirectJump(ctx, lr_17219332);
             TailJump(ctx, lr_fx_17219332, lr);
         CALLER_RETURN:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((lr_17219332) & 1)<<5), 0xFF);
             return;
         }
     }

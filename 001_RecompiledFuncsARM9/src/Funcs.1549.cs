@@ -353,7 +353,7 @@ namespace RecompiledFuncs.ARM9 {
    Recomp.IndirectJump(ctx, pc_34030780);
    Recomp.TailJump(ctx, prevR14_34030780, prevR14_34030593);
    L12:
-   ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14 & 1u) << 5, 0xFF); // B , R14 // RETURN
+   ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (pc_34030780 & 1u) << 5, 0xFF); // B , R14 // RETURN
             }
         }
     }

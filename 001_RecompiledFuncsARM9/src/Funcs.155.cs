@@ -202,6 +202,7 @@ public static partial class Funcs
         L_020c4972:
             // 020C4972:       pop r3, r4, r5, r6, r7, r15
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020c4960, 1, true);
+            uint recomp_jret;
             {
                 uint p = ctx.R13;
                 uint addr = p;
@@ -210,7 +211,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                uint recomp_jret = Memory.Read32(addr + 20);
+                recomp_jret = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = p + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(recomp_jret, (recomp_jret & 1) != 0);
@@ -239,9 +240,9 @@ public static partial class Funcs
                 }
             }
 
-            // The T bit (bit 5) follows bit 0 of R14, so the caller continues in the matching
-            // instruction set.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((ctx.R14 & 1) != 0 ? 1 : 0) << 5)), 0xFF);
+            // The T bit (bit 5) follows bit 0 of the return address, so the caller continues in the
+            // matching instruction set.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((recomp_jret & 1) != 0 ? 1 : 0) << 5)), 0xFF);
         }
     }
 }

@@ -2167,10 +2167,10 @@ namespace RecompiledFuncs.ARM9
                 // inside this routine. That address is run through IndirectJump.
                 Recomp.IndirectJump(ctx, ret_addr);
                 Recomp.TailJump(ctx, saved_lr, __entry);
-            // Bit 5 of CPSR is the Thumb (T) bit. On exit it is rebuilt from bit 0 of R14, and
-            // every other bit of CPSR is kept.
+            // Bit 5 of CPSR is the Thumb (T) bit. On exit it is rebuilt from bit 0 of the return
+            // address, and every other bit of CPSR is kept.
             resume_exit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret_addr & 1u) << 5), 255);
             }
         }
     }

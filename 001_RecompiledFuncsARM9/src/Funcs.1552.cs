@@ -1343,10 +1343,10 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // This copies bit 0 of R14 into CPSR bit 5 (mask 4294967263 clears only the value
-                // 32) and leaves the other bits unchanged. An odd R14 therefore sets that bit and
-                // an even one clears it.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263 | ((ctx.R14 & 1) << 5), 255);
+                // This copies bit 0 of the return address into CPSR bit 5 (mask 4294967263 clears
+                // only the value 32) and leaves the other bits unchanged. An odd the return address
+                // therefore sets that bit and an even one clears it.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263 | ((popReturn & 1) << 5), 255);
             }
         }
     }

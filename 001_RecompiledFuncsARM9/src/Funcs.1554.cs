@@ -87,11 +87,12 @@ public static partial class Funcs {
                 ctx.V = ((int)((ctx.R4 ^ resultAdd) & (addend ^ resultAdd))) < 0;
                 ctx.R0 = resultAdd;
             }
+            uint __sp_NxtPC;
             {
                 uint __sp = ctx.R13;
                 uint __sp_8 = __sp;
                 ctx.R4 = Memory.Read32(__sp_8);
-                uint __sp_NxtPC = Memory.Read32(__sp_8 + 4);
+                __sp_NxtPC = Memory.Read32(__sp_8 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_8, 2, false);
                 ctx.R13 = __sp + 8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__sp_NxtPC, (__sp_NxtPC & 0x1U) != 0U);
@@ -107,9 +108,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __sp_LR0, __entry_r14);
                 }
             }
-            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14, as an interworking
-            // return would set it.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 0x01U) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address, as an
+            // interworking return would set it.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((__sp_NxtPC & 0x01U) << 5), 0xFF);
         }
 
         public static void FUN_02074FB4(RecompContext ctx) {
@@ -180,6 +181,7 @@ public static partial class Funcs {
                 }
             }
             // R0 is always 1 when this routine returns.
+            uint __sp_NxtPC;
             while (true) {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02074FC0, 2, true);
                 {
@@ -192,7 +194,7 @@ public static partial class Funcs {
                 {
                     uint __sp_8 = __sp;
                     ctx.R4 = Memory.Read32(__sp_8);
-                    uint __sp_NxtPC = Memory.Read32(__sp_8 + 4);
+                    __sp_NxtPC = Memory.Read32(__sp_8 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_8, 2, false);
                     ctx.R13 = __sp + 8U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__sp_NxtPC, (__sp_NxtPC & 0x1U) != 0U);
@@ -211,7 +213,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 0x01U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((__sp_NxtPC & 0x01U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -258,11 +260,12 @@ public static partial class Funcs {
                 ctx.V = ((int)((ctx.R4 ^ resultAdd) & (addend ^ resultAdd))) < 0;
                 ctx.R0 = resultAdd;
             }
+            uint __sp_NxtPC;
             {
                 uint __sp = ctx.R13;
                 uint __sp_8 = __sp;
                 ctx.R4 = Memory.Read32(__sp_8);
-                uint __sp_NxtPC = Memory.Read32(__sp_8 + 4);
+                __sp_NxtPC = Memory.Read32(__sp_8 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_8, 2, false);
                 ctx.R13 = __sp + 8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__sp_NxtPC, (__sp_NxtPC & 0x1U) != 0U);
@@ -274,7 +277,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __sp_LR0, __entry_r14);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 0x01U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((__sp_NxtPC & 0x01U) << 5), 0xFF);
         }
 
         public static void FUN_02074FE8(RecompContext ctx) {
@@ -313,12 +316,13 @@ public static partial class Funcs {
             }
             // R0 is not set here, so the result of FUN_0201AC5C is returned unchanged.
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02074FE0, 1, true);
+            uint __sp_NxtPC;
             {
                 uint __sp = ctx.R13;
                 {
                     uint __sp_8 = __sp;
                     ctx.R3 = Memory.Read32(__sp_8);
-                    uint __sp_NxtPC = Memory.Read32(__sp_8 + 4);
+                    __sp_NxtPC = Memory.Read32(__sp_8 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_8, 2, false);
                     ctx.R13 = __sp + 8U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__sp_NxtPC, (__sp_NxtPC & 0x1U) != 0U);
@@ -331,7 +335,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 0x01U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((__sp_NxtPC & 0x01U) << 5), 0xFF);
         }
 
         /// <summary>

@@ -335,7 +335,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, r14, targetAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
             }
         }
     }

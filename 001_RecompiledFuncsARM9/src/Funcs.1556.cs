@@ -49,8 +49,8 @@ uint Return(uint site) {
         Recomp.IndirectJump(ctx, pc);
         Recomp.TailJump(ctx, lr, returnAddress);
     }
-    // The Thumb bit follows bit 0 of R14, matching the |1 set by Call.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    // The Thumb bit follows bit 0 of the return address, matching the |1 set by Call.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 255);
     return 0u;
 }
 

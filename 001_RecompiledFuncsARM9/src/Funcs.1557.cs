@@ -113,9 +113,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_addr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, r14save);
             }
-            // Bit 5, the Thumb state bit, is taken from bit 0 of R14. Every other CPSR bit is
-            // kept.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            // Bit 5, the Thumb state bit, is taken from bit 0 of the return address. Every other
+            // CPSR bit is kept.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
 
@@ -195,7 +195,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_addr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, r14save);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
 
@@ -272,6 +272,7 @@ public static partial class Funcs
                 ctx.R3 = 0x0;
                 ctx.R0 = 0x1C;
             }
+            uint ret_addr;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020751C0, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020751E0, 2, true);
@@ -313,7 +314,7 @@ public static partial class Funcs
                 uint sp_saved = ctx.R13;
                 uint sp_restore = sp_saved;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(sp_restore);
-                uint ret_addr = NTRModern.ARM9.Memory.Read32(sp_restore + 0x4);
+                ret_addr = NTRModern.ARM9.Memory.Read32(sp_restore + 0x4);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_restore, 2, false);
                 ctx.R13 = sp_saved + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ret_addr, (ret_addr & 0x1u) != 0);
@@ -336,7 +337,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
 
@@ -411,7 +412,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_addr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, r14save);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
 
@@ -485,6 +486,7 @@ public static partial class Funcs
                 // The stride is 0x44 = 68 bytes. Index 9 writes at 9 * 68 = 612 (0x264).
                 ctx.R0 = 0x44;
             }
+            uint ret_addr;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02075200, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02075220, 2, true);
@@ -520,7 +522,7 @@ public static partial class Funcs
                 uint sp_saved = ctx.R13;
                 uint sp_restore = sp_saved;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(sp_restore);
-                uint ret_addr = NTRModern.ARM9.Memory.Read32(sp_restore + 0x4);
+                ret_addr = NTRModern.ARM9.Memory.Read32(sp_restore + 0x4);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_restore, 2, false);
                 ctx.R13 = sp_saved + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ret_addr, (ret_addr & 0x1u) != 0);
@@ -541,7 +543,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
 
@@ -616,7 +618,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_addr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, r14save);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((uint)(ret_addr & 0x1u) << 5), 0x000000FF);
             return;
         }
     }

@@ -125,9 +125,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, so execution
-                    // continues in the instruction set that bit selects.
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, so
+                    // execution continues in the instruction set that bit selects.
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
             /// <summary>
@@ -202,8 +202,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    // Restores the Thumb state bit from bit 0 of R14, as in FUN_020752EC.
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    // Restores the Thumb state bit from bit 0 of the return address, as in
+                    // FUN_020752EC.
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
             /// <summary>
@@ -295,7 +296,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
             /// <summary>
@@ -364,7 +365,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
             /// <summary>
@@ -454,7 +455,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
             /// <summary>
@@ -523,7 +524,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, __sp_3);
                         Recomp.TailJump(ctx, __lr_0, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((ctx.R14 & 1) << 5)), 0b11111111);
+                    ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | (((__sp_3 & 1) << 5)), 0b11111111);
                 }
             }
         }

@@ -93,6 +93,7 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
@@ -101,7 +102,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(spAddr__ + 8);
                 // The return target is the R14 pushed in the prologue, unless something rewrote
                 // that stack slot.
-                uint target__ = Memory.Read32(spAddr__ + 12);
+                target__ = Memory.Read32(spAddr__ + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, false);
                 ctx.R13 = spBase__ + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -120,9 +121,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            // Bit 0 of R14 decides the T bit (0x20) of CPSR. Bit 0 set leaves the core in Thumb
-            // state, and all other CPSR bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address decides the T bit (0x20) of CPSR. Bit 0 set leaves the
+            // core in Thumb state, and all other CPSR bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -176,11 +177,12 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
-                uint target__ = Memory.Read32(spAddr__ + 4);
+                target__ = Memory.Read32(spAddr__ + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -194,7 +196,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -263,13 +265,14 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
                 ctx.R3 = Memory.Read32(spAddr__);
                 ctx.R4 = Memory.Read32(spAddr__ + 4);
                 ctx.R5 = Memory.Read32(spAddr__ + 8);
-                uint target__ = Memory.Read32(spAddr__ + 12);
+                target__ = Memory.Read32(spAddr__ + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 4, false);
                 ctx.R13 = spBase__ + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -282,7 +285,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -333,11 +336,12 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
-                uint target__ = Memory.Read32(spAddr__ + 4);
+                target__ = Memory.Read32(spAddr__ + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -349,7 +353,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -440,11 +444,12 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
-                uint target__ = Memory.Read32(spAddr__ + 4);
+                target__ = Memory.Read32(spAddr__ + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -457,7 +462,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -544,11 +549,12 @@ public static partial class Funcs
                 ctx.V = (int)((Rn ^ result) & (imm ^ result)) < 0;
                 ctx.R0 = result;
             }
+            uint target__;
             {
                 uint spBase__ = ctx.R13;
                 uint spAddr__ = spBase__;
                 ctx.R4 = Memory.Read32(spAddr__);
-                uint target__ = Memory.Read32(spAddr__ + 4);
+                target__ = Memory.Read32(spAddr__ + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr__, 2, false);
                 ctx.R13 = spBase__ + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target__, (target__ & 1u) != 0u);
@@ -560,7 +566,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, nextReturn__, savedReturn);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target__ & 1u) << 5), 0xFF);
         }
     }
 }

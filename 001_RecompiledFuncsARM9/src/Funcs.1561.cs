@@ -90,7 +90,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, linkReg, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
         /// <summary>
         /// Same as FUN_0200561C, but with event code 0x1f.
@@ -146,7 +146,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, linkReg, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
         /// <summary>
         /// Same as FUN_0200561C, but with event code 0x20.
@@ -202,7 +202,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, linkReg, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
         /// <summary>
         /// Like FUN_0200561C but with event code 0x19 and four values passed through. Caller R0, R1
@@ -268,7 +268,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, linkReg, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
         /// <summary>
         /// Same as FUN_02005664, but with event code 6.
@@ -330,7 +330,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, linkReg, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
         /// <summary>
         /// Gets a record from FUN_02005830 with R0 = 1 and fills it with the event code in R0, the
@@ -418,6 +418,7 @@ public static partial class Funcs {
                     if (IsUnwinding && !TryResumeAt(0x020056C0u)) { return; }
                 }
             }
+            uint returnAddr;
             while (true) {
                 NTRSched9.Cycles += 1 + CPUTiming.FetchCycles(0x020056C0u, 1, true);
                 uint stackTop = ctx.R13;
@@ -427,7 +428,7 @@ public static partial class Funcs {
                 ctx.R5 = NTRMem9.Read32(popBase + 8);
                 ctx.R6 = NTRMem9.Read32(popBase + 0xc);
                 ctx.R7 = NTRMem9.Read32(popBase + 0x10);
-                uint returnAddr = NTRMem9.Read32(popBase + 0x14);
+                returnAddr = NTRMem9.Read32(popBase + 0x14);
                 NTRSched9.Cycles -= CPUTiming.SequentialSaving(popBase, 6, false);
                 ctx.R13 = stackTop + 24;
                 NTRSched9.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1) != 0);
@@ -451,7 +452,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddr & 1) << 5), 255);
         }
     }
 }

@@ -314,8 +314,8 @@ public static partial class Funcs
                             break;
                     }
                 }
-                // The T bit (CPSR bit 5) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+                // The T bit (CPSR bit 5) is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (restorePC & 1) << 5, 255);
             }
             return;
         block_020057e0: ;
@@ -474,7 +474,7 @@ public static partial class Funcs
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (restorePC & 1) << 5, 255);
             }
         }
     }

@@ -191,9 +191,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, __return_addr);
                     TailJump(ctx, linkRegister, callerReturn);
                 }
-                // CPSR bit 5 is cleared and then set from bit 0 of R14, so the state after return
-                // follows that bit.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 255);
+                // CPSR bit 5 is cleared and then set from bit 0 of the return address, so the state
+                // after return follows that bit.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((__return_addr & 0x00000001u) << 5), 255);
             }
 
             // Entry 0x02005A04
@@ -283,7 +283,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, __return_addr);
                     TailJump(ctx, linkRegister, callerReturn);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((__return_addr & 0x00000001u) << 5), 255);
             }
 
             // Entry 0x02005A24
@@ -425,7 +425,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, __return_addr);
                     TailJump(ctx, linkRegister, callerReturn);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((__return_addr & 0x00000001u) << 5), 255);
             }
         }
     }

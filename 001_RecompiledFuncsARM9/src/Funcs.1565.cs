@@ -111,9 +111,9 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __t);
                         TailJump(ctx, __tail_lr, __return_probe);
                     }
-                    // Bit 5 of CPSR is the Thumb bit. Copying LR bit 0 into it resumes the caller
-                    // in the instruction set it was called from.
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 of CPSR is the Thumb bit. Copying the return address bit 0 into it
+                    // resumes the caller in the instruction set it was called from.
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -194,7 +194,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __t);
                         TailJump(ctx, __tail_lr, __return_probe);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __t);
                         TailJump(ctx, __tail_lr, __return_probe);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __t);
                         TailJump(ctx, __tail_lr, __return_probe);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             }

@@ -97,8 +97,9 @@ public static partial class Funcs
                     IndirectJump(ctx, _t0);
                     TailJump(ctx, _lr, ret);
                 }
-                // Sets CPSR bit 5, the Thumb state bit, to bit 0 of R14 before leaving.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets CPSR bit 5, the Thumb state bit, to bit 0 of the return address before
+                // leaving.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_t0 & 1U) << 5), 0xFF);
                 return;
             }
         L_02005B6A:
@@ -151,13 +152,14 @@ public static partial class Funcs
                 ctx.Z = _s5 == 0;
             }
         L_02005B82:
+            uint _t1;
             while (true)
             {
                 Modern.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005B80, 1, true);
                 var _s6 = ctx.R13;
                 var _ea1 = _s6;
                 ctx.R4 = Memory.Read32(_ea1);
-                var _t1 = Memory.Read32(_ea1 + 0x4);
+                _t1 = Memory.Read32(_ea1 + 0x4);
                 Modern.Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea1, 2, false);
                 ctx.R13 = _s6 + 0x8;
                 Modern.Scheduler.Cycles += CPUTiming.JumpCycles(_t1, (_t1 & 1) != 0);
@@ -170,7 +172,7 @@ public static partial class Funcs
                 TailJump(ctx, _lr, ret);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_t1 & 1U) << 5), 0xFF);
         }
 
         // ----- ARM function 0x02005B88 -----
@@ -432,13 +434,14 @@ public static partial class Funcs
                     }
                 }
             }
+            uint _t1;
             while (true)
             {
                 Modern.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02005C00, 1, true);
                 var _s3 = ctx.R13;
                 var _ea0 = _s3;
                 ctx.R3 = Memory.Read32(_ea0);
-                var _t1 = Memory.Read32(_ea0 + 0x4);
+                _t1 = Memory.Read32(_ea0 + 0x4);
                 Modern.Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea0, 2, false);
                 ctx.R13 = _s3 + 0x8;
                 Modern.Scheduler.Cycles += CPUTiming.JumpCycles(_t1, (_t1 & 1) != 0);
@@ -453,7 +456,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_t1 & 1U) << 5), 0xFF);
         }
 
         // ----- ARM function 0x02005C0C -----
@@ -513,7 +516,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _t0);
                 TailJump(ctx, _lr, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_t0 & 1U) << 5), 0xFF);
         }
     }
 }

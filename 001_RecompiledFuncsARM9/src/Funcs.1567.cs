@@ -68,7 +68,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLink, savedLink);
             }
             // Copies bit 0 of the return link into CPSR bit 5 (the Thumb bit).
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp_lr & 1u) << 5), 0xFF);
         }
     }
 }

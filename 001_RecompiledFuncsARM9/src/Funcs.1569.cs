@@ -136,9 +136,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _caller_lr, _frame);
             }
 
-            // Sets the CPSR T bit from bit 0 of R14, so the caller continues in the matching
-            // instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit from bit 0 of the return address, so the caller continues in the
+            // matching instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_expanded_pc & 1u) << 5), 0xFF);
             return;
             }
         }
@@ -299,7 +299,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _caller_lr, _frame);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_expanded_pc & 1u) << 5), 0xFF);
             return;
             }
         }

@@ -157,7 +157,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du23);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du23, _entryLR);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du23 & 1) << 5), 0xFF);
 				return;
 				// Declared ahead of the label so the popped address stays in scope for the while
 				// test and the range check after the loop.
@@ -329,7 +329,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du61);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du61, _entryLR);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du61 & 1) << 5), 0xFF);
 				return;
 				uint pc_du71;
 			// Block at 0x020c4b14

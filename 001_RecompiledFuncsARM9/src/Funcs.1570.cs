@@ -398,9 +398,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, new_pc);
                 Recomp.TailJump(ctx, _return_2, _return);
             }
-            // Bit 5 of CPSR, the T bit, is set from bit 0 of R14 to match the instruction set of
-            // the return target.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR, the T bit, is set from bit 0 of the return address to match the
+            // instruction set of the return target.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_pc & 1) << 5), 255);
         }
 
         /// <summary>
@@ -563,7 +563,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, new_pc);
                 Recomp.TailJump(ctx, _return_2, _return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_pc & 1) << 5), 255);
         }
 
         /// <summary>

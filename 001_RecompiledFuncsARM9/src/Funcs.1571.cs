@@ -333,6 +333,7 @@ public static partial class Funcs {
         Scheduler.Cycles += (long)JumpCycles(0x020060D2, true);
         goto L_020060D2;
     L_0200615E:
+        uint pop_pc_270;
         for (;;) {
             Scheduler.Cycles += 1 + (long)(FetchCycles(0x02006140, 1, true) + FetchCycles(0x02006160, 1, true));
             ctx.R13 = ctx.R13 + 16u;
@@ -343,7 +344,7 @@ public static partial class Funcs {
             ctx.R5 = Read32(addr_pop + 8);
             ctx.R6 = Read32(addr_pop + 12);
             ctx.R7 = Read32(addr_pop + 16);
-            uint pop_pc_270 = Read32(addr_pop + 20);
+            pop_pc_270 = Read32(addr_pop + 20);
             Scheduler.Cycles -= (long)SequentialSaving(addr_pop, 6, false);
             ctx.R13 = sp_58 + 24;
             Scheduler.Cycles += (long)JumpCycles(pop_pc_270, (pop_pc_270 & 1u) != 0);
@@ -382,7 +383,7 @@ public static partial class Funcs {
             break;
         }
     L_02006160:
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc_270 & 1u) << 5), 255);
         }
 
     /// <summary>
@@ -453,13 +454,14 @@ public static partial class Funcs {
         ctx.C = add_r2_3 < add_0_3;
         ctx.V = (Int32)((add_0_3 ^ add_r2_3) & (add_1_3 ^ add_r2_3)) < 0;
         ctx.R0 = add_r2_3;
+        uint pop_pc_38;
         {
             // A popped PC other than the entry LR that lands in 0x02075612–0x02075623 throws.
             // Anything outside that range is taken as an indirect jump.
             uint sp_pop = (uint)ctx.R13;
             uint addr_pop = sp_pop + 0;
             ctx.R4 = Read32(addr_pop + 0);
-            uint pop_pc_38 = Read32(addr_pop + 4);
+            pop_pc_38 = Read32(addr_pop + 4);
             Scheduler.Cycles -= (long)SequentialSaving(addr_pop, 2, false);
             ctx.R13 = sp_pop + 8;
             Scheduler.Cycles += (long)JumpCycles(pop_pc_38, (pop_pc_38 & 1u) != 0);
@@ -472,7 +474,7 @@ public static partial class Funcs {
                 }
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc_38 & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -541,11 +543,12 @@ public static partial class Funcs {
         ctx.C = add_r2_3 < add_0_3;
         ctx.V = (Int32)((add_0_3 ^ add_r2_3) & (add_1_3 ^ add_r2_3)) < 0;
         ctx.R0 = add_r2_3;
+        uint pop_pc_38;
         {
             uint sp_pop = (uint)ctx.R13;
             uint addr_pop = sp_pop + 0;
             ctx.R4 = Read32(addr_pop + 0);
-            uint pop_pc_38 = Read32(addr_pop + 4);
+            pop_pc_38 = Read32(addr_pop + 4);
             Scheduler.Cycles -= (long)SequentialSaving(addr_pop, 2, false);
             ctx.R13 = sp_pop + 8;
             Scheduler.Cycles += (long)JumpCycles(pop_pc_38, (pop_pc_38 & 1u) != 0);
@@ -558,7 +561,7 @@ public static partial class Funcs {
                 }
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc_38 & 1u) << 5), 255);
     }
         } // class Original
 

@@ -171,9 +171,9 @@ namespace RecompiledFuncs.ARM9
                     // the caller's return address.
                     Recomp.TailJump(ctx, lr_0x0207573c_1, r14);
                 }
-                // CPSR bit 5, the Thumb state bit, is rebuilt from bit 0 of ctx.R14, and every
-                // other CPSR bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                // CPSR bit 5, the Thumb state bit, is rebuilt from bit 0 of the return address, and
+                // every other CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
                 
             }
 
@@ -299,7 +299,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x0207574c_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
                 
             }
 
@@ -420,7 +420,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x02075760_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
                 
             }
 
@@ -519,7 +519,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x02075774_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
             }
 
             /// <summary>
@@ -614,7 +614,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x02075788_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
             }
 
             /// <summary>
@@ -705,7 +705,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x02075798_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
             }
 
             /// <summary>
@@ -799,7 +799,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, lr_0x020757A8_1, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 0x1) << 5, 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_1 & 0x1) << 5, 0xff);
             }
         }
     }

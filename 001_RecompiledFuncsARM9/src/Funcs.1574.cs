@@ -78,8 +78,9 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        // Copies bit 0 of R14 into CPSR bit 5 (T). The other bits of the low byte are kept.
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        // Copies bit 0 of the return address into CPSR bit 5 (T). The other bits of the low byte
+        // are kept.
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -137,7 +138,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -193,7 +194,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -249,7 +250,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -305,7 +306,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -361,7 +362,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -417,7 +418,7 @@ public static partial class Funcs{
             Recomp.IndirectJump(ctx, t);
             Recomp.TailJump(ctx, ret_lr, return_addr);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 
     /// <summary>
@@ -474,6 +475,7 @@ public static partial class Funcs{
         }
         // The loop lets a popped target equal to the epilogue start run the epilogue again in
         // place, without an indirect jump.
+        uint t;
         while (true) {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34035744, 2, true);
             uint d2 = ctx.R4;
@@ -487,7 +489,7 @@ public static partial class Funcs{
             uint ea2 = ctx.R13;
             uint ea3 = ea2;
             ctx.R4 = Memory.Read32(ea3);
-            uint t = Memory.Read32(ea3 + 4);
+            t = Memory.Read32(ea3 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ea3, 2, false);
             ctx.R13 = ea2 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(t, (t & 1) != 0);
@@ -503,6 +505,6 @@ public static partial class Funcs{
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t & 0x00000001u) << 5, 0x000000FF);
     }
 }}

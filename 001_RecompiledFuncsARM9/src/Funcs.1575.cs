@@ -163,12 +163,13 @@ L_02075870:
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02075880)) return;
             }
 L_02075880:
+            uint RecompRestoreReturnDest;
             do {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02075880, 1, true);
                 uint RecompStackBase = ctx.R13;
                 uint RecompRestoreBase = RecompStackBase;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase);
-                uint RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 4u);
+                RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 4u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(RecompRestoreBase, 2, false);
                 ctx.R13 = RecompStackBase + 8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(RecompRestoreReturnDest, (RecompRestoreReturnDest & 1u) != 0);
@@ -191,9 +192,9 @@ L_02075880:
                 Recomp.IndirectJump(ctx, RecompRestoreReturnDest);
                 Recomp.TailJump(ctx, RecompRestoreReturnReturnDest, RecompSavedLR);
             } while (false);
-            // Sets the CPSR T bit from bit 0 of R14 as it stands here and keeps the other bits of
-            // the control byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            // Sets the CPSR T bit from bit 0 of the return address as it stands here and keeps the
+            // other bits of the control byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompRestoreReturnDest & 1) << 5), 0xff);
         }
 
         /// <summary>
@@ -294,6 +295,7 @@ L_020758b4:
             // Only the low byte of the result is written.
             NTRModern.ARM9.Memory.Write8(ctx.R4, (byte)ctx.R0);
 L_020758b6:
+            uint RecompRestoreReturnDest;
             do {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020758a0, 1, true);
                 uint RecompStackBase = ctx.R13;
@@ -303,7 +305,7 @@ L_020758b6:
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 12u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 16u);
-                uint RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 20u);
+                RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 20u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(RecompRestoreBase, 6, false);
                 ctx.R13 = RecompStackBase + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(RecompRestoreReturnDest, (RecompRestoreReturnDest & 1u) != 0);
@@ -322,7 +324,7 @@ L_020758b6:
                 Recomp.IndirectJump(ctx, RecompRestoreReturnDest);
                 Recomp.TailJump(ctx, RecompRestoreReturnReturnDest, RecompSavedLR);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompRestoreReturnDest & 1) << 5), 0xff);
         }
 
         /// <summary>
@@ -417,6 +419,7 @@ L_020758da:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020758c0, 1, true);
             ctx.R5 = ctx.R5 + 1;
 L_020758dc:
+            uint RecompRestoreReturnDest;
             do {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020758c0, 2, true);
                 uint unsigned114 = ctx.R5;
@@ -447,7 +450,7 @@ L_020758dc:
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 12u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 16u);
-                uint RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 20u);
+                RecompRestoreReturnDest = NTRModern.ARM9.Memory.Read32(RecompRestoreBase + 20u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(RecompRestoreBase, 6, false);
                 ctx.R13 = RecompStackBase + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(RecompRestoreReturnDest, (RecompRestoreReturnDest & 1u) != 0);
@@ -467,7 +470,7 @@ L_020758dc:
                 Recomp.IndirectJump(ctx, RecompRestoreReturnDest);
                 Recomp.TailJump(ctx, RecompRestoreReturnReturnDest, RecompSavedLR);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompRestoreReturnDest & 1) << 5), 0xff);
         }
     }
 }

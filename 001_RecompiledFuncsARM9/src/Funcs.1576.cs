@@ -101,8 +101,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, linkRegister, entryReturn);
                 }
-                // CPSR bit 5 is the Thumb bit. It is cleared and then set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                // CPSR bit 5 is the Thumb bit. It is cleared and then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddress & 1) << 5), 255);
                 // Block addresses are never 0, so callers read 0 as "returned".
                 return 0u;
             }

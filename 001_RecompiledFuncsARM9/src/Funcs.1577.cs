@@ -92,9 +92,11 @@ uint tmp17 = ctx.R14;
 IndirectJump(ctx, tmp16);
 TailJump(ctx, tmp17, r14);
 }
-// Bit 5 (T) is copied from lr's low bit, so an odd lr resumes in Thumb state.
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF); return; }
+// Bit 5 (T) is copied from the return address's low bit, so an odd the return address resumes in
+// Thumb state.
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp16 & 1u) << 5, 0xFF); return; }
 L_2075a92:
+            uint tmp20;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2075a80, 3, true);
@@ -106,7 +108,7 @@ ctx.R3 = Memory.Read32(r19 + 4);
 ctx.R4 = Memory.Read32(r19 + 8);
 ctx.R5 = Memory.Read32(r19 + 12);
 ctx.R6 = Memory.Read32(r19 + 16);
-uint tmp20 = Memory.Read32(r19 + 20);
+tmp20 = Memory.Read32(r19 + 20);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(r19, 6, false);
 ctx.R13 = sp19 + 24;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp20, (tmp20 & 1) != 0);
@@ -120,7 +122,7 @@ TailJump(ctx, tmp21, r14);
 }
 break; }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp20 & 1u) << 5, 0xFF);
         }
 
     }

@@ -195,9 +195,9 @@ label_2075BA8:
             Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_addr_2, 8, false);
             ctx.R13 = _p_22 + 32;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_t_114, (_t_114 & 0x1) != 0);
-            // Reaching the caller's address ends the routine. The T bit of CPSR is taken from bit
-            // 0 of R14.
-            if ((_t_114 & ~(uint)1) == __return_address) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff); return;}
+            // Reaching the caller's address ends the routine. The T bit of CPSR is taken from bit 0
+            // of the return address.
+            if ((_t_114 & ~(uint)1) == __return_address) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_114 & 0x1u) << 5), 0xff); return;}
             // Popped targets inside this routine are followed as internal branches.
             switch (_t_114 & ~(uint)1)
             {
@@ -219,13 +219,14 @@ label_2075BA8:
                     // caller's return address.
                     IndirectJump(ctx, _t_114);
                     TailJump(ctx, _rp_1, __return_address);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_114 & 0x1u) << 5), 0xff);
                     return;
             }
 label_2075BAC:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2075BA0, 1, true);
             ctx.R4 = ctx.R4 + 1;
 label_2075BAE:
+            uint _t_285;
             do
             {
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2075BA0, 3, true);
@@ -258,7 +259,7 @@ label_2075BAE:
                 ctx.R5 = Read32(_addr_3 + 16);
                 ctx.R6 = Read32(_addr_3 + 20);
                 ctx.R7 = Read32(_addr_3 + 24);
-                uint _t_285 = Read32(_addr_3 + 28);
+                _t_285 = Read32(_addr_3 + 28);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_addr_3, 8, false);
                 ctx.R13 = _p_279 + 32;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_t_285, (_t_285 & 0x1) != 0);
@@ -279,12 +280,12 @@ label_2075BAE:
                         uint _rp_163 = ctx.R14;
                         IndirectJump(ctx, _t_285);
                         TailJump(ctx, _rp_163, __return_address);
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_285 & 0x1u) << 5), 0xff);
                         return;
                 }
             }
             while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_285 & 0x1u) << 5), 0xff);
             return;
         }
         /// <summary>
@@ -455,6 +456,7 @@ label_2075BF8:
             // Only the low byte of the +12 result is written.
             Write8(ctx.R4, (byte)ctx.R0);
 label_2075BFA:
+            uint _t_3_209;
             do
             {
                 // R0 is not set here, so it returns whatever the last call made returned.
@@ -466,7 +468,7 @@ label_2075BFA:
                 ctx.R5 = Read32(_addr_3 + 8);
                 ctx.R6 = Read32(_addr_3 + 12);
                 ctx.R7 = Read32(_addr_3 + 16);
-                uint _t_3_209 = Read32(_addr_3 + 20);
+                _t_3_209 = Read32(_addr_3 + 20);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_addr_3, 6, false);
                 ctx.R13 = _p_3_197 + 24;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_t_3_209, (_t_3_209 & 0x1) != 0);
@@ -484,12 +486,12 @@ label_2075BFA:
                         uint _rp_3_214 = ctx.R14;
                         IndirectJump(ctx, _t_3_209);
                         TailJump(ctx, _rp_3_214, __return_address);
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_3_209 & 0x1u) << 5), 0xff);
                         return;
                 }
             }
             while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_t_3_209 & 0x1u) << 5), 0xff);
             return;
         }
         /// <summary>

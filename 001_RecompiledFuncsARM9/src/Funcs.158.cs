@@ -443,9 +443,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, return_target_320);
                 Recomp.TailJump(ctx, saved_r14_320, r14_thumb_return);
                 return_to_caller: ;
-                // CPSR bit 5 is cleared and then set from R14 bit 0, so the instruction-set state
-                // matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is cleared and then set from the return address bit 0, so the
+                // instruction-set state matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((return_target_320 & 1) << 5), 0xFF);
             }
         }
     }

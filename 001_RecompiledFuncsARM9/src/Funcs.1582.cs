@@ -91,12 +91,13 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, t533);
                         Recomp.TailJump(ctx, t534, lr);
                     }
-                    // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of R14. All other
-                    // bits are kept.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of the return
+                    // address. All other bits are kept.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((t533 & 1u) << 5), 0xFF);
                     return;
                 }
             L_2075E46:
+                uint t537;
                 while (true)
                 {
                     // The counted instructions span the blocks starting at 34037088 and 34037120,
@@ -109,7 +110,7 @@ namespace RecompiledFuncs.ARM9
                     sp = ctx.R13;
                     uint t536 = sp;
                     ctx.R3 = Read32(t536);
-                    uint t537 = Read32(t536 + 4);
+                    t537 = Read32(t536 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(t536, 2, false);
                     ctx.R13 = sp + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t537, (t537 & 1u) != 0u);
@@ -127,7 +128,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((t537 & 1u) << 5), 0xFF);
             }
             /// <summary>Source: 0x02075D84</summary>
             public static void FUN_02075D84(RecompContext ctx)
@@ -334,6 +335,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34037210u))
                     return;
             L_2075F68:
+                uint t567;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34037184u, 1, true);
@@ -344,7 +346,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(t566 + 8);
                     ctx.R6 = Read32(t566 + 12);
                     ctx.R7 = Read32(t566 + 16);
-                    uint t567 = Read32(t566 + 20);
+                    t567 = Read32(t566 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(t566, 6, false);
                     ctx.R13 = sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t567, (t567 & 1u) != 0u);
@@ -364,7 +366,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFF_FFDFu) | ((t567 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -242,6 +242,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0207_5E40)) return;
             resume_7:
+            uint u64;
             while (true) {
                 // Pops R3–R7 and the return address from the prologue's slots, then moves SP back
                 // up by 24.
@@ -253,7 +254,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(u59 + 8);
                 ctx.R6 = Read32(u59 + 12);
                 ctx.R7 = Read32(u59 + 16);
-                uint u64 = Read32(u59 + 20);
+                u64 = Read32(u59 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(u59, 6, false);
                 ctx.R13 = u58 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(u64, (u64 & 1) != 0);
@@ -276,9 +277,9 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, li, return_addr);
                 break;
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 and all other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address and all
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (u64 & 1u) << 5, 0xFF);
         }
     }
 }

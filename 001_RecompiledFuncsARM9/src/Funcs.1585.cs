@@ -217,9 +217,10 @@ public static partial class Funcs {
             t39 = ctx.R14;
             Recomp.IndirectJump(ctx, t37);
             Recomp.TailJump(ctx, t39, t4);
-            // Only CPSR bit 5, the Thumb state bit, changes, and it is taken from bit 0 of R14.
+            // Only CPSR bit 5, the Thumb state bit, changes, and it is taken from bit 0 of the
+            // return address.
             L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | ((t37 & 1) << 5), 0xFF);
         }
     }
 }

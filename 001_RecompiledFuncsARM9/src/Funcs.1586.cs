@@ -298,9 +298,9 @@ public static partial class Funcs
             // Unsigned wrap makes lower addresses fall outside the range, and those are dispatched
             // as an indirect tail jump.
             if ((ad & ~(uint)1) - 0x020761a6 < 124) throw Recomp.JumpError("FUN_020761A4", 0x02076220, ad); else { var tmp_0 = ctx.R14; Recomp.IndirectJump(ctx, ad); Recomp.TailJump(ctx, tmp_0, returnAddr); }
-        // Bit 5 of CPSR, the Thumb state, is taken from bit 0 of R14. The 0xFF mask limits the
-        // write to the low byte.
-        __ret: ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0x000000FF);
+        // Bit 5 of CPSR, the Thumb state, is taken from bit 0 of the return address. The 0xFF mask
+        // limits the write to the low byte.
+        __ret: ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ad & 1) << 5), 0x000000FF);
         }
 
         /// <summary>
@@ -385,7 +385,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(c0, (c0 & 1) != 0);
             // The error range 0x02076226..0x02076247 covers this routine's body.
             if ((c0 & ~(uint)1) != returnAddr) { if ((c0 & ~(uint)1) - 0x02076226 < 34) throw Recomp.JumpError("FUN_02076224", 0x02076246, c0); else { var tmp_1 = ctx.R14; Recomp.IndirectJump(ctx, c0); Recomp.TailJump(ctx, tmp_1, returnAddr); } }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((c0 & 1) << 5), 0x000000FF);
         }
 
         /// <summary>
@@ -499,7 +499,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(c9, (c9 & 1) != 0);
             // The error range 0x0207626A..0x02076281 covers this routine's body.
             if ((c9 & ~(uint)1) != returnAddr) { if ((c9 & ~(uint)1) - 0x0207626a < 24) throw Recomp.JumpError("FUN_02076268", 0x02076280, c9); else { var tmp_3 = ctx.R14; Recomp.IndirectJump(ctx, c9); Recomp.TailJump(ctx, tmp_3, returnAddr); } }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((c9 & 1) << 5), 0x000000FF);
         }
 
     }

@@ -207,6 +207,7 @@ ctx.N = (int)tmp7e < 0;
 ctx.Z = tmp7e == 0;
 ctx.R0 = tmp7e;
 resume_20763E0:
+uint tmp87;
 while (true)
 {
 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20763E0, 2, true);
@@ -217,7 +218,7 @@ ctx.R4 = Memory.Read32(tmp82);
 ctx.R5 = Memory.Read32(tmp82 + 4);
 ctx.R6 = Memory.Read32(tmp82 + 8);
 ctx.R7 = Memory.Read32(tmp82 + 12);
-var tmp87 = Memory.Read32(tmp82 + 16);
+tmp87 = Memory.Read32(tmp82 + 16);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp82, 5, false);
 ctx.R13 = tmp81 + 0x14;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp87, (tmp87 & 1) != 0);
@@ -241,7 +242,7 @@ default: if ((tmp87 & ~1u) - 0x2076376 < 0x6e) throw JumpError("FUN_02076374", 0
 }
 }
 after_call:
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp87 & 1u) << 5), 255);
             }
             /// <summary>
             /// Returns the halfword at +0x20 of the word stored at R0+0x10. This is the same count
@@ -375,7 +376,7 @@ Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp56, 2, false);
 ctx.R13 = tmp55 + 0x8;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp59, (tmp59 & 1) != 0);
 if ((tmp59 & ~1u) != __rt) { if ((tmp59 & ~1u) - 0x207640A < 0x18) throw JumpError("FUN_02076408", 0x2076420, tmp59); var tmp5c = ctx.R14; IndirectJump(ctx, tmp59); TailJump(ctx, tmp5c, __rt); }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp59 & 1u) << 5), 255);
             }
             /// <summary>
             /// Writes four words at R0: two constants, the value 2, and R1 + 0x230. The flags set

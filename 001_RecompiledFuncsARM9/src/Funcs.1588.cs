@@ -181,9 +181,9 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, poppedPc);
 				Recomp.TailJump(ctx, savedLr, returnAddr);
 			}
-			// Clears CPSR bit 5 and refills it from bit 0 of R14, so the Thumb state matches the
-			// address returned to.
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5) & 0x20u, 255);
+			// Clears CPSR bit 5 and refills it from bit 0 of the return address, so the Thumb state
+			// matches the address returned to.
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedPc & 1) << 5) & 0x20u, 255);
 		}
 
 		/// <summary>
@@ -485,7 +485,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, poppedPc);
 				Recomp.TailJump(ctx, savedLr, returnAddr);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5) & 0x20u, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedPc & 1) << 5) & 0x20u, 255);
 		}
 
 		/// <summary>
@@ -656,7 +656,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, poppedPc);
 			Recomp.TailJump(ctx, savedLr, returnAddr);
 		L2:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5) & 0x20u, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedPc & 1) << 5) & 0x20u, 255);
 		}
 	}
 }

@@ -198,8 +198,9 @@ L_20767e6: ;
         // Anything else continues as a tail jump, with the popped-PC variable reused to hold the
         // current LR.
         ctx.R13 = _origR13_42 + 0x10;
-        { uint _returnTarget3 = _loadedPc_42; Scheduler.Cycles += CPUTiming.JumpCycles(_returnTarget3, ((_returnTarget3 & 1u) != 0)); if ((_returnTarget3 & ~1u) != _origLr) { if ((_returnTarget3 & ~1u) == 0x20767DAu) { goto L_20767da; } if ((_returnTarget3 & ~1u) == 0x20767E6u) { goto L_20767e6; } if ((_returnTarget3 & ~1u) - 0x20767CEu < 0x1au) throw Recomp.JumpError("FUN_020767CC", 0x20767E6u, _returnTarget3); _origR13_42 = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget3); Recomp.TailJump(ctx, _origR13_42, _origLr); } }
-        ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~(1u << 5))) | ((ctx.R14 & 1u) << 5), 0xFF);
+        uint _returnTarget3;
+        { _returnTarget3 = _loadedPc_42; Scheduler.Cycles += CPUTiming.JumpCycles(_returnTarget3, ((_returnTarget3 & 1u) != 0)); if ((_returnTarget3 & ~1u) != _origLr) { if ((_returnTarget3 & ~1u) == 0x20767DAu) { goto L_20767da; } if ((_returnTarget3 & ~1u) == 0x20767E6u) { goto L_20767e6; } if ((_returnTarget3 & ~1u) - 0x20767CEu < 0x1au) throw Recomp.JumpError("FUN_020767CC", 0x20767E6u, _returnTarget3); _origR13_42 = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget3); Recomp.TailJump(ctx, _origR13_42, _origLr); } }
+        ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~(1u << 5))) | ((_returnTarget3 & 1u) << 5), 0xFF);
       }
 
       // -----
@@ -411,8 +412,9 @@ L_2076842: ;
         uint _loadedPc_42 = Memory.Read32(_origR13_42+12);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(_origR13_42, 4, false);
         ctx.R13 = _origR13_42 + 0x10;
-        { uint _returnTarget3 = _loadedPc_42; Scheduler.Cycles += CPUTiming.JumpCycles(_returnTarget3, ((_returnTarget3 & 1u) != 0)); if ((_returnTarget3 & ~1u) != _origLr) { if ((_returnTarget3 & ~1u) == 0x2076836u) { goto L_2076836; } if ((_returnTarget3 & ~1u) == 0x2076842u) { goto L_2076842; } if ((_returnTarget3 & ~1u) - 0x207682Au < 0x1au) throw Recomp.JumpError("FUN_02076828", 0x2076842u, _returnTarget3); _origR13_42 = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget3); Recomp.TailJump(ctx, _origR13_42, _origLr); } }
-        ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~(1u << 5))) | ((ctx.R14 & 1u) << 5), 0xFF);
+        uint _returnTarget3;
+        { _returnTarget3 = _loadedPc_42; Scheduler.Cycles += CPUTiming.JumpCycles(_returnTarget3, ((_returnTarget3 & 1u) != 0)); if ((_returnTarget3 & ~1u) != _origLr) { if ((_returnTarget3 & ~1u) == 0x2076836u) { goto L_2076836; } if ((_returnTarget3 & ~1u) == 0x2076842u) { goto L_2076842; } if ((_returnTarget3 & ~1u) - 0x207682Au < 0x1au) throw Recomp.JumpError("FUN_02076828", 0x2076842u, _returnTarget3); _origR13_42 = ctx.R14; Recomp.IndirectJump(ctx, _returnTarget3); Recomp.TailJump(ctx, _origR13_42, _origLr); } }
+        ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~(1u << 5))) | ((_returnTarget3 & 1u) << 5), 0xFF);
       }
     }
   }

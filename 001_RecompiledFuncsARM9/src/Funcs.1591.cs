@@ -208,6 +208,7 @@ public static unsafe partial class Funcs
 				resumeAt = 1;
 			}
 
+			uint popped;
 			while (true)
 			{
 				if (resumeAt == 1)
@@ -229,7 +230,7 @@ public static unsafe partial class Funcs
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(R13Restore + 0u);
 				ctx.R4 = NTRModern.ARM9.Memory.Read32(R13Restore + 4u);
 				ctx.R5 = NTRModern.ARM9.Memory.Read32(R13Restore + 8u);
-				var popped = NTRModern.ARM9.Memory.Read32(R13Restore + 12u);
+				popped = NTRModern.ARM9.Memory.Read32(R13Restore + 12u);
 				Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(R13Restore, 4, false);
 				ctx.R13 = R13Restore + 16u;
 
@@ -249,7 +250,7 @@ public static unsafe partial class Funcs
 				LibRecomp.ARM9.Recomp.TailJump(ctx, lr, R14Out);
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 0xFF);
 
 		}
 		/// <summary>

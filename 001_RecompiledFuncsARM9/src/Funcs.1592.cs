@@ -105,6 +105,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     After_bl_1: ;
                     // Pop {r3-r5, lr}
+                    uint target3;
                     do
                     {
                         Scheduler.Cycles += (1 + CPUTiming.FetchCycles(34040032u, 1, true));
@@ -113,7 +114,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R3 = Memory.Read32(b4 + 0u);	// pop {r3-r5, pc}
                         ctx.R4 = Memory.Read32(b4 + 4u);	// pop {r3-r5, pc}
                         ctx.R5 = Memory.Read32(b4 + 8u);	// pop {r3-r5, pc}
-                        var target3 = Memory.Read32(b4 + 12u);	// pop {r3-r5, pc}
+                        target3 = Memory.Read32(b4 + 12u);	// pop {r3-r5, pc}
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(b4, 4, false);
                         ctx.R13 = sp2 + 16u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(target3, (target3 & 1u) == 1u);
@@ -138,7 +139,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                     } while (true);
                 Return_1:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target3 & 1u) << 5), 255);
             }
 
             // 0x020768FC (34040060)
@@ -544,6 +545,7 @@ namespace RecompiledFuncs.ARM9
                 // Both paths meet here. r4 still holds the score, and the epilogue returns it in
                 // r0.
                 After_bl_12: ;
+                    uint target;
                     do
                     {
                         Scheduler.Cycles += (1 + CPUTiming.FetchCycles(34040224u, 2, true) + CPUTiming.FetchCycles(34040256u, 1, true));
@@ -566,7 +568,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Memory.Read32(b14 + 8u);	// pop {r3-r7, pc}
                         ctx.R6 = Memory.Read32(b14 + 12u);	// pop {r3-r7, pc}
                         ctx.R7 = Memory.Read32(b14 + 16u);	// pop {r3-r7, pc}
-                        var target = Memory.Read32(b14 + 20u);	// pop {r3-r7, pc}
+                        target = Memory.Read32(b14 + 20u);	// pop {r3-r7, pc}
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(b14, 6, false);
                         ctx.R13 = sp2 + 24u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) == 1u);
@@ -592,7 +594,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                     } while (true);
                 Return_23:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5), 255);
             }
         }
     }

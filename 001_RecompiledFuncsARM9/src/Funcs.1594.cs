@@ -178,7 +178,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _ret);
                 Recomp.TailJump(ctx, __oldLR14, entry);
             L_02076C0C:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1) << 5), 0xFF);
             }
             return;
         }

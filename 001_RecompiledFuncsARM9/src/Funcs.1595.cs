@@ -985,8 +985,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ry_3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, rtmp_31, rsave_0);
             }
-            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ry_3 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -761,9 +761,9 @@ public static partial class Funcs {
             IndirectJump(ctx, TMP_57);
             TailJump(ctx, SavedReturn, TCO_Return);
         }
-        // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14, and the other bits are
-        // kept.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address, and the
+        // other bits are kept.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((TMP_57 & 1u) << 5), 0xFF);
     }
   }
 }

@@ -117,8 +117,8 @@ Recomp.NoteEntry(0x020786B8u);
         Recomp.IndirectJump(ctx, jumpTarget);
         Recomp.TailJump(ctx, addr, originalPC);
     }
-    // Copies bit 0 of R14 into CPSR bit 5, the Thumb flag.
-    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0x000000FF);
+    // Copies bit 0 of the return address into CPSR bit 5, the Thumb flag.
+    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((jumpTarget & 1u) << 5), 0x000000FF);
     return;
 }
         }

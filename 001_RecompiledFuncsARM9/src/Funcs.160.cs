@@ -260,8 +260,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _returnAddr);
                     Recomp.TailJump(ctx, _tailSaveLr, _returnTarget);
                 }
-                // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_returnAddr & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -452,7 +452,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _returnAddr);
                     Recomp.TailJump(ctx, _tailSaveLr, _returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_returnAddr & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -539,7 +539,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _returnAddr);
                     Recomp.TailJump(ctx, _tailSaveLr, _returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_returnAddr & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -614,7 +614,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _returnAddr);
                     Recomp.TailJump(ctx, _tailSaveLr, _returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_returnAddr & 1u) << 5), 0xFF);
                 return;
             }
         }

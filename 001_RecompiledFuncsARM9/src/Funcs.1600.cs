@@ -984,10 +984,10 @@ public static partial class Funcs
             uint returnTarget = ctx.R14;
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, returnTarget, returnAddress);
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14, leaving the other bits as
-            // they were.
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address, leaving the
+            // other bits as they were.
             L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popTarget & 1u) << 5), 0xff);
         }
     }
 }

@@ -128,6 +128,7 @@ public static partial class Funcs
                 }
             }
         L34048198:
+            uint t_113;
             do
             {
                 Scheduler.Cycles += (1L + CPUTiming.FetchCycles(34048192, 1, thumb: true));
@@ -136,7 +137,7 @@ public static partial class Funcs
                 ctx.R3 = (Memory.Read32((t_109 + 0)));
                 ctx.R4 = (Memory.Read32((t_109 + 4)));
                 ctx.R5 = (Memory.Read32((t_109 + 8)));
-                uint t_113 = Memory.Read32((t_109 + 12));
+                t_113 = Memory.Read32((t_109 + 12));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t_109, 4, false);
                 ctx.R13 = t_108 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t_113, ((t_113 & 1u) != 0u));
@@ -154,8 +155,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, t_115, interwork);
                 break;
             } while (true);
-            // CPSR bit 5 (Thumb) follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t_113 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -591,7 +591,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, t52);
 			Recomp.TailJump(ctx, t53, t0);
 		__ReturnBlock_17:
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((t52 & 1u) << 5), 255);
 		}
 	}
 }

@@ -175,7 +175,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget54);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress55, LR);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget54 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 			Block2_02078A6E:
 			NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078A60, 8, true);
@@ -233,7 +233,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget65);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress66, LR);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget65 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 		}
 		/// <summary>
@@ -384,7 +384,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget54);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress55, LR);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget54 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 			Block2_02078AB6:
 			NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078AA0, 5, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078AC0, 4, true);
@@ -444,7 +444,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget65);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress66, LR);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget65 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 		}
 	}

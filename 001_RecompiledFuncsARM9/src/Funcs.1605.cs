@@ -291,9 +291,9 @@ namespace RecompiledFuncs.ARM9
                 // __lrPcMask already has that bit removed.
                 if (dpopchk_pkunknown_2078b48_dpc == __lrPcMask)
                 {
-                    // The Thumb bit (bit 5 of CPSR) is taken from bit 0 of R14, so the mode after
-                    // return follows the link value.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    // The Thumb bit (bit 5 of CPSR) is taken from bit 0 of the return address, so
+                    // the mode after return follows the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_2078b48 & 1u) << 5), 255);
                     return;
                 }
                 else if (dpopchk_pkunknown_2078b48_dpc == 0x02078af6u)
@@ -324,7 +324,7 @@ namespace RecompiledFuncs.ARM9
                     var thumbbranch_02078b48_restore_ctx_r14 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_2078b48);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, thumbbranch_02078b48_restore_ctx_r14, __lrPcMask);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_2078b48 & 1u) << 5), 255);
                     return;
                 }
             return;
@@ -426,7 +426,7 @@ namespace RecompiledFuncs.ARM9
                 ulong dpopchk_pkunknown_2078b84_dpc = dpopchk_pkunknown_2078b84_cut & 0xFFFFFFFEUL;
                 if (dpopchk_pkunknown_2078b84_dpc == __lrPcMask)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_r14_8b86 & 1u) << 5), 255);
                     return;
                 }
                 else if (dpopchk_pkunknown_2078b84_dpc == 0x02078b76u)
@@ -445,7 +445,7 @@ namespace RecompiledFuncs.ARM9
                     uint thumbbranch_02078b86_restore_ctx_r14 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_r14_8b86);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, thumbbranch_02078b86_restore_ctx_r14, __lrPcMask);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_r14_8b86 & 1u) << 5), 255);
                     return;
                 }
                 resume_2078b76:
@@ -518,7 +518,7 @@ namespace RecompiledFuncs.ARM9
                 ulong dpopchk_pkunknown_2078b96_dpc = dpopchk_pkunknown_2078b96_cut & 0xFFFFFFFEUL;
                 if (dpopchk_pkunknown_2078b96_dpc == __lrPcMask)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_2078b96 & 1u) << 5), 255);
                     return;
                 }
                 else if (dpopchk_pkunknown_2078b96_dpc == 0x02078b76u)
@@ -537,7 +537,7 @@ namespace RecompiledFuncs.ARM9
                     uint thumbbranch_02078b96_restore_ctx_r14 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_2078b96);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, thumbbranch_02078b96_restore_ctx_r14, __lrPcMask);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pc_2078b96 & 1u) << 5), 255);
                     return;
                 }
             return;

@@ -169,8 +169,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 // Only the low byte of CPSR is written. Bit 5, the Thumb state bit, is taken from
-                // bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((regularPC1 & 1u) << 5), 0xFFu);
                 return;
             L2:
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078BC0, 4, true);
@@ -309,7 +309,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC2);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR0, savedLinkRegister);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((regularPC2 & 1u) << 5), 0xFFu);
                     break;
                 } while (true);
             }

@@ -225,8 +225,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_return, targetThumbPc);
                 }
-                // Sets the CPSR T flag (bit 5, cleared by mask 0xFFFFFFDF) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T flag (bit 5, cleared by mask 0xFFFFFFDF) from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_target & 1u) << 5), 0xFF);
             }
             return;
         LAB_02078ccc:;
@@ -275,7 +276,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_return, targetThumbPc);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_target & 1u) << 5), 0xFF);
             }
         }
         
@@ -427,7 +428,7 @@ public static partial class Funcs
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_return, targetThumbPc);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_target & 1u) << 5), 0xFF);
                 }
                 break;
             } while (true);
@@ -500,7 +501,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_return, targetThumbPc);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_target & 1u) << 5), 0xFF);
             }
         }
         

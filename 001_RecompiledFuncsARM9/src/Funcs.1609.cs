@@ -436,7 +436,7 @@ public static partial class Funcs {
                             IndirectJump(ctx, returnAddr);
                             TailJump(ctx, linkReg, sentinel);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
                         return;
                     }
                     case 0x2078E66u: {
@@ -488,7 +488,7 @@ public static partial class Funcs {
                             IndirectJump(ctx, returnAddr);
                             TailJump(ctx, linkReg, sentinel);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
                         return;
                     }
                     case 0x2078E70u: {
@@ -522,7 +522,7 @@ public static partial class Funcs {
                             IndirectJump(ctx, returnAddr);
                             TailJump(ctx, linkReg, sentinel);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -116,8 +116,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            // The Thumb bit (bit 5, cleared by the mask) is set from bit 0 of the link register.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit (bit 5, cleared by the mask) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020C507C(RecompContext ctx)

@@ -336,7 +336,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_95);
                     Recomp.TailJump(ctx, _return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target_95 & 1) << 5), 255);
                 return;
                 L_0x02079376:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
@@ -370,9 +370,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_120);
                     Recomp.TailJump(ctx, _return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target_120 & 1) << 5), 255);
                 return;
                 L_0x0207937a:
+                uint __target_134;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050912, 2, true);
@@ -386,7 +387,7 @@ namespace RecompiledFuncs.ARM9
                     uint _old_r13_133 = ctx.R13;
                     uint _addr_134 = _old_r13_133;
                     ctx.R3 = Memory.Read32(_addr_134);
-                    var __target_134 = Memory.Read32(_addr_134 + 4);
+                    __target_134 = Memory.Read32(_addr_134 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_134, 2, false);
                     ctx.R13 = _old_r13_133 + (uint)(8 * 1);
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target_134, (__target_134 & 1) != 0);
@@ -410,7 +411,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, _return, _tail);
                     break;
                 } while (true);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target_134 & 1) << 5), 255);
                 return;
             }
         }

@@ -167,7 +167,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, _tr15, savedReturn);
             _tgt:
                 // Conditional pop returned to caller — return to caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pv15 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, _tr15d, savedReturn);
             _tgt:
                 // Conditional pop returned to caller — return to caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pv15d & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -543,7 +543,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, _tr15, savedReturn);
             _tgt:
                 // Conditional pop returned to caller — return to caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pv15 & 1u) << 5), 0xFF);
                 return;
             }
 

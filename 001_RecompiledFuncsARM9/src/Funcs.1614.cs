@@ -131,7 +131,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target1);
 				Recomp.TailJump(ctx, returnAddress1, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target1 & 1) << 5, 255);
 			return;
 
 			L_02079566:
@@ -164,7 +164,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target2);
 				Recomp.TailJump(ctx, returnAddress2, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target2 & 1) << 5, 255);
 		}
 		/// <summary>
 		/// Saves R3 and R14, keeps R0 in R3, then chooses among calls to FUN_020744D0 and
@@ -275,7 +275,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target1);
 				Recomp.TailJump(ctx, returnAddress1, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target1 & 1) << 5, 255);
 			return;
 
 			L_0207959A:
@@ -330,7 +330,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target2);
 				Recomp.TailJump(ctx, returnAddress2, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target2 & 1) << 5, 255);
 			return;
 
 			L_020795AA:
@@ -368,7 +368,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target3);
 				Recomp.TailJump(ctx, returnAddress3, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target3 & 1) << 5, 255);
 			return;
 
 			L_020795B6:
@@ -406,7 +406,7 @@ public static unsafe partial class Funcs {
 				Recomp.IndirectJump(ctx, target4);
 				Recomp.TailJump(ctx, returnAddress4, r14);
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target4 & 1) << 5, 255);
 		}
 	}
 }

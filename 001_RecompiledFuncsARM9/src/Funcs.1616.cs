@@ -999,10 +999,10 @@ L_02079AF4:
                 // return address.
                 Recomp.IndirectJump(ctx, saved_pc);
                 Recomp.TailJump(ctx, saved_lr, bx_ret);
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14; every other CPSR bit
-                // is written back unchanged.
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address; every
+                // other CPSR bit is written back unchanged.
                 bx_exit:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (saved_pc & 1) << 5, 0xFF);
             }
 
         }

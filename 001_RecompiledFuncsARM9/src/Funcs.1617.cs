@@ -149,7 +149,7 @@ L_02079B40:
             // flag, is replaced, and it takes bit 0 of R14.
             if ((newPC & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);
                 return;
             }
             // A target inside this routine's own body is reported as an error, not jumped to.

@@ -306,9 +306,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, dest);
                     Recomp.TailJump(ctx, returnLR, resumeThumbMask);
                 }
-                // Sets CPSR bit 5 (Thumb state) from bit 0 of R14, so the caller resumes in the
-                // mode its return address encodes.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 0xFF);
+                // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address, so the caller
+                // resumes in the mode its return address encodes.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (dest & 1u) << 5, 0xFF);
                 return;
                 L6:;
                 uint dest_8155;
@@ -369,7 +369,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, dest_8155);
                 Recomp.TailJump(ctx, returnLR_8156, resumeThumbMask);
                 L7:;
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (dest_8155 & 1u) << 5, 0xFF);
                 return;
             }
         }

@@ -471,8 +471,8 @@ namespace RecompiledFuncs.ARM9 {
        break;
      }
     }
-    // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5), 0xFF);
+    // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ejz&1u)<<5), 0xFF);
    }
   }
  }

@@ -93,7 +93,7 @@ public static unsafe partial class Funcs {
 				IndirectJump(ctx, t9);
 				TailJump(ctx, saveReturn, returnAddr);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t9 & 1u) << 5), 0xFF);
 		}
 		
 		/// <summary>

@@ -895,7 +895,7 @@ public static partial class Funcs {
 			IndirectJump(ctx, lr682402676);
 			TailJump(ctx, reg_lr682402677, @as);
 			L35:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 1) <<  5, 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (lr682402676 & 1) <<  5, 255);
 			return;
 		}
 	}

@@ -798,8 +798,8 @@ public static partial class Funcs
                     break;
                 }
             }
-            // Bit 5 of CPSR, the Thumb bit, is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb bit, is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((reth & 1u) << 5), 0xFF);
         }
     }
 }

@@ -356,7 +356,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, ejs);
             LibRecomp.ARM9.Recomp.TailJump(ctx, exm0, __ret_eijk);
         RESUME_16_0:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ejs & 1u) << 5), 0xFF);
         }
     }
 }

@@ -433,8 +433,8 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, link);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _jmp0, returnAddress);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (link & 1u) << 5, 255);
                 return false;
             }
         }

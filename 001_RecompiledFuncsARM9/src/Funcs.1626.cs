@@ -1926,9 +1926,9 @@ public static partial class Funcs
             uint callerReturn = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
             LibRecomp.ARM9.Recomp.TailJump(ctx, callerReturn, returnTarget);
-            // CPSR bit 5, the Thumb state flag, is set from bit 0 of R14.
+            // CPSR bit 5, the Thumb state flag, is set from bit 0 of the return address.
             finish:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
     }
 }

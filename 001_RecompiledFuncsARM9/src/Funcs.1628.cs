@@ -254,7 +254,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _ml);
             Recomp.TailJump(ctx, _iri, ReturnAddress);
         L_0207AFCC:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_ml & 1u) << 5), 0xFF);
         }
     }
 }

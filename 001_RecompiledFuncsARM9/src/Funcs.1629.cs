@@ -1493,9 +1493,9 @@ public static partial class Funcs
                             Recomp.TailJump(ctx, linkRegister, saved_return);
                         }
                         // Only bit 5 (0x20), the ARM Thumb state bit, is rebuilt here, from bit 0
-                        // of R14. All other CPSR bits in the value passed are kept. Both the
-                        // normal return and the tail-jump path run this line.
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                        // of the return address. All other CPSR bits in the value passed are kept.
+                        // Both the normal return and the tail-jump path run this line.
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1) << 5, 0xFF);
                         return;
                     }
                 }

@@ -1321,7 +1321,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, retTarget);
             Recomp.TailJump(ctx, epLR, savedNsaLr);
         FUN_020C5300_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retTarget & 1u) << 5), 255);
         }
     }
 }

@@ -233,8 +233,8 @@ Scheduler.Cycles += CPUTiming.JumpCycles(__r14_307, (__r14_307 & 1u) != 0);
                     IndirectJump(ctx, __r14_307);
                     TailJump(ctx, __saved_lr, storedRet);
                 }
-                // Bit 5 of CPSR is the Thumb bit and is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb bit and is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__r14_307 & 1u) << 5), 0xff);
             }
 
             /// <summary>
@@ -369,7 +369,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(__r14_320, (__r14_320 & 1u) != 0);
                     IndirectJump(ctx, __r14_320);
                     TailJump(ctx, __saved_lr, storedRet);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__r14_320 & 1u) << 5), 0xff);
             }
 
             /// <summary>
@@ -485,7 +485,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(__r14_329, (__r14_329 & 1u) != 0);
                     IndirectJump(ctx, __r14_329);
                     TailJump(ctx, __saved_lr, storedRet);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__r14_329 & 1u) << 5), 0xff);
             }
         }
     }

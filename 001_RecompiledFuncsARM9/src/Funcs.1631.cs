@@ -192,9 +192,9 @@ public static partial class Funcs
                   // to large values, so only unlisted addresses inside this routine throw.
                   if (((__locControl & ~1u) - 0x207b37a) < 0x76u) throw JumpError("FUN_0207B378", 0x207b3e0, __locControl);
                   // Any other target runs as an indirect jump, then returns to the caller through
-                  // TailJump. CPSR bit 5, the Thumb flag, is then rewritten from bit 0 of R14, and
-                  // all other bits are kept.
-                  uint __lr = ctx.R14; IndirectJump(ctx, __locControl); TailJump(ctx, __lr, __recomp_lr_base); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); }
+                  // TailJump. CPSR bit 5, the Thumb flag, is then rewritten from bit 0 of the
+                  // return address, and all other bits are kept.
+                  uint __lr = ctx.R14; IndirectJump(ctx, __locControl); TailJump(ctx, __lr, __recomp_lr_base); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__locControl & 0x1u) << 5), 0xFF); }
         }
 
         /// <summary>

@@ -1638,9 +1638,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, emo);
                     Recomp.TailJump(ctx, emp, @as);
                 }
-                // Sets the Thumb state bit (bit 5) from bit 0 of LR, so execution continues in the
-                // instruction set the caller's return address selects.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the Thumb state bit (bit 5) from bit 0 of the return address, so execution
+                // continues in the instruction set the caller's return address selects.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((emo & 1u) << 5), 255);
             }
         }
     }

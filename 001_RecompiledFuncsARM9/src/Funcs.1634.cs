@@ -1463,9 +1463,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, retaddr_296, R14_4);
             }
 
-            // CPSR bit 5, the Thumb state, is taken from bit 0 of R14, so the caller resumes in
-            // the instruction set its return address selects.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state, is taken from bit 0 of the return address, so the caller
+            // resumes in the instruction set its return address selects.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retaddr & 1) << 5), 0xFF);
         }
     }
 }

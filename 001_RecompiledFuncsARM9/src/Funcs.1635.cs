@@ -99,6 +99,7 @@ namespace RecompiledFuncs.ARM9 {
                 Scheduler.Cycles += CPUTiming.FetchCycles(34061568, 1, true); /* add r4, r4, #1 */;
                 ctx.R4 = 1;
             label_20720ba:
+                uint local_4c;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34061568, 2, true); /* add r0, r4, #0 */;
                     uint local_1d4 = ctx.R4;
@@ -113,7 +114,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint local_1dc = ctx.R13;
                     uint local_1c = local_1dc;
                     ctx.R4 = Memory.Read32(local_1c + 0);
-                    uint local_4c = Memory.Read32(local_1c + 4);
+                    local_4c = Memory.Read32(local_1c + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(local_1c, 2, false);
                     ctx.R13 = (local_1dc + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(local_4c, (local_4c & 1) != 0);
@@ -141,8 +142,9 @@ namespace RecompiledFuncs.ARM9 {
                 }
             label_20720c2:
                 ;
-                // Bit 5 of CPSR is set from R14's low bit, keeping the caller's Thumb state.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xFF); /* msr cpsr_f, r14 */;
+                // Bit 5 of CPSR is set from the return address's low bit, keeping the caller's
+                // Thumb state.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((local_4c & 1) << 5), 0xFF); /* msr cpsr_f, r14 */;
                 return;
             }
 

@@ -1627,9 +1627,9 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, returnLocationLoad);
                     TailJump(ctx, oldLR, returnLocation);
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps every other
-                // bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address and keeps
+                // every other bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnLocationLoad & 1U) << 5), 0xff);
             }
         }
     }

@@ -814,9 +814,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _newlr);
                     Recomp.TailJump(ctx, returnLr, nextLr);
                 }
-                // CPSR bit 5 (Thumb state) is set from bit 0 of R14, and the other bits are left
-                // unchanged.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (Thumb state) is set from bit 0 of the return address, and the other
+                // bits are left unchanged.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_newlr & 1u) << 5), 0xFF);
             }
         }
     }

@@ -81,9 +81,9 @@ public static partial class Funcs
         	    Recomp.IndirectJump(ctx, returnTarget);
         	    Recomp.TailJump(ctx, linkReg, expectedReturn);
         	}
-        	// Bit 5 of CPSR is replaced by the low bit of R14, so the processor state follows the
-        	// return address.
-        	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        	// Bit 5 of CPSR is replaced by the low bit of the return address, so the processor
+        	// state follows the return address.
+        	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF);
         }
         public static void FUN_0207C4FC(RecompContext ctx)
         {
@@ -176,7 +176,7 @@ public static partial class Funcs
         	    Recomp.IndirectJump(ctx, returnTarget);
         	    Recomp.TailJump(ctx, linkReg, expectedReturn);
         	}
-        	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -913,8 +913,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __addr0207C736);
                 Recomp.TailJump(ctx, savedR14, __addr_0207C528);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__addr0207C736 & 0x00000001u) << 5), 0x000000FF);
         }
     }
 }

@@ -74,8 +74,8 @@ namespace RecompiledFuncs.ARM9 {
                     var __return = ctx.R14;                    Recomp.IndirectJump(ctx, var_r14_3);
                     Recomp.TailJump(ctx, __return, __anchor);
                 }
-                // Copies bit 0 of R14 into the CPSR Thumb bit (bit 5).
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                // Copies bit 0 of the return address into the CPSR Thumb bit (bit 5).
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_r14_3 & 0x1u) << 5), 0xff);
             }
 
             public static void FUN_020C5578(RecompContext ctx) {
@@ -161,7 +161,7 @@ namespace RecompiledFuncs.ARM9 {
                     var __return = ctx.R14;                    Recomp.IndirectJump(ctx, var_r14_3);
                     Recomp.TailJump(ctx, __return, __anchor);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_r14_3 & 0x1u) << 5), 0xff);
             }
         }
     }

@@ -168,8 +168,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                // CPSR bit 5, the Thumb flag, is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001) << 5, 0xFF);
+                // CPSR bit 5, the Thumb flag, is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (outTemp0x08 & 0x00000001) << 5, 0xFF);
             }
         }
     }

@@ -571,8 +571,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pop_pc_sp_0x34f0788);
                 Recomp.TailJump(ctx, post, thumb);
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop_pc_sp_0x34f0788 & 1u) << 5), 255);
         }
     }
 }

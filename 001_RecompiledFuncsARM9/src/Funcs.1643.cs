@@ -190,8 +190,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jumpTarget);
                 Recomp.TailJump(ctx, lrVal, _lr);
             }
-            // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1) << 5), 0xFF);
         }
     } // Original
 }

@@ -364,8 +364,9 @@ RET_0207CDAE:
                             break;
                     }
                 }
-                // Bit 5 of CPSR, the Thumb flag, is cleared and then set from bit 0 of ctx.R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                // Bit 5 of CPSR, the Thumb flag, is cleared and then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (tmp_0x0207CDCC_2 & 1U) << 5, 0xFF);
             }
 
         }

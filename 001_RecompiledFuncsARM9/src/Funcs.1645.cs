@@ -859,8 +859,9 @@ L_0207D1E0:
                     Recomp.IndirectJump(ctx, _target);
                     Recomp.TailJump(ctx, _retAddr, _entryLr);
                 }
-                // Sets CPSR bit 5, the Thumb bit, from bit 0 of R14 and keeps the other bits.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address and keeps the
+                // other bits.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1) << 5), 0xFF);
             }
         }
     }

@@ -483,8 +483,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poppedPc);
                 Recomp.TailJump(ctx, _resumeAddress, _returnTarget);
             }
-            // CPSR bit 5 is replaced by bit 0 of R14, so an odd R14 sets it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5 is replaced by bit 0 of the return address, so an odd the return address
+            // sets it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((poppedPc & 0x1u) << 5), 0xFF);
         }
     }
 }

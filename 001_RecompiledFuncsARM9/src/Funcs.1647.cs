@@ -415,8 +415,9 @@ L_02081FC4:
                     }
                 }
             }
-            // CPSR bit 5 (T) is replaced with bit 0 of ctx.R14, and the other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (T) is replaced with bit 0 of the return address, and the other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_r14 & 1) << 5), 0xFF);
             return;
         }
 

@@ -3428,9 +3428,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, calleeReturnAddr, callerReturn);
             }
         L_done:;
-            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of R14. All other CPSR bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of the return address. All
+            // other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnAddress & 1u) << 5), 0xff);
         }
     }
 }

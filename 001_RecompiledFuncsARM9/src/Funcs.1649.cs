@@ -266,9 +266,9 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25624 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25624); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25624, _tail_link);
                 }
-                // Bit 5 of CPSR (the Thumb state bit) is replaced by bit 0 of R14; all other bits
-                // are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR (the Thumb state bit) is replaced by bit 0 of the return address;
+                // all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25624 & 1u) << 5), 0xFF);
                 return;
             L_0207dca8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34069664u, 2, true);
@@ -355,7 +355,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25619 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25619); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25619, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25619 & 1u) << 5), 0xFF);
                 return;
             // Mode path at L_0207dcc0. After the same two calls it writes 42 to +72 and clears the
             // byte at +0. R6 = 0 then serves as the zero stored to +40, +100 and +60 after the
@@ -480,7 +480,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25618 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25618); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25618, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25618 & 1u) << 5), 0xFF);
                 return;
             // Mode path at L_0207dcf6. It makes the two common calls, then calls FUN_0207D454 with
             // R0 = 9 and R1 = 0.
@@ -566,7 +566,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25846 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25846); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25846, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25846 & 1u) << 5), 0xFF);
                 return;
             // Mode path at L_0207dd08. It writes 37 to +120 and 14 to +72. R5 = 0 becomes the slot
             // counter for the table rebuild below.
@@ -890,7 +890,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25642 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25642); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25642, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25642 & 1u) << 5), 0xFF);
                 return;
             // Mode path at L_0207dde4. It works like L_0207dd08 but writes 29 and 6, and it clears
             // the count at +128 without rebuilding the table. It uses record index 4 (offset 4 ×
@@ -1044,7 +1044,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25654 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25654); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25654, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25654 & 1u) << 5), 0xFF);
                 return;
             // Mode path at L_0207de3e. It makes the two common calls, then calls FUN_0207D454 with
             // R0 = 10 and R1 = 0, and continues into the shared exit.
@@ -1132,7 +1132,7 @@ namespace RecompiledFuncs.ARM9
                 uint _tail_25657 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr25657); LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_25657, _tail_link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr25657 & 1u) << 5), 0xFF);
                 return;
             }
         }

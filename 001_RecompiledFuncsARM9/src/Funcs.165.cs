@@ -119,7 +119,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, target, target2);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((newPC & 1u) << 5), 0x000000FF);
             }
         }
     }

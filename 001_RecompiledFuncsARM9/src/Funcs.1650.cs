@@ -301,9 +301,9 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207DED2);
             TailJump(ctx, R14_save_0207DED2, heapGuard_02073220);
         }
-        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 before returning to the
-        // caller.
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address before
+        // returning to the caller.
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207DED2 & 1) << 5)), 0xff);
         return; // mov pc, lr
     // Selector 1 differs from selector 0 in three ways: 0x4E goes to +0x78, FUN_0206BF14 gets R2 =
     // 0x1D, and FUN_02078FA0 is called afterwards. Otherwise it behaves the same.
@@ -438,7 +438,7 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207DF22);
             TailJump(ctx, R14_save_0207DF22, heapGuard_02073220);
         }
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207DF22 & 1) << 5)), 0xff);
         return; // mov pc, lr
     // Selector 2 keeps 0x1F in R7 rather than 0. For that reason the clears of [R6] and of R4+0x3C
     // below store a literal 0 instead of R7.
@@ -565,7 +565,7 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207DF6E);
             TailJump(ctx, R14_save_0207DF6E, heapGuard_02073220);
         }
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207DF6E & 1) << 5)), 0xff);
         return; // mov pc, lr
     // Selector 3 uses 0x22 and 7, passes R2 = 0x22 + 0xFE = 0x120, and then calls FUN_02078FE4.
     call_return_0x0207DF78:;
@@ -696,7 +696,7 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207DFC0);
             TailJump(ctx, R14_save_0207DFC0, heapGuard_02073220);
         }
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207DFC0 & 1) << 5)), 0xff);
         return; // mov pc, lr
     // Selector 4 uses 0x23 and 0x0C, and passes R2 = 0x23 + 0xFE = 0x121.
     call_return_0x0207DFCA:;
@@ -851,7 +851,7 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207E03A);
             TailJump(ctx, R14_save_0207E03A, heapGuard_02073220);
         }
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207E03A & 1) << 5)), 0xff);
         return; // mov pc, lr
     // Selector 5 stores 0x50 and 0x38, keeps R7 at 0, and passes R2 = 1 to FUN_0206BF14.
     call_return_0x0207E044:;
@@ -1086,7 +1086,7 @@ public static partial class Funcs
             IndirectJump(ctx, temp_0207E0E0);
             TailJump(ctx, R14_save_0207E0E0, heapGuard_02073220);
         }
-        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xff);
+        ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((temp_0207E0E0 & 1) << 5)), 0xff);
         return; // mov pc, lr
     }
     }

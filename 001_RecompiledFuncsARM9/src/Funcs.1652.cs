@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, r14_2);
                     TailJump(ctx, tailCallRet, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_2 & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -460,9 +460,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, fixup_191);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, call_return_191, r14);
             }
-            // CPSR bit 5 (0x20) is the Thumb flag. It is rebuilt from bit 0 of R14, so an odd
-            // return address resumes in Thumb state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (0x20) is the Thumb flag. It is rebuilt from bit 0 of the return address,
+            // so an odd return address resumes in Thumb state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (fixup_191 & 1u) << 5, 0xFF);
         }
 
         // Entry PC: 0x0207E630

@@ -799,7 +799,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, z0_pop);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, z0_lr, thisFunc);
                 __ret:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((z0_pop & 1) << 5), 0xFF);
                 return;
             } while (true);
         }

@@ -426,9 +426,9 @@ public static partial class Funcs
             // back toward the caller.
             Recomp.IndirectJump(ctx, _popPC);
             Recomp.TailJump(ctx, _lr, ret);
-            // The Thumb bit in CPSR is set from bit 0 of LR.
+            // The Thumb bit in CPSR is set from bit 0 of the return address.
             L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popPC & 1) << 5), 0xff);
         }
 
         /// <summary>

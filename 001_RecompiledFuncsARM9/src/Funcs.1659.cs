@@ -575,7 +575,7 @@ namespace RecompiledFuncs.ARM9 {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnTarget);
                 L20:
-                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x00000001U) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020U) | ((returnAddress & 0x00000001U) << 5)), 255);
                 return;
             }
         }

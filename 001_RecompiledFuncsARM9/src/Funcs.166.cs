@@ -744,7 +744,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, val_020C654C);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tmpLr_020C6158, code_020C6158_bit_mode);
                 L_Return:
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (val_020C654C & 1) << 5, 0xff);
             }
         }
     }

@@ -322,6 +322,7 @@ public static partial class Funcs
             ctx.R1 = t34;
             Memory.Write32(ctx.R0 + 0x3c, ctx.R1);
             L_0207eb9c:;
+            uint t37;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x207eb80, 2, true);
                 // The local frame is freed first, then R4–R7 and the return address are popped
@@ -333,7 +334,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(t36 + 4);
                 ctx.R6 = Memory.Read32(t36 + 8);
                 ctx.R7 = Memory.Read32(t36 + 12);
-                var t37 = Memory.Read32(t36 + 16);
+                t37 = Memory.Read32(t36 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t36, 5, false);
                 ctx.R13 = t35 + 0x14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t37, (t37 & 1) != 0);
@@ -359,9 +360,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t37);
                 Recomp.TailJump(ctx, returnAddr, jBit);
             } while (false);
-            // Clears CPSR bit 5 and copies bit 0 of R14 into it, so the state after return follows
-            // the low bit of the return address.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (ctx.R14 & 1) << 5, 255);
+            // Clears CPSR bit 5 and copies bit 0 of the return address into it, so the state after
+            // return follows the low bit of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (t37 & 1) << 5, 255);
         }
     }
 }

@@ -1067,6 +1067,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(34073548, true);
             goto L_0207ebcc;
         L_0207edf6:
+            uint __tpop;
             do
             {
                 // The extra cycle covers the pop. The fetch cost of the epilogue block is added to
@@ -1082,7 +1083,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(__sp + 8u);               // pop: r5 from __sp+8
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(__sp + 12u);               // pop: r6 from __sp+12
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(__sp + 16u);               // pop: r7 from __sp+16
-                uint __tpop = NTRModern.ARM9.Memory.Read32(__sp + 20u);               // pop: pc value
+                __tpop = NTRModern.ARM9.Memory.Read32(__sp + 20u);               // pop: pc value
                 // Same sequential-access adjustment as on push, for the six loads.
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 6, false); // pop cycle adjustment
                 // R13 ends 24 bytes higher, back at its value on entry.
@@ -1133,10 +1134,10 @@ public static partial class Funcs
                         }
                 }
             } while (false);
-        // CPSR bit 5 (0x20) is replaced by bit 0 of R14, and the other bits are kept. For example,
-        // an odd R14 sets the bit.
+        // CPSR bit 5 (0x20) is replaced by bit 0 of the return address, and the other bits are
+        // kept. For example, an odd the return address sets the bit.
         L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__tpop & 1U) << 5), 255);
         }
     }
 }

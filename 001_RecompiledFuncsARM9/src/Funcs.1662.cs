@@ -1079,7 +1079,7 @@ public static partial class Funcs {
             IndirectJump(ctx, loadedPC);
             TailJump(ctx, returnAddress, resumeMask);
         L0x207efe8_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedPC & 1u) << 5), 255);
             return;
         }
     }

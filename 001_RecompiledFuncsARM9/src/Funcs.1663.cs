@@ -192,8 +192,8 @@ public static partial class Funcs
                 uint returnAddress2 = ctx.R14;
                 Recomp.IndirectJump(ctx, _34074712a); Recomp.TailJump(ctx, returnAddress2, returnAddress);
             }
-            // CPSR bit 5 is the Thumb flag, and it is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb flag, and it is rebuilt from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_34074712a & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Entry R0, R1 and R2 are kept in R5, R4 and R6. The result of FUN_02064568 picks which
@@ -496,7 +496,7 @@ public static partial class Funcs
             uint returnAddress3 = ctx.R14;
             Recomp.IndirectJump(ctx, _34074828a); Recomp.TailJump(ctx, returnAddress3, returnAddress);
             L_0207F0D8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_34074828a & 1) << 5, 0xFF);
         }
         /// <summary>
         /// This routine clears the bytes at 0x021A9B04 and 0x021A9B03, then ends in a jump through

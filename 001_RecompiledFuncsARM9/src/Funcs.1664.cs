@@ -45,6 +45,7 @@ public static partial class Funcs
                 block = 0x207fcbc;
             }
 
+            uint target;
             while ( true )
             {
               if ( block == 0x207fc28 )
@@ -434,7 +435,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(frame + 8);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(frame + 12);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(frame + 16);
-                uint target = NTRModern.ARM9.Memory.Read32(frame + 20);
+                target = NTRModern.ARM9.Memory.Read32(frame + 20);
                 // This is the same sequential-access correction as the prologue, applied to the
                 // six-word pop.
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 6, false);
@@ -469,9 +470,9 @@ public static partial class Funcs
               }
             }
 
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, so the state
-            // matches the address being returned to.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, so
+            // the state matches the address being returned to.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
     }
 }

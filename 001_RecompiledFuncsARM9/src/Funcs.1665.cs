@@ -217,6 +217,7 @@ public static partial class Funcs
 				return;
 			}
 		L34077994:
+			uint returnAddress;
 			do
 			{
 				Scheduler.Cycles += CPUTiming.FetchCycles(34077984u, 3, true);
@@ -240,7 +241,7 @@ public static partial class Funcs
 				ctx.R5 = Memory.Read32(restoreBase + 8u);
 				ctx.R6 = Memory.Read32(restoreBase + 12u);
 				ctx.R7 = Memory.Read32(restoreBase + 16u);
-				var returnAddress = Memory.Read32(restoreBase + 20u);
+				returnAddress = Memory.Read32(restoreBase + 20u);
 				Scheduler.Cycles = Scheduler.Cycles - CPUTiming.SequentialSaving(restoreBase, 6, false);
 				ctx.R13 = savedStack + 24u;
 				Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -276,7 +277,7 @@ public static partial class Funcs
 				}
 			} while (true);
 		L34078040:
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (returnAddress & 1u) << 5, 255);
 		}
 	}
 }

@@ -422,7 +422,7 @@ public static partial class Funcs {
                 uint _retLr = ctx.R14;
                 Recomp.IndirectJump(ctx, _lrTmp79); Recomp.TailJump(ctx, _retLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lrTmp79 & 1u) << 5), 255);
         }
     }
 }

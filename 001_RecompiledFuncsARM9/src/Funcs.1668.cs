@@ -210,8 +210,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t_02080876);
                 Recomp.TailJump(ctx, _p_t_02080876, returnTarget);
             }
-            // The Thumb state bit (0x20) of CPSR is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
+            // The Thumb state bit (0x20) of CPSR is set from bit 0 of the return address before
+            // returning.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_t_02080876 >> 0) & 1u) << 5, 0xFF);
             return;
             _case_0x02080878:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02080860, 3, thumb: true);
@@ -272,7 +273,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t_02080886);
                 Recomp.TailJump(ctx, _p_t_02080886, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_t_02080886 >> 0) & 1u) << 5, 0xFF);
             return;
             _case_0x02080888:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02080880, 2, thumb: true);
@@ -312,7 +313,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t_0208088c);
                 Recomp.TailJump(ctx, _p_t_0208088c, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_t_0208088c >> 0) & 1u) << 5, 0xFF);
         }
     }
 }

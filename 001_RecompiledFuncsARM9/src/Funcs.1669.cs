@@ -371,8 +371,9 @@ public static partial class Funcs
                         Scheduler.Cycles += CPUTiming.JumpCycles(t4393, (t4393 & 1) != 0); /* MOV */
                         if ((t4393 & ~0x1u) == alCS)
                         {
-                            // On a plain return, CPSR bit 5 (Thumb) is set from bit 0 of R14.
-                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                            // On a plain return, CPSR bit 5 (Thumb) is set from bit 0 of the return
+                            // address.
+                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t4393 & 1u) << 5, 255);
                             return;
                         }
                         uint t3418 = (t4393 & ~0x1u); /* JUMP_TABLE */
@@ -393,7 +394,7 @@ public static partial class Funcs
                         // through TailJump.
                         Recomp.IndirectJump(ctx, t4393);
                         Recomp.TailJump(ctx, t4392, alCS);
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t4393 & 1u) << 5, 255);
                         return;
                     }
                 }

@@ -62,8 +62,8 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, t143);
 				Recomp.TailJump(ctx, tailReturn, fallthrough);
 			}
-			// The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+			// The Thumb bit (CPSR bit 5) follows bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((t143 & 1) << 5), 0xFF);
 			return;
 		}
 
@@ -138,7 +138,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, t311);
 				Recomp.TailJump(ctx, tailReturn, fallthrough);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((t311 & 1) << 5), 0xFF);
 			return;
 		}
 	}

@@ -160,8 +160,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, pc);
                     TailJump(ctx, outerRet, ret);
                 }
-                // Thumb state (CPSR bit 5) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); // mode from R14
+                // Thumb state (CPSR bit 5) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pc & 1u) << 5), 0xFF); // mode from the return address
                 return;
             _BB5:
                 Cycles += FetchCycles(0x02080A20, 0x1, true);
@@ -209,7 +209,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, pc);
                     TailJump(ctx, outerRet, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); // mode from R14
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pc & 1u) << 5), 0xFF); // mode from the return address
                 return;
             _BB8:
                 do {
@@ -243,7 +243,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, pc);
                 TailJump(ctx, outerRet2, ret);
             _loop_BB8:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); // mode from R14
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pc & 1u) << 5), 0xFF); // mode from the return address
             }
 
             /* Address: 0x02080A40, size: 0x80 */

@@ -257,9 +257,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t28);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _return, _unwindReturn);
             }
-            // Sets CPSR bit 5 (T) from LR's low bit, so the caller resumes in the instruction set
-            // its return address names.
-            ctx.WriteCPSR(((ctx.CPSR) & 0xFFFFFFDFu) | ((((ctx.R14) & 1u)) << 5), 0xFF);
+            // Sets CPSR bit 5 (T) from the return address's low bit, so the caller resumes in the
+            // instruction set its return address names.
+            ctx.WriteCPSR(((ctx.CPSR) & 0xFFFFFFDFu) | ((((_t28) & 1u)) << 5), 0xFF);
             return;
         }
         /// <summary>

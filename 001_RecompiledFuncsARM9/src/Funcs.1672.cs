@@ -109,8 +109,8 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, lr, returnAddress);
                 }
                 // Runs only when the popped target equals the caller's return address. It clears
-                // CPSR bit 5 and sets it from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 and sets it from bit 0 of the popped target.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                 return 0u;
             }
 

@@ -3219,8 +3219,8 @@ public static partial class Funcs {
       LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr2, pc);
       L166:;
       // Both the normal return and the tail-jump path end here. Bit 5 of CPSR is the ARM
-      // Thumb-state bit; it is set from bit 0 of R14.
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+      // Thumb-state bit; it is set from bit 0 of the return address.
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (retAddr & 1u) << 5, 0xFF);
     }
   }
 }

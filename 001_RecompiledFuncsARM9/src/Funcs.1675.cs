@@ -533,9 +533,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, v101, returnAddress);
                 }
             // Mask 4294967263 clears only CPSR bit 5, the Thumb state bit, which is then set from
-            // bit 0 of R14. The caller therefore resumes in the state its return address encodes.
+            // bit 0 of the return address. The caller therefore resumes in the state its return
+            // address encodes.
             L17:
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((v100 & 1u) << 5)), 255);
             }
 
             /// <summary>
@@ -722,7 +723,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, v24, returnAddress);
                 }
             L5:
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((v23 & 1u) << 5)), 255);
             }
         }
     }

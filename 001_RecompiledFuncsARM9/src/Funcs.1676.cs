@@ -621,8 +621,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, var_loaded_r14);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, var_saved_r14, return_address);
                 }
-                // Sets the T flag, CPSR bit 5, from bit 0 of ctx.R14, writing with mask 255.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+                // Sets the T flag, CPSR bit 5, from bit 0 of the return address, writing with mask
+                // 255.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (var_loaded_r14 & 1u) << 5, 255);
             }
         }
     }

@@ -4110,10 +4110,10 @@ public static partial class Funcs
             uint idg = ctx.R14;
             Recomp.IndirectJump(ctx, idf);
             Recomp.TailJump(ctx, idg, returnAddress);
-            // Bit 5 of CPSR (0x20) is set from bit 0 of R14; the mask 4294967263 clears only that
-            // bit before the OR.
+            // Bit 5 of CPSR (0x20) is set from bit 0 of the return address; the mask 4294967263
+            // clears only that bit before the OR.
             L116:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (idf & 1u) << 5, 255);
         }
     }
 }

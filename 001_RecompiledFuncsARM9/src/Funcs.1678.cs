@@ -621,9 +621,9 @@ public static partial class Funcs
             // Control leaves for code outside this routine. The saved R14 and the sentinel are
             // handed on so the caller's return can still be matched.
             Recomp.TailJump(ctx, savedR14, returnSentinel);
-        // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
+        // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

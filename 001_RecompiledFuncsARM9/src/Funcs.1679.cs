@@ -111,12 +111,13 @@ block_02086C82:
                 ctx.N = (int)tmp < 0;
                 ctx.Z = tmp == 0u;
             }
+            uint target;
             {
                 var addr = ctx.R13;
                 var newSP = addr;
                 ctx.R3 = Memory.Read32(newSP);
                 {
-                    var target = Memory.Read32(newSP + 4);
+                    target = Memory.Read32(newSP + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 2, false);
                     ctx.R13 = addr + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) == 1);
@@ -140,8 +141,8 @@ block_02086C82:
                     }
                 }
             }
-            // Bit 5 of CPSR is the Thumb flag, copied from the low bit of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag, copied from the low bit of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target & 1u) << 5), 0xFF);
             return;
 block_02086C8A:
             Scheduler.Cycles += CPUTiming.FetchCycles(34106496u, 5, true);
@@ -176,7 +177,7 @@ block_02086C94:
                 var newSP = addr;
                 ctx.R3 = Memory.Read32(newSP);
                 {
-                    var target = Memory.Read32(newSP + 4);
+                    target = Memory.Read32(newSP + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(newSP, 2, false);
                     ctx.R13 = addr + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) == 1);
@@ -196,7 +197,7 @@ block_02086C94:
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

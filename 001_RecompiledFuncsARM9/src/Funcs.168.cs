@@ -352,7 +352,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, sp_28_val);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __ret_pc, __pseudo_ret);
             l_24:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((sp_28_val & 0x1) << 5), 0x000000ff);
             }
         }
     }

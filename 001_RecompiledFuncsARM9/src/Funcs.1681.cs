@@ -230,9 +230,9 @@ public static partial class Funcs
 			var __newLr = ctx.R14;
 			Recomp.IndirectJump(ctx, newPC);
 			Recomp.TailJump(ctx, __newLr, lr);
-			// Bit 0x20 (Thumb state) of CPSR follows bit 0 of R14.
+			// Bit 0x20 (Thumb state) of CPSR follows bit 0 of the return address.
 			__skip__:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPC & 1) << 5), 0xFF);
 		}
 	}
 }

@@ -188,7 +188,7 @@ public static partial class Funcs
                 TailJump(ctx, __retLr, exitMask);
             }
             exit_02087144:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc4 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -263,7 +263,7 @@ public static partial class Funcs
                 IndirectJump(ctx, pc1);
                 TailJump(ctx, __retLr, exitMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc1 & 1u) << 5), 255);
             return;
             L_02087186:
             Cycles += CPUTiming.FetchCycles(0x2087180, 2, true);
@@ -291,7 +291,7 @@ public static partial class Funcs
                 IndirectJump(ctx, pc2);
                 TailJump(ctx, __retLr, exitMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc2 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -362,7 +362,7 @@ public static partial class Funcs
                 IndirectJump(ctx, pc1);
                 TailJump(ctx, __retLr, exitMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc1 & 1u) << 5), 255);
             return;
             L_020871a2:
             Cycles += CPUTiming.FetchCycles(0x20871a0, 2, true);
@@ -390,7 +390,7 @@ public static partial class Funcs
                 IndirectJump(ctx, pc2);
                 TailJump(ctx, __retLr, exitMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc2 & 1u) << 5), 255);
         }
     }
 }

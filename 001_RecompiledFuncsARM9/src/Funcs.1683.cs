@@ -179,8 +179,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, uVar12);
                 Recomp.TailJump(ctx, in_r14, uVar5);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, which the 0xffffffdf mask first clears.
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)ctx.R14) & 0x1u) << 5)), 0xff);
+            // Copies bit 0 of the return address into CPSR bit 5, which the 0xffffffdf mask first
+            // clears.
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)uVar12) & 0x1u) << 5)), 0xff);
             return;
             LAB_020871d0:
             Scheduler.Cycles += CPUTiming.FetchCycles(34107872u, 6, true);
@@ -226,7 +227,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, uVar17);
                 Recomp.TailJump(ctx, in_r14, uVar5);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)ctx.R14) & 0x1u) << 5)), 0xff);
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)uVar17) & 0x1u) << 5)), 0xff);
             return;
             LAB_020871e0:
             Scheduler.Cycles += CPUTiming.FetchCycles(34107872u, 3, true);
@@ -266,7 +267,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, uVar14);
                 Recomp.TailJump(ctx, uVar15, uVar5);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)ctx.R14) & 0x1u) << 5)), 0xff);
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)uVar14) & 0x1u) << 5)), 0xff);
             return;
         }
         public static void FUN_02087204(RecompContext ctx) {
@@ -383,7 +384,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, uVar16);
                 Recomp.TailJump(ctx, in_r14, uVar10);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)ctx.R14) & 0x1u) << 5)), 0xff);
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)uVar16) & 0x1u) << 5)), 0xff);
         }
         public static void FUN_02087250(RecompContext ctx) {
             Recomp.NoteEntry(34107984);
@@ -484,7 +485,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, uVar16);
                 Recomp.TailJump(ctx, in_r14, uVar11);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)ctx.R14) & 0x1u) << 5)), 0xff);
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((((uint)uVar16) & 0x1u) << 5)), 0xff);
         }
     }
 }

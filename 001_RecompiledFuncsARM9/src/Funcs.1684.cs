@@ -484,7 +484,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLink, saveMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((returnAddress & 1U) << 5), 255);
         }
     }
 }

@@ -208,8 +208,9 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                // Bit 5 of CPSR is taken from bit 0 of R14, and the other bits are kept.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5) & 0x20u)), 0xFF);
+                // Bit 5 of CPSR is taken from bit 0 of the return address, and the other bits are
+                // kept.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((restore_pc & 1u) << 5) & 0x20u)), 0xFF);
                 return;
             }
         l_020873B4:
@@ -259,7 +260,7 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5) & 0x20u)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((restore_pc & 1u) << 5) & 0x20u)), 0xFF);
                 return;
             } while (true);
         }

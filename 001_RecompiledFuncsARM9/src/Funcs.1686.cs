@@ -18,6 +18,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_020873CC(RecompContext ctx)
         {
+            uint _frame_pc;
             Recomp.NoteEntry(0x020873CCu);
             // Bit 0 is cleared so the comparison with the popped PC ignores the Thumb bit.
             uint _frame_ra = ctx.R14 & 0xFFFFFFFEu;
@@ -252,7 +253,7 @@ L_0208740C:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -292,9 +293,9 @@ L_0208740C:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                // On a normal return, only CPSR bit 5 (the Thumb bit) changes, copied from bit 0
-                // of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // On a normal return, only CPSR bit 5 (the Thumb bit) changes, copied from bit 0 of
+                // the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_02087432:
@@ -331,7 +332,7 @@ L_02087432:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -361,7 +362,7 @@ L_02087432:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_02087448:
@@ -397,7 +398,7 @@ L_02087448:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -427,7 +428,7 @@ L_02087448:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_0208745E:
@@ -532,7 +533,7 @@ L_02087482:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -562,7 +563,7 @@ L_02087482:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_02087498:
@@ -596,7 +597,7 @@ L_02087498:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -626,7 +627,7 @@ L_02087498:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_020874A8:
@@ -659,7 +660,7 @@ L_020874A8:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -689,7 +690,7 @@ L_020874A8:
                     Recomp.IndirectJump(ctx, _frame_pc);
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
                 return;
             }
 L_020874B8:
@@ -731,7 +732,7 @@ L_020874C6:
                 ctx.R5 = Memory.Read32(_frame_addr + 8);
                 ctx.R6 = Memory.Read32(_frame_addr + 12);
                 ctx.R7 = Memory.Read32(_frame_addr + 16);
-                var _frame_pc = Memory.Read32(_frame_addr + 20);
+                _frame_pc = Memory.Read32(_frame_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_addr, 6, false);
                 ctx.R13 = _frame_base + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_frame_pc, (_frame_pc & 1) != 0);
@@ -762,7 +763,7 @@ L_020874C6:
                     Recomp.TailJump(ctx, _tail_ra, _frame_ra);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_frame_pc & 1) << 5), 0xFF);
         }
     }
 }

@@ -215,6 +215,7 @@ L_0208753c:
                 PopActiveCall();
                 if (IsUnwinding && !TryResumeAt(0x0208754cu)) return;
 L_0208754c:
+                uint jmp14;
                 do {
                     Scheduler.Cycles += 1 + FetchCycles(0x02087540u, 2, true);
                     ctx.R13 = ctx.R13 + 68;
@@ -226,7 +227,7 @@ L_0208754c:
                     ctx.R7 = Memory.Read32( (_addr + 12) );
                     // The saved R14 goes into a local, not into ctx.R14, so the CPSR update below
                     // uses the R14 held before the epilogue.
-                    var jmp14 = (uint)(Memory.Read32( (_addr + 16) ));
+                    jmp14 = (uint)(Memory.Read32( (_addr + 16) ));
                     Scheduler.Cycles -= SequentialSaving(_addr, 5, false);
                     ctx.R13 = hold_13_2 + 20u;
                     Scheduler.Cycles += JumpCycles( jmp14, (jmp14 & 1u) != 0u );
@@ -246,9 +247,9 @@ L_0208754c:
                     }
                     break;
                 } while (true);
-                // Clears CPSR bit 5 with 0xffffffdf, then sets it from bit 0 of R14, so the Thumb
-                // state follows that low bit.
-                ctx.WriteCPSR( ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1) << 5, 0xff );
+                // Clears CPSR bit 5 with 0xffffffdf, then sets it from bit 0 of the return address,
+                // so the Thumb state follows that low bit.
+                ctx.WriteCPSR( ctx.CPSR & 0xffffffdfu | (jmp14 & 1) << 5, 0xff );
             }
             
             // Original entry: 0x02087568
@@ -442,6 +443,7 @@ L_020875c8:
                 var tmp_128 = (uint)(0);
                 ctx.N = (int)tmp_128 < 0; ctx.Z = tmp_128 == 0; ctx.R0 = tmp_128;
 L_020875ca:
+                uint jmp14;
                 do {
                     Scheduler.Cycles += 1 + FetchCycles(0x020875c0u, 2, true);
                     ctx.R13 = ctx.R13 + 224;
@@ -450,7 +452,7 @@ L_020875ca:
                     ctx.R4 = Memory.Read32( _addr );
                     ctx.R5 = Memory.Read32( (_addr + 4) );
                     ctx.R6 = Memory.Read32( (_addr + 8) );
-                    var jmp14 = (uint)(Memory.Read32( (_addr + 12) ));
+                    jmp14 = (uint)(Memory.Read32( (_addr + 12) ));
                     Scheduler.Cycles -= SequentialSaving(_addr, 4, false);
                     ctx.R13 = hold_13_2 + 16u;
                     Scheduler.Cycles += JumpCycles( jmp14, (jmp14 & 1u) != 0u );
@@ -475,7 +477,7 @@ L_020875ca:
                     }
                     break;
                 } while (true);
-                ctx.WriteCPSR( ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1) << 5, 0xff );
+                ctx.WriteCPSR( ctx.CPSR & 0xffffffdfu | (jmp14 & 1) << 5, 0xff );
             }
             
             // Original entry: 0x020875d4

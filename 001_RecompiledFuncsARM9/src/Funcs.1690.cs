@@ -789,7 +789,7 @@ public static partial class Funcs
             }
             while ((sp_59 & ~1u) == 34111624u);
             L32:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp_59 & 1) << 5), 0xFF);
             return;
         }
     }

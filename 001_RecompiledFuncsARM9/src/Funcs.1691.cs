@@ -449,7 +449,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v55);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v56, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v55 & 1u) << 5), (byte)255);
             return;
         resume_0x02088110:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088100, 8, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088120, 2, true);
@@ -541,7 +541,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v65);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v66, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v65 & 1u) << 5), (byte)255);
             return;
         resume_0x02088128:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088120, 10, true);
@@ -633,7 +633,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v113);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v114, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v113 & 1u) << 5), (byte)255);
             return;
         resume_0x02088140:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34111808, 10, true);
@@ -725,7 +725,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v75);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v76, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v75 & 1u) << 5), (byte)255);
             return;
         resume_0x02088158:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34111808, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34111840, 6, true);
@@ -817,7 +817,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v85);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v86, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v85 & 1u) << 5), (byte)255);
             return;
         resume_0x02088170:
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088160, 8, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088180, 1, true);
@@ -898,7 +898,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v94);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v95, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v94 & 1u) << 5), (byte)255);
             return;
         resume_0x02088182:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088180, 8, true);
@@ -993,7 +993,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, v103);
             LibRecomp.ARM9.Recomp.TailJump(ctx, v104, returnAddress);
         branch_handled_0x02088192:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v103 & 1u) << 5), (byte)255);
             return;
         }
     }

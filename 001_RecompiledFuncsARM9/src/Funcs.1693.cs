@@ -217,8 +217,9 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, eq);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, er, returnAddress);
                     }
-                    // CPSR bit 5 (Thumb state) is set from bit 0 of R14. The other bits are kept.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // CPSR bit 5 (Thumb state) is set from bit 0 of the return address. The other
+                    // bits are kept.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((eq & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -277,7 +278,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, ev);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, ew, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ev & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -335,7 +336,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, fa);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, fb, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((fa & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -393,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, ff);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, fg, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ff & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -452,7 +453,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, fk);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, fl, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((fk & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -510,7 +511,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, fp);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, fq, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((fp & 1u) << 5), 0xFF);
                 }
                 return;
 
@@ -569,7 +570,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, fu);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, fv, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((fu & 1u) << 5), 0xFF);
                 }
                 return;
             }

@@ -357,9 +357,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _returnAddress);
                     Recomp.TailJump(ctx, _savedLR, __tailTarget);
                 }
-                // This copies bit 0 of the link register into CPSR bit 5, so an odd return address
+                // This copies bit 0 of the return address into CPSR bit 5, so an odd return address
                 // resumes in Thumb state.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_returnAddress & 1u) << 5), 255);
             }
         }
     }

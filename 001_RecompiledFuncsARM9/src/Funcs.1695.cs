@@ -446,6 +446,7 @@ public static partial class Funcs
             ctx.R0 = (ctx.R0 << 16);
             ctx.R1 = (ctx.R0 >> 16);
             L_02088adc:
+            uint _34114010;
             while (true)
             {
                 global::NTRModern.ARM9.Scheduler.Cycles += (1 + FetchCycles(34114208u, 2, true));
@@ -465,7 +466,7 @@ public static partial class Funcs
                 ctx.R5 = Read32((_34113473 + 4u));
                 ctx.R6 = Read32((_34113473 + 8u));
                 // The return target comes from the saved frame, not from ctx.R14.
-                uint _34114010 = Read32((_34113473 + 12u));
+                _34114010 = Read32((_34113473 + 12u));
                 global::NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(_34113473, 4, false);
                 ctx.R13 = (r13_20 + 16u);
                 global::NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_34114010, ((_34114010 & 1u) != 0u));
@@ -528,10 +529,10 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r14_3, _34114222);
                 break;
             }
-            // Clears CPSR bit 5, then sets it from bit 0 of R14 to match the caller's ARM or Thumb
-            // state.
+            // Clears CPSR bit 5, then sets it from bit 0 of the return address to match the
+            // caller's ARM or Thumb state.
             L_02088b14:
-            ctx.WriteCPSR((((ctx.CPSR & (4294967263u))) | (ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((((ctx.CPSR & (4294967263u))) | (_34114010 & 1u) << 5), 255);
         }
     }
 }

@@ -1350,7 +1350,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, next_pc);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _returnReg, _pcTargetMask);
             L__return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((next_pc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -63,7 +63,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _t6);
                     Recomp.TailJump(ctx, _target8, _scrT1);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(Convert.ToInt32((ctx.R14 & 1)) << 5), mask: 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(Convert.ToInt32((_t6 & 1)) << 5), mask: 0xFF);
             }
 
         }

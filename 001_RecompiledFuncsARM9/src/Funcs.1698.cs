@@ -1698,9 +1698,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, tpc, return_addr);
             }
-            // Bit 5 of the CPSR is the Thumb bit. The mask 0xffffffdf clears only that bit, and
-            // bit 0 of R14 sets it again.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // Bit 5 of the CPSR is the Thumb bit. The mask 0xffffffdf clears only that bit, and bit
+            // 0 of the return address sets it again.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((pc & 1) << 5), 0xff);
         }
     }
 }

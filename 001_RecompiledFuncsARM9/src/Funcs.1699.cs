@@ -370,8 +370,8 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, r0);
 					Recomp.TailJump(ctx, target_7, r14_target);
 				}
-				// CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+				// CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r0 & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -46,11 +46,12 @@ public static partial class Funcs
             // add r0, r4, #0x0
             { var __a = ctx.R4; var __b = 0u; var __r = __a + __b; ctx.N = (int)__r < 0; ctx.Z = __r == 0; ctx.C = __r < __a; ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0; ctx.R0 = __r; }
             // pop {r4, pc}
+            uint __newLR;
             {
                 var __base = ctx.R13;
                 ctx.R4 = Memory.Read32(__base);
                 {
-                    var __newLR = Memory.Read32(__base + 4u);
+                    __newLR = Memory.Read32(__base + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 2, false);
                     ctx.R13 = __base + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__newLR, (__newLR & 1u) != 0);
@@ -70,9 +71,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // CPSR bit 5 takes the low bit of R14, so 0x020C68F5 sets it and an even value clears
-            // it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 takes the low bit of the return address, so 0x020C68F5 sets it and an even
+            // value clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newLR & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -124,11 +125,12 @@ public static partial class Funcs
             // add r0, r4, #0x0
             { var __a = ctx.R4; var __b = 0u; var __r = __a + __b; ctx.N = (int)__r < 0; ctx.Z = __r == 0; ctx.C = __r < __a; ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0; ctx.R0 = __r; }
             // pop {r4, pc}
+            uint __newLR;
             {
                 var __base = ctx.R13;
                 ctx.R4 = Memory.Read32(__base);
                 {
-                    var __newLR = Memory.Read32(__base + 4u);
+                    __newLR = Memory.Read32(__base + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 2, false);
                     ctx.R13 = __base + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__newLR, (__newLR & 1u) != 0);
@@ -144,7 +146,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newLR & 1) << 5), 0xFF);
         }
     }
 }

@@ -989,9 +989,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link_register, return_target);
             }
 
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 as it stands after
-            // the last call.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address as it
+            // stands after the last call.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((return_addr_20896C0u & 0x1u) << 5), 0xFF);
         }
     }
 }

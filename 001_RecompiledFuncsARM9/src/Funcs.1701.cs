@@ -541,6 +541,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34117838u))
                 return;
             L21:
+            uint _l57;
             do
             {
                 Scheduler.Cycles += 1 + FetchCycles(34117824u,2,true);
@@ -559,7 +560,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(_l56 + 8u);
                 ctx.R6 = Read32(_l56 + 12u);
                 ctx.R7 = Read32(_l56 + 16u);
-                uint _l57 = Read32(_l56 + 20u);
+                _l57 = Read32(_l56 + 20u);
                 // This is the matching sequential saving for the six-word load burst.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_l56,6,false);
                 ctx.R13 = _l55 + 24u;
@@ -604,7 +605,7 @@ public static partial class Funcs
             } while(false);
             
             L22:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14>>0) & 1)<<5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_l57>>0) & 1)<<5, 255);
         }
     }
 }

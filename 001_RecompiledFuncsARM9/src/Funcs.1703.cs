@@ -546,8 +546,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, new_lr);
                 Recomp.TailJump(ctx, return_addr, entryState);
             }
-            // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((new_lr & 1u) << 5), 0xFF);
         }
     }
 }

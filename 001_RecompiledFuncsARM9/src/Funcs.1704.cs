@@ -620,7 +620,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, num26);
             Recomp.TailJump(ctx, r14_1, num1);
           label_21:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1U) << 5, byte.MaxValue);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (num26 & 1U) << 5, byte.MaxValue);
         }
     }
 }

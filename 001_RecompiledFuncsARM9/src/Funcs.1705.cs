@@ -391,7 +391,7 @@ namespace RecompiledFuncs.ARM9
     Recomp.IndirectJump(ctx, rpc0);
     Recomp.TailJump(ctx, __ra0, __epilogue);
     __return_02089e7c:
-    ctx.WriteCPSR((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5, 255);
+    ctx.WriteCPSR((ctx.CPSR & ~32u) | (rpc0 & 1u) << 5, 255);
     // 02089e7c -> exit
   }
         }

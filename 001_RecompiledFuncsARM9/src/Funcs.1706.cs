@@ -334,8 +334,8 @@ public unsafe static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLink, returnAddress);
             }
-            // The Thumb state bit (bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // The Thumb state bit (bit 5) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((target & 1) << 5), 255);
         }
     }
 }

@@ -186,6 +186,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0208A866)) return;
                 bb9:
+                uint _popped_r14;
                 do {
                     Cycles += 1 + CPUTiming.FetchCycles(0x0208a860, 1, true);
                     uint _sp__1 = ctx.R13;
@@ -196,7 +197,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _addr_r5 = _addr_r3 + 0x8u;
                     ctx.R5 = Read32(_addr_r5);
                     uint _addr_r14 = _addr_r3 + 0xcu;
-                    uint _popped_r14 = Read32(_addr_r14);
+                    _popped_r14 = Read32(_addr_r14);
                     Cycles -= CPUTiming.SequentialSaving(_addr_r3, 4, false);
                     ctx.R13 = _sp__1 + 0x10u;
                     Cycles += CPUTiming.JumpCycles(_popped_r14, (_popped_r14 & 1) != 0);
@@ -218,8 +219,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _popped_r14);
                     Recomp.TailJump(ctx, _spill_lr, __ret);
                 } while (false);
-                // CPSR bit 5 (Thumb state) takes bit 0 of R14. All other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xff);
+                // CPSR bit 5 (Thumb state) takes bit 0 of the return address. All other bits are
+                // kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((_popped_r14 & 1) << 5), 0xff);
             }
         }
     }

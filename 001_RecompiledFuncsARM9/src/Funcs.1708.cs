@@ -325,13 +325,13 @@ namespace RecompiledFuncs.ARM9 {
                             uint ret = ctx.R14;
                             IndirectJump(ctx, pc);
                             TailJump(ctx, ret, target);
-                            // Bit 5 of CPSR, the Thumb bit, is replaced by bit 0 of R14, and every
-                            // other bit is kept.
-                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                            // Bit 5 of CPSR, the Thumb bit, is replaced by bit 0 of the return
+                            // address, and every other bit is kept.
+                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
                             return;
                     }
                 } else {
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
                     return;
                 }
                 label_0208A8FC:
@@ -369,6 +369,7 @@ namespace RecompiledFuncs.ARM9 {
                 PopActiveCall();
                 if (IsUnwinding && !TryResumeAt(34122000)) return;
                 label_0208A910:
+                uint retAddr;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34121984u, 1, true);
                     uint ds = ctx.R13;
@@ -378,7 +379,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Read32(da + 8u);
                     ctx.R6 = Read32(da + 12u);
                     ctx.R7 = Read32(da + 16u);
-                    uint retAddr = Read32(da + 20u);
+                    retAddr = Read32(da + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(da, 6, false);
                     ctx.R13 = ds + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(retAddr, (retAddr & 1u) != 0u);
@@ -398,11 +399,11 @@ namespace RecompiledFuncs.ARM9 {
                             uint ret = ctx.R14;
                             IndirectJump(ctx, retAddr);
                             TailJump(ctx, ret, target);
-                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retAddr & 1u) << 5, 0xFF);
                             return;
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retAddr & 1u) << 5, 0xFF);
                 return;
             }
         }

@@ -174,7 +174,7 @@ public static partial class Funcs {
 				Recomp.TailJump(ctx, calltmp_0208A95A, lr_return);
 			}
 		L5:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((r14_6 & 0x1) << 5), 0xFF);
 		}
 	}
 }

@@ -239,9 +239,9 @@ BR_0208AA46__N00:
                 Recomp.TailJump(ctx, savedLr, entryLrMask);
 BR_0208AA4A__N00:
                 ; /* 0x0208aa4a */
-                // Bit 0 of r14 is copied into the CPSR Thumb bit (bit 5), as an interworking pop
-                // to pc would do.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                // Bit 0 of the return address is copied into the CPSR Thumb bit (bit 5), as an
+                // interworking pop to pc would do.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((returnTarget & 1) << 5)), 0xFF);
             }
         }
     }

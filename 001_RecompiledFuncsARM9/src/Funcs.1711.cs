@@ -211,8 +211,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, ret15_53, lr_s0);
                 }
                 // The mask 0xFFFFFFDF clears CPSR bit 5, the Thumb bit, which is then set from bit
-                // 0 of R14 so execution returns in the caller's instruction set.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                // 0 of the return address so execution returns in the caller's instruction set.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((u27 & 1u) << 5), 255);
                 return;
             _L208ADF8:
                 while (true)
@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, u25);
                         Recomp.TailJump(ctx, ret15_54, lr_s0);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((u25 & 1u) << 5), 255);
                     break;
                 }
             }

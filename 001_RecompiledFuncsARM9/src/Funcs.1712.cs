@@ -208,9 +208,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14. All other CPSR bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return address. All other
+            // CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddressL4 & 1u) << 5), 255);
             return;
             L5:
             Scheduler.Cycles += CPUTiming.FetchCycles(34123296u, 5, true);
@@ -263,7 +263,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddressL6 & 1u) << 5), 255);
             return;
             L7:
             Scheduler.Cycles += CPUTiming.FetchCycles(34123296u, 1, true) + CPUTiming.FetchCycles(34123328u, 7, true);
@@ -399,7 +399,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnAddressL9);
             Recomp.TailJump(ctx, savedLrL9, HALT_TARGET);
             L10:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddressL9 & 1u) << 5), 255);
             return;
         }
     }

@@ -217,7 +217,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _spRetAddr);
                     TailJump(ctx, _tailJumpTarget, savedIdentity);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_spRetAddr & 1u) << 5, 0xFF);
                 return;
                 label_0208AEF4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0208AEE0, 6, true);
@@ -278,7 +278,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _spRec2ReturnTarget);
                     TailJump(ctx, _rec2TailTarget, savedIdentity);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_spRec2ReturnTarget & 1u) << 5, 0xFF);
             }
         }
     }

@@ -697,7 +697,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, eres);
                 Recomp.TailJump(ctx, call, BXReturnTarget_0208AF20);
             BXReturnFromFunction_0208AF20:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eres & 1u) << 5), 255);
             }
         }
     }

@@ -332,9 +332,9 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedIndirectR14, saveR14);
                 }
             }
-            // The CPSR T bit, bit 5, follows bit 0 of R14, keeping the ARM or Thumb state
-            // consistent with the value in R14.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((uint)(((ctx.R14 & 1) << 5))), 0xFF);
+            // The CPSR T bit, bit 5, follows bit 0 of the return address, keeping the ARM or Thumb
+            // state consistent with the value in the return address.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20) | ((uint)(((addr14244 & 1) << 5))), 0xFF);
         }
     }
 }

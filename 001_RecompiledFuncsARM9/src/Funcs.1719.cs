@@ -355,8 +355,8 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, x208c4dc);
                 Recomp.TailJump(ctx, x208c4ec, entryThumb);
             }
-            // Bit 5 of CPSR is the Thumb bit, set here from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb bit, set here from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((x208c4dc & 1u) << 5), 0xFF);
             return;
         L9:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x208B4C0u, 1, true) + CPUTiming.FetchCycles(0x208B4E0u, 1, true);
@@ -445,7 +445,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, x208c524);
             Recomp.TailJump(ctx, r14Thumb, entryThumb);
         L12:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((x208c524 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -722,7 +722,7 @@ L27:
                 Recomp.IndirectJump(ctx, tmp_16);
                 Recomp.TailJump(ctx, returnTo, label);
 L28:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tmp_16 & 1) << 5), 0xFF);
             }
         }
     }

@@ -197,12 +197,13 @@ namespace RecompiledFuncs.ARM9
                 // ADD sp, sp, #0xe0
                 ctx.R13 = ctx.R13 + 0xe0;
                 // POP {r3, r4, r5, pc}
+                uint popPc;
                 {
                     uint addr = ctx.R13;
                     ctx.R3 = Memory.Read32(addr);
                     ctx.R4 = Memory.Read32(addr + 4u);
                     ctx.R5 = Memory.Read32(addr + 8u);
-                    uint popPc = Memory.Read32(addr + 12u);
+                    popPc = Memory.Read32(addr + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = addr + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1) != 0);
@@ -226,9 +227,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // CPSR bit 5 (Thumb) is copied from bit 0 of R14 before returning.
+                // CPSR bit 5 (Thumb) is copied from bit 0 of the return address before returning.
                 L6:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
             }
             
             /// <summary>
@@ -373,6 +374,7 @@ namespace RecompiledFuncs.ARM9
                 // ADD sp, sp, #0x70
                 ctx.R13 = ctx.R13 + 0x70;
                 // POP {r3, r4, r5, r6, r7, pc}
+                uint popPc;
                 {
                     uint addr = ctx.R13;
                     ctx.R3 = Memory.Read32(addr);
@@ -380,7 +382,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(addr + 8u);
                     ctx.R6 = Memory.Read32(addr + 12u);
                     ctx.R7 = Memory.Read32(addr + 16u);
-                    uint popPc = Memory.Read32(addr + 20u);
+                    popPc = Memory.Read32(addr + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = addr + 0x18u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1) != 0);
@@ -401,9 +403,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // CPSR bit 5 (Thumb) is copied from bit 0 of R14 before returning.
+                // CPSR bit 5 (Thumb) is copied from bit 0 of the return address before returning.
                 L3:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
             }
         }
     }

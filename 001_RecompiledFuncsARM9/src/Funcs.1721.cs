@@ -578,9 +578,10 @@ namespace RecompiledFuncs.ARM9 {
                 // R14 and entry return address.
                 Recomp.IndirectJump(ctx, returnAddr);
                 Recomp.TailJump(ctx, savedLr, thumb);
-                // Bit 5 (0x20) of CPSR is the Thumb state bit; it is set from bit 0 of R14.
+                // Bit 5 (0x20) of CPSR is the Thumb state bit; it is set from bit 0 of the return
+                // address.
                 L23:
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (returnAddr & 1) << 5, 0xFF);
             }
         }
     }

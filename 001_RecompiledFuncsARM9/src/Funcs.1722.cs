@@ -793,8 +793,8 @@ namespace RecompiledFuncs.ARM9 {
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r11); //!line:464
         LibRecomp.ARM9.Recomp.TailJump(ctx, r15_18, r15_16); //!line:464
         L31: ; //!line:464
-        // Clears bit 5 of CPSR (mask 0xFFFFFFDF) and sets it from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); //!line:464
+        // Clears bit 5 of CPSR (mask 0xFFFFFFDF) and sets it from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((r11 & 1u) << 5), 255); //!line:464
       } //!line:473
     } //!line:475
   } //!line:477

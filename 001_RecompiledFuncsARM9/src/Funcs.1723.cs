@@ -407,6 +407,7 @@ public static partial class Funcs
             ctx.Z = (var_R0_48 == 0);
             ctx.R0 = var_R0_48;
             /* 0208BB82 */ block12:
+            uint var_ip_24;
             do
             {
                 Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x208BB80u, 3, true);
@@ -421,7 +422,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(var_fp_8 + 0x8);
                 ctx.R6 = Memory.Read32(var_fp_8 + 0xC);
                 ctx.R7 = Memory.Read32(var_fp_8 + 0x10);
-                uint var_ip_24 = Memory.Read32(var_fp_8 + 0x14);
+                var_ip_24 = Memory.Read32(var_fp_8 + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(var_fp_8, 6, false);
                 ctx.R13 = var_fp_7 + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(var_ip_24, (var_ip_24 & 1U) != 0);
@@ -470,9 +471,9 @@ public static partial class Funcs
                         }
                 }
             } while (false);
-            // The T flag (CPSR bit 5) is taken from bit 0 of R14.
+            // The T flag (CPSR bit 5) is taken from bit 0 of the return address.
             exit_0:
-            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (ctx.R14 & (1U << 0)) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (var_ip_24 & (1U << 0)) << 5, 0xFF);
         }
         /// <summary>
         /// Advances to the next slot and registers it, unless the halfword at R0+0x12 is 2. In that
@@ -569,6 +570,7 @@ public static partial class Funcs
             // This is set only after FUN_0208B540 returns.
             Memory.Write8(ctx.R4 + 0xe, (byte)ctx.R0);
             /* 0208BBD2 */ block1:
+            uint var_ip_10;
             while (true)
             {
                 Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x208BBC0u, 1, true);
@@ -577,7 +579,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(var_fp_6 + 0x0);
                 ctx.R4 = Memory.Read32(var_fp_6 + 0x4);
                 ctx.R5 = Memory.Read32(var_fp_6 + 0x8);
-                uint var_ip_10 = Memory.Read32(var_fp_6 + 0xC);
+                var_ip_10 = Memory.Read32(var_fp_6 + 0xC);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(var_fp_6, 4, false);
                 ctx.R13 = var_fp_5 + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(var_ip_10, (var_ip_10 & 1U) != 0);
@@ -597,7 +599,7 @@ public static partial class Funcs
                 }
             }
             exit_0:
-            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (ctx.R14 & (1U << 0)) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (var_ip_10 & (1U << 0)) << 5, 0xFF);
         }
     }
 }

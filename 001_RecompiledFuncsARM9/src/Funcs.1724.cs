@@ -271,7 +271,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _dest_3);
                     Recomp.TailJump(ctx, _ret_pc_3, _ret_pc);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest_3 & 1) << 5, 255);
             }
             return;
         LAB_0208de90:
@@ -318,7 +318,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _dest_4);
                     Recomp.TailJump(ctx, _ret_pc_4, _ret_pc);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest_4 & 1) << 5, 255);
             }
             return;
         LAB_0208de80:
@@ -365,7 +365,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _dest_5);
                     Recomp.TailJump(ctx, _ret_pc_5, _ret_pc);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest_5 & 1) << 5, 255);
             }
             return;
         LAB_0208deb8:
@@ -410,7 +410,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _dest_6);
                     Recomp.TailJump(ctx, _ret_pc_6, _ret_pc);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest_6 & 1) << 5, 255);
             }
         }
 
@@ -577,12 +577,13 @@ public static partial class Funcs
             // The 12-byte area is released before the pop, so the pop reads the saved registers.
             ctx.R13 = ctx.R13 + 12;
             // pop {r3, r4, r15}
+            uint _dest;
             {
                 uint _addr = ctx.R13;
                 uint _base = _addr;
                 ctx.R3 = Memory.Read32(_addr);
                 ctx.R4 = Memory.Read32(_addr += 4);
-                uint _dest = Memory.Read32(_addr += 4);
+                _dest = Memory.Read32(_addr += 4);
                 Cycles -= CPUTiming.SequentialSaving(_base, 3, false);
                 ctx.R13 = _addr + 4;
                 Cycles += CPUTiming.JumpCycles(_dest, (_dest & 1u) != 0);
@@ -605,8 +606,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _ret_pc_2, _ret_pc);
                 }
             }
-            // The Thumb state bit is restored from bit 0 of R14 on the normal return path.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // The Thumb state bit is restored from bit 0 of the return address on the normal return
+            // path.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest & 1) << 5, 255);
         }
     }
 }

@@ -182,8 +182,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t27666588u);
                     Recomp.TailJump(ctx, newPC, savedLR);
                 }
-                // CPSR bit 5 is the Thumb flag, and here it is copied from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb flag, and here it is copied from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t27666588u & 1) << 5, 0xFF);
             }
         }
     }

@@ -208,6 +208,7 @@ public static partial class Funcs {
             ctx.Z = tA388ABF1 == 0U;
             ctx.R0 = tA388ABF1;
         L_0208E00E:
+            uint ta46552B0;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0208E000u, 2, true);
                 // Releases the 20-byte local area first, so the pop reads the registers saved by
@@ -219,7 +220,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(t5ECCD508 + 4);
                 ctx.R6 = Memory.Read32(t5ECCD508 + 8);
                 ctx.R7 = Memory.Read32(t5ECCD508 + 12);
-                var ta46552B0 = Memory.Read32(t5ECCD508 + 16);
+                ta46552B0 = Memory.Read32(t5ECCD508 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t5ECCD508, 5, false); 
                 ctx.R13 = tD74A2F4F + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ta46552B0, (ta46552B0 & 1) != 0);
@@ -243,10 +244,10 @@ public static partial class Funcs {
                 goto L_0208E010;
             }
             }
-        // Sets the Thumb bit (bit 5) of CPSR from bit 0 of R14, so the state matches the return
-        // address.
+        // Sets the Thumb bit (bit 5) of CPSR from bit 0 of the return address, so the state matches
+        // the return address.
         L_0208E010:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ta46552B0 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -486,6 +487,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0208de4c, true); ctx.R14 = 0x0208e0a3; Recomp.PushActiveCall(0x0208e0a2U); Funcs.FUN_0208DE4C(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0208e0a2U)) { return; } goto L_0208E0A2;
         L_0208E0A2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0208E0A0u, 1, true);
+            uint tC7F54418;
             {var tA3FBBAAE = ctx.R13;
             var t4692D37B = tA3FBBAAE;
             ctx.R3 = Memory.Read32(t4692D37B);
@@ -493,7 +495,7 @@ public static partial class Funcs {
             ctx.R5 = Memory.Read32(t4692D37B + 8);
             ctx.R6 = Memory.Read32(t4692D37B + 12);
             ctx.R7 = Memory.Read32(t4692D37B + 16);
-            var tC7F54418 = Memory.Read32(t4692D37B + 20);
+            tC7F54418 = Memory.Read32(t4692D37B + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(t4692D37B, 6, false); 
             ctx.R13 = tA3FBBAAE + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(tC7F54418, (tC7F54418 & 1) != 0);
@@ -513,7 +515,7 @@ public static partial class Funcs {
             goto L_0208E0A4;
             }
         L_0208E0A4:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (tC7F54418 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -204,6 +204,7 @@ public static partial class Funcs
                 ctx.R0 = bitvalue;
 
             }
+            uint _loaded_pc;
             {
                 uint SP0 = ctx.R13;
                 uint stkBase = SP0;
@@ -212,7 +213,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(stkBase + 8u);
                 ctx.R6 = Memory.Read32(stkBase + 12u);
                 ctx.R7 = Memory.Read32(stkBase + 16u);
-                uint _loaded_pc = Memory.Read32(stkBase + 20u);
+                _loaded_pc = Memory.Read32(stkBase + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(stkBase, 6, false);
                 ctx.R13 = SP0 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc, (_loaded_pc & 1u) != 0u);
@@ -241,15 +242,15 @@ public static partial class Funcs
                                 uint __bx_return = ctx.R14;
                                 Recomp.IndirectJump(ctx, _loaded_pc);
                                 Recomp.TailJump(ctx, __bx_return, __ctx_savedLR);
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
                                 break;
                             }
                     }
                     return;
                 }
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
             return;
         // This path needs the byte at record+0x43 to be zero and bit 0 of a halfword from the
         // table at 0x02107580 to be set.
@@ -309,7 +310,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(stkBase + 8u);
                 ctx.R6 = Memory.Read32(stkBase + 12u);
                 ctx.R7 = Memory.Read32(stkBase + 16u);
-                uint _loaded_pc = Memory.Read32(stkBase + 20u);
+                _loaded_pc = Memory.Read32(stkBase + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(stkBase, 6, false);
                 ctx.R13 = SP0 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc, (_loaded_pc & 1u) != 0u);
@@ -335,14 +336,14 @@ public static partial class Funcs
                                 uint __bx_return = ctx.R14;
                                 Recomp.IndirectJump(ctx, _loaded_pc);
                                 Recomp.TailJump(ctx, __bx_return, __ctx_savedLR);
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
                                 break;
                             }
                     }
                     return;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
             return;
         L_0208e1e0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208E1E0u, 1, true);
@@ -389,7 +390,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(stkBase + 8u);
                     ctx.R6 = Memory.Read32(stkBase + 12u);
                     ctx.R7 = Memory.Read32(stkBase + 16u);
-                    uint _loaded_pc = Memory.Read32(stkBase + 20u);
+                    _loaded_pc = Memory.Read32(stkBase + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(stkBase, 6, false);
                     ctx.R13 = SP0 + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc, (_loaded_pc & 1u) != 0u);
@@ -415,14 +416,14 @@ public static partial class Funcs
                                     uint __bx_return = ctx.R14;
                                     Recomp.IndirectJump(ctx, _loaded_pc);
                                     Recomp.TailJump(ctx, __bx_return, __ctx_savedLR);
-                                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
                                     break;
                                 }
                         }
                         return;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
                 return;
             }
             else

@@ -335,8 +335,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLr, r14_alias);
             }
 
-            // Bit 5 of CPSR is the Thumb state bit, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & (uint)1) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb state bit, and it is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ret & (uint)1) << 5), 0xff);
             return false;
         }
 

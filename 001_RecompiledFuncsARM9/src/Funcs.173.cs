@@ -92,8 +92,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __ret);
                         Recomp.TailJump(ctx, __tailRet, _returnLR);
                     }
-                    // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                    // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__ret & 1) << 5, 0xFF);
                 }
             }
 
@@ -201,7 +201,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __ret);
                         Recomp.TailJump(ctx, __tailRet, _returnLR);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__ret & 1) << 5, 0xFF);
                 }
             }
 

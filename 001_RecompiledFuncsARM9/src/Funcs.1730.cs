@@ -293,6 +293,7 @@ public static partial class Funcs
             }
 
         L7: // PC=0x0208F126
+            uint target;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34140448u, 3, true); // RET 
@@ -305,7 +306,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(address + 4u);
                 ctx.R6 = Memory.Read32(address + 8u);
                 ctx.R7 = Memory.Read32(address + 12u);
-                var target = Memory.Read32(address + 16u);
+                target = Memory.Read32(address + 16u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 5, false); // LDMIA 
                 ctx.R13 = frame + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -344,8 +345,9 @@ public static partial class Funcs
             }
             while (false);
 
-            // The Thumb bit is set from bit 0 of LR, matching the mode of the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit is set from bit 0 of the return address, matching the mode of the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -575,6 +577,7 @@ public static partial class Funcs
             // The scan result (a slot index or -1) replaces the default.
             ctx.R2 = ctx.R0;
         L7: // PC=0x0208F17E
+            uint target;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34140512u, 1, true) + CPUTiming.FetchCycles(34140544u, 1, true); // RET 
@@ -591,7 +594,7 @@ public static partial class Funcs
                 var frame = ctx.R13;
                 var address = frame;
                 ctx.R3 = Memory.Read32(address);
-                var target = Memory.Read32(address + 4u);
+                target = Memory.Read32(address + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 2, false); // LDMIA
                 ctx.R13 = frame + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -632,7 +635,7 @@ public static partial class Funcs
             }
             while (false);
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         /// <summary>

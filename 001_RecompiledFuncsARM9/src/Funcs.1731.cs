@@ -101,8 +101,8 @@ public static partial class Funcs {
             // A return address inside this routine (0x0209047a up to 0x020904f8) has no label to
             // resume at, so it raises an error. Any other address is followed as an indirect jump.
             if ((lr & ~1u) != returnAddr) { if ((lr & ~1u) - 0x0209047a < 126) throw Recomp.JumpError("FUN_02090478", 0x020904c4, lr); uint _lr = ctx.R14; Recomp.IndirectJump(ctx, lr); Recomp.TailJump(ctx, _lr, returnAddr); }
-            // The T bit (bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0x000000FF);
+            // The T bit (bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (lr & 1u) << 5, 0x000000FF);
         }
 
     }

@@ -213,7 +213,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _selPop);
             Recomp.TailJump(ctx, _jmp_tgt, _tLift8);
             tailReturn:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_selPop & 1u) << 5), 0xFF);
         }
     }
 }

@@ -183,7 +183,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnAddr);
             Recomp.TailJump(ctx, tailLR, resumeAddr);
             block_exit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddr & 1u) << 5), 0xFF);
         }
     }
 }

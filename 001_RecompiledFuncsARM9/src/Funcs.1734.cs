@@ -1587,9 +1587,9 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, loadTempLr);
 				Recomp.TailJump(ctx, tempLr, _arm_restore_mask);
 			}
-			// CPSR bit 5 (Thumb) is set from bit 0 of R14, so execution continues in the caller's
-			// instruction set.
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+			// CPSR bit 5 (Thumb) is set from bit 0 of the return address, so execution continues in
+			// the caller's instruction set.
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (loadTempLr & 1u) << 5, 255);
 		}
 	}
 }

@@ -276,7 +276,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, t17, ret);
                 br_: break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t16 & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02092158(RecompContext ctx) {
@@ -427,7 +427,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, t8, ret);
                 br_: break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t7 & 1u) << 5), 0xFF);
         }
     }
 }

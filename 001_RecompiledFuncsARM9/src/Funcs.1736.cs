@@ -525,7 +525,7 @@ public static partial class Funcs {
                         break;
                 }
             label_18:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((vartmp35 & 1) << 5), 0xFF);
             }
         }
     }

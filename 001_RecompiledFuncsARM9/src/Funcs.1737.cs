@@ -211,6 +211,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x2092360, 1, true);
             ctx.R4 = 110u;
         L_7:
+            uint _ra;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2092360, 3, true);
                 {
@@ -229,7 +230,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(ctx.R13 + 8u);
                 ctx.R6 = Memory.Read32(ctx.R13 + 12u);
                 ctx.R7 = Memory.Read32(ctx.R13 + 16u);
-                uint _ra = Memory.Read32(ctx.R13 + 20u);
+                _ra = Memory.Read32(ctx.R13 + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false);
                 ctx.R13 += 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ra, (_ra & 1) != 0);
@@ -261,7 +262,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _return, _rt);
             }
         L_8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ra & 1u) << 5), 0xFF);
         }
     }
 }

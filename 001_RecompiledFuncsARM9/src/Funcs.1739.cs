@@ -266,6 +266,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.Z = a == 0;
                 }
             L_020926da:
+                uint _t6;
                 if (true)
                 {
                     FI.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020926c0, 2, true);
@@ -280,7 +281,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = FI.Memory.Read32(_t2 + 0xc);
                     ctx.R7 = FI.Memory.Read32(_t2 + 0x10);
                     // The saved return address goes only to _t6 and is never loaded into R14.
-                    var _t6 = FI.Memory.Read32(_t2 + 0x14);
+                    _t6 = FI.Memory.Read32(_t2 + 0x14);
                     FI.Scheduler.Cycles -= CPUTiming.SequentialSaving(_t2, 6, false);
                     ctx.R13 = _t1 + 0x18;
                     FI.Scheduler.Cycles += CPUTiming.JumpCycles(_t6, (_t6 & 1) != 0);
@@ -308,7 +309,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, _t7, __t3);
                 }
             L_020926dd:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t6 & 1u) << 5), 0x000000ff);
             }
         }
     }

@@ -157,9 +157,9 @@ public static partial class Funcs
                 IndirectJump(ctx, _ret1);
                 TailJump(ctx, _lr2, _lr);
             }
-            // Bit 5 of CPSR (the Thumb state bit) is taken from bit 0 of R14 before returning to
-            // the C# caller.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 of CPSR (the Thumb state bit) is taken from bit 0 of the return address before
+            // returning to the C# caller.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret1 & 1u) << 5), 0xff);
             return;
             L1:
             Cycles += FetchCycles(34368672, 5, true);
@@ -276,7 +276,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _ret2);
                 TailJump(ctx, _lr3, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret2 & 1u) << 5), 0xff);
             return;
             L3:
             Cycles += FetchCycles(34368704, 3, true);
@@ -692,7 +692,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _ret3);
                 TailJump(ctx, _lr4, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret3 & 1u) << 5), 0xff);
             return;
             L20:
             Cycles += 1 + FetchCycles(34368896, 2, true);
@@ -738,7 +738,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _ret4);
                 TailJump(ctx, _lr5, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret4 & 1u) << 5), 0xff);
         }
     }
 }

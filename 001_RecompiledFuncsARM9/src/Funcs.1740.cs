@@ -322,7 +322,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, function, _ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp1 & 1) << 5), 255);
                 return;
             L8:
                 Cycles += FetchCycles(34154304, 2, true);
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target2);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, function, _ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target2 & 1) << 5), 255);
                     return;
                 }
 
@@ -515,7 +515,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, function, _ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target3 & 1) << 5), 255);
                 return;
             L16:
                 Cycles += FetchCycles(34154336, 1, true) + FetchCycles(34154368, 3, true);
@@ -783,7 +783,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp4);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, function, _ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp4 & 1) << 5), 255);
                 return;
             }
         }

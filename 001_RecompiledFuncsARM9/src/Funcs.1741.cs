@@ -497,9 +497,9 @@ namespace RecompiledFuncs.ARM9
                         break;
                     }
                 }
-                // The Thumb flag, CPSR bit 5, is set from bit 0 of R14, the same bit that chooses
-                // the state on an interworking return.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                // The Thumb flag, CPSR bit 5, is set from bit 0 of the return address, the same bit
+                // that chooses the state on an interworking return.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1) << 5, 0xff);
             }
         }
     }

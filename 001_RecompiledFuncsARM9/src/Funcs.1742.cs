@@ -258,8 +258,8 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r & 1u) << 5), 255);
                 return;
                 L4:;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34154912u, 1, true);
@@ -284,6 +284,7 @@ namespace RecompiledFuncs.ARM9
                 L6:;
                 // Not-found exit. If the popped address is L6 itself, the pop and dispatch are
                 // repeated.
+                uint r_1;
                 do
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34154912u, 1, true);
@@ -294,7 +295,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(memAddr_2 + 8u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(memAddr_2 + 12u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(memAddr_2 + 16u);
-                    uint r_1 = NTRModern.ARM9.Memory.Read32(memAddr_2 + 20u);
+                    r_1 = NTRModern.ARM9.Memory.Read32(memAddr_2 + 20u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(memAddr_2, 6, false);
                     ctx.R13 = numIrqs_2 + 24u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r_1, (r_1 & 1u) != 0u);
@@ -323,7 +324,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 while (true);
 L7:;
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r_1 & 1u) << 5), 255);
                 return;
             }
         }

@@ -22,6 +22,7 @@ namespace RecompiledFuncs.ARM9 {
             /// </summary>
             public static void FUN_020929D4(RecompContext ctx)
             {
+                uint __t;
                 NoteEntry(0x20929D4);
                 // Bit 0 of the return address only marks Thumb state. It is cleared here, and
                 // every pop compares the popped address against this value with bit 0 also
@@ -120,7 +121,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R3 = M.Read32(__listAddrAligned);
                         ctx.R4 = M.Read32(__listAddrAligned + 4);
                         ctx.R5 = M.Read32(__listAddrAligned + 8);
-                        uint __t = M.Read32(__listAddrAligned + 12);
+                        __t = M.Read32(__listAddrAligned + 12);
                         Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                         ctx.R13 = __listAddr + 16;
                         Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -307,7 +308,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R3 = M.Read32(__listAddrAligned);
                         ctx.R4 = M.Read32(__listAddrAligned + 4);
                         ctx.R5 = M.Read32(__listAddrAligned + 8);
-                        uint __t = M.Read32(__listAddrAligned + 12);
+                        __t = M.Read32(__listAddrAligned + 12);
                         Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                         ctx.R13 = __listAddr + 16;
                         Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -347,7 +348,7 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A18, __entryThumb);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             L_02092A1A:
@@ -391,7 +392,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R3 = M.Read32(__listAddrAligned);
                         ctx.R4 = M.Read32(__listAddrAligned + 4);
                         ctx.R5 = M.Read32(__listAddrAligned + 8);
-                        uint __t = M.Read32(__listAddrAligned + 12);
+                        __t = M.Read32(__listAddrAligned + 12);
                         Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                         ctx.R13 = __listAddr + 16;
                         Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -431,7 +432,7 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A2A, __entryThumb);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             L_02092A2C:
@@ -476,7 +477,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R3 = M.Read32(__listAddrAligned);
                         ctx.R4 = M.Read32(__listAddrAligned + 4);
                         ctx.R5 = M.Read32(__listAddrAligned + 8);
-                        uint __t = M.Read32(__listAddrAligned + 12);
+                        __t = M.Read32(__listAddrAligned + 12);
                         Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                         ctx.R13 = __listAddr + 16;
                         Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -516,7 +517,7 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A3C, __entryThumb);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             L_02092A3E:
@@ -559,7 +560,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R3 = M.Read32(__listAddrAligned);
                         ctx.R4 = M.Read32(__listAddrAligned + 4);
                         ctx.R5 = M.Read32(__listAddrAligned + 8);
-                        uint __t = M.Read32(__listAddrAligned + 12);
+                        __t = M.Read32(__listAddrAligned + 12);
                         Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                         ctx.R13 = __listAddr + 16;
                         Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -599,7 +600,7 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A4E, __entryThumb);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             L_02092A50:
@@ -629,7 +630,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R3 = M.Read32(__listAddrAligned);
                     ctx.R4 = M.Read32(__listAddrAligned + 4);
                     ctx.R5 = M.Read32(__listAddrAligned + 8);
-                    uint __t = M.Read32(__listAddrAligned + 12);
+                    __t = M.Read32(__listAddrAligned + 12);
                     Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                     ctx.R13 = __listAddr + 16;
                     Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -669,7 +670,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A58, __entryThumb);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                 return;
             L_02092A5A:
                 Cycles += CPUTiming.FetchCycles(0x2092A40u, 2, true);
@@ -727,7 +728,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R3 = M.Read32(__listAddrAligned);
                     ctx.R4 = M.Read32(__listAddrAligned + 4);
                     ctx.R5 = M.Read32(__listAddrAligned + 8);
-                    uint __t = M.Read32(__listAddrAligned + 12);
+                    __t = M.Read32(__listAddrAligned + 12);
                     Cycles -= CPUTiming.SequentialSaving(__listAddrAligned, 4, false);
                     ctx.R13 = __listAddr + 16;
                     Cycles += CPUTiming.JumpCycles(__t, (__t & 1) != 0);
@@ -767,7 +768,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x2092A6E, __entryThumb);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
             }
         }
     }

@@ -819,9 +819,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __tmp0050);
                 Recomp.TailJump(ctx, __savedLr, __lr);
             }
-            // CPSR bit 5 is the Thumb flag. It is replaced by bit 0 of R14, and all other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb flag. It is replaced by bit 0 of the return address, and all
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tmp0050 & 1u) << 5), 0xFF);
         }
     }
 }

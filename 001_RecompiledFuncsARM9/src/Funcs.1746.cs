@@ -27,6 +27,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_02006234(RecompContext ctx)
         {
+            uint __target;
             // 33579572 is this routine's entry address, 0x02006234.
             NoteEntry(33579572u);
             // This is captured before any handler call, because every call below overwrites R14
@@ -319,7 +320,7 @@ public static partial class Funcs
             NoteBlock(ctx, 33579698u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 33579698u);
             {
-                uint __target = ctx.R5;
+                __target = ctx.R5;
                 ctx.R14 = 33579701u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -419,7 +420,7 @@ public static partial class Funcs
             NoteBlock(ctx, 33579734u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 33579734u);
             {
-                uint __target = ctx.R3;
+                __target = ctx.R3;
                 ctx.R14 = 33579737u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -564,7 +565,7 @@ public static partial class Funcs
             NoteBlock(ctx, 33579798u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 33579798u);
             {
-                uint __target = ctx.R2;
+                __target = ctx.R2;
                 ctx.R14 = 33579801u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -582,7 +583,7 @@ public static partial class Funcs
             // ldr r1, [r5, #0x24]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 36u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579807u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -612,7 +613,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 // The popped PC is compared with returnTarget, the caller's R14 captured at entry.
@@ -692,16 +693,16 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            // Bit 0 of R14 is copied into CPSR bit 5 (0x20), and the other bits are kept. This
-            // runs on the plain-return path and also after TailJump.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address is copied into CPSR bit 5 (0x20), and the other bits are
+            // kept. This runs on the plain-return path and also after TailJump.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_02006324:
             Scheduler.Cycles += FetchCycles(33579808u, 2, true);
             // ldr r1, [r5, #0x28]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 40u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579817u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -731,7 +732,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -802,14 +803,14 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_0200632E:
             Scheduler.Cycles += FetchCycles(33579808u, 2, true);
             // ldr r1, [r5, #0x2c]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 44u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579827u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -839,7 +840,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -908,14 +909,14 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_02006338:
             Scheduler.Cycles += FetchCycles(33579808u, 2, true);
             // ldr r1, [r5, #0x30]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 48u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579837u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -945,7 +946,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -1014,7 +1015,7 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_02006342:
             Scheduler.Cycles += 1 + FetchCycles(33579840u, 7, true);
@@ -1112,7 +1113,7 @@ public static partial class Funcs
             // ldr r1, [r5, #0x44]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 68u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579887u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -1142,7 +1143,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -1211,14 +1212,14 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_02006374:
             Scheduler.Cycles += FetchCycles(33579872u, 2, true);
             // ldr r1, [r5, #0x48]
             ctx.R1 = global::LibRecomp.ARM9.Loads.Word(ctx.R5 + 72u);
             {
-                uint __target = ctx.R1;
+                __target = ctx.R1;
                 ctx.R14 = 33579897u;
                 Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
             };
@@ -1248,7 +1249,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= SequentialSaving(__base, 5, false);
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -1317,7 +1318,7 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         loc_0200637E:
             Scheduler.Cycles += FetchCycles(33579872u, 1, true) + FetchCycles(33579904u, 2, true);
@@ -1753,7 +1754,7 @@ public static partial class Funcs
                 // is released.
                 ctx.R13 = __base + 20u;
                 {
-                    uint __target = entry;
+                    __target = entry;
                     Scheduler.Cycles += JumpCycles(__target, (__target & 1u) != 0u);
                 };
                 if ((entry & ~1u) != returnTarget)
@@ -1824,7 +1825,7 @@ public static partial class Funcs
                     TailJump(ctx, __branchIdx, returnTarget);
                 }
             };
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 0xFF);
             return;
         }
     }

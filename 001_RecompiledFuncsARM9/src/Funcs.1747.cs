@@ -407,8 +407,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, __ret);
                 Recomp.TailJump(ctx, __lr, ____savedThumb);
             }
-            // Bit 5 (0x20) of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+            // Bit 5 (0x20) of CPSR is the Thumb state bit, and it is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__ret & 1) << 5, 255);
         }
     }
 }

@@ -180,9 +180,9 @@ public static partial class Funcs
                             }
                         }
                     }
-                    // The Thumb bit in CPSR follows bit 0 of R14, matching the processor's
-                    // interworking return.
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // The Thumb bit in CPSR follows bit 0 of the return address, matching the
+                    // processor's interworking return.
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((t8 & 1) << 5), 0xFF);
                     return;
                 }
             }
@@ -541,7 +541,7 @@ public static partial class Funcs
                             }
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((t8 & 1) << 5), 0xFF);
                     return;
                 }
             }

@@ -177,9 +177,9 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, r14_);
           Recomp.TailJump(ctx, r14_val, saved_pc_bits);
         }
-        // Copies bit 0 of R14 into the CPSR T bit (bit 5), so execution continues in the caller's
-        // instruction set.
-        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+        // Copies bit 0 of the return address into the CPSR T bit (bit 5), so execution continues in
+        // the caller's instruction set.
+        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14_ & 1u) << 5), mask: 0xFF);
       }
     }
   }

@@ -225,9 +225,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ret_69);
                 Recomp.TailJump(ctx, caller_thumb, targetThumb);
             }
-            // This sets the Thumb state bit (bit 5 of CPSR) from bit 0 of R14 and keeps the other
-            // bits.
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xFF);
+            // This sets the Thumb state bit (bit 5 of CPSR) from bit 0 of the return address and
+            // keeps the other bits.
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ret_69 & 1) << 5)), 0xFF);
         }
 
         public static void FUN_02006744(RecompContext ctx) {
@@ -442,7 +442,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ret_84);
             Recomp.TailJump(ctx, caller_thumb, targetThumb);
             L6:
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ret_84 & 1) << 5)), 0xFF);
         }
     }
 }

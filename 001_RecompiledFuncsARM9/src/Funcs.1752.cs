@@ -682,10 +682,11 @@ public static partial class Funcs {
             // Returns the word at sp+8: the state word at +4, the FUN_020066F0 result, or zero.
             ctx.R0 = Word(ctx.R13 + 8);
             ctx.R13 = ctx.R13 + 0x10;
+            uint temp;
             {
                 uint VAR_11 = ctx.R13;
                 uint rvar_1 = VAR_11;
-                ctx.R3 = Read32(rvar_1 + 0); ctx.R4 = Read32(rvar_1 + 4); ctx.R5 = Read32(rvar_1 + 8); ctx.R6 = Read32(rvar_1 + 12); ctx.R7 = Read32(rvar_1 + 16); uint temp = Read32(rvar_1 + 20);
+                ctx.R3 = Read32(rvar_1 + 0); ctx.R4 = Read32(rvar_1 + 4); ctx.R5 = Read32(rvar_1 + 8); ctx.R6 = Read32(rvar_1 + 12); ctx.R7 = Read32(rvar_1 + 16); temp = Read32(rvar_1 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(rvar_1, 6, false);
                 ctx.R13 = VAR_11 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp, (temp & 1) == 1);
@@ -729,7 +730,7 @@ public static partial class Funcs {
                 TailJump(ctx, temp_lr, lr);
             }
         L_34:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp & 1) << 5), 0xFF);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, _func_0x0200698E4A7CDC224, resumeControl);
                 }
                 // Bit 5 of CPSR (Thumb) follows bit 0 of the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_func_0x0200698E4A7CDC222 & 1u) << 5), 0xff);
             }
         }
     }

@@ -207,7 +207,7 @@ public static partial class Funcs
             ARM.Recomp.IndirectJump(ctx, returnTo);
             ARM.Recomp.TailJump(ctx, linkRegister, returnAddress);
             L8:
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((returnTo & 1u) << 5)), 255);
         }
 
         // Function FUN_02006B68 @ 0x2006b68
@@ -340,7 +340,7 @@ public static partial class Funcs
               ARM.Recomp.IndirectJump(ctx, returnTo);
               ARM.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((returnTo & 1u) << 5)), 255);
             return;
             L3:
             ARM9.Scheduler.Cycles += (ARM.CPUTiming.FetchCycles(0x2006B80u, 3, true));
@@ -414,7 +414,7 @@ public static partial class Funcs
             ARM.Recomp.IndirectJump(ctx, returnTo);
             ARM.Recomp.TailJump(ctx, linkRegister, returnAddress);
             L7:
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((returnTo & 1u) << 5)), 255);
         }
 
         // Function FUN_02006BB0 @ 0x2006bb0

@@ -117,8 +117,8 @@ L_02006CCC:
                 Recomp.IndirectJump(ctx, _ppc);
                 Recomp.TailJump(ctx, __idTgt, __retThumb);
             }
-            // Bit 5 of CPSR, the Thumb bit, takes bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb bit, takes bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ppc & 1u) << 5), 255);
         }
     }
 }

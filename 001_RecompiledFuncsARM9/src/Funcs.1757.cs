@@ -186,7 +186,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, addr_014);
                 Recomp.TailJump(ctx, lr_14, entryLrThumb);
             _label_02006e2e:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr_014 & 1u) << 5, 0xFF);
                 break;
             }
         }
@@ -277,7 +277,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, addr_014);
             Recomp.TailJump(ctx, lr_14, entryLrThumb);
         _label_02006e4a:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr_014 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, addr_0c);
                 Recomp.TailJump(ctx, lr_14, entryLrThumb);
             _label_02006e50:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr_0c & 1u) << 5, 0xFF);
                 break;
             }
         }
@@ -525,7 +525,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, addr_0c);
                 Recomp.TailJump(ctx, lr_14, entryLrThumb);
             _label_02006e84:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr_0c & 1u) << 5, 0xFF);
                 break;
             }
         }

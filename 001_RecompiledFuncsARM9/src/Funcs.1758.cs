@@ -128,9 +128,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_33582920);
                 Recomp.TailJump(ctx, tailJmp_33582920SavedLR, r14Thumb_33582880);
             }
-            // Bit 5 (T) of CPSR is taken from bit 0 of R14, and the 0xFF mask limits the write to
-            // the control byte.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFFu);
+            // Bit 5 (T) of CPSR is taken from bit 0 of the return address, and the 0xFF mask limits
+            // the write to the control byte.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_33582920 & 1u) << 5), 0xFFu);
         }
 
         public static void FUN_02006F48(RecompContext ctx)

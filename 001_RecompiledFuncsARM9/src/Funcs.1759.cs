@@ -519,6 +519,7 @@ namespace RecompiledFuncs.ARM9 {
                 // This is the only place the result word becomes 1.
                 Memory.Write32((ctx).R13 + 0x00000000u, (uint)(ctx.R0));
                 CALL_RETURN_02007040:
+                uint t11_t6;
                 do {
                     Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02007040u, 3, true);
                     // The result word becomes the return value in R0 before the frame is released.
@@ -532,7 +533,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(addr_0206e354 + 4u);
                     ctx.R6 = Memory.Read32(addr_0206e354 + 8u);
                     ctx.R7 = Memory.Read32(addr_0206e354 + 12u);
-                    uint t11_t6 = Memory.Read32(addr_0206e354 + 16u);
+                    t11_t6 = Memory.Read32(addr_0206e354 + 16u);
                     Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_0206e354, 5, false);
                     ctx.R13 = t8_t0 + 20;
                     Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t11_t6, (t11_t6 & 1u) != 0u);
@@ -562,9 +563,9 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, t11_t6);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, return_link, return_target);
                 } while (false);
-                // Bit 5 (the T bit) of CPSR is cleared and then set from bit 0 of R14, so the
-                // state after return follows the low bit of the link value.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 (the T bit) of CPSR is cleared and then set from bit 0 of the return
+                // address, so the state after return follows the low bit of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t11_t6 & 1u) << 5), 0xFF);
                 return;
             }
         }

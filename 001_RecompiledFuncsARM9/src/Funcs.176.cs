@@ -372,6 +372,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(34369252)) return;
             L14:
+            uint tmp258;
             do {
                 Cycles += 1L + FetchCycles(34369248, 3, true);
                 var tmp253 = ctx.R5;
@@ -389,7 +390,7 @@ public static partial class Funcs {
                 ctx.R4 = Read32(tmp257 + 4);
                 ctx.R5 = Read32(tmp257 + 8);
                 ctx.R6 = Read32(tmp257 + 12);
-                var tmp258 = Read32(tmp257 + 16);
+                tmp258 = Read32(tmp257 + 16);
                 Cycles -= SequentialSaving(tmp257, 5, false);
                 ctx.R13 = tmp256 + 20;
                 Cycles += JumpCycles(tmp258, (tmp258 & 1U) != 0);
@@ -435,7 +436,7 @@ public static partial class Funcs {
             } while (true);
 
             L15:
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (((uint)ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (((uint)tmp258 & 1U) << 5), 255);
             return;
         }
 
@@ -494,7 +495,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, tmp271);
                 TailJump(ctx, tmp272, funcExitChk142);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (((uint)ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (((uint)tmp271 & 1U) << 5), 255);
             return;
         }
     }

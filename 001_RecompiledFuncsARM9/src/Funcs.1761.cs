@@ -384,9 +384,9 @@ __block_02007240:
                     Recomp.IndirectJump(ctx, _tgt2);
                     Recomp.TailJump(ctx, _lr, _origLR);
                 }
-                // The Thumb bit of CPSR follows bit 0 of LR, so the caller resumes in the state it
-                // called from.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                // The Thumb bit of CPSR follows bit 0 of the return address, so the caller resumes
+                // in the state it called from.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_tgt2 & 1) << 5, 0xFF);
             }
             /// <summary>
             /// Runs FUN_020071A4 on the record in R0 and then returns 1 in R0.
@@ -435,7 +435,7 @@ __resume_0200724e:
                     Recomp.IndirectJump(ctx, _tgt);
                     Recomp.TailJump(ctx, _lr, _origLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_tgt & 1) << 5, 0xFF);
             }
             /// <summary>
             /// Stores the low byte of R1 at R0 + 34. For example, R0 = 0x02100000 writes the byte

@@ -113,13 +113,14 @@ public static unsafe partial class Funcs
                 Memory.Write8(ctx.R0 + 3u, (byte)ctx.R1);
             }
         L1:
+            uint num4;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34155648u, 1, true);
                 uint r13_3 = ctx.R13;
                 uint addr = r13_3;
                 ctx.R3 = Memory.Read32(addr);
-                uint num4 = Memory.Read32(addr + 4u);
+                num4 = Memory.Read32(addr + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = r13_3 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(num4, (num4 & 1) != 0);
@@ -147,8 +148,8 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, ret, r14);
                 break;
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num4 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -241,13 +242,14 @@ public static unsafe partial class Funcs
                 Memory.Write8(ctx.R1 + 10u, (byte)ctx.R0);
             }
         L1:
+            uint num4;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34155712u, 1, true);
                 uint r13_3 = ctx.R13;
                 uint addr = r13_3;
                 ctx.R3 = Memory.Read32(addr);
-                uint num4 = Memory.Read32(addr + 4u);
+                num4 = Memory.Read32(addr + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = r13_3 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(num4, (num4 & 1) != 0);
@@ -267,7 +269,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, ret, r14);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num4 & 1) << 5), 255);
         }
 
         /// <summary>

@@ -575,9 +575,9 @@ public static partial class Funcs
             // caller's return.
             Recomp.IndirectJump(ctx, return_address);
             Recomp.TailJump(ctx, saved_lr, restore_core);
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
             L_02092E39:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((return_address & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -266,7 +266,7 @@ L_02092eba:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_2092ec2_1);
         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_jr_2092ef2, returnTarget);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_2092ec2_1 & 0x1u) << 5), 0xFF);
     return;
 // Returns 0 when no entry matched or the threshold was not met.
 L_02092ebe:
@@ -318,7 +318,7 @@ L_02092ebe:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_2092ec2);
         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_jr, returnTarget);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_2092ec2 & 0x1u) << 5), 0xFF);
 }
 
 
@@ -514,7 +514,7 @@ L_02092f0c:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_2092042);
         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_jr_20920e6, returnTarget);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_2092042 & 0x1u) << 5), 0xFF);
     return;
 L_02092f26:
     Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34156320, 3, true);
@@ -551,7 +551,7 @@ L_02092f26:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_2092042_2);
         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_jr, returnTarget);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_2092042_2 & 0x1u) << 5), 0xFF);
 }
 
 

@@ -171,7 +171,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, value_15);
             Recomp.TailJump(ctx, __continue_4, returnAddr_1);
         L_0209319A:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_15 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, value_17);
             Recomp.TailJump(ctx, __continue_5, returnAddr_2);
         L_020931BE:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_17 & 1u) << 5), 0xFF);
         }
     }
 }

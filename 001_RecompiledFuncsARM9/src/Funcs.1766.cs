@@ -1082,9 +1082,9 @@ uint _lr0 = ctx.R14;
 // Any other target is run as a jump. Execution then continues with the caller's return address.
 Recomp.IndirectJump(ctx, _pc0);
 Recomp.TailJump(ctx, _lr0, _cr);
-// The CPSR Thumb bit (bit 5) is set from bit 0 of R14.
+// The CPSR Thumb bit (bit 5) is set from bit 0 of the return address.
 L54:
-ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & 4294967263u | (_pc0 & 1u) << 5, 255);
 }
     }
 }

@@ -141,9 +141,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __20560);
                 Recomp.TailJump(ctx, R14value__, returnAddress__);
             }
-            // CPSR bit 5 (the T bit) takes bit 0 of R14. The 0xFF mask confines the write to the
-            // control byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (the T bit) takes bit 0 of the return address. The 0xFF mask confines the
+            // write to the control byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(__20560 & 1) << 5), 0xFF);
         }
 
         public static void FUN_0209345C(RecompContext ctx)
@@ -270,7 +270,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __20620);
                 Recomp.TailJump(ctx, R14value__, returnAddress__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(__20620 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020934A0(RecompContext ctx)
@@ -372,7 +372,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __20660);
                 Recomp.TailJump(ctx, R14value__, returnAddress__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(__20660 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020934E4(RecompContext ctx)
@@ -435,7 +435,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __20710);
                 Recomp.TailJump(ctx, R14value__, returnAddress__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(__20710 & 1) << 5), 0xFF);
         }
     }
 }

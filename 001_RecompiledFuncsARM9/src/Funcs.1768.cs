@@ -111,6 +111,7 @@ public static partial class Funcs {
             ctx.N = (int)ctx.R0 < 0;
             ctx.Z = ctx.R0 == 0;
             // 0x02093516: pop {r1-r7, pc}
+            uint _popPC;
             {
                 uint _addr = ctx.R13;
                 ctx.R1 = Memory.Read32(_addr);
@@ -120,7 +121,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_addr + 0x10u);
                 ctx.R6 = Memory.Read32(_addr + 0x14u);
                 ctx.R7 = Memory.Read32(_addr + 0x18u);
-                uint _popPC = Memory.Read32(_addr + 0x1Cu);
+                _popPC = Memory.Read32(_addr + 0x1Cu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, false);
                 ctx.R13 = _addr + 0x20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popPC, (_popPC & 1u) != 0);
@@ -151,8 +152,8 @@ public static partial class Funcs {
                     }
                 }
             }
-            // CPSR bit 5 (Thumb) takes bit 0 of R14; all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) takes bit 0 of the return address; all other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_popPC & 0x1u) << 5), 0xFF);
             return;
             L1:
             // 0x02093518
@@ -317,7 +318,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_addr + 0x10u);
                 ctx.R6 = Memory.Read32(_addr + 0x14u);
                 ctx.R7 = Memory.Read32(_addr + 0x18u);
-                uint _popPC = Memory.Read32(_addr + 0x1Cu);
+                _popPC = Memory.Read32(_addr + 0x1Cu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 8, false);
                 ctx.R13 = _addr + 0x20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popPC, (_popPC & 1u) != 0);
@@ -345,7 +346,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_popPC & 0x1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -589,6 +590,7 @@ public static partial class Funcs {
             // 0x020935D2
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020935C0, 1, true);
             // 0x020935D2: pop {r1-r5, pc}
+            uint _popPC;
             {
                 uint _addr = ctx.R13;
                 ctx.R1 = Memory.Read32(_addr);
@@ -596,7 +598,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(_addr + 0x8u);
                 ctx.R4 = Memory.Read32(_addr + 0xCu);
                 ctx.R5 = Memory.Read32(_addr + 0x10u);
-                uint _popPC = Memory.Read32(_addr + 0x14u);
+                _popPC = Memory.Read32(_addr + 0x14u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                 ctx.R13 = _addr + 0x18u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popPC, (_popPC & 1u) != 0);
@@ -628,7 +630,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_popPC & 0x1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -111,9 +111,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, saving2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, continuation, ctx_lr_masked);
             }
-            // CPSR bit 5 is set from bit 0 of R14, so the state after return matches the kind of
-            // return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is set from bit 0 of the return address, so the state after return matches
+            // the kind of return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving2 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020935FC(RecompContext ctx) {
@@ -227,6 +227,7 @@ public static partial class Funcs
                 }
             }
             L_0x02093640:;
+            uint saving2;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + (long)LibRecomp.ARM9.CPUTiming.FetchCycles(0x02093640, 2, true);
                 // R0 is 1 on every path out of this routine.
@@ -236,7 +237,7 @@ public static partial class Funcs
                 uint r13_read_0x02093640 = ctx.R13;
                 uint addr_0x02093640 = r13_read_0x02093640;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_0x02093640);
-                uint saving2 = NTRModern.ARM9.Memory.Read32(addr_0x02093640 + 4);
+                saving2 = NTRModern.ARM9.Memory.Read32(addr_0x02093640 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_0x02093640, 2, false);
                 ctx.R13 = r13_read_0x02093640 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(saving2, (saving2 & 1) != 0);
@@ -263,7 +264,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving2 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02093648(RecompContext ctx) {
@@ -323,7 +324,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, saving4);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, continuation, ctx_lr_masked);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving4 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02093654(RecompContext ctx) {
@@ -396,7 +397,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, saving6);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, continuation, ctx_lr_masked);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving6 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02093674(RecompContext ctx) {
@@ -481,7 +482,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, saving5);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, continuation, ctx_lr_masked);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving5 & 1) << 5), 0xFF);
         }
 
         public static void FUN_0209369C(RecompContext ctx) {
@@ -534,12 +535,13 @@ public static partial class Funcs
             ctx.Z = (ctx.R0) == 0;
             NTRModern.ARM9.Memory.Write32((uint)ctx.R4, (uint)ctx.R0);
             L_0x020936ae:;
+            uint saving4;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + (long)LibRecomp.ARM9.CPUTiming.FetchCycles(0x020936a0, 1, true);
                 uint r13_read_0x020936ae = ctx.R13;
                 uint addr_0x020936ae = r13_read_0x020936ae;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_0x020936ae);
-                uint saving4 = NTRModern.ARM9.Memory.Read32(addr_0x020936ae + 4);
+                saving4 = NTRModern.ARM9.Memory.Read32(addr_0x020936ae + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_0x020936ae, 2, false);
                 ctx.R13 = r13_read_0x020936ae + 8;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(saving4, (saving4 & 1) != 0);
@@ -560,7 +562,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saving4 & 1) << 5), 0xFF);
         }
     }
 }

@@ -111,8 +111,8 @@ uint saved3630401 = ctx.R14;
 Recomp.IndirectJump(ctx, r143630344);
 Recomp.TailJump(ctx, saved3630401, lr);
 }
-// Copies bit 0 of R14 into the CPSR T bit, which is bit 5.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+// Copies bit 0 of the return address into the CPSR T bit, which is bit 5.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (r143630344 & 1u) << 5, 0xFF);
             }
         }
     }

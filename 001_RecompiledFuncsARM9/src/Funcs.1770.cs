@@ -117,9 +117,9 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r15_020936e4, 2, false);
                 ctx.R13 = r13_020936e4 + 0x00000008u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_020936e4, (tmp_020936e4 & 1u) != 0u);
-                // Only the popped word decides where execution goes. The Thumb bit in CPSR is
-                // still taken from R14's low bit.
-                if ((tmp_020936e4 & ~1u) == __return) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return; }
+                // Only the popped word decides where execution goes, and the Thumb bit in CPSR is
+                // taken from its low bit.
+                if ((tmp_020936e4 & ~1u) == __return) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_020936e4 & 1u) << 5), 0x000000FF); return; }
                 tmp_020936e8 = tmp_020936e4 & ~1u;
                 // Popped addresses inside this routine re-enter at their matching label. Any other
                 // address in 0x020936B6..0x020936EB throws, and addresses outside that range leave
@@ -130,7 +130,7 @@ public static partial class Funcs
             uint r14_tmp_020936e8 = ctx.R14;
             Recomp.IndirectJump(ctx, tmp_020936e4);
             Recomp.TailJump(ctx, r14_tmp_020936e8, __return);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_020936e4 & 1u) << 5), 0x000000FF);
         }
     }
 }

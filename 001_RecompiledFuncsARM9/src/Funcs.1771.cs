@@ -265,6 +265,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34158702u))
                     return;
                 L_0209386e:
+                uint tmp29;
                 {
                     do
                     {
@@ -278,7 +279,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Memory.Read32(tmp28 + 8U);
                         ctx.R6 = Memory.Read32(tmp28 + 12U);
                         ctx.R7 = Memory.Read32(tmp28 + 16U);
-                        uint tmp29 = Memory.Read32(tmp28 + 20U);
+                        tmp29 = Memory.Read32(tmp28 + 20U);
                         Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(tmp28, 6, false);
                         ctx.R13 = (tmp27 + 24U);
                         Scheduler.Cycles += CPUTiming.JumpCycles(tmp29, (tmp29 & 1) != 0);
@@ -307,9 +308,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     } while (false);
                 }
-                // Only the Thumb bit (0x20) changes: it copies bit 0 of R14, and every other CPSR
-                // bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1U) << 5) & 0x00000020U), 0xFF);
+                // Only the Thumb bit (0x20) changes: it copies bit 0 of the return address, and
+                // every other CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((tmp29 & 1U) << 5) & 0x00000020U), 0xFF);
                 return;
             }
 
@@ -637,6 +638,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34158828u))
                     return;
     L_020938ec:
+                uint tmp52;
                 {
                     do
                     {
@@ -658,7 +660,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Memory.Read32(tmp51 + 8U);
                         ctx.R6 = Memory.Read32(tmp51 + 12U);
                         ctx.R7 = Memory.Read32(tmp51 + 16U);
-                        uint tmp52 = Memory.Read32(tmp51 + 20U);
+                        tmp52 = Memory.Read32(tmp51 + 20U);
                         Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(tmp51, 6, false);
                         ctx.R13 = (tmp50 + 24U);
                         Scheduler.Cycles += CPUTiming.JumpCycles(tmp52, (tmp52 & 1) != 0);
@@ -688,7 +690,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     } while (false);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1U) << 5) & 0x00000020U), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((tmp52 & 1U) << 5) & 0x00000020U), 0xFF);
                 return;
             }
 

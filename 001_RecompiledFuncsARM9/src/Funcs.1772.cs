@@ -620,9 +620,9 @@ public static partial class Funcs
                 // rather than continuing in this body.
                 Recomp.TailJump(ctx, retPC, pc);
             }
-            // Bit 5 of CPSR (the Thumb state bit) follows bit 0 of R14, and 4294967263 clears only
-            // that bit before it is set again.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR (the Thumb state bit) follows bit 0 of the return address, and
+            // 4294967263 clears only that bit before it is set again.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (_n0 & 1u) << 5, 255);
         }
     }
 }

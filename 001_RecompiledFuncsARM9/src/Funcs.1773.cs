@@ -210,7 +210,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, val_L0);
             Recomp.TailJump(ctx, return_addr, default_ret);
         return_label:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_L0 & 1) << 5), 255);
         }
 
         public static void FUN_02093ADC(RecompContext ctx)
@@ -512,7 +512,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, val_L0);
             Recomp.TailJump(ctx, return_addr, default_ret);
         return_label_1:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_L0 & 1) << 5), 255);
         }
     }
 }

@@ -1181,8 +1181,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, sptgt);
                 Recomp.TailJump(ctx, tgt, @as);
             L45: ;
-                // Bit 5 of CPSR is the Thumb state bit. It is cleared, then set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is cleared, then set from bit 0 of the
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((sptgt & 1) << 5), 255);
             }
         }
     }

@@ -160,8 +160,9 @@ public static partial class Funcs {
                 // Bit 0 is ignored, so an ARM or a Thumb return to the caller both match.
                 if ((__tail_14 & ~1u) == __RETURN_SENTINEL)
                 {
-                    // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 before returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address
+                    // before returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__tail_14 & 1u) << 5), 0xFF);
                     return;
                 }
                 // A popped address that starts one of this function's blocks resumes there. Any
@@ -176,7 +177,7 @@ public static partial class Funcs {
                     case 0x02093ED2: goto loc_02093ED2;
                     default: if ((__tail_14 & ~1u) >= 0x02093E7E && (__tail_14 & ~1u) <= 0x02093EDD) throw Recomp.JumpError($"\x46\x55\x4E\x5F\x30\x32\x30\x39\x33\x45\x37\x43", 0x02093EB6, __tail_14);
                      uint __lr_14 = ctx.R14; Recomp.IndirectJump(ctx, __tail_14); Recomp.TailJump(ctx, __lr_14, __RETURN_SENTINEL);
-                     ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                     ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__tail_14 & 1u) << 5), 0xFF); return;
                 }
             }
         loc_02093EB8:
@@ -246,7 +247,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(__tail_14, (__tail_14 & 1) != 0);
                 if ((__tail_14 & ~1u) == __RETURN_SENTINEL)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__tail_14 & 1u) << 5), 0xFF);
                     return;
                 }
                 switch (__tail_14 & ~1u)
@@ -258,7 +259,7 @@ public static partial class Funcs {
                     case 0x02093ED2: goto loc_02093ED2;
                     default: if ((__tail_14 & ~1u) >= 0x02093E7E && (__tail_14 & ~1u) <= 0x02093EDD) throw Recomp.JumpError($"\x46\x55\x4E\x5F\x30\x32\x30\x39\x33\x45\x37\x43", 0x02093EDC, __tail_14);
                      uint __lr_14 = ctx.R14; Recomp.IndirectJump(ctx, __tail_14); Recomp.TailJump(ctx, __lr_14, __RETURN_SENTINEL);
-                     ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                     ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__tail_14 & 1u) << 5), 0xFF); return;
                 }
             }
         }

@@ -319,7 +319,7 @@ LAB_020940c8:
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
 
 LAB_exit:
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((target & 1) << 5), 0xFF);
                 return;
             }
 

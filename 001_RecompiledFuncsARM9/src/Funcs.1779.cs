@@ -94,8 +94,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _addr);
                 Recomp.TailJump(ctx, _r, lr_0x020950ac);
             }
-            // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14, and keeps every other CPSR bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address, and keeps every
+            // other CPSR bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_addr & 1u) << 5), 0xFF);
         }
         public static void FUN_020950E4(RecompContext ctx)
         {
@@ -185,7 +186,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _addr);
                 Recomp.TailJump(ctx, _r, lr_0x020950e4);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_addr & 1u) << 5), 0xFF);
         }
         public static void FUN_02095118(RecompContext ctx)
         {
@@ -310,7 +311,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _addr);
                     Recomp.TailJump(ctx, _r, lr_0x02095128);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_addr & 1u) << 5), 0xFF);
                 return;
             }
         }

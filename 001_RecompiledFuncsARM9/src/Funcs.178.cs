@@ -736,6 +736,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.PopActiveCall();
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34370540u)) return;
 L31:;
+                uint ADDR_0x020c77b2_4;
                 do {
                     NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34370528u, 3, true);
                     uint ADDR_0x020c77ac_3 = ctx.R5;
@@ -754,7 +755,7 @@ L31:;
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(LR_tmp_0 + 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(LR_tmp_0 + 8);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(LR_tmp_0 + 12);
-                    uint ADDR_0x020c77b2_4 = NTRModern.ARM9.Memory.Read32(LR_tmp_0 + 16);
+                    ADDR_0x020c77b2_4 = NTRModern.ARM9.Memory.Read32(LR_tmp_0 + 16);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(LR_tmp_0, 5, false);
                     ctx.R13 = ADDR_SP_20_0 + 20;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ADDR_0x020c77b2_4, (ADDR_0x020c77b2_4 & 1u) != 0u);
@@ -841,9 +842,9 @@ L31:;
                     break;
                 } while (true);
                 L32:;
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 and keeps every other bit
-                // unchanged.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address and keeps every
+                // other bit unchanged.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ADDR_0x020c77b2_4 & 1u) << 5), 255);
             }
         }
     }

@@ -1190,8 +1190,8 @@ public static partial class Funcs
                             Recomp.TailJump(ctx, link_register, return_address);
                         }
                         // 4294967263 is 0xFFFFFFDF, which clears only CPSR bit 5, the Thumb state
-                        // bit. That bit is then set from bit 0 of R14.
-                        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                        // bit. That bit is then set from bit 0 of the return address.
+                        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp_r14_21 & 1u) << 5), 255);
                         return;
                     }
                     // A block value with no case returns without running the epilogue.

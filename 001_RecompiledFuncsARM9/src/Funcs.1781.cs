@@ -436,7 +436,7 @@ TailJump(ctx, _ret_tgt, _resumeEntry);
 }
 		}
 		// CPSR bit 5 is set from bit 0 of the return address.
-		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sp_target & 1u) << 5), 255);
 		}
         /// <summary>
         /// This routine does nothing but return to the address in R14.

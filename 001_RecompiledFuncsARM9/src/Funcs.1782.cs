@@ -51,6 +51,7 @@ public static partial class Funcs
                 ctx.R5 = 0u;
                 ctx.R6 = 56u;
             }
+            uint target;
             while (true)
             {
                 if (stage != 2)
@@ -132,7 +133,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(savedSp);
                 ctx.R5 = Memory.Read32(savedSp + 4u);
                 ctx.R6 = Memory.Read32(savedSp + 8u);
-                uint target = Memory.Read32(savedSp + 12u);
+                target = Memory.Read32(savedSp + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedSp, 4, false);
                 ctx.R13 = savedSp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -158,8 +159,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link, returnAddress);
                 break;
             }
-            // CPSR bit 5, the Thumb bit, is replaced with bit 0 of R14. All other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5, the Thumb bit, is replaced with bit 0 of the return address. All other
+            // bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         // Address: 0x02095534
@@ -232,6 +234,7 @@ public static partial class Funcs
                 Memory.Write32(ctx.R4 + 44u, ctx.R0);
                 stage = 2;
             }
+            uint target;
             while (true)
             {
                 if (stage == 2)
@@ -260,7 +263,7 @@ public static partial class Funcs
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02095540u, 1, true);
                 uint savedSp = ctx.R13;
                 ctx.R4 = Memory.Read32(savedSp);
-                uint target = Memory.Read32(savedSp + 4u);
+                target = Memory.Read32(savedSp + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedSp, 2, false);
                 ctx.R13 = savedSp + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -278,7 +281,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link, returnAddress);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         // Address: 0x02095554
@@ -321,6 +324,7 @@ public static partial class Funcs
                 ctx.R6 = 0x021A752Cu;
                 ctx.R7 = ctx.R4;
             }
+            uint target;
             while (true)
             {
                 if (stage <= 1)
@@ -392,7 +396,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(savedSp + 8u);
                 ctx.R6 = Memory.Read32(savedSp + 12u);
                 ctx.R7 = Memory.Read32(savedSp + 16u);
-                uint target = Memory.Read32(savedSp + 20u);
+                target = Memory.Read32(savedSp + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedSp, 6, false);
                 ctx.R13 = savedSp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -415,7 +419,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link, returnAddress);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         // Address: 0x0209557C
@@ -472,6 +476,7 @@ public static partial class Funcs
                 ctx.R6 = ctx.R6 << 4;
                 stage = 2;
             }
+            uint target;
             while (true)
             {
                 if (stage == 2)
@@ -554,7 +559,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(savedSp);
                 ctx.R5 = Memory.Read32(savedSp + 4u);
                 ctx.R6 = Memory.Read32(savedSp + 8u);
-                uint target = Memory.Read32(savedSp + 12u);
+                target = Memory.Read32(savedSp + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedSp, 4, false);
                 ctx.R13 = savedSp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -581,7 +586,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
     }
 }

@@ -655,7 +655,7 @@ public static partial class Funcs
                 IndirectJump(ctx, __t145);
                 TailJump(ctx, __savedLR, __as);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t145 & 1) << 5), 0xFF);
         }
     }
 }

@@ -134,9 +134,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _dt_1, _dtCaller_1);
             }
 
-            // Copies bit 0 of R14 into CPSR bit 5 (the Thumb state flag). Mask 0xff writes only
-            // the low control byte.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, mask: 0xff);
+            // Copies bit 0 of the return address into CPSR bit 5 (the Thumb state flag). Mask 0xff
+            // writes only the low control byte.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dt_0 & 0x1u) << 5, mask: 0xff);
         }
     }
 }

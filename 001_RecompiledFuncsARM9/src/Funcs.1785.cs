@@ -232,7 +232,7 @@ public static partial class Funcs {
                 uint _retAddr2 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcVal2); LibRecomp.ARM9.Recomp.TailJump(ctx, _retAddr2, TAIL_LR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pcVal2 & 1u) << 5), 0xFF);
         }
         
         public static void FUN_0209715C(RecompContext ctx) {
@@ -580,7 +580,7 @@ public static partial class Funcs {
                 uint _retAddr3 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcVal3); LibRecomp.ARM9.Recomp.TailJump(ctx, _retAddr3, TAIL_LR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pcVal3 & 1u) << 5), 0xFF);
         }
         
         public static void FUN_020971D4(RecompContext ctx) {

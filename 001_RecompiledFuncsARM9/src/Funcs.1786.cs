@@ -203,7 +203,7 @@ public static partial class Funcs
                 if ((_loaded10 & ~1u) == entryLR)
                 {
                     // Return to test caller
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded10 & 1u) << 5), 0xFF);
                     break;
                 }
                 switch (_loaded10 & ~1u)
@@ -223,9 +223,9 @@ public static partial class Funcs
                             var _savedLR = ctx.R14;
                             IndirectJump(ctx, _loaded10);
                             TailJump(ctx, _savedLR, entryLR);
-                            // The Thumb bit in CPSR (bit 5) is set from bit 0 of LR, so the caller
-                            // continues in the state it was called from.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                            // The Thumb bit in CPSR (bit 5) is set from bit 0 of the return
+                            // address, so the caller continues in the state it was called from.
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded10 & 1u) << 5), 0xFF);
                         }
                         break;
                 }
@@ -404,7 +404,7 @@ public static partial class Funcs
                 if ((_loaded15 & ~1u) == entryLR)
                 {
                     // Return to test caller
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded15 & 1u) << 5), 0xFF);
                     break;
                 }
                 switch (_loaded15 & ~1u)
@@ -423,7 +423,7 @@ public static partial class Funcs
                             var _savedLR = ctx.R14;
                             IndirectJump(ctx, _loaded15);
                             TailJump(ctx, _savedLR, entryLR);
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded15 & 1u) << 5), 0xFF);
                         }
                         break;
                 }
@@ -488,7 +488,7 @@ public static partial class Funcs
             if ((_loaded19 & ~1u) == entryLR)
             {
                 // Return to test caller
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded19 & 1u) << 5), 0xFF);
             }
             else
             {
@@ -500,7 +500,7 @@ public static partial class Funcs
                 var _savedLR = ctx.R14;
                 IndirectJump(ctx, _loaded19);
                 TailJump(ctx, _savedLR, entryLR);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_loaded19 & 1u) << 5), 0xFF);
             }
         }
         /// <summary>

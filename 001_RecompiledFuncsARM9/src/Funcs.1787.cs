@@ -94,8 +94,8 @@ public static void FUN_020989B8(LibRecomp.RecompContext ctx) {
       Recomp.IndirectJump(ctx, ret);
       Recomp.TailJump(ctx, link, callerReturn);
     }
-    // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-    ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 255);
+    // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+    ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ret & 1) << 5, 255);
     return 0;
   }
 

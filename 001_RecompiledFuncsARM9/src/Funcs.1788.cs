@@ -154,9 +154,9 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = uVar10 + (4u*4u);
                 Cycles += CPUTiming.JumpCycles(t, (t & 1) != 0);
                 
-                // On a plain return, the CPSR T bit (0x20) is taken from bit 0 of R14, and the
-                // 0xFF mask limits the write to the control byte.
-                if ((t & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF); return; }
+                // On a plain return, the CPSR T bit (0x20) is taken from bit 0 of the return
+                // address, and the 0xFF mask limits the write to the control byte.
+                if ((t & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t & 1u) << 5, 0x000000FF); return; }
                 // A popped address can point back into this routine; those labels are resumed
                 // directly.
                 switch (t & ~1u) {
@@ -174,7 +174,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint t2 = ctx.R14;
                 Recomp.IndirectJump(ctx, t);
                 Recomp.TailJump(ctx, t2, armLR);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t & 1u) << 5, 0x000000FF);
                 return;
                 L_02098b40:
                 Cycles += CPUTiming.FetchCycles(34179904u, 5, true);
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = uVar22 + (4u*4u);
                 Cycles += CPUTiming.JumpCycles(t3, (t3 & 1) != 0);
                 
-                if ((t3 & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF); return; }
+                if ((t3 & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t3 & 1u) << 5, 0x000000FF); return; }
                 switch (t3 & ~1u) {
                     case 34179904u: goto L_02098b40;
                     case 34179918u: goto L_02098b4e;
@@ -279,7 +279,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint t4 = ctx.R14;
                 Recomp.IndirectJump(ctx, t3);
                 Recomp.TailJump(ctx, t4, armLR);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t3 & 1u) << 5, 0x000000FF);
                 return;
                 L_02098b64:
                 Cycles += CPUTiming.FetchCycles(34179936u, 5, true);
@@ -320,7 +320,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = uVar27 + (4u*4u);
                 Cycles += CPUTiming.JumpCycles(t5, (t5 & 1) != 0);
                 
-                if ((t5 & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF); return; }
+                if ((t5 & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t5 & 1u) << 5, 0x000000FF); return; }
                 switch (t5 & ~1u) {
                     case 34179904u: goto L_02098b40;
                     case 34179918u: goto L_02098b4e;
@@ -333,7 +333,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint t6 = ctx.R14;
                 Recomp.IndirectJump(ctx, t5);
                 Recomp.TailJump(ctx, t6, armLR);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t5 & 1u) << 5, 0x000000FF);
                 return;
             }
             /// <summary>
@@ -557,7 +557,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = uVar22 + (6u*4u);
                 Cycles += CPUTiming.JumpCycles(t, (t & 1) != 0);
                 
-                if ((t & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF); return; }
+                if ((t & ~1u) == armLR) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t & 1u) << 5, 0x000000FF); return; }
                 switch (t & ~1u) {
                     case 34179978u: goto L_02098b8a;
                     case 34179984u: goto L_02098b90;
@@ -574,7 +574,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint t2 = ctx.R14;
                 Recomp.IndirectJump(ctx, t);
                 Recomp.TailJump(ctx, t2, armLR);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t & 1u) << 5, 0x000000FF);
                 return;
             }
         }

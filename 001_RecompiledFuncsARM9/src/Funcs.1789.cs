@@ -241,9 +241,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                // This copies bit 0 of R14 into CPSR bit 5 (T), and the mask leaves every other
-                // CPSR bit as it was.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // This copies bit 0 of the return address into CPSR bit 5 (T), and the mask leaves
+                // every other CPSR bit as it was.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
             return;
             // LSL 31 then LSR 31 keeps only bit 0 of the word at record+0x68.
@@ -451,7 +451,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
             return;
             // R5 still holds 0x021A752C from the reload, so the base is read again after
@@ -525,7 +525,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
         }
 
@@ -728,7 +728,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
             return;
             L_02098C86:
@@ -774,7 +774,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
             return;
             L_02098C8A:
@@ -820,7 +820,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, retAddr);
                     Recomp.TailJump(ctx, retLinkLow, execStateLow);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retAddr & 1u) << 5), 0xFFu);
             }
         }
     }

@@ -84,8 +84,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, (uint)__n4);
                     Recomp.TailJump(ctx, __retAddr, __nUsrEnd);
                 }
-                // Sets the Thumb bit (bit 5) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // Sets the Thumb bit (bit 5) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__n4 & 1u) << 5), 0xFFu);
             }
 
             /// <summary>
@@ -164,7 +164,7 @@ L_020c7432:
                     Recomp.IndirectJump(ctx, (uint)__n5);
                     Recomp.TailJump(ctx, __retAddr0, __nUsrEnd);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__n5 & 1u) << 5), 0xFFu);
             }
 
             /// <summary>
@@ -285,7 +285,7 @@ L_020c744c:
                     Recomp.IndirectJump(ctx, (uint)__n6);
                     Recomp.TailJump(ctx, __retAddr0, __nUsrEnd);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__n6 & 1u) << 5), 0xFFu);
                 return;
 L_020c7458:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020C7440u, 2, true);
@@ -478,7 +478,7 @@ L_020c74aa:
                     Recomp.IndirectJump(ctx, (uint)__n7);
                     Recomp.TailJump(ctx, __retAddr1, __nUsrEnd);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__n7 & 1u) << 5), 0xFFu);
                 return;
 L_020c74b6:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020C74A0u, 2, true);
@@ -521,7 +521,7 @@ L_020c74b6:
                     Recomp.IndirectJump(ctx, (uint)__n8);
                     Recomp.TailJump(ctx, __retAddr2, __nUsrEnd);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__n8 & 1u) << 5), 0xFFu);
             }
         }
     }

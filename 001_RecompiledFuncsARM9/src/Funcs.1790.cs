@@ -281,7 +281,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, Rtmp);
                 Recomp.TailJump(ctx, ret, LR_init);
             tail_call:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((Rtmp & 1u) << 5), 0xFF);
             }
         }
     }

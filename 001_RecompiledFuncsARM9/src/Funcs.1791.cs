@@ -1053,9 +1053,9 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTarget);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailReturn, __optFnMask);
             after_tail: ;
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of LR so that
-                // execution continues in the state the return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address
+                // so that execution continues in the state the return address encodes.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnTarget & 1u) << 5), 0xFF);
             }
         }
     }

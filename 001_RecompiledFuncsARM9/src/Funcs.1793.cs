@@ -265,8 +265,8 @@ public static partial class Funcs
                 IndirectJump(ctx, r13_11);
                 TailJump(ctx, r11_return, RET);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r13_11 & 1u) << 5), 0xFF);
             return;
             L6: 
             Cycles += FetchCycles(34183776u, 2, true);
@@ -520,7 +520,7 @@ public static partial class Funcs
                 IndirectJump(ctx, r13_14);
                 TailJump(ctx, r11_return, RET);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r13_14 & 1u) << 5), 0xFF);
             return;
             L16: 
             Cycles += FetchCycles(34183936u, 2, true);

@@ -228,7 +228,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, resumePC1, resumeBit);
                 L3:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, resumePC1, resumeBit);
                 L3:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -462,7 +462,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, resumePC3, resumeBit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -566,7 +566,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, resumePC3, resumeBit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xFF);
             }
         }
     }

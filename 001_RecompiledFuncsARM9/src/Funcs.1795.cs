@@ -103,8 +103,9 @@ public static partial class Funcs {
               break;
           }
         }
-        // CPSR bit 0x20 (Thumb) is set from bit 0 of R14, and the other CPSR bits are kept.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // CPSR bit 0x20 (Thumb) is set from bit 0 of the return address, and the other CPSR bits
+        // are kept.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_b & 1u) << 5), 0xFF);
         return;
       }
 
@@ -173,7 +174,7 @@ public static partial class Funcs {
               break;
           }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_b & 1u) << 5), 0xFF);
       }
     }
   }

@@ -78,7 +78,7 @@ public static partial class Funcs
                     // Any other return target runs as an indirect jump, then TailJump gets the LR
                     // from before that jump and the original exit address.
                     uint _ret = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcw); LibRecomp.ARM9.Recomp.TailJump(ctx, _ret, exitLR);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); }
+                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcw & 1u) << 5), 255); }
             return;
         }
 
@@ -234,7 +234,7 @@ L_L2:;
                     // body and raises JumpError.
                     if ((_pcw & ~1u) - (0x0209A2E6u) < 0x8au) throw LibRecomp.ARM9.Recomp.JumpError("FUN_0209A2E4", 0x0209A368u, _pcw);
                     uint _ret = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcw); LibRecomp.ARM9.Recomp.TailJump(ctx, _ret, exitLR);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); }
+                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcw & 1u) << 5), 255); }
             return;
         }
 
@@ -282,7 +282,7 @@ L_L2:;
                     // body and raises JumpError.
                     if ((_pcw & ~1u) - (0x0209A372u) < 0x22u) throw LibRecomp.ARM9.Recomp.JumpError("FUN_0209A370", 0x0209A38Eu, _pcw);
                     uint _ret = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcw); LibRecomp.ARM9.Recomp.TailJump(ctx, _ret, exitLR);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); }
+                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcw & 1u) << 5), 255); }
             return;
         }
 
@@ -340,7 +340,7 @@ L_L2:;
                     // body and raises JumpError.
                     if ((_pcw & ~1u) - (0x0209A396u) < 0x3au) throw LibRecomp.ARM9.Recomp.JumpError("FUN_0209A394", 0x0209A3C8u, _pcw);
                     uint _ret = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pcw); LibRecomp.ARM9.Recomp.TailJump(ctx, _ret, exitLR);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); }
+                } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcw & 1u) << 5), 255); }
             return;
         }
 

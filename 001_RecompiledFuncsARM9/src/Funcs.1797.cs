@@ -270,9 +270,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ptmp0209a51a);
             Recomp.TailJump(ctx, ptmp0209a51a_lr, returnAddress);
             L_Return: ;
-            // The CPSR T bit (bit 5) is set from bit 0 of R14, so the caller's Thumb or ARM state
-            // is restored.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address, so the caller's Thumb
+            // or ARM state is restored.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ptmp0209a51a & 1u) << 5), 255);
         }
     }
 }

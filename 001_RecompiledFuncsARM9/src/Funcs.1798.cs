@@ -93,8 +93,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pop_6_pc);
                 Recomp.TailJump(ctx, _tj_r14, _entryLRBit0);
             }
-            // Bit 5 of CPSR is set from bit 0 of R14; the other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR is set from bit 0 of the return address; the other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((_pop_6_pc & 1U) << 5), 0xFF);
         }
     }
 }

@@ -122,8 +122,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, linkReg, caller);
             }
-            // Sets the Thumb bit, CPSR bit 5, from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // Sets the Thumb bit, CPSR bit 5, from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retAddr & 1) << 5, 0xFF);
         }
     }
 }

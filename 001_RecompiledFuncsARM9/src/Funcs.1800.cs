@@ -165,8 +165,8 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, popped_address_27_0);
 					Recomp.TailJump(ctx, __preservedR14, loCookie_0);
 				}
-				// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-				ctx.WriteCPSR((ctx.CPSR & ~(uint)(32)) | ((ctx.R14 & 1) << 5), 0xFF);
+				// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+				ctx.WriteCPSR((ctx.CPSR & ~(uint)(32)) | ((popped_address_27_0 & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -2470,9 +2470,9 @@ namespace RecompiledFuncs.ARM9
                                 Rc.Recomp.IndirectJump(ctx, target);
                                 Rc.Recomp.TailJump(ctx, link, returnAddress);
                             }
-                            // Bit 5 of CPSR, the Thumb-state bit, is replaced by bit 0 of R14. The
-                            // mask 0xFFFFFFDF clears only that bit.
-                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                            // Bit 5 of CPSR, the Thumb-state bit, is replaced by bit 0 of the
+                            // return address. The mask 0xFFFFFFDF clears only that bit.
+                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                             return;
                         }
                     }

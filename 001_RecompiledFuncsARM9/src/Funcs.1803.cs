@@ -194,7 +194,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnAddress);
             Recomp.TailJump(ctx, linkRegister, returnTarget);
             L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnAddress & 1u) << 5), 0xff);
         }
 
         public static void FUN_0209B46C(RecompContext ctx)

@@ -16,6 +16,7 @@ public static unsafe partial class Funcs {
 		/// FUN_020247D8(obj, 2).
 		/// </summary>
 		public static void FUN_0209B490(LibRecomp.RecompContext ctx) { // ram:0209b490
+			uint __recomp_pop_v3;
 			LibRecomp.ARM9.Recomp.NoteEntry(0x0209b490);
 			// Strip the Thumb bit (bit 0), not the alignment bits (bits 1:0): a
 			// pop that restores an unaligned LR must not look like a "return LR"
@@ -183,7 +184,7 @@ public static unsafe partial class Funcs {
 				ctx.R3 = Memory.Read32(__recomp_pop_addr0 + 0);
 				ctx.R4 = Memory.Read32(__recomp_pop_addr0 + 4);
 				ctx.R5 = Memory.Read32(__recomp_pop_addr0 + 8);
-				var __recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
+				__recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(__recomp_pop_addr0, 4, false);
 				ctx.R13 = (uint)(__recomp_pop_addr + 16);
 				Scheduler.Cycles += CPUTiming.JumpCycles(__recomp_pop_v3, (__recomp_pop_v3 & 1U) != 0);
@@ -212,9 +213,8 @@ public static unsafe partial class Funcs {
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, __recomp_pop_v3);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, __recomp_tail_lr, retAddr);
 				}
-				// Bit 5 of CPSR (0x20) takes bit 0 of R14. The pop never reloads R14, so the bit
-				// comes from what R14 holds now, not from the popped word.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+				// Bit 5 of CPSR (0x20) takes bit 0 of the popped word.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__recomp_pop_v3 & 1U) << 5), 0xFF);
 				return;
 			}
 			L4: /*0x0209b4d8*/
@@ -306,7 +306,7 @@ public static unsafe partial class Funcs {
 				ctx.R3 = Memory.Read32(__recomp_pop_addr0 + 0);
 				ctx.R4 = Memory.Read32(__recomp_pop_addr0 + 4);
 				ctx.R5 = Memory.Read32(__recomp_pop_addr0 + 8);
-				var __recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
+				__recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(__recomp_pop_addr0, 4, false);
 				ctx.R13 = (uint)(__recomp_pop_addr + 16);
 				Scheduler.Cycles += CPUTiming.JumpCycles(__recomp_pop_v3, (__recomp_pop_v3 & 1U) != 0);
@@ -325,7 +325,7 @@ public static unsafe partial class Funcs {
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, __recomp_pop_v3);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, __recomp_tail_lr, retAddr);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__recomp_pop_v3 & 1U) << 5), 0xFF);
 				return;
 			}
 			L8: /*0x0209b502*/
@@ -382,7 +382,7 @@ public static unsafe partial class Funcs {
 				ctx.R3 = Memory.Read32(__recomp_pop_addr0 + 0);
 				ctx.R4 = Memory.Read32(__recomp_pop_addr0 + 4);
 				ctx.R5 = Memory.Read32(__recomp_pop_addr0 + 8);
-				var __recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
+				__recomp_pop_v3 = Memory.Read32(__recomp_pop_addr0 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(__recomp_pop_addr0, 4, false);
 				ctx.R13 = (uint)(__recomp_pop_addr + 16);
 				Scheduler.Cycles += CPUTiming.JumpCycles(__recomp_pop_v3, (__recomp_pop_v3 & 1U) != 0);
@@ -401,7 +401,7 @@ public static unsafe partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, __recomp_pop_v3);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, __recomp_tail_lr, retAddr);
 			} while (false);
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__recomp_pop_v3 & 1U) << 5), 0xFF);
 			return;
 		}
 		/// <summary>
@@ -497,12 +497,13 @@ public static unsafe partial class Funcs {
 			Memory.Write32((uint)(ctx.R4), ctx.R0);
 			L2: /*0x0209b54c*/
 			// pop	{r4,pc}
+			uint __recomp_pop_v1;
 			do {
 				Scheduler.Cycles += 1+CPUTiming.FetchCycles(0x0209b530, 1, true);
 				var __recomp_pop_addr = ctx.R13;
 				var __recomp_pop_addr0 = __recomp_pop_addr;
 				ctx.R4 = Memory.Read32(__recomp_pop_addr0 + 0);
-				var __recomp_pop_v1 = Memory.Read32(__recomp_pop_addr0 + 4);
+				__recomp_pop_v1 = Memory.Read32(__recomp_pop_addr0 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(__recomp_pop_addr0, 2, false);
 				ctx.R13 = (uint)(__recomp_pop_addr + 8);
 				Scheduler.Cycles += CPUTiming.JumpCycles(__recomp_pop_v1, (__recomp_pop_v1 & 1U) != 0);
@@ -517,7 +518,7 @@ public static unsafe partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, __recomp_pop_v1);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, __recomp_tail_lr, retAddr);
 			} while (false);
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__recomp_pop_v1 & 1U) << 5), 0xFF);
 			return;
 		}
 	}

@@ -104,7 +104,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target_0);
                 Recomp.TailJump(ctx, ret_0, m);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (target_0 & 1U) << 5, 255);
             // 0209B5A0: BX r14
         }
     }

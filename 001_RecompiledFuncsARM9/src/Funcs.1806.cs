@@ -344,8 +344,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // This copies bit 0 of R14 into the CPSR T bit (bit 5), writing only the control byte.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((ctx.R14 & 1u)) << 5), 0x1);
+            // This copies bit 0 of the return address into the CPSR T bit (bit 5), writing only the
+            // control byte.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((pc0 & 1u)) << 5), 0x1);
             return;
         }
     }

@@ -120,8 +120,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, trZero__, entry__);
             }
-            // Bit 0 of R14 sets CPSR bit 5 (0x20), the Thumb state, on a normal return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address sets CPSR bit 5 (0x20), the Thumb state, on a normal
+            // return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             return;
 
             L2:
@@ -259,7 +260,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, trNaN__, entry__);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
         }
     }
 }

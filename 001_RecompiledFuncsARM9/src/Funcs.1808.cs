@@ -743,8 +743,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, ret);
             Recomp.TailJump(ctx, savedLr, lr);
         }
-        // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+        // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ret & 1) << 5), 255);
         }
     }
 }

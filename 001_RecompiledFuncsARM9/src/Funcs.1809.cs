@@ -99,9 +99,9 @@ public static partial class Funcs
                 IndirectJump(ctx, retAddr);
                 TailJump(ctx, retLR, lr);
             }
-            // Bit 5 of CPSR is the Thumb flag and is set from bit 0 of r14, so a value of
-            // 0x209E9C5 leaves Thumb state on.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb flag and is set from bit 0 of the return address, so a
+            // value of 0x209E9C5 leaves Thumb state on.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((retAddr & 1u) << 5), 255);
         }
 
 
@@ -420,7 +420,7 @@ public static partial class Funcs
                 IndirectJump(ctx, retAddr);
                 TailJump(ctx, retLR, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((retAddr & 1u) << 5), 255);
         }
 
 

@@ -1010,8 +1010,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, __v37);
                 Recomp.TailJump(ctx, __r14, __alt);
                 }
-                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14 as it stands here.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address as it
+                // stands here.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (__v37 & 1u) << 5, 0xFF);
             }
         }
     }

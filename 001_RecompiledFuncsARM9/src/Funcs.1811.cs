@@ -157,6 +157,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             resume_34217870:
+                uint value5;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34217856u, 5, true);
@@ -171,7 +172,7 @@ namespace RecompiledFuncs.ARM9
                     uint address2 = ctx.R13;
                     uint value4 = address2;
                     ctx.R4 = Memory.Read32(value4);
-                    uint value5 = Memory.Read32(value4 + 4u);
+                    value5 = Memory.Read32(value4 + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(value4, 2, false);
                     ctx.R13 = address2 + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(value5, (value5 & 1u) != 0);
@@ -229,7 +230,7 @@ namespace RecompiledFuncs.ARM9
 
                 // Copies bit 0 of the return address into the CPSR T bit (bit 5), so an odd
                 // address resumes in Thumb state.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u) << 5) & 0x20u), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((value5 & 1u) << 5) & 0x20u), 0xFF);
             }
         }
     }

@@ -304,9 +304,9 @@ L_020A211A:
             Recomp.IndirectJump(ctx, jump_target);
             Recomp.TailJump(ctx, indirect_ra, rt);
          }
-         // Copies bit 0 of R14 into the CPSR T bit (bit 5; mask 4294967263 clears only that bit),
-         // so the caller resumes in the instruction set its return address names.
-         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+         // Copies bit 0 of the return address into the CPSR T bit (bit 5; mask 4294967263 clears
+         // only that bit), so the caller resumes in the instruction set its return address names.
+         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jump_target & 1u) << 5), 0b11111111);
          return;
 L_020A2120:
          NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34218272u, 2, true);
@@ -611,7 +611,7 @@ L_020A21A6:
             Recomp.IndirectJump(ctx, jump_target_16);
             Recomp.TailJump(ctx, indirect_ra, rt);
          }
-         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jump_target_16 & 1u) << 5), 0b11111111);
          return;
 L_020A21AE:
          NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34218400u, 2, true);
@@ -994,7 +994,7 @@ L_020A2270:
             Recomp.IndirectJump(ctx, jump_target_33);
             Recomp.TailJump(ctx, indirect_ra_17, rt);
          }
-         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+         ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jump_target_33 & 1u) << 5), 0b11111111);
       }
    }
 }

@@ -104,13 +104,14 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
+                uint target;
                 while (true) {
                     // The extra cycle accounts for the load's internal cycle.
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a2280, 1, true);
                     uint sp = ctx.R13;
                     uint addr = (uint)(sp);
                     ctx.R4 = Memory.Read32(addr);
-                    uint target = Memory.Read32((uint)(addr + 4));
+                    target = Memory.Read32((uint)(addr + 4));
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (uint)(sp + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -128,8 +129,8 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                // Copies the low bit of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5)), 0xFF);
+                // Copies the low bit of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5)), 0xFF);
             }
         }
     }

@@ -2664,11 +2664,11 @@ public static partial class Funcs
             uint next_lr_20770 = ctx.R14;
             Recomp.IndirectJump(ctx, retAddr);
             Recomp.TailJump(ctx, next_lr_20770, lr);
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. The mask 4294967263 is
-            // 0xFFFFFFDF, which clears only that bit first, so an odd R14 sets it and an even one
-            // leaves it clear.
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address. The mask
+            // 4294967263 is 0xFFFFFFDF, which clears only that bit first, so an odd the return
+            // address sets it and an even one leaves it clear.
             done:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((retAddr & 1) << 5), 0xFF);
         }
     }
 }

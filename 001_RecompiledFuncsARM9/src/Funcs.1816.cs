@@ -630,9 +630,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, setLR_0587, curFuncBase);
                 }
 
-                // On a normal return, CPSR bit 5, the Thumb bit, is set from bit 0 of LR, as an
-                // ARM interworking return does.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+                // On a normal return, CPSR bit 5, the Thumb bit, is set from bit 0 of the return
+                // address, as an ARM interworking return does.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((addrS0_2 & 1U) << 5), 255);
                 return;
             l_020A2AE4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34220768U, 1, true);
@@ -890,7 +890,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, addrS0_3);
                 Recomp.TailJump(ctx, setLR_1263, curFuncBase);
             l_020A2B6E:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((addrS0_3 & 1U) << 5), 255);
             }
         }
     }

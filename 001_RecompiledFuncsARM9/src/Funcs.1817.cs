@@ -406,8 +406,9 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_r14_5);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_r9_2, lr);
                     }
-                    // Only CPSR bit 5 changes, set from bit 0 of R14, and all other bits are kept.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xff);
+                    // Only CPSR bit 5 changes, set from bit 0 of the return address, and all other
+                    // bits are kept.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_r14_5 & 1) << 5), 0xff);
                     return;
                 }
                 // Taken when either field at 0x78 or 0x7a is 0xffff, or when the id at 0x71 is
@@ -448,7 +449,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_r14_6);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, temp_r9_3, lr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_r14_6 & 1) << 5), 0xff);
                     return;
                 }
             }

@@ -1636,9 +1636,9 @@ namespace RecompiledFuncs.ARM9
 					IndirectJump(ctx, _132);
 					TailJump(ctx, _133, returnTarget);
 				}
-				// CPSR bit 5 is cleared and then set again from bit 0 of R14, so the
+				// CPSR bit 5 is cleared and then set again from bit 0 of the return address, so the
 				// instruction-set state follows that bit.
-				ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+				ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (_132 & 1) << 5, 0xff);
 			}
 		}
 	}

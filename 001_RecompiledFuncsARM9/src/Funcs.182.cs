@@ -1636,7 +1636,7 @@ public static partial class Funcs {
                 NTR.Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0);
                 // Normal return to the caller. The CPSR T bit (bit 5) is set from bit 0 of R14.
                 if ((__lr & ~1u) == __origLR) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__lr & 1u) << 5), 255);
                     return;
                 }
                 // A popped address inside this routine continues at the matching label instead of
@@ -1683,7 +1683,7 @@ public static partial class Funcs {
                     uint _lr_bits = ctx.R14;
                     Recomp.IndirectJump(ctx, __lr);
                     Recomp.TailJump(ctx, _lr_bits, __origLR);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__lr & 1u) << 5), 255);
                     break;
                 }
             }

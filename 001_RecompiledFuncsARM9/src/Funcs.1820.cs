@@ -996,9 +996,9 @@ case 34223126: goto L89;
                 Recomp.IndirectJump(ctx, dab0e9d0);
                 Recomp.TailJump(ctx, dab0e9d4, _as);
             }
-            // On a plain return, CPSR bit 5 (Thumb state) is rewritten from bit 0 of ctx.R14. The
-            // 0xFF mask limits the write to the control byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            // On a plain return, CPSR bit 5 (Thumb state) is rewritten from bit 0 of the return
+            // address. The 0xFF mask limits the write to the control byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dab0e9d0 & 1u) << 5), 0xFFu);
             return;
         L43:
             Scheduler.Cycles += CPUTiming.FetchCycles(34222592, 2, true);
@@ -1095,7 +1095,7 @@ case 34223126: goto L89;
                 Recomp.IndirectJump(ctx, dab1ea3c);
                 Recomp.TailJump(ctx, dab1ea40, _as);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dab1ea3c & 1u) << 5), 0xFFu);
             return;
         L45:
             Scheduler.Cycles += CPUTiming.FetchCycles(34222624, 2, true);
@@ -1898,7 +1898,7 @@ case 34223126: goto L89;
                 Recomp.IndirectJump(ctx, daa9eb50);
                 Recomp.TailJump(ctx, daa9eb54, _as);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((daa9eb50 & 1u) << 5), 0xFFu);
         }
     }
 }

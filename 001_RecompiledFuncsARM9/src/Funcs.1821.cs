@@ -740,9 +740,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _indretSave, returnTag);
                 }
             }
-            // Clears CPSR bit 5 and sets it from bit 0 of R14, which selects Thumb state when that
-            // bit is 1.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Clears CPSR bit 5 and sets it from bit 0 of the return address, which selects Thumb
+            // state when that bit is 1.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t_34224092_3 & 1u) << 5), 0xFF);
         }
     }
 }

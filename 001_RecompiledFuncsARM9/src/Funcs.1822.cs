@@ -322,7 +322,7 @@ public static unsafe partial class Funcs {
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, returnAddress, returnTarget);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x00000001U) << 5), 0xFF);
                         return;
                     }
                     default:

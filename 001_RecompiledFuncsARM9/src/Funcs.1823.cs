@@ -8,6 +8,7 @@ namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
     public static partial class Original {
         public static void FUN_020A3D38(RecompContext ctx) {
+            uint t2;
             Recomp.NoteEntry(0x020A3D38);
             // The caller's return address with bit 0 (the Thumb flag) cleared, kept so the
             // epilogue can recognise a normal return.
@@ -71,7 +72,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R0;
                 uint t1 = 0x00000000;
-                uint t2 = t0 - t1;
+                t2 = t0 - t1;
                 ctx.N = (int)(t2) < 0;
                 ctx.Z = t2 == 0;
                 ctx.C = t0 >= t1;
@@ -92,7 +93,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R5;
                 uint t1 = 0x00000000;
-                uint t2 = t0 + t1;
+                t2 = t0 + t1;
                 ctx.C = t2 < t0;
                 ctx.V = (int)((t0 ^ t2) & (t1 ^ t2)) < 0;
                 ctx.R0 = t2;
@@ -125,7 +126,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R5;
                 uint t1 = 0x00000000;
-                uint t2 = t0 + t1;
+                t2 = t0 + t1;
                 ctx.C = t2 < t0;
                 ctx.V = (int)((t0 ^ t2) & (t1 ^ t2)) < 0;
                 ctx.R0 = t2;
@@ -151,7 +152,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R5;
                 uint t1 = ctx.R1;
-                uint t2 = t0 + t1;
+                t2 = t0 + t1;
                 ctx.N = (int)(t2) < 0;
                 ctx.Z = t2 == 0;
                 ctx.C = t2 < t0;
@@ -172,7 +173,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R0;
                 uint t1 = 0x00000001;
-                uint t2 = t0 - t1;
+                t2 = t0 - t1;
                 ctx.Z = t2 == 0;
             }
             // When bit 5 is set, R4 is left unchanged. Otherwise it is zeroed from R6, and only a
@@ -188,7 +189,7 @@ public static partial class Funcs {
             unchecked {
                 uint t0 = ctx.R4;
                 uint t1 = 0x00000000;
-                uint t2 = t0 - t1;
+                t2 = t0 - t1;
                 ctx.N = (int)(t2) < 0;
                 ctx.Z = t2 == 0;
                 ctx.C = t0 >= t1;
@@ -217,7 +218,7 @@ public static partial class Funcs {
                     ctx.R1 = Loads.SignedHalfword(ctx.R5 + ctx.R1);
                     uint t0 = ctx.R5;
                     uint t1 = 0x00000000;
-                    uint t2 = t0 + t1;
+                    t2 = t0 + t1;
                     ctx.V = (int)((t0 ^ t2) & (t1 ^ t2)) < 0;
                     ctx.R0 = t2;
                     // 1 << 12 gives 0x1000. Carry is bit 20 of the old R3, the last bit shifted
@@ -246,7 +247,7 @@ public static partial class Funcs {
                     ctx.R4 = Memory.Read32(t1 + 8);
                     ctx.R5 = Memory.Read32(t1 + 12);
                     ctx.R6 = Memory.Read32(t1 + 16);
-                    uint t2 = Memory.Read32(t1 + 20);
+                    t2 = Memory.Read32(t1 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(t1, 6, false);
                     ctx.R13 = t0 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t2, (t2 & 1) != 0);
@@ -268,9 +269,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, ret, nextFunc);
                 }
             } while (false);
-            // The T bit (CPSR bit 5) is taken from bit 0 of R14, so execution returns in the state
-            // that address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1) << 5), 255);
+            // The T bit (CPSR bit 5) is taken from bit 0 of the return address, so execution
+            // returns in the state that address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((t2 & 1) << 5), 255);
             return;
         }
     }

@@ -203,8 +203,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __lr, __returnAddress);
                 }
                 // Bit 5 of CPSR is the Thumb state bit. It is cleared here and then set from bit 0
-                // of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__target & 1) << 5), 255);
                 return;
                 __label__0x020A3E0A:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A3E00, 8, true);
@@ -292,7 +292,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target2);
                     Recomp.TailJump(ctx, __lr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__target2 & 1) << 5), 255);
                 return;
                 __label__0x020A3E38:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A3E20, 1, true);
@@ -352,7 +352,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target3);
                     Recomp.TailJump(ctx, __lr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__target3 & 1) << 5), 255);
             }
             /// <summary>
             /// Keeps its argument in R4 across calls to FUN_020C48BC and FUN_0205799C, passes it to
@@ -423,7 +423,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target);
                     Recomp.TailJump(ctx, __lr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__target & 1) << 5), 255);
             }
         }
     }

@@ -161,8 +161,8 @@ public static partial class Funcs
                 // return address.
                 TailJump(ctx, _tailReturn2, _tailReturn);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (ctx.R14 & 1u) << 5);
+            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (_pc & 1u) << 5);
         }
 
         /// <summary>
@@ -369,7 +369,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, _tailReturn2, _tailReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (ctx.R14 & 1u) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (_pc & 1u) << 5);
         }
 
         /// <summary>
@@ -453,7 +453,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, _tailReturn2, _tailReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (ctx.R14 & 1u) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (_pc & 1u) << 5);
         }
 
         /// <summary>
@@ -553,7 +553,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, _tailReturn2, _tailReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (ctx.R14 & 1u) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | (_pc & 1u) << 5);
         }
     }
 }

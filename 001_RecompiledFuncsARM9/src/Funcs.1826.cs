@@ -447,7 +447,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, lr, returnAddress);
                         }
 
-                        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)(~0x20u)) | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)(~0x20u)) | (target & 1u) << 5, 255);
                     }
                 }
             }
@@ -541,7 +541,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, lr, returnAddress);
                         }
 
-                        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)(~0x20u)) | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)(~0x20u)) | (target & 1u) << 5, 255);
                     }
                 }
             }

@@ -289,8 +289,8 @@ public static partial class Funcs
                 Recomp.IndirectJump( ctx, dwordvalue_0 );
                 Recomp.TailJump(ctx, returnaddr_0, entryThumb);
             }
-            // 0x20 is the CPSR Thumb bit; it is rewritten from bit 0 of R14.
-            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( ctx.R14 & 1u ) << 5 ), 255 );
+            // 0x20 is the CPSR Thumb bit; it is rewritten from bit 0 of the return address.
+            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( dwordvalue_0 & 1u ) << 5 ), 255 );
             return;
         resume_020A4104:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles( 0x020A4100, 2, true );
@@ -327,7 +327,7 @@ public static partial class Funcs
                 Recomp.IndirectJump( ctx, dwordvalue_1 );
                 Recomp.TailJump(ctx, returnaddr_1, entryThumb);
             }
-            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( ctx.R14 & 1u ) << 5 ), 255 );
+            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( dwordvalue_1 & 1u ) << 5 ), 255 );
         }
         /// <summary>
         /// Fills the two words at R0: word 0 = 0x08000010, word 1 = R1. It then returns R0
@@ -447,7 +447,7 @@ public static partial class Funcs
                 Recomp.IndirectJump( ctx, dwordvalue_0 );
                 Recomp.TailJump(ctx, returnaddr_0, entryThumb);
             }
-            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( ctx.R14 & 1u ) << 5 ), 255 );
+            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( dwordvalue_0 & 1u ) << 5 ), 255 );
         }
         /// <summary>
         /// Reverses the FUN_020A410C increment on the same two-word pair, then returns R0
@@ -551,7 +551,7 @@ public static partial class Funcs
                 Recomp.IndirectJump( ctx, dwordvalue_0 );
                 Recomp.TailJump(ctx, returnaddr_0, entryThumb);
             }
-            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( ctx.R14 & 1u ) << 5 ), 255 );
+            ctx.WriteCPSR( ctx.CPSR & ~0x20u | ( ( dwordvalue_0 & 1u ) << 5 ), 255 );
         }
     }
 }

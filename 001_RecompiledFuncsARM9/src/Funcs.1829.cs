@@ -110,6 +110,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020a41a8))
                 return;
             __anchor_020a41a8:
+            uint __pop14_2;
             do
             {
                 Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x020a41a0, 2, true);
@@ -128,7 +129,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(__sp_2);
                 ctx.R4 = Memory.Read32(__sp_2 + 0x4u);
                 ctx.R5 = Memory.Read32(__sp_2 + 0x8u);
-                var __pop14_2 = Memory.Read32(__sp_2 + 0xcu);
+                __pop14_2 = Memory.Read32(__sp_2 + 0xcu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_2, 4, false);
                 ctx.R13 = (uint)(__sp_in_2 + 0x10u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pop14_2, (__pop14_2 & 1u) != 0u);
@@ -156,9 +157,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)(__pop14_2));
                 Recomp.TailJump(ctx, __link, __filter1);
             } while (false);
-            // Bit 5 of CPSR (the Thumb bit) is set from bit 0 of R14.
+            // Bit 5 of CPSR (the Thumb bit) is set from bit 0 of the return address.
             __anchor_f020a_0:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14)) & 0x1u) << 5, 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(__pop14_2)) & 0x1u) << 5, 0b11111111);
         }
     }
 }

@@ -78,7 +78,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, var_r14);
                 Recomp.TailJump(ctx, _return_address, _currentThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((var_r14 & 1) << 5)), 0xFF);
         }
         /// <summary>
         /// Same pattern with two calls; R4 carries the entry R0 into both and back out in R0.
@@ -163,7 +163,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, var_r14);
                 Recomp.TailJump(ctx, _return_address, _currentThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((var_r14 & 1) << 5)), 0xFF);
         }
     }
 }

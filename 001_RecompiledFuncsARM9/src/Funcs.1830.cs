@@ -320,8 +320,8 @@ uint __savedLR = ctx.R14;
 Recomp.IndirectJump(ctx, pcv37);
 Recomp.TailJump(ctx, __savedLR, __returnAddr);
 }		}
-		// CPSR bit 5 (mask 0x20) is set from bit 0 of R14.
-		ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+		// CPSR bit 5 (mask 0x20) is set from bit 0 of the return address.
+		ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pcv37 & 1) << 5), 255);
 		return;
 	}
 L34226754:
@@ -418,7 +418,7 @@ uint __savedLR = ctx.R14;
 Recomp.IndirectJump(ctx, pcv46);
 Recomp.TailJump(ctx, __savedLR, __returnAddr);
 }	}
-	ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pcv46 & 1) << 5), 255);
 }
 
 /// <summary>
@@ -568,7 +568,7 @@ uint __savedLR = ctx.R14;
 Recomp.IndirectJump(ctx, pcv29);
 Recomp.TailJump(ctx, __savedLR, __returnAddr);
 }	}
-	ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pcv29 & 1) << 5), 255);
 }
 
 	}

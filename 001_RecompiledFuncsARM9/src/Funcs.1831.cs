@@ -277,8 +277,8 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, callerLR, savedLR);
                     }
                 }
-                // Only CPSR bit 5 (mask 0x20) changes; it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // Only CPSR bit 5 (mask 0x20) changes; it is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((addrPCSource & 1) << 5), 255);
             }
             return;
             resume_6:
@@ -372,7 +372,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, callerLR, savedLR);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((returnAddress & 1) << 5), 255);
             }
         }
 

@@ -226,7 +226,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((popped_pc & 1) << 5), 0b11111111);
             }
             
             public static void FUN_020A4414(RecompContext ctx)
@@ -315,7 +315,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((popped_pc & 1) << 5), 0b11111111);
                 // This return keeps the popped path from running on into L_020A442C.
                 return;
             // Taken when bit 27 of [R1] is clear: it returns 1 without calling FUN_020ABC1C. Only
@@ -348,7 +348,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((popped_pc & 1) << 5), 0b11111111);
             }
             
             public static void FUN_020A4430(RecompContext ctx)
@@ -653,7 +653,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((popped_pc & 1) << 5), 0b11111111);
                 // This return keeps the popped path from running on into L_020A4482.
                 return;
             L_020A4482:
@@ -700,7 +700,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((popped_pc & 1) << 5), 0b11111111);
             }
         }
     }

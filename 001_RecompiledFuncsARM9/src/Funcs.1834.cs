@@ -184,8 +184,8 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, reload);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, retSave254921u, saveReturnLr);
             }
-            // Sets CPSR bit 5 (0x20, the Thumb state bit) from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Sets CPSR bit 5 (0x20, the Thumb state bit) from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (reload & 1u) << 5, 0xFF);
         }
     }
 }

@@ -379,9 +379,9 @@ public static partial class Funcs
                     break;
                 }
             }
-            // CPSR bit 5 (0x20) is set from bit 0 of R14. An odd R14 sets it and an even one
-            // clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            // CPSR bit 5 (0x20) is set from bit 0 of the return address. An odd the return address
+            // sets it and an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retAddr & 1) << 5), 0xff);
         }
 
         /*
@@ -587,7 +587,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retAddr & 1) << 5), 0xff);
         }
     }
 }

@@ -212,8 +212,8 @@ public static unsafe partial class Funcs
 				TailJump(ctx, oriRet1, lr_masked);
 			};
 
-			// The Thumb bit of CPSR follows bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 >> 0) & 0x00000001U) << 5), 0xFF);
+			// The Thumb bit of CPSR follows bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((spTmp1 >> 0) & 0x00000001U) << 5), 0xFF);
 			return;
 
 		L_020A46AE:
@@ -308,7 +308,7 @@ public static unsafe partial class Funcs
 				TailJump(ctx, oriRet2, lr_masked);
 			};
 
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 >> 0) & 0x00000001U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((spTmp2 >> 0) & 0x00000001U) << 5), 0xFF);
 		}
 
 		/// <summary>
@@ -407,7 +407,7 @@ public static unsafe partial class Funcs
 				TailJump(ctx, oriRet1, lr_masked);
 			};
 
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 >> 0) & 0x00000001U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((spTmp1 >> 0) & 0x00000001U) << 5), 0xFF);
 		}
 
 		/// <summary>

@@ -246,7 +246,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
             tail55:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -429,7 +429,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
             tail126:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -102,9 +102,9 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                // Bit 5 (T) is set from the link's low bit, so the mode matches the code being
-                // returned to.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 (T) is set from the return address's low bit, so the mode matches the code
+                // being returned to.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((eb6 & 1) << 5), 0xFF);
                 return;
             L_020A4870:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A4860, 4, true);
@@ -156,7 +156,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ef6 & 1) << 5), 0xFF);
                 return;
             L_020A4882:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A4880, 5, true);
@@ -261,7 +261,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ecb & 1) << 5), 0xFF);
                 return;
             L_020A48BC:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A48A0, 2, true) + CPUTiming.FetchCycles(0x020A48C0, 2, true);
@@ -307,7 +307,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ed2 & 1) << 5), 0xFF);
             }
         }
     }

@@ -287,7 +287,7 @@ L11:
         if ((jt & ~1u) - 0x020A48F2 < 0x8E) throw Recomp.JumpError("FUN_020A48F0", 0x020A4970, jt);
         uint returnAddress = ctx.R14; Recomp.IndirectJump(ctx, jt); Recomp.TailJump(ctx, returnAddress, jumpTarget);
 L12:
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((jt & 1) << 5), 0x000000FF);
     }
     }
 }

@@ -1631,10 +1631,10 @@ public unsafe static partial class Funcs
             var savedR14 = ctx.R14;
             Recomp.IndirectJump(ctx, t218);
             Recomp.TailJump(ctx, savedR14, R14);
-        // Bit 5 of CPSR is the ARM Thumb-state bit. It is set from bit 0 of ctx.R14, and all other
-        // bits are kept.
+        // Bit 5 of CPSR is the ARM Thumb-state bit. It is set from bit 0 of the return address, and
+        // all other bits are kept.
         L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (t218 & 1u) << 5, 255);
         }
     }
 }

@@ -44,6 +44,7 @@ public static partial class Funcs
         else if (Recomp.TakePendingResume(34228686)) pc = 0x020A49CE;
       }
 
+      uint loadedLR;
       while (true) {
         if (pc == 0x020A4980) {
           Scheduler.Cycles += CPUTiming.FetchCycles(0x020A4980, 7, true);
@@ -273,7 +274,7 @@ public static partial class Funcs
           ctx.R5 = Memory.Read32(addr + 16);
           ctx.R6 = Memory.Read32(addr + 20);
           ctx.R7 = Memory.Read32(addr + 24);
-          uint loadedLR = Memory.Read32(addr + 28);
+          loadedLR = Memory.Read32(addr + 28);
           Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, false);
           ctx.R13 = addr + 32;
           Scheduler.Cycles += CPUTiming.JumpCycles(loadedLR, (loadedLR & 1) != 0);
@@ -301,8 +302,8 @@ public static partial class Funcs
         }
         break;
       }
-      // CPSR bit 5, the Thumb-state bit, is set from bit 0 of R14.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+      // CPSR bit 5, the Thumb-state bit, is set from bit 0 of the return address.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((loadedLR & 1U) << 5), 255);
     }
 
     /// <summary>
@@ -477,6 +478,7 @@ public static partial class Funcs
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34228758)) return;
       }
 
+      uint loadedLR;
       while (true) {
         // ldmia sp!,{R4,R5,R6,R14}
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A4A00, 2, true);
@@ -495,7 +497,7 @@ public static partial class Funcs
           ctx.R4 = Memory.Read32(addr);
           ctx.R5 = Memory.Read32(addr + 4);
           ctx.R6 = Memory.Read32(addr + 8);
-          uint loadedLR = Memory.Read32(addr + 12);
+          loadedLR = Memory.Read32(addr + 12);
           Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
           ctx.R13 = addr + 16;
           Scheduler.Cycles += CPUTiming.JumpCycles(loadedLR, (loadedLR & 1) != 0);
@@ -517,7 +519,7 @@ public static partial class Funcs
         }
         break;
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((loadedLR & 1U) << 5), 255);
     }
 
     /// <summary>
@@ -617,6 +619,7 @@ public static partial class Funcs
         }
       }
 
+      uint loadedLR;
       while (true) {
         // ldmia sp!,{R4,R14}
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A4A40, 2, true);
@@ -633,7 +636,7 @@ public static partial class Funcs
           ctx.R0 = res;
           uint addr = ctx.R13;
           ctx.R4 = Memory.Read32(addr);
-          uint loadedLR = Memory.Read32(addr + 4);
+          loadedLR = Memory.Read32(addr + 4);
           Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
           ctx.R13 = addr + 8;
           Scheduler.Cycles += CPUTiming.JumpCycles(loadedLR, (loadedLR & 1) != 0);
@@ -654,7 +657,7 @@ public static partial class Funcs
         }
         break;
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((loadedLR & 1U) << 5), 255);
     }
 
   }

@@ -134,9 +134,9 @@ public static partial class Funcs
                     TailJump(ctx, rr, rb);
                     break;
             }
-        // Thumb state (CPSR bit 5) is taken from bit 0 of R14.
+        // Thumb state (CPSR bit 5) is taken from bit 0 of the return address.
         label_0x020A4AA0:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (rq & 1u) << 5, 255);
         }
     }
 }

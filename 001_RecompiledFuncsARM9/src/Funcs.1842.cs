@@ -15,6 +15,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_020A4BBC(RecompContext ctx)
             {
+                uint _ret;
                 Recomp.NoteEntry(0x020A4BBCu);
                 // Stored without the Thumb bit so the return word popped at exit can be compared
                 // against it.
@@ -193,7 +194,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_addr + 8u);
                     ctx.R6 = Memory.Read32(_addr + 12u);
                     ctx.R7 = Memory.Read32(_addr + 16u);
-                    uint _ret = Memory.Read32(_addr + 20u);
+                    _ret = Memory.Read32(_addr + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                     ctx.R13 = _sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0);
@@ -218,8 +219,8 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, _lr_b, _lr);
                         }
                     }
-                    // The Thumb bit of CPSR follows bit 0 of LR.
-                    ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | (ctx.R14 & 1u) << 5, 0xFF);
+                    // The Thumb bit of CPSR follows bit 0 of the return address.
+                    ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | (_ret & 1u) << 5, 0xFF);
                     return;
                 }
             L_020A4C02:;
@@ -235,7 +236,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Memory.Read32(_addr + 8u);
                         ctx.R6 = Memory.Read32(_addr + 12u);
                         ctx.R7 = Memory.Read32(_addr + 16u);
-                        uint _ret = Memory.Read32(_addr + 20u);
+                        _ret = Memory.Read32(_addr + 20u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                         ctx.R13 = _sp + 24u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0);
@@ -258,7 +259,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 } while (false);
-                ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & (~0x00000020u) | (_ret & 1u) << 5, 0xFF);
             }
         }
     }

@@ -156,9 +156,10 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _98);
             Recomp.TailJump(ctx, _regTailLink, _retAddr);
         _return:;
-            // CPSR bit 5, the Thumb bit, is set from the low bit of R14, and the 0xFF mask limits
-            // the write to the low byte. For example, an R14 of 34229963 sets it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            // CPSR bit 5, the Thumb bit, is set from the low bit of the return address, and the
+            // 0xFF mask limits the write to the low byte. For example, an the return address of
+            // 34229963 sets it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_98 & 1U) << 5, 0xFF);
         }
 
         public static void FUN_020A4EF0(RecompContext ctx)
@@ -398,7 +399,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _125);
                 Recomp.TailJump(ctx, _regTailLink, _retAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_125 & 1U) << 5, 0xFF);
             // The explicit return keeps this path from falling into the zero-result epilogue
             // below.
             return;
@@ -454,7 +455,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _15);
             Recomp.TailJump(ctx, _regTailLink_1, _retAddr);
         _return:;
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_15 & 1U) << 5, 0xFF);
         }
 
         /// <summary>

@@ -173,7 +173,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ctx_lr);
                 Recomp.TailJump(ctx, _ctx_lr_copy, entry_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_ctx_lr & 1u) << 5), 0xFF);
             return;
         L_020A4FA4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020A4FA0, 4, true);
@@ -218,7 +218,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ctx_lr3);
                 Recomp.TailJump(ctx, _ctx_lr3_copy, entry_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_ctx_lr3 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -153,9 +153,9 @@ public static partial class Funcs
 			
 			l4: ;
 			
-			// Copies LR bit 0 into CPSR bit 5, the Thumb state bit, so the caller runs in the
-			// matching state.
-			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((ctx.R14 & 1) << 5), 255);
+			// Copies the return address bit 0 into CPSR bit 5, the Thumb state bit, so the caller
+			// runs in the matching state.
+			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((temp_7 & 1) << 5), 255);
 		}
 		
 		// Entry: 20a5040, End: 20a5080
@@ -413,7 +413,7 @@ public static partial class Funcs
 			
 			l18: ;
 			
-			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((temp_20 & 1) << 5), 255);
 		}
 		
 		// Entry: 20a5080, End: 20a50c0
@@ -638,7 +638,7 @@ public static partial class Funcs
 			
 			l14: ;
 			
-			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((temp_17 & 1) << 5), 255);
 			// Keeps the success path from falling into the -1 path below.
 			return;
 			
@@ -682,7 +682,7 @@ public static partial class Funcs
 			
 			l19: ;
 			
-			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (uint)((temp_20 & 1) << 5), 255);
 		}
 	}
 }

@@ -275,8 +275,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret2);
                 Recomp.TailJump(ctx, lr, savedLSB);
             }
-            // Bit 5 of CPSR is the Thumb state flag, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb state flag, and it is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret2 & 1) << 5, 0xFF);
             return;
             L_020a51f2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, true);
@@ -309,7 +310,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret3);
                 Recomp.TailJump(ctx, lr, savedLSB);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret3 & 1) << 5, 0xFF);
             return;
             L_020a51f8:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 3, true);
@@ -342,7 +343,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret4);
                 Recomp.TailJump(ctx, lr, savedLSB);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret4 & 1) << 5, 0xFF);
             return;
             L_020a51fe:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a51e0, 1, true) + CPUTiming.FetchCycles(0x020a5200, 2, true);
@@ -375,7 +376,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret5);
                 Recomp.TailJump(ctx, lr, savedLSB);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret5 & 1) << 5, 0xFF);
             return;
             L_020a5204:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5200, 3, true);
@@ -430,7 +431,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret6);
                 Recomp.TailJump(ctx, lr, savedLSB);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret6 & 1) << 5, 0xFF);
             return;
         }
     }

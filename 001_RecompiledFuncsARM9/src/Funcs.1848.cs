@@ -151,8 +151,8 @@ IndirectJump(ctx, _tabs8);
 TailJump(ctx, _tlr9, r14s);
 }
 }
-// Copies bit 0 of ctx.R14 into CPSR bit 5, the Thumb state bit.
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs8 & 1u) << 5, 255);
 return;
 L4:;
 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a52e0u, 5, true);
@@ -223,7 +223,7 @@ IndirectJump(ctx, _tabs12);
 TailJump(ctx, _tlr13, r14s);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs12 & 1u) << 5, 255);
 return;
 L6:;
 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5300u, 3, true);
@@ -276,7 +276,7 @@ IndirectJump(ctx, _tabs16);
 TailJump(ctx, _tlr17, r14s);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs16 & 1u) << 5, 255);
 return;
 L8:;
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5300u, 2, true);
@@ -310,7 +310,7 @@ IndirectJump(ctx, _tabs20);
 TailJump(ctx, _tlr21, r14s);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs20 & 1u) << 5, 255);
 }
 public static void FUN_020A532C(RecompContext ctx) {
 NoteEntry(0x020a532cu);
@@ -426,7 +426,7 @@ IndirectJump(ctx, _tabs4);
 TailJump(ctx, _tlr5, r14s);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs4 & 1u) << 5, 255);
 return;
 L1:;
 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5340u, 2, true);
@@ -496,7 +496,7 @@ IndirectJump(ctx, _tabs8);
 TailJump(ctx, _tlr9, r14s);
 }
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tabs8 & 1u) << 5, 255);
 }
 }
 }

@@ -115,7 +115,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _destaddr_0);
                     Recomp.TailJump(ctx, _savedReturnAddr, expectedReturnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((ctx.R14 & 0x1u) << 5) & (32u)), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((_destaddr_0 & 0x1u) << 5) & (32u)), 0xff);
             }
             /// <summary>
             /// Same check as FUN_020A5368 but against the fixed limit 1, so a counter of 0 or below
@@ -202,7 +202,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _destaddr_0);
                     Recomp.TailJump(ctx, _savedReturnAddr, expectedReturnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((ctx.R14 & 0x1u) << 5) & (32u)), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(32u)) | (((_destaddr_0 & 0x1u) << 5) & (32u)), 0xff);
             }
             /// <summary>
             /// Branches through R3 to 0x020aff8c in Thumb state without changing R14, so the target

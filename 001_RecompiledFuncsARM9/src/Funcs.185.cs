@@ -90,7 +90,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, num7);
                 Recomp.TailJump(ctx, r14, target);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num7 & 1u) << 5), 0xFF);
         }
         public static void FUN_020C7E48(RecompContext ctx) {
             Recomp.NoteEntry(34373192u);
@@ -548,7 +548,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, num7);
                 Recomp.TailJump(ctx, r14, target);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num7 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -121,9 +121,9 @@ public static partial class Funcs {
             // indirectly.
             switch (r14_41 & 0xFFFFFFFE) {
                 case var target when target == actualReturnTarget:
-                    // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of ctx.R14 on the
-                    // way out.
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address
+                    // on the way out.
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_41 & 0x1) << 5), 0xFF);
                     return;
                 case 0x020A53F0: // $020A53F0
                     goto label_020A53F0;
@@ -147,7 +147,7 @@ public static partial class Funcs {
                     var far_ret_3 = ctx.R14;
                     Recomp.IndirectJump(ctx, r14_41);
                     Recomp.TailJump(ctx, far_ret_3, actualReturnTarget);
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_41 & 0x1) << 5), 0xFF);
                     return;
             }
             // r0 still holds the base object and r1 still holds the entry second argument here,
@@ -313,7 +313,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_43, (r14_43 & 1) != 0);
             switch (r14_43 & 0xFFFFFFFE) {
                 case var target when target == actualReturnTarget:
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_43 & 0x1) << 5), 0xFF);
                     return;
                 case 0x020A53F0: // $020A53F0
                     goto label_020A53F0;
@@ -337,7 +337,7 @@ public static partial class Funcs {
                     var far_ret_6 = ctx.R14;
                     Recomp.IndirectJump(ctx, r14_43);
                     Recomp.TailJump(ctx, far_ret_6, actualReturnTarget);
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_43 & 0x1) << 5), 0xFF);
                     return;
             }
             // The entry third argument is collapsed to 0 or 1 (e.g. 5 gives 1 and 0 gives 0)
@@ -455,7 +455,7 @@ public static partial class Funcs {
             // passed to JumpError.
             switch (r14_45 & 0xFFFFFFFE) {
                 case var target when target == actualReturnTarget:
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_45 & 0x1) << 5), 0xFF);
                     return;
                 case 0x020A53F0: // $020A53F0
                     goto label_020A53F0;
@@ -479,7 +479,7 @@ public static partial class Funcs {
                     var far_ret_9 = ctx.R14;
                     Recomp.IndirectJump(ctx, r14_45);
                     Recomp.TailJump(ctx, far_ret_9, actualReturnTarget);
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 0x1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((r14_45 & 0x1) << 5), 0xFF);
                     return;
             }
         }

@@ -138,9 +138,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)v3);
                 Recomp.TailJump(ctx, __lr34, _tail);
             }
-            // This is an ordinary return to the caller. Only the CPSR Thumb bit (0x20) is
-            // resynced, taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This is an ordinary return to the caller. Only the CPSR Thumb bit (0x20) is resynced,
+            // taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v3 & 1u) << 5), 0xFF);
             return;
             L1:
             Scheduler.Cycles += CPUTiming.FetchCycles(34231424u, 4, true);
@@ -203,7 +203,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)v4);
                 Recomp.TailJump(ctx, __lr35, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v4 & 1u) << 5), 0xFF);
             return;
             L3:
             Scheduler.Cycles += CPUTiming.FetchCycles(34231456u, 6, true);
@@ -296,7 +296,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)v5);
                 Recomp.TailJump(ctx, __lr36, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v5 & 1u) << 5), 0xFF);
             return;
             L6:
             Scheduler.Cycles += CPUTiming.FetchCycles(34231488u, 9, true);
@@ -392,7 +392,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)v6);
                 Recomp.TailJump(ctx, __lr38, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v6 & 1u) << 5), 0xFF);
             return;
             L9:
             Scheduler.Cycles += CPUTiming.FetchCycles(34231520u, 2, true);
@@ -514,7 +514,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, (uint)v7);
                 Recomp.TailJump(ctx, __lr39, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v7 & 1u) << 5), 0xFF);
         }
     }
 }

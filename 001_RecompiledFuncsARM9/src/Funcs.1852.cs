@@ -296,9 +296,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc4);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                // Normal return. CPSR bit 5, the Thumb state bit, is rewritten from bit 0 of R14
-                // before handing back to the caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                // Normal return. CPSR bit 5, the Thumb state bit, is rewritten from bit 0 of the
+                // return address before handing back to the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc4 & 1) << 5), 255);
                 return;
                 __targ_020A5550:;
                 __resume_5:
@@ -542,7 +542,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc12);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc12 & 1) << 5), 255);
                 return;
                 __targ_020A559C:;
                 __resume_13:
@@ -696,7 +696,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc17);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc17 & 1) << 5), 255);
                 return;
                 __targ_020A55CE:;
                 __resume_18:
@@ -969,7 +969,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc27);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc27 & 1) << 5), 255);
                 return;
                 __targ_020A5636:;
                 __resume_28:
@@ -1132,7 +1132,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc32);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc32 & 1) << 5), 255);
                 return;
                 __targ_020A5668:;
                 __resume_33:
@@ -1238,7 +1238,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc35);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc35 & 1) << 5), 255);
                 return;
                 __targ_020A567A:;
                 __resume_36:
@@ -1361,7 +1361,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popPc38);
                     TailJump(ctx, savedLr, __returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((popPc38 & 1) << 5), 255);
             }
         }
     }

@@ -309,7 +309,7 @@ public static partial class Funcs
             IndirectJump(ctx, target);
             TailJump(ctx, resume, returnAddr);
         L_Exit:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (target & 1) << 5, 0xFF);
         }
     }
 }

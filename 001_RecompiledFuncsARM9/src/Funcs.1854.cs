@@ -240,6 +240,7 @@ public static unsafe partial class Funcs
             // 0.
             L_020a5844:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5840, 1, true);
+            uint __new_pc_010;
             {
                 uint __addr_010 = ctx.R13;
                 ctx.R1 = (uint)(int)Memory.Read32(__addr_010);
@@ -248,7 +249,7 @@ public static unsafe partial class Funcs
                 ctx.R4 = (uint)(int)Memory.Read32(__addr_010 + 12);
                 ctx.R5 = (uint)(int)Memory.Read32(__addr_010 + 16);
                 {
-                    uint __new_pc_010 = (uint)(int)Memory.Read32(__addr_010 + 20);
+                    __new_pc_010 = (uint)(int)Memory.Read32(__addr_010 + 20);
                     // The six-word pop gets the same SequentialSaving subtraction as the push.
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_010, 6, false);
                     ctx.R13 = __addr_010 + 24;
@@ -283,9 +284,10 @@ public static unsafe partial class Funcs
                 }
                 }
             }
-            // CPSR bit 5 is replaced with bit 0 of R14 before returning.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255); return;
+            // CPSR bit 5 is replaced with bit 0 of the return address before returning.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (__new_pc_010 & 1u) << 5, 255); return;
             L_020a5846:
+            uint __new_pc_011;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5840, 2, true);
@@ -300,7 +302,7 @@ public static unsafe partial class Funcs
                     ctx.R4 = (uint)(int)Memory.Read32(__addr_011 + 12);
                     ctx.R5 = (uint)(int)Memory.Read32(__addr_011 + 16);
                     {
-                        uint __new_pc_011 = (uint)(int)Memory.Read32(__addr_011 + 20);
+                        __new_pc_011 = (uint)(int)Memory.Read32(__addr_011 + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_011, 6, false);
                         ctx.R13 = __addr_011 + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__new_pc_011, (__new_pc_011 & 1u) != 0u);
@@ -330,7 +332,7 @@ public static unsafe partial class Funcs
                 // through the CPSR update below.
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (__new_pc_011 & 1u) << 5, 255);
         }
     }
 }

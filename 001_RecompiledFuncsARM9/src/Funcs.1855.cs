@@ -227,9 +227,9 @@ label_5:;
                     Recomp.IndirectJump(ctx, return_address_1);
                     Recomp.TailJump(ctx, tail_target, data_mask);
                 }
-                // CPSR bit 5 (Thumb state) is set from bit 0 of R14, so execution continues in the
-                // instruction set of the return point.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 (Thumb state) is set from bit 0 of the return address, so execution
+                // continues in the instruction set of the return point.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((return_address_1 & 1) << 5), 0xFF);
                 return;
             }
 label_6:;
@@ -306,7 +306,7 @@ label_8:;
                 Recomp.IndirectJump(ctx, return_address_3);
                 Recomp.TailJump(ctx, tail_target_1, data_mask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((return_address_3 & 1) << 5), 0xFF);
         }
     }
 }

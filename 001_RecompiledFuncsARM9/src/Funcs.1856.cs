@@ -331,7 +331,7 @@ namespace RecompiledFuncs.ARM9 {
 				// A popped PC equal to the entry return address is an ordinary return. The T bit
 				// (0x20) in CPSR is then set from bit 0 of R14.
 				if ((x_3672 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3672 & 1u) << 5), 0xFF);
 					return;
 				}
 				uint rawTarget_3672;
@@ -374,7 +374,7 @@ namespace RecompiledFuncs.ARM9 {
 				rawTarget_3672 = ctx.R14;
 				IndirectJump(ctx, x_3672);
 				TailJump(ctx, rawTarget_3672, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3672 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5922:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5920, 5, true);
@@ -570,7 +570,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3754 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3754, (x_3754 & 1) != 0);
 				if ((x_3754 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3754 & 1u) << 5), 0xFF);
 					return;
 				}
 				switch (x_3754 & ~1u) {
@@ -603,7 +603,7 @@ namespace RecompiledFuncs.ARM9 {
 				uint target_3754 = ctx.R14;
 				IndirectJump(ctx, x_3754);
 				TailJump(ctx, target_3754, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3754 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5988:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5980, 5, true);
@@ -792,7 +792,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3769 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3769, (x_3769 & 1) != 0);
 				if ((x_3769 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3769 & 1u) << 5), 0xFF);
 					return;
 				}
 				switch (x_3769 & ~1u) {
@@ -825,7 +825,7 @@ namespace RecompiledFuncs.ARM9 {
 				uint target_3769 = ctx.R14;
 				IndirectJump(ctx, x_3769);
 				TailJump(ctx, target_3769, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3769 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a59f2:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a59e0, 6, true);
@@ -925,7 +925,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3793 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3793, (x_3793 & 1) != 0);
 				if ((x_3793 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3793 & 1u) << 5), 0xFF);
 					return;
 				}
 				switch (x_3793 & ~1u) {
@@ -958,7 +958,7 @@ namespace RecompiledFuncs.ARM9 {
 				uint target_3793 = ctx.R14;
 				IndirectJump(ctx, x_3793);
 				TailJump(ctx, target_3793, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3793 & 1u) << 5), 0xFF);
 				return;
 				// Both tails call FUN_020AFFE0(R4, 1) and then FUN_020A5B64 with R4 and a fixed
 				// word. The word is 0x2108e29 here, reached when no tag matched, and 0x2108e11 at
@@ -1015,7 +1015,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3810 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3810, (x_3810 & 1) != 0);
 				if ((x_3810 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3810 & 1u) << 5), 0xFF);
 					return;
 				}
 				switch (x_3810 & ~1u) {
@@ -1048,7 +1048,7 @@ namespace RecompiledFuncs.ARM9 {
 				uint target_3810 = ctx.R14;
 				IndirectJump(ctx, x_3810);
 				TailJump(ctx, target_3810, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3810 & 1u) << 5), 0xFF);
 				return;
 				A_0x020a5a34:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x20a5a20, 4, true);
@@ -1102,7 +1102,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3835 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3835, (x_3835 & 1) != 0);
 				if ((x_3835 & ~1u) == return_addr) {
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3835 & 1u) << 5), 0xFF);
 					return;
 				}
 				switch (x_3835 & ~1u) {
@@ -1135,7 +1135,7 @@ namespace RecompiledFuncs.ARM9 {
 				uint target_3835 = ctx.R14;
 				IndirectJump(ctx, x_3835);
 				TailJump(ctx, target_3835, return_addr);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3835 & 1u) << 5), 0xFF);
 			}
 		}
 	}

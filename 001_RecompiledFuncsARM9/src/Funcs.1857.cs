@@ -101,6 +101,7 @@ resume_153:
                 return;
             }
 resume_154:
+            uint dest_loaded_6;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5a60, 2, true) + CPUTiming.FetchCycles(34232960, 4, true);
                 // R0 here is whatever the callee left; it is read as the source of two words,
@@ -120,7 +121,7 @@ resume_154:
                 ctx.R4 = Memory.Read32(sp_buf_6);
                 // The popped return address goes to no register; it only decides where control
                 // goes.
-                uint dest_loaded_6 = Memory.Read32((uint)(sp_buf_6 + 4));
+                dest_loaded_6 = Memory.Read32((uint)(sp_buf_6 + 4));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_buf_6, 2, false);
                 ctx.R13 = (uint)(old_sp_6 + 8);
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest_loaded_6, (dest_loaded_6 & 1u) != 0);
@@ -146,9 +147,9 @@ resume_154:
                 Recomp.IndirectJump(ctx, dest_loaded_6);
                 Recomp.TailJump(ctx, ret_6, saved_lr);
             } while (false);
-            // CPSR bit 5 (the Thumb bit) is taken from bit 0 of R14; the rest of the value keeps
-            // the current CPSR.
-            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), mask: 0xff);
+            // CPSR bit 5 (the Thumb bit) is taken from bit 0 of the return address; the rest of the
+            // value keeps the current CPSR.
+            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((dest_loaded_6 & 1u) << 5), mask: 0xff);
         }
 
         /// <summary>
@@ -438,7 +439,7 @@ resume_158:
                 Recomp.IndirectJump(ctx, dest_loaded_23);
                 Recomp.TailJump(ctx, ret_23, saved_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), mask: 0xff);
+            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((dest_loaded_23 & 1u) << 5), mask: 0xff);
             return;
 resume_159:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5ae0, 1, true) + CPUTiming.FetchCycles(34233088, 16, true);
@@ -517,9 +518,10 @@ resume_160:
                 Recomp.IndirectJump(ctx, dest_loaded_29);
                 Recomp.TailJump(ctx, ret_29, saved_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), mask: 0xff);
+            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((dest_loaded_29 & 1u) << 5), mask: 0xff);
             return;
 resume_161:
+            uint dest_loaded_31;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a5b20, 2, true);
                 // Returns 0 for an out-of-range index or a mismatched word.
@@ -537,7 +539,7 @@ resume_161:
                 ctx.R5 = Memory.Read32((uint)(sp_buf_31 + 16));
                 ctx.R6 = Memory.Read32((uint)(sp_buf_31 + 20));
                 ctx.R7 = Memory.Read32((uint)(sp_buf_31 + 24));
-                uint dest_loaded_31 = Memory.Read32((uint)(sp_buf_31 + 28));
+                dest_loaded_31 = Memory.Read32((uint)(sp_buf_31 + 28));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_buf_31, 8, false);
                 ctx.R13 = (uint)(old_sp_31 + 32);
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest_loaded_31, (dest_loaded_31 & 1u) != 0);
@@ -567,7 +569,7 @@ resume_161:
                 Recomp.IndirectJump(ctx, dest_loaded_31);
                 Recomp.TailJump(ctx, ret_31, saved_lr);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), mask: 0xff);
+            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((dest_loaded_31 & 1u) << 5), mask: 0xff);
         }
     }
 }

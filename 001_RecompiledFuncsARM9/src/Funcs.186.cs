@@ -79,8 +79,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _pop_raw1);
                         Recomp.TailJump(ctx, _old_r14, func);
                     }
-                    // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                    // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_raw1 & 1u) << 5, 0xFF);
                 }
                 // bx_setpc 14
             }
@@ -155,7 +156,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _pop_raw1);
                         Recomp.TailJump(ctx, _old_r14, func);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_raw1 & 1u) << 5, 0xFF);
                 }
                 // bx_setpc 14
             }
@@ -270,7 +271,7 @@ namespace RecompiledFuncs.ARM9 {
                                 break;
                         }
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_raw1 & 1u) << 5, 0xFF);
                     // Without this return, the first exit path would fall into the code at
                     // 0x20C7FB8.
                     return;
@@ -526,7 +527,7 @@ namespace RecompiledFuncs.ARM9 {
                                 break;
                         }
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_raw1 & 1u) << 5, 0xFF);
                 }
                 // bx_setpc 14
             }

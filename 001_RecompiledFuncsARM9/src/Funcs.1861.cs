@@ -234,8 +234,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target1);
                 Recomp.TailJump(ctx, savedLr1, returnAddress);
             }
-            // This sets the Thumb state bit (0x20) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            // This sets the Thumb state bit (0x20) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target1 & 1u) << 5, 255);
             return;
             L_020A5D26:
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20A5D20u, 3, true);
@@ -279,7 +279,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target2);
                 Recomp.TailJump(ctx, savedLr2, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target2 & 1u) << 5, 255);
             return;
             L_020A5D2C:
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20A5D20u, 3, true);
@@ -323,7 +323,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target3);
                 Recomp.TailJump(ctx, savedLr3, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target3 & 1u) << 5, 255);
             return;
             L_020A5D32:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x20A5D20u, 2, true);
@@ -370,7 +370,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target4);
                 Recomp.TailJump(ctx, savedLr4, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target4 & 1u) << 5, 255);
         }
 
         // 0x020A5D44:

@@ -188,9 +188,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Copies bit 0 of r14 into the CPSR T bit (0x20), so execution resumes in the
-                // state the return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Copies bit 0 of the return address into the CPSR T bit (0x20), so execution
+                // resumes in the state the return address encodes.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((RPC0 & 1) << 5), 0xFF);
                 return;
 
                 // Builds a two-byte buffer at sp+4 holding 0xFAFA. The callback receives it with
@@ -323,7 +323,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((RPC1 & 1) << 5), 0xFF);
                 return;
 
                 L4:
@@ -435,7 +435,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | ((RPC2 & 1) << 5), 0xFF);
                 return;
             }
         }

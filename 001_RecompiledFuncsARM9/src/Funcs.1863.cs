@@ -161,6 +161,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.V = ((a ^ r) & (b ^ r)) >> 31 != 0;
                     ctx.R0 = r;
                 }
+                uint target;
                 {
                     uint address = ctx.R13;
                     ctx.R1 = Memory.Read32(address);
@@ -170,7 +171,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(address + 16);
                     ctx.R6 = Memory.Read32(address + 20);
                     ctx.R7 = Memory.Read32(address + 24);
-                    uint target = Memory.Read32(address + 28);
+                    target = Memory.Read32(address + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 8, false);
                     ctx.R13 = address + 0x20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -191,9 +192,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, returnAddress, realReturn);
                     }
                 }
-                // Copies bit 0 of R14 into the CPSR T bit (bit 5), so the return runs in the state
-                // that address marks.
-                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 1) << 5, 0xFF);
+                // Copies bit 0 of the return address into the CPSR T bit (bit 5), so the return
+                // runs in the state that address marks.
+                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (target & 1) << 5, 0xFF);
                 return;
             L3:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5de0u, 5, true);
@@ -271,7 +272,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(address + 16);
                     ctx.R6 = Memory.Read32(address + 20);
                     ctx.R7 = Memory.Read32(address + 24);
-                    uint target = Memory.Read32(address + 28);
+                    target = Memory.Read32(address + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 8, false);
                     ctx.R13 = address + 0x20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -288,7 +289,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, returnAddress, realReturn);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (target & 1) << 5, 0xFF);
                 return;
             L6:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5e00u, 7, true);
@@ -367,7 +368,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(address + 16);
                     ctx.R6 = Memory.Read32(address + 20);
                     ctx.R7 = Memory.Read32(address + 24);
-                    uint target = Memory.Read32(address + 28);
+                    target = Memory.Read32(address + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 8, false);
                     ctx.R13 = address + 0x20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -384,7 +385,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, returnAddress, realReturn);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (target & 1) << 5, 0xFF);
                 return;
             L9:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a5e00u, 2, true) + CPUTiming.FetchCycles(0x020a5e20u, 2, true);
@@ -446,7 +447,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(address + 16);
                     ctx.R6 = Memory.Read32(address + 20);
                     ctx.R7 = Memory.Read32(address + 24);
-                    uint target = Memory.Read32(address + 28);
+                    target = Memory.Read32(address + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 8, false);
                     ctx.R13 = address + 0x20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -463,7 +464,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, returnAddress, realReturn);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (target & 1) << 5, 0xFF);
                 return;
             }
         

@@ -154,9 +154,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, t12);
                 Recomp.TailJump(ctx, tailReturnLr_6, entryReturn);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of R14 before the
-            // return.
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5)), 0xFFu);
+            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the return address
+            // before the return.
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((t12 & 0x00000001u) << 5)), 0xFFu);
             return;
         Block_020A5E74:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020A5E60u, 4, true);
@@ -359,7 +359,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, t38);
                 Recomp.TailJump(ctx, tailReturnLr_39, entryReturn);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5)), 0xFFu);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((t38 & 0x00000001u) << 5)), 0xFFu);
             return;
         Block_020A5EC8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020A5EC0u, 6, true);
@@ -500,7 +500,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, t63);
                 Recomp.TailJump(ctx, tailReturnLr_64, entryReturn);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5)), 0xFFu);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((t63 & 0x00000001u) << 5)), 0xFFu);
             return;
         Block_020A5EFE:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020A5EE0u, 1, true) + CPUTiming.FetchCycles(0x020A5F00u, 3, true);
@@ -578,7 +578,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, t77);
                 Recomp.TailJump(ctx, tailReturnLr_78, entryReturn);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5)), 0xFFu);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((t77 & 0x00000001u) << 5)), 0xFFu);
         }
     }
 }

@@ -355,6 +355,7 @@ public static partial class Funcs
                 {
                     // The do/while(false) lets the default case break out to L14 after the tail
                     // jump.
+                    uint ldmValue;
                     do
                     {
                         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34234240u, 2, thumb: true);
@@ -365,7 +366,7 @@ public static partial class Funcs
                         ctx.R4 = Memory.Read32(ldmAddr + 4);
                         ctx.R5 = Memory.Read32(ldmAddr + 8);
                         ctx.R6 = Memory.Read32(ldmAddr + 12);
-                        uint ldmValue = Memory.Read32(ldmAddr + 16);
+                        ldmValue = Memory.Read32(ldmAddr + 16);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(ldmAddr, 5, false);
                         // SP ends 32 bytes above its value after the prologue (12 of locals plus
                         // 20 saved), which is the value it had on entry.
@@ -413,9 +414,10 @@ public static partial class Funcs
                                 }
                         }
                     } while (false);
-                // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of R14, under mask 0xFF.
+                // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of the return address, under
+                // mask 0xFF.
                 L14:
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldmValue & 1u) << 5), 0xFF);
                 };
             }
         }

@@ -145,8 +145,8 @@ ctx.V = ((int)((_op1 ^ _op2) & (_op1 ^ _res)) < 0);
                             break;
                     }
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_targ & 1) << 5), 0xff);
                 return;
             }
 // Reached when FUN_020A40B0 returned nonzero, with sp+8 holding what it left there.
@@ -316,7 +316,7 @@ if ((_targ & ~1) != lr)
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_targ & 1) << 5), 0xff);
             return;
       } while (false);
         }
@@ -550,7 +550,7 @@ if ((_targ & ~1) != lr)
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_targ & 1) << 5), 0xff);
             return;
       } while (false);
         }

@@ -141,8 +141,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, retAddr);
 				Recomp.TailJump(ctx, tailSavedSplitCallback, savedSplitCallbackTarget);
 			}
-			// Clears CPSR bit 5 (T) and sets it from bit 0 of R14.
-			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5)), (byte)0xFF);
+			// Clears CPSR bit 5 (T) and sets it from bit 0 of the return address.
+			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((retAddr & 1) << 5)), (byte)0xFF);
 			return;
 			L_020a6048:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34234432u, 4);
@@ -284,7 +284,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, retAddr_2);
 				Recomp.TailJump(ctx, tailSavedSplitCallback, savedSplitCallbackTarget);
 			}
-			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5)), (byte)0xFF);
+			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((retAddr_2 & 1) << 5)), (byte)0xFF);
 		}
 
 		/// <summary>
@@ -533,7 +533,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, retAddr_2);
 				Recomp.TailJump(ctx, tailSavedSplitCallback, savedSplitCallbackTarget);
 			}
-			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5)), (byte)0xFF);
+			ctx.WriteCPSR((uint)((ctx.CPSR & 4294967263u) | ((retAddr_2 & 1) << 5)), (byte)0xFF);
 		}
 	}
 }

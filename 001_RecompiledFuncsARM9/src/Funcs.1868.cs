@@ -160,8 +160,8 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, v);
                     TailJump(ctx, old1, savedLR);
                 }
-                // CPSR bit 5, the Thumb state, is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+                // CPSR bit 5, the Thumb state, is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((v & 0x00000001u) << 5), 255);
                 return;
             L020A6120:;
                 Cycles += FetchCycles(0x020A6120, 6, true);
@@ -251,7 +251,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, v0);
                     TailJump(ctx, old2, savedLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((v0 & 0x00000001u) << 5), 255);
             }
         }
     }

@@ -107,8 +107,8 @@ L3:
  // entry address. Any other address in that range has no label and throws.
  if (((loadPC & ~1u) - 0x020A6212u) < 0x26u) throw Recomp.JumpError("FUN_020A6210", 0x020A6236u, loadPC); uint nextPC = ctx.R14; Recomp.IndirectJump(ctx, loadPC); Recomp.TailJump(ctx, nextPC, returnTarget); }
             // Bit 5 of the CPSR (the T bit, cleared by the mask 0xFFFFFFDF) is set from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadPC & 1u) << 5), 0xFF);
         }
 
         public static void FUN_020A6238(RecompContext ctx)
@@ -229,7 +229,7 @@ L3:
             ctx.R13 = pLdm269 + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(loadPC, (loadPC & 1u) != 0u);
             if ((loadPC & ~1u) != returnTarget) { if (((loadPC & ~1u) - 0x020A626Au) < 0x0Au) throw Recomp.JumpError("FUN_020A6268", 0x020A6272u, loadPC); uint nextPC = ctx.R14; Recomp.IndirectJump(ctx, loadPC); Recomp.TailJump(ctx, nextPC, returnTarget); }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadPC & 1u) << 5), 0xFF);
         }
 
         public static void FUN_020A6274(RecompContext ctx)
@@ -281,7 +281,7 @@ L1:
             ctx.R13 = pLdm285 + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(loadPC, (loadPC & 1u) != 0u);
             if ((loadPC & ~1u) != returnTarget) { if (((loadPC & ~1u) - 0x020A6276u) < 0x10u) throw Recomp.JumpError("FUN_020A6274", 0x020A6284u, loadPC); uint nextPC = ctx.R14; Recomp.IndirectJump(ctx, loadPC); Recomp.TailJump(ctx, nextPC, returnTarget); }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadPC & 1u) << 5), 0xFF);
         }
     }
 }

@@ -746,8 +746,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_targetAS);
                 Recomp.TailJump(ctx, savedLr, prevAS);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is cleared and then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is cleared and then set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((tmp_targetAS & 1) << 5), 0xFF);
         }
     }
 }

@@ -182,8 +182,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r14_0);
                     Recomp.TailJump(ctx, tmp_0, func_020A6288_return);
                 }
-                // Bit 5 of CPSR is the Thumb bit; it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb bit; it is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_0 & 1u) << 5), 0xFF);
                 return;
             }
         L_020A62B0:
@@ -281,7 +281,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_1);
                 Recomp.TailJump(ctx, tmp_1, func_020A6288_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_1 & 1u) << 5), 0xFF);
             return;
         // Second path, reached when FUN_0200FFC8 returned zero. Calls FUN_02010C04 with R0 = the
         // first argument, R1 = the stack top, R2 = 10.
@@ -354,7 +354,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r14_2);
                     Recomp.TailJump(ctx, tmp_2, func_020A6288_return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_2 & 1u) << 5), 0xFF);
                 return;
             }
         // Same release as at L_020A62B0: bit 27 of the flag word guards the decrement of the
@@ -452,7 +452,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, r14_3);
             Recomp.TailJump(ctx, tmp_3, func_020A6288_return);
         L_020A630E_return: ;
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_3 & 1u) << 5), 0xFF);
             return;
         }
     }

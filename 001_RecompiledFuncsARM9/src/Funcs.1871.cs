@@ -122,7 +122,7 @@ public static partial class Funcs
                     IndirectJump(ctx, tgtLoc);
                     TailJump(ctx, linkReg, returnBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
             }
         }
 
@@ -188,7 +188,7 @@ public static partial class Funcs
                     IndirectJump(ctx, tgtLoc);
                     TailJump(ctx, linkReg, returnBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
             }
         }
 
@@ -318,7 +318,7 @@ public static partial class Funcs
                             IndirectJump(ctx, tgtLoc);
                             TailJump(ctx, linkReg, returnBase);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -375,7 +375,7 @@ public static partial class Funcs
                     IndirectJump(ctx, tgtLoc);
                     TailJump(ctx, linkReg, returnBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
                 return;
             }
         }
@@ -486,7 +486,7 @@ public static partial class Funcs
                             IndirectJump(ctx, tgtLoc);
                             TailJump(ctx, linkReg, returnBase);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -539,7 +539,7 @@ public static partial class Funcs
                     IndirectJump(ctx, tgtLoc);
                     TailJump(ctx, linkReg, returnBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
                 return;
             }
         }
@@ -592,7 +592,7 @@ public static partial class Funcs
                     IndirectJump(ctx, tgtLoc);
                     TailJump(ctx, linkReg, returnBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtLoc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -58,8 +58,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14_1);
                 Recomp.TailJump(ctx, __returnAddress, returnAddress);
             }
-            // CPSR bit 5 is the Thumb state bit, set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit, set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_1 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// 0x020A63D4 (unnamed).
@@ -173,7 +173,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14_1);
                 Recomp.TailJump(ctx, __returnAddress, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_1 & 1u) << 5), 0xFF);
         }
     }
 }

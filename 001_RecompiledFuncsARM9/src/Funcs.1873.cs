@@ -821,9 +821,9 @@ public static partial class Funcs
                         // path.
                         if (__targetMasked == callerResume)
                         {
-                            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of
-                            // R14 before returning, and the other bits are kept.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the
+                            // return address before returning, and the other bits are kept.
+                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((__result & 1U) << 5), 0xFF);
                             return;
                         }
                         // A popped address may land on a block start inside this routine, and the
@@ -855,7 +855,7 @@ public static partial class Funcs
                         uint __returnAddress = ctx.R14;
                         Recomp.IndirectJump(ctx, __result);
                         Recomp.TailJump(ctx, __returnAddress, callerResume);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((__result & 1U) << 5), 0xFF);
                         return;
                     }
                 }

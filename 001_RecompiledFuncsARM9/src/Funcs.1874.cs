@@ -179,10 +179,11 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, returnReg, _returnMask);
                     }
                 }
-                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255u);
+                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((num14 & 1) << 5), 255u);
                 return;
             CL_020A6516:
+                uint num17;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235680u, 2, true);
@@ -193,7 +194,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp4 = ctx.R13;
                     uint num16 = tmp4;
                     ctx.R4 = Memory.Read32(num16);
-                    uint num17 = Memory.Read32(num16 + 4);
+                    num17 = Memory.Read32(num16 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(num16, 2, false);
                     ctx.R13 = tmp4 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(num17, (num17 & 1) != 0);
@@ -216,7 +217,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255u);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((num17 & 1) << 5), 255u);
             }
             /// <summary>
             /// Takes R0 as an object and R1 and R2 as pointers to output words, with R3 passed on
@@ -558,6 +559,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(34235808u, 1, true);
                 Memory.Write32(ctx.R4, ctx.R0);
             CL_020A66AC:
+                uint num35;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34235808u, 1, true) + CPUTiming.FetchCycles(34235840u, 1, true);
@@ -573,7 +575,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(num34 + 8);
                     ctx.R6 = Memory.Read32(num34 + 12);
                     ctx.R7 = Memory.Read32(num34 + 16);
-                    uint num35 = Memory.Read32(num34 + 20);
+                    num35 = Memory.Read32(num34 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(num34, 6, false);
                     ctx.R13 = tmp3 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(num35, (num35 & 1) != 0);
@@ -612,7 +614,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255u);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((num35 & 1) << 5), 255u);
             }
         }
     }

@@ -160,6 +160,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34236326u)) { return; }
             L3:
+                uint target;
                 while (true)
                 {
                     // The epilogue pops the frame and steers by the popped target. Reaching the
@@ -183,7 +184,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(addrB + 16u);
                     ctx.R6 = Memory.Read32(addrB + 20u);
                     ctx.R7 = Memory.Read32(addrB + 24u);
-                    uint target = Memory.Read32(addrB + 28u);
+                    target = Memory.Read32(addrB + 28u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addrB, 8, false);
                     ctx.R13 = sp2 + 32;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -200,8 +201,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, retTarget, returnAddr);
                     break;
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb-state bit.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb-state bit.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
             }
             
             /// <summary>
@@ -287,6 +288,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write32(ctx.R1 + 4u, ctx.R0);
                 }
             L1:
+                uint target;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34236384u, 2, true);
@@ -301,7 +303,7 @@ namespace RecompiledFuncs.ARM9
                     uint sp2 = ctx.R13;
                     uint addrB = sp2;
                     ctx.R4 = Memory.Read32(addrB);
-                    uint target = Memory.Read32(addrB + 4u);
+                    target = Memory.Read32(addrB + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addrB, 2, false);
                     ctx.R13 = sp2 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -317,7 +319,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, retTarget, returnAddr);
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -456,6 +458,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34236460u)) { return; }
             L5:
+                uint target;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34236448u, 2, true);
@@ -471,7 +474,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(addrB + 8u);
                     ctx.R4 = Memory.Read32(addrB + 12u);
                     ctx.R5 = Memory.Read32(addrB + 16u);
-                    uint target = Memory.Read32(addrB + 20u);
+                    target = Memory.Read32(addrB + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addrB, 6, false);
                     ctx.R13 = sp2 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -484,7 +487,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, retTarget, returnAddr);
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
             }
         }
     }

@@ -107,7 +107,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, _ld_r14);
 				Recomp.TailJump(ctx, __retv, __fn0);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_ld_r14 & 1u) << 5), 255);
 		}
 	}
 }

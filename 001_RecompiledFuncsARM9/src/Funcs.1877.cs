@@ -475,6 +475,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R0 = r1_11;
                 }
                 resume_target_0x020A6A14:
+                uint target;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A6A00, 2, true);
                     // The local pair area is released before the saved registers are read, since
@@ -484,7 +485,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R4 = Memory.Read32(sp);
                     ctx.R5 = Memory.Read32(sp + 4);
                     ctx.R6 = Memory.Read32(sp + 8);
-                    var target = Memory.Read32(sp + 12);
+                    target = Memory.Read32(sp + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -522,7 +523,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, @return_2, @return);
                 }
                 return_to_caller:
-                ctx.WriteCPSR(ctx.CPSR & ~0x0020u | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x0020u | ((target & 1) << 5), 0xff);
             }
         }
     }

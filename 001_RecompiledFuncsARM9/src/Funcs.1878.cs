@@ -578,9 +578,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, saved_lr, lr_tail);
                     break;
             }
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14.
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address.
             l_jump_return_target:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14) & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_target_addr) & 1) << 5, 0xFF);
         }
     }
 }

@@ -73,9 +73,9 @@ public static partial class Funcs
                 IndirectJump(ctx,r14_16);
                 TailJump(ctx,r14_4,entry_r14);  // Tail call of FUN_ at 0x020a6b1c
             }
-            // Bit 5 of CPSR is the Thumb bit; it follows bit 0 of R14 so execution continues in
-            // the state the return address names.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u)<<5), 0xff);
+            // Bit 5 of CPSR is the Thumb bit; it follows bit 0 of the return address so execution
+            // continues in the state the return address names.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_16 & 1u)<<5), 0xff);
         }
 
         public static void FUN_020A6B28(RecompContext ctx)
@@ -123,7 +123,7 @@ public static partial class Funcs
                 IndirectJump(ctx,r14_16);
                 TailJump(ctx,r14_4,entry_r14);  // Tail call of FUN_ at 0x020a6b28
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u)<<5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_16 & 1u)<<5), 0xff);
         }
 
         public static void FUN_020A6B34(RecompContext ctx)
@@ -309,7 +309,7 @@ public static partial class Funcs
                 IndirectJump(ctx,r14_24);
                 TailJump(ctx,r14_4,entry_r14);  // Tail call of FUN_ at 0x020a6b40
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u)<<5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_24 & 1u)<<5), 0xff);
         }
 
         public static void FUN_020A6B8C(RecompContext ctx)
@@ -391,7 +391,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u)<<5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_8 & 1u)<<5), 0xff);
         }
 
     }

@@ -89,8 +89,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, (uint)__retAddr);
             }
-            // CPSR bit 5 is the Thumb bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~32u | ((uint)ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 is the Thumb bit; it is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~32u | ((uint)target & 1u) << 5, 255);
         }
 
         public static void FUN_020C820C(RecompContext ctx)
@@ -183,7 +183,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, (uint)__retAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | ((uint)ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | ((uint)target & 1u) << 5, 255);
         }
     }
 }

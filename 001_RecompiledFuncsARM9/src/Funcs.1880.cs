@@ -164,8 +164,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5, the Thumb bit, is set from bit 0 of R14. All other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address. All other CPSR
+            // bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tt8 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -298,12 +299,13 @@ public static partial class Funcs
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tt6 & 1u) << 5), 255);
                 return;
             }
             // Reached on a negative result or by resuming at 34237416. With R4 = -2, R0 =
             // 0xFFFFFFFF (-1). C is set only when R4 is 0xFFFFFFFF, where R0 wraps to 0.
             FUN_020A6BD4_loop_head:
+            uint aux162;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34237408, 2, true);
                 uint aux157 = ctx.R4;
@@ -317,7 +319,7 @@ public static partial class Funcs
                 uint _tt8 = ctx.R13;
                 uint _tt9 = _tt8;
                 ctx.R4 = Memory.Read32(_tt9);
-                uint aux162 = Memory.Read32(_tt9 + 4);
+                aux162 = Memory.Read32(_tt9 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_tt9, 2, false);
                 ctx.R13 = _tt8 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(aux162, (aux162 & 1) != 0);
@@ -336,7 +338,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((aux162 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -440,7 +442,7 @@ public static partial class Funcs
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tt7 & 1u) << 5), 255);
                 return;
             }
             FUN_020A6C00_resume:
@@ -493,7 +495,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tt12 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -595,7 +597,7 @@ public static partial class Funcs
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((aux241 & 1u) << 5), 255);
                 return;
             }
         }

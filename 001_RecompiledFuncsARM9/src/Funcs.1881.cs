@@ -122,12 +122,13 @@ public static partial class Funcs
                 ctx.Z = __res == 0;
                 ctx.R0 = __res;
             }
+            uint __target;
             {
                 var __sp = ctx.R13;
                 ctx.R3 = Memory.Read32(__sp + 0x0);
                 ctx.R4 = Memory.Read32(__sp + 0x4);
                 ctx.R5 = Memory.Read32(__sp + 0x8);
-                var __target = Memory.Read32(__sp + 0xC);
+                __target = Memory.Read32(__sp + 0xC);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 4, false);
                 ctx.R13 = __sp + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
@@ -145,9 +146,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __lr, __return_target);
                 }
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of LR, so execution resumes in the state the
-            // return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so execution resumes in
+            // the state the return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 0x1u) << 5), 255);
             return;
         }
         
@@ -259,6 +260,7 @@ public static partial class Funcs
             // The loop lets a popped address equal to this label run the epilogue again without
             // recursion.
             LAB_020a6c76:
+            uint __target;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A6C60u, 2, thumb: true);
                 uint __lhs = ctx.R4;
@@ -271,7 +273,7 @@ public static partial class Funcs
                 ctx.R0 = __res;
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
-                var __target = Memory.Read32(__sp + 0x4);
+                __target = Memory.Read32(__sp + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
@@ -291,7 +293,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 0x1u) << 5), 255);
             return;
         }
         
@@ -403,10 +405,11 @@ public static partial class Funcs
                 ctx.Z = __res == 0;
                 ctx.R0 = __res;
             }
+            uint __target;
             {
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
-                var __target = Memory.Read32(__sp + 0x4);
+                __target = Memory.Read32(__sp + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
@@ -425,7 +428,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __lr, __return_target);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 0x1u) << 5), 255);
             return;
             // This path is reached only when the count is not positive. It passes the argument
             // with the constant 0x021093A8 and leaves that callee's R0 as this routine's result.
@@ -457,7 +460,7 @@ public static partial class Funcs
             {
                 var __sp = ctx.R13;
                 ctx.R4 = Memory.Read32(__sp + 0x0);
-                var __target = Memory.Read32(__sp + 0x4);
+                __target = Memory.Read32(__sp + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 2, false);
                 ctx.R13 = __sp + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, thumb: (__target & 1u) != 0u);
@@ -477,7 +480,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __lr, __return_target);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 0x1u) << 5), 255);
             return;
         }
     }

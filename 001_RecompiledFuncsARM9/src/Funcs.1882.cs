@@ -477,10 +477,10 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, uVar46);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, uVarReturn, uVar1);
 
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 and the other
-                // bits are kept.
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address and
+                // the other bits are kept.
                 label_return:
-                ctx.WriteCPSR((uint)((uint)(uint)((uint)((uint)(ctx.CPSR & ~(uint)32) | (uint)((ctx.R14 & (uint)1) << (int)5)))), (uint)255);
+                ctx.WriteCPSR((uint)((uint)(uint)((uint)((uint)(ctx.CPSR & ~(uint)32) | (uint)((uVar46 & (uint)1) << (int)5)))), (uint)255);
             }
         }
     }

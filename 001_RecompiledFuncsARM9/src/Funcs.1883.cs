@@ -229,7 +229,7 @@ public static partial class Funcs
             // 5, cleared by the mask 0xFFFFFFDF) is then taken from bit 0 of R14.
             if ((popPc & 4294967294u) == callerReturn)
             {
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((popPc & 1) << 5), 255u);
                 return;
             }
             // Otherwise the popped address is treated as a branch target, and known labels in this
@@ -291,7 +291,7 @@ public static partial class Funcs
             uint returnAddr = ctx.R14;
             Recomp.IndirectJump(ctx, popPc);
             Recomp.TailJump(ctx, returnAddr, callerReturn);
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((popPc & 1) << 5), 255u);
             return;
             Label_3:
             Scheduler.Cycles += CPUTiming.FetchCycles(34237824u, 2, true) + CPUTiming.FetchCycles(34237856u, 6, true);
@@ -594,7 +594,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(successPc, (successPc & 1) != 0);
             if ((successPc & 4294967294u) == callerReturn)
             {
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((successPc & 1) << 5), 255u);
                 return;
             }
             uint successTarget = successPc & 4294967294u;
@@ -650,7 +650,7 @@ public static partial class Funcs
             uint returnAddr2 = ctx.R14;
             Recomp.IndirectJump(ctx, successPc);
             Recomp.TailJump(ctx, returnAddr2, callerReturn);
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((successPc & 1) << 5), 255u);
             return;
             Label_16:
             Scheduler.Cycles += CPUTiming.FetchCycles(34237984u, 4, true);
@@ -772,7 +772,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, failPc);
                 Recomp.TailJump(ctx, returnAddr3, callerReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((failPc & 1) << 5), 255u);
         }
     }
 }

@@ -241,8 +241,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, ret32, ret);
                 }
 
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 on return.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address on
+                // return.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (op & 1) << 5, 0xFF);
                 return;
             }
 
@@ -266,7 +267,7 @@ public static partial class Funcs {
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(op, (op & 1) != 0);
                     if ((op & ~1u) == ret) {
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (op & 1) << 5, 0xFF);
                         return;
                     }
 
@@ -288,7 +289,7 @@ public static partial class Funcs {
                     var ret32 = ctx.R14;
                     Recomp.IndirectJump(ctx, op);
                     Recomp.TailJump(ctx, ret32, ret);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (op & 1) << 5, 0xFF);
                     return;
                 }
             } while (true);

@@ -281,8 +281,8 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = _frameBase44137 + 0x00000014u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_retAddr55662, (_retAddr55662 & 1) != 0u);
                 // A popped address equal to the caller's R14 is an ordinary return. Bit 5 of CPSR
-                // (the Thumb bit) is set from bit 0 of ctx.R14.
-                if ((_retAddr55662 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff); return; }
+                // (the Thumb bit) is set from bit 0 of the popped address.
+                if ((_retAddr55662 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55662 & 1u) << 5)), 0xff); return; }
                 // Popped addresses that are labels inside this method continue locally.
                 switch (_retAddr55662 & 0xFFFFFFFEu) {
                     case 34238298u: goto L34238298;
@@ -300,7 +300,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _retR14, R14p);
                         break;
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff); return;
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55662 & 1u) << 5)), 0xff); return;
             }
 
             /// <summary>
@@ -377,7 +377,7 @@ namespace RecompiledFuncs.ARM9 {
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_frameBase22062, 2, false);
                 ctx.R13 = _frameBase22062 + 0x00000008u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_retAddr55663, (_retAddr55663 & 1) != 0u);
-                if ((_retAddr55663 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff); return; }
+                if ((_retAddr55663 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55663 & 1u) << 5)), 0xff); return; }
                 switch (_retAddr55663 & 0xFFFFFFFEu) {
                     case 34238444u: goto L34238444;
                     default:
@@ -387,10 +387,11 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _retR14, R14p);
                         break;
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff); return;
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55663 & 1u) << 5)), 0xff); return;
                 L34238444: ;
                 // The shared 0-result exit, used by both range checks. A popped address that
                 // equals this label runs it again.
+                uint _retAddr55664;
                 while (true) {
                     NTRModern.ARM9.Scheduler.Cycles += 0x0001 + LibRecomp.ARM9.CPUTiming.FetchCycles(34238432u, 0x0002, true);
                     uint _val1 = 0x00000000u;
@@ -398,11 +399,11 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R0 = _val1;
                     uint _frameBase22064 = ctx.R13;
                     ctx.R3 = NTRModern.ARM9.Memory.Read32(_frameBase22064 + 0x00u);
-                    uint _retAddr55664 = NTRModern.ARM9.Memory.Read32(_frameBase22064 + 0x04u);
+                    _retAddr55664 = NTRModern.ARM9.Memory.Read32(_frameBase22064 + 0x04u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_frameBase22064, 2, false);
                     ctx.R13 = _frameBase22064 + 0x00000008u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_retAddr55664, (_retAddr55664 & 1) != 0u);
-                    if ((_retAddr55664 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff); return; }
+                    if ((_retAddr55664 & 0xFFFFFFFEu) == R14p) { ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55664 & 1u) << 5)), 0xff); return; }
                     switch (_retAddr55664 & 0xFFFFFFFEu) {
                         case 34238444u: goto L34238444;
                         default:
@@ -414,7 +415,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((_retAddr55664 & 1u) << 5)), 0xff);
             }
         }
     }

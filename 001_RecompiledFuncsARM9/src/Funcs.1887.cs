@@ -565,6 +565,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.N = (int)ctx.R0 < 0;
                 ctx.Z = ctx.R0 == 0;
                 l_lbl_020A7232:
+                uint tmpRet43;
                 do {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34239008 /* 0x20a7220 */, 2, thumb: true);
                     // Drops the 48 bytes of locals; the saved registers sit directly above them.
@@ -574,7 +575,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(tmpSp38 + 8);
                     ctx.R6 = Memory.Read32(tmpSp38 + 12);
                     ctx.R7 = Memory.Read32(tmpSp38 + 16);
-                    uint tmpRet43 = Memory.Read32(tmpSp38 + 20);
+                    tmpRet43 = Memory.Read32(tmpSp38 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tmpSp38, 6, false);
                     ctx.R13 = tmpSp38 + 24;
                     // Bit 0 of the popped address selects Thumb or ARM timing for the return jump.
@@ -610,7 +611,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                 } while (true);
             l_lbl_end:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((tmpRet43 & 1)) << 5), 0xFF);
             }
         }
     }

@@ -322,7 +322,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, _retAddr0);
                 Recomp.TailJump(ctx, rSaved0, FUN_020A7240_ret);
                 return_to_caller:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr0 & 1u) << 5), 0xFF);
                 return;
             }
         }

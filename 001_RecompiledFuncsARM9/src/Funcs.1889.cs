@@ -21,6 +21,7 @@ public static unsafe partial class Funcs
         {
             Recomp.NoteEntry(34239180);
             {
+                uint ip;
                 // Read before any call overwrites R14. Bit 0 only marks Thumb state, so it is
                 // cleared here and on each popped address before comparing. A popped address that
                 // differs means the saved return slot on the stack was changed.
@@ -145,7 +146,7 @@ public static unsafe partial class Funcs
                     ctx.R5 = Read32(addr + 8);
                     ctx.R6 = Read32(addr + 12);
                     ctx.R7 = Read32(addr + 16);
-                    uint ip = Read32(addr + 20);
+                    ip = Read32(addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ip, (ip & 1) != 0);
@@ -179,8 +180,8 @@ public static unsafe partial class Funcs
                                 break;
                         }
                     }
-                    // The Thumb bit 0x20 of CPSR is replaced by bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+                    // The Thumb bit 0x20 of CPSR is replaced by bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ip & 1) << 5, 255);
                 }
                 return;
             // Reached when the first stack argument is >= 0. r0 still holds the first argument
@@ -425,7 +426,7 @@ public static unsafe partial class Funcs
                     ctx.R5 = Read32(addr + 8);
                     ctx.R6 = Read32(addr + 12);
                     ctx.R7 = Read32(addr + 16);
-                    uint ip = Read32(addr + 20);
+                    ip = Read32(addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ip, (ip & 1) != 0);
@@ -447,7 +448,7 @@ public static unsafe partial class Funcs
                                 break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ip & 1) << 5, 255);
                 }
                 return;
             block_34239282:
@@ -526,7 +527,7 @@ public static unsafe partial class Funcs
                     ctx.R5 = Read32(addr + 8);
                     ctx.R6 = Read32(addr + 12);
                     ctx.R7 = Read32(addr + 16);
-                    uint ip = Read32(addr + 20);
+                    ip = Read32(addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                     ctx.R13 = addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ip, (ip & 1) != 0);
@@ -549,7 +550,7 @@ public static unsafe partial class Funcs
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ip & 1) << 5, 255);
             }
         }
     }

@@ -185,7 +185,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_r14);
                 Recomp.TailJump(ctx, tmp_1, dispatcherRa);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_r14 & 1) << 5), 0xFF);
             return;
 
             L_020c8312:
@@ -265,7 +265,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_r14);
                 Recomp.TailJump(ctx, tmp_1, dispatcherRa);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_r14 & 1) << 5), 0xFF);
             return;
 
             L_020c832e:
@@ -677,7 +677,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_r14);
                 Recomp.TailJump(ctx, tmp_1, dispatcherRa);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_r14 & 1) << 5), 0xFF);
             return;
 
             L_020c842a:
@@ -721,7 +721,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_r14);
                 Recomp.TailJump(ctx, tmp_1, dispatcherRa);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_r14 & 1) << 5), 0xFF);
         }
     }
 }

@@ -523,7 +523,7 @@ public static partial class Funcs {
             Scheduler.Cycles += JumpCycles(lr12, (lr12 & 1) != 0);
             // Normal return: the popped address matches the one captured at entry.
             if ((lr12 & 0xFFFFFFFE) == bx2) {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lr12 & 1) << 5, 0xFF);
                 return;
             }
             // A popped address that is a branch target in this routine continues there.
@@ -550,7 +550,7 @@ public static partial class Funcs {
             var backupLR = ctx.R14;
             IndirectJump(ctx, lr12);
             TailJump(ctx, backupLR, bx2);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lr12 & 1) << 5, 0xFF);
         }
     }
 }

@@ -397,6 +397,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = _va_016;
             // Every path reaches here with the return value already in R0.
             ret_020A7650:
+                uint _pop_pc_0;
                 do
                 {
                     // The extra 1 cycle is charged on top of the fetches for the add and the pop.
@@ -407,7 +408,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_baseAddr_000);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(_baseAddr_000 + 4);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(_baseAddr_000 + 8);
-                    uint _pop_pc_0 = NTRModern.ARM9.Memory.Read32(_baseAddr_000 + 12);
+                    _pop_pc_0 = NTRModern.ARM9.Memory.Read32(_baseAddr_000 + 12);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_baseAddr_000, 4, false);
                     ctx.R13 = _addr_001 + 16;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_pop_pc_0, ((_pop_pc_0 & 1) != 0));
@@ -450,8 +451,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _returnAddr, __retTarget);
                 }
                 while (false);
-                // CPSR bit 5, the Thumb bit, is cleared and then set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                // CPSR bit 5, the Thumb bit, is cleared and then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_pc_0 & 1) << 5, 0xFF);
             }
         }
     }

@@ -369,8 +369,8 @@ public static partial class Funcs
             // check. Everything else leaves through an indirect tail jump.
             if ((restorePc_x41pqa & ~1U) != returnPc) { switch (restorePc_x41pqa & ~1U) { case 0x020A769CU: goto after_bl_call_020A769C; case 0x020A76CAU: goto label_020A76CA; case 0x020A76CEU: goto label_020A76CE; } if ((restorePc_x41pqa & ~1U) - 0x020A7662U < 0x7AU) { throw Recomp.JumpError("FUN_020A7660", 0x020A76C8U, restorePc_x41pqa); } var r14_2hkpi9 = ctx.R14; Recomp.IndirectJump(ctx, restorePc_x41pqa); Recomp.TailJump(ctx, r14_2hkpi9, returnPc); }
             // 4294967263 is 0xFFFFFFDF, so this clears CPSR bit 5 (the Thumb bit) and refills it
-            // from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255U);
+            // from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((restorePc_x41pqa & 1U) << 5), 255U);
             return;
 
         // This path shares the pop and return with the success path but sets R0 = 0.
@@ -396,7 +396,7 @@ public static partial class Funcs
             ctx.R13 = sp_k7mw2d + 32U;
             Scheduler.Cycles += CPUTiming.JumpCycles(restorePc_k7mw2d, (restorePc_k7mw2d & 1) != 0);
             if ((restorePc_k7mw2d & ~1U) != returnPc) { switch (restorePc_k7mw2d & ~1U) { case 0x020A769CU: goto after_bl_call_020A769C; case 0x020A76CAU: goto label_020A76CA; case 0x020A76CEU: goto label_020A76CE; } if ((restorePc_k7mw2d & ~1U) - 0x020A7662U < 0x7AU) { throw Recomp.JumpError("FUN_020A7660", 0x020A76CCU, restorePc_k7mw2d); } var r14_o92xue = ctx.R14; Recomp.IndirectJump(ctx, restorePc_k7mw2d); Recomp.TailJump(ctx, r14_o92xue, returnPc); }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255U);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((restorePc_k7mw2d & 1U) << 5), 255U);
             return;
 
         label_020A76CE:;
@@ -438,7 +438,7 @@ public static partial class Funcs
             ctx.R13 = sp_c9kxn7 + 32U;
             Scheduler.Cycles += CPUTiming.JumpCycles(restorePc, (restorePc & 1) != 0);
             if ((restorePc & ~1U) != returnPc) { switch (restorePc & ~1U) { case 0x020A769CU: goto after_bl_call_020A769C; case 0x020A76CAU: goto label_020A76CA; case 0x020A76CEU: goto label_020A76CE; } if ((restorePc & ~1U) - 0x020A7662U < 0x7AU) { throw Recomp.JumpError("FUN_020A7660", 0x020A76D6U, restorePc); } var r14_m50hua = ctx.R14; Recomp.IndirectJump(ctx, restorePc); Recomp.TailJump(ctx, r14_m50hua, returnPc); }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255U);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((restorePc & 1U) << 5), 255U);
         }
     }
 }

@@ -329,8 +329,8 @@ public static partial class Funcs {
                         break;
                     }
                 }
-                // Sets the CPSR Thumb bit (0x20) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                // Sets the CPSR Thumb bit (0x20) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__target & 0x1U) << 5), 0xFF);
             }
         }
         /// <summary>
@@ -614,7 +614,7 @@ public static partial class Funcs {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__target & 0x1U) << 5), 0xFF);
             }
         }
     }

@@ -101,8 +101,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, q, a);
                 }
             }
-            // The CPSR T bit (bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5)), 0xFF);
+            // The CPSR T bit (bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (((uint)o & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -1448,9 +1448,10 @@ public static partial class Funcs {
                 IndirectJump(ctx, next_pc_0);
                 TailJump(ctx, jmp_lr, saved_r14);
             }
-            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of R14. If R14 still holds
-            // 0x020a7b6d, the last return address written above, bit 5 becomes 1.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint32_t)0x20) | ((ctx.R14 & 1) << 5), 0xff);
+            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of the return address. If the
+            // return address still holds 0x020a7b6d, the last return address written above, bit 5
+            // becomes 1.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint32_t)0x20) | ((next_pc_0 & 1) << 5), 0xff);
         }
     }
 }

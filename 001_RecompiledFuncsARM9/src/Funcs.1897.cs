@@ -346,7 +346,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, tmp_ipsr);
                 Recomp.TailJump(ctx, next, call_link);
                 return_block:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp_ipsr & 1) << 5), 0xFF);
             }
         }
     }

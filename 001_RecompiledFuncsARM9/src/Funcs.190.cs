@@ -525,8 +525,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, ld1534);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ret1534, entryLR);
                 }
-                // On a normal return, CPSR bit 5 is cleared and then set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // On a normal return, CPSR bit 5 is cleared and then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ld1534 & 1u) << 5, 255);
             }
         }
     }

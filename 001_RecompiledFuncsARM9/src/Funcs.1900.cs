@@ -385,8 +385,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnTarget);
             }
-            // CPSR bit 5 is the Thumb bit and is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            // CPSR bit 5 is the Thumb bit and is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress & 1U) << 5), 0xff);
             return;
         }
         /// <summary>

@@ -254,7 +254,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _o023F8FDC_1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _t000E00010_1, _savedLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_o023F8FDC_1 & 1u) << 5, 0xFF);
         }
 
         /// <summary>

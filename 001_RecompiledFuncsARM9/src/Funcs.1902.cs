@@ -137,8 +137,8 @@ namespace RecompiledFuncs.ARM9
                 // resumes at that label. Any other target inside this function throws. A target
                 // outside it is taken as an indirect jump followed by a tail return.
                 if ((__target & ~1u) != _link) { var __newTarget = __target & ~1u; if (__newTarget <= 0x020A8094u) { switch (__newTarget) { case 0x020A807Eu: goto L_020A807E; case 0x020A8086u: goto L_020A8086; case 0x020A8094u: goto L_020A8094; } } else if (__newTarget <= 0x020A80A2u) { switch (__newTarget) { case 0x020A809Au: goto L_020A809A; case 0x020A80A2u: goto L_020A80A2; } } else { switch (__newTarget) { case 0x020A80A6u: goto L_020A80A6; case 0x020A80B2u: goto L_020A80B2; } } if ((__target & ~1u) - 0x020A806Eu < 0x4Eu) throw Recomp.JumpError("FUN_020A806C", 0x020A80A0u, __target); var __return = ctx.R14; Recomp.IndirectJump(ctx, __target); Recomp.TailJump(ctx, __return, _link); }
-                // The state bit (CPSR bit 5) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1u) << 5), 255);
+                // The state bit (CPSR bit 5) is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((__target & 1u) << 5), 255);
                 return;
                 L_020A80A2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020A80A0, 2);
@@ -189,7 +189,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 += 0x00000010u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target_1, (__target_1 & 1) != 0);
                 if ((__target_1 & ~1u) != _link) { var __newTarget_1 = __target_1 & ~1u; if (__newTarget_1 <= 0x020A8094u) { switch (__newTarget_1) { case 0x020A807Eu: goto L_020A807E; case 0x020A8086u: goto L_020A8086; case 0x020A8094u: goto L_020A8094; } } else if (__newTarget_1 <= 0x020A80A2u) { switch (__newTarget_1) { case 0x020A809Au: goto L_020A809A; case 0x020A80A2u: goto L_020A80A2; } } else { switch (__newTarget_1) { case 0x020A80A6u: goto L_020A80A6; case 0x020A80B2u: goto L_020A80B2; } } if ((__target_1 & ~1u) - 0x020A806Eu < 0x4Eu) throw Recomp.JumpError("FUN_020A806C", 0x020A80BAu, __target_1); var __return_1 = ctx.R14; Recomp.IndirectJump(ctx, __target_1); Recomp.TailJump(ctx, __return_1, _link); }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((__target_1 & 1u) << 5), 255);
             }
         }
     }

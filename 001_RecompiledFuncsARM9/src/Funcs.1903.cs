@@ -85,6 +85,7 @@ Block_34242982:
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34242990)) return;
 Block_34242990:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34242976, 1, true);
+            uint _pcv;
             {
                 uint _sp = ctx.R13; // pop {r4, r14}
                 uint _addr = _sp;
@@ -92,7 +93,7 @@ Block_34242990:
                 uint _tmp = Read32(_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                 ctx.R13 = _sp + 8;
-                uint _pcv = _tmp;
+                _pcv = _tmp;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pcv, (_pcv & 1) != 0);
                 // A target inside this function, in the range 34242974 to 34242991, that is not a
                 // listed block throws.
@@ -110,8 +111,8 @@ Block_34242990:
                     }
                 }
             }
-            // Sets the Thumb bit, CPSR bit 5 (0x20), from bit 0 of r14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the Thumb bit, CPSR bit 5 (0x20), from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcv & 1) << 5), 0xFF);
             return;
         }
     }

@@ -509,9 +509,9 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, __retpc, retpc);
          }
 
-         // CPSR bit 5 (Thumb) is set from bit 0 of R14, so the caller resumes in the instruction
-         // set its return address encodes.
-         ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+         // CPSR bit 5 (Thumb) is set from bit 0 of the return address, so the caller resumes in the
+         // instruction set its return address encodes.
+         ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__Target & 1u) << 5), 0xFF);
       }
    }
       }
@@ -729,7 +729,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, __retpc, retpc);
          }
 
-         ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+         ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__Target & 1u) << 5), 0xFF);
       }
    }
       }

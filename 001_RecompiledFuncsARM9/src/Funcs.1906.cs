@@ -903,9 +903,9 @@ namespace RecompiledFuncs.ARM9
             IndirectJump(ctx, __target);
             TailJump(ctx, __savedLinkReg, __origReturnAddr);
             // Under the ARM standard, CPSR bit 5 is the Thumb flag. It is replaced by the low bit
-            // of R14, and all other bits are kept.
+            // of the return address, and all other bits are kept.
             L57:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target & 1u) << 5), 255);
 
             // ARM ADDS flags: C is the unsigned carry (r < a), and V is set when both operands
             // differ in sign from the result. For example, 0x7FFFFFFF + 1 sets N and V.

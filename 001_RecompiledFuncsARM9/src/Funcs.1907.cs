@@ -124,7 +124,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t_34244132);
             Recomp.TailJump(ctx, _clr_34244132, _tramp_target);
         _restore_cpsr:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t_34244132 & 1u) << 5), 0xFF);
             return;
         }
         public static void FUN_020A85DC(RecompContext ctx) {
@@ -281,7 +281,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t_34244156);
             Recomp.TailJump(ctx, _clr_34244156, _tramp_target);
         _restore_cpsr:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t_34244156 & 1u) << 5), 0xFF);
             return;
         }
         public static void FUN_020A8628(RecompContext ctx) {
@@ -324,12 +324,13 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020A863C)) return;
         _resume_34244156:
+            uint _t_34244140;
             do {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A8620, 1, true);
             uint _sp_34244140 = ctx.R13;
             uint _b_34244140 = _sp_34244140;
             ctx.R3 = Memory.Read32(_b_34244140);
-            uint _t_34244140 = Memory.Read32(_b_34244140 + 4);
+            _t_34244140 = Memory.Read32(_b_34244140 + 4);
             uint _st_34244140 = _b_34244140;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_st_34244140, 2, false);
             ctx.R13 = _sp_34244140 + 8;
@@ -345,7 +346,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _clr_34244140, _tramp_target);
             } while (false);
         _restore_cpsr:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t_34244140 & 1u) << 5), 0xFF);
             return;
         }
     }

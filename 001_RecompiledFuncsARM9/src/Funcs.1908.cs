@@ -398,9 +398,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _pc_13);
                     Recomp.TailJump(ctx, _rl_13, retAddr);
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps the other
-                // bits.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address and keeps
+                // the other bits.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((_pc_13 & 1U) << 5), 0xFF);
             }
         }
     }

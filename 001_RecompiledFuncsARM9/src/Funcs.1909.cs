@@ -196,8 +196,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, ret_target, target);
             }
-            // The Thumb state bit, CPSR bit 5, follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            // The Thumb state bit, CPSR bit 5, follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0x000000FF);
             // Ends the path that returns 1. Without it, execution would fall into the block below
             // and return 0.
             return;
@@ -265,7 +265,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc_1);
             Recomp.TailJump(ctx, ret_target_1, target);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc_1 & 1u) << 5, 0x000000FF);
         }
 
         public static void FUN_020A8788(RecompContext ctx)
@@ -342,7 +342,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, ret_target_2, target);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0x000000FF);
         }
 
         public static void FUN_020A87B4(RecompContext ctx)
@@ -574,7 +574,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, ret_target_3, target);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0x000000FF);
         }
     }
 }

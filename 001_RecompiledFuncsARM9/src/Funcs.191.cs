@@ -89,8 +89,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popTarget);
                     TailJump(ctx, linkRegister, returnAddress);
                 }
-                // 0xFFFFFFDF clears CPSR bit 5 before bit 0 of R14 is placed there.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); // LDMIA BX Call 0x58=>-0x1
+                // 0xFFFFFFDF clears CPSR bit 5 before bit 0 of the return address is placed there.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget & 1u) << 5), 0xFF); // LDMIA BX Call 0x58=>-0x1
                 return;
             }
             public static void FUN_020C84D0(RecompContext ctx)
@@ -195,7 +195,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, popTarget);
                     TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); // LDMIA BX Call 0x74=>-0x1
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget & 1u) << 5), 0xFF); // LDMIA BX Call 0x74=>-0x1
                 return;
             }
         }

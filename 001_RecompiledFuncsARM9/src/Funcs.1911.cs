@@ -173,14 +173,15 @@ namespace RecompiledFuncs.ARM9 {
                 _resume_0020A89DC:;
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020A89C0, 1, true);
                 /* pop {r3, r4, r5, pc} */
+                uint _ret;
                 { uint _sp = ctx.R13; uint _paddr = _sp;
-                ctx.R3 = Memory.Read32(_paddr); ctx.R4 = Memory.Read32(_paddr + 4); ctx.R5 = Memory.Read32(_paddr + 8); uint _ret = Memory.Read32(_paddr + 12);
+                ctx.R3 = Memory.Read32(_paddr); ctx.R4 = Memory.Read32(_paddr + 4); ctx.R5 = Memory.Read32(_paddr + 8); _ret = Memory.Read32(_paddr + 12);
                 // A return address inside this routine that is not a resume label cannot be
                 // continued natively, so it throws. The range is 0x020A89AE + 0x30 = 0x020A89DE.
                 // Addresses below the start wrap to large unsigned values, fail the test and go to
                 // IndirectJump instead.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_paddr, 4, false); ctx.R13 = _sp + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0u); if ((_ret & ~1u) != _bx) { uint _jp = _ret & ~1u; if (_jp == 0x020A89C2u) { goto _resume_0020A89C2; } if (_jp == 0x020A89D4u) { goto _resume_0020A89D4; } if (_jp == 0x020A89DCu) { goto _resume_0020A89DC; } if ((_jp) - 0x020A89AEu < 0x30u) { throw Recomp.JumpError("FUN_020A89AC", 0x020A89DC, _ret); } uint _raw = ctx.R14; Recomp.IndirectJump(ctx, _ret); Recomp.TailJump(ctx, _raw, _bx); } /* not the target thumb caller -> plain return */ }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_ret & 1u) << 5, 0xFF);
             }
 
             // Original: FUN_020a89e0
@@ -229,12 +230,13 @@ namespace RecompiledFuncs.ARM9 {
                 /* mov r0,r4 */
                 { uint _a = ctx.R4; uint _b = 0u; uint _s = (uint)(_a+_b); ctx.N = (int)(_s) < 0; ctx.Z = _s == 0; ctx.C = _s < _a; ctx.V = (int)((_a^_s)&(_b^_s)) < 0; ctx.R0 = _s; }
                 /* pop {r4, pc} */
+                uint _ret;
                 { uint _sp = ctx.R13; uint _paddr = _sp;
-                ctx.R4 = Memory.Read32(_paddr); uint _ret = Memory.Read32(_paddr + 4);
+                ctx.R4 = Memory.Read32(_paddr); _ret = Memory.Read32(_paddr + 4);
                 // No resume label lies on this return path, so any mismatched address from
                 // 0x020A89E2 to 0x020A89F3 throws.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_paddr, 2, false); ctx.R13 = _sp + 8; Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0u); if ((_ret & ~1u) != _bx) { uint _jp = _ret & ~1u; if ((_jp) - 0x020A89E2u < 0x12u) { throw Recomp.JumpError("FUN_020A89E0", 0x020A89F2, _ret); } uint _raw = ctx.R14; Recomp.IndirectJump(ctx, _ret); Recomp.TailJump(ctx, _raw, _bx); } /* not the target thumb caller -> plain return */ }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_ret & 1u) << 5, 0xFF);
             }
 
             // Original: FUN_020a89f4
@@ -327,10 +329,11 @@ namespace RecompiledFuncs.ARM9 {
                 /* mov r0,r5 */
                 { uint _a = ctx.R5; uint _b = 0u; uint _s = (uint)(_a+_b); ctx.N = (int)(_s) < 0; ctx.Z = _s == 0; ctx.C = _s < _a; ctx.V = (int)((_a^_s)&(_b^_s)) < 0; ctx.R0 = _s; }
                 /* pop {r3, r4, r5, pc} */
+                uint _ret;
                 { uint _sp = ctx.R13; uint _paddr = _sp;
-                ctx.R3 = Memory.Read32(_paddr); ctx.R4 = Memory.Read32(_paddr + 4); ctx.R5 = Memory.Read32(_paddr + 8); uint _ret = Memory.Read32(_paddr + 12);
+                ctx.R3 = Memory.Read32(_paddr); ctx.R4 = Memory.Read32(_paddr + 4); ctx.R5 = Memory.Read32(_paddr + 8); _ret = Memory.Read32(_paddr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_paddr, 4, false); ctx.R13 = _sp + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0u); if ((_ret & ~1u) != _bx) { uint _jp = _ret & ~1u; if (_jp == 0x020A8A1Au) { goto _resume_0020A8A1A; } if ((_jp) - 0x020A89F6u < 0x32u) { throw Recomp.JumpError("FUN_020A89F4", 0x020A8A22, _ret); } uint _raw = ctx.R14; Recomp.IndirectJump(ctx, _ret); Recomp.TailJump(ctx, _raw, _bx); } /* not the target thumb caller -> plain return */ }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_ret & 1u) << 5, 0xFF);
             }
 
             // Original: FUN_020a8a28

@@ -393,9 +393,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, branch_target);
                 Recomp.TailJump(ctx, return_addr, savedMode);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of R14, and the
-            // other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of the return
+            // address, and the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((branch_target & 0x1u) << 5), 0xff);
         }
 
         /// <summary>
@@ -517,7 +517,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, branch_target);
                 Recomp.TailJump(ctx, return_addr, savedMode);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((branch_target & 0x1u) << 5), 0xff);
         }
 
     }

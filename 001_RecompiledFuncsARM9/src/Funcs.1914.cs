@@ -108,8 +108,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_7C);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            // The Thumb bit (CPSR bit 5) is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address before returning.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_7C & 1)<<5), 0xFF);
             return;
         __resume_0x20A8B7E:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20A8B60, 1, true) + CPUTiming.FetchCycles(0x20A8B80, 1, true);
@@ -158,7 +158,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_86);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_86 & 1)<<5), 0xFF);
             return;
         __resume_0x20A8B88:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20A8B80, 3, true);
@@ -201,7 +201,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_8E);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_8E & 1)<<5), 0xFF);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_BE);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_BE & 1)<<5), 0xFF);
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_F6);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_F6 & 1)<<5), 0xFF);
         }
 
         /// <summary>
@@ -598,7 +598,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_1C);
                 Recomp.TailJump(ctx, __retLR, entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_1C & 1)<<5), 0xFF);
         }
     }
 }

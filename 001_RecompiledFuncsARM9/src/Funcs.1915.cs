@@ -166,7 +166,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -370,7 +370,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 1) << 5), 0xFF);
     }
     
     public static void FUN_020A8E5C(RecompContext ctx) {
@@ -549,7 +549,7 @@ public static partial class Funcs {
         }
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 1) << 5), 0xFF);
     }
     
     /// <summary>
@@ -616,7 +616,7 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, savedLr, __tailTarget);
         }
         __tailcall:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr & 1) << 5), 0xFF);
     }
     }
 }

@@ -171,7 +171,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, loaded_301_22_5);
                 TailJump(ctx, r14_9_235_47, r14_8198_0);
             resumeTarget_17:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((UInt32)(ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((UInt32)(loaded_301_22_5 & 1u) << 5), 255);
                 return;
             }
         }

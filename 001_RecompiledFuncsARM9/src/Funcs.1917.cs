@@ -686,7 +686,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _target);
             Recomp.TailJump(ctx, _RM, _RBase_FUN_020A90CC);
             EoT:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((_target & 1U) << 5), 255);
         }
     }
 }

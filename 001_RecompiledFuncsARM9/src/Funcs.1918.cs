@@ -240,7 +240,7 @@ public static partial class Funcs {
 			Recomp.IndirectJump(ctx, addr_393);
 			Recomp.TailJump(ctx, lr_old_395, lr_return);
 			L7:;
-			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((target_399 & 1u) << 5), 0xFF);
 		}
 
 		/// <summary>
@@ -425,7 +425,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, addr_425);
 				Recomp.TailJump(ctx, lr_old_427, lr_return);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((target_423 & 1u) << 5), 0xFF);
 			return;
 			L2:;
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x020A92E0, 1, true);
@@ -450,6 +450,7 @@ public static partial class Funcs {
 			uint addr_406;
 			// A popped target of 0x020A92FA is this same epilogue, so the loop pops the next frame
 			// instead of jumping.
+			uint target_404;
 			do {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A92E0, 1, true);
 				var addr_403 = ctx.R13;
@@ -460,7 +461,7 @@ public static partial class Funcs {
 				ctx.R5 = Memory.Read32(addr_403 + 16u);
 				ctx.R6 = Memory.Read32(addr_403 + 20u);
 				ctx.R7 = Memory.Read32(addr_403 + 24u);
-				var target_404 = Memory.Read32(addr_403 + 28u);
+				target_404 = Memory.Read32(addr_403 + 28u);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_403, 8, false);
 				ctx.R13 = ctx.R13 + 32;
 				Scheduler.Cycles += CPUTiming.JumpCycles(target_404, (target_404 & 1) != 0);
@@ -487,7 +488,7 @@ public static partial class Funcs {
 			Recomp.IndirectJump(ctx, addr_406);
 			Recomp.TailJump(ctx, lr_old_1145, lr_return);
 			L7:;
-			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((target_404 & 1u) << 5), 0xFF);
 		}
 	}
 }

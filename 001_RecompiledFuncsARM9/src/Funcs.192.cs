@@ -142,8 +142,8 @@ L_020C84F6:
                 Recomp.IndirectJump(ctx, retAddr1);
                 Recomp.TailJump(ctx, whatAddress1, returnLow);
             }
-            // Bit 0 of R14 sets the Thumb bit, CPSR bit 5, on return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 0 of the return address sets the Thumb bit, CPSR bit 5, on return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr1 & 0x1u) << 5), 0xFF);
             return;
 L_020C8502:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020C8500, 3, true);
@@ -667,7 +667,7 @@ L_020C864E:
                 Recomp.IndirectJump(ctx, retAddr2);
                 Recomp.TailJump(ctx, whatAddress2, returnLow);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr2 & 0x1u) << 5), 0xFF);
             return;
 L_020C865A:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020C8640, 2, true);
@@ -709,7 +709,7 @@ L_020C865A:
                 Recomp.IndirectJump(ctx, retAddr3);
                 Recomp.TailJump(ctx, whatAddress3, returnLow);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr3 & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -121,8 +121,8 @@ public static partial class Funcs {
 						default: if ((_ldm_dest_021311CC_reg_r14 & 0xFFFFFFFE) >= 0x020A9442 && (_ldm_dest_021311CC_reg_r14 & 0xFFFFFFFE) <= 0x020A9473) {throw Recomp.JumpError("FUN_020A9440", 0x020A9456, _ldm_dest_021311CC_reg_r14);}; uint _jump_return_reg = ctx.R14; Recomp.IndirectJump(ctx, _ldm_dest_021311CC_reg_r14); Recomp.TailJump(ctx, _jump_return_reg, _saved_ret_flags); break;
 					}
 				}
-				// Sets the CPSR T bit (bit 5) from bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+				// Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_ldm_dest_021311CC_reg_r14 & 1u) << 5), 0xFF);
 				return;
 			}
 			_L_020A9458:
@@ -188,7 +188,7 @@ public static partial class Funcs {
 					default: if ((_ldm_dest_021311DC_reg_r14 & 0xFFFFFFFE) >= 0x020A9442 && (_ldm_dest_021311DC_reg_r14 & 0xFFFFFFFE) <= 0x020A9473) {throw Recomp.JumpError("FUN_020A9440", 0x020A9468, _ldm_dest_021311DC_reg_r14);}; uint _jump_return_reg = ctx.R14; Recomp.IndirectJump(ctx, _ldm_dest_021311DC_reg_r14); Recomp.TailJump(ctx, _jump_return_reg, _saved_ret_flags); break;
 				}
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_ldm_dest_021311DC_reg_r14 & 1u) << 5), 0xFF);
 			return;
 			_L_020A946A:
 			do {
@@ -218,7 +218,7 @@ public static partial class Funcs {
 						default: if ((_ldm_dest_021311E0_reg_r14 & 0xFFFFFFFE) >= 0x020A9442 && (_ldm_dest_021311E0_reg_r14 & 0xFFFFFFFE) <= 0x020A9473) {throw Recomp.JumpError("FUN_020A9440", 0x020A946C, _ldm_dest_021311E0_reg_r14);}; uint _jump_return_reg = ctx.R14; Recomp.IndirectJump(ctx, _ldm_dest_021311E0_reg_r14); Recomp.TailJump(ctx, _jump_return_reg, _saved_ret_flags); break;
 					}
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_ldm_dest_021311E0_reg_r14 & 1u) << 5), 0xFF);
 				return;
 			} while (false);
 		}

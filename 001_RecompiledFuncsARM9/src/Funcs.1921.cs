@@ -286,7 +286,7 @@ L_020A9726:
             Recomp.IndirectJump(ctx, _popPC);
             Recomp.TailJump(ctx, _return, _savedReturn);
 L_return:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_popPC & 1u) << 5), 0xFF);
 
         }
     }

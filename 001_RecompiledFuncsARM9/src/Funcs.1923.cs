@@ -1300,8 +1300,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, vRet);
             Recomp.TailJump(ctx, __savedLr, __retAddr);
             __popAndReturn:;
-            // Sets the Thumb state bit (CPSR bit 5) from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the Thumb state bit (CPSR bit 5) from bit 0 of the return address before
+            // returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((vRet & 1u) << 5), 0xFF);
         }
     }
 }

@@ -2824,10 +2824,10 @@ L132:
             uint callLr = ctx.R14;
             Recomp.IndirectJump(ctx, targetRaw338);
             Recomp.TailJump(ctx, callLr, entryThumbFlag);
-// CPSR bit 5, the ARM Thumb-state bit, is cleared and then set again from bit 0 of R14; all other
-// bits are kept.
+// CPSR bit 5, the ARM Thumb-state bit, is cleared and then set again from bit 0 of the return
+// address; all other bits are kept.
 L133:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((targetValue4 & 1u) << 5), 255);
         }
     }
 }

@@ -384,9 +384,9 @@ public static partial class Funcs
             }
 
             ResumeAt_020AA2C4:;
-            // This sets the CPSR Thumb bit (bit 5) from bit 0 of R14. For example, 0x020AA357 sets
-            // T and 0x020AA356 clears it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5));
+            // This sets the CPSR Thumb bit (bit 5) from bit 0 of the return address. For example,
+            // 0x020AA357 sets T and 0x020AA356 clears it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ra & 1u) << 5));
         }
         
         /// <summary>Recompiled from address 0x020AA358 to 0x020AA39A.</summary>
@@ -585,8 +585,8 @@ public static partial class Funcs
             }
 
             ResumeAt_020AA358:;
-            // This sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5));
+            // This sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ra & 1u) << 5));
         }
 }
 }

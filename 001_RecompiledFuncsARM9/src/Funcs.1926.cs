@@ -216,7 +216,7 @@ L6:
             Recomp.IndirectJump(ctx, tmp5);
             Recomp.TailJump(ctx, returnTmp, returnAddr);
 return_0:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((tmp5 & 1U) << 5), 0xFF);
             return;
         }
     }

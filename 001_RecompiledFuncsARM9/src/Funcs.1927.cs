@@ -318,6 +318,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AA4A8u)) return;
         L15:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AA4A0u, 1, true);
+            uint _target;
             {
                 uint _spc = ctx.R13;
                 // This restores R3-R7 from the frame, and the sixth word is taken as the branch
@@ -327,7 +328,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32((uint)(_spc + 8u));
                 ctx.R6 = Memory.Read32((uint)(_spc + 12u));
                 ctx.R7 = Memory.Read32((uint)(_spc + 16u));
-                uint _target = Memory.Read32((uint)(_spc + 20u));
+                _target = Memory.Read32((uint)(_spc + 20u));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spc, 6, false);
                 ctx.R13 = (uint)(_spc + 24u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
@@ -362,7 +363,7 @@ public static partial class Funcs
                 }
             }
         _blx_epilogue_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -285,6 +285,7 @@ namespace RecompiledFuncs.ARM9
                     if (!TryResumeAt(0x020AA5AE)) return;
                 }
             L_020AA5AE: // local
+                uint _target_;
                 {
                     Scheduler.Cycles += 1L + FetchCycles(0x020AA5A0u, 1, true);
                     uint _cur_sp_ = ctx.R13;
@@ -296,7 +297,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R7 = Read32(_read_sp_ + 16);
                     // The return target comes from the stack slot, not R14, so a changed slot
                     // redirects control.
-                    uint _target_ = Read32(_read_sp_ + 20);
+                    _target_ = Read32(_read_sp_ + 20);
                     Scheduler.Cycles -= SequentialSaving(_read_sp_, 6, false);
                     ctx.R13 = _cur_sp_ + 24;
                     Scheduler.Cycles += JumpCycles(_target_, (_target_ & 1) != 0);
@@ -336,9 +337,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _target_);
                     TailJump(ctx, recompLinkReg, localRecompFrame);
                 }
-            // The CPSR Thumb bit (bit 5) is set from bit 0 of R14.
+            // The CPSR Thumb bit (bit 5) is set from bit 0 of the return address.
             EXIT:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target_ & 0x1u) << 5), 0xFF);
             }
         }
     }

@@ -367,8 +367,8 @@ public static partial class Funcs
 						break;
 				}
 			}
-			// Copies bit 0 of R14 into the CPSR Thumb bit (bit 5).
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+			// Copies bit 0 of the return address into the CPSR Thumb bit (bit 5).
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret_1032 & 0x1u) << 5), 255);
 		}
 	}
 }

@@ -101,6 +101,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // This loop is the code at 0x020AA76E. It is re-entered when the pop below yields
                 // 0x020AA76E as its target.
+                uint sptarget31;
                 while (true)
                 {
                     ARM9.Scheduler.Cycles += 1 + global::LibRecomp.ARM9.CPUTiming.FetchCycles(0x020AA760, 2, true);
@@ -123,7 +124,7 @@ namespace RecompiledFuncs.ARM9
                     uint sp31 = ctx.R13;
                     uint sptmp31 = sp31;
                     ctx.R4 = ARM9.Memory.Read32(sptmp31);
-                    uint sptarget31 = ARM9.Memory.Read32(sptmp31 + 0x4);
+                    sptarget31 = ARM9.Memory.Read32(sptmp31 + 0x4);
                     ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving(sptmp31, 2, false);
                     ctx.R13 = sp31 + 0x8;
                     ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(sptarget31, (sptarget31 & 0x1) != 0);
@@ -149,9 +150,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and keeps every other
-                // bit. 0xFFFFFFDF clears bit 5 before the OR.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and
+                // keeps every other bit. 0xFFFFFFDF clears bit 5 before the OR.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(sptarget31 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -313,7 +314,7 @@ namespace RecompiledFuncs.ARM9
                     global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, sptarget45);
                     global::LibRecomp.ARM9.Recomp.TailJump(ctx, _tlr45, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(sptarget45 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -426,7 +427,7 @@ namespace RecompiledFuncs.ARM9
                     global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, sptarget55);
                     global::LibRecomp.ARM9.Recomp.TailJump(ctx, _tlr55, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(sptarget55 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -679,7 +680,7 @@ namespace RecompiledFuncs.ARM9
                     global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, sptarget79);
                     global::LibRecomp.ARM9.Recomp.TailJump(ctx, _tlr79, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(sptarget79 & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -98,9 +98,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __target__1);
                 Recomp.TailJump(ctx, __retAddr, __original_entry);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, so the state after return follows
-            // that bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, so the state after
+            // return follows that bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)__target__1 & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02007254(RecompContext ctx) {
@@ -200,6 +200,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02007280u)) return;
             __recomp_bb_02007280_1:
+            uint __target__1;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007280u, 4, true);
                 // Every path advances the word at R5+4 by R7, modulo 2^32. With 0x100 there and R7
@@ -221,7 +222,7 @@ public static partial class Funcs {
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(__frame__1 + 0x8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(__frame__1 + 0xCu);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(__frame__1 + 0x10u);
-                uint __target__1 = (uint)NTRModern.ARM9.Memory.Read32(__frame__1 + 0x14u);
+                __target__1 = (uint)NTRModern.ARM9.Memory.Read32(__frame__1 + 0x14u);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__frame__1, 6, false);
                 ctx.R13 = __addr + 0x18u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__target__1, (__target__1 & 1u) != 0u);
@@ -245,7 +246,7 @@ public static partial class Funcs {
                 break;
             }
             __recomp_bb_02007290_1:
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)__target__1 & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02007288(RecompContext ctx) {
@@ -412,6 +413,7 @@ public static partial class Funcs {
             ctx.R0 = (uint)ctx.R0 & (uint)ctx.R1;
             NTRModern.ARM9.Memory.Write32((uint)ctx.R5 + 0x2Cu, (uint)ctx.R0);
             __recomp_bb_020072FA_1:
+            uint __target;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020072E0u, 3, true);
                 uint __rhs__2 = (uint)0x0u;
@@ -432,7 +434,7 @@ public static partial class Funcs {
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(__frame__3 + 0x8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(__frame__3 + 0xCu);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(__frame__3 + 0x10u);
-                uint __target = (uint)NTRModern.ARM9.Memory.Read32(__frame__3 + 0x14u);
+                __target = (uint)NTRModern.ARM9.Memory.Read32(__frame__3 + 0x14u);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__frame__3, 6, false);
                 ctx.R13 = __addr__2 + 0x18u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1u) != 0u);
@@ -449,7 +451,7 @@ public static partial class Funcs {
                 break;
             }
             __recomp_bb_020072D4_1:
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((uint)__target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -241,9 +241,9 @@ namespace RecompiledFuncs.ARM9
                     // method returns.
                     if ((tmp_270 & 4294967294u) == lr0)
                     {
-                        // Sets CPSR bit 5, the Thumb bit, from bit 0 of ctx.R14. 4294967263 is
-                        // 0xFFFFFFDF, which clears only that bit first.
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address.
+                        // 4294967263 is 0xFFFFFFDF, which clears only that bit first.
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_270 & 1u) << 5, 255);
                         return;
                     }
                     // A popped address that is one of this routine's own labels is followed here
@@ -305,7 +305,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp_272 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_270);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_272, lr0);
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_270 & 1u) << 5, 255);
                     return;
                 }
             L_33584120:
@@ -443,7 +443,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_391, (tmp_391 & 1u) != 0u);
                     if ((tmp_391 & 4294967294u) == lr0)
                     {
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_391 & 1u) << 5, 255);
                         return;
                     }
                     switch (tmp_391 & 4294967294u)
@@ -498,7 +498,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp_393 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_391);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_393, lr0);
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_391 & 1u) << 5, 255);
                     return;
                 }
             L_33584184:
@@ -571,7 +571,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_465, (tmp_465 & 1u) != 0u);
                     if ((tmp_465 & 4294967294u) == lr0)
                     {
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_465 & 1u) << 5, 255);
                         return;
                     }
                     switch (tmp_465 & 4294967294u)
@@ -626,7 +626,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp_467 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_465);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_467, lr0);
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_465 & 1u) << 5, 255);
                     return;
                 }
             L_33584216:
@@ -860,7 +860,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_648, (tmp_648 & 1u) != 0u);
                     if ((tmp_648 & 4294967294u) == lr0)
                     {
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_648 & 1u) << 5, 255);
                         return;
                     }
                     switch (tmp_648 & 4294967294u)
@@ -915,7 +915,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp_650 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_648);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_650, lr0);
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_648 & 1u) << 5, 255);
                     return;
                 }
             L_33584328:
@@ -946,7 +946,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_679, (tmp_679 & 1u) != 0u);
                 if ((tmp_679 & 4294967294u) == lr0)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_679 & 1u) << 5, 255);
                     return;
                 }
                 switch (tmp_679 & 4294967294u)
@@ -1001,7 +1001,7 @@ namespace RecompiledFuncs.ARM9
                 uint tmp_681 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_679);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_681, lr0);
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_679 & 1u) << 5, 255);
                 return;
             L_33584346:
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33584320u, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33584352u, 1, true);
@@ -1078,7 +1078,7 @@ namespace RecompiledFuncs.ARM9
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_722, (tmp_722 & 1u) != 0u);
                     if ((tmp_722 & 4294967294u) == lr0)
                     {
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_722 & 1u) << 5, 255);
                         return;
                     }
                     switch (tmp_722 & 4294967294u)
@@ -1133,7 +1133,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp_724 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_722);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_724, lr0);
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_722 & 1u) << 5, 255);
                     return;
                 }
             // Success at the end of the path: the three words at +32..+43 of the R0 structure are
@@ -1141,6 +1141,7 @@ namespace RecompiledFuncs.ARM9
             // because every path out of it breaks or jumps to a label; it only lets both leaving
             // paths reach the single CPSR write after it.
             L_33584380:
+                uint tmp_784;
                 while (true)
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 2L + LibRecomp.ARM9.CPUTiming.FetchCycles(33584352u, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33584384u, 12, true);
@@ -1184,7 +1185,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(spmem_782 + 8u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(spmem_782 + 12u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(spmem_782 + 16u);
-                    uint tmp_784 = NTRModern.ARM9.Memory.Read32(spmem_782 + 20u);
+                    tmp_784 = NTRModern.ARM9.Memory.Read32(spmem_782 + 20u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(spmem_782, 6, false);
                     ctx.R13 = sp_780 + 24u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_784, (tmp_784 & 1u) != 0u);
@@ -1246,7 +1247,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_786, lr0);
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tmp_784 & 1u) << 5, 255);
             }
         }
     }

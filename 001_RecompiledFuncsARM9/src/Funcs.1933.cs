@@ -197,7 +197,7 @@ public static partial class Funcs {
                     }
                 }
             LAB_02007764_done:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__cpsrPop & 1u) << 5, 0xFF);
                 return;
             } while (true);
         }

@@ -339,6 +339,7 @@ public static partial class Funcs
             }
             // The local frame is dropped first so SP points at the saved registers again.
             ctx.R13 = ctx.R13 + 12;
+            uint newPC;
             {
                 var newEA = ctx.R13;
                 var ptr = newEA;
@@ -346,7 +347,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(ptr + 4);
                 ctx.R6 = Memory.Read32(ptr + 8);
                 ctx.R7 = Memory.Read32(ptr + 12);
-                var newPC = Memory.Read32(ptr + 16);
+                newPC = Memory.Read32(ptr + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 5, false);
                 ctx.R13 = newEA + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
@@ -386,9 +387,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, newPC);
                 Rude.TailJump(ctx, lr, ret);
             }
-            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14.
+            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address.
             RET:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 255);
             return;
         }
 
@@ -477,11 +478,12 @@ public static partial class Funcs
             }
             L_020078ac:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020078A0, 1, true);
+            uint newPC;
             {
                 var newEA = ctx.R13;
                 var ptr = newEA;
                 ctx.R4 = Memory.Read32(ptr);
-                var newPC = Memory.Read32(ptr + 4);
+                newPC = Memory.Read32(ptr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 2, false);
                 ctx.R13 = newEA + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
@@ -504,7 +506,7 @@ public static partial class Funcs
                 Rude.TailJump(ctx, lr, ret);
             }
             RET:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 255);
             return;
         }
 
@@ -584,11 +586,12 @@ public static partial class Funcs
             }
             L_020078d4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020078C0, 1, true);
+            uint newPC;
             {
                 var newEA = ctx.R13;
                 var ptr = newEA;
                 ctx.R4 = Memory.Read32(ptr);
-                var newPC = Memory.Read32(ptr + 4);
+                newPC = Memory.Read32(ptr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 2, false);
                 ctx.R13 = newEA + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
@@ -611,7 +614,7 @@ public static partial class Funcs
                 Rude.TailJump(ctx, lr, ret);
             }
             RET:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 255);
             return;
         }
     }

@@ -125,6 +125,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R4 + 4u, ctx.R1);
             block_2:
 
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + FetchCycles(0x2007900u, 1, true);
@@ -133,7 +134,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(addr);
                 ctx.R4 = Memory.Read32(addr + 4u);
                 ctx.R5 = Memory.Read32(addr + 8u);
-                var target = Memory.Read32(addr + 12u);
+                target = Memory.Read32(addr + 12u);
                 NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(addr, 4, false);
                 ctx.R13 = top + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(target, (target & 1u) != 0u);
@@ -154,8 +155,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Bit 5 of CPSR is replaced by bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is replaced by bit 0 of the return address, and the other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_02007910(RecompContext ctx)
@@ -520,6 +522,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R5 + ctx.R1, ctx.R2);
             block_19:
 
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + FetchCycles(0x20079E0u, 3, true);
@@ -535,7 +538,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8u);
                 ctx.R6 = Memory.Read32(addr + 12u);
                 ctx.R7 = Memory.Read32(addr + 16u);
-                var target = Memory.Read32(addr + 20u);
+                target = Memory.Read32(addr + 20u);
                 NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(addr, 6, false);
                 ctx.R13 = top + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(target, (target & 1u) != 0u);
@@ -562,7 +565,7 @@ public static partial class Funcs
                 break;
             }
             block_23:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((target & 1u) << 5), 255);
         }
     }
 }

@@ -101,8 +101,8 @@ public static partial class Funcs
 				Recomp.TailJump(ctx, r5, num);
 			}
 			// 0xFFFFFFDF clears only CPSR bit 5, the Thumb state bit, which is then set from bit 0
-			// of R14.
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			// of the return address.
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -218,7 +218,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr);
 				Recomp.TailJump(ctx, r3, num);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -323,7 +323,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr);
 				Recomp.TailJump(ctx, r3, num);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -428,7 +428,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr);
 				Recomp.TailJump(ctx, r3, num);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -533,7 +533,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr);
 				Recomp.TailJump(ctx, r3, num);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
 		}
 	}
 }

@@ -95,6 +95,7 @@ public static partial class Funcs {
                 if (IsUnwinding && !TryResumeAt(0x02007B9A)) return;
             }
         __land_1:
+            uint target;
             while (true) {
                 Scheduler.Cycles += 1 + FetchCycles(0x02007B80, 2, true);
                 ctx.R13 = ctx.R13 + 8;
@@ -105,7 +106,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(lp + 8);
                 // The saved LR is popped straight into the program counter, so the return address
                 // comes from memory, not from R14.
-                var target = Memory.Read32(lp + 12);
+                target = Memory.Read32(lp + 12);
                 Scheduler.Cycles -= SequentialSaving(lp, 4, false);
                 ctx.R13 = ea_1 + 16;
                 Scheduler.Cycles += JumpCycles(target, (target & 1) != 0);
@@ -124,8 +125,8 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // CPSR bit 5 is the Thumb state bit, taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit, taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -389,7 +390,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, target);
                 TailJump(ctx, __tail_link, link);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>

@@ -120,6 +120,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02007C46)) return;
         L_02007C46:
+            uint ml;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02007C40, 2, true);
@@ -132,7 +133,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(lr2 + 0x0);
                 ctx.R5 = Memory.Read32(lr2 + 0x4);
                 ctx.R6 = Memory.Read32(lr2 + 0x8);
-                uint ml = Memory.Read32(lr2 + 12);
+                ml = Memory.Read32(lr2 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false);
                 ctx.R13 += 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ml, (ml & 1) != 0);
@@ -146,9 +147,9 @@ public static partial class Funcs
                 /* tail */ Recomp.TailJump(ctx, thunderbolt, lr);
                 break;
             }
-            // Sets CPSR bit 5 (Thumb state) from bit 0 of R14 and leaves the other bits as they
-            // are.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address and leaves the other
+            // bits as they are.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ml & 1) << 5), 255);
         }
 
     }

@@ -116,9 +116,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, __rv, __jmpTarget);
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the current r14. All other CPSR
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the current the return address.
+            // All other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, __rv, __jmpTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, __rv, __jmpTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, __rv, __jmpTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, __rv, __jmpTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
         }
     }
 }

@@ -438,9 +438,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __val_11);
                 Recomp.TailJump(ctx, __lr_11, __entryLr);
             }
-            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, and the other bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return address, and
+            // the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__val_11 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __val_4);
                 Recomp.TailJump(ctx, __lr_4, __entryLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__val_4 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -239,10 +239,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, switch5);
                 Recomp.TailJump(ctx, switchR14, returnTarget);
             }
-            // Sets CPSR bit 5 (Thumb) from bit 0 of R14 as it stands here and keeps every other
-            // bit.
+            // Sets CPSR bit 5 (Thumb) from bit 0 of the return address as it stands here and keeps
+            // every other bit.
             L_exit:
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((switch5 & 1) << 5)), 255);
         }
 
         /// <summary>
@@ -525,7 +525,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, switchR14, returnTarget);
             }
             L_exit:
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((pop11 & 1) << 5)), 255);
         }
 
         /// <summary>
@@ -619,7 +619,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, switchR14, returnTarget);
             }
             L_exit:
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020UL) | ((switch12 & 1) << 5)), 255);
         }
     }
 }

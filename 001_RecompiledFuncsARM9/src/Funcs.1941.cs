@@ -145,10 +145,10 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                // A popped address equal to the caller's return address is an ordinary return.
-                // Only CPSR bit 5, the Thumb state bit, is rewritten, and it is taken from bit 0
-                // of R14.
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                // A popped address equal to the caller's return address is an ordinary return. Only
+                // CPSR bit 5, the Thumb state bit, is rewritten, and it is taken from bit 0 of the
+                // popped address.
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 // A popped address that lands on one of this function's labels continues inside
                 // this method instead of returning.
                 switch (_pc & 0xFFFFFFFEu)
@@ -167,7 +167,7 @@ public static partial class Funcs
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
                 return;
             }
         L_02007fb4:
@@ -201,7 +201,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 switch (_pc & 0xFFFFFFFEu)
                 {
                     case 0x02007fa4: goto L_02007fa4;
@@ -213,7 +213,7 @@ public static partial class Funcs
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
                 return;
             }
         L_02007fc4:
@@ -228,7 +228,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 switch (_pc & 0xFFFFFFFEu)
                 {
                     case 0x02007fa4: goto L_02007fa4;
@@ -240,7 +240,7 @@ public static partial class Funcs
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
                 return;
             }
         L_02007fc8:
@@ -258,7 +258,7 @@ public static partial class Funcs
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                     ctx.R13 = _sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                    if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                    if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                     switch (_pc & 0xFFFFFFFEu)
                     {
                         case 0x02007fa4: goto L_02007fa4;
@@ -270,7 +270,7 @@ public static partial class Funcs
                     uint __ret = ctx.R14;
                     IndirectJump(ctx, _pc);
                     TailJump(ctx, __ret, __tailDest);
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
                     return;
                 }
             } while (true);
@@ -406,7 +406,7 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 switch (_pc & 0xFFFFFFFEu)
                 {
                     // 0x020aa9b0 is the only label here that a popped address can reach.
@@ -416,7 +416,7 @@ public static partial class Funcs
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
             }
         }
 
@@ -510,12 +510,12 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false);
                 ctx.R13 = _sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 if ((_pc & 0xFFFFFFFEu) >= 0x020aa9ca && (_pc & 0xFFFFFFFEu) <= 0x020aa9e7) throw JumpError("FUN_020AA9C8", 0x020aa9e2, _pc);
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
             }
         }
 
@@ -600,12 +600,12 @@ public static partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
-                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF); return; }
+                if ((_pc & 0xFFFFFFFEu) == __tailDest) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF); return; }
                 if ((_pc & 0xFFFFFFFEu) >= 0x020aa9ea && (_pc & 0xFFFFFFFEu) <= 0x020aa9f9) throw JumpError("FUN_020AA9E8", 0x020aa9f8, _pc);
                 uint __ret = ctx.R14;
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, __ret, __tailDest);
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
             }
         }
     }

@@ -501,7 +501,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _t22);
             Recomp.TailJump(ctx, _r14, _x2);
         L_Return:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((_t22 & 1u) << 5), 255);
         }
     }
 }

@@ -948,6 +948,7 @@ public static partial class Funcs
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AB8C0u, 2, true);
             { uint a = ctx.R5; uint b = 0u; uint r = a + b; ctx.N = (int)r < 0; ctx.Z = r == 0; ctx.C = r < a; ctx.V = (int)((a ^ r) & (b ^ r)) < 0; ctx.R0 = r; }
             // 020ab8c4: pop {r4, r5, r6, pc}
+            uint returnTarget;
             {
                 uint sp = ctx.R13;
                 // The pop reads the four words in the order the push wrote them: R4, R5, R6, then
@@ -955,7 +956,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(sp);
                 ctx.R5 = Memory.Read32(sp + 4);
                 ctx.R6 = Memory.Read32(sp + 8);
-                uint returnTarget = Memory.Read32(sp + 12);
+                returnTarget = Memory.Read32(sp + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1u) != 0);
@@ -994,9 +995,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, callerReturn, base0);
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, and every other
-            // bit is kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, and
+            // every other bit is kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
         }
     }
 }

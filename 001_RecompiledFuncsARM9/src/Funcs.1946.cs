@@ -123,8 +123,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pcL);
                     Recomp.TailJump(ctx, retR, resumeR14);
                 }
-                // CPSR bit 5 is the Thumb state bit and is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit and is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcL & 1u) << 5), 255);
                 return 0;
             }
 

@@ -327,13 +327,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = _r;
                 }
                 ctx.R0 = Loads.Word(ctx.R4 + 0u);
+                uint _target_020ABB98;
                 {
                     uint sp = ctx.R13;
                     uint _sp = sp;
                     ctx.R3 = Memory.Read32(_sp + 0u);
                     ctx.R4 = Memory.Read32(_sp + 4u);
                     ctx.R5 = Memory.Read32(_sp + 8u);
-                    uint _target_020ABB98 = Memory.Read32(_sp + 12u);
+                    _target_020ABB98 = Memory.Read32(_sp + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false);
                     ctx.R13 = sp + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABB98, (_target_020ABB98 & 1u) != 0);
@@ -352,7 +353,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __return_address_020ABB98, __return_address);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_target_020ABB98 & 1u) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -444,6 +445,7 @@ namespace RecompiledFuncs.ARM9
                     goto L20ABBA8;
                 }
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ABBA0u, 1, true);
+                uint _target_020ABBBA;
                 {
                     uint sp = ctx.R13;
                     uint _sp = sp;
@@ -452,7 +454,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_sp + 8u);
                     ctx.R6 = Memory.Read32(_sp + 12u);
                     ctx.R7 = Memory.Read32(_sp + 16u);
-                    uint _target_020ABBBA = Memory.Read32(_sp + 20u);
+                    _target_020ABBBA = Memory.Read32(_sp + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                     ctx.R13 = sp + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABBBA, (_target_020ABBBA & 1u) != 0);
@@ -469,7 +471,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __return_address_020ABBBA, __return_address);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_target_020ABBBA & 1u) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -530,11 +532,12 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (int)((_a ^ _r) & (_b ^ _r)) < 0;
                     ctx.R0 = _r;
                 }
+                uint _target_020ABBD4;
                 {
                     uint sp = ctx.R13;
                     uint _sp = sp;
                     ctx.R4 = Memory.Read32(_sp + 0u);
-                    uint _target_020ABBD4 = Memory.Read32(_sp + 4u);
+                    _target_020ABBD4 = Memory.Read32(_sp + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
                     ctx.R13 = sp + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target_020ABBD4, (_target_020ABBD4 & 1u) != 0);
@@ -547,7 +550,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __return_address_020ABBD4, __return_address);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_target_020ABBD4 & 1u) << 5)), 0xFF);
             }
         }
     }

@@ -371,9 +371,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __popTarget);
                         Recomp.TailJump(ctx, __leaveLinkVal, __leaveTarget);
                     }
-                    // This copies bit 0 of R14 into the CPSR T bit (0x20) and keeps the other CPSR
-                    // bits.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // This copies bit 0 of the return address into the CPSR T bit (0x20) and keeps
+                    // the other CPSR bits.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__popTarget & 1u) << 5), 0xFF);
                 }
             }
         }

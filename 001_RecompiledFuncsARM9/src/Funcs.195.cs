@@ -88,8 +88,8 @@ public static partial class Funcs
                 IndirectJump(ctx, r13_100);
                 TailJump(ctx, parentReturn, r14_30);
             }
-            // Bit 5 of CPSR is the Thumb bit, taken from R14's low bit.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb bit, taken from the return address's low bit.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r13_100 & 1u) << 5), 0xFF);
         }
     }
 }

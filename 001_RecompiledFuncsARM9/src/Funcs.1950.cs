@@ -379,6 +379,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020ABEA4u))
                 return;
         label_20abea4:
+            uint _bx_target;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(address: 0x020ABEA0u, 2, true);
@@ -391,7 +392,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_bx_sp + 8);
                 ctx.R6 = Memory.Read32(_bx_sp + 12);
                 ctx.R7 = Memory.Read32(_bx_sp + 16);
-                var _bx_target = Memory.Read32(_bx_sp + 20);
+                _bx_target = Memory.Read32(_bx_sp + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_bx_sp, 6, false);
                 ctx.R13 = _bx_sp_local_0 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_bx_target, (_bx_target & 1) != 0);
@@ -424,9 +425,9 @@ public static partial class Funcs
                 break;
             }
 
-        // The Thumb bit (CPSR bit 5) is set from bit 0 of R14.
+        // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address.
         label_return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (((ctx.R14 >> 0) & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (((_bx_target >> 0) & 1U) << 5), 0xff);
         }
     }
 }

@@ -171,8 +171,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _tmp18);
                 Recomp.TailJump(ctx, _ret23, _ret0);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5) on return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5) on return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tmp18 & 1u) << 5), 255);
         }
     }
 }

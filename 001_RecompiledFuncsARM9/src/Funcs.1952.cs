@@ -170,7 +170,7 @@ namespace RecompiledFuncs.ARM9
                                 // bit 0 of r14, and only the low control byte is written.
                                 if ((__dest__ & ~1u) == current_link)
                                 {
-                                        ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                                        ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (__dest__ & 1u) << 5, 0x000000FF);
                                         return;
                                 }
                                 // A popped address inside this function resumes at the matching
@@ -193,7 +193,7 @@ namespace RecompiledFuncs.ARM9
                                                 uint _lr_ = ctx.R14;
                                                 Recomp.IndirectJump(ctx, __dest__);
                                                 Recomp.TailJump(ctx, _lr_, current_link);
-                                                ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                                                ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (__dest__ & 1u) << 5, 0x000000FF);
                                                 return;
                                         }
                                 }

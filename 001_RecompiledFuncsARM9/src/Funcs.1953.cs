@@ -77,8 +77,8 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t9);
             Recomp.TailJump(ctx, __lr20ac258, vlocal20AC258);
         }
-        // Copies bit 0 of R14 into CPSR bit 5 (T) and keeps every other CPSR bit.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+        // Copies bit 0 of the return address into CPSR bit 5 (T) and keeps every other CPSR bit.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t9 & 1u) << 5), 255);
     }
     }
 }

@@ -232,8 +232,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddr3);
                 Recomp.TailJump(ctx, callerLr, _curThumb);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and this line sets it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit, and this line sets it from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((returnAddr3 & 1U) << 5), 255);
             return;
             L4:
             Scheduler.Cycles += CPUTiming.FetchCycles(34259840U, 9, true);
@@ -592,7 +593,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddr17);
                 Recomp.TailJump(ctx, callerLr, _curThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((returnAddr17 & 1U) << 5), 255);
             return;
             L18:
             Scheduler.Cycles += CPUTiming.FetchCycles(34260000U, 3, true);
@@ -718,7 +719,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddr21);
                 Recomp.TailJump(ctx, callerLr, _curThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((returnAddr21 & 1U) << 5), 255);
         }
     }
 }

@@ -310,9 +310,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_1_6);
                 Recomp.TailJump(ctx, tmp_2_6, entryReturnAddress);
             }
-            // CPSR bit 5, the ARM Thumb state bit, is set from bit 0 of R14 while the other bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5, the ARM Thumb state bit, is set from bit 0 of the return address while
+            // the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_1_6 & 1) << 5), 0xFF);
             return;
             resume_0x020AC4BE:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020AC4A0, (uint)(1), true);
@@ -380,7 +380,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_6_b);
                 Recomp.TailJump(ctx, tmp_8_b, entryReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_6_b & 1) << 5), 0xFF);
             return;
         }
     }

@@ -241,9 +241,9 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, __swtarg);
         Recomp.TailJump(ctx, __lr_235, __retaddr);
       }
-      // Sets CPSR bit 5 (Thumb state) from bit 0 of R14 so execution continues in the matching
-      // instruction set.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+      // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address so execution continues in
+      // the matching instruction set.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__toPC_235 & 1u) << 5), 0xff);
       return;
 
       // Mismatch path: R0 still holds the R3 argument. Both record pointers go through
@@ -338,7 +338,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, __swtarg);
         Recomp.TailJump(ctx, __lr_238, __retaddr);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__toPC_238 & 1u) << 5), 0xff);
       return;
 
       // R6 still holds the original R2 argument and R1 holds the computed result.
@@ -403,7 +403,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, __swtarg);
         Recomp.TailJump(ctx, __lr_241, __retaddr);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__toPC_241 & 1u) << 5), 0xff);
     }
   }
 }

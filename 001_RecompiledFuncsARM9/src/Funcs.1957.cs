@@ -813,6 +813,7 @@ public static partial class Funcs
             ctx.Z = temp_r0_77 == 0;
             ctx.R0 = temp_r0_77;
         block_50:
+            uint temp_r10_9;
             do {
                 ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34260928, 2, true);
                 // Epilogue: drop the 16 bytes of locals, reload R3–R7, and take the saved R14 word
@@ -825,7 +826,7 @@ public static partial class Funcs
                 ctx.R5 = ARM9.Memory.Read32(temp_r12_32 + 8);
                 ctx.R6 = ARM9.Memory.Read32(temp_r12_32 + 12);
                 ctx.R7 = ARM9.Memory.Read32(temp_r12_32 + 16);
-                var temp_r10_9 = ARM9.Memory.Read32(temp_r12_32 + 20);
+                temp_r10_9 = ARM9.Memory.Read32(temp_r12_32 + 20);
                 ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_r12_32, 6, false);
                 ctx.R13 = temp_r13_38 + 24;
                 // Bit 0 of the popped word selects the state that JumpCycles charges for.
@@ -876,9 +877,9 @@ public static partial class Funcs
                         break;
                 }
             } while (false);
-            // CPSR bit 5 is set from bit 0 of R14 and cleared when that bit is 0. All other CPSR
-            // bits keep their values.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // CPSR bit 5 is set from bit 0 of the return address and cleared when that bit is 0.
+            // All other CPSR bits keep their values.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_r10_9 & 1U) << 5), 0xFF);
         }
     }
 }

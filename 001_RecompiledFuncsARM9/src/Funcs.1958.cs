@@ -123,11 +123,12 @@ L_020AC92A:;
     // Returns the struct pointer in R0, with flags set as an add of zero sets them.
     ctx.R0 = __tmp;}}
     // POP {r4, r5, r6, r15}
+    uint __t3;
     {uint Rn = ctx.R13; uint __addr2 = Rn;
         ctx.R4 = Read32(__addr2);
         ctx.R5 = Read32(__addr2 + 4u);
         ctx.R6 = Read32(__addr2 + 8u);
-        uint __t3 = Read32(__addr2 + 12u);
+        __t3 = Read32(__addr2 + 12u);
         Cycles -= SequentialSaving(__addr2, 4, false);
         ctx.R13 = Rn + 16u;
         Cycles += JumpCycles(__t3, (__t3 & 1u) != 0u);
@@ -142,8 +143,8 @@ L_020AC92A:;
             if ((__t3 & ~1u) - 0x020AC8FAu < 0x34u) throw JumpError("FUN_020AC8F8", 0x020AC92Cu, __t3);
             uint _lr = ctx.R14; IndirectJump(ctx, __t3); TailJump(ctx, _lr, tailLR);
         }}
-    // Copies bit 0 of R14 into the CPSR Thumb bit (bit 5).
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // Copies bit 0 of the return address into the CPSR Thumb bit (bit 5).
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__t3 & 1u) << 5), 0xFF);
         }
     }
 }

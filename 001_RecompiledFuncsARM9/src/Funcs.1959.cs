@@ -299,9 +299,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Set the CPSR Thumb bit (bit 5) from bit 0 of R14. The mask clears bit 5 first,
-                // so an ARM return leaves it at 0.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1) << 5, 0xFF);
+                // Set the CPSR Thumb bit (bit 5) from bit 0 of the return address. The mask clears
+                // bit 5 first, so an ARM return leaves it at 0.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_gd & 1) << 5, 0xFF);
             }
         }
     }

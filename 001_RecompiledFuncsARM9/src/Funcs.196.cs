@@ -1014,7 +1014,7 @@ namespace RecompiledFuncs.ARM9
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                             if ((target & 4294967294u) == returnAddress)
                             {
-                                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255);
                                 return;
                             }
                             switch (target & 4294967294u)
@@ -1040,7 +1040,7 @@ namespace RecompiledFuncs.ARM9
                                     uint savedReturn = ctx.R14;
                                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, returnAddress);
-                                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255);
                                     return;
                             }
                             break;

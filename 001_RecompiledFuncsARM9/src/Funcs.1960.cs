@@ -460,8 +460,8 @@ public static partial class Funcs
                 }
             }
             // Mask 0xFFFFFFDF clears CPSR bit 5, the Thumb flag, which is then refilled from bit 0
-            // of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (ctx.R14 & 1) << 5, 0xFF);
+            // of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (tail_call_addr_20ACADC & 1) << 5, 0xFF);
 
         }
     }

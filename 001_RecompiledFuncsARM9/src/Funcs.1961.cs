@@ -259,8 +259,8 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _return, _returnAddress);
             }
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_target & 1u) << 5), 0xFF);
             return;
             L4:
             Cycles += CPUTiming.FetchCycles(34262048u, 4, true);
@@ -334,7 +334,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _return1, _returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_target & 1u) << 5), 0xFF);
             return;
             L7:
             Cycles += CPUTiming.FetchCycles(34262080u, 4, true);
@@ -471,7 +471,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _return2, _returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_target & 1u) << 5), 0xFF);
             return;
             L11:
             Cycles += CPUTiming.FetchCycles(34262112u, 3, true);
@@ -550,7 +550,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _return3, _returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_target & 1u) << 5), 0xFF);
         }
     }
 }

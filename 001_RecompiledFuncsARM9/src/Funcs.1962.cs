@@ -318,9 +318,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // 4294967263 clears bit 5 of CPSR, the Thumb state bit, which is then set from bit 0
-            // of ctx.R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            // 4294967263 clears bit 5 of CPSR, the Thumb state bit, which is then set from bit 0 of
+            // the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41460 & 1u) << 5), 255);
             return;
             L4:
             Scheduler.Cycles += CPUTiming.FetchCycles(34262720u, 4, true);
@@ -406,7 +406,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41500 & 1u) << 5), 255);
             return;
             L7:
             Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, true);
@@ -492,7 +492,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41540 & 1u) << 5), 255);
             return;
             L10:
             Scheduler.Cycles += CPUTiming.FetchCycles(34262752u, 4, true);
@@ -579,7 +579,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41580 & 1u) << 5), 255);
             return;
             L13:
             Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, true);
@@ -647,7 +647,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41608 & 1u) << 5), 255);
             return;
             L15:
             Scheduler.Cycles += CPUTiming.FetchCycles(34262784u, 4, true) + CPUTiming.FetchCycles(34262816u, 2, true);
@@ -717,7 +717,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((var41628 & 1u) << 5), 255);
         }
     }
 }

@@ -335,8 +335,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t0_10);
                 Recomp.TailJump(ctx, _retaddr, _lr_save);
             }
-            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((((ctx.CPSR) & ~(uint)0x20u)) | (((ctx.R14 & 1u)) << 5), 0xff);
+            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address.
+            ctx.WriteCPSR((((ctx.CPSR) & ~(uint)0x20u)) | (((_t0_10 & 1u)) << 5), 0xff);
         }
     }
 }

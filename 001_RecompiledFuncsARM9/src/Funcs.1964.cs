@@ -348,13 +348,14 @@ public static partial class Funcs
             ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0u;
             // The locals are released first so the pop starts at the saved R4.
             ctx.R13 = ctx.R13 + 60u;
+            uint jumpTarget;
             {
                 uint stackOperand = ctx.R13; uint stackAddress = stackOperand;
                 ctx.R4 = NTR.Memory.Read32(stackAddress);
                 ctx.R5 = NTR.Memory.Read32(stackAddress + 4u);
                 ctx.R6 = NTR.Memory.Read32(stackAddress + 8u);
                 ctx.R7 = NTR.Memory.Read32(stackAddress + 12u);
-                uint jumpTarget = NTR.Memory.Read32(stackAddress + 16u);
+                jumpTarget = NTR.Memory.Read32(stackAddress + 16u);
                 NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddress, 5, false);
                 ctx.R13 = stackOperand + 20u;
                 NTR.Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0);
@@ -383,8 +384,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // The T bit (bit 5) is taken from bit 0 of R14, and the other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The T bit (bit 5) is taken from bit 0 of the return address, and the other CPSR bits
+            // are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -102,6 +102,7 @@ public static partial class Funcs {
                 Memory.Write32(ctx.R1 + 4u, ctx.R0);
             }
             BLOCK_020AD4D4:
+            uint voidDest;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AD4C0u, 2, true);
                 {
@@ -123,7 +124,7 @@ public static partial class Funcs {
                     var r14Value = Memory.Read32(blockTarget + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(blockTarget, 2, false);
                     ctx.R13 = sp_12 + 8u;
-                    var voidDest = r14Value;
+                    voidDest = r14Value;
                     Scheduler.Cycles += CPUTiming.JumpCycles(voidDest, (voidDest & 1u) != 0);
                     // A popped address equal to funcReturn is a normal return.
                     if ((voidDest & ~1u) == funcReturn) break;
@@ -146,8 +147,9 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and keeps
+            // the other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((voidDest & 0x1u) << 5), 0xFF);
         }
         /// <summary>
         /// This has the same shape as FUN_020AD4A8 and differs only in the stored word 0x8000400
@@ -221,6 +223,7 @@ public static partial class Funcs {
                 Memory.Write32(ctx.R1 + 4u, ctx.R0);
             }
             BLOCK_020AD514:
+            uint voidDest;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AD500u, 2, true);
                 {
@@ -240,7 +243,7 @@ public static partial class Funcs {
                     var r14Value = Memory.Read32(blockTarget + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(blockTarget, 2, false);
                     ctx.R13 = sp_12 + 8u;
-                    var voidDest = r14Value;
+                    voidDest = r14Value;
                     Scheduler.Cycles += CPUTiming.JumpCycles(voidDest, (voidDest & 1u) != 0);
                     if ((voidDest & ~1u) == funcReturn) break;
                     uint _dest = voidDest & ~1u;
@@ -260,7 +263,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((voidDest & 0x1u) << 5), 0xFF);
         }
         /// <summary>
         /// Calls FUN_020AEFCC once per counted entry, optionally calls FUN_020A4174 with two
@@ -509,6 +512,7 @@ public static partial class Funcs {
                 ctx.Z = ctx.R0 == 0;
             }
             BLOCK_020AD5AC:
+            uint voidDest;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AD5A0u, 1, true);
                 var sp_172 = ctx.R13;
@@ -524,7 +528,7 @@ public static partial class Funcs {
                     var r14Value = Memory.Read32(blockTarget + 28u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(blockTarget, 8, false);
                     ctx.R13 = sp_172 + 32u;
-                    var voidDest = r14Value;
+                    voidDest = r14Value;
                     Scheduler.Cycles += CPUTiming.JumpCycles(voidDest, (voidDest & 1u) != 0);
                     if ((voidDest & ~1u) == funcReturn) break;
                     uint _dest = voidDest & ~1u;
@@ -551,7 +555,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((voidDest & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -343,9 +343,10 @@ L15:
         /* 0x020AD6C2 */ var tmp = ctx.R14;
                          IndirectJump(ctx, tmp_9);
                          TailJump(ctx, tmp, __TMP1);
-        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 before returning.
+        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address before
+        // returning.
         L16:
-        /* 0x020AD620 */    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+        /* 0x020AD620 */    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_9 & 1) << 5, 0xFF);
         }
     }
 }

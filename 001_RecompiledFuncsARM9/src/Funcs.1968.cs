@@ -97,9 +97,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, poppedPc1);
                     Recomp.TailJump(ctx, linkRegister1, returnAddress);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the
-                // state its return address encodes.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller
+                // resumes in the state its return address encodes.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedPc1 & 1u) << 5, 0xff);
                 return;
                 _L_020AD6DC:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020AD6C0u, 2, true) + CPUTiming.FetchCycles(0x020AD6E0u, 3, true);
@@ -152,7 +152,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, poppedPc2);
                     Recomp.TailJump(ctx, linkRegister2, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedPc2 & 1u) << 5, 0xff);
                 return;
                 _L_020AD6EE:
                 uint poppedPc3;
@@ -181,7 +181,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, poppedPc3);
                 Recomp.TailJump(ctx, linkRegister3, returnAddress);
                 _L_Return:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedPc3 & 1u) << 5, 0xff);
             }
         }
     }

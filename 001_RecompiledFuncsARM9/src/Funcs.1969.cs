@@ -995,7 +995,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, var_95);
             Recomp.TailJump(ctx, return_target_0, function_return);
             function_exit:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((var_95 & 1U) << 5), 255);
         }
     }
 }

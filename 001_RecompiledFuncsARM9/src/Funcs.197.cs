@@ -871,8 +871,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Plain return: bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xff);
+                // Plain return: bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tmp_95 & 1) << 5), 0xff);
             }
         }
     }

@@ -675,8 +675,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, returnAddr, @as);
         }
-        // On a plain return, bit 5 of CPSR (the Thumb flag) is replaced by bit 0 of R14.
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+        // On a plain return, bit 5 of CPSR (the Thumb flag) is replaced by bit 0 of the return
+        // address.
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
     }
 }

@@ -535,7 +535,7 @@ public static partial class Funcs
         // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14.
         returnLabel:
             ctx.WriteCPSR(ctx.CPSR & ~32u
-                  | (ctx.R14 & 1u) << 5, 255);
+                  | (__return_address & 1u) << 5, 255);
         }
     }
 }

@@ -129,6 +129,7 @@ public static partial class Funcs
             // 0x020adbb2: movs r0, #0
             { uint _r = 0u; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
             // 0x020adbb4: pop {r2-r6, pc}
+            uint _ret;
             {
                 uint _sp = ctx.R13;
                 uint _addr = _sp;
@@ -137,7 +138,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(_addr + 8);
                 ctx.R5 = Memory.Read32(_addr + 12);
                 ctx.R6 = Memory.Read32(_addr + 16);
-                uint _ret = Memory.Read32(_addr + 20);
+                _ret = Memory.Read32(_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                 ctx.R13 = _sp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1) != 0);
@@ -173,8 +174,8 @@ public static partial class Funcs
                         break;
                 }}
             }
-            // Clears CPSR bit 5 (Thumb) and sets it again from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); return;
+            // Clears CPSR bit 5 (Thumb) and sets it again from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 255); return;
         Resume_4:
             // 0x020adbb6: ldr r0, [sp]
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020adba0U, 3, true);
@@ -215,7 +216,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(_addr + 8);
                 ctx.R5 = Memory.Read32(_addr + 12);
                 ctx.R6 = Memory.Read32(_addr + 16);
-                uint _ret = Memory.Read32(_addr + 20);
+                _ret = Memory.Read32(_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                 ctx.R13 = _sp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1) != 0);
@@ -243,7 +244,7 @@ public static partial class Funcs
                         break;
                 }}
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 255);
         }
 
         // Entry: 0x020adbcc — FUN_020ADBCC
@@ -329,11 +330,12 @@ public static partial class Funcs
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020adbe0U, 2, true);
             { uint _r = 1u; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
             // 0x020adbf2: pop {r4, pc}
+            uint _ret;
             {
                 uint _sp = ctx.R13;
                 uint _addr = _sp;
                 ctx.R4 = Memory.Read32(_addr);
-                uint _ret = Memory.Read32(_addr + 4);
+                _ret = Memory.Read32(_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                 ctx.R13 = _sp + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1) != 0);
@@ -353,7 +355,7 @@ public static partial class Funcs
                         break;
                 }}
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); return;
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 255); return;
         Resume_3:
             // 0x020adbf4: movs r0, #0
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020adbe0U, 2, true);
@@ -363,7 +365,7 @@ public static partial class Funcs
                 uint _sp = ctx.R13;
                 uint _addr = _sp;
                 ctx.R4 = Memory.Read32(_addr);
-                uint _ret = Memory.Read32(_addr + 4);
+                _ret = Memory.Read32(_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                 ctx.R13 = _sp + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1) != 0);
@@ -381,7 +383,7 @@ public static partial class Funcs
                         break;
                 }}
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 255);
         }
     }
 }

@@ -161,8 +161,8 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, retAddr, lr);
             }
-            // This clears CPSR bit 5 and then sets it from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // This clears CPSR bit 5 and then sets it from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
         /// <summary>
         /// Takes objects in R0 and R1 and values in R2 and R3. It builds an 8-byte stack object
@@ -352,6 +352,7 @@ public static unsafe partial class Funcs {
             }
             // The epilogue is a loop because a popped address equal to its own start, 34270944,
             // re-runs it natively. Each pass pops another 32 bytes.
+            uint target;
             while (true) {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34270944u, 2, true);
                 uint one = 1u;
@@ -367,7 +368,7 @@ public static unsafe partial class Funcs {
                 ctx.R5 = Memory.Read32(addr + 16u);
                 ctx.R6 = Memory.Read32(addr + 20u);
                 ctx.R7 = Memory.Read32(addr + 24u);
-                uint target = Memory.Read32(addr + 28u);
+                target = Memory.Read32(addr + 28u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 8, false);
                 ctx.R13 = top + 32u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -386,7 +387,7 @@ public static unsafe partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
         /// <summary>
         /// Fills the 8-byte object at R0 with a literal at offset 0 and R1 at offset 4. A zero R1
@@ -458,6 +459,7 @@ public static unsafe partial class Funcs {
             // Resuming at 34270996, the epilogue, skips the flag check, while resuming at 34270978
             // runs it.
             bool runFlagCheck = resume < 2;
+            uint target;
             while (true) {
                 if (runFlagCheck) {
                     Scheduler.Cycles += CPUTiming.FetchCycles(34270976u, 5, true);
@@ -492,7 +494,7 @@ public static unsafe partial class Funcs {
                 uint top = ctx.R13;
                 uint addr = top;
                 ctx.R4 = Memory.Read32(addr);
-                uint target = Memory.Read32(addr + 4u);
+                target = Memory.Read32(addr + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = top + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -520,7 +522,7 @@ public static unsafe partial class Funcs {
                 Recomp.TailJump(ctx, retAddr, lr);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
     }
 }

@@ -181,7 +181,7 @@ namespace RecompiledFuncs.ARM9
 				if ((__retPop & ~1u) >= 0x020AEF2Au && (__retPop & ~1u) < 0x020AEF78u) throw Recomp.JumpError("FUN_020AEF28", 0x020AEF6Eu, __retPop);
 				{ uint __tr = ctx.R14; Recomp.IndirectJump(ctx, __retPop); Recomp.TailJump(ctx, __tr, RETURN_ADDR); }
 				__ret:
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retPop & 1u) << 5), 0xFF); return;
 				bb5:
 				// sequential prefetch: 2 Thumb words from 0x020AEF60
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AEF60u, 2, /*thumb*/true);
@@ -208,7 +208,7 @@ namespace RecompiledFuncs.ARM9
 				if ((__retPop1 & ~1u) >= 0x020AEF2Au && (__retPop1 & ~1u) < 0x020AEF78u) throw Recomp.JumpError("FUN_020AEF28", 0x020AEF72u, __retPop1);
 				{ uint __tr = ctx.R14; Recomp.IndirectJump(ctx, __retPop1); Recomp.TailJump(ctx, __tr, RETURN_ADDR); }
 				__ret1:
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retPop1 & 1u) << 5), 0xFF);
 			}
 		}
 	}

@@ -417,7 +417,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, linkRegister, entryReturn);
 
         L19:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>

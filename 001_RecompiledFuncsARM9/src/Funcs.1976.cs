@@ -245,8 +245,9 @@ L_020AF2BA:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    // CPSR bit 5 is the Thumb state bit; it is taken from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    // CPSR bit 5 is the Thumb state bit; it is taken from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 L_020AF2C2:
@@ -422,7 +423,7 @@ L_020AF2FC:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 // Returns 0 without trying the fallback.
@@ -472,7 +473,7 @@ L_020AF300:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 // R7 keeps the word at R5+4 for the bit-25 table work. The callee's first argument is
@@ -661,7 +662,7 @@ L_020AF352:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 L_020AF35A:
@@ -750,7 +751,7 @@ L_020AF36C:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 L_020AF374:
@@ -872,7 +873,7 @@ L_020AF3A2:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
 L_020AF3A4:
@@ -921,7 +922,7 @@ L_020AF3A4:
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, currentReturn, R14Base);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popTarget & 1u) << 5), 255);
                     return;
                 }
             } }

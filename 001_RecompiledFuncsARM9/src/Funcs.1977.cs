@@ -1489,6 +1489,7 @@ public static partial class Funcs
         // Common epilogue. Every goto to a label leaves the loop, and those paths come back
         // through this label.
         L_0xB658:
+            uint _r14_2;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34272800u, 2, true);
@@ -1504,7 +1505,7 @@ public static partial class Funcs
                 ctx.R7 = Memory.Read32(_ma_base + 16);
                 // The popped return address goes only into this local; ctx.R14 keeps its previous
                 // value.
-                uint _r14_2 = Memory.Read32(_ma_base + 20);
+                _r14_2 = Memory.Read32(_ma_base + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ma_base, 6, false);
                 ctx.R13 = _ma_r13 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_r14_2, (_r14_2 & 1u) != 0);
@@ -1688,10 +1689,10 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr_2, r14_2);
                 break;
             } while (true);
-            // Sets the CPSR T bit (bit 5) from bit 0 of ctx.R14 as it stands here. The pop above
-            // never writes ctx.R14, so this is the entry value or, after any call, the last value
-            // written by a call site or a callee.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address as it stands here. The
+            // pop above never writes the return address, so this is the entry value or, after any
+            // call, the last value written by a call site or a callee.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_r14_2 & 1u) << 5)), 0xFF);
             return;
         }
     }

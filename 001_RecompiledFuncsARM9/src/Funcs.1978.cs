@@ -385,9 +385,9 @@ public static partial class Funcs {
 				IndirectJump(ctx, target1);
 				TailJump(ctx, returnAddress2, returnAddress);
 			}
-			// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, so the caller continues in
-			// the instruction set its link value names.
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+			// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, so the
+			// caller continues in the instruction set its link value names.
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target1 & 1) << 5));
 			return;
 		resume_34274204u:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34274176u, 2) + CPUTiming.FetchCycles(34274208u, 1);
@@ -481,7 +481,7 @@ public static partial class Funcs {
 				IndirectJump(ctx, target2);
 				TailJump(ctx, returnAddress3, returnAddress);
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target2 & 1) << 5));
 			return;
 		resume_34274230u:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34274208u, 5);
@@ -611,10 +611,11 @@ public static partial class Funcs {
 				IndirectJump(ctx, target3);
 				TailJump(ctx, returnAddress4, returnAddress);
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target3 & 1) << 5));
 			return;
 		// The only exit that returns 1 in R0.
 		resume_34274268u:
+			uint target4;
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34274240u, 2);
 				uint result4 = 1u;
@@ -630,7 +631,7 @@ public static partial class Funcs {
 				ctx.R5 = Memory.Read32(address4 + 16);
 				ctx.R6 = Memory.Read32(address4 + 20);
 				ctx.R7 = Memory.Read32(address4 + 24);
-				uint target4 = Memory.Read32(address4 + 28);
+				target4 = Memory.Read32(address4 + 28);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(address4, 8, false);
 				ctx.R13 = stackPointer4 + 32;
 				Scheduler.Cycles += CPUTiming.JumpCycles(target4, (target4 & 1) != 0);
@@ -663,7 +664,7 @@ public static partial class Funcs {
 				TailJump(ctx, returnAddress5, returnAddress);
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target4 & 1) << 5));
 		}
 	}
 }

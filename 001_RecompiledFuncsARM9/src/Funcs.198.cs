@@ -1137,9 +1137,9 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, r14_110);
 				Recomp.TailJump(ctx, savedLr, returnAddress);
 			}
-			// Bit 5 of CPSR is set from bit 0 of ctx.R14 as it stands at this point. All other
-			// bits are kept.
-			ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) != 0 ? 1u : 0u) << 5)), 255);
+			// Bit 5 of CPSR is set from bit 0 of the return address as it stands at this point. All
+			// other bits are kept.
+			ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | (((r14_110 & 1u) != 0 ? 1u : 0u) << 5)), 255);
 		}
 	}
 }

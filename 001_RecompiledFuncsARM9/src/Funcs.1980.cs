@@ -418,6 +418,7 @@ public static partial class Funcs
         L_020AFDBC:
             Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(0x020AFDA0u, 2, true);
             ctx.R13 = ctx.R13 + 24u;
+            uint savedTarget;
             {
                 uint savedAddress = ctx.R13;
                 ctx.R3 = Memory.Read32(savedAddress + 0u);
@@ -425,7 +426,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(savedAddress + 8u);
                 ctx.R6 = Memory.Read32(savedAddress + 12u);
                 ctx.R7 = Memory.Read32(savedAddress + 16u);
-                uint savedTarget = Memory.Read32(savedAddress + 20u);
+                savedTarget = Memory.Read32(savedAddress + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(savedAddress, 6, false);
                 ctx.R13 = ctx.R13 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(savedTarget, (savedTarget & 1u) != 0u);
@@ -451,8 +452,8 @@ public static partial class Funcs
                     uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, savedTarget); Recomp.TailJump(ctx, savedLr, expectedReturn);
                 }
             }
-            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((savedTarget & 1u) << 5), 255);
         }
 
         public static void FUN_020AFDCC(RecompContext ctx)
@@ -556,6 +557,7 @@ public static partial class Funcs
 
         // The do/while(false) lets a normal return break out to the CPSR write below.
         L_020AFDF8:
+            uint savedTarget;
             do
             {
                 Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(0x020AFDE0u, 2, true);
@@ -572,7 +574,7 @@ public static partial class Funcs
                 {
                     uint savedAddress = ctx.R13;
                     ctx.R4 = Memory.Read32(savedAddress + 0u);
-                    uint savedTarget = Memory.Read32(savedAddress + 4u);
+                    savedTarget = Memory.Read32(savedAddress + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(savedAddress, 2, false);
                     ctx.R13 = ctx.R13 + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(savedTarget, (savedTarget & 1u) != 0u);
@@ -588,7 +590,7 @@ public static partial class Funcs
                     uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, savedTarget); Recomp.TailJump(ctx, savedLr, expectedReturn);
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((savedTarget & 1u) << 5), 255);
         }
     }
 }

@@ -270,19 +270,20 @@ public static partial class Funcs
             {
                 Scheduler.Cycles += 1 + FetchCycles(0x020AFEC0, 2, true);
                 ctx.R13 = (uint)(ctx.R13 + 52u);
+                uint _tb6;
                 {
                     uint _p32 = (uint)(ctx.R13);
                     ctx.R4 = Read32(_p32 + 0u);
                     ctx.R5 = Read32(_p32 + 4u);
                     ctx.R6 = Read32(_p32 + 8u);
                     ctx.R7 = Read32(_p32 + 12u);
-                    uint _tb6 = (uint)(Read32(_p32 + 16u));
+                    _tb6 = (uint)(Read32(_p32 + 16u));
                     Scheduler.Cycles -= SequentialSaving(_p32, 5, false);
                     ctx.R13 = (uint)(ctx.R13 + 20u);
                     // A popped address equal to the caller's return ends the call normally.
                     Scheduler.Cycles += JumpCycles(_tb6, (_tb6 & 1u) != 0); if (((_tb6 & ~1u) == _retAddr))
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tb6 & 1u) << 5), 0xff);
                         return;
                     }
                     // A popped address that is a label in this function continues at that label.
@@ -308,7 +309,7 @@ public static partial class Funcs
                     IndirectJump(ctx, _tb6);
                     TailJump(ctx, _retAddrIndirect, _retAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tb6 & 1u) << 5), 0xff);
                 return;
             }
         }

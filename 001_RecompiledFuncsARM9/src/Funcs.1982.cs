@@ -119,7 +119,7 @@ namespace RecompiledFuncs.ARM9 {
                 // is the Thumb flag, and it is set from bit 0 of R14.
                 if ((uint)(ret_pc & ~1u) == save_1) {
                     {
-                        ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5))), (byte)(0xFFu));
+                        ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ret_pc & 1u) << 5))), (byte)(0xFFu));
                     }
                     return;
                 }
@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_pc);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ret_addr_1, save_1);
                 }
-                ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5))), (byte)(0xFFu));
+                ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ret_pc & 1u) << 5))), (byte)(0xFFu));
             }
             
             /// <summary>
@@ -381,7 +381,7 @@ namespace RecompiledFuncs.ARM9 {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ret_pc, (uint)(ret_pc & 1u) != 0);
                 if ((uint)(ret_pc & ~1u) == save_1) {
                     {
-                        ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5))), (byte)(0xFFu));
+                        ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ret_pc & 1u) << 5))), (byte)(0xFFu));
                     }
                     return;
                 }
@@ -396,7 +396,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret_pc);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ret_addr_6, save_1);
                 }
-                ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5))), (byte)(0xFFu));
+                ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ret_pc & 1u) << 5))), (byte)(0xFFu));
             }
             
         }

@@ -1268,9 +1268,10 @@ namespace RecompiledFuncs.ARM9
                 uint returnTarget = ctx.R14;
                 Recomp.IndirectJump(ctx, tmp_1077);
                 Recomp.TailJump(ctx, returnTarget, expectedReturnTarget);
-            // Bit 5 of CPSR is the Thumb state flag, and it is set here from bit 0 of R14.
+            // Bit 5 of CPSR is the Thumb state flag, and it is set here from bit 0 of the return
+            // address.
             resume_34275916:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (tmp_1077 & 1) << 5, 0xFF);
             }
         }
     }

@@ -262,7 +262,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, @__v9);
                 Recomp.TailJump(ctx, temp_lr, original);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((@__v9 & 1u)) << 5), 0xFF);
             return;
             L1:;
             Scheduler.Cycles += CPUTiming.FetchCycles(34276416u, 3, true) + CPUTiming.FetchCycles(34276448u, 1, true);
@@ -435,7 +435,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, @__v25);
             Recomp.TailJump(ctx, @__v26, original);
             L7:;
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((@__v25 & 1u)) << 5), 0xFF);
         }
 
         /// <summary>

@@ -141,8 +141,9 @@ namespace RecompiledFuncs.ARM9 {
                         IndirectJump(ctx, tmp2047);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, tmp2049, r14backup);
                     }
-                    // CPSR bit 5 (Thumb state) is set from bit 0 of R14 before returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((ctx.R14 & 1U)<< 5), 0xFF);
+                    // CPSR bit 5 (Thumb state) is set from bit 0 of the return address before
+                    // returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((tmp2047 & 1U)<< 5), 0xFF);
                     return;
                 }
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x020B0590U, true);
@@ -277,7 +278,7 @@ namespace RecompiledFuncs.ARM9 {
                         IndirectJump(ctx, tmp2046);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, tmp2050, r14backup);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((ctx.R14 & 1U)<< 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((tmp2046 & 1U)<< 5), 0xFF);
                     return;
                 }
                 L6:;
@@ -345,7 +346,7 @@ namespace RecompiledFuncs.ARM9 {
                         IndirectJump(ctx, tmp2048);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, tmp2052, r14backup);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((ctx.R14 & 1U)<< 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U)|((tmp2048 & 1U)<< 5), 0xFF);
                     return;
                 }
             }

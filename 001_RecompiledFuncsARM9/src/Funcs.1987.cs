@@ -118,9 +118,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_);
                 Recomp.TailJump(ctx, __ret, __thumb_ret);
             }
-            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of R14, and all other bits
-            // are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of the return address, and
+            // all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__r15_ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_);
                 Recomp.TailJump(ctx, __ret, __thumb_ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__r15_ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_);
                 Recomp.TailJump(ctx, __ret, __thumb_ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__r15_ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -397,7 +397,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_);
                 Recomp.TailJump(ctx, __ret, __thumb_ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__r15_ & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -500,7 +500,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __r15_);
                 Recomp.TailJump(ctx, __ret, __thumb_ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__r15_ & 1u) << 5), 0xFF);
         }
     }
 }

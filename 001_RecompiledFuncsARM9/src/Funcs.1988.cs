@@ -340,9 +340,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value28);
                 Recomp.TailJump(ctx, terminateTarget, __RET);
             }
-            // Rewrites CPSR bit 5 (0x20, the Thumb bit) from R14's low bit and keeps the other
-            // bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Rewrites CPSR bit 5 (0x20, the Thumb bit) from the return address's low bit and keeps
+            // the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((value28 & 1u) << 5), 0xFF);
 
             return;
 
@@ -395,7 +395,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value33);
                 Recomp.TailJump(ctx, terminateTarget, __RET);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((value33 & 1u) << 5), 0xFF);
 
             return;
         }

@@ -89,9 +89,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, bc0_next);
                     Recomp.TailJump(ctx, tleft, thumbReturn);
                 }
-                // Bit 5 of the CPSR is replaced with bit 0 of R14, so the Thumb state follows the
-                // link register on return.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // Bit 5 of the CPSR is replaced with bit 0 of the return address, so the Thumb
+                // state follows the return address on return.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((bc0_next & 1u) << 5), 0xFFu);
             }
 
             /// <summary>
@@ -141,6 +141,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
 
+                uint bd8_next;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B0AC0, 2, true);
                     uint bd4_result = 1u;
@@ -150,7 +151,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint bd8_sp = ctx.R13;
                     uint bd8_addr = bd8_sp;
                     ctx.R3 = Read32(bd8_addr);
-                    uint bd8_next = Read32(bd8_addr + 4);
+                    bd8_next = Read32(bd8_addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(bd8_addr, 2, false);
                     ctx.R13 = (uint)(bd8_sp + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(bd8_next, (bd8_next & 1) != 0);
@@ -170,7 +171,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((bd8_next & 1u) << 5), 0xFFu);
             }
 
             /// <summary>
@@ -267,7 +268,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, bf8_next);
                     Recomp.TailJump(ctx, tleft, thumbReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((bf8_next & 1u) << 5), 0xFFu);
             }
 
             /// <summary>
@@ -345,12 +346,13 @@ namespace RecompiledFuncs.ARM9 {
                 Write32(ctx.R4 + 0x4u, ctx.R0);
                 Write8(ctx.R4 + 0x8u, (byte)ctx.R0);
                 L1:
+                uint c00_next;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B0B00, 1, true);
                     uint c00_sp = ctx.R13;
                     uint c00_addr = c00_sp;
                     ctx.R4 = Read32(c00_addr);
-                    uint c00_next = Read32(c00_addr + 4);
+                    c00_next = Read32(c00_addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(c00_addr, 2, false);
                     ctx.R13 = (uint)(c00_sp + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(c00_next, (c00_next & 1) != 0);
@@ -370,7 +372,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((c00_next & 1u) << 5), 0xFFu);
             }
         }
     }

@@ -376,8 +376,8 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lr, returnAddress);
                 }
-                // CPSR bit 5 is the Thumb flag, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255);
+                // CPSR bit 5 is the Thumb flag, and it is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((target & 1U) << 5), 255);
                 return;
             }
             // This failure path is reached when FUN_020A5858 or FUN_020A5BA0 returns a negative
@@ -437,7 +437,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((target & 1U) << 5), 255);
             }
         }
         public static void FUN_020B0C78(RecompContext ctx)
@@ -566,7 +566,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((target & 1U) << 5), 255);
                 return;
             }
             Resume_34278554:
@@ -609,7 +609,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, exitTarget);
             LibRecomp.ARM9.Recomp.TailJump(ctx, exitLr, returnAddress);
             ReturnToCaller:
-            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((exitTarget & 1U) << 5), 255);
         }
     }
 }

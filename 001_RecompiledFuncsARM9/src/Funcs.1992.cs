@@ -129,10 +129,10 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
                 if ((ps_LR_234 & 4294967294u) == ps_LR)
                 {
-                    // The popped address equals the caller's return, so this is a plain return.
-                    // The mask 0xffffffdf clears CPSR bit 5, the Thumb state bit, and bit 0 of R14
-                    // is then copied into it.
-                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                    // The popped address equals the caller's return, so this is a plain return. The
+                    // mask 0xffffffdf clears CPSR bit 5, the Thumb state bit, and bit 0 of the
+                    // popped address is then copied into it.
+                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                     return;
                 }
                 switch ((uint)(ps_LR_234 & 4294967294u))
@@ -150,7 +150,7 @@ public static partial class Funcs
                             uint ctx_R14_26 = ctx.R14;
                             Recomp.IndirectJump(ctx, ps_LR_234);
                             Recomp.TailJump(ctx, ctx_R14_26, ps_LR);
-                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                             return;
                     case 34278584U:
                         goto L1;
@@ -220,7 +220,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
             if ((ps_LR_234 & 4294967294u) == ps_LR)
             {
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                 return;
             }
             switch ((uint)(ps_LR_234 & 4294967294u))
@@ -231,7 +231,7 @@ public static partial class Funcs
                         uint ctx_R14_27 = ctx.R14;
                         Recomp.IndirectJump(ctx, ps_LR_234);
                         Recomp.TailJump(ctx, ctx_R14_27, ps_LR);
-                        ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                         return;
                 case 34278584U:
                     goto L1;
@@ -320,7 +320,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
                 if ((ps_LR_234 & 4294967294u) == ps_LR)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                     return;
                 }
                 switch ((uint)(ps_LR_234 & 4294967294u))
@@ -331,7 +331,7 @@ public static partial class Funcs
                             uint ctx_R14_28 = ctx.R14;
                             Recomp.IndirectJump(ctx, ps_LR_234);
                             Recomp.TailJump(ctx, ctx_R14_28, ps_LR);
-                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                             return;
                     case 34278584U:
                         goto L1;
@@ -395,7 +395,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_234, (ps_LR_234 & 1u) != 0);
             if ((ps_LR_234 & 4294967294u) == ps_LR)
             {
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                 return;
             }
             switch ((uint)(ps_LR_234 & 4294967294u))
@@ -406,7 +406,7 @@ public static partial class Funcs
                         uint ctx_R14_2 = ctx.R14;
                         Recomp.IndirectJump(ctx, ps_LR_234);
                         Recomp.TailJump(ctx, ctx_R14_2, ps_LR);
-                        ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                        ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_234 & 1u) << 5, 255);
                         return;
                 case 34278584U:
                     goto L1;
@@ -535,7 +535,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(ps_LR_235, (ps_LR_235 & 1u) != 0);
                 if ((ps_LR_235 & 4294967294u) == ps_LR)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_235 & 1u) << 5, 255);
                     return;
                 }
                 switch ((uint)(ps_LR_235 & 4294967294u))
@@ -548,7 +548,7 @@ public static partial class Funcs
                             uint ctx_R14_32 = ctx.R14;
                             Recomp.IndirectJump(ctx, ps_LR_235);
                             Recomp.TailJump(ctx, ctx_R14_32, ps_LR);
-                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+                            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_235 & 1u) << 5, 255);
                             return;
                     case 34278694U:
                         goto L1;
@@ -588,7 +588,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ps_LR_235 & 1u) << 5, 255);
         }
     }
 }

@@ -171,9 +171,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, savedLr, returnAddress);
                 }
-                // 4294967263 clears bit 5 (0x20), and bit 0 of R14 is copied into it as the Thumb
-                // state bit.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+                // 4294967263 clears bit 5 (0x20), and bit 0 of the return address is copied into it
+                // as the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1) << 5), 255);
                 return;
             }
             uint popTarget;
@@ -215,7 +215,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, savedLr2, returnAddress);
         Exit:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((popTarget & 1) << 5), 255);
         }
 
         /// <summary>
@@ -298,13 +298,14 @@ public static partial class Funcs
                 ctx.R0 = subResult;
             }
         Restore:
+            uint target;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34278784u, 1, true);
                 uint frame = ctx.R13;
                 uint frameAddr = frame;
                 ctx.R4 = Memory.Read32(frameAddr);
-                uint target = Memory.Read32(frameAddr + 4);
+                target = Memory.Read32(frameAddr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 2, false);
                 ctx.R13 = frame + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -327,7 +328,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1) << 5), 255);
         }
 
         /// <summary>
@@ -394,7 +395,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1) << 5), 255);
         }
     }
 }

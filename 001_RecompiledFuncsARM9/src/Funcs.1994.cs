@@ -334,9 +334,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                // Sets the Thumb state bit (CPSR bit 5) from bit 0 of ctx.R14 before returning to
-                // the caller.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the Thumb state bit (CPSR bit 5) from bit 0 of the return address before
+                // returning to the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t32 & 1u) << 5), 255);
                 return;
                 L6:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(34278880u, 3, true);
@@ -524,7 +524,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t57 & 1u) << 5), 255);
                 return;
                 L12:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(34278944u, 4, true);
@@ -648,7 +648,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t68 & 1u) << 5), 255);
                 return;
                 L15:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(34278976u, 2, true);
@@ -811,7 +811,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t86 & 1u) << 5), 255);
                 return;
                 L20:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(34279008u, 3, true);
@@ -910,7 +910,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t95 & 1u) << 5), 255);
                 return;
                 // The open failed, so only the error report is made, with 34646629 as its second
                 // argument. There is no handle to close.
@@ -1023,7 +1023,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t103 & 1u) << 5), 255);
             }
         }
     }

@@ -348,9 +348,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ldmLast_18);
                 Recomp.TailJump(ctx, __retaddr_heap_17, __callTarget_17);
             }
-            // CPSR bit 5 is copied from bit 0 of R14, and only the low byte is written. With R14 =
-            // 0x02000001, bit 5 becomes 1.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            // CPSR bit 5 is copied from bit 0 of the return address, and only the low byte is
+            // written. With the return address = 0x02000001, bit 5 becomes 1.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldmLast_18 & 1u) << 5), 0x000000FF);
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ldmLast_32);
                     Recomp.TailJump(ctx, __retaddr_heap_32, __callTarget_17);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldmLast_32 & 1u) << 5), 0x000000FF);
                 return;
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020B10D4u, true);
@@ -530,7 +530,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, __retaddr_heap_105, __callTarget_17);
         __needed_124:
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldmLast_100 & 1u) << 5), 0x000000FF);
         }
 
         /// <summary>

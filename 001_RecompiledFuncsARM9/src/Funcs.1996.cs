@@ -208,10 +208,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, t41hkn);
                     Recomp.TailJump(ctx, tailLink, tailTarget);
                 }
-            // Bit 5 of CPSR, the Thumb flag, is taken from bit 0 of R14. Execution therefore
-            // continues in the state that the return address encodes.
+            // Bit 5 of CPSR, the Thumb flag, is taken from bit 0 of the return address. Execution
+            // therefore continues in the state that the return address encodes.
             L_020B1104:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(t41hkn & 1u) << 5), 0xFF);
             }
         }
     }

@@ -91,9 +91,11 @@ public static partial class Funcs
             // throws, and anything outside is taken as an indirect jump followed by a tail jump.
             L1:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B1180, 1, true);
-            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); uint _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) == 0x020B119Au) goto L2; if ((_lr & ~1u) >= 0x020B1182u && (_lr & ~1u) <= 0x020B11A7u) throw Recomp.JumpError("FUN_020B1180", 0x020B1198u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
-            // CPSR bit 5, the Thumb bit, is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            uint _lr;
+            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) == 0x020B119Au) goto L2; if ((_lr & ~1u) >= 0x020B1182u && (_lr & ~1u) <= 0x020B11A7u) throw Recomp.JumpError("FUN_020B1180", 0x020B1198u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
+            // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address, and all other
+            // bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_lr & 1u) << 5), 0xFF);
             return;
             // Reached when FUN_020A5080 returned a non-negative value.
             L2:
@@ -111,8 +113,8 @@ public static partial class Funcs
             L3:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B11A0, 2, true);
             { uint _r = 0; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
-            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); uint _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) == 0x020B119Au) goto L2; if ((_lr & ~1u) >= 0x020B1182u && (_lr & ~1u) <= 0x020B11A7u) throw Recomp.JumpError("FUN_020B1180", 0x020B11A2u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) == 0x020B119Au) goto L2; if ((_lr & ~1u) >= 0x020B1182u && (_lr & ~1u) <= 0x020B11A7u) throw Recomp.JumpError("FUN_020B1180", 0x020B11A2u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_lr & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Calls FUN_0200FBE4 with the caller's R0, then FUN_020A4490 with that same R0 and the
@@ -161,8 +163,9 @@ public static partial class Funcs
             L1:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B11A0, 2, true);
             { uint _r = 1u; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
-            { uint _sp = ctx.R13; ctx.R4 = Memory.Read32(_sp); uint _lr = Memory.Read32(_sp + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false); ctx.R13 = _sp + 8u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11AAu && (_lr & ~1u) <= 0x020B11BBu) throw Recomp.JumpError("FUN_020B11A8", 0x020B11BAu, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            uint _lr;
+            { uint _sp = ctx.R13; ctx.R4 = Memory.Read32(_sp); _lr = Memory.Read32(_sp + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false); ctx.R13 = _sp + 8u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11AAu && (_lr & ~1u) <= 0x020B11BBu) throw Recomp.JumpError("FUN_020B11A8", 0x020B11BAu, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_lr & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Always returns 1. A word from FUN_020A5080 comes back through the frame slot and goes to
@@ -223,8 +226,9 @@ public static partial class Funcs
             L2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B11C0, 2, true);
             { uint _r = 1u; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
-            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); uint _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11BEu && (_lr & ~1u) <= 0x020B11D9u) throw Recomp.JumpError("FUN_020B11BC", 0x020B11D8u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            uint _lr;
+            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11BEu && (_lr & ~1u) <= 0x020B11D9u) throw Recomp.JumpError("FUN_020B11BC", 0x020B11D8u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_lr & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Same shape as FUN_020B11BC, but through FUN_020A50C0, FUN_02018C80 and FUN_020A44D4. It
@@ -284,8 +288,9 @@ public static partial class Funcs
             L2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B11E0, 2, true);
             { uint _r = 1u; ctx.N = (int)_r < 0; ctx.Z = _r == 0; ctx.R0 = _r; }
-            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); uint _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11DEu && (_lr & ~1u) <= 0x020B11F9u) throw Recomp.JumpError("FUN_020B11DC", 0x020B11F8u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            uint _lr;
+            { uint _sp = ctx.R13; ctx.R2 = Memory.Read32(_sp); ctx.R3 = Memory.Read32(_sp + 4u); ctx.R4 = Memory.Read32(_sp + 8u); _lr = Memory.Read32(_sp + 12u); Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 4, false); ctx.R13 = _sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(_lr, (_lr & 1u) != 0); if ((_lr & ~1u) != lr) { if ((_lr & ~1u) >= 0x020B11DEu && (_lr & ~1u) <= 0x020B11F9u) throw Recomp.JumpError("FUN_020B11DC", 0x020B11F8u, _lr); uint _savedLR = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, _savedLR, lr); } }
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_lr & 1u) << 5), 0xFF);
         }
     }
 }

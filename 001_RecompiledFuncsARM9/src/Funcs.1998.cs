@@ -148,8 +148,9 @@ L4:
                     Recomp.IndirectJump(ctx, return_29);
                     Recomp.TailJump(ctx, rt_29, lastToken);
                 }
-                // Bit 0 of R14 goes into CPSR bit 5, the Thumb bit, and the other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the return address goes into CPSR bit 5, the Thumb bit, and the other
+                // bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((return_29 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -343,8 +343,8 @@ public static partial class Funcs
                 IndirectJump(ctx, popPc);
                 TailJump(ctx, savedLr, returnAddr);
             }
-            // T bit from bit 0 of LR.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5), 0xFF);
+            // T bit from bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (popPc & 1u) << 5), 0xFF);
         }
     }
 }

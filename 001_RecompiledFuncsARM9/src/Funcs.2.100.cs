@@ -118,8 +118,8 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, lr, _res);
                     }
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret3 & 0x00000001u) << 5, 0xFF);
                 return;
             }
             L_02020CE8:;
@@ -206,7 +206,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, _res);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret7 & 0x00000001u) << 5, 0xFF);
             return;
             L_02020D00:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02020D00, 2, true);
@@ -274,8 +274,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, _res);
                 }
             }
-            // Copies bit 0 of R14 into CPSR bit 5 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5 before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret0 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

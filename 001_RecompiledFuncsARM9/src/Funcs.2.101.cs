@@ -187,9 +187,9 @@ public static partial class Funcs
             // Addresses outside the routine become an indirect jump followed by a tail jump.
             Recomp.IndirectJump(ctx, _t31);
             Recomp.TailJump(ctx, _t33, _tt);
-            // Bit 5 of CPSR (T) follows bit 0 of R14.
+            // Bit 5 of CPSR (T) follows bit 0 of the return address.
             L_ReturnToCaller:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_t31 & 1u) << 5), 255);
         }
     }
 }

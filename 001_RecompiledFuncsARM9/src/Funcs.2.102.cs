@@ -258,8 +258,8 @@ public static partial class Funcs {
             Cycles -= CPUTiming.SequentialSaving(_stackAdjust1, 2, false);
             ctx.R13 = _sp1 + 8;
             Cycles += CPUTiming.JumpCycles(_pop18624, (_pop18624 & 1u) != 0);
-            // Normal return to the caller restores the Thumb bit from bit 0 of R14.
-            if ((_pop18624 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255); return; }
+            // Normal return to the caller restores the Thumb bit from bit 0 of the return address.
+            if ((_pop18624 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18624 & 1u) << 5), 255); return; }
             // Return addresses that match a label here continue inside this function.
             switch (_pop18624 & ~1u) {
             case 0x02021ACA: goto L_02021ACA;
@@ -272,7 +272,7 @@ public static partial class Funcs {
             var lr = ctx.R14;
             Recomp.IndirectJump(ctx, _pop18624);
             Recomp.TailJump(ctx, lr, __preserveThumb);
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18624 & 1u) << 5), 255);
         }
     }
 }

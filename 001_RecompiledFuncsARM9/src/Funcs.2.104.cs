@@ -88,7 +88,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop89);
                 Recomp.TailJump(ctx, tailcall90, returnAddress);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5)), 0x000000FF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((pop89 & 0x00000001) << 5)), 0x000000FF);
         }
     }
 }

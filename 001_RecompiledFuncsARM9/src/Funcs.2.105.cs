@@ -212,8 +212,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14);
                     Recomp.TailJump(ctx, __returnAddr14, resumeBase);
                 }
-                // Set the CPSR T bit (bit 5) from bit 0 of R14 before returning.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // Set the CPSR T bit (bit 5) from bit 0 of the return address before returning.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14 & 1u) << 5), 255);
                 return;
             Label_0x020256ac:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020256a0, 3, true);
@@ -254,6 +254,7 @@ namespace RecompiledFuncs.ARM9
                     goto Label_0x020256ac;
                 }
             Label_0x020256ba:
+                uint r14_1;
                 do
                 {
                     // Shared exit for a null pointer, a zero halfword at entry, a positive timer
@@ -265,7 +266,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(addr_0x020256ba);
                     ctx.R5 = Memory.Read32((addr_0x020256ba + 4));
                     ctx.R6 = Memory.Read32((addr_0x020256ba + 8));
-                    uint r14_1 = Memory.Read32((addr_0x020256ba + 12));
+                    r14_1 = Memory.Read32((addr_0x020256ba + 12));
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0x020256ba, 4, false);
                     ctx.R13 = (r13_2 + 16u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14_1, (r14_1 & 1u) != 0);
@@ -287,9 +288,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 } while (false);
-                // Set the CPSR T bit (bit 5) from bit 0 of R14, so an odd link returns in Thumb
-                // state.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // Set the CPSR T bit (bit 5) from bit 0 of the return address, so an odd link
+                // returns in Thumb state.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_1 & 1u) << 5), 255);
             }
         }
     }

@@ -207,7 +207,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, epbs);
                 Recomp.TailJump(ctx, epbt, r14);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((epbs & 1U) << 5), 255);
         }
     }
 }

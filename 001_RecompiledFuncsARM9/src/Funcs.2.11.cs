@@ -133,11 +133,12 @@ public static partial class Funcs
         // Resume point after FUN_02026CE8; only the restore and return remain.
         L4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34322464u, 1, true);
+            uint __v_lr183;
             {
                 uint __addr = ctx.R13;
                 // R3-R7 get back the caller's values. R0, R1 and the flags do not.
                 ctx.R3 = Memory.Read32(__addr + 0); ctx.R4 = Memory.Read32(__addr + 4); ctx.R5 = Memory.Read32(__addr + 8); ctx.R6 = Memory.Read32(__addr + 12); ctx.R7 = Memory.Read32(__addr + 16);
-                uint __v_lr183 = Memory.Read32(__addr + 20);
+                __v_lr183 = Memory.Read32(__addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
                 ctx.R13 = __addr + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__v_lr183, (__v_lr183 & 1u) != 0);
@@ -157,7 +158,7 @@ public static partial class Funcs
                 }
             }
             // Sets the Thumb bit from bit 0 of the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v_lr183 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -257,10 +258,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34322514u)) return;
         L4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34322496u, 1, true);
+            uint __v_lr187;
             {
                 uint __addr = ctx.R13;
                 ctx.R3 = Memory.Read32(__addr + 0); ctx.R4 = Memory.Read32(__addr + 4); ctx.R5 = Memory.Read32(__addr + 8); ctx.R6 = Memory.Read32(__addr + 12); ctx.R7 = Memory.Read32(__addr + 16);
-                uint __v_lr187 = Memory.Read32(__addr + 20);
+                __v_lr187 = Memory.Read32(__addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
                 ctx.R13 = __addr + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__v_lr187, (__v_lr187 & 1u) != 0);
@@ -277,7 +279,7 @@ public static partial class Funcs
                     uint __lr187 = ctx.R14; Recomp.IndirectJump(ctx, __v_lr187); Recomp.TailJump(ctx, __lr187, __retInit);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v_lr187 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -375,10 +377,11 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34322554u)) return;
         L4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34322528u, 1, true);
+            uint __v_lr192;
             {
                 uint __addr = ctx.R13;
                 ctx.R3 = Memory.Read32(__addr + 0); ctx.R4 = Memory.Read32(__addr + 4); ctx.R5 = Memory.Read32(__addr + 8); ctx.R6 = Memory.Read32(__addr + 12); ctx.R7 = Memory.Read32(__addr + 16);
-                uint __v_lr192 = Memory.Read32(__addr + 20);
+                __v_lr192 = Memory.Read32(__addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 6, false);
                 ctx.R13 = __addr + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__v_lr192, (__v_lr192 & 1u) != 0);
@@ -395,7 +398,7 @@ public static partial class Funcs
                     uint __lr192 = ctx.R14; Recomp.IndirectJump(ctx, __v_lr192); Recomp.TailJump(ctx, __lr192, __retInit);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v_lr192 & 1u) << 5), 255);
         }
     }
 }

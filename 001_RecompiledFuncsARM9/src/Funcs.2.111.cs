@@ -113,7 +113,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _bLr);
                 Recomp.TailJump(ctx, _retLr, _entryLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) >> 0) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_bLr & 1) >> 0) << 5), 0xFF);
             return;
             // Reached from the zero check and from a return to 0x200336A; the saved R1 is passed
             // to FUN_0200337C in R0.
@@ -152,7 +152,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _bLr);
                 Recomp.TailJump(ctx, _retLr, _entryLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) >> 0) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_bLr & 1) >> 0) << 5), 0xFF);
         }
     }
 }

@@ -68,10 +68,11 @@ public static unsafe partial class Funcs
         L_0200344E:
             // 0200344E | BD08 | POP {r3,pc}
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02003440u,1,true);
+            uint __popPC;
             {
                 uint __sp_popFrom = ctx.R13;
                 ctx.R3 = Memory.Read32(__sp_popFrom);
-                uint __popPC = Memory.Read32(__sp_popFrom + 4u);
+                __popPC = Memory.Read32(__sp_popFrom + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_popFrom,2,false);
                 ctx.R13 = __sp_popFrom + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__popPC, (__popPC & 1u) != 0u);
@@ -89,7 +90,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, __lr, __callReturnPC);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__popPC & 1u) << 5), 0xFF);
         }
     }
 }

@@ -261,7 +261,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, return_pop);
                 TailJump(ctx, gotoR14, return_address);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (return_pop & 0x1u) << 5, 0xFF);
         }
 
     }

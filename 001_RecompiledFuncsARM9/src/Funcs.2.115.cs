@@ -112,7 +112,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, pcBranchPC);
                     Recomp.TailJump(ctx, checkTail_1, saved_tail);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcBranchPC & 0x1) << 5), 255);
                 return;
             }
         }

@@ -84,10 +84,11 @@ public static partial class Funcs
             ctx.R14 = 33_729_261u; Recomp.PushActiveCall(33_729_260); Funcs.FUN_0202A620(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33_729_260)) return;
         label_0202ab12:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33_729_248, 1, true);
+            uint __t;
             {
                 uint __addr = ctx.R13;
                 ctx.R3 = Memory.Read32(__addr);
-                uint __t = Memory.Read32(__addr + 4);
+                __t = Memory.Read32(__addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, false);
                 ctx.R13 = __addr + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__t, (__t & 1u) != 0);
@@ -111,7 +112,7 @@ public static partial class Funcs
                 }
             }
             // POP:MSR {r14}
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__t & 1u) << 5), 255);
             return;
         }
     }

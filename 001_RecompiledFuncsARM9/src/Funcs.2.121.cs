@@ -237,6 +237,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202c9bc)) return;
         L_0202c9bc:
+            uint __returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202c9a0, 1, true);
@@ -247,7 +248,7 @@ public static partial class Funcs
                     ctx.R3 = Memory.Read32(__spRead + (XInt)0x0);
                     ctx.R4 = Memory.Read32(__spRead + (XInt)0x4);
                     ctx.R5 = Memory.Read32(__spRead + (XInt)0x8);
-                    var __returnAddress = Memory.Read32(__spRead + (XInt)0xc);
+                    __returnAddress = Memory.Read32(__spRead + (XInt)0xc);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__spRead, 4, false);
                     __sp = __sp + (XUInt)16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -270,8 +271,9 @@ public static partial class Funcs
                     break;
                 }
             }
-            // The Thumb bit of CPSR is set from bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((ctx.R14 & 1) << 5)), 255);
+            // The Thumb bit of CPSR is set from bit 0 of the return address, and the other bits are
+            // kept.
+            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
         }
     }
 }

@@ -466,7 +466,7 @@ public static partial class Funcs
             var tmp_rb147 = _rb150;
             Cycles += JumpCycles(tmp_rb147, (tmp_rb147 & 0x1) != 0);
             if ((tmp_rb147 & ~0x1u) == savedLr) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_rb147 & 0x1u) << 5), 0x000000FF);
                 return;
             }
             // A popped address inside this function resumes at its label. Any other address from
@@ -485,7 +485,7 @@ public static partial class Funcs
             var __rt188 = ctx.R14;
             Recomp.IndirectJump(ctx, tmp_rb147);
             Recomp.TailJump(ctx, __rt188, savedLr);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_rb147 & 0x1u) << 5), 0x000000FF);
         }
     }
 }

@@ -14,6 +14,7 @@ public static partial class Funcs
         // Function at 0x0202D12C, size 0x28
         public static void FUN_0202D12C(RecompContext ctx)
         {
+            uint _tc0;
             Recomp.NoteEntry(0x0202D12C);
             uint tailTarget_0x0202D12C = ctx.R14 & ~1u;
             // On resume after an unwind, the matching saved point is consumed and execution jumps
@@ -102,7 +103,7 @@ public static partial class Funcs
             ctx.R1 = Loads.Word(ctx.R1);
             // 0x0202D142: blx r1
             {
-                uint _tc0 = ctx.R1;
+                _tc0 = ctx.R1;
                 ctx.R14 = 0x0202D145;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tc0, (_tc0 & 1) != 0);
                 ctx.R14 = 0x0202D145;
@@ -159,7 +160,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_sp + 0x8);
                 ctx.R6 = Memory.Read32(_sp + 0xC);
                 ctx.R7 = Memory.Read32(_sp + 0x10);
-                uint _tc0 = Memory.Read32(_sp + 0x14);
+                _tc0 = Memory.Read32(_sp + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                 ctx.R13 = _sp + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tc0, (_tc0 & 1) != 0);
@@ -183,7 +184,7 @@ public static partial class Funcs
                 }
             }
             // The Thumb bit follows bit 0 of the return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tc0 & 1) << 5, 0xFF);
         }
     }
 }

@@ -256,7 +256,7 @@ public static partial class Funcs
             TailJump(ctx, __tcret, __returnAddress);
 
             _return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 1u) << 5), 0xFF);
 
             return;
         }

@@ -122,7 +122,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _lgx4);
                 Recomp.TailJump(ctx, _savedLr, _start);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_lgx4 & 1) << 5), 0xFF);
         }
     }
 }

@@ -73,7 +73,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, pc);
             Recomp.TailJump(ctx, t1, t2);
         L_0202daee:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 0x1u) << 5), 0xff);
         }
     }
 }

@@ -75,8 +75,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _tail_lr_25, _pc_mask);
             }
             }
-            // Runs on both paths. CPSR bit 5 follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Runs on both paths. CPSR bit 5 follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_2 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -186,8 +186,9 @@ public static partial class Funcs
                     }
                 }
 
-                // CPSR bit 5 (0x20) is the Thumb state bit, and it is reloaded from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (0x20) is the Thumb state bit, and it is reloaded from bit 0 of the
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_wb & 1u) << 5), 0xFF);
                 return;
             }
         }

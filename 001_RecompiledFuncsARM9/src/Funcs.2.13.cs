@@ -53,11 +53,12 @@ public static partial class Funcs {
                         return;
                 }
             }
+            uint branchTarget;
             while (true) {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20BDA40u, 1, true);
                 uint r13 = ctx.R13;
                 ctx.R3 = Memory.Read32(r13);
-                uint branchTarget = Memory.Read32(r13 + 4u);
+                branchTarget = Memory.Read32(r13 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13, 2, false);
                 ctx.R13 = r13 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1u) != 0);
@@ -76,7 +77,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((branchTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -305,6 +305,7 @@ public static partial class Funcs
             ctx.N = (int)const_1 < 0;
             ctx.Z = const_1 == 0;
             ctx.R0 = const_1;
+            uint recompDest;
             {
                 var temp_addr_2 = ctx.R13;
                 ctx.R1 = Memory.Read32(temp_addr_2);
@@ -314,7 +315,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(temp_addr_2 + 16u);
                 ctx.R6 = Memory.Read32(temp_addr_2 + 20u);
                 ctx.R7 = Memory.Read32(temp_addr_2 + 24u);
-                var recompDest = Memory.Read32(temp_addr_2 + 28u);
+                recompDest = Memory.Read32(temp_addr_2 + 28u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_addr_2, 8, false);
                 ctx.R13 = temp_addr_2 + 32u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(recompDest, (recompDest & 1) != 0);
@@ -349,8 +350,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, recompReturnAddr, recompMask);
                 }
             }
-            // CPSR bit 5, the Thumb flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); //bx r14
+            // CPSR bit 5, the Thumb flag, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((recompDest & 1u) << 5), 0xFF); //bx r14
             return;
         L_0202F490:
             // Section: Loop 
@@ -372,7 +373,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(temp_addr_3 + 16u);
                     ctx.R6 = Memory.Read32(temp_addr_3 + 20u);
                     ctx.R7 = Memory.Read32(temp_addr_3 + 24u);
-                    var recompDest = Memory.Read32(temp_addr_3 + 28u);
+                    recompDest = Memory.Read32(temp_addr_3 + 28u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_addr_3, 8, false);
                     ctx.R13 = temp_addr_3 + 32u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(recompDest, (recompDest & 1) != 0);
@@ -402,7 +403,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); //bx r14
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((recompDest & 1u) << 5), 0xFF); //bx r14
         }
     }
 }

@@ -232,12 +232,13 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
         L_2030B8C:
+                uint target;
                 do {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + (CPUTiming.FetchCycles(0x2030B80, 1, true));
                 uint tmp = ctx.R13;
                 uint ptr = tmp;
                 ctx.R3 = Memory.Read32(ptr);
-                uint target = Memory.Read32(ptr + 4);
+                target = Memory.Read32(ptr + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 2, false);
                 ctx.R13 = tmp + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -280,9 +281,9 @@ namespace RecompiledFuncs.ARM9
                 goto memRet;
                 }
                 while (true);
-        // This sets the CPSR T bit from bit 0 of R14 and keeps the other bits.
+        // This sets the CPSR T bit from bit 0 of the return address and keeps the other bits.
         memRet:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
             }
         }
     }

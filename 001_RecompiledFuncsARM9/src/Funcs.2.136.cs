@@ -84,12 +84,13 @@ public static partial class Funcs
                     return;
             }
             // pop {r3,pc}
+            uint target;
             while (true)
             {
                 Scheduler.Cycles += 1L + FetchCycles(0x02034900u, 1, true);
                 uint popBase = ctx.R13;
                 ctx.R3 = Memory.Read32(popBase);
-                uint target = Memory.Read32(popBase + 4);
+                target = Memory.Read32(popBase + 4);
                 Scheduler.Cycles -= SequentialSaving(popBase, 2, false);
                 ctx.R13 = popBase + 8;
                 Scheduler.Cycles += JumpCycles(target, (target & 1u) != 0);
@@ -109,7 +110,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1u) << 5, 255);
         }
     }
 }

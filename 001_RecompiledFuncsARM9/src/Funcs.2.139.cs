@@ -377,9 +377,9 @@ public static partial class Funcs
             var _return_ = ctx.R14;
             Recomp.IndirectJump(ctx, _pc_value);
             Recomp.TailJump(ctx, _return_, _tail_);
-            // Copies bit 0 of R14 into CPSR bit 5 and keeps the other bits.
+            // Copies bit 0 of the return address into CPSR bit 5 and keeps the other bits.
             L17:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14) & 1u) << 5), (byte)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((_pc_value) & 1u) << 5), (byte)0xFF);
         }
     }
 }

@@ -158,10 +158,10 @@ public static partial class Funcs
         uint __retTgt = ctx.R14;
         Recomp.IndirectJump(ctx, tgt);
         Recomp.TailJump(ctx, __retTgt, __recomp_ret_addr);
-        // CPSR bit 5 (Thumb) is copied from LR bit 0, so the caller continues in its own
-        // instruction set.
+        // CPSR bit 5 (Thumb) is copied from the return address bit 0, so the caller continues in
+        // its own instruction set.
         RECOMP_tail_FUN_020BE7A4:
-        ctx.WriteCPSR(ctx.CPSR & ~((uint)1 << 5) | (ctx.R14 & 0x1) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~((uint)1 << 5) | (tgt & 0x1) << 5, 0xFF);
         }
     }
 }

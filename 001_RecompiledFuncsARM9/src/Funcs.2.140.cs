@@ -128,9 +128,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poppedLink_11220);
                 Recomp.TailJump(ctx, returnLink_11220, savedLink);
             }
-            // Copy bit 0 of R14 into the CPSR T bit so the caller continues in its instruction
-            // state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // Copy bit 0 of the return address into the CPSR T bit so the caller continues in its
+            // instruction state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedLink_11220 & 1) << 5, 255);
         __recomp_end: ;
         }
     }

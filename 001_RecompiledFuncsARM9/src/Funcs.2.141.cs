@@ -194,6 +194,7 @@ namespace RecompiledFuncs.ARM9 {
     Write32(ctx.R1+72, (ctx.R0));
     afterCall_5: ;
     // R0 is returned as 0 on every path.
+    uint _popPC1;
     for (;;) {
     Cycles += 1 + FetchCycles(0x02036A60, 3, true);
     {
@@ -207,7 +208,7 @@ namespace RecompiledFuncs.ARM9 {
     ctx.R3 = Read32(_tmp6+0);
     ctx.R4 = Read32(_tmp6+4);
     ctx.R5 = Read32(_tmp6+8);
-    uint _popPC1 = (Read32(_tmp6+12));
+    _popPC1 = (Read32(_tmp6+12));
     Cycles -= SequentialSaving(_tmp6, 4, false);
     ctx.R13 = ctx.R13 + 16;
     Cycles += JumpCycles(_popPC1, (_popPC1 & 1) != 0);
@@ -220,8 +221,8 @@ namespace RecompiledFuncs.ARM9 {
     else { uint _ibt = ctx.R14; IndirectJump(ctx, _popPC1); TailJump(ctx, _ibt, _target); }
     break;
     }
-    // CPSR bit 5, the Thumb state bit, is set to bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // CPSR bit 5, the Thumb state bit, is set to bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popPC1 & 1u) << 5), 0xFF);
 }
 
             }

@@ -207,7 +207,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((spRet8 & 1u) << 5), 0xFFu);
         }
     }
 }

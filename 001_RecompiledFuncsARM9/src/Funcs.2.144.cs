@@ -222,7 +222,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popPC);
                 Recomp.TailJump(ctx, returnAddr, savedReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((popPC & 1) << 5), 0xFF);
         }
     }
 }

@@ -329,13 +329,14 @@ public static partial class Funcs
             // add sp, #0x110
             ctx.R13 = ctx.R13 + 272u;
             // pop {r4, r5, r6, pc}
+            uint jumpTarget;
             {
                 uint var_sp = ctx.R13;
                 uint var_regs = var_sp;
                 ctx.R4 = Memory.Read32(var_regs);
                 ctx.R5 = Memory.Read32(var_regs + 4);
                 ctx.R6 = Memory.Read32(var_regs + 8);
-                uint jumpTarget = Memory.Read32(var_regs + 12);
+                jumpTarget = Memory.Read32(var_regs + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(var_regs, 4, false);
                 ctx.R13 = var_sp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0);
@@ -359,7 +360,7 @@ public static partial class Funcs
                 }
             }
             // set the Thumb state from the return address
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, __fnParentLink, returnAddr);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__pc & 1u) << 5, 0xFF);
             }
         }
     }

@@ -150,7 +150,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (r14 & 1u) << 5, 255);
         }
     }
 }

@@ -116,8 +116,8 @@ L2:
                 Recomp.IndirectJump(ctx, return_addr_1);
                 Recomp.TailJump(ctx, return_addr_2, return_addr);
             }
-            // The Thumb flag is taken from bit 0 of R14, matching a BX-style return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+            // The Thumb flag is taken from bit 0 of the return address, matching a BX-style return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return_addr_1 & 0x1u) << 5), 0xff);
         }
     }
 }

@@ -303,7 +303,7 @@ public static partial class Funcs
             }
 
             // POP finished
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcTarget & 1) << 5), 0xFF);
         }
     }
 }

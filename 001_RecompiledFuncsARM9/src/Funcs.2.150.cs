@@ -232,8 +232,8 @@ L4:
             Recomp.IndirectJump(ctx, __pc0);
             Recomp.TailJump(ctx, __pc1, __retMask);
             }
-            // On exit, CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255u);
+            // On exit, CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pc0 & 1u) << 5), 255u);
         }
     }
 }

@@ -132,7 +132,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _0203BA00_ret_1);
                     Recomp.TailJump(ctx, _0203BA00_ret_own, FUN_0203BA00_ret);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_0203BA00_ret_1 & 1u) << 5), 0xFF);
                 // This keeps the return-1 path from falling into the return-0 block.
                 return;
                 // Return-0 path. The loop repeats this block while the popped return points back
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, _0203BA00_ret_2);
                 Recomp.TailJump(ctx, _0203BA00_ret_own_1, FUN_0203BA00_ret);
                 L_0203BA00_exit:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_0203BA00_ret_2 & 1u) << 5), 0xFF);
             }
         }
     }

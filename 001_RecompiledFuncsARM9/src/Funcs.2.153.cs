@@ -245,7 +245,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t6e);
                 Recomp.TailJump(ctx, saved_lr_t16, restoreCpsrT);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t6e & 0x1u) << 5), 0xFF);
             return;
         }
     }

@@ -176,6 +176,7 @@ public static partial class Funcs {
             Write32((ctx.R0 + 20), (ctx.R4));
         rc_94c647bc_B3:;
             // Block block_0203EC64 (0x0203EC64) - Back-edge to self (loop)
+            uint restore_target;
             do {
                 // The body runs once per pass; a popped target equal to the B3 address jumps back
                 // above it and repeats it.
@@ -209,7 +210,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(save_base + 8);
                 ctx.R6 = Read32(save_base + 12);
                 ctx.R7 = Read32(save_base + 16);
-                uint restore_target = Read32(save_base + 20);
+                restore_target = Read32(save_base + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(save_base, 6, false);
                 ctx.R13 = raw_sp + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(restore_target, (restore_target & 1u) != 0);
@@ -237,9 +238,9 @@ public static partial class Funcs {
                 }
             rc_94c647bc_block_exit:;
             } while (false);
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the processor state matches the
-            // return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the processor state
+            // matches the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (restore_target & 1) << 5, 255);
         }
     }
 }

@@ -538,7 +538,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp02045884);
                 Recomp.TailJump(ctx, tmp, __ra);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp02045884 & 1u) << 5), 0xff);
         }
     }
 }

@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9
                 // Indirect jump/call: check if actual target matches an original function
                 Recomp.TailJump(ctx, __retAddr_0x020459FA, funcReturnAddr);
             return_0x02045A04:;
-                ctx.WriteCPSR(((ctx.CPSR & ~(0x00000020u)) | ((ctx.R14 & 1u) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & ~(0x00000020u)) | ((tmp_0x02045A3C & 1u) << 5)), 0xff);
             }
         }
     }

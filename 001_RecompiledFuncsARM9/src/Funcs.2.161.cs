@@ -293,8 +293,9 @@ L_02050E3E:
             Recomp.IndirectJump(ctx, _loaded_pc_15);
             Recomp.TailJump(ctx, _return_lr_15, resume_k_after_15);
           }
-          // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14 after the mask clears it.
-          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+          // Bit 5 of CPSR (Thumb state) is set from bit 0 of the return address after the mask
+          // clears it.
+          ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_loaded_pc_15 & 1u) << 5), 0xFF);
         }
     }
   }

@@ -180,8 +180,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, @target);
                         Recomp.TailJump(ctx, @origLr, EntryReturnLr);
                     }
-                    // Only CPSR bit 5 is replaced, taking bit 0 of the current R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Only CPSR bit 5 is replaced, taking bit 0 of the current the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((@target & 1u) << 5), 0xFF);
                     return;
                 }
                 // Reached from the zero-R1 branch, from a resume, or from a popped address equal
@@ -246,7 +246,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, @target);
                         Recomp.TailJump(ctx, @origLr, EntryReturnLr);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((@target & 1u) << 5), 0xFF);
                     return;
                 }
             }

@@ -119,7 +119,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, dest);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __retLr, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((dest & 1u) << 5), 0xff);
             return;
         // Unlinks the record. The words at +24 and +20 each point to a neighbour, and each
         // neighbour's opposite link is patched to skip this record. Where a neighbour is null,
@@ -246,7 +246,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, dest2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __retLr, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((dest2 & 1u) << 5), 0xff);
         }
 
     }

@@ -107,7 +107,7 @@ public static partial class Funcs
                     throw JumpError("FUN_02004750", 0x0200476C, indirectNextPC);
                 var __savedLR = ctx.R14; IndirectJump(ctx, indirectNextPC); TailJump(ctx, __savedLR, __naturalTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255); return;
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indirectNextPC & 1) << 5), 255); return;
         }
     }
 }

@@ -114,7 +114,7 @@ L2:
           Recomp.TailJump(ctx, returnAddress, targetAddress);
         }
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedValue & 1u) << 5), 0xFF);
     }
   }
 }

@@ -93,7 +93,7 @@ namespace RecompiledFuncs.ARM9
                     // If execution reaches here, this was a tail call.
                     TailJump(ctx, tail_jmp_save, return_target_chk);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((sp14_p3 & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -108,7 +108,7 @@ L_2057450:
                 Recomp.IndirectJump(ctx, pc_2057454);
                 Recomp.TailJump(ctx, tailLR, returnHandlerCPSR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc_2057454 & 1u) << 5), 255);
         }
     }
 }

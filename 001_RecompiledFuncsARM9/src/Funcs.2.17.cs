@@ -131,8 +131,8 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, returnTarget_020C0274);
                     Recomp.TailJump(ctx, branchTarget_020C0274, returnResume_020C0274);
                 }
-                // Bit 5 of CPSR (the Thumb state bit) is copied from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // Bit 5 of CPSR (the Thumb state bit) is copied from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((return_target & 1u) << 5), 0xff);
             }
         }
     }

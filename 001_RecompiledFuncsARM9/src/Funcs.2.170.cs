@@ -67,7 +67,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, V8, callerAddr);
             }
             
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 1) << 5, 0xFF);
         }
     }
 }

@@ -206,7 +206,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(_ret_1, (_ret_1 & 1) != 0);
             if ((_ret_1 & ~1U) == _entry_r14)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_ret_1 & 1U) << 5, 0xFF);
                 return;
             }
             var _target_1 = _ret_1 & ~1U;
@@ -225,7 +225,7 @@ public static partial class Funcs
             var _current_lr_1 = ctx.R14;
             Recomp.IndirectJump(ctx, _ret_1);
             Recomp.TailJump(ctx, _current_lr_1, _entry_r14);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_ret_1 & 1U) << 5, 0xFF);
         }
     }
 }

@@ -152,8 +152,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_13);
                 Recomp.TailJump(ctx, original_lr, lr);
             }
-            // CPSR bit 5 follows bit 0 of R14, as in the other returns.
-            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (ctx.R14 & 1) << 5, 0b1111_1111);
+            // CPSR bit 5 follows bit 0 of the return address, as in the other returns.
+            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (tmp_13 & 1) << 5, 0b1111_1111);
         }
     }
 }

@@ -152,7 +152,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = popSp + 20;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
                 if ((returnTarget & ~1u) == R14_last) {
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 255);
                     return;
                 }
                 // A popped target that is one of this routine's own labels continues here instead
@@ -173,7 +173,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint savedLr = ctx.R14;
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, savedLr, R14_last);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 255);
             }
 
         }

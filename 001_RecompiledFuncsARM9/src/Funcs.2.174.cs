@@ -305,8 +305,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r12_3262, lr_2539);
             }
 
-            // Bit 5 of CPSR is replaced by bit 0 of R14, and all other bits are unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is replaced by bit 0 of the return address, and all other bits are
+            // unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((v_3246 & 1) << 5), 0xFF);
         }
     }
 }

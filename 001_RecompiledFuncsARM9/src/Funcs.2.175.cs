@@ -84,7 +84,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, num6);
                 Recomp.TailJump(ctx, num7, num);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num6 & 1) << 5), 255);
         }
     }
 }

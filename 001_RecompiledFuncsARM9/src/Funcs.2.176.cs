@@ -324,9 +324,9 @@ L_0x0205A8AA:
                 Recomp.TailJump(ctx, temp_lr2, temp_lr);
             }
 
-            // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14, and the other CPSR bits are
-            // unchanged.
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address, and the other
+            // CPSR bits are unchanged.
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u) | ((temp_pc & 1u) << 5), 255);
         }
     }
 }

@@ -108,7 +108,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _34);
                 Recomp.TailJump(ctx, _35, extLR);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((_34 & 1) << 5), 0xFF);
         }
     }
 }

@@ -175,8 +175,9 @@ Recomp.NoteEntry(33930612U);
                 Recomp.IndirectJump(ctx, tmp_491);
                 Recomp.TailJump(ctx, return_address, return_target);
             }
-            // The CPSR Thumb bit is taken from bit 0 of R14 before returning to the caller.
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // The CPSR Thumb bit is taken from bit 0 of the return address before returning to the
+            // caller.
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tmp_491 & 1U) << 5), 0xFF);
             return;
         L_205BDAE:
             Scheduler.Cycles += CPUTiming.FetchCycles(33930656U, 4, true);
@@ -223,7 +224,7 @@ Recomp.NoteEntry(33930612U);
                 Recomp.IndirectJump(ctx, tmp_495);
                 Recomp.TailJump(ctx, return_address_1, return_target);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tmp_495 & 1U) << 5), 0xFF);
         }
     }
 }

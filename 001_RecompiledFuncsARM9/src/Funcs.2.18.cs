@@ -115,7 +115,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, s_0);
                     Recomp.TailJump(ctx, from, __return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_0 & 1u) << 5), 0xFF);
             }
         }
     }

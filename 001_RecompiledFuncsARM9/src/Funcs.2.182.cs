@@ -241,7 +241,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, retTarget, target);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((v485446 & 1u) << 5), 0xFF);
         }
     }
 }

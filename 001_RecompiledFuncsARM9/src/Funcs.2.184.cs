@@ -175,7 +175,7 @@ public static partial class Funcs
                 TailJump(ctx, __table_branch_temp_4, _RETURN_ADDR);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (__labeled_temp_3 & 1) << 5, 0xff);
         }
     }
 }

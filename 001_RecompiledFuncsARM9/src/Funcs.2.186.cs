@@ -230,8 +230,8 @@ label_020600B0:
             }
 #endregion
 #region FUN_02060098_FuncEnd
-            // The Thumb bit is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((targetAddr & 1u) << 5), 255);
 #endregion
         }
     }

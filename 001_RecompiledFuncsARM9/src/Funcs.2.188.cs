@@ -205,7 +205,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTo);
             LibRecomp.ARM9.Recomp.TailJump(ctx, linkReg, retAddr);
             L4: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTo & 1u) << 5), 255);
         }
     }
 }

@@ -145,8 +145,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp16);
                 Recomp.TailJump(ctx, tempLR, retAddr);
             }
-            // The T bit is taken from bit 0 of LR, as in the lookup routine.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            // The T bit is taken from bit 0 of the return address, as in the lookup routine.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp16 & 1u) << 5), 255);
         }
     }
 }

@@ -262,7 +262,7 @@ __l0_020C0FD0:
                 TailJump(ctx, __lr, __ret);
             }
 __l7_020C0FDE:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((__t6c37 & 0x1) << 5), 0xFF);
         }
     }
 }

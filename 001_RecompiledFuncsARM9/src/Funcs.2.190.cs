@@ -122,7 +122,7 @@ public static partial class Funcs {
             IndirectJump(ctx, addrLR_1);
             TailJump(ctx, retInner, retC);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((addrLR_1 & 1u) << 5), 0xFF);
         return;
     L3:     uint addrLR_2;
         // The epilogue repeats while the popped address is this failure path's own entry.
@@ -143,7 +143,7 @@ public static partial class Funcs {
             ctx.R13 = original_r13_3 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(addrLR_2, (addrLR_2 & 1u) != 0);
             if ((addrLR_2 & ~1u) == retC) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((addrLR_2 & 1u) << 5), 0xFF);
                 return;
             }
             if ((addrLR_2 & ~1u) == 0x2065144u) goto L0;

@@ -120,8 +120,8 @@ public static partial class Funcs
             uint fw = ctx.R14;
             Recomp.IndirectJump(ctx, fu); Recomp.TailJump(ctx, fw, fc);
         L_02067a36:;
-            // The CPSR T bit (bit 5) is copied from bit 0 of LR before returning.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The CPSR T bit (bit 5) is copied from bit 0 of the return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((fu & 1u) << 5), 0xFF);
         }
     }
 }

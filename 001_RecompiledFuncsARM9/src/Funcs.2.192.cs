@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, tmp2);
                 Recomp.TailJump(ctx, _r14, __resume_lr);
             end:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp2 & 1) << 5), 0xff);
             }
         }
     }

@@ -117,7 +117,7 @@ L_0206938E:
                 Recomp.IndirectJump(ctx, __savedLR);
                 Recomp.TailJump(ctx, __retLR, __retAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (__savedLR & 1u) << 5, 0xFF);
         }
     }
 }

@@ -159,7 +159,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target_1);
             Recomp.TailJump(ctx, tailCallerLR_197, resumeIdentity);
         __recomp_return_197:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target_1 & 1u) << 5), 0xFF);
             return;
         }
 

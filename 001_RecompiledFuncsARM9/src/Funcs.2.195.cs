@@ -80,8 +80,8 @@ public static partial class Funcs
                 IndirectJump(ctx, _nd);
                 TailJump(ctx, _tp, return_addr);
             }
-            // The Thumb bit comes from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // The Thumb bit comes from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_nd & 1u) << 5, 0xFF);
             return;
         }
     }

@@ -85,12 +85,13 @@ public static partial class Funcs {
 
             //  0x02069AAC: LDMIA        sp!,{ r1 r2 r3 r14 }
             Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x02069AA0, 0x1, true);
+            uint newLr;
             {
                 uint addr = ctx.R13;
                 ctx.R1 = Memory.Read32(addr + 0x0);
                 ctx.R2 = Memory.Read32(addr + 0x4);
                 ctx.R3 = Memory.Read32(addr + 0x8);
-                uint newLr = Memory.Read32(addr + 0xc);
+                newLr = Memory.Read32(addr + 0xc);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newLr, (newLr & 1u) != 0u);
@@ -104,7 +105,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, linkTarget, __return);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((newLr & 0x1u) << 5), 0xFF);
         }
     }
 }

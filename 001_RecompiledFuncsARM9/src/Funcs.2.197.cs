@@ -106,8 +106,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, value_4);
                 Recomp.TailJump(ctx, r14_1, addr1);
             }
-            // The Thumb state bit follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((ctx.R14 & 1) << 5), 255);
+            // The Thumb state bit follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((value_4 & 1) << 5), 255);
         }
     }
 }

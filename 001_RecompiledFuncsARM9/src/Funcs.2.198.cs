@@ -36,12 +36,13 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.LookupFunc(node_4379_tmp)(ctx);
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206BF9A)) return;
                 }
+                uint node_4382_tmp;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206BF80, 1, true);
                     uint r13_0x_8 = ctx.R13;
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0x_8, 2, false);
                     ctx.R13 = r13_0x_8 + 0x8u;
-                    uint node_4382_tmp = Memory.Read32(r13_0x_8 + 0x4);
+                    node_4382_tmp = Memory.Read32(r13_0x_8 + 0x4);
                     uint node_4380_tmp = Memory.Read32(r13_0x_8 + 0x0);
                     ctx.R3 = node_4380_tmp;
                     Scheduler.Cycles += CPUTiming.JumpCycles(node_4382_tmp, (node_4382_tmp & 1u) != 0);
@@ -63,7 +64,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                 }
             return_0:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (node_4382_tmp & 1u) << 5), 0xFF);
             }
         }
     }

@@ -78,7 +78,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ____r140);
                 Recomp.TailJump(ctx, pop_pc, ____r14_orig);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((____r140 & 0x1) << 5), 0xff);
             // Keeps the non-zero path from running into the zero path below.
             return;
             L_0206D114:
@@ -103,12 +103,13 @@ public static partial class Funcs {
                 return;
             }
             L_0206D120:
+            uint ____r141;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34001120, 1, true);
                 uint __address5 = ctx.R13;
                 uint __address6 = __address5;
                 ctx.R3 = Memory.Read32(__address6);
-                uint ____r141 = Memory.Read32(__address6 + 4);
+                ____r141 = Memory.Read32(__address6 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__address6, 2, false);
                 ctx.R13 = __address5 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(____r141, (____r141 & 0x1) != 0);
@@ -122,8 +123,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, pop_pc, ____r14_orig);
                 break;
             }
-            // The Thumb flag, CPSR bit 5, again follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // The Thumb flag, CPSR bit 5, again follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((____r141 & 0x1) << 5), 0xff);
         }
     }
 }

@@ -144,8 +144,8 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_loadBase_374, 4, false);
             ctx.R13 = _old_sp_374 + 0x00000010u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_retFromList_374, (_retFromList_374 & 1u) != 0u);
-            // On a normal return, the T bit is taken from bit 0 of R14.
-            if ((_retFromList_374 & 0xFFFFFFFEu) == _returnTarget23452784) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF); return; }
+            // On a normal return, the T bit is taken from bit 0 of the return address.
+            if ((_retFromList_374 & 0xFFFFFFFEu) == _returnTarget23452784) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retFromList_374 & 0x00000001u) << 5), 0x000000FF); return; }
             uint _indirectTarget_374 = _retFromList_374 & 0xFFFFFFFEu;
             // A popped address inside this function throws. Addresses outside are left to an
             // indirect jump.
@@ -153,7 +153,7 @@ public static partial class Funcs
             uint _rTargetCopy_374 = ctx.R14;
             Recomp.IndirectJump(ctx, _retFromList_374);
             Recomp.TailJump(ctx, _rTargetCopy_374, _returnTarget23452784);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retFromList_374 & 0x00000001u) << 5), 0x000000FF);
         }
     }
 }

@@ -134,7 +134,7 @@ public static partial class Funcs
 
             if ((__saved_r14_84 & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14_84 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -147,7 +147,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __saved_r14_84);
                     Recomp.TailJump(ctx, _caller, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14_84 & 1u) << 5), 0xFF);
                 return;
             }
 

@@ -195,7 +195,7 @@ public static partial class Funcs
                     throw JumpError("FUN_0206DD34", 0x206dd72, _tgt);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tgt & 1) << 5), 0xFF);
         }
     }
 }

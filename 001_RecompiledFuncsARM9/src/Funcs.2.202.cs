@@ -151,7 +151,7 @@ L_0206DF60:;
             Recomp.IndirectJump(ctx, rpcWB300);
             Recomp.TailJump(ctx, t301, rp);
 L_Exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (rpcWB300 & 1U) << 5, 0xFF);
         }
     }
 }

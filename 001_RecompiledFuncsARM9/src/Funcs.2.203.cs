@@ -186,7 +186,7 @@ public static partial class Funcs {
 					}
 				}
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((ctx.R14 & 0x1U) << 5));
+			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((switchValue & 0x1U) << 5));
 		}
 	}
 }

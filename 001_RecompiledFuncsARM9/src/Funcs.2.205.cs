@@ -84,7 +84,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, t3);
                 TailJump(ctx, FUNRETTO_02071A88, FUNEND_02071A6B);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t3 & 1) << 5, 0xFF);
         }
 
         public static void FUN_02071A78(RecompContext ctx) {
@@ -283,8 +283,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, t3);
                 TailJump(ctx, FUNRETTO_02071E84, FUNEND_02071B61);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, so the Thumb state follows the return address.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, so the Thumb state follows the
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t3 & 1) << 5, 0xFF);
         }
     }
 }

@@ -232,6 +232,7 @@ public static partial class Funcs
                 goto L_02072DDE;
             }
             L_02072E46:
+            uint v___val;
             do
             {
                 Scheduler.Cycles += 0x1;
@@ -245,7 +246,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(v___ldmAddr + 16);
                 ctx.R6 = Memory.Read32(v___ldmAddr + 20);
                 ctx.R7 = Memory.Read32(v___ldmAddr + 24);
-                var v___val = Memory.Read32(v___ldmAddr + 28);
+                v___val = Memory.Read32(v___ldmAddr + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(v___ldmAddr, 8, false);
                 ctx.R13 = v___weRd_addr + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(v___val, (v___val & 0x1) != 0);
@@ -269,7 +270,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, v___indRet, v___savedMode);
             } while (false);
             L_AfterCall:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((v___val & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -83,11 +83,12 @@ public static partial class Funcs
                 ctx.R0 = sum;
             }
             // 020C497E:       pop r4, r15
+            uint recomp_jret;
             {
                 uint p = ctx.R13;
                 uint addr = p;
                 ctx.R4 = Memory.Read32(addr);
-                uint recomp_jret = Memory.Read32(addr + 4U);
+                recomp_jret = Memory.Read32(addr + 4U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = p + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(recomp_jret, (recomp_jret & 1) != 0);
@@ -106,7 +107,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((ctx.R14 & 1) != 0 ? 1 : 0) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((recomp_jret & 1) != 0 ? 1 : 0) << 5)), 0xFF);
         }
     }
 }

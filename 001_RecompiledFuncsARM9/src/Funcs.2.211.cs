@@ -121,6 +121,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R6 = 1u;
                 }
                 _resume_0x02073310:
+                uint _sssn;
                 while (true) {
                     Cycles += 1 + FetchCycles(0x02073300u, 6, true);
                     ctx.R1 = Word(ctx.R5);
@@ -143,7 +144,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Read32(_sssm + 0x8);
                     ctx.R6 = Read32(_sssm + 0xc);
                     ctx.R7 = Read32(_sssm + 0x10);
-                    var _sssn = Read32(_sssm + 0x14);
+                    _sssn = Read32(_sssm + 0x14);
                     Cycles -= SequentialSaving(_sssm, 6, false);
                     ctx.R13 = _sssl + 24;
                     Cycles += JumpCycles(_sssn, (_sssn & 1) != 0);
@@ -160,7 +161,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sssn & 1) << 5), 0xff);
             }
         }
     }

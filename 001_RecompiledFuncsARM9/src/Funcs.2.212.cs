@@ -156,7 +156,7 @@ public static partial class Funcs
             // there. Another address inside the routine's range throws. An address outside it
             // becomes an indirect jump, followed by a tail jump toward the caller.
             if ((__target_1 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_1 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_1 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027128u, __target_1); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_1); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_1 & 1u) << 5), 0xFFu);
             return;
             L_0207367A:
             Cycles += FetchCycles(34027104u, 3, thumb: true);
@@ -185,7 +185,7 @@ public static partial class Funcs
             /* 02073684 */ ctx.R13 = __popSP_2 + 16u;
             Cycles += JumpCycles(__target_2, (__target_2 & 1u) != 0u);
             if ((__target_2 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_2 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_2 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027140u, __target_2); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_2); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_2 & 1u) << 5), 0xFFu);
             return;
             L_02073686:
             Cycles += FetchCycles(34027136u, 3, thumb: true);
@@ -213,7 +213,7 @@ public static partial class Funcs
             /* 02073690 */ ctx.R13 = __popSP_3 + 16u;
             Cycles += JumpCycles(__target_3, (__target_3 & 1u) != 0u);
             if ((__target_3 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_3 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_3 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027152u, __target_3); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_3); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_3 & 1u) << 5), 0xFFu);
             return;
             L_02073692:
             Cycles += 1;
@@ -231,7 +231,7 @@ public static partial class Funcs
             /* 02073696 */ ctx.R13 = __popSP_4 + 16u;
             Cycles += JumpCycles(__target_4, (__target_4 & 1u) != 0u);
             if ((__target_4 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_4 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_4 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027158u, __target_4); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_4); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_4 & 1u) << 5), 0xFFu);
             return;
             L_02073698:
             Cycles += FetchCycles(34027136u, 3, thumb: true);
@@ -258,7 +258,7 @@ public static partial class Funcs
             /* 020736A2 */ ctx.R13 = __popSP_5 + 16u;
             Cycles += JumpCycles(__target_5, (__target_5 & 1u) != 0u);
             if ((__target_5 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_5 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_5 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027170u, __target_5); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_5); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_5 & 1u) << 5), 0xFFu);
             return;
             L_020736A4:
             Cycles += FetchCycles(34027168u, 3, thumb: true);
@@ -287,7 +287,7 @@ public static partial class Funcs
             /* 020736AE */ ctx.R13 = __popSP_6 + 16u;
             Cycles += JumpCycles(__target_6, (__target_6 & 1u) != 0u);
             if ((__target_6 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_6 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_6 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027182u, __target_6); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_6); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_6 & 1u) << 5), 0xFFu);
             return;
             L_020736B0:
             Cycles += 1;
@@ -305,7 +305,7 @@ public static partial class Funcs
             /* 020736B4 */ ctx.R13 = __popSP_7 + 16u;
             Cycles += JumpCycles(__target_7, (__target_7 & 1u) != 0u);
             if ((__target_7 & 0xFFFFFFFEu) != __frameLR) { var __cmp = __target_7 & 0xFFFFFFFEu; if (__cmp == 0x02073646u) goto L_02073646; if (__cmp == 0x02073650u) goto L_02073650; if (__cmp == 0x02073658u) goto L_02073658; if (__cmp == 0x0207366Au) goto L_0207366A; if (__cmp == 0x0207367Au) goto L_0207367A; if (__cmp == 0x02073686u) goto L_02073686; if (__cmp == 0x02073692u) goto L_02073692; if (__cmp == 0x02073698u) goto L_02073698; if (__cmp == 0x020736A4u) goto L_020736A4; if (__cmp == 0x020736B0u) goto L_020736B0; if ((__target_7 & 0xFFFFFFFEu) - 0x02073636u < 0x80u) throw JumpError("FUN_02073634", 34027188u, __target_7); var __returnTarget = ctx.R14; IndirectJump(ctx, __target_7); TailJump(ctx, __returnTarget, __frameLR); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_7 & 1u) << 5), 0xFFu);
             return;
         }
     }

@@ -169,7 +169,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, tmp_lr_992);
             Recomp.TailJump(ctx, returnLink, savedLink);
             exit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp_lr_992 & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -207,9 +207,10 @@ public static partial class Funcs {
             t39 = ctx.R14;
             Recomp.IndirectJump(ctx, t37);
             Recomp.TailJump(ctx, t39, t4);
-            // Bit 0 of R14 sets CPSR bit 5, the Thumb state bit, and no other bit changes.
+            // Bit 0 of the return address sets CPSR bit 5, the Thumb state bit, and no other bit
+            // changes.
             L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | ((t37 & 1) << 5), 0xFF);
         }
     }
 }

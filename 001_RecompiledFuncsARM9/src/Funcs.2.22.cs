@@ -129,6 +129,7 @@ public static partial class Funcs
             // A later resume at this address lands on the pop.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34359848u)) return;
             L_020c4a28:
+            uint reg14Pop0;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34359840u, 1);
@@ -137,7 +138,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(spPop0);
                 ctx.R4 = Memory.Read32(spPop0 + 4u);
                 ctx.R5 = Memory.Read32(spPop0 + 8u);
-                uint reg14Pop0 = Memory.Read32(spPop0 + 12u);
+                reg14Pop0 = Memory.Read32(spPop0 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spPop0, 4u, false);
                 ctx.R13 = srcPop0 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(reg14Pop0, (reg14Pop0 & 1u) != 0u);
@@ -166,7 +167,7 @@ public static partial class Funcs
                 }
             }
             DONE_020c4a28:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFFu);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (reg14Pop0 & 1u) << 5, 0xFFu);
         }
     }
 }

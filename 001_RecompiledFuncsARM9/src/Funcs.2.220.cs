@@ -173,6 +173,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = ctx.R5;
                 }
             label_7:;
+                uint __jump_target;
                 do
                 {
                     Cycles += 1 + FetchCycles(0x02077160, 2);
@@ -180,7 +181,7 @@ namespace RecompiledFuncs.ARM9
                     uint tmp31 = ctx.R4; uint tmp32 = 0; uint tmp33 = tmp31 + tmp32; ctx.N = (int)tmp33 < 0; ctx.Z = tmp33 == 0; ctx.C = tmp33 < tmp31; ctx.V = (int)((tmp31 ^ tmp33) & (tmp32 ^ tmp33)) < 0; ctx.R0 = tmp33;
                     uint tmp34 = ctx.R13; uint tmp35 = tmp34; ctx.R3 = Read32(tmp35); ctx.R4 = Read32(tmp35 + 4); ctx.R5 = Read32(tmp35 + 8); ctx.R6 = Read32(tmp35 + 12); ctx.R7 = Read32(tmp35 + 16); uint tmp36 = Read32(tmp35 + 20); Cycles -= SequentialSaving(tmp35, 6, false); ctx.R13 = tmp34 + 0x18;
                     // The return target is the LR saved on entry, since the calls overwrote R14.
-                    uint __jump_target = tmp36;
+                    __jump_target = tmp36;
                     Cycles += JumpCycles(__jump_target, (__jump_target & 1u) != 0);
                     if ((__jump_target & ~1u) == __frame_lr) break;
                     switch (__jump_target & ~1u)
@@ -195,7 +196,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 } while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__jump_target & 1u) << 5));
             }
         }
     }

@@ -92,7 +92,7 @@ namespace RecompiledFuncs.ARM9
                     Cpu.TailJump(ctx, interruptTarget, retThumb);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((retTarget & 1u) << 5), 0xFFu);
                 return;
             }
         }

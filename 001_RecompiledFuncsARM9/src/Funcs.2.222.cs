@@ -247,7 +247,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR2, savedLinkRegister);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((regularPC3 & 1u) << 5), 0xFFu);
                 return;
             L3:
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078C40, 1, true);
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, regularPC4);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, targetLR0, savedLinkRegister);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((regularPC4 & 1u) << 5), 0xFFu);
                     break;
                 } while (true);
             }

@@ -105,13 +105,14 @@ public static partial class Funcs {
             }
         block_5:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020794A0u, 2, true);
+            uint lValue;
             {
                 // Releases the buffer first so SP points back at the saved R3/LR pair.
                 ctx.R13 = ctx.R13 + 16;
                 uint lTarget = ctx.R13;
                 uint lAddr = lTarget;
                 ctx.R3 = Memory.Read32(lAddr);
-                uint lValue = Memory.Read32(lAddr + 4);
+                lValue = Memory.Read32(lAddr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(lAddr, 2, false);
                 ctx.R13 = lTarget + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(lValue, (lValue & 1) != 0);
@@ -134,7 +135,7 @@ public static partial class Funcs {
                 }
             }
             ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) |
-                ((ctx.R14 & 1) << 5), 0xFF);
+                ((lValue & 1) << 5), 0xFF);
         }
     }
 }

@@ -144,7 +144,7 @@ L_02079B62:
             // CPSR bit 5 is taken from R14 bit 0.
             if ((newPC & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);
                 return;
             }
             // Addresses within this routine's body raise an error instead of re-entering it.

@@ -284,7 +284,7 @@ public static partial class Funcs
                 IndirectJump(ctx, exitTarget);
                 TailJump(ctx, exitLink, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (exitTarget & 1U) << 5, 255);
         }
 
         public static void FUN_02079C0C(RecompContext ctx)
@@ -479,7 +479,7 @@ public static partial class Funcs
             IndirectJump(ctx, exitTarget);
             TailJump(ctx, exitLink, returnAddress);
             L_Exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (exitTarget & 1U) << 5, 255);
         }
     }
 }

@@ -95,13 +95,14 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0207AFCCu)) return;
             }
         L_0207AFCC:
+            uint _ml;
             do
             {
                 Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x0207AFC0u, 1, true));
                 uint _ms = ctx.R13;
                 uint _mp = _ms;
                 ctx.R4 = Memory.Read32(_mp);
-                uint _ml = Memory.Read32(_mp + 4u);
+                _ml = Memory.Read32(_mp + 4u);
                 Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(_mp, 2, false));
                 ctx.R13 = _ms + 0x8u;
                 Scheduler.Cycles += (long)(CPUTiming.JumpCycles(_ml, (_ml & 1u) != 0u));
@@ -118,8 +119,8 @@ public static partial class Funcs
                 }
                 break;
             } while (true);
-            // The Thumb state follows bit 0 of the return address in R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state follows bit 0 of the return address in the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_ml & 1u) << 5), 0xFF);
         }
     }
 }

@@ -160,7 +160,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jumpTarget_2);
                 Recomp.TailJump(ctx, lrVal, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget_2 & 1) << 5), 0xFF);
         }
     } // Original
 }

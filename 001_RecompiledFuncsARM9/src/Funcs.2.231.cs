@@ -264,7 +264,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, newPC18);
 			Recomp.TailJump(ctx, __newLr, lr);
 			__skip__:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPC18 & 1) << 5), 0xFF);
 		}
 	}
 }

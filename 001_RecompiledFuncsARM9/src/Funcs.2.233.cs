@@ -67,6 +67,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(ctx.R6 + ctx.R2, ctx.R0);
                 Memory.Write32(ctx.R6 + ctx.R3, ctx.R1);
                 L_0x2088E76:;
+                uint _t20;
                 while (true) {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2088E60, 2, true);
                 uint _s15 = ctx.R4; uint _s16 = ctx.R5; uint _s17 = _s15 - _s16;
@@ -80,7 +81,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R4 = Memory.Read32(_rsp19);
                 ctx.R5 = Memory.Read32(_rsp19 + 4);
                 ctx.R6 = Memory.Read32(_rsp19 + 8);
-                uint _t20 = Memory.Read32(_rsp19 + 12);
+                _t20 = Memory.Read32(_rsp19 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_rsp19, 4, false);
                 ctx.R13 = _rb18 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t20, (_t20 & 1) != 0u);
@@ -98,7 +99,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(Convert.ToInt32((ctx.R14 & 1)) << 5), mask: 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(Convert.ToInt32((_t20 & 1)) << 5), mask: 0xFF);
             }
 
         }

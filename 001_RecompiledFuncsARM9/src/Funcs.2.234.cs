@@ -110,6 +110,7 @@ namespace RecompiledFuncs.ARM9
 					if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02089442)) return;
 				}
 				Block_2089442:
+				uint r0;
 				while (true)
 				{
 					Cycles += 1 + CPUTiming.FetchCycles(0x02089440, 1, true);
@@ -118,7 +119,7 @@ namespace RecompiledFuncs.ARM9
 					ctx.R3 = Read32(esp);
 					ctx.R4 = Read32(esp + 0x4);
 					ctx.R5 = Read32(esp + 0x8);
-					uint r0 = Read32(esp + 0xC);
+					r0 = Read32(esp + 0xC);
 					Cycles -= CPUTiming.SequentialSaving(esp, 4, false);
 					ctx.R13 = esp + 16;
 					Cycles += CPUTiming.JumpCycles(r0, (r0 & 1) != 0);
@@ -138,7 +139,7 @@ namespace RecompiledFuncs.ARM9
 					}
 					break;
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r0 & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -135,7 +135,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _retAddr_tail_setup, fnThumbFlag);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u) << 5)), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((target & 1u) << 5)), 255);
                     return;
                 }
             }

@@ -162,6 +162,7 @@ namespace RecompiledFuncs.ARM9
     // The source offset relies on R4 still holding index*176 across all three calls.
     NTRModern.ARM9.Memory.Write16(ctx.R3 + ctx.R0, (ushort)ctx.R2);
     __r_02089ec0:
+    uint rpc0;
     while (true)
     {
       // A popped address equal to this epilogue block runs the pop again instead of returning.
@@ -175,7 +176,7 @@ namespace RecompiledFuncs.ARM9
       ctx.R5 = NTRModern.ARM9.Memory.Read32(addPop0 + 8u);
       ctx.R6 = NTRModern.ARM9.Memory.Read32(addPop0 + 12u);
       ctx.R7 = NTRModern.ARM9.Memory.Read32(addPop0 + 16u);
-      var rpc0 = NTRModern.ARM9.Memory.Read32(addPop0 + 20u);
+      rpc0 = NTRModern.ARM9.Memory.Read32(addPop0 + 20u);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addPop0, 6, false);
       ctx.R13 = spp0 + 24u;
       NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(rpc0, (rpc0 & 1u) != 0);
@@ -192,8 +193,8 @@ namespace RecompiledFuncs.ARM9
       }
       break;
     }
-    // Bit 0 of R14 selects Thumb state on return, through CPSR bit 5.
-    ctx.WriteCPSR((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5, 255);
+    // Bit 0 of the return address selects Thumb state on return, through CPSR bit 5.
+    ctx.WriteCPSR((ctx.CPSR & ~32u) | (rpc0 & 1u) << 5, 255);
     // 02089f94 -> exit
   }
         }

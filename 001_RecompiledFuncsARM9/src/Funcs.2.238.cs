@@ -174,7 +174,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, x208c594);
             Recomp.TailJump(ctx, r14Thumb, entryThumb);
         L4:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((x208c594 & 1u) << 5), 0xFF);
         }
     }
 }

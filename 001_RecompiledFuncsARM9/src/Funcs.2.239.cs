@@ -137,8 +137,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t25505879u);
                     Recomp.TailJump(ctx, newPC, savedLR);
                 }
-                // CPSR bit 5, the Thumb flag, is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xFF);
+                // CPSR bit 5, the Thumb flag, is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (t25505879u & 1) << 5, 0xFF);
             }
         }
     }

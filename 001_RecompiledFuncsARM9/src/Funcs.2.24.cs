@@ -147,14 +147,14 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_434_174, 4, false); // LDMIA SP!
             ctx.R13 = sp_old_434_174 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_c, (_c & 1) != 0);
-            if ((_c & ~1u) == savedLR) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
+            if ((_c & ~1u) == savedLR) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_c & 0x1u) << 5), 0xFF); return; }
             // A return address inside this function that is not the entry LR raises a jump error
             // instead of being dispatched.
             if ((_c & ~1u) - 34380950 < 58) throw Recomp.JumpError("FUN_020C9C94", 34380998, _c);
             var savedLR_874 = ctx.R14;
             Recomp.IndirectJump(ctx, _c);
             Recomp.TailJump(ctx, savedLR_874, savedLR);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_c & 0x1u) << 5), 0xFF);
         }
     }
 }

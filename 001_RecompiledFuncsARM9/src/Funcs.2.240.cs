@@ -190,6 +190,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x0208e236u)) return;
         L_0208e236:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0208E220u, 1, true);
+            uint _loaded_pc;
             {
                 uint SP0 = ctx.R13;
                 uint stkBase = SP0;
@@ -198,7 +199,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(stkBase + 8u);
                 ctx.R6 = Memory.Read32(stkBase + 12u);
                 ctx.R7 = Memory.Read32(stkBase + 16u);
-                uint _loaded_pc = Memory.Read32(stkBase + 20u);
+                _loaded_pc = Memory.Read32(stkBase + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(stkBase, 6, false);
                 ctx.R13 = SP0 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_loaded_pc, (_loaded_pc & 1u) != 0u);
@@ -222,14 +223,14 @@ public static partial class Funcs
                                 uint __bx_return = ctx.R14;
                                 Recomp.IndirectJump(ctx, _loaded_pc);
                                 Recomp.TailJump(ctx, __bx_return, __ctx_savedLR);
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
                                 break;
                             }
                     }
                     return;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_pc & 1u)) << 5), 0xFF);
             return;
         }
     }

@@ -156,7 +156,7 @@ public static partial class Funcs {
             // A popped return address that names a label in this routine resumes there. One
             // elsewhere from 0x020904fa up to 0x02090570 is an error.
             if ((lr & ~1u) != returnAddr) { switch (lr & ~1u) { case 0x02090518: goto L0; case 0x02090552: goto L3; case 0x02090556: goto L4; case 0x02090558: goto L5; case 0x0209055c: goto L6; default: break; } if ((lr & ~1u) - 0x020904fa < 118) throw Recomp.JumpError("FUN_020904F8", 0x02090554, lr); uint _lr = ctx.R14; Recomp.IndirectJump(ctx, lr); Recomp.TailJump(ctx, _lr, returnAddr); }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (lr & 1u) << 5, 0x000000FF);
             return;
         L4:
             Scheduler.Cycles += FetchCycles(0x02090540, 1, true);
@@ -192,7 +192,7 @@ public static partial class Funcs {
             } while ((loopLr & ~1u) == 0x0209055c);
             if ((loopLr & ~1u) - 0x020904fa < 118) throw Recomp.JumpError("FUN_020904F8", 0x0209055e, loopLr); uint callerLr = ctx.R14; Recomp.IndirectJump(ctx, loopLr); Recomp.TailJump(ctx, callerLr, returnAddr);
         L7:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (loopLr & 1u) << 5, 0x000000FF);
         }
 
     }

@@ -377,7 +377,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_func_0x02006A63c2c042805 & 1u) << 5), 0xff);
             }
         }
     }

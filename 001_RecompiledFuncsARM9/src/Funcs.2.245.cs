@@ -81,6 +81,7 @@ L_02006CE0:
             }
 L_02006CE6:
             // 02006CE6: add r0, r4, #0
+            uint _ppc;
             while (true) {
                 // The loop exists only so that a popped pc of 0x02006CE6 runs this epilogue again.
                 // An ordinary return breaks out.
@@ -101,7 +102,7 @@ L_02006CE6:
                 ctx.R3 = Memory.Read32(_pptr + 0);
                 ctx.R4 = Memory.Read32(_pptr + 4);
                 ctx.R5 = Memory.Read32(_pptr + 8);
-                uint _ppc = Memory.Read32(_pptr + 12);
+                _ppc = Memory.Read32(_pptr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_pptr, 4, false);
                 ctx.R13 = _ppa + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ppc, (_ppc & 1u) != 0u);
@@ -116,8 +117,8 @@ L_02006CE6:
                 }
                 break;
             }
-            // The Thumb bit of CPSR follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit of CPSR follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ppc & 1u) << 5), 255);
         }
     }
 }

@@ -200,9 +200,9 @@ public static partial class Funcs {
                             Recomp.IndirectJump(ctx, new_lr);
                             Recomp.TailJump(ctx, oldR14, returnReset);
                         }
-                        // CPSR bit 5 is the Thumb flag; it is taken from bit 0 of R14 before
-                        // returning.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // CPSR bit 5 is the Thumb flag; it is taken from bit 0 of the return
+                        // address before returning.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1u) << 5), 0xFF);
                         return;
                     }
 
@@ -260,7 +260,7 @@ public static partial class Funcs {
                             Recomp.IndirectJump(ctx, new_lr);
                             Recomp.TailJump(ctx, oldR14, returnReset);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -200,8 +200,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _dt_2, _dtCaller_2);
             }
 
-            // Copies bit 0 of R14 into the CPSR Thumb bit, changing only the low byte.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, mask: 0xff);
+            // Copies bit 0 of the return address into the CPSR Thumb bit, changing only the low
+            // byte.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dt_2_0 & 0x1u) << 5, mask: 0xff);
         }
     }
 }

@@ -78,7 +78,7 @@ public static partial class Funcs
                 IndirectJump(ctx, lr_11);
                 TailJump(ctx, ___ret0, link);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (lr_11 & 1u) << 5, 0x000000FF);
         }
     }
 }

@@ -324,7 +324,7 @@ public static partial class Funcs {
               break;
           }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_b & 1u) << 5), 0xFF);
       }
     }
   }

@@ -161,7 +161,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ptmp0209a4ac);
             Recomp.TailJump(ctx, ptmp0209a4ac_lr, returnAddress);
             L_Return: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ptmp0209a4ac & 1u) << 5), 255);
         }
     }
 }

@@ -316,7 +316,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pop_79_pc);
                 Recomp.TailJump(ctx, _tj_r14, _entryLRBit0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((_pop_79_pc & 1U) << 5), 0xFF);
         }
     }
 }

@@ -291,7 +291,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, retAddr2);
             Recomp.TailJump(ctx, linkReg, caller);
         L_0209A874:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retAddr2 & 1) << 5, 0xFF);
         }
     }
 }

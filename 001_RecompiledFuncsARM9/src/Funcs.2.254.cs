@@ -157,6 +157,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020a41e6))
                 return;
             __anchor_020a41e6:
+            uint __pop14_2;
             do
             {
                 Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x020a41e0, 1, true);
@@ -167,7 +168,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(__sp_2 + 0x8u);
                 ctx.R6 = Memory.Read32(__sp_2 + 0xcu);
                 ctx.R7 = Memory.Read32(__sp_2 + 0x10u);
-                var __pop14_2 = Memory.Read32(__sp_2 + 0x14u);
+                __pop14_2 = Memory.Read32(__sp_2 + 0x14u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_2, 6, false);
                 ctx.R13 = (uint)(__sp_in_2 + 0x18u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pop14_2, (__pop14_2 & 1u) != 0u);
@@ -185,7 +186,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __link, __filter1);
             } while (false);
             __anchor_rt_f020a_0:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14)) & 0x1u) << 5, 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(__pop14_2)) & 0x1u) << 5, 0b11111111);
         }
     }
 }

@@ -124,7 +124,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, retTarget3614);
             LibRecomp.ARM9.Recomp.TailJump(ctx, retSave205920, saveReturnLr);
             returnToCaller:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retTarget3614 & 1u) << 5, 0xFF);
         }
     }
 }

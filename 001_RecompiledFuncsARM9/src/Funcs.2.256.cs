@@ -54,12 +54,13 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020A48EC)) return;
             L_020A48EC:
+                uint ee4;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020A48E0, 1, true);
                     uint ee2 = ctx.R13;
                     uint ee3 = ee2;
                     ctx.R3 = Read32(ee3);
-                    uint ee4 = Read32(ee3 + 4);
+                    ee4 = Read32(ee3 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ee3, 2, false);
                     ctx.R13 = ee2 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ee4, (ee4 & 1) != 0);
@@ -80,7 +81,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ee4 & 1) << 5), 0xFF);
             }
         }
     }

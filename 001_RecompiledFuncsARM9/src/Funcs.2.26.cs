@@ -107,7 +107,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0);
             // bx target
             if ((returnTarget & ~1u) == return_address) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
             }
             // Only 34387446 has a label in this routine. Any other address inside it raises
             // JumpError, and outside addresses go through IndirectJump.
@@ -144,7 +144,7 @@ public static partial class Funcs {
                 case 34387459: throw Recomp.JumpError("FUN_020CB5E4", 34387458, returnTarget);
                 default: goto indirect_jump;
             }
-            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
         }
     }
 }

@@ -76,7 +76,7 @@ namespace RecompiledFuncs.ARM9
                 // Only 80C6 is a label that a popped return can resume at. Any other target inside
                 // this function throws.
                 if ((__target & ~1u) != _link) { if ((__target & ~1u) == 0x020A80C6u) goto L_020A80C6; if ((__target & ~1u) - 0x020A80BEu < 0x1Au) throw Recomp.JumpError("FUN_020A80BC", 0x020A80D6u, __target); var __return = ctx.R14; Recomp.IndirectJump(ctx, __target); Recomp.TailJump(ctx, __return, _link); }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((__target & 1u) << 5), 255);
             }
         }
     }

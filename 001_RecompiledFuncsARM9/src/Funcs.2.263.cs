@@ -372,6 +372,7 @@ Block_34242960:
                 uint _res = _sp + 40;
                 ctx.R13 = _res;
             }
+            uint _pcv;
             {
                 uint _sp = ctx.R13; // pop {r4, r5, r6, r14}
                 uint _addr = _sp;
@@ -381,7 +382,7 @@ Block_34242960:
                 uint _tmp = Read32(_addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
                 ctx.R13 = _sp + 16;
-                uint _pcv = _tmp;
+                _pcv = _tmp;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pcv, (_pcv & 1) != 0);
                 // A popped value equal to _entry is the normal return, and a listed block
                 // re-enters this function. Any other target from 34242806 up to 34242972, where
@@ -403,8 +404,8 @@ Block_34242960:
                     }
                 }
             }
-            // Sets the Thumb bit, CPSR bit 5 (0x20), from bit 0 of r14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the Thumb bit, CPSR bit 5 (0x20), from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pcv & 1) << 5), 0xFF);
             return;
         }
     }

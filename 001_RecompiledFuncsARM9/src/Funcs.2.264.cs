@@ -258,8 +258,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __tailSavedLR, savedLR);
             }
             // CPSR bit 5 is the Thumb flag. Only that bit changes, and it is taken from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nextPc & 1) << 5), 0xFF);
         }
 
     }

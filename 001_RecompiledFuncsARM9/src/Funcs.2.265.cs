@@ -215,7 +215,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _rl_14, retAddr);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((_pc_14 & 1U) << 5), 0xFF);
                 // Return here so the success path never falls into the zero-result path below.
                 return;
             }
@@ -279,7 +279,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _rl_15, retAddr);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((_pc_15 & 1U) << 5), 0xFF);
             }
         }
     }

@@ -217,7 +217,7 @@ L_020a889a:
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, rh_ctx_r14, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | ((returnTarget & 1u) << 5), 255);
         }
     }
 }

@@ -305,8 +305,9 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_lr_1);
                 TailJump(ctx, temp_r14_1, return_address_thumb);
             }
-            // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((temp_lr_1 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -177,6 +177,7 @@ namespace RecompiledFuncs.ARM9
                     if (!TryResumeAt(0x020AA5F0)) return;
                 }
             L_020AA5F0: // local
+                uint _target_;
                 {
                     Scheduler.Cycles += 1L + FetchCycles(0x020AA5E0u, 1, true);
                     uint _cur_sp_ = ctx.R13;
@@ -185,7 +186,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(_read_sp_ + 4);
                     ctx.R6 = Read32(_read_sp_ + 8);
                     // The return target comes from the stack slot, not R14.
-                    uint _target_ = Read32(_read_sp_ + 12);
+                    _target_ = Read32(_read_sp_ + 12);
                     Scheduler.Cycles -= SequentialSaving(_read_sp_, 4, false);
                     ctx.R13 = _cur_sp_ + 16;
                     Scheduler.Cycles += JumpCycles(_target_, (_target_ & 1) != 0);
@@ -212,9 +213,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _target_);
                     TailJump(ctx, recompLinkReg, localRecompFrame);
                 }
-            // The CPSR Thumb bit (bit 5) follows bit 0 of R14.
+            // The CPSR Thumb bit (bit 5) follows bit 0 of the return address.
             EXIT:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target_ & 0x1u) << 5), 0xFF);
             }
         }
     }

@@ -231,7 +231,7 @@ public static partial class Funcs
                 TailJump(ctx, r14, returnAddr);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (target2 & 0x1u) << 5, 255);
             return;
 
             L_020ab91e: // 020ab91e <- 020ab90e
@@ -294,7 +294,7 @@ public static partial class Funcs
                 TailJump(ctx, r14, returnAddr);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (target3 & 0x1u) << 5, 255);
         }
     }
 }

@@ -153,7 +153,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _tmp23);
                 Recomp.TailJump(ctx, _ret28, _ret0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tmp23 & 1u) << 5), 255);
             // The found path ends here. Code below is reached only by walking the chain.
             return;
             L_020AC0AC:
@@ -218,7 +218,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _tmp36);
                 Recomp.TailJump(ctx, _ret41, _ret0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tmp36 & 1u) << 5), 255);
         }
     }
 }

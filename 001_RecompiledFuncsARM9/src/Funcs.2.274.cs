@@ -363,7 +363,7 @@ namespace RecompiledFuncs.ARM9
                                 // 0 of r14 and writes only the low control byte.
                                 if ((__dest__ & ~1u) == current_link)
                                 {
-                                        ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                                        ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (__dest__ & 1u) << 5, 0x000000FF);
                                         return;
                                 }
                                 // A popped address inside this function resumes at its label. Any
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                                                 uint _lr_ = ctx.R14;
                                                 Recomp.IndirectJump(ctx, __dest__);
                                                 Recomp.TailJump(ctx, _lr_, current_link);
-                                                ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                                                ctx.WriteCPSR(unchecked(ctx.CPSR & ~(1u << 5)) | (__dest__ & 1u) << 5, 0x000000FF);
                                                 return;
                                         }
                                 }

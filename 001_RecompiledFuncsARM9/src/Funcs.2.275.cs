@@ -233,7 +233,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _t9);
             Recomp.TailJump(ctx, __lr20ac26c, vlocal20AC26C);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t9 & 1u) << 5), 255);
     }
     }
 }

@@ -191,10 +191,11 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_e_3);
                 Recomp.TailJump(ctx, tmp_f_3, entryReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_e_3 & 1) << 5), 0xFF);
             return;
             // The loop body runs once. It repeats only if the popped address is this label again.
             resume_0x020AC500:
+            uint tmp_17_4;
             while (true)
             {
                 Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(0x020AC500, (uint)(2), true);
@@ -213,7 +214,7 @@ public static partial class Funcs
                 var tmp_3d_4 = Memory.Read32(tmp_37_4 + 8);
                 ctx.R6 = tmp_3d_4;
                 var tmp_40_4 = Memory.Read32(tmp_37_4 + 12);
-                var tmp_17_4 = tmp_40_4;
+                tmp_17_4 = tmp_40_4;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_37_4, (uint)(4), false);
                 ctx.R13 = tmp_36_4 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_17_4, (tmp_17_4 & 1) != 0);
@@ -232,8 +233,8 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Copies bit 0 of R14 into the Thumb bit, as on the other return paths.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Copies bit 0 of the return address into the Thumb bit, as on the other return paths.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_17_4 & 1) << 5), 0xFF);
         }
     }
 }

@@ -281,12 +281,13 @@ L_020AC9AC:;
     // Frees the 44-byte local area, so R13 points at the saved R4 again before the pop.
     ctx.R13 = ctx.R13 + 44u;
     // POP {r4, r5, r6, r7, r15}
+    uint __t4;
     {uint Rn = ctx.R13; uint __addr2 = Rn;
         ctx.R4 = Read32(__addr2);
         ctx.R5 = Read32(__addr2 + 4u);
         ctx.R6 = Read32(__addr2 + 8u);
         ctx.R7 = Read32(__addr2 + 12u);
-        uint __t4 = Read32(__addr2 + 16u);
+        __t4 = Read32(__addr2 + 16u);
         Cycles -= SequentialSaving(__addr2, 5, false);
         ctx.R13 = Rn + 20u;
         Cycles += JumpCycles(__t4, (__t4 & 1u) != 0u);
@@ -301,7 +302,7 @@ L_020AC9AC:;
             if ((__t4 & ~1u) - 0x020AC932u < 0x86u) throw JumpError("FUN_020AC930", 0x020AC9B2u, __t4);
             uint _lr = ctx.R14; IndirectJump(ctx, __t4); TailJump(ctx, _lr, tailLR);
         }}
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__t4 & 1u) << 5), 0xFF);
         }
     }
 }

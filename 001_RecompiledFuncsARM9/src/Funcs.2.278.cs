@@ -79,6 +79,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20ad268)) { return; }
             _001:
+            uint jumpTarget;
             while (true)
             {
                 NTR.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20ad260, 4, true);
@@ -94,7 +95,7 @@ public static partial class Funcs
                     ctx.R4 = NTR.Memory.Read32(stackAddress);
                     ctx.R5 = NTR.Memory.Read32(stackAddress + 4u);
                     ctx.R6 = NTR.Memory.Read32(stackAddress + 8u);
-                    uint jumpTarget = NTR.Memory.Read32(stackAddress + 12u);
+                    jumpTarget = NTR.Memory.Read32(stackAddress + 12u);
                     NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddress, 4, false);
                     ctx.R13 = stackOperand + 16u;
                     NTR.Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0);
@@ -122,7 +123,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1u) << 5), 0xFF);
         }
     }
 }

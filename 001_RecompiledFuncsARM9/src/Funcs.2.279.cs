@@ -150,6 +150,7 @@ namespace RecompiledFuncs.ARM9
 				ctx.R14 = 0x20AEFC3u; Recomp.PushActiveCall(0x20AEFC2); Funcs.FUN_020A414C(ctx); Recomp.PopActiveCall();
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20AEFC2)) return;
 				bb4:
+				uint __retPop;
 				do {
 					// sequential prefetch: 2 Thumb words from 0x020AEFC0
 					Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AEFC0u, 2, /*thumb*/true);
@@ -160,7 +161,7 @@ namespace RecompiledFuncs.ARM9
 					ctx.R4 = Memory.Read32(__popSp + 0u);
 					ctx.R5 = Memory.Read32(__popSp + 4u);
 					ctx.R6 = Memory.Read32(__popSp + 8u);
-					uint __retPop = Memory.Read32(__popSp + 12u);
+					__retPop = Memory.Read32(__popSp + 12u);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(__popSp, 4, false); ctx.R13 = __popSp + 16u;
 					Scheduler.Cycles += CPUTiming.JumpCycles(__retPop, (__retPop & 1u) != 0u);
 					if ((__retPop & ~1u) == RETURN_ADDR) goto __ret;
@@ -175,7 +176,7 @@ namespace RecompiledFuncs.ARM9
 					{ uint __tr = ctx.R14; Recomp.IndirectJump(ctx, __retPop); Recomp.TailJump(ctx, __tr, RETURN_ADDR); }
 				} while (false);
 				__ret:
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retPop & 1u) << 5), 0xFF);
 			}
 		}
 	}

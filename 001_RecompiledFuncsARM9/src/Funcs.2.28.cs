@@ -222,7 +222,7 @@ public static partial class Funcs
                 IndirectJump(ctx, ret_052C);
                 TailJump(ctx, escape, branchTarget36);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ret_052C & 1) << 5), 0xFF);
         }
     }
 }

@@ -155,6 +155,7 @@ public static partial class Funcs
                 return;
             }
             L5:;
+            uint _tb7;
             while (true)
             {
                 Scheduler.Cycles += FetchCycles(0x020AFF20, 3, true);
@@ -185,7 +186,7 @@ public static partial class Funcs
                     ctx.R5 = Read32(_p32 + 8u);
                     ctx.R6 = Read32(_p32 + 12u);
                     ctx.R7 = Read32(_p32 + 16u);
-                    uint _tb7 = (uint)(Read32(_p32 + 20u));
+                    _tb7 = (uint)(Read32(_p32 + 20u));
                     Scheduler.Cycles -= SequentialSaving(_p32, 6, false);
                     ctx.R13 = (uint)(ctx.R13 + 24u);
                     Scheduler.Cycles += JumpCycles(_tb7, (_tb7 & 1u) != 0); if (((_tb7 & ~1u) == _retAddr))
@@ -215,7 +216,7 @@ public static partial class Funcs
                 break;
             }
             L6:;
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tb7 & 1u) << 5), 0xff);
         }
     }
 }

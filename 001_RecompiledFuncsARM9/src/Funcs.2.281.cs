@@ -78,7 +78,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value2);
                 Recomp.TailJump(ctx, terminateTarget, __RET);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((value2 & 1u) << 5), 0xFF);
 
             return;
         }

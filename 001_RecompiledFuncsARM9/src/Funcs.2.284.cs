@@ -147,9 +147,9 @@ L4:
                     Recomp.IndirectJump(ctx, return_29);
                     Recomp.TailJump(ctx, rt_29, lastToken);
                 }
-                // Bit 5 of CPSR, the Thumb bit, takes bit 0 of R14, and the rest of CPSR is
-                // unchanged.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR, the Thumb bit, takes bit 0 of the return address, and the rest of
+                // CPSR is unchanged.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((return_29 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -179,8 +179,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, poppedPc);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            // The mask clears CPSR bit 5, which is then set again from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (ctx.R14 & 1u) << 5, 0xFF);
+            // The mask clears CPSR bit 5, which is then set again from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (poppedPc & 1u) << 5, 0xFF);
         }
     }
 }

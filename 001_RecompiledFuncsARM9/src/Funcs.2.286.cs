@@ -278,8 +278,8 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, _pc);
                     Recomp.TailJump(ctx, _base_lr, _ret_lr);
                 }
-                // CPSR bit 5 (0x20) is the Thumb flag, taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF); }
+                // CPSR bit 5 (0x20) is the Thumb flag, taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_addr__val & 1) << 5), 0xFF); }
             }
         }
     }

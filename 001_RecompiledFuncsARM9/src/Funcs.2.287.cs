@@ -150,8 +150,8 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ra0); // tier up
                 LibRecomp.ARM9.Recomp.TailJump(ctx, canBack, tailReturn);
             }
-            // CPSR bit 5 takes bit 0 of R14; other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF); // block 328
+            // CPSR bit 5 takes bit 0 of the return address; other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ra0 & 1u) << 5), 0xFF); // block 328
             }
         }
     }

@@ -127,8 +127,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, address_0);
                     Recomp.TailJump(ctx, returnAddress, savedReturn);
                 }
-                // The T bit follows bit 0 of R14, as in FUN_020B2F1C.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // The T bit follows bit 0 of the return address, as in FUN_020B2F1C.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((address_0 & 1u) << 5), 255);
             }
         }
     }

@@ -218,6 +218,7 @@ public static partial class Funcs
             ctx.R5 = 0;  // mov r5, #0
             ctx.R2 = ctx.R2 << 8;  // lsl r2, r2, #8
     L_020B4BB6:
+            uint sb3d__reserved;
             do {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B4BA0, 5, true) + CPUTiming.FetchCycles(0x020B4BC0, 2, true);
                 NoteBlock(ctx, 0x020B4BB6);
@@ -261,7 +262,7 @@ public static partial class Funcs
                     ctx.R7 = Memory.Read32(sb3d_mode_addr + 16);
                 }
                 {
-                    uint sb3d__reserved = Memory.Read32(sb3d_mode_addr + 20);
+                    sb3d__reserved = Memory.Read32(sb3d_mode_addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sb3d_mode_addr, 6, false);
                     ctx.R13 = sb3d_mode_addr + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(sb3d__reserved, (sb3d__reserved & 1u) != 0);
@@ -293,8 +294,8 @@ public static partial class Funcs
     L_020B4B60_ret: break;
                 }
             } while (false);
-            // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sb3d__reserved & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -121,7 +121,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, xd4);
                 Recomp.TailJump(ctx, tailLR7, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((xd4 & 1) << 5), 0xFF);
         }
     }
 }

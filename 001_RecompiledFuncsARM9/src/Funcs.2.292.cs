@@ -423,6 +423,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             L_020B7B62:
+                uint fn_020B7AD8_ret_2221;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B7B60u, 2, true);
                     // Drops the 16-byte buffer first so SP points at the saved R3.
@@ -434,7 +435,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(fn_020B7AD8_addr_2219 + 8);
                     ctx.R6 = Memory.Read32(fn_020B7AD8_addr_2219 + 12);
                     ctx.R7 = Memory.Read32(fn_020B7AD8_addr_2219 + 16);
-                    uint fn_020B7AD8_ret_2221 = Memory.Read32(fn_020B7AD8_addr_2219 + 20);
+                    fn_020B7AD8_ret_2221 = Memory.Read32(fn_020B7AD8_addr_2219 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(fn_020B7AD8_addr_2219, 6, false);
                     ctx.R13 = (uint)(fn_020B7AD8_sp_1765 + 0x00000018);
                     Scheduler.Cycles += CPUTiming.JumpCycles(fn_020B7AD8_ret_2221, (fn_020B7AD8_ret_2221 & 1) != 0);
@@ -457,9 +458,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, fn_020B7AD8_t_2226, returnAddr);
                     }
                 }
-                // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of R14 so the state
-                // matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of the return address so
+                // the state matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((fn_020B7AD8_ret_2221 & 0x00000001u) << 5), 0xFF);
             }
         }
 

@@ -91,7 +91,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1u) != 0u);
                 if ((_popped & ~1u) != caller_sentinel) goto _indirect_1;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popped & 1u) << 5), (byte)255);
             return;
             _indirect_1: ;
             switch (_popped & ~1u)
@@ -107,7 +107,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _popped);
                 Recomp.TailJump(ctx, _return, caller_sentinel);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popped & 1u) << 5), (byte)255);
             return;
         }
     }

@@ -171,7 +171,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, temp_41);
                 Recomp.TailJump(ctx, temp_43, return_isa);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((temp_41 & 1) << 5), 0xff);
             #pragma warning restore CS0162
         }
     }

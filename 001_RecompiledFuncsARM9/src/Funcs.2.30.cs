@@ -229,7 +229,7 @@ var __linkTarget = ctx.R14;
 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __target);
 LibRecomp.ARM9.Recomp.TailJump(ctx, __linkTarget, __returnAddress);
 }
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__target & 1u) << 5), 0xff);
 }
 
         }

@@ -167,8 +167,8 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, poppedLr);
                         Recomp.TailJump(ctx, lr, returnAddr);
                     }
-                    // Sets the Thumb flag, CPSR bit 5, from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // Sets the Thumb flag, CPSR bit 5, from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((poppedLr & 1) << 5), 0xFF);
                     return;
                 }
             }

@@ -293,9 +293,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __lr_40);
                 Recomp.TailJump(ctx, __caller_41, __ret_14);
             }
-            // Bit 5 of the CPSR is set from the low bit of R14, and the other bits are left as
-            // they are.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            // Bit 5 of the CPSR is set from the low bit of the return address, and the other bits
+            // are left as they are.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((__lr_40 & 1U) << 5), 255);
         }
     }
 }

@@ -126,7 +126,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             tail_020CE064:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_020CE084 & 1u) << 5), 255);
                 return;
             }
         }

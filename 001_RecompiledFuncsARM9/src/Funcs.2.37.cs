@@ -362,9 +362,9 @@ namespace RecompiledFuncs.ARM9
                     if ((temp_lr & ~1u) - 0x020CE1FE < 0xB2) throw Recomp.JumpError("FUN_020CE1FC", 0x020CE2A4, temp_lr);
                     var __return = ctx.R14; Recomp.IndirectJump(ctx, temp_lr); Recomp.TailJump(ctx, __return, temp_l2);
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of LR, so execution continues in the
-                // caller's instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, so execution
+                // continues in the caller's instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_lr & 1u) << 5), 255);
             }
         }
     }

@@ -85,8 +85,8 @@ public static partial class Funcs
                 IndirectJump(ctx, _pc_);
                 TailJump(ctx, savedLr, _lr_);
             }
-            // Sets the T bit from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the T bit from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc_ & 1u) << 5), 255);
         }
     }
 }

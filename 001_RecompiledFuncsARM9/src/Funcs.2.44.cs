@@ -238,7 +238,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, jtret38, ret);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((next34 & 1u) << 5), 0xFF);
             }
         }
 

@@ -118,8 +118,8 @@ public static partial class Funcs
                 IndirectJump(ctx, returnAddress);
                 TailJump(ctx, _ret, returnTarget);
             }
-            // Sets the CPSR T bit from bit 0 of R14 and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the CPSR T bit from bit 0 of the return address and keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((returnAddress & 1) << 5), 0xFF);
         }
     }
 }

@@ -82,7 +82,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, r14_7);
                 TailJump(ctx, r14_8, _thumbExit);
             bb1:;
-                ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((r14_7 & 1) << 5)), 255);
             }
         }
     }

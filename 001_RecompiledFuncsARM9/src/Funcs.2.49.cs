@@ -213,9 +213,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _112_);
                     Recomp.TailJump(ctx, r14__112_, r14);
                 }
-                // CPSR bit 5 (Thumb) is copied from bit 0 of R14, so execution continues in the
-                // instruction set that address names.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 (Thumb) is copied from bit 0 of the return address, so execution
+                // continues in the instruction set that address names.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (_112_ & 1u) << 5, 0xFF);
             }
             // FUN_020D4D70 at 0x020d4d70
             public static void FUN_020D4D70(RecompContext ctx)
@@ -441,7 +441,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _176_);
                     Recomp.TailJump(ctx, r14__176_, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (_176_ & 1u) << 5, 0xFF);
                 return;
             // This shared exit returns 1 and has its own copy of the pop and the return dispatch.
             _0x020d4dce:
@@ -477,7 +477,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _176_i1_);
                     Recomp.TailJump(ctx, r14__176_i1_, r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (_176_i1_ & 1u) << 5, 0xFF);
             }
         }
     }

@@ -72,7 +72,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _48_target);
                     Recomp.TailJump(ctx, _return_address, _1_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_48_target & 0x00000001u) << 5), 0xFF);
             }
         }
     }

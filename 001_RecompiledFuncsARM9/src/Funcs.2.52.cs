@@ -171,6 +171,7 @@ public static partial class Funcs
                     return;
                 }
             }
+            uint target;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7060, 1, true);
@@ -186,7 +187,7 @@ public static partial class Funcs
                 // Assignment: ldr
                 ctx.R7 = Memory.Read32(ctx.R13+0x10);
                 // Assignment: ldr
-                uint target = Memory.Read32(ctx.R13+0x14);
+                target = Memory.Read32(ctx.R13+0x14);
                 // Uses the stack pointer captured before the pop.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp, 6, false);
                 ctx.R13 = __sp + 0x18;
@@ -210,7 +211,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1) << 5), 0xFF);
         }
     }
 }

@@ -155,7 +155,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _load);
                     Recomp.TailJump(ctx, _savedReturn, _returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u /* thumb */) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_load & 1u /* thumb */) << 5), 0xFF);
             } while (false);
             return;
         }

@@ -99,7 +99,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _ret, _return_addr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xff);
             return;
         L_020d78a4:
             do
@@ -127,7 +127,7 @@ public static partial class Funcs
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xff);
         }
     }
 }

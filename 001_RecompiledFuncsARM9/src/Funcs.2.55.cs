@@ -53,12 +53,13 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34438970U)) return;
                 L_020d7f3a: ;
+                uint tmp15;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7F20, 1, true);
                     uint tmp13 = ctx.R13;
                     uint tmp14 = tmp13;
                     ctx.R3 = Memory.Read32(tmp14);
-                    uint tmp15 = Memory.Read32(tmp14 + 4);
+                    tmp15 = Memory.Read32(tmp14 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp14, 2, false);
                     ctx.R13 = tmp13 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp15, (tmp15 & 1) != 0);
@@ -72,7 +73,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp15 & 0x1u) << 5), 255);
             }
         }
     }

@@ -157,7 +157,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r14_3, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_2 & 0x1) << 5), 0b11111111);
             return;
         L_020d9a82:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020d9a80, 7, true);
@@ -204,7 +204,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_4);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r14_5, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_4 & 0x1) << 5), 0b11111111);
         }
     }
 }

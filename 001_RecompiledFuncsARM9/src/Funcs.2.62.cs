@@ -100,12 +100,13 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ res) & (rhs ^ res)) >> 31 != 0;
                 ctx.R0 = res;
             }
+            uint loadedLr;
             {
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32(addr);
                 ctx.R4 = Memory.Read32(addr + 4);
                 ctx.R5 = Memory.Read32(addr + 8);
-                uint loadedLr = Memory.Read32(addr + 12);
+                loadedLr = Memory.Read32(addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadedLr, (loadedLr & 1) != 0);
@@ -120,7 +121,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, continueLr, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLr & 0x1u) << 5), 0xFF);
         }
     }
 }

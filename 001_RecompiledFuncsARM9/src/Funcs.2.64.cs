@@ -506,7 +506,7 @@ namespace RecompiledFuncs.ARM9
                     if ((uint)((__jumpTarget3 & 0xFFFFFFFEu) - 0x20DCBBEu) < 0xAAu) { throw Recomp.JumpError("FUN_020DCBBC", (uint)(0x20DCBBC + 164), __jumpTarget3); }
                     { uint __saveLR = ctx.R14; Recomp.IndirectJump(ctx, __jumpTarget3); Recomp.TailJump(ctx, __saveLR, thumbMode); }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__jumpTarget3 & 1u) << 5), 0xFFu);
             }
         }
     }

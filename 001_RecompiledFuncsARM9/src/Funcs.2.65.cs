@@ -108,7 +108,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jumpTarget);
                 Recomp.TailJump(ctx, tailcallTemp, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jumpTarget & 1) << 5), 0xFF);
         }
     }
 }

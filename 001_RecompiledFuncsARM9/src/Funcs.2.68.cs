@@ -222,7 +222,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, retLr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((target & 1) << 5), 0b11111111);
         }
     }
 }

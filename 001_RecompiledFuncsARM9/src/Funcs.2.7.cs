@@ -269,7 +269,7 @@ next_7:
                 Recomp.IndirectJump(ctx, cs5_tmp2);
                 Recomp.TailJump(ctx, cs5_bxsave, R14_CALLER0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((cs5_tmp2 & 1u) << 5), 0xFFu);
             return;
 cs0_resume_02008AE2:
 next_4:
@@ -304,7 +304,7 @@ next_4:
                 Recomp.IndirectJump(ctx, cs6_tmp2);
                 Recomp.TailJump(ctx, cs6_bxsave, R14_CALLER0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((cs6_tmp2 & 1u) << 5), 0xFFu);
         }
     }
 }

@@ -225,8 +225,9 @@ public static partial class Funcs {
                 if ((return02282f78_br & ~1u) - 0x02282f12 < 122u) throw JumpError("OV2_FUN_02282F10", 0x02282f78, return02282f78_br);
                 uint __tailSave20000000 = ctx.R14; IndirectJump(ctx, return02282f78_br); TailJump(ctx, __tailSave20000000, returnAddress);
             }
-            // Sets CPSR bit 5 (Thumb state) from R14 bit 0 before returning to the caller.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5 (Thumb state) from the return address bit 0 before returning to the
+            // caller.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return02282f78_br & 1u) << 5), 0xFF);
             return;
             L0x02282f7a:
             do {
@@ -241,8 +242,8 @@ public static partial class Funcs {
                 Cycles -= SequentialSaving(return02282f7c_new_sp, 4, false);
                 ctx.R13 = return02282f7c_new_sp + 16u;
                 Cycles += JumpCycles(return02282f7c_br, thumb:(return02282f7c_br & 1u) != 0u);
-                if ((return02282f7c_br & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return; } switch (return02282f7c_br & ~1u) { case 0x02282f22: goto L0x02282f22; case 0x02282f34: goto L0x02282f34; case 0x02282f72: goto L0x02282f72; case 0x02282f7a: goto L0x02282f7a; }
-                if ((return02282f7c_br & ~1u) - 0x02282f12 < 122u) throw JumpError("OV2_FUN_02282F10", 0x02282f7c, return02282f7c_br); uint __tailSave20000000 = ctx.R14; IndirectJump(ctx, return02282f7c_br); TailJump(ctx, __tailSave20000000, returnAddress); ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                if ((return02282f7c_br & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return02282f7c_br & 1u) << 5), 0xFF); return; } switch (return02282f7c_br & ~1u) { case 0x02282f22: goto L0x02282f22; case 0x02282f34: goto L0x02282f34; case 0x02282f72: goto L0x02282f72; case 0x02282f7a: goto L0x02282f7a; }
+                if ((return02282f7c_br & ~1u) - 0x02282f12 < 122u) throw JumpError("OV2_FUN_02282F10", 0x02282f7c, return02282f7c_br); uint __tailSave20000000 = ctx.R14; IndirectJump(ctx, return02282f7c_br); TailJump(ctx, __tailSave20000000, returnAddress); ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return02282f7c_br & 1u) << 5), 0xFF); return;
             } while (false);
         }
 

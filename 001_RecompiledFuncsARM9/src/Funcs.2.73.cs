@@ -9,6 +9,7 @@ public static partial class Funcs
         // OV3_FUN_0228236C (0x228236C -> 0x2282380)
         public static void OV3_FUN_0228236C(RecompContext ctx)
         {
+            uint v3;
             // Keeps its argument in R4 across two calls, passes it to the second call, and returns
             // it in R0.
             Recomp.NoteEntry(0x228236C);
@@ -40,7 +41,7 @@ public static partial class Funcs
                     // up clear.
                     var v1 = ctx.R0;
                     var v2 = 0u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -62,7 +63,7 @@ Resume_Call:
                     // R4 is callee-saved, so it still holds the argument after the first call.
                     var v1 = ctx.R4;
                     var v2 = 0u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -83,7 +84,7 @@ Resume_Call_0:
                 {
                     var v1 = ctx.R4;
                     var v2 = 0u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -97,7 +98,7 @@ Resume_Call_0:
                     var v1 = (uint)ctx.R13;
                     var v2 = v1;
                     ctx.R4 = Memory.Read32(v2);
-                    var v3 = Memory.Read32(v2 + 0x4);
+                    v3 = Memory.Read32(v2 + 0x4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(v2, 2, false);
                     ctx.R13 = v1 + 0x8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v3, (v3 & 1) != 0);
@@ -119,8 +120,8 @@ Resume_Call_0:
                     }
                 }
             } while (false);
-            // The T bit follows bit 0 of R14, as in the other return path.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xff);
+            // The T bit follows bit 0 of the return address, as in the other return path.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v3 & 1)) << 5), 0xff);
         }
     }
 }

@@ -134,8 +134,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_3);
                 Recomp.TailJump(ctx, returnAddr_2, lr_0);
             }
-            // CPSR bit 5 is the Thumb flag, taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb flag, taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_3 & 1u) << 5, 0xFF);
         }
     }
 }

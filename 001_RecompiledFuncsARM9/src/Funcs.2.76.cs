@@ -119,8 +119,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret);
                 Recomp.TailJump(ctx, __lr, __tail);
             }
-            // The Thumb bit, bit 5, follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit, bit 5, follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__ret & 1u) << 5), 255);
         }
     }
 }

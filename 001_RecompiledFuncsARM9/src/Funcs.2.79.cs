@@ -138,7 +138,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _0200FAB0_tmp_1);
                     Recomp.TailJump(ctx, _0200FAB0_ret_lr, _sysLr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_0200FAB0_tmp_1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -47,7 +47,7 @@ public static partial class Funcs {
             // A popped PC other than the entry return address is an error if it lands inside this
             // routine. Otherwise it is followed as a jump.
             Scheduler.Cycles += CPUTiming.JumpCycles(__d12, (__d12 & 1) != 0); if ((__d12 & ~(uint)1) != (__savedTag14 & ~(uint)1)) { if ((__d12 & ~(uint)1) >= 0x020BB436U) if ((__d12 & ~(uint)1) < 0x020BB440U) throw Recomp.JumpError("FUN_020BB434", 0x020BB43EU, __d12); uint __t14 = ctx.R14; Recomp.IndirectJump(ctx, __d12); Recomp.TailJump(ctx, __t14, __savedTag14); }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__d12 & 0x1U) << 5), 0xFF);
             return;
         }
     }

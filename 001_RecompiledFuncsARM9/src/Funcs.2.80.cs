@@ -148,6 +148,7 @@ public static partial class Funcs
                 }
             }
         _020123CA:
+            uint _020123B0_lr;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020123C0, 1, true);
@@ -155,7 +156,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_020123CA_addr + 0x00000000);
                 ctx.R4 = Memory.Read32(_020123CA_addr + 0x00000004);
                 ctx.R5 = Memory.Read32(_020123CA_addr + 0x00000008);
-                uint _020123B0_lr = Memory.Read32(_020123CA_addr + 0x0000000C);
+                _020123B0_lr = Memory.Read32(_020123CA_addr + 0x0000000C);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_020123CA_addr, 4, false);
                 ctx.R13 = _020123CA_addr + 0x00000010;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_020123B0_lr, (_020123B0_lr & 1) != 0);
@@ -178,7 +179,7 @@ public static partial class Funcs
                 break;
             }
             while (true);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_020123B0_lr & 1) << 5), 255);
             return;
         }
     }

@@ -69,6 +69,7 @@ public static partial class Funcs
                 ctx.R4 = ctx.R4 + 0xc;
             }
         L_0201af64:
+            uint _pop_11;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201af60, 2, true);
@@ -83,7 +84,7 @@ public static partial class Funcs
                 uint spCap_9 = ctx.R13;
                 uint spRead_10 = spCap_9;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(spRead_10);
-                uint _pop_11 = NTRModern.ARM9.Memory.Read32(spRead_10 + 4);
+                _pop_11 = NTRModern.ARM9.Memory.Read32(spRead_10 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(spRead_10, 2, false);
                 ctx.R13 = spCap_9 + 0x8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_pop_11, (_pop_11 & 1) != 0);
@@ -104,7 +105,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_11 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -143,7 +143,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _lr013);
                 Recomp.TailJump(ctx, _ret03, _return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr013 & 1u) << 5), 0xFF);
             #endregion
         }
 

@@ -62,7 +62,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _l0002E18_ldm0);
                 Recomp.TailJump(ctx, retAddr, savedLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_l0002E18_ldm0 & 1u)<<5), 0xFF);
         }
         /// <summary>
         /// Thumb routine with a 24-byte save area plus 8 bytes of locals. [SP] holds the first
@@ -245,6 +245,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02002E4E)) return;
         _02002E4E:
+            uint _l0002E74_sub8;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02002E40, 3, true);
@@ -257,7 +258,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                uint _l0002E74_sub8 = Memory.Read32(addr + 20);
+                _l0002E74_sub8 = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_l0002E74_sub8, (_l0002E74_sub8 & 1) != 0);
@@ -282,8 +283,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _l0002E74_sub8);
                 Recomp.TailJump(ctx, retAddr, savedLr);
             } while (false);
-            // CPSR bit 5 follows bit 0 of R14, restoring the caller's Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u)<<5), 0xFF);
+            // CPSR bit 5 follows bit 0 of the return address, restoring the caller's Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_l0002E74_sub8 & 1u)<<5), 0xFF);
         }
     }
 }

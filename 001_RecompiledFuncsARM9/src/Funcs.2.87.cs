@@ -178,6 +178,7 @@ public static partial class Funcs
             }
             Memory.Write32(ctx.R0 + 96, ctx.R1);
             uint spUnwind = ctx.R13;
+            uint _savedPC;
             {
                 uint _address = spUnwind;
                 ctx.R3 = Memory.Read32(_address);
@@ -185,7 +186,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_address + 8);
                 ctx.R6 = Memory.Read32(_address + 12);
                 ctx.R7 = Memory.Read32(_address + 16);
-                uint _savedPC = Memory.Read32(_address + 20);
+                _savedPC = Memory.Read32(_address + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_address, 6, false); // code
                 ctx.R13 = (spUnwind + 24u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_savedPC, (_savedPC & 1u) != 0u);
@@ -203,8 +204,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _ret, sentinel);
                 }
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_savedPC & 1u) << 5), 0xff);
         }
     }
 }

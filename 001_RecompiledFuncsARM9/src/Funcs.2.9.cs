@@ -147,6 +147,7 @@ namespace RecompiledFuncs.ARM9
             private static void FUN_020BB628__3(RecompContext ctx, uint FUN_020BB628__lr)
             {
                 // Block: 34321990u
+                uint pc;
                 while (true)
                 {
                     Scheduler.Cycles += 1 /* LDR */ + CPUTiming.FetchCycles(0x020BB640u, 1, true);
@@ -154,7 +155,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(popAddr);
                     ctx.R5 = Memory.Read32(popAddr + 4u);
                     ctx.R6 = Memory.Read32(popAddr + 8u);
-                    uint pc = Memory.Read32(popAddr + 12u);
+                    pc = Memory.Read32(popAddr + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4/*words*/, false);
                     ctx.R13 = (popAddr) + 16;
 
@@ -179,8 +180,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                // The T bit (bit 5) follows bit 0 of R14 for the return.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The T bit (bit 5) follows bit 0 of the return address for the return.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -230,7 +230,7 @@ public static partial class Funcs
                     TailJump(ctx, rel_2328, savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_2324 & 1u) << 5));
             return;
         }
     }

@@ -96,7 +96,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadValue);
                 TailJump(ctx, returnAddress, funcReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((loadValue & 1) << 5), 0xFF);
             return;
         }
     }

@@ -169,8 +169,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddr);
                     Recomp.TailJump(ctx, li, retaddr);
                 }
-                // Sets the Thumb bit (bit 5) from bit 0 of R14 and keeps the rest of CPSR.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // Sets the Thumb bit (bit 5) from bit 0 of the return address and keeps the rest of
+                // CPSR.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddr & 0x1u) << 5), 0xFF);
                 return;
             }
         }

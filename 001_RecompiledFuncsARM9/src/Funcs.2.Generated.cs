@@ -222,6 +222,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2035c98u)) return;
         resume_0x2035c98:
+            uint r15;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2035c80u, 3, true);
@@ -246,7 +247,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(exitSp + 0x0);
                 ctx.R5 = Memory.Read32(exitSp + 0x4);
                 ctx.R6 = Memory.Read32(exitSp + 0x8);
-                uint r15 = Memory.Read32(exitSp + 0xc);
+                r15 = Memory.Read32(exitSp + 0xc);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(exitSp, 4, false);
                 ctx.R13 = exit_r13 + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1) != 0);
@@ -271,9 +272,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of R14, so 0x2035c5f-style addresses return
-            // in Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address, so 0x2035c5f-style
+            // addresses return in Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15 & 1u) << 5), 255);
             return;
         }
 
@@ -455,6 +456,7 @@ public static partial class Funcs
         // Both the zero branch and the store path join here. On the zero path r5 still holds its
         // caller's value and is not used.
         resume_0x2035ce8:
+            uint r15;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2035ce0u, 3, true);
@@ -477,7 +479,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(exitSp + 0x0);
                 ctx.R5 = Memory.Read32(exitSp + 0x4);
                 ctx.R6 = Memory.Read32(exitSp + 0x8);
-                uint r15 = Memory.Read32(exitSp + 0xc);
+                r15 = Memory.Read32(exitSp + 0xc);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(exitSp, 4, false);
                 ctx.R13 = exit_r13 + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1) != 0);
@@ -495,8 +497,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // The T bit is restored from bit 0 of R14, matching the state of the caller.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The T bit is restored from bit 0 of the return address, matching the state of the
+            // caller.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15 & 1u) << 5), 255);
             return;
         }
     }

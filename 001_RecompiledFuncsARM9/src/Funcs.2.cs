@@ -479,5 +479,5 @@ Recomp.IndirectJump(ctx, __restore_61);
 Recomp.TailJump(ctx, __cr_63, __ret_lr);
 }
 // CPSR bit 5 (the Thumb bit) is taken from bit 0 of the return address.
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1)) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((__restore_61 & 1)) << 5), 0xFF);
 } } }

@@ -876,9 +876,10 @@ public static unsafe partial class Funcs
             uint saved_ra = ctx.R14;
             Recomp.IndirectJump(ctx, temp0_4068);
             Recomp.TailJump(ctx, saved_ra, method_ra);
-        // Sets CPSR bit 5, the Thumb bit, from bit 0 of R14 and leaves every other bit as it is.
+        // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address and leaves every other
+        // bit as it is.
         L_exit:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((temp0_4068 & 1u) << 5), 0xff);
         }
     }
 }

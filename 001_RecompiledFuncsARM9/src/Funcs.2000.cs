@@ -883,10 +883,10 @@ public static partial class Funcs
             uint ptrtree_lr = ctx.R14;
             IndirectJump(ctx, ptrtree_tgt);
             TailJump(ctx, ptrtree_lr, returnAddress);
-        // CPSR bit 5 (0x20) is cleared and then set from bit 0 of R14, which selects Thumb or ARM
-        // state. All other CPSR bits keep their values.
+        // CPSR bit 5 (0x20) is cleared and then set from bit 0 of the return address, which selects
+        // Thumb or ARM state. All other CPSR bits keep their values.
         Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ptrtree_tgt & 1) << 5), 0xFF);
         }
     }
 }

@@ -212,9 +212,10 @@ public static partial class Funcs
                 }
             }
 
-            // (R14 << 5) & 0x20 moves bit 0 of R14 into CPSR bit 5. For example, an odd R14 such
-            // as 34281775 sets 0x20, and an even one clears it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ctx.R14) << 5) & 0x20U), 0xFF);
+            // (the return address << 5) & 0x20 moves bit 0 of the return address into CPSR bit 5.
+            // For example, an odd the return address such as 34281775 sets 0x20, and an even one
+            // clears it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ret_206) << 5) & 0x20U), 0xFF);
             return;
             L2:;
 
@@ -332,7 +333,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ctx.R14) << 5) & 0x20U), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ret_311) << 5) & 0x20U), 0xFF);
             return;
             L5:;
 
@@ -553,7 +554,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ctx.R14) << 5) & 0x20U), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ret_491) << 5) & 0x20U), 0xFF);
             return;
             L13:;
 
@@ -675,7 +676,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ctx.R14) << 5) & 0x20U), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ret_622) << 5) & 0x20U), 0xFF);
         }
     }
 }

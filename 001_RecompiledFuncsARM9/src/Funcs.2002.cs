@@ -178,9 +178,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, addr);
                 Recomp.TailJump(ctx, return_target2, return_value);
             }
-            // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of R14 so the state
-            // matches the return address.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of the return address so
+            // the state matches the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr & 1) << 5), 255);
             return;
             resume_2:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B19C0u, 4, thumb: true);
@@ -266,7 +266,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, addr2);
                 Recomp.TailJump(ctx, return_target3, return_value);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr2 & 1) << 5), 255);
             return;
             resume_5:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B19E0u, 4, thumb: true);
@@ -347,7 +347,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, addr3);
                 Recomp.TailJump(ctx, return_target4, return_value);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((addr3 & 1) << 5), 255);
         }
     }
 }

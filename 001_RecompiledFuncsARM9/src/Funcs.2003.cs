@@ -126,8 +126,8 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, t14);
         Recomp.TailJump(ctx, target_return, callerReturn);
       }
-      // The Thumb flag in the CPSR is set from bit 0 of R14.
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+      // The Thumb flag in the CPSR is set from bit 0 of the return address.
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t14 & 0x1u) << 5, 0xFF);
       return;
       label_20b1a28:
       Scheduler.Cycles += CPUTiming.FetchCycles(34282016, 4, true);
@@ -199,7 +199,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, t28);
         Recomp.TailJump(ctx, target_return, callerReturn);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t28 & 0x1u) << 5, 0xFF);
       return;
       label_20b1a3e:
       Scheduler.Cycles += CPUTiming.FetchCycles(34282016, 1, true) + CPUTiming.FetchCycles(34282048, 3, true);
@@ -265,7 +265,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, t41);
         Recomp.TailJump(ctx, target_return, callerReturn);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t41 & 0x1u) << 5, 0xFF);
     }
   }
 }

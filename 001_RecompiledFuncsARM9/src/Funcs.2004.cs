@@ -567,8 +567,9 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, spVal);
                 Recomp.TailJump(ctx, returnAddress, return_address);
             }
-            // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of R14, with write mask 0xFF.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of the return address, with
+            // write mask 0xFF.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (spVal & 0x1u) << 5, 0xFF);
         }
     }
 }

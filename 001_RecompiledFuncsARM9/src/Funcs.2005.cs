@@ -1206,9 +1206,9 @@ namespace RecompiledFuncs.ARM9 {
                                 IndirectJump(ctx, __returnAddressExpr);
                                 TailJump(ctx, __linkRegister, __returnTarget);
                             }
-                            // 0xFFFFFFDF clears CPSR bit 5, the T bit, which is then set from bit
-                            // 0 of R14.
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                            // 0xFFFFFFDF clears CPSR bit 5, the T bit, which is then set from bit 0
+                            // of the return address.
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((__returnAddressExpr & 1U) << 5), 255);
                             return;
                         }
                     }

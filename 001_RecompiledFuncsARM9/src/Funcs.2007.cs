@@ -1411,10 +1411,10 @@ public static partial class Funcs
             uint callerLr = ctx.R14;
             Rc.IndirectJump(ctx, returnAddress);
             Rc.TailJump(ctx, callerLr, lr);
-        // Sets CPSR bit 5, the Thumb (T) bit, from bit 0 of R14, so the processor state after
-        // return follows that address's low bit.
+        // Sets CPSR bit 5, the Thumb (T) bit, from bit 0 of the return address, so the processor
+        // state after return follows that address's low bit.
         L55:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1) << 5), 0xFF);
         }
     }
 }

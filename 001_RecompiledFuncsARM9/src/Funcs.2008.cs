@@ -69,7 +69,7 @@ namespace RecompiledFuncs.ARM9
                     // subs r0, r5, #3
                     { uint tmp12 = ctx.R5; uint imm13 = 3u; uint v14 = tmp12 - imm13; ctx.N = (int)v14 < 0; ctx.Z = v14 == 0; ctx.C = tmp12 >= imm13; ctx.V = (int)((tmp12 ^ imm13) & (tmp12 ^ v14)) < 0; ctx.R0 = v14; }
                     // pop {r1-r5, pc}
-                    { uint sp = ctx.R13; ctx.R1 = Memory.Read32(sp); ctx.R2 = Memory.Read32(sp + 4u); ctx.R3 = Memory.Read32(sp + 8u); ctx.R4 = Memory.Read32(sp + 12u); ctx.R5 = Memory.Read32(sp + 16u); uint v15 = Memory.Read32(sp + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false); ctx.R13 = sp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(v15, (v15 & 1) != 0); if ((v15 & 0xFFFFFFFEu) != savedCPSR) { if ((v15 & 0xFFFFFFFEu) == 0x020B208Au) goto block_020B208A; if ((v15 & 0xFFFFFFFEu) - 0x020B206Eu < 42u) throw Recomp.JumpError("FUN_020B206C", 0x020B2088u, v15); uint lr1 = ctx.R14; Recomp.IndirectJump(ctx, v15); Recomp.TailJump(ctx, lr1, savedCPSR); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 << 5) & 0x00000020u), 0xFF); return; }
+                    { uint sp = ctx.R13; ctx.R1 = Memory.Read32(sp); ctx.R2 = Memory.Read32(sp + 4u); ctx.R3 = Memory.Read32(sp + 8u); ctx.R4 = Memory.Read32(sp + 12u); ctx.R5 = Memory.Read32(sp + 16u); uint v15 = Memory.Read32(sp + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false); ctx.R13 = sp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(v15, (v15 & 1) != 0); if ((v15 & 0xFFFFFFFEu) != savedCPSR) { if ((v15 & 0xFFFFFFFEu) == 0x020B208Au) goto block_020B208A; if ((v15 & 0xFFFFFFFEu) - 0x020B206Eu < 42u) throw Recomp.JumpError("FUN_020B206C", 0x020B2088u, v15); uint lr1 = ctx.R14; Recomp.IndirectJump(ctx, v15); Recomp.TailJump(ctx, lr1, savedCPSR); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((v15 << 5) & 0x00000020u), 0xFF); return; }
                 }
             block_020B208A:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B2080u, 5, true);
@@ -88,7 +88,7 @@ namespace RecompiledFuncs.ARM9
                 // movs r0, #1
                 { uint v16 = 1u; ctx.N = (int)v16 < 0; ctx.Z = v16 == 0; ctx.R0 = v16; }
                 // pop {r1-r5, pc}
-                { uint sp = ctx.R13; ctx.R1 = Memory.Read32(sp); ctx.R2 = Memory.Read32(sp + 4u); ctx.R3 = Memory.Read32(sp + 8u); ctx.R4 = Memory.Read32(sp + 12u); ctx.R5 = Memory.Read32(sp + 16u); uint tmp21 = Memory.Read32(sp + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false); ctx.R13 = sp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(tmp21, (tmp21 & 1) != 0); if ((tmp21 & 0xFFFFFFFEu) != savedCPSR) { if ((tmp21 & 0xFFFFFFFEu) == 0x020B208Au) goto block_020B208A; if ((tmp21 & 0xFFFFFFFEu) - 0x020B206Eu < 42u) throw Recomp.JumpError("FUN_020B206C", 0x020B2096u, tmp21); uint tmp22 = ctx.R14; Recomp.IndirectJump(ctx, tmp21); Recomp.TailJump(ctx, tmp22, savedCPSR); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 << 5) & 0x00000020u), 0xFF); }
+                { uint sp = ctx.R13; ctx.R1 = Memory.Read32(sp); ctx.R2 = Memory.Read32(sp + 4u); ctx.R3 = Memory.Read32(sp + 8u); ctx.R4 = Memory.Read32(sp + 12u); ctx.R5 = Memory.Read32(sp + 16u); uint tmp21 = Memory.Read32(sp + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false); ctx.R13 = sp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(tmp21, (tmp21 & 1) != 0); if ((tmp21 & 0xFFFFFFFEu) != savedCPSR) { if ((tmp21 & 0xFFFFFFFEu) == 0x020B208Au) goto block_020B208A; if ((tmp21 & 0xFFFFFFFEu) - 0x020B206Eu < 42u) throw Recomp.JumpError("FUN_020B206C", 0x020B2096u, tmp21); uint tmp22 = ctx.R14; Recomp.IndirectJump(ctx, tmp21); Recomp.TailJump(ctx, tmp22, savedCPSR); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp21 << 5) & 0x00000020u), 0xFF); }
             }
 
             public static void FUN_020B2098(RecompContext ctx)
@@ -150,13 +150,14 @@ namespace RecompiledFuncs.ARM9
             // On both exits r0 is 0, either the zero byte or the classifier's result. The stored
             // pointer is the first byte that is the terminator or unflagged.
             block_020B20B2:;
+                uint tmp42;
                 while (true)
                 {
                     // str r5, [r4]
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B20A0u, 2, true);
                     Memory.Write32(ctx.R4, ctx.R5);
                     // pop {r4-r6, pc}
-                    uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); ctx.R5 = Memory.Read32(sp + 4u); ctx.R6 = Memory.Read32(sp + 8u); uint tmp42 = Memory.Read32(sp + 12u);
+                    uint sp = ctx.R13; ctx.R4 = Memory.Read32(sp); ctx.R5 = Memory.Read32(sp + 4u); ctx.R6 = Memory.Read32(sp + 8u); tmp42 = Memory.Read32(sp + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false); ctx.R13 = sp + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(tmp42, (tmp42 & 1) != 0);
                     if ((tmp42 & 0xFFFFFFFEu) == savedCPSR) break;
                     uint target = tmp42 & 0xFFFFFFFEu;
@@ -170,8 +171,9 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
                 // Sets the Thumb state bit (0x20) from bit 0 of the return address. For example,
-                // R14 = 0x020B20AF gives (R14 << 5) & 0x20 = 0x20, so Thumb is on.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 << 5) & 0x00000020u), 0xFF);
+                // the return address = 0x020B20AF gives (the return address << 5) & 0x20 = 0x20, so
+                // Thumb is on.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp42 << 5) & 0x00000020u), 0xFF);
             }
 
             public static void FUN_020B20B8(RecompContext ctx)
@@ -311,6 +313,7 @@ namespace RecompiledFuncs.ARM9
             // r4 is the last unflagged byte, or the start. For example, with start 0x1000 and
             // count 4, if 0x1003 and 0x1002 are flagged and 0x1001 is not, the result is 0x1002.
             block_020B20FA:;
+                uint tmp74;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B20E0u, 3, true);
@@ -318,7 +321,7 @@ namespace RecompiledFuncs.ARM9
                     { uint tmp65 = ctx.R4; uint imm66 = 1u; uint v67 = tmp65 + imm66; ctx.N = (int)v67 < 0; ctx.Z = v67 == 0; ctx.C = v67 < tmp65; ctx.V = (int)((tmp65 ^ v67) & (imm66 ^ v67)) < 0; ctx.R0 = v67; }
                     Memory.Write32(ctx.R6, ctx.R0);
                     // pop {r3-r7, pc}
-                    uint sp = ctx.R13; ctx.R3 = Memory.Read32(sp); ctx.R4 = Memory.Read32(sp + 4u); ctx.R5 = Memory.Read32(sp + 8u); ctx.R6 = Memory.Read32(sp + 12u); ctx.R7 = Memory.Read32(sp + 16u); uint tmp74 = Memory.Read32(sp + 20u);
+                    uint sp = ctx.R13; ctx.R3 = Memory.Read32(sp); ctx.R4 = Memory.Read32(sp + 4u); ctx.R5 = Memory.Read32(sp + 8u); ctx.R6 = Memory.Read32(sp + 12u); ctx.R7 = Memory.Read32(sp + 16u); tmp74 = Memory.Read32(sp + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false); ctx.R13 = sp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(tmp74, (tmp74 & 1) != 0);
                     if ((tmp74 & 0xFFFFFFFEu) == savedCPSR) break;
                     uint target = tmp74 & 0xFFFFFFFEu;
@@ -331,7 +334,7 @@ namespace RecompiledFuncs.ARM9
                     uint lr1 = ctx.R14; Recomp.IndirectJump(ctx, tmp74); Recomp.TailJump(ctx, lr1, savedCPSR);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 << 5) & 0x00000020u), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp74 << 5) & 0x00000020u), 0xFF);
             }
         }
     }

@@ -183,8 +183,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _rv_35);
                 Recomp.TailJump(ctx, _lr_35, lr_BASE_MASK);
             }
-            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_rv_35 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_020B2138(RecompContext ctx)
@@ -287,7 +287,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _rv_35);
                 Recomp.TailJump(ctx, _lr_35, lr_BASE_MASK);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_rv_35 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_020B215C(RecompContext ctx)
@@ -411,7 +411,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _rv_34);
                 Recomp.TailJump(ctx, _lr_34, lr_BASE_MASK);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_rv_34 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -204,8 +204,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, callerReturn, returnAddress);
             }
 
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
     }
 }

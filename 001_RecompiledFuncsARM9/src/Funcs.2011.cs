@@ -284,10 +284,10 @@ public static unsafe partial class Funcs
             // the R14 from before the jump and this function's return address.
             Recomp.IndirectJump(ctx, rval_46);
             Recomp.TailJump(ctx, rety37, rval_12);
-        // The CPSR T bit (bit 5) is set from bit 0 of R14, so the state after return follows the
-        // Thumb bit of the link register.
+        // The CPSR T bit (bit 5) is set from bit 0 of the return address, so the state after return
+        // follows the Thumb bit of the return address.
         L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval_46 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -458,6 +458,7 @@ public static unsafe partial class Funcs
             Memory.Write32(ctx.R5, ctx.R0);
         L_020B22A4:
 
+            uint rval_26;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B22A0u, 2, true);
@@ -471,7 +472,7 @@ public static unsafe partial class Funcs
                 ctx.R4 = Memory.Read32(rval_25 + 4u);
                 ctx.R5 = Memory.Read32(rval_25 + 8u);
                 ctx.R6 = Memory.Read32(rval_25 + 12u);
-                uint rval_26 = Memory.Read32(rval_25 + 16u);
+                rval_26 = Memory.Read32(rval_25 + 16u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(rval_25, 5, false);
                 ctx.R13 = rval_24 + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rval_26, (rval_26 & 1u) != 0);
@@ -492,7 +493,7 @@ public static unsafe partial class Funcs
                 // After the indirect path, leaving the loop still sets the CPSR below.
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval_26 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -646,7 +647,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, rval_27);
             Recomp.TailJump(ctx, rety28, rval_13);
         L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval_27 & 1u) << 5), 255);
         }
     }
 }

@@ -299,9 +299,9 @@ namespace RecompiledFuncs.ARM9
 		Recomp.IndirectJump(ctx, r_pc1);
 		Recomp.TailJump(ctx, next, lr);
 	}
-	// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, with the other bits kept
-	// and all eight control bits written.
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+	// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, with the
+	// other bits kept and all eight control bits written.
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r_pc1 & 1u) << 5), 0xFF);
 	return;
 	r0020b23c6:
 	Scheduler.Cycles += CPUTiming.FetchCycles(0x020b23c0, 3, true);
@@ -860,7 +860,7 @@ namespace RecompiledFuncs.ARM9
 		Recomp.IndirectJump(ctx, r_pc2);
 		Recomp.TailJump(ctx, next2, lr);
 	}
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r_pc2 & 1u) << 5), 0xFF);
 }
 
         }

@@ -153,7 +153,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, return_target);
                 Recomp.TailJump(ctx, tmp_lr, return_addr);
             }
-            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( ctx.R14 & 1 ) << 5);
+            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( return_target & 1 ) << 5);
         }
 
         // 020B25F4
@@ -240,7 +240,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, return_target); // POP {pc}
                 Recomp.TailJump(ctx, tmp_lr, return_addr);
             }
-            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( ctx.R14 & 1 ) << 5);
+            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( return_target & 1 ) << 5);
         }
 
         // 020B2614
@@ -418,7 +418,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, return_target); // POP {pc}
                 Recomp.TailJump(ctx, tmp_lr, return_addr);
             }
-            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( ctx.R14 & 1 ) << 5);
+            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( return_target & 1 ) << 5);
         }
 
         // 020B266C
@@ -528,7 +528,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, return_target); // POP {pc}
                 Recomp.TailJump(ctx, tmp_lr, return_addr);
             }
-            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( ctx.R14 & 1 ) << 5);
+            ctx.WriteCPSR(( ctx.CPSR & ~0x20U ) | ( return_target & 1 ) << 5);
         }
     }
 }

@@ -194,6 +194,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34285470u))
                 return;
             TailResumeBlock4:
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34285440u, 1, true);
@@ -206,7 +207,7 @@ public static partial class Funcs
                     ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_2 + 0);
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_2 + 4);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_2 + 8);
-                    uint target = NTRModern.ARM9.Memory.Read32(addr_2 + 12);
+                    target = NTRModern.ARM9.Memory.Read32(addr_2 + 12);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_2, 4, false);
                     ctx.R13 = base_addr_2 + 16u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -229,9 +230,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (the T bit), so the caller resumes in the
-            // instruction set its return address selects.
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((ctx.R14 & 0x1u) << 5)), 255);
+            // Copies bit 0 of the return address into CPSR bit 5 (the T bit), so the caller resumes
+            // in the instruction set its return address selects.
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((target & 0x1u) << 5)), 255);
             return;
         }
 
@@ -380,6 +381,7 @@ public static partial class Funcs
             TailResumeBlock4:
             NTRModern.ARM9.Scheduler.Cycles += 1u + LibRecomp.ARM9.CPUTiming.FetchCycles(34285504u, 1, true);
             // 0x020B27D0: pop {r2-r6, pc}
+            uint target;
             {
                 uint base_addr_2 = ctx.R13;
                 uint addr_2 = base_addr_2;
@@ -390,7 +392,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_2 + 8);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_2 + 12);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_2 + 16);
-                uint target = NTRModern.ARM9.Memory.Read32(addr_2 + 20);
+                target = NTRModern.ARM9.Memory.Read32(addr_2 + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_2, 6, false);
                 ctx.R13 = base_addr_2 + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -404,7 +406,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, saved_lr, returnAddress);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((ctx.R14 & 0x1u) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((target & 0x1u) << 5)), 255);
             return;
         }
 
@@ -674,6 +676,7 @@ public static partial class Funcs
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(34285606u))
                 return;
         TailResumeBlock4:
+            uint target;
             while (true)
             {
                 // The charge covers the add and pop at 0x020B2826 plus one internal cycle.
@@ -698,7 +701,7 @@ public static partial class Funcs
                     ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_2 + 0);
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_2 + 4);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_2 + 8);
-                    uint target = NTRModern.ARM9.Memory.Read32(addr_2 + 12);
+                    target = NTRModern.ARM9.Memory.Read32(addr_2 + 12);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_2, 4, false);
                     ctx.R13 = base_addr_2 + 16u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -718,7 +721,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((ctx.R14 & 0x1u) << 5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)(0x20u))) | ((uint)((target & 0x1u) << 5)), 255);
             return;
         }
     }

@@ -260,10 +260,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp10);
                     Recomp.TailJump(ctx, lr, entryLR);
                 }
-                // Copy bit 0 of R14 into the CPSR T bit (bit 5). The 0xFF mask limits the write to
-                // the control byte. For example, R14 = 0x02001235 sets T, and an even R14 clears
-                // it.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 0x000000FFu);
+                // Copy bit 0 of the return address into the CPSR T bit (bit 5). The 0xFF mask
+                // limits the write to the control byte. For example, the return address =
+                // 0x02001235 sets T, and an even the return address clears it.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp10 & 0x00000001u) << 5), 0x000000FFu);
 
                 return;
             }
@@ -476,7 +476,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp10);
                     Recomp.TailJump(ctx, lr, entryLR);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 0x00000001u) << 5), 0x000000FFu);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp10 & 0x00000001u) << 5), 0x000000FFu);
                 return;
             }
         }

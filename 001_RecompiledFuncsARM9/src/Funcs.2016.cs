@@ -261,7 +261,7 @@ public static partial class Funcs
                 // the LR from before the jump.
                 Recomp.TailJump(ctx, _rawLR_FUN_020B28D8_0, _jal_pending_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jalm_target_ & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _jalm_target_);
                 Recomp.TailJump(ctx, _rawLR_FUN_020B2928_0, _jal_pending_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jalm_target_ & 1u) << 5), 255);
         }
     }
 }

@@ -114,8 +114,9 @@ namespace RecompiledFuncs.ARM9
                     // had at the pop.
                     uint __lrSwap = ctx.R14; IndirectJump(ctx, __indTgt); TailJump(ctx, __lrSwap, savedMode);
                 }
-                // Bit 5 of CPSR is the Thumb flag; it is rewritten from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                // Bit 5 of CPSR is the Thumb flag; it is rewritten from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__indTgt & 1u) << 5), 0xFF); return;
                 pr34286300:
                 Scheduler.Cycles += (long)FetchCycles(0x020B2AC0, 2, true) + (long)FetchCycles(0x020B2AE0, 3, true);
                 Scheduler.Cycles += (long)ReadWordCycles(0x020B2AEC);
@@ -150,7 +151,7 @@ namespace RecompiledFuncs.ARM9
                         throw JumpError("FUN_020B2AC4", 0x020B2AE8, __indTgt2);
                     uint __lrSwap = ctx.R14; IndirectJump(ctx, __indTgt2); TailJump(ctx, __lrSwap, savedMode);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__indTgt2 & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -286,8 +287,9 @@ namespace RecompiledFuncs.ARM9
                         throw JumpError("FUN_020B2AF0", 0x020B2B1E, __indTgt);
                     uint __lrSwap = ctx.R14; IndirectJump(ctx, __indTgt); TailJump(ctx, __lrSwap, savedMode);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__indTgt & 1u) << 5), 0xFF); return;
                 pr34286368:
+                uint __indTgt2;
                 while (true)
                 {
                     Scheduler.Cycles += 1L + (long)FetchCycles(0x020B2B20, 2, true);
@@ -299,7 +301,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(sp34286370);
                     ctx.R4 = Memory.Read32(sp34286370 + 4);
                     ctx.R5 = Memory.Read32(sp34286370 + 8);
-                    uint __indTgt2 = Memory.Read32(sp34286370 + 12);
+                    __indTgt2 = Memory.Read32(sp34286370 + 12);
                     Scheduler.Cycles -= (long)SequentialSaving(sp34286370, 4, false);
                     ctx.R13 = sp34286370 + 16;
                     Scheduler.Cycles += (long)JumpCycles(__indTgt2, (__indTgt2 & 1) != 0);
@@ -314,7 +316,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__indTgt2 & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -472,7 +474,7 @@ namespace RecompiledFuncs.ARM9
                         throw JumpError("FUN_020B2B28", 0x020B2B64, __indTgt);
                     uint __lrSwap = ctx.R14; IndirectJump(ctx, __indTgt); TailJump(ctx, __lrSwap, savedMode);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__indTgt & 1u) << 5), 0xFF);
             }
         }
     }

@@ -132,8 +132,9 @@ namespace RecompiledFuncs.ARM9
                 // the next routine's entry. Anything else leaves through IndirectJump and
                 // TailJump.
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_25, (temp_25 & 1u) != 0); if ((temp_25 & ~1u) != at_target) { if ((temp_25 & ~1u) == 0x020B2B92) goto L_020B2B92; if ((temp_25 & ~1u) - 0x020B2B72 < 0x32) throw Recomp.JumpError("FUN_020B2B70", 0x020B2B9E, temp_25); uint temp_26 = ctx.R14; Recomp.IndirectJump(ctx, temp_25); Recomp.TailJump(ctx, temp_26, at_target); }
-                // Keeps every CPSR bit but bit 5, the Thumb bit. Bit 5 is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Keeps every CPSR bit but bit 5, the Thumb bit. Bit 5 is set from bit 0 of the
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_25 & 1u) << 5), 0xFF);
             }
             
             /// <summary>
@@ -253,7 +254,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_2, 2, false);
                 ctx.R13 = temp_18 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_21, (temp_21 & 1u) != 0); if ((temp_21 & ~1u) != at_target) { if ((temp_21 & ~1u) == 0x020B2BC0) goto L_020B2BC0; if ((temp_21 & ~1u) - 0x020B2BA6 < 0x42) throw Recomp.JumpError("FUN_020B2BA4", 0x020B2BD4, temp_21); uint temp_22 = ctx.R14; Recomp.IndirectJump(ctx, temp_21); Recomp.TailJump(ctx, temp_22, at_target); }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_21 & 1u) << 5), 0xFF);
             }
             
             /// <summary>
@@ -370,7 +371,7 @@ namespace RecompiledFuncs.ARM9
                 // A popped address of 0x020B2C1C re-enters the failure path. 0x020B2BEA + 0x3A =
                 // 0x020B2C24 bounds the throwing range.
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_49, (temp_49 & 1u) != 0); if ((temp_49 & ~1u) != at_target) { if ((temp_49 & ~1u) == 0x020B2C1C) goto L_020B2C1C; if ((temp_49 & ~1u) - 0x020B2BEA < 0x3A) throw Recomp.JumpError("FUN_020B2BE8", 0x020B2C1A, temp_49); uint temp_50 = ctx.R14; Recomp.IndirectJump(ctx, temp_49); Recomp.TailJump(ctx, temp_50, at_target); }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_49 & 1u) << 5), 0xFF);
                 return;
             L_020B2C1C:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B2C00, 2, true);
@@ -388,7 +389,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_53, 6, false);
                 ctx.R13 = temp_52 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_54, (temp_54 & 1u) != 0); if ((temp_54 & ~1u) != at_target) { if ((temp_54 & ~1u) == 0x020B2C1C) goto L_020B2C1C; if ((temp_54 & ~1u) - 0x020B2BEA < 0x3A) throw Recomp.JumpError("FUN_020B2BE8", 0x020B2C1E, temp_54); uint temp_55 = ctx.R14; Recomp.IndirectJump(ctx, temp_54); Recomp.TailJump(ctx, temp_55, at_target); }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_54 & 1u) << 5), 0xFF);
             }
             
             /// <summary>

@@ -276,8 +276,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __jumpTarget);
                     Recomp.TailJump(ctx, link, restoreMode);
                 }
-                // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((__jumpTarget & 1u) << 5), 0xFF);
                 // Done is 0, and no block starts at address 0, so the loop cannot mistake it for a
                 // block.
                 return FUN_020C91E0_Done;

@@ -152,10 +152,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, uVar8);
                     Recomp.TailJump(ctx, uVar9, in_lr);
                 }
-                // Sets the T bit (bit 5) from bit 0 of R14 so execution continues in the state its
-                // return address encodes. For R14 = 0x020B2DA3 the bit is set; for an even R14 it
-                // is cleared.
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1) << 5), 0xff);
+                // Sets the T bit (bit 5) from bit 0 of the return address so execution continues in
+                // the state its return address encodes. For the return address = 0x020B2DA3 the bit
+                // is set; for an even the return address it is cleared.
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((uVar8 & 1) << 5), 0xff);
             }
 
             public static void FUN_020B2DC8(RecompContext ctx) {
@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, uVar16);
                     Recomp.TailJump(ctx, uVar17, in_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((uVar16 & 1) << 5), 0xff);
             }
 
             public static void FUN_020B2DE8(RecompContext ctx) {
@@ -399,7 +399,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, uVar22);
                     Recomp.TailJump(ctx, uVar23, in_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((uVar22 & 1) << 5), 0xff);
                 // Keeps the return path above from falling into the block below, which is reached
                 // only by jumps.
                 return;
@@ -440,7 +440,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, uVar26);
                     Recomp.TailJump(ctx, uVar27, in_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((uVar26 & 1) << 5), 0xff);
             }
         }
     }

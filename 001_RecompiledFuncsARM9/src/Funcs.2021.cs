@@ -292,9 +292,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx,popLr_11);
                     Recomp.TailJump(ctx,lrOld_11,execCpsr);
                 }
-                // Bit 5 of CPSR (mask 0xFFFFFFDF clears it) is set from bit 0 of R14, choosing
-                // Thumb or ARM state.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5),255);
+                // Bit 5 of CPSR (mask 0xFFFFFFDF clears it) is set from bit 0 of the return
+                // address, choosing Thumb or ARM state.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLr_11 & 1) << 5),255);
                 return;
                 r020B2E76:;
                 Scheduler.Cycles += unchecked((long)CPUTiming.FetchCycles(0x20B2E60,4,true));
@@ -356,7 +356,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx,popLr_14);
                     Recomp.TailJump(ctx,lrOld_14,execCpsr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5),255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLr_14 & 1) << 5),255);
             }
 
             /// <summary>
@@ -484,7 +484,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx,popLr_3);
                     Recomp.TailJump(ctx,lrOld_3,execCpsr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5),255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLr_3 & 1) << 5),255);
             }
         }
     }

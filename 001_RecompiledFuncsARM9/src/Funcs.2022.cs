@@ -130,8 +130,9 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ra1); // tier up
                 LibRecomp.ARM9.Recomp.TailJump(ctx, canBack1, tailReturn1);
             }
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14; other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF); // block 312
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address; other bits are
+            // kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ra1 & 1u) << 5), 0xFF); // block 312
             }
         }
     }

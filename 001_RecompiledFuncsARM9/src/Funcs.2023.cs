@@ -358,9 +358,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Copy bit 0 of R14 into the T bit (CPSR bit 5), so the state matches the return
-                // address.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // Copy bit 0 of the return address into the T bit (CPSR bit 5), so the state
+                // matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((address_0 & 1u) << 5), 255);
             }
         }
     }

@@ -231,8 +231,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLink, returnAddress);
             }
-            // Bit 0 of R14 is copied into the T bit (0x20) of the CPSR.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address is copied into the T bit (0x20) of the CPSR.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

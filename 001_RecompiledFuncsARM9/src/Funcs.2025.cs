@@ -315,7 +315,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmpVar16);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, thumbBit);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpVar16 & 1u) << 5), 255);
 				return;
 				L_L5:
 				// 0x020B3186: adds r0, r5, 0
@@ -473,7 +473,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmpVar33);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, thumbBit);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpVar33 & 1u) << 5), 255);
 				return;
 				L_L11:
 				// 0x020B31C8: ldr r1, [r4, #4]
@@ -612,7 +612,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmpVar51);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, thumbBit);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpVar51 & 1u) << 5), 255);
 			}
 
 		}

@@ -133,8 +133,8 @@ public static partial class Funcs {
             IndirectJump(ctx, __pvar0);
             TailJump(ctx, __call_ret, __entryReturn);
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__pvar0 & 1u) << 5), 0xFF);
         }
 
         public static void FUN_020B322C(RecompContext ctx) {
@@ -305,7 +305,7 @@ public static partial class Funcs {
             IndirectJump(ctx, __pvar1);
             TailJump(ctx, __call_ret, __entryReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__pvar1 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -268,7 +268,7 @@ public static partial class Funcs
 
             L_Return:
             // ── Return: Thumb state follows the return address ──
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__retAddr & 1u) << 5, 0xFF);
         }
     }
 }

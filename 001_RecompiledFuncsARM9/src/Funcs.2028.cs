@@ -229,9 +229,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, reg_tmp_r14);
                 Recomp.TailJump(ctx, old_lr, result);
             }
-            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14 so the caller runs in the
-            // state it called from.
-            ctx.WriteCPSR((ctx.CPSR&4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address so the caller
+            // runs in the state it called from.
+            ctx.WriteCPSR((ctx.CPSR&4294967263u) | ((reg_tmp_r14 & 1u) << 5), 255);
             return;
             L_4:
             Scheduler.Cycles += CPUTiming.FetchCycles(34288832u, 3, true) + CPUTiming.FetchCycles(34288864u, 7, true);
@@ -287,7 +287,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, reg_tmp_r14);
                 Recomp.TailJump(ctx, old_lr, result);
             }
-            ctx.WriteCPSR((ctx.CPSR&4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR&4294967263u) | ((reg_tmp_r14 & 1u) << 5), 255);
         }
 
     }

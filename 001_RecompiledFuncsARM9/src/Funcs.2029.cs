@@ -167,8 +167,8 @@ namespace RecompiledFuncs.ARM9
                 // re-entered at their label. Any other in-range target throws, and addresses
                 // outside it are dispatched as indirect or tail jumps.
                 if ((__newPC & ~(uint)1u) != __entryLR) { uint __rt = ctx.R14; { var __d = __newPC & ~(uint)1u; if (__d == 34288946) goto __resume_0xB3506; if (__d == 34288952) goto __resume_0xB350c; if (__d == 34288996) goto __block_0xB3534; if (__d == 34289030) goto __block_0xB354e; if (__d >= 34288902 && __d < 34289072) throw Recomp.JumpError("FUN_020B3504", 34288994u, __newPC); }; Recomp.IndirectJump(ctx, __newPC); Recomp.TailJump(ctx, __rt, __entryLR); }
-                // This copies bit 0 of R14 into the CPSR Thumb bit before leaving.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & (uint)1u) << 5), 0xFF);
+                // This copies bit 0 of the return address into the CPSR Thumb bit before leaving.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__newPC & (uint)1u) << 5), 0xFF);
                 return;
                 }
                 // R1 still holds the 2-bit state from the record halfword at this point.
@@ -218,7 +218,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false); ctx.R13 += 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__newPC, (__newPC & 1u) != 0u);
                 if ((__newPC & ~(uint)1u) != __entryLR) { uint __rt = ctx.R14; { var __d = __newPC & ~(uint)1u; if (__d == 34288946) goto __resume_0xB3506; if (__d == 34288952) goto __resume_0xB350c; if (__d == 34288996) goto __block_0xB3534; if (__d == 34289030) goto __block_0xB354e; if (__d >= 34288902 && __d < 34289072) throw Recomp.JumpError("FUN_020B3504", 34289028u, __newPC); }; Recomp.IndirectJump(ctx, __newPC); Recomp.TailJump(ctx, __rt, __entryLR); }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & (uint)1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__newPC & (uint)1u) << 5), 0xFF);
                 return;
                 }
                 // States 0 and 3 skip the helper calls and only clear bit 10 before notifying
@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false); ctx.R13 += 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__newPC, (__newPC & 1u) != 0u);
                 if ((__newPC & ~(uint)1u) != __entryLR) { uint __rt = ctx.R14; { var __d = __newPC & ~(uint)1u; if (__d == 34288946) goto __resume_0xB3506; if (__d == 34288952) goto __resume_0xB350c; if (__d == 34288996) goto __block_0xB3534; if (__d == 34289030) goto __block_0xB354e; if (__d >= 34288902 && __d < 34289072) throw Recomp.JumpError("FUN_020B3504", 34289050u, __newPC); }; Recomp.IndirectJump(ctx, __newPC); Recomp.TailJump(ctx, __rt, __entryLR); }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & (uint)1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((__newPC & (uint)1u) << 5), 0xFF);
                 return;
                 }
                 }

@@ -569,10 +569,10 @@ label_0x20C9370:
                 uint target = ctx.R14;
                 Recomp.IndirectJump(ctx, x2);
                 Recomp.TailJump(ctx, target, returnAddress);
-            // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of R14. The other CPSR bits
-            // are kept.
+            // Bit 5 of CPSR (the Thumb state bit) is set from bit 0 of the return address. The
+            // other CPSR bits are kept.
             label_return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x2 & 0x1u) << 5), 0xFF);
             }
         }
 

@@ -562,8 +562,9 @@ public static partial class Funcs {
                     break;
             }
         FunctionReturn:;
-            // CPSR bit 5 is rewritten from bit 0 of R14 with all other CPSR bits kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xff);
+            // CPSR bit 5 is rewritten from bit 0 of the return address with all other CPSR bits
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((_local3 & 1U) << 5), 0xff);
         }
     }
 }

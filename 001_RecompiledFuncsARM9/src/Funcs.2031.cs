@@ -935,9 +935,10 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, p02000208);
             Recomp.TailJump(ctx, addr_02000300, p02000130);
 
-        // Only CPSR bit 5 changes: 0xFFFFFFDF clears it, and it is then set from bit 0 of R14.
+        // Only CPSR bit 5 changes: 0xFFFFFFDF clears it, and it is then set from bit 0 of the
+        // return address.
         repush_02000130:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) << 5) & 0x20), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((p02000208 & 1) << 5) & 0x20), 0xFF);
         }
     }
 }

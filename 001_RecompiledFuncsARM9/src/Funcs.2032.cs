@@ -533,7 +533,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, r15);
             Recomp.TailJump(ctx, tailTarget, entryTarget);
             L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((r15) & 1u) << 5), 0xFF);
             return;
         }
         
@@ -662,7 +662,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, r15);
             Recomp.TailJump(ctx, tailTarget, entryTarget);
             L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((r15) & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -393,9 +393,9 @@ public static partial class Funcs
                     if (target == saved_link)
                     {
                         // On a plain return, CPSR bit 5 (the Thumb state bit) is set from bit 0 of
-                        // R14, as an ARM interworking return would do, so the caller resumes in
-                        // the instruction set its return address selects.
-                        ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+                        // the return address, as an ARM interworking return would do, so the caller
+                        // resumes in the instruction set its return address selects.
+                        ctx.WriteCPSR((ctx.CPSR & ~32U) | ((new_addr & 1) << 5), 0xFF);
                         return;
                     }
                     switch (target)
@@ -422,7 +422,7 @@ public static partial class Funcs
                     var tmp_link = ctx.R14;
                     IndirectJump(ctx, new_addr);
                     TailJump(ctx, tmp_link, saved_link);
-                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((new_addr & 1) << 5), 0xFF);
                     return;
                 }
                 }

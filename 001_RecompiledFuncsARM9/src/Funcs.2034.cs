@@ -508,8 +508,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __non_arm_target);
                 Recomp.TailJump(ctx, __ret, __FUNC_RET);
             }
-            // CPSR bit 5 is the Thumb state bit. Only that bit changes, taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. Only that bit changes, taken from bit 0 of the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__non_arm_target & 1u) << 5), 0xFF);
         }
     }
 

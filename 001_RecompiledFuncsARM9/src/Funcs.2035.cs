@@ -434,8 +434,9 @@ L_020B3C44:
                 }
             }
 
-            // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address before
+            // returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_4299 & 1) << 5), 0xff);
             return;
 L_020B3C56: 
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B3C40, 1, true);
@@ -647,7 +648,7 @@ L_020B3C92:
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_4338 & 1) << 5), 0xff);
         }
     }
 }

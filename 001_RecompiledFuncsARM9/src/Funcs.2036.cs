@@ -1167,9 +1167,9 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_9a);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, jalr_t0, loc_R14);
             }
-            // Clears CPSR bit 5 and sets it from bit 0 of R14, following the ARM rule that an odd
-            // return address continues in Thumb state.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // Clears CPSR bit 5 and sets it from bit 0 of the return address, following the ARM
+            // rule that an odd return address continues in Thumb state.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp_9a & 1u) << 5, 255);
         }
     }
 }

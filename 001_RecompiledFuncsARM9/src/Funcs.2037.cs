@@ -93,9 +93,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, ___nextAddr_103_4);
                     Recomp.TailJump(ctx, _activeRetAddr, _ActiveIndirectReturn);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, choosing Thumb or ARM state for
-                // the code returned to.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address, choosing Thumb or
+                // ARM state for the code returned to.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((___nextAddr_103_4 & 1u) << 5), 0xFF);
             }
         }
     }

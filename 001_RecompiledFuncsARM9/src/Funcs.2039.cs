@@ -2136,8 +2136,9 @@ public static partial class Funcs {
             TailJump(ctx, linkRegister, returnAddress);
 
             L_Exit:;
-            // CPSR bit 5 is replaced by bit 0 of R14, and all other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is replaced by bit 0 of the return address, and all other CPSR bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((poppedPc & 1u) << 5), 255);
         }
     }
 }

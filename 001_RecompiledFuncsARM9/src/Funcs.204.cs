@@ -506,10 +506,10 @@ namespace RecompiledFuncs.ARM9 {
 				// tail jump from the saved link.
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, stack_value1);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, link1, __pushback__1);
-			// Copies bit 0 of R14 into CPSR bit 5 (Thumb state) and leaves all other bits as they
-			// were.
+			// Copies bit 0 of the return address into CPSR bit 5 (Thumb state) and leaves all other
+			// bits as they were.
 			L_014:
-				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xFF);
+				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (stack_value1 & 1) << 5, 0xFF);
 			}
 			/// <summary>
 			/// Keeps r0 in r4 across both calls and returns it unchanged in r0, since r0 is not
@@ -594,7 +594,7 @@ namespace RecompiledFuncs.ARM9 {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, stack_value1);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, link1, __pushback__1);
 			L_002:
-				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xFF);
+				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (stack_value1 & 1) << 5, 0xFF);
 			}
 			/// <summary>
 			/// Leaf routine: writes 0x0210CEF8 at +0 and zeroes +4, +8 and +12 of the object in r0.

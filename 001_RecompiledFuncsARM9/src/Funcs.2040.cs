@@ -310,7 +310,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, var34);
                 Recomp.TailJump(ctx, var36, var9);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (var34 & 0x1u) << 5, 255);
             return;
             uint var40, var41;
             bl_resume_10:
@@ -348,7 +348,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, var40);
             Recomp.TailJump(ctx, var42, var9);
             bl_resume_11:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (var40 & 0x1u) << 5, 255);
         }
 
         /**************************************************
@@ -530,7 +530,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, var17);
             Recomp.TailJump(ctx, var19, var0);
             bl_resume_8:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (var17 & 0x1u) << 5, 255);
         }
     }
 }

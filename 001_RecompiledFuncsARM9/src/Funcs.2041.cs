@@ -59,7 +59,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __recomp_loaded);
                 Recomp.TailJump(ctx, __recomp_savedLr, returnAddress);
             }
-            {ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF); return;
+            {ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__recomp_loaded & 0x1) << 5), 0xFF); return;
             }
         }
     }

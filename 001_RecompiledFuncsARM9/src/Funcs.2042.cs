@@ -536,9 +536,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val292);
                 Recomp.TailJump(ctx, returnAddress, returnTarget);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the state after return follows the
-            // low bit of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the state after
+            // return follows the low bit of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (val292 & 0x1u) << 5, 0xFF);
         }
     }
 }

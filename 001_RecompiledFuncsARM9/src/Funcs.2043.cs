@@ -505,6 +505,7 @@ public static partial class Funcs {
             // Drops the 28-byte frame before popping, so SP points at the saved R4.
             ctx.R13 += 28;
 
+            uint target;
             {
                 uint rn = ctx.R13;
                 uint ea = rn;
@@ -512,7 +513,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(ea + 4);
                 ctx.R6 = Read32(ea + 8);
                 ctx.R7 = Read32(ea + 12);
-                uint target = Read32(ea + 16);
+                target = Read32(ea + 16);
                 Cycles -= CPUTiming.SequentialSaving(ea, 0x5, false);
                 ctx.R13 = rn + 20;
                 Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -537,10 +538,10 @@ public static partial class Funcs {
                 TailJump(ctx, link, return_mask);
             }
 
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14, so the caller resumes in
-            // the right instruction set.
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address, so the
+            // caller resumes in the right instruction set.
             ret:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (target & 1) << 5, 255);
         }
     }
 }

@@ -127,6 +127,7 @@ public static partial class Funcs
                     if (IsUnwinding && !TryResumeAt(0x020B4A7Au)) { return; }
                 }
             }
+            uint __blxTarget;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B4A60u, 2, true);
@@ -155,7 +156,7 @@ public static partial class Funcs
                     ctx.R13 = __sp + 8u;
                     // bx lr
                     {
-                        uint __blxTarget = __popPC;
+                        __blxTarget = __popPC;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__blxTarget, (__blxTarget & 1u) != 0);
                         if ((__blxTarget & 0xFFFFFFFEu) != (target & 0xFFFFFFFEu))
                         {
@@ -170,7 +171,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__blxTarget & 1u) << 5), 0xFF);
         }
 
         // Function at 0x020B4A84
@@ -235,6 +236,7 @@ public static partial class Funcs
                     if (IsUnwinding && !TryResumeAt(0x020B4A96u)) { return; }
                 }
             }
+            uint __blxTarget;
             while (true)
             {
                 // A fresh entry and resume point 1 both make the FUN_0205799C call. Resume point 2
@@ -286,7 +288,7 @@ public static partial class Funcs
                     ctx.R13 = __sp + 8u;
                     // bx lr
                     {
-                        uint __blxTarget = __popPC;
+                        __blxTarget = __popPC;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__blxTarget, (__blxTarget & 1u) != 0);
                         if ((__blxTarget & 0xFFFFFFFEu) != (target & 0xFFFFFFFEu))
                         {
@@ -301,7 +303,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__blxTarget & 1u) << 5), 0xFF);
         }
 
         // Function at 0x020B4AA4
@@ -360,6 +362,7 @@ public static partial class Funcs
                     if (IsUnwinding && !TryResumeAt(0x020B4AB6u)) { return; }
                 }
             }
+            uint __blxTarget;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B4AA0u, 2, true);
@@ -384,7 +387,7 @@ public static partial class Funcs
                     ctx.R13 = __sp + 8u;
                     // bx lr
                     {
-                        uint __blxTarget = __popPC;
+                        __blxTarget = __popPC;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__blxTarget, (__blxTarget & 1u) != 0);
                         if ((__blxTarget & 0xFFFFFFFEu) != (target & 0xFFFFFFFEu))
                         {
@@ -396,7 +399,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__blxTarget & 1u) << 5), 0xFF);
         }
 
         // Function at 0x020B4AC0
@@ -451,6 +454,7 @@ public static partial class Funcs
                 // adds r3, 0xE4
                 ctx.R3 = ctx.R3 + 228u;
             }
+            uint __blxTarget;
             while (true)
             {
                 // A fresh entry and resume point 1 both run the masking loop and the call. Resume
@@ -542,7 +546,7 @@ public static partial class Funcs
                     ctx.R13 = __sp + 8u;
                     // bx lr
                     {
-                        uint __blxTarget = __popPC;
+                        __blxTarget = __popPC;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__blxTarget, (__blxTarget & 1u) != 0);
                         if ((__blxTarget & 0xFFFFFFFEu) != (target & 0xFFFFFFFEu))
                         {
@@ -554,7 +558,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__blxTarget & 1u) << 5), 0xFF);
         }
 
         // Function at 0x020B4AF4

@@ -180,6 +180,7 @@ public static partial class Funcs
             ctx.R0 = 0x02273C20;
             Memory.Write32(ctx.R0, ctx.R4);
     L_020B4B52:
+            uint sb35__reserved;
             do {
                 // The added 1 is the load-multiple's internal cycle.
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B4B40, 1, true);
@@ -188,7 +189,7 @@ public static partial class Funcs
                 // address (host tail-calls module thunks), stop at the frame
                 // boundary, and resume in place once a blocking call completes.
                 ctx.R4 = Memory.Read32(sb35_mode_addr + 0);
-                uint sb35__reserved = Memory.Read32(sb35_mode_addr + 4);
+                sb35__reserved = Memory.Read32(sb35_mode_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sb35_mode_addr, 2, false);
                 ctx.R13 = sb35_mode_addr + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(sb35__reserved, (sb35__reserved & 1u) != 0);
@@ -213,8 +214,8 @@ public static partial class Funcs
                 TailJump(ctx, sh35saved_lr, callerRet);
     L_020B4B0C_ret: break;
             } while (true);
-            // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sb35__reserved & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -224,7 +224,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnAddress, funcEnd);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ldret & 1u) << 5), 0xFF);
         }
     }
 }

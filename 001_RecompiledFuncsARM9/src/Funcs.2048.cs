@@ -649,7 +649,7 @@ public static partial class Funcs
             IndirectJump(ctx, returnAddress);
             TailJump(ctx, lrSnap, lr);
             L_exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1) << 5, 0xFF);
             return;
         }
     }

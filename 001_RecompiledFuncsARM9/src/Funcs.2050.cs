@@ -228,6 +228,7 @@ public unsafe static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34297510)) return;
             _bb4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34297504, 1, true);
+            uint v_ret;
             {
                 var _sp = ctx.R13;
                 var _addr = _sp;
@@ -238,7 +239,7 @@ public unsafe static partial class Funcs {
                 ctx.R5 = Memory.Read32(_addr + (uint)8);
                 ctx.R6 = Memory.Read32(_addr + (uint)12);
                 ctx.R7 = Memory.Read32(_addr + (uint)16);
-                var v_ret = Memory.Read32(_addr + (uint)20);
+                v_ret = Memory.Read32(_addr + (uint)20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                 ctx.R13 = _sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(v_ret, (v_ret & 1) != 0);
@@ -260,7 +261,7 @@ public unsafe static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((v_ret & 0x00000001u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -446,6 +447,7 @@ public unsafe static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34297578)) return;
             _bb7:
+            uint v_ret;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34297568, 5, true);
                 ctx.R1 = 0;
@@ -468,7 +470,7 @@ public unsafe static partial class Funcs {
                     ctx.R5 = Memory.Read32(_addr + (uint)8);
                     ctx.R6 = Memory.Read32(_addr + (uint)12);
                     ctx.R7 = Memory.Read32(_addr + (uint)16);
-                    var v_ret = Memory.Read32(_addr + (uint)20);
+                    v_ret = Memory.Read32(_addr + (uint)20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false);
                     ctx.R13 = _sp + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v_ret, (v_ret & 1) != 0);
@@ -489,7 +491,7 @@ public unsafe static partial class Funcs {
                     }
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((v_ret & 0x00000001u) << 5), 0xFF);
         }
 
     }

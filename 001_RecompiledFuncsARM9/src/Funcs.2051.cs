@@ -190,8 +190,9 @@ namespace RecompiledFuncs.ARM9
                                 }
                             }
                         }
-                        // The CPSR's T bit (bit 5, value 32) is taken from bit 0 of R14.
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                        // The CPSR's T bit (bit 5, value 32) is taken from bit 0 of the return
+                        // address.
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___exit_addr & 1u) << 5), 255);
                     }
                 }
             }
@@ -414,7 +415,7 @@ namespace RecompiledFuncs.ARM9
                                 }
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___exit_addr & 1u) << 5), 255);
                     }
                 }
             }
@@ -658,7 +659,7 @@ namespace RecompiledFuncs.ARM9
                                 }
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___exit_addr & 1u) << 5), 255);
                     }
                 }
             }

@@ -133,6 +133,7 @@ public static partial class Funcs
             // Writing -1 to field +2 means the next entry with this field unchanged fails the > 24
             // test and goes straight to the epilogue.
             Memory.Write16(ctx.R4 + 0x00000002, (ushort)(ctx.R0));
+            uint target;
             {
                 uint sp = ctx.R13;
                 ctx.R3 = Memory.Read32(sp);
@@ -140,13 +141,13 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(sp + 8);
                 ctx.R6 = Memory.Read32(sp + 12);
                 ctx.R7 = Memory.Read32(sp + 16);
-                uint target = Memory.Read32(sp + 20);
+                target = Memory.Read32(sp + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 // A popped LR equal to the caller's return address is a plain return. CPSR bit 5,
-                // the Thumb bit, takes bit 0 of R14.
-                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+                // the Thumb bit, takes bit 0 of the popped LR.
+                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF); return; }
                 switch (target & 0xFFFFFFFE)
                 {
                     case 0x020B57AE: goto LAB_020b57ae;
@@ -167,7 +168,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF);
             return;
         LAB_020b57ae:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B57A0, 6, true);
@@ -323,11 +324,11 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(sp + 8);
                 ctx.R6 = Memory.Read32(sp + 12);
                 ctx.R7 = Memory.Read32(sp + 16);
-                uint target = Memory.Read32(sp + 20);
+                target = Memory.Read32(sp + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
-                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF); return; }
                 switch (target & 0xFFFFFFFE)
                 {
                     case 0x020B57AE: goto LAB_020b57ae;
@@ -343,7 +344,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF);
         }
         // FUN_020b5820 @ 0x020b5820
         public static void FUN_020B5820(RecompContext ctx)
@@ -492,14 +493,15 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B587C)) return;
         COND_020B587C:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B5860, 1, true);
+            uint target;
             {
                 uint sp = ctx.R13;
                 ctx.R4 = Memory.Read32(sp);
-                uint target = Memory.Read32(sp + 4);
+                target = Memory.Read32(sp + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
-                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+                if ((target & 0xFFFFFFFE) == entryMask) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF); return; }
                 switch (target & 0xFFFFFFFE)
                 {
                     case 0x020B5874:
@@ -518,7 +520,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xFF);
         }
     }
 }

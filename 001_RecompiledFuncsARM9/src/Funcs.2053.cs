@@ -143,7 +143,7 @@ namespace RecompiledFuncs.ARM9 {
                     // A popped LR equal to the entry LR is a normal return. Only the CPSR Thumb
                     // bit (0x20) is rewritten, taken from bit 0 of R14.
                     if ((lr & ~1u) == blRet)
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); // move
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1u) << 5), 0xFF); // move
                     else if ((lr & ~1u) == 0x20B589Eu)
                         goto loop_0x20B589E;
                     else if ((lr & ~1u) >= 0x20B588Au && (lr & ~1u) <= 0x20B58B3u)
@@ -322,7 +322,7 @@ namespace RecompiledFuncs.ARM9 {
                     // Every counter label is an accepted LR target, so a return into the middle of
                     // the chain continues at that counter.
                     if ((lr & ~1u) == blRet)
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); // move
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1u) << 5), 0xFF); // move
                     else if ((lr & ~1u) == 0x20B58C8u)
                         goto skip_0x20B58C8;
                     else if ((lr & ~1u) == 0x20B58D4u)
@@ -515,7 +515,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R13 = sp + 0x18u; // addi
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr, (lr & 1) != 0);
                     if ((lr & ~1u) == blRet)
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); // move
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1u) << 5), 0xFF); // move
                     else if ((lr & ~1u) == 0x20B592Cu)
                         goto loop_0x20B592C;
                     else if ((lr & ~1u) == 0x20B593Cu)

@@ -286,7 +286,7 @@ resume_0x020B59BA:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14, return_addr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 0xFF);
             }
         }
 
@@ -580,7 +580,7 @@ resume_0x020B5A20:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14, return_addr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 0xFF);
             }
         }
     }

@@ -110,8 +110,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, targetB5B2E);
                     Recomp.TailJump(ctx, disp5B14J, branchTarget);
                 }
-                // CPSR bit 5, the Thumb bit, is rebuilt from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 0xFFU);
+                // CPSR bit 5, the Thumb bit, is rebuilt from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((targetB5B2E & 1U) << 5), 0xFFU);
             }
 
             /// <summary>
@@ -296,7 +296,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, targetB5B70);
                     Recomp.TailJump(ctx, disp5B38J, branchTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 0xFFU);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((targetB5B70 & 1U) << 5), 0xFFU);
             }
 
             /// <summary>
@@ -460,7 +460,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, targetB5BA8);
                     Recomp.TailJump(ctx, disp5B78J, branchTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 0xFFU);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((targetB5BA8 & 1U) << 5), 0xFFU);
             }
         }
     }

@@ -276,10 +276,11 @@ if (IsUnwinding && !TryResumeAt(0x020b5c10)) return;
 L13:
 // ldmfd r13!, {r4, r14}
 Scheduler.Cycles += 1 + FetchCycles(0x020b5c00, 1, true);
+uint _rv;
 {
 uint _ldmBase = ctx.R13;
 ctx.R4 = Read32(_ldmBase);
-uint _rv = Read32(_ldmBase + 4);
+_rv = Read32(_ldmBase + 4);
 Scheduler.Cycles -= SequentialSaving(_ldmBase, 2, false);
 ctx.R13 = _ldmBase + 8;
 Scheduler.Cycles += JumpCycles(_rv, (_rv & 1) != 0);
@@ -303,9 +304,9 @@ uint _rv_spsr = ctx.R14;
 IndirectJump(ctx, _rv);
 TailJump(ctx, _rv_spsr, reentryBase_unwind);
 }
-// The Thumb flag (CPSR bit 5, mask 0x20) is set from bit 0 of R14.
+// The Thumb flag (CPSR bit 5, mask 0x20) is set from bit 0 of the return address.
 L14:
-ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_rv & 1u) << 5), 0xFF);
 }
 }
 }

@@ -757,8 +757,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, lr_1004);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, lr_1006, lr_1005);
             }
-            // As bx does, CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); // bx lr
+            // As bx does, CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_1004 & 1u) << 5), 0xFF); // bx lr
         }
     }
 }

@@ -1154,8 +1154,9 @@ public static partial class Funcs
     // 34299783 throws, because it would land mid-routine. Everything else goes to IndirectJump and
     // then TailJump toward link.
     if ((temp0 & ~0x1u) != link) { uint back; switch (temp0 & ~0x1u) { case 34299240: goto L_3;case 34299308: goto L_7;case 34299340: goto L_10;case 34299368: goto L_13;case 34299506: goto L_26;case 34299544: goto L_31;case 34299646: goto L_44;case 34299682: goto L_48;case 34299754: goto L_52; default: if ((temp0 & ~0x1u) - 34299218 < 566) throw Recomp.JumpError(nameof(FUN_020B5D50), 0x020b5f78, temp0); back = ctx.R14; Recomp.IndirectJump(ctx, temp0); Recomp.TailJump(ctx, back, link); break; } }
-    // Sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of R14 and keeps every other bit.
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 >> 0)&1) << 5), 255);
+    // Sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of the return address and keeps every
+    // other bit.
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((temp0 >> 0)&1) << 5), 255);
         }
     }
 }

@@ -107,9 +107,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_ALU_THUMB_14);
                 Recomp.TailJump(ctx, tmp_ALU_THUMB_14_LINK, curThumbEntry);
             }
-            // Bit 0 of R14 is copied into the T bit (0x20) of CPSR: an odd R14 sets it and an even
-            // one clears it.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((ctx.R14 & 1) << 5)), 0xFF);
+            // Bit 0 of the return address is copied into the T bit (0x20) of CPSR: an odd the
+            // return address sets it and an even one clears it.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((tmp_ALU_THUMB_14 & 1) << 5)), 0xFF);
         }
 
         // void FUN_020b5fac(void)
@@ -280,7 +280,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_ALU_THUMB_14);
                 Recomp.TailJump(ctx, tmp_ALU_THUMB_14_LINK, curThumbEntry);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((tmp_ALU_THUMB_14 & 1) << 5)), 0xFF);
         }
 
         // void FUN_020b5fe0(void)
@@ -436,7 +436,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_ALU_THUMB_14);
                 Recomp.TailJump(ctx, tmp_ALU_THUMB_14_LINK, curThumbEntry);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((tmp_ALU_THUMB_14 & 1) << 5)), 0xFF);
         }
     }
 }

@@ -151,9 +151,9 @@ namespace RecompiledFuncs.ARM9
                     // jump with the entry return address.
                     uint __lr = ctx.R14; Recomp.IndirectJump(ctx, loadedPC); Recomp.TailJump(ctx, __lr, saved_r14);
                 }
-                // Bit 5 (0x20) of CPSR is the Thumb state bit. It is replaced with bit 0 of R14,
-                // and the value passed keeps every other bit of CPSR.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 (0x20) of CPSR is the Thumb state bit. It is replaced with bit 0 of the
+                // return address, and the value passed keeps every other bit of CPSR.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((loadedPC & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B60F8(RecompContext ctx)
@@ -259,7 +259,7 @@ namespace RecompiledFuncs.ARM9
                         throw Recomp.JumpError("FUN_020B60F8", 0x020B6112, loadedPC);
                     uint __lr = ctx.R14; Recomp.IndirectJump(ctx, loadedPC); Recomp.TailJump(ctx, __lr, saved_r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((loadedPC & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B6118(RecompContext ctx)
@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                         throw Recomp.JumpError("FUN_020B6118", 0x020B6128, loadedPC);
                     uint __lr = ctx.R14; Recomp.IndirectJump(ctx, loadedPC); Recomp.TailJump(ctx, __lr, saved_r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((loadedPC & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B612C(RecompContext ctx)
@@ -542,7 +542,7 @@ namespace RecompiledFuncs.ARM9
                         throw Recomp.JumpError("FUN_020B612C", 0x020B6164, loadedPC);
                     uint __lr = ctx.R14; Recomp.IndirectJump(ctx, loadedPC); Recomp.TailJump(ctx, __lr, saved_r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((loadedPC & 1u) << 5), 0xFF);
             }
         }
     }

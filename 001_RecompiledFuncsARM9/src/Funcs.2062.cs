@@ -174,9 +174,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, tmp_tail);
                     TailJump(ctx, @return, _tail);
                 }
-                // Thumb state bit 5 is taken from bit 0 of LR; all other CPSR bits keep their
-                // value.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Thumb state bit 5 is taken from bit 0 of the return address; all other CPSR bits
+                // keep their value.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tmp_tail & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B63AC(LibRecomp.RecompContext ctx)
@@ -354,7 +354,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, tmpD);
                     TailJump(ctx, @return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tmpD & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B640C(LibRecomp.RecompContext ctx)
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, ret);
                     TailJump(ctx, @return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1u) << 5), 0xFF);
             }
 
             public static void FUN_020B6418(LibRecomp.RecompContext ctx)
@@ -483,7 +483,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, ret);
                     TailJump(ctx, @return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1u) << 5), 0xFF);
             }
         }
     }

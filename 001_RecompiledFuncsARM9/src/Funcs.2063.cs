@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, returnTarget);
                     Recomp.TailJump(ctx, linkValue, callerReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 0x000000ff);
             }
 
             public static void FUN_020B6470(LibRecomp.RecompContext ctx)
@@ -599,7 +599,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, returnTarget);
                     Recomp.TailJump(ctx, linkValue, callerReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 0x000000ff);
             }
         }
     }

@@ -242,8 +242,9 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, v19);
                         Recomp.TailJump(ctx, from, at);
                     }
-                    // On a normal return, CPSR bit 5 (Thumb state) is set from bit 0 of r14.
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                    // On a normal return, CPSR bit 5 (Thumb state) is set from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((v19 & 1) << 5), 255);
                     return;
             }
         }
@@ -328,7 +329,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, v11);
                         Recomp.TailJump(ctx, from, at);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((v11 & 1) << 5), 255);
                     return;
             }
         }
@@ -614,7 +615,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, v21);
                         Recomp.TailJump(ctx, from, at);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((v21 & 1) << 5), 255);
                     return;
             }
         }

@@ -257,9 +257,9 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, tgtPC_3);
                 Recomp.TailJump(ctx, targetReturnFlags2, targetReturnFlags);
             }
-            // Sets the CPSR T bit (bit 5) from the low bit of R14 so the caller continues in its
-            // own state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from the low bit of the return address so the caller
+            // continues in its own state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtPC_3 & 1) << 5), 0xFF);
         }
         public static void FUN_020B6668(RecompContext ctx)
         {

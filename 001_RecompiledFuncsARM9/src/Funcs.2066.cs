@@ -464,7 +464,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, _tmIO_0x20B6854);
 				Recomp.TailJump(ctx, _ret_0x20B6854, returnAddress);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_tmIO_0x20B6854 & 1U) << 5), 0xFF);
 		}
 	}
 }

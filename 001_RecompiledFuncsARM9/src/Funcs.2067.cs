@@ -199,9 +199,9 @@ L5:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t2);
         LibRecomp.ARM9.Recomp.TailJump(ctx, __tailLR, _rc_retAddr);
       }
-      // Copies bit 0 of R14 into CPSR bit 5, the Thumb bit, so the caller continues in the state
-      // its return address encodes.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+      // Copies bit 0 of the return address into CPSR bit 5, the Thumb bit, so the caller continues
+      // in the state its return address encodes.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t2 & 1) << 5), 0xff);
       return;
     }
 
@@ -282,7 +282,7 @@ L1:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t2);
         LibRecomp.ARM9.Recomp.TailJump(ctx, __tailLR, _rc_retAddr);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t2 & 1) << 5), 0xff);
       return;
     }
 
@@ -489,13 +489,14 @@ L5:
         NTRModern.ARM9.Memory.Write16(ctx.R1 + 0x1eu, (ushort)ctx.R0);
       }
 L6:
+      uint _t2;
       while (true) {
         NTRModern.ARM9.Scheduler.Cycles += 1 + (long)LibRecomp.ARM9.CPUTiming.FetchCycles(34302048u, 1, true);
         uint tmp_lsm_base_rd2 = ctx.R13;
         ctx.R4 = NTRModern.ARM9.Memory.Read32((tmp_lsm_base_rd2 + 0x0u));
         ctx.R5 = NTRModern.ARM9.Memory.Read32((tmp_lsm_base_rd2 + 0x4u));
         ctx.R6 = NTRModern.ARM9.Memory.Read32((tmp_lsm_base_rd2 + 0x8u));
-        uint _t2 = NTRModern.ARM9.Memory.Read32((tmp_lsm_base_rd2 + 0xcu));
+        _t2 = NTRModern.ARM9.Memory.Read32((tmp_lsm_base_rd2 + 0xcu));
         NTRModern.ARM9.Scheduler.Cycles -= (long)LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_lsm_base_rd2, 4, false);
         ctx.R13 = ctx.R13 + 0x10u;
         NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(_t2, ((_t2 & 1u) != 0u));
@@ -511,7 +512,7 @@ L6:
         }
         break;
       }
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t2 & 1) << 5), 0xff);
       return;
     }
   }

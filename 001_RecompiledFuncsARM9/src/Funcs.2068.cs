@@ -70,9 +70,9 @@ public static partial class Funcs
 					Recomp.IndirectJump(ctx, _pop_4);
 					Recomp.TailJump(ctx, _jt_lr, lr);
 				}
-				// Bit 5 (T) of CPSR is taken from the low bit of R14, and the 0xFF mask writes
-				// only the low control byte.
-				ctx.WriteCPSR( (ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5),
+				// Bit 5 (T) of CPSR is taken from the low bit of the return address, and the 0xFF
+				// mask writes only the low control byte.
+				ctx.WriteCPSR( (ctx.CPSR & ~0x00000020u) | ((_pop_4 & 1u) << 5),
 					0x000000FF );
 			}
 			return;
@@ -191,7 +191,7 @@ public static partial class Funcs
 					Recomp.IndirectJump(ctx, _pop_4);
 					Recomp.TailJump(ctx, _jt_lr, lr);
 				}
-				ctx.WriteCPSR( (ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5),
+				ctx.WriteCPSR( (ctx.CPSR & ~0x00000020u) | ((_pop_4 & 1u) << 5),
 					0x000000FF );
 			}
 			return;

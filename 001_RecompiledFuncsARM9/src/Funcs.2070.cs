@@ -261,9 +261,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, xc0);
                 Recomp.TailJump(ctx, tailLR4, returnAddress);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and the other bits are
-            // kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and the
+            // other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((xc0 & 1) << 5), 0xFF);
         }
     }
 }

@@ -864,6 +864,7 @@ public static partial class Funcs { public static partial class Original {
         Recomp.PopActiveCall();
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020B7350u)) return;
         L_0x020B7350:
+        uint r14_406;
         do {
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020B7340u, 4, true);
             // Every path reaches this store, so +24 always receives R4: a resource pointer or 0.
@@ -877,7 +878,7 @@ public static partial class Funcs { public static partial class Original {
             ctx.R4 = Memory.Read32(r13_900);
             ctx.R5 = Memory.Read32(r13_900 + 4u);
             ctx.R6 = Memory.Read32(r13_900 + 8u);
-            uint r14_406 = Memory.Read32(r13_900 + 12u);
+            r14_406 = Memory.Read32(r13_900 + 12u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_900, 4, false);
             ctx.R13 = r13_886 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_406, (r14_406 & 1u) != 0u);
@@ -923,7 +924,8 @@ public static partial class Funcs { public static partial class Original {
             Recomp.IndirectJump(ctx, r14_406);
             Recomp.TailJump(ctx, r14_saved, r14_30);
         } while (false);
-        // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of R14.
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of the return
+        // address.
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (r14_406 & 1u) << 5, 0xFF);
     }
 }}

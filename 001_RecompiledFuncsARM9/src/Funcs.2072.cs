@@ -137,10 +137,11 @@ public static partial class Funcs {
                 ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0;
                 ctx.R0 = __r;
             }
+            uint __v1;
             {
                 var __sp = ctx.R13;
                 var __ea = __sp;
-                ctx.R4 = Read32(__ea); uint __v1 = Read32(__ea + 4);
+                ctx.R4 = Read32(__ea); __v1 = Read32(__ea + 4);
                 Cycles -= SequentialSaving(__ea, 2, false);
                 ctx.R13 = __sp + 8;
                 Cycles += JumpCycles(__v1, (__v1 & 1u) != 0);
@@ -159,9 +160,9 @@ public static partial class Funcs {
                     TailJump(ctx, __ptrRet, ptrRetBase);
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 so the state
-            // matches the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address so
+            // the state matches the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v1 & 1u) << 5), 0xFFu);
         }
 
         public static void FUN_020B73A8(RecompContext ctx) {
@@ -225,10 +226,11 @@ public static partial class Funcs {
                 ctx.V = (int)((__a ^ __r) & (__b ^ __r)) < 0;
                 ctx.R0 = __r;
             }
+            uint __v1;
             {
                 var __sp = ctx.R13;
                 var __ea = __sp;
-                ctx.R4 = Read32(__ea); uint __v1 = Read32(__ea + 4);
+                ctx.R4 = Read32(__ea); __v1 = Read32(__ea + 4);
                 Cycles -= SequentialSaving(__ea, 2, false);
                 ctx.R13 = __sp + 8;
                 Cycles += JumpCycles(__v1, (__v1 & 1u) != 0);
@@ -241,7 +243,7 @@ public static partial class Funcs {
                     TailJump(ctx, __ptrRet, ptrRetBase);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v1 & 1u) << 5), 0xFFu);
         }
 
         public static void FUN_020B73BC(RecompContext ctx) {
@@ -355,12 +357,13 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020B73EA)) return;
             resume_3:;
             Cycles += 1 + FetchCycles(0x020B73E0, 1, true);
+            uint __v1;
             {
                 var __sp = ctx.R13;
                 var __ea = __sp;
                 // The fourth popped word is the return address, and R4 to R6 get back their entry
                 // values.
-                ctx.R4 = Read32(__ea); ctx.R5 = Read32(__ea + 4); ctx.R6 = Read32(__ea + 8); uint __v1 = Read32(__ea + 12);
+                ctx.R4 = Read32(__ea); ctx.R5 = Read32(__ea + 4); ctx.R6 = Read32(__ea + 8); __v1 = Read32(__ea + 12);
                 Cycles -= SequentialSaving(__ea, 4, false);
                 ctx.R13 = __sp + 16;
                 Cycles += JumpCycles(__v1, (__v1 & 1u) != 0);
@@ -372,7 +375,7 @@ public static partial class Funcs {
                     TailJump(ctx, __ptrRet, ptrRetBase);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v1 & 1u) << 5), 0xFFu);
         }
 
         public static void FUN_020B73EC(RecompContext ctx) {
@@ -466,12 +469,13 @@ public static partial class Funcs {
             LookupFunc(__target1)(ctx);
             if (IsUnwinding && !TryResumeAt(0x020B740C)) return;
             resume_3:;
+            uint __v2;
             while (true) {
                 Cycles += 1 + FetchCycles(0x020B7400, 1, true);
                 {
                     var __sp = ctx.R13;
                     var __ea = __sp;
-                    ctx.R4 = Read32(__ea); uint __v2 = Read32(__ea + 4);
+                    ctx.R4 = Read32(__ea); __v2 = Read32(__ea + 4);
                     Cycles -= SequentialSaving(__ea, 2, false);
                     ctx.R13 = __sp + 8;
                     Cycles += JumpCycles(__v2, (__v2 & 1u) != 0);
@@ -489,7 +493,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__v2 & 1u) << 5), 0xFFu);
         }
     }
 }

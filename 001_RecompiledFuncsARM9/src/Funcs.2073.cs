@@ -53,9 +53,9 @@ public static partial class Funcs
             // for it. Any other target is run as an indirect jump and then treated as a tail call
             // back to the original caller.
             if ((retAddr_020B741C & ~1u) != retAddr_020B7414) { if ((retAddr_020B741C & ~1u) >= 0x020B7416 && (retAddr_020B741C & ~1u) < 0x020B7420) { throw JumpError("FUN_020B7414", 0x020B741E, retAddr_020B741C); } uint returnTo = ctx.R14; Recomp.IndirectJump(ctx, retAddr_020B741C); Recomp.TailJump(ctx, returnTo, retAddr_020B7414); }
-            // The T bit (0x20) is rebuilt from bit 0 of R14, so execution continues in the
-            // instruction set that the return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The T bit (0x20) is rebuilt from bit 0 of the return address, so execution continues
+            // in the instruction set that the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr_020B741C & 1u) << 5), 0xFF);
         }
 
         public static void FUN_020B7420(RecompContext ctx)
@@ -113,7 +113,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(retAddr_020B7440, (retAddr_020B7440 & 1) != 0);
             // The range runs 0x020B7422 to 0x020B7448 and includes the literal word at 0x020B7444.
             if ((retAddr_020B7440 & ~1u) != retAddr_020B7420) { if ((retAddr_020B7440 & ~1u) >= 0x020B7422 && (retAddr_020B7440 & ~1u) < 0x020B7448) { throw JumpError("FUN_020B7420", 0x020B7440, retAddr_020B7440); } uint returnTo = ctx.R14; Recomp.IndirectJump(ctx, retAddr_020B7440); Recomp.TailJump(ctx, returnTo, retAddr_020B7420); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr_020B7440 & 1u) << 5), 0xFF);
         }
     }
 

@@ -1347,9 +1347,9 @@ namespace RecompiledFuncs.ARM9 {
                             break;
                     }
                 }
-                // Sets CPSR bit 5 (0x20), the Thumb state bit, from bit 0 of R14 and keeps every
-                // other bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets CPSR bit 5 (0x20), the Thumb state bit, from bit 0 of the return address and
+                // keeps every other bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((FUN_020B7448_ret & 1u) << 5), 0xFF);
             }
         }
     }

@@ -304,9 +304,9 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, targetOrig46);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedAddr11, armTarget12);
                 }
-                // The value written copies bit 0 of R14 into the T bit (0x20) and keeps every
-                // other CPSR bit.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1) << 5), 0xFF);
+                // The value written copies bit 0 of the return address into the T bit (0x20) and
+                // keeps every other CPSR bit.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((targetOrig46 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Writes 0x210bf30 to the first word of the R0 object, makes three calls, and returns
@@ -412,7 +412,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, targetOrig24);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedAddr9, armTarget10);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((targetOrig24 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Same shape as FUN_020B7748, but with 0x210bef4 and 0x0f. When the word at +12 is
@@ -570,7 +570,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, targetOrig36);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedAddr14, armTarget15);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((targetOrig36 & 1) << 5), 0xFF);
             }
         }
     }

@@ -1404,9 +1404,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _indirectTarget, entryReturn);
             }
 
-            // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of R14, so the
-            // instruction set after return follows the link value.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of the return address, so
+            // the instruction set after return follows the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_retAddr & 1u) << 5), 0xFF);
         }
     }
 }

@@ -350,9 +350,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, tmp33);
                     Recomp.TailJump(ctx, tmp34, retAddr);
                 }
-                // The Thumb bit (bit 5) is taken from bit 0 of R14, and all other CPSR bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // The Thumb bit (bit 5) is taken from bit 0 of the return address, and all other
+                // CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp33 & 1u) << 5), 255);
                 return;
             }
         }
@@ -520,7 +520,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, tmp11);
                     Recomp.TailJump(ctx, tmp13, retAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp11 & 1u) << 5), 255);
                 return;
             }
         }

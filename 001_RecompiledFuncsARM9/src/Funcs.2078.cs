@@ -198,6 +198,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             L_020B7ACE:
+                uint fn_020B7AA4_ret_1494;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B7AC0u, 2, true);
                     uint _tmp71 = ctx.R4;
@@ -211,7 +212,7 @@ namespace RecompiledFuncs.ARM9
                     // Pops R4 and the return address and releases the 8-byte frame.
                     uint fn_020B7AA4_addr_1492 = ctx.R13;
                     ctx.R4 = (uint)(Memory.Read32(fn_020B7AA4_addr_1492));
-                    uint fn_020B7AA4_ret_1494 = Memory.Read32(fn_020B7AA4_addr_1492 + 4);
+                    fn_020B7AA4_ret_1494 = Memory.Read32(fn_020B7AA4_addr_1492 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(fn_020B7AA4_addr_1492, 2, false);
                     ctx.R13 = fn_020B7AA4_addr_1492 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(fn_020B7AA4_ret_1494, (fn_020B7AA4_ret_1494 & 1) != 0);
@@ -233,9 +234,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, fn_020B7AA4_t_1499, returnAddr);
                     }
                 }
-                // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of R14 so the state
-                // matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of the return address so
+                // the state matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((fn_020B7AA4_ret_1494 & 0x00000001u) << 5), 0xFF);
             }
         }
 

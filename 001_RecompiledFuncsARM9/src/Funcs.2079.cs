@@ -220,6 +220,7 @@ public static partial class Funcs {
             // This indirect call has no PushActiveCall, so only the resume check marks the site.
             if (IsUnwinding && !TryResumeAt(34307024)) { return; }
         lbl_020b7bd8:
+            uint r14_53;
             while (true) {
                 Cycles += 1 + FetchCycles(((uint)(34307008)), 1, true);
                 uint r13_41 = (uint)(ctx.R13);
@@ -233,7 +234,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(r13_39 + 16);
                 ctx.R6 = Read32(r13_39 + 20);
                 ctx.R7 = Read32(r13_39 + 24);
-                uint r14_53 = (uint)(Read32(r13_39 + 28));
+                r14_53 = (uint)(Read32(r13_39 + 28));
                 Cycles -= SequentialSaving(r13_39, 8, false);
                 ctx.R13 = r13_41 + 32;
                 Cycles += JumpCycles(r14_53, (r14_53 & (uint)(1)) != 0);
@@ -253,8 +254,8 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // Bit 5 of CPSR is the Thumb flag, copied from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag, copied from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_53 & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -373,7 +374,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, r14_104);
                 TailJump(ctx, r14_tail, target);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_104 & 1u) << 5), 0xFF);
             return;
         }
     }

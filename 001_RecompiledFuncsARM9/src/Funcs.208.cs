@@ -430,7 +430,7 @@ namespace RecompiledFuncs.ARM9
 						Recomp.IndirectJump(ctx, returnTarget);
 						Recomp.TailJump(ctx, returnAddress, r14);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((returnTarget & 1U) << 5), 0xFF);
 				}
 			}
 		}

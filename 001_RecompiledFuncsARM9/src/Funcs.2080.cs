@@ -240,9 +240,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, value1);
                 Recomp.TailJump(ctx, retLr, savedLsb);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, and all other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((ctx.R14 & 1U) << 5), 0xff);
+            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit, and all
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((value1 & 1U) << 5), 0xff);
         }
     }
 }

@@ -1238,6 +1238,7 @@ L94:
                 // The 128-byte locals area is released first so that R13 points at the saved
                 // registers.
                 ctx.R13 = ctx.R13 + 128;
+                uint target;
                 {
                     uint frame = ctx.R13;
                     // Registers are read back in push order; R3 comes from offset 0 and the return
@@ -1247,7 +1248,7 @@ L94:
                     ctx.R5 = Memory.Read32(frame + 8);
                     ctx.R6 = Memory.Read32(frame + 12);
                     ctx.R7 = Memory.Read32(frame + 16);
-                    uint target = Memory.Read32(frame + 20);
+                    target = Memory.Read32(frame + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                     ctx.R13 = frame + 24;
                     // Bit 0 of the popped target selects the Thumb timing for the jump charge.
@@ -1300,9 +1301,9 @@ L94:
                     }
                 }
                 // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF keeps every other bit,
-                // and bit 0 of R14 shifted left by 5 sets it again, so an odd R14 leaves Thumb
-                // state on and an even one turns it off.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+                // and bit 0 of the return address shifted left by 5 sets it again, so an odd the
+                // return address leaves Thumb state on and an even one turns it off.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (target & 1U) << 5, 255);
             }
         }
     }

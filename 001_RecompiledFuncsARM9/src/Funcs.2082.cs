@@ -487,6 +487,7 @@ namespace RecompiledFuncs.ARM9
                 CALL_RETURN_34308252:;
                 // The extra cycle is added along with the fetch cost.
                 Scheduler.Cycles += 1 + FetchCycles(34308224, 2, true);
+                uint val;
                 {
                     uint r13_1 = ctx.R13;
                     uint val3 = r13_1 + 12u;
@@ -498,7 +499,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(addr + 4);
                     ctx.R5 = Memory.Read32(addr + 8);
                     ctx.R6 = Memory.Read32(addr + 12);
-                    uint val = Memory.Read32(addr + 16);
+                    val = Memory.Read32(addr + 16);
                     Scheduler.Cycles -= SequentialSaving(addr, 5, false);
                     ctx.R13 = val3 + 20u;
                     Scheduler.Cycles += JumpCycles(val, (val & 1u) != 0);
@@ -546,8 +547,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((val & 1u) << 5), 255);
                 return;
             }
         }

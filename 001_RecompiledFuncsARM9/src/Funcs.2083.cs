@@ -260,8 +260,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, var_r13_memory_score_18);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, originalLR_13, lr_0x020b80ac);
             }
-            // Clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | ((ctx.R14 & 1) << 5), 255);
+            // Clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | ((var_r13_memory_score_18 & 1) << 5), 255);
         }
         /// <summary>
         /// Stores the constant 0x0210c05c into the first word at R0. It then calls FUN_020D0924
@@ -535,8 +536,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, var_r13_memory_score_18);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, originalLR_14, lr_0x020b8100);
             }
-            // CPSR bit 5 is rebuilt from bit 0 of R14, while every other bit is kept.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | ((ctx.R14 & 1) << 5), 255);
+            // CPSR bit 5 is rebuilt from bit 0 of the return address, while every other bit is
+            // kept.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | ((var_r13_memory_score_18 & 1) << 5), 255);
         }
     }
 }

@@ -834,7 +834,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, result);
                     Recomp.TailJump(ctx, lr, ret);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (result & 1u) << 5, 0xff);
             }
         }
     }

@@ -1016,10 +1016,10 @@ public static partial class Funcs
                 // Unhandled indirect branch or return.
                 Recomp.TailJump(ctx, eh_, a_);
                 }
-            // Bit 0 of R14 is copied into CPSR bit 5, the ARM Thumb state bit. The bit is cleared
-            // first so an even R14 leaves it 0. Example: an odd R14 sets bit 5 and an even one
-            // clears it.
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~32u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address is copied into CPSR bit 5, the ARM Thumb state bit. The
+            // bit is cleared first so an even the return address leaves it 0. Example: an odd the
+            // return address sets bit 5 and an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~32u)) | ((eg_ & 1u) << 5), 0xFF);
             return;
         }
     }

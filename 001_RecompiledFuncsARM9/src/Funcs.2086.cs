@@ -673,9 +673,9 @@ public static partial class Funcs
                 // a tail jump rather than as a normal return.
                 Recomp.TailJump(ctx, target, returnAddress);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state flag, so the instruction set
-            // follows the low bit of the link register.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state flag, so the
+            // instruction set follows the low bit of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pop_23 & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -1091,9 +1091,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r8_31);
                 Recomp.TailJump(ctx, returnTarget, callerReturn);
             }
-            // The mask 4294967263 clears only CPSR bit 5, the Thumb state bit, and replaces it
-            // with bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            // The mask 4294967263 clears only CPSR bit 5, the Thumb state bit, and replaces it with
+            // bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (r8_31 & 1u) << 5, 255);
         }
     }
 }

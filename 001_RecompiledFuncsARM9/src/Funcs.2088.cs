@@ -475,9 +475,9 @@ public static partial class Funcs
         IndirectJump(ctx, Rn_old_42);
         TailJump(ctx, lr, args);
       }
-      // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14, and the other CPSR bits are
-      // left as they were.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+      // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address, and the other
+      // CPSR bits are left as they were.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((Rn_old_42 & 1u) << 5), 0xFF);
     }
   }
 }

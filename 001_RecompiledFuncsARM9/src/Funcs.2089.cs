@@ -433,8 +433,8 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, OldLR, RETURN_ADDR);
                     }
                            // Only CPSR bit 5, the Thumb flag, is replaced. It is copied from bit 0
-                           // of R14.
-                           ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                           // of the return address.
+                           ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((Target & 1U) << 5), 0xFF);
                     return;
                     }
                 }

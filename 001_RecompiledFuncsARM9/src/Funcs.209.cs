@@ -207,6 +207,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = ctx.R12;
                 Memory.Write32(ctx.R1, ctx.R2);
                 L_020c9a4e:;
+                uint val20c9a74;
                 do
                 {
                     // The loop runs while i < count, compared signed. A count of zero or less
@@ -235,7 +236,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(ptr20c9a74 + 16);
                     ctx.R6 = Memory.Read32(ptr20c9a74 + 20);
                     ctx.R7 = Memory.Read32(ptr20c9a74 + 24);
-                    uint val20c9a74 = Memory.Read32(ptr20c9a74 + 28);
+                    val20c9a74 = Memory.Read32(ptr20c9a74 + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr20c9a74, 8, false);
                     ctx.R13 = sp20c9a70 + 32;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val20c9a74, (val20c9a74 & 1) != 0);
@@ -259,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, saveLR, fallbackArgs);
                 }
                 while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((val20c9a74 & 1) << 5), 0xff);
             }
 
             /// <summary>
@@ -401,6 +402,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R0 + 1;
                 Memory.Write32(ctx.R2, ctx.R0);
                 L_020c9abe:;
+                uint val20c9ae0;
                 do
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020c9aa0u, 1, true) + CPUTiming.FetchCycles(0x020c9ac0u, 1, true);
@@ -438,7 +440,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(ptr20c9ae0 + 8);
                     ctx.R6 = Memory.Read32(ptr20c9ae0 + 12);
                     ctx.R7 = Memory.Read32(ptr20c9ae0 + 16);
-                    uint val20c9ae0 = Memory.Read32(ptr20c9ae0 + 20);
+                    val20c9ae0 = Memory.Read32(ptr20c9ae0 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr20c9ae0, 6, false);
                     ctx.R13 = sp20c9adc + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val20c9ae0, (val20c9ae0 & 1) != 0);
@@ -463,7 +465,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, saveLR, fallbackArgs);
                 }
                 while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((val20c9ae0 & 1) << 5), 0xff);
             }
         }
     }

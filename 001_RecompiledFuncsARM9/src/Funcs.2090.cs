@@ -180,8 +180,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, _t_21);
                 Recomp.TailJump(ctx, _jl, _mark);
             }
-            // Bit 5 (0x20) of CPSR is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 (0x20) of CPSR is set from bit 0 of the return address, and all other bits are
+            // kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_t_21 & 1u) << 5, 0xFF);
             return;
         L_020b8c26:
             Scheduler.Cycles += CPUTiming.FetchCycles(34311200u, 4, true);
@@ -234,7 +235,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, _t_29);
                 Recomp.TailJump(ctx, _jl, _mark);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_t_29 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -119,9 +119,10 @@ public static partial class Funcs
                 // entry return note. This is how control gets back to the original caller.
                 Recomp.TailJump(ctx, _returnAddr, returnNote);
             }
-            // CPSR bit 5 (0x20, the Thumb bit) is set from bit 0 of R14. For example, an odd R14
-            // sets it and an even one clears it; other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 (0x20, the Thumb bit) is set from bit 0 of the return address. For
+            // example, an odd the return address sets it and an even one clears it; other bits are
+            // kept.
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_t0 & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -203,7 +204,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t0);
                 Recomp.TailJump(ctx, _returnAddr, returnNote);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_t0 & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -491,7 +492,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t0);
                 Recomp.TailJump(ctx, _returnAddr, returnNote);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_t0 & 1u) << 5, 255);
         }
     }
 }

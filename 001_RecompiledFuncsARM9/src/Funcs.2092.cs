@@ -1025,9 +1025,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, nextFunc, returnAddr);
             }
 
-            // Only CPSR bit 5 changes. It is cleared and then set from bit 0 of R14, so an odd R14
-            // leaves it set and an even one leaves it clear.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Only CPSR bit 5 changes. It is cleared and then set from bit 0 of the return address,
+            // so an odd the return address leaves it set and an even one leaves it clear.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt0 & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -77,9 +77,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _popVal0);
                     Recomp.TailJump(ctx, _retAddr, _clTo);
                 }
-                // This copies bit 0 of R14 into CPSR bit 5 (0x20): R14 = 0x020B9301 sets it, and
-                // an even R14 clears it. All other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // This copies bit 0 of the return address into CPSR bit 5 (0x20): the return
+                // address = 0x020B9301 sets it, and an even the return address clears it. All other
+                // CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popVal0 & 1) << 5), 0xFF);
             }
             // 0x020B9304
             public static void FUN_020B9304(RecompContext ctx) {
@@ -146,7 +147,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _popVal0);
                     Recomp.TailJump(ctx, _retAddr, _clTo);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popVal0 & 1) << 5), 0xFF);
             }
             // 0x020B9318
             public static void FUN_020B9318(RecompContext ctx) {
@@ -414,7 +415,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _popVal3);
                     Recomp.TailJump(ctx, _retAddr, _clTo);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popVal3 & 1) << 5), 0xFF);
             }
         }
     }

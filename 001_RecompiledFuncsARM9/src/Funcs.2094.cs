@@ -1254,9 +1254,9 @@ LabelBlock_61:;
                             break;
                     }
                 }
-                // CPSR bit 5 is the Thumb flag. It is set when bit 0 of ctx.R14 is 1 and cleared
-                // when it is 0.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb flag. It is set when bit 0 of the return address is 1 and
+                // cleared when it is 0.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((escb & 1u) << 5), 255);
             }
         }
     }

@@ -99,8 +99,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, register);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            // 0xFFFFFFDF clears CPSR bit 5, and the bit is then refilled from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+            // 0xFFFFFFDF clears CPSR bit 5, and the bit is then refilled from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((register & 1U) << 5), 255);
         }
 
         /// <summary>
@@ -195,7 +196,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((target & 1U) << 5), 255);
         }
 
         /// <summary>
@@ -377,7 +378,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((target & 1U) << 5), 255);
         }
     }
 }

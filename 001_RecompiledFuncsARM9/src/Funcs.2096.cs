@@ -1553,9 +1553,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, target);
                     TailJump(ctx, savedLink, returnAddress);
                 }
-                // The mask 0xffffffdf clears only CPSR bit 5, which is then set from bit 0 of R14.
-                // All other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+                // The mask 0xffffffdf clears only CPSR bit 5, which is then set from bit 0 of the
+                // return address. All other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((target & 1) << 5), 255);
             }
         }
     }

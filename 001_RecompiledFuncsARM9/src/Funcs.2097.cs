@@ -219,8 +219,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _new_pc);
                     Recomp.TailJump(ctx, _lr, _returnAddr);
                 }
-                // CPSR bit 5 (0x20) is the Thumb bit, taken here from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (0x20) is the Thumb bit, taken here from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(_new_pc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -364,8 +364,8 @@ public static partial class Funcs
                 uint __saved_lr = ctx.R14;
                 Recomp.IndirectJump(ctx, __npc); Recomp.TailJump(ctx, __saved_lr, lr_0);
             }
-            // This copies bit 0 of R14 into the CPSR Thumb bit (bit 5).
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This copies bit 0 of the return address into the CPSR Thumb bit (bit 5).
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__npc & 1u) << 5), 0xFF);
         }
     }
 }

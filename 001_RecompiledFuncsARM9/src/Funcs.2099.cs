@@ -217,9 +217,9 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped_pc);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __return_to, __return_addr);
                 }
-                // The Thumb bit (CPSR bit 5) is set from bit 0 of LR, so the caller resumes in the
-                // state its return address encodes.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address, so the caller
+                // resumes in the state its return address encodes.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popped_pc & 0x1u) << 5), 0xFF);
             }
         }
     }

@@ -248,8 +248,8 @@ public static partial class Funcs
                     }
                 }
             }
-            // CPSR bit 5, the Thumb bit, is made to match bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5, the Thumb bit, is made to match bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__ret & 1u) << 5, 0xFF);
         }
 
     }

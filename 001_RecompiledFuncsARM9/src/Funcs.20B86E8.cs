@@ -265,8 +265,8 @@ public static partial class Funcs
                     }
                 }
             }
-            // The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // The Thumb bit (CPSR bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__ret & 1u) << 5, 0xFF);
         }
 
     }

@@ -321,9 +321,9 @@ public static partial class Funcs
                 // continues with the saved R14 and the entry return address.
                 uint __saved_ret__ = ctx.R14; Recomp.IndirectJump(ctx, b_TDXE); Recomp.TailJump(ctx, __saved_ret__, @as);
             }
-            // On a normal return, CPSR bit 5 is set from bit 0 of R14 and the other CPSR bits are
-            // kept.
-            ctx.WriteCPSR(((ctx.CPSR) & ~(1u<<5)) | (((ctx.R14 & 1)&1) << 5), 0xFF);
+            // On a normal return, CPSR bit 5 is set from bit 0 of the return address and the other
+            // CPSR bits are kept.
+            ctx.WriteCPSR(((ctx.CPSR) & ~(1u<<5)) | (((b_TDXE & 1)&1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ public static partial class Funcs
                 if ((b_Uwx9 & ~1u) - 0x020B9E1Eu < 0x36u) throw Recomp.JumpError("FUN_020B9E1C", 0x020B9E48, b_Uwx9);
                 uint __saved_ret__ = ctx.R14; Recomp.IndirectJump(ctx, b_Uwx9); Recomp.TailJump(ctx, __saved_ret__, @as);
             }
-            ctx.WriteCPSR(((ctx.CPSR) & ~(1u<<5)) | (((ctx.R14 & 1)&1) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~(1u<<5)) | (((b_Uwx9 & 1)&1) << 5), 0xFF);
         }
     }
 }

@@ -143,8 +143,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc401_1);
                 Recomp.TailJump(ctx, __r14tail_20B9E54, __r0tail_20B9E54);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and keeps all other bits.
-            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)ctx.R14 & 1) & 0x1u) << 5)), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and keeps
+            // all other bits.
+            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)pc401_1 & 1) & 0x1u) << 5)), 0xFF);
         }
 
         /// FUN_020b9e84 @ 020B9E84: 020b9e84
@@ -222,7 +223,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc308_1);
                 Recomp.TailJump(ctx, __r14tail_20B9E84, __r0tail_20B9E84);
             }
-            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)ctx.R14 & 1) & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)pc308_1 & 1) & 0x1u) << 5)), 0xFF);
         }
 
         /// FUN_020b9ea0 @ 020B9EA0: 020b9ea0
@@ -313,7 +314,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc259_1);
                 Recomp.TailJump(ctx, __r14tail_20B9EA0, __r0tail_20B9EA0);
             }
-            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)ctx.R14 & 1) & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)pc259_1 & 1) & 0x1u) << 5)), 0xFF);
         }
 
         /// FUN_020b9ec8 @ 020B9EC8: 020b9ec8
@@ -412,7 +413,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, pc257_1);
                 Recomp.TailJump(ctx, __r14tail_20B9EC8, __r0tail_20B9EC8);
             }
-            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)ctx.R14 & 1) & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & 0xFFFFFFDFU) | (((uint)((uint)pc257_1 & 1) & 0x1u) << 5)), 0xFF);
         }
 
 

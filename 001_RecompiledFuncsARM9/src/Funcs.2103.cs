@@ -2076,9 +2076,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, eqz);
                 Recomp.TailJump(ctx, era, @as);
             L73:;
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps every other
-                // bit. The mask 4294967263 is all ones except bit 5.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address and keeps
+                // every other bit. The mask 4294967263 is all ones except bit 5.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (eqz & 1u) << 5, 255);
             }
         }
     }

@@ -191,8 +191,9 @@ public static partial class Funcs
                 // plain return.
                 if ((_popped & ~1u) != caller_sentinel) goto _indirect_1;
             }
-            // Bit 0 of R14 sets the CPSR Thumb bit (0x20) for the state being returned to.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), (byte)255);
+            // Bit 0 of the return address sets the CPSR Thumb bit (0x20) for the state being
+            // returned to.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popped & 1u) << 5), (byte)255);
             return;
             _indirect_1: ;
             switch (_popped & ~1u)
@@ -211,7 +212,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _popped);
                 Recomp.TailJump(ctx, _return, caller_sentinel);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popped & 1u) << 5), (byte)255);
             return;
         }
     }

@@ -1150,10 +1150,10 @@ public static partial class Funcs{
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedPc);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit. The mask (1 << 8) - 1 =
-            // 255 limits the write to the low eight CPSR bits. If R14 still holds 34318157, bit 0
-            // is set, so bit 5 ends up set.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, (1 << 8) - 1);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit. The mask (1
+            // << 8) - 1 = 255 limits the write to the low eight CPSR bits. If the return address
+            // still holds 34318157, bit 0 is set, so bit 5 ends up set.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (poppedPc & 1u) << 5, (1 << 8) - 1);
         }
     }
 }

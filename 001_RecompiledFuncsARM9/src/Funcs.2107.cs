@@ -914,8 +914,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ldr);
                 TailJump(ctx, targetR14, returnAddress);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14, keeping all other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address, keeping all
+            // other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__ldr & 1u) << 5), 0xFF);
 
             // Sets flags as a Thumb ADDS does. C is the unsigned carry out, seen as result < left.
             // V is set when both operands share a sign that the result lacks. Example: 0x7FFFFFFF

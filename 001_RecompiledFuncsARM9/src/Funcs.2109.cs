@@ -182,9 +182,9 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, saved_r14, return_address);
                     }
                 }
-                // The Thumb bit, bit 5 of CPSR, is taken from bit 0 of R14. That still holds the
-                // last call's link value 34319209 (0x020BAB69), which is odd.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+                // The Thumb bit, bit 5 of CPSR, is taken from bit 0 of the return address. That
+                // still holds the last call's link value 34319209 (0x020BAB69), which is odd.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((pop_value_lr_raw & 1) << 5), 0xFF);
             }
             return;
         }

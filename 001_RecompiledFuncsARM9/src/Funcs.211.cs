@@ -296,7 +296,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _c);
                 Recomp.TailJump(ctx, savedLR_874, savedLR);
                 L5: ;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_c & 0x1u) << 5), 0xFF);
                 return;
             }
             } while (true);

@@ -253,8 +253,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, retAddr);
     
             }
-            // CPSR bit 5 (0x20) is replaced by bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (0x20) is replaced by bit 0 of the return address, and all other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((addressRestore & 1) << 5), 0xFF);
             return;
         }
 
@@ -296,7 +297,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, retAddr);
     
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((temp_lr & 1) << 5), 0xFF);
             return;
         }
 
@@ -336,7 +337,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, retAddr);
     
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((temp_lr & 1) << 5), 0xFF);
             return;
         }
 
@@ -675,7 +676,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, retAddr);
     
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((addressRestore & 1) << 5), 0xFF);
             return;
         }
     }

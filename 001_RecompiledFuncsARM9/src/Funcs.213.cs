@@ -77,9 +77,9 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-// CPSR bit 5 (0x20) is the Thumb state bit. It is rebuilt from bit 0 of R14, and all other bits
-// are kept.
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+// CPSR bit 5 (0x20) is the Thumb state bit. It is rebuilt from bit 0 of the return address, and all
+// other bits are kept.
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             /// <summary>
             /// Same shape as FUN_020C9E94 but stores 7; the resume point is 34381488 (0x20C9EB0).
@@ -129,7 +129,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             /// <summary>
             /// Same shape as FUN_020C9E94 but stores 3; the resume point is 34381504 (0x20C9EC0).
@@ -179,7 +179,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             /// <summary>
             /// Same shape as FUN_020C9E94 but stores 2; the resume point is 34381520 (0x20C9ED0).
@@ -229,7 +229,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             /// <summary>
             /// Same shape as FUN_020C9E94 but stores 1; the resume point is 34381536 (0x20C9EE0).
@@ -279,7 +279,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             public static void FUN_020C9EE4(RecompContext ctx) {
 Recomp.NoteEntry(34381540);
@@ -403,7 +403,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
             /// <summary>
             /// Same record lookup as FUN_020C9EE4; only the second call differs, going to
@@ -516,7 +516,7 @@ Recomp.IndirectJump(ctx, returnAddr);
 Recomp.TailJump(ctx, linkLR, s3);
                 }
 
-ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnAddr & 1) << 5, 255);
             }
 }
     }

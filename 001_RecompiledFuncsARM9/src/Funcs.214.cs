@@ -102,8 +102,9 @@ L_020C9F58:
                     Recomp.IndirectJump(ctx, edx_4);
                     Recomp.TailJump(ctx, ebp, eip);
                 }
-                // CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((edx_4 & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -247,7 +248,7 @@ L_020C9F96:
                     Recomp.IndirectJump(ctx, edx_5);
                     Recomp.TailJump(ctx, ebp_3, eip);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((edx_5 & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -377,7 +378,7 @@ L_020C9FD6:
                     Recomp.IndirectJump(ctx, edx_5);
                     Recomp.TailJump(ctx, ebp_3, eip);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((edx_5 & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -486,7 +487,7 @@ L_020CA004:
                     Recomp.IndirectJump(ctx, edx_8);
                     Recomp.TailJump(ctx, ebp_2, eip);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((edx_8 & 1u) << 5), 255);
             }
 
             /// <summary>

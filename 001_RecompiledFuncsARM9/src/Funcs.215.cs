@@ -128,9 +128,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, T_020ca04e_2);
                 TailJump(ctx, tail_ra, mode_bit);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, so the processor state
-            // follows the return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit, so the
+            // processor state follows the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((T_020ca04e_2 & 1) << 5), 0xFF);
             return;
         L_020ca04c:
             Cycles += CPUTiming.FetchCycles(0x020CA040, 4, true);
@@ -169,7 +169,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, T_020ca06a_2);
                 TailJump(ctx, tail_ra, mode_bit);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((T_020ca06a_2 & 1) << 5), 0xFF);
         }
         public static void FUN_020CA060(RecompContext ctx) {
             NoteEntry(0x020CA060);
@@ -328,7 +328,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, T_020ca0a8_2);
                 TailJump(ctx, tail_ra, mode_bit);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((T_020ca0a8_2 & 1) << 5), 0xFF);
         }
         public static void FUN_020CA0B8(RecompContext ctx) {
             NoteEntry(0x020CA0B8);
@@ -412,7 +412,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, T_020ca0ec_2);
                 TailJump(ctx, tail_ra, mode_bit);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((T_020ca0ec_2 & 1) << 5), 0xFF);
         }
     }
 }

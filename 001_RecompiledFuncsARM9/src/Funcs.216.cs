@@ -365,6 +365,7 @@ L_020ca172: ; // from runtime resume at 0x020CA172 or label 0x020CA172
 
             // If a popped return address is a block of this routine, execution continues there and
             // reaches this epilogue again.
+            uint lr_9;
             for (;;)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CA160, 2, true);
@@ -378,7 +379,7 @@ L_020ca172: ; // from runtime resume at 0x020CA172 or label 0x020CA172
                 ctx.R5 = Read32(__ea_4 + 8);
                 ctx.R6 = Read32(__ea_4 + 12);
                 ctx.R7 = Read32(__ea_4 + 16);
-                uint lr_9 = Read32(__ea_4 + 20);
+                lr_9 = Read32(__ea_4 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__ea_4, 6, false);
                 ctx.R13 = __sp_2 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(lr_9, (lr_9 & 1) != 0);
@@ -402,9 +403,9 @@ L_020ca172: ; // from runtime resume at 0x020CA172 or label 0x020CA172
                 TailJump(ctx, ___lr, link);
                 break;
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of R14, so the state matches the return
-            // target.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0x000000FF);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address, so the state matches
+            // the return target.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (lr_9 & 1u) << 5, 0x000000FF);
         }
     }
 }

@@ -1084,7 +1084,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, originalReentry, originalReentryThumb);
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -552,8 +552,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, jumpTarget, r14Return);
             }
-            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
     }
 }

@@ -902,7 +902,7 @@ namespace RecompiledFuncs.ARM9 {
                             // return. Bit 5 of CPSR, the Thumb state flag, is rewritten from bit 0
                             // of R14 first.
                             if ((returnAddress & 0xfffffffe) == savedlr) {
-                                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddress & 1) << 5), 0xff);
                                 return;
                             }
                             target = returnAddress & 0xfffffffe;
@@ -942,7 +942,7 @@ namespace RecompiledFuncs.ARM9 {
                             indjmp_exit0 = ctx.R14;
                             Recomp.IndirectJump(ctx, returnAddress);
                             Recomp.TailJump(ctx, indjmp_exit0, savedlr);
-                            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddress & 1) << 5), 0xff);
                             return;
                     }
                 }

@@ -932,9 +932,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, lr);
             }
-            // On a plain return, the mask 0xffffffdf clears CPSR bit 5 (the Thumb state bit),
-            // which is then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 255);
+            // On a plain return, the mask 0xffffffdf clears CPSR bit 5 (the Thumb state bit), which
+            // is then set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((target & 1u) << 5), 255);
         }
     }
 }

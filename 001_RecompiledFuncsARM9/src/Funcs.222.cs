@@ -421,6 +421,7 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CAD88)) return;
             }
         L_020CAD88:
+            uint target;
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CAD80, 3, true);
                 // ADDS r0, r5, #0
@@ -440,7 +441,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(baseAddressPOP + 4);
                 ctx.R6 = Memory.Read32(baseAddressPOP + 8);
                 ctx.R7 = Memory.Read32(baseAddressPOP + 12);
-                uint target = Memory.Read32(baseAddressPOP + 16);
+                target = Memory.Read32(baseAddressPOP + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(baseAddressPOP, 5, false);
                 ctx.R13 = addressPOP + 20;
                 // Bit 0 of the popped value selects Thumb or ARM timing for the return jump.
@@ -477,7 +478,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, returnAddress, t);
             }
         L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
     }
 }

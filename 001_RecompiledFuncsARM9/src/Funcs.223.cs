@@ -772,8 +772,8 @@ namespace RecompiledFuncs.ARM9 {
                         TailJump(ctx, saved_lr, r14_masked);
                         break;
                 }
-                // CPSR bit 5 is the Thumb state bit. It is replaced by bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is replaced by bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x1u) << 5), 0xFF);
             }
         }
     }

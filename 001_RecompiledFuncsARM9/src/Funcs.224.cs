@@ -486,7 +486,7 @@ public static partial class Funcs
         Recomp.IndirectJump(ctx, i447);
         Recomp.TailJump(ctx, i449, i367);
     }
-    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255u);
+    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((i447 & 1u) << 5), 255u);
 
         }
     }

@@ -476,6 +476,7 @@ namespace RecompiledFuncs.ARM9 {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CB3C0U, 2, true);
                 // add sp, sp, #0xe4
                 ctx.R13 += 0xe4;
+                uint newPC;
                 {
                     // The frame is released first, so sa points at the pushed registers.
                     uint sp = ctx.R13, sa = sp;
@@ -485,7 +486,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R6 = Memory.Read32(sa + 8);
                     ctx.R7 = Memory.Read32(sa + 12);
                     // The PC comes from the slot where lr was pushed, not from R14.
-                    uint newPC = Memory.Read32(sa + 16);
+                    newPC = Memory.Read32(sa + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sa, 5, false);
                     ctx.R13 = sp + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) == 1);
@@ -510,9 +511,9 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, savedTarget);
                     }
                 }
-                // CPSR bit 5, the Thumb state bit, is taken from bit 0 of R14, and the other CPSR
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address, and
+                // the other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((newPC & 1) << 5), 0xFF);
             }
         }
     }

@@ -774,7 +774,7 @@ public static partial class Funcs {
 			// A popped address equal to the return address captured at entry is the normal return;
 			// bit 0 of R14 is copied into CPSR bit 5 (the Thumb bit) before leaving.
 			if ((dest & ~1u) == func_end) {
-				ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~32u) | ((dest & 1u) << 5), 0xff);
 				return;
 			}
 			// A popped address inside this routine continues at the matching label; any other

@@ -83,7 +83,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0);
             // bx target
             if ((returnTarget & ~1u) == return_address) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
             }
             // An address inside this routine continues at its label if one exists. Other addresses
             // inside the routine have no label and raise JumpError. Anything outside goes through
@@ -113,7 +113,7 @@ public static partial class Funcs {
                 case 34387427: throw Recomp.JumpError("FUN_020CB5CC", 34387426, returnTarget);
                 default: goto indirect_jump;
             }
-            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
         }
     }
 }

@@ -206,9 +206,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14);
                 Recomp.TailJump(ctx, savedR14, returnAddress);
             }
-            // The Thumb state bit (CPSR bit 5) follows bit 0 of R14, as an ARM interworking return
-            // does.
-            ctx.WriteCPSR((((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5))), 0xFF);
+            // The Thumb state bit (CPSR bit 5) follows bit 0 of the return address, as an ARM
+            // interworking return does.
+            ctx.WriteCPSR((((ctx.CPSR & ~(1U << 5)) | ((r14 & 1) << 5))), 0xFF);
             return;
         }
 
@@ -414,6 +414,7 @@ public static partial class Funcs
                 }
             }
             L_020CB80A:
+            uint r14_466;
             while (true) {
                 Scheduler.Cycles += 1;
                 Scheduler.Cycles += CPUTiming.FetchCycles((uint)34387968, 3, true);
@@ -428,7 +429,7 @@ public static partial class Funcs
                 ctx.R4 = (uint)NTRModern.ARM9.Memory.Read32(ea = sp2);
                 ctx.R5 = (uint)NTRModern.ARM9.Memory.Read32(ea = (uint)(sp2 + 4));
                 ctx.R6 = (uint)NTRModern.ARM9.Memory.Read32(ea = (uint)(sp2 + 8));
-                var r14_466 = (uint)NTRModern.ARM9.Memory.Read32(ea = (uint)(sp2 + 12));
+                r14_466 = (uint)NTRModern.ARM9.Memory.Read32(ea = (uint)(sp2 + 12));
                 ctx.R13 = (uint)(sp2 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(r14_466, ((r14_466 & 1) != 0));
                 if ((r14_466 & ~1UL) != returnAddress) {
@@ -448,7 +449,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5))), 0xFF);
+            ctx.WriteCPSR((((ctx.CPSR & ~(1U << 5)) | ((r14_466 & 1) << 5))), 0xFF);
             return;
         }
 

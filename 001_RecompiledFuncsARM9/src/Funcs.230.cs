@@ -511,9 +511,9 @@ public static partial class Funcs
                             break;
                     }
                 }
-                // 4294967263 clears bit 5 of CPSR, the Thumb bit. It is then refilled from bit 0
-                // of R14.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                // 4294967263 clears bit 5 of CPSR, the Thumb bit. It is then refilled from bit 0 of
+                // the return address.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((__r14_100 & 1u) << 5), 255);
             }
         }
     }

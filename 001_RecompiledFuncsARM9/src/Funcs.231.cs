@@ -307,7 +307,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, pc160, thumbReturnTarget);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc157 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, pc175, thumbReturnTarget);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc172 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, pc192, thumbReturnTarget);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc189 & 1u) << 5), 255);
         }
 
         /// <summary>

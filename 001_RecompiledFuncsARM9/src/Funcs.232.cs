@@ -299,9 +299,9 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, tmp_02009156);  /* FUN_020090F8 */
                 TailJump(ctx, r14_02009156, target);  /* FUN_020090F8 */
                 L_return: ;
-                // Clears CPSR bit 5 and copies the low bit of R14 into it. For example, an R14
-                // ending in 1 sets the bit.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Clears CPSR bit 5 and copies the low bit of the return address into it. For
+                // example, an the return address ending in 1 sets the bit.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp_02009156 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -473,7 +473,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, tmp_020091AF);  /* FUN_02009178 */
                 TailJump(ctx, r14_020091AE, target);  /* FUN_02009178 */
                 L_return: ;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp_020091AF & 1) << 5), 0xFF);
             }
         }
     }

@@ -139,8 +139,8 @@ public static partial class Funcs
                         IndirectJump(ctx, nextLr);
                         TailJump(ctx, lr, knownLr);
                     }
-                    // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((nextLr & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -222,7 +222,7 @@ public static partial class Funcs
                         IndirectJump(ctx, nextLr);
                         TailJump(ctx, lr, knownLr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((nextLr & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -261,7 +261,7 @@ public static partial class Funcs
                         IndirectJump(ctx, nextLr);
                         TailJump(ctx, lr, knownLr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((nextLr & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -361,7 +361,7 @@ public static partial class Funcs
                         IndirectJump(ctx, nextLr);
                         TailJump(ctx, lr, knownLr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((nextLr & 1u) << 5), 0xFF);
                     return;
                 }
             }

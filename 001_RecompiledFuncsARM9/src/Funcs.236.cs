@@ -189,9 +189,9 @@ public static partial class Funcs
                 IndirectJump(ctx, ret_0340);
                 TailJump(ctx, escape, branchTarget24);
             }
-            // Sets the CPSR T bit from bit 0 of R14, so execution continues in the instruction set
-            // the return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the CPSR T bit from bit 0 of the return address, so execution continues in the
+            // instruction set the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ret_0340 & 1) << 5), 0xFF);
         }
     }
 }

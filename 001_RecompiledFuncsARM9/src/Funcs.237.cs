@@ -188,8 +188,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, _branchAddr49);
                 TailJump(ctx, _s48, @return);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xff);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_branchAddr49 & 1) << 5, 0xff);
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _out52);
                 TailJump(ctx, _s53, @return);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_out52 & 1) << 5, 0xff);
             // Returning here keeps the nonzero path from falling into resume2.
             return;
             resume2:;
@@ -330,7 +330,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _out55);
                 TailJump(ctx, _s56, @return);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_out55 & 1) << 5, 0xff);
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _out59);
                 TailJump(ctx, _s60, @return);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_out59 & 1) << 5, 0xff);
             // Returning here keeps the zero-result path from falling into resume1.
             return;
             resume1:;
@@ -420,7 +420,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, _out62);
                 TailJump(ctx, _s63, @return);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_out62 & 1) << 5, 0xff);
         }
     }
 }

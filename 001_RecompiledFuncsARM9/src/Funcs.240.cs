@@ -90,11 +90,11 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _dest);
                         Recomp.TailJump(ctx, _tmpr, savedReturn);
                         // CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0
-                        // of R14 before leaving.
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                        // of the return address before leaving.
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                         return;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                     return;
                 }
             }
@@ -352,10 +352,10 @@ namespace RecompiledFuncs.ARM9
                         uint _tmpr = ctx.R14;
                         Recomp.IndirectJump(ctx, _dest);
                         Recomp.TailJump(ctx, _tmpr, savedReturn);
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                         return;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                     return;
                 }
             }
@@ -571,10 +571,10 @@ namespace RecompiledFuncs.ARM9
                         uint _tmpr = ctx.R14;
                         Recomp.IndirectJump(ctx, _dest);
                         Recomp.TailJump(ctx, _tmpr, savedReturn);
-                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                         return;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((uint)(_dest & 1) << 5), 0xFF);
                     return;
                 }
             }

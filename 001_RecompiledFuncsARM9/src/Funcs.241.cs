@@ -194,8 +194,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, return_address, __savedReturn);
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 0xFF);
             return;  // return to caller
         }
 
@@ -251,7 +251,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, return_address, __savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 0xFF);
             return;  // return to caller
         }
 
@@ -293,7 +293,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, return_address, __savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jump_target & 1) << 5), 0xFF);
             return;  // return to caller
         }
         }

@@ -215,8 +215,8 @@ namespace RecompiledFuncs.ARM9 {
                                 break;
                         }
                     }
-                    // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                    // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((uint)ARM9_02009C2C_return_target_415 & 1u) << 5), 0xFF);
                     return;
                 }
                 L_02009c82:
@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9 {
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((uint)ARM9_02009C2C_return_target_425 & 1u) << 5), 0xFF);
             }
         }
     }

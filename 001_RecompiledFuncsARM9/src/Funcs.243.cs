@@ -484,7 +484,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, tailRetAddr_001, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(ctx.R14 & 1) << 5, (byte)0xFF);  // pop {pc} → thumb bit
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)(target_001 & 1) << 5, (byte)0xFF);  // pop {pc} → thumb bit
         }
     }
 }

@@ -314,10 +314,10 @@ public static partial class Funcs {
 			IndirectJump(ctx, branchTarget_63);
 			TailJump(ctx, _retAddr, __target);
 			label_0x20cbcf0:;
-			// Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14, so the caller resumes in
-			// the instruction set its return address encodes. The mask 0xffffffdf clears only that
-			// bit.
-			ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xff);
+			// Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address, so the caller
+			// resumes in the instruction set its return address encodes. The mask 0xffffffdf clears
+			// only that bit.
+			ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((branchTarget_63 & 0x1u) << 5), 0xff);
 		}
 	}
 }

@@ -237,7 +237,7 @@ var tmp23 = ctx.R14; //bx lr
 IndirectJump(ctx, tmp22);
 TailJump(ctx, tmp23, next);
 L9:
-ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~32U | (tmp22 & 1U) << 5, 255);
 }
 
 /// <summary>
@@ -488,6 +488,6 @@ var tmp13 = ctx.R14; //bx lr
 IndirectJump(ctx, tmp12);
 TailJump(ctx, tmp13, next);
 }
-ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & ~32U | (tmp12 & 1U) << 5, 255);
 }
 }}}

@@ -251,6 +251,7 @@ public static unsafe partial class Funcs
                 return;
         B_020CBFDC:
             Cycles += 1 + FetchCycles(0x020CBFC0, 0x1, true);
+            uint target;
             {
                 var src = ctx.R13;
                 var dest = src;
@@ -259,7 +260,7 @@ public static unsafe partial class Funcs
                 ctx.R5 = Read32(dest + 0x8);
                 ctx.R6 = Read32(dest + 0xC);
                 ctx.R7 = Read32(dest + 0x10);
-                var target = Read32(dest + 0x14);
+                target = Read32(dest + 0x14);
                 Cycles -= SequentialSaving(dest, 6, false);
                 ctx.R13 = src + 0x18;
                 Cycles += JumpCycles(target, (target & 0x1) != 0);
@@ -290,8 +291,8 @@ public static unsafe partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tail, returnAddress);
                 }
             }
-            // CPSR bit 5 is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 0x1)) << 5)), 0xFF);
+            // CPSR bit 5 is set from bit 0 of the return address, and all other bits are kept.
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | (((target & 0x1)) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -562,6 +563,7 @@ public static unsafe partial class Funcs
                 return;
         B_020CC050:
             Cycles += 1 + FetchCycles(0x020CC040, 0x1, true);
+            uint target;
             {
                 var dest__ = ctx.R13;
                 ctx.R3 = Read32(dest__);
@@ -569,7 +571,7 @@ public static unsafe partial class Funcs
                 ctx.R5 = Read32(dest__ + 0x8);
                 ctx.R6 = Read32(dest__ + 0xC);
                 ctx.R7 = Read32(dest__ + 0x10);
-                var target = Read32(dest__ + 0x14);
+                target = Read32(dest__ + 0x14);
                 Cycles -= SequentialSaving(dest__, 6, false);
                 ctx.R13 = dest__ + 0x18;
                 Cycles += JumpCycles(target, (target & 0x1) != 0);
@@ -605,7 +607,7 @@ public static unsafe partial class Funcs
             }
         B_020CC060:
             {
-                ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 0x1)) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | (((target & 0x1)) << 5)), 0xFF);
                 return;
             }
         }

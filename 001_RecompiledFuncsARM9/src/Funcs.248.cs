@@ -200,7 +200,7 @@ namespace RecompiledFuncs.ARM9
                 uint savedLR = ctx.R14; Recomp.IndirectJump(ctx, poppedLR); Recomp.TailJump(ctx, savedLR, returnTarget);
             L8:
                 ;
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(poppedLR & 1u) << 5, 0xFF);
             }
             public static void FUN_020CC0DC(RecompContext ctx)
             {
@@ -323,7 +323,7 @@ namespace RecompiledFuncs.ARM9
                 uint savedLR = ctx.R14; Recomp.IndirectJump(ctx, poppedLR); Recomp.TailJump(ctx, savedLR, returnTarget);
             L7:
                 ;
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(poppedLR & 1u) << 5, 0xFF);
             }
         }
     }

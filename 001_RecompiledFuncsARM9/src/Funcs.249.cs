@@ -284,9 +284,9 @@ L_020cc160:
                 Recomp.IndirectJump(ctx, returnAddr);
                 Recomp.TailJump(ctx, callerReturn, entryReturn);
             }
-            // Bit 5 of CPSR is the Thumb bit. It is set from bit 0 of R14 and the other bits are
-            // left unchanged.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+            // Bit 5 of CPSR is the Thumb bit. It is set from bit 0 of the return address and the
+            // other bits are left unchanged.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5)), 255);
             return;
 L_020cc166:
 ;
@@ -400,7 +400,7 @@ L_020cc188:
                 Recomp.IndirectJump(ctx, finalReturnAddr);
                 Recomp.TailJump(ctx, finalCallerReturn, entryReturn);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((finalReturnAddr & 1u) << 5)), 255);
         }
     }
 }

@@ -312,8 +312,8 @@ loc_020CC230:
 	 Recomp.IndirectJump(ctx, tmp339_add);
 	 Recomp.TailJump(ctx, lr, bxReturnAddress);
 	}
-   // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of R14.
-   ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) << 5)), 0xFF);
+   // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of the return address.
+   ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((tmp339_add & 1) << 5)), 0xFF);
    return;
   }
 
@@ -438,7 +438,7 @@ loc_020CC29A:
 	  Recomp.IndirectJump(ctx, tmp145_add);
 	  Recomp.TailJump(ctx, lr, bxReturnAddress);
 	 }
-   ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) << 5)), 0xFF);
+   ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((tmp145_add & 1) << 5)), 0xFF);
 	 return;
 	} while (true);
   }

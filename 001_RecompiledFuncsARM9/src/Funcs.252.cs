@@ -2257,6 +2257,7 @@ public static partial class Funcs
             // l73 is also a resume point and a dispatch target, so the pop below must only run
             // while this routine's frame is on top of the stack.
             l73:
+            uint t158;
             do {
                 // pop {r1-r7, pc} restores the eight words in push order and raises R13 by 32. One
                 // cycle is charged on top of the fetch.
@@ -2272,7 +2273,7 @@ public static partial class Funcs
                 ctx.R7 = Memory.Read32(t157 + 24u);
                 // Where execution goes next depends on this popped word, which is normally the R14
                 // saved by the push.
-                uint t158 = Memory.Read32(t157 + 28u);
+                t158 = Memory.Read32(t157 + 28u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t157, 8, false);
                 ctx.R13 = t156 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t158, ((t158 & 0b1) != 0));
@@ -2365,9 +2366,9 @@ public static partial class Funcs
                 }
             } while(false);
             l74:;
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. All other CPSR bits keep
-            // their values.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address. All other
+            // CPSR bits keep their values.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t158 & 1) << 5), 0xff);
         }
     }
 }

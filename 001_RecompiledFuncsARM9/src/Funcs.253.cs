@@ -268,8 +268,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, poppedLr);
                     Recomp.TailJump(ctx, lr, returnAddr);
                 }
-                // CPSR bit 5 is the Thumb flag; it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb flag; it is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((poppedLr & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -124,6 +124,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = 0x0000007fu;
                 }
             _label0003:
+                uint _newPC;
                 for (; ; )
                 {
                     // The extra cycle accounts for the load.
@@ -139,7 +140,7 @@ namespace RecompiledFuncs.ARM9
                     uint _sp2 = ctx.R13;
                     uint _ea2 = _sp2;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_ea2 + 0x00);
-                    uint _newPC = NTRModern.ARM9.Memory.Read32(_ea2 + 0x04);
+                    _newPC = NTRModern.ARM9.Memory.Read32(_ea2 + 0x04);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ea2, 2, false);
                     ctx.R13 = _sp2 + 0x08;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_newPC, (_newPC & 1u) != 0);
@@ -166,9 +167,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, _retTarget0000);
                     break;
                 }
-            // The Thumb flag (CPSR bit 5) is restored from bit 0 of LR.
+            // The Thumb flag (CPSR bit 5) is restored from bit 0 of the return address.
             _LibRecomp_ReturnLocation_0000:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_newPC & 0x00000001u) << 5), 0xff);
             }
         }
     }

@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r33_4 & 1U) << 5), 0xFF);
             return;
         R15_lbl: // 0x020CC73A
             Scheduler.Cycles += 1L + FetchCycles(0x020CC720u, 3, true); // IRQ Idle
@@ -298,7 +298,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r31_5 & 1U) << 5), 0xFF);
             return;
         R16: // 0x020CC740
             Scheduler.Cycles += 1L + FetchCycles(0x020CC740u, 3, true); // IRQ Idle
@@ -347,7 +347,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r31_6 & 1U) << 5), 0xFF);
             return;
         R17: // 0x020CC746
             Scheduler.Cycles += FetchCycles(0x020CC740u, 2, true);
@@ -427,7 +427,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r31_9 & 1U) << 5), 0xFF);
             return;
         R20: // 0x020CC764
             Scheduler.Cycles += FetchCycles(0x020CC760u, 2, true);
@@ -478,7 +478,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r31_10 & 1U) << 5), 0xFF);
             return;
         }
     }

@@ -197,7 +197,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 // CPSR bit 5 is the Thumb state bit; every other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC & 1u) << 5), 255);
                 return;
             L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020CC7A0u, 3, true);
@@ -251,7 +251,7 @@ namespace RecompiledFuncs.ARM9
                                 break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC0 & 1u) << 5), 255);
                     return;
                 }
             L4:
@@ -291,7 +291,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC1 & 1u) << 5), 255);
                 return;
             L5:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020CC7A0u, 3, true);
@@ -328,7 +328,7 @@ namespace RecompiledFuncs.ARM9
                     Scheduler.Cycles += CPUTiming.JumpCycles(popPC2, (popPC2 & 1u) != 0);
                     if ((popPC2 & ~1u) == R14Entry)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC2 & 1u) << 5), 255);
                         return;
                     }
                     switch (popPC2 & ~1u)
@@ -349,7 +349,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, popPC2);
                     Recomp.TailJump(ctx, psr2, R14Entry);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC2 & 1u) << 5), 255);
             }
 
             // original code 0x020CC7C8
@@ -493,7 +493,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, psr, R14Entry);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC & 1u) << 5), 255);
                     return;
                 }
             }

@@ -185,9 +185,9 @@ public static partial class Funcs
                     IndirectJump(ctx, tgt0);
                     TailJump(ctx, linkJump0, saveLR);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, before returning to
-                // the caller.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit,
+                // before returning to the caller.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt0 & 1u) << 5), 0xFF);
                 return;
             }
         L_0x020CC834:
@@ -286,7 +286,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt1);
                 TailJump(ctx, linkJump1, saveLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt1 & 1u) << 5), 0xFF);
             return;
         // For this table entry, +40 is set to 1 and +4 to 7.
         L_0x020CC856:
@@ -331,7 +331,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt2);
                 TailJump(ctx, linkJump2, saveLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt2 & 1u) << 5), 0xFF);
             return;
         // Two helpers are called here. The second gets R1 = 0 and R2 = the signed halfword at +0,
         // and +4 is then set to 6.
@@ -400,7 +400,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt3);
                 TailJump(ctx, linkJump3, saveLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt3 & 1u) << 5), 0xFF);
             return;
         // Only a nonzero word at +24 triggers the two helper calls. A zero word skips straight to
         // the common ending.
@@ -499,7 +499,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt4);
                 TailJump(ctx, linkJump4, saveLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt4 & 1u) << 5), 0xFF);
             return;
         // The halfword at +4 is set to 4 here, without touching +40, and execution then falls into
         // the plain pop.
@@ -542,7 +542,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt5);
                 TailJump(ctx, linkJump5, saveLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((tgt5 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -265,8 +265,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, RecompValue1);
                     Recomp.TailJump(ctx, RecompNextAddress, RecompReturnTarget);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, with 1 meaning Thumb state.
-                ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address, with 1 meaning
+                // Thumb state.
+                ctx.WriteCPSR(ctx.CPSR & ~32U | (RecompValue1 & 1U) << 5, 255);
                 return;
                 L_020CC90A:;
                 Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(34392288U, 3, true));
@@ -320,7 +321,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, RecompValue3);
                     Recomp.TailJump(ctx, RecompNextAddress1, RecompReturnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~32U | (RecompValue3 & 1U) << 5, 255);
                 return;
                 L_020CC916:;
                 Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(34392288U, 3, true));
@@ -374,7 +375,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, RecompValue5);
                     Recomp.TailJump(ctx, RecompNextAddress2, RecompReturnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~32U | (RecompValue5 & 1U) << 5, 255);
                 return;
                 L_020CC922:;
                 Scheduler.Cycles += (long)(CPUTiming.FetchCycles(34392288U, 4, true));
@@ -485,7 +486,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, RecompValue7);
                 Recomp.TailJump(ctx, RecompNextAddress3, RecompReturnTarget);
                 L_Return:;
-                ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~32U | (RecompValue7 & 1U) << 5, 255);
             }
         }
     }

@@ -285,10 +285,10 @@ public static partial class Funcs
             __caller_39 = ctx.R14;
             Recomp.IndirectJump(ctx, __lr_38);
             Recomp.TailJump(ctx, __caller_39, __ret_14);
-        // Bit 5 of the CPSR, the Thumb bit, is set from the low bit of R14. All other bits are
-        // kept.
+        // Bit 5 of the CPSR, the Thumb bit, is set from the low bit of the return address. All
+        // other bits are kept.
         __ret:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((__lr_38 & 1U) << 5), 255);
         }
     }
 }

@@ -162,9 +162,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, foundTarget);
                     Recomp.TailJump(ctx, foundJumpReturn, returnNonThumb);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, and all other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address,
+                // and all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((foundTarget & 1u) << 5), 255);
                 return;
             Jump_0x20CCA42:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x20CCA40u, 1, true);
@@ -216,7 +216,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, endTarget);
                     Recomp.TailJump(ctx, endJumpReturn, returnNonThumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((endTarget & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, storeTarget);
                     Recomp.TailJump(ctx, storeJumpReturn, returnNonThumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((storeTarget & 1u) << 5), 255);
                 return;
             Jump_0x20CCA82:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x20CCA80u, 4, true);
@@ -412,7 +412,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, endTarget);
                     Recomp.TailJump(ctx, endJumpReturn, returnNonThumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((endTarget & 1u) << 5), 255);
             }
         }
     }

@@ -232,7 +232,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnedTarget_39);
                 Recomp.TailJump(ctx, __lr, __ret);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((returnedTarget_39 & 1U) << 5)), 0xFF);
             return;
         L_020CCAD8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020CCAC0, 4, true);
@@ -298,7 +298,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnedTarget_64);
                 Recomp.TailJump(ctx, __lr, __ret);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((returnedTarget_64 & 1U) << 5)), 0xFF);
             return;
         L_020CCAEC:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020CCAE0, 4, true);
@@ -385,7 +385,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnedTarget_101);
                 Recomp.TailJump(ctx, __lr, __ret);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((returnedTarget_101 & 1U) << 5)), 0xFF);
             return;
         L_020CCB06:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020CCB00, 8, true);
@@ -447,7 +447,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnedTarget_129);
                 Recomp.TailJump(ctx, __lr, __ret);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((returnedTarget_129 & 1U) << 5)), 0xFF);
             return;
         }
     }

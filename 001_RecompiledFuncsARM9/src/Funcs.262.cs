@@ -331,9 +331,9 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, sp2_0x20ccb2c);
                                 Recomp.TailJump(ctx, sp3_0x20ccb2c, entryReturn);
                             }
-                            // Only CPSR bit 5 changes: 0xffffffdf clears it, and bit 0 of R14
-                            // supplies the new value.
-                            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5)), 0xff);
+                            // Only CPSR bit 5 changes: 0xffffffdf clears it, and bit 0 of the
+                            // return address supplies the new value.
+                            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((sp2_0x20ccb2c & 1) << 5)), 0xff);
                             return;
                     }
                 }
@@ -403,7 +403,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, sp2_0x20ccb90);
                     Recomp.TailJump(ctx, sp3_0x20ccb90, entryReturn);
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((sp2_0x20ccb90 & 1) << 5)), 0xff);
                 return;
             }
 
@@ -501,6 +501,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020CCBB8u))
                         return;
                 }
+                uint sp2_0x20ccbac;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ccba0u, 1, true);
@@ -509,7 +510,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(sp1_0x20ccbac);
                     ctx.R4 = Memory.Read32(sp1_0x20ccbac + 4);
                     ctx.R5 = Memory.Read32(sp1_0x20ccbac + 8);
-                    var sp2_0x20ccbac = Memory.Read32(sp1_0x20ccbac + 12);
+                    sp2_0x20ccbac = Memory.Read32(sp1_0x20ccbac + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1_0x20ccbac, 4, false);
                     ctx.R13 = sp0_0x20ccbac + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(sp2_0x20ccbac, ((sp2_0x20ccbac & 1) != 0));
@@ -530,7 +531,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 } while (true);
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((sp2_0x20ccbac & 1) << 5)), 0xff);
                 return;
             }
 
@@ -631,13 +632,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = regResult;
                     Memory.Write16(ctx.R4 + 20u, (ushort)ctx.R0);
                 }
+                uint sp2_0x20ccbfc;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ccbe0u, 1, true);
                     var sp0_0x20ccbfc = ctx.R13;
                     var sp1_0x20ccbfc = sp0_0x20ccbfc;
                     ctx.R4 = Memory.Read32(sp1_0x20ccbfc);
-                    var sp2_0x20ccbfc = Memory.Read32(sp1_0x20ccbfc + 4);
+                    sp2_0x20ccbfc = Memory.Read32(sp1_0x20ccbfc + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp1_0x20ccbfc, 2, false);
                     ctx.R13 = sp0_0x20ccbfc + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(sp2_0x20ccbfc, ((sp2_0x20ccbfc & 1) != 0));
@@ -658,7 +660,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 } while (true);
-                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((sp2_0x20ccbfc & 1) << 5)), 0xff);
                 return;
             }
         }

@@ -224,9 +224,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            // Sets CPSR bit 5, the Thumb bit, from bit 0 of R14. For example, R14 = 0x020CCCDB
-            // sets it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address. For example, the
+            // return address = 0x020CCCDB sets it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -327,6 +327,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_020CCCFC(RecompContext ctx) // 020CCCFC - 020CCD14
         {
+            uint target;
             Recomp.NoteEntry(0x020CCCFC);
             var returnAddress = ctx.R14 & ~1U;
             if (Recomp.HasPendingResume)
@@ -395,7 +396,7 @@ public static partial class Funcs
                 var popStack = ctx.R13;
                 var popBase = popStack;
                 ctx.R3 = Memory.Read32(popBase);
-                var target = Memory.Read32(popBase + 0x4);
+                target = Memory.Read32(popBase + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 2, false);
                 // R13 = R13 + 0x8
                 ctx.R13 = popStack + 0x8;
@@ -413,7 +414,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, savedLr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1U) << 5), 0xFF);
                 return;
             }
             resume_020CCD0E:
@@ -429,7 +430,7 @@ public static partial class Funcs
                 var popStack = ctx.R13;
                 var popBase = popStack;
                 ctx.R3 = Memory.Read32(popBase);
-                var target = Memory.Read32(popBase + 0x4);
+                target = Memory.Read32(popBase + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 2, false);
                 // R13 = R13 + 0x8
                 ctx.R13 = popStack + 0x8;
@@ -448,7 +449,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -621,7 +622,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1U) << 5), 0xFF);
         }
 
         /// <summary>

@@ -86,9 +86,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmpPC);
                     Recomp.TailJump(ctx, linkTmp, link);
                 }
-                // Clears CPSR bit 5 and copies in bit 0 of R14, so Thumb state follows the link
-                // value.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Clears CPSR bit 5 and copies in bit 0 of the return address, so Thumb state
+                // follows the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpPC & 1u) << 5), 255);
             }
 
         }

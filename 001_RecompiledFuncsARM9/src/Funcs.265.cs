@@ -184,7 +184,7 @@ L_020CCE3C:
     ARM9.Recomp.TailJump(ctx, return_020CCE46, r14);
 
 L_020CCE46:
-    ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5)), 0xff);
+    ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((jump & 1) << 5)), 0xff);
 }
 
 
@@ -317,7 +317,7 @@ L_020CCE6C:
     ARM9.Recomp.TailJump(ctx, return_020CCE80, r14);
 }
 
-    ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5)), 0xff);
+    ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((jump & 1) << 5)), 0xff);
 }
 
         }

@@ -1237,9 +1237,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, retRefL35, up);
                 }
             }
-            // Bit 5 of CPSR is the ARM Thumb state bit, copied here from bit 0 of R14; the 0xFF
-            // mask limits the write to the low byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the ARM Thumb state bit, copied here from bit 0 of the return
+            // address; the 0xFF mask limits the write to the low byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgtL35 & 1) << 5), 0xFF);
         }
     }
 }

@@ -697,8 +697,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, popPC);
             Recomp.TailJump(ctx, tmpAO, retLR);
             RET_3_RECOMP: ;
-            // Sets the T bit (CPSR bit 5) from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // Sets the T bit (CPSR bit 5) from bit 0 of the return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC & 1) << 5), 255);
             return;
         }
 

@@ -223,6 +223,7 @@ public static partial class Funcs
             // The global pointer is cleared only after FUN_02026CE8 has received it in R0.
             Memory.Write32(ctx.R5, ctx.R0);
             L_020CD352:;
+            uint _if_1947;
             do {
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34394944U, 2, true);
             {
@@ -243,7 +244,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_if_1912 + 0x8U);
             ctx.R6 = Memory.Read32(_if_1912 + 0xCU);
             ctx.R7 = Memory.Read32(_if_1912 + 0x10U);
-            uint _if_1947 = Memory.Read32(_if_1912 + 0x14U);
+            _if_1947 = Memory.Read32(_if_1912 + 0x14U);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_if_1912, 6, false);
             ctx.R13 = _if_1908 + 0x18U;
             Scheduler.Cycles += CPUTiming.JumpCycles(_if_1947, (_if_1947 & 1) != 0);
@@ -268,8 +269,9 @@ public static partial class Funcs
             TailJump(ctx, _if_1992, __lr);
             break;
             } while (true);
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 and keeps all other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address and keeps all other
+            // bits.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_if_1947 & 0x1U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -466,6 +468,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 + ctx.R4;
             Memory.Write32(ctx.R0 + ctx.R6, ctx.R1);
             L_020CD404:;
+            uint _if_5069;
             do {
             // Both paths reach this point, so the entry address is rebuilt from R7 rather than
             // taken from R4, which the skip path never set.
@@ -500,7 +503,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(_if_5034 + 0x4U);
             ctx.R6 = Memory.Read32(_if_5034 + 0x8U);
             ctx.R7 = Memory.Read32(_if_5034 + 0xCU);
-            uint _if_5069 = Memory.Read32(_if_5034 + 0x10U);
+            _if_5069 = Memory.Read32(_if_5034 + 0x10U);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_if_5034, 5, false);
             ctx.R13 = _if_5030 + 0x14U;
             Scheduler.Cycles += CPUTiming.JumpCycles(_if_5069, (_if_5069 & 1) != 0);
@@ -514,7 +517,7 @@ public static partial class Funcs
             TailJump(ctx, _if_5104, __lr);
             break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_if_5069 & 0x1U) << 5), 0xFF);
         }
     }
 }

@@ -2811,10 +2811,10 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _target_1);
             Recomp.TailJump(ctx, _lr, _save);
             return_20CD47C: ;
-            // Bit 5 of CPSR is the ARM Thumb state bit. It is set from bit 0 of R14, as an ARM
-            // interworking return would set it, so the caller resumes in the instruction set its
-            // return address selects.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR is the ARM Thumb state bit. It is set from bit 0 of the return address,
+            // as an ARM interworking return would set it, so the caller resumes in the instruction
+            // set its return address selects.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target_1 & 1u) << 5, 255);
         }
     }
 }

@@ -175,9 +175,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, _retDest, FUN_020CDC7C_savedReturnAddress);
                     }
                 }
-                // Sets CPSR bit 5, the Thumb flag, from bit 0 of R14, so the state matches the
-                // return target.
-                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 0b1u) << 5), 0xFF);
+                // Sets CPSR bit 5, the Thumb flag, from bit 0 of the return address, so the state
+                // matches the return target.
+                ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((FUN_020CDC7C_spf4 & 0b1u) << 5), 0xFF);
             }
         }
     }

@@ -794,8 +794,8 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ds);
             Recomp.TailJump(ctx, dt, @as);
         L32: ;
-            // The Thumb state bit is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state bit is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ds & 1u) << 5), 0xFF);
         }
     }
 }

@@ -289,9 +289,9 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, _link_lr, _local_lr_enc);
                     }
                 }
-                // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of LR so execution
-                // continues in the caller's instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of the return address so
+                // execution continues in the caller's instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fnEnd_020CDF9C & 1u) << 5), 255);
                 return;
             }
         }

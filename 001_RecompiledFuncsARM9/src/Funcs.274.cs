@@ -459,10 +459,10 @@ public static partial class Funcs
             var return_addr = ctx.R14;
             Recomp.IndirectJump(ctx, returnTarget);
             Recomp.TailJump(ctx, return_addr, ra);
-            // This sets the CPSR T bit (bit 5) from bit 0 of R14, so execution continues in the
-            // matching ARM or Thumb state.
+            // This sets the CPSR T bit (bit 5) from bit 0 of the return address, so execution
+            // continues in the matching ARM or Thumb state.
             L17:
-            ctx.WriteCPSR(ctx.CPSR&~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR&~0x20u | (returnTarget & 1) << 5, 0xFF);
         }
     }
 }

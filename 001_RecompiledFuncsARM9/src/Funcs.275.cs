@@ -1104,8 +1104,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _restore_lr);
                 Recomp.TailJump(ctx, _return_addr, _body_pc);
             }
-            // Bit 5 (0x20) of CPSR is the Thumb state bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 5 (0x20) of CPSR is the Thumb state bit; it is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_restore_lr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -65,8 +65,8 @@ public static void FUN_020CE7D4(RecompContext ctx) {
         LibRecomp.ARM9.Recomp.IndirectJump(ctx,poppedReturn);
         LibRecomp.ARM9.Recomp.TailJump(ctx,linkRegister,returnAddress);
     }
-    // Clears CPSR bit 5 and copies bit 0 of R14 into it, so the Thumb state matches the return
-    // target.
-    ctx.WriteCPSR(ctx.CPSR&4294967263U|(ctx.R14&1U)<<5,255);
+    // Clears CPSR bit 5 and copies bit 0 of the return address into it, so the Thumb state matches
+    // the return target.
+    ctx.WriteCPSR(ctx.CPSR&4294967263U|(poppedReturn&1U)<<5,255);
 } }
 }

@@ -3133,7 +3133,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _l_202);
                 Recomp.TailJump(ctx, _l_204, _l_00);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_l_202 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -137,8 +137,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, target_lr, r14_CED64);
             }
-            // Bit 5 (Thumb) is taken from bit 0 of R14, and only the low byte of CPSR is written.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0x000000FF);
+            // Bit 5 (Thumb) is taken from bit 0 of the return address, and only the low byte of
+            // CPSR is written.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc & 0x1u) << 5), 0x000000FF);
         }
         }
     }

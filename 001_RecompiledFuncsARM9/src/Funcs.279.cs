@@ -126,8 +126,8 @@ L_020CF488:
                 Recomp.IndirectJump(ctx, _newPC);
                 Recomp.TailJump(ctx, _retAddr, _entryThumb);
             }
-            // Bit 5 of CPSR, the T bit, follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the T bit, follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_newPC & 1) << 5), 0xFF);
         }
     }
 }

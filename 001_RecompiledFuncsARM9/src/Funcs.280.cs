@@ -152,9 +152,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _jret, _ret);
                 }
 
-            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14.
+            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return address.
             LAB_jret:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (retAddr & 1U) << 5, 0xff);
             }
             return;
         }
@@ -340,7 +340,7 @@ public static partial class Funcs
                 }
 
             LAB_jret:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (retAddr & 1U) << 5, 0xff);
             } while (false);
             return;
         }
@@ -516,7 +516,7 @@ public static partial class Funcs
                 }
 
             LAB_jret:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (retAddr & 1U) << 5, 0xff);
             } while (false);
             return;
         }

@@ -182,8 +182,8 @@ public static partial class Funcs
                     IndirectJump(ctx, __lrRestore);
                     TailJump(ctx, __caller, lr);
                 }
-                // CPSR bit 5, the Thumb flag, is set from bit 0 of r14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5, the Thumb flag, is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__lrRestore & 1u) << 5), 0xff);
                 return;
             }
         }

@@ -122,8 +122,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popPC);
                 Recomp.TailJump(ctx, _lr, _funcEnd);
             }
-            // Bit 5 of CPSR is the Thumb flag, and here it is copied from bit 0 of LR.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb flag, and here it is copied from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popPC & 1u) << 5), 0xff);
         }
         /// <summary>
         /// Same reset as the function above, and then FUN_0205799C is run with R0 set to the
@@ -249,7 +250,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popPC0);
                 Recomp.TailJump(ctx, _lr, _funcEnd);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popPC0 & 1u) << 5), 0xff);
         }
     }
 }

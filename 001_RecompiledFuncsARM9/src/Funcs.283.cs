@@ -437,6 +437,7 @@ namespace RecompiledFuncs.ARM9
             Memory.Write32(ctx.R4, ctx.R5);
             // POP {r3-r5,pc}
             label_0x020CF7D2:
+            uint _pc;
             {
             // The pop reads back the four words the prologue stored at SP-16, in the same order.
             // The restored LR slot becomes PC.
@@ -445,7 +446,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R3 = Memory.Read32(_base);
             ctx.R4 = Memory.Read32(_base + 4);
             ctx.R5 = Memory.Read32(_base + 8);
-            uint _pc = Memory.Read32(_base + 12);
+            _pc = Memory.Read32(_base + 12);
             // The four loads are sequential, so the cost the fetch count over-charged is taken
             // back.
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_base, 4, false);
@@ -480,10 +481,10 @@ namespace RecompiledFuncs.ARM9
             Recomp.IndirectJump(ctx, _pc);
             Recomp.TailJump(ctx, _lr, returnAddress);
             }
-            // On the way out, CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 as it
-            // stands here.
+            // On the way out, CPSR bit 5, the Thumb state bit, is set from bit 0 of the return
+            // address as it stands here.
             label_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pc & 1u) << 5, 255);
             }
         }
     }

@@ -207,7 +207,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, _tco_raw_233);
                 Recomp.TailJump(ctx, _tco_old_link_235, _tco_blx_sentinel_234);
             blx_return_block:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tco_raw_233 & 1u) << 5), 0x000000FF);
             }
             // 0x020CF830
             public static void FUN_020CF830(RecompContext ctx)
@@ -398,7 +398,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, _tco_raw_240);
                 Recomp.TailJump(ctx, _tco_old_link_241, _tco_blx_sentinel_239);
             blx_return_block:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_tco_raw_240 & 1u) << 5), 0x000000FF);
             }
         }
     }

@@ -172,8 +172,9 @@ Epilogue:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedReturn);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            // CPSR bit 5 (0x20, the Thumb state bit) is set from bit 0 of the current R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // CPSR bit 5 (0x20, the Thumb state bit) is set from bit 0 of the current the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255);
             return;
         }
 
@@ -328,7 +329,7 @@ Epilogue:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedReturn);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255);
             return;
         }
     }

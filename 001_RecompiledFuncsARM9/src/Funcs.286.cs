@@ -510,9 +510,10 @@ namespace RecompiledFuncs.ARM9 {
                             Recomp.TailJump(ctx, _saveLR, _ifEpilogue);
                             break;
                     }
-                    // CPSR bit 5 is replaced with bit 0 of ctx.R14; all other bits are kept.
+                    // CPSR bit 5 is replaced with bit 0 of the return address; all other bits are
+                    // kept.
                     _return:
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
                 }
             }
         }

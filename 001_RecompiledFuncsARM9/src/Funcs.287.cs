@@ -266,13 +266,14 @@ L_20cfa24:
             Memory.Write32(ctx.R5, ctx.R4);
 L_20cfa28:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020cfa20u, 1, true);
+            uint returnAddr;
             {
                 uint stackTop = ctx.R13;
                 uint popAddr = stackTop;
                 ctx.R3 = Memory.Read32(popAddr);
                 ctx.R4 = Memory.Read32(popAddr + 4u);
                 ctx.R5 = Memory.Read32(popAddr + 4u + 4u);
-                uint returnAddr = Memory.Read32(popAddr + 4u + 4u + 4u);
+                returnAddr = Memory.Read32(popAddr + 4u + 4u + 4u);
                 // Restoring R3 discards whatever the helpers left in it.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                 ctx.R13 = stackTop + 16u;
@@ -308,7 +309,7 @@ L_20cfa28:
             }
 
             L_return_done:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffFFDFu | (returnAddr & 1u) << 5, 255);
         }
         
         /// <summary>
@@ -492,13 +493,14 @@ L_20cfa70:
             Memory.Write32(ctx.R5, ctx.R4);
 L_20cfa74:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020cfa60u, 1, true);
+            uint returnAddr;
             {
                 uint stackTop = ctx.R13;
                 uint popAddr = stackTop;
                 ctx.R3 = Memory.Read32(popAddr);
                 ctx.R4 = Memory.Read32(popAddr + 4u);
                 ctx.R5 = Memory.Read32(popAddr + 4u + 4u);
-                uint returnAddr = Memory.Read32(popAddr + 4u + 4u + 4u);
+                returnAddr = Memory.Read32(popAddr + 4u + 4u + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                 ctx.R13 = stackTop + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0u);
@@ -527,7 +529,7 @@ L_20cfa74:
             }
 
             L_return_done:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffFFDFu | (returnAddr & 1u) << 5, 255);
         }
     }
 }

@@ -189,9 +189,10 @@ public static partial class Funcs
             uint savedLr = ctx.R14;
             IndirectJump(ctx, _pc_);
             TailJump(ctx, savedLr, _lr_);
-        // Sets the T bit (0x20) from bit 0 of R14 so the CPU state matches the return address.
+        // Sets the T bit (0x20) from bit 0 of the return address so the CPU state matches the
+        // return address.
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc_ & 1u) << 5), 255);
         }
     }
 }

@@ -108,8 +108,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTo);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnTarget);
                 }
-                // Bit 5 of CPSR is the Thumb flag. It is cleared, then set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                // Bit 5 of CPSR is the Thumb flag. It is cleared, then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnTo & 1U) << 5, 255);
             }
 
             public static void FUN_020CFB58(LibRecomp.RecompContext ctx)
@@ -175,13 +176,14 @@ namespace RecompiledFuncs.ARM9
                             return;
                     }
                 }
+                uint returnTo;
                 while (true)
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34405216u, 1, true);
                     uint popSp = ctx.R13;
                     uint popBase = popSp;
                     ctx.R3 = NTRModern.ARM9.Memory.Read32(popBase);
-                    uint returnTo = NTRModern.ARM9.Memory.Read32(popBase + 4U);
+                    returnTo = NTRModern.ARM9.Memory.Read32(popBase + 4U);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popBase, 2, false);
                     ctx.R13 = popSp + 8U;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnTo, (returnTo & 1U) != 0U);
@@ -201,7 +203,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnTo & 1U) << 5, 255);
             }
 
             public static void FUN_020CFB7C(LibRecomp.RecompContext ctx)
@@ -389,7 +391,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTo);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnTo & 1U) << 5, 255);
             }
         }
     }

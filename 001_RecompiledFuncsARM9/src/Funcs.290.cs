@@ -252,9 +252,9 @@ namespace RecompiledFuncs.ARM9
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_020CFBF0", 34405460, spd);
                         uint __tailRet = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, spd); LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, savedSp); /* tail return */
                     }
-                    // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14 and every other
-                    // bit is kept.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address
+                    // and every other bit is kept.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((spd & 1u) << 5), 0xFF);
                 } // cycle block
             }
 
@@ -316,7 +316,7 @@ namespace RecompiledFuncs.ARM9
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_020CFC60", 34405488, spd);
                         uint __tailRet = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, spd); LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, savedSp); /* tail return */
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((spd & 1u) << 5), 0xFF);
                 } // cycle block
             }
 
@@ -400,7 +400,7 @@ namespace RecompiledFuncs.ARM9
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_020CFC74", 34405530, spd);
                         uint __tailRet = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, spd); LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, savedSp); /* tail return */
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((spd & 1u) << 5), 0xFF);
                 } // cycle block
             }
 
@@ -474,7 +474,7 @@ namespace RecompiledFuncs.ARM9
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_020CFCA0", 34405554, spd);
                         uint __tailRet = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, spd); LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, savedSp); /* tail return */
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((spd & 1u) << 5), 0xFF);
                 } // cycle block
             }
 
@@ -559,7 +559,7 @@ namespace RecompiledFuncs.ARM9
                             throw LibRecomp.ARM9.Recomp.JumpError("FUN_020CFCBC", 34405574, spd);
                         uint __tailRet = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, spd); LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, savedSp); /* tail return */
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((spd & 1u) << 5), 0xFF);
                 } // cycle block
             }
         }

@@ -120,9 +120,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, __saved_ret, __saved_reentry);
             }
-            // Bit 5 of CPSR is the Thumb state bit and follows bit 0 of R14. An odd R14 sets it
-            // and an even one clears it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u)) << 5), 0x000000FF);
+            // Bit 5 of CPSR is the Thumb state bit and follows bit 0 of the return address. An odd
+            // the return address sets it and an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((target & 1u)) << 5), 0x000000FF);
         }
     }
 }

@@ -194,6 +194,7 @@ public static partial class Funcs
         _020CFFD6:
             Cycles += 1 + FetchCycles(0x020CFFC0, 1, true);
             // ldmia r13!, {r2,r3,r4,r5,r6,r14}
+            uint temp_r14;
             {
                 uint temp_r13 = ctx.R13;
                 uint temp_address = temp_r13 + 0;
@@ -202,7 +203,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(temp_address + 8);
                 ctx.R5 = Read32(temp_address + 12);
                 ctx.R6 = Read32(temp_address + 16);
-                uint temp_r14 = Read32(temp_address + 20);
+                temp_r14 = Read32(temp_address + 20);
                 Cycles -= SequentialSaving(temp_address, 6, false);
                 ctx.R13 = unchecked(temp_r13 + 24);
                 Cycles += JumpCycles(temp_r14, (temp_r14 & 1) != 0);
@@ -237,7 +238,7 @@ public static partial class Funcs
                 }
             }
         no_tail_return:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_r14 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -612,7 +612,7 @@ fallback:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, eke);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ekg, @as);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, (byte)0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (eke & 1) << 5, (byte)0xFF);
             }
         }
     }

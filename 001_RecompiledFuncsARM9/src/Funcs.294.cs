@@ -131,7 +131,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __t);
                 Recomp.TailJump(ctx, __link, __retTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__t & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __t);
                 Recomp.TailJump(ctx, __link, __retTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__t & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __t);
                 Recomp.TailJump(ctx, __link, __retTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__t & 1) << 5), 0xFF);
         }
 
         /// <summary>

@@ -112,8 +112,8 @@ namespace RecompiledFuncs.ARM9
                 }
 
                 // The mask 0xFFFFFFDF clears CPSR bit 5, the Thumb bit, and the OR copies bit 0 of
-                // R14 into it. An odd R14 leaves bit 5 set.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // the return address into it. An odd the return address leaves bit 5 set.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((readVal_00 & 1) << 5), 255);
             }
 
             /* 020D0354 - Function - FUN_020D0354() */
@@ -418,7 +418,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((readVal_02 & 1) << 5), 255);
             }
 
             /* 020D03BC - Function - FUN_020D03BC() */
@@ -629,7 +629,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((readVal_04 & 1) << 5), 255);
             }
         }
     }

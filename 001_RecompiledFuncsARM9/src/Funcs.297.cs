@@ -131,6 +131,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 after_jump_0b60:
+                uint _0bb8;
                 while (true)
                 {
                     // The epilogue pops R3, R4, R5 and a return address. The loop repeats only
@@ -141,7 +142,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = M.Read32(_0bac);
                     ctx.R4 = M.Read32(_0bac + 4);
                     ctx.R5 = M.Read32(_0bac + 8);
-                    uint _0bb8 = M.Read32(_0bac + 12);
+                    _0bb8 = M.Read32(_0bac + 12);
                     S.Cycles -= SequentialSaving(_0bac, 4, false);
                     ctx.R13 = _0ba8 + 16;
                     S.Cycles += JumpCycles(_0bb8, (_0bb8 & 1) != 0);
@@ -163,9 +164,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. The mask 0xffffffdf
-                // clears that bit first and keeps every other bit.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1 ) << 5), 255);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address. The mask
+                // 0xffffffdf clears that bit first and keeps every other bit.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_0bb8 & 1 ) << 5), 255);
             }
 
             /// <summary>
@@ -237,13 +238,14 @@ namespace RecompiledFuncs.ARM9
                         return;
                     }
                 }
+                uint _0c08;
                 while (true)
                 {
                     S.Cycles += 1 + FetchCycles(34407712, 1, true);
                     uint _0c00 = ctx.R13;
                     uint _0c04 = _0c00;
                     ctx.R3 = M.Read32(_0c04);
-                    uint _0c08 = M.Read32(_0c04 + 4);
+                    _0c08 = M.Read32(_0c04 + 4);
                     S.Cycles -= SequentialSaving(_0c04, 2, false);
                     ctx.R13 = _0c00 + 8;
                     S.Cycles += JumpCycles(_0c08, (_0c08 & 1) != 0);
@@ -260,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1 ) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_0c08 & 1 ) << 5), 255);
             }
 
             /// <summary>
@@ -404,7 +406,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _0c48);
                     TailJump(ctx, _0c4c, _0c60);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1 ) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_0c48 & 1 ) << 5), 255);
             }
 
             /// <summary>
@@ -467,6 +469,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = 0;
                 M.Write32(ctx.R4 + 24, ctx.R0);
                 after_jump_0c5c:
+                uint _0c4c;
                 while (true)
                 {
                     S.Cycles += 1 + FetchCycles(34407840, 2, true);
@@ -481,7 +484,7 @@ namespace RecompiledFuncs.ARM9
                     uint _0c54 = ctx.R13;
                     uint _0c48 = _0c54;
                     ctx.R4 = M.Read32(_0c48);
-                    uint _0c4c = M.Read32(_0c48 + 4);
+                    _0c4c = M.Read32(_0c48 + 4);
                     S.Cycles -= SequentialSaving(_0c48, 2, false);
                     ctx.R13 = _0c54 + 8;
                     S.Cycles += JumpCycles(_0c4c, (_0c4c & 1) != 0);
@@ -498,7 +501,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1 ) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_0c4c & 1 ) << 5), 255);
             }
 
             /// <summary>
@@ -604,7 +607,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _0c50);
                     TailJump(ctx, _0c54, _0c5c);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1 ) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((_0c50 & 1 ) << 5), 255);
             }
         }
     }

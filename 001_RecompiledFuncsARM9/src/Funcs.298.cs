@@ -148,6 +148,7 @@ public static partial class Funcs
                         // The extra cycle is for the pop's load. The saved LR word becomes the
                         // branch target and is not restored to R14.
                         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D05E0u, 1, true);
+                        uint target;
                         {
                             uint addr = ctx.R13;
                             ctx.R3 = Memory.Read32(addr);
@@ -155,7 +156,7 @@ public static partial class Funcs
                             ctx.R5 = Memory.Read32(addr + 8);
                             ctx.R6 = Memory.Read32(addr + 12);
                             ctx.R7 = Memory.Read32(addr + 16);
-                            uint target = Memory.Read32(addr + 20);
+                            target = Memory.Read32(addr + 20);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                             ctx.R13 = addr + 24;
                             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
@@ -182,9 +183,9 @@ public static partial class Funcs
                                 Recomp.TailJump(ctx, savedLr, __retAddr);
                             }
                         }
-                        // The CPSR Thumb bit (bit 5) follows bit 0 of R14, so execution continues
-                        // in the state the return address names.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        // The CPSR Thumb bit (bit 5) follows bit 0 of the return address, so
+                        // execution continues in the state the return address names.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                         return;
                 }
             }
@@ -380,6 +381,7 @@ public static partial class Funcs
                         break;
                     case 0x020D0668u:
                         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D0660u, 1, true);
+                        uint target;
                         {
                             uint addr = ctx.R13;
                             ctx.R1 = Memory.Read32(addr);
@@ -387,7 +389,7 @@ public static partial class Funcs
                             ctx.R3 = Memory.Read32(addr + 8);
                             ctx.R4 = Memory.Read32(addr + 12);
                             ctx.R5 = Memory.Read32(addr + 16);
-                            uint target = Memory.Read32(addr + 20);
+                            target = Memory.Read32(addr + 20);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                             ctx.R13 = addr + 24;
                             Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
@@ -409,7 +411,7 @@ public static partial class Funcs
                                 Recomp.TailJump(ctx, savedLr, __retAddr);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                         return;
                 }
             }

@@ -792,10 +792,10 @@ public static partial class Funcs
             // to the original caller's return address.
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __r14);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __t, returnAddress);
-        // Bit 5 of CPSR, the Thumb state flag, is set from bit 0 of r14. All other CPSR bits are
-        // kept.
+        // Bit 5 of CPSR, the Thumb state flag, is set from bit 0 of the return address. All other
+        // CPSR bits are kept.
         L_FUN_020D0730_Exit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((__r14 & 1U) << 5), 255);
         }
     }
 }

@@ -129,8 +129,9 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_r14);
                 TailJump(ctx, returnAddressJ, returnAddress);
             }
-            // The Thumb flag is restored from bit 0 of R14, as in the routines above.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((ctx.R14 & 1) << 5), 0xFF);
+            // The Thumb flag is restored from bit 0 of the return address, as in the routines
+            // above.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((temp_r14 & 1) << 5), 0xFF);
         }
     }
 }

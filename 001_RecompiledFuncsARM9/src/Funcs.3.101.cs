@@ -136,13 +136,14 @@ public static partial class Funcs
             L2_02045968:
             /* AddSpImm: add_sp_sp_imm */ ctx.R13 = unchecked(ctx.R13 + 36u);
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02045960u, 2, /* thumb */ true); /* pop_r4_r5_r6_r7_pc */
+            uint r15;
             {
                 uint __addr = ctx.R13, __b0 = __addr;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(__b0);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(__b0 + 4u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(__b0 + 8u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(__b0 + 12u);
-                    uint r15 = NTRModern.ARM9.Memory.Read32(__b0 + 16u);
+                    r15 = NTRModern.ARM9.Memory.Read32(__b0 + 16u);
                     NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__b0, /* r4, r5, r6, r7, pc */ 5, /* thumb */ false);
                     ctx.R13 = __addr + 20u;
                     NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1u) != 0u); /* bx_lr */
@@ -164,8 +165,8 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __lr, r14SavedForReturn);
                     }
             }
-            // CPSR bit 5, the Thumb bit, is copied from bit 0 of lr.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5, the Thumb bit, is copied from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r15 & 1u) << 5, 255);
         }
     }
 }

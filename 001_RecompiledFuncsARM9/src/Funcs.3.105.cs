@@ -111,9 +111,9 @@ namespace RecompiledFuncs.ARM9
 			uint tmp_2b = ctx.R14;
 			Recomp.IndirectJump(ctx, t32_14);
 			Recomp.TailJump(ctx, tmp_2b, return_target_thumb);
-		// CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of R14.
+		// CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of the return address.
 		epilogue:
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 >> 0) & 1u) << 5), 0x000000FF); // BX lr
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((t32_14 >> 0) & 1u) << 5), 0x000000FF); // BX lr
 		}
 	}
 }

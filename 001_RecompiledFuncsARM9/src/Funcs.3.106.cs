@@ -106,7 +106,7 @@ L_2057478:
                 Recomp.IndirectJump(ctx, pc_205747c);
                 Recomp.TailJump(ctx, tailLR, returnHandlerCPSR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc_205747c & 1u) << 5), 255);
         }
     }
 }

@@ -260,7 +260,7 @@ public static partial class Funcs {
         done: ;
             // The T bit follows bit 0 of the return address, so the caller resumes in the right
             // instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_020BF06A & 1u) << 5), 0xff);
         }
     }
 }

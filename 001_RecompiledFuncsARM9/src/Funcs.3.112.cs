@@ -215,8 +215,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _76);
                 Recomp.TailJump(ctx, _77, extLR);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14 and keeps all other bits.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address and keeps all other
+            // bits.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020) | (uint)((_76 & 1) << 5), 0xFF);
         }
     }
 }

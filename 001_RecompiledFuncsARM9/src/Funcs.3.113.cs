@@ -60,6 +60,7 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x205B41E)) return;
             Resume0x205B41E:
 
+            uint target_10;
             while (true) {
 
                 ARM.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x205B400, 1, true) + CPUTiming.FetchCycles(0x205B420, 1, true);
@@ -75,7 +76,7 @@ public static partial class Funcs {
                 {
                     uint addr_10 = ctx.R13;
                     ctx.R4 = ARM.Memory.Read32(addr_10);
-                    var target_10 = ARM.Memory.Read32(addr_10 + 4);
+                    target_10 = ARM.Memory.Read32(addr_10 + 4);
                     ctx.R13 = addr_10 + 8;
                     ARM.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_10, 2, false);
                     ARM.Scheduler.Cycles += CPUTiming.JumpCycles(target_10, (target_10 & 0x1) != 0);
@@ -94,7 +95,7 @@ public static partial class Funcs {
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (target_10&1)<<5, 0xFF);
         }
     }
 }

@@ -102,8 +102,8 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, _pop_last);
                     Recomp.TailJump(ctx, _curRet, ret);
                 }
-                // The CPSR T bit (bit 5) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // The CPSR T bit (bit 5) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_pop_last & 1U) << 5), 0xFF);
             }
         }
 

@@ -90,6 +90,7 @@ public static partial class Funcs
             }
 
             // The loop lets a popped LR of 0x0205D91C run this epilogue again.
+            uint __labeled_temp_5;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0205D900, 1, true);
@@ -97,7 +98,7 @@ public static partial class Funcs
                 uint __pop_base = ctx.R13;
                 uint __pop_address = __pop_base;
                 ctx.R3 = Memory.Read32(__pop_address);
-                uint __labeled_temp_5 = Memory.Read32(__pop_address + 4);
+                __labeled_temp_5 = Memory.Read32(__pop_address + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__pop_address, 2, false);
                 ctx.R13 = __pop_base + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__labeled_temp_5, (__labeled_temp_5 & 1) != 0);
@@ -125,7 +126,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~((UInt32) 0x20) | (__labeled_temp_5 & 1) << 5, 0xff);
         }
     }
 }

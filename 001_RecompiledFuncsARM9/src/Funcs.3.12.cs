@@ -93,7 +93,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, s_0);
                     Recomp.TailJump(ctx, from, __return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_0 & 1u) << 5), 0xFF);
                 return;
                 // On the beq path R2 still holds 0x1DC. R1 = 0 serves both as the value stored and
                 // as the state passed to FUN_020C0A34.
@@ -134,7 +134,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, s_0_1);
                     Recomp.TailJump(ctx, from_1, __return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((s_0_1 & 1u) << 5), 0xFF);
             }
         }
     }

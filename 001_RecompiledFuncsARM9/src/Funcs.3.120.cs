@@ -132,7 +132,7 @@ label_020600CA:
             }
 #endregion
 #region FUN_020600BC_FuncEnd
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((targetAddr & 1u) << 5), 255);
 #endregion
         }
     }

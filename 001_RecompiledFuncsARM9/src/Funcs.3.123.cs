@@ -196,7 +196,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target_0);
             Recomp.TailJump(ctx, tailCallerLR_168, resumeIdentity);
         __recomp_return_168:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target_0 & 1u) << 5), 0xFF);
             return;
         }
 

@@ -166,6 +166,7 @@ public static partial class Funcs
         L_020698A2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020698A0, 2, true);
             {uint _a=ctx.R4;var _b=0x0u;var _r=(uint)((ulong)_a+(ulong)_b);ctx.N=(int)_r<0;ctx.Z=_r==0;ctx.C=_r<_a;ctx.V=(int)((_a^_r)&(_b^_r))<0;ctx.R0=_r;}; // 0x020698A2: add r0, r4, #0
+            uint _nd;
             {uint _la = ctx.R13; // pop {r3, r4, r5, pc}
             // pop {r3, r4, r5, pc}: R3..R5 are restored, the return target comes from the fourth
             // word, and SP rises by 16.
@@ -173,7 +174,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(_ad);
             ctx.R4 = Memory.Read32(_ad + 4u);
             ctx.R5 = Memory.Read32(_ad + 8u);
-            uint _nd = Memory.Read32(_ad + 12u);
+            _nd = Memory.Read32(_ad + 12u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_ad, 4, false);
             ctx.R13 = _la + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_nd, (_nd & 1u) != 0);
@@ -192,7 +193,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _nd);
                 TailJump(ctx, _tp, return_addr);
             }
-            }ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            }ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_nd & 1u) << 5, 0xFF);
             return;
         }
     }

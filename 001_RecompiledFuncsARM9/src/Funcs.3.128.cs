@@ -110,7 +110,7 @@ L_0206DF7A:;
             }
             // Returning here keeps the non-zero-selector path from falling into the offset-24
             // call.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (rpcWB339 & 1U) << 5, 0xFF);
             return;
 L_0206DF7C:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0206DF60, 2, true);
@@ -151,7 +151,7 @@ L_0206DF80:;
             Recomp.IndirectJump(ctx, rpcWB359);
             Recomp.TailJump(ctx, t360, rp);
 L_Exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (rpcWB359 & 1U) << 5, 0xFF);
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ L_0206DF90:;
                 Recomp.IndirectJump(ctx, rpcWB379);
                 Recomp.TailJump(ctx, t386, rp);
 L_Exit:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (rpcWB379 & 1U) << 5, 0xFF);
                 break;
             } while (true);
         }

@@ -72,10 +72,11 @@ public static partial class Funcs {
 			if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0206e02a))
 				return;
 			L_0206e02a:
+			uint switchValue;
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206e020, 1, true);
 				ctx.R3 = Memory.Read32(ctx.R13);
-				var switchValue = Memory.Read32(ctx.R13 + 4);
+				switchValue = Memory.Read32(ctx.R13 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
 				ctx.R13 += 0x8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(switchValue, (switchValue & 1) != 0);
@@ -101,7 +102,7 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((ctx.R14 & 0x1U) << 5));
+			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((switchValue & 0x1U) << 5));
 			// This return keeps the first call's path from falling through into the second call.
 			return;
 			L_0206e02c:
@@ -118,7 +119,7 @@ public static partial class Funcs {
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206e020, 1, true);
 				ctx.R3 = Memory.Read32(ctx.R13);
-				var switchValue = Memory.Read32(ctx.R13 + 4);
+				switchValue = Memory.Read32(ctx.R13 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
 				ctx.R13 += 0x8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(switchValue, (switchValue & 1) != 0);
@@ -146,7 +147,7 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((ctx.R14 & 0x1U) << 5));
+			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((switchValue & 0x1U) << 5));
 		}
 	}
 }

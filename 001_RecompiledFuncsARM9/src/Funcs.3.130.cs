@@ -109,7 +109,7 @@ if ((_ret >> 1) << 1 != fun_end) {
     Recomp.IndirectJump(ctx, _ret);
     Recomp.TailJump(ctx, _return, fun_end);
 }
-ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((ctx.R14 & 1) << 5)), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((_ret & 1) << 5)), 0xFF);
 return;
 resume_0x0206EB9C:
 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34007968u, 4, true);
@@ -141,7 +141,7 @@ if ((_ret2 >> 1) << 1 != fun_end) {
     Recomp.IndirectJump(ctx, _ret2);
     Recomp.TailJump(ctx, _return2, fun_end);
 }
-ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((ctx.R14 & 1) << 5)), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((_ret2 & 1) << 5)), 0xFF);
     #pragma warning restore format
     }
     }

@@ -467,6 +467,7 @@ public static partial class Funcs
             ctx.R4 = Word(ctx.R4 + 12u);
             
             resume_0x02072446:;
+            uint __newPcValue;
             do
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(34022464u, 2, true);
@@ -503,7 +504,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(__stackSource + 8u);
                 ctx.R6 = Read32(__stackSource + 12u);
                 ctx.R7 = Read32(__stackSource + 16u);
-                uint __newPcValue = Read32(__stackSource + 20u);
+                __newPcValue = Read32(__stackSource + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackSource, 6, false);
                 ctx.R13 = __spS + 24u;
                 
@@ -539,8 +540,8 @@ public static partial class Funcs
                 }
             } while (true);
             afterTailJump:;
-            // Thumb state (CPSR bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Thumb state (CPSR bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__newPcValue & 1u) << 5), 255);
         }
     }
 }

@@ -120,8 +120,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, targetExpr);
                     TailJump(ctx, lr, __returnAddress);
                 }
-                // CPSR bit 5, the Thumb bit, follows bit 0 of r14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5, the Thumb bit, follows bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (targetExpr & 1u) << 5, 0xFF);
             }
         }
     }

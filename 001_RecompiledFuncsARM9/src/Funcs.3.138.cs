@@ -314,7 +314,7 @@ ALABEL_2076A86:
             Recomp.TailJump(ctx, _saved_lr_temp_2, _saved_lr);
 
 ALABEL_Return:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_temp_pc_2 & 1) << 5), 0xFF);
         }
     }
 }

@@ -121,6 +121,7 @@ public static partial class Funcs {
                 }
             block_7:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020794C0u, 2, true);
+                uint lValue;
                 {
                     // lTarget already includes the buffer release, so the final SP is lTarget +
                     // 16, the value it held on entry.
@@ -130,7 +131,7 @@ public static partial class Funcs {
                     ctx.R3 = Memory.Read32(lAddr);
                     ctx.R4 = Memory.Read32(lAddr + 4);
                     ctx.R5 = Memory.Read32(lAddr + 8);
-                    uint lValue = Memory.Read32(lAddr + 12);
+                    lValue = Memory.Read32(lAddr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(lAddr, 4, false);
                     ctx.R13 = lTarget + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lValue, (lValue & 1) != 0);
@@ -146,7 +147,7 @@ public static partial class Funcs {
                     }
                 }
                 ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) |
-                    ((ctx.R14 & 1) << 5), 0xFF);
+                    ((lValue & 1) << 5), 0xFF);
             }
         }
     }

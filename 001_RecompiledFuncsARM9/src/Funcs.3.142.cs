@@ -197,7 +197,7 @@ L_02079B98:
             // flag, is rewritten from R14 bit 0.
             if ((newPC & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);
                 return;
             }
             // A target inside this routine's own body raises an error instead of being jumped to.

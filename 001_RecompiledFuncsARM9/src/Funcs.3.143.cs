@@ -234,6 +234,7 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x207af20u)) return;
             return_0x207af20:
+            uint tmp_3;
             do {
                 // Undoes the 0x6c of locals, then pops the five words pushed on entry, leaving R13
                 // as it was on entry.
@@ -245,7 +246,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(tmp_2_0207af20 + 4u);
                 ctx.R6 = Read32(tmp_2_0207af20 + 8u);
                 ctx.R7 = Read32(tmp_2_0207af20 + 12u);
-                uint tmp_3 = Read32(tmp_2_0207af20 + 16u);
+                tmp_3 = Read32(tmp_2_0207af20 + 16u);
                 Cycles -= SequentialSaving(tmp_2_0207af20, 5, false);
                 ctx.R13 = tmp_1_0207af20 + 0x14u;
                 Cycles += JumpCycles((tmp_3),(tmp_3 & 1U) != 0);
@@ -274,7 +275,7 @@ public static partial class Funcs {
                 TailJump(ctx, tmp_1_0207af50, low);
             } while (false);
             do_end:
-            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((tmp_3 & 1) << 5), 255);
         }
     }
 }

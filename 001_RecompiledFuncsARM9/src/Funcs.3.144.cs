@@ -227,7 +227,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jumpTarget_3);
                 Recomp.TailJump(ctx, lrVal, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget_3 & 1) << 5), 0xFF);
         }
     } // Original
 }

@@ -98,7 +98,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t15);
                 Recomp.TailJump(ctx, t11, alCS);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t15 & 1u) << 5, 255);
         }
     }
 }

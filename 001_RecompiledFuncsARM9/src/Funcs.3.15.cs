@@ -126,6 +126,7 @@ public static partial class Funcs
             // this address re-enters at the pop.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34359916u)) return;
             L_020c4a78:
+            uint reg14Pop1;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34359904u, 1);
@@ -134,7 +135,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(spPop1);
                 ctx.R4 = Memory.Read32(spPop1 + 4u);
                 ctx.R5 = Memory.Read32(spPop1 + 8u);
-                uint reg14Pop1 = Memory.Read32(spPop1 + 12u);
+                reg14Pop1 = Memory.Read32(spPop1 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spPop1, 4u, false);
                 ctx.R13 = srcPop1 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(reg14Pop1, (reg14Pop1 & 1u) != 0u);
@@ -163,7 +164,7 @@ public static partial class Funcs
                 }
             }
             DONE_020c4a78:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFFu);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (reg14Pop1 & 1u) << 5, 0xFFu);
         }
     }
 }

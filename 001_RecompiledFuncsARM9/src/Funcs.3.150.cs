@@ -142,7 +142,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, t25);
             Recomp.TailJump(ctx, t26, retSave00);
         L_02006C60:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((t25 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -163,6 +163,7 @@ L_02006D26:
             }
 L_02006D32:
             // 02006D32: add r0, r4, #0
+            uint _ppc;
             while (true) {
                 // The loop exists only so that a popped pc of 0x02006D32 runs this epilogue again.
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02006D20u, 3, true);
@@ -186,7 +187,7 @@ L_02006D32:
                 ctx.R5 = Memory.Read32(_pptr + 4);
                 ctx.R6 = Memory.Read32(_pptr + 8);
                 ctx.R7 = Memory.Read32(_pptr + 12);
-                uint _ppc = Memory.Read32(_pptr + 16);
+                _ppc = Memory.Read32(_pptr + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_pptr, 5, false);
                 ctx.R13 = _ppa + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ppc, (_ppc & 1u) != 0u);
@@ -201,8 +202,8 @@ L_02006D32:
                 }
                 break;
             }
-            // The Thumb bit of CPSR follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit of CPSR follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ppc & 1u) << 5), 255);
         }
     }
 }

@@ -87,9 +87,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _dt_4, _dtCaller_3);
             }
 
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state flag, writing only the low
-            // byte.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, mask: 0xff);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state flag, writing
+            // only the low byte.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dt_3 & 0x1u) << 5, mask: 0xff);
         }
     }
 }

@@ -12,6 +12,7 @@ public static partial class Funcs {
     /// 0xFFFFFFFF; otherwise the byte at result + 109 is returned.
     /// </summary>
     public static void FUN_0209A2B4(RecompContext ctx) {
+      uint _b;
       // 34185908 is 0x0209A2B4 in decimal.
       Recomp.NoteEntry(34185908u);
       uint returnAddress = ctx.R14 & ~1U;
@@ -82,7 +83,7 @@ public static partial class Funcs {
         ctx.R0 = Memory.Read8(ctx.R0);
         uint ptr = ctx.R13;
         ctx.R3 = Memory.Read32(ptr + 0u);
-        uint _b = Memory.Read32(ptr + 4u);
+        _b = Memory.Read32(ptr + 4u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr + 0u, 2, false);
         ctx.R13 = ptr + 8u;
         Scheduler.Cycles += CPUTiming.JumpCycles(_b, (_b & 1u) != 0);
@@ -98,7 +99,7 @@ public static partial class Funcs {
               break;
           }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_b & 1u) << 5), 0xFF);
         return;
       }
 
@@ -112,7 +113,7 @@ public static partial class Funcs {
         ctx.Z = ctx.R0 == 0;
         uint ptr = ctx.R13;
         ctx.R3 = Memory.Read32(ptr + 0u);
-        uint _b = Memory.Read32(ptr + 4u);
+        _b = Memory.Read32(ptr + 4u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr + 0u, 2, false);
         ctx.R13 = ptr + 8u;
         Scheduler.Cycles += CPUTiming.JumpCycles(_b, (_b & 1u) != 0);
@@ -131,8 +132,8 @@ public static partial class Funcs {
         }
         break;
       }
-      // CPSR bit 0x20 follows bit 0 of R14.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1u) << 5), 0xFF);
+      // CPSR bit 0x20 follows bit 0 of the return address.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_b & 1u) << 5), 0xFF);
     }
   }
 }

@@ -128,7 +128,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ctx_lr);
                 Recomp.TailJump(ctx, _ctx_lr_copy, entry_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_ctx_lr & 1u) << 5), 0xFF);
         }
     }
 }

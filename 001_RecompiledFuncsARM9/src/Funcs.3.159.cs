@@ -227,7 +227,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __jump_target);
                     Recomp.TailJump(ctx, test_write_0x20A5B92, __return_target);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__90_0 << 5) & 0x20), 0xFF);
             }
         }
     }

@@ -220,7 +220,7 @@ public static partial class Funcs
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_tmp & 1u) << 5), 255);
                 return;
             }
 
@@ -285,13 +285,14 @@ public static partial class Funcs
                     ctx.R0 = _r;
                 }
 
+                uint _tmp;
                 {
                     uint _sp = ctx.R13;
                     uint _ld = _sp;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(_ld);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32((_ld + 4u));
                     ctx.R6 = NTRModern.ARM9.Memory.Read32((_ld + 8u));
-                    uint _tmp = NTRModern.ARM9.Memory.Read32((_ld + 12u));
+                    _tmp = NTRModern.ARM9.Memory.Read32((_ld + 12u));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_ld, 4, isWrite: false);
                     ctx.R13 = (_sp + 16u);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_tmp, (_tmp & 1u) != 0u);
@@ -333,7 +334,7 @@ public static partial class Funcs
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_tmp & 1u) << 5), 255);
                 return;
             }
         }

@@ -95,7 +95,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_0);
                 Recomp.TailJump(ctx, tmp_0, func_020A6328_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14_0 & 1u) << 5), 0xFF);
         }
     }
 }

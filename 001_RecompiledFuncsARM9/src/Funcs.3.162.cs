@@ -73,7 +73,7 @@ namespace RecompiledFuncs.ARM9
                 // No address inside this function is a valid return target. A popped target within
                 // the function's range throws; any other target is followed as an indirect jump.
                 if ((__target & ~1u) != _link) { if ((__target & ~1u) - 0x020A80DAu < 0x18u) throw Recomp.JumpError("FUN_020A80D8", 0x020A80F0u, __target); var __return = ctx.R14; Recomp.IndirectJump(ctx, __target); Recomp.TailJump(ctx, __return, _link); }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((__target & 1u) << 5), 255);
             }
         }
     }

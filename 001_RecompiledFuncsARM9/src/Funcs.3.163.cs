@@ -169,7 +169,7 @@ L_020a890e:
                 IndirectJump(ctx, returnTarget);
                 TailJump(ctx, rh_ctx_r14, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | ((returnTarget & 1u) << 5), 255);
         }
     }
 }

@@ -369,9 +369,10 @@ public static partial class Funcs
             var thunderbolt = ctx.R14;
             Recomp.IndirectJump(ctx, go);
             /* tail */ Recomp.TailJump(ctx, thunderbolt, lr);
-        // Sets CPSR bit 5 (Thumb state) from bit 0 of R14, leaving other bits unchanged.
+        // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address, leaving other bits
+        // unchanged.
         bye:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((go & 1) << 5), 255);
         }
 
     }

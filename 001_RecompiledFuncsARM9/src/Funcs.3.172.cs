@@ -147,9 +147,9 @@ L4:
                     Recomp.IndirectJump(ctx, return_29);
                     Recomp.TailJump(ctx, rt_29, lastToken);
                 }
-                // The Thumb bit (CPSR bit 5) is set from bit 0 of R14, and the other bits are
-                // preserved.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address, and the other
+                // bits are preserved.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((return_29 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -100,7 +100,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, xe8);
                 Recomp.TailJump(ctx, tailLR11, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((xe8 & 1) << 5), 0xFF);
         }
     }
 }

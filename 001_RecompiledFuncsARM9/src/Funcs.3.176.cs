@@ -292,7 +292,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _new_pc);
                     Recomp.TailJump(ctx, _lr, _returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(_new_pc & 1u) << 5), 0xFF);
             }
         }
     }

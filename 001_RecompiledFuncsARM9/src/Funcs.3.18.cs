@@ -179,7 +179,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(returnTarget, (returnTarget & 1) != 0);
             // bx target
             if ((returnTarget & ~1u) == return_address) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
             }
             // The loop head, the point after the call at 34387504, and the loop test continue at
             // their labels. Other addresses up to 34387535 raise JumpError.
@@ -260,7 +260,7 @@ public static partial class Funcs {
                 case 34387535: throw Recomp.JumpError("FUN_020CB604", 34387522, returnTarget);
                 default: goto indirect_jump;
             }
-            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            indirect_jump: uint savedLr = ctx.R14; Recomp.IndirectJump(ctx, returnTarget); Recomp.TailJump(ctx, savedLr, return_address); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF); return;
         }
     }
 }

@@ -110,7 +110,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _savedLR, entryLR);
             }
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_w3 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         L_200969C:;
@@ -212,7 +212,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, _savedLR2, entryLR);
         L_200966C:;
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 >> 0) & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_w3 >> 0) & 1u) << 5, 0xFF);
                 return;
             }
         }

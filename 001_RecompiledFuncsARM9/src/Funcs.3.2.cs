@@ -302,6 +302,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write16(ctx.R0 + 16u, (ushort)(ctx.R1));
                 Memory.Write16(ctx.R0 + 22u, (ushort)(ctx.R1));
                 // pop {r3-r7, pc} (LDM post-increment)
+                uint pop_lr;
                 {
                     uint base_addr = ctx.R13;
                     var _c0 = base_addr;
@@ -310,7 +311,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_c0 + (uint)(8u));
                     ctx.R6 = Memory.Read32(_c0 + (uint)(12u));
                     ctx.R7 = Memory.Read32(_c0 + (uint)(16u));
-                    uint pop_lr = Memory.Read32(_c0 + (uint)(20u));
+                    pop_lr = Memory.Read32(_c0 + (uint)(20u));
                     Scheduler.Cycles -= (long)(CPUTiming.SequentialSaving(base_addr, 6, false));
                     ctx.R13 = base_addr + 24u;
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(pop_lr, (pop_lr & 1u) != 0);
@@ -335,8 +336,8 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, link_for_tail, return_pc);
                     }
                 }
-                // CPSR bit 5, the Thumb bit, follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb bit, follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(pop_lr & 1u) << 5), 0xFF);
             }
         }
     }

@@ -197,7 +197,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmpPC);
                     Recomp.TailJump(ctx, linkTmp, link);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpPC & 1u) << 5), 255);
             }
 
         }

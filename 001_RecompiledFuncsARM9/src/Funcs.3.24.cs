@@ -153,7 +153,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, _link_lr, _local_lr_enc);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fnEnd_020CE088 & 1u) << 5), 255);
                 return;
 
             // On the rejected path, the new handler's own +0xC entry is invoked on it. The
@@ -215,7 +215,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             tail_020CE088:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((fnEnd_020CE0D2 & 1u) << 5), 255);
                 return;
             }
         }

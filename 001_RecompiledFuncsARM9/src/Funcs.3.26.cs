@@ -152,7 +152,7 @@ L_020CF4C4:
                 Recomp.IndirectJump(ctx, _newPC);
                 Recomp.TailJump(ctx, _retAddr, _entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_newPC & 1) << 5), 0xFF);
         }
     }
 }

@@ -102,8 +102,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, __saved_ret, __saved_reentry);
             }
-            // The Thumb bit in CPSR follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u)) << 5), 0x000000FF);
+            // The Thumb bit in CPSR follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((target & 1u)) << 5), 0x000000FF);
         }
     }
 }

@@ -84,6 +84,7 @@ public static partial class Funcs {
         // The epilogue sits inside the loop, so a popped address equal to the loop head can
         // continue polling.
         __resume_0x2001a22:
+            uint temp_40;
             while (true) {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2001a20, 3, true);
                 Recomp.NoteBlock(ctx, 0x2001a22);
@@ -111,7 +112,7 @@ public static partial class Funcs {
                 uint param_5 = ctx.R13;
                 uint addr_2 = param_5;
                 ctx.R4 = Memory.Read32(addr_2);
-                uint temp_40 = Memory.Read32(addr_2 + 4);
+                temp_40 = Memory.Read32(addr_2 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_2, 2, false);
                 ctx.R13 = param_5 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_40, (temp_40 & 1) != 0);
@@ -127,8 +128,8 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // The T bit follows bit 0 of R14, as in the routines above.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // The T bit follows bit 0 of the return address, as in the routines above.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((temp_40 & 1) << 5), 0xff);
             #pragma warning restore CS0162
         }
     }

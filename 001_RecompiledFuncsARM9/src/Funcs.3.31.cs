@@ -162,6 +162,7 @@ namespace RecompiledFuncs.ARM9
                 uint writeAddress_0 = ctx.R5 + ctx.R0;
                 Memory.Write8(writeAddress_0, (byte)ctx.R6);
                 Resume_0x20D0A3C:
+                uint returnAddress_0;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20D0A20u, 2, true);
@@ -176,7 +177,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(stackAddress_1 + 0x8);
                     ctx.R5 = Memory.Read32(stackAddress_1 + 0xc);
                     ctx.R6 = Memory.Read32(stackAddress_1 + 0x10);
-                    uint returnAddress_0 = Memory.Read32(stackAddress_1 + 0x14);
+                    returnAddress_0 = Memory.Read32(stackAddress_1 + 0x14);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(stackAddress_1, 6, false);
                     ctx.R13 = sp_0 + 0x18u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress_0, (returnAddress_0 & 0x1u) != 0u);
@@ -203,7 +204,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((returnAddress_0 & 0x1u) << 5), 0xFF);
                 return;
             }
         }

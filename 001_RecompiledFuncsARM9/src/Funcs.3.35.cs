@@ -146,8 +146,8 @@ public static partial class Funcs
                 IndirectJump(ctx, popped_pc);
                 TailJump(ctx, link_addr, return_addr);
             }
-            // Copies bit 0 of R14 into the CPSR Thumb bit, 0x20.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into the CPSR Thumb bit, 0x20.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_pc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -87,7 +87,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _ret, _return_addr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xff);
             return;
         L_020d78ba:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020d78a0, 3, true) + CPUTiming.FetchCycles(0x020d78c0, 3, true);
@@ -178,7 +178,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _target);
                 TailJump(ctx, _ret, _return_addr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xff);
             return;
         L_020d78de:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020d78c0, 1, true) + CPUTiming.FetchCycles(0x020d78e0, 1, true);
@@ -235,7 +235,7 @@ public static partial class Funcs
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xff);
         }
     }
 }

@@ -124,7 +124,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _195_target);
                     Recomp.TailJump(ctx, _return_address, _1_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_195_target & 0x00000001u) << 5), 0xFF);
             }
             // Keeps the first path's epilogue from falling into L1.
             return;
@@ -179,7 +179,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _317_target);
                     Recomp.TailJump(ctx, _return_address, _1_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_317_target & 0x00000001u) << 5), 0xFF);
             }
         }
     }

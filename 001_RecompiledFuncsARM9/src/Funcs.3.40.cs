@@ -119,7 +119,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_941);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, add_941, savedThumbMode);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_941 & 1u) << 5), 255);
         }
     }
 }

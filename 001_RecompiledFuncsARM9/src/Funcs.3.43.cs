@@ -71,10 +71,11 @@ public static partial class Funcs
                 ctx.V = ((lhs ^ res) & (rhs ^ res)) >> 31 != 0;
                 ctx.R0 = res;
             }
+            uint loadedLr;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr);
-                uint loadedLr = Memory.Read32(addr + 4);
+                loadedLr = Memory.Read32(addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadedLr, (loadedLr & 1) != 0);
@@ -87,7 +88,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, continueLr, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -190,7 +190,7 @@ public static partial class Funcs
                     IndirectJump(ctx, x007_1);
                     TailJump(ctx, x001_1, l005);
                 }
-                ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (ctx.R14 & 0x00000001) << 5), 0xff);
+                ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (x007_1 & 0x00000001) << 5), 0xff);
                 return;
             }
             l001:;
@@ -237,7 +237,7 @@ public static partial class Funcs
                 IndirectJump(ctx, x008_1);
                 TailJump(ctx, x007_2, l005);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (x008_1 & 0x00000001) << 5), 0xff);
             return;
             l002:;
             Scheduler.Cycles += 1 + FetchCycles(0x020DB520, 12, true) + FetchCycles(0x020DB540, 1, true);
@@ -318,7 +318,7 @@ public static partial class Funcs
                 IndirectJump(ctx, x009_1);
                 TailJump(ctx, x007_3, l005);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (x009_1 & 0x00000001) << 5), 0xff);
             return;
             l004:;
             Scheduler.Cycles += 2 + FetchCycles(0x020DB540, 10, true) + FetchCycles(0x020DB560, 7, true);
@@ -377,6 +377,7 @@ public static partial class Funcs
             l005:;
             // Shared exit. The loop runs the epilogue again when the popped address is 0x020DB572
             // itself.
+            uint x011_1;
             while (true)
             {
                 Scheduler.Cycles += 1 + FetchCycles(0x020DB560, 2, true);
@@ -386,7 +387,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(sp010);
                 ctx.R5 = Memory.Read32(sp010 + 0x04);
                 ctx.R6 = Memory.Read32(sp010 + 0x08);
-                var x011_1 = Memory.Read32(sp010 + 0x0C);
+                x011_1 = Memory.Read32(sp010 + 0x0C);
                 Scheduler.Cycles -= SequentialSaving(sp010, 4, false);
                 ctx.R13 = sp00F + 0x10;
                 Scheduler.Cycles += JumpCycles(x011_1, (x011_1 & 0x01) != 0 ? true : false);
@@ -414,7 +415,7 @@ public static partial class Funcs
                 TailJump(ctx, x007_4, l005);
                 break;
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (x011_1 & 0x00000001) << 5), 0xff);
         }
     }
 }

@@ -102,7 +102,7 @@ loop:
                 Recomp.IndirectJump(ctx, cs2_tmp2);
                 Recomp.TailJump(ctx, cs2_bxsave, R14_CALLER0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((cs2_tmp2 & 1u) << 5), 0xFFu);
         }
     }
 }

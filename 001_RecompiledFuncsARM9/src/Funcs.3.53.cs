@@ -81,7 +81,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _ft_0);
                 Recomp.TailJump(ctx, _lr, returnHook);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5));
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_ft_0 & 1) << 5));
         }
     }
 }

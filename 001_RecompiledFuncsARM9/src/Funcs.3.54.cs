@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _0200FAD8_tmp_0);
                         Recomp.TailJump(ctx, _0200FAD8_ret_lr, _sysLr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_0200FAD8_tmp_0 & 1u) << 5), 0xFF);
                     return;
                 }
             SlotL6:;
@@ -396,6 +396,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             SlotL12:;
+                uint _0200FAD8_tmp_1;
                 do
                 {
                     Scheduler.Cycles += 2 + CPUTiming.FetchCycles(0x0200FB60u, 0x00000006, true);
@@ -423,7 +424,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(_0200FAD8_addr_10);
                     ctx.R13 = (_0200FAD8_old_sp_5 + 0x00000004u);
                     ctx.R13 = (ctx.R13 + 0x00000010u);
-                    var _0200FAD8_tmp_1 = ctx.R3;
+                    _0200FAD8_tmp_1 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_0200FAD8_tmp_1, (_0200FAD8_tmp_1 & 1u) != 0u);
                     // The caller's own return address leaves normally, and a target inside the
                     // routine continues there. The range 0x0200FADA–0x0200FB87 throws, and
@@ -472,9 +473,9 @@ namespace RecompiledFuncs.ARM9
                     break;
                 } while (true);
             SlotL10:;
-                // Bit 5 of the CPSR follows bit 0 of R14, so the caller resumes in ARM or Thumb
-                // state as its return address says.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of the CPSR follows bit 0 of the return address, so the caller resumes in
+                // ARM or Thumb state as its return address says.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_0200FAD8_tmp_1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -228,7 +228,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _0201249C_lr);
                 Recomp.TailJump(ctx, _0201249C_lr_lr, _020123AC_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_0201249C_lr & 1) << 5), 255);
             return;
         }
     }

@@ -176,7 +176,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _pop_18);
                 Recomp.TailJump(ctx, _tailTarget_19, ctxReturnAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_18 & 1u) << 5, 0xFF);
         }
     }
 }

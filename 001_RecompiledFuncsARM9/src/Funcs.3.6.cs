@@ -100,7 +100,7 @@ public static partial class Funcs {
             // 0x020BB456 is a label inside this routine and is followed directly. Any other
             // address inside the routine is an error.
             Scheduler.Cycles += CPUTiming.JumpCycles(__d30, (__d30 & 1) != 0); if ((__d30 & ~(uint)1) != (__savedTag14 & ~(uint)1)) { if ((__d30 & ~(uint)1) == 0x020BB456U) goto __dispatch_0020BB456; if ((__d30 & ~(uint)1) >= 0x020BB442U) if ((__d30 & ~(uint)1) < 0x020BB474U) throw Recomp.JumpError("FUN_020BB440", 0x020BB46AU, __d30); uint __t30 = ctx.R14; Recomp.IndirectJump(ctx, __d30); Recomp.TailJump(ctx, __t30, __savedTag14); }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__d30 & 0x1U) << 5), 0xFF);
             return;
         }
     }

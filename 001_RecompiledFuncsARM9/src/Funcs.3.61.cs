@@ -71,10 +71,11 @@ unsafe public static partial class Funcs {
             ctx.R0 = _rd;
         }
         Memory.Write32(ctx.R2, ctx.R0);
+        uint _rlist_spsr;
         {
             var _ea = ctx.R13;
             ctx.R3 = Memory.Read32(_ea);
-            uint _rlist_spsr = Memory.Read32(_ea + 4);
+            _rlist_spsr = Memory.Read32(_ea + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
             ctx.R13 = _ea + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(_rlist_spsr, (_rlist_spsr & 1u) != 0);
@@ -89,7 +90,7 @@ unsafe public static partial class Funcs {
                 Recomp.TailJump(ctx, _r14_saved, _e3_ret);
             }
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_rlist_spsr & 1u) << 5, 0xFF);
     }
     }
 }

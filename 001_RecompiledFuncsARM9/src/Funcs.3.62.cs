@@ -204,7 +204,7 @@ public static partial class Funcs
                     TailJump(ctx, rel_1464, savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_1460 & 1u) << 5));
             return;
         }
     }

@@ -72,6 +72,7 @@ public static partial class Funcs
             // something else clears the word.
             Memory.Write32(ctx.R5, ctx.R0);
         L1:
+            uint returnAddr;
             while (true)
             {
                 // Each pass runs the full setup and epilogue. The loop repeats only when the
@@ -107,7 +108,7 @@ public static partial class Funcs
                     uint n = ctx.R13; uint addr = n;
                     ctx.R3 = Memory.Read32(addr + 0x0); ctx.R4 = Memory.Read32(addr + 0x4);
                     ctx.R5 = Memory.Read32(addr + 0x8);
-                    uint returnAddr = Memory.Read32(addr + 0xc);
+                    returnAddr = Memory.Read32(addr + 0xc);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                     ctx.R13 = n + 0x00000010u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0);
@@ -130,7 +131,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -83,7 +83,7 @@ public static partial class Funcs
                 IndirectJump(ctx, popPc);
                 TailJump(ctx, savedLr, returnAddr);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (popPc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -119,7 +119,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _bLr);
                 Recomp.TailJump(ctx, _retLr, _entryLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) >> 0) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_bLr & 1) >> 0) << 5), 0xFF);
         }
     }
 }

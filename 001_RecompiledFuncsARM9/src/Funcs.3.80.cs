@@ -147,7 +147,7 @@ public static partial class Funcs {
 			IndirectJump(ctx, t15);
 			TailJump(ctx, t16, t0);
 			L_Return:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x00000001U) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (t15 & 0x00000001U) << 5, 255);
 		}
 	}
 }

@@ -155,7 +155,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _pcLoad12);
             Recomp.TailJump(ctx, _tailLink, linkTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((_pcLoad12 & 1u) << 5)), 0xFF);
         }
     }
 }

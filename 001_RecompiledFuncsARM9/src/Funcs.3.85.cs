@@ -125,7 +125,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _tail_lr_33, _pc_mask);
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_9 & 1U) << 5), 0xFF);
         }
         }
     }

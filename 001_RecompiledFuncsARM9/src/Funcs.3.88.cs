@@ -177,7 +177,7 @@ public static partial class Funcs {
                         }
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_e1 & 1u) << 5), 255);
                 }
             }
         }

@@ -162,7 +162,7 @@ L_0200397c:
                 Recomp.IndirectJump(ctx, _next_pc);
                 Recomp.TailJump(ctx, lr_, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_next_pc & 0x00000001u) << 5), 255);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_r1055);
                     Recomp.TailJump(ctx, tmp_r1055raddr_r1, ReturnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_r1055 & 1u) << 5, 255);
             }
         }
     }

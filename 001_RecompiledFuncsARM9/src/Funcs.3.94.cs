@@ -167,6 +167,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02035C46))
                 goto __recomp_end;
         L4:
+            uint poppedLink_11230;
             while (true) {
                 Scheduler.Cycles += (long)1 + CPUTiming.FetchCycles(0x02035C40, 3, true);
                 uint aluX_11230 = ctx.R4;
@@ -183,7 +184,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(loadAddr_11230);
                 ctx.R5 = Memory.Read32(loadAddr_11230 + 4U);
                 ctx.R6 = Memory.Read32(loadAddr_11230 + 8U);
-                uint poppedLink_11230 = Memory.Read32(loadAddr_11230 + 12U);
+                poppedLink_11230 = Memory.Read32(loadAddr_11230 + 12U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddr_11230, 4, false);
                 ctx.R13 = poppedSP_11230 + 16U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedLink_11230, (poppedLink_11230 & 1) != 0);
@@ -200,9 +201,9 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // Copy bit 0 of R14 into the CPSR T bit so the caller continues in its instruction
-            // state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // Copy bit 0 of the return address into the CPSR T bit so the caller continues in its
+            // instruction state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedLink_11230 & 1) << 5, 255);
         __recomp_end: ;
         }
     }

@@ -249,7 +249,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, curPC);
                 Recomp.TailJump(ctx, __saved_lr, __return_addr);
             ret_0x2036FE0:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((curPC & 1u) << 5), 0xFF);
             } // end of FUN_02036FE0
         } // end of class Original
     } // end of class funcs

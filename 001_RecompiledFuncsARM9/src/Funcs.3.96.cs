@@ -129,8 +129,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            // CPSR bit 5 is the Thumb state bit, rewritten from bit 0 of ctx.R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // CPSR bit 5 is the Thumb state bit, rewritten from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (r14 & 1u) << 5, 255);
         }
     }
 }

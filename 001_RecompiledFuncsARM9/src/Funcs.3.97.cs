@@ -81,7 +81,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _0203BA30_ret_1);
                     Recomp.TailJump(ctx, _0203BA30_ret_own, FUN_0203BA30_ret);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_0203BA30_ret_1 & 1u) << 5), 0xFF);
             }
         }
     }

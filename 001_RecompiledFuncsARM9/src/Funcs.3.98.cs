@@ -126,7 +126,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, link, unwindTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xff);
             }
         }
     }

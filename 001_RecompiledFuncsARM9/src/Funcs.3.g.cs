@@ -122,6 +122,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33890664))
                 return;
             Resume_L3:
+            uint s_009;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33890656, 2, true);
@@ -129,7 +130,7 @@ public static partial class Funcs
                 var b_001 = ctx.R13;
                 var addr_003 = b_001;
                 ctx.R4 = Memory.Read32(addr_003);
-                var s_009 = Memory.Read32(addr_003 + 4);
+                s_009 = Memory.Read32(addr_003 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_003, 2, false);
                 ctx.R13 = b_001 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_009, (s_009 & 1) != 0);
@@ -144,7 +145,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, target_003, i_080);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (s_009 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_02052178(RecompContext ctx)
@@ -260,6 +261,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33890738))
                 return;
             Resume_L3:
+            uint s_010;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33890720, 2, true);
@@ -267,7 +269,7 @@ public static partial class Funcs
                 var b_002 = ctx.R13;
                 var addr_004 = b_002;
                 ctx.R4 = Memory.Read32(addr_004);
-                var s_010 = Memory.Read32(addr_004 + 4);
+                s_010 = Memory.Read32(addr_004 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_004, 2, false);
                 ctx.R13 = b_002 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_010, (s_010 & 1) != 0);
@@ -282,7 +284,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, target_004, i_081);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (s_010 & 1u) << 5, 0xFF);
         }
 
         public static void FUN_020521C4(RecompContext ctx)
@@ -428,6 +430,7 @@ public static partial class Funcs
                     return;
             }
             Resume_L3:
+            uint s_012;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33890816, 2, true);
@@ -448,7 +451,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr_005 + 16);
                 ctx.R6 = Memory.Read32(addr_005 + 20);
                 ctx.R7 = Memory.Read32(addr_005 + 24);
-                var s_012 = Memory.Read32(addr_005 + 28);
+                s_012 = Memory.Read32(addr_005 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_005, 8, false);
                 ctx.R13 = b_004 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(s_012, (s_012 & 1) != 0);
@@ -462,7 +465,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, target_006, i_082);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (s_012 & 1u) << 5, 0xFF);
         }
     }
 }

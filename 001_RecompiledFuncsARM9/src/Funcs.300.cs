@@ -185,6 +185,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R5 + 8u, ctx.R0);
         __lbl_20D08F2:
             // pop {r3,r4,r5,r6,r7,pc}
+            uint __target;
             do
             {
                 // The extra cycle is charged only at the pop, on top of the fetch.
@@ -196,7 +197,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(__start + 8);
                 ctx.R6 = Memory.Read32(__start + 12);
                 ctx.R7 = Memory.Read32(__start + 16);
-                var __target = Memory.Read32(__start + 20);
+                __target = Memory.Read32(__start + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__start, 6, false);
                 ctx.R13 = __sp + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1u) != 0);
@@ -220,7 +221,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target);
                 Recomp.TailJump(ctx, __tail, __returnAddress);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target & 1u) << 5), 255);
         }
 
         // FUN_020D08F4 — ldr r2,[r0,#8]; lsl r0,r1,#2; add r0,r2,r0; ldr r0,[r0,#4]; bx lr

@@ -603,8 +603,8 @@ uint TARGET_LR = ctx.R14;
 LibRecomp.ARM9.Recomp.IndirectJump(ctx, TARGET);
 LibRecomp.ARM9.Recomp.TailJump(ctx, TARGET_LR, return_target);
 }
-// The CPSR Thumb bit (bit 5) follows bit 0 of R14.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+// The CPSR Thumb bit (bit 5) follows bit 0 of the return address.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((TARGET & 1u) << 5), 255);
 }
     }
 }

@@ -170,6 +170,7 @@ namespace RecompiledFuncs.ARM9
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020d0b94)) { return; }
             }
             Resume_L3:
+            uint branchTarget_R13;
             do
             {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020d0b80, 2, true);
@@ -190,7 +191,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R5 = Memory.Read32(base_R13 + 8);
             ctx.R6 = Memory.Read32(base_R13 + 12);
             ctx.R7 = Memory.Read32(base_R13 + 16);
-            uint branchTarget_R13 = Memory.Read32(base_R13 + 20);
+            branchTarget_R13 = Memory.Read32(base_R13 + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(base_R13, 6, false);
             ctx.R13 = again + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget_R13, (branchTarget_R13 & 1) != 0);
@@ -212,8 +213,9 @@ namespace RecompiledFuncs.ARM9
             break;
             }
             while (true);
-            // The Thumb bit (CPSR bit 5) follows bit 0 of R14; e.g. R14 = 0x020d0b63 sets it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // The Thumb bit (CPSR bit 5) follows bit 0 of the return address; e.g. the return
+            // address = 0x020d0b63 sets it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (branchTarget_R13 & 1u) << 5, 255);
         }
         public static void FUN_020D0BA4(RecompContext ctx)
         {
@@ -291,7 +293,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.IndirectJump(ctx, branchTarget_R13);
             Recomp.TailJump(ctx, trampolinePC_R13, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (branchTarget_R13 & 1u) << 5, 255);
         }
         }
     }

@@ -652,9 +652,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popPc);
                 Recomp.TailJump(ctx, savedLr, returnAddr);
             }
-            // The Thumb bit (CPSR bit 5) is restored from bit 0 of LR, so the caller continues in
-            // the instruction set it was called from.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit (CPSR bit 5) is restored from bit 0 of the return address, so the
+            // caller continues in the instruction set it was called from.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((popPc & 1u) << 5), 255);
         }
     }
 }

@@ -256,7 +256,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, caller_back, _asPc);
                 }
                 // No convergence - implicit return.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_de8 & 1u) << 5), 0xff);
             }
 
             /// <summary>
@@ -433,7 +433,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, caller_back, _asPc);
                 }
                 // No convergence - implicit return.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t_e24 & 1u) << 5), 0xff);
             }
 
             /// <summary>

@@ -285,9 +285,9 @@ public static partial class Funcs {
       LibRecompARM9.IndirectJump(ctx, ejh);
       LibRecompARM9.TailJump(ctx, eji0, _returnAddress_);
     L13:;
-      // Bit 5 of CPSR (T) is taken from bit 0 of R14, so the caller continues in the instruction
-      // set its return address encodes.
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0b11111111);
+      // Bit 5 of CPSR (T) is taken from bit 0 of the return address, so the caller continues in the
+      // instruction set its return address encodes.
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ejh & 1) << 5), 0b11111111);
     }
 
     /// <summary>
@@ -314,7 +314,7 @@ public static partial class Funcs {
         LibRecompARM9.IndirectJump(ctx, _model_a_);
         LibRecompARM9.TailJump(ctx, _return_address_, _returnAddress_);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0b11111111);
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_model_a_ & 1) << 5), 0b11111111);
     }
 
     /// <summary>
@@ -377,7 +377,7 @@ public static partial class Funcs {
         LibRecompARM9.IndirectJump(ctx, _model_a0_);
         LibRecompARM9.TailJump(ctx, _return_address_, _returnAddress_);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0b11111111);
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_model_a0_ & 1) << 5), 0b11111111);
     }
 
     /// <summary>
@@ -500,7 +500,7 @@ public static partial class Funcs {
         LibRecompARM9.IndirectJump(ctx, _model_a2_);
         LibRecompARM9.TailJump(ctx, _return_address_, _returnAddress_);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0b11111111);
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_model_a2_ & 1) << 5), 0b11111111);
     }
 
   } /* end class Original */

@@ -464,6 +464,7 @@ public static partial class Funcs {
             // Frees the locals before the saved registers are popped, mirroring the prologue's
             // order.
             ctx.R13 = (uint)(ctx.R13 + 68);
+            uint jumpTarget;
             {
                 uint baseAddress = ctx.R13;
                 uint address = baseAddress;
@@ -471,7 +472,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(address + 4);
                 ctx.R6 = Memory.Read32(address + 8);
                 ctx.R7 = Memory.Read32(address + 12);
-                uint jumpTarget = Memory.Read32(address + 16);
+                jumpTarget = Memory.Read32(address + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 5, false);
                 ctx.R13 = (uint)(baseAddress + 20);
                 Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1) != 0);
@@ -502,7 +503,7 @@ public static partial class Funcs {
                 }
             }
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) << 5)), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((jumpTarget & 1u) << 5)), 0xff);
             }
         }
     }

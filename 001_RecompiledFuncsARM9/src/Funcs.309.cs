@@ -242,7 +242,7 @@ public unsafe static partial class Funcs
             {
                 uint _t = _target & 0xFFFFFFFE;
                 if (_t != lr) { if (_t - 0x020D105Au < 46u) throw Recomp.JumpError("FUN_020D1058", 0x020D107Eu, _target); uint _save = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, _save, lr); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
             }
         }
 
@@ -303,7 +303,7 @@ public unsafe static partial class Funcs
             {
                 uint _t = _target & 0xFFFFFFFE;
                 if (_t != lr) { if (_t - 0x020D108Au < 10u) throw Recomp.JumpError("FUN_020D1088", 0x020D1092u, _target); uint _save = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, _save, lr); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
             }
         }
 
@@ -386,7 +386,7 @@ public unsafe static partial class Funcs
             {
                 uint _t = _target & 0xFFFFFFFE;
                 if (_t != lr) { if (_t - 0x020D1096u < 16u) throw Recomp.JumpError("FUN_020D1094", 0x020D10A4u, _target); uint _save = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, _save, lr); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
             }
         }
 
@@ -606,7 +606,7 @@ public unsafe static partial class Funcs
                 // 0x020D10AA + 158 = 0x020D1148, so the range check spans the body after the push,
                 // through the pop.
                 if (_t != lr) { if (_t - 0x020D10AAu < 158u) throw Recomp.JumpError("FUN_020D10A8", 0x020D112Cu, _target); uint _save = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, _save, lr); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
             }
         }
     }

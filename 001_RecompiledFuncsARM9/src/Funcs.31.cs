@@ -459,8 +459,9 @@ public static partial class Funcs
             // R14 is set to 0xFFFF0000 as the entry's return address, so a return from the entry
             // does not land back inside this routine.
             ctx.R14 = 0xFFFF0000u;
+            uint _ibt797;
             {
-                uint _ibt797 = ctx.R1;
+                _ibt797 = ctx.R1;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_ibt797, (_ibt797 & 0x1u) != 0);
                 if ((_ibt797 & 0xFFFFFFFEu) != ia)
                 {
@@ -483,8 +484,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _ibt798, ia);
                 }
             }
-            // CPSR bit 5 follows bit 0 of R14, as in the wrappers. It is clear for 0xFFFF0000.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            // CPSR bit 5 follows bit 0 of the return address, as in the wrappers. It is clear for
+            // 0xFFFF0000.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ibt797 & 0x1U) << 5), 0xFF);
         }
     }
 

@@ -325,6 +325,7 @@ public static partial class Funcs
                 return;
             }
             resume2:
+            uint bo14;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34410976, 4, true);
@@ -348,7 +349,7 @@ public static partial class Funcs
                 var tmp00e7 = Memory.Read32(newSp00e9 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)newSp00e9, 4, false);
                 ctx.R13 = spOld00e8 + 16;
-                var bo14 = tmp00e7;
+                bo14 = tmp00e7;
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(bo14, (bo14 & 1) != 0);
                 if ((bo14 & ~1u) != (savedReturn & ~1u))
@@ -374,7 +375,7 @@ public static partial class Funcs
 
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (bo14 & 1) << 5, 0xFF);
         }
 
         /// <summary>
@@ -510,6 +511,7 @@ public static partial class Funcs
                 return;
             }
             resume2:
+            uint bo14;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34411040, 4, true);
@@ -532,7 +534,7 @@ public static partial class Funcs
                 var tmp00eb = Memory.Read32(newSp00ed + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)newSp00ed, 4, false);
                 ctx.R13 = spOld00ec + 16;
-                var bo14 = tmp00eb;
+                bo14 = tmp00eb;
 
                 Scheduler.Cycles += CPUTiming.JumpCycles(bo14, (bo14 & 1) != 0);
                 if ((bo14 & ~1u) != (savedReturn & ~1u))
@@ -557,7 +559,7 @@ public static partial class Funcs
 
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (bo14 & 1) << 5, 0xFF);
         }
 
     }

@@ -94,6 +94,7 @@ L_0x020d130a:
     Scheduler.Cycles += CPUTiming.FetchCycles(34411264U/*0x020d1300*/, 1, true);
     Scheduler.Cycles += CPUTiming.JumpCycles(34411276U/*0x020d130c*/, true);
 L_0x020d130c:
+    uint target;
     while (true)
     {
       Scheduler.Cycles += CPUTiming.FetchCycles(34411264U/*0x020d1300*/, 10, true) + 1;
@@ -122,7 +123,7 @@ L_0x020d130c:
       ctx.R3 = Read32(popBase);
       ctx.R4 = Read32(popBase + 4);
       ctx.R5 = Read32(popBase + 8);
-      uint target = Read32(popBase + 12);
+      target = Read32(popBase + 12);
       Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, false);
       ctx.R13 = popPointer + 16;
       Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -149,8 +150,8 @@ L_0x020d130c:
       }
       break;
     }
-    // CPSR bit 5 is the Thumb state bit; it is set to match bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+    // CPSR bit 5 is the Thumb state bit; it is set to match bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1U) << 5), 0xFF);
 }
 
 
@@ -216,6 +217,7 @@ L_0x020d133e:
     Scheduler.Cycles += CPUTiming.FetchCycles(34411296U/*0x020d1320*/, 1, true);
     Scheduler.Cycles += CPUTiming.JumpCycles(34411328U/*0x020d1340*/, true);
 L_0x020d1340:
+    uint target;
     while (true)
     {
       Scheduler.Cycles += CPUTiming.FetchCycles(34411328U/*0x020d1340*/, 10, true) + 1;
@@ -243,7 +245,7 @@ L_0x020d1340:
       ctx.R3 = Read32(popBase);
       ctx.R4 = Read32(popBase + 4);
       ctx.R5 = Read32(popBase + 8);
-      uint target = Read32(popBase + 12);
+      target = Read32(popBase + 12);
       Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 4, false);
       ctx.R13 = popPointer + 16;
       Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -263,7 +265,7 @@ L_0x020d1340:
       }
       break;
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1U) << 5), 0xFF);
 
 }
 
@@ -400,6 +402,7 @@ L_0x020d1382:
     Recomp.LookupFunc(virtualMethod)(ctx);
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34411402U)) return;
 L_0x020d138a:
+    uint target;
     while (true)
     {
       Scheduler.Cycles += CPUTiming.FetchCycles(34411392U/*0x020d1380*/, 2, true) + 1;
@@ -421,7 +424,7 @@ L_0x020d138a:
       ctx.R3 = Read32(popBase + 8);
       ctx.R4 = Read32(popBase + 12);
       ctx.R5 = Read32(popBase + 16);
-      uint target = Read32(popBase + 20);
+      target = Read32(popBase + 20);
       Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 6, false);
       ctx.R13 = popPointer + 24;
       Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -441,7 +444,7 @@ L_0x020d138a:
       }
       break;
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1U) << 5), 0xFF);
 
 }
 
@@ -542,7 +545,7 @@ L_0x020d13b0:
       Recomp.IndirectJump(ctx, target);
       Recomp.TailJump(ctx, linkRegister, return_address);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1U) << 5), 0xFF);
 
 }
 } // Original

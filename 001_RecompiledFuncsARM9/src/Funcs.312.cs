@@ -166,9 +166,9 @@ pending_anchor_285:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, t2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, t3, r14Thumb);
                 }
-                // Mask 0xFFFFFFDF clears CPSR bit 5 (T), which is then set from bit 0 of R14, so
-                // the Thumb state follows the return address.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Mask 0xFFFFFFDF clears CPSR bit 5 (T), which is then set from bit 0 of the return
+                // address, so the Thumb state follows the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((t2 & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -370,7 +370,7 @@ pending_anchor_362:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tFin4);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, t5, r14Thumb);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((tFin4 & 1u) << 5), 0xFF);
                 return;
             }
 

@@ -206,9 +206,9 @@ public static partial class Funcs
                 TailJump(ctx, TempLR, entryLR);
             }
 
-            // CPSR bit 5 (the Thumb bit) is copied from bit 0 of R14, the way a BX return selects
-            // the instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << (int)5), 0xFF);
+            // CPSR bit 5 (the Thumb bit) is copied from bit 0 of the return address, the way a BX
+            // return selects the instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress & 1) << (int)5), 0xFF);
         }
 
         public static void FUN_020D14D8(RecompContext ctx)
@@ -355,8 +355,8 @@ public static partial class Funcs
                 TailJump(ctx, TempLR, entryLR);
             }
 
-            // CPSR bit 5 follows bit 0 of R14, as in the first routine.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << (int)5), 0xFF);
+            // CPSR bit 5 follows bit 0 of the return address, as in the first routine.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress & 1) << (int)5), 0xFF);
         }
     }
 }

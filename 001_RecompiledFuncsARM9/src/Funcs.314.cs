@@ -390,6 +390,7 @@ L_020D1588_18:
             // reusing the released one.
             Memory.Write32((ctx.R4 + 0x18), ctx.R0);
 L_020D158C_19:
+            uint targAddr;
             do
             {
                 Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34411904u, 3, true);
@@ -403,7 +404,7 @@ L_020D158C_19:
                 ctx.R4 = Memory.Read32(ldrnaddr + 0);
                 ctx.R5 = Memory.Read32(ldrnaddr + 4);
                 ctx.R6 = Memory.Read32(ldrnaddr + 8);
-                uint targAddr = Memory.Read32(ldrnaddr + 0xC);
+                targAddr = Memory.Read32(ldrnaddr + 0xC);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ldrnaddr, 4, false);
                 ctx.R13 = ldrnside + 0x10;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(targAddr, (targAddr & 1) != 0);
@@ -440,7 +441,7 @@ L_020D158C_19:
                 }
             } while (true);
 L_020D1590_exit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targAddr & 0x1u) << 5), 0xFF);
         }
     }
 }

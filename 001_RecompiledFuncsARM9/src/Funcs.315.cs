@@ -519,7 +519,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop_20D1662);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __rl, entryThumbBit);
             done:
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((pop_20D1662 & 1) << 5)), 0xFF);
             }
         }
     }

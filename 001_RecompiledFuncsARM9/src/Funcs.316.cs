@@ -337,8 +337,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLink, returnTarget);
             }
             // Bit 5 of CPSR is the ARM Thumb state bit. This clears it and then sets it from bit 0
-            // of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnAddress & 1u) << 5, 255);
             return;
         L8:
             Scheduler.Cycles += CPUTiming.FetchCycles(34412160u, 3, true);
@@ -485,7 +485,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalReturnAddress);
                 Recomp.TailJump(ctx, finalLink, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (finalReturnAddress & 1u) << 5, 255);
         }
     }
 }

@@ -362,8 +362,8 @@ public static partial class Funcs
                 }
             }
 
-            // Bit 5 of CPSR, the Thumb state bit, follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // Bit 5 of CPSR, the Thumb state bit, follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((tmp_2147 & 0x1) << 5), 0xff);
 
             /* return r15 */
             return;
@@ -511,7 +511,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 0x1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((tmp_2494 & 0x1) << 5), 0xff);
 
             /* return r15 */
             return;
@@ -664,7 +664,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, __pcBase);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 0x1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((tmp_1388 & 0x1) << 5), 0xff);
 
             /* return r15 */
             return;

@@ -103,8 +103,8 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, jtret11, ret);
                     }
                 }
-                // Copies bit 0 of R14 into the CPSR T bit (bit 5).
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Copies bit 0 of the return address into the CPSR T bit (bit 5).
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((next7 & 1u) << 5), 0xFF);
             }
         }
 

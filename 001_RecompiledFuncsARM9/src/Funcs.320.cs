@@ -534,9 +534,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, linkAddr, returnAddr);
                     }
-                    // Sets the CPSR Thumb bit from bit 0 of R14, so the caller continues in the
-                    // instruction set its return address indicates.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // Sets the CPSR Thumb bit from bit 0 of the return address, so the caller
+                    // continues in the instruction set its return address indicates.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1) << 5), 0xFF);
                 }
             }
 

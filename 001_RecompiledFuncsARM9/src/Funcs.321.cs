@@ -356,9 +356,9 @@ public static partial class Funcs
 			uint ret_thumb1 = ctx.R14;
 			Recomp.IndirectJump(ctx, return_target);
 			Recomp.TailJump(ctx, ret_thumb1, ret_thumb);
-			// Sets CPSR bit 5 from bit 0 of R14.
+			// Sets CPSR bit 5 from bit 0 of the return address.
 			L12:
-			ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((return_target & 1) << 5), 0xFF);
 		}
 	}
 }

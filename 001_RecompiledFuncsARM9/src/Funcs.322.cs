@@ -73,13 +73,14 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
+                uint returnAddress;
                 while (true)
                 {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34414240u, 1, true);
                     uint stackTop = ctx.R13;
                     uint popAddress = stackTop;
                     ctx.R3 = Memory.Read32(popAddress);
-                    uint returnAddress = Memory.Read32(popAddress + 4u);
+                    returnAddress = Memory.Read32(popAddress + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                     ctx.R13 = stackTop + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -106,8 +107,9 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14 as it stands at exit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address as it stands
+                // at exit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
             }
 
             // Function: FUN_020d1eb8
@@ -314,7 +316,7 @@ namespace RecompiledFuncs.ARM9 {
                                 Recomp.IndirectJump(ctx, returnAddress);
                                 TailJump(ctx, savedFrameReturnAddress, savedLinkReturn);
                             }
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
                             return;
                         }
                     }

@@ -912,8 +912,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLr, returnTarget);
             }
             // CPSR bit 5 is the Thumb state bit. It is cleared by the mask and then set from bit 0
-            // of LR, so the caller resumes in the state its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // of the return address, so the caller resumes in the state its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((popReturn & 1) << 5), 255);
         }
     }
 }

@@ -141,9 +141,9 @@ public static partial class Funcs
                 // before that jump and the entry return address.
                 Recomp.TailJump(ctx, ah, __entry_lr_clean);
             }
-            // Bit 5 (the T bit) of CPSR is set from bit 0 of R14, so the processor state matches
-            // the return target.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 (the T bit) of CPSR is set from bit 0 of the return address, so the processor
+            // state matches the return target.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ag & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, af);
                 Recomp.TailJump(ctx, ag, __entry_lr_clean);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((af & 1u) << 5), 255);
         }
 
         /// <summary>

@@ -485,8 +485,9 @@ public static partial class Funcs
                 // captured before dispatch and the entry return address.
                 LibRecomp.ARM9.Recomp.TailJump(ctx, mode_R14, R14_reg);
             }
-            // Only CPSR bit 5 is replaced, taken from bit 0 of R14. All other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | (((ctx.R14 & 1u) << 5)), 255);
+            // Only CPSR bit 5 is replaced, taken from bit 0 of the return address. All other CPSR
+            // bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | (((Rn_11 & 1u) << 5)), 255);
         }
     }
 }

@@ -573,8 +573,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_104);
                     Recomp.TailJump(ctx, tmp_105, rtsTarget);
                 }
-                // CPSR bit 5 is set from bit 0 of R14.
-                ctx.WriteCPSR((((ctx.CPSR) & ~(0x20u)) | ((uint)((ctx.R14) & 1u) << 5 )), 255);
+                // CPSR bit 5 is set from bit 0 of the return address.
+                ctx.WriteCPSR((((ctx.CPSR) & ~(0x20u)) | ((uint)((tmp_104) & 1u) << 5 )), 255);
             }
         }
     }

@@ -107,8 +107,8 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r12_next);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, target, returnAddress);
                 }
-                // The Thumb bit (0x20) follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // The Thumb bit (0x20) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r12_next & 1u) << 5), 0xff);
             }
         }
     }

@@ -857,9 +857,9 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, loadValue43);
                             Recomp.TailJump(ctx, lr5, ret1);
                         }
-                        // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 before
-                        // returning to the caller.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0b11111111);
+                        // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address
+                        // before returning to the caller.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((loadValue43 & 0x00000001u) << 5), 0b11111111);
                         return;
                     }
                 }

@@ -799,7 +799,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr, retAddr);
             }
         _return:
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (rp2 & 1u) << 5, 0xFF);
             return;
         }
     }

@@ -67,6 +67,7 @@ public static unsafe partial class Funcs
             // Writing all ones back marks the slot empty.
             Memory.Write32(ctx.R4 + 88u, ctx.R5);
             L1:
+            uint temp_tail_6;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34419712u, 1, true);
@@ -75,7 +76,7 @@ public static unsafe partial class Funcs
                 ctx.R3 = Memory.Read32(temp_addr_3);
                 ctx.R4 = Memory.Read32(temp_addr_3 + 4u);
                 ctx.R5 = Memory.Read32(temp_addr_3 + 8u);
-                uint temp_tail_6 = Memory.Read32(temp_addr_3 + 12u);
+                temp_tail_6 = Memory.Read32(temp_addr_3 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_addr_3, 4, false);
                 ctx.R13 = temp_addr_2 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_tail_6, (temp_tail_6 & 1u) != 0u);
@@ -92,8 +93,8 @@ public static unsafe partial class Funcs
                 }
                 break;
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (temp_tail_6 & 1u) << 5, 255);
         }
     }
 }

@@ -1373,10 +1373,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, lr_15);
                     Recomp.TailJump(ctx, __tmp_target_41, lr);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, so the caller
-                // resumes in the instruction set that address names. All other CPSR bits keep
-                // their values.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit, so
+                // the caller resumes in the instruction set that address names. All other CPSR bits
+                // keep their values.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((lr_15 & 1) << 5), 255);
             }
         }
     }

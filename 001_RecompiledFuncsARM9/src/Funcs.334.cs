@@ -126,8 +126,8 @@ public static partial class Funcs
                 IndirectJump(ctx, temp5);
                 TailJump(ctx, cachedLR, returnAddress);
             }
-            // CPSR bit 5, the Thumb state, takes bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14) & 1u) << 5), 255);
+            // CPSR bit 5, the Thumb state, takes bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((temp5) & 1u) << 5), 255);
         }
 
         // Function: sub_020d3720 @ 0x020d3720
@@ -380,7 +380,7 @@ public static partial class Funcs
                 IndirectJump(ctx, temp10);
                 TailJump(ctx, cachedLR, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14) & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((temp10) & 1u) << 5), 255);
             // The object branch returns here and never falls into the slot check.
             return;
             loc_020d3786:
@@ -467,7 +467,7 @@ public static partial class Funcs
             ctx.R13 = temp14 + 0x18;
             Scheduler.Cycles += CPUTiming.JumpCycles(temp16,(temp16 & 1) != 0);
             if ((temp16 & 0xFFFFFFFE) == returnAddress) {
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14) & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((temp16) & 1u) << 5), 255);
             } else {
                 if((temp16 & 0xFFFFFFFE) == 0x020D3786) {goto loc_020d3786;}
                 if((temp16 & 0xFFFFFFFE) == 0x020D379A) {goto loc_020d379a;}
@@ -477,8 +477,8 @@ public static partial class Funcs
                 var cachedLR = ctx.R14;
                 IndirectJump(ctx, temp16);
                 TailJump(ctx, cachedLR, returnAddress);
-                // The Thumb bit is also taken from R14 after an emulated jump.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14) & 1u) << 5), 255);
+                // The Thumb bit is also taken from the return address after an emulated jump.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | (((temp16) & 1u) << 5), 255);
             }
         }
     }

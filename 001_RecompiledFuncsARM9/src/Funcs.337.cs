@@ -197,9 +197,9 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, r14_22);
                 TailJump(ctx, r14_23, _thumbExit);
                 bb29:;
-                // Copies bit 0 of R14 into CPSR bit 5, so the caller resumes in the state its
-                // return address marks.
-                ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5)), 255);
+                // Copies bit 0 of the return address into CPSR bit 5, so the caller resumes in the
+                // state its return address marks.
+                ctx.WriteCPSR(((ctx.CPSR & ~32u) | ((r14_22 & 1) << 5)), 255);
             }
         }
     }

@@ -269,7 +269,7 @@ public static partial class Funcs
             IndirectJump(ctx, __nr14);
             TailJump(ctx, __lr, target);
             L5:
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((__nr14 & 1U) << 5), 255);
         }
     }
 }

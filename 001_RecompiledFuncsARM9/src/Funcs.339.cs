@@ -454,9 +454,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, restored_lr_324);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, brLR_324, gateLR);
             L_020D3D87:;
-                // Clears CPSR bit 5 and sets it from bit 0 of R14, choosing the Thumb state for
-                // the return.
-                ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 0x1U) << 5)), 0xFF);
+                // Clears CPSR bit 5 and sets it from bit 0 of the return address, choosing the
+                // Thumb state for the return.
+                ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFU) | ((restored_lr_324 & 0x1U) << 5)), 0xFF);
                 return;
             } while (false);
         }

@@ -498,7 +498,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _ijr_to, _velr_14);
             }
             // bx r14
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_lir_loaded & 1u) << 5), 0xFF);
         }
 
         // Resumable functions detected
@@ -595,7 +595,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _ijr_to0, _velr_14);
             }
             // bx r14
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_lir_loaded0 & 1u) << 5), 0xFF);
         }
     }
 }

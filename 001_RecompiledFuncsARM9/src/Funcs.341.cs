@@ -131,9 +131,9 @@ public static partial class Funcs
                 IndirectJump(ctx, popped);
                 TailJump(ctx, tailReturn, returnAddress);
             }
-            // Bit 5 of CPSR, the Thumb flag, is taken from bit 0 of lr so the caller continues in
-            // the right state.
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR, the Thumb flag, is taken from bit 0 of the return address so the
+            // caller continues in the right state.
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((popped & 1) << 5), 255);
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ public static partial class Funcs
                 IndirectJump(ctx, popped);
                 TailJump(ctx, tailReturn, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((popped & 1) << 5), 255);
         }
 
         /// <summary>
@@ -510,7 +510,7 @@ public static partial class Funcs
                 IndirectJump(ctx, popped);
                 TailJump(ctx, tailReturn, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((popped & 1) << 5), 255);
         }
     }
 }

@@ -111,9 +111,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R0_3);
                 Recomp.TailJump(ctx, R14_76, Constant_1);
             }
-            // CPSR bit 5 is the Thumb bit. It is replaced by bit 0 of R14, and the rest of CPSR is
-            // kept.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // CPSR bit 5 is the Thumb bit. It is replaced by bit 0 of the return address, and the
+            // rest of CPSR is kept.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((R0_3 & 1u) << 5)), 0xFF);
             return;
         }
     }

@@ -363,8 +363,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, target_raw);
                 TailJump(ctx, return_address_, return_address);
             }
-            // The CPSR Thumb bit (0x20) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The CPSR Thumb bit (0x20) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_raw & 1u) << 5), 0xFF);
         }
     }
 }

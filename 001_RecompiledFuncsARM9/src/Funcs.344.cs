@@ -437,9 +437,9 @@ public static partial class Funcs {
                         TailJump(ctx, _alt, _r14);
                     }
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of R14, and every
-                // other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) << 5)), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of the return
+                // address, and every other bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((_pc & 1u) << 5)), 0xFF);
                 return;
             }
         }
@@ -571,7 +571,7 @@ public static partial class Funcs {
                         TailJump(ctx, _alt, _r14);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((_pc & 1u) << 5)), 0xFF);
                 return;
             }
         }

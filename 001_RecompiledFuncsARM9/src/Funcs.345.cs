@@ -357,8 +357,8 @@ public static partial class Funcs
             }
 
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((ctx.R14) & 1U) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((_target) & 1U) << 5), 0xFF);
             return;
             }
             L_0x020D43BC:
@@ -397,6 +397,7 @@ public static partial class Funcs
             L_0x020D43D0:
             {
             Scheduler.Cycles += 1 + FetchCycles(34423712, 1, true);
+            uint _target;
             {
             var _old = ctx.R13;
             var _new = _old;
@@ -407,7 +408,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32((_new + 16));
             ctx.R6 = Memory.Read32((_new + 20));
             ctx.R7 = Memory.Read32((_new + 24));
-            var _target = Memory.Read32((_new + 28));
+            _target = Memory.Read32((_new + 28));
             Scheduler.Cycles -= SequentialSaving(_new, 8, false);
             ctx.R13 = _old + 32;
             Scheduler.Cycles += JumpCycles(_target, (_target & 1) != 0);
@@ -428,7 +429,7 @@ public static partial class Funcs
 
             }
             return_def:
-            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((ctx.R14) & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((_target) & 1U) << 5), 0xFF);
             }
         }
 
@@ -566,7 +567,7 @@ public static partial class Funcs
             }
 
             }
-            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((ctx.R14) & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~((uint)0x20)) | (((_target) & 1U) << 5), 0xFF);
             }
         }
     }

@@ -546,9 +546,9 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, pop_target);
                 TailJump(ctx, pop_saved_LR, LR_MODE);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14. The mask 0xFFFFFFDF
-            // clears it first.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address. The mask
+            // 0xFFFFFFDF clears it first.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (pop_target & 1) << 5, 255);
             return;
         L20: 
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D44C0, (Byte)(1), true) + CPUTiming.FetchCycles(0x020D44E0, (Byte)(2), true);
@@ -720,7 +720,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, pop_target_2);
                 TailJump(ctx, pop_saved_LR_2, LR_MODE);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (pop_target_2 & 1) << 5, 255);
         }
         }
     }

@@ -87,8 +87,8 @@ public static partial class Funcs
 			ctx.R13 = tmp8 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp10, (tmp10 & 1) != 0);
 			// A popped address equal to the caller's return address, ignoring bit 0, is a plain
-			// return. Bit 0 of R14 then sets the Thumb bit (bit 5) of CPSR.
-			if ((tmp10 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			// return. Bit 0 of the popped address then sets the Thumb bit (bit 5) of CPSR.
+			if ((tmp10 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp10 & 1) << 5, 0xff); return; }
 			tmp11 = tmp10 & 4294967294;
 			switch (tmp11)
 			{
@@ -103,7 +103,7 @@ public static partial class Funcs
 			tmp12 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp10);
 			Recomp.TailJump(ctx, tmp12, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp10 & 1) << 5, 0xff);
 			return;
 		L1:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, ((3)), thumb: (true));
@@ -136,7 +136,7 @@ public static partial class Funcs
 			tmp20 = Memory.Read32(tmp19 + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp19, 2, (false));
 			ctx.R13 = tmp18 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp20, (tmp20 & 1) != 0);
-			if ((tmp20 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			if ((tmp20 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp20 & 1) << 5, 0xff); return; }
 			tmp21 = tmp20 & 4294967294;
 			switch (tmp21)
 			{
@@ -148,7 +148,7 @@ public static partial class Funcs
 			tmp12 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp20);
 			Recomp.TailJump(ctx, tmp12, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp20 & 1) << 5, 0xff);
 			return;
 		L3:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34424128, ((3)), thumb: (true));
@@ -174,7 +174,7 @@ public static partial class Funcs
 			uint tmp25 = Memory.Read32(tmp24 + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp24, 2, (false));
 			ctx.R13 = tmp23 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp25, (tmp25 & 1) != 0);
-			if ((tmp25 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			if ((tmp25 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp25 & 1) << 5, 0xff); return; }
 			tmp21 = tmp25 & 4294967294;
 			switch (tmp21)
 			{
@@ -186,7 +186,7 @@ public static partial class Funcs
 			uint tmp26 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp25);
 			Recomp.TailJump(ctx, tmp26, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp25 & 1) << 5, 0xff);
 			return;
 		L5:
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
@@ -199,7 +199,7 @@ public static partial class Funcs
 			uint tmp30 = Memory.Read32(tmp29 + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp29, 2, (false));
 			ctx.R13 = tmp28 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp30, (tmp30 & 1) != 0);
-			if ((tmp30 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			if ((tmp30 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp30 & 1) << 5, 0xff); return; }
 			tmp21 = tmp30 & 4294967294;
 			switch (tmp21)
 			{
@@ -211,7 +211,7 @@ public static partial class Funcs
 			uint tmp31 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp30);
 			Recomp.TailJump(ctx, tmp31, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp30 & 1) << 5, 0xff);
 		}
 
 
@@ -350,7 +350,7 @@ public static partial class Funcs
 			uint tmp52 = Memory.Read32(tmp51 + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp51, 2, (false));
 			ctx.R13 = tmp50 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp52, (tmp52 & 1) != 0);
-			if ((tmp52 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			if ((tmp52 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp52 & 1) << 5, 0xff); return; }
 			uint tmp53 = tmp52 & 4294967294;
 			switch (tmp53)
 			{
@@ -361,7 +361,7 @@ public static partial class Funcs
 			uint tmp54 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp52);
 			Recomp.TailJump(ctx, tmp54, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp52 & 1) << 5, 0xff);
 			return;
 		L3:
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424192, ((2)), thumb: (true));
@@ -374,7 +374,7 @@ public static partial class Funcs
 			uint tmp58 = Memory.Read32(tmp57 + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp57, 2, (false));
 			ctx.R13 = tmp56 + 8;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp58, (tmp58 & 1) != 0);
-			if ((tmp58 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff); return; }
+			if ((tmp58 & 4294967294) == thumbBit) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp58 & 1) << 5, 0xff); return; }
 			uint tmp59 = tmp58 & 4294967294;
 			switch (tmp59)
 			{
@@ -385,7 +385,7 @@ public static partial class Funcs
 			uint tmp60 = ctx.R14;
 			Recomp.IndirectJump(ctx, tmp58);
 			Recomp.TailJump(ctx, tmp60, thumbBit);
-			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+			ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp58 & 1) << 5, 0xff);
 		}
 
 	}

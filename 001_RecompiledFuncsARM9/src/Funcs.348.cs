@@ -274,8 +274,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, poppedReturn);
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                // CPSR bit 5, the Thumb state, is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5, the Thumb state, is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedReturn & 1u) << 5, 255);
                 return;
                 l_34424340:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34424320u, 4, true);
@@ -331,7 +331,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, poppedReturn2);
                     Recomp.TailJump(ctx, linkRegister2, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedReturn2 & 1u) << 5, 255);
             }
         }
     }

@@ -732,7 +732,7 @@ public static partial class Funcs {
                 // Popping the same address the method was entered with ends it natively. CPSR bit
                 // 5 (Thumb) is set from bit 0 of ctx.R14.
                 if ((LR & 0xFFFFFFFE) == return_override) {
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((LR & 1) << 5), 0xFF);
                     break;
                 }
                 // A popped address that names a label in this method continues at that label.

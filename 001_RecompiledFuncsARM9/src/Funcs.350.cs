@@ -118,8 +118,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, uVar4);
                     Recomp.TailJump(ctx, rel_lastLR, addr4);
                 }
-                // Bit 0 of R14 selects the T bit (bit 5), e.g. an odd R14 sets Thumb state.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the return address selects the T bit (bit 5), e.g. an odd the return
+                // address sets Thumb state.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uVar4 & 1u) << 5), 0xFF);
             }
         }
     }

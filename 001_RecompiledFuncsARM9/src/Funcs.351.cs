@@ -791,10 +791,10 @@ namespace RecompiledFuncs.ARM9
                 // continues to the saved link register.
                 Recomp.IndirectJump(ctx, poppedPC);
                 Recomp.TailJump(ctx, linkRegister, returnAddress);
-                // Bit 5 of the CPSR is set from bit 0 of R14, clearing it first so that a stale
-                // value cannot remain.
+                // Bit 5 of the CPSR is set from bit 0 of the return address, clearing it first so
+                // that a stale value cannot remain.
                 loc_return:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (poppedPC & 1u) << 5, 255);
             }
         }
     }

@@ -1424,9 +1424,10 @@ namespace RecompiledFuncs.ARM9
 			        Recomp.IndirectJump(ctx, _target);
 			        Recomp.TailJump(ctx, _return, __trampoline);
 			    }
-			    // Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of R14 so the
-			    // caller continues in the instruction set its return address encodes.
-			    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			    // Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of the return
+			    // address so the caller continues in the instruction set its return address
+			    // encodes.
+			    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_target & 1u) << 5), 0xFF);
 			    return;
 			}
 		}

@@ -283,9 +283,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __retaddr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, retCtx, sub_thumb);
                 }
-                // Bit 5 of CPSR (T) is rewritten from bit 0 of R14, so the caller continues in the
-                // instruction set its return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 5 of CPSR (T) is rewritten from bit 0 of the return address, so the caller
+                // continues in the instruction set its return address encodes.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__retaddr & 1) << 5), 255);
             }
 
             /// <summary>
@@ -445,7 +445,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __retaddr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, retCtx, sub_thumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__retaddr & 1) << 5), 255);
             }
 
             /// <summary>
@@ -595,7 +595,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __retaddr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, retCtx, sub_thumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__retaddr & 1) << 5), 255);
             }
 
         }

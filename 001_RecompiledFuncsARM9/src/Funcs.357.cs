@@ -141,9 +141,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _popV3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __retPc_self, __thumb_self);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the instruction-set state matches
-            // the link value on return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the instruction-set
+            // state matches the return address on return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popV3 & 1u) << 5), 0xFF);
             return;
         }
 
@@ -286,7 +286,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _popV3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __retPc_self, __thumb_self);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popV3 & 1u) << 5), 0xFF);
             return;
         }
 

@@ -2008,9 +2008,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _reg_r14_623);
                 Recomp.TailJump(ctx, __scall_returnAddr, returnAddr);
             }
-            // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of ctx.R14, and every
-            // other bit is kept under the 0xFF mask.
-            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x20)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of the return address,
+            // and every other bit is kept under the 0xFF mask.
+            ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~0x20)) | ((_reg_r14_623 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -272,9 +272,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, eja);
                 Recomp.TailJump(ctx, ejb, @ret);
             }
-        // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14.
+        // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address.
         ret:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (eja & 1) << 5, 0xFF);
         }
     }
 }

@@ -184,8 +184,8 @@ public static unsafe partial class Funcs {
         Recomp.IndirectJump(ctx, r14b);
         Recomp.TailJump(ctx, r14Saved, r14);
       }
-      // CPSR bit 5 (Thumb) is taken from bit 0 of R14.
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+      // CPSR bit 5 (Thumb) is taken from bit 0 of the return address.
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14b & 1u) << 5), 255);
       return;
       label_020D5AD8:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x020d5ac0u, 3, true);
@@ -230,7 +230,7 @@ public static unsafe partial class Funcs {
         Recomp.IndirectJump(ctx, r14c);
         Recomp.TailJump(ctx, r14Savedc, r14);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14c & 1u) << 5), 255);
       return;
       label_020D5AE4:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x020d5ae0u, 7, true);
@@ -274,7 +274,7 @@ public static unsafe partial class Funcs {
       Recomp.IndirectJump(ctx, r14h);
       Recomp.TailJump(ctx, r14i, r14);
       pcOutsideFunction:
-      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r14h & 1u) << 5), 255);
     }
     // 0x020D5AF4
     public static void FUN_020D5AF4(RecompContext ctx) {

@@ -268,6 +268,7 @@ public static partial class Funcs
 			// The word at slot+0 is set to 1 only after both copies have finished.
 			Write32(ctx.R4, ctx.R0);
 		L_020D5B7E:
+			uint spRestore;
 			do
 			{
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D5B60, 1, true);
@@ -278,7 +279,7 @@ public static partial class Funcs
 				ctx.R5 = Read32(temp7 + 8);
 				ctx.R6 = Read32(temp7 + 12);
 				ctx.R7 = Read32(temp7 + 16);
-				uint spRestore = Read32(temp7 + 20);
+				spRestore = Read32(temp7 + 20);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(temp7, 6, false);
 				ctx.R13 = temp6 + 24;
 				Scheduler.Cycles += CPUTiming.JumpCycles(spRestore, (spRestore & 1u) != 0);
@@ -312,7 +313,7 @@ public static partial class Funcs
 				}
 			} while (false);
 			// The Thumb bit in CPSR follows bit 0 of the return address.
-			ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((spRestore & 1) << 5), 0xFF);
 			return;
 		}
 

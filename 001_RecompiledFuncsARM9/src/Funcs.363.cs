@@ -175,6 +175,7 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D5CB6u)) return;
             }
         L_020D5CB6: ;
+            uint packed_lr_0;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D5CA0u, 2, true);
                 {
@@ -192,7 +193,7 @@ public static partial class Funcs {
                 uint r13_4_r = ctx.R13;
                 uint r13_4 = r13_4_r;
                 ctx.R4 = Memory.Read32(r13_4);
-                uint packed_lr_0 = Memory.Read32(r13_4 + 4);
+                packed_lr_0 = Memory.Read32(r13_4 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_4, 2, false);
                 ctx.R13 = r13_4_r + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(packed_lr_0, (packed_lr_0 & 1) != 0);
@@ -219,10 +220,11 @@ public static partial class Funcs {
                 // tail jump, and this function then finishes through InvokeReturn.
                 indirect_target = ctx.R14; Recomp.IndirectJump(ctx, packed_lr_0); Recomp.TailJump(ctx, indirect_target, _return_addr); goto InvokeReturn;
             } while (false);
-        // Bit 5 of the CPSR is the Thumb state bit. It is taken from bit 0 of R14, so returning to
-        // an odd address such as 0x020D5C8D resumes in Thumb state and an even one in ARM state.
+        // Bit 5 of the CPSR is the Thumb state bit. It is taken from bit 0 of the return address,
+        // so returning to an odd address such as 0x020D5C8D resumes in Thumb state and an even one
+        // in ARM state.
         InvokeReturn:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((packed_lr_0 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -383,6 +385,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D5D14u)) return;
         L_020D5D14: ;
+            uint packed_lr_0;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D5D00u, 2, true);
                 {
@@ -398,7 +401,7 @@ public static partial class Funcs {
                 uint r13_3_r = ctx.R13;
                 uint r13_3 = r13_3_r;
                 ctx.R4 = Memory.Read32(r13_3);
-                uint packed_lr_0 = Memory.Read32(r13_3 + 4);
+                packed_lr_0 = Memory.Read32(r13_3 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3, 2, false);
                 ctx.R13 = r13_3_r + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(packed_lr_0, (packed_lr_0 & 1) != 0);
@@ -418,7 +421,7 @@ public static partial class Funcs {
                 indirect_target = ctx.R14; Recomp.IndirectJump(ctx, packed_lr_0); Recomp.TailJump(ctx, indirect_target, _return_addr); goto InvokeReturn;
             } while (false);
         InvokeReturn:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((packed_lr_0 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -508,6 +511,7 @@ public static partial class Funcs {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D5D78u)) return;
             }
+            uint packed_lr_0;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D5D60u, 2, true);
                 {
@@ -523,7 +527,7 @@ public static partial class Funcs {
                 uint r13_5_r = ctx.R13;
                 uint r13_5 = r13_5_r;
                 ctx.R4 = Memory.Read32(r13_5);
-                uint packed_lr_0 = Memory.Read32(r13_5 + 4);
+                packed_lr_0 = Memory.Read32(r13_5 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_5, 2, false);
                 ctx.R13 = r13_5_r + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(packed_lr_0, (packed_lr_0 & 1) != 0);
@@ -533,7 +537,7 @@ public static partial class Funcs {
                 indirect_target = ctx.R14; Recomp.IndirectJump(ctx, packed_lr_0); Recomp.TailJump(ctx, indirect_target, _return_addr); goto InvokeReturn;
             } while (false);
         InvokeReturn:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((packed_lr_0 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -442,9 +442,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, poppedPc);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddress, callerReturn);
             }
-            // This sets only the Thumb bit (bit 5) of CPSR from bit 0 of R14 as it stands after
-            // the last call, leaving the other bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            // This sets only the Thumb bit (bit 5) of CPSR from bit 0 of the return address as it
+            // stands after the last call, leaving the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((poppedPc & 1) << 5), 255);
         }
     }
 }

@@ -276,6 +276,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R1 = 1; // mov r1, #1
                 Memory.Write32(ctx.R5 + ctx.R0, ctx.R1); // str r1, [r5, r0]
                 l_020D5FEC:
+                uint RecompUtil_stackVar_376_24;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D5FE0, 2,  true);
                     uint RecompUtil_stackVar_361_0 = ctx.R7;
@@ -291,7 +292,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(RecompUtil_stackVar_376_4 + 8);
                     ctx.R6 = Memory.Read32(RecompUtil_stackVar_376_4 + 12);
                     ctx.R7 = Memory.Read32(RecompUtil_stackVar_376_4 + 16);
-                    uint RecompUtil_stackVar_376_24 = Memory.Read32(RecompUtil_stackVar_376_4 + 20);
+                    RecompUtil_stackVar_376_24 = Memory.Read32(RecompUtil_stackVar_376_4 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(RecompUtil_stackVar_376_0, 6, false);
                     ctx.R13 = RecompUtil_stackVar_376_0 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(RecompUtil_stackVar_376_24, (RecompUtil_stackVar_376_24 & 1) != 0);
@@ -313,7 +314,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, RecompUtil_stackVar_390_0, callerReturn);
                     }
                 };
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); // bx lr
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompUtil_stackVar_376_24 & 1) << 5), 0xFF); // bx lr
             }
             /// <summary>
             /// Returns 0 without calling the helper when the length in r2 exceeds 102. Otherwise it
@@ -410,7 +411,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, RecompUtil_stackVar_102_12);
                     Recomp.TailJump(ctx, RecompUtil_stackVar_115_0, callerReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); // bx lr
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompUtil_stackVar_102_12 & 1) << 5), 0xFF); // bx lr
             }
         }
     }

@@ -271,7 +271,7 @@ L_4:
             Recomp.IndirectJump(ctx, fmr);
             Recomp.TailJump(ctx, fog, ejf);
 L_5:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((fmr & 1u) << 5), 255);
         }
 
         }

@@ -1777,7 +1777,7 @@ public static unsafe partial class Funcs {
             Recomp.IndirectJump(ctx, rv_1840);
             Recomp.TailJump(ctx, rv_1841, lr);
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rv_1840 & 1u) << 5), 255);
         }
     }
 }

@@ -313,7 +313,7 @@ resume_0x020d6f6e:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d6f80); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6f80 & 1u) << 5, 0xff);
             return;
 // This path calls FUN_020D80AC and then advances the stage unconditionally.
 resume_0x020d6f82:;
@@ -369,7 +369,7 @@ resume_0x020d6f86:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d6fa4); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6fa4 & 1u) << 5, 0xff);
             return;
 // Advancing needs two checks: FUN_020D7C64 must return exactly 1, then FUN_020D81A8 must return
 // nonzero. Otherwise the handler leaves with the timer and stage unchanged.
@@ -466,7 +466,7 @@ resume_0x020d6fb2:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d6fda); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6fda & 1u) << 5, 0xff);
             return;
 resume_0x020d6fdc:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020d6fc0, 2, true) + CPUTiming.FetchCycles(0x020d6fe0, 6, true);
@@ -532,7 +532,7 @@ resume_0x020d6fdc:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d700a); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d700a & 1u) << 5, 0xff);
             return;
 // 0x63 << 4 is 1584. A zero word at +1584 means nothing happens. This handler never advances the
 // stage itself.
@@ -583,12 +583,13 @@ resume_0x020d700c:;
 resume_0x020d7022:;
             // The do/while (false) lets an ordinary return break past the dispatch switch to the
             // mode update.
+            uint ret_0x020d6fc4;
             do
             {
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020d7020, 1, true);
             uint r4save_0x020d6fc4 = ctx.R13;
             ctx.R4 = Memory.Read32(r4save_0x020d6fc4);
-            uint ret_0x020d6fc4 = Memory.Read32(r4save_0x020d6fc4 + 4);
+            ret_0x020d6fc4 = Memory.Read32(r4save_0x020d6fc4 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r4save_0x020d6fc4, 2, false);
             ctx.R13 = r4save_0x020d6fc4 + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(ret_0x020d6fc4, (ret_0x020d6fc4 & 1u) != 0u);
@@ -610,7 +611,7 @@ resume_0x020d7022:;
                     break;
             }
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6fc4 & 1u) << 5, 0xff);
             return;
 
         }

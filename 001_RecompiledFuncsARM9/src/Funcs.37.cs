@@ -1338,7 +1338,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // This is the subtract path. It passes the same operands as the add path and differs only
@@ -1461,7 +1461,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
                 // The method returns when the block ends, so no return statement follows.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
             }
         }
     }

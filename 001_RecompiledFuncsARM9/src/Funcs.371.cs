@@ -231,9 +231,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _load);
                 Recomp.TailJump(ctx, _savedReturn, _returnAddress);
             }
-            // CPSR bit 5 is the Thumb bit and is copied from bit 0 of R14: an R14 ending in 1 sets
-            // it, one ending in 0 clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u /* thumb */) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb bit and is copied from bit 0 of the return address: an the
+            // return address ending in 1 sets it, one ending in 0 clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_load & 1u /* thumb */) << 5), 0xFF);
             return;
 
             loc_020D70AA:
@@ -355,7 +355,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _load0);
                 Recomp.TailJump(ctx, _savedReturn0, _returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u /* thumb */) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_load0 & 1u /* thumb */) << 5), 0xFF);
             return;
 
             loc_020D70D0:
@@ -431,7 +431,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _load1);
                     Recomp.TailJump(ctx, _savedReturn1, _returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u /* thumb */) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_load1 & 1u /* thumb */) << 5), 0xFF);
             } while (false);
             return;
         }

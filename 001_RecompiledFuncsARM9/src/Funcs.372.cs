@@ -350,6 +350,7 @@ public static partial class Funcs
                 goto L9;
             }
             L11:
+            uint r1_1_;
             while (true)
             {
                 Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34435488u, 2, true);
@@ -370,7 +371,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(r0_4_ + 8u);
                 ctx.R6 = Memory.Read32(r0_4_ + 12u);
                 ctx.R7 = Memory.Read32(r0_4_ + 16u);
-                var r1_1_ = Memory.Read32(r0_4_ + 20u);
+                r1_1_ = Memory.Read32(r0_4_ + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r0_4_, 6, false);
                 ctx.R13 = r6 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r1_1_, ((r1_1_ & 1u) != 0u));
@@ -401,7 +402,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr_1_, lr_0_);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r1_1_ & 1u) << 5), 255);
         }
 
         // Address: 0x020D71AC

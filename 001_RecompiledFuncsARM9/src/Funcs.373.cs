@@ -119,12 +119,13 @@ public static partial class Funcs
 							Recomp.TailJump(ctx, oldLR, lr);
 						}
 						// 4294967263 is 0xFFFFFFDF, so only CPSR bit 5 (Thumb) is replaced, by bit
-						// 0 of R14.
-						ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+						// 0 of the return address.
+						ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((data & 1) << 5), 255);
 						return;
 					}
 				}
 			}
+			uint data2;
 			while (true)
 			{
 				Scheduler.Cycles += (1 + CPUTiming.FetchCycles(34435552u, 2, true));
@@ -135,7 +136,7 @@ public static partial class Funcs
 				uint sp3 = ctx.R13;
 				uint addr3 = sp3;
 				ctx.R3 = Memory.Read32(addr3);
-				uint data2 = Memory.Read32(addr3 + 4);
+				data2 = Memory.Read32(addr3 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(addr3, 2, false);
 				ctx.R13 = sp3 + 8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(data2, (data2 & 1) != 0);
@@ -158,7 +159,7 @@ public static partial class Funcs
 				}
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((data2 & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -425,7 +426,7 @@ public static partial class Funcs
 				uint target = data & 0xFFFFFFFEu;
 				if (target == lr)
 				{
-					ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+					ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((data & 1) << 5), 255);
 					return;
 				}
 				// Popped addresses that match labels inside this routine re-enter those steps
@@ -449,7 +450,7 @@ public static partial class Funcs
 			uint oldLR = ctx.R14;
 			Recomp.IndirectJump(ctx, data);
 			Recomp.TailJump(ctx, oldLR, lr);
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((data & 1) << 5), 255);
 		}
 
 		/// <summary>

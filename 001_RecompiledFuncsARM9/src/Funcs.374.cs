@@ -147,10 +147,11 @@ namespace RecompiledFuncs.ARM9
                 // is no label, or jumps out. For example, 0x020D7266 + 0x4A = 0x020D72B0, and the
                 // unsigned subtraction makes lower addresses wrap and fail the test.
                 Memory.Write32(ctx.R0 + 28, ctx.R1);
-                { uint _addr = ctx.R13; ctx.R1 = Memory.Read32(_addr); ctx.R2 = Memory.Read32(_addr + 4); ctx.R3 = Memory.Read32(_addr + 8); ctx.R4 = Memory.Read32(_addr + 12); ctx.R5 = Memory.Read32(_addr + 16); uint _pc = Memory.Read32(_addr + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false); ctx.R13 = _addr + 24; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch (_pc & ~1u) { case 0x020D7272: goto l_20D7272; case 0x020D7298: goto l_20D7298; case 0x020D72A0: goto l_20D72A0; } if ((_pc & ~1u) - 0x020D7266 < 0x4A) throw Recomp.JumpError("FUN_020D7264", 0x020D72A2, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
+                uint _pc;
+                { uint _addr = ctx.R13; ctx.R1 = Memory.Read32(_addr); ctx.R2 = Memory.Read32(_addr + 4); ctx.R3 = Memory.Read32(_addr + 8); ctx.R4 = Memory.Read32(_addr + 12); ctx.R5 = Memory.Read32(_addr + 16); _pc = Memory.Read32(_addr + 20); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false); ctx.R13 = _addr + 24; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch (_pc & ~1u) { case 0x020D7272: goto l_20D7272; case 0x020D7298: goto l_20D7298; case 0x020D72A0: goto l_20D72A0; } if ((_pc & ~1u) - 0x020D7266 < 0x4A) throw Recomp.JumpError("FUN_020D7264", 0x020D72A2, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
                 // The mask 0xFFFFFFDF clears only bit 5, the Thumb bit, which is then set from bit
-                // 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_pc & 1) << 5), 0xFF);
                 return;
             }
             /// <summary>
@@ -221,8 +222,9 @@ namespace RecompiledFuncs.ARM9
                 // The pop matches the other exits; its in-routine range is 0x020D72B2 + 0x6E =
                 // 0x020D7320.
                 Memory.Write32(ctx.R0 + 28, ctx.R1);
-                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); uint _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D72C2, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                uint _pc;
+                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D72C2, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_pc & 1) << 5), 0xFF);
                 return;
             l_20D72C4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D72C0, 4, true);
@@ -321,8 +323,8 @@ namespace RecompiledFuncs.ARM9
                     ctx.R1 = _src_;
                 }
                 Memory.Write32(ctx.R0 + 28, ctx.R1);
-                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); uint _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D72FE, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D72FE, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_pc & 1) << 5), 0xFF);
                 return;
             l_20D7300:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7300, 2, true);
@@ -354,8 +356,8 @@ namespace RecompiledFuncs.ARM9
                 }
             l_20D730C:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7300, 1, true);
-                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); uint _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D730C, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                { uint _addr = ctx.R13; ctx.R3 = Memory.Read32(_addr); ctx.R4 = Memory.Read32(_addr + 4); ctx.R5 = Memory.Read32(_addr + 8); _pc = Memory.Read32(_addr + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); ctx.R13 = _addr + 16; Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0); if ((_pc & ~1u) != _fp) { switch ((_pc & ~1u)) { case 0x020D72C4: goto l_20D72C4; case 0x020D72D8: goto l_20D72D8; case 0x020D72F2: goto l_20D72F2; case 0x020D72F4: goto l_20D72F4; case 0x020D7300: goto l_20D7300; case 0x020D730C: goto l_20D730C; } if ((_pc & ~1u) - 0x020D72B2 < 0x6E) throw Recomp.JumpError("FUN_020D72B0", 0x020D730C, _pc); { uint _lr = ctx.R14; Recomp.IndirectJump(ctx, _pc); Recomp.TailJump(ctx, _lr, _fp); } } }
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_pc & 1) << 5), 0xFF);
                 return;
             }
         }

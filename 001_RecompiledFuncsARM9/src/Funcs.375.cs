@@ -66,8 +66,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            // CPSR bit 5, the Thumb bit, is cleared and then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb bit, is cleared and then set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pc & 1u) << 5), 0xFF);
             return;
             L1:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7320, 2, true);
@@ -103,7 +103,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pc & 1u) << 5), 0xFF);
         }
         public static void FUN_020D7348(RecompContext ctx) { // 0x020D7348
             Recomp.NoteEntry(0x020D7348);
@@ -184,7 +184,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pc & 1u) << 5), 0xFF);
             return;
             L3:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7360, 5, true);
@@ -206,7 +206,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -213,8 +213,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, l0SavedLr, loopReturnAddress);
             }
             // 0xFFFFFFDF clears CPSR bit 5 (the Thumb state bit), which is then set from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l0Return & 1) << 5, 255);
             return;
             L1: ;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34436256u, 3, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(34436288u, 1, true);
@@ -428,7 +428,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, l6Return);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, l6SavedLr, loopReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l6Return & 1) << 5, 255);
             return;
             L7: ;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34436352u, 2, true);
@@ -498,7 +498,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, l7Return);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, l7SavedLr, loopReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l7Return & 1) << 5, 255);
             return;
             L8: ;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34436352u, 2, true);
@@ -662,7 +662,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, l11Return);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, l11SavedLr, loopReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l11Return & 1) << 5, 255);
             return;
             L12: ;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34436416u, 5, true);
@@ -759,7 +759,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, l13Return);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, l13SavedLr, loopReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l13Return & 1) << 5, 255);
             return;
             L14: ;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34436416u, 6, true);
@@ -851,7 +851,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, l15Return);
             LibRecomp.ARM9.Recomp.TailJump(ctx, l15SavedLr, loopReturnAddress);
             L16: ;
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (l15Return & 1) << 5, 255);
         }
     }
 }

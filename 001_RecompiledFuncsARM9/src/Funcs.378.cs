@@ -104,11 +104,12 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, val_24);
                 Recomp.TailJump(ctx, lr_60, tail);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in the matching
-            // ARM or Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes
+            // in the matching ARM or Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_24 & 1u) << 5), 255);
             return;
         LBL_02012:
+            uint val_28;
             while (true) {
                 Scheduler.Cycles += (Int64)1 + CPUTiming.FetchCycles(0x020D7580u, 2, true); //mov r0, #1
                 uint val_25 = 1u;
@@ -117,7 +118,7 @@ public static partial class Funcs {
                 uint r13_26 = ctx.R13; //LDMIA r13!, {r3, r14}
                 uint b_27 = r13_26;
                 ctx.R3 = Memory.Read32(b_27);
-                uint val_28 = Memory.Read32(b_27 + 4u);
+                val_28 = Memory.Read32(b_27 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(b_27, 2, false);
                 ctx.R13 = r13_26 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(val_28, (val_28 & 1u) != 0u);
@@ -130,7 +131,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_28 & 1u) << 5), 255);
         }
         
         /// <summary>
@@ -211,7 +212,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, val_37);
                 Recomp.TailJump(ctx, lr_62, tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_37 & 1u) << 5), 255);
             return;
         LBL_02012:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D75A0u, 3, true);
@@ -267,12 +268,13 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D75CAu)) { return; }
             }
         LBL_0201c:
+            uint val_46;
             while (true) {
                 Scheduler.Cycles += (Int64)1 + CPUTiming.FetchCycles(0x020D75C0u, 1, true);
                 uint r13_44 = ctx.R13; //LDMIA r13!, {r3, r14}
                 uint b_45 = r13_44;
                 ctx.R3 = Memory.Read32(b_45);
-                uint val_46 = Memory.Read32(b_45 + 4u);
+                val_46 = Memory.Read32(b_45 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(b_45, 2, false);
                 ctx.R13 = r13_44 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(val_46, (val_46 & 1u) != 0u);
@@ -290,7 +292,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_46 & 1u) << 5), 255);
         }
         
         /// <summary>
@@ -346,9 +348,10 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, val_54);
                 Recomp.TailJump(ctx, lr_64, tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_54 & 1u) << 5), 255);
             return;
         LBL_0200e:
+            uint val_58;
             while (true) {
                 Scheduler.Cycles += (Int64)1 + CPUTiming.FetchCycles(0x020D75C0u, 1, true) + CPUTiming.FetchCycles(0x020D75E0u, 3, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020D75E8u);
@@ -361,7 +364,7 @@ public static partial class Funcs {
                 uint r13_56 = ctx.R13; //LDMIA r13!, {r3, r14}
                 uint b_57 = r13_56;
                 ctx.R3 = Memory.Read32(b_57);
-                uint val_58 = Memory.Read32(b_57 + 4u);
+                val_58 = Memory.Read32(b_57 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(b_57, 2, false);
                 ctx.R13 = r13_56 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(val_58, (val_58 & 1u) != 0u);
@@ -374,7 +377,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_58 & 1u) << 5), 255);
         }
     }
 }

@@ -188,8 +188,8 @@ public static partial class Funcs
                         }
                     }
                 }
-                // Bit 5 of CPSR takes bit 0 of R14, and every other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR takes bit 0 of the return address, and every other bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((tmp_2 & 1u) << 5), 0xFF);
             }
             return;
         // This is reached only when FUN_0200C3CC returned 2. It returns 1 and leaves the field at
@@ -230,7 +230,7 @@ public static partial class Funcs
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((tmp_0 & 1u) << 5), 0xFF);
             }
         }
 
@@ -325,7 +325,7 @@ public static partial class Funcs
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((tmp_1 & 1u) << 5), 0xFF);
             }
             return;
         L_020D7944:
@@ -396,7 +396,7 @@ public static partial class Funcs
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1u << 5)) | ((tmp_0 & 1u) << 5), 0xFF);
             }
         }
     }

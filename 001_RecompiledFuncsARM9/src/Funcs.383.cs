@@ -310,7 +310,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __336);
                 Recomp.TailJump(ctx, __350, __3);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__336 & 1) << 5), 0xFF);
             return;
         Loop:
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20D7980, 1, true) + CPUTiming.FetchCycles(0x20D79A0, 1, true);
@@ -365,7 +365,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __396);
                 Recomp.TailJump(ctx, __410, __3);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__396 & 1) << 5), 0xFF);
         }
     }
 }

@@ -183,9 +183,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tgt);
                 Recomp.TailJump(ctx, savedLr, exitTarget);
             }
-            // Bit 5 of the CPSR is the Thumb state bit. It is copied from bit 0 of R14 so the
-            // caller resumes in the instruction set its return address names.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of the CPSR is the Thumb state bit. It is copied from bit 0 of the return
+            // address so the caller resumes in the instruction set its return address names.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tgt & 1u) << 5), 0xFF);
             return;
             L1:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7AA0, 3) + CPUTiming.FetchCycles(0x020D7AC0, 1);
@@ -412,7 +412,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tgt5);
                 Recomp.TailJump(ctx, savedLr, exitTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tgt5 & 1u) << 5), 0xFF);
             return;
             L11:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7B00, 2);
@@ -547,7 +547,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tgt11);
                 Recomp.TailJump(ctx, savedLr, exitTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tgt11 & 1u) << 5), 0xFF);
             return;
             L16:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7B40, 5);
@@ -621,7 +621,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tgt17);
                 Recomp.TailJump(ctx, savedLr, exitTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tgt17 & 1u) << 5), 0xFF);
             return;
             L18:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7B40, 3) + CPUTiming.FetchCycles(0x020D7B60, 3);
@@ -694,7 +694,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tgt19);
                 Recomp.TailJump(ctx, savedLr, exitTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((tgt19 & 1u) << 5), 0xFF);
         }
     }
 }

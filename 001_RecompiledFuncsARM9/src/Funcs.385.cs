@@ -100,6 +100,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D7B92)) return;
         L_020D7B92:
             Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(0x020D7B80, 2, true);
+            uint target;
             {
                 // Return value 0; the result FUN_020D71AC left in R0 is overwritten.
                 uint resultU32 = (uint)0;
@@ -110,7 +111,7 @@ public static partial class Funcs
                 uint _spBase_5 = _spRmw_5;
                 ctx.R3 = (uint)Memory.Read32(_spBase_5);
                 // The saved R14 becomes the return target.
-                uint target = (uint)Memory.Read32(_spBase_5 + 4u);
+                target = (uint)Memory.Read32(_spBase_5 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_5, 2, false);
                 ctx.R13 = _spRmw_5 + 8u;
                 // The jump cost depends on bit 0 of the target, which tells whether the return
@@ -132,9 +133,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14; all other bits keep their
-            // value.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address; all other bits
+            // keep their value.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
             return;
         L_020D7B96:
             Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(0x020D7B80, 2, true);
@@ -147,7 +148,7 @@ public static partial class Funcs
                 uint _spRmw_5 = ctx.R13;
                 uint _spBase_5 = _spRmw_5;
                 ctx.R3 = (uint)Memory.Read32(_spBase_5);
-                uint target = (uint)Memory.Read32(_spBase_5 + 4u);
+                target = (uint)Memory.Read32(_spBase_5 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_5, 2, false);
                 ctx.R13 = _spRmw_5 + 8u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -160,7 +161,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Reads the halfword at R0 + 2. If it is non-zero, calls FUN_020D71AC then FUN_020D80AC
@@ -227,11 +228,12 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D7BB4)) return;
         L_020D7BB4:
             Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(0x020D7BA0, 1, true);
+            uint target;
             {
                 uint _spRmw_14 = ctx.R13;
                 uint _spBase_14 = _spRmw_14;
                 ctx.R4 = (uint)Memory.Read32(_spBase_14);
-                uint target = (uint)Memory.Read32(_spBase_14 + 4u);
+                target = (uint)Memory.Read32(_spBase_14 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_14, 2, false);
                 ctx.R13 = _spRmw_14 + 8u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -253,7 +255,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
             return;
         L_020D7BB6:
             Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020D7BA0, 5, true) + (long)CPUTiming.FetchCycles(0x020D7BC0, 3, true);
@@ -350,7 +352,7 @@ public static partial class Funcs
                 uint _spRmw_18 = ctx.R13;
                 uint _spBase_18 = _spRmw_18;
                 ctx.R4 = (uint)Memory.Read32(_spBase_18);
-                uint target = (uint)Memory.Read32(_spBase_18 + 4u);
+                target = (uint)Memory.Read32(_spBase_18 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_18, 2, false);
                 ctx.R13 = _spRmw_18 + 8u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -369,7 +371,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Reads the halfword at R0 + 2. If it is non-zero, calls FUN_020D71AC and returns with
@@ -418,11 +420,12 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020D7BF8)) return;
         L_020D7BF8:
             Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(0x020D7BE0, 1, true);
+            uint target;
             {
                 uint _spRmw_7 = ctx.R13;
                 uint _spBase_7 = _spRmw_7;
                 ctx.R3 = (uint)Memory.Read32(_spBase_7);
-                uint target = (uint)Memory.Read32(_spBase_7 + 4u);
+                target = (uint)Memory.Read32(_spBase_7 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_7, 2, false);
                 ctx.R13 = _spRmw_7 + 8u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -436,7 +439,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
             return;
         L_020D7BFA:
             Scheduler.Cycles += 1L + (long)CPUTiming.FetchCycles(0x020D7BE0, 3, true) + (long)CPUTiming.FetchCycles(0x020D7C00, 1, true);
@@ -454,7 +457,7 @@ public static partial class Funcs
                 uint _spRmw_15 = ctx.R13;
                 uint _spBase_15 = _spRmw_15;
                 ctx.R3 = (uint)Memory.Read32(_spBase_15);
-                uint target = (uint)Memory.Read32(_spBase_15 + 4u);
+                target = (uint)Memory.Read32(_spBase_15 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_spBase_15, 2, false);
                 ctx.R13 = _spRmw_15 + 8u;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -467,7 +470,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, pcNext);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -213,9 +213,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, return_addr);
                 Recomp.TailJump(ctx, __rll_restore, r14_entry);
             }
-            // Only the T bit (bit 5) changes, copied from bit 0 of R14. The 0xFF mask limits the
-            // write to the low CPSR byte.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Only the T bit (bit 5) changes, copied from bit 0 of the return address. The 0xFF
+            // mask limits the write to the low CPSR byte.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((return_addr & 1) << 5), 0xFF);
             return;
             L_020d7cbe:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles( 0x020d7ca0, 1, true) + LibRecomp.ARM9.CPUTiming.FetchCycles( 0x020d7cc0, 1, true);
@@ -283,7 +283,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, return_addr1);
                 Recomp.TailJump(ctx, __rll_restore1, r14_entry);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((return_addr1 & 1) << 5), 0xFF);
             return;
             // Returns r6, which this routine always set to 1. This label can also be entered from
             // a popped return address, skipping every earlier step.
@@ -324,7 +324,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, return_addr2);
                 Recomp.TailJump(ctx, __rll_restore2, r14_entry);
             }
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1u << 5)) | ((return_addr2 & 1) << 5), 0xFF);
         }
     }
 }

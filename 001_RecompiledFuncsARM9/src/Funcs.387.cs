@@ -124,9 +124,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, lr);
                     Recomp.TailJump(ctx, tmp_reg, return_target);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of R14 before
-                // returning.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of the return address
+                // before returning.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr & 0x1u) << 5), 0xFF);
                 return;
                 Original_020D7CE4_L020D7D04u: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7D00u, 2, true);
@@ -184,7 +184,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, lr_1);
                     Recomp.TailJump(ctx, tmp_reg_1, return_target);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_1 & 0x1u) << 5), 0xFF);
                 return;
                 Original_020D7CE4_L020D7D18u: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7D00u, 2, true);
@@ -238,7 +238,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, lr_3);
                         Recomp.TailJump(ctx, tmp_reg_3, return_target);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_3 & 0x1u) << 5), 0xFF);
                     return;
                 }
                 Original_020D7CE4_L020D7D2Au: ;
@@ -318,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, lr_2);
                     Recomp.TailJump(ctx, tmp_reg_2, return_target);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_2 & 0x1u) << 5), 0xFF);
             }
         }
     }

@@ -107,8 +107,9 @@ L_020D7D62:
                         Recomp.TailJump(ctx, __ret1, callerReturn);
                         break;
                 }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb bit, and keeps the other bits.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb bit, and keeps the
+            // other bits.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__vppc & 1u) << 5, 0xFF);
             return;
 L_020D7D6A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7D60, 6, true);
@@ -223,7 +224,7 @@ L_020D7DA0:
                         Recomp.TailJump(ctx, __ret2, callerReturn);
                         break;
                 }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__vppc2 & 1u) << 5, 0xFF);
             return;
 L_020D7DAC:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7DA0, 2, true);
@@ -264,7 +265,7 @@ L_020D7DB6:
                         Recomp.TailJump(ctx, __ret3, callerReturn);
                         break;
                 }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__vppc3 & 1u) << 5, 0xFF);
         }
 
         /// <summary>

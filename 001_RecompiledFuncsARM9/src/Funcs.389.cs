@@ -346,7 +346,7 @@ namespace RecompiledFuncs.ARM9 {
                     if ((tmp53 & ~1u) - 34438734U < 218U) throw Recomp.JumpError("FUN_020D7E4C", 34438896U, tmp53);
                     uint rb=ctx.R14; Recomp.IndirectJump(ctx, tmp53); Recomp.TailJump(ctx, rb, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp53 & 0x1u) << 5), 255);
                 return;
                 L_020d7ef2: ;
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D7EE0, 4, true);
@@ -380,7 +380,7 @@ namespace RecompiledFuncs.ARM9 {
                     if ((tmp58 & ~1u) - 34438734U < 218U) throw Recomp.JumpError("FUN_020D7E4C", 34438904U, tmp58);
                     uint rc=ctx.R14; Recomp.IndirectJump(ctx, tmp58); Recomp.TailJump(ctx, rc, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp58 & 0x1u) << 5), 255);
             }
         }
     }

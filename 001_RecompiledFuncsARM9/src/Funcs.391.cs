@@ -117,13 +117,14 @@ public static partial class Funcs
                     }
                 }
             }
-            // Replaces only CPSR bit 5 (mask 0xFFFFFFDF) with bit 0 of R14, so the Thumb state
-            // follows the return address.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 255);
+            // Replaces only CPSR bit 5 (mask 0xFFFFFFDF) with bit 0 of the return address, so the
+            // Thumb state follows the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((_value_COMBINED_0 & 1U) << 5), 255);
             return;
             _020D81C2:;
             // The loop exists so a popped return address of 0x020D81C2 can re-run this block with
             // continue. The final break leaves after one pass.
+            uint _value_COMBINED_0_COMBINED_18;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020D81C0U, 4U, true);
@@ -135,7 +136,7 @@ public static partial class Funcs
                 uint _old_sp_COMBINED_0_COMBINED_18 = ctx.R13;
                 uint _addr_COMBINED_0_COMBINED_18 = _old_sp_COMBINED_0_COMBINED_18;
                 ctx.R4 = Memory.Read32(_addr_COMBINED_0_COMBINED_18);
-                uint _value_COMBINED_0_COMBINED_18 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x4U);
+                _value_COMBINED_0_COMBINED_18 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x4U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_COMBINED_0_COMBINED_18, 2U, false);
                 ctx.R13 = _old_sp_COMBINED_0_COMBINED_18 + 0x8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_value_COMBINED_0_COMBINED_18, (_value_COMBINED_0_COMBINED_18 & 1) != 0);
@@ -162,7 +163,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((_value_COMBINED_0_COMBINED_18 & 1U) << 5), 255);
         }
 
         /// <summary>
@@ -279,6 +280,7 @@ public static partial class Funcs
             _020D820A:;
             // Wrapping in a loop lets the dispatch below jump back to the labels inside it. The
             // break leaves after the first pass.
+            uint _value_COMBINED_0_COMBINED_18;
             while (true)
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D8200U, 3U, true);
@@ -304,7 +306,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x8U);
                 ctx.R6 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0xcU);
                 ctx.R7 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x10U);
-                uint _value_COMBINED_0_COMBINED_18 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x14U);
+                _value_COMBINED_0_COMBINED_18 = Memory.Read32(_addr_COMBINED_0_COMBINED_18 + 0x14U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_COMBINED_0_COMBINED_18, 6U, false);
                 ctx.R13 = _old_sp_COMBINED_0_COMBINED_18 + 0x18U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_value_COMBINED_0_COMBINED_18, (_value_COMBINED_0_COMBINED_18 & 1) != 0);
@@ -341,7 +343,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | ((_value_COMBINED_0_COMBINED_18 & 1U) << 5), 255);
         }
     }
 }

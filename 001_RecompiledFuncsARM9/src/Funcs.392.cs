@@ -1307,10 +1307,10 @@ namespace RecompiledFuncs.ARM9
                 savedLink = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnTarget);
-            // Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of R14, choosing Thumb or
-            // ARM state for the caller.
+            // Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of the return address,
+            // choosing Thumb or ARM state for the caller.
             L49:
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((returnAddress & 1u) << 5), 255);
             }
         }
     }

@@ -203,8 +203,8 @@ namespace RecompiledFuncs.ARM9
 				Recomp.IndirectJump(ctx, return_address_0);
 				Recomp.TailJump(ctx, _tmp_LR, return_address);
 			label_return:;
-				// Sets the CPSR T bit (bit 5) from bit 0 of R14.
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+				// Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (return_address_0 & 1u) << 5, 0xFF);
 			}
 
 			/// <summary>
@@ -369,7 +369,7 @@ namespace RecompiledFuncs.ARM9
 				Recomp.IndirectJump(ctx, return_address_0);
 				Recomp.TailJump(ctx, _tmp_LR, return_address);
 			label_return:;
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (return_address_0 & 1u) << 5, 0xFF);
 			}
 
 			/// <summary>
@@ -529,7 +529,7 @@ namespace RecompiledFuncs.ARM9
 				Recomp.IndirectJump(ctx, return_address_0);
 				Recomp.TailJump(ctx, _tmp_LR, return_address);
 			label_return:;
-				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+				ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (return_address_0 & 1u) << 5, 0xFF);
 			}
 		}
 	}

@@ -91,6 +91,7 @@ public static partial class Funcs
                 }
             }
             resume_020D8584u:;
+            uint t24;
             do
             {
                 // This charges one extra cycle on top of the fetch for the epilogue block.
@@ -99,7 +100,7 @@ public static partial class Funcs
                 uint t22 = ctx.R13;
                 uint t23 = t22;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(t23);
-                uint t24 = NTRModern.ARM9.Memory.Read32(t23 + 4);
+                t24 = NTRModern.ARM9.Memory.Read32(t23 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t23, 2, false);
                 ctx.R13 = t22 + 0x8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t24, (t24 & 1) != 0);
@@ -111,8 +112,9 @@ public static partial class Funcs
                 if ((t24 & ~1u) != origThumbBit) { if (((t24 & ~1u) == 0x020D8584u)) continue; if (((t24 & ~1u) - 0x020D8566u) < 0x22u) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020D8564", 0x020D8586u, t24); uint t25 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, t24); LibRecomp.ARM9.Recomp.TailJump(ctx, t25, origThumbBit); }
                 break;
             } while (true);
-            // CPSR bit 5 (Thumb) is taken from bit 0 of R14, and the other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, and the other CPSR bits
+            // are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t24 & 0x1u) << 5), 0xFF);
         }
 
         public static void FUN_020D8588(LibRecomp.RecompContext ctx)
@@ -409,6 +411,7 @@ public static partial class Funcs
                 if (!LibRecomp.ARM9.Recomp.TryResumeAt(0x020D8606u)) return;
             }
         resume_020D8606u:;
+            uint t723;
             do
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020D8600u, 5, true);
@@ -427,7 +430,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(t722);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(t722 + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(t722 + 8);
-                uint t723 = NTRModern.ARM9.Memory.Read32(t722 + 12);
+                t723 = NTRModern.ARM9.Memory.Read32(t722 + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(t722, 4, false);
                 ctx.R13 = t721 + 0x10u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t723, (t723 & 1) != 0);
@@ -441,7 +444,7 @@ public static partial class Funcs
                 uint t724 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, t723); LibRecomp.ARM9.Recomp.TailJump(ctx, t724, origThumbBit);
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t723 & 0x1u) << 5), 0xFF);
         }
     }
 }

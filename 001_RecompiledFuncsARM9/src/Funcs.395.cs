@@ -148,8 +148,9 @@ public static partial class Funcs
                         }
                     }
                 }
-                // Only the low control byte of CPSR is written, and bit 5 takes bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // Only the low control byte of CPSR is written, and bit 5 takes bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_newPC & 1u) << 5), 0x000000FF);
             }
             return;
             BLOCK_020d863a:
@@ -206,7 +207,7 @@ public static partial class Funcs
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_newPC & 1u) << 5), 0x000000FF);
             }
             return;
         }

@@ -808,8 +808,9 @@ public static partial class Funcs
                 IndirectJump(ctx, _pc);
                 TailJump(ctx, savedLr, _lr);
             }
-            // On return, bit 5 of CPSR (the Thumb state bit) is set from bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1U)) << 5)), 0xFF);
+            // On return, bit 5 of CPSR (the Thumb state bit) is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20U) | (((_pc & 1U)) << 5)), 0xFF);
         }
     }
 }

@@ -770,9 +770,9 @@ namespace RecompiledFuncs.ARM9 {
                     // it.
                     TailJump(ctx, ctx_r14, r14);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit; the 0xFF mask
-                // limits the write to the low byte.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1) << 5) & 0x00000020U), 0x000000FF);
+                // Bit 0 of the return address is copied into CPSR bit 5, the Thumb state bit; the
+                // 0xFF mask limits the write to the low byte.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((r14_31 & 1) << 5) & 0x00000020U), 0x000000FF);
             }
         }
     }

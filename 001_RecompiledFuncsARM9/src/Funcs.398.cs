@@ -587,9 +587,10 @@ public static partial class Funcs {
             uint linkRegister = ctx.R14;
             Recomp.IndirectJump(ctx, poppedLr);
             Recomp.TailJump(ctx, linkRegister, callerReturn);
-        // CPSR bit 5, the Thumb flag, takes bit 0 of R14, and all other CPSR bits are kept.
+        // CPSR bit 5, the Thumb flag, takes bit 0 of the return address, and all other CPSR bits
+        // are kept.
         L24:
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (poppedLr & 1U) << 5, 255);
         }
     }
 }

@@ -143,7 +143,7 @@ __resume_4:
             Recomp.IndirectJump(ctx, __lr);
             Recomp.TailJump(ctx, __saveLr, __jmpTarget);
 __linkto_0:
-            ctx.WriteCPSR(unchecked((uint)((ctx.CPSR & ~0x20) | ((ctx.R14 & 1) << 5))), 0xff);
+            ctx.WriteCPSR(unchecked((uint)((ctx.CPSR & ~0x20) | ((__lr & 1) << 5))), 0xff);
             return;
             } while (false);
         }

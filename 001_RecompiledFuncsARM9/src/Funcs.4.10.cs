@@ -238,7 +238,7 @@ public static partial class Funcs
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_tmp & 1u) << 5), 255);
                 return;
             }
         }

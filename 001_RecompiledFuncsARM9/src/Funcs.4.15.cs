@@ -155,7 +155,7 @@ L_020CF4EC:
                 Recomp.IndirectJump(ctx, _newPC);
                 Recomp.TailJump(ctx, _retAddr, _entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_newPC & 1) << 5), 0xFF);
             // The fast path returns here and never reaches the row loop.
             return;
 L_020CF4EE:
@@ -300,7 +300,7 @@ L_020CF52E:
             Recomp.IndirectJump(ctx, _newPC_1);
             Recomp.TailJump(ctx, _retAddr_1, _entryThumb);
 L_020CF56C:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_newPC_1 & 1) << 5), 0xFF);
         }
     }
 }

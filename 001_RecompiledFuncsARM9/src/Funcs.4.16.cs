@@ -74,7 +74,7 @@ public static partial class Funcs
                     IndirectJump(ctx, __lrRestore);
                     TailJump(ctx, __caller, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__lrRestore & 1u) << 5), 0xff);
                 return;
             }
         }

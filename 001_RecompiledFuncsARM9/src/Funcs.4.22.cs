@@ -135,7 +135,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_951);
             LibRecomp.ARM9.Recomp.TailJump(ctx, do_951, savedThumbMode);
             L_0200A9CC:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_951 & 1u) << 5), 255);
         }
     }
 }

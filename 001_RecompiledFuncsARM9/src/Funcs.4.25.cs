@@ -105,6 +105,7 @@ public static partial class Funcs
                 return;
         l1__label:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D9FA0u, 1, true);
+            uint loadedLr;
             {
                 uint addr = ctx.R13;
                 ctx.R1 = Memory.Read32(addr);
@@ -112,7 +113,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(addr + 8);
                 ctx.R4 = Memory.Read32(addr + 12);
                 ctx.R5 = Memory.Read32(addr + 16);
-                uint loadedLr = Memory.Read32(addr + 20);
+                loadedLr = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadedLr, (loadedLr & 1) != 0);
@@ -129,7 +130,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, continueLr, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -115,7 +115,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _58_target);
                     Recomp.TailJump(ctx, _return_address, _3_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_58_target & 0x00000001u) << 5), 0xFF);
             }
         }
     }

@@ -79,7 +79,7 @@ public static partial class Funcs
                     TailJump(ctx, rel_268, savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_264 & 1u) << 5));
             return;
         }
     }

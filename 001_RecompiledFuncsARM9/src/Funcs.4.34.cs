@@ -75,7 +75,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp_10, (tmp_10 & 1u) != 0);
             if ((uint)(tmp_10 & ~1u) == tmp_1)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_10 & 1) << 5, 255);
                 return;
             }
             if ((uint)((tmp_10 & ~1u) - 0x202269au) < 22u)
@@ -83,7 +83,7 @@ public static partial class Funcs
             var tmp_11 = ctx.R14;
             Recomp.IndirectJump(ctx, tmp_10);
             Recomp.TailJump(ctx, tmp_11, (uint)(tmp_1));
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp_10 & 1) << 5, 255);
         }
 
     }

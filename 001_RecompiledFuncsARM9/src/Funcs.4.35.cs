@@ -120,7 +120,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop80);
                 Recomp.TailJump(ctx, tailcall81, returnAddress);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5)), 0x000000FF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((pop80 & 0x00000001) << 5)), 0x000000FF);
         }
     }
 }

@@ -111,7 +111,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, cs3_tmp2);
                 Recomp.TailJump(ctx, cs3_bxsave, R14_CALLER0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((cs3_tmp2 & 1u) << 5), 0xFFu);
         }
     }
 }

@@ -61,7 +61,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, currentInstructionTargetAddr25);
                 Recomp.TailJump(ctx, retAfterJump, retTaggedAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((currentInstructionTargetAddr25 & 1u) << 5), 0xFF);
         }
     }
 }

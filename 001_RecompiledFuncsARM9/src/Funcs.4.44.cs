@@ -138,7 +138,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _pcLoad18);
             Recomp.TailJump(ctx, _tailLink, linkTarget);
             L104:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((_pcLoad18 & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -103,13 +103,14 @@ public static partial class Funcs
                 ctx.V = ((int)(__t35 ^ __t37) & (int)(__t36 ^ __t37)) < 0;
                 ctx.R0 = __t37;
             }
+            uint __r3;
             {
                 uint __t39 = ctx.R13;
                 uint __base = __t39;
                 ctx.R4 = Memory.Read32(__base);
                 // The saved LR goes straight to the return path. Its Thumb bit is masked off
                 // before each comparison.
-                uint __r3 = Memory.Read32(__base + 4u);
+                __r3 = Memory.Read32(__base + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 2, false);
                 ctx.R13 = __t39 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__r3, (__r3 & 1u) != 0);
@@ -121,7 +122,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __savedLR, __tailReturn);
             }
             L_poppedPC:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (__r3 & 1u) << 5);
         }
     }
 }

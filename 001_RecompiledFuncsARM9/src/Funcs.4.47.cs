@@ -210,7 +210,7 @@ public static partial class Funcs {
                             }
                         }
 
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_e9f & 1u) << 5), 255);
                         return;
                     }
                 }
@@ -245,7 +245,7 @@ public static partial class Funcs {
                         }
                     }
 
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_ea3 & 1u) << 5), 255);
                     return;
                 }
             }

@@ -108,8 +108,8 @@ public static partial class Funcs
                 IndirectJump(ctx, popPc);
                 TailJump(ctx, savedLr, returnAddr);
             }
-            // Sets the T bit from bit 0 of LR.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the T bit from bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (popPc & 1u) << 5), 0xFF);
         }
     }
 }

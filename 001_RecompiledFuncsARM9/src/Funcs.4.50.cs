@@ -138,7 +138,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _0203BA44_ret_1);
                     Recomp.TailJump(ctx, _0203BA44_ret_own, FUN_0203BA44_ret);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_0203BA44_ret_1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -181,6 +181,7 @@ public static partial class Funcs
             // Writes 0xFF, the -1 value that FUN_0203D770 skips when counting.
             Write8((uint)(ctx.R6 + ctx.R5), (byte)ctx.R4);
         L_0203d7ee:
+            uint temp_r14;
             do
             {
                 Cycles += 1L + FetchCycles(0x0203d7e0, 1, true);
@@ -189,7 +190,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(temp_sp_3);
                 ctx.R5 = Read32(temp_sp_3 + 4);
                 ctx.R6 = Read32(temp_sp_3 + 8);
-                uint temp_r14 = Read32(temp_sp_3 + 12);
+                temp_r14 = Read32(temp_sp_3 + 12);
                 Cycles -= SequentialSaving(temp_sp_3, 4, false);
                 ctx.R13 = (uint)(temp_new_sp_2 + 0x10);
                 Cycles += JumpCycles(temp_r14, (temp_r14 & 1) != 0);
@@ -215,8 +216,8 @@ public static partial class Funcs
                 break;
             }
             while(true);
-            // The Thumb flag is taken from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((ctx.R14 & 1) << 5), 0xFF);
+            // The Thumb flag is taken from bit 0 of the return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263)| ((temp_r14 & 1) << 5), 0xFF);
         }
     }
 }

@@ -10,6 +10,7 @@ public static unsafe partial class Funcs {
     public static partial class Original {
         // 02004288 Size: 124
         public static void FUN_02004288(RecompContext ctx) {
+            uint newPC;
             // This pushes R3 and R14. If the word at 0x02113d2c is zero, it returns at once.
             // Otherwise it moves to masked System mode on the current stack and calls
             // FUN_02004058. It then branches to the word at 0x02113d2c with R0 = 0x02113d50 and R1
@@ -53,7 +54,7 @@ public static unsafe partial class Funcs {
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(temp, 2, false);
                     ctx.R13 = temp + 0x8;
                     {
-                        uint newPC = val;
+                        newPC = val;
                         Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
                         if ((newPC & ~1u) != savedReturnPC) {
                             if ((newPC & ~1u) - 0x0200428A < 0x7a) throw JumpError("FUN_02004288", 0x02004298, newPC);
@@ -111,7 +112,7 @@ public static unsafe partial class Funcs {
             ctx.R14 = 0x020042d8;
             uint tmp = ctx.R12;
             {
-                uint newPC = tmp;
+                newPC = tmp;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
                 if ((newPC & ~1u) != savedReturnPC) {
                     // Targets 0x0200428A..0x02004303 lie inside this body and raise JumpError.
@@ -121,7 +122,7 @@ public static unsafe partial class Funcs {
                     TailJump(ctx, retLR, savedReturnPC);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 0xff);
             return;
         }
     }

@@ -155,7 +155,7 @@ L_20574a8:
                 Recomp.IndirectJump(ctx, pc_20574b0);
                 Recomp.TailJump(ctx, tailLR, returnHandlerCPSR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc_20574b0 & 1u) << 5), 255);
         }
     }
 }

@@ -106,7 +106,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_3);
                 Recomp.TailJump(ctx, original_lr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (ctx.R14 & 1) << 5, 0b1111_1111);
+            ctx.WriteCPSR((ctx.CPSR & ~0b10_0000u) | (tmp_3 & 1) << 5, 0b1111_1111);
         }
     }
 }

@@ -95,10 +95,11 @@ public static partial class Funcs {
                 ctx.R0 = res_12;
             }
             uint addr_26 = ctx.R13;
+            uint target_26;
             {
                 uint mem_26 = addr_26;
                 ctx.R4 = ARM.Memory.Read32(mem_26);
-                var target_26 = ARM.Memory.Read32(mem_26 + 4);
+                target_26 = ARM.Memory.Read32(mem_26 + 4);
                 ctx.R13 = addr_26 + 8;
                 ARM.Scheduler.Cycles -= CPUTiming.SequentialSaving(mem_26, 2, false);
                 ARM.Scheduler.Cycles += CPUTiming.JumpCycles(target_26, (target_26 & 0x1) != 0);
@@ -114,8 +115,8 @@ public static partial class Funcs {
                 }
             }
 
-            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (ctx.R14&1)<<5, 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | (target_26&1)<<5, 0xFF);
         }
     }
 }

@@ -229,7 +229,7 @@ namespace RecompiledFuncs.ARM9
                 // by indirect jump.
                 if ((_tPc & ~1u) != _fastR14Entry) { switch (_tPc & ~1u) { case 0x020bc568u: goto __f_0_L_020bc568u; case 0x020bc57cu: goto __f_0_L_020bc57cu; case 0x020bc58eu: goto __f_0_L_020bc58eu; } if (((_tPc & ~1u) - 0x020bc552u) < 98u) { throw Recomp.JumpError("FUN_020BC550", 0x020bc59eu, _tPc); } uint _rt = ctx.R14; Recomp.IndirectJump(ctx, _tPc); Recomp.TailJump(ctx, _rt, _fastR14Entry); }
                 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu); // BX: T := bit0
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tPc & 1u) << 5), 0xFFu); // BX: T := bit0
             }
         }
     }

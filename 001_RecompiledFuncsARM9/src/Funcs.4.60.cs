@@ -222,7 +222,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __original_r14_1);
                         Recomp.TailJump(ctx, __tailtarget1, __original_r14);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(ctx.R14 & 1) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uint)(__original_r14_1 & 1) << 5, 255);
                 }
                 return;
             #pragma warning restore CS0162

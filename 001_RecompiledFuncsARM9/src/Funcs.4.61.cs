@@ -269,8 +269,8 @@ label_020600FE:
             }
 #endregion
 #region FUN_020600D8_FuncEnd
-            // The Thumb bit is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb bit is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((targetAddr & 1u) << 5), 255);
 #endregion
         }
     }

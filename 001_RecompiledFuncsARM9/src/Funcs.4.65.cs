@@ -62,10 +62,11 @@ public static partial class Funcs {
 					}
 				}
 			}
+			uint switchValue;
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206e040, 1, true);
 				ctx.R3 = Memory.Read32(ctx.R13);
-				var switchValue = Memory.Read32(ctx.R13 + 4);
+				switchValue = Memory.Read32(ctx.R13 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
 				ctx.R13 += 0x8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(switchValue, (switchValue & 1) != 0);
@@ -88,7 +89,7 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((ctx.R14 & 0x1U) << 5));
+			ctx.WriteCPSR(ctx.CPSR & ~0b100000U | ((switchValue & 0x1U) << 5));
 		}
 	}
 }

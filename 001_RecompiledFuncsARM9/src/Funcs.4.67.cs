@@ -103,7 +103,7 @@ switch (targ0 & 0xFFFFFFFEu) {
 }
 label34023944:
 
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5));
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targ0 & 1) << 5));
 
             }
         }

@@ -159,7 +159,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, branchTarget);
                 Recomp.TailJump(ctx, tailReturnAddress, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((branchTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -125,7 +125,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnAddress);
                 TailJump(ctx, savedLink, RET);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xFF);
         }
     }
 }

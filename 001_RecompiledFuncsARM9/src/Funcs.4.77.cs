@@ -84,7 +84,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _ppc);
                 Recomp.TailJump(ctx, __idTgt, __retThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ppc & 1u) << 5), 255);
         }
     }
 }

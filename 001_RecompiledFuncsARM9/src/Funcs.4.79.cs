@@ -73,8 +73,8 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ptmp0209a4c8);
             Recomp.TailJump(ctx, ptmp0209a4c8_lr, returnAddress);
             L_Return: ;
-            // The Thumb state bit follows bit 0 of R14 after returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb state bit follows bit 0 of the return address after returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ptmp0209a4c8 & 1u) << 5), 255);
         }
     }
 }

@@ -88,6 +88,7 @@ public static partial class Funcs
             ctx.R4 = 1u;
         }
     L1:
+        uint ___loopMode;
         while (true)
         {
             // add $r0, $r4, #0x0
@@ -106,7 +107,7 @@ public static partial class Funcs
             uint ___loopSp = ctx.R13;
             uint ___loopAddr = ___loopSp;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(___loopAddr + 0);
-            uint ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
+            ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, false);
             ctx.R13 = ___loopSp +  8u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___loopMode, (___loopMode & 1u) != 0);
@@ -125,8 +126,8 @@ public static partial class Funcs
             }
             break;
         }
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((___loopMode & 1u) << 5), 0xFF);
 return;
         }
     }

@@ -84,7 +84,7 @@ public static partial class Funcs {
                     }
                 }
             LAB_020077d8_done:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__cpsrPop & 1u) << 5, 0xFF);
                 return;
             } while (true);
         }

@@ -124,7 +124,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tp);
                 /* tail */ Recomp.TailJump(ctx, thunderbolt, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tp & 1) << 5), 255);
         }
 
     }

@@ -146,9 +146,9 @@ L4:
                     Recomp.IndirectJump(ctx, return_29);
                     Recomp.TailJump(ctx, rt_29, lastToken);
                 }
-                // CPSR bit 5, the Thumb bit, takes bit 0 of R14, and every other bit is left as
-                // is.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb bit, takes bit 0 of the return address, and every other bit
+                // is left as is.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((return_29 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -690,7 +690,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, tgt_5);
 			Recomp.TailJump(ctx, tgt_6, pivot_51);
 			L23:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tgt_5 & 1) << 5), 255);
 		}
 	}
 }

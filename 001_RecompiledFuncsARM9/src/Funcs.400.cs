@@ -589,9 +589,9 @@ L_020D8D7E:;
             IndirectJump(ctx, v423);
               TailJump(ctx, v425, lrCanonical);
 L_Return:;
-            // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14, as a BX to the return
-            // address would set it.
-            ctx.WriteCPSR((ctx.CPSR &~ 0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address, as a BX to
+            // the return address would set it.
+            ctx.WriteCPSR((ctx.CPSR &~ 0x20u) | ((v423 & 1u) << 5), 0xff);
           }
         }
       }

@@ -197,9 +197,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r14_44);
                 Recomp.TailJump(ctx, _saveR14FB, reentryReturn);
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14, and clears it when that bit
-            // is 0.
-            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((ctx.R14 & 1) << 5), 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address, and clears it
+            // when that bit is 0.
+            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((_r14_44 & 1) << 5), 255);
         }
         
         /// <summary>
@@ -306,7 +306,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r14_34);
                 Recomp.TailJump(ctx, _saveR14FB, reentryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((_r14_34 & 1) << 5), 255);
         }
         
         /// <summary>
@@ -433,7 +433,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r14_43);
                 Recomp.TailJump(ctx, _saveR14FB, reentryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((_r14_43 & 1) << 5), 255);
         }
         
         /// <summary>
@@ -580,7 +580,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r14_47);
                 Recomp.TailJump(ctx, _saveR14FB, reentryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((_r14_47 & 1) << 5), 255);
         }
     }
 }

@@ -372,8 +372,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, returnAddress);
 				Recomp.TailJump(ctx, link, lr);
 			}
-			// The CPSR T bit (0x20) is taken from bit 0 of R14.
-			ctx.WriteCPSR((uint)((uint)(ctx.CPSR & ~0x00000020) | ((ctx.R14 & 0x00000001) << 5)), 0xFF);
+			// The CPSR T bit (0x20) is taken from bit 0 of the return address.
+			ctx.WriteCPSR((uint)((uint)(ctx.CPSR & ~0x00000020) | ((returnAddress & 0x00000001) << 5)), 0xFF);
 		}
 	}
 }

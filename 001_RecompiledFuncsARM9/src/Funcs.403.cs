@@ -13,6 +13,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_020D9170(RecompContext ctx)
             {
+                uint r15;
                 Recomp.NoteEntry(34443632);
                 // This is the caller's return address without the Thumb bit; a popped PC equal to
                 // it means an ordinary return.
@@ -261,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(r13_121 + 8);
                     ctx.R6 = Memory.Read32(r13_121 + 12);
                     ctx.R7 = Memory.Read32(r13_121 + 16);
-                    uint r15 = Memory.Read32(r13_121 + 20);
+                    r15 = Memory.Read32(r13_121 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_121, 6, false);
                     ctx.R13 = r13_121 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1) != 0u);
@@ -288,9 +289,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                     
-                    // The Thumb bit (CPSR bit 5) is set from bit 0 of R14 so the execution state
-                    // matches the mode of the return address.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address so the
+                    // execution state matches the mode of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15 & 1u) << 5), 0xFF);
                     
                     return;
                 }
@@ -312,7 +313,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(r13_122 + 8);
                     ctx.R6 = Memory.Read32(r13_122 + 12);
                     ctx.R7 = Memory.Read32(r13_122 + 16);
-                    uint r15 = Memory.Read32(r13_122 + 20);
+                    r15 = Memory.Read32(r13_122 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_122, 6, false);
                     ctx.R13 = r13_122 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r15, (r15 & 1) != 0u);
@@ -335,7 +336,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 } while (false);
                 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15 & 1u) << 5), 0xFF);
             }
             
             /// <summary>
@@ -419,7 +420,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, callTarget, _target);
                 }
                 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -298,8 +298,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // The Thumb bit (bit 5 of CPSR) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xff);
+            // The Thumb bit (bit 5 of CPSR) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ret1 & 1) << 5, 0xff);
             return;
         LowerLambda47:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9240u, 8, true);
@@ -425,7 +425,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ret2 & 1) << 5, 0xff);
         }
     }
 }

@@ -921,7 +921,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, poppedReturn);
                 TailJump(ctx, callerReturn, returnAddress);
                 return_label:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedReturn & 1) << 5, 0xFF);
             }
         }
     }

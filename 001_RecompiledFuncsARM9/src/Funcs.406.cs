@@ -888,10 +888,10 @@ __resume_34445856:
             // transfer that carries the entry LR.
             Recomp.IndirectJump(ctx, __t0);
             Recomp.TailJump(ctx, __nextPC, __entry_lr);
-// 4294967263 is 0xFFFFFFDF, so only CPSR bit 5 (the T flag) changes. It is set from bit 0 of R14:
-// an odd return address resumes in Thumb state.
+// 4294967263 is 0xFFFFFFDF, so only CPSR bit 5 (the T flag) changes. It is set from bit 0 of the
+// return address: an odd return address resumes in Thumb state.
 __return:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((__t0 & 1U) << 5), 255);
         }
     }
 }

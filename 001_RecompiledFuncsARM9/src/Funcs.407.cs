@@ -111,9 +111,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, r14_1, returnAddress);
             }
-            // CPSR bit 5 takes bit 0 of ctx.R14. The mask 0xFFFFFFDF clears only that bit, and
-            // every other bit is passed on as it was.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1) << 5), 0b11111111);
+            // CPSR bit 5 takes bit 0 of the return address. The mask 0xFFFFFFDF clears only that
+            // bit, and every other bit is passed on as it was.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14 & 0x1) << 5), 0b11111111);
         }
     }
 }

@@ -297,9 +297,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_3);
                 Recomp.TailJump(ctx, tail_r14_0, entryThumb);
             }
-            // The mask 0xFFFFFFDF clears only bit 5, the Thumb state bit of CPSR, which is then
-            // set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) & 0x1) << 5), 0xFF);
+            // The mask 0xFFFFFFDF clears only bit 5, the Thumb state bit of CPSR, which is then set
+            // from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((r14_3 & 1) & 0x1) << 5), 0xFF);
             return;
             label_20D9B44:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B40, 3, true);
@@ -377,7 +377,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_5);
                 Recomp.TailJump(ctx, tail_r14_1, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((r14_5 & 1) & 0x1) << 5), 0xFF);
             return;
             label_20D9B5A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B40, 3, true);
@@ -455,7 +455,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_7);
                 Recomp.TailJump(ctx, tail_r14_2, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((r14_7 & 1) & 0x1) << 5), 0xFF);
             return;
             label_20D9B70:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D9B60, 3, true);
@@ -535,7 +535,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_9);
                 Recomp.TailJump(ctx, tail_r14_3, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((r14_9 & 1) & 0x1) << 5), 0xFF);
         }
     }
 }

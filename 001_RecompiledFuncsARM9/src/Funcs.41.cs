@@ -336,9 +336,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, temp_54);
                 Recomp.TailJump(ctx, temp_56, return_isa);
             }
-            // On return the T bit (CPSR bit 5, 0x20) follows bit 0 of R14, so the caller resumes
-            // in the state its return address names.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // On return the T bit (CPSR bit 5, 0x20) follows bit 0 of the return address, so the
+            // caller resumes in the state its return address names.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((temp_54 & 1) << 5), 0xff);
             #pragma warning restore CS0162
         }
     }

@@ -137,8 +137,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __jumpReturn, __returnTarget);
                 }
 
-                // The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xff); return;
+                // The Thumb bit (CPSR bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((__returnAddress & 1U) << 5), 0xff); return;
                 __A1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2009d00U, 3, true);
                 // A start that is already a multiple of 32 goes straight to FUN_02003B80, and its
@@ -271,7 +271,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __jumpReturn_b, __returnTarget);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xff); return; 
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((__returnAddress_b & 1U) << 5), 0xff); return; 
             }
 
             /// <summary>
@@ -356,12 +356,13 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
+                uint __returnAddress;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2009d40U, 1, true); uint __active_sp_b = ctx.R13;
                     uint __sp_b = __active_sp_b;
                     ctx.R3 = Memory.Read32(__sp_b + 0x00000000U);
-                    uint __returnAddress = Memory.Read32(__sp_b + 0x00000004U);
+                    __returnAddress = Memory.Read32(__sp_b + 0x00000004U);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_b, 2, false);
                     ctx.R13 = __active_sp_b + 0x00000008U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1U) != 0);
@@ -389,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xff); 
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((__returnAddress & 1U) << 5), 0xff); 
             }
         }
     }

@@ -609,7 +609,7 @@ public static unsafe partial class Funcs
                     goto L_02009E30;
             }
         L_Return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (retAddr & 1U) << 5, 0xFF);
         }
     }
 }

@@ -134,9 +134,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_a22c_1);
                     Recomp.TailJump(ctx, tgt, returnTarget);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is replaced with bit 0 of R14, and
-                // every other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb state bit. It is replaced with bit 0 of the return
+                // address, and every other bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((tmp_a22c_1 & 1) << 5), 0xff);
             }
             /// <summary>
             /// Saves R4 to R6 and R14, then keeps the three arguments in R5, R4 and R6 across three
@@ -294,7 +294,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_a25e_1);
                     Recomp.TailJump(ctx, tgt, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((tmp_a25e_1 & 1) << 5), 0xff);
             }
             /// <summary>
             /// Takes four register arguments plus five words from the caller's stack. It calls
@@ -429,7 +429,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_a2a6_1);
                     Recomp.TailJump(ctx, tgt, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((tmp_a2a6_1 & 1) << 5), 0xff);
             }
             /// <summary>
             /// Saves R4 and R14 and keeps the argument in R4. FUN_02004C7C is called only for a
@@ -557,7 +557,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_a2d2_1);
                     Recomp.TailJump(ctx, tgt, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((tmp_a2d2_1 & 1) << 5), 0xff);
             }
             /// <summary>
             /// A leaf routine. It pushes nothing and calls nothing, so it has no resume points to

@@ -299,7 +299,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, TMP_15);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddress, savedLinkRaw);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 0b1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (TMP_15 & 0b1u) << 5, 0xFF);
         }
         public static void FUN_0200A3A0(LibRecomp.RecompContext ctx) {
             LibRecomp.ARM9.Recomp.NoteEntry(0x0200A3A0);
@@ -367,6 +367,7 @@ public static partial class Funcs {
             ctx.C = (ctx.R0 & 0x00000400) != 0;
             ctx.R0 = sl;
             L1: 
+            uint TMP_22;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200A3C0, 3, true);
                 LibRecomp.ARM9.Recomp.NoteBlock(ctx, 0x0200A3C6);
@@ -389,7 +390,7 @@ public static partial class Funcs {
                     var TMP_21 = NTRModern.ARM9.Memory.Read32((TMP_20 + 0x4));
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(TMP_20, 2, false);
                     ctx.R13 = (spTop + 0x8);
-                    var TMP_22 = TMP_21;
+                    TMP_22 = TMP_21;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(TMP_22, (TMP_22 & 1) != 0);
                     if ((TMP_22 & 0xFFFFFFFE) != savedLinkRaw) {
                         // A return aimed at the polling loop head re-enters the loop instead of
@@ -408,7 +409,7 @@ public static partial class Funcs {
                     break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (ctx.R14 & 0b1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0b100000u | (TMP_22 & 0b1u) << 5, 0xFF);
         }
     }
 }

@@ -152,8 +152,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, r10_2);
                 Recomp.TailJump(ctx, indirectReturnAddress, returnAddress);
             }
-            // Sets CPSR bit 5 (Thumb state) from bit 0 of R14 and leaves the other bits unchanged.
-            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (ctx.R14 & 1u) << 5, 0x000000FF);
+            // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address and leaves the other
+            // bits unchanged.
+            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (r10_2 & 1u) << 5, 0x000000FF);
             return;
         L33596854:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33596832u, 5, true);
@@ -301,7 +302,7 @@ public static unsafe partial class Funcs {
             Recomp.IndirectJump(ctx, r10_4);
             Recomp.TailJump(ctx, tailReturnAddress, returnAddress);
         LReturn:
-            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (r10_4 & 1u) << 5, 0x000000FF);
         }
 
         /// <summary>
@@ -515,7 +516,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, r10_2);
                 Recomp.TailJump(ctx, indirectReturnAddress, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~(32u) | (r10_2 & 1u) << 5, 0x000000FF);
         }
     }
 }

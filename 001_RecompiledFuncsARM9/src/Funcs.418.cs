@@ -143,9 +143,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, savedLr, linkAddress);
             }
-            // Clears CPSR bit 5 and refills it from R14's low bit, so the caller continues in the
-            // instruction set its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // Clears CPSR bit 5 and refills it from the return address's low bit, so the caller
+            // continues in the instruction set its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
         }
 
         /// <summary>
@@ -422,6 +422,7 @@ public static partial class Funcs
             }
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(33597146u, true);
             At_0200A6DA:
+            uint returnAddress;
             for (; ; )
             {
                 Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33597120u, 3, true);
@@ -436,7 +437,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(popFrame + 8u);
                 ctx.R6 = Memory.Read32(popFrame + 12u);
                 ctx.R7 = Memory.Read32(popFrame + 16u);
-                uint returnAddress = Memory.Read32(popFrame + 20u);
+                returnAddress = Memory.Read32(popFrame + 20u);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 6, false);
                 ctx.R13 = restoredSp + 24;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
@@ -472,7 +473,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLr, linkAddress);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
         }
 
         /// <summary>
@@ -624,7 +625,7 @@ public static partial class Funcs
                     goto At_0200A704;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
         }
     }
 }

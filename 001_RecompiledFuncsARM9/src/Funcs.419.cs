@@ -572,8 +572,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, linkReg, switchReturn);
             }
-            // Only bit 5 of CPSR is replaced, taking bit 0 of R14; all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Only bit 5 of CPSR is replaced, taking bit 0 of the return address; all other bits
+            // are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnAddress & 1u) << 5), 0xff);
             return;
         loc_200a808:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x200a800u, 4, true);
@@ -676,7 +677,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, finalReturnAddress);
             Recomp.TailJump(ctx, linkReg2, switchReturn);
         loc_200a82c:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((finalReturnAddress & 1u) << 5), 0xff);
         }
     }
 }

@@ -164,7 +164,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.IndirectJump(ctx, target1);
             Recomp.TailJump(ctx, r14, returnAddr);
           }
-          ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+          ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target1 & 1U) << 5, byte.MaxValue);
           return;
         }
       }
@@ -299,7 +299,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.IndirectJump(ctx, target1);
             Recomp.TailJump(ctx, r14, returnAddr);
           }
-          ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+          ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target1 & 1U) << 5, byte.MaxValue);
           return;
         }
       }
@@ -633,7 +633,7 @@ namespace RecompiledFuncs.ARM9
               Scheduler.Cycles += CPUTiming.JumpCycles(target, ((int) target & 1) != 0);
               if (((int) target & -2) == (int) returnAddr)
               {
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target & 1U) << 5, byte.MaxValue);
                 return;
               }
               uint next = target & 4294967294U;
@@ -650,7 +650,7 @@ namespace RecompiledFuncs.ARM9
               uint r14 = ctx.R14;
               Recomp.IndirectJump(ctx, target);
               Recomp.TailJump(ctx, r14, returnAddr);
-              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target & 1U) << 5, byte.MaxValue);
               return;
             }
           }

@@ -187,9 +187,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_926);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, do_926, savedThumbMode);
             }
-            // 0xFFFFFFDF clears CPSR bit 5 (T), which is then set from bit 0 of R14. An odd R14
-            // sets T and an even one clears it.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            // 0xFFFFFFDF clears CPSR bit 5 (T), which is then set from bit 0 of the return address.
+            // An odd the return address sets T and an even one clears it.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_926 & 1u) << 5), 255);
             return;
             L_0200A90A:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200A900, 2, true);
@@ -264,7 +264,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_933);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, do_933, savedThumbMode);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_933 & 1u) << 5), 255);
             return;
             L_0200A922:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x0200A920, 2, true);
@@ -316,7 +316,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_935);
             LibRecomp.ARM9.Recomp.TailJump(ctx, do_935, savedThumbMode);
             L_0200A930:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_935 & 1u) << 5), 255);
         }
     }
 }

@@ -179,7 +179,7 @@ resume_0200A9C0:;
                 // return. CPSR bit 5 is set from bit 0 of R14 and the other bits are kept.
                 if ((__dest_ret__ & ~(uint)1u) == __lr)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((__dest_ret__ & 1u) << 5), 0xFF);
                     return;
                 }
                 // An address with a label in this function jumps there. Other addresses inside the
@@ -216,7 +216,7 @@ resume_0200A9C0:;
                         uint __dest_link__ = ctx.R14;
                         Recomp.IndirectJump(ctx, __dest_ret__);
                         Recomp.TailJump(ctx, __dest_link__, __lr);
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((__dest_ret__ & 1u) << 5), 0xFF);
                         return;
                 }
             } while (false);
@@ -307,7 +307,7 @@ resume_0200A9DA:;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__dest_ret__, (__dest_ret__ & 1u) != 0);
                 if ((__dest_ret__ & ~(uint)1u) == __lr)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((__dest_ret__ & 1u) << 5), 0xFF);
                     return;
                 }
                 switch (__dest_ret__ & ~(uint)1u)
@@ -331,7 +331,7 @@ resume_0200A9DA:;
                         uint __dest_link__ = ctx.R14;
                         Recomp.IndirectJump(ctx, __dest_ret__);
                         Recomp.TailJump(ctx, __dest_link__, __lr);
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((__dest_ret__ & 1u) << 5), 0xFF);
                         return;
                 }
             }

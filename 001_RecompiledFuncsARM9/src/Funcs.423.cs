@@ -226,9 +226,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of LR so the caller
-            // resumes in the state its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of the return address so
+            // the caller resumes in the state its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_28 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa02:
@@ -306,7 +306,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_36 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa10:
@@ -404,7 +404,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_47 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa26:
@@ -486,7 +486,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_55 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa38:
@@ -563,7 +563,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_61 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa4a:
@@ -671,7 +671,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_70 & 1u) << 5), 0xFF);
             return;
 
             L0x0200aa68:
@@ -1021,7 +1021,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v_addr_101 & 1u) << 5), 0xFF);
         }
     }
 }

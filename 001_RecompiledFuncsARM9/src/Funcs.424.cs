@@ -139,8 +139,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, _tail0);
                 }
-                // CPSR bit 5 is set from bit 0 of ctx.R14, and every other CPSR bit is kept.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 is set from bit 0 of the return address, and every other CPSR bit is
+                // kept.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (r14_1 & 1u) << 5, 255);
                 return;
                 L_200ab5a:
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x200AB40u, 3, thumb: true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x200AB60u, 2, thumb: true);
@@ -415,7 +416,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, _tail0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (r14_1 & 1u) << 5, 255);
                 return;
                 L_200abb4:
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x200ABA0u, 5, thumb: true);
@@ -500,7 +501,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __ret, _tail0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (r14_2 & 1u) << 5, 255);
                 return;
                 // Each pass releases the slot and pops one 20-byte frame. A popped 0x200ABD6
                 // repeats the pass, 0x200ABB4 re-enters that path, and the caller's address ends

@@ -299,13 +299,14 @@ namespace RecompiledFuncs.ARM9
                         }
                         if (!reentered)
                         {
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0b1) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_20_1 & 0b1) << 5), 0xFF);
                             return;
                         }
                     }
                 }
                 // Runs the 0x0200ACE0 step (R0 = 0) when resume is 3, then the final pop. It
                 // repeats while the popped address points back into this routine.
+                uint tmp_25_1;
                 while (true)
                 {
                     if (resume == 3)
@@ -320,7 +321,7 @@ namespace RecompiledFuncs.ARM9
                     var tmp_23_1 = ctx.R13;
                     var tmp_24_1 = tmp_23_1;
                     ctx.R4 = Memory.Read32(tmp_24_1);
-                    var tmp_25_1 = Memory.Read32(tmp_24_1 + 4);
+                    tmp_25_1 = Memory.Read32(tmp_24_1 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_24_1, 2, false);
                     ctx.R13 = tmp_23_1 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_25_1, (tmp_25_1 & 0b1) != 0);
@@ -348,7 +349,7 @@ namespace RecompiledFuncs.ARM9
                     Re.TailJump(ctx, tmp_27_1, _RetMasked);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0b1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_25_1 & 0b1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -508,6 +509,7 @@ namespace RecompiledFuncs.ARM9
                         resume = 3;
                     }
                 }
+                uint tmp_29_1;
                 while (true)
                 {
                     // resume 4 (0x0200AD24) enters at the count decrement and skips the compare.
@@ -580,7 +582,7 @@ namespace RecompiledFuncs.ARM9
                     // Drops the four spilled argument words so SP is back at its entry value. The
                     // return goes through R3.
                     ctx.R13 = ctx.R13 + 16;
-                    var tmp_29_1 = ctx.R3;
+                    tmp_29_1 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_29_1, (tmp_29_1 & 0b1) != 0);
                     if ((tmp_29_1 & _RetMask) == _RetMasked)
                     {
@@ -611,7 +613,7 @@ namespace RecompiledFuncs.ARM9
                     Re.TailJump(ctx, tmp_30_1, _RetMasked);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0b1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_29_1 & 0b1) << 5), 0xFF);
             }
         }
     }

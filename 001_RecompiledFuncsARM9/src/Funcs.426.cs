@@ -686,8 +686,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R0_tmp50);
                 Recomp.TailJump(ctx, retq_0, TMode_LR);
             }
-            // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u)<<5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state flag. It is set from bit 0 of the return address
+            // before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R0_tmp50 & 1u)<<5), 0xFF);
             return;
         block_20:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200ae40u,6,true);
@@ -1279,7 +1280,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, R0_tmp88);
             Recomp.TailJump(ctx, retq_1, TMode_LR);
         block_46:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R0_tmp88 & 1u)<<5), 0xFF);
         }
     }
 }

@@ -98,8 +98,8 @@ namespace RecompiledFuncs.ARM9 {
           // original caller's return address.
           Recomp.TailJump(ctx, __ret, __next);
         }
-        // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -324,7 +324,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -471,7 +471,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
 
       /// <summary>
@@ -551,7 +551,7 @@ namespace RecompiledFuncs.ARM9 {
           Recomp.IndirectJump(ctx, target);
           Recomp.TailJump(ctx, __ret, __next);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
     }
   }

@@ -66,11 +66,12 @@ public static partial class Funcs
             }
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D9F40u, 2, true);
             ctx.R13 = ctx.R13 + 20u;
+            uint loadedLr;
             {
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32(addr);
                 ctx.R4 = Memory.Read32(addr + 4);
-                uint loadedLr = Memory.Read32(addr + 8);
+                loadedLr = Memory.Read32(addr + 8);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 3, false);
                 ctx.R13 = addr + 12;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadedLr, (loadedLr & 1) != 0);
@@ -85,7 +86,7 @@ public static partial class Funcs
             }
             // Bit 5 (T) follows bit 0 of the return address, so the caller resumes in the matching
             // ARM or Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -1917,7 +1917,7 @@ public static partial class Funcs {
             // Bit 5 of CPSR is the T flag. The mask 0xFFFFFFDF clears it and bit 0 of the return
             // address sets it again, so an odd return address continues in Thumb state and an even
             // one in ARM state.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((bx_target & 1u) << 5), 0xFF);
         }
     }
 }

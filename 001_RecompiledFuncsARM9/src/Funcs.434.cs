@@ -353,7 +353,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, mode_target);
             TailJump(ctx, _lr, _ret);
             exit_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((mode_target & 1u) << 5), 0xFF);
             return;
         }
     }

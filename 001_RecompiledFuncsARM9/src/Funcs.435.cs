@@ -516,9 +516,9 @@ public static partial class Funcs
             // saved R14.
             Recomp.IndirectJump(ctx, r24b);
             Recomp.TailJump(ctx, r24d, ret1_thumb);
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
             L22:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (uint)((ctx.R14 & 1) << 5), (byte)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (uint)((r24b & 1) << 5), (byte)0xFF);
         }
     }
 }

@@ -126,7 +126,7 @@ public static partial class Funcs {
             L0418_RESTORE:;
             // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address so the
             // caller resumes in the right instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jt0450 & 1) << 5), 0xFF);
         }
         // Entry: FUN_020DAE94 (0x020DAE94), end bound: FUN_020DAF44 (0x020DAF44)
         public static void FUN_020DAE94(RecompContext ctx) {
@@ -414,7 +414,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, jt0556);
                 Recomp.TailJump(ctx, jt0557, jt0452);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jt0556 & 1) << 5), 0xFF);
         }
         // Entry: FUN_020DAF44 (0x020DAF44), end bound: FUN_020DAF4C (0x020DAF4C)
         public static void FUN_020DAF44(RecompContext ctx) {

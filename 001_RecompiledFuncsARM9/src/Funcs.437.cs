@@ -450,7 +450,7 @@ public unsafe static partial class Funcs {
 			Recomp.IndirectJump(ctx, r14);
 			Recomp.TailJump(ctx, _jumpAddr_, _retAddr_);
 		_ret_end_:
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14 & 1u) << 5), 0xff);
 		}
 		/// <summary>
 		/// Clears the word at R0 + 0x20, then jumps to 0x01FF97D0 with R0 = 0, R1 = the old R0 and

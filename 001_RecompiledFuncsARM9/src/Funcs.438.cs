@@ -274,6 +274,7 @@ public static partial class Funcs
                 }
             }
         label_020db05a:;
+            uint tmp_33;
             while (true)
             {
                 // The extra cycle is the internal cycle of the pop that also loads the return
@@ -294,7 +295,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(tmp_32);
                 ctx.R4 = Memory.Read32(tmp_32 + 4);
                 ctx.R5 = Memory.Read32(tmp_32 + 8);
-                var tmp_33 = Memory.Read32(tmp_32 + 12);
+                tmp_33 = Memory.Read32(tmp_32 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_32, 4, false);
                 ctx.R13 = tmp_31 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_33, (tmp_33 & 1) != 0);
@@ -312,7 +313,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tmp_35, savedReturn);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_33 & 1) << 5), 0xFF);
             return;
         }
 
@@ -351,13 +352,14 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020db06e))
                     return;
             }
+            uint tmp_20;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020db060, 1, true);
                 var tmp_18 = ctx.R13;
                 var tmp_19 = tmp_18;
                 ctx.R3 = Memory.Read32(tmp_19);
-                var tmp_20 = Memory.Read32(tmp_19 + 4);
+                tmp_20 = Memory.Read32(tmp_19 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_19, 2, false);
                 ctx.R13 = tmp_18 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_20, (tmp_20 & 1) != 0);
@@ -375,7 +377,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_20 & 1) << 5), 0xFF);
             return;
         }
 
@@ -417,6 +419,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020db080))
                     return;
             }
+            uint tmp_22;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020db080, 2, true);
@@ -427,7 +430,7 @@ public static partial class Funcs
                 var tmp_21 = tmp_20;
                 ctx.R3 = Memory.Read32(tmp_21);
                 ctx.R4 = Memory.Read32(tmp_21 + 4);
-                var tmp_22 = Memory.Read32(tmp_21 + 8);
+                tmp_22 = Memory.Read32(tmp_21 + 8);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_21, 3, false);
                 ctx.R13 = tmp_20 + 12u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_22, (tmp_22 & 1) != 0);
@@ -445,7 +448,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_22 & 1) << 5), 0xFF);
             return;
         }
     }

@@ -51,12 +51,13 @@ public static partial class Funcs
                     return;
                 }
             }
+            uint t1;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB160u, 1, true);
                 uint t0 = ctx.R13;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(t0 + 0u);
-                uint t1 = NTRModern.ARM9.Memory.Read32(t0 + 4u);
+                t1 = NTRModern.ARM9.Memory.Read32(t0 + 4u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = t0 + 8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t1, (t1 & 1u) != 0u);
@@ -83,8 +84,8 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t1 & 1u) << 5, 255);
         }
         /// <summary>
         /// Returns the first callee's result. A nonzero result also triggers the optional second
@@ -235,7 +236,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, t3);
             LibRecomp.ARM9.Recomp.TailJump(ctx, ret, n_old);
         bl_20DB17C_return:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t3 & 1u) << 5, 255);
         }
         /// <summary>
         /// Returns at once; the timing and the event check are its only work.
@@ -332,12 +333,13 @@ public static partial class Funcs
                     }
                 }
             }
+            uint t2;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB1A0u, 1, true);
                 uint t1 = ctx.R13;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(t1 + 0u);
-                uint t2 = NTRModern.ARM9.Memory.Read32(t1 + 4u);
+                t2 = NTRModern.ARM9.Memory.Read32(t1 + 4u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 2, false);
                 ctx.R13 = t1 + 8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(t2, (t2 & 1u) != 0u);
@@ -359,7 +361,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (t2 & 1u) << 5, 255);
         }
         /// <summary>
         /// Fills words at R0+4 through +12 from R1 to R3 and zeroes the others listed.

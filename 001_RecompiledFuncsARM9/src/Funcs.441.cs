@@ -248,8 +248,8 @@ public static partial class Funcs {
                         break;
                 }
             }
-            // This sets the CPSR T bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // This sets the CPSR T bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc & 1) << 5), 255);
             return;
         label_20DB260:
             Scheduler.Cycles += FetchCycles(0x20DB260u, 2, true);
@@ -301,7 +301,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc & 1) << 5), 255);
             return;
         label_20DB266:
             Scheduler.Cycles += FetchCycles(0x20DB260u, 2, true);
@@ -353,7 +353,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc & 1) << 5), 255);
             return;
         label_20DB26C:
             Scheduler.Cycles += FetchCycles(0x20DB260u, 2, true);
@@ -445,7 +445,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc & 1) << 5), 255);
             return;
         label_20DB284:
             Scheduler.Cycles += FetchCycles(0x20DB280u, 2, true);
@@ -497,7 +497,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc & 1) << 5), 255);
             return;
         label_20DB28A:
             Scheduler.Cycles += FetchCycles(0x20DB280u, 2, true);
@@ -508,12 +508,13 @@ public static partial class Funcs {
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x20DB28Eu)) return;
         label_20DB28E:
+            uint new_pc_1;
             do {
                 Scheduler.Cycles += 1 + FetchCycles(0x20DB280u, 1, true);
                 uint temp_r13_1 = ctx.R13;
                 uint r13_1 = temp_r13_1;
                 ctx.R3 = Read32(r13_1 + 0);
-                uint new_pc_1 = Read32(r13_1 + 4);
+                new_pc_1 = Read32(r13_1 + 4);
                 Scheduler.Cycles -= SequentialSaving(r13_1, 2, false);
                 ctx.R13 = temp_r13_1 + 8;
                 Scheduler.Cycles += JumpCycles(new_pc_1, (new_pc_1 & 1) != 0);
@@ -552,7 +553,7 @@ public static partial class Funcs {
                         break;
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_pc_1 & 1) << 5), 255);
         }
     }
 }

@@ -273,9 +273,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_404);
                     TailJump(ctx, _lr_404, _r14_248);
                 }
-                // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14. Every other CPSR
-                // bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+                // Every other CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_404 & 1u) << 5), 255);
                 return;
                 // Same callback slot at base+0x50F8 as above, but the argument is R0 = 2. A zero
                 // slot returns at once.
@@ -358,7 +358,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_445);
                     TailJump(ctx, _lr_445, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_445 & 1u) << 5), 255);
                 return;
                 // Same callback slot again, this time with R0 = 1. A zero slot returns at once.
                 loc_020DB3B0:
@@ -440,7 +440,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_479);
                     TailJump(ctx, _lr_479, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_479 & 1u) << 5), 255);
                 return;
                 // R0 - 4 is 0x50EC. The word at base+0x50EC is cleared before the callback slot is
                 // checked, so it is cleared even when no callback is set.
@@ -525,7 +525,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_528);
                     TailJump(ctx, _lr_528, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_528 & 1u) << 5), 255);
                 return;
                 // Clears base+0x50EC like the case above. Unlike every other case, this one goes
                 // on to set the status bit and call FUN_020DB2D8 whether or not a callback was
@@ -676,7 +676,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_683);
                     TailJump(ctx, _lr_683, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_683 & 1u) << 5), 255);
                 return;
                 // Unequal path. R1 still holds the requested mode and R2 the old word from
                 // base+0x50F4. The same unsigned bound of 5 applies, so an out-of-range mode
@@ -793,7 +793,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_624);
                     TailJump(ctx, _lr_624, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_624 & 1u) << 5), 255);
                 return;
                 // This case switches on R2, the old word from base+0x50F4, not on the requested
                 // mode. An old value above 5 unsigned returns at once.
@@ -908,7 +908,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_644);
                     TailJump(ctx, _lr_644, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_644 & 1u) << 5), 255);
                 return;
                 // Calls FUN_020DB624 with R0 = 0, then returns.
                 loc_020DB44E:
@@ -971,7 +971,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_703);
                     TailJump(ctx, _lr_703, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_703 & 1u) << 5), 255);
                 return;
                 // A second table on the old value in R2. It computes into R1, so R0 still holds
                 // 0x50F0 for the targets below. An old value above 5 unsigned returns at once.
@@ -1085,7 +1085,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_750);
                     TailJump(ctx, _lr_750, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_750 & 1u) << 5), 255);
                 return;
                 // R0 is still 0x50F0 on this path, so 0x50F0 + 0x10 stores 1 to the word at
                 // base+0x5100 before FUN_020DBA84 is called.
@@ -1168,7 +1168,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_767);
                     TailJump(ctx, _lr_767, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_767 & 1u) << 5), 255);
                 return;
                 // Calls FUN_020DBB2C with R0 = 0, then returns.
                 loc_020DB48C:
@@ -1231,7 +1231,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_779);
                     TailJump(ctx, _lr_779, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_779 & 1u) << 5), 255);
                 return;
                 // Calls FUN_020DB72C with R0 = 0. This case runs straight into the shared epilogue
                 // below instead of having its own.
@@ -1300,7 +1300,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _r14_791);
                     TailJump(ctx, _lr_791, _r14_248);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)_r14_791 & 1u) << 5), 255);
                 return;
             }
         }

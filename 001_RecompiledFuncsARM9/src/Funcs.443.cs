@@ -106,13 +106,14 @@ public static partial class Funcs
             }
             l003:;
             // Runs the epilogue again when the popped address is 0x020DB4C6, the epilogue itself.
+            uint x000;
             while (true)
             {
                 Scheduler.Cycles += 1 + FetchCycles(0x020DB4C0, 1, true);
                 var sp001 = ctx.R13;
                 var sp002 = sp001;
                 ctx.R4 = Memory.Read32(sp002);
-                var x000 = Memory.Read32(sp002 + 0x04);
+                x000 = Memory.Read32(sp002 + 0x04);
                 Scheduler.Cycles -= SequentialSaving(sp002, 2, false);
                 ctx.R13 = sp001 + 0x08;
                 Scheduler.Cycles += JumpCycles(x000, (x000 & 0x01) != 0 ? true : false);
@@ -134,9 +135,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR bit 5, the Thumb state bit, is taken from bit 0 of R14. All other bits are
-            // kept.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (ctx.R14 & 0x00000001) << 5), 0xff);
+            // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address. All other
+            // bits are kept.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020 | (x000 & 0x00000001) << 5), 0xff);
             return;
         }
     }

@@ -230,8 +230,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, returnAddress);
 				Recomp.TailJump(ctx, savedLinkRegister, returnSignature);
 			}
-			// Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
+			// Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddress & 1u) << 5), 255u);
 			return;
 			Block_020DB6F6:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34453216u, 3, true);
@@ -361,7 +361,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, exitReturnAddress);
 			Recomp.TailJump(ctx, exitLinkRegister, returnSignature);
 			Return:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((exitReturnAddress & 1u) << 5), 255u);
 		}
 
 		/// <summary>
@@ -547,7 +547,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, returnAddress);
 				Recomp.TailJump(ctx, savedLinkRegister, returnSignature);
 			}
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnAddress & 1u) << 5), 255u);
 			return;
 			Block_020DB75E:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34453312u, 1, true) + CPUTiming.FetchCycles(34453344u, 2, true);
@@ -628,7 +628,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, exitReturnAddress);
 			Recomp.TailJump(ctx, exitLinkRegister, returnSignature);
 			Return:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255u);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((exitReturnAddress & 1u) << 5), 255u);
 		}
 	}
 }

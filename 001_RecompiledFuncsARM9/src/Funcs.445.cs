@@ -546,9 +546,10 @@ public static partial class Funcs
                             Recomp.TailJump(ctx, link, entryReturn);
                         }
 
-                        // The mask 4294967263 clears CPSR bit 5. Bit 0 of R14 is then copied into
-                        // it, so the processor state on return follows the low bit of R14.
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                        // The mask 4294967263 clears CPSR bit 5. Bit 0 of the return address is
+                        // then copied into it, so the processor state on return follows the low bit
+                        // of the return address.
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTo & 1u) << 5, 255);
                         return;
                     }
                 }

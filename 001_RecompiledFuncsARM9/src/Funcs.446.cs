@@ -234,8 +234,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v22);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v24, __entry_return);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v22 & 1u) << 5), 0xFF);
             return;
             r_20db868:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20db860, 3, thumb: true);
@@ -314,7 +314,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v34);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v36, __entry_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v34 & 1u) << 5), 0xFF);
             return;
             r_20db882:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20db880, 2, thumb: true);
@@ -439,7 +439,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v48);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v50, __entry_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v48 & 1u) << 5), 0xFF);
             return;
             r_20db8ca:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20db8c0, 2, thumb: true);
@@ -525,7 +525,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v63);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v65, __entry_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v63 & 1u) << 5), 0xFF);
             return;
         }
     }

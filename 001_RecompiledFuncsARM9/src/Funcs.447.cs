@@ -202,8 +202,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, t193_5);
                     Recomp.TailJump(ctx, t193_6, returnTarget);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t193_5 & 1u) << 5), 0xff);
                 return;
                 L4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020DB940, 4, true);
@@ -269,7 +269,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, t206_5);
                     Recomp.TailJump(ctx, t206_6, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t206_5 & 1u) << 5), 0xff);
                 return;
                 L6:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DB960, 4, true);
@@ -308,7 +308,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, t211_5);
                     Recomp.TailJump(ctx, t211_6, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t211_5 & 1u) << 5), 0xff);
                 return;
                 L7:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020DB960, 3, true);
@@ -353,7 +353,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, t216_5);
                     Recomp.TailJump(ctx, t216_6, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t216_5 & 1u) << 5), 0xff);
             }
         }
     }

@@ -244,8 +244,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_add);
                     Recomp.TailJump(ctx, returnTo, retAddr);
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_add & 1u) << 5), 0xFF);
                 return;
 
                 L_020DBAE4:
@@ -361,7 +361,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_pop2);
                     Recomp.TailJump(ctx, returnTo2, retAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_pop2 & 1u) << 5), 0xFF);
             }
         }
     }

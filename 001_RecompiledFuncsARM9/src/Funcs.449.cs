@@ -207,8 +207,9 @@ public static partial class Funcs
                 IndirectJump(ctx, r14_1_2);
                 TailJump(ctx, saved, lr);
             }
-            // Sets the CPSR T bit (0x20) from bit 0 of R14 and leaves every other bit as it was.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the CPSR T bit (0x20) from bit 0 of the return address and leaves every other
+            // bit as it was.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_1_2 & 1) << 5), 0xFF);
             
         }
         public static unsafe void FUN_020DBDB4(RecompContext ctx)
@@ -286,13 +287,14 @@ public static partial class Funcs
                     }
                 }
             }
+            uint r14_1_95;
             for (;;)
             {
                 Scheduler.Cycles += 0x1 + FetchCycles(0x020DBDC0, 1, true);
                 var r13_197 = ctx.R13;
                 var r13_z_99 = (uint)r13_197;
                 ctx.R3 = Memory.Read32(r13_z_99);
-                var r14_1_95 = Memory.Read32(r13_z_99 + 4);
+                r14_1_95 = Memory.Read32(r13_z_99 + 4);
                 Scheduler.Cycles -= SequentialSaving(r13_z_99, 2, false);
                 ctx.R13 = r13_197 + 8;
                 Scheduler.Cycles += JumpCycles(r14_1_95, (r14_1_95 & 1) != 0);
@@ -318,7 +320,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_1_95 & 1) << 5), 0xFF);
             
         }
         public static unsafe void FUN_020DBDD4(RecompContext ctx)
@@ -430,7 +432,7 @@ public static partial class Funcs
                 IndirectJump(ctx, r14_1_1);
                 TailJump(ctx, saved, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_1_1 & 1) << 5), 0xFF);
         }
     }
 }

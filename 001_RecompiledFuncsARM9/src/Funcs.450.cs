@@ -1483,9 +1483,9 @@ L_020DC20E:
                     // handed to IndirectJump and then TailJump.
                     if ((__pc & ~1u) - 0x020DBEAAu < 0x36Eu) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020DBEA8", 0x020DC212, __pc);
                     uint __rr = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pc); LibRecomp.ARM9.Recomp.TailJump(ctx, __rr, __ra);
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and leaves every other CPSR bit as it
-// was.
-__ret:              ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and leaves every other
+// CPSR bit as it was.
+__ret:              ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
                     return; }
             }
         }

@@ -382,8 +382,9 @@ resume_34456278:
                     uint origLR = ctx.R14;
                     Recomp.IndirectJump(ctx, r15_4); Recomp.TailJump(ctx, origLR, lr); return;
                 }
-                // The CPSR Thumb bit (0x20) is taken from bit 0 of R14 on the normal return path.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFFU);            }
+                // The CPSR Thumb bit (0x20) is taken from bit 0 of the return address on the normal
+                // return path.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (r15_4 & 1U) << 5, 0xFFU);            }
         }
     }
 }

@@ -572,7 +572,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, returnTo);
                             Recomp.TailJump(ctx, target, ret);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTo & 0x00000001u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -217,6 +217,7 @@ L0: ;
                 Memory.Write32(ctx.R4 + 24, ctx.R0);
 // Both paths meet here, with R6 holding 0 or 1.
 L1: ;
+                uint temp_value_1;
                 while (true)
                     {
                         // ADD R0, R6, #0x0
@@ -235,7 +236,7 @@ L1: ;
                         ctx.R5 = Memory.Read32(temp_addr_1 + 8);
                         ctx.R6 = Memory.Read32(temp_addr_1 + 12);
                         ctx.R7 = Memory.Read32(temp_addr_1 + 16);
-                        uint temp_value_1 = Memory.Read32(temp_addr_1 + 20);
+                        temp_value_1 = Memory.Read32(temp_addr_1 + 20);
                         Scheduler.Cycles -= SequentialSaving(temp_addr_1, 6, false);
                         ctx.R13 = temp_sp_1 + 0X18;
                         Scheduler.Cycles += JumpCycles(temp_value_1, (temp_value_1 & 1) != 0);
@@ -254,7 +255,7 @@ L1: ;
                             }
                         break;
                     }
-                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((temp_value_1 & 0x1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -527,7 +528,7 @@ L1: ;
                         Recomp.IndirectJump(ctx, temp_value_1);
                         Recomp.TailJump(ctx, temp_value_1_spill, callerReturn);
                     }
-                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((temp_value_1 & 0x1) << 5), 0xFF);
                 // Keeps the normal exit from falling into L2.
                 return;
 L2: ;
@@ -707,7 +708,7 @@ L4: ;
                 Recomp.IndirectJump(ctx, temp_value_2);
                 Recomp.TailJump(ctx, temp_value_2_spill, callerReturn);
 L5: ;
-                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0X20u) | ((temp_value_2 & 0x1) << 5), 0xFF);
             }
         }
     }

@@ -1156,7 +1156,7 @@ public static partial class Funcs
                             IndirectJump(ctx, temp_67);
                             TailJump(ctx, temp_lr_1, returnAddress);
                         }
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_67 & 1u) << 5, 0xFF);
                         return;
                     }
                 }

@@ -330,7 +330,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r44);
                 Recomp.TailJump(ctx, r45, thumbReturnPcT);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(r44 & 1u) << 5), 255);
         }
 
         public static void FUN_020DC8E8(RecompContext ctx)
@@ -409,6 +409,7 @@ public static partial class Funcs
                 Memory.Write32(ctx.R5, ctx.R6);
             }
         resume_34457856:;
+            uint r6;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34457856u, 2, true);
@@ -420,7 +421,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(r5 + 4);
                 ctx.R6 = Memory.Read32(r5 + 8);
                 // The saved R14 is popped into a local and used as the return target.
-                uint r6 = Memory.Read32(r5 + 12);
+                r6 = Memory.Read32(r5 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r5, 4, false);
                 ctx.R13 = r4 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r6, (r6 & 1u) != 0);
@@ -443,7 +444,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(r6 & 1u) << 5), 255);
         }
 
         public static void FUN_020DC908(RecompContext ctx)

@@ -301,8 +301,8 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                // The T bit (0x20) of CPSR follows bit 0 of R14 as it stands here.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // The T bit (0x20) of CPSR follows bit 0 of the return address as it stands here.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((var_l20 & 1U) << 5), 0xFF);
                 return;
             // Taken when FUN_020DC3A8 returns 0. It makes the same choice for the R4+20 halfword
             // as above, but always passes the R4+0x214 halfword and reads [R5] late.
@@ -471,7 +471,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((var_l20_2 & 1U) << 5), 0xFF);
             }
         }
     }

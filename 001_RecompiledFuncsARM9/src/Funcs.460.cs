@@ -146,8 +146,8 @@ public static unsafe partial class Funcs
                 uint r14_tmp1 = ctx.R14;
                 Recomp.IndirectJump(ctx, lr9); Recomp.TailJump(ctx, r14_tmp1, r14Save);
             }
-            // Sets the Thumb flag, CPSR bit 5, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14<<5)&0x20u), 0xFF);
+            // Sets the Thumb flag, CPSR bit 5, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((lr9<<5)&0x20u), 0xFF);
             return;
         label_020DCCA8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020DCCA0, 5, true);
@@ -185,7 +185,7 @@ public static unsafe partial class Funcs
                 uint r14_tmp2 = ctx.R14;
                 Recomp.IndirectJump(ctx, lr23); Recomp.TailJump(ctx, r14_tmp2, r14Save);
             }
-            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14<<5)&0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((lr23<<5)&0x20u), 0xFF);
             return;
         label_020DCCB4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020DCCA0, 6, true);
@@ -230,7 +230,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, lr35); Recomp.TailJump(ctx, r14_tmp3, r14Save);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14<<5)&0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x20u)|((lr35<<5)&0x20u), 0xFF);
             return;
         }
     }

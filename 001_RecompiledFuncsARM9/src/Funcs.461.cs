@@ -137,9 +137,9 @@ public static partial class Funcs
                 IndirectJump(ctx, _vn24);
                 TailJump(ctx, returnAddress, saveLR);
             }
-            // Sets CPSR bit 5, the Thumb bit, from bit 0 of LR and leaves all other bits
-            // unchanged.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 255);
+            // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address and leaves all other
+            // bits unchanged.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_vn24 & 0x1) << 5), 255);
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _vn65);
                 TailJump(ctx, returnAddress, saveLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_vn65 & 0x1) << 5), 255);
         }
 
         /// <summary>

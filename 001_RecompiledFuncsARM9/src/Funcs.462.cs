@@ -265,8 +265,8 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.TailJump(ctx, linkRegister, returnTarget);
                             }
                             // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of
-                            // R14 before returning to the caller.
-                            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+                            // the return address before returning to the caller.
+                            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1) << 5), 255);
                             return;
                         }
                         case 34459594u:
@@ -530,7 +530,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, target);
                                 Recomp.TailJump(ctx, linkRegister, returnTarget);
                             }
-                            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1) << 5), 255);
                             return;
                         }
                     }

@@ -380,7 +380,7 @@ public static partial class Funcs {
                 TailJump(ctx, ctr28916_0_decoded_PC, __return);
             }
             // Epilogue: restore Thumb mode.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctr28916_6_P & 1u) << 5, 0xFF);
         }
 
         /// <param name="ctx">Recompilation context</param>
@@ -577,7 +577,7 @@ public static partial class Funcs {
                 TailJump(ctx, ctr29104_0_decoded_PC, __return);
             }
             // Epilogue: restore Thumb mode.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctr29104_6_P & 1u) << 5, 0xFF);
         }
     }
 }

@@ -128,9 +128,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, l0000017c);
                 Recomp.TailJump(ctx, l00000184, funcReturn);
             }
-            // Only the T bit (CPSR bit 5) is rewritten, from bit 0 of R14. All other CPSR bits are
-            // kept by the mask.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            // Only the T bit (CPSR bit 5) is rewritten, from bit 0 of the return address. All other
+            // CPSR bits are kept by the mask.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((l0000017c & 1u) << 5), 255);
         }
         /// <summary>
         /// Same shape as FUN_020DD21C with a 16-byte frame. R4 is saved because it carries
@@ -261,7 +261,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, l0000024c);
                 Recomp.TailJump(ctx, l00000254, funcReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((l0000024c & 1u) << 5), 255);
         }
         /// <summary>
         /// Its fetch timing uses false, and its link values have bit 0 clear, unlike the two
@@ -454,7 +454,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, l0000037c);
                 Recomp.TailJump(ctx, l00000384, funcReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((l0000037c & 1u) << 5), 255);
         }
     }
 }

@@ -412,9 +412,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jumpTarget);
                 Recomp.TailJump(ctx, tailcallTemp, returnAddress);
             }
-            // Bit 5 of CPSR, the ARM Thumb-state flag, is set from bit 0 of R14. All other bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the ARM Thumb-state flag, is set from bit 0 of the return address. All
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((jumpTarget & 1) << 5), 0xFF);
         }
     }
 }

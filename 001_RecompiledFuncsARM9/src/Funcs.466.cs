@@ -133,9 +133,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14);
                 Recomp.TailJump(ctx, returnR14, previousR14);
             }
-            // The CPSR T bit (bit 5) follows bit 0 of R14, so an odd return address resumes in
-            // Thumb mode.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // The CPSR T bit (bit 5) follows bit 0 of the return address, so an odd return address
+            // resumes in Thumb mode.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1) << 5, 0xFF);
         }
     }
 }

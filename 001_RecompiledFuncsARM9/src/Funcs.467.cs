@@ -102,8 +102,9 @@ public static partial class Funcs {
                 // return address.
                 TailJump(ctx, f5, f4);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5) and leaves the other bits unchanged.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 >> 0) & 1) << 5, 0xFF);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5) and leaves the other
+            // bits unchanged.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13_15 >> 0) & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Same shape as FUN_020DD9B8, with R4 saved and two calls that both receive the table
@@ -178,7 +179,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, r13_21);
                 TailJump(ctx, f5, f4);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 >> 0) & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13_21 >> 0) & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Same pattern as FUN_020DD9E4, with a different base and callees.
@@ -251,7 +252,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, r13_29);
                 TailJump(ctx, f5, f4);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 >> 0) & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13_29 >> 0) & 1) << 5, 0xFF);
         }
         #endregion
     }

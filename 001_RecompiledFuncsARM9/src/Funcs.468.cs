@@ -145,8 +145,8 @@ public static unsafe partial class Funcs
                 TailJump(ctx, R15_HELPER_TMP_0, ______THUMB_BIT);
             }
             // Bit 5 (0x20) of CPSR is the Thumb state bit. It is cleared and then set again from
-            // bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+            // bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (R15_POP_32_1 & 1) << 5, 0xFF);
             #endregion
         }
 
@@ -270,7 +270,7 @@ public static unsafe partial class Funcs
                 IndirectJump(ctx, R15_POP_32_1);
                 TailJump(ctx, R15_HELPER_TMP_0, ______THUMB_BIT);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (R15_POP_32_1 & 1) << 5, 0xFF);
             #endregion
         }
 
@@ -366,7 +366,7 @@ public static unsafe partial class Funcs
                 IndirectJump(ctx, R15_POP_32_1);
                 TailJump(ctx, R15_HELPER_TMP_0, ______THUMB_BIT);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (R15_POP_32_1 & 1) << 5, 0xFF);
             #endregion
         }
 
@@ -460,7 +460,7 @@ public static unsafe partial class Funcs
                 IndirectJump(ctx, R15_POP_32_1);
                 TailJump(ctx, R15_HELPER_TMP_0, ______THUMB_BIT);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (R15_POP_32_1 & 1) << 5, 0xFF);
             #endregion
         }
 
@@ -611,7 +611,7 @@ public static unsafe partial class Funcs
                 IndirectJump(ctx, R15_POP_32_1);
                 TailJump(ctx, R15_HELPER_TMP_0, ______THUMB_BIT);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (R15_POP_32_1 & 1) << 5, 0xFF);
             #endregion
         }
 

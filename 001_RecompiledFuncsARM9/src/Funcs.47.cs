@@ -123,8 +123,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _854_target);
                     Recomp.TailJump(ctx, _return_address, _801_ret);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb flag.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb flag.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_854_target & 0x00000001u) << 5), 0xFF);
             }
         }
     }

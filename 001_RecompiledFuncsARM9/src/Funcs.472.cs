@@ -493,6 +493,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x1FF8440U)) return;
             }
             L_01FF8440:;
+            uint r15_4;
             while (true) {
                     Scheduler.Cycles += 4;
                 // The success path always returns 0.
@@ -508,7 +509,7 @@ public static partial class Funcs
                 ctx.R9 = Read32(esp_ldmia156 + 24);
                 ctx.R10 = Read32(esp_ldmia156 + 28);
                 ctx.R11 = Read32(esp_ldmia156 + 32);
-                var r15_4 = Read32(esp_ldmia156 + 36);
+                r15_4 = Read32(esp_ldmia156 + 36);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(esp_ldmia156, 10, false);
                 ctx.R13 = esp_ldmia156 + 40;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r15_4, (r15_4 & 1) != 0);
@@ -522,7 +523,7 @@ public static partial class Funcs
                 }
                 break;
                 }
-            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32U) | ((r15_4 & 1) << 5), 0xFF);
             return;
 
         }

@@ -247,7 +247,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, tail_jump_loc, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((target & 1) << 5), 0xff);
                 return;
             }
             // Copy path: moves the nine result words from scratch to the caller's destination as 4
@@ -308,7 +308,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, restoreTarget);
                 Recomp.TailJump(ctx, tail_jump_loc_1, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((restoreTarget & 1) << 5), 0xff);
         }
 
         /// <summary>
@@ -414,7 +414,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, tail_jump_loc_2, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u)|((target & 1) << 5), 0xff);
         }
 
         /// <summary>

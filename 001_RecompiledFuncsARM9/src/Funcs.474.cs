@@ -119,6 +119,7 @@ namespace RecompiledFuncs.ARM9 {
                 return;
             }
             public static void FUN_01FF86B8(RecompContext ctx) {
+                uint addr;
                 NoteEntry(0x01ff86b8);
                 uint expectedBase = (ctx.R14 & 0xfffffffe);
                 // A pending resume at 0x01ff86d8 skips the prologue and the call and goes straight
@@ -130,7 +131,7 @@ namespace RecompiledFuncs.ARM9 {
                     if (Scheduler.Cycles >= Scheduler.NextEvent) {
                         HandleEvents(ctx, 0x01ff86b8);
                     }
-                    uint addr = ctx.R13;
+                    addr = ctx.R13;
                     uint base_addr = (addr - 24);
                     Write32(base_addr, ctx.R3);
                     Write32(base_addr + 4, ctx.R4);
@@ -234,7 +235,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R0 = (ctx.R0 | (ctx.R3 << 20));
                     ctx.R0 = (ctx.R2 + ctx.R0);
                     Write32(ctx.R6 + 44, ctx.R0);
-                    uint addr = ctx.R13;
+                    addr = ctx.R13;
                     uint base_addr = addr;
                     ctx.R3 = Read32(addr);
                     ctx.R4 = Read32(addr + 4);
@@ -262,7 +263,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((addr & 0x1) << 5), 0xff);
                 return;
             }
             /// <summary>
@@ -402,7 +403,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, addr);
                     TailJump(ctx, returnAddr, expectedBase);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((addr & 0x1) << 5), 0xff);
                 return;
             }
             /// <summary>

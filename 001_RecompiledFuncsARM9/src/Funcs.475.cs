@@ -131,8 +131,8 @@ public static partial class Funcs
                 IndirectJump(ctx, spReturn);
                 TailJump(ctx, alt, returnReturnPc);
             }
-            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR (Thumb state) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((spReturn & 1U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ public static partial class Funcs
                 IndirectJump(ctx, spReturn);
                 TailJump(ctx, alt, returnReturnPc);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((spReturn & 1U) << 5), 0xFF);
         }
 
         /// <summary>
@@ -411,7 +411,7 @@ public static partial class Funcs
                 IndirectJump(ctx, spReturn);
                 TailJump(ctx, alt, returnReturnPc);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((spReturn & 1U) << 5), 0xFF);
         }
 
         /// <summary>

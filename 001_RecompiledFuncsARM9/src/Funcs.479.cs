@@ -356,7 +356,7 @@ L01FF9694:
                 Recomp.IndirectJump(ctx, temp_r14_33);
                 Recomp.TailJump(ctx, temp_r14_34, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((temp_r14_33 & 1U) << 5), 255);
         }
 
         /// <summary>
@@ -767,7 +767,7 @@ L01FF974A:
                 Recomp.IndirectJump(ctx, temp_r14_29);
                 Recomp.TailJump(ctx, temp_r14_30, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((temp_r14_29 & 1U) << 5), 255);
         }
     }
 }

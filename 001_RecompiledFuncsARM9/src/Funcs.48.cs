@@ -317,9 +317,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, savedLinkA, returnAddress);
                 }
 
-                // Only CPSR bit 5 (Thumb) changes; it is set from bit 0 of R14. The mask keeps
-                // every other bit.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 255);
+                // Only CPSR bit 5 (Thumb) changes; it is set from bit 0 of the return address. The
+                // mask keeps every other bit.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((targetA & 1U) << 5), 255);
                 return;
 
             L_08: // 0x02002218
@@ -389,7 +389,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, savedLinkB, returnAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((targetB & 1U) << 5), 255);
                 return;
 
             L_10: // 0x02002226
@@ -477,7 +477,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, savedLinkC, returnAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((targetC & 1U) << 5), 255);
                 return;
 
             L_12: // 0x02002248
@@ -546,7 +546,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, savedLinkD, returnAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((targetD & 1U) << 5), 255);
                 return;
             }
         }

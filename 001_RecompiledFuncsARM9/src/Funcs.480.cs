@@ -161,6 +161,7 @@ namespace RecompiledFuncs.ARM9
 					goto L_01ff9786;
 				}
 			L_01ff978c:
+				uint uVar12;
 				while ( true ) {
 					Scheduler.Cycles += 3;
 
@@ -174,7 +175,7 @@ namespace RecompiledFuncs.ARM9
 					ctx.R4 = Memory.Read32( popBase + 4 );
 					ctx.R5 = Memory.Read32( popBase + 8 );
 					ctx.R6 = Memory.Read32( popBase + 12 );
-					uint uVar12 = Memory.Read32( popBase + 16 );
+					uVar12 = Memory.Read32( popBase + 16 );
 					Scheduler.Cycles -= CPUTiming.SequentialSaving( popBase, 5, false );
 
 					ctx.R13 = sp_0024 + 20;
@@ -208,9 +209,9 @@ namespace RecompiledFuncs.ARM9
 					}
 					break;
 				}
-			// CPSR bit 5, the Thumb state bit, takes bit 0 of R14.
+			// CPSR bit 5, the Thumb state bit, takes bit 0 of the return address.
 			L_01ff981c:
-				ctx.WriteCPSR( ( ctx.CPSR & ~0x20u ) | ( ( ctx.R14 & 1u ) << 5 ), 0xFF );
+				ctx.WriteCPSR( ( ctx.CPSR & ~0x20u ) | ( ( uVar12 & 1u ) << 5 ), 0xFF );
 			}
 
 			// Address: 0x01ff979c

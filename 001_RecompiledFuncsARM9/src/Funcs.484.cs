@@ -356,6 +356,7 @@ public static partial class Funcs
                 goto _resume_0x01FF9EBE;
             }
         _resume_0x01FF9ED4:
+            uint eax;
             while (true)
             {
                 Scheduler.Cycles += 2;
@@ -366,7 +367,7 @@ public static partial class Funcs
                 // The popped return address may name one of this routine's own labels. Those are
                 // followed here, and other addresses inside 0x01FF9E92 up to 0x01FF9EDC raise a
                 // jump error.
-                uint eax = Memory.Read32((_sp + 12));
+                eax = Memory.Read32((_sp + 12));
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_sp, 4, false);
                 ctx.R13 = _sp + 16;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(eax, (eax & 1) != 0);
@@ -380,7 +381,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, eas, _procaddr);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (eax & 1) << 5, 255);
         }
 
         /// <summary>
@@ -486,7 +487,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, eax);
                 Recomp.TailJump(ctx, eas, _procaddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (eax & 1) << 5, 255);
         }
     }
 }

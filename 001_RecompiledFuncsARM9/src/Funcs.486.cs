@@ -311,8 +311,8 @@ public static partial class Funcs
                 IndirectJump(ctx, _jumptmp_337);
                 TailJump(ctx, _cont_337, _ret_01ff9fc4);
             }
-            // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 on return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address on return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_jumptmp_337 & 0x1U) << 5), 0xFF);
             return;
             _r_01ffa090:;
             Scheduler.Cycles += 28L;
@@ -380,7 +380,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _jumptmp_519);
                 TailJump(ctx, _cont_519, _ret_01ff9fc4);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_jumptmp_519 & 0x1U) << 5), 0xFF);
             return;
             _r_01ffa0c6:;
             Scheduler.Cycles += 6L;
@@ -423,7 +423,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _jumptmp_632);
                 TailJump(ctx, _cont_632, _ret_01ff9fc4);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_jumptmp_632 & 0x1U) << 5), 0xFF);
         }
     }
 }

@@ -536,8 +536,8 @@ public static partial class Funcs {
                 Cpu.IndirectJump(ctx, newPC);
                 Cpu.TailJump(ctx, returnAddress, returnTarget);
             }
-            // Sets CPSR bit 5 from bit 0 of ctx.R14. Returning 0 ends the dispatch loop.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Sets CPSR bit 5 from bit 0 of the return address. Returning 0 ends the dispatch loop.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (newPC & 1u) << 5, 255);
             return 0u;
         }
     }

@@ -598,8 +598,8 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, _savedLR, entryLR);
                         }
                     }
-                    // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                     return;
                 }
                 block_14:
@@ -705,7 +705,7 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, _savedLR, entryLR);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                     return;
                 }
                 block_15:
@@ -946,7 +946,7 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, _savedLR, entryLR);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                     return;
                 }
                 block_23:
@@ -1043,7 +1043,7 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, _savedLR, entryLR);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                     return;
                 }
                 block_24:
@@ -1172,7 +1172,7 @@ namespace RecompiledFuncs.ARM9
                                 TailJump(ctx, _savedLR, entryLR);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -1245,7 +1245,7 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, _savedLR, entryLR);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 0xFF);
                 }
             }
         }

@@ -282,9 +282,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __lr, __lr_on_return);
                 }
                 __func_done: ;
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 as the routine
-                // leaves it.
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | (ctx.R14 & 1) << 5, 0xFF); return;
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address
+                // as the routine leaves it.
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | (__ret & 1) << 5, 0xFF); return;
             }
 
             /// <summary>
@@ -496,7 +496,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __lr, __lr_on_return);
                 }
                 __func_done: ;
-                ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | (ctx.R14 & 1) << 5, 0xFF); return;
+                ctx.WriteCPSR((ctx.CPSR & ~((uint)1 << 5)) | (__ret & 1) << 5, 0xFF); return;
             }
         }
     }

@@ -168,8 +168,8 @@ public static partial class Funcs
             IndirectJump(ctx, @return);
             TailJump(ctx, lr1, returnAddress);
             }
-            // CPSR bit 5 is the Thumb bit, taken from bit 0 of LR.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb bit, taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((@return & 1u) << 5), 0xFF);
         }
     }
 }

@@ -224,7 +224,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _target);
                         Recomp.TailJump(ctx, _ret1, _ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1) << 5), 255);
                     return;
                 }
             }
@@ -350,7 +350,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _target);
                         Recomp.TailJump(ctx, _ret1, _ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1) << 5), 255);
                     return;
                 }
             }
@@ -479,7 +479,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _target);
                         Recomp.TailJump(ctx, _ret1, _ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1) << 5), 255);
                     return;
                 }
             }

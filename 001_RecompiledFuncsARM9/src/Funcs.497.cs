@@ -170,8 +170,9 @@ public static partial class Funcs {
                     IndirectJump(ctx, val);
                     TailJump(ctx, savedLr, lr);
                 }
-                // Bit 5 of CPSR is the Thumb state flag, and it is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state flag, and it is taken from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((val & 1u) << 5), 0xFF);
             }
             return;
         }
@@ -341,7 +342,7 @@ public static partial class Funcs {
                     IndirectJump(ctx, val);
                     TailJump(ctx, savedLr, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((val & 1u) << 5), 0xFF);
             }
             return;
         }
@@ -480,7 +481,7 @@ public static partial class Funcs {
                     IndirectJump(ctx, val);
                     TailJump(ctx, savedLr, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((val & 1u) << 5), 0xFF);
             }
             return;
         }

@@ -257,9 +257,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, returnAddr);
                     Recomp.TailJump(ctx, tailTarget, _entryMode);
                 }
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14, so an odd return
-                // address continues in Thumb state.
-                ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address, so an
+                // odd return address continues in Thumb state.
+                ctx.WriteCPSR((ctx.CPSR&~0x20u)|((returnAddr&1u)<<5), 0xFF);
             }
             }
             /// <summary>

@@ -102,8 +102,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedReturn, returnAddr);
             }
-            // Moves bit 0 of R14 into CPSR bit 5 (0x20); other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Moves bit 0 of the return address into CPSR bit 5 (0x20); other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -42,10 +42,11 @@ public static partial class Funcs
             }
         l0__label:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D9FC0u, 1, true);
+            uint loadedLr;
             {
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32(addr);
-                uint loadedLr = Memory.Read32(addr + 4);
+                loadedLr = Memory.Read32(addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadedLr, (loadedLr & 1) != 0);
@@ -62,7 +63,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, continueLr, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLr & 0x1u) << 5), 0xFF);
         }
     }
 }

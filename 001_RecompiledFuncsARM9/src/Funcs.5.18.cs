@@ -150,7 +150,7 @@ public static partial class Funcs
                 IndirectJump(ctx, return_address);
                 TailJump(ctx, __original_lr, function_tail_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((return_address & 1u) << 5), 255);
         }
     }
 }

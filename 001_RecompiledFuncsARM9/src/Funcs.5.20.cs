@@ -163,7 +163,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_3);
                 Recomp.TailJump(ctx, returnAddr_1, lr_0);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_3 & 1u) << 5, 0xFF);
             // Stops the first exit from running into the zero-result path below.
             return;
             L_0x0200B098:;
@@ -230,7 +230,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_8);
                 Recomp.TailJump(ctx, returnAddr_7, lr_0);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value_8 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -113,7 +113,7 @@ public static partial class Funcs {
 			IndirectJump(ctx, t11);
 			TailJump(ctx, t12, t0);
 			L_Return:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x00000001U) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (t11 & 0x00000001U) << 5, 255);
 		}
 	}
 }

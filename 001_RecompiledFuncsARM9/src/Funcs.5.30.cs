@@ -85,10 +85,11 @@ public static partial class Funcs
                 // The result is the original argument, not FUN_0205799C's return value.
                 ctx.R0 = __r;
             }
+            uint __t;
             {
                 uint __addr = ctx.R13;
                 ctx.R4 = Memory.Read32(__addr);
-                uint __t = Memory.Read32(__addr + 4);
+                __t = Memory.Read32(__addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 2, false);
                 ctx.R13 = __addr + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__t, (__t & 1u) != 0);
@@ -108,7 +109,7 @@ public static partial class Funcs
                 }
             }
             // POP:MSR {r14}
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__t & 1u) << 5), 255);
             return;
         }
     }

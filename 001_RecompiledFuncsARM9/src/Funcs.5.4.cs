@@ -248,7 +248,7 @@ namespace RecompiledFuncs.ARM9
                 // goes by indirect jump.
                 if ((_tPc & ~1u) != _fastR14Entry) { switch (_tPc & ~1u) { case 0x020bc5ccu: goto __f_0_L_020bc5ccu; case 0x020bc5e0u: goto __f_0_L_020bc5e0u; case 0x020bc5f2u: goto __f_0_L_020bc5f2u; } if (((_tPc & ~1u) - 0x020bc5b6u) < 106u) { throw Recomp.JumpError("FUN_020BC5B4", 0x020bc608u, _tPc); } uint _rt = ctx.R14; Recomp.IndirectJump(ctx, _tPc); Recomp.TailJump(ctx, _rt, _fastR14Entry); }
                 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu); // BX: T := bit0
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tPc & 1u) << 5), 0xFFu); // BX: T := bit0
             }
         }
     }

@@ -129,7 +129,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, t15);
             Recomp.TailJump(ctx, t16, retSave00);
         L_02006CAA:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((t15 & 1U) << 5), 0xFF);
         }
     }
 }

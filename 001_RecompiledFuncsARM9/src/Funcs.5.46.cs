@@ -93,6 +93,7 @@ L_02006D7E:
             ctx.R3 = ctx.R0;
 L_02006D80:
             // 02006D80: add r0, r3, #0
+            uint _ppc;
             while (true) {
                 Scheduler.Cycles += 2L + CPUTiming.FetchCycles(0x02006D80u, 6, true);
                 {
@@ -124,7 +125,7 @@ L_02006D80:
                 // 02006D88: add sp, #0x10
                 ctx.R13 = ctx.R13 + 16u;
                 // 02006D8A: bx r3
-                uint _ppc = ctx.R3;
+                _ppc = ctx.R3;
                 // After the 16 spilled bytes are dropped, sp has risen 8+4+4+16 = 32 bytes from
                 // the working frame, back to the caller's value.
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ppc, (_ppc & 1u) != 0u);
@@ -139,7 +140,7 @@ L_02006D80:
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_ppc & 1u) << 5), 255);
         }
     }
 }

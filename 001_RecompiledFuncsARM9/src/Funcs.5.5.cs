@@ -128,10 +128,11 @@ public static partial class Funcs
             /* add sp, sp, #0x10 */
             ctx.R13 = ctx.R13 + 0x10u;
             /* pop {r4, lr} */
+            uint _z2;
             {
                 var _z0 = ctx.R13; var _z1 = _z0;
                 ctx.R4 = Memory.Read32(_z1 + 0u);
-                var _z2 = Memory.Read32(_z1 + 4u);
+                _z2 = Memory.Read32(_z1 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_z1, 2, false);
                 ctx.R13 = _z0 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_z2, (_z2 & 1u) != 0u);
@@ -151,9 +152,9 @@ public static partial class Funcs
                 }
             }
 
-            // The CPSR Thumb bit (bit 5) follows bit 0 of LR, so execution continues in the state
-            // the return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // The CPSR Thumb bit (bit 5) follows bit 0 of the return address, so execution
+            // continues in the state the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_z2 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -281,10 +282,11 @@ public static partial class Funcs
             /* add sp, sp, #0x10 */
             ctx.R13 = ctx.R13 + 0x10u;
             /* pop {r4, lr} */
+            uint _ac2;
             {
                 var _ac0 = ctx.R13; var _ac1 = _ac0;
                 ctx.R4 = Memory.Read32(_ac1 + 0u);
-                var _ac2 = Memory.Read32(_ac1 + 4u);
+                _ac2 = Memory.Read32(_ac1 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ac1, 2, false);
                 ctx.R13 = _ac0 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ac2, (_ac2 & 1u) != 0u);
@@ -304,7 +306,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ac2 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -495,12 +497,13 @@ public static partial class Funcs
             /* add sp, sp, #0x10 */
             ctx.R13 = ctx.R13 + 0x10u;
             /* pop {r4, r5, r6, lr} */
+            uint _af2;
             {
                 var _af0 = ctx.R13; var _af1 = _af0;
                 ctx.R4 = Memory.Read32(_af1 + 0u);
                 ctx.R5 = Memory.Read32(_af1 + 4u);
                 ctx.R6 = Memory.Read32(_af1 + 8u);
-                var _af2 = Memory.Read32(_af1 + 12u);
+                _af2 = Memory.Read32(_af1 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_af1, 4, false);
                 ctx.R13 = _af0 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_af2, (_af2 & 1u) != 0u);
@@ -518,7 +521,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_af2 & 1u) << 5), 255);
         }
     }
 }

@@ -231,6 +231,7 @@ public static partial class Funcs
         L_020c49dc:
             // 020C49DC:       pop r2, r3, r4, r5, r6, r15
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020c49c0, 1, true);
+            uint recomp_jret;
             {
                 uint p = ctx.R13;
                 uint addr = p;
@@ -239,7 +240,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(addr + 8);
                 ctx.R5 = Memory.Read32(addr + 12);
                 ctx.R6 = Memory.Read32(addr + 16);
-                uint recomp_jret = Memory.Read32(addr + 20);
+                recomp_jret = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = p + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(recomp_jret, (recomp_jret & 1) != 0);
@@ -266,7 +267,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((ctx.R14 & 1) != 0 ? 1 : 0) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | (((recomp_jret & 1) != 0 ? 1 : 0) << 5)), 0xFF);
         }
     }
 }

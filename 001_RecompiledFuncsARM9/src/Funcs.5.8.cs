@@ -130,7 +130,7 @@ public static partial class Funcs
                     TailJump(ctx, return_addr, temp_r14);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_addr & 1) << 5), 0xFF);
         }
     }
 }

@@ -81,8 +81,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __t);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __t_lr, _lr);
                 }
-                // Clears CPSR bit 5, the Thumb state bit, and copies bit 0 of R14 into it.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFFu);
+                // Clears CPSR bit 5, the Thumb state bit, and copies bit 0 of the return address
+                // into it.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t & 0x1u) << 5), 0xFFu);
                 return;
             }
             /// <summary>
@@ -162,7 +163,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __t);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __t_lr, _lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__t & 0x1u) << 5), 0xFFu);
                 return;
             }
         }

@@ -1719,10 +1719,10 @@ namespace RecompiledFuncs.ARM9 {
                 uint link = ctx.R14;
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, link, caller);
-                // Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of R14, and all
-                // other bits are kept.
+                // Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of the return
+                // address, and all other bits are kept.
                 __return:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ret & 1u) << 5), 255);
             }
         }
     }

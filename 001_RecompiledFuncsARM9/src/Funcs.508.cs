@@ -85,9 +85,9 @@ public static partial class Funcs
                 IndirectJump(ctx, d_3);
                 TailJump(ctx, d_4, lr_base);
             }
-            // CPSR bit 5 (the Thumb flag) is taken from bit 0 of R14, so the caller resumes in the
-            // state its link value records.
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // CPSR bit 5 (the Thumb flag) is taken from bit 0 of the return address, so the caller
+            // resumes in the state its link value records.
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20u) | ((d_3 & 1u) << 5)), 0xFF);
             return;
 
         _2802f6:
@@ -150,7 +150,7 @@ public static partial class Funcs
                 IndirectJump(ctx, e_3);
                 TailJump(ctx, e_4, lr_base);
             }
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20u) | ((e_3 & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -507,9 +507,9 @@ public static partial class Funcs
                 IndirectJump(ctx, stack_2c_1);
                 TailJump(ctx, temp9, savedReturn);
             }
-            // Copies bit 0 of LR into the CPSR T bit (0x20), so the state after return follows the
-            // address the caller left in LR.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            // Copies bit 0 of the return address into the CPSR T bit (0x20), so the state after
+            // return follows the address the caller left in the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((stack_2c_1 & 1) << 5), 0xff);
         }
         
         /// <summary>

@@ -867,8 +867,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __pop_new_pc_45);
                 Recomp.TailJump(ctx, resume_retaddr, __entry_mode);
             }
-            // This sets the Thumb bit, bit 5 of CPSR, from bit 0 of R14 and keeps the other bits.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This sets the Thumb bit, bit 5 of CPSR, from bit 0 of the return address and keeps
+            // the other bits.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__pop_new_pc_45 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -261,7 +261,7 @@ resume_022829c6:
                 Recomp.IndirectJump((ctx), loc_22829ce);
                 Recomp.TailJump((ctx), local_ret_1, local_ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((loc_22829ce) & 1u) << 5), 0xff);
             return;
         }
 

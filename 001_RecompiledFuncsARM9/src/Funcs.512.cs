@@ -304,7 +304,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, @return);
                 Recomp.TailJump(ctx, r14_32, r14_31);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (@return & 1u) << 5, 255);
         }
     }
 }

@@ -1351,7 +1351,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _target, _liveReturn);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (_ret & 1u) << 5, 255);
         }
     }
 }

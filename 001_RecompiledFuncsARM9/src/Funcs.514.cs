@@ -139,9 +139,9 @@ namespace RecompiledFuncs.ARM9
         }
     }
     } while ((pop_val_tmp_4 & ~1U) != ret);
-    // Bit 5 of CPSR, the Thumb flag, follows the low bit of R14.
+    // Bit 5 of CPSR, the Thumb flag, follows the low bit of the return address.
     L_return:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_val_tmp_4 & 1U) << 5), 0xFF);
             }
 
         }

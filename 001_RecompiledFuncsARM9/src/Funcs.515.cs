@@ -651,8 +651,9 @@ public unsafe static partial class Funcs
                     // indirect target finishes.
                     TailJump(ctx, ctx_R14, returnAddr);
                 }
-                // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 before returning.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 0xFF);
+                // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address before
+                // returning.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (val & 1) << 5, 0xFF);
                 return;
             }
         }

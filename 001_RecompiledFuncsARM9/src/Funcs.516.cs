@@ -176,13 +176,14 @@ public static partial class Funcs {
                 Cycles -= SequentialSaving(return02282f08_new_sp, 2, false);
                 ctx.R13 = return02282f08_new_sp + 8u;
                 Cycles += JumpCycles(return02282f08_br, thumb:(return02282f08_br & 1u) != 0u);
-                // Popping this routine's own return address sets CPSR bit 5 (Thumb state) from R14
-                // bit 0 and returns. Other targets inside the routine jump to their label.
-                if ((return02282f08_br & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return; } switch (return02282f08_br & ~1u) { case 0x02282efa: goto L0x02282efa; case 0x02282efc: goto L0x02282efc; case 0x02282f08: goto L0x02282f08; }
+                // Popping this routine's own return address sets CPSR bit 5 (Thumb state) from the
+                // return address bit 0 and returns. Other targets inside the routine jump to their
+                // label.
+                if ((return02282f08_br & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return02282f08_br & 1u) << 5), 0xFF); return; } switch (return02282f08_br & ~1u) { case 0x02282efa: goto L0x02282efa; case 0x02282efc: goto L0x02282efc; case 0x02282f08: goto L0x02282f08; }
                 // 0x02282ece + 66 = 0x02282f10, the end of this routine, so an unlabeled address
                 // in that range cannot be entered and throws. A target outside runs as an indirect
                 // jump, with R14 saved for TailJump.
-                if ((return02282f08_br & ~1u) - 0x02282ece < 66u) throw JumpError("OV2_FUN_02282ECC", 0x02282f08, return02282f08_br); uint __tailSave20000000 = ctx.R14; IndirectJump(ctx, return02282f08_br); TailJump(ctx, __tailSave20000000, returnAddress); ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                if ((return02282f08_br & ~1u) - 0x02282ece < 66u) throw JumpError("OV2_FUN_02282ECC", 0x02282f08, return02282f08_br); uint __tailSave20000000 = ctx.R14; IndirectJump(ctx, return02282f08_br); TailJump(ctx, __tailSave20000000, returnAddress); ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((return02282f08_br & 1u) << 5), 0xFF); return;
             } while (false);
         }
 

@@ -234,7 +234,7 @@ public static partial class Funcs
                 // set from bit 0 of R14 before leaving.
                 if ((_jump_target & ~1u) == return_check)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jump_target & 1) << 5), 0xFF);
                     return;
                 }
                 // A target inside this routine continues at its label; any other address from
@@ -256,7 +256,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _jump_target);
                     Recomp.TailJump(ctx, lr, return_check);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jump_target & 1) << 5), 0xFF);
                 return;
             } while (true);
         }

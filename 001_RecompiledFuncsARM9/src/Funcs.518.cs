@@ -361,8 +361,8 @@ if (_dest != newThumbBit) {
     LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLr, newThumbBit);
 }
 
-// Clears CPSR bit 5 (Thumb state) and sets it from bit 0 of R14.
-ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((ctx.R14 & 1u)<<5), 0x000000ff);
+// Clears CPSR bit 5 (Thumb state) and sets it from bit 0 of the return address.
+ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((_target & 1u)<<5), 0x000000ff);
 return; }
 AfterCall_16:;
 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x022830A0, 7, true);
@@ -489,7 +489,7 @@ if (_dest != newThumbBit) {
     LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLr, newThumbBit);
 }
 
-ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((ctx.R14 & 1u)<<5), 0x000000ff);
+ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((_target & 1u)<<5), 0x000000ff);
 return; }
 AfterCall_23:;
 // Shared "limit not passed" exit with R0 = 0. Both comparisons and the epilogue dispatch can reach
@@ -532,7 +532,7 @@ if (_dest != newThumbBit) {
     LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLr, newThumbBit);
 }
 
-ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((ctx.R14 & 1u)<<5), 0x000000ff);
+ctx.WriteCPSR((ctx.CPSR&0xFFFFFFDFu)|((_target & 1u)<<5), 0x000000ff);
 return; }
 }
 }

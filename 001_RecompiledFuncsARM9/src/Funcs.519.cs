@@ -137,8 +137,8 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, lr2);
             Recomp.TailJump(ctx, R14, lr);
         }
-        // Sets the Thumb bit from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0b11111111);
+        // Sets the Thumb bit from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr2 & 1) << 5), 0b11111111);
         return;
         RETRY_36188476:;
         Scheduler.Cycles += CPUTiming.FetchCycles(36188448u, 2, true) + CPUTiming.FetchCycles(36188480u, 4, true);
@@ -174,6 +174,6 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, lr3);
             Recomp.TailJump(ctx, R14n, lr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0b11111111);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr3 & 1) << 5), 0b11111111);
     }
 }}

@@ -150,6 +150,7 @@ namespace RecompiledFuncs.ARM9
                     if (!Recomp.TryResumeAt(0x02008352U)) return;
                 }
                 L02008352:;
+                uint LR_203BCE8;
                 do
                 {
                     Cycles += (long)(1 + FetchCycles(0x02008340U, 1, true));
@@ -158,7 +159,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Read32(r13Copy_203BCE4 + 0x0);
                     ctx.R4 = Read32(r13Copy_203BCE4 + 0x4);
                     ctx.R5 = Read32(r13Copy_203BCE4 + 0x8);
-                    uint LR_203BCE8 = Read32(r13Copy_203BCE4 + 0xC);
+                    LR_203BCE8 = Read32(r13Copy_203BCE4 + 0xC);
                     Cycles -= (long)(SequentialSaving(r13Copy_203BCE4, 4, false));
                     ctx.R13 = ctx_r13_temp_203BCE4 + 0x10;
                     Cycles += (long)(JumpCycles(LR_203BCE8, (LR_203BCE8 & 1) != 0));
@@ -194,10 +195,10 @@ namespace RecompiledFuncs.ARM9
                     }
                 } while (false);
                 RETURN:;
-                // The Thumb bit (CPSR bit 5) follows bit 0 of R14. For example, R14 = 0x0200832B
-                // sets T, and an even R14 clears it. Mask 0xFF limits the write to the control
-                // byte.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x00000001) << 5), 0x000000FF);
+                // The Thumb bit (CPSR bit 5) follows bit 0 of the return address. For example, the
+                // return address = 0x0200832B sets T, and an even the return address clears it.
+                // Mask 0xFF limits the write to the control byte.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((LR_203BCE8 & 0x00000001) << 5), 0x000000FF);
             }
             public static void FUN_0200835C(RecompContext ctx)
             {
@@ -379,10 +380,11 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 RETURN:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x00000001) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((LR_203BD0C & 0x00000001) << 5), 0x000000FF);
                 // The code after this line is reached only by jumping to L020083CE.
                 return;
                 L020083CE:;
+                uint LR_203BD20;
                 do
                 {
                     Cycles += (long)(1 + FetchCycles(0x020083C0U, 3, true));
@@ -397,7 +399,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(r13Copy_203BD1C + 0x4);
                     ctx.R6 = Read32(r13Copy_203BD1C + 0x8);
                     ctx.R7 = Read32(r13Copy_203BD1C + 0xC);
-                    uint LR_203BD20 = Read32(r13Copy_203BD1C + 0x10);
+                    LR_203BD20 = Read32(r13Copy_203BD1C + 0x10);
                     Cycles -= (long)(SequentialSaving(r13Copy_203BD1C, 5, false));
                     ctx.R13 = ctx_r13_temp_203BD1C + 0x14;
                     Cycles += (long)(JumpCycles(LR_203BD20, (LR_203BD20 & 1) != 0));
@@ -427,7 +429,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 } while (false);
                 RETURN_9:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x00000001) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((LR_203BD20 & 0x00000001) << 5), 0x000000FF);
             }
         }
     }

@@ -781,9 +781,9 @@ public static partial class Funcs
             var _jump_to = ctx.R14;
             Recomp.IndirectJump(ctx, _pop_pc);
             Recomp.TailJump(ctx, _jump_to, _return_address);
-        // Sets CPSR bit 5, the Thumb bit, from bit 0 of R14, keeping the other bits.
+        // Sets CPSR bit 5, the Thumb bit, from bit 0 of the return address, keeping the other bits.
         after_call:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_pc & 1) << 5), 0xff);
         }
     }
 }

@@ -134,8 +134,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop_32039);
                 Recomp.TailJump(ctx, reqDest_32039, _origLR);
             }
-            // On exit, bit 5 of CPSR (Thumb state) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // On exit, bit 5 of CPSR (Thumb state) follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pop_32039 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop_32039);
                 Recomp.TailJump(ctx, reqDest_32039, _origLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pop_32039 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop_32039);
                 Recomp.TailJump(ctx, reqDest_32039, _origLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((pop_32039 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -205,9 +205,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, and all other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address,
+                // and all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__retaddr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -373,7 +373,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__retaddr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -462,7 +462,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__retaddr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -624,7 +624,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__retaddr & 1u) << 5), 255);
             }
         }
     }

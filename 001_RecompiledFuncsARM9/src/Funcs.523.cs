@@ -160,9 +160,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and all other CPSR
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and all
+            // other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
         /// <summary>
@@ -281,7 +281,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
         /// <summary>
@@ -352,7 +352,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
         /// <summary>
@@ -423,7 +423,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
         /// <summary>
@@ -494,7 +494,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
         /// <summary>
@@ -594,7 +594,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, eb0);
                 Recomp.TailJump(ctx, _tailReturnLR, _returnResumeTag);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eb0 & 1u) << 5), 0xFF);
             }
 
     }

@@ -115,9 +115,9 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_4, temp_lr);
                     }
                 }
-                // Bit 5 (0x20) of CPSR is replaced by bit 0 of R14, which switches between ARM and
-                // Thumb state for the code that follows.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                // Bit 5 (0x20) of CPSR is replaced by bit 0 of the return address, which switches
+                // between ARM and Thumb state for the code that follows.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_3 & 1) << 5), 0xff);
             }
         }
         /// <summary>
@@ -197,7 +197,7 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_4, temp_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_3 & 1) << 5), 0xff);
             }
         }
         /// <summary>
@@ -395,7 +395,7 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_5, temp_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_4 & 1) << 5), 0xff);
             }
         }
         /// <summary>
@@ -473,7 +473,7 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_4, temp_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_3 & 1) << 5), 0xff);
             }
         }
         /// <summary>
@@ -551,7 +551,7 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_4, temp_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_3 & 1) << 5), 0xff);
             }
         }
         /// <summary>
@@ -722,7 +722,7 @@ public static partial class Funcs
                         TailJump(ctx, temp_lr_6, temp_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((temp_lr_5 & 1) << 5), 0xff);
             }
         }
     }

@@ -87,9 +87,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, new_lr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ret, r14_entry);
             }
-            // CPSR bit 5 (0x20) is the Thumb flag, taken from bit 0 of R14: an odd R14 sets it, an
-            // even one clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (0xFF));
+            // CPSR bit 5 (0x20) is the Thumb flag, taken from bit 0 of the return address: an odd
+            // the return address sets it, an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1) << 5), (0xFF));
             return;
         }
     }
@@ -162,7 +162,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, new_lr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ret, r14_entry);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (0xFF));
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1) << 5), (0xFF));
             return;
         }
     }
@@ -373,7 +373,7 @@ public static partial class Funcs {
                     ctx.R13 = ea_base + 24;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(new_lr, (new_lr & 1) != 0);
                     if ((new_lr & ~1u) == r14_entry) {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (0xFF));
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1) << 5), (0xFF));
                         return;
                     }
                     uint target = new_lr & ~1u;
@@ -390,7 +390,7 @@ public static partial class Funcs {
                     uint ret = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, new_lr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ret, r14_entry);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), (0xFF));
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1) << 5), (0xFF));
                     return;
                 }
             } else {

@@ -518,7 +518,7 @@ public static partial class Funcs {
             // and the caller's return address.
             TailJump(ctx, saved, _ract);
         L_Exit:
-            ctx.WriteCPSR((ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u | (target & 1u) << 5), 255);
         }
     }
 }

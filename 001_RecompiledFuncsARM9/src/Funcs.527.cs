@@ -730,7 +730,7 @@ namespace RecompiledFuncs.ARM9
                 // taken from bit 0 of R14.
                 if ((popValue & 0xFFFFFFFEu) == lrEntry)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popValue & 0x1u) << 5), 0xFF);
                 }
                 else
                 {

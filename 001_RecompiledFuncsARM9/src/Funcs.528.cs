@@ -2563,10 +2563,10 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddress, __savedReturn);
             }
 
-            // Copies bit 0 of R14 into CPSR bit 5 (0x20) and keeps every other CPSR bit, with 0xFF
-            // passed as the field mask. An R14 ending in 1 sets the bit, and an even R14 clears
-            // it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5 (0x20) and keeps every other CPSR
+            // bit, with 0xFF passed as the field mask. An the return address ending in 1 sets the
+            // bit, and an even the return address clears it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnTarget & 1U) << 5, 0xFF);
         }
     }
 }

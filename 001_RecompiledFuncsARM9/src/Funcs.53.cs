@@ -412,7 +412,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, exitAddress);
                 Recomp.TailJump(ctx, exitLr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((exitAddress & 1u) << 5), 255);
         }
     }
 }

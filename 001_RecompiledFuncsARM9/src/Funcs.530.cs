@@ -303,9 +303,9 @@ public static partial class Funcs
                 var _bxRet = ctx.R14;
                 IndirectJump(ctx, _bt2);
                 TailJump(ctx, _bxRet, ret);
-            // The Thumb state follows bit 0 of R14.
+            // The Thumb state follows bit 0 of the return address.
             ret_done:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_bt2 & 1) << 5, 0xFF);
             }
         }
     }

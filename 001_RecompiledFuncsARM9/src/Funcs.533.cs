@@ -60,8 +60,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnTarget);
                     Recomp.TailJump(ctx, resumeLR, returnLR);
                 }
-                // The Thumb bit (0x20) of CPSR is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x1);
+                // The Thumb bit (0x20) of CPSR is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 0x1);
             }
 
             public static void OV3_FUN_0228217C(LibRecomp.RecompContext ctx) {
@@ -166,7 +166,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnTarget);
                     Recomp.TailJump(ctx, resumeLR, returnLR);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x1);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 0x1);
             }
 
         }

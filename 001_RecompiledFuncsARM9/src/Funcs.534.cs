@@ -9,6 +9,7 @@ public static partial class Funcs
         // OV3_FUN_022821A4 (0x22821A4 -> 0x228236C)
         public static void OV3_FUN_022821A4(RecompContext ctx)
         {
+            uint v3;
             // Takes an object pointer in R0. When its flag byte at offset 0x48 is nonzero, it
             // makes two calls with R0 + 0x18 and writes a series of words to hardware registers.
             // Bits 0x10, 0x2, 0x4, 0x8 and 0x1 of that byte each gate one further block. Several
@@ -69,7 +70,7 @@ public static partial class Funcs
                 ctx.R0 = (uint)(sbyte)Memory.Read8(ctx.R5 + ctx.R6);
                 var v1 = ctx.R0;
                 uint v2 = 0;
-                var v3 = v1 - v2;
+                v3 = v1 - v2;
                 ctx.N = (int)v3 < 0;
                 ctx.Z = v3 == 0;
                 ctx.C = v1 >= v2;
@@ -100,7 +101,7 @@ Resume_LoopCheck:
                     // R0 = object + 0x18 is the argument for the first call.
                     var v1 = ctx.R0;
                     var v2 = 0x18u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -127,7 +128,7 @@ Resume_CallNoflush:
                 {
                     var v1 = ctx.R0;
                     var v2 = 0x18u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -154,7 +155,7 @@ Resume_CallNoflush_0:
                 {
                     var v1 = (uint)ctx.R1;
                     var v2 = 0x38u;
-                    var v3 = v1 - v2;
+                    v3 = v1 - v2;
                     ctx.V = (int)((v1 ^ v2) & (v1 ^ v3)) < 0;
                     ctx.R1 = v3;
                 }
@@ -197,7 +198,7 @@ Resume_CallNoflush_0:
                 {
                     var v1 = (uint)ctx.R0;
                     var v2 = 0x24u;
-                    var v3 = v1 - v2;
+                    v3 = v1 - v2;
                     ctx.R0 = v3;
                 }
                 Memory.Write32(ctx.R0, ctx.R1);
@@ -209,7 +210,7 @@ Resume_CallNoflush_0:
                 {
                     var v1 = (uint)ctx.R2;
                     var v2 = 0x18u;
-                    var v3 = v1 - v2;
+                    v3 = v1 - v2;
                     ctx.V = (int)((v1 ^ v2) & (v1 ^ v3)) < 0;
                     ctx.R2 = v3;
                 }
@@ -291,7 +292,7 @@ Resume_ConditionalCall:
                     ctx.R1 = 0u;
                     var v1 = ctx.R0;
                     var v2 = 0x84u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.C = v3 < v1;
                     ctx.V = (int)((v1 ^ v3) & (v2 ^ v3)) < 0;
                     ctx.R0 = v3;
@@ -348,7 +349,7 @@ Resume_ConditionalCall_0:
                     ctx.R1 = 0u;
                     var v1 = ctx.R0;
                     var v2 = 0x84u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.C = v3 < v1;
                     ctx.V = (int)((v1 ^ v3) & (v2 ^ v3)) < 0;
                     ctx.R0 = v3;
@@ -404,7 +405,7 @@ Resume_ConditionalCall_1:
                     ctx.R1 = 0u;
                     var v1 = ctx.R0;
                     var v2 = 0x84u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.C = v3 < v1;
                     ctx.V = (int)((v1 ^ v3) & (v2 ^ v3)) < 0;
                     ctx.R0 = v3;
@@ -460,7 +461,7 @@ Resume_ConditionalCall_2:
                     ctx.R1 = 0u;
                     var v1 = ctx.R0;
                     var v2 = 0x84u;
-                    var v3 = v1 + v2;
+                    v3 = v1 + v2;
                     ctx.N = (int)v3 < 0;
                     ctx.Z = v3 == 0;
                     ctx.C = v3 < v1;
@@ -479,7 +480,7 @@ Resume_PopReturn:
                     ctx.R4 = Memory.Read32(v2);
                     ctx.R5 = Memory.Read32(v2 + 0x4);
                     ctx.R6 = Memory.Read32(v2 + 0x8);
-                    var v3 = Memory.Read32(v2 + 0xc);
+                    v3 = Memory.Read32(v2 + 0xc);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(v2, 4, false);
                     ctx.R13 = v1 + 0x10;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v3, (v3 & 1) != 0);
@@ -523,8 +524,8 @@ Resume_PopReturn:
                     }
                 }
             } while (false);
-            // Sets the T bit (bit 5 of CPSR) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xff);
+            // Sets the T bit (bit 5 of CPSR) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v3 & 1)) << 5), 0xff);
         }
     }
 }

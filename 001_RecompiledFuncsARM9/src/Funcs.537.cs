@@ -212,7 +212,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, @r10b14e);
                 Recomp.TailJump(ctx, _tailCallee, @rXXX);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((@r10b14e & 1u) << 5), 0b11111111);
             return;
             L_0x0200b104:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200b100, 2, true);
@@ -335,7 +335,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, @r10b1cb);
                 Recomp.TailJump(ctx, _tailCallee, @rXXX);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((@r10b1cb & 1u) << 5), 0b11111111);
         }
     }
 }

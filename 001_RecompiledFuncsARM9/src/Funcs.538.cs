@@ -106,7 +106,7 @@ namespace RecompiledFuncs.ARM9
 				{
 					// Use WriteCPSR so managed registers this caller
 					// allocates to remap after restoring their backups.
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_1 & 1u) << 5), 0xFF);
 					return;
 				}
 				// Popped addresses that land on a label of this routine jump there directly.
@@ -121,7 +121,7 @@ namespace RecompiledFuncs.ARM9
 				// Any other target runs as an indirect jump, then TailJump carries control back
 				// toward retTarget.
 				uint function_reg = ctx.R14; Recomp.IndirectJump(ctx, write_address_1); Recomp.TailJump(ctx, function_reg, retTarget);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_1 & 1u) << 5), 0xFF);
 				return;
 			L_0200B15A:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x0200B140, 3, true) + CPUTiming.FetchCycles(0x0200B160, 3, true);
@@ -177,7 +177,7 @@ namespace RecompiledFuncs.ARM9
 				{
 					// Use WriteCPSR so managed registers this caller
 					// allocates to remap after restoring their backups.
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_2 & 1u) << 5), 0xFF);
 					return;
 				}
 				if((write_address_2 & ~1u) == 0x0200B15Au) goto L_0200B15A;
@@ -187,7 +187,7 @@ namespace RecompiledFuncs.ARM9
 					throw Recomp.JumpError("FUN_0200B140", 0x0200B170u, write_address_2);
 				}
 				uint function_reg_2 = ctx.R14; Recomp.IndirectJump(ctx, write_address_2); Recomp.TailJump(ctx, function_reg_2, retTarget);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_2 & 1u) << 5), 0xFF);
 				return;
 			L_0200B172:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x0200B160, 4, true);
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9
 				{
 					// Use WriteCPSR so managed registers this caller
 					// allocates to remap after restoring their backups.
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_4 & 1u) << 5), 0xFF);
 					return;
 				}
 				if((write_address_4 & ~1u) == 0x0200B15Au) goto L_0200B15A;
@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9
 					throw Recomp.JumpError("FUN_0200B140", 0x0200B184u, write_address_4);
 				}
 				uint function_reg_4 = ctx.R14; Recomp.IndirectJump(ctx, write_address_4); Recomp.TailJump(ctx, function_reg_4, retTarget);
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((write_address_4 & 1u) << 5), 0xFF);
 				return;
 			}
 		}

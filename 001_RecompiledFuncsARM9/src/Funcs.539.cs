@@ -126,9 +126,9 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t8);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   }
-  // CPSR bit 5 is the Thumb flag. It is copied from bit 0 of R14, so an odd R14 leaves Thumb state
-  // set.
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  // CPSR bit 5 is the Thumb flag. It is copied from bit 0 of the return address, so an odd the
+  // return address leaves Thumb state set.
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t8 & 1u) << 5), 0xFF);
   return;
   }
   label_0200b1a4: // Resume point
@@ -196,7 +196,7 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t16);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   }
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t16 & 1u) << 5), 0xFF);
   return;
   }
   label_0200b1ba: // Resume point
@@ -356,7 +356,7 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t41);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   }
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t41 & 1u) << 5), 0xFF);
   return;
   label_0200b202: // Resume point
   while (true) {
@@ -405,7 +405,7 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t49);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   label_0200b206_return:
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t49 & 1u) << 5), 0xFF);
   return;
   }
 }
@@ -477,10 +477,11 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t55);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   }
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t55 & 1u) << 5), 0xFF);
   return;
   }
   label_0200b21c_call: // Resume point
+  uint nss_t59;
   while (true) {
   Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200b200,2,true) + CPUTiming.FetchCycles(0x0200b220,1,true);
   // The address comes from the literal pool at 0x0200b224, and that read is charged just below.
@@ -491,7 +492,7 @@ public static partial class Funcs {
   uint nss_t57 = ctx.R13; 
   uint nss_t58 = nss_t57; // _pop
   ctx.R3 = Memory.Read32(nss_t58);
-  uint nss_t59 = Memory.Read32(nss_t58+4u);
+  nss_t59 = Memory.Read32(nss_t58+4u);
   Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)(nss_t58),2,false);
   ctx.R13 = nss_t57 + 8u; 
   Scheduler.Cycles += CPUTiming.JumpCycles(nss_t59,(nss_t59 & 1) != 0u); // _return
@@ -507,7 +508,7 @@ public static partial class Funcs {
   break;
   }
   label_0200b2b2_return:
-  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t59 & 1u) << 5), 0xFF);
   return;
 }
   }

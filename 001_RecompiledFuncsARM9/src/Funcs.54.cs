@@ -317,10 +317,10 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, __t_3, __t);
                             break;
                         }
-                    // The T bit (bit 5) of CPSR follows bit 0 of R14, so the caller continues in
-                    // Thumb or ARM state as its return address indicates. Only the low byte of
-                    // CPSR is written.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                    // The T bit (bit 5) of CPSR follows bit 0 of the return address, so the caller
+                    // continues in Thumb or ARM state as its return address indicates. Only the low
+                    // byte of CPSR is written.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (__t_1 & 1u) << 5, 0x000000FF);
                     return;
                 L8:
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020084E0, 6, true) + CPUTiming.FetchCycles(0x02008500, 6, true);
@@ -390,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, __t_3, __t);
                             break;
                     }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (__t_2 & 1u) << 5, 0x000000FF);
             }
 
             /// <summary>

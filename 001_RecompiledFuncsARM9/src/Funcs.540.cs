@@ -131,8 +131,9 @@ public static void FUN_0200B228(RecompContext ctx) {
                 Recomp.TailJump(ctx, r14_0, r14);
             }
         }
-        // CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of ctx.R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+        // CPSR bit 5 is the Thumb state bit. It is cleared and then set from bit 0 of the return
+        // address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((word_2000b300 & 1u) << 5), 0xff);
         return;
     }
     L_0200b23c:
@@ -285,7 +286,7 @@ public static void FUN_0200B228(RecompContext ctx) {
                 Recomp.TailJump(ctx, r14_2, r14);
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((word_2000b304 & 1u) << 5), 0xff);
         return;
     }
     L_0200b26e:
@@ -358,7 +359,7 @@ public static void FUN_0200B228(RecompContext ctx) {
             Recomp.TailJump(ctx, r14_4, r14);
         }
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((word_2000b308 & 1u) << 5), 0xff);
     return;
     L_0200b27e:
     // 0x0200b27e	mov	r0, #0
@@ -396,7 +397,7 @@ public static void FUN_0200B228(RecompContext ctx) {
         Recomp.IndirectJump(ctx, word_2000b30c_1);
         Recomp.TailJump(ctx, r14_6, r14);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((word_2000b30c_1 & 1u) << 5), 0xff);
 }
 public static void FUN_0200B288(RecompContext ctx) {
     // @ 0x0200b288
@@ -575,7 +576,7 @@ public static void FUN_0200B288(RecompContext ctx) {
         Recomp.IndirectJump(ctx, word_2000b338);
         Recomp.TailJump(ctx, r14_2, r14);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((word_2000b338 & 1u) << 5), 0xff);
 }
         }
     }

@@ -135,8 +135,9 @@ public static partial class Funcs
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(t19, 2, false);
 			ctx.R13 = (uint)(t18 + (8u));
 			Scheduler.Cycles += CPUTiming.JumpCycles(__newPc, (__newPc & 1u) != 0);
-			// Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 before returning to the caller.
-			if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
+			// Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address before returning to
+			// the caller.
+			if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
 			// A popped PC equal to the loop head re-enters the loop instead of leaving.
 			if ((__newPc & ~1u) == 0x200B2E0u) goto InnerResume_200B2E0u;
 			// The unsigned subtraction wraps for targets below the start. One compare therefore
@@ -146,7 +147,7 @@ public static partial class Funcs
 			// Any other popped PC runs as an indirect jump followed by a tail return.
 			LR.IndirectJump(ctx, __newPc);
 			LR.TailJump(ctx, __savedR14_tail, returnAddress);
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255);
 		}
 
 		/// <summary>
@@ -228,6 +229,7 @@ public static partial class Funcs
 				Memory.Write32(ctx.R4, (uint)ctx.R0); // str r0,[r4,#0x0]
 			}
 			InnerResume_200B344u:
+			uint __newPc;
 			while (true)
 			{
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200B340u, 10, true);
@@ -252,11 +254,11 @@ public static partial class Funcs
 				var t10 = ctx.R13; uint t11 = t10; // pop {r3,r4,pc}
 				ctx.R3 = Memory.Read32(t11 + 0);
 				ctx.R4 = Memory.Read32(t11 + 4);
-				var __newPc = Memory.Read32(t11 + 8);
+				__newPc = Memory.Read32(t11 + 8);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(t11, 3, false);
 				ctx.R13 = (uint)(t10 + (12u));
 				Scheduler.Cycles += CPUTiming.JumpCycles(__newPc, (__newPc & 1u) != 0);
-				if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
+				if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
 				if ((__newPc & ~1u) == 0x200B344u) goto InnerResume_200B344u;
 				// Rejects popped targets from 0x200B31A to 0x200B35B inside this body.
 				if (((__newPc & ~1u) - 0x200B31Au) < 0x42u) throw LR.JumpError("FUN_0200B318", 0x200B356u, __newPc);
@@ -265,7 +267,7 @@ public static partial class Funcs
 				LR.TailJump(ctx, __savedR14_tail, returnAddress);
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255);
 		}
 
 		/// <summary>
@@ -429,6 +431,7 @@ public static partial class Funcs
 				ctx.R0 = t20;
 			}
 			InnerResume_200B3A4u:
+			uint __newPc;
 			while (true)
 			{
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200B3A0u, 2, true);
@@ -437,11 +440,11 @@ public static partial class Funcs
 				ctx.R3 = Memory.Read32(t22 + 0);
 				ctx.R4 = Memory.Read32(t22 + 4);
 				ctx.R5 = Memory.Read32(t22 + 8);
-				var __newPc = Memory.Read32(t22 + 12);
+				__newPc = Memory.Read32(t22 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(t22, 4, false);
 				ctx.R13 = (uint)(t21 + (16u));
 				Scheduler.Cycles += CPUTiming.JumpCycles(__newPc, (__newPc & 1u) != 0);
-				if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
+				if ((__newPc & ~1u) == returnAddress) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255); /* pop {pc}, tail-return */ return; }
 				if ((__newPc & ~1u) == 0x200B3A4u) goto InnerResume_200B3A4u;
 				// Rejects popped targets from 0x200B36A to 0x200B3A7 inside this body.
 				if (((__newPc & ~1u) - 0x200B36Au) < 0x3Eu) throw LR.JumpError("FUN_0200B368", 0x200B3A6u, __newPc);
@@ -450,7 +453,7 @@ public static partial class Funcs
 				LR.TailJump(ctx, __savedR14_tail, returnAddress);
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__newPc & 1u) << 5), 255);
 		}
 	}
 }

@@ -159,6 +159,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             L_0200B3CE:
+                uint pc;
                 while (true)
                 {
 
@@ -172,7 +173,7 @@ namespace RecompiledFuncs.ARM9
                         // Registers are restored in the order they were pushed: R4 from the lower
                         // word, pc from the word above it.
                         ctx.R4 = Memory.Read32(addr);
-                        uint pc = Memory.Read32(addr + 4u);
+                        pc = Memory.Read32(addr + 4u);
 
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                         ctx.R13 = sp + 8u;
@@ -198,9 +199,9 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                // CPSR bit 5 (0x20, the Thumb bit) is cleared and then set from bit 0 of R14, so
-                // the state on return follows that bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 (0x20, the Thumb bit) is cleared and then set from bit 0 of the return
+                // address, so the state on return follows that bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
 
 
@@ -330,6 +331,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             L_0200B3F6:
+                uint pc;
                 while (true)
                 {
 
@@ -339,7 +341,7 @@ namespace RecompiledFuncs.ARM9
                         uint sp = ctx.R13, addr = sp;
 
                         ctx.R4 = Memory.Read32(addr);
-                        uint pc = Memory.Read32(addr + 4u);
+                        pc = Memory.Read32(addr + 4u);
 
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                         ctx.R13 = sp + 8u;
@@ -359,7 +361,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
 
 
@@ -502,6 +504,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             L_0200B420:
+                uint pc;
                 while (true)
                 {
 
@@ -513,7 +516,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R3 = Memory.Read32(addr);
                         ctx.R4 = Memory.Read32(addr + 4u);
                         ctx.R5 = Memory.Read32(addr + 8u);
-                        uint pc = Memory.Read32(addr + 12u);
+                        pc = Memory.Read32(addr + 12u);
 
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                         ctx.R13 = sp + 16u;
@@ -534,7 +537,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
 
 
@@ -575,11 +578,12 @@ namespace RecompiledFuncs.ARM9
 
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0200B420u, 1, true);
                 // pop {r3, pc}
+                uint pc;
                 {
                     uint sp = ctx.R13, addr = sp;
 
                     ctx.R3 = Memory.Read32(addr);
-                    uint pc = Memory.Read32(addr + 4u);
+                    pc = Memory.Read32(addr + 4u);
 
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     // R13 is raised by 8 only after both words are read, which matches the push in
@@ -598,7 +602,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
 
 

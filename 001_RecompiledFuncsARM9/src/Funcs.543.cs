@@ -165,8 +165,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret);
                 Recomp.TailJump(ctx, __lr, __tail);
             }
-            // CPSR bit 5 is the Thumb bit, and it is set to follow bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is the Thumb bit, and it is set to follow bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__ret & 1u) << 5), 255);
         }
     }
 }

@@ -166,9 +166,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, lr, returnPC);
                 }
-                // Bit 5 of the CPSR (T) is set from the low bit of LR, so the caller resumes in
-                // the state it called from.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5, 255);
+                // Bit 5 of the CPSR (T) is set from the low bit of the return address, so the
+                // caller resumes in the state it called from.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (newPC & 1) << 5, 255);
                 return;
             }
         L1:
@@ -235,7 +235,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, lr, returnPC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (newPC & 1) << 5, 255);
                 return;
             }
         L2:
@@ -363,7 +363,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, lr, returnPC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (newPC & 1) << 5, 255);
                 return;
             }
         L6:
@@ -557,7 +557,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, lr, returnPC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (newPC & 1) << 5, 255);
                 return;
             }
         }

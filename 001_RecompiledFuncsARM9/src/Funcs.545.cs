@@ -288,6 +288,7 @@ public static partial class Funcs
             Cycles += CPU.FetchCycles(0x0200B5A0, 1, true);
             { uint temp = ctx.R7; uint result = temp + 0; ctx.N = (int)result < 0; ctx.Z = result == 0; ctx.C = result < temp; ctx.V = (int)((temp ^ result) & (0 ^ result)) < 0; ctx.R0 = result; }
         resume_0200B5BA:   // cross-block resume
+            uint resumeTarget;
             do {
                 Cycles += 1 + CPU.FetchCycles(0x0200B5A0, 1, true);
                 uint sp_mid = ctx.R13;
@@ -297,7 +298,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(sp_base + 8);
                 ctx.R6 = Read32(sp_base + 12);
                 ctx.R7 = Read32(sp_base + 16);
-                { var resumeTarget = Read32(sp_base + 20);
+                { resumeTarget = Read32(sp_base + 20);
                 // The six loaded words are sequential, so the saving this reports is deducted from
                 // the charged cycles.
                 Cycles -= CPU.SequentialSaving(sp_base, 6, false);
@@ -317,7 +318,7 @@ public static partial class Funcs
                 } } }
                 break;
             } while (true);   // pop {regs}
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((resumeTarget & 1) << 5), 0xFF);
             return;
         }
 
@@ -425,12 +426,13 @@ public static partial class Funcs
             Cycles += CPU.FetchCycles(0x0200B5E0, 1, true);
             { uint value = 2; ctx.N = (int)value < 0; ctx.Z = value == 0; ctx.R0 = value; }   // MOVS xReg, #2
         resume_0200B5EE:   // cross-block resume
+            uint resumeTarget;
             do {
                 Cycles += 1 + CPU.FetchCycles(0x0200B5E0, 1, true);
                 uint sp_mid = ctx.R13;
                 { uint sp_base = sp_mid;
                 ctx.R4 = Read32(sp_base + 0);
-                { var resumeTarget = Read32(sp_base + 4);
+                { resumeTarget = Read32(sp_base + 4);
                 Cycles -= CPU.SequentialSaving(sp_base, 2, false);
                 // Pops the two words pushed on entry, R4 and the return address, so R13 is back to
                 // its value at entry.
@@ -448,7 +450,7 @@ public static partial class Funcs
                 } } }
                 break;
             } while (true);   // pop {regs}
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((resumeTarget & 1) << 5), 0xFF);
             return;
         }
     }

@@ -152,8 +152,9 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                // CPSR bit 5 is the Thumb flag, and on return it is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 is the Thumb flag, and on return it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_c & 1u) << 5, 255);
                 return;
             L1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601024u, 3, true);
@@ -204,7 +205,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_c2 & 1u) << 5, 255);
                 return;
             L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601056u, 4, true);
@@ -258,7 +259,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_d & 1u) << 5, 255);
                 return;
             L3:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601056u, 3, true);
@@ -309,7 +310,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_e & 1u) << 5, 255);
                 return;
             L4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601056u, 3, true);
@@ -382,7 +383,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_f & 1u) << 5, 255);
                 return;
             L5:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601088u, 6, true);
@@ -451,7 +452,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t0_g & 1u) << 5, 255);
                 return;
             L6:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33601120u, 5, true);
@@ -574,6 +575,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = v0_u == 0u;
                 ctx.R0 = v0_u;
             L11:
+                uint t1_c;
                 do {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33601184u, 2, true);
                     ctx.R13 = ctx.R13 + 60u;
@@ -583,7 +585,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R4 = Memory.Read32(t1_f + 4u);
                     ctx.R5 = Memory.Read32(t1_f + 8u);
                     ctx.R6 = Memory.Read32(t1_f + 12u);
-                    uint t1_c = Memory.Read32(t1_f + 16u);
+                    t1_c = Memory.Read32(t1_f + 16u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(t1_f, 5, false);
                     ctx.R13 = r13_ep_f + 20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t1_c, (t1_c & 1u) != 0);
@@ -607,7 +609,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, t1_c);
                     Recomp.TailJump(ctx, tRa_d, frameRet);
                 } while (false);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t1_c & 1u) << 5, 255);
             }
         }
     }

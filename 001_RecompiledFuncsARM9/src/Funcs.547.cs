@@ -91,12 +91,13 @@ Scheduler.Cycles += ARM.CPUTiming.FetchCycles(0x0200B6E0, 1, true);
 // Both calls returned zero, so the routine returns 2.
 uint __v44 = 2u;ctx.N = (int)__v44 < 0;ctx.Z = __v44 == 0u;ctx.R0 = __v44;
 L_0200B6EA:;
+uint _pc2;
 while (true)
 {
 Scheduler.Cycles += 1 + ARM.CPUTiming.FetchCycles(0x0200B6E0, 1, true);
 var _sp2 = ctx.R13;
 ctx.R4 = Memory.Read32(_sp2);
-var _pc2 = Memory.Read32(_sp2 + 4);
+_pc2 = Memory.Read32(_sp2 + 4);
 Scheduler.Cycles -= ARM.CPUTiming.SequentialSaving(_sp2, 2, false);
 ctx.R13 = _sp2 + 8;
 Scheduler.Cycles += ARM.CPUTiming.JumpCycles(_pc2, (_pc2 & 1) != 0);
@@ -106,9 +107,9 @@ Scheduler.Cycles += ARM.CPUTiming.JumpCycles(_pc2, (_pc2 & 1) != 0);
 var __nT = _pc2 & ~1u;if (__nT != __entryLR) { if (__nT == 0x0200B6EA) continue; if (__nT - 0x0200B6C6 < 0x26) throw Recomp.JumpError("FUN_0200B6C4", 0x0200B6EA, _pc2); uint __retLR = ctx.R14; Recomp.IndirectJump(ctx, _pc2); Recomp.TailJump(ctx, __retLR, __entryLR); }
 break;
 }
-// Bit 5 of CPSR (Thumb) is taken from bit 0 of R14, so execution continues in the caller's
-// instruction set.
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+// Bit 5 of CPSR (Thumb) is taken from bit 0 of the return address, so execution continues in the
+// caller's instruction set.
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pc2 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Saves R3–R7 and LR, then reserves a 40-byte frame. Returns 6 when R1 is zero, the
@@ -178,7 +179,7 @@ Scheduler.Cycles += ARM.CPUTiming.JumpCycles(_pc4, (_pc4 & 1) != 0);
 var __nT2 = _pc4 & ~1u;if (__nT2 != __entryLR) { if (__nT2 == 0x0200B70E) goto L_0200B70E; if (__nT2 == 0x0200B748) goto L_0200B748; if (__nT2 == 0x0200B752) goto L_0200B752; if (__nT2 == 0x0200B76A) goto L_0200B76A;
 // The range is 0x0200B6EE up to 0x0200B76D. Addresses with a label were dispatched just above.
 if (__nT2 - 0x0200B6EE < 0x80) throw Recomp.JumpError("FUN_0200B6EC", 0x0200B70C, _pc4); uint __retLR4 = ctx.R14; Recomp.IndirectJump(ctx, _pc4); Recomp.TailJump(ctx, __retLR4, __entryLR); }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pc4 & 1) << 5), 0xFF);
 return;
 L_0200B70E:;
 Scheduler.Cycles += ARM.CPUTiming.FetchCycles(0x0200B700, 5, true);
@@ -301,6 +302,7 @@ Scheduler.Cycles += ARM.CPUTiming.FetchCycles(0x0200B760, 1, true);
 // FUN_0200AC54 returned zero, so the routine returns 2.
 uint __v75 = 2u;ctx.N = (int)__v75 < 0;ctx.Z = __v75 == 0u;ctx.R0 = __v75;
 L_0200B76A:;
+uint _pc5;
 while (true)
 {
 Scheduler.Cycles += 1 + ARM.CPUTiming.FetchCycles(0x0200B760, 2, true);
@@ -311,7 +313,7 @@ ctx.R4 = Memory.Read32(_sp5 + 4);
 ctx.R5 = Memory.Read32(_sp5 + 8);
 ctx.R6 = Memory.Read32(_sp5 + 12);
 ctx.R7 = Memory.Read32(_sp5 + 16);
-var _pc5 = Memory.Read32(_sp5 + 20);
+_pc5 = Memory.Read32(_sp5 + 20);
 Scheduler.Cycles -= ARM.CPUTiming.SequentialSaving(_sp5, 6, false);
 ctx.R13 = _sp5 + 24;
 Scheduler.Cycles += ARM.CPUTiming.JumpCycles(_pc5, (_pc5 & 1) != 0);
@@ -320,7 +322,7 @@ var __nT3 = _pc5 & ~1u;if (__nT3 != __entryLR) { if (__nT3 == 0x0200B70E) goto L
 if (__nT3 - 0x0200B6EE < 0x80) throw Recomp.JumpError("FUN_0200B6EC", 0x0200B76C, _pc5); uint __retLR5 = ctx.R14; Recomp.IndirectJump(ctx, _pc5); Recomp.TailJump(ctx, __retLR5, __entryLR); }
 break;
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pc5 & 1) << 5), 0xFF);
             }
         }
     }

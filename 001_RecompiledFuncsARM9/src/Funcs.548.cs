@@ -244,9 +244,9 @@ resume_0200b81e:
                             Recomp.IndirectJump(ctx, target_200b854);
                             Recomp.TailJump(ctx, lr_200b854, cpsrField);
                         }
-                        // The T bit (bit 5) is copied from bit 0 of R14. For example, R14 =
-                        // 0x0200b81f gives 1 << 5 = 0x20.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // The T bit (bit 5) is copied from bit 0 of the return address. For
+                        // example, the return address = 0x0200b81f gives 1 << 5 = 0x20.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_200b854 & 1u) << 5), 0xFF);
                         return;
                     }
 // This point is reached three ways: when the tested bits are set, by a pop dispatched here, or by
@@ -366,7 +366,7 @@ resume_0200b848:
                         Recomp.IndirectJump(ctx, target_200b87c);
                         Recomp.TailJump(ctx, lr_200b87c, cpsrField);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_200b87c & 1u) << 5), 0xFF);
             }
         }
     }

@@ -249,9 +249,9 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, pc_39);
                         Recomp.TailJump(ctx, r14_1, r15SaveBits_0);
                     }
-                    // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 before
-                    // returning.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                    // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address
+                    // before returning.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_39 & 1) << 5), 0xff);
                     return;
                 }
             }
@@ -333,7 +333,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pc_36);
                     Recomp.TailJump(ctx, r14_0, r15SaveBits_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_36 & 1) << 5), 0xff);
                 return;
             }
         resume_0x0200b8b6: ;
@@ -394,7 +394,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pc_37);
                     Recomp.TailJump(ctx, r14_2, r15SaveBits_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_37 & 1) << 5), 0xff);
                 return;
             }
         resume_0x0200b8c2: ;
@@ -457,7 +457,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pc_38);
                     Recomp.TailJump(ctx, r14_3, r15SaveBits_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_38 & 1) << 5), 0xff);
                 return;
             }
         resume_0x0200b8d2: ;
@@ -567,7 +567,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pc_40);
                     Recomp.TailJump(ctx, r14_6, r15SaveBits_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_40 & 1) << 5), 0xff);
                 return;
             }
         resume_0x0200b8f2: ;
@@ -637,7 +637,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pc_41);
                     Recomp.TailJump(ctx, r14_7, r15SaveBits_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_41 & 1) << 5), 0xff);
                 return;
             }
         resume_0x0200b900: ;
@@ -775,6 +775,7 @@ public static partial class Funcs
         // Common exit. r0 already holds the return code, set either by the branch that jumped here
         // or by the lines just above.
         resume_0x0200b94c:
+            uint pc_42;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200b940u, 2, true);
@@ -786,7 +787,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(restoreAddr_113 + 8);
                 ctx.R6 = Memory.Read32(restoreAddr_113 + 12);
                 ctx.R7 = Memory.Read32(restoreAddr_113 + 16);
-                var pc_42 = Memory.Read32(restoreAddr_113 + 20);
+                pc_42 = Memory.Read32(restoreAddr_113 + 20);
                 // Register restore cost is subtracted, mirroring the entry save.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreAddr_113, 6, false);
                 ctx.R13 = r13Struct_113 + 24;
@@ -814,7 +815,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc_42);
                 Recomp.TailJump(ctx, tmp_81, r15SaveBits_0);
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((pc_42 & 1) << 5), 0xff);
         }
     }
 }

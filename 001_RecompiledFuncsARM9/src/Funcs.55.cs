@@ -459,7 +459,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _epc);
                     Recomp.TailJump(ctx, _ret, _rgas);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_epc & 1u) << 5), 255);
                 return;
             }
             L_0200874C: ;
@@ -524,7 +524,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _lr);
                     Recomp.TailJump(ctx, _ret, _rgas);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_lr & 1u) << 5), 255);
             }
         }
     }

@@ -183,8 +183,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadTmp_0200b9b0);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, runtimeLr_0200b9b0, raBits_0200b950);
             }
-            // CPSR bit 5 (T) is taken from bit 0 of R14. The mask keeps every other bit as it was.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (T) is taken from bit 0 of the return address. The mask keeps every other
+            // bit as it was.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadTmp_0200b9b0 & 1u) << 5), 0xFF);
         }
 
         /* Address: 0x0200b9b4 */
@@ -307,7 +308,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadTmp_0200b9ee);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, runtimeLr_0200b9ee, raBits_0200b9b4);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadTmp_0200b9ee & 1u) << 5), 0xFF);
         }
 
         /* Address: 0x0200b9f0 */
@@ -525,7 +526,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadTmp_0200ba66);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, runtimeLr_0200ba66, raBits_0200b9f0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadTmp_0200ba66 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -412,8 +412,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _returnVal);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _t14, _returnAddr);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14 before handing control back.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address before handing
+                // control back.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((_returnVal & 1) << 5), 0xFF);
                 return Done;
             }
         }

@@ -189,8 +189,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, var_200bb38_v25);
                     TailJump(ctx, var_200bb38_v26, restoreCPSR);
                 }
-                // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((var_200bb38_v25 & 1u) << 5), 0xff);
                 return;
 
             label_0200bb68:
@@ -257,6 +258,7 @@ namespace RecompiledFuncs.ARM9
             // The loop body runs once. A goto back to this label re-enters it when the popped
             // address points here, and break follows a tail jump.
             label_0200bb7e:
+                uint var_200bb38_v40;
                 while (true)
                 {
                     Cycles += 1L + (long)FetchCycles(0x200bb60, 1, true);
@@ -265,7 +267,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Read32(var_200bb38_v39);
                     ctx.R5 = Read32(var_200bb38_v39 + 4);
                     ctx.R6 = Read32(var_200bb38_v39 + 8);
-                    uint var_200bb38_v40 = Read32(var_200bb38_v39 + 12);
+                    var_200bb38_v40 = Read32(var_200bb38_v39 + 12);
                     Cycles -= (long)SequentialSaving(var_200bb38_v39, 4, false);
                     ctx.R13 = var_200bb38_v38 + 16;
                     Cycles += (long)JumpCycles(var_200bb38_v40, (var_200bb38_v40 & 1u) != 0);
@@ -285,7 +287,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
             label_0200bba6:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((var_200bb38_v40 & 1u) << 5), 0xff);
             }
 
         }

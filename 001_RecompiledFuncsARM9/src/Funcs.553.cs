@@ -221,7 +221,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.IndirectJump(ctx, _toAddr);
                             Recomp.TailJump(ctx, _retAddr, _return_addr);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -294,7 +294,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.IndirectJump(ctx, _toAddr);
                             Recomp.TailJump(ctx, _retAddr, _return_addr);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -368,7 +368,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.IndirectJump(ctx, _toAddr);
                             Recomp.TailJump(ctx, _retAddr, _return_addr);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -486,7 +486,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.IndirectJump(ctx, _toAddr);
                             Recomp.TailJump(ctx, _retAddr, _return_addr);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -570,7 +570,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, _toAddr);
                                 Recomp.TailJump(ctx, _retAddr, _return_addr);
                             }
-                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                             return;
                         }
                     }
@@ -812,7 +812,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, _toAddr);
                                 Recomp.TailJump(ctx, _retAddr, _return_addr);
                             }
-                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                             return;
                         }
                     }
@@ -1382,9 +1382,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _toAddr);
                         Recomp.TailJump(ctx, _retAddr, _return_addr);
                     }
-                    // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of R14 before
-                    // returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                    // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of the return
+                    // address before returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_toAddr & 0x00000001u) << 5), 0xFF);
                     return;
                 }
             }

@@ -425,6 +425,7 @@ public static partial class Funcs {
                     Memory.Write16(_addr, (ushort)ctx.R0);
                 }
                 // POP {r3-r7, r14}
+                uint loadVal_r14;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
@@ -433,7 +434,7 @@ public static partial class Funcs {
                     ctx.R5 = Memory.Read32(addr + 8);
                     ctx.R6 = Memory.Read32(addr + 12);
                     ctx.R7 = Memory.Read32(addr + 16);
-                    uint loadVal_r14 = Memory.Read32(addr + 20);
+                    loadVal_r14 = Memory.Read32(addr + 20);
                     Scheduler.Cycles -= SequentialSaving(addr, 6, false);
                     ctx.R13 = sp + 24;
                     Scheduler.Cycles += JumpCycles(loadVal_r14, (loadVal_r14 & 1) != 0);
@@ -451,7 +452,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __r14, __savedR14);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadVal_r14 & 1u) << 5), 0xFF);
                 return;
             }
             L_0200C1BC: {
@@ -480,6 +481,7 @@ public static partial class Funcs {
                 // slot.
                 Scheduler.Cycles += 1 + FetchCycles(0x0200C1C0, 1, true);
                 // POP {r3-r7, r14}
+                uint loadVal_r14;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
@@ -488,7 +490,7 @@ public static partial class Funcs {
                     ctx.R5 = Memory.Read32(addr + 8);
                     ctx.R6 = Memory.Read32(addr + 12);
                     ctx.R7 = Memory.Read32(addr + 16);
-                    uint loadVal_r14 = Memory.Read32(addr + 20);
+                    loadVal_r14 = Memory.Read32(addr + 20);
                     Scheduler.Cycles -= SequentialSaving(addr, 6, false);
                     ctx.R13 = sp + 24;
                     Scheduler.Cycles += JumpCycles(loadVal_r14, (loadVal_r14 & 1) != 0);
@@ -506,7 +508,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __r14, __savedR14);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadVal_r14 & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -266,6 +266,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33604186)) return;
             resume_bb_86:
+            uint tmp23;
             {
                 Scheduler.Cycles += 1
                     + CPUTiming.FetchCycles(0x200C240, 1, true)
@@ -278,7 +279,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(sr_addr_19 + 8);
                     ctx.R6 = Memory.Read32(sr_addr_19 + 12);
                     ctx.R7 = Memory.Read32(sr_addr_19 + 16);
-                    uint tmp23 = Memory.Read32(sr_addr_19 + 20);
+                    tmp23 = Memory.Read32(sr_addr_19 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sr_addr_19, 6, false);
                     ctx.R13 = srcAddr24 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp23, (tmp23 & 1) != 0);
@@ -308,8 +309,8 @@ public static partial class Funcs
             }
             block_1:
             {
-                // The CPSR Thumb bit (bit 5) follows bit 0 of R14.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | ((ctx.R14 & 1) << 5)), 0xFF);
+                // The CPSR Thumb bit (bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20) | ((tmp23 & 1) << 5)), 0xFF);
             }
         }
     }

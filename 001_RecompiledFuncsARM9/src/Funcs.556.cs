@@ -446,9 +446,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _pop_pc_r7);
                     Recomp.TailJump(ctx, _lr_r7, _ret_0);
                 }
-                // Rebuilds the Thumb bit (CPSR bit 5) from bit 0 of R14 and keeps the other CPSR
-                // bits, writing with field mask 0xFF.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                // Rebuilds the Thumb bit (CPSR bit 5) from bit 0 of the return address and keeps
+                // the other CPSR bits, writing with field mask 0xFF.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (_pop_pc_r7 & 1u) << 5, 0xFF);
                 return;
             }
         cs_200c324:
@@ -536,7 +536,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _pop_pc_r7);
                     Recomp.TailJump(ctx, _lr_r7, _ret_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (_pop_pc_r7 & 1u) << 5, 0xFF);
                 return;
             }
         // Reached when the current slot's first halfword was nonzero, or by resume. It balances
@@ -587,7 +587,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _pop_pc_r7);
                     Recomp.TailJump(ctx, _lr_r7, _ret_0);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (_pop_pc_r7 & 1u) << 5, 0xFF);
             }
         }
     }

@@ -358,13 +358,14 @@ public static partial class Funcs {
             ctx.R0 = adds_result;
 
             // Block at 0200c3ac      // pop {r3, r4, r5, pc}
+            uint pop_jumpTarget1;
             {
                 uint t_200c3ac = ctx.R13;
                 uint t_200c3ad = t_200c3ac;
                 ctx.R3 = Memory.Read32(t_200c3ad);
                 ctx.R4 = Memory.Read32(t_200c3ad + 4);
                 ctx.R5 = Memory.Read32(t_200c3ad + 8);
-                uint pop_jumpTarget1 = Memory.Read32(t_200c3ad + 12);
+                pop_jumpTarget1 = Memory.Read32(t_200c3ad + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t_200c3ad, 4, false);
                 ctx.R13 = t_200c3ac + 16;
                 // Jump to pop_jumpTarget1
@@ -380,7 +381,7 @@ public static partial class Funcs {
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1)) << 5), 0x00FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((pop_jumpTarget1 & 1)) << 5), 0x00FF);
         }
 
         public static void FUN_0200C3B0(RecompContext ctx) {
@@ -430,11 +431,12 @@ public static partial class Funcs {
 
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x200C3A0, 1, true);
             // Block at 0200c3be      // pop {r3, pc}
+            uint pop_jumpTarget;
             {
                 uint t_200c3be = ctx.R13;
                 uint t_200c3bf = t_200c3be;
                 ctx.R3 = Memory.Read32(t_200c3bf);
-                uint pop_jumpTarget = Memory.Read32(t_200c3bf + 4);
+                pop_jumpTarget = Memory.Read32(t_200c3bf + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t_200c3bf, 2, false);
                 ctx.R13 = t_200c3be + 8;
                 // Jump to pop_jumpTarget
@@ -448,7 +450,7 @@ public static partial class Funcs {
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1)) << 5), 0x00FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((pop_jumpTarget & 1)) << 5), 0x00FF);
         }
 
         public static void FUN_0200C3C4(RecompContext ctx) {

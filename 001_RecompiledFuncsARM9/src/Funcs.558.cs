@@ -105,8 +105,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, addr5);
                 TailJump(ctx, addr6, addr1);
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((addr5 & 1U) << 5), 0xFF);
             return;
             L0x0200C3E4:;
             Cycles += CPUTiming.FetchCycles(0x0200c3e0, 2, true);
@@ -144,7 +144,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, addr9);
                 TailJump(ctx, addr10, addr1);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((addr9 & 1U) << 5), 0xFF);
             return;
             L0x0200C3F0:;
             Cycles += CPUTiming.FetchCycles(0x0200c3e0, 4, true);
@@ -235,7 +235,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, addr13);
                 TailJump(ctx, addr14, addr1);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((addr13 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -232,7 +232,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, savedReturn);
             Recomp.TailJump(ctx, returnAddress, returnTarget);
         returnToCaller:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (savedReturn & 1u) << 5, 0xFF);
         }
 
         public static void FUN_0200886C(RecompContext ctx)
@@ -401,7 +401,7 @@ public static partial class Funcs
             }
             // Labels below are reached only by goto, so this return keeps the epilogue from
             // running into them.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (stack3 & 1u) << 5, 0xFF);
             return;
         block_02008898:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02008880u, 3, true);
@@ -584,7 +584,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, stack5);
                 Recomp.TailJump(ctx, returnAddress, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (stack5 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -100,9 +100,9 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200C500, 3, true);
 		Recomp.IndirectJump(ctx, target);
 		Recomp.TailJump(ctx, jumpSource, leafKey);
 	}
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit. The caller then resumes in the
-// instruction set named by its return address.
-ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit. The caller then resumes
+// in the instruction set named by its return address.
+ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -215,7 +215,7 @@ ctx.R13 = ctx.R13 + 16;
 		Recomp.IndirectJump(ctx, target);
 		Recomp.TailJump(ctx, jumpSource, leafKey);
 	}
-ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
 		return;
 	}
 	resume_L0200C528:;
@@ -284,7 +284,7 @@ ctx.R13 = ctx.R13 + 16;
 		Recomp.IndirectJump(ctx, target);
 		Recomp.TailJump(ctx, jumpSource, leafKey);
 	}
-ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1u) << 5), 255);
 		return;
 	}
 	resume_L0200C53A:;
@@ -518,7 +518,7 @@ ctx.R13 = ctx.R13 + 16;
 		Recomp.IndirectJump(ctx, exitTarget);
 		Recomp.TailJump(ctx, jumpSource, leafKey);
 	}
-ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((exitTarget & 1u) << 5), 255);
             }
 
             /// <summary>

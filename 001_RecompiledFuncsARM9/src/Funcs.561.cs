@@ -272,7 +272,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, tail_lr, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, tail_lr, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret);
                 Recomp.TailJump(ctx, tail_lr, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 1u) << 5), 0xFF);
         }
     }
 }

@@ -470,7 +470,7 @@ public static partial class Funcs {
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
 
             void EnterBlock(uint address) {
                 NoteBlock(ctx, address);

@@ -211,6 +211,7 @@ namespace RecompiledFuncs.ARM9 {
                     goto L_0200CBD6;
                 }
                 L_0200CC20:
+                uint last_4;
                 do {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200CC20, 2, true);
                     // Drops the local frame before popping the saved registers.
@@ -222,7 +223,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(r13_4 + 0x8);
                     ctx.R6 = Memory.Read32(r13_4 + 0xC);
                     ctx.R7 = Memory.Read32(r13_4 + 0x10);
-                    uint last_4 = Memory.Read32(r13_4 + 0x14);
+                    last_4 = Memory.Read32(r13_4 + 0x14);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_4, 6, false);
                     ctx.R13 = r13_3 + 0x18;
                     Scheduler.Cycles += CPUTiming.JumpCycles(last_4, (last_4 & 1) != 0);
@@ -245,7 +246,7 @@ namespace RecompiledFuncs.ARM9 {
                     L_0200CC28:;
                 } while (false);
                 // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, as a BX would.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((last_4 & 1u) << 5), 255);
                 return;
             }
         }

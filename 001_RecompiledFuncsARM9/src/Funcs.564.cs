@@ -472,7 +472,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __jt_val);
                 Recomp.TailJump(ctx, __next_lr, __tailJump_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__jt_val & 1u) << 5), 0xFF);
             return;
         }
 
@@ -640,7 +640,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __jt_val);
                 Recomp.TailJump(ctx, __next_lr, __tailJump_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__jt_val & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -306,9 +306,9 @@ namespace RecompiledFuncs.ARM9 {
                             IndirectJump(ctx, _wraddr);
                             TailJump(ctx, returnTo, func_end);
                         }
-                        // Restores the Thumb bit of CPSR from bit 0 of R14, matching an
-                        // interworking return.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                        // Restores the Thumb bit of CPSR from bit 0 of the return address, matching
+                        // an interworking return.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_wraddr & 1u) << 5, 0xFF);
                         return;
                     }
                     }

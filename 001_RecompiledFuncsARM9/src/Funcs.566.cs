@@ -445,7 +445,7 @@ LAB_0200d00d:
                     LibRecomp.ARM9.Recomp.TailJump(ctx, returnTo2, returnTo);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnPC & 1u) << 5, 255);
             }
 
             /// <summary>

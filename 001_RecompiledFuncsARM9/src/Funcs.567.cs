@@ -395,7 +395,7 @@ public static partial class Funcs
             IndirectJump(ctx, popTarget);
             TailJump(ctx, linkSave, retTarget);
             func_return:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popTarget & 1) << 5), 255);
         }
     }
 }

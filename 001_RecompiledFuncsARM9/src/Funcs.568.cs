@@ -343,7 +343,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, popped_25308);
                 Recomp.TailJump(ctx, jumpReturnTag_25308, returnTag);
                 return_label:
-                ctx.WriteCPSR(unchecked(ctx.CPSR) & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(unchecked(ctx.CPSR) & 0xFFFFFFDFu | (popped_25308 & 1u) << 5, 0xFF);
                 return;
             }
 

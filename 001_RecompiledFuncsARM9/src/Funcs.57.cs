@@ -202,9 +202,9 @@ public static partial class Funcs
                     }
                 }
 
-                // CPSR bit 5 is the Thumb state bit and is set from bit 0 of R14; 0x02008943, for
-                // example, leaves it set.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb state bit and is set from bit 0 of the return address;
+                // 0x02008943, for example, leaves it set.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (__target_0x020088D4 & 1) << 5, 0xFF);
                 return;
 
                 // Reached with R1 still holding the state block address loaded before the branch.
@@ -377,7 +377,7 @@ public static partial class Funcs
                     }
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (__target2_0x020088D4 & 1) << 5, 0xFF);
             }
         }
 
@@ -776,8 +776,9 @@ public static partial class Funcs
                     }
                 }
 
-                // Restores Thumb state from bit 0 of R14, as at the end of FUN_020088D4.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 0xFF);
+                // Restores Thumb state from bit 0 of the return address, as at the end of
+                // FUN_020088D4.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (__target_0x02008924 & 1) << 5, 0xFF);
             }
         }
     }

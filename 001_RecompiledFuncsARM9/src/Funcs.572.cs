@@ -660,7 +660,7 @@ public static void FUN_0200DC74(RecompContext ctx) {
     Recomp.IndirectJump(ctx, TMP_pc);
     Recomp.TailJump(ctx, TMP_return_value, returnAddr1);
     L_return:
-    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 0x000000FF);
+    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((TMP_pc & 0x00000001) << 5), 0x000000FF);
 }
 }
 }

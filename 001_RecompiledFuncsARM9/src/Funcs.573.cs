@@ -83,9 +83,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, lr71);
                     TailJump(ctx, lr72, lr70);
                 }
-                // Bit 5 of CPSR (the T bit) follows bit 0 of R14. For example, R14 = 0x0200DE03
-                // sets T, and an even R14 clears it.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xFF);
+                // Bit 5 of CPSR (the T bit) follows bit 0 of the return address. For example, the
+                // return address = 0x0200DE03 sets T, and an even the return address clears it.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (lr71 & 1) << 5, 0xFF);
             }
             public static void FUN_0200DE14(LibRecomp.RecompContext ctx)
             {
@@ -203,7 +203,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, lr76);
                     TailJump(ctx, lr77, lr75);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (lr76 & 1) << 5, 0xFF);
             }
         }
     }

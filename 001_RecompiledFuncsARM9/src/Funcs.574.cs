@@ -124,7 +124,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr12);
                 Recomp.TailJump(ctx, rr13, target_pc);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr12 & 1u) << 5), 0xFF);
         }
 
         // sub_200DF28
@@ -192,7 +192,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr7);
                 Recomp.TailJump(ctx, rr8, target_pc);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr7 & 1u) << 5), 0xFF);
         }
 
         // sub_200DF34
@@ -290,7 +290,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr8);
                 Recomp.TailJump(ctx, rr9, target_pc);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr8 & 1u) << 5), 0xFF);
             return;
         l_0x0200df46:
             Scheduler.Cycles += CPUTiming.FetchCycles(33611584, 2, true);
@@ -347,7 +347,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr16);
                 Recomp.TailJump(ctx, rr17, target_pc);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr16 & 1u) << 5), 0xFF);
             return;
         l_0x0200df52:
             Scheduler.Cycles += CPUTiming.FetchCycles(33611584, 2, true);
@@ -476,7 +476,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr35);
                 Recomp.TailJump(ctx, rr36, target_pc);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr35 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -166,7 +166,7 @@ public static partial class Funcs
                 // state flag.
                 if ((_retlr_0 & 4294967294u) == _fnData)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((_retlr_0 & 1u) << 5), 0xFF);
                     return;
                 }
                 // Return addresses that land on labels in this routine resume there instead of

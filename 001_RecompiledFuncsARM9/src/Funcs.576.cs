@@ -257,9 +257,9 @@ public static partial class Funcs
                         TailJump(ctx, __tailLR, __localReturn);
                     }
                 }
-                // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of R14, and the other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of the return address,
+                // and the other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___ret & 0x1) << 5), 0xFF);
                 return;
             }
         label_0200E08C:
@@ -441,7 +441,7 @@ public static partial class Funcs
                         TailJump(ctx, __tailLR, __localReturn);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___ret & 0x1) << 5), 0xFF);
                 return;
             }
         label_0200E0E0:
@@ -964,7 +964,7 @@ public static partial class Funcs
                         TailJump(ctx, __tailLR, __localReturn);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((___ret & 0x1) << 5), 0xFF);
             }
         }
     }

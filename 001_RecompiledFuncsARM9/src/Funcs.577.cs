@@ -113,8 +113,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e29c);
                     Recomp.TailJump(ctx, pop0ret, ret);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, before returning.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, before
+                // returning.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e29c & 1U) << 5), 0xFF);
                 return;
                 loc0200e210:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200e200, 3, true);
@@ -171,7 +172,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e274);
                     Recomp.TailJump(ctx, pop1ret, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e274 & 1U) << 5), 0xFF);
                 return;
                 loc0200e224:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200e220, 4, true);
@@ -219,7 +220,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e294);
                     Recomp.TailJump(ctx, pop2ret, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e294 & 1U) << 5), 0xFF);
                 return;
                 loc0200e230:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200e220, 5, true);
@@ -303,7 +304,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e2c8);
                     Recomp.TailJump(ctx, pop3ret, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e2c8 & 1U) << 5), 0xFF);
                 return;
                 loc0200e266:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200e260, 5, true);
@@ -374,7 +375,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e2ac);
                     Recomp.TailJump(ctx, pop4ret, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e2ac & 1U) << 5), 0xFF);
                 return;
                 loc0200e27e:
                 uint r14e2e8;
@@ -428,7 +429,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14e2e8);
                     Recomp.TailJump(ctx, pop5ret, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1L << 5)) | ((r14e2e8 & 1U) << 5), 0xFF);
             }
 
         }

@@ -590,6 +590,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0200E36C(RecompContext ctx)
             {
+                uint _bxTarget;
                 NoteEntry(0x0200E36Cu);
                 uint lr = ctx.R14 & ~1u;
                 if (!HasPendingResume || !TakePendingResume(0x0200E376u))
@@ -609,7 +610,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = 0x020FA260u;
                     ctx.R3 = Word(ctx.R3 + 8u);
                     ctx.R3 = Word(ctx.R3);
-                    uint _bxTarget = ctx.R3;
+                    _bxTarget = ctx.R3;
                     // Return address 0x0200E376 with bit 0 set, so the callee returns in Thumb
                     // state.
                     ctx.R14 = 0x0200E377u;
@@ -628,7 +629,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Read32(_ldmbase + 0u);
                     // The return target comes from the stacked copy of R14, not from R14, which
                     // was set to 0x0200E377 for the call.
-                    uint _bxTarget = Read32(_ldmbase + 4u);
+                    _bxTarget = Read32(_ldmbase + 4u);
                     Cycles -= SequentialSaving(_ldmbase, 2, false);
                     ctx.R13 = _ldmsp + 8u;
                     Cycles += JumpCycles(_bxTarget, (_bxTarget & 1u) != 0u);
@@ -645,7 +646,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_bxTarget & 1u)) << 5), 0x000000FF);
             }
         }
     }

@@ -137,9 +137,9 @@ public static unsafe partial class Funcs
             if ((t2 & ~1u) - 0x2008992 < 90) throw JumpError("FUN_02008990", 0x20089dc, t2);
             t3 = ctx.R14; IndirectJump(ctx, t2); TailJump(ctx, t3, savedLR);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is copied from bit 0 of LR, so
-            // returning to an odd address continues in Thumb.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is copied from bit 0 of the return
+            // address, so returning to an odd address continues in Thumb.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((t2 & 1) << 5), 0xFF);
         }
         public static void FUN_020089EC(RecompContext ctx)
         {
@@ -198,7 +198,7 @@ public static unsafe partial class Funcs
             if ((t2 & ~1u) - 0x20089ee < 46) throw JumpError("FUN_020089EC", 0x2008a12, t2);
             t1 = ctx.R14; IndirectJump(ctx, t2); TailJump(ctx, t1, savedLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((t2 & 1) << 5), 0xFF);
         }
         public static void FUN_02008A1C(RecompContext ctx)
         {
@@ -266,7 +266,7 @@ public static unsafe partial class Funcs
             t3 = ctx.R14; IndirectJump(ctx, t2); TailJump(ctx, t3, savedLR);
             }
             break; }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((t2 & 1) << 5), 0xFF);
         }
         public static void FUN_02008A3C(RecompContext ctx)
         {
@@ -367,7 +367,7 @@ public static unsafe partial class Funcs
             if ((t2 & ~1u) - 0x2008a3e < 54) throw JumpError("FUN_02008A3C", 0x2008a6a, t2);
             t4 = ctx.R14; IndirectJump(ctx, t2); TailJump(ctx, t4, savedLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((t2 & 1) << 5), 0xFF);
             // Stops the normal path from falling into the 0xFFFF epilogue below.
             return;
             resume_6c:;
@@ -395,7 +395,7 @@ public static unsafe partial class Funcs
             if ((t2 & ~1u) - 0x2008a3e < 54) throw JumpError("FUN_02008A3C", 0x2008a6e, t2);
             t4 = ctx.R14; IndirectJump(ctx, t2); TailJump(ctx, t4, savedLR);
             done:;
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((t2 & 1) << 5), 0xFF);
         }
     }
 }

@@ -817,7 +817,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, overflowTarget);
                     Recomp.TailJump(ctx, overflowLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (overflowTarget & 0x1u) << 5, 255);
                 return;
             }
         // Zero padding runs until the character count reaches the minimum. Under the signed
@@ -1037,7 +1037,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalTarget);
                 Recomp.TailJump(ctx, finalLink, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (finalTarget & 0x1u) << 5, 255);
         }
     }
 }

@@ -449,7 +449,7 @@ L3:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
             }
 L4:
@@ -542,7 +542,7 @@ L4:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
 L5:
             // ldr r1, [sp, #0xc]
@@ -648,7 +648,7 @@ L5:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
             }
 L6:
@@ -737,7 +737,7 @@ L6:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
 L7:
             // ldrb r0, [r4, #4]
@@ -858,7 +858,7 @@ L7:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
             }
 L8:
@@ -951,7 +951,7 @@ L8:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
 L9:
             // ldr r1, [sp, #0xc]
@@ -1056,7 +1056,7 @@ L9:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
             }
 L10:
@@ -1145,7 +1145,7 @@ L10:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
 L11:
             // mov r2, #1
@@ -1866,7 +1866,7 @@ L37:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
         }
     }
 }

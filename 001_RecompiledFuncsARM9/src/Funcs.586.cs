@@ -133,9 +133,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _0200FA94_tmp_0);
                         Recomp.TailJump(ctx, _0200FA94_ret_lr, _sysLr);
                     }
-                    // The CPSR Thumb bit (bit 5) is set from bit 0 of R14, so the caller resumes
-                    // in the state its return address names.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // The CPSR Thumb bit (bit 5) is set from bit 0 of the return address, so the
+                    // caller resumes in the state its return address names.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_0200FA94_tmp_0 & 1u) << 5), 0xFF);
                     break;
                 } while (true);
 

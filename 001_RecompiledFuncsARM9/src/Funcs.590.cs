@@ -164,8 +164,8 @@ namespace RecompiledFuncs.ARM9
 				Recomp.IndirectJump(ctx, target);
 				Recomp.TailJump(ctx, savedReturn, returnAddress);
 				return_to_caller:
-				// thumb = (lr & 1)
-				ctx.WriteCPSR(ctx.CPSR & ~0b00100000u | ((ctx.R14 & 0x1) << 5), 0b11111111);
+				// thumb = (the return address & 1)
+				ctx.WriteCPSR(ctx.CPSR & ~0b00100000u | ((target & 0x1) << 5), 0b11111111);
             }
         }
     }

@@ -1041,7 +1041,7 @@ L_02010bf4:
                 // A popped PC equal to T is a normal return. The CPSR T bit (bit 5) is rewritten
                 // from bit 0 of R14.
                 if ((_next_pc & ~1u) == (T & ~1u)) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_next_pc & 1) << 5), 0xff);
                     return;
                 }
                 switch (_next_pc & ~1u) {
@@ -1152,7 +1152,7 @@ L_02010bf4:
                         var _lr = ctx.R14;
                         Recomp.IndirectJump(ctx, _next_pc);
                         Recomp.TailJump(ctx, _lr, T);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_next_pc & 1) << 5), 0xff);
                         return;
                 }
             }

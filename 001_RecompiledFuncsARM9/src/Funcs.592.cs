@@ -233,9 +233,9 @@ public static partial class Funcs {
                         break;
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 so the caller resumes
-            // in the matching state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address so the
+            // caller resumes in the matching state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)((_t0027ec01f8 & 1u) << 5), 0xFF);
             return;
         L6:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02010C60U, 2, thumb: true);
@@ -262,6 +262,7 @@ public static partial class Funcs {
                 ctx.R0 = _tR0_0027ec0201;
             }
         L7:
+            uint _t0027ec02b2;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02010C60U, 2, thumb: true);
                 ctx.R13 = ctx.R13 + 0x20;
@@ -270,7 +271,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(_t0027ec02b1);
                 ctx.R4 = Memory.Read32(_t0027ec02b1 + 4);
                 ctx.R5 = Memory.Read32(_t0027ec02b1 + 8);
-                uint _t0027ec02b2 = Memory.Read32(_t0027ec02b1 + 12u);
+                _t0027ec02b2 = Memory.Read32(_t0027ec02b1 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0027ec02b1, 4, false);
                 ctx.R13 = _trampSp0027ec02b0 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t0027ec02b2, (_t0027ec02b2 & 1) == 1);
@@ -297,7 +298,7 @@ public static partial class Funcs {
                 break;
             } while (true);
         L8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)((_t0027ec02b2 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

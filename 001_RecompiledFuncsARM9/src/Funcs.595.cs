@@ -864,7 +864,7 @@ public static partial class Funcs {
 					IndirectJump(ctx, var_72);
 					TailJump(ctx, var_lr, thunk_lr);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_72 & 1u) << 5), 0xFF);
 				return;
 			}
 			
@@ -1114,7 +1114,7 @@ public static partial class Funcs {
 			TailJump(ctx, var_lr, thunk_lr);
 			
 			L_02011546:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_91 & 1u) << 5), 0xFF);
 		}
 	}
 }

@@ -429,7 +429,7 @@ public static partial class Funcs
                 IndirectJump(ctx, newPC_0);
                 TailJump(ctx, realReturnAddress_0, fnExit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((newPC_0 & 1u) << 5), 0xFF);
             return;
             L_0201148e:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02011480u, 3, true);
@@ -581,7 +581,7 @@ public static partial class Funcs
                 IndirectJump(ctx, newPC_1);
                 TailJump(ctx, realReturnAddress_1, fnExit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((newPC_1 & 1u) << 5), 0xFF);
             return;
             L_020114ca:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020114c0u, 3, true);
@@ -733,7 +733,7 @@ public static partial class Funcs
                 IndirectJump(ctx, newPC_2);
                 TailJump(ctx, realReturnAddress_2, fnExit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((newPC_2 & 1u) << 5), 0xFF);
             return;
             L_02011506:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02011500u, 13, true);
@@ -1257,7 +1257,7 @@ public static partial class Funcs
                 IndirectJump(ctx, newPC_3);
                 TailJump(ctx, realReturnAddress_3, fnExit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((newPC_3 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -1862,9 +1862,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r32);
                     Recomp.TailJump(ctx, saved_lr, lr);
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 before returning to the
-                // caller.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address before returning
+                // to the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r32 & 1) << 5), 0xFF);
                 return;
             }
         }

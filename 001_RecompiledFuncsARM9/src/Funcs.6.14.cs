@@ -132,7 +132,7 @@ public static partial class Funcs {
                     if ((addr21 & ~1u) - 0x0201f902u <= 49u) throw Recomp.JumpError(nameof(FUN_0201F900), 0x0201f92e, addr21);
                     uint saved = ctx.R14; Recomp.IndirectJump(ctx, addr21); Recomp.TailJump(ctx, saved, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((addr21 & 1u) << 5), 0xff);
             }
         }
     }

@@ -83,7 +83,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop74);
                 Recomp.TailJump(ctx, tailcall75, returnAddress);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5)), 0x000000FF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((pop74 & 0x00000001) << 5)), 0x000000FF);
         }
     }
 }

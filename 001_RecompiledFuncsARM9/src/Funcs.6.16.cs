@@ -108,8 +108,8 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, _popValue_37);
                     TailJump(ctx, _potentialTailCall_37, _stub_returnAddress_0);
                 }
-                // CPSR bit 5, the Thumb flag, is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~ ((uint)0x20)) | ((ctx.R14 & 1) << 5), 0xff);
+                // CPSR bit 5, the Thumb flag, is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~ ((uint)0x20)) | ((_popValue_37 & 1) << 5), 0xff);
             }
         }
     }

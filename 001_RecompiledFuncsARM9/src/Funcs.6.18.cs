@@ -62,7 +62,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, currentInstructionTargetAddr39);
                 Recomp.TailJump(ctx, retAfterJump, retTaggedAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((currentInstructionTargetAddr39 & 1u) << 5), 0xFF);
         }
     }
 }

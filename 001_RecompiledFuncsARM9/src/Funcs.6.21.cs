@@ -120,8 +120,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, num7);
                 Recomp.TailJump(ctx, num8, num);
             }
-            // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num7 & 1) << 5), 255);
         }
     }
 }

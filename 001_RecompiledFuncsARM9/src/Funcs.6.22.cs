@@ -130,10 +130,11 @@ public static partial class Funcs {
             }
 
             //  0x02069AE8: LDMIA        sp!,{ r4 r14 }
+            uint newLr;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr + 0x0);
-                uint newLr = Memory.Read32(addr + 0x4);
+                newLr = Memory.Read32(addr + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newLr, (newLr & 1u) != 0u);
@@ -149,7 +150,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, linkTarget, __return);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((newLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -81,7 +81,7 @@ if ((_branch >> 1) << 1 != fun_end) {
     Recomp.IndirectJump(ctx, _branch);
     Recomp.TailJump(ctx, _return, fun_end);
 }
-ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((ctx.R14 & 1) << 5)), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1U << 5) | ((_branch & 1) << 5)), 0xFF);
 return;
     #pragma warning restore format
     }

@@ -114,7 +114,7 @@ Block3:
                 TailJump(ctx, __savedLR_4, __retTarget);
             }
             /* T (bit 5) from LR bit 0 */
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retAddr_6 & 1u) << 5), 0xFF);
         }
     }
 }

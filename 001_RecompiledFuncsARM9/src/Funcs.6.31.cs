@@ -82,7 +82,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, tailLink, tailTarget);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(t14mjt & 1u) << 5), 0xFF);
             }
         }
     }

@@ -111,13 +111,14 @@ public static partial class Funcs
         _020D0062:
             Cycles += 1 + FetchCycles(0x020D0060, 1, true);
             // ldmia r13!, {r2,r3,r4,r14}
+            uint temp_r14;
             {
                 uint temp_r13 = ctx.R13;
                 uint temp_address = temp_r13 + 0;
                 ctx.R2 = Read32(temp_address + 0);
                 ctx.R3 = Read32(temp_address + 4);
                 ctx.R4 = Read32(temp_address + 8);
-                uint temp_r14 = Read32(temp_address + 12);
+                temp_r14 = Read32(temp_address + 12);
                 Cycles -= SequentialSaving(temp_address, 4, false);
                 ctx.R13 = unchecked(temp_r13 + 16);
                 Cycles += JumpCycles(temp_r14, (temp_r14 & 1) != 0);
@@ -132,7 +133,7 @@ public static partial class Funcs
                     TailJump(ctx, temp_ctx, RET);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_r14 & 1u) << 5), 0xFF);
         }
     }
 }

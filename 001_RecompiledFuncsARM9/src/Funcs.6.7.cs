@@ -80,7 +80,7 @@ public static partial class Funcs {
           TailJump(ctx,_link_address198,_return_target);
         }
       }
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_reglist_data6 & 1u) << 5), 0xFF);
   }
   }
 }

@@ -111,6 +111,7 @@ public static partial class Funcs
             // The reserved stack word becomes the return value.
             ctx.R0 = Word(ctx.R13);
             __ret_0x2008B04_64:
+            uint target_0x2008B24;
             while (true)
             {
             Cycles += 1 + CPUTiming.FetchCycles(0x2008B04 + 0x3C, 2, true);
@@ -119,7 +120,7 @@ public static partial class Funcs
             var tmp1048 = tmp1048_oldSP;
             ctx.R3 = Read32(tmp1048);
             ctx.R4 = Read32(tmp1048 + 4);
-            var target_0x2008B24 = Read32(tmp1048 + 8);
+            target_0x2008B24 = Read32(tmp1048 + 8);
             Cycles -= CPUTiming.SequentialSaving(tmp1048, 3, false);
             ctx.R13 = tmp1048_oldSP + 12;
             Cycles += CPUTiming.JumpCycles(target_0x2008B24, (target_0x2008B24 & 1) != 0);
@@ -139,8 +140,8 @@ public static partial class Funcs
             }
                 break;
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x2008B24 & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -424,9 +425,10 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, t_lr, _lr_fixedBits);
             }
             // This return keeps the first epilogue from falling into the second one below.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x2008B7C & 1) << 5), 0xFF);
             return;
             __ret_0x2008B5C_58:
+            uint target2_0x2008B7C;
             while (true)
             {
             Cycles += 1 + CPUTiming.FetchCycles(0x2008B5C + 0x24, 2, true);
@@ -438,7 +440,7 @@ public static partial class Funcs
             var tmp1411_oldSP = ctx.R13;
             var tmp1411 = tmp1411_oldSP;
             ctx.R4 = Read32(tmp1411);
-            var target2_0x2008B7C = Read32(tmp1411 + 4);
+            target2_0x2008B7C = Read32(tmp1411 + 4);
             Cycles -= CPUTiming.SequentialSaving(tmp1411, 2, false);
             ctx.R13 = tmp1411_oldSP + 8;
             Cycles += CPUTiming.JumpCycles(target2_0x2008B7C, (target2_0x2008B7C & 1) != 0);
@@ -452,7 +454,7 @@ public static partial class Funcs
             }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target2_0x2008B7C & 1) << 5), 0xFF);
         }
     }
 }

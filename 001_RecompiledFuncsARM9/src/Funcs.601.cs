@@ -423,6 +423,7 @@ public static partial class Funcs {
       Recomp.PopActiveCall();
       if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02012540)) return;
       L15: ;
+      uint _RLPC;
       {
         Scheduler.Cycles += (1+CPUTiming.FetchCycles(0x02012540, 2, true));
         ctx.R13 += 88;
@@ -432,7 +433,7 @@ public static partial class Funcs {
         ctx.R5 = Read32(_02012440_rAlgn1+8);
         ctx.R6 = Read32(_02012440_rAlgn1+12);
         ctx.R7 = Read32(_02012440_rAlgn1+16);
-        uint _RLPC = Read32(_02012440_rAlgn1+20);
+        _RLPC = Read32(_02012440_rAlgn1+20);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(_02012440_rAlgn1, 6, false);
         ctx.R13 = ctx.R13+24;
         Scheduler.Cycles += CPUTiming.JumpCycles(_RLPC, (_RLPC & 1)!=0);
@@ -463,8 +464,8 @@ public static partial class Funcs {
         Recomp.TailJump(ctx, _TAIL_RetTarget_02012440, original);
       }
       L16: ;
-      // Bit 0 of R14 selects Thumb, and it is copied into the CPSR T bit on exit.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14&1) << 5), 0xFF);
+      // Bit 0 of the return address selects Thumb, and it is copied into the CPSR T bit on exit.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_RLPC&1) << 5), 0xFF);
     }
   }
 }

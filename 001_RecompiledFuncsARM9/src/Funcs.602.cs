@@ -173,13 +173,14 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02012596)) return;
         L_02012596:
+            uint _pdest;
             do
             {
                 Cycles += 1 + CPUTiming.FetchCycles(0x02012580, 1, true);
                 var _plocals = ctx.R13;
                 var _paddr = (uint)(_plocals);
                 ctx.R4 = Read32(_paddr);
-                var _pdest = Read32(_paddr + 4);
+                _pdest = Read32(_paddr + 4);
                 Cycles -= CPUTiming.SequentialSaving(_paddr, 2, false);
                 ctx.R13 = _plocals + 8;
                 Cycles += CPUTiming.JumpCycles(_pdest, (_pdest & 1) != 0);
@@ -205,8 +206,8 @@ public static partial class Funcs
             L_polyexit: ;
             }
             while (false);
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFFu);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pdest & 1) << 5), 0xFFu);
         }
     }
 }

@@ -606,6 +606,7 @@ namespace RecompiledFuncs.ARM9 {
                 Write8(ctx.R0 + 4u, (byte)ctx.R1);
             L_02012A76:
                 uint sp_0x02012A76;
+                uint sp_tmp_20;
                 do {
                     Cycles += 1 + CPUTiming.FetchCycles(0x02012A60, 1, true);
                     sp_0x02012A76 = ctx.R13;
@@ -615,13 +616,13 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Read32(sp_base + 8);
                     ctx.R6 = Read32(sp_base + 12);
                     ctx.R7 = Read32(sp_base + 16);
-                    var sp_tmp_20 = Read32(sp_base + 20);
+                    sp_tmp_20 = Read32(sp_base + 20);
                     Cycles -= CPUTiming.SequentialSaving(sp_base, 6, false);
                     ctx.R13 = sp_0x02012A76 + 24;
                     Cycles += CPUTiming.JumpCycles(sp_tmp_20, (sp_tmp_20 & 1u) != 0);
                     // On a normal return, the Thumb state bit (CPSR bit 5) is restored from bit 0
-                    // of LR.
-                    if ((sp_tmp_20 & ~1u) == __ra_FUN_020128F4) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); return; }
+                    // of the return address.
+                    if ((sp_tmp_20 & ~1u) == __ra_FUN_020128F4) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp_tmp_20 & 1u) << 5), 255); return; }
                     // A popped address that is a block of this routine continues at that block.
                     switch (sp_tmp_20 & ~1u) {
                     case 0x020128FC: goto L_020128FC;
@@ -668,7 +669,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 } while (false);
             L_ReturnFromCall:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp_tmp_20 & 1u) << 5), 255);
                 return;
             }
         }

@@ -233,7 +233,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_03);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_03 & 1) << 5), 0x000000ff);
             return;
 
             L0x02012c04 :
@@ -386,7 +386,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_05);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_05 & 1) << 5), 0x000000ff);
             return;
 
             L0x02012c30 :
@@ -532,7 +532,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_07);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_07 & 1) << 5), 0x000000ff);
             return;
 
             L0x02012c54 :
@@ -657,7 +657,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_09);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_09 & 1) << 5), 0x000000ff);
             return;
 
             L0x02012c88 :
@@ -925,7 +925,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_11);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_11 & 1) << 5), 0x000000ff);
             return;
 
             L0x02012d0a :
@@ -2042,7 +2042,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, tmp_13);
                 Recomp.TailJump(ctx, savedLr, returnLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_13 & 1) << 5), 0x000000ff);
         }
     }
 }

@@ -298,12 +298,13 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R3 = Memory.Read32(ctx.R13);
 				ctx.R13 = ctx.R13 + 4;
 				ctx.R13 = ctx.R13 + 0x10;
+				uint target;
 				{
 					// The popped return address normally equals old_lr. If it does not, a target
 					// at one of the listed labels resumes there, and any other target inside this
 					// function is raised through JumpError. Anything outside runs as an indirect
 					// jump followed by a tail return towards old_lr.
-					uint target = ctx.R3;
+					target = ctx.R3;
 					Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & ~1u) != old_lr) {
 						switch (target & ~1u) {
@@ -328,7 +329,7 @@ namespace RecompiledFuncs.ARM9 {
 					}
 				}
 				// When last bit is set - caller requests thumb mode after return
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 				return;
 
 			L_02013580:;
@@ -371,7 +372,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = ctx.R13 + 4;
 				ctx.R13 = ctx.R13 + 0x10;
 				{
-					uint target = ctx.R3;
+					target = ctx.R3;
 					Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & ~1u) != old_lr) {
 						switch (target & ~1u) {
@@ -393,7 +394,7 @@ namespace RecompiledFuncs.ARM9 {
 					}
 				}
 				// When last bit is set - caller requests thumb mode after return
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 				return;
 
 			L_02013598:;
@@ -497,7 +498,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = ctx.R13 + 4;
 				ctx.R13 = ctx.R13 + 0x10;
 				{
-					uint target = ctx.R3;
+					target = ctx.R3;
 					Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & ~1u) != old_lr) {
 						switch (target & ~1u) {
@@ -519,7 +520,7 @@ namespace RecompiledFuncs.ARM9 {
 					}
 				}
 				// When last bit is set - caller requests thumb mode after return
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 				return;
 
 			L_020135CC:;
@@ -1045,7 +1046,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = ctx.R13 + 4;
 				ctx.R13 = ctx.R13 + 0x10;
 				{
-					uint target = ctx.R3;
+					target = ctx.R3;
 					Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & ~1u) != old_lr) {
 						switch (target & ~1u) {
@@ -1067,7 +1068,7 @@ namespace RecompiledFuncs.ARM9 {
 					}
 				}
 				// When last bit is set - caller requests thumb mode after return
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 				return;
 
 			L_020136F6:;
@@ -2071,7 +2072,7 @@ namespace RecompiledFuncs.ARM9 {
 					ctx.R13 = ctx.R13 + 4;
 					ctx.R13 = ctx.R13 + 0x10;
 					{
-						uint target = ctx.R3;
+						target = ctx.R3;
 						Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 						if ((target & ~1u) != old_lr) {
 							switch (target & ~1u) {
@@ -2093,7 +2094,7 @@ namespace RecompiledFuncs.ARM9 {
 						}
 					}
 					// When last bit is set - caller requests thumb mode after return
-					ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 					return;
 				}
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x20139C0, true);
@@ -2130,7 +2131,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = ctx.R13 + 4;
 				ctx.R13 = ctx.R13 + 0x10;
 				{
-					uint target = ctx.R3;
+					target = ctx.R3;
 					Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
 					if ((target & ~1u) != old_lr) {
 						switch (target & ~1u) {
@@ -2152,7 +2153,7 @@ namespace RecompiledFuncs.ARM9 {
 					}
 				}
 				// When last bit is set - caller requests thumb mode after return
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -312,7 +312,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, funcStart);
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((returnAddress & 1u) << 5)), 255);
         }
 
         /// <summary>

@@ -285,8 +285,8 @@ L3:
                 if ((target3 & 4294967294) == addrCheck)
                 {
                     // Only bit 5 of CPSR, the Thumb bit, changes here; it is set from bit 0 of the
-                    // current R14, and every other bit is kept.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    // current the return address, and every other bit is kept.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target3 & 1) << 5), 0xff);
                     return;
                 }
                 switch (target3 & 4294967294)
@@ -350,7 +350,7 @@ L3:
                         }
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target3 & 1) << 5), 0xff);
                 return;
 L4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33636384, 2, true);
@@ -424,7 +424,7 @@ L5:
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target10, (target10 & 1) != 0);
                 if ((target10 & 4294967294) == addrCheck)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target10 & 1) << 5), 0xff);
                     return;
                 }
                 switch (target10 & 4294967294)
@@ -484,7 +484,7 @@ L5:
                         }
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target10 & 1) << 5), 0xff);
                 return;
 L6:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33636416, 2, true);
@@ -538,7 +538,7 @@ L6:
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(target15, (target15 & 1) != 0);
                     if ((target15 & 4294967294) == addrCheck)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target15 & 1) << 5), 0xff);
                         return;
                     }
                     switch (target15 & 4294967294)
@@ -598,7 +598,7 @@ L6:
                             }
                             break;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target15 & 1) << 5), 0xff);
                     return;
                 }
 L7:
@@ -1112,7 +1112,7 @@ L24:
                         Scheduler.Cycles += (long)CPUTiming.JumpCycles(target31, (target31 & 1) != 0);
                         if ((target31 & 4294967294) == addrCheck)
                         {
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target31 & 1) << 5), 0xff);
                             return;
                         }
                         switch (target31 & 4294967294)
@@ -1172,7 +1172,7 @@ L24:
                                 }
                                 break;
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target31 & 1) << 5), 0xff);
                         return;
                     }
                 }
@@ -1265,7 +1265,7 @@ L27:
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(target40, (target40 & 1) != 0);
                     if ((target40 & 4294967294) == addrCheck)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target40 & 1) << 5), 0xff);
                         return;
                     }
                     switch (target40 & 4294967294)
@@ -1325,7 +1325,7 @@ L27:
                             }
                             break;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target40 & 1) << 5), 0xff);
                     return;
                 }
 L28:
@@ -1430,7 +1430,7 @@ L30:
                         Scheduler.Cycles += (long)CPUTiming.JumpCycles(target56, (target56 & 1) != 0);
                         if ((target56 & 4294967294) == addrCheck)
                         {
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target56 & 1) << 5), 0xff);
                             return;
                         }
                         switch (target56 & 4294967294)
@@ -1490,7 +1490,7 @@ L30:
                                 }
                                 break;
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target56 & 1) << 5), 0xff);
                         return;
                     }
                 }
@@ -1575,7 +1575,7 @@ L33:
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(target65, (target65 & 1) != 0);
                     if ((target65 & 4294967294) == addrCheck)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target65 & 1) << 5), 0xff);
                         return;
                     }
                     switch (target65 & 4294967294)
@@ -1635,7 +1635,7 @@ L33:
                             }
                             break;
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target65 & 1) << 5), 0xff);
                     return;
                 }
 // This normalizes the remainder by shifting left until bit 20 of the high word, the implicit one,
@@ -1860,7 +1860,7 @@ L42:
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(target79, (target79 & 1) != 0);
                 if ((target79 & 4294967294) == addrCheck)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target79 & 1) << 5), 0xff);
                     return;
                 }
                 switch (target79 & 4294967294)
@@ -1920,7 +1920,7 @@ L42:
                         }
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target79 & 1) << 5), 0xff);
             }
         }
     }

@@ -176,9 +176,9 @@ l_0x0201623C:;
                     Recomp.IndirectJump(ctx, t12);
                     Recomp.TailJump(ctx, targetLr1, thumbBit);
                 }
-                // Clears CPSR bit 5 and sets it again from bit 0 of R14 before returning to the
-                // caller.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                // Clears CPSR bit 5 and sets it again from bit 0 of the return address before
+                // returning to the caller.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((t12 & 1) << 5), 0xFF);
                 return;
 l_0x0201624E:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02016240u, 0x6, true);
@@ -519,7 +519,7 @@ l_0x02016304:;
                     Recomp.IndirectJump(ctx, t28);
                     Recomp.TailJump(ctx, targetLr28, thumbBit);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((t28 & 1) << 5), 0xFF);
                 return;
 l_0x0201630E:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02016300u, 0x6, true);
@@ -706,7 +706,7 @@ l_0x02016372:;
                     Recomp.IndirectJump(ctx, t44);
                     Recomp.TailJump(ctx, targetLr44, thumbBit);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((t44 & 1) << 5), 0xFF);
             }
         }
     }

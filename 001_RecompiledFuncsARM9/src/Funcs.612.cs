@@ -240,7 +240,7 @@ namespace RecompiledFuncs.ARM9 {
                 // Targets outside the body run through IndirectJump. TailJump is then given the
                 // R14 captured before the jump and the expected return address.
                 uint tmpLR11 = ctx.R14; Recomp.IndirectJump(ctx, target9); Recomp.TailJump(ctx, tmpLR11, raFlags);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return;
+                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target9 & 1u) << 5), 0x000000FF); return;
                 // The branch from the zero test lands here. A flag of exactly 1 returns x
                 // unchanged, and any other value goes on to L4.
                 L3: ;
@@ -281,7 +281,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 if ((target10 & ~1u) - 0x020163B6u < 0x3BEu) throw Recomp.JumpError("FUN_020163B4", 0x02016416u, target10);
                 uint tmpLR13 = ctx.R14; Recomp.IndirectJump(ctx, target10); Recomp.TailJump(ctx, tmpLR13, raFlags);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return;
+                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target10 & 1u) << 5), 0x000000FF); return;
                 L4: ;
                 // Calls FUN_020197C8 with the pair 0xBFF00000:0 first and x second. Its result is
                 // returned as is.
@@ -326,7 +326,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 if ((target11 & ~1u) - 0x020163B6u < 0x3BEu) throw Recomp.JumpError("FUN_020163B4", 0x0201642Cu, target11);
                 uint tmpLR15 = ctx.R14; Recomp.IndirectJump(ctx, target11); Recomp.TailJump(ctx, tmpLR15, raFlags);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return;
+                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target11 & 1u) << 5), 0x000000FF); return;
                 // The general path. Only N and V are computed here, because the branch below is a
                 // signed less-than that needs no Z or C.
                 L6: ;
@@ -979,7 +979,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 if ((target20 & ~1u) - 0x020163B6u < 0x3BEu) throw Recomp.JumpError("FUN_020163B4", 0x020166BAu, target20);
                 uint tmpLR21 = ctx.R14; Recomp.IndirectJump(ctx, target20); Recomp.TailJump(ctx, tmpLR21, raFlags);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF); return;
+                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target20 & 1u) << 5), 0x000000FF); return;
                 // Here R0:R1 still hold the low word and R4 the high word of the result from the
                 // call at 0x02016626. A flag of 1 returns that result directly through L66.
                 L56: ;
@@ -1150,7 +1150,7 @@ namespace RecompiledFuncs.ARM9 {
                 // write, because it is the end of the method. In the CPSR write, bit 5 is taken
                 // from bit 0 of R14 and the 0xFF mask limits the write to the low control byte.
                 uint tmpLR23 = ctx.R14; Recomp.IndirectJump(ctx, target22); Recomp.TailJump(ctx, tmpLR23, raFlags);
-                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target22 & 1u) << 5), 0x000000FF);
             }
         }
     }

@@ -218,7 +218,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar15);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar15 & 1) << 5), 0xff);
             return;
         Label_02016C26:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016C20,3,true);
@@ -299,7 +299,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar26);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar26 & 1) << 5), 0xff);
             return;
         Label_02016C42:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016C40,5,true);
@@ -418,7 +418,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar42);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar42 & 1) << 5), 0xff);
             return;
         Label_02016C72:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016C60,7,true) + CPUTiming.FetchCycles(0x02016C80,1,true);
@@ -504,7 +504,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar51);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar51 & 1) << 5), 0xff);
             return;
         Label_02016C98:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016C80,4,true) + CPUTiming.FetchCycles(0x02016CA0,2,true);
@@ -583,7 +583,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar59);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar59 & 1) << 5), 0xff);
             return;
         Label_02016CBA:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016CA0,3,true) + CPUTiming.FetchCycles(0x02016CC0,5,true);
@@ -646,7 +646,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx,uVar65);
                 Recomp.TailJump(ctx,uVar30,uVar1);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uint)((uVar65 & 1) << 5), 0xff);
         }
     }
 }

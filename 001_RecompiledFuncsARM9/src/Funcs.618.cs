@@ -129,9 +129,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retBx1);
                 Recomp.TailJump(ctx, _tbRt1, ret);
             }
-            // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of R14, and the other bits are
-            // written back unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of the return address, and the other
+            // bits are written back unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBx1 & 1u) << 5), 0xFF);
             return;
         L_02017146:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02017140, 3, true);
@@ -191,7 +191,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retBx2);
                 Recomp.TailJump(ctx, _tbRt2, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBx2 & 1u) << 5), 0xFF);
             return;
         L_02017160:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02017160, 5, true);
@@ -257,7 +257,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retBx3);
                 Recomp.TailJump(ctx, _tbRt3, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBx3 & 1u) << 5), 0xFF);
         }
         public static void FUN_02017194(RecompContext ctx)
         {
@@ -374,7 +374,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, _retBx6);
                         Recomp.TailJump(ctx, _tbRt6, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBx6 & 1u) << 5), 0xFF);
                     return;
             }
         }
@@ -455,7 +455,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, _retBx8);
                         Recomp.TailJump(ctx, _tbRt8, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBx8 & 1u) << 5), 0xFF);
                     return;
             }
         }
@@ -565,7 +565,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, _retBxc);
                         Recomp.TailJump(ctx, _tbRtc, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retBxc & 1u) << 5), 0xFF);
                     return;
             }
         }

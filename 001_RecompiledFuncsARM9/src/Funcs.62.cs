@@ -1405,8 +1405,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __recomp_old_lr, __target_ra);
                 }
                 // Bit 5 of CPSR, the Thumb state bit, is cleared by the 0xffffffdf mask and then
-                // set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+                // set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((tmp2 & 1) << 5), 255);
             }
         }
     }

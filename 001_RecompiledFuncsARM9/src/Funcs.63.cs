@@ -989,7 +989,7 @@ public static partial class Funcs {
                     IndirectJump(ctx, target);
                     TailJump(ctx, indirTarget, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1) << 5, 255);
             }
         }
     }

@@ -186,9 +186,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, t0_10, __return);
                     goto L6;
                 }
-                // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14 before leaving.
+                // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return address before
+                // leaving.
                 L6:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14) & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((t0_8) & 1) << 5), 255);
             }
 
             /// <summary>
@@ -288,7 +289,7 @@ namespace RecompiledFuncs.ARM9 {
                     goto L3;
                 }
                 L3:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14) & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((t0_5) & 1) << 5), 255);
             }
 
             /// <summary>
@@ -357,7 +358,7 @@ namespace RecompiledFuncs.ARM9 {
                     goto L3;
                 }
                 L3:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14) & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((t0_4) & 1) << 5), 255);
             }
 
             /// <summary>
@@ -461,7 +462,7 @@ namespace RecompiledFuncs.ARM9 {
                     goto L2;
                 }
                 L2:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14) & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((t0_5) & 1) << 5), 255);
             }
 
         }

@@ -376,7 +376,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, link_register_isa_mode_);
                 Recomp.TailJump(ctx, tail_ret, float_control_flags_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (link_register_isa_mode_ & 1U) << 5, 0xFF);
             return;
         }
 
@@ -494,7 +494,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, link_register_isa_mode_);
                 Recomp.TailJump(ctx, tail_ret, float_control_flags_entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (link_register_isa_mode_ & 1U) << 5, 0xFF);
             return;
         }
 

@@ -513,7 +513,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, ctx.R14, ReturnAddress);
         L_Return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1) << 5, 0xFF);
         }
 
         // Returns the low 5 bits of the first byte behind the pointer at R0+8, or 0 when that pointer is null.

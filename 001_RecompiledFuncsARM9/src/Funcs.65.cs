@@ -166,9 +166,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Only bit 5 of the CPSR (the Thumb state bit) changes, taking bit 0 of R14. The rest
-            // of the low byte is written back as read.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Only bit 5 of the CPSR (the Thumb state bit) changes, taking bit 0 of the return
+            // address. The rest of the low byte is written back as read.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((__dst & 1) << 5), 0xFF);
             return;
             R_020BAC64:
             S.Cycles += T.FetchCycles(0x020BAC60U, 2, true);
@@ -248,13 +248,14 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020BAC86U)) return;
             R_020BAC86:
+            uint _dst;
             while (true)
             {
                 S.Cycles += 1L+ T.FetchCycles(0x020BAC80U, 1, true);
                 uint _sp = ctx.R13;
                 uint _addr = _sp;
                 ctx.R4 = M.Read32(_addr);
-                uint _dst = M.Read32(_addr + 4);
+                _dst = M.Read32(_addr + 4);
                 S.Cycles -= T.SequentialSaving(_addr, 2, false);
                 ctx.R13 = _sp + 8U;
                 S.Cycles += T.JumpCycles(_dst, (_dst & 1) != 0);
@@ -273,7 +274,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((_dst & 1) << 5), 0xFF);
             return;
         }
         public static void FUN_020BAC88(RecompContext ctx)
@@ -464,7 +465,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((__dst & 1) << 5), 0xFF);
             return;
         }
         public static void FUN_020BACD0(RecompContext ctx)
@@ -591,7 +592,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((__dst & 1) << 5), 0xFF);
             return;
         }
     }

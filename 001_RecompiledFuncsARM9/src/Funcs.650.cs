@@ -2499,7 +2499,7 @@ L0201A6E4:
             Recomp.IndirectJump(ctx, returnTarget);
             Recomp.TailJump(ctx, callerReturn, _entry_pc);
 ReturnToCaller:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 255);
         }
 
     }

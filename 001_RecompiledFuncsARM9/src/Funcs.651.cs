@@ -253,9 +253,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedLr, returnAddr);
             }
 
-            // Sets the CPSR T bit (bit 5) from bit 0 of LR, so Thumb or ARM state follows the
-            // return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so Thumb or ARM state
+            // follows the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popRet & 1u) << 5, 0xFF);
             return;
         // Runs FUN_02019F38 on the sp+4 record, then loops back to L1 to re-evaluate the state.
         L3:
@@ -365,7 +365,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, exitLr, returnAddr);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (exitRet & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -514,7 +514,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, savedLr, returnAddr);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popRet & 1u) << 5, 0xFF);
                 return;
             }
 
@@ -578,7 +578,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, exitRet);
             Recomp.TailJump(ctx, exitLr, returnAddr);
             L4:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (exitRet & 1u) << 5, 0xFF);
         }
     }
 }

@@ -534,10 +534,10 @@ public static partial class Funcs
 			uint callerLink = ctx.R14;
 			ARM9Recomp.IndirectJump(ctx, returnAddr);
 			ARM9Recomp.TailJump(ctx, callerLink, entryTag);
-		// Sets CPSR bit 5, the Thumb state, from the low bit of R14, as an interworking return
-		// does.
+		// Sets CPSR bit 5, the Thumb state, from the low bit of the return address, as an
+		// interworking return does.
 		L18:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((returnAddr & 1) << 5), 0xFF);
 		}
 	}
 }

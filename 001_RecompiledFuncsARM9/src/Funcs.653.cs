@@ -187,6 +187,7 @@ namespace RecompiledFuncs.ARM9 {
                     else if (Recomp.TakePendingResume(0x201A9F2u)) __step = 11;
                     else if (Recomp.TakePendingResume(0x201AA00u)) __step = 12;
                 }
+                uint __t;
                 while (true) {
                     if (__step <= 0) {
                         // The 7 halfwords from 0x201A96C to 0x201A978 lie in the fetch line at
@@ -604,7 +605,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint __target = Memory.Read32(__addr1 + 12);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr1, 4, false);
                         ctx.R13 = __sp + 16;
-                        var __t = __target;
+                        __t = __target;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__t, (__t & 1u) != 0);
                         if ((__t & ~1u) != __savedLR) {
                             // If the popped target equals one of these internal labels, the
@@ -632,7 +633,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 255);
             }
             //0201aa04 FUN_0201AA04
             public static void FUN_0201AA04(RecompContext ctx) {
@@ -715,6 +716,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
+                uint __t;
                 while (true) {
                     {
                         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x201AA00u, 1, true);
@@ -727,7 +729,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint __target = Memory.Read32(__addr1 + 4);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr1, 2, false);
                         ctx.R13 = __sp + 8;
-                        var __t = __target;
+                        __t = __target;
                         Scheduler.Cycles += CPUTiming.JumpCycles(__t, (__t & 1u) != 0);
                         if ((__t & ~1u) != __savedLR) {
                             // A return into 0x201AA1A runs the epilogue again.
@@ -746,7 +748,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 255);
             }
         }
     }

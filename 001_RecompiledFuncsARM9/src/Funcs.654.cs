@@ -189,9 +189,9 @@ public static partial class Funcs
                                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
                             }
 
-                            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, so
-                            // execution continues in the state the return address encodes.
-                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+                            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state
+                            // bit, so execution continues in the state the return address encodes.
+                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((popped & 1) << 5), 255);
                             return;
                         }
                 }
@@ -371,7 +371,7 @@ public static partial class Funcs
                                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
                             }
 
-                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+                            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((popped & 1) << 5), 255);
                             return;
                         }
                 }
@@ -411,7 +411,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((target & 1) << 5), 255);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((target & 1) << 5), 255);
         }
 
         /// <summary>
@@ -486,13 +486,14 @@ public static partial class Funcs
                 }
             }
 
+            uint popped;
             while (true)
             {
                 Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33663584u);
                 uint top = ctx.R13;
                 uint popFrame = top;
                 ctx.R3 = Memory.Read32(popFrame);
-                uint popped = Memory.Read32(popFrame + 4);
+                popped = Memory.Read32(popFrame + 4);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popFrame, 2, false);
                 ctx.R13 = top + 8;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1) != 0);
@@ -519,7 +520,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((popped & 1) << 5), 255);
         }
 
         /// <summary>

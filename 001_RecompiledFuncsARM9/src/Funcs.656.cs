@@ -144,8 +144,8 @@ public static partial class Funcs {
       break;
       }
       }
-      // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((ctx.R14 & 1U)<<5), 255);
+      // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((tmp71 & 1U)<<5), 255);
       return;
       // Exit taken when the range was empty. It restores the frame the same way as the loop exit.
       Lblk_0201AC2A:
@@ -181,7 +181,7 @@ public static partial class Funcs {
       break;
       }
       }
-      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((ctx.R14 & 1U)<<5), 255);
+      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((tmp82 & 1U)<<5), 255);
       return;
     }
     /// <summary>
@@ -343,7 +343,7 @@ public static partial class Funcs {
       break;
       }
       }
-      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((ctx.R14 & 1U)<<5), 255);
+      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((tmp97 & 1U)<<5), 255);
       return;
       Lblk_0201AC68:
       NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33664064U, 2, true);
@@ -436,7 +436,7 @@ public static partial class Funcs {
       break;
       }
       }
-      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((ctx.R14 & 1U)<<5), 255);
+      ctx.WriteCPSR((ctx.CPSR& ~ (1U<<5))| ((tmp130 & 1U)<<5), 255);
     }
   }
 }

@@ -187,13 +187,14 @@ namespace RecompiledFuncs.ARM9 {
                             Recomp.IndirectJump(ctx, targetSpecial0);
                             Recomp.TailJump(ctx, r14v3, mdevRsId);
                         }
-                        // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14 so execution
-                        // continues in the state the return address encodes.
-                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                        // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address
+                        // so execution continues in the state the return address encodes.
+                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((targetSpecial0 & 1) << 5), 0xFF);
                         return;
                     }
                 }
             L_0201AC96:
+                uint targetSpecial;
                 while (true) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201AC80, 3, true);
                     ctx.R13 = ctx.R7;
@@ -205,7 +206,7 @@ namespace RecompiledFuncs.ARM9 {
                         ctx.R5 = Memory.Read32(addr + 4);
                         ctx.R6 = Memory.Read32(addr + 8);
                         ctx.R7 = Memory.Read32(addr + 12);
-                        var targetSpecial = Memory.Read32(addr + 16);
+                        targetSpecial = Memory.Read32(addr + 16);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                         ctx.R13 = Rn + 20;
                         {
@@ -233,7 +234,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((targetSpecial & 1) << 5), 0xFF);
             }
 
             // entrypoint: 0x0201AC9C

@@ -274,9 +274,10 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, popPC103);
                 Recomp.TailJump(ctx, restoreReturn171, entryThumb);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (popPC103 & 1u) << 5, 255);
             return;
         L1:
+            uint popPC104;
             while (true) {
                 // Append at the tail: the new node's prev is the old tail and its next is 0, then
                 // the old tail's next and the header tail both become the node. The offset and
@@ -308,7 +309,7 @@ public static partial class Funcs {
                 ctx.R4 = Memory.Read32(popAddr171);
                 // This is the same return check as after the first-entry path. A popped address
                 // equal to the append block loops back through it.
-                uint popPC104 = Memory.Read32(popAddr171 + 4u);
+                popPC104 = Memory.Read32(popAddr171 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr171, 2, false);
                 ctx.R13 = popBase103 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC104, (popPC104 & 1u) != 0u);
@@ -325,7 +326,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (popPC104 & 1u) << 5, 255);
         }
         public static void FUN_0201AE50(RecompContext ctx) {
             Recomp.NoteEntry(33664592u);
@@ -392,9 +393,10 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, popPC101);
                 Recomp.TailJump(ctx, restoreReturn167, entryThumb);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (popPC101 & 1u) << 5, 255);
             return;
         L1:
+            uint popPC102;
             while (true) {
                 // Prepend at the head: the new node's prev is 0 and its next is the old head, then
                 // the old head's prev and the header head both become the node.
@@ -422,7 +424,7 @@ public static partial class Funcs {
                 uint popBase101 = ctx.R13;
                 uint popAddr167 = popBase101;
                 ctx.R4 = Memory.Read32(popAddr167);
-                uint popPC102 = Memory.Read32(popAddr167 + 4u);
+                popPC102 = Memory.Read32(popAddr167 + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr167, 2, false);
                 ctx.R13 = popBase101 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popPC102, (popPC102 & 1u) != 0u);
@@ -439,7 +441,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (popPC102 & 1u) << 5, 255);
         }
     }
 }

@@ -129,8 +129,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value14);
                 Recomp.TailJump(ctx, value15, index15);
             }
-            // CPSR bit 5 (Thumb) is set from bit 0 of R14, as a BX return does.
-            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((ctx.R14 & 0x1) << 5)), (byte)(0xFF));
+            // CPSR bit 5 (Thumb) is set from bit 0 of the return address, as a BX return does.
+            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((value14 & 0x1) << 5)), (byte)(0xFF));
             return;
             Block23:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0201ae80, 3, true);
@@ -189,7 +189,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value21);
                 Recomp.TailJump(ctx, value24, index15);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((ctx.R14 & 0x1) << 5)), (byte)(0xFF));
+            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((value21 & 0x1) << 5)), (byte)(0xFF));
             return;
             Block24:
             uint value33;
@@ -258,7 +258,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, value33);
             Recomp.TailJump(ctx, value34, index15);
             Block40:
-            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((ctx.R14 & 0x1) << 5)), (byte)(0xFF));
+            ctx.WriteCPSR((uint)((ctx.CPSR & (uint)(~(uint)(0x00000020))) | ((value33 & 0x1) << 5)), (byte)(0xFF));
         }
 
         /// <summary>

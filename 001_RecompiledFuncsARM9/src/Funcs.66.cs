@@ -205,8 +205,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, v_0);
                     Recomp.TailJump(ctx, rethrowReturnAddress, a1);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (v_0 & 1u) << 5, 255);
                 return;
             }
         }

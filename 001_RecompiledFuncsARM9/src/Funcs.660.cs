@@ -191,8 +191,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _pop_24);
                 Recomp.TailJump(ctx, _tailTarget_25, ctxReturnAddr);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_24 & 1u) << 5, 0xFF);
             return;
         L_0201af3e:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x0201af20, 1, true) + CPUTiming.FetchCycles(0x0201af40, 3, true);
@@ -261,7 +261,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _pop_35);
                 Recomp.TailJump(ctx, _tailTarget_36, ctxReturnAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_35 & 1u) << 5, 0xFF);
         }
     }
 }

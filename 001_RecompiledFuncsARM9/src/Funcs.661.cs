@@ -79,11 +79,12 @@ resume_0x0201AFC8:
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201AFCEu)) return;  // keep unwinding to the resume point's handler.
 resume_0x0201AFCE:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201AFC0u, 1, true);
+                uint lastRd29;
                 {
                     // POP r4 (+2)
                     uint ea27 = ctx.R13, eaBase28 = ea27;
                     ctx.R4 = Memory.Read32(eaBase28);
-                    uint lastRd29 = Memory.Read32(eaBase28 + (uint)4 * 1);
+                    lastRd29 = Memory.Read32(eaBase28 + (uint)4 * 1);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(eaBase28, 1 + 1, false);
                     ctx.R13 = ea27 + (uint)4 * (1 + 1);
 
@@ -102,9 +103,9 @@ resume_0x0201AFCE:
                         Recomp.TailJump(ctx, retDest30, retLbl0);
                     }
                 }
-                // The Thumb bit (bit 5) of CPSR is set from bit 0 of r14. Only the low byte of
-                // CPSR is written.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), /*cpsrMask*/0xff);
+                // The Thumb bit (bit 5) of CPSR is set from bit 0 of the return address. Only the
+                // low byte of CPSR is written.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((lastRd29 & 1u) << 5), /*cpsrMask*/0xff);
             }
 
             /// <summary>0x0201afd0 - sub_0201AFD0</summary>
@@ -726,6 +727,7 @@ resume_0x0201B07A:
 
                 // add sp, #0xc
                 ctx.R13 = ctx.R13 + 12;
+                uint lastRd120;
                 {
                     // POP r3-r6,r14 (+5)
                     uint op118 = ctx.R13, base119 = op118;
@@ -735,7 +737,7 @@ resume_0x0201B07A:
                     ctx.R4 = Memory.Read32(base119 + (uint)4 * 1);
                     ctx.R5 = Memory.Read32(base119 + (uint)4 * 2);
                     ctx.R6 = Memory.Read32(base119 + (uint)4 * 3);
-                    uint lastRd120 = Memory.Read32(base119 + (uint)4 * 4);
+                    lastRd120 = Memory.Read32(base119 + (uint)4 * 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(base119, 0 + 5, false);
                     ctx.R13 = op118 + (uint)4 * (5 + 0);
 
@@ -751,7 +753,7 @@ resume_0x0201B07A:
                         Recomp.TailJump(ctx, retDest121, retLbl0);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), /*cpsrMask*/0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((lastRd120 & 1u) << 5), /*cpsrMask*/0xff);
             }
         }
     }

@@ -405,8 +405,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, targetPC_182);
                     Recomp.TailJump(ctx, R14_185, exitLR);
                 }
-                // The CPSR Thumb bit (bit 5) is set from bit 0 of the current R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                // The CPSR Thumb bit (bit 5) is set from bit 0 of the current the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((targetPC_182 & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -296,7 +296,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_158, 6, false);
             ctx.R13 = orig_sp_158 + 24;
             // ldmia sp!, {r3, r4, r5, r6, r7, pc}
-            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_158), ((new_lr_158) & (1)) != 0); if (((new_lr_158) & (~1u)) != __unwind_return_pc) { var __ret_ip_158 = ((new_lr_158) & (~1u)); switch (__ret_ip_158) { case 0x0201B1BAu: goto L_0201B1BA; case 0x0201B1D2u: goto L_0201B1D2; case 0x0201B1FAu: goto L_0201B1FA; case 0x0201B200u: goto L_0201B200; case 0x0201B218u: goto L_0201B218; default: if (((new_lr_158) & (~1u)) - 0x0201B1A2u < 0x7Cu) throw Recomp.JumpError("FUN_0201B1A0", 0x0201B216u, new_lr_158); var ret_addr_158 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_158); Recomp.TailJump(ctx, ret_addr_158, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_158), ((new_lr_158) & (1)) != 0); if (((new_lr_158) & (~1u)) != __unwind_return_pc) { var __ret_ip_158 = ((new_lr_158) & (~1u)); switch (__ret_ip_158) { case 0x0201B1BAu: goto L_0201B1BA; case 0x0201B1D2u: goto L_0201B1D2; case 0x0201B1FAu: goto L_0201B1FA; case 0x0201B200u: goto L_0201B200; case 0x0201B218u: goto L_0201B218; default: if (((new_lr_158) & (~1u)) - 0x0201B1A2u < 0x7Cu) throw Recomp.JumpError("FUN_0201B1A0", 0x0201B216u, new_lr_158); var ret_addr_158 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_158); Recomp.TailJump(ctx, ret_addr_158, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((new_lr_158 & 1) << 5), 0xFF); return; }
             // No fit: r0 is 0 and the same epilogue runs.
             L_0201B218:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B200u, 3, true);
@@ -319,7 +319,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_182, 6, false);
             ctx.R13 = orig_sp_182 + 24;
             // ldmia sp!, {r3, r4, r5, r6, r7, pc}
-            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_182), ((new_lr_182) & (1)) != 0); if (((new_lr_182) & (~1u)) != __unwind_return_pc) { var __ret_ip_182 = ((new_lr_182) & (~1u)); switch (__ret_ip_182) { case 0x0201B1BAu: goto L_0201B1BA; case 0x0201B1D2u: goto L_0201B1D2; case 0x0201B1FAu: goto L_0201B1FA; case 0x0201B200u: goto L_0201B200; case 0x0201B218u: goto L_0201B218; default: if (((new_lr_182) & (~1u)) - 0x0201B1A2u < 0x7Cu) throw Recomp.JumpError("FUN_0201B1A0", 0x0201B21Cu, new_lr_182); var ret_addr_182 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_182); Recomp.TailJump(ctx, ret_addr_182, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_182), ((new_lr_182) & (1)) != 0); if (((new_lr_182) & (~1u)) != __unwind_return_pc) { var __ret_ip_182 = ((new_lr_182) & (~1u)); switch (__ret_ip_182) { case 0x0201B1BAu: goto L_0201B1BA; case 0x0201B1D2u: goto L_0201B1D2; case 0x0201B1FAu: goto L_0201B1FA; case 0x0201B200u: goto L_0201B200; case 0x0201B218u: goto L_0201B218; default: if (((new_lr_182) & (~1u)) - 0x0201B1A2u < 0x7Cu) throw Recomp.JumpError("FUN_0201B1A0", 0x0201B21Cu, new_lr_182); var ret_addr_182 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_182); Recomp.TailJump(ctx, ret_addr_182, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((new_lr_182 & 1) << 5), 0xFF); return; }
             }
         
         /// <summary>
@@ -585,7 +585,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_120, 5, false);
             ctx.R13 = orig_sp_120 + 20;
             // ldmia sp!, {r4, r5, r6, r7, pc}
-            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_120), ((new_lr_120) & (1)) != 0); if (((new_lr_120) & (~1u)) != __unwind_return_pc) { var __ret_ip_120 = ((new_lr_120) & (~1u)); switch (__ret_ip_120) { case 0x0201B23Au: goto L_0201B23A; case 0x0201B250u: goto L_0201B250; case 0x0201B272u: goto L_0201B272; case 0x0201B278u: goto L_0201B278; case 0x0201B290u: goto L_0201B290; default: if (((new_lr_120) & (~1u)) - 0x0201B222u < 0x74u) throw Recomp.JumpError("FUN_0201B220", 0x0201B28Eu, new_lr_120); var ret_addr_120 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_120); Recomp.TailJump(ctx, ret_addr_120, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_120), ((new_lr_120) & (1)) != 0); if (((new_lr_120) & (~1u)) != __unwind_return_pc) { var __ret_ip_120 = ((new_lr_120) & (~1u)); switch (__ret_ip_120) { case 0x0201B23Au: goto L_0201B23A; case 0x0201B250u: goto L_0201B250; case 0x0201B272u: goto L_0201B272; case 0x0201B278u: goto L_0201B278; case 0x0201B290u: goto L_0201B290; default: if (((new_lr_120) & (~1u)) - 0x0201B222u < 0x74u) throw Recomp.JumpError("FUN_0201B220", 0x0201B28Eu, new_lr_120); var ret_addr_120 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_120); Recomp.TailJump(ctx, ret_addr_120, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((new_lr_120 & 1) << 5), 0xFF); return; }
             // No fit: r0 is 0 and the same epilogue runs.
             L_0201B290:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B280u, 3, true);
@@ -607,7 +607,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_129, 5, false);
             ctx.R13 = orig_sp_129 + 20;
             // ldmia sp!, {r4, r5, r6, r7, pc}
-            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_129), ((new_lr_129) & (1)) != 0); if (((new_lr_129) & (~1u)) != __unwind_return_pc) { var __ret_ip_129 = ((new_lr_129) & (~1u)); switch (__ret_ip_129) { case 0x0201B23Au: goto L_0201B23A; case 0x0201B250u: goto L_0201B250; case 0x0201B272u: goto L_0201B272; case 0x0201B278u: goto L_0201B278; case 0x0201B290u: goto L_0201B290; default: if (((new_lr_129) & (~1u)) - 0x0201B222u < 0x74u) throw Recomp.JumpError("FUN_0201B220", 0x0201B294u, new_lr_129); var ret_addr_129 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_129); Recomp.TailJump(ctx, ret_addr_129, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+            { Scheduler.Cycles += CPUTiming.JumpCycles((new_lr_129), ((new_lr_129) & (1)) != 0); if (((new_lr_129) & (~1u)) != __unwind_return_pc) { var __ret_ip_129 = ((new_lr_129) & (~1u)); switch (__ret_ip_129) { case 0x0201B23Au: goto L_0201B23A; case 0x0201B250u: goto L_0201B250; case 0x0201B272u: goto L_0201B272; case 0x0201B278u: goto L_0201B278; case 0x0201B290u: goto L_0201B290; default: if (((new_lr_129) & (~1u)) - 0x0201B222u < 0x74u) throw Recomp.JumpError("FUN_0201B220", 0x0201B294u, new_lr_129); var ret_addr_129 = ctx.R14; Recomp.IndirectJump(ctx, new_lr_129); Recomp.TailJump(ctx, ret_addr_129, __unwind_return_pc); break; } } ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((new_lr_129 & 1) << 5), 0xFF); return; }
             }
         }
     }

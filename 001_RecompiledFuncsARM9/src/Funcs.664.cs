@@ -254,8 +254,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _lr010);
                 Recomp.TailJump(ctx, _ret00, _return);
             }
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5); all other bits keep their values.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5); all other bits keep
+            // their values.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr010 & 1u) << 5), 0xFF);
             return;
 
             L_0201b306:
@@ -326,7 +327,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _lr011);
                 Recomp.TailJump(ctx, _ret01, _return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr011 & 1u) << 5), 0xFF);
             #endregion
         }
 

@@ -101,11 +101,12 @@ namespace RecompiledFuncs.ARM9
                 }
             L1:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B360u, 1, true);
+                uint _pc;
                 {
                     uint r13_p = ctx.R13;
                     uint R13_5 = r13_p;
                     ctx.R3 = Memory.Read32(R13_5);
-                    uint _pc = Memory.Read32(R13_5 + 4);
+                    _pc = Memory.Read32(R13_5 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_5, 2, false);
                     ctx.R13 = r13_p + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
@@ -132,8 +133,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _targetLr, _lr);
                     }
                 }
-                // On exit, CPSR bit 5 (Thumb) follows bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // On exit, CPSR bit 5 (Thumb) follows bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
                 return;
             L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201B360u, 3, true);
@@ -162,7 +163,7 @@ namespace RecompiledFuncs.ARM9
                     uint r13_c = ctx.R13;
                     uint R13_5 = r13_c;
                     ctx.R3 = Memory.Read32(R13_5);
-                    uint _pc = Memory.Read32(R13_5 + 4);
+                    _pc = Memory.Read32(R13_5 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_5, 2, false);
                     ctx.R13 = r13_c + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
@@ -184,7 +185,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _targetLr, _lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
                 return;
             }
             // 0x0201B36C
@@ -294,13 +295,14 @@ namespace RecompiledFuncs.ARM9
                 // The 8-byte local area must be released before the pop, so that R13 points at the
                 // saved R4.
                 ctx.R13 = ctx.R13 + 8;
+                uint _pc;
                 {
                     uint r13_b = ctx.R13;
                     uint R13_8 = r13_b;
                     ctx.R4 = Memory.Read32(R13_8);
                     ctx.R5 = Memory.Read32(R13_8 + 4);
                     ctx.R6 = Memory.Read32(R13_8 + 8);
-                    uint _pc = Memory.Read32(R13_8 + 12);
+                    _pc = Memory.Read32(R13_8 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_8, 4, false);
                     ctx.R13 = r13_b + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
@@ -316,7 +318,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _targetLr, _lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
                 return;
             }
             // 0x0201B398
@@ -479,6 +481,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = (ctx.R5 + 0x0) == 0;
                 ctx.C = (ctx.R5 + 0x0) < ctx.R5;
                 ctx.V = ((int)((ctx.R5 ^ ctx.R0) & (0x0 ^ ctx.R0)) < 0);
+                uint _pc;
                 {
                     uint r13_r = ctx.R13;
                     uint R13_13 = r13_r;
@@ -487,7 +490,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(R13_13);
                     ctx.R4 = Memory.Read32(R13_13 + 4);
                     ctx.R5 = Memory.Read32(R13_13 + 8);
-                    uint _pc = Memory.Read32(R13_13 + 12);
+                    _pc = Memory.Read32(R13_13 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_13, 4, false);
                     ctx.R13 = r13_r + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1) != 0);
@@ -503,7 +506,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _targetLr, _lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
                 return;
             }
             // 0x0201B3DC
@@ -688,7 +691,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _targetLr, _lr);
             L2:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
                 return;
             }
         }

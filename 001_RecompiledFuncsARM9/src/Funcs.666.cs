@@ -193,7 +193,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalTarget);
                 Recomp.TailJump(ctx, finalLink, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((finalTarget & 0x00000001u) << 5), 0x000000FF);
             return;
         }
 
@@ -445,7 +445,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalTarget);
                 Recomp.TailJump(ctx, finalLink, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((finalTarget & 0x00000001u) << 5), 0x000000FF);
             return;
         }
 
@@ -573,7 +573,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLink, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 0x00000001u) << 5), 0x000000FF);
             return;
         L_0201B4C6:
             Scheduler.Cycles += CPUTiming.FetchCycles(33666240u, 3, true);
@@ -611,7 +611,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalTarget);
                 Recomp.TailJump(ctx, finalLink, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((finalTarget & 0x00000001u) << 5), 0x000000FF);
             return;
         }
     }

@@ -443,9 +443,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, list);
             Recomp.TailJump(ctx, orig_lr, orig);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of R14, so the caller
-            // continues in the matching instruction set.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1UL << 5) | (ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is taken from bit 0 of the return address,
+            // so the caller continues in the matching instruction set.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~(1UL << 5) | (list & 1) << 5), 255);
         }
     }
 }

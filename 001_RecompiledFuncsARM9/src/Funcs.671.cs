@@ -431,13 +431,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = (int)((a ^ r) & (b ^ r)) < 0;
                     ctx.R0 = r;
                 }
+                uint _pc;
                 {
                     // The pop restores R4 and takes the return target from SP+4, then raises SP by
                     // 8.
                     var _b = ctx.R13;
                     var _ea = _b;
                     ctx.R4 = Memory.Read32(_ea);
-                    var _pc = Memory.Read32(_ea + 0x00000004u);
+                    _pc = Memory.Read32(_ea + 0x00000004u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
                     ctx.R13 = _b + 0x00000008u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0u);
@@ -451,7 +452,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, _savedLR2, _invokingPC);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc & 1u) << 5), 0xFF);
             }
 
             /// <summary>

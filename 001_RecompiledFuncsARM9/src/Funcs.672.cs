@@ -347,7 +347,7 @@ L_bl0200294f:
             }
             /* @ POP {r4, r15} */
             /* flags-format: noflag */
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t39 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -499,7 +499,7 @@ public static partial class Funcs
                 TailJump(ctx, temp_lr, return_address);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0xFF);
         }
 
         // Function bounds: 0x02002BD0 - 0x02002C20
@@ -582,7 +582,7 @@ public static partial class Funcs
                 TailJump(ctx, temp_lr, return_address);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0xFF);
         }
 
     }

@@ -430,7 +430,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __jump);
                     Recomp.TailJump(ctx, __link, __intra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__jump & 1u) << 5), 255);
             }
 
             // 0x02002CE4 | size: 0x28
@@ -523,7 +523,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __jump);
                     Recomp.TailJump(ctx, __link, __intra);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__jump & 1u) << 5), 255);
             }
         }
     }

@@ -259,7 +259,7 @@ L6:
     Recomp.IndirectJump(ctx,v98);
     Recomp.TailJump(ctx,v100,vRet);
     L7:
-    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)),0xFF);
+    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((v98 & 1) << 5)),0xFF);
 }
 #endregion
 #region function at 02002D80
@@ -408,7 +408,7 @@ L4:
     Recomp.IndirectJump(ctx,v94);
     Recomp.TailJump(ctx,v96,vRet);
     L5:
-    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)),0xFF);
+    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((v94 & 1) << 5)),0xFF);
 }
 #endregion
 #region function at 02002DAC
@@ -463,7 +463,7 @@ public static void FUN_02002DAC(RecompContext ctx)
     Recomp.IndirectJump(ctx,v9);
     Recomp.TailJump(ctx,v10,vRet);
     L1:
-    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)),0xFF);
+    ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((v9 & 1) << 5)),0xFF);
 }
 #endregion
 }

@@ -234,6 +234,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02002DFC)) return;
         _02002DFC:
+            uint _l0002DDC_sub8;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02002DE0, 2, true);
@@ -249,7 +250,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                uint _l0002DDC_sub8 = Memory.Read32(addr + 20);
+                _l0002DDC_sub8 = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_l0002DDC_sub8, (_l0002DDC_sub8 & 1) != 0);
@@ -273,7 +274,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _l0002DDC_sub8);
                 Recomp.TailJump(ctx, retAddr, savedLr);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_l0002DDC_sub8 & 1u)<<5), 0xFF);
         }
     }
 }

@@ -155,9 +155,9 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
 
-                // Clears CPSR bit 5 (Thumb) and sets it from bit 0 of R14, so the caller resumes
-                // in the instruction set its return address encodes.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // Clears CPSR bit 5 (Thumb) and sets it from bit 0 of the return address, so the
+                // caller resumes in the instruction set its return address encodes.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (r14 & 1u) << 5, 255);
                 return;
 
                 L_0201B6B8:
@@ -211,7 +211,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
             }
 
             /// <summary>

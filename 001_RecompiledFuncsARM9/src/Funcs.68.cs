@@ -86,9 +86,9 @@ namespace RecompiledFuncs.ARM9
                     // indirect jump may change it.
                     LibRecomp.ARM9.Recomp.TailJump(ctx, t9, u33);
                 }
-                // The Thumb bit (bit 5) follows bit 0 of R14, as an interworking return would set
-                // it.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb bit (bit 5) follows bit 0 of the return address, as an interworking
+                // return would set it.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t6 & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -169,7 +169,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, t6);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, t9, u19);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t6 & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -337,7 +337,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, t10);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, t11, u25);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t10 & 1u) << 5), 0xFF);
             }
         }
     }

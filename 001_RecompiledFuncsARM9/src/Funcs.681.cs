@@ -438,6 +438,7 @@ public static partial class Funcs
             // add sp, #0x48
             ctx.R13 = ctx.R13 + 72;
             // pop {r3-r7, pc}
+            uint ret_addr;
             {
                 uint pop_base = ctx.R13;
                 ctx.R3 = Memory.Read32(pop_base);
@@ -445,7 +446,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(pop_base + 8);
                 ctx.R6 = Memory.Read32(pop_base + 12);
                 ctx.R7 = Memory.Read32(pop_base + 16);
-                uint ret_addr = Memory.Read32(pop_base + 20);
+                ret_addr = Memory.Read32(pop_base + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_base, 6, false);
                 ctx.R13 = pop_base + 24;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(ret_addr, (ret_addr & 1) != 0);
@@ -477,9 +478,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, ri_target, lr_clean);
                 }
             }
-            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14, as a bx-style return would
-            // do.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (uint)((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address, as a bx-style
+            // return would do.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (uint)((ret_addr & 1) << 5), 0xFF);
         }
     }
 }

@@ -563,7 +563,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, returnPc);
                 Recomp.TailJump(ctx, savedLr, lrMask);
         l_0056_RETURN:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((returnPc & 0x1) << 5), 0xFF);
             }
         }
     }

@@ -396,7 +396,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, returnAddr);
                 Recomp.TailJump(ctx, linkReg, funcEntryReturn);
             _return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddr & 1u) << 5), 0xff);
             }
         }
     }

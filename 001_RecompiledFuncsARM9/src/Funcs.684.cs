@@ -65,9 +65,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, ret);
             }
-            // Bit 5 of CPSR is taken from bit 0 of R14, so the caller continues in the instruction
-            // set that the return address selects.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 255);
+            // Bit 5 of CPSR is taken from bit 0 of the return address, so the caller continues in
+            // the instruction set that the return address selects.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp & 0x1) << 5), 255);
         }
         public static void FUN_0201C074(LibRecomp.RecompContext ctx) {
             LibRecomp.ARM9.Recomp.NoteEntry(33669236);
@@ -209,7 +209,7 @@ L_0201C0A4:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((tmp & 0x1) << 5), 255);
         }
         public static void FUN_0201C0B4(LibRecomp.RecompContext ctx) {
             LibRecomp.ARM9.Recomp.NoteEntry(33669300);

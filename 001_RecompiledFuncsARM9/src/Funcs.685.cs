@@ -186,8 +186,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret60);
                 Recomp.TailJump(ctx, resumeLR63, expected);
             }
-            // CPSR bit 5 (Thumb state) takes bit 0 of R14, as an interworking return does.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255); return;
+            // CPSR bit 5 (Thumb state) takes bit 0 of the return address, as an interworking return
+            // does.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ret60 & 1u) << 5), 255); return;
         resume_33669448:
             Scheduler.Cycles += CPUTiming.FetchCycles(33669440u, 3, true);
             ctx.R4 = ctx.R4 + 1u;
@@ -205,6 +206,7 @@ public static partial class Funcs
                 goto resume_33669410;
             }
         resume_33669454:
+            uint ret67;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33669440u, 1, true);
@@ -215,7 +217,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr70 + 8u);
                 ctx.R6 = Memory.Read32(addr70 + 12u);
                 ctx.R7 = Memory.Read32(addr70 + 16u);
-                uint ret67 = Memory.Read32(addr70 + 20u);
+                ret67 = Memory.Read32(addr70 + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr70, 6, false);
                 ctx.R13 = sp69 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ret67, (ret67 & 1) != 0);
@@ -233,7 +235,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret67);
                 Recomp.TailJump(ctx, resumeLR70, expected);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ret67 & 1u) << 5), 255);
         }
         /// <summary>
         /// Acts only when R1 is a valid index, signed 0 &lt;= R1 &lt; byte at R0+25, and bit 8 of
@@ -421,7 +423,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ret16);
                 Recomp.TailJump(ctx, resumeLR16, expected);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ret16 & 1u) << 5), 255);
         }
     }
 }

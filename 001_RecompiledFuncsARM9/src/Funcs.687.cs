@@ -240,7 +240,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_5);
                     Recomp.TailJump(ctx, r14_6, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((r14_5 & 1u) << 5), 0xFF);
                 return;
                 L_0201c29a:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201c280u, 3, true) + CPUTiming.FetchCycles(0x0201c2a0u, 1, true);
@@ -312,7 +312,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_8);
                     Recomp.TailJump(ctx, r14_9, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((r14_8 & 1u) << 5), 0xFF);
                 return;
                 L_0201c2ae:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201c2a0u, 4, true);
@@ -384,7 +384,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_11);
                     Recomp.TailJump(ctx, r14_12, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((r14_11 & 1u) << 5), 0xFF);
                 return;
             }
             /// <summary>

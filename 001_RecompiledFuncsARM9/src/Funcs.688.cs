@@ -275,7 +275,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, _r1f, _lr);
 
                 L5:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_r1d & 1u) << 5), 0xFF);
             }
 
             /// <summary>

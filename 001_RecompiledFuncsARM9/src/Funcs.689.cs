@@ -244,6 +244,7 @@ namespace RecompiledFuncs.ARM9
                 ;
                 // Epilogue: pops the six saved words, with the last one being the return address.
                 // The loop runs once unless the popped address targets L6 again.
+                uint tmp_2064_25;
                 while (true)
                 {
                     Scheduler.Cycles += 1L+ CPUTiming.FetchCycles(33670112u, 1, true);
@@ -254,7 +255,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(tsize247_addr + 8);
                     ctx.R6 = Memory.Read32(tsize247_addr + 12);
                     ctx.R7 = Memory.Read32(tsize247_addr + 16);
-                    var tmp_2064_25 = Memory.Read32(tsize247_addr + 20);
+                    tmp_2064_25 = Memory.Read32(tsize247_addr + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tsize247_addr, 6, false);
                     ctx.R13 = tsize247_frame + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_2064_25, (tmp_2064_25 & 1u) != 0);
@@ -277,9 +278,9 @@ namespace RecompiledFuncs.ARM9
                     var __retLR = ctx.R14; Recomp.IndirectJump(ctx, tmp_2064_25); Recomp.TailJump(ctx, __retLR, funcHandlerSelf);
                     break;
                 }
-                // Copies bit 0 of R14 into CPSR bit 5 so the Thumb state matches the return
-                // target.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5))| ((ctx.R14 & 1u)<< 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5 so the Thumb state matches the
+                // return target.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5))| ((tmp_2064_25 & 1u)<< 5), 255);
             }
             public static void FUN_0201C3E8(RecompContext ctx)
             {
@@ -486,6 +487,7 @@ namespace RecompiledFuncs.ARM9
 
                 L2:
                 ;
+                uint tmp_2085_16;
                 while (true)
                 {
                     Scheduler.Cycles += 1L+ CPUTiming.FetchCycles(33670176u, 1, true);
@@ -494,7 +496,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(tsize256_addr + 0);
                     ctx.R4 = Memory.Read32(tsize256_addr + 4);
                     ctx.R5 = Memory.Read32(tsize256_addr + 8);
-                    var tmp_2085_16 = Memory.Read32(tsize256_addr + 12);
+                    tmp_2085_16 = Memory.Read32(tsize256_addr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(tsize256_addr, 4, false);
                     ctx.R13 = tsize256_frame + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_2085_16, (tmp_2085_16 & 1u) != 0);
@@ -508,7 +510,7 @@ namespace RecompiledFuncs.ARM9
                     var __retLR = ctx.R14; Recomp.IndirectJump(ctx, tmp_2085_16); Recomp.TailJump(ctx, __retLR, funcHandlerSelf);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5))| ((ctx.R14 & 1u)<< 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5))| ((tmp_2085_16 & 1u)<< 5), 255);
             }
         }
     }

@@ -682,9 +682,9 @@ Recomp.NoteEntry(34320464);
       Recomp.IndirectJump(ctx, elaf);
       Recomp.TailJump(ctx, elag, @as);
     }
-    // The T bit (CPSR bit 5) is taken from bit 0 of R14. Thumb or ARM state after return then
-    // follows the link value, as ARM interworking requires.
-    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+    // The T bit (CPSR bit 5) is taken from bit 0 of the return address. Thumb or ARM state after
+    // return then follows the return address, as ARM interworking requires.
+    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (elaf & 1) << 5, 0xFF);
         }
     }
 }

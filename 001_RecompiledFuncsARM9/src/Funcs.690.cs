@@ -336,10 +336,10 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, tr_15, returnAddress);
                     break;
             }
-            // CPSR bit 5, the Thumb state bit, is copied from bit 0 of R14. All other bits are
-            // kept.
+            // CPSR bit 5, the Thumb state bit, is copied from bit 0 of the return address. All
+            // other bits are kept.
             ReturnPoint:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((tmp_15 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -240,6 +240,7 @@ public static partial class Funcs
                 goto resume_0x0201c6da;
             }
         label_0x0201c724:
+            uint _savedPC;
             while (true)
             {
                 // R6 becomes the return value. The 8 local bytes are dropped before the saved
@@ -266,7 +267,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(_address + 8);
                     ctx.R6 = Memory.Read32(_address + 12);
                     ctx.R7 = Memory.Read32(_address + 16);
-                    uint _savedPC = Memory.Read32(_address + 20);
+                    _savedPC = Memory.Read32(_address + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_address, 6, false); // code
                     ctx.R13 = (spUnwind + 24u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(_savedPC, (_savedPC & 1u) != 0u);
@@ -307,8 +308,8 @@ public static partial class Funcs
                     }
                 }
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_savedPC & 1u) << 5), 0xff);
         }
     }
 }

@@ -158,9 +158,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pc);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __lr_tj, __lr_m);
                 }
-                // Copies LR bit 0 into CPSR bit 5. R14=0x0201C823 sets that bit and an even R14
-                // clears it.
-                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) << 5) & 0xFF)), 0xFF);
+                // Copies the return address bit 0 into CPSR bit 5. the return address=0x0201C823
+                // sets that bit and an even the return address clears it.
+                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | (((__pc & 1) << 5) & 0xFF)), 0xFF);
             }
 
             /// <summary>
@@ -452,6 +452,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 NTRModern.ARM9.Memory.Write32(ctx.R5 + 124, ctx.R0);
                 __resume_0201C8EE:;
+                uint __pc;
                 do
                 {
                 // Both paths meet here. R0 is set to the same address that was passed as R1 to
@@ -462,7 +463,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 0);
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 4);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(ctx.R13 + 8);
-                uint __pc = NTRModern.ARM9.Memory.Read32(ctx.R13 + 12);
+                __pc = NTRModern.ARM9.Memory.Read32(ctx.R13 + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(ctx.R13, 4, false);
                 ctx.R13 = ctx.R13 + 16;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__pc, (__pc & 1) != 0);
@@ -487,7 +488,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 while (true);
                 __ret_0201C8DA:;
-                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1) << 5) & 0xFF)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | (((__pc & 1) << 5) & 0xFF)), 0xFF);
             }
         }
     }

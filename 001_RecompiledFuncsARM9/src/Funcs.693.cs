@@ -174,12 +174,13 @@ public static partial class Funcs
 				ctx.R13 = ctx.R13 + 4;
 			}
 
+			uint tgt;
 			{
 				uint sp = ctx.R13;
 				uint spn = sp;
 				ctx.R3 = Read32(spn);
 				ctx.R4 = Read32(spn + 4);
-				uint tgt = Read32(spn + 8);
+				tgt = Read32(spn + 8);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(spn, 3, false);
 				ctx.R13 = sp + 12;
 				uint tgt0 = tgt & ~1U;
@@ -196,9 +197,9 @@ public static partial class Funcs
 					Recomp.TailJump(ctx, retAddr, lr);
 				}
 			}
-			// Sets the T bit (bit 5) from bit 0 of R14. For example, R14 = 0x0201C955 gives Thumb
-			// state.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+			// Sets the T bit (bit 5) from bit 0 of the return address. For example, the return
+			// address = 0x0201C955 gives Thumb state.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tgt & 1U) << 5), 0xFF);
 		}
 
 		public static void FUN_0201C944(RecompContext ctx)
@@ -285,6 +286,7 @@ public static partial class Funcs
 				Write32(ctx.R5 + 124, ctx.R0);
 			}
 			L1:
+			uint tgt;
 			while (true)
 			{
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201C940, 2, true);
@@ -300,7 +302,7 @@ public static partial class Funcs
 				ctx.R3 = Read32(spn);
 				ctx.R4 = Read32(spn + 4);
 				ctx.R5 = Read32(spn + 8);
-				uint tgt = Read32(spn + 12);
+				tgt = Read32(spn + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(spn, 4, false);
 				ctx.R13 = sp + 16;
 				uint tgt0 = tgt & ~1U;
@@ -318,7 +320,7 @@ public static partial class Funcs
 			}
 			break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tgt & 1U) << 5), 0xFF);
 		}
 
 		public static void FUN_0201C968(RecompContext ctx)
@@ -401,6 +403,7 @@ public static partial class Funcs
 				Write32(ctx.R5 + 124, ctx.R0);
 			}
 			L1:
+			uint tgt;
 			while (true)
 			{
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201C960, 1, true) +
@@ -417,7 +420,7 @@ public static partial class Funcs
 				ctx.R3 = Read32(spn);
 				ctx.R4 = Read32(spn + 4);
 				ctx.R5 = Read32(spn + 8);
-				uint tgt = Read32(spn + 12);
+				tgt = Read32(spn + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(spn, 4, false);
 				ctx.R13 = sp + 16;
 				uint tgt0 = tgt & ~1U;
@@ -435,11 +438,12 @@ public static partial class Funcs
 			}
 			break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tgt & 1U) << 5), 0xFF);
 		}
 
 		public static void FUN_0201C98C(RecompContext ctx)
 		{
+			uint tgt;
 			Recomp.NoteEntry(0x0201C98C);
 			uint lr = ctx.R14 & ~1U;
 			if (Recomp.HasPendingResume)
@@ -631,7 +635,7 @@ public static partial class Funcs
 			}
 
 			{
-				uint tgt = ctx.R3;
+				tgt = ctx.R3;
 				ctx.R14 = 0x0201C9C7;
 				Scheduler.Cycles += CPUTiming.JumpCycles(tgt, (tgt & 1) != 0);
 				ctx.R14 = 0x0201C9C7;
@@ -686,7 +690,7 @@ public static partial class Funcs
 				ctx.R5 = Read32(spn + 8);
 				ctx.R6 = Read32(spn + 12);
 				ctx.R7 = Read32(spn + 16);
-				uint tgt = Read32(spn + 20);
+				tgt = Read32(spn + 20);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(spn, 6, false);
 				ctx.R13 = sp + 24;
 				uint tgt0 = tgt & ~1U;
@@ -706,7 +710,7 @@ public static partial class Funcs
 			}
 			break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tgt & 1U) << 5), 0xFF);
 		}
 
 	}

@@ -137,7 +137,7 @@ L_0201ca04:
 							break;
 					}
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x00000020)) | (((ctx.R14 & (uint)(0x00000001)) >> 0) << 5), (255));
+				ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x00000020)) | (((new_pc_2073_0 & (uint)(0x00000001)) >> 0) << 5), (255));
 			}
 		}
 	}

@@ -454,7 +454,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         // Direct path, entry flags were not 01: return 0.
@@ -541,7 +541,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         // Direct path, index was outside the node's entry count: return 0.
@@ -628,7 +628,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         // Multi-node path. R5 sums the clamped weights, R3 counts eligible nodes, R6 counts
@@ -849,7 +849,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         }
@@ -970,7 +970,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         }
@@ -1077,7 +1077,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
             return;
         }
         L_0201cb74: ;
@@ -2188,7 +2188,7 @@ public static partial class Funcs {
                 break;
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
         }
         }
     }

@@ -181,8 +181,8 @@ public static partial class Funcs // func-start FUN_0201CE30
             Recomp.IndirectJump(ctx, _pop_c_1c);
             Recomp.TailJump(ctx, _saved_lr_1e, ret_cpsr_t);
         l_return:;
-            // CPSR bit 5, the Thumb state flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state flag, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pop_c_1c & 1u) << 5), 0xFF);
         }
         public static void FUN_0201CE7C(RecompContext ctx) // addr=0x0201ce7c
         {
@@ -294,7 +294,7 @@ public static partial class Funcs // func-start FUN_0201CE30
             Recomp.IndirectJump(ctx, _pop_c_2e);
             Recomp.TailJump(ctx, _saved_lr_30, ret_cpsr_t);
         l_return:;
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pop_c_2e & 1u) << 5), 0xFF);
         }
     }
 }

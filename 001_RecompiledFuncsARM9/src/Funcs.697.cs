@@ -565,8 +565,8 @@ public static partial class Funcs {
                     break;
                 }
             }
-            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((nOut98215 & 1) << 5), 0xFF);
         }
     }
 }

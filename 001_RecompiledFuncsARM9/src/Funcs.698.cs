@@ -273,13 +273,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = _r;
                 }
                 Memory.Write32(ctx.R5, ctx.R0);
+                uint _retAddr;
                 {
                     uint _sp = ctx.R13;
                     uint _loadAddr = (_sp);
                     ctx.R4 = Memory.Read32(_loadAddr);   // 33673428
                     ctx.R5 = Memory.Read32(_loadAddr + 4);   // 33673428
                     ctx.R6 = Memory.Read32(_loadAddr + 8);   // 33673428
-                    uint _retAddr = Memory.Read32(_loadAddr + 12);   // 33673428
+                    _retAddr = Memory.Read32(_loadAddr + 12);   // 33673428
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_loadAddr, 4, false);
                     ctx.R13 += 0x10;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_retAddr, (_retAddr & 1) != 0);   // 33673428
@@ -319,8 +320,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             done: ;
-                // The Thumb state bit (CPSR bit 5) is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retAddr & 1u) << 5), 0xFF);
             }
 
             public static void FUN_0201D194(RecompContext ctx)
@@ -430,12 +431,13 @@ namespace RecompiledFuncs.ARM9
                 // The local word must be released before the pop, or the saved registers would be
                 // read one word off.
                 ctx.R13 = ctx.R13 + 4;
+                uint _retAddr;
                 {
                     uint _sp = ctx.R13;
                     uint _loadAddr = (_sp);
                     ctx.R3 = Memory.Read32(_loadAddr);   // 33673620
                     ctx.R4 = Memory.Read32(_loadAddr + 4);   // 33673620
-                    uint _retAddr = Memory.Read32(_loadAddr + 8);   // 33673620
+                    _retAddr = Memory.Read32(_loadAddr + 8);   // 33673620
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_loadAddr, 3, false);
                     ctx.R13 += 0xC;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_retAddr, (_retAddr & 1) != 0);   // 33673620
@@ -452,8 +454,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             done: ;
-                // The Thumb state bit (CPSR bit 5) is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retAddr & 1u) << 5), 0xFF);
             }
         }
     }

@@ -745,8 +745,9 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, popPc);
 				Recomp.TailJump(ctx, savedLr, retAddr);
 			}
-			// The Thumb bit of CPSR is taken from bit 0 of R14, and all other bits are kept.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+			// The Thumb bit of CPSR is taken from bit 0 of the return address, and all other bits
+			// are kept.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1) << 5), 255);
 			return;
 			loc_201D41A:
 			Cycles += CPUTiming.FetchCycles(0x0201D400, 3, true) + CPUTiming.FetchCycles(0x0201D420, 1, true);
@@ -809,7 +810,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, popPc);
 				Recomp.TailJump(ctx, savedLr, retAddr);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1) << 5), 255);
 		}
 	}
 }

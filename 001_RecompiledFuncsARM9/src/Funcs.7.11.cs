@@ -90,6 +90,7 @@ public static partial class Funcs {
 
             // The loop lets a popped return address of 0x02069B04 rerun the tail. Each pass pops
             // another 8 bytes, and the loop ends only at break or through an exception.
+            uint newLr;
             while (true) {
                 //  0x02069B04: ADD          r0,r4,#0x0
                 Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x02069B00, 0x2, true);
@@ -108,7 +109,7 @@ public static partial class Funcs {
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = Memory.Read32(addr + 0x0);
-                    uint newLr = Memory.Read32(addr + 0x4);
+                    newLr = Memory.Read32(addr + 0x4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = addr + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(newLr, (newLr & 1u) != 0u);
@@ -126,7 +127,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((newLr & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -64,7 +64,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, value_3);
                 Recomp.TailJump(ctx, r14_1, addr1);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00_00_00_20u) | ((value_3 & 1) << 5), 255);
         }
     }
 }

@@ -91,7 +91,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, tailLink, tailTarget);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((uint)(t44j0p & 1u) << 5), 0xFF);
             }
         }
     }

@@ -194,7 +194,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, currentInstructionTargetAddr120);
                 Recomp.TailJump(ctx, retAfterJump, retTaggedAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((currentInstructionTargetAddr120 & 1u) << 5), 0xFF);
         }
     }
 }

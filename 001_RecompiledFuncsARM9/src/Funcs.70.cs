@@ -710,8 +710,8 @@ public static partial class Funcs
                     break;
                 }
             }
-            // Sets CPSR bit 5 (the T bit) from bit 0 of ctx.R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5 (the T bit) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((lr_b660 & 1u) << 5), 0xFF);
         }
     }
 }

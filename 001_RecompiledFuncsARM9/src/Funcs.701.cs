@@ -296,9 +296,9 @@ LAB_0201d584:
                         }
                 }
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and the other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and the
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_retLR4 & 1u) << 5), 255);
             return;
 // This is the long path. Mode 64 or 96 adds one to the step count and reads byte 4 of the command
 // for mode 64 or byte 5 for mode 96. Mode 32 and all other modes skip this step.
@@ -1126,7 +1126,7 @@ LAB_0201d808:
                     Recomp.TailJump(ctx, _retLR_save, _parentLR);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_retLR10 & 1u) << 5), 255);
         }
     }
 }

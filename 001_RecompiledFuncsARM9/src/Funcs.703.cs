@@ -617,7 +617,8 @@ L_0x0201e2f0:
             // add sp, sp, #0x70 @ 0x0201e2f6
             ctx.R13 = ctx.R13 + 112U;
             // pop {r3, r4, r5, r6, r7, pc} @ 0x0201e2f8
-            { uint _addr = ctx.R13; uint _final = _addr; ctx.R3 = NTRModern.ARM9.Memory.Read32(_final); ctx.R4 = NTRModern.ARM9.Memory.Read32(_final + 4U); ctx.R5 = NTRModern.ARM9.Memory.Read32(_final + 8U); ctx.R6 = NTRModern.ARM9.Memory.Read32(_final + 12U); ctx.R7 = NTRModern.ARM9.Memory.Read32(_final + 16U); uint _r14 = NTRModern.ARM9.Memory.Read32(_final + 20U); Scheduler.Cycles -= CPUTiming.SequentialSaving(_final, 6, false); ctx.R13 = _addr + 24U; Scheduler.Cycles += CPUTiming.JumpCycles(_r14, (_r14 & 1) != 0); if ((_r14 & ~1U) == _resumePc) goto _resume_return; switch (_r14 & ~1U) {
+            uint _r14;
+            { uint _addr = ctx.R13; uint _final = _addr; ctx.R3 = NTRModern.ARM9.Memory.Read32(_final); ctx.R4 = NTRModern.ARM9.Memory.Read32(_final + 4U); ctx.R5 = NTRModern.ARM9.Memory.Read32(_final + 8U); ctx.R6 = NTRModern.ARM9.Memory.Read32(_final + 12U); ctx.R7 = NTRModern.ARM9.Memory.Read32(_final + 16U); _r14 = NTRModern.ARM9.Memory.Read32(_final + 20U); Scheduler.Cycles -= CPUTiming.SequentialSaving(_final, 6, false); ctx.R13 = _addr + 24U; Scheduler.Cycles += CPUTiming.JumpCycles(_r14, (_r14 & 1) != 0); if ((_r14 & ~1U) == _resumePc) goto _resume_return; switch (_r14 & ~1U) {
             // A popped address that matches a label here continues inside this routine.
             case 33677742U: goto L_0x0201e1ae;
             case 33677744U: goto L_0x0201e1b0;
@@ -644,9 +645,9 @@ L_0x0201e2f0:
                 // common return.
                 goto _resume_return;
             } }
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit; the mask 0xFFFFFFDF clears that bit
-// first.
-_resume_return: ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+// Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit; the mask 0xFFFFFFDF
+// clears that bit first.
+_resume_return: ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_r14 & 1) << 5), 0xFF);
             return;
         }
     }

@@ -612,7 +612,7 @@ public static partial class Funcs {
                 // Only a popped address equal to the caller's return ends the call normally. CPSR
                 // bit 5 (Thumb) is set from bit 0 of R14.
                 if ((fnReturn & ~1u) == callerReturn) {
-                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x1) << 5);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (fnReturn & 0x1) << 5);
                     return;
                 }
                 // A popped address on one of this function's labels resumes there, with the stack
@@ -653,7 +653,7 @@ public static partial class Funcs {
                 uint tail_fnReturn = ctx.R14;
                 IndirectJump(ctx, fnReturn);
                 TailJump(ctx, tail_fnReturn, callerReturn);
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x1) << 5);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (fnReturn & 0x1) << 5);
                 return;
             }
         }

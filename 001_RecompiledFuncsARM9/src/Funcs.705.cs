@@ -104,10 +104,11 @@ unsafe public static partial class Funcs {
         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201E4ECu)) return;
     LAB_0201E4EC:
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201E4E0u, 1, true);
+        uint _rlist_spsr;
         {
             var _ea = ctx.R13;
             ctx.R3 = Memory.Read32(_ea);
-            uint _rlist_spsr = Memory.Read32(_ea + 4);
+            _rlist_spsr = Memory.Read32(_ea + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
             ctx.R13 = _ea + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(_rlist_spsr, (_rlist_spsr & 1u) != 0);
@@ -128,8 +129,8 @@ unsafe public static partial class Funcs {
                 Recomp.TailJump(ctx, _r14_saved, _e3_ret);
             }
         }
-        // Copies bit 0 of R14 into CPSR bit 5 and keeps every other bit.
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        // Copies bit 0 of the return address into CPSR bit 5 and keeps every other bit.
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_rlist_spsr & 1u) << 5, 0xFF);
         return;
     LAB_0201E4EE:
         Scheduler.Cycles += CPUTiming.FetchCycles(0x0201E4E0u, 2, true);
@@ -173,7 +174,7 @@ unsafe public static partial class Funcs {
         {
             var _ea = ctx.R13;
             ctx.R3 = Memory.Read32(_ea);
-            uint _rlist_spsr = Memory.Read32(_ea + 4);
+            _rlist_spsr = Memory.Read32(_ea + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
             ctx.R13 = _ea + 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(_rlist_spsr, (_rlist_spsr & 1u) != 0);
@@ -189,7 +190,7 @@ unsafe public static partial class Funcs {
                 Recomp.TailJump(ctx, _r14_saved, _e3_ret);
             }
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_rlist_spsr & 1u) << 5, 0xFF);
     }
     }
 }

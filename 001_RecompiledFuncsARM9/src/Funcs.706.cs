@@ -625,6 +625,7 @@ public static partial class Funcs
             ctx.R0 = 0;
             ctx.N = ((int)(ctx.R0)) < 0;
             ctx.Z = ctx.R0 == 0;
+            uint __ret;
             {
                 var tmp0 = ctx.R13;
                 ctx.R3 = Memory.Read32(tmp0);
@@ -632,7 +633,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tmp0 + 8U);
                 ctx.R6 = Memory.Read32(tmp0 + 12U);
                 ctx.R7 = Memory.Read32(tmp0 + 16U);
-                var __ret = Memory.Read32(tmp0 + 20U);
+                __ret = Memory.Read32(tmp0 + 20U);
                 Cycles -= CPUTiming.SequentialSaving(tmp0, 6, false);
                 ctx.R13 = tmp0 + 24U;
                 Cycles += CPUTiming.JumpCycles(__ret,(__ret & 1U) != 0U);
@@ -680,9 +681,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, __prevMode);
                 }
             }
-            // Bit 5 (0x20) of CPSR is the ARM Thumb state bit. It is rewritten from bit 0 of R14
-            // before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 (0x20) of CPSR is the ARM Thumb state bit. It is rewritten from bit 0 of the
+            // return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__ret & 1U) << 5), 0xFF);
             return;
         l0x0201e6a8:
             Cycles += CPUTiming.FetchCycles(0x0201e6a0U, 5, true);
@@ -845,7 +846,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tmp0 + 8U);
                 ctx.R6 = Memory.Read32(tmp0 + 12U);
                 ctx.R7 = Memory.Read32(tmp0 + 16U);
-                var __ret = Memory.Read32(tmp0 + 20U);
+                __ret = Memory.Read32(tmp0 + 20U);
                 Cycles -= CPUTiming.SequentialSaving(tmp0, 6, false);
                 ctx.R13 = tmp0 + 24U;
                 Cycles += CPUTiming.JumpCycles(__ret,(__ret & 1U) != 0U);
@@ -885,7 +886,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, __prevMode);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__ret & 1U) << 5), 0xFF);
             return;
         l0x0201e6ea:
             Cycles += 1 + CPUTiming.FetchCycles(0x0201e6e0U, 3, true);
@@ -900,7 +901,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tmp0 + 8U);
                 ctx.R6 = Memory.Read32(tmp0 + 12U);
                 ctx.R7 = Memory.Read32(tmp0 + 16U);
-                var __ret = Memory.Read32(tmp0 + 20U);
+                __ret = Memory.Read32(tmp0 + 20U);
                 Cycles -= CPUTiming.SequentialSaving(tmp0, 6, false);
                 ctx.R13 = tmp0 + 24U;
                 Cycles += CPUTiming.JumpCycles(__ret,(__ret & 1U) != 0U);
@@ -940,7 +941,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, __prevMode);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__ret & 1U) << 5), 0xFF);
             return;
         // An unknown signature returns 0 here without any setup.
         l0x0201e6f0:
@@ -956,7 +957,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tmp0 + 8U);
                 ctx.R6 = Memory.Read32(tmp0 + 12U);
                 ctx.R7 = Memory.Read32(tmp0 + 16U);
-                var __ret = Memory.Read32(tmp0 + 20U);
+                __ret = Memory.Read32(tmp0 + 20U);
                 Cycles -= CPUTiming.SequentialSaving(tmp0, 6, false);
                 ctx.R13 = tmp0 + 24U;
                 Cycles += CPUTiming.JumpCycles(__ret,(__ret & 1U) != 0U);
@@ -996,7 +997,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, __prevMode);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__ret & 1U) << 5), 0xFF);
             return;
         }
     }

@@ -263,9 +263,10 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201E780, 1, true);
 
                 // 0x0201e78e: pop {r3, r4, r5, r6, r7, pc}
+                uint popPc;
                 {
                     // Only R3–R7 and PC come off the stack. R14 still holds the caller's R1 value.
-                    uint popSp = ctx.R13; uint popAddr = popSp; ctx.R3 = Memory.Read32(popAddr); ctx.R4 = Memory.Read32(popAddr + 4u); ctx.R5 = Memory.Read32(popAddr + 8u); ctx.R6 = Memory.Read32(popAddr + 12u); ctx.R7 = Memory.Read32(popAddr + 16u); uint popPc = Memory.Read32(popAddr + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 6, false); ctx.R13 = popSp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1u) != 0);
+                    uint popSp = ctx.R13; uint popAddr = popSp; ctx.R3 = Memory.Read32(popAddr); ctx.R4 = Memory.Read32(popAddr + 4u); ctx.R5 = Memory.Read32(popAddr + 8u); ctx.R6 = Memory.Read32(popAddr + 12u); ctx.R7 = Memory.Read32(popAddr + 16u); popPc = Memory.Read32(popAddr + 20u); Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 6, false); ctx.R13 = popSp + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1u) != 0);
                     uint target = popPc & ~1u;
                     if (target == returnAddr) goto nsub_2;
                     // A popped address that lands on one of this routine's own labels continues
@@ -297,7 +298,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, savedLr, returnAddr);
                 }
             nsub_2:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
 
             }
         }

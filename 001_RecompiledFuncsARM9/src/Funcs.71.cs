@@ -208,8 +208,8 @@ public static partial class Funcs {
             // continues inside this routine, and any other address inside it is an error. An
             // address outside is followed as a jump, then a tail jump.
             Scheduler.Cycles += CPUTiming.JumpCycles(__d359, (__d359 & 1) != 0); if ((__d359 & ~(uint)1) != (__savedTag14 & ~(uint)1)) { if ((__d359 & ~(uint)1) == 0x020BB412U) goto __dispatch_0020BB412; if ((__d359 & ~(uint)1) >= 0x020BB3B6U) if ((__d359 & ~(uint)1) < 0x020BB434U) throw Recomp.JumpError("FUN_020BB3B4", 0x020BB428U, __d359); uint __t14 = ctx.R14; Recomp.IndirectJump(ctx, __d359); Recomp.TailJump(ctx, __t14, __savedTag14); }
-            // CPSR bit 5, the Thumb flag, is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 0x1U) << 5), 0xFF);
+            // CPSR bit 5, the Thumb flag, is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((__d359 & 0x1U) << 5), 0xFF);
             return;
         }
     }

@@ -231,7 +231,7 @@ public static partial class Funcs {
                 goto _end;
             }
         _end:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__jr18 & 1) << 5), 0xFF);
         }
 
         /// <summary>

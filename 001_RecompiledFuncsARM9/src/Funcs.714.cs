@@ -396,8 +396,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _pr_target);
                 Recomp.TailJump(ctx, _pr_lr, FUN_0201ECF4_INTR_RETURN);
             }
-            // CPSR bit 5 (Thumb) is set from bit 0 of R14, restoring the caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            // CPSR bit 5 (Thumb) is set from bit 0 of the return address, restoring the caller's
+            // instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_pr_target & 1) << 5, 0xFF);
         }
     }
 }

@@ -326,13 +326,14 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 8;
             uint sp_0201ee48 = ctx.R13;
             uint sp = sp_0201ee48;
+            uint tmp20;
             {
             ctx.R3 = Memory.Read32(sp);
             ctx.R4 = Memory.Read32(sp + 4);
             ctx.R5 = Memory.Read32(sp + 8);
             ctx.R6 = Memory.Read32(sp + 12);
             ctx.R7 = Memory.Read32(sp + 16);
-            uint tmp20 = Memory.Read32(sp + 20);
+            tmp20 = Memory.Read32(sp + 20);
             {
             Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 6, false);
             ctx.R13 = sp_0201ee48 + 24;
@@ -386,8 +387,8 @@ public static partial class Funcs
             Recomp.TailJump(ctx, tail_tmp20, tmp0);
             }
             };
-            // The CPSR Thumb bit (bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 0x1u) << 5)), 0xFF);
+            // The CPSR Thumb bit (bit 5) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmp20 & 0x1u) << 5)), 0xFF);
         }
 
     }

@@ -347,7 +347,7 @@ namespace RecompiledFuncs.ARM9
                 // The T bit (0x20) in CPSR is set from bit 0 of r14.
                 if ((pc & ~1u) == ep)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
                     return;
                 }
 
@@ -373,7 +373,7 @@ namespace RecompiledFuncs.ARM9
                         // continues at the value r14 held before the jump.
                         Recomp.IndirectJump(ctx, pc);
                         Recomp.TailJump(ctx, _indTgt, ep);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
                         return;
                 }
             }
@@ -719,7 +719,7 @@ namespace RecompiledFuncs.ARM9
                 // A normal return occurs when the popped pc matches the entry return address.
                 if ((pc & ~1u) == ep)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
                     return;
                 }
 
@@ -740,7 +740,7 @@ namespace RecompiledFuncs.ARM9
                         if ((pc & ~1u) >= 0x0201EEC2u && (pc & ~1u) < 0x0201EF5Cu) throw Recomp.JumpError("FUN_0201EEC0", 0x0201EF4Eu, pc);
                         Recomp.IndirectJump(ctx, pc);
                         Recomp.TailJump(ctx, _indTgt, ep);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
                         return;
                 }
             }

@@ -205,9 +205,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, num11, num);
                 break;
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14, and clears it when that bit
-            // is 0.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 255u);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address, and clears it
+            // when that bit is 0.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((num7 & 1u) << 5), 255u);
         }
 
         /// <summary>
@@ -480,7 +480,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, num27, num);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 255u);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((num7 & 1u) << 5), 255u);
         }
 
         /// <summary>

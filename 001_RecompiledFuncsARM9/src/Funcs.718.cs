@@ -321,7 +321,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, tLR_F064);
                 Recomp.TailJump(ctx, followupSnapshot, followupReturn0201F12C);
             L_ExitF064:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x00000001U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tLR_F064 & 0x00000001U) << 5), 255);
                 return;
             }
             /// <summary>

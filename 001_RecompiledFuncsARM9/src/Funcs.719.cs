@@ -258,7 +258,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __tgt);
                         TailJump(ctx, __clrSavedT, __retTo);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tgt & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -455,7 +455,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __tgt);
                         TailJump(ctx, __clrSavedT, __retTo);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tgt & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -544,7 +544,7 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __tgt);
                         TailJump(ctx, __clrSavedT, __retTo);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tgt & 1u) << 5), 0xFF);
                     return;
                 }
             }

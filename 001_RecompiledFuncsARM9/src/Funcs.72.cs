@@ -199,8 +199,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __call_interworking);
                 Recomp.TailJump(ctx, __preserved_lr_0, __entry_resume_pc);
             }
-            // Ordinary return: CPSR bit 5 (Thumb) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unchecked((uint)ctx.R14) & 1u) << 5), 255);
+            // Ordinary return: CPSR bit 5 (Thumb) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unchecked((uint)__call_interworking) & 1u) << 5), 255);
         }
     }
 }

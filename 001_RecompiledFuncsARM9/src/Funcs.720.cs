@@ -83,9 +83,9 @@ public static partial class Funcs
                     TailJump(ctx, rel_184, savedReturn);
                 }
             }
-            // CPSR bit 5 is the Thumb state bit. It takes bit 0 of R14 as R14 stands at this
-            // point.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+            // CPSR bit 5 is the Thumb state bit. It takes bit 0 of the return address as the return
+            // address stands at this point.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_1034 & 1u) << 5));
             return;
         }
     }

@@ -244,8 +244,9 @@ namespace RecompiledFuncs.ARM9
                 uint lr = Read32(r13_4 + 8);
                 Cycles -= SequentialSaving(r13_4, 3, false);
                 ctx.R13 = r13_4 + 12;
+                uint r3;
                 {
-                    uint r3 = lr;
+                    r3 = lr;
                     Cycles += JumpCycles(r3, (r3 & 1) != 0);
                     // A return address other than the caller's is followed. Known labels resume
                     // inside this routine, any other address from 33682862 to 33683183 throws, and
@@ -269,9 +270,9 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, dest4, r14);
                     }
                 }
-                // Bit 0 of R14 sets or clears CPSR bit 5, so the caller resumes in the instruction
-                // set its return address encodes.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1) << 5), 255);
+                // Bit 0 of the return address sets or clears CPSR bit 5, so the caller resumes in
+                // the instruction set its return address encodes.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | ((r3 & 1) << 5), 255);
                 return;
             }
         }

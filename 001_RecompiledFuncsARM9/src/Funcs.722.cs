@@ -221,6 +221,7 @@ public static partial class Funcs
             // ldmia sp!,{r4,r5,r6,lr} (result consumed by indirect jump)
             resume_33683270:
             block_0201f746_33683270:
+            uint popLR;
             while (true)
             {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33683264, 1, true);
@@ -230,7 +231,7 @@ public static partial class Funcs
                 ctx.R4 = (uint)(Memory.Read32(spAddr));
                 ctx.R5 = (uint)(Memory.Read32(spAddr + 4));
                 ctx.R6 = (uint)(Memory.Read32(spAddr + 8));
-                var popLR = (uint)(Memory.Read32(spAddr + 12));
+                popLR = (uint)(Memory.Read32(spAddr + 12));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr, 4, false);
                 // sp is raised by 16 after the four reads, undoing the push.
                 ctx.R13 = sp + 16;
@@ -255,9 +256,9 @@ public static partial class Funcs
 
             break;
             }
-            // Bit 5 of CPSR (0x20) is the Thumb state bit. It is set from bit 0 of R14, so an odd
-            // return address continues in Thumb.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR (0x20) is the Thumb state bit. It is set from bit 0 of the return
+            // address, so an odd return address continues in Thumb.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLR & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -405,11 +406,12 @@ public static partial class Funcs
 
             // ldmia sp!,{r4,lr} (result consumed by indirect jump)
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33683296, 1, true);
+            uint popLR;
             {
                 var sp = ctx.R13;
                 var spAddr = sp;
                 ctx.R4 = (uint)(Memory.Read32(spAddr));
-                var popLR = (uint)(Memory.Read32(spAddr + 4));
+                popLR = (uint)(Memory.Read32(spAddr + 4));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLR, (popLR & 1) != 0);
@@ -426,7 +428,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnTarget, savedLR);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLR & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -558,11 +560,12 @@ public static partial class Funcs
 
             // ldmia sp!,{r4,lr} (result consumed by indirect jump)
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33683360, 1, true);
+            uint popLR;
             {
                 var sp = ctx.R13;
                 var spAddr = sp;
                 ctx.R4 = (uint)(Memory.Read32(spAddr));
-                var popLR = (uint)(Memory.Read32(spAddr + 4));
+                popLR = (uint)(Memory.Read32(spAddr + 4));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spAddr, 2, false);
                 ctx.R13 = sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popLR, (popLR & 1) != 0);
@@ -575,7 +578,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnTarget, savedLR);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popLR & 1) << 5), 0xFF);
         }
 
         /// <summary>

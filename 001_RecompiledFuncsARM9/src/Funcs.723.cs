@@ -181,7 +181,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadValue_3);
                 TailJump(ctx, returnAddress_3, funcReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((loadValue_3 & 1) << 5), 0xFF);
             return;
         }
     }

@@ -97,9 +97,9 @@ public static partial class Funcs {
                     if ((addr9 & ~1u) - 0x0201f87eu <= 81u) throw Recomp.JumpError(nameof(FUN_0201F87C), 0x0201f89a, addr9);
                     uint saved = ctx.R14; Recomp.IndirectJump(ctx, addr9); Recomp.TailJump(ctx, saved, ret);
                 }
-                // CPSR bit 5 is the Thumb flag. It takes bit 0 of R14 so the execution state
-                // matches the return target.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is the Thumb flag. It takes bit 0 of the return address so the
+                // execution state matches the return target.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((addr9 & 1u) << 5), 0xff);
                 return;
             }
             L_0201f89c:
@@ -149,7 +149,7 @@ public static partial class Funcs {
                     if ((addr21 & ~1u) - 0x0201f87eu <= 81u) throw Recomp.JumpError(nameof(FUN_0201F87C), 0x0201f8b0, addr21);
                     uint saved = ctx.R14; Recomp.IndirectJump(ctx, addr21); Recomp.TailJump(ctx, saved, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((addr21 & 1u) << 5), 0xff);
                 return;
             }
             L_0201f8b2:
@@ -195,7 +195,7 @@ public static partial class Funcs {
                 if ((addr28 & ~1u) - 0x0201f87eu <= 81u) throw Recomp.JumpError(nameof(FUN_0201F87C), 0x0201f8c6, addr28);
                 uint saved = ctx.R14; Recomp.IndirectJump(ctx, addr28); Recomp.TailJump(ctx, saved, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((addr28 & 1u) << 5), 0xff);
         }
     }
 }

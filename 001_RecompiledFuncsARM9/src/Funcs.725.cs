@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, jumpTarget18);
                 Recomp.TailJump(ctx, link18, catchReturnAddress_s1);
                 label_exit:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget18 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -405,6 +405,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
+                uint jumpTarget16;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f980, 1, true);
@@ -413,7 +414,7 @@ namespace RecompiledFuncs.ARM9
                         uint sp16 = baseAddress16;
                         ctx.R3 = Memory.Read32(sp16);
                         // The return target is the saved R14 slot, popped together with R3.
-                        uint jumpTarget16 = Memory.Read32(sp16 + 4);
+                        jumpTarget16 = Memory.Read32(sp16 + 4);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(sp16, 2, false);
                         ctx.R13 = baseAddress16 + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget16, ((jumpTarget16 & 1) != 0));
@@ -429,7 +430,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                     }
                 } while (true);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget16 & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -489,6 +490,7 @@ namespace RecompiledFuncs.ARM9
                         if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201f9b2)) return;
                     }
                 }
+                uint jumpTarget21;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201f9a0, 1, true);
@@ -496,7 +498,7 @@ namespace RecompiledFuncs.ARM9
                         uint baseAddress21 = ctx.R13;
                         uint sp21 = baseAddress21;
                         ctx.R3 = Memory.Read32(sp21);
-                        uint jumpTarget21 = Memory.Read32(sp21 + 4);
+                        jumpTarget21 = Memory.Read32(sp21 + 4);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(sp21, 2, false);
                         ctx.R13 = baseAddress21 + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget21, ((jumpTarget21 & 1) != 0));
@@ -512,7 +514,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                     }
                 } while (true);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpTarget21 & 1) << 5), 0xFF);
             }
 
             /// <summary>

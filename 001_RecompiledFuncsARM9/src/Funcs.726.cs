@@ -241,8 +241,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, dt);
                 Recomp.TailJump(ctx, return_addr, lr_base);
             }
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address, and all other bits
+            // are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dt & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -707,8 +707,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, tmp6d84);
             Recomp.TailJump(ctx, tmp6d84_3, resumeMask);
             L19: ;
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address in R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1) << 5, 255);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address in the
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp6d84 & 1) << 5, 255);
         }
     }
 }

@@ -178,9 +178,9 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, t48_ret);
                     Recomp.TailJump(ctx, t50_lr, t0_s0);
                 }
-                // Bit 5 of CPSR is cleared and then set from bit 0 of R14, so returning to an odd
-                // address resumes in Thumb state.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // Bit 5 of CPSR is cleared and then set from bit 0 of the return address, so
+                // returning to an odd address resumes in Thumb state.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t48_ret & 1u) << 5), 0xFFu);
                 return;
             }
             L_0201FBAA: ;
@@ -241,7 +241,7 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, t62_ret);
                     Recomp.TailJump(ctx, t64_lr, t0_s0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t62_ret & 1u) << 5), 0xFFu);
                 return;
             }
             L_0201FBB8: ;
@@ -316,7 +316,7 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, t81_ret);
                     Recomp.TailJump(ctx, t83_lr, t0_s0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t81_ret & 1u) << 5), 0xFFu);
                 return;
             }
             L_0201FBCA: ;
@@ -377,7 +377,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, t97_ret);
                 Recomp.TailJump(ctx, t99_lr, t0_s0);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t97_ret & 1u) << 5), 0xFFu);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, t47_ret);
                 Recomp.TailJump(ctx, t49_lr, t0_s0);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t47_ret & 1u) << 5), 0xFFu);
         }
     }
 }

@@ -126,9 +126,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __lr);
                     Recomp.TailJump(ctx, __fnret, __fn);
                 }
-                // Sets CPSR bit 5 (Thumb) from bit 0 of R14, so the return state follows the
-                // return address.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5 (Thumb) from bit 0 of the return address, so the return state
+                // follows the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __lr);
                     Recomp.TailJump(ctx, __fnret, __fn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -404,7 +404,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __lr);
                     Recomp.TailJump(ctx, __fnret, __fn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -513,7 +513,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __lr);
                     Recomp.TailJump(ctx, __fnret, __fn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr & 1u) << 5), 255);
             }
         }
     }

@@ -82,12 +82,13 @@ namespace RecompiledFuncs.ARM9
             private static void FUN_020BB618__2(RecompContext ctx, uint FUN_020BB618__lr)
             {
                 // Block: 34321958u
+                uint pc;
                 while (true)
                 {
                     Scheduler.Cycles += 1 /* LDR */ + CPUTiming.FetchCycles(0x020BB620u, 1, true);
                     uint popAddr = ctx.R13;
                     ctx.R3 = Memory.Read32(popAddr);
-                    uint pc = Memory.Read32(popAddr + 4u);
+                    pc = Memory.Read32(popAddr + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2/*words*/, false);
                     ctx.R13 = (popAddr) + 8;
 
@@ -112,8 +113,8 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -14,6 +14,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_0201FE48(RecompContext ctx)
         {
+            uint returnAddr;
             Recomp.NoteEntry(0x0201FE48);
             // Bit 0 only marks Thumb state, so the caller's return address is kept with it cleared
             // for comparison with the popped address.
@@ -84,7 +85,7 @@ public static partial class Funcs
                 Memory.Write32(ctx.R1 + 0x00000008u, ctx.R0);
                 uint n = ctx.R13; uint addr = n;
                 ctx.R4 = Memory.Read32(addr + 0x0);
-                uint returnAddr = Memory.Read32(addr + 0x4);
+                returnAddr = Memory.Read32(addr + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = n + 0x00000008u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0);
@@ -106,9 +107,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddr);
                     Recomp.TailJump(ctx, li, retaddr);
                 }
-                // Replaces CPSR bit 5, the Thumb state bit, with bit 0 of R14 and keeps every
-                // other bit.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // Replaces CPSR bit 5, the Thumb state bit, with bit 0 of the return address and
+                // keeps every other bit.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddr & 0x1u) << 5), 0xFF);
                 return;
             }
         L1:
@@ -141,7 +142,7 @@ public static partial class Funcs
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0201fe60u, 1, true);
                 uint n = ctx.R13; uint addr = n;
                 ctx.R4 = Memory.Read32(addr + 0x0);
-                uint returnAddr = Memory.Read32(addr + 0x4);
+                returnAddr = Memory.Read32(addr + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = n + 0x00000008u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0);
@@ -162,7 +163,7 @@ public static partial class Funcs
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddr & 0x1u) << 5), 0xFF);
         }
     }
 }

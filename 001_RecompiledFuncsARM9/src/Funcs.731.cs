@@ -139,6 +139,7 @@ public static partial class Funcs {
                 ctx.Z = _17 == 0;
                 ctx.R0 = _17;
             }
+            uint _20;
             {
                 uint _18 = ctx.R13;
                 uint _19 = _18;
@@ -147,7 +148,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_19 + 8);
                 ctx.R6 = Memory.Read32(_19 + 12);
                 ctx.R7 = Memory.Read32(_19 + 16);
-                uint _20 = Memory.Read32(_19 + 20);
+                _20 = Memory.Read32(_19 + 20);
                 Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_19, 6,  false);
                 ctx.R13 = _18 + 24;
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_20, (_20 & 1) != 0);
@@ -170,10 +171,11 @@ public static partial class Funcs {
                     }
                 }
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb flag.
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 0x01) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb flag.
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (_20 & 0x01) << 5, 0xFF);
             return;
         L0x0201FF36:;
+            uint _24;
             do {
                 Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0201FF18, 4,  true);
                 // The count and mask are stored only when the helper returned non-zero.
@@ -193,7 +195,7 @@ public static partial class Funcs {
                     ctx.R5 = Memory.Read32(_23 + 8);
                     ctx.R6 = Memory.Read32(_23 + 12);
                     ctx.R7 = Memory.Read32(_23 + 16);
-                    uint _24 = Memory.Read32(_23 + 20);
+                    _24 = Memory.Read32(_23 + 20);
                     Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_23, 6,  false);
                     ctx.R13 = _22 + 24;
                     Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_24, (_24 & 1) != 0);
@@ -211,7 +213,7 @@ public static partial class Funcs {
                     }
                 }
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 0x01) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (_24 & 0x01) << 5, 0xFF);
         }
 
         /// <summary>
@@ -271,13 +273,14 @@ public static partial class Funcs {
             Memory.Write32(ctx.R4 + 0x4c, ctx.R0);
             Memory.Write32(ctx.R4 + 0x50, ctx.R0);
         L0x0201FF54:;
+            uint _8;
             do {
                 Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0201FF40, 1,  true);
                 {
                     uint _6 = ctx.R13;
                     uint _7 = _6;
                     ctx.R4 = Memory.Read32(_7);
-                    uint _8 = Memory.Read32(_7 + 4);
+                    _8 = Memory.Read32(_7 + 4);
                     Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_7, 2,  false);
                     ctx.R13 = _6 + 8;
                     Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_8, (_8 & 1) != 0);
@@ -292,7 +295,7 @@ public static partial class Funcs {
                     }
                 }
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 0x01) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (_8 & 0x01) << 5, 0xFF);
         }
     }
 }

@@ -404,8 +404,9 @@ Resume_0201FFA4:
                     Recomp.IndirectJump(ctx, _adr_Load_Target);
                     Recomp.TailJump(ctx, __tailRetTail, unwindResume350);
                 }
-                // Bit 5 of CPSR is replaced by bit 0 of R14, with all other bits kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 of CPSR is replaced by bit 0 of the return address, with all other bits
+                // kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_adr_Load_Target & 1) << 5), 0xFF);
                 return;
             }
 Resume_0201FFB0:
@@ -866,8 +867,8 @@ Resume_0202005A:
                 Recomp.IndirectJump(ctx, _adr_Load_Target_2);
                 Recomp.TailJump(ctx, __tailRetTail2, unwindResume350);
             }
-            // Bit 5 of CPSR is replaced by bit 0 of R14, with all other bits kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is replaced by bit 0 of the return address, with all other bits kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_adr_Load_Target_2 & 1) << 5), 0xFF);
         }
     }
 }

@@ -192,8 +192,8 @@ namespace RecompiledFuncs.ARM9
                 }
 
 
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_9 & 1) << 5), 255);
 
             }
 
@@ -273,7 +273,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_4 & 1) << 5), 255);
 
             }
 
@@ -463,7 +463,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, tmp_18, localR14);
 
             returnToCaller:
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_17 & 1) << 5), 255);
 
             }
 
@@ -560,7 +560,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp_12 & 1) << 5), 255);
 
             }
 

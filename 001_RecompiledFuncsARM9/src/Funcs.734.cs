@@ -217,8 +217,9 @@ public static partial class Funcs
             { uint __pc = ctx.R14; IndirectJump(ctx, r14_8); TailJump(ctx, __pc, __target); }
         }
 
-        // Copies bit 0 of R14 into CPSR bit 5, so the Thumb state matches the address returned to.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // Copies bit 0 of the return address into CPSR bit 5, so the Thumb state matches the
+        // address returned to.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_8 & 1u) << 5), 0xFF);
 
 
     }
@@ -304,7 +305,7 @@ public static partial class Funcs
             { uint __pc = ctx.R14; IndirectJump(ctx, r14_9); TailJump(ctx, __pc, __target); }
         }
 
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_9 & 1u) << 5), 0xFF);
 
 
     }
@@ -545,7 +546,7 @@ public static partial class Funcs
             { uint __pc = ctx.R14; IndirectJump(ctx, r14_11); TailJump(ctx, __pc, __target); }
         }
 
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_11 & 1u) << 5), 0xFF);
 
 
 

@@ -133,11 +133,12 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
 		if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202022A)) return;
             resume_0202022A:
+                uint var3__ret;
                 while (true) {
                     Scheduler.Cycles += 1 + FetchCycles(0x02020220, 1, true);
                     uint var3_var_sp_quick = ctx.R13;
                     ctx.R4 = Read32(var3_var_sp_quick);
-                    uint var3__ret = Read32(var3_var_sp_quick + 4);
+                    var3__ret = Read32(var3_var_sp_quick + 4);
                     Scheduler.Cycles -= SequentialSaving(var3_var_sp_quick, 2, false);
                     ctx.R13 = var3_var_sp_quick + 8;
                     Scheduler.Cycles += JumpCycles(var3__ret, (var3__ret & 1) != 0);
@@ -148,9 +149,9 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps the other
-                // bits.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 0xff);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address and keeps
+                // the other bits.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((var3__ret & 1) << 5), 0xff);
             }
         }
     }

@@ -422,9 +422,9 @@ L14:
                 uint tmpLR_14370 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmpLDR_14369);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tmpLR_14370, nextPc);
-// Bit 5 of CPSR is the Thumb state bit. Here it is set from bit 0 of R14.
+// Bit 5 of CPSR is the Thumb state bit. Here it is set from bit 0 of the return address.
 L15:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpLDR_14369 & 1) << 5), 0xFF);
             }
         }
     }

@@ -178,11 +178,12 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2020394u)) return;
                 L5:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2020380u, 1, true);
+                uint value;
                 {
                     uint targetAddress = ctx.R13;
                     uint sourceAddress = targetAddress;
                     ctx.R4 = Memory.Read32(sourceAddress);
-                    uint value = Memory.Read32(sourceAddress + 4u);
+                    value = Memory.Read32(sourceAddress + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sourceAddress, 2, false);
                     ctx.R13 = targetAddress + 8u;
                     // Bit 0 of the popped value selects Thumb (set) or ARM (clear) timing for the
@@ -208,10 +209,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, retAddress, pc1);
                 }
 
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit. All other CPSR bits
-                // are kept.
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit. All
+                // other CPSR bits are kept.
                 L6:
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((((uint)ctx.R14 & 1u)) << 5)), 0xff);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((((uint)value & 1u)) << 5)), 0xff);
             }
 
             public static void FUN_0202039C(RecompContext ctx) {
@@ -375,13 +376,14 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20203e4u)) return;
                 L5:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20203e0u, 1, true);
+                uint value;
                 {
                     uint targetAddress = ctx.R13;
                     uint sourceAddress = targetAddress;
                     ctx.R3 = Memory.Read32(sourceAddress);
                     ctx.R4 = Memory.Read32(sourceAddress + 4u);
                     ctx.R5 = Memory.Read32(sourceAddress + 8u);
-                    uint value = Memory.Read32(sourceAddress + 12u);
+                    value = Memory.Read32(sourceAddress + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sourceAddress, 4, false);
                     ctx.R13 = targetAddress + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(value, (value & 1u) != 0u);
@@ -401,7 +403,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
 
                 L6:
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((((uint)ctx.R14 & 1u)) << 5)), 0xff);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((((uint)value & 1u)) << 5)), 0xff);
             }
         }
     }

@@ -209,8 +209,8 @@ public static partial class Funcs
                     break;
                 }
             }
-            // Sets CPSR bit 5, the Thumb state, from the low bit of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb state, from the low bit of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldm_val_5_3536 & 1u) << 5), 0xFF);
             return;
         ldr_02020684:
             Scheduler.Cycles += CPUTiming.FetchCycles(33686592u, 11, true);
@@ -331,7 +331,7 @@ public static partial class Funcs
                 break;
             }
         _043:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ldm_val_5_164 & 1u) << 5), 0xFF);
         }
     }
 }

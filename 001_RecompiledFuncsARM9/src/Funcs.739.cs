@@ -597,9 +597,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, linkRegister, returnTag);
                 }
-                // This sets CPSR bit 5, the Thumb state bit, from bit 0 of the current R14.
-                // Returning 0 tells the dispatch loop to exit this function.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                // This sets CPSR bit 5, the Thumb state bit, from bit 0 of the current the return
+                // address. Returning 0 tells the dispatch loop to exit this function.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 0xFF);
                 return 0u;
             }
         }

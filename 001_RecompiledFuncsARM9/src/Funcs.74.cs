@@ -474,8 +474,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, ekh, eis);
             }
             // 4294967263 is 0xFFFFFFDF. Bit 5, the Thumb flag, is cleared and then set from the
-            // link register's low bit.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            // return address's low bit.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ekg & 1u) << 5, 255);
         }
 
         public static void FUN_020BB6F4(RecompContext ctx)
@@ -583,7 +583,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, eko);
                 Recomp.TailJump(ctx, ekp, eke);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (eko & 1u) << 5, 255);
         }
     }
 }

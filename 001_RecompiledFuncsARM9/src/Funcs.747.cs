@@ -151,9 +151,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, val_3);
                     Recomp.TailJump(ctx, lr_2, lr);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 before
-                // returning.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address
+                // before returning.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_3 & 1) << 5), 255);
                 return;
             }
             L_02020a82:
@@ -258,7 +258,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, val_5);
                     Recomp.TailJump(ctx, lr_3, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_5 & 1) << 5), 255);
                 return;
             }
         }
@@ -368,7 +368,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, val_7);
                     Recomp.TailJump(ctx, lr_4, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_7 & 1) << 5), 255);
                 return;
             }
             L_02020aba:
@@ -463,7 +463,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, val_8);
                     Recomp.TailJump(ctx, lr_5, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_8 & 1) << 5), 255);
                 return;
             }
             L_02020ad2:
@@ -504,7 +504,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, val_9);
                     Recomp.TailJump(ctx, lr_6, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_9 & 1) << 5), 255);
             }
         }
     }

@@ -121,7 +121,7 @@ resume_0x02020AEC:
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t06 & 1) << 5), 0xFF);
             return;
 resume_0x02020AF0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02020AE0, 4, true);
@@ -377,7 +377,7 @@ resume_0x02020B66:
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t0E & 1) << 5), 0xFF);
         }
         /// <summary>
         /// Returns the halfword at +0xC minus one, with flags as from SUBS. For example, 5 gives 4

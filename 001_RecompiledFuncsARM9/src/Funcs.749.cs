@@ -97,6 +97,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02020C18u, true);
             }
         }
+        uint _pc;
         while (true)
         {
             // The closing loop is a two-instruction block at 0x02020C18: a flag-setting copy of R5
@@ -118,7 +119,7 @@ public static partial class Funcs {
             ctx.R3 = (uint)Memory.Read32(_addr);
             ctx.R4 = (uint)Memory.Read32((uint)(_addr + 0x4));
             ctx.R5 = (uint)Memory.Read32((uint)(_addr + 0x8));
-            uint _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
+            _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = (uint)(ctx_R13 + 0x10);
             Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0);
@@ -142,8 +143,9 @@ public static partial class Funcs {
             }
             break;
         }
-        // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14, keeping every other bit.
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address, keeping every
+        // other bit.
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         return;
     }
 
@@ -219,6 +221,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02020C34u, true);
             }
         }
+        uint _pc;
         while (true)
         {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02020C20u, 2, true);
@@ -236,7 +239,7 @@ public static partial class Funcs {
             ctx.R3 = (uint)Memory.Read32(_addr);
             ctx.R4 = (uint)Memory.Read32((uint)(_addr + 0x4));
             ctx.R5 = (uint)Memory.Read32((uint)(_addr + 0x8));
-            uint _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
+            _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = (uint)(ctx_R13 + 0x10);
             Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0);
@@ -252,7 +255,7 @@ public static partial class Funcs {
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         return;
     }
 
@@ -326,6 +329,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02020C50u, true);
             }
         }
+        uint _pc;
         while (true)
         {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02020C40u, 2, true);
@@ -343,7 +347,7 @@ public static partial class Funcs {
             ctx.R3 = (uint)Memory.Read32(_addr);
             ctx.R4 = (uint)Memory.Read32((uint)(_addr + 0x4));
             ctx.R5 = (uint)Memory.Read32((uint)(_addr + 0x8));
-            uint _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
+            _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = (uint)(ctx_R13 + 0x10);
             Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0);
@@ -359,7 +363,7 @@ public static partial class Funcs {
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         return;
     }
 
@@ -427,6 +431,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02020C68u, true);
             }
         }
+        uint _pc;
         while (true)
         {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02020C60u, 2, true);
@@ -444,7 +449,7 @@ public static partial class Funcs {
             ctx.R3 = (uint)Memory.Read32(_addr);
             ctx.R4 = (uint)Memory.Read32((uint)(_addr + 0x4));
             ctx.R5 = (uint)Memory.Read32((uint)(_addr + 0x8));
-            uint _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
+            _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = (uint)(ctx_R13 + 0x10);
             Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0);
@@ -462,7 +467,7 @@ public static partial class Funcs {
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         return;
     }
 
@@ -528,6 +533,7 @@ public static partial class Funcs {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02020C80u, true);
             }
         }
+        uint _pc;
         while (true)
         {
             // The closing loop here sits at 0x02020C80, in the next 0x20 block after the entry
@@ -547,7 +553,7 @@ public static partial class Funcs {
             ctx.R3 = (uint)Memory.Read32(_addr);
             ctx.R4 = (uint)Memory.Read32((uint)(_addr + 0x4));
             ctx.R5 = (uint)Memory.Read32((uint)(_addr + 0x8));
-            uint _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
+            _pc = (uint)Memory.Read32((uint)(_addr + 0xC));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = (uint)(ctx_R13 + 0x10);
             Scheduler.Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0);
@@ -563,7 +569,7 @@ public static partial class Funcs {
             }
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         return;
     }
 

@@ -162,8 +162,9 @@ public static partial class Funcs
                 IndirectJump(ctx, popPc);
                 TailJump(ctx, savedLr, returnAddr);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of LR, so LR 0x020BB723 selects Thumb.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the return address
+            // 0x020BB723 selects Thumb.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | (popPc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -135,8 +135,8 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, lr, _res);
                     }
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret2 & 0x00000001u) << 5, 0xFF);
                 return;
             }
             L_02020C98:;
@@ -264,7 +264,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, _res);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret6 & 0x00000001u) << 5, 0xFF);
             return;
             L_02020CC4:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02020CC0, 2, true);
@@ -338,7 +338,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, _res);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ret0 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

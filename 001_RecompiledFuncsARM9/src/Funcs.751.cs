@@ -151,8 +151,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, popValue);
                     Recomp.TailJump(ctx, tailLR, returnTarget);
                 }
-                // Sets CPSR bit 5 (Thumb state) from bit 0 of R14 before handing control back.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address before handing
+                // control back.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popValue & 1u) << 5), 0xFF);
                 return;
             }
         L_2020d2a:
@@ -254,7 +255,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, popValue);
                     Recomp.TailJump(ctx, tailLR, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popValue & 1u) << 5), 0xFF);
                 return;
             }
         L_2020d48:
@@ -379,7 +380,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, popValue);
                     Recomp.TailJump(ctx, tailLR, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popValue & 1u) << 5), 0xFF);
                 return;
             }
         L_2020d7a:
@@ -544,7 +545,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, popValue);
                     Recomp.TailJump(ctx, tailLR, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popValue & 1u) << 5), 0xFF);
                 return;
             }
         L_2020dbc:
@@ -673,7 +674,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, popValue);
                     Recomp.TailJump(ctx, tailLR, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popValue & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -129,8 +129,8 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, tmp_18);
                 Recomp.TailJump(ctx, NextPC, ctx_r14_32);
             }
-            // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 of CPSR (Thumb state) is set from bit 0 of the return address before returning.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp_18 & 1u) << 5, 0xFF);
             return;
             L02020DFC:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02020DE0U, 2, true) + CPUTiming.FetchCycles(0x02020E00U, 1, true);
@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, tmp_19);
                 Recomp.TailJump(ctx, NextPC_1, ctx_r14_32);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp_19 & 1u) << 5, 0xFF);
             return;
             L02020E2E:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02020E20U, 5, true);
@@ -346,7 +346,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, tmp_29);
                 Recomp.TailJump(ctx, NextPC_2, ctx_r14_32);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (tmp_29 & 1u) << 5, 0xFF);
             }
         }
     }

@@ -176,8 +176,8 @@ namespace RecompiledFuncs.ARM9
                 // IndirectJump and then TailJump.
                 if ((r14 & ~1u) != __return_addr) { var target = (r14 & ~1u); switch (target) { case 33689284u: goto L_33689284; case 33689286u: goto L_33689286; case 33689316u: goto L_33689316; }; if ((target & ~1u) >= 33689258u && (target & ~1u) <= 33689322u) throw JumpError("FUN_02020EA8", 33689318, r14); var temp = ctx.R14; IndirectJump(ctx, r14); TailJump(ctx, temp, __return_addr); }
                 // The mask 0xFFFFFFDF clears only bit 5 of CPSR, the Thumb bit, which is then set
-                // from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((r14 & 1) << 5), 255);
                 return;
             }
 
@@ -319,7 +319,7 @@ namespace RecompiledFuncs.ARM9
                 // Same rule as in FUN_02020EA8: an unknown address inside 33689326..33689390
                 // throws, and addresses outside it are forwarded.
                 if ((r14 & ~1u) != __return_addr) { var target = (r14 & ~1u); switch (target) { case 33689352u: goto L_33689352; case 33689354u: goto L_33689354; case 33689384u: goto L_33689384; }; if ((target & ~1u) >= 33689326u && (target & ~1u) <= 33689390u) throw JumpError("FUN_02020EEC", 33689386, r14); var temp = ctx.R14; IndirectJump(ctx, r14); TailJump(ctx, temp, __return_addr); }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((r14 & 1) << 5), 255);
                 return;
             }
         }

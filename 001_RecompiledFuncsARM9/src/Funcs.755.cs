@@ -187,9 +187,9 @@ public static partial class Funcs
             // Targets outside this routine are run indirectly, and then the tail continues.
             Recomp.IndirectJump(ctx, _t31);
             Recomp.TailJump(ctx, _t33, _tt);
-            // The T bit (bit 5) is set from bit 0 of R14.
+            // The T bit (bit 5) is set from bit 0 of the return address.
             L_ReturnToCaller:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_t31 & 1u) << 5), 255);
         }
     }
 }

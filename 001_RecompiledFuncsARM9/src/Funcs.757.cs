@@ -80,8 +80,8 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _saved_lr, f_thunk);
             }
             // 4294967263 is every bit except bit 5. CPSR bit 5 is cleared and then set from bit 0
-            // of R14.
-            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (ctx.R14 & 1u) << 5, 255);
+            // of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (_ret_addr & 1u) << 5, 255);
         }
 
 
@@ -202,7 +202,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _ret_addr);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _saved_lr, f_thunk);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263 | (_ret_addr & 1u) << 5, 255);
         }
 
     }

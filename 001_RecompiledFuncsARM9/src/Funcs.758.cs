@@ -123,9 +123,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, rval0);
                     Recomp.TailJump(ctx, targetLR1, lr);
                 }
-                // Only bit 5 of CPSR is replaced, taken from bit 0 of R14. The other CPSR bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                // Only bit 5 of CPSR is replaced, taken from bit 0 of the return address. The other
+                // CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval0 & 0x1u) << 5), 0xff);
                 return;
                 L_202116e:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2021160, 3, true);
@@ -221,7 +221,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, rval3);
                     Recomp.TailJump(ctx, targetLR2, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval3 & 0x1u) << 5), 0xff);
                 return;
                 L_2021198:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2021180, 4, true) + CPUTiming.FetchCycles(0x20211a0, 3, true);
@@ -294,7 +294,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, rval6);
                     Recomp.TailJump(ctx, targetLR3, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval6 & 0x1u) << 5), 0xff);
                 return;
                 L_20211b2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x20211a0, 6, true);
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, rval9);
                     Recomp.TailJump(ctx, targetLR4, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval9 & 0x1u) << 5), 0xff);
                 return;
                 L_20211c8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x20211c0, 4, true);
@@ -435,7 +435,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, rval12);
                     Recomp.TailJump(ctx, targetLR5, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rval12 & 0x1u) << 5), 0xff);
             }
         }
     }

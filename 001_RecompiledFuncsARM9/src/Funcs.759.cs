@@ -9,6 +9,7 @@ namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
         public static partial class Original {
             public static void FUN_020211E4(RecompContext ctx) {
+                uint r11;
                 Recomp.NoteEntry(0x020211E4U);
                 var lr = ctx.R14 & ~1U;
                 // When a resume is pending, control jumps to the label for the matching address.
@@ -115,9 +116,9 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx,r7);
                         Recomp.TailJump(ctx,r8,lr);
                     }
-                    // Bit 5 of CPSR is set from bit 0 of R14, so the instruction set state follows
-                    // the return address.
-                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 255);
+                    // Bit 5 of CPSR is set from bit 0 of the return address, so the instruction set
+                    // state follows the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((r7 & 1) << 5), 255);
                     return;
                 }
                 L1:
@@ -240,11 +241,11 @@ namespace RecompiledFuncs.ARM9 {
                             case 0x0202124AU: goto L7;
                         }
                         if(((r10&~1U)-0x020211E6U) < 0x6AU) throw Recomp.JumpError("FUN_020211E4", 0x0202123AU, r10);
-                        var r11 = ctx.R14;
+                        r11 = ctx.R14;
                         Recomp.IndirectJump(ctx,r10);
                         Recomp.TailJump(ctx,r11,lr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32U) | ((r10 & 1) << 5), 255);
                     return;
                 }
                 L5:
@@ -252,7 +253,7 @@ namespace RecompiledFuncs.ARM9 {
                 {
                     uint r9 = (uint)ctx.R5;
                     uint r10 = 0U;
-                    uint r11 = r9+r10;
+                    r11 = r9+r10;
                     ctx.N = (int)r11 < 0; ctx.Z = r11 == 0; ctx.C = r11 < r9; ctx.V = (int)((r9^r11) & (r10^r11)) < 0;
                     ctx.R0 = (uint)r11;
                 }
@@ -270,7 +271,7 @@ namespace RecompiledFuncs.ARM9 {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02021240U,2,true);
                 {
                     uint r10 = (uint)ctx.R0;
-                    uint r11 = 0U;
+                    r11 = 0U;
                     uint r14 = r10-r11;
                     ctx.Z = r14 == 0; ctx.C = r10 >= r11; ctx.V = (int)((r10^r11) & (r10^r14)) < 0;
                 }
@@ -292,7 +293,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(r10+4);
                     ctx.R6 = Memory.Read32(r10+8);
                     ctx.R7 = Memory.Read32(r10+12);
-                    var r11 = Memory.Read32(r10+16);
+                    r11 = Memory.Read32(r10+16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r10,5,false);
                     ctx.R13 = r9+20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r11,(r11&1) != 0);
@@ -309,7 +310,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx,r8,lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((r11 & 1) << 5), 255);
                 return;
             }
         }

@@ -176,8 +176,9 @@ public static partial class Funcs
                uint targ = Memory.Read32(addr + 20);
                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 = sp + 24u;
                Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0);
-               // Before returning, sets the Thumb bit (0x20) in CPSR from bit 0 of R14.
-               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+               // Before returning, sets the Thumb bit (0x20) in CPSR from bit 0 of the return
+               // address.
+               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                // A popped address that lands on one of this routine's labels continues there. Any
                // other address in 0x02021252..0x020212A9 cannot be entered and raises a jump
                // error. Anything outside that range is followed as an indirect jump plus a tail
@@ -189,7 +190,7 @@ public static partial class Funcs
                  case 0x020212A0:  goto L8;
                  default:
                    if ((targ & ~1u) >= 0x02021252 && (targ & ~1u) < 0x020212AA) throw Recomp.JumpError("FUN_02021250", 0x02021296, targ);
-                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                }
             }
         L7:
@@ -225,7 +226,7 @@ public static partial class Funcs
                uint targ = Memory.Read32(addr + 20);
                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 = sp + 24u;
                Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0);
-               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                switch (targ & ~1u) {
                  case 0x0202125A:  goto L1;
                  case 0x02021286:  goto L5;
@@ -233,7 +234,7 @@ public static partial class Funcs
                  case 0x020212A0:  goto L8;
                  default:
                    if ((targ & ~1u) >= 0x02021252 && (targ & ~1u) < 0x020212AA) throw Recomp.JumpError("FUN_02021250", 0x020212A8, targ);
-                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                }
             }
         }
@@ -316,7 +317,7 @@ public static partial class Funcs
                uint targ = Memory.Read32(addr + 20);
                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 = sp + 24u;
                Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0);
-               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                switch (targ & ~1u) {
                  case 0x020212C8:  goto L1;
                  case 0x020212CE:  goto L2;
@@ -326,7 +327,7 @@ public static partial class Funcs
                    // Same routing as the other exits, but this routine's range is
                    // 0x020212AE..0x020212EF.
                    if ((targ & ~1u) >= 0x020212AE && (targ & ~1u) < 0x020212F0) throw Recomp.JumpError("FUN_020212AC", 0x020212C6, targ);
-                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                }
             }
         // Signed test against 0: V is always clear, so only a set sign bit takes the default. For
@@ -401,7 +402,7 @@ public static partial class Funcs
                uint targ = Memory.Read32(addr + 20);
                Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false); ctx.R13 = sp + 24u;
                Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0);
-               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+               if ((targ & ~1u) == _preCpsr) { ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                switch (targ & ~1u) {
                  case 0x020212C8:  goto L1;
                  case 0x020212CE:  goto L2;
@@ -409,7 +410,7 @@ public static partial class Funcs
                  case 0x020212DA:  goto L4;
                  default:
                    if ((targ & ~1u) >= 0x020212AE && (targ & ~1u) < 0x020212F0) throw Recomp.JumpError("FUN_020212AC", 0x020212EE, targ);
-                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                   { uint _link = ctx.R14; Recomp.IndirectJump(ctx, targ); Recomp.TailJump(ctx, _link, _preCpsr); ctx.WriteCPSR((ctx.CPSR & ~CPSR_TC) | ((targ & 1u) << 5), 0xFF); return; }
                }
             }
         }

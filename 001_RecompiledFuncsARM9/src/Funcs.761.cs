@@ -141,8 +141,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ssp);
                 Recomp.TailJump(ctx, __lr, __savedMode);
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__ssp & 0x1u) << 5)), 0xFF);
             return;
 
         L1:
@@ -214,7 +214,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ssp_179);
                 Recomp.TailJump(ctx, __lr_189, __savedMode);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__ssp_179 & 0x1u) << 5)), 0xFF);
             return;
 
         L3:
@@ -281,7 +281,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ssp_182);
                 Recomp.TailJump(ctx, __lr_190, __savedMode);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__ssp_182 & 0x1u) << 5)), 0xFF);
             return;
 
         L5:
@@ -404,7 +404,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ssp_187);
                 Recomp.TailJump(ctx, __lr_191, __savedMode);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__ssp_187 & 0x1u) << 5)), 0xFF);
         }
     }
 }

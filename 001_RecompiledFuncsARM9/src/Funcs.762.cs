@@ -136,8 +136,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __branchTarget_heap77, __unwindReturnThumb);
                 }
 
-                // Bit 0 of R14 is copied into CPSR bit 5 before control returns to the caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 0xFF);
+                // Bit 0 of the return address is copied into CPSR bit 5 before control returns to
+                // the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_ret_15015 & 1) << 5, 0xFF);
                 return;
             }
 
@@ -230,7 +231,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __branchTarget_heap78, __unwindReturnThumb);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_ret_15016 & 1) << 5, 0xFF);
             return;
             case5:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020213A0U, 8, true);
@@ -306,7 +307,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __branchTarget_heap79, __unwindReturnThumb);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_ret_15023 & 1) << 5, 0xFF);
             return;
             case8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020213C0U, 8, true);
@@ -407,7 +408,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __branchTarget_heap80, __unwindReturnThumb);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | (_ret_15033 & 1) << 5, 0xFF);
         }
     }
 }

@@ -159,8 +159,8 @@ public static partial class Funcs
                 if ((pop_pc & 0xFFFFFFFEu) - 33690610u < 0x74u) { throw Recomp.JumpError("FUN_020213F0", 33690634u, pop_pc); }
                 uint tailReturn = ctx.R14; Recomp.IndirectJump(ctx, pop_pc); Recomp.TailJump(ctx, tailReturn, returnAddress);
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (Thumb state) before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            // Copies bit 0 of the return address into CPSR bit 5 (Thumb state) before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc & 1u) << 5), 0xFF); return;
             }
             }
 
@@ -294,7 +294,7 @@ public static partial class Funcs
                 if ((pop_pc & 0xFFFFFFFEu) - 33690610u < 0x74u) { throw Recomp.JumpError("FUN_020213F0", 33690676u, pop_pc); }
                 uint tailReturn = ctx.R14; Recomp.IndirectJump(ctx, pop_pc); Recomp.TailJump(ctx, tailReturn, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF); return;
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc & 1u) << 5), 0xFF); return;
             }
 
             if (block == 33690678u)
@@ -435,7 +435,7 @@ public static partial class Funcs
                 if ((pop_pc & 0xFFFFFFFEu) - 33690610u < 0x74u) { throw Recomp.JumpError("FUN_020213F0", 33690724u, pop_pc); }
                 uint tailReturn = ctx.R14; Recomp.IndirectJump(ctx, pop_pc); Recomp.TailJump(ctx, tailReturn, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_pc & 1u) << 5), 0xFF);
             return;
             }
             }

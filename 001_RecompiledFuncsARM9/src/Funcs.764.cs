@@ -72,8 +72,8 @@ public static partial class Funcs
             // raises the jump error. Anything outside is followed as a real jump.
             if ((__ret & ~1u) - 33690730u <= 257) throw Recomp.JumpError("FUN_02021468", 33690752u, __ret);
             uint RETADDR = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, RETADDR, RETADDR_BASE); }
-            // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret & 1) << 5), 0xFF);
             }
             return;
             L_02021482:
@@ -305,7 +305,7 @@ public static partial class Funcs
             switch (__ret & ~1u) { case 0x02021482: goto L_02021482; case 0x02021498: goto L_02021498; case 0x020214a6: goto L_020214a6; case 0x020214fc: goto L_020214fc; case 0x02021538: goto L_02021538; }
             if ((__ret & ~1u) - 33690730u <= 257) throw Recomp.JumpError("FUN_02021468", 33690956u, __ret);
             uint RETADDR = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, RETADDR, RETADDR_BASE); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret & 1) << 5), 0xFF);
             }
         }
     }

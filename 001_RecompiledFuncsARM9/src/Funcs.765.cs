@@ -154,8 +154,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t_0x020217E2u);
                     Recomp.TailJump(ctx, ftgt, tailReturn);
                 }
-                // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((t_0x020217E2u & 1U) << 5), 0xFF);
                 return;
             L1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33691648, 6, true);
@@ -229,7 +229,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t_0x02021804u);
                     Recomp.TailJump(ctx, ftgt, tailReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((t_0x02021804u & 1U) << 5), 0xFF);
                 return;
             L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33691648, 3, true);
@@ -317,7 +317,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, t_02021833u, tailReturn);
                     break;
                 } while (true);
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((t_02021830u & 1U) << 5), 0xFF);
             }
 
             /// <summary>

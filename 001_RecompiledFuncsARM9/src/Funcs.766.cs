@@ -114,8 +114,9 @@ public static partial class Funcs {
             Cycles -= CPUTiming.SequentialSaving(_stackAdjust1, 4, false);
             ctx.R13 = _sp1 + 16;
             Cycles += CPUTiming.JumpCycles(_pop18392, (_pop18392 & 1u) != 0);
-            // Normal return to the caller sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-            if ((_pop18392 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255); return; }
+            // Normal return to the caller sets the CPSR Thumb bit (bit 5) from bit 0 of the return
+            // address.
+            if ((_pop18392 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18392 & 1u) << 5), 255); return; }
             switch (_pop18392 & ~1u) {
             case 0x02021A8C: goto L_02021A8C;
             case 0x02021A96: goto L_02021A96;
@@ -128,7 +129,7 @@ public static partial class Funcs {
             // the saved link.
             Recomp.IndirectJump(ctx, _pop18392);
             Recomp.TailJump(ctx, lr, __preserveThumb);
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18392 & 1u) << 5), 255);
             return;
         L_02021A8C:
             Cycles += CPUTiming.FetchCycles(0x02021A80, 2, true);
@@ -164,7 +165,7 @@ public static partial class Funcs {
             Cycles -= CPUTiming.SequentialSaving(_stackAdjust2, 4, false);
             ctx.R13 = _sp2 + 16;
             Cycles += CPUTiming.JumpCycles(_pop18432, (_pop18432 & 1u) != 0);
-            if ((_pop18432 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255); return; }
+            if ((_pop18432 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18432 & 1u) << 5), 255); return; }
             switch (_pop18432 & ~1u) {
             case 0x02021A8C: goto L_02021A8C;
             case 0x02021A96: goto L_02021A96;
@@ -173,7 +174,7 @@ public static partial class Funcs {
             var lr1 = ctx.R14;
             Recomp.IndirectJump(ctx, _pop18432);
             Recomp.TailJump(ctx, lr1, __preserveThumb);
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18432 & 1u) << 5), 255);
             return;
         L_02021A96:
             Cycles += CPUTiming.FetchCycles(0x02021A80, 5, true);
@@ -225,7 +226,7 @@ public static partial class Funcs {
             Cycles -= CPUTiming.SequentialSaving(_stackAdjust3, 4, false);
             ctx.R13 = _sp3 + 16;
             Cycles += CPUTiming.JumpCycles(_pop18480, (_pop18480 & 1u) != 0);
-            if ((_pop18480 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255); return; }
+            if ((_pop18480 & ~1u) == __preserveThumb) { ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18480 & 1u) << 5), 255); return; }
             switch (_pop18480 & ~1u) {
             case 0x02021A8C: goto L_02021A8C;
             case 0x02021A96: goto L_02021A96;
@@ -234,7 +235,7 @@ public static partial class Funcs {
             var lr2 = ctx.R14;
             Recomp.IndirectJump(ctx, _pop18480);
             Recomp.TailJump(ctx, lr2, __preserveThumb);
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_pop18480 & 1u) << 5), 255);
         }
     }
 }

@@ -253,9 +253,10 @@ public static partial class Funcs
             uint callerReturn = ctx.R14;
             Recomp.IndirectJump(ctx, poppedReturn);
             Recomp.TailJump(ctx, callerReturn, returnAddress);
-        // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of R14.
+        // CPSR bit 5, the Thumb state bit, is cleared and then set from bit 0 of the return
+        // address.
         Done:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255u);
         }
 
         /// <summary>
@@ -366,10 +367,11 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, poppedReturn);
                     Recomp.TailJump(ctx, callerReturn, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255u);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255u);
                 return;
             }
         Resume_02021B82:
+            uint loopReturn;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692544u, 7, true);
@@ -391,7 +393,7 @@ public static partial class Funcs
                 uint loopSp = ctx.R13;
                 uint loopAddress = loopSp;
                 ctx.R4 = Memory.Read32(loopAddress);
-                uint loopReturn = Memory.Read32(loopAddress + 4);
+                loopReturn = Memory.Read32(loopAddress + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loopAddress, 2, false);
                 ctx.R13 = loopSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loopReturn, (loopReturn & 1) != 0);
@@ -411,7 +413,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((loopReturn & 1) << 5), 255u);
         }
 
         /// <summary>
@@ -487,13 +489,14 @@ public static partial class Funcs
                     }
                 }
             }
+            uint poppedReturn;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33692576u);
                 uint popSp = ctx.R13;
                 uint popAddress = popSp;
                 ctx.R3 = Memory.Read32(popAddress);
-                uint poppedReturn = Memory.Read32(popAddress + 4);
+                poppedReturn = Memory.Read32(popAddress + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                 ctx.R13 = popSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedReturn, (poppedReturn & 1) != 0);
@@ -515,7 +518,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255u);
         }
 
         /// <summary>
@@ -691,7 +694,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, poppedReturn);
                 Recomp.TailJump(ctx, callerReturn, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255u);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedReturn & 1) << 5), 255u);
         }
     }
 }

@@ -271,9 +271,9 @@ goto _r02021C30;
             Recomp.TailJump(ctx, _lr, _caller);
             }
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14; both the direct return and the
-            // tail-jump path reach this line.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address; both the direct return
+            // and the tail-jump path reach this line.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pc & 1) << 5), 255);
         }
 
         /// <summary>
@@ -437,7 +437,7 @@ goto _r02021C62;
             Recomp.TailJump(ctx, _lr, _caller);
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pc & 1) << 5), 255);
         }
 
         /// <summary>
@@ -578,7 +578,7 @@ goto _r02021C8A;
             Recomp.TailJump(ctx, _lr, _caller);
             }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_pc & 1) << 5), 255);
         }
     }
 }

@@ -104,8 +104,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lr_2);
                 Recomp.TailJump(ctx, ret, lr);
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (0x20), the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5 (0x20), the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_2 & 1) << 5), 0xFF);
         }
         
         // FUN_02021cb8@0x02021cb8
@@ -315,7 +315,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lr_2);
                 Recomp.TailJump(ctx, ret, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_2 & 1) << 5), 0xFF);
         }
     }
 }

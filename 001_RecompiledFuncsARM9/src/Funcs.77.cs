@@ -173,9 +173,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (t_09c4));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tail, _returnTarget);
             }
-            // Sets the CPSR Thumb bit (bit 5, mask 0x20) from bit 0 of r14 and keeps the other
-            // bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5, mask 0x20) from bit 0 of the return address and keeps
+            // the other bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t_09c4 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (t_07c4));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tail, _returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t_07c4 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -356,7 +356,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (t_078c));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tail, _returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t_078c & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ public static partial class Funcs {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, (t_0784));
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _tail, _returnTarget);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t_0784 & 1u) << 5), 0xFF);
                     return;
                 }
             }

@@ -317,8 +317,8 @@ namespace RecompiledFuncs.ARM9 {
             L_tailcall:
                 TailJump(ctx, __r14, target);
             }
-            // The Thumb bit (bit 5) of CPSR is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+            // The Thumb bit (bit 5) of CPSR is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (frame_target0 & 1) << 5, 255);
             }
         }
     }

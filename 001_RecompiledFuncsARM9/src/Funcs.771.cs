@@ -1554,9 +1554,10 @@ namespace RecompiledFuncs.ARM9
             uint popped_15_5_thumb_return_lr = ctx.R14;
             Recomp.IndirectJump(ctx, popped_15_5_thumb);
             Recomp.TailJump(ctx, popped_15_5_thumb_return_lr, in_lr);
-        // CPSR bit 5, the Thumb bit, is taken from bit 0 of lr, as in an interworking return.
+        // CPSR bit 5, the Thumb bit, is taken from bit 0 of the return address, as in an
+        // interworking return.
         exit_02022488:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popped_15_5_thumb & 1u) << 5), 0xFF);
         }
         }
     }

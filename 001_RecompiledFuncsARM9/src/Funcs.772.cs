@@ -150,11 +150,12 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popped);
                 Recomp.TailJump(ctx, poppedReturn, @return);
             }
-            // CPSR bit 5 takes bit 0 of R14, so the caller continues in the state its return
-            // address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~((1u << 5))) | (((ctx.R14 & 1) << 5)) & ~((1u << 8) | (1u << 7) | (1u << 6)), 0xff);
+            // CPSR bit 5 takes bit 0 of the return address, so the caller continues in the state
+            // its return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~((1u << 5))) | (((popped & 1) << 5)) & ~((1u << 8) | (1u << 7) | (1u << 6)), 0xff);
             return;
         trampoline_1:
+            uint poppedLoop;
             while (true)
             {
                 // ldr r0, …
@@ -204,7 +205,7 @@ public static partial class Funcs
                 uint spL0 = ctx.R13;
                 uint spL1 = spL0;
                 ctx.R4 = Memory.Read32(spL1);
-                uint poppedLoop = Memory.Read32(spL1 + 0x4);
+                poppedLoop = Memory.Read32(spL1 + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spL1, 2, false);
                 ctx.R13 = spL0 + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(poppedLoop, (poppedLoop & 1) != 0);
@@ -225,7 +226,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~((1u << 5))) | (((ctx.R14 & 1) << 5)) & ~((1u << 8) | (1u << 7) | (1u << 6)), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~((1u << 5))) | (((poppedLoop & 1) << 5)) & ~((1u << 8) | (1u << 7) | (1u << 6)), 0xff);
         }
     }
 }

@@ -160,9 +160,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_24); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of R14 before
-            // leaving.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb state bit. It is rebuilt from bit 0 of the return address
+            // before leaving.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_24 & 1u) << 5), 0xff);
             goto epilogue;
         // R4 = sp+4 points at the 8-byte local, and FUN_02020904 receives that address in R0.
         loc_2022518:
@@ -294,7 +294,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_62); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_62 & 1u) << 5), 0xff);
             goto epilogue;
         loc_202253c:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022520, 2, true);
@@ -379,7 +379,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_85); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_85 & 1u) << 5), 0xff);
             goto epilogue;
         loc_2022552:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022540, 2, true);
@@ -432,7 +432,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_93); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_93 & 1u) << 5), 0xff);
             goto epilogue;
         loc_202255c:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022540, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022560, 4, true);
@@ -538,7 +538,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_122); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_122 & 1u) << 5), 0xff);
             goto epilogue;
         loc_2022580:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022580, 2, true);
@@ -592,7 +592,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_148); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_148 & 1u) << 5), 0xff);
             goto epilogue;
         loc_202258a:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022580, 3, true);
@@ -656,7 +656,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_177); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_177 & 1u) << 5), 0xff);
         epilogue:;
         }
     }

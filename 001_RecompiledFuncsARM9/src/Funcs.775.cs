@@ -290,8 +290,8 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, address_2D4);
                         Recomp.TailJump(ctx, r14_2D4, saveLR);
                     }
-                    // Bit 0 of R14 becomes CPSR bit 5, the Thumb flag.
-                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 0x1) << 5), 255);
+                    // Bit 0 of the return address becomes CPSR bit 5, the Thumb flag.
+                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((address_2D4 & 0x1) << 5), 255);
                 }
             }
         }

@@ -1235,9 +1235,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the current R14, and every
-            // other CPSR bit is kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the current the return address,
+            // and every other CPSR bit is kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ra & 1u) << 5), 255);
         }
     }
 }

@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9 {
                                 break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u <<  5)) | ((ctx.R14 & 1u) << 5), 0xff);; /* BX lr */
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u <<  5)) | ((restoredLr & 1u) << 5), 0xff);; /* BX lr */
                     return;
                 }
                 L4:
@@ -298,7 +298,7 @@ namespace RecompiledFuncs.ARM9 {
                                     break;
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u <<  5)) | ((ctx.R14 & 1u) << 5), 0xff);; /* BX lr */
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u <<  5)) | ((restoredLr & 1u) << 5), 0xff);; /* BX lr */
                         return;
                     }
                 } while (false);

@@ -330,6 +330,7 @@ public static partial class Funcs
         Recomp.PopActiveCall();
         if(Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02022F50)) return;
     L_loc_0x02022F50:
+        uint big;
         do {
         Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02022F40, 2, true);
         var b0 = ctx.R6;
@@ -349,7 +350,7 @@ public static partial class Funcs
         ctx.R5 = Memory.Read32((uint)(popAddr+8));
         ctx.R6 = Memory.Read32((uint)(popAddr+12));
         ctx.R7 = Memory.Read32((uint)(popAddr+16));
-        var big = Memory.Read32((uint)(popAddr+20));
+        big = Memory.Read32((uint)(popAddr+20));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 6, false);
         ctx.R13 = spTop + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(big, (big & 1) != 0);
@@ -373,7 +374,7 @@ public static partial class Funcs
         Recomp.TailJump(ctx, ret, resumePc);
         } while(false);
     L_ret:
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(ctx.R14 >> 0) & 0x1u) << 5), 0x000000FF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(big >> 0) & 0x1u) << 5), 0x000000FF);
         return;
         }
     }

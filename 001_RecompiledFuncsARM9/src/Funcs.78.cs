@@ -142,6 +142,7 @@ l_020BBA34:
                 }
             }
 l_020BBA5A:
+            uint __v16;
             while (true)
             {
                 // The loop lets a popped PC of 0x020BBA5A rerun this epilogue without leaving the
@@ -162,7 +163,7 @@ l_020BBA5A:
                 ctx.R3 = Memory.Read32(__addr0 + 0u);
                 ctx.R4 = Memory.Read32(__addr0 + 4u);
                 ctx.R5 = Memory.Read32(__addr0 + 8u);
-                var __v16 = Memory.Read32(__addr0 + 12u);
+                __v16 = Memory.Read32(__addr0 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr0, 4, false);
                 ctx.R13 = __sp0 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__v16, (__v16 & 1) != 0u);
@@ -184,8 +185,9 @@ l_020BBA5A:
                 }
                 break;
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, writing only the low control byte.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FFu);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, writing only the low
+            // control byte.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__v16 & 1u) << 5), 0x000000FFu);
         }
         
         /// <summary>
@@ -273,7 +275,7 @@ l_020BBA84:
                     TailJump(ctx, __target0, __retAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FFu);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__v11 & 1u) << 5), 0x000000FFu);
         }
     }
 }

@@ -113,8 +113,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget1);
                 Recomp.TailJump(ctx, callerLink1, returnAddress);
             }
-            // CPSR bit 5 is the Thumb state bit, and here it is set from bit 0 of R14.
-            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((ctx.R14 & 1) << 5)), 0xFF);
+            // CPSR bit 5 is the Thumb state bit, and here it is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((popTarget1 & 1) << 5)), 0xFF);
             return;
             // When reached from the beq, R5 still holds the incoming R0, because the +196 add lies
             // on the other path.
@@ -183,7 +184,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget2);
                 Recomp.TailJump(ctx, callerLink2, returnAddress);
             }
-            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((popTarget2 & 1) << 5)), 0xFF);
         }
 
         public static void FUN_02022F8C(RecompContext ctx)
@@ -460,7 +461,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget1);
                 Recomp.TailJump(ctx, callerLink1, returnAddress);
             }
-            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((popTarget1 & 1) << 5)), 0xFF);
             return;
             entry_02023018: // 33697816
             Scheduler.Cycles += CPUTiming.FetchCycles(33697792u, 4, true); // merged sequential 'ldr' & 'ldr'
@@ -567,7 +568,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popTarget2);
                 Recomp.TailJump(ctx, callerLink2, returnAddress);
             }
-            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)(((int)ctx.CPSR & ~32) | ((popTarget2 & 1) << 5)), 0xFF);
         }
     }
 }

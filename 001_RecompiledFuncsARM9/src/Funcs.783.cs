@@ -356,6 +356,7 @@ public static partial class Funcs
             ctx.R1 = (ctx.R1 + 1);
             Write32((ctx.R0 + 28), ctx.R1);
     L_0202330a:
+            uint tmp25;
             do
             {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02023300, 2, true);
@@ -377,7 +378,7 @@ public static partial class Funcs
             ctx.R5 = Read32(tmp24 + 8);
             ctx.R6 = Read32(tmp24 + 12);
             ctx.R7 = Read32(tmp24 + 16);
-            var tmp25 = Read32(tmp24 + 20);
+            tmp25 = Read32(tmp24 + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp24, 6, false);
             ctx.R13 = tmp23 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp25, ((tmp25 & 1u) != 0));
@@ -414,7 +415,7 @@ public static partial class Funcs
             // 0xFFFFFFDF mask first.
             ctx.WriteCPSR((uint)(
                 (ctx.CPSR & 0xFFFFFFDF) | 
-                ((ctx.R14 & 1u) << 5)
+                ((tmp25 & 1u) << 5)
             ), 0xFF);
         }
         /// <summary>

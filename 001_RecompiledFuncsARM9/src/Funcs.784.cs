@@ -144,8 +144,8 @@ L0x02023440:
                         break;
                 }
             }
-            // Sets the Thumb state bit, bit 5 of CPSR, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the Thumb state bit, bit 5 of CPSR, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((result16 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -268,6 +268,7 @@ L0x0202348c:
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 20u, ctx.R0);
             NTRModern.ARM9.Memory.Write32(ctx.R4 + 16u, ctx.R0);
 L0x02023496:
+            uint result39;
             do
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02023480u, 4, true);
@@ -287,7 +288,7 @@ L0x02023496:
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_10);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_10 + 4u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_10 + 8u);
-                uint result39 = NTRModern.ARM9.Memory.Read32(r13_10 + 12u);
+                result39 = NTRModern.ARM9.Memory.Read32(r13_10 + 12u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_10, 4, false);
                 ctx.R13 = r13_9 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(result39, (result39 & 1u) != 0u);
@@ -316,7 +317,7 @@ L0x02023496:
                 }
             } while(false);
 L0x02023484:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((result39 & 1u) << 5), 0xFF);
         }
     }
 }

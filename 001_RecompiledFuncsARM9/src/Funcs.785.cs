@@ -424,8 +424,9 @@ namespace RecompiledFuncs.ARM9 {
                     // limit. Any other address leaves through an indirect jump followed by a tail
                     // jump.
                     if ((__rt & ~1u) != rootUnwindLR) { switch (__rt & ~1u) { case 0x02023582: goto R_02023582; case 0x02023588: goto R_02023588; case 0x02023592: goto R_02023592; case 0x0202359A: goto R_0202359A; case 0x020235A0: goto R_020235A0; case 0x020235CC: goto R_020235CC; case 0x020235CE: goto R_020235CE; } if ((__rt & ~1u) - 0x0202351Au < 222u) throw Recomp.JumpError("FUN_02023518", 0x020235E8u, __rt); { uint __rd = ctx.R14; Recomp.IndirectJump(ctx, __rt); Recomp.TailJump(ctx, __rd, rootUnwindLR); } }
-                    // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 255);
+                    // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((__rt & 1u) << 5), 255);
                 }
             }
         }

@@ -243,9 +243,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ir14t7);
                 Recomp.TailJump(ctx, _ir14t8, ret);
             }
-            // Sets the Thumb state bit, CPSR bit 5, from bit 0 of R14, so an odd return address
-            // leaves the caller in Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets the Thumb state bit, CPSR bit 5, from bit 0 of the return address, so an odd
+            // return address leaves the caller in Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ir14t7 & 1) << 5), 0xFF);
         }
         public static void FUN_0202364C(RecompContext ctx)
         {
@@ -337,7 +337,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ir14t19);
                 Recomp.TailJump(ctx, _ir14t8, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ir14t19 & 1) << 5), 0xFF);
         }
         public static void FUN_02023664(RecompContext ctx)
         {
@@ -424,7 +424,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ir14t23);
                 Recomp.TailJump(ctx, _ir14t8, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ir14t23 & 1) << 5), 0xFF);
         }
         public static void FUN_0202367C(RecompContext ctx)
         {

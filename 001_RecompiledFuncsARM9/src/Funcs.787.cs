@@ -236,9 +236,9 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, t0);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __retTarget53, __retAddr);
                     }
-                    // Clears CPSR bit 5, the Thumb state bit, with mask 0xFFFFFFDF, then copies
-                    // bit 0 of R14 into it.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Clears CPSR bit 5, the Thumb state bit, with mask 0xFFFFFFDF, then copies bit
+                    // 0 of the return address into it.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t0 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -431,7 +431,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, t93);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __retTarget94, __retAddr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t93 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -529,7 +529,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, t49);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __retTarget50, __retAddr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t49 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>

@@ -249,7 +249,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLR914, returnAddress914);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14  & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target_0  & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLR930, returnAddress930);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14  & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target_0  & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLR94C, returnAddress94C);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14  & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target_0  & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLR960, returnAddress960);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14  & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target_0  & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -882,7 +882,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnLR988, returnAddress988);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14  & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target_0  & 1u) << 5), 0xFF);
         }
     }
 }

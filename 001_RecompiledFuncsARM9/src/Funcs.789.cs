@@ -137,9 +137,9 @@ namespace RecompiledFuncs.ARM9
                                 IndirectJump(ctx, target);
                                 TailJump(ctx, savedLr, endAddr);
                             }
-                            // Sets the CPSR Thumb bit (bit 5) from bit 0 of LR, so the instruction
-                            // state after return matches the return address.
-                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, so
+                            // the instruction state after return matches the return address.
+                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target & 1u) << 5), 0xff);
                             return;
                         }
                     }

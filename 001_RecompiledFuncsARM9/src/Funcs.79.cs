@@ -923,7 +923,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retAddr_f1);
                 Recomp.TailJump(ctx, _link_f1, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr_f1 & 1u) << 5), 255);
             return;
             L44:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34323840u, 2, true);
@@ -994,7 +994,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retAddr_f2);
                 Recomp.TailJump(ctx, _link_f2, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr_f2 & 1u) << 5), 255);
             return;
             L45:
             Scheduler.Cycles += CPUTiming.FetchCycles(34323840u, 5, true);
@@ -1287,7 +1287,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retAddr_f4);
                 Recomp.TailJump(ctx, _link_f4, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retAddr_f4 & 1u) << 5), 255);
         }
     }
 }

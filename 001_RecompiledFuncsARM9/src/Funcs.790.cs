@@ -146,8 +146,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, cpu_15);
                     Recomp.TailJump(ctx, cpu_16, returnAddress);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from the low bit of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is the Thumb state bit. It is set from the low bit of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((cpu_15 & 1u) << 5), 0xff);
             }
 
             public static void FUN_02023B18(RecompContext ctx)
@@ -215,7 +216,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, cpu_27);
                     Recomp.TailJump(ctx, cpu_28, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((cpu_27 & 1u) << 5), 0xff);
             }
         }
     }

@@ -369,10 +369,10 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, returnAddress);
                                 Recomp.TailJump(ctx, a, returnTarget);
                             }
-                            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set
-                            // from bit 0 of R14, so an odd R14 leaves Thumb state on and an even
-                            // one leaves it off.
-                            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from
+                            // bit 0 of the return address, so an odd the return address leaves
+                            // Thumb state on and an even one leaves it off.
+                            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((returnAddress & 1u) << 5), 0xFF);
                             return;
                         }
                     }
@@ -684,7 +684,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, returnAddress);
                                 Recomp.TailJump(ctx, a, returnTarget);
                             }
-                            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((returnAddress & 1u) << 5), 0xFF);
                             return;
                         }
                     }

@@ -325,8 +325,8 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Bit 5 of CPSR is the Thumb flag, set here from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb flag, set here from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((FUN_02023D1C_lr & 1u) << 5), 0xff);
                 return;
             }
             // Follow the word at node+4 to the next node; zero ends the list.
@@ -456,7 +456,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((FUN_02023D1C_lr & 1u) << 5), 0xff);
             }
         }
         }

@@ -261,8 +261,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, value_189);
                 Recomp.TailJump(ctx, oldR14_216, returnAddr);
             }
-            // Restores the Thumb state bit (CPSR bit 5) from bit 0 of LR, as a BX return would.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 0x1) << 5), 255);
+            // Restores the Thumb state bit (CPSR bit 5) from bit 0 of the return address, as a BX
+            // return would.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((value_189 & 0x1) << 5), 255);
         }
     }
 }

@@ -1701,9 +1701,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, returnTarget);
             Recomp.TailJump(ctx, linkRegister, sp4);
         l_return:;
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14, so execution resumes in the
-            // instruction set the return address names.
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address, so execution
+            // resumes in the instruction set the return address names.
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((returnTarget & 1U) << 5), 255);
         }
     }
 }

@@ -289,7 +289,7 @@ label_20245A8:
                     Recomp.IndirectJump(ctx, _target2);
                     Recomp.TailJump(ctx, _saveLr3, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_saveLr2 & 0x1u) << 5), 255);
             }
             /// <summary>
             /// Returns 1 in R0 when every bit set in R0 is also set in the flag word at 0x02121834,

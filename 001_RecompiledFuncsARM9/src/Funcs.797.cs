@@ -186,9 +186,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, returnAddr);
             Recomp.TailJump(ctx, savedLr, __savedReturn);
             L6: ;
-            // CPSR bit 5 is the Thumb bit. It is copied from bit 0 of R14 so the state matches the
-            // address returned to.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb bit. It is copied from bit 0 of the return address so the
+            // state matches the address returned to.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddr & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Clears the bits of R1 in the status word. If none of them were set, it returns without
@@ -252,12 +252,13 @@ public static partial class Funcs {
                 return;
             }
             L0:;
+            uint returnAddr;
             while (true) {
                 Cycles += 1 + CPUTiming.FetchCycles(0x2024740u, 1, true);
                 uint sp = ctx.R13;
                 uint popAddr = sp;
                 ctx.R4 = Read32(popAddr);
-                uint returnAddr = Read32(popAddr + 4);
+                returnAddr = Read32(popAddr + 4);
                 Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                 ctx.R13 = sp + 8;
                 Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1) != 0);
@@ -277,7 +278,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddr & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Like FUN_02024700, but it proceeds when any bit of R1 is set. It first clears those bits
@@ -432,7 +433,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, returnAddr);
             Recomp.TailJump(ctx, savedLr, __savedReturn);
             L6: ;
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddr & 1) << 5, 0xFF);
         }
     }
 }

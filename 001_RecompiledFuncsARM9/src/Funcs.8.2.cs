@@ -588,7 +588,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02008614);
                 Recomp.TailJump(ctx, returnAddr_02008614, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_02008614 & 1U) << 5), 255);
             return;
 
         // The quotient is stored at R4 + 4 and read back sign-extended, so the product below uses
@@ -694,7 +694,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02008642);
                 Recomp.TailJump(ctx, returnAddr_02008642, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_02008642 & 1U) << 5), 255);
             return;
 
         // This value is stored at R4 before the second division is awaited, so it stays written
@@ -821,7 +821,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0200866E);
                 Recomp.TailJump(ctx, returnAddr_0200866E, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_0200866E & 1U) << 5), 255);
             return;
 
         // The second quotient goes to R4 + 6 and is reloaded sign-extended. The next value is (R2
@@ -913,7 +913,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02008698);
                 Recomp.TailJump(ctx, returnAddr_02008698, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_02008698 & 1U) << 5), 255);
             return;
 
         // Success: the last value goes to R4 + 2 and R0 returns 0; every other exit returns 1.
@@ -963,7 +963,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0200869E);
                 Recomp.TailJump(ctx, returnAddr_0200869E, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_0200869E & 1U) << 5), 255);
         }
     }
 }

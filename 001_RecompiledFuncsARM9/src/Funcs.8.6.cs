@@ -68,6 +68,7 @@ public static partial class Funcs
                     }
                 }
             }
+            uint num6;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33924544u, 1, true) + CPUTiming.FetchCycles(33924576u, 1, true);
@@ -82,7 +83,7 @@ public static partial class Funcs
                 uint r4 = ctx.R13;
                 uint num5 = r4;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(num5);
-                uint num6 = NTRModern.ARM9.Memory.Read32(num5 + 4);
+                num6 = NTRModern.ARM9.Memory.Read32(num5 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(num5, 2, false);
                 ctx.R13 = r4 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(num6, (num6 & 1) != 0);
@@ -106,7 +107,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num6 & 1) << 5), 255);
         }
     }
 }

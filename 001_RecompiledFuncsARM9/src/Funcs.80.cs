@@ -932,6 +932,7 @@ public static partial class Funcs {
             ctx.Z = r0_1382 == 0u;
             ctx.R0 = r0_1382;
         L_FUN_020BBE2C_42:
+            uint pc;
             do {
                 Scheduler.Cycles += 2 + FetchCycles(34324576, 5, true);
                 // Unwinding mirrors the prologue: 16 bytes of locals, 20 for R3-R7, 4 for the
@@ -954,7 +955,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(r13_1391 + 0x00000000);
                 ctx.R13 = r13_1390 + 0x00000004;
                 ctx.R13 = ctx.R13 + 0x00000010;
-                uint pc = ctx.R3;
+                pc = ctx.R3;
                 Scheduler.Cycles += JumpCycles(pc, (pc & 1) != 0);
                 // This is the normal exit. Any other popped address is routed to a label of this
                 // function, or handed to IndirectJump/TailJump.
@@ -1052,7 +1053,7 @@ public static partial class Funcs {
                 }
             } while (true);
         L_FUN_020BBE2C_43_CONVERGED:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((pc & 1u) << 5)), 0xFF);
         }
     }
 }

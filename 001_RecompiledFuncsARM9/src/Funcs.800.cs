@@ -1140,9 +1140,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, t, lr);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14, and the other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address, and the
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5), 255);
             return;
         }
     }

@@ -88,9 +88,9 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, new_value_3);
                     TailJump(ctx, tmp, new_value);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5 (T), so execution continues in the
-                // caller's instruction set.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 0 of the return address is copied into CPSR bit 5 (T), so execution continues
+                // in the caller's instruction set.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((new_value_3 & 1) << 5), 255);
                 return;
                 L1:
                 Scheduler.Cycles += FetchCycles(0x02024BE0, 2, true);
@@ -116,7 +116,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, new_value_4);
                     TailJump(ctx, tmp_1, new_value);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((new_value_4 & 1) << 5), 255);
             }
 
             public static void FUN_02024C00(RecompContext ctx) {
@@ -181,7 +181,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, new_value_3);
                     TailJump(ctx, tmp, new_value);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((new_value_3 & 1) << 5), 255);
             }
 
             public static void FUN_02024C18(RecompContext ctx) {
@@ -245,7 +245,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, new_value_3);
                     TailJump(ctx, tmp, new_value);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((new_value_3 & 1) << 5), 255);
             }
 
             public static void FUN_02024C38(RecompContext ctx) {

@@ -536,9 +536,9 @@ namespace RecompiledFuncs.ARM9
                             break;
                     }
                 }
-                // Bit 5 of CPSR is the ARM Thumb state bit. It is replaced by bit 0 of R14 as R14
-                // stands at this point.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1) << 5), 255);
+                // Bit 5 of CPSR is the ARM Thumb state bit. It is replaced by bit 0 of the return
+                // address as the return address stands at this point.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((target & 1) << 5), 255);
             }
         }
     }

@@ -100,8 +100,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pop92);
                 Recomp.TailJump(ctx, tailcall93, returnAddress);
             }
-            // CPSR bit 5, the Thumb state bit, takes bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5)), 0x000000FF);
+            // CPSR bit 5, the Thumb state bit, takes bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDF) | ((pop92 & 0x00000001) << 5)), 0x000000FF);
         }
     }
 }

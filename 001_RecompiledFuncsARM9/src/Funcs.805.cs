@@ -89,6 +89,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02024FA0, 1, true);
                 ctx.R0 = (ctx.R5);
             l_02024FA4:
+                uint ar_2032;
                 do
                 {
                     // CMP r0, #0 always leaves C set (x >= 0 unsigned) and V clear. Only Z decides
@@ -122,7 +123,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(pop_2031);
                     ctx.R4 = Memory.Read32(pop_2031 + 4);
                     ctx.R5 = Memory.Read32(pop_2031 + 8);
-                    uint ar_2032 = Memory.Read32(pop_2031 + 12);
+                    ar_2032 = Memory.Read32(pop_2031 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_2031, 4, false);
                     ctx.R13 = (pop_2030 + 16);
                     Scheduler.Cycles += CPUTiming.JumpCycles(ar_2032, (ar_2032 & 1u) != 0);
@@ -153,8 +154,8 @@ namespace RecompiledFuncs.ARM9
                 } while (false);
             l_pop_ret:;
                 // CPSR bit 5 (the Thumb state bit) is cleared by the 0xFFFFFFDF mask and set again
-                // from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ar_2032 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Runs the same list walk as FUN_02024F90, then calls FUN_0205799C with the object in
@@ -283,7 +284,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                 }
             l_pop_ret:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ar_204D & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Stores a literal-pool word into the object at R0, then calls FUN_02024F0C with the
@@ -385,7 +386,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmp_2063, ar_2028);
                 }
             l_pop_ret:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ar_2061 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Stores a literal-pool word into the object at R0, then calls FUN_02004998 with the
@@ -485,7 +486,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmp_2079, ar_2028);
                 }
             l_pop_ret:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ar_2077 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Stores a literal-pool word into the object at R0, then calls FUN_02024848 with the
@@ -581,7 +582,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmp_208D, ar_2028);
                 }
             l_pop_ret:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ar_208B & 1u) << 5), 0xFF);
             }
         
         }

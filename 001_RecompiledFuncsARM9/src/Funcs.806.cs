@@ -96,9 +96,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, tcsReturn32, pcsReturn32);
                 }
-                // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14 so the caller
-                // resumes in the right instruction set.
-                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address so
+                // the caller resumes in the right instruction set.
+                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((returnAddress & 1u) << 5)), 0xFF);
             }
             /// <summary>
             /// Leaf routine with no stack frame. It zeroes the seven words at offsets 0 to 24 of
@@ -237,7 +237,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, tcsReturn32, pcsReturn32);
                 }
-                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((returnAddress & 1u) << 5)), 0xFF);
             }
             /// <summary>
             /// Leaf routine. It stores 0x020FAAE4 as word 0 of the block at R0 and zeroes offsets 4
@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, tcsReturn32, pcsReturn32);
                 }
-                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((returnAddress & 1u) << 5)), 0xFF);
             }
             /// <summary>
             /// Builds on FUN_02025094, then replaces word 0 with 0x020FAAD0. After that it runs
@@ -486,7 +486,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnAddress);
                     TailJump(ctx, tcsReturn32, pcsReturn32);
                 }
-                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((returnAddress & 1u) << 5)), 0xFF);
             }
             /// <summary>
             /// Stores zero at R0 + 24 + 4*i for each i from R1 up to R2 inclusive, using a signed

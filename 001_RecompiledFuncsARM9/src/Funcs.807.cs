@@ -229,6 +229,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02025180, 1, true);
                 ctx.R4 = ctx.R4 + 1;
             B_02025190:
+                uint _terminalB;
                 do {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x02025180, 3, true);
                     ctx.R0 = Loads.Word(ctx.R13 + 24);
@@ -250,7 +251,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_term0 + 4);
                     ctx.R6 = Memory.Read32(_term0 + 8);
                     ctx.R7 = Memory.Read32(_term0 + 12);
-                    uint _terminalB = Memory.Read32(_term0 + 16);
+                    _terminalB = Memory.Read32(_term0 + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_term0, 5, false);
                     ctx.R13 = (_sp2 + 20);
                     Scheduler.Cycles += CPUTiming.JumpCycles(_terminalB, (_terminalB & 1) != 0);
@@ -270,7 +271,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _terminalB);
                     Recomp.TailJump(ctx, returnAddr, _entryThumb);
                 } while (false);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_terminalB & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -402,7 +403,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _terminalC);
                     Recomp.TailJump(ctx, returnAddr, _entryThumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_terminalC & 1u) << 5), 0xFF);
                 return;
             }
         }

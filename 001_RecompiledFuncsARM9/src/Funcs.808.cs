@@ -89,8 +89,8 @@ public static partial class Funcs
                 IndirectJump(ctx, returnAddr);
                 TailJump(ctx, v28, local_LR);
             }
-            // The Thumb state bit is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1u) << 5), 0xff);
+            // The Thumb state bit is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)returnAddr & 1u) << 5), 0xff);
             return;
             L1:;
             RuntimeHelpers.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251e0u, 6, true) + CPUTiming.FetchCycles(0x2025200u, 8, true);
@@ -164,7 +164,7 @@ public static partial class Funcs
                 IndirectJump(ctx, returnAddr_2);
                 TailJump(ctx, v152, local_LR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)returnAddr_2 & 1u) << 5), 0xff);
         }
 
     }

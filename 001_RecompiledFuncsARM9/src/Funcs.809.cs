@@ -168,8 +168,8 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.TailJump(ctx, _lr_saved, lr_saved_2);
                             }
                         }
-                        // CPSR bit 5, the Thumb state bit, is set from bit 0 of r14.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                        // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_lr_v & 1) << 5), 0xFF);
                         return;
                     }
                 }
@@ -280,7 +280,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.TailJump(ctx, _lr_saved, lr_saved_5);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_lr_v & 1) << 5), 0xFF);
                         return;
                     }
                 }

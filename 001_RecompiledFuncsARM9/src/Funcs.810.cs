@@ -413,7 +413,7 @@ public static partial class Funcs
             }
 
         popLRReturn:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((_popLR) & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -88,10 +88,11 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x02025772u)) return;
         resume_2025772:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles((uint)0x02025760, 1, true);
+            uint popped_r14;
             {// Load.Word (Unknown)
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32( addr + 0 );
-                uint popped_r14 = Memory.Read32( addr + 4 );
+                popped_r14 = Memory.Read32( addr + 4 );
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popped_r14, (popped_r14 & 1) != 0);
@@ -109,9 +110,9 @@ public static partial class Funcs {
                 }
             }
             {// cpsr.T = r14 bit 0
-                // Bit 5 of CPSR is the T flag, and here it follows bit 0 of R14. For example, R14
-                // = 0x02025769 gives T = 1.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is the T flag, and here it follows bit 0 of the return address. For
+                // example, the return address = 0x02025769 gives T = 1.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_r14 & 1u) << 5), 0xFF);
             }
             // RET
             return;
@@ -183,10 +184,11 @@ public static partial class Funcs {
                 ctx.V = ((int)((op1 ^ res) & (op2 ^ res)) < 0);
                 ctx.R0 = res;
             }
+            uint popped_r14;
             {// Load.Word (Unknown)
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32( addr + 0 );
-                uint popped_r14 = Memory.Read32( addr + 4 );
+                popped_r14 = Memory.Read32( addr + 4 );
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popped_r14, (popped_r14 & 1) != 0);
@@ -199,7 +201,7 @@ public static partial class Funcs {
                 }
             }
             {// cpsr.T = r14 bit 0
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_r14 & 1u) << 5), 0xFF);
             }
             // RET
             return;
@@ -240,12 +242,13 @@ public static partial class Funcs {
                     if (IsUnwinding && !TryResumeAt(0x0202578Cu)) return;
                 }
             }
+            uint popped_r14;
             while (true) {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles((uint)0x02025780, 1, true);
                 {// Load.Word (Unknown)
                     uint addr = ctx.R13;
                     ctx.R3 = Memory.Read32( addr + 0 );
-                    uint popped_r14 = Memory.Read32( addr + 4 );
+                    popped_r14 = Memory.Read32( addr + 4 );
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = addr + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(popped_r14, (popped_r14 & 1) != 0);
@@ -265,7 +268,7 @@ public static partial class Funcs {
                 break;
             }
             {// cpsr.T = r14 bit 0
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_r14 & 1u) << 5), 0xFF);
             }
             // RET
             return;
@@ -394,10 +397,11 @@ public static partial class Funcs {
                 ctx.V = ((int)((op1 ^ res) & (op2 ^ res)) < 0);
                 ctx.R0 = res;
             }
+            uint popped_r14;
             {// Load.Word (Unknown)
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32( addr + 0 );
-                uint popped_r14 = Memory.Read32( addr + 4 );
+                popped_r14 = Memory.Read32( addr + 4 );
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popped_r14, (popped_r14 & 1) != 0);
@@ -414,7 +418,7 @@ public static partial class Funcs {
                 }
             }
             {// cpsr.T = r14 bit 0
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_r14 & 1u) << 5), 0xFF);
             }
             // RET
             return;
@@ -515,10 +519,11 @@ public static partial class Funcs {
                 if (IsUnwinding && !TryResumeAt(0x020257DEu)) return;
             }
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles((uint)0x020257C0, 1, true);
+            uint popped_r14;
             {// Load.Word (Unknown)
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32( addr + 0 );
-                uint popped_r14 = Memory.Read32( addr + 4 );
+                popped_r14 = Memory.Read32( addr + 4 );
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popped_r14, (popped_r14 & 1) != 0);
@@ -531,7 +536,7 @@ public static partial class Funcs {
                 }
             }
             {// cpsr.T = r14 bit 0
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped_r14 & 1u) << 5), 0xFF);
             }
             // RET
             return;

@@ -224,7 +224,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop_pc_raw);
             LibRecomp.ARM9.Recomp.TailJump(ctx, tail_lr, prevEntryThumbBit);
         return_prevEntryThumbBit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (((ctx.R14) & 1U) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (((pop_pc_raw) & 1U) << 5), 0x000000ff);
         }
         /// <summary>
         /// Copies the halfword string at r2 into the buffer at r1 with a capacity of r3 halfwords.
@@ -526,7 +526,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop_pc_raw);
             LibRecomp.ARM9.Recomp.TailJump(ctx, tail_lr, prevEntryThumbBit);
         return_prevEntryThumbBit:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (((ctx.R14) & 1U) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | (((pop_pc_raw) & 1U) << 5), 0x000000ff);
         }
     }
 }

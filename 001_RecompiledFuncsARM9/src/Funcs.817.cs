@@ -2143,7 +2143,7 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, callerLink, returnAddress);
 
             L_Return:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (linkValue & 1u) << 5, 255);
             }
         }
     }

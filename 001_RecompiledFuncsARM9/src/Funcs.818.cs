@@ -149,9 +149,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ldr_value_0);
                 Recomp.TailJump(ctx, caller_ra, thumb_return_addr);
             }
-            // The mask 4294967263 clears CPSR bit 5, the Thumb bit, and bit 0 of R14 then fills
-            // it.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263) | (((ctx.R14 >> 0) & 1) << 5), 255);
+            // The mask 4294967263 clears CPSR bit 5, the Thumb bit, and bit 0 of the return address
+            // then fills it.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263) | (((ldr_value_0 >> 0) & 1) << 5), 255);
 
         }
     }

@@ -907,8 +907,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02026414);
                 Recomp.TailJump(ctx, gen349, gen0);
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps every other bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address and keeps
+            // every other bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target_02026414 & 1u) << 5), 0xFF);
         }
     }
 }

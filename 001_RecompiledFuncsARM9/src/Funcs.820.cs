@@ -1522,9 +1522,10 @@ namespace RecompiledFuncs.ARM9
                     UInt32 v514 = v513;
                     Recomp.IndirectJump(ctx, v510);
                     Recomp.TailJump(ctx, v514, guard);
-                // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14 before returning.
+                // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address before
+                // returning.
                 L49:
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v510 & 1u) << 5), 0xFF);
                 }
                 while (false);
             }

@@ -62,6 +62,7 @@ namespace RecompiledFuncs.ARM9 {
                         if (IsUnwinding && !TryResumeAt(33712058u)) { return; }
                     }
                 }
+                uint _popValue_37;
                 do {
                     Cycles += 1 + CPUTiming.FetchCycles(33712032u, 2);
                     uint _plusOp_28 = ctx.R4;
@@ -77,7 +78,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _realSp_37 = ctx.R13;
                     uint _loadAddress_37 = _realSp_37;
                     ctx.R4 = Read32(_loadAddress_37);
-                    uint _popValue_37 = Read32(_loadAddress_37 + 4);
+                    _popValue_37 = Read32(_loadAddress_37 + 4);
                     Cycles -= CPUTiming.SequentialSaving(_loadAddress_37, 2, false);
                     ctx.R13 = _realSp_37 + 8;
                     Cycles += CPUTiming.JumpCycles(_popValue_37, (_popValue_37 & 1) != 0);
@@ -94,8 +95,8 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 } while (true);
-                // CPSR bit 5, the Thumb flag, is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~ ((uint)0x20)) | ((ctx.R14 & 1) << 5), 0xff);
+                // CPSR bit 5, the Thumb flag, is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~ ((uint)0x20)) | ((_popValue_37 & 1) << 5), 0xff);
             }
         }
     }

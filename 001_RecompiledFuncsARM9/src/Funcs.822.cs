@@ -69,6 +69,7 @@ public static partial class Funcs
                 }
             }
 
+            uint __pop1;
             while (true)
             {
                 // The exit block is inside the loop because a popped return address of 0x020267D6
@@ -86,7 +87,7 @@ public static partial class Funcs
                 uint spm5 = ctx.R13;
                 ctx.R13 = spm5 + 8;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(spm5 + 0x0);
-                uint __pop1 = NTRModern.ARM9.Memory.Read32(spm5 + 0x4);
+                __pop1 = NTRModern.ARM9.Memory.Read32(spm5 + 0x4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(spm5, 2, false);
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(__pop1, (__pop1 & 1u) != 0);
                 if ((__pop1 & ~1u) != initialAddress)
@@ -105,9 +106,9 @@ public static partial class Funcs
                 break;
             }
 
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller resumes in ARM or Thumb
-            // state as its return address says.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller resumes
+            // in ARM or Thumb state as its return address says.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop1 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -319,7 +320,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __pop_ra, initialAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop2 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -462,7 +463,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __pop_ra, initialAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pop3 & 1u) << 5), 0xFF);
         }
 
     }

@@ -524,8 +524,9 @@ public static unsafe partial class Funcs
         Recomp.IndirectJump(ctx, returnAddress);
         Recomp.TailJump(ctx, savedLink, targetThisBit);
         done: ;
-        // Thumb state (CPSR bit 5) is set from bit 0 of R14, as ARM interworking returns require.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+        // Thumb state (CPSR bit 5) is set from bit 0 of the return address, as ARM interworking
+        // returns require.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnAddress & 0x1u) << 5, 0xFF);
         }
     }
 }

@@ -504,8 +504,8 @@ namespace RecompiledFuncs.ARM9{
                 IndirectJump(ctx, FUN_02026aa8_target);
                 TailJump(ctx, FUN_02026aa8_savedLr, FUN_02026aa8_return);
                 FUN_02026aa8_exit:;
-                // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5)), 0xff);
+                // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((FUN_02026aa8_target & 1) << 5)), 0xff);
                 return;
             }
 

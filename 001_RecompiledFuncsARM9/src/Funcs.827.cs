@@ -146,9 +146,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp0_1);
                 Recomp.TailJump(ctx, lr_1, r14_1);
             }
-            // Copies bit 0 of LR into the CPSR T bit (bit 5), so the caller continues in Thumb or
-            // ARM state to match.
-            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 0x1u) << 5)), 255);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5), so the caller
+            // continues in Thumb or ARM state to match.
+            ctx.WriteCPSR(((ctx.CPSR & 0xffffffdfu) | ((tmp0_1 & 0x1u) << 5)), 255);
         }
         /// <summary>02026CB4</summary>
         public static void FUN_02026CB4(RecompContext ctx)

@@ -512,6 +512,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02026DE6))
                     return;
             r02026DE6:
+                uint _next_pc_0;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02026DE0, 1, true);
@@ -524,7 +525,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_spx_0 + 16);
                     ctx.R6 = Memory.Read32(_spx_0 + 20);
                     ctx.R7 = Memory.Read32(_spx_0 + 24);
-                    uint _next_pc_0 = Memory.Read32(_spx_0 + 28);
+                    _next_pc_0 = Memory.Read32(_spx_0 + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_spx_0, 8, false);
                     ctx.R13 = _sp_0 + 32;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_next_pc_0, (_next_pc_0 & 1) != 0);
@@ -557,8 +558,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __lr, __stackTop);
                     break;
                 }
-                // Bit 5 of CPSR is taken from bit 0 of R14, and all other bits are kept.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5)), 0xFF);
+                // Bit 5 of CPSR is taken from bit 0 of the return address, and all other bits are
+                // kept.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((_next_pc_0 & 1) << 5)), 0xFF);
             }
         }
     }

@@ -341,8 +341,9 @@ public static unsafe partial class Funcs
                     throw Recomp.JumpError(@"FUN_02026E54", 0x02026EE8, r32);
                 uint ra2 = (uint)ctx.R14; Recomp.IndirectJump(ctx, r32); Recomp.TailJump(ctx, ra2, ra);
             }
-            // CPSR bit 5 (T) is rebuilt from bit 0 of R14; the 0xFFFFFFDF mask clears it first.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (T) is rebuilt from bit 0 of the return address; the 0xFFFFFFDF mask
+            // clears it first.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r32 & 1u) << 5), 255);
             return;
         // This is reached only from the zero test, with R7 still 0 from the start.
         L_02026EEA:
@@ -386,7 +387,7 @@ public static unsafe partial class Funcs
                     throw Recomp.JumpError(@"FUN_02026E54", 0x02026EF6, r37);
                 uint ra2 = (uint)ctx.R14; Recomp.IndirectJump(ctx, r37); Recomp.TailJump(ctx, ra2, ra);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r37 & 1u) << 5), 255);
         }
     }
 }

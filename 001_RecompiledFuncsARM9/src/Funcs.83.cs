@@ -985,7 +985,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _jmp);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _ptr, funcBit);
         EndFunc:
-            ctx.WriteCPSR((ctx.CPSR&~0x20U) | ((ctx.R14 & 1)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x20U) | ((_jmp & 1)<<5), 0xFF);
         }
     }
 }

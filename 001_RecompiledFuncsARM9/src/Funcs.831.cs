@@ -70,12 +70,13 @@ namespace RecompiledFuncs.ARM9
                 // otherwise control goes back up to the caller.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x202701C)) return;
             resume_01C:;
+                uint lr_3C;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2027000, 1, true);
                     uint sp_00_1 = ctx.R13;
                     ctx.R3 = Memory.Read32(sp_00_1);
-                    uint lr_3C = Memory.Read32(sp_00_1 + 4);
+                    lr_3C = Memory.Read32(sp_00_1 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00_1, 2, false);
                     ctx.R13 = sp_00_1 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_3C, (lr_3C & 1) != 0);
@@ -92,8 +93,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmpLR_14, ret);
                     break;
                 }
-                // Only bit 5 of CPSR (the Thumb state bit) changes, and it takes bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                // Only bit 5 of CPSR (the Thumb state bit) changes, and it takes bit 0 of the
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_3C & 1) << 5), 255);
             }
 
             /// <summary>
@@ -132,12 +134,13 @@ namespace RecompiledFuncs.ARM9
                 Recomp.LookupFunc(lr_30)(ctx);
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2027036)) return;
             resume_036:;
+                uint lr_38;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2027020, 1, true);
                     uint sp_00_1 = ctx.R13;
                     ctx.R3 = Memory.Read32(sp_00_1);
-                    uint lr_38 = Memory.Read32(sp_00_1 + 4);
+                    lr_38 = Memory.Read32(sp_00_1 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00_1, 2, false);
                     ctx.R13 = sp_00_1 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_38, (lr_38 & 1) != 0);
@@ -150,7 +153,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmpLR_14, ret);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_38 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -220,6 +223,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.N = (int)ctx.R1 < 0;
                 ctx.Z = (ctx.R1 == 0) != false;
             resume_058:;
+                uint lr_76;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2027040, 3, true);
@@ -229,7 +233,7 @@ namespace RecompiledFuncs.ARM9
                     Memory.Write16(ctx.R0, (ushort)ctx.R1);
                     uint sp_00_1 = ctx.R13;
                     ctx.R4 = Memory.Read32(sp_00_1);
-                    uint lr_76 = Memory.Read32(sp_00_1 + 4);
+                    lr_76 = Memory.Read32(sp_00_1 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00_1, 2, false);
                     ctx.R13 = sp_00_1 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_76, (lr_76 & 1) != 0);
@@ -244,7 +248,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmpLR_14, ret);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_76 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -364,6 +368,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R0 | ctx.R1;
                 Memory.Write32(ctx.R5 + 0x14, ctx.R0);
             resume_0B2:;
+                uint lr_108;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20270A0, 5, true);
@@ -380,7 +385,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(sp_00_1);
                     ctx.R4 = Memory.Read32(sp_00_1 + 4);
                     ctx.R5 = Memory.Read32(sp_00_1 + 8);
-                    uint lr_108 = Memory.Read32(sp_00_1 + 12);
+                    lr_108 = Memory.Read32(sp_00_1 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_00_1, 4, false);
                     ctx.R13 = sp_00_1 + 0x10;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_108, (lr_108 & 1) != 0);
@@ -396,7 +401,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tmpLR_14, ret);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr_108 & 1) << 5), 255);
             }
         }
     }

@@ -66,8 +66,8 @@ public static void FUN_02002FC0(RecompContext ctx)
         LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_lr, entryLR);
     }
 
-    // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5));
+    // Bit 5 of CPSR is the Thumb flag; it is set from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_npc_0200ada0 & 1u) << 5));
 }
 
 /// <summary>

@@ -154,8 +154,9 @@ public static partial class Funcs
                 TailJump(ctx, _lr_1, _0x020031EA);
                 if (IsUnwinding && TryResumeAt(0x02003156)) goto label_0x02003156;
             }
-            // 4294967263 is 0xFFFFFFDF, so only bit 5 of CPSR changes. It takes bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5)), 0xFF);
+            // 4294967263 is 0xFFFFFFDF, so only bit 5 of CPSR changes. It takes bit 0 of the return
+            // address.
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((_r14_ret & 1) << 5)), 0xFF);
             return;
         label_0x02003138:;
             Cycles += FetchCycles(0x02003120, 4, true);
@@ -327,6 +328,7 @@ public static partial class Funcs
         label_0x0200317E:;
             // The single-pass loop lets a normal return break out to the CPSR update. Every other
             // return target jumps away.
+            uint _r14_ret_0;
             do
             {
                 Cycles += 1 + FetchCycles(0x02003160, 1, true);
@@ -335,7 +337,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(_sp_read_1);
                 ctx.R5 = Read32(_sp_read_1 + 4);
                 ctx.R6 = Read32(_sp_read_1 + 8);
-                uint _r14_ret_0 = Read32(_sp_read_1 + 12);
+                _r14_ret_0 = Read32(_sp_read_1 + 12);
                 Cycles -= SequentialSaving(_sp_read_1, 4, false);
                 ctx.R13 = _r13_pre_push_1 + 16;
                 Cycles += JumpCycles(_r14_ret_0, (_r14_ret_0 & 1) != 0);
@@ -360,7 +362,7 @@ public static partial class Funcs
                 }
             }
             while (false);
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((_r14_ret_0 & 1) << 5)), 0xFF);
         }
     }
 }

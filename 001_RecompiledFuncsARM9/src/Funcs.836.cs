@@ -216,7 +216,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(target_5, (target_5 & 1U) != 0);
 // A popped address equal to the entry R14 is a plain return. CPSR bit 5 is set from bit 0 of R14
 // before leaving.
 if ((target_5 & ~1U) == LR) {
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_5 & 1U) << 5), 0xFF);
     return;
 }
 switch (target_5 & ~1U) {
@@ -230,7 +230,7 @@ if ((((target_5 & ~1U) >= 0x0200318aU) && ((target_5 & ~1U) <= 0x0200325fU))) th
 uint lr = ctx.R14;
 IndirectJump(ctx, target_5);
 TailJump(ctx, lr, LR);
-ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_5 & 1U) << 5), 0xFF);
             }
             /// <summary>
             /// Sets up the block at R0. R1 is an entry address, R2 is kept at +4, and R3 is the top
@@ -482,7 +482,7 @@ Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_9, 5, false);
 ctx.R13 = ctx_r13_9 + 20;
 Scheduler.Cycles += CPUTiming.JumpCycles(target_9, (target_9 & 1U) != 0);
 if ((target_9 & ~1U) == LR) {
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_9 & 1U) << 5), 0xFF);
     return;
 }
 switch (target_9 & ~1U) {
@@ -497,7 +497,7 @@ TailJump(ctx, lr, LR);
 break;
     }
     }
-ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_9 & 1U) << 5), 0xFF);
             }
         }
     }

@@ -80,8 +80,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _bLr);
                 Recomp.TailJump(ctx, _retLr, _entryLr);
             }
-            // CPSR bit 5 is the Thumb bit; it is copied from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) >> 0) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb bit; it is copied from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_bLr & 1) >> 0) << 5), 0xFF);
         }
     }
 }

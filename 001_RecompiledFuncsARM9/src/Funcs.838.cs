@@ -284,6 +284,7 @@ public static unsafe partial class Funcs
         L_0200343A:
             // 0200343A | BD38 | POP {r3,r4,r5,pc}
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02003420u,1,true);
+            uint __popPC;
             {
                 // Reads the slots in push order and raises SP by 16, back to its value on entry.
                 // The saved lr comes back as the target PC.
@@ -291,7 +292,7 @@ public static unsafe partial class Funcs
                 ctx.R3 = Memory.Read32(__sp_popFrom);
                 ctx.R4 = Memory.Read32(__sp_popFrom + 4u);
                 ctx.R5 = Memory.Read32(__sp_popFrom + 8u);
-                uint __popPC = Memory.Read32(__sp_popFrom + 12u);
+                __popPC = Memory.Read32(__sp_popFrom + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_popFrom,4,false);
                 ctx.R13 = __sp_popFrom + 16u;
                 // Bit 0 of the popped PC selects Thumb or ARM for the jump cost.
@@ -314,7 +315,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, __lr, __callReturnPC);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__popPC & 1u) << 5), 0xFF);
         }
     }
 }

@@ -1106,9 +1106,9 @@ public static partial class Funcs {
             var __lr = ctx.R14;
             Recomp.IndirectJump(ctx, __target);
             Recomp.TailJump(ctx, __lr, __fret_lr);
-        // The CPSR T bit (bit 5) is set from bit 0 of R14.
+        // The CPSR T bit (bit 5) is set from bit 0 of the return address.
         done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__target & 1) << 5), 0x000000ff);
         }
     }
 }

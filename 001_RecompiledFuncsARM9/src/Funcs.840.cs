@@ -259,7 +259,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retLoad);
                 Recomp.TailJump(ctx, jumpRetLr, ret_mode_0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((retLoad & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -397,7 +397,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retLoad);
                 Recomp.TailJump(ctx, jumpRetLr, ret_mode_0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((retLoad & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -567,7 +567,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, retLoad);
                 Recomp.TailJump(ctx, jumpRetLr, ret_mode_0);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((retLoad & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -59,7 +59,7 @@ public static partial class Funcs
             // This handles a popped target other than the caller's return address. 0x2003676 loops
             // to that label; other targets in 0x2003662..0x2003683 (base plus 34) throw; anything
             // outside runs as an indirect jump and then a tail jump.
-            ctx.R4 = Memory.Read32(savedFrame); uint target = Memory.Read32(savedFrame + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFrame, 2, false); ctx.R13 = savedTop + 8; Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0); if ((target & ~1U) != returnAddress) { if ((target & ~1U) == 0x2003676u) goto L0x2003676; if ((target & ~1U) - 0x02003662U < 34U) throw Recomp.JumpError("FUN_02003660", 0x200367cu, target); uint linkRegister = ctx.R14;             Recomp.IndirectJump(ctx, target);             Recomp.TailJump(ctx, linkRegister, returnAddress); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 255);}
+            ctx.R4 = Memory.Read32(savedFrame); uint target = Memory.Read32(savedFrame + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(savedFrame, 2, false); ctx.R13 = savedTop + 8; Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0); if ((target & ~1U) != returnAddress) { if ((target & ~1U) == 0x2003676u) goto L0x2003676; if ((target & ~1U) - 0x02003662U < 34U) throw Recomp.JumpError("FUN_02003660", 0x200367cu, target); uint linkRegister = ctx.R14;             Recomp.IndirectJump(ctx, target);             Recomp.TailJump(ctx, linkRegister, returnAddress); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((target & 1U) << 5), 255);}
         }
 
         public static void FUN_02003684(RecompContext ctx)

@@ -69,6 +69,7 @@ public static partial class Funcs {
 				// While unwinding, this returns unless execution can resume here.
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33714582)) return;
 			}
+			uint pop9;
 			while (true) {
 				Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33714560, 2, true);
 				uint add = ctx.R4;
@@ -83,7 +84,7 @@ public static partial class Funcs {
 				uint sp8 = ctx.R13;
 				uint addrAR8 = sp8;
 				ctx.R4 = Memory.Read32(addrAR8);
-				uint pop9 = Memory.Read32(addrAR8 + 0x4);
+				pop9 = Memory.Read32(addrAR8 + 0x4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(addrAR8, 2, false);
 				ctx.R13 = sp8 + 0x8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(pop9, (pop9 & 1u) != 0);
@@ -98,8 +99,8 @@ public static partial class Funcs {
 				Recomp.TailJump(ctx, retAddr9, returnTarget);
 				break;
 			}
-			// CPSR bit 5, the Thumb state bit, is taken from bit 0 of LR.
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0b11111111);
+			// CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop9 & 1u) << 5), 0b11111111);
 		}
 
 		/// <summary>
@@ -360,7 +361,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, pop33);
 				Recomp.TailJump(ctx, retAddr34, returnTarget);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0b11111111);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop33 & 1u) << 5), 0b11111111);
 		}
 
 		/// <summary>
@@ -426,7 +427,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, pop10);
 				Recomp.TailJump(ctx, retAddr11, returnTarget);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0b11111111);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop10 & 1u) << 5), 0b11111111);
 		}
 	}
 }

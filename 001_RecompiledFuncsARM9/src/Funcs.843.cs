@@ -124,8 +124,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, return_pop);
                 TailJump(ctx, gotoR14, return_address);
             }
-            // CPSR bit 5 (the Thumb bit) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            // CPSR bit 5 (the Thumb bit) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (return_pop & 0x1u) << 5, 0xFF);
         }
 
     }

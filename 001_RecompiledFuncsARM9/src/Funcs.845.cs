@@ -126,8 +126,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _tnC);
                 Recomp.TailJump(ctx, _retTnC, entryTnC);
             }
-            // Bit 0 of R14 sets CPSR bit 5, returning in Thumb or ARM state to match the caller.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            // Bit 0 of the return address sets CPSR bit 5, returning in Thumb or ARM state to match
+            // the caller.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_tnC & 1u) << 5, 0x000000FF);
             // FUNCTION_END
         }
     }

@@ -318,9 +318,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14_608);
                 Recomp.TailJump(ctx, r14_saved, __terminalPC);
             }
-            // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of ctx.R14 and keeps all other CPSR
-            // bits.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of the return address and keeps all
+            // other CPSR bits.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r14_608 & 1u) << 5), 255);
         }
         /// <summary>
         /// This routine does nothing but return to ctx.R14. Only a target of 33719338 or 33719339,
@@ -430,7 +430,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r14_840);
                 Recomp.TailJump(ctx, r14_saved, __terminalPC);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((r14_840 & 1u) << 5), 255);
         }
     }
 }

@@ -202,7 +202,7 @@ namespace RecompiledFuncs.ARM9
                         break;
                 }
                 L_exit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x1U) << 5), 0x000000ff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((returnTarget & 0x1U) << 5), 0x000000ff);
             }
 
             /// <summary>

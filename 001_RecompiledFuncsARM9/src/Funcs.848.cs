@@ -121,8 +121,8 @@ public static partial class Funcs
                     ctx.R13 = (r13_post + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(loaded_r14, (loaded_r14 & 1u) != 0u);
                     // A popped address equal to the one at entry is a plain return. Bit 5 of CPSR,
-                    // the Thumb bit, is set from bit 0 of R14.
-                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    // the Thumb bit, is set from bit 0 of the popped address.
+                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF); return; }
                     // A return landing on one of this routine's own labels continues here instead
                     // of leaving.
                     switch (loaded_r14 & ~1u)
@@ -140,7 +140,7 @@ public static partial class Funcs
                     // relative to the entry R14.
                     Recomp.IndirectJump(ctx, loaded_r14);
                     Recomp.TailJump(ctx, r14_before, r14_snap14);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -288,7 +288,7 @@ public static partial class Funcs
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_ld, 2, false);
                     ctx.R13 = (r13_post + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(loaded_r14, (loaded_r14 & 1u) != 0u);
-                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF); return; }
                     switch (loaded_r14 & ~1u)
                     {
                         case 0x020287a0u: goto L_20287a0_next_node;
@@ -306,7 +306,7 @@ public static partial class Funcs
                     uint r14_before = ctx.R14;
                     Recomp.IndirectJump(ctx, loaded_r14);
                     Recomp.TailJump(ctx, r14_before, r14_snap14);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -386,7 +386,7 @@ public static partial class Funcs
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_ld, 2, false);
                     ctx.R13 = (r13_post + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(loaded_r14, (loaded_r14 & 1u) != 0u);
-                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF); return; }
                     switch (loaded_r14 & ~1u)
                     {
                         case 0x020287a0u: goto L_20287a0_next_node;
@@ -402,7 +402,7 @@ public static partial class Funcs
                     uint r14_before = ctx.R14;
                     Recomp.IndirectJump(ctx, loaded_r14);
                     Recomp.TailJump(ctx, r14_before, r14_snap14);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -427,7 +427,7 @@ public static partial class Funcs
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_ld, 2, false);
                     ctx.R13 = (r13_post + 8);
                     Scheduler.Cycles += CPUTiming.JumpCycles(loaded_r14, (loaded_r14 & 1u) != 0u);
-                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    if (((loaded_r14 & ~1u) == r14_snap14)) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF); return; }
                     switch (loaded_r14 & ~1u)
                     {
                         case 0x020287a0u: goto L_20287a0_next_node;
@@ -443,7 +443,7 @@ public static partial class Funcs
                     uint r14_before = ctx.R14;
                     Recomp.IndirectJump(ctx, loaded_r14);
                     Recomp.TailJump(ctx, r14_before, r14_snap14);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loaded_r14 & 1u) << 5), 0xFF);
                 }
             }
         }

@@ -508,6 +508,7 @@ public static partial class Funcs
             ctx.N = (int)result_10 < 0;
             ctx.V = (int)((val_12 ^ val_13) & (val_12 ^ result_10)) < 0;
             // Signed compare: loop while R12 < 4.
+            uint addr_9;
             if (ctx.N != ctx.V)
             {
                 Scheduler.Cycles += CPUTiming.JumpCycles(33720620u, false);
@@ -546,7 +547,7 @@ public static partial class Funcs
                     ctx.R4 = Memory.Read32((addr_8 + 8u));
                     ctx.R5 = Memory.Read32((addr_8 + 12u));
                     ctx.R6 = Memory.Read32((addr_8 + 16u));
-                    uint addr_9 = Memory.Read32((addr_8 + 20u));
+                    addr_9 = Memory.Read32((addr_8 + 20u));
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_8, 6, false);
                     ctx.R13 = addr_sp_6 + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(addr_9, thumb: (addr_9 & 1u) != 0u);
@@ -575,7 +576,7 @@ public static partial class Funcs
                 }
             }
         dispatch_epilogue_12:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((addr_9 & 0x1u) << 5)), 0xFF);
             return;
         }
     }

@@ -358,7 +358,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tmpU4, retAddr);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) != 0 ? 1u : 0u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmpU1 & 1u) != 0 ? 1u : 0u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -696,7 +696,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tmpU4, retAddr);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u) != 0 ? 1u : 0u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmpU1 & 1u) != 0 ? 1u : 0u) << 5), 0xFF);
         }
     }
 }

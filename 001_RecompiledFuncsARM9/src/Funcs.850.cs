@@ -226,7 +226,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, __ret_3);
                     Recomp.TailJump(ctx, __tailLr_3, __initialLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret_3 & 1u) << 5), 255);
                 return;
             }
         }

@@ -479,10 +479,10 @@ public static unsafe partial class Funcs {
             // return target with R14 as it stood before the jump.
             Recomp.IndirectJump(ctx, guard__5c1_);
             Recomp.TailJump(ctx, __savedRetTarget, __retTarget);
-        // The Thumb bit (bit 5) of CPSR is rebuilt from bit 0 of ctx.R14, with the other CPSR bits
-        // kept.
+        // The Thumb bit (bit 5) of CPSR is rebuilt from bit 0 of the return address, with the other
+        // CPSR bits kept.
         L16_02028f24:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((guard__5c1_ & 1) << 5), 0xFF);
         }
     }
 }

@@ -150,9 +150,10 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, targetAddress);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            // CPSR bit 5 (the Thumb bit) is taken from bit 0 of the current R14. At this point R14
-            // still holds the link value set for the last nested call.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (the Thumb bit) is taken from bit 0 of the current the return address. At
+            // this point the return address still holds the return address set for the last nested
+            // call.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (targetAddress & 1u) << 5, 0xFF);
         }
 
         public static void FUN_0202909C(RecompContext ctx) {
@@ -254,7 +255,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, targetAddress);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (targetAddress & 1u) << 5, 0xFF);
         }
 
         public static void FUN_020290C0(RecompContext ctx) {
@@ -500,7 +501,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, targetAddress);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (targetAddress & 1u) << 5, 0xFF);
         }
 
         public static void FUN_02029164(RecompContext ctx) {
@@ -627,7 +628,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, targetAddress);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (targetAddress & 1u) << 5, 0xFF);
         }
     }
 }

@@ -61,8 +61,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, currentInstructionTargetAddr6);
                 Recomp.TailJump(ctx, retAfterJump, retTaggedAddr);
             }
-            // Bit 5 is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 is the Thumb state bit, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((currentInstructionTargetAddr6 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -385,8 +385,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, popped_pc);
                     Recomp.TailJump(ctx, return_address_indirect, return_addr);
                 }
-                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popped_pc & 1) << 5, 255);
             }
             /// <summary>
             /// For each of 8 entries whose halfword at +2 is nonzero, clears that halfword and

@@ -40,6 +40,7 @@ namespace RecompiledFuncs.ARM9
                         stage = 3;
                     }
                 }
+                uint target;
                 while (true)
                 {
                     if (stage == 0)
@@ -136,7 +137,7 @@ namespace RecompiledFuncs.ARM9
                     uint savedStackPointer = ctx.R13;
                     uint popAddress = savedStackPointer;
                     ctx.R4 = Memory.Read32(popAddress);
-                    uint target = Memory.Read32(popAddress + 4u);
+                    target = Memory.Read32(popAddress + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                     ctx.R13 = savedStackPointer + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -164,8 +165,8 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // On exit the Thumb bit (CPSR bit 5) is copied from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // On exit the Thumb bit (CPSR bit 5) is copied from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
             }
 
             /// <summary>
@@ -255,7 +256,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
             }
 
             /// <summary>

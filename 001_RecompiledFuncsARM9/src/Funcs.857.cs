@@ -552,7 +552,7 @@ public static partial class Funcs
             // CPSR Thumb bit, and it is set from bit 0 of R14.
             if ((lr_new & ~1u) == lr)
             {
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lr_new & 1) << 5, 0xff);
                 return;
             }
             // Any other popped address inside this function resumes at its label. An address

@@ -451,14 +451,15 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, be4);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, be6, savedReturnAddress);
                     }
-                    // The T bit (0x20) of CPSR is set from bit 0 of R14, and cleared when that bit
-                    // is 0.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // The T bit (0x20) of CPSR is set from bit 0 of the return address, and cleared
+                    // when that bit is 0.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((be4 & 1u) << 5), 0xFF);
                     return;
                 }
             // Same epilogue, but with R0 = 0. The pop re-runs when the popped address is 0x202961e
             // itself, and the loop breaks on a normal return or after a tail jump.
             L_0202961e:
+                uint bea;
                 while(true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2029600, 1, true) + CPUTiming.FetchCycles(0x2029620, 1, true);
@@ -473,7 +474,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(be9 + 0x8);
                     ctx.R6 = Memory.Read32(be9 + 0xc);
                     ctx.R7 = Memory.Read32(be9 + 0x10);
-                    var bea = Memory.Read32(be9 + 0x14);
+                    bea = Memory.Read32(be9 + 0x14);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(be9, 6, false);
                     ctx.R13 = be8 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(bea, (bea & 1u) != 0);
@@ -530,7 +531,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, beb, savedReturnAddress);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((bea & 1u) << 5), 0xFF);
             }
         }
     }

@@ -400,7 +400,7 @@ L_0202983A:
                 OP.TailJump(ctx, _next, entryReturn);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((ctx.R14 & 1u) << 5), 0x000000FF /* EbiFsxc */);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((_ldmTarget & 1u) << 5), 0x000000FF /* EbiFsxc */);
         }
 
         public static void FUN_02029854(RecompContext ctx)
@@ -535,7 +535,7 @@ L_02029882:
                 OP.TailJump(ctx, _next, entryReturn);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((ctx.R14 & 1u) << 5), 0x000000FF /* EbiFsxc */);
+            ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((_ldmTarget & 1u) << 5), 0x000000FF /* EbiFsxc */);
         }
     }
 }

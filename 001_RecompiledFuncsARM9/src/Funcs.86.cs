@@ -546,7 +546,7 @@ public static partial class Funcs
             // Bit 5 of CPSR takes bit 0 of LR, so the caller continues in the instruction state
             // encoded in its return address.
             ctx.WriteCPSR(((ctx.CPSR & (uint)4294967263U))
-                            | (ctx.R14 & 1U) << 5, 255);
+                            | (emh & 1U) << 5, 255);
         }
     }
 }

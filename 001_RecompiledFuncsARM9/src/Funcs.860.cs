@@ -442,6 +442,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724816u)) { return; }
             L18:
+            uint target_36;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33724800u, 2, true);
@@ -460,7 +461,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr_35 + 8u);
                 ctx.R6 = Memory.Read32(addr_35 + 12u);
                 ctx.R7 = Memory.Read32(addr_35 + 16u);
-                uint target_36 = Memory.Read32(addr_35 + 20u);
+                target_36 = Memory.Read32(addr_35 + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_35, 6, false);
                 ctx.R13 = sp_34 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_36, (target_36 & 1u) != 0u);
@@ -494,9 +495,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, returnTarget_37, maskedReturnTarget);
                 goto L19;
             } while (false);
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
             L19:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target_36 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -62,6 +62,7 @@ public static partial class Funcs
                         return;
                 }
             }
+            uint result1;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020299C0, 3, true);
@@ -73,7 +74,7 @@ public static partial class Funcs
                 var stackPointer1 = ctx.R13;
                 var address1 = stackPointer1;
                 ctx.R4 = Memory.Read32(address1);
-                var result1 = Memory.Read32(address1 + 4);
+                result1 = Memory.Read32(address1 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(address1, 2, false);
                 ctx.R13 = (uint)(stackPointer1 + 0x8);
                 Scheduler.Cycles += CPUTiming.JumpCycles(result1, (result1 & 1) != 0);
@@ -96,9 +97,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Bit 5 of CPSR, the Thumb flag, is copied from bit 0 of R14. The caller then
-            // continues in the mode its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 of CPSR, the Thumb flag, is copied from bit 0 of the return address. The caller
+            // then continues in the mode its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (result1 & 1u) << 5, 0xFF);
         }
         public static void FUN_020299D0(RecompContext ctx)
         {
@@ -149,6 +150,7 @@ public static partial class Funcs
                     Memory.Write32(ctx.R1, ctx.R0);
                 }
             }
+            uint result2;
             while (true)
             {
                 if (!resumeAfterCall)
@@ -185,7 +187,7 @@ public static partial class Funcs
                 var stackPointer1 = ctx.R13;
                 var address1 = stackPointer1;
                 ctx.R4 = Memory.Read32(address1);
-                var result2 = Memory.Read32(address1 + 4);
+                result2 = Memory.Read32(address1 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(address1, 2, false);
                 ctx.R13 = (uint)(stackPointer1 + 0x8);
                 Scheduler.Cycles += CPUTiming.JumpCycles(result2, (result2 & 1) != 0);
@@ -202,7 +204,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (result2 & 1u) << 5, 0xFF);
         }
         public static void FUN_020299F0(RecompContext ctx)
         {

@@ -188,9 +188,9 @@ public static partial class Funcs {
 			uint t17 = ctx.R14;
 			IndirectJump(ctx, t16);
 			TailJump(ctx, t17, t0);
-			// Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14.
+			// Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address.
 			L_Return:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x00000001U) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (t16 & 0x00000001U) << 5, 255);
 		}
 	}
 }

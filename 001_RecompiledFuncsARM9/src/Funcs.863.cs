@@ -273,7 +273,7 @@ namespace RecompiledFuncs.ARM9
                     if ((rt & ~1U) - 33725414 < 62) throw Recomp.JumpError(nameof(Original.FUN_02029BE4), 33725474, rt);
                     lr = ctx.R14; Recomp.IndirectJump(ctx, rt); Recomp.TailJump(ctx, lr, sr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255); return;
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((rt & 1U) << 5), 255); return;
             }
             public static void FUN_02029C24(RecompContext ctx) { Recomp.NoteEntry(33725476);
                 uint sr = ctx.R14 & ~1U;
@@ -423,7 +423,7 @@ namespace RecompiledFuncs.ARM9
                     if ((rt & ~1U) - 33725478 < 80) throw Recomp.JumpError(nameof(Original.FUN_02029C24), 33725556, rt);
                     lr = ctx.R14; Recomp.IndirectJump(ctx, rt); Recomp.TailJump(ctx, lr, sr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1U) << 5), 255); return;
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((rt & 1U) << 5), 255); return;
             }
         }
     }

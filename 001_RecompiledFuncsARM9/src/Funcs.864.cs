@@ -157,8 +157,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _returnTarget_0);
                 Recomp.TailJump(ctx, _caller, _returnTarget);
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // The CPSR T bit (bit 5) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_returnTarget_0 & 1u) << 5, 255);
         }
 
         public static void FUN_0202A028(RecompContext ctx)
@@ -320,13 +320,14 @@ public static partial class Funcs {
 
             __resume_0202A074:;
             __TAIL_0202A074:;
+            uint _returnTarget_0;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A060u, 1, true);
                 uint t19 = ctx.R13;
                 uint t21 = t19;
                 ctx.R3 = Memory.Read32(t21 + 0);
-                uint _returnTarget_0 = Memory.Read32(t21 + 4);
+                _returnTarget_0 = Memory.Read32(t21 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t21, 2, false);
                 ctx.R13 = unchecked(t19 + 8);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_returnTarget_0, (_returnTarget_0 & 1) != 0);
@@ -342,7 +343,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_returnTarget_0 & 1u) << 5, 255);
         }
     }
 }

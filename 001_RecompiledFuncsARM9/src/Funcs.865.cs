@@ -302,9 +302,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _ld_ret_u_2, retaddr);
             }
 
-            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14, so execution continues
-            // in the state the link value encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1) << 5), mask: 0xFF);
+            // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address, so
+            // execution continues in the state the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((_ld_u_2 & 1) << 5), mask: 0xFF);
         }
 
         public static void FUN_0202A0E8(RecompContext ctx)
@@ -472,7 +472,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _ld_ret_u_2e, retaddr);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((_ld_u_2 & 1) << 5), mask: 0xFF);
         }
 
         public static void FUN_0202A110(RecompContext ctx)
@@ -536,13 +536,14 @@ public static partial class Funcs
                 }
             }
 
+            uint _ld_u_2;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A120, 1, true);
                 uint _op_sp_u_1 = ctx.R13;
                 uint _op_saddr_u_1 = _op_sp_u_1;
                 ctx.R3 = Memory.Read32(_op_saddr_u_1);
-                uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 4);
+                _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 2, false);
                 ctx.R13 = _op_sp_u_1 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
@@ -570,7 +571,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((_ld_u_2 & 1) << 5), mask: 0xFF);
         }
 
         public static void FUN_0202A134(RecompContext ctx)
@@ -635,6 +636,7 @@ public static partial class Funcs
                 }
             }
 
+            uint _ld_u_2;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202A140, 1, true);
@@ -643,7 +645,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_op_saddr_u_1);
                 ctx.R4 = Memory.Read32(_op_saddr_u_1 + 4);
                 ctx.R5 = Memory.Read32(_op_saddr_u_1 + 8);
-                uint _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 12);
+                _ld_u_2 = Memory.Read32(_op_saddr_u_1 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_op_saddr_u_1, 4, false);
                 ctx.R13 = _op_sp_u_1 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ld_u_2, (_ld_u_2 & 1) != 0);
@@ -671,7 +673,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((_ld_u_2 & 1) << 5), mask: 0xFF);
         }
     }
 }

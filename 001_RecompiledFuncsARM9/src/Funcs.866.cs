@@ -1007,7 +1007,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, target);
 			Recomp.TailJump(ctx, tailReturn, returnAddress);
 			label_27:
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 0xFF);
 		}
 	}
 }

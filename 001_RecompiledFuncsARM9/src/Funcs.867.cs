@@ -81,9 +81,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _tmp);
                         Recomp.TailJump(ctx, _link, linkBase);
                     }
-                    // Bit 5 of CPSR (Thumb state) is replaced by bit 0 of R14, so an odd link
-                    // value leaves Thumb state set.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                    // Bit 5 of CPSR (Thumb state) is replaced by bit 0 of the return address, so an
+                    // odd return address leaves Thumb state set.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_tmp & 1u) << 5, 0xFF);
                 }
             }
 
@@ -161,7 +161,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _tmp);
                         Recomp.TailJump(ctx, _link, linkBase);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_tmp & 1u) << 5, 0xFF);
                 }
             }
 
@@ -489,7 +489,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.IndirectJump(ctx, _tmp);
                             Recomp.TailJump(ctx, _link, linkBase);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_tmp & 1u) << 5, 0xFF);
                     }
                     break;
                 }

@@ -363,7 +363,7 @@ public static partial class Funcs
                 TailJump(ctx, r14, _returnTarget);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnAddress & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -612,6 +612,7 @@ public static partial class Funcs
                 Memory.Write32(ctx.R2 + 32, ctx.R1);
             }
         resume_0x0202A99C:
+            uint returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + FetchCycles(0x0202A980u, 2, true);
@@ -628,7 +629,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(stackPointer);
                 ctx.R5 = Memory.Read32(stackPointer + 4);
                 ctx.R6 = Memory.Read32(stackPointer + 8);
-                var returnAddress = Memory.Read32(stackPointer + 12);
+                returnAddress = Memory.Read32(stackPointer + 12);
                 Scheduler.Cycles -= SequentialSaving(stackPointer, 4, false);
                 ctx.R13 = stackPointer + 16;
                 Scheduler.Cycles += JumpCycles(returnAddress, (returnAddress & 1) != 0);
@@ -656,7 +657,7 @@ public static partial class Funcs
                 break;
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnAddress & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -727,7 +728,7 @@ public static partial class Funcs
                 TailJump(ctx, r14, _returnTarget);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnAddress & 1u) << 5), 0xFF);
         }
     }
 }

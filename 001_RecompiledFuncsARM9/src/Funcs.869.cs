@@ -131,9 +131,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, v_085);
                 Recomp.TailJump(ctx, fallthrough_ret_106, resumeFn);
             }
-            // Bit 5 of CPSR is replaced with bit 0 of R14, and every other bit is written back
-            // unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 0xff);
+            // Bit 5 of CPSR is replaced with bit 0 of the return address, and every other bit is
+            // written back unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v_085 & 1u) << 5)), 0xff);
         }
 
         public static void FUN_0202A9D8(RecompContext ctx)
@@ -232,7 +232,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, v_197);
                 Recomp.TailJump(ctx, fallthrough_ret_214, resumeFn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v_197 & 1u) << 5)), 0xff);
         }
 
         public static void FUN_0202A9EC(RecompContext ctx)
@@ -345,7 +345,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, v_387);
                 Recomp.TailJump(ctx, fallthrough_ret_399, resumeFn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v_387 & 1u) << 5)), 0xff);
         }
 
     }

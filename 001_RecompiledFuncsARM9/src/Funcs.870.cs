@@ -294,8 +294,8 @@ namespace RecompiledFuncs.ARM9
                 if ((_lr_l & 0xFFFFFFFEu) == _entryRA)
                 {
                     // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set again from
-                    // bit 0 of R14 before control leaves.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // bit 0 of the return address before control leaves.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
                     return;
                 }
                 uint _lr_v = _lr_l & 0xFFFFFFFEu;
@@ -330,7 +330,7 @@ namespace RecompiledFuncs.ARM9
                 uint _ret_sp = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr_l);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret_sp, _entryRA);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
             }
 
             // FUN_0202aa80 at 0x0202aa80 (size 0xC)
@@ -394,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_lr_l, (_lr_l & 1u) != 0u);
                 if ((_lr_l & 0xFFFFFFFEu) == _entryRA)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
                     return;
                 }
                 // The body spans 0x0202AA82 up to 0x0202AA8C. A return address inside it has no
@@ -404,7 +404,7 @@ namespace RecompiledFuncs.ARM9
                 _ret_sp = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr_l);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret_sp, _entryRA);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
             }
 
             // FUN_0202aa8c at 0x0202aa8c (size 0x18)
@@ -490,7 +490,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_lr_l, (_lr_l & 1u) != 0u);
                 if ((_lr_l & 0xFFFFFFFEu) == _entryRA)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
                     return;
                 }
                 // The body spans 0x0202AA8E up to 0x0202AAA4. A return address inside it has no
@@ -500,7 +500,7 @@ namespace RecompiledFuncs.ARM9
                 uint _ret_sp = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr_l);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret_sp, _entryRA);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
             }
 
             // FUN_0202aaa4 at 0x0202aaa4 (size 0x12)
@@ -573,7 +573,7 @@ namespace RecompiledFuncs.ARM9
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_lr_l, (_lr_l & 1u) != 0u);
                 if ((_lr_l & 0xFFFFFFFEu) == _entryRA)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
                     return;
                 }
                 // The body spans 0x0202AAA6 up to 0x0202AAB6. A return address inside it has no
@@ -583,7 +583,7 @@ namespace RecompiledFuncs.ARM9
                 uint _ret_sp = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _lr_l);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret_sp, _entryRA);
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_lr_l & 1u) << 5), 0xFF);
             }
         }
         #endregion Original

@@ -100,12 +100,13 @@ public static partial class Funcs
             ctx.R14 = 33_729_235u; Recomp.PushActiveCall(33_729_234); Funcs.FUN_0202A90C(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33_729_234)) return;
         label_0202aae2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33_729_216, 1, true);
+            uint __t;
             {
                 uint __addr = ctx.R13;
                 ctx.R2 = Memory.Read32(__addr);
                 ctx.R3 = Memory.Read32(__addr + 4);
                 ctx.R4 = Memory.Read32(__addr + 8);
-                uint __t = Memory.Read32(__addr + 12);
+                __t = Memory.Read32(__addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__t, (__t & 1u) != 0);
@@ -133,7 +134,7 @@ public static partial class Funcs
                 }
             }
             // POP:MSR {r14}
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__t & 1u) << 5), 255);
             return;
         }
     }

@@ -171,7 +171,7 @@ public static partial class Funcs
     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_72, 4, false);
     ctx.R13 = r13_56 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_19, (pop_19 & 1) != 0);
-    if ((pop_19 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    if ((pop_19 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_19) & 1U) << 5), 0x000000FFU); return; }
     switch (pop_19 & ~1U) {
         case 33729356: goto L0;
         case 33729378: goto L2;
@@ -185,7 +185,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_19);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_19) & 1U) << 5), 0x000000FFU);
             return;
     }
             L2:
@@ -264,7 +264,7 @@ public static partial class Funcs
     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_104, 4, false);
     ctx.R13 = r13_88 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_23, (pop_23 & 1) != 0);
-    if ((pop_23 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    if ((pop_23 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_23) & 1U) << 5), 0x000000FFU); return; }
     switch (pop_23 & ~1U) {
         case 33729356: goto L0;
         case 33729378: goto L2;
@@ -277,7 +277,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_23);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_23) & 1U) << 5), 0x000000FFU);
             return;
     }
             L5:
@@ -356,7 +356,7 @@ public static partial class Funcs
     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_136, 4, false);
     ctx.R13 = r13_120 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_27, (pop_27 & 1) != 0);
-    if ((pop_27 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    if ((pop_27 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_27) & 1U) << 5), 0x000000FFU); return; }
     switch (pop_27 & ~1U) {
         case 33729356: goto L0;
         case 33729378: goto L2;
@@ -369,7 +369,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_27);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_27) & 1U) << 5), 0x000000FFU);
             return;
     }
             L8:
@@ -419,7 +419,7 @@ public static partial class Funcs
     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_168, 4, false);
     ctx.R13 = r13_152 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_31, (pop_31 & 1) != 0);
-    if ((pop_31 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    if ((pop_31 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_31) & 1U) << 5), 0x000000FFU); return; }
     switch (pop_31 & ~1U) {
         case 33729356: goto L0;
         case 33729378: goto L2;
@@ -432,7 +432,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_31);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_31) & 1U) << 5), 0x000000FFU);
             return;
     }
             L10:
@@ -509,7 +509,7 @@ public static partial class Funcs
     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_200, 4, false);
     ctx.R13 = r13_184 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_35, (pop_35 & 1) != 0);
-    if ((pop_35 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    if ((pop_35 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_35) & 1U) << 5), 0x000000FFU); return; }
     switch (pop_35 & ~1U) {
         case 33729356: goto L0;
         case 33729378: goto L2;
@@ -522,7 +522,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_35);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_35) & 1U) << 5), 0x000000FFU);
             return;
     }
         }

@@ -71,9 +71,9 @@ if ((returnAddress & ~1u) != ctx_r14_initial) {
   Recomp.IndirectJump(ctx, returnAddress);
   Recomp.TailJump(ctx, _tail_return_lr, ctx_r14_initial);
 }
-// This copies LR's low bit into CPSR bit 5, the Thumb state bit. The 0xFF mask limits the write to
-// the low byte.
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+// This copies the return address's low bit into CPSR bit 5, the Thumb state bit. The 0xFF mask
+// limits the write to the low byte.
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnAddress & 1) << 5), 0x000000FF);
 }
 
 public static void FUN_0202ABE0(RecompContext ctx) {
@@ -154,7 +154,7 @@ if ((returnAddress & ~1u) != ctx_r14_initial) {
   Recomp.IndirectJump(ctx, returnAddress);
   Recomp.TailJump(ctx, _tail_return_lr, ctx_r14_initial);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnAddress & 1) << 5), 0x000000FF);
 }
 
 public static void FUN_0202ABF8(RecompContext ctx) {
@@ -227,7 +227,7 @@ if ((returnAddress & ~1u) != ctx_r14_initial) {
   Recomp.IndirectJump(ctx, returnAddress);
   Recomp.TailJump(ctx, _tail_return_lr, ctx_r14_initial);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnAddress & 1) << 5), 0x000000FF);
 }
 }
 }

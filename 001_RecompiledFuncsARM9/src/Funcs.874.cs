@@ -3,6 +3,7 @@ namespace RecompiledFuncs.ARM9;
 public static partial class Funcs {
     public static partial class Original {
         public static void FUN_0202AC0C(LibRecomp.RecompContext ctx) {
+            uint __tmp_target_address;
             LibRecomp.ARM9.Recomp.NoteEntry(33729548u);
             // The caller's return address with bit 0 (the Thumb bit) cleared. Every return path
             // compares the popped target against it to tell a plain return from an indirect jump.
@@ -99,7 +100,7 @@ public static partial class Funcs {
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_3 + 8);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_3 + 12);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_3 + 16);
-                    uint __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
+                    __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 6, false);
                     ctx.R13 = (uint)((int)t + 24);
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__tmp_target_address, (__tmp_target_address & 1) != 0);
@@ -177,7 +178,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_3 + 8);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_3 + 12);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_3 + 16);
-                uint __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
+                __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 6, false);
                 ctx.R13 = (uint)((int)t + 24);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__tmp_target_address, (__tmp_target_address & 1) != 0);
@@ -196,7 +197,7 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+                ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((__tmp_target_address & 1U) << 5)), 0xFF);
                 return;
             }
             _L_0202AC50:
@@ -235,7 +236,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_3 + 8);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_3 + 12);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_3 + 16);
-                uint __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
+                __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 6, false);
                 ctx.R13 = (uint)((int)t + 24);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__tmp_target_address, (__tmp_target_address & 1) != 0);
@@ -254,7 +255,7 @@ public static partial class Funcs {
                             break;
                     }
                 }
-                ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+                ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((__tmp_target_address & 1U) << 5)), 0xFF);
                 return;
             }
             _L_0202AC72:
@@ -340,7 +341,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r13_3 + 8);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(r13_3 + 12);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(r13_3 + 16);
-                uint __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
+                __tmp_target_address = NTRModern.ARM9.Memory.Read32(r13_3 + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r13_3, 6, false);
                 ctx.R13 = (uint)((int)t + 24);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__tmp_target_address, (__tmp_target_address & 1) != 0);
@@ -360,7 +361,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((__tmp_target_address & 1U) << 5)), 0xFF);
             return;
         }
 

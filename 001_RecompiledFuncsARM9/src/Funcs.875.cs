@@ -80,8 +80,8 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _pcLoad12);
             Recomp.TailJump(ctx, _tailLink, linkTarget);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((_pcLoad12 & 1u) << 5)), 0xFF);
         }
     }
 }

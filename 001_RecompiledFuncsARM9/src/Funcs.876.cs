@@ -540,8 +540,8 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, tmp280_self);
                 TailJump(ctx, target_sp, sp_entry);
                 dispatch_return:;
-                // Sets CPSR bit 5, the Thumb flag, from bit 0 of r14.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5, the Thumb flag, from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp280_self & 1u) << 5), 255);
             }
         }
     }

@@ -730,10 +730,10 @@ namespace RecompiledFuncs.ARM9
                 uint returnPayload = ctx.R14;
                 Recomp.IndirectJump(ctx, popData_0202B01E);
                 Recomp.TailJump(ctx, returnPayload, FUN_0202AEC8_return);
-            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14, and all other CPSR bits are
-            // kept.
+            // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address, and all other
+            // CPSR bits are kept.
             FUN_0202AEC8_return:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 0x1U) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | (popData_0202B01E & 0x1U) << 5, 0xff);
             }
         }
     }

@@ -111,9 +111,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _sd);
                 Recomp.TailJump(ctx, _saved_lr, _lr);
             }
-            // Bit 5 of CPSR (the Thumb bit) is copied from bit 0 of R14, as a BX to the return
-            // address would do.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR (the Thumb bit) is copied from bit 0 of the return address, as a BX to
+            // the return address would do.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sd & 1) << 5), 0xFF);
         }
 
         public static void FUN_0202B040(RecompContext ctx) {
@@ -206,7 +206,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _sd);
                 Recomp.TailJump(ctx, _saved_lr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sd & 1) << 5), 0xFF);
         }
 
         public static void FUN_0202B080(RecompContext ctx) {
@@ -293,6 +293,7 @@ public static partial class Funcs {
                 Memory.Write16(ctx.R5, (ushort)ctx.R0);
             }
         L_0202B0BA:
+            uint _sd;
             while (true) {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33730720, 1, true);
             uint _sb = ctx.R13;
@@ -300,7 +301,7 @@ public static partial class Funcs {
             ctx.R3 = Memory.Read32(_sc);
             ctx.R4 = Memory.Read32(_sc + 4);
             ctx.R5 = Memory.Read32(_sc + 8);
-            uint _sd = Memory.Read32(_sc + 12);
+            _sd = Memory.Read32(_sc + 12);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_sc, 4, false);
             ctx.R13 = _sb + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_sd, (_sd & 1) != 0);
@@ -316,7 +317,7 @@ public static partial class Funcs {
             }
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_sd & 1) << 5), 0xFF);
         }
     }
 }

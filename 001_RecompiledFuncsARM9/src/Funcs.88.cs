@@ -574,10 +574,10 @@ namespace RecompiledFuncs.ARM9
                 // toward returnAddress with the LR saved just before.
                 IndirectJump(ctx, poppedPC);
                 TailJump(ctx, savedLR, returnAddress);
-            // CPSR bit 5 is the Thumb bit and follows bit 0 of R14. The 0xff mask limits the write
-            // to the low byte.
+            // CPSR bit 5 is the Thumb bit and follows bit 0 of the return address. The 0xff mask
+            // limits the write to the low byte.
             L_return:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (poppedPC & 1) << 5, 0xff);
             }
         }
     }

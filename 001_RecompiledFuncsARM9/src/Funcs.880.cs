@@ -289,7 +289,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_se);
                     Recomp.TailJump(ctx, r14, __return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp_se & 1u) << 5), 255);
             }
 
 

@@ -330,9 +330,9 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnTarget);
                     }
-                    // Bit 5 of CPSR is set from bit 0 of R14 and cleared otherwise; the other bits
-                    // are kept.
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                    // Bit 5 of CPSR is set from bit 0 of the return address and cleared otherwise;
+                    // the other bits are kept.
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                     return;
                 }
             }
@@ -652,7 +652,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnTarget);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                     return;
                 }
             }

@@ -153,8 +153,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popLr);
                 Recomp.TailJump(ctx, tailBase, lr);
             }
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((popLr & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lrPop);
                 Recomp.TailJump(ctx, tb, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((lrPop & 1u) << 5), 0xFF);
             return;
         L_0202b426:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202b420, 7, true);
@@ -389,7 +389,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lrPop2);
                 Recomp.TailJump(ctx, tb2, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((lrPop2 & 1u) << 5), 0xFF);
             return;
         L_0202b434:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202b420, 6, true) + CPUTiming.FetchCycles(0x0202b440, 1, true);
@@ -428,7 +428,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lrPop3);
                 Recomp.TailJump(ctx, tb3, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((lrPop3 & 1u) << 5), 0xFF);
             return;
         L_0202b442:
             uint lrPop4;
@@ -471,7 +471,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, lrPop4);
             Recomp.TailJump(ctx, tb4, lr);
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((lrPop4 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

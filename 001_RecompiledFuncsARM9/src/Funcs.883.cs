@@ -170,7 +170,7 @@ public static partial class Funcs
                 TailJump(ctx, returnVal, start);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((returnTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -908,7 +908,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t2);
                 Recomp.TailJump(ctx, _jumpTarget, originalLr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_t2 & 1) << 5, 255);
         }
     }
 }

@@ -311,7 +311,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _popBank_lr);
             Recomp.TailJump(ctx, _popBank_returnTarget, _retThumb8);
             _ret_0202BB14:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popBank_lr & 1u) << 5), 0xFF);
         }
     }
 }

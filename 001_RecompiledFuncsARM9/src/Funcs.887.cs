@@ -349,8 +349,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v49_0202ba7c);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ret_ia, entry_ia);
             }
-            // Bit 5 of CPSR is the Thumb state flag; here it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state flag; here it is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v49_0202ba7c & 0x1) << 5), 255);
         }
     }
 }

@@ -258,9 +258,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, jumpTarget);
             Recomp.TailJump(ctx, savedLink, returnAddress);
             L12: ;
-            // Copies bit 0 of R14 into CPSR bit 5. The mask 0xFFFFFFDF clears that bit before the
-            // OR.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5. The mask 0xFFFFFFDF clears that
+            // bit before the OR.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((jumpTarget & 1U) << 5), 0xFF);
         }
     }
 }

@@ -1383,9 +1383,9 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
             LibRecomp.ARM9.Recomp.TailJump(ctx, addr71, lr);
 
-        // Only CPSR bit 5 is changed, and it is taken from bit 0 of R14.
+        // Only CPSR bit 5 is changed, and it is taken from bit 0 of the return address.
         loc_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
         }
     }
 }

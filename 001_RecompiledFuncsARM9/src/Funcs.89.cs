@@ -219,9 +219,9 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_R0_10197);
                 TailJump(ctx, ctx_R14_10215, thumbBit9514);
             }
-            // Sets CPSR bit 5 (Thumb) from bit 0 of R14 so the caller runs in the state it was
-            // entered from.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+            // Sets CPSR bit 5 (Thumb) from bit 0 of the return address so the caller runs in the
+            // state it was entered from.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_R0_10197 & 0x1u) << 5, 0xff);
         }
 
         /// <summary>
@@ -559,7 +559,7 @@ public static partial class Funcs
                 IndirectJump(ctx, temp_R0_10568);
                 TailJump(ctx, ctx_R14_10587, thumbBit10343);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_R0_10568 & 0x1u) << 5, 0xff);
         }
     }
     #nullable restore warnings

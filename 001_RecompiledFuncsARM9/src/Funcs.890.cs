@@ -181,9 +181,9 @@ namespace RecompiledFuncs.ARM9 {
                 uint returnAddress = ctx.R14;
                 Recomp.IndirectJump(ctx, t917);
                 Recomp.TailJump(ctx, returnAddress, __returnThumbBit);
-                // Sets the CPSR T bit, bit 5, from bit 0 of R14.
+                // Sets the CPSR T bit, bit 5, from bit 0 of the return address.
                 __exit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t917 & 1) << 5), 255);
             }
         }
     }

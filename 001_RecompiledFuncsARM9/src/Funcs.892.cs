@@ -121,8 +121,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_11741);
                 Recomp.TailJump(ctx, ret, sra);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14&1u)<<5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_11741&1u)<<5), 0xFF);
         }
 
         /// <summary>
@@ -335,6 +335,7 @@ public static partial class Funcs
         // Both early exits land here and pop the same eight words, so the stack layout must be
         // identical on every path.
         L_0202C04C:
+            uint r14_11839;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202C040, 1, true);
@@ -347,7 +348,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(tmp_11839+16);
                 ctx.R6 = Memory.Read32(tmp_11839+20);
                 ctx.R7 = Memory.Read32(tmp_11839+24);
-                var r14_11839 = Memory.Read32(tmp_11839+28);
+                r14_11839 = Memory.Read32(tmp_11839+28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_11839, 8, false);
                 ctx.R13 = sp_11839 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r14_11839, (r14_11839 & 1) != 0);
@@ -371,7 +372,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14&1u)<<5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((r14_11839&1u)<<5), 0xFF);
         }
 
         /// <summary>

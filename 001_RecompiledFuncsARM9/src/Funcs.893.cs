@@ -100,6 +100,7 @@ public static unsafe partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202c228)) return;
         ____c228:
+            uint ____c208_loaded_25;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202c220, 1, true);
                 uint ____c208_pop_1 = ctx.R13;
@@ -109,7 +110,7 @@ public static unsafe partial class Funcs {
                 ctx.R3 = Memory.Read32(____c208_addr_1 + 8);
                 ctx.R4 = Memory.Read32(____c208_addr_1 + 12);
                 ctx.R5 = Memory.Read32(____c208_addr_1 + 16);
-                uint ____c208_loaded_25 = Memory.Read32(____c208_addr_1 + 20);
+                ____c208_loaded_25 = Memory.Read32(____c208_addr_1 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(____c208_addr_1, 6, false);
                 ctx.R13 = ____c208_pop_1 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(____c208_loaded_25, (____c208_loaded_25 & 1) != 0);
@@ -129,9 +130,9 @@ public static unsafe partial class Funcs {
                 }
                 break;
             }
-            // The CPSR Thumb bit is bit 5 (0x20). It is rebuilt from bit 0 of R14 before control
-            // goes back.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The CPSR Thumb bit is bit 5 (0x20). It is rebuilt from bit 0 of the return address
+            // before control goes back.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((____c208_loaded_25 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// This stores R1 into the word at R0 + 116, the field FUN_0202C208 tests for zero. It
@@ -251,7 +252,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, ____c230_to_lr, ____c230_ra);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((____c230_loaded_46 & 1u) << 5), 0xFF);
         }
         public static void FUN_0202C254(RecompContext ctx) {
             Recomp.NoteEntry(0x0202c254);
@@ -339,7 +340,7 @@ public static unsafe partial class Funcs {
                         Recomp.TailJump(ctx, ____c254_to_lr, ____c254_ra);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((____c254_loaded_65 & 1u) << 5), 0xFF);
                 return;
             }
         ____c26c:
@@ -400,7 +401,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, ____c254_to_lr, ____c254_ra);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((____c254_loaded_ab & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// This returns R0 + 68 when the word at R0 + 80 is non-zero, and R0 + 56 when it is zero.

@@ -248,7 +248,7 @@ public static partial class Funcs
 				IndirectJump(ctx, tmp225_22);
 				TailJump(ctx, tmp227_22, saved_tb_state);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp225_22 & 1u) << 5), 0xFF);
 			return;
 			l0202c2ec:
 			/* Str r1, [r5, #124] */
@@ -272,7 +272,7 @@ public static partial class Funcs
 				IndirectJump(ctx, tmp235_25);
 				TailJump(ctx, tmp237_25, saved_tb_state);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp235_25 & 1u) << 5), 0xFF);
 			return;
 			l0202c2f0:
 			/* Ldr r0, [r5, #108] */
@@ -314,7 +314,7 @@ public static partial class Funcs
 				IndirectJump(ctx, tmp259_29);
 				TailJump(ctx, tmp261_29, saved_tb_state);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp259_29 & 1u) << 5), 0xFF);
 			}
 		
 		/// <summary>
@@ -429,7 +429,7 @@ public static partial class Funcs
 			ctx.R13 = tmp88_21 + 16u;
 			Scheduler.Cycles += CPUTiming.JumpCycles(tmp90_23, (tmp90_23 & 1u) != 0u);
 			if ((tmp90_23 & 4294967294u) == saved_tb_state) {
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp90_23 & 1u) << 5), 0xFF);
 				return;
 			}
 			tmp91_23 = tmp90_23 & 4294967294u;
@@ -438,7 +438,7 @@ public static partial class Funcs
 			uint tmp92_23 = ctx.R14;
 			IndirectJump(ctx, tmp90_23);
 			TailJump(ctx, tmp92_23, saved_tb_state);
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp90_23 & 1u) << 5), 0xFF);
 			}
 		
 		/// <summary>
@@ -572,7 +572,7 @@ public static partial class Funcs
 				IndirectJump(ctx, tmp128_38);
 				TailJump(ctx, tmp130_38, saved_tb_state);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp128_38 & 1u) << 5), 0xFF);
 			}
 		}
 }

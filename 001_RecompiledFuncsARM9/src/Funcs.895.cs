@@ -367,7 +367,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, sp_02);
 			Recomp.TailJump(ctx, ra, expectedLr);
 		block_55:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u) << 5)), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((sp_02 & 1u) << 5)), 255);
 		}
 	}
 }

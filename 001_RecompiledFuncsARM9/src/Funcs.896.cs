@@ -372,7 +372,7 @@ public static partial class Funcs
                 TailJump(ctx, exitLink, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 0x01u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (exitReturn & 0x01u) << 5, 0xFF);
             return;
 
         L_0202C886:
@@ -564,7 +564,7 @@ public static partial class Funcs
                 TailJump(ctx, finalLink, returnAddress);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 0x01u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (finalReturn & 0x01u) << 5, 0xFF);
         }
     }
 }

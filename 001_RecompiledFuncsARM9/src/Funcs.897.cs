@@ -209,6 +209,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202c960)) return;
         L_0202c960:
+            uint __returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202c960, 1, true);
@@ -221,7 +222,7 @@ public static partial class Funcs
                     ctx.R3 = Memory.Read32(__spRead + (XInt)0x8);
                     ctx.R4 = Memory.Read32(__spRead + (XInt)0xc);
                     ctx.R5 = Memory.Read32(__spRead + (XInt)0x10);
-                    var __returnAddress = Memory.Read32(__spRead + (XInt)0x14);
+                    __returnAddress = Memory.Read32(__spRead + (XInt)0x14);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__spRead, 6, false);
                     __sp = __sp + (XUInt)24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -242,8 +243,9 @@ public static partial class Funcs
                     break;
                 }
             }
-            // CPSR bit 5 (Thumb) is set from bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((ctx.R14 & 1) << 5)), 255);
+            // CPSR bit 5 (Thumb) is set from bit 0 of the return address, and the other bits are
+            // kept.
+            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
         }
     }
 }

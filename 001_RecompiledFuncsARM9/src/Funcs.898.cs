@@ -369,7 +369,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, popReturn);
             Recomp.TailJump(ctx, savedLr, returnAddress);
             L10:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popReturn & 1u) << 5), 0xff);
         }
     }
 }

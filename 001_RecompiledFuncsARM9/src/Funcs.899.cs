@@ -296,6 +296,7 @@ public static partial class Funcs
             ctx.Z = (__t53 == 0u);
             ctx.R0 = __t53;
             L_0202CAF2:
+            uint __retLR;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202CAE0u, 2, true);
@@ -307,7 +308,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(__addr);
                 ctx.R5 = Memory.Read32(__addr + 4u);
                 ctx.R6 = Memory.Read32(__addr + 8u);
-                uint __retLR = Memory.Read32(__addr + 12u);
+                __retLR = Memory.Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __base + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__retLR, (__retLR & 1u) != 0);
@@ -331,7 +332,7 @@ public static partial class Funcs
                 break;
             } while (true);
             L_poppedPC:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (__retLR & 1u) << 5);
         }
     }
 }

@@ -202,7 +202,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __v16);
                 Recomp.TailJump(ctx, __lr_save, __LR_CLEAR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__v16 & 1U) << 5), 0xFF);
         }
         /// <summary>
         /// Writes a screen X through the pointer in R1 and a screen Y through the pointer in R2 for
@@ -546,7 +546,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, __v31);
             Recomp.TailJump(ctx, __lr_save, __LR_CLEAR);
             L_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__v31 & 1U) << 5), 0xFF);
         }
     }
 }

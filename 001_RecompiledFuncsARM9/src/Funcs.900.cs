@@ -223,8 +223,8 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, returnAddress, returnAddr);
                 }
             }
-            // CPSR bit 5 (the Thumb bit) is replaced by bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (the Thumb bit) is replaced by bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((function_address_53 & 1u) << 5), 0xFF);
             return;
             L_0202CB9A:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202CB80, 3, true) + CPUTiming.FetchCycles(0x0202CBA0, 4, true);
@@ -269,7 +269,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, returnAddress, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((function_address_54 & 1u) << 5), 0xFF);
             return;
             L_0202CBA8:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202CBA0, 7, true);
@@ -314,9 +314,10 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, returnAddress, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((function_address_55 & 1u) << 5), 0xFF);
             return;
             L_0202CBB6:
+            uint function_address_64;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202CBA0, 5, true);
                 //0202CBB6 ldrh        r1,[r5,#0x4]
@@ -335,7 +336,7 @@ public static unsafe partial class Funcs {
                 ctx.R3 = Memory.Read32(ptr_64 + 0x0);
                 ctx.R4 = Memory.Read32(ptr_64 + 0x4);
                 ctx.R5 = Memory.Read32(ptr_64 + 0x8);
-                uint function_address_64 = Memory.Read32(ptr_64 + 0xC);
+                function_address_64 = Memory.Read32(ptr_64 + 0xC);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_64, 4, false);
                 ctx.R13 = r13_64 + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(function_address_64, (function_address_64 & 1u) != 0);
@@ -356,7 +357,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, function_address_64);
                 Recomp.TailJump(ctx, returnAddress, returnAddr);
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((function_address_64 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Adds two three-word arrays element by element: the words at R1 and R2 are summed into
@@ -568,7 +569,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, returnAddress, returnAddr);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((function_address_67 & 1u) << 5), 0xFF);
         }
     }
 }

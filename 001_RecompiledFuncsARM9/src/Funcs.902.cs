@@ -215,13 +215,14 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(ctx.R1, ctx.R0);
                 // R6 was set to zero before the two calls, and it is written as the final word.
                 Memory.Write32(ctx.R1, ctx.R6);
+                uint targetEg;
                 {
                     var ef = ctx.R13;
                     var eg = ef;
                     ctx.R4 = Memory.Read32(eg);
                     ctx.R5 = Memory.Read32(eg + 4u);
                     ctx.R6 = Memory.Read32(eg + 8u);
-                    var targetEg = Memory.Read32(eg + 12u);
+                    targetEg = Memory.Read32(eg + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(eg, 4, false);
                     ctx.R13 = ef + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(targetEg, (targetEg & 1u) != 0);
@@ -241,9 +242,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 so execution continues
-                // in the state the return address names.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address so
+                // execution continues in the state the return address names.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targetEg & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Writes zero to 0x04000454, three words from the table at [R0+24] to 0x04000470, and
@@ -332,6 +333,7 @@ namespace RecompiledFuncs.ARM9
                         if (!Recomp.TryResumeAt(0x0202CFFCu)) return;
                     }
                 }
+                uint targetEg;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202CFE0u, 1, true);
@@ -341,7 +343,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R3 = Memory.Read32(eg);
                         ctx.R4 = Memory.Read32(eg + 4u);
                         ctx.R5 = Memory.Read32(eg + 8u);
-                        var targetEg = Memory.Read32(eg + 12u);
+                        targetEg = Memory.Read32(eg + 12u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(eg, 4, false);
                         ctx.R13 = ef + 16u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(targetEg, (targetEg & 1u) != 0);
@@ -366,7 +368,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targetEg & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Calls FUN_0202B040 with its arguments unchanged. It then stores R2 at +24,
@@ -437,13 +439,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((((ef ^ eh) & (eg ^ eh)) >> 31) != 0);
                     ctx.R0 = eh;
                 }
+                uint targetEg;
                 {
                     var ef = ctx.R13;
                     var eg = ef;
                     ctx.R4 = Memory.Read32(eg);
                     ctx.R5 = Memory.Read32(eg + 4u);
                     ctx.R6 = Memory.Read32(eg + 8u);
-                    var targetEg = Memory.Read32(eg + 12u);
+                    targetEg = Memory.Read32(eg + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(eg, 4, false);
                     ctx.R13 = ef + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(targetEg, (targetEg & 1u) != 0);
@@ -463,7 +466,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targetEg & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Passes the object in R0 to FUN_0202B05C and then FUN_0205799C, and returns the same
@@ -546,11 +549,12 @@ namespace RecompiledFuncs.ARM9
                     ctx.V = ((((ef ^ eh) & (eg ^ eh)) >> 31) != 0);
                     ctx.R0 = eh;
                 }
+                uint targetEi;
                 {
                     var eh = ctx.R13;
                     var ei = eh;
                     ctx.R4 = Memory.Read32(ei);
-                    var targetEi = Memory.Read32(ei + 4u);
+                    targetEi = Memory.Read32(ei + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ei, 2, false);
                     ctx.R13 = eh + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(targetEi, (targetEi & 1u) != 0);
@@ -567,7 +571,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targetEi & 1) << 5), 0xFF);
             }
             /// <summary>
             /// There is no stack frame. It jumps to 0x0202716D with R14 untouched, so that code

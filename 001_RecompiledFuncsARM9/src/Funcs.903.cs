@@ -82,9 +82,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, val_0202d070);
             Recomp.TailJump(ctx, saved_link_0202d040, __returnaddr);
             }
-            // Bit 0 of R14 becomes the T bit (CPSR bit 5), so the state after return follows
-            // whatever R14 holds at this point.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address becomes the T bit (CPSR bit 5), so the state after return
+            // follows whatever the return address holds at this point.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_0202d070 & 1u) << 5), 0xFF);
             return;
         }
 
@@ -200,7 +200,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, val_0202d0bc);
             Recomp.TailJump(ctx, saved_link_0202d04c, __returnaddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_0202d0bc & 1u) << 5), 0xFF);
             return;
         }
 
@@ -360,7 +360,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, val_0202d0f0);
             Recomp.TailJump(ctx, saved_link_0202d084, __returnaddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_0202d0f0 & 1u) << 5), 0xFF);
             return;
         }
 
@@ -522,7 +522,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, val_0202d150);
             Recomp.TailJump(ctx, saved_link_0202d0d8, __returnaddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_0202d150 & 1u) << 5), 0xFF);
             return;
         }
 

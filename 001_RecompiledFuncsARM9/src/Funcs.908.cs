@@ -227,9 +227,10 @@ public static partial class Funcs
             // Any other address is treated as a jump out of this routine.
             Recomp.IndirectJump(ctx, r14Bits0202D5C0);
             Recomp.TailJump(ctx, r14Before0202D5C0, rxOriginal);
-        // The CPSR Thumb bit (bit 5) follows bit 0 of R14. For example, R14 = 0x0202D521 sets it.
+        // The CPSR Thumb bit (bit 5) follows bit 0 of the return address. For example, the return
+        // address = 0x0202D521 sets it.
         label_FUN_0202D504_Ret:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14Bits0202D5C0 & 1U) << 5), 0xFF);
         }
         /// <summary>
         /// Joins up to five zero-terminated strings into the buffer at R0 and returns that buffer

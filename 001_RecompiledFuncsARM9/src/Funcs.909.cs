@@ -285,8 +285,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, poppedPc);
 				Recomp.TailJump(ctx, savedLr, returnTarget);
 			}
-			// CPSR bit 5 is the Thumb bit, and it is set from bit 0 of R14.
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			// CPSR bit 5 is the Thumb bit, and it is set from bit 0 of the return address.
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedPc & 1) << 5), 255);
 		}
 
 		/// <summary>
@@ -534,7 +534,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, poppedPc);
 				Recomp.TailJump(ctx, savedLr, returnTarget);
 			}
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((poppedPc & 1) << 5), 255);
 		}
 	}
 }

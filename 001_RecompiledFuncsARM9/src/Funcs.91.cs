@@ -73,13 +73,14 @@ public static partial class Funcs
                 Memory.Write32(ctx.R2 + ctx.R0, ctx.R1);
             }
             resume_2:
+            uint __returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BD520, 1, true);
                 uint __popStackPointer = ctx.R13;
                 uint __popBase = __popStackPointer;
                 ctx.R3 = Memory.Read32(__popBase);
-                uint __returnAddress = Memory.Read32(__popBase + 4);
+                __returnAddress = Memory.Read32(__popBase + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__popBase, 2, false);
                 ctx.R13 = __popStackPointer + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1u) != 0);
@@ -103,9 +104,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Copies bit 0 of R14 into CPSR bit 5, so the instruction-set state follows the link
-            // register's Thumb bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((ctx.R14 & 0b1U) << 5), 255);
+            // Copies bit 0 of the return address into CPSR bit 5, so the instruction-set state
+            // follows the return address's Thumb bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((__returnAddress & 0b1U) << 5), 255);
         }
 
         public static void FUN_020BD548(RecompContext ctx)
@@ -207,6 +208,7 @@ public static partial class Funcs
                 Memory.Write32(ctx.R1 + ctx.R0, ctx.R2);
             }
             resume_2:
+            uint __returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BD580, 2, true);
@@ -221,7 +223,7 @@ public static partial class Funcs
                 ctx.R2 = Memory.Read32(__popBase);
                 ctx.R3 = Memory.Read32(__popBase + 4);
                 ctx.R4 = Memory.Read32(__popBase + 8);
-                uint __returnAddress = Memory.Read32(__popBase + 12);
+                __returnAddress = Memory.Read32(__popBase + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__popBase, 4, false);
                 ctx.R13 = __popStackPointer + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1u) != 0);
@@ -241,7 +243,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((ctx.R14 & 0b1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((__returnAddress & 0b1U) << 5), 255);
         }
 
         public static void FUN_020BD594(RecompContext ctx)
@@ -304,13 +306,14 @@ public static partial class Funcs
                 Memory.Write32(ctx.R2 + ctx.R0, ctx.R1);
             }
             resume_2:
+            uint __returnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BD5A0, 1, true);
                 uint __popStackPointer = ctx.R13;
                 uint __popBase = __popStackPointer;
                 ctx.R3 = Memory.Read32(__popBase);
-                uint __returnAddress = Memory.Read32(__popBase + 4);
+                __returnAddress = Memory.Read32(__popBase + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__popBase, 2, false);
                 ctx.R13 = __popStackPointer + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1u) != 0);
@@ -326,7 +329,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((ctx.R14 & 0b1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((__returnAddress & 0b1U) << 5), 255);
         }
 
         public static void FUN_020BD5BC(RecompContext ctx)
@@ -438,7 +441,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __returnAddress);
                     Recomp.TailJump(ctx, __retAddr, __procedureEntryAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((ctx.R14 & 0b1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(0b100000U)) | ((__returnAddress & 0b1U) << 5), 255);
         }
     }
 }

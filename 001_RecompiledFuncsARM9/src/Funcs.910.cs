@@ -283,9 +283,9 @@ public static partial class Funcs {
                     break;
                 }
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14, and the other bits are
-            // kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address, and the
+            // other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_xch4 & 1) << 5), 0xFF);
         }
     }
 }

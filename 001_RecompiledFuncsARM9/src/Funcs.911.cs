@@ -379,9 +379,9 @@ label_0202d880:
             uint lr_scratch_0202d886 = ctx.R14;
             IndirectJump(ctx, loaded_0202d886);
             TailJump(ctx, lr_scratch_0202d886, lr);
-// The CPSR Thumb bit (bit 5) is set from bit 0 of R14; all other bits are kept.
+// The CPSR Thumb bit (bit 5) is set from bit 0 of the return address; all other bits are kept.
 label_0202d888:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((loaded_0202d886 & 0x00000001u) << 5), 0xFF);
         }
     }
 }

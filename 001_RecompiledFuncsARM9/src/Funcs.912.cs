@@ -267,9 +267,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target);
                 Recomp.TailJump(ctx, __tr, __restore);
             }
-            // Sets CPSR bit 5 (T) from bit 0 of R14, so the return lands in ARM or Thumb state to
-            // match the return address.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            // Sets CPSR bit 5 (T) from bit 0 of the return address, so the return lands in ARM or
+            // Thumb state to match the return address.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__target & 0x1u) << 5)), 0xFF);
             return;
         _bb8: ;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D900, 6, true);
@@ -407,7 +407,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target2);
                 Recomp.TailJump(ctx, __tr2, __restore);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__target2 & 0x1u) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -513,9 +513,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __target);
                 Recomp.TailJump(ctx, __tr, __restore);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__target & 0x1u) << 5)), 0xFF);
             return;
         _r123: ;
+            uint __target2;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202D960, 2, true);
@@ -526,7 +527,7 @@ public static partial class Funcs
                 uint _sp0_3 = ctx.R13;
                 uint _sp_3 = _sp0_3;
                 ctx.R4 = Memory.Read32(_sp_3);
-                uint __target2 = Memory.Read32(_sp_3 + 0x4u);
+                __target2 = Memory.Read32(_sp_3 + 0x4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp_3, 2, false);
                 ctx.R13 = (_sp0_3 + 0x8u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target2, (__target2 & 1) != 0u);
@@ -543,7 +544,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__target2 & 0x1u) << 5)), 0xFF);
         }
     }
 }

@@ -178,8 +178,8 @@ public static partial class Funcs {
       Scheduler.Cycles += CPUTiming.JumpCycles(_ra_03a1_to, (_ra_03a1_to & 1) != 0);
       // The popped word is compared with its low bit cleared.
       if ((_ra_03a1_to & ~(uint)1) == _ra_019f_tw) {
-        // Sets CPSR bit 5 (Thumb) from bit 0 of R14.
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+        // Sets CPSR bit 5 (Thumb) from bit 0 of the return address.
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_ra_03a1_to & 1u) << 5, 0xFF);
         return;
       }
       // A popped PC that lands on a label inside this function continues there.
@@ -195,7 +195,7 @@ public static partial class Funcs {
       // saved return.
       Recomp.IndirectJump(ctx, _ra_03a1_to);
       Recomp.TailJump(ctx, _ra_03a2_rp, _ra_019f_tw);
-      ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_ra_03a1_to & 1u) << 5, 0xFF);
       return;
       _resume_0x0202D9CC:
       Scheduler.Cycles += CPUTiming.FetchCycles(0x0202D9C0, 0x00000005, true);
@@ -248,7 +248,7 @@ public static partial class Funcs {
       ctx.R13 = _ra_03d8_xj + (uint)0x00000020;
       Scheduler.Cycles += CPUTiming.JumpCycles(_ra_03df_rz, (_ra_03df_rz & 1) != 0);
       if ((_ra_03df_rz & ~(uint)1) == _ra_019f_tw) {
-        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_ra_03df_rz & 1u) << 5, 0xFF);
         return;
       }
       if ((_ra_03df_rz & ~(uint)1) == 0x0202D9A4) goto _resume_0x0202D9A4;
@@ -259,7 +259,7 @@ public static partial class Funcs {
       var _ra_03e0_fi = ctx.R14;
       Recomp.IndirectJump(ctx, _ra_03df_rz);
       Recomp.TailJump(ctx, _ra_03e0_fi, _ra_019f_tw);
-      ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_ra_03df_rz & 1u) << 5, 0xFF);
     }
   }
 }

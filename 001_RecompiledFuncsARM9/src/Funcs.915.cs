@@ -236,6 +236,7 @@ rrt_0202DB58_9:;
     Scheduler.Cycles += CPUTiming.FetchCycles(33741632, 1, true);
     ctx.R0 = 0u; // mov r0, #0
 rrt_0202DB5A_10:;
+    uint value;
     do {
         Scheduler.Cycles += CPUTiming.FetchCycles(33741632, 2, true);
         {
@@ -259,7 +260,7 @@ rrt_0202DB5A_10:;
             ctx.R5 = Memory.Read32(address + 8);
             ctx.R6 = Memory.Read32(address + 12);
             ctx.R7 = Memory.Read32(address + 16);
-            uint value = Memory.Read32(address + 20);
+            value = Memory.Read32(address + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(address, 6, false);
             ctx.R13 = old + 24u;
             Scheduler.Cycles += CPUTiming.JumpCycles(value, (value & 1) != 0);
@@ -287,8 +288,8 @@ rrt_0202DB5A_10:;
             }
         }
     } while(false);
-    // The Thumb state bit (CPSR bit 5) is set from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1) << 5, 255); // bx r14
+    // The Thumb state bit (CPSR bit 5) is set from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (value & 0x1) << 5, 255); // bx r14
 }
 
     }

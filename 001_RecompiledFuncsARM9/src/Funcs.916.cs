@@ -260,7 +260,7 @@ return;
                     Recomp.TailJump(ctx, __target, __savedLR);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__tmpLR & 1u) << 5, 0xFF);
 return;
             // bl 0x0202E090
             L_0202DB8A:
@@ -430,7 +430,7 @@ return;
                     Recomp.TailJump(ctx, __target, __savedLR);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__tmpLR & 1u) << 5, 0xFF);
 return;
             // ldr r1, [r4, #0x54]
             L_0202DBBE:
@@ -622,7 +622,7 @@ return;
                     Recomp.TailJump(ctx, __target, __savedLR);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__tmpLR & 1u) << 5, 0xFF);
 return;
             // ldr r2, [r4, #0x64]
             L_0202DBF8:
@@ -682,7 +682,7 @@ return;
                     Recomp.TailJump(ctx, __target, __savedLR);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__tmpLR & 1u) << 5, 0xFF);
 return;
         }
     }

@@ -272,7 +272,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, v11344);
             Recomp.TailJump(ctx, v11345, returnAddress);
         return_0x0202dc04u:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (v11344 & 1u) << 5, 0xFF);
             return;
         }
 
@@ -416,7 +416,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, v741);
             Recomp.TailJump(ctx, v742, returnAddress);
         return_0x0202dc6cu:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (v741 & 1u) << 5, 0xFF);
             return;
         }
 

@@ -199,7 +199,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(_pop_new_lr_11, (_pop_new_lr_11 & 1u) != 0);
             // Normal return. CPSR bit 5 (0x20) is taken from bit 0 of R14.
             if ((_pop_new_lr_11 & 4294967294u) == _pc_mask) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_11 & 1U) << 5), 0xFF);
                 return;
             }
             // A return address that lands on a block start of this routine continues there.
@@ -220,7 +220,7 @@ public static partial class Funcs {
                 uint _tail_lr_71 = ctx.R14;
                 Recomp.IndirectJump(ctx, _pop_new_lr_11);
                 Recomp.TailJump(ctx, _tail_lr_71, _pc_mask);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_11 & 1U) << 5), 0xFF);
                 return;
             }
             block_12:;
@@ -245,7 +245,7 @@ public static partial class Funcs {
                 ctx.R13 = _pop_addr_src_72 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_pop_new_lr_72, (_pop_new_lr_72 & 1u) != 0);
                 if ((_pop_new_lr_72 & 4294967294u) == _pc_mask) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_72 & 1U) << 5), 0xFF);
                     return;
                 }
                 switch (_pop_new_lr_72 & 4294967294u) {
@@ -260,7 +260,7 @@ public static partial class Funcs {
                 uint _tail_lr_73 = ctx.R14;
                 Recomp.IndirectJump(ctx, _pop_new_lr_72);
                 Recomp.TailJump(ctx, _tail_lr_73, _pc_mask);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_72 & 1U) << 5), 0xFF);
                 return;
             }
         }

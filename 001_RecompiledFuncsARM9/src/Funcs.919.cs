@@ -161,8 +161,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tmpLr, lr);
             }
-            // Bit 5 of CPSR is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 0x1) << 5)), 255);
+            // Bit 5 of CPSR is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((_tmp & 0x1) << 5)), 255);
         }
     }
 }

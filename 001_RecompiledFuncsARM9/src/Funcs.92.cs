@@ -909,7 +909,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _p20BD8E0);
             TailJump(ctx, _r14, _p20BD56C);
         L_ReturnToCaller:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_p20BD8E0 & 1) << 5), 0xFF);
         }
     }
 }

@@ -663,9 +663,9 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, r15_2);
                                 Recomp.TailJump(ctx, saved_r14_2, lrKey);
                             }
-                            // The Thumb bit (0x20) of CPSR is taken from bit 0 of R14 before
-                            // returning.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                            // The Thumb bit (0x20) of CPSR is taken from bit 0 of the return
+                            // address before returning.
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r15_2 & 1u) << 5), 0xFF);
                             return;
                         }
                     }

@@ -152,9 +152,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e03a, R12_0x0202e03a_TailCall);
             }
-            // CPSR bit 5 (0x20) is replaced by bit 0 of R14. For example, R14 = 0x0202e039 sets
-            // it.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (0x20) is replaced by bit 0 of the return address. For example, the return
+            // address = 0x0202e039 sets it.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     }
@@ -254,7 +254,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e04e, R12_0x0202e04e_TailCall);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     }
@@ -379,7 +379,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e068, R12_0x0202e068_TailCall);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     }
@@ -477,7 +477,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e07e, R12_0x0202e07e_TailCall);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     }
@@ -676,7 +676,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e0a0, R12_0x0202e0a0_TailCall);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     
@@ -731,7 +731,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, LR_0x0202e0a8, R12_0x0202e0a8_TailCall);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((newPC & 1) << 5), 0xFF);
             return; // 'bx' instruction
         }
     }

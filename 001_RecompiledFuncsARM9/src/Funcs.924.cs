@@ -120,8 +120,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
                 // On a normal return, CPSR bit 5 (the Thumb state bit) is cleared and then set
-                // again from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // again from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
                 return;
             }
             L_0202E146:
@@ -168,7 +168,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
                 return;
             }
             L_0202E152:
@@ -221,7 +221,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
                 return;
             }
             L_0202E168:
@@ -265,7 +265,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
             }
         }
 
@@ -338,7 +338,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
                 return;
             }
             L_0202E190:
@@ -377,7 +377,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
             }
         }
 
@@ -447,7 +447,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
                 return;
             }
             L_0202E1B4:
@@ -486,7 +486,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _val1);
                     Recomp.TailJump(ctx, _hlt_tgt, _tail0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_val1 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -120,8 +120,9 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkReg, returnAddr);
             }
-            // CPSR bit 5 is the Thumb state flag. It is cleared and then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is the Thumb state flag. It is cleared and then set from bit 0 of the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -208,7 +209,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkReg, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -518,7 +519,7 @@ public static unsafe partial class Funcs {
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, linkReg, returnAddr);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                     return;
                 }
                 }
@@ -586,7 +587,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, linkReg, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
         }
     }
 }

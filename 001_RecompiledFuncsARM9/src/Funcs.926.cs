@@ -105,8 +105,8 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt5);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            // Bit 5 of CPSR, the Thumb state bit, takes bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, takes bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt5 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt4);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt4 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt3);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt3 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt5);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt5 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt5);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt5 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -490,7 +490,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tgt3);
                 TailJump(ctx, _savedLR, _commonReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt3 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -153,8 +153,8 @@ L_0202E340:
             Recomp.TailJump(ctx, save_LR_56, old_PC);
 // Bit 5 of CPSR takes bit 0 of R14, and the mask 0xFFFFFFDF clears that bit first.
 L_Return:
-            // T = R14 & 0x01
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 0x01) << 5), 255);
+            // T = the return address & 0x01
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((save_PC_49 & 0x01) << 5), 255);
         }
         
         public static void FUN_0202E34C(RecompContext ctx) // 0x0202E34C
@@ -295,8 +295,8 @@ L_0202E36A:
                 Recomp.IndirectJump(ctx, save_PC_59);
                 Recomp.TailJump(ctx, save_LR_65, old_PC);
             }
-            // T = R14 & 0x01
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 0x01) << 5), 255);
+            // T = the return address & 0x01
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((save_PC_59 & 0x01) << 5), 255);
         }
         
         public static void FUN_0202E374(RecompContext ctx) // 0x0202E374
@@ -585,8 +585,8 @@ L_0202E3CA:
                 Recomp.IndirectJump(ctx, save_PC_94);
                 Recomp.TailJump(ctx, save_LR_101, old_PC);
             }
-            // T = R14 & 0x01
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 0x01) << 5), 255);
+            // T = the return address & 0x01
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((save_PC_94 & 0x01) << 5), 255);
             // Return here so the ordinary return does not fall into the blocks below, which are
             // reached only by goto.
             return;
@@ -676,8 +676,8 @@ L_0202E3D6:
             Recomp.IndirectJump(ctx, save_PC_132);
             Recomp.TailJump(ctx, save_LR_138, old_PC);
 L_Return:
-            // T = R14 & 0x01
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 0x01) << 5), 255);
+            // T = the return address & 0x01
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((save_PC_132 & 0x01) << 5), 255);
         }
     }
 }

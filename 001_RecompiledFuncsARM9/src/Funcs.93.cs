@@ -211,7 +211,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, target);
                 TailJump(ctx, __saved_r14, r14_snapshot);
             }
-            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(int)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(int)0x20) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -305,12 +305,13 @@ public static partial class Funcs {
                 if (IsUnwinding && !TryResumeAt(0x020BD9B2)) return;
             }
         resume_020BD9B2:
+            uint target;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BD9A0, 1, true);
                 uint __sp2 = (ctx.R13);
                 uint __t2 = __sp2;
                 ctx.R4 = Memory.Read32((__t2 + 0));
-                uint target = Memory.Read32((__t2 + 4));
+                target = Memory.Read32((__t2 + 4));
                 Scheduler.Cycles -= SequentialSaving(__t2, 2, false);
                 ctx.R13 = (ctx.R13) + 8;
 
@@ -328,7 +329,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(int)0x20) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~(int)0x20) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>

@@ -2273,9 +2273,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ctx_tmp_0x2CC);
                 Recomp.TailJump(ctx, _ctx_tmp_0x2D0, _ctx_tmp_0x4);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, so execution
-            // continues in the instruction set that the return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, so
+            // execution continues in the instruction set that the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ctx_tmp_0x2CC & 1u) << 5), 0xFF);
             return;
         }
     }

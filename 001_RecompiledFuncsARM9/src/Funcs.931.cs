@@ -124,6 +124,7 @@ public static partial class Funcs
             ctx.R4 = ctx.R4 + 1u;
         L_0202F40A:
             // Section: Loop 
+            uint recompDest;
             for (; ; )
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x202F400u, 2, true); //cmp r4, r7
@@ -152,7 +153,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(temp_addr_1 + 16u);
                     ctx.R6 = Memory.Read32(temp_addr_1 + 20u);
                     ctx.R7 = Memory.Read32(temp_addr_1 + 24u);
-                    var recompDest = Memory.Read32(temp_addr_1 + 28u);
+                    recompDest = Memory.Read32(temp_addr_1 + 28u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_addr_1, 8, false);
                     ctx.R13 = temp_addr_1 + 32u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(recompDest, (recompDest & 1) != 0);
@@ -177,8 +178,8 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR bit 5, the Thumb flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); //bx r14
+            // CPSR bit 5, the Thumb flag, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((recompDest & 1u) << 5), 0xFF); //bx r14
         }
     }
 }

@@ -303,6 +303,7 @@ namespace RecompiledFuncs.ARM9 {
                 // 0x02f650: lsr r4, r0, #0x18
                 ctx.R4 = ctx.R0 >> 24;
                 resume_2F652:
+                uint __catch272;
                 while (true) {
                     // The count is read again from the object's byte at +8 on every pass.
                     Scheduler.Cycles += CPUTiming.FetchCycles(33748544u, 3, true);
@@ -338,7 +339,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(addrPop + 0x08u);
                     ctx.R6 = Memory.Read32(addrPop + 0x0Cu);
                     ctx.R7 = Memory.Read32(addrPop + 0x10u);
-                    uint __catch272 = Memory.Read32(addrPop + 0x14u);
+                    __catch272 = Memory.Read32(addrPop + 0x14u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addrPop, (int)6u, false);
                     ctx.R13 = rspPop + 24u;
                     // pop end
@@ -364,9 +365,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, __retAddr, retAddr);
                     break;
                 }
-                // The Thumb bit (CPSR bit 5, 0x20) is taken from bit 0 of R14, so the state after
-                // return follows the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1u) << 5), 0x00FFu);
+                // The Thumb bit (CPSR bit 5, 0x20) is taken from bit 0 of the return address, so
+                // the state after return follows the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((__catch272 & 1u) << 5), 0x00FFu);
             }
         }
     }

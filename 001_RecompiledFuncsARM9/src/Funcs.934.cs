@@ -178,6 +178,7 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(ctx.R5 + 20, (uint)ctx.R0);
             _resume_branch_2:;
             _nb_1:
+                uint _branchAddr;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33748960, 1, true);
@@ -189,7 +190,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R4 = Memory.Read32(_baseAddr + 8);
                         ctx.R5 = Memory.Read32(_baseAddr + 12);
                         ctx.R6 = Memory.Read32(_baseAddr + 16);
-                        uint _branchAddr = Memory.Read32(_baseAddr + 20);
+                        _branchAddr = Memory.Read32(_baseAddr + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_baseAddr, 6, false);
                         ctx.R13 = _reglistSP + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_branchAddr, (_branchAddr & 1) != 0);
@@ -210,8 +211,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14 and keeps the other bits.
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address and keeps the other
+                // bits.
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((_branchAddr & 1U) << 5), 0xFF);
             }
             
             /// <summary>
@@ -265,6 +267,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33749020)) return;
             _resume_call_0:;
             _nb_0:
+                uint _branchAddr;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33748992, 1, true);
@@ -272,7 +275,7 @@ namespace RecompiledFuncs.ARM9
                         uint _reglistSP = ctx.R13;
                         uint _baseAddr = _reglistSP;
                         ctx.R3 = Memory.Read32(_baseAddr);
-                        uint _branchAddr = Memory.Read32(_baseAddr + 4);
+                        _branchAddr = Memory.Read32(_baseAddr + 4);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_baseAddr, 2, false);
                         ctx.R13 = _reglistSP + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_branchAddr, (_branchAddr & 1) != 0);
@@ -289,7 +292,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((_branchAddr & 1U) << 5), 0xFF);
             }
             
             /// <summary>
@@ -362,6 +365,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33749076)) return;
             _resume_call_1:;
+                uint _branchAddr;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33749056, 1, true);
@@ -369,7 +373,7 @@ namespace RecompiledFuncs.ARM9
                         uint _reglistSP = ctx.R13;
                         uint _baseAddr = _reglistSP;
                         ctx.R4 = Memory.Read32(_baseAddr);
-                        uint _branchAddr = Memory.Read32(_baseAddr + 4);
+                        _branchAddr = Memory.Read32(_baseAddr + 4);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_baseAddr, 2, false);
                         ctx.R13 = _reglistSP + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_branchAddr, (_branchAddr & 1) != 0);
@@ -387,7 +391,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((_branchAddr & 1U) << 5), 0xFF);
             }
             
             /// <summary>

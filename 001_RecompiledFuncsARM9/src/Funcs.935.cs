@@ -123,8 +123,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __sp_19);
                 Recomp.TailJump(ctx, gb, lr_1_0);
             }
-            // Sets the T bit (CPSR bit 5) from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the T bit (CPSR bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__sp_19 & 1u) << 5), 0xFF);
         }
 
         // 0x0202F89C - 0x0202F8C0

@@ -112,7 +112,7 @@ namespace RecompiledFuncs.ARM9 {
 						IndirectJump(ctx, t);
 						TailJump(ctx, r, lr);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1)<<5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t & 1)<<5), 0xFF);
 				}
 			}
 
@@ -208,7 +208,7 @@ namespace RecompiledFuncs.ARM9 {
 						IndirectJump(ctx, t);
 						TailJump(ctx, r, lr);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1)<<5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t & 1)<<5), 0xFF);
 				}
 			}
 
@@ -292,7 +292,7 @@ namespace RecompiledFuncs.ARM9 {
 						IndirectJump(ctx, t);
 						TailJump(ctx, r, lr);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1)<<5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t & 1)<<5), 0xFF);
 				}
 			}
 		}

@@ -212,7 +212,7 @@ label_0202fb34: // reentrant
             // Bit 0 of the return address selects the instruction set, so CPSR bit 5 (the Thumb
             // flag) is copied from it before returning.
             exit:
-            { ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255); }
+            { ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((jump_addr_0x202fb7c & 1) << 5), 255); }
         }
     }
 }

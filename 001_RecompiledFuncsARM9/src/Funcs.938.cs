@@ -153,9 +153,9 @@ namespace RecompiledFuncs.ARM9
                 // to the indirect jump.
                 if ((pc & ~1u) == saveCondition)
                 {
-                    // CPSR bit 5 is replaced by bit 0 of R14; mask 255 is passed through
-                    // unchanged.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    // CPSR bit 5 is replaced by bit 0 of the return address; mask 255 is passed
+                    // through unchanged.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 255);
                     goto returnLabel;
                 }
                 else if ((pc & ~1u) - 33750118u < 76u)
@@ -165,7 +165,7 @@ namespace RecompiledFuncs.ARM9
                 var saveCondIndirect = ctx.R14;
                 Recomp.IndirectJump(ctx, pc );
                 Recomp.TailJump(ctx, saveCondIndirect, saveCondition);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 255);
 
             returnLabel: return;
             }
@@ -404,7 +404,7 @@ namespace RecompiledFuncs.ARM9
                 // other pc within this body throws, and pcs outside go to the indirect dispatcher.
                 if ((pc & ~1u) == saveCondition)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 255);
                     goto returnLabel;
                 }
                 else if ((pc & ~1u) == 33750248u)
@@ -420,7 +420,7 @@ namespace RecompiledFuncs.ARM9
                 var saveCondIndirect = ctx.R14;
                 Recomp.IndirectJump(ctx, pc );
                 Recomp.TailJump(ctx, saveCondIndirect, saveCondition);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1u) << 5), 255);
 
             returnLabel: return;
             }

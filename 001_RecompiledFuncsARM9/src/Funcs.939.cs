@@ -83,6 +83,7 @@ public static partial class Funcs {
         return;
       }
       L_0202FDEC:
+      uint v62637_tmp;
       do {
         Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x0202FDE0, 2, true);
         var v62640_tmp = ctx.R4;
@@ -98,7 +99,7 @@ public static partial class Funcs {
         var v62635_tmp = ctx.R13;
         var v62636_tmp = v62635_tmp;
         ctx.R4 = Memory.Read32(v62636_tmp);
-        var v62637_tmp = Memory.Read32((v62636_tmp + 4));
+        v62637_tmp = Memory.Read32((v62636_tmp + 4));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(v62636_tmp, 2, false);
         ctx.R13 = v62635_tmp + 8;
         Scheduler.Cycles += CPUTiming.JumpCycles(v62637_tmp, (v62637_tmp & 0x1) != 0);
@@ -116,8 +117,9 @@ public static partial class Funcs {
         }
         break;
       } while (true);
-      // Bit 5 (T) takes bit 0 of R14, so the processor state follows the return address's mode.
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+      // Bit 5 (T) takes bit 0 of the return address, so the processor state follows the return
+      // address's mode.
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v62637_tmp & 0x1) << 5, 0xFF);
     }
     /// <summary>
     /// If the halfword at (word at offset 4) + 0x19E equals 1, clears the word at offset 44.
@@ -289,6 +291,7 @@ public static partial class Funcs {
       ctx.R0 = v62683_tmp;
       Memory.Write16((ctx.R1 + ctx.R0), (ushort)ctx.R2);
       L_0202FE52:
+      uint v62679_tmp;
       do {
         Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x0202FE40, 1, true);
         var v62672_tmp = ctx.R13;
@@ -298,7 +301,7 @@ public static partial class Funcs {
         ctx.R5 = Memory.Read32((v62673_tmp + 8));
         ctx.R6 = Memory.Read32((v62673_tmp + 12));
         ctx.R7 = Memory.Read32((v62673_tmp + 16));
-        var v62679_tmp = Memory.Read32((v62673_tmp + 20));
+        v62679_tmp = Memory.Read32((v62673_tmp + 20));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(v62673_tmp, 6, false);
         ctx.R13 = v62672_tmp + 24;
         Scheduler.Cycles += CPUTiming.JumpCycles(v62679_tmp, (v62679_tmp & 0x1) != 0);
@@ -329,7 +332,7 @@ public static partial class Funcs {
         TailJump(ctx, v62681_tmp, chunk_as);
         break;
       } while (true);
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v62679_tmp & 0x1) << 5, 0xFF);
     }
     /// <summary>
     /// Same as FUN_0202FDD4, but also calls FUN_0205799C with the object in R0, whether or not the
@@ -416,6 +419,7 @@ public static partial class Funcs {
         return;
       }
       L_0202FE76:
+      uint v62700_tmp;
       do {
         Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x0202FE60, 2, true);
         var v62695_tmp = ctx.R4;
@@ -429,7 +433,7 @@ public static partial class Funcs {
         var v62698_tmp = ctx.R13;
         var v62699_tmp = v62698_tmp;
         ctx.R4 = Memory.Read32(v62699_tmp);
-        var v62700_tmp = Memory.Read32((v62699_tmp + 4));
+        v62700_tmp = Memory.Read32((v62699_tmp + 4));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(v62699_tmp, 2, false);
         ctx.R13 = v62698_tmp + 8;
         Scheduler.Cycles += CPUTiming.JumpCycles(v62700_tmp, (v62700_tmp & 0x1) != 0);
@@ -447,7 +451,7 @@ public static partial class Funcs {
         }
         break;
       } while (true);
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v62700_tmp & 0x1) << 5, 0xFF);
     }
     /// <summary>
     /// Same steps as FUN_0202FDD4: writes the constant into the first word, conditionally calls
@@ -514,6 +518,7 @@ public static partial class Funcs {
         return;
       }
       L_0202FE98:
+      uint v62722_tmp;
       do {
         Scheduler.Cycles += 0x1 + CPUTiming.FetchCycles(0x0202FE80, 2, true);
         var v62724_tmp = ctx.R4;
@@ -527,7 +532,7 @@ public static partial class Funcs {
         var v62720_tmp = ctx.R13;
         var v62721_tmp = v62720_tmp;
         ctx.R4 = Memory.Read32(v62721_tmp);
-        var v62722_tmp = Memory.Read32((v62721_tmp + 4));
+        v62722_tmp = Memory.Read32((v62721_tmp + 4));
         Scheduler.Cycles -= CPUTiming.SequentialSaving(v62721_tmp, 2, false);
         ctx.R13 = v62720_tmp + 8;
         Scheduler.Cycles += CPUTiming.JumpCycles(v62722_tmp, (v62722_tmp & 0x1) != 0);
@@ -545,7 +550,7 @@ public static partial class Funcs {
         }
         break;
       } while (true);
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v62722_tmp & 0x1) << 5, 0xFF);
     }
   }
 }

@@ -100,6 +100,7 @@ public static partial class Funcs {
                 }
             }
             // The loop repeats only when the popped target is this function's own resume point.
+            uint branchTarget;
             while (true) {
                 Scheduler.Cycles += 2L + CPUTiming.FetchCycles(0x20BDA20u, 4, true);
                 uint r13 = ctx.R13;
@@ -116,7 +117,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(r13);
                 ctx.R13 = r13 + 4u;
                 ctx.R13 = ctx.R13 + 16u;
-                uint branchTarget = ctx.R3;
+                branchTarget = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1u) != 0);
                 if ((branchTarget & ~1u) != returnAddress) {
                     if ((branchTarget & ~1u) == 0x020BDA30u) {
@@ -136,8 +137,8 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // CPSR bit 5 (Thumb) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((branchTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -564,9 +564,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, FUN_0202FEA0_tmp148);
                     TailJump(ctx, FUN_0202FEA0_tmp149, FUN_0202FEA0_base);
                 }
-                // Bit 5 of CPSR, the Thumb state bit, is replaced with bit 0 of R14. All other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+                // Bit 5 of CPSR, the Thumb state bit, is replaced with bit 0 of the return address.
+                // All other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((FUN_0202FEA0_tmp148 & 0x00000001) << 5), 0xFF);
             }
         }
 

@@ -854,7 +854,7 @@ public static unsafe partial class Funcs
             IndirectJump(ctx, target);
             TailJump(ctx, link, addr);
         L_RETURN:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (target & 1) << 5, 255);
         }
     }
 }

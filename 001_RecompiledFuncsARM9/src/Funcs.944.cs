@@ -743,6 +743,7 @@ public static partial class Funcs
             NTRModern.ARM9.Memory.Write16((ctx.R5 + 36u), (ushort)(ctx.R0));
 
         block_l24:
+            uint tempNext;
             do
             {
                 // The loop body runs once; every path leaves through a goto or the throw.
@@ -755,7 +756,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(addr25 + 8u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(addr25 + 12u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(addr25 + 16u);
-                uint tempNext = NTRModern.ARM9.Memory.Read32(addr25 + 20u);
+                tempNext = NTRModern.ARM9.Memory.Read32(addr25 + 20u);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr25, 6, false);
                 ctx.R13 = (addr24 + 24u);
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(tempNext, (tempNext & 1u) != 0u);
@@ -811,10 +812,10 @@ public static partial class Funcs
             }
             while (true);
 
-        // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, leaving all other bits as they
-        // were.
+        // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, leaving all
+        // other bits as they were.
         jump_resolved_l25:
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((tempNext & 0x1u) << 5)), 0xFF);
         }
     }
 }

@@ -179,9 +179,9 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, _t157);
         Recomp.TailJump(ctx, _t37, entryThumb);
       }
-      // The T bit (0x20) is taken from bit 0 of R14, so the caller continues in the state its
-      // return address encodes.
-      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) ) << 5), 255);
+      // The T bit (0x20) is taken from bit 0 of the return address, so the caller continues in the
+      // state its return address encodes.
+      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_t157 & 1) ) << 5), 255);
       return;
       L02030a86:;
       Cycles += FetchCycles(0x02030A80, 2, thumb: true);
@@ -260,7 +260,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, _t61);
         Recomp.TailJump(ctx, _t63, entryThumb);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) ) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_t61 & 1) ) << 5), 255);
     }
 
 
@@ -407,7 +407,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, _t86);
         Recomp.TailJump(ctx, _t87, entryThumb);
       }
-      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) ) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_t86 & 1) ) << 5), 255);
     }
   }
 }

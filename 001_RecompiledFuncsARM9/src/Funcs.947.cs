@@ -187,6 +187,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = 0u;
                 Memory.Write8(ctx.R4, (byte)ctx.R0);
         L_2030B2A:
+                uint target;
                 do {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + (CPUTiming.FetchCycles(0x2030B20, 2, true));
                 uint _lhs_4 = ctx.R4;
@@ -203,7 +204,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = Memory.Read32(ptr);
                 ctx.R4 = Memory.Read32(ptr + 4);
                 ctx.R5 = Memory.Read32(ptr + 8);
-                uint target = Memory.Read32(ptr + 12);
+                target = Memory.Read32(ptr + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 4, false);
                 ctx.R13 = tmp + 16;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -244,9 +245,10 @@ namespace RecompiledFuncs.ARM9
                 goto memRet;
                 }
                 while (true);
-        // This sets the CPSR T bit (bit 5) from bit 0 of R14 and keeps the other bits.
+        // This sets the CPSR T bit (bit 5) from bit 0 of the return address and keeps the other
+        // bits.
         memRet:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
             }
         }
     }

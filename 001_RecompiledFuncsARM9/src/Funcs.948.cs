@@ -105,8 +105,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 on exit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address on exit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -290,7 +290,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -479,7 +479,7 @@ public static partial class Funcs {
                 break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
     }
 }

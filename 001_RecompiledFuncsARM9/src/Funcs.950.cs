@@ -685,6 +685,7 @@ public static partial class Funcs
                 goto L_020312FC;
             }
         L_02031368:
+            uint _target;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33755936u, 1, false) + CPUTiming.FetchCycles(33755968u, 2, false);
@@ -706,7 +707,7 @@ public static partial class Funcs
                 uint _value = Memory.Read32(_addr_1 + 32u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr_1, 9, false);
                 ctx.R13 = _addr_1 + 36u;
-                uint _target = _value;
+                _target = _value;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
                 if ((_target & 4294967294u) == _cont)
                 {
@@ -753,7 +754,7 @@ public static partial class Funcs
             }
             while (false);
         L_020313B4:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255u);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (_target & 1u) << 5, 255u);
         }
     }
 }

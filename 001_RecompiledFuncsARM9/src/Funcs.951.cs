@@ -150,9 +150,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val_00000018);
                 Recomp.TailJump(ctx, val_lr_00000018, lr);
             }
-            // Bit 0 of R14 selects the instruction set on return: a set bit sets the T bit, bit 5
-            // of the CPSR. Only the low control byte is written.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
+            // Bit 0 of the return address selects the instruction set on return: a set bit sets the
+            // T bit, bit 5 of the CPSR. Only the low control byte is written.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_00000018 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
             return;
         }
         loc_02031374:
@@ -263,7 +263,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, val_000000f4);
             Recomp.TailJump(ctx, val_lr_000000f4, lr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_000000f4 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
         return;
         loc_020313b8:
         Scheduler.Cycles += CPUTiming.FetchCycles(0x020313a0, 1, false);
@@ -271,6 +271,7 @@ public static partial class Funcs
         ctx.R14 = ctx.R14 + 0x1;
         // A count check is also reached directly with R14 = 0, so an empty table skips the scan.
         loc_020313bc:
+        uint val_000000fc;
         do
         {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020313a0, 1, false) + CPUTiming.FetchCycles(0x020313c0, 1, false);
@@ -295,7 +296,7 @@ public static partial class Funcs
             uint sp_000000f8 = ctx.R13;
             uint addr_000000f8 = sp_000000f8;
             ctx.R4 = Memory.Read32(addr_000000f8);
-            uint val_000000fc = Memory.Read32(addr_000000f8 + 4);
+            val_000000fc = Memory.Read32(addr_000000f8 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_000000f8, 2, false);
             ctx.R13 = sp_000000f8 + 8;
             // Unknown jump
@@ -332,7 +333,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, val_lr_000000fc, lr);
         }
         while (true);
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_000000fc & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
         return;
         }
         /// <summary>
@@ -570,6 +571,7 @@ public static partial class Funcs
         ctx.R3 = ctx.R3 + 0x1;
         // The count is reread from memory on every pass.
         loc_020314dc:
+        uint val_00000054;
         do
         {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020314c0, 1, false) + CPUTiming.FetchCycles(0x020314e0, 3, false);
@@ -602,7 +604,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(addr_00000044);
             ctx.R4 = Memory.Read32(addr_00000044 + 4);
             ctx.R5 = Memory.Read32(addr_00000044 + 8);
-            uint val_00000054 = Memory.Read32(addr_00000044 + 12);
+            val_00000054 = Memory.Read32(addr_00000044 + 12);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_00000044, 4, false);
             ctx.R13 = sp_00000044 + 16;
             // Unknown jump
@@ -633,7 +635,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, val_lr_00000054, lr);
         }
         while (true);
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_00000054 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
         return;
         }
         /// <summary>
@@ -710,7 +712,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, val_0000006c);
             Recomp.TailJump(ctx, val_lr_0000006c, lr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_0000006c & 0x1u) << 5) & ~((uint)0xFFFFFF00)), 0xFFu);
         return;
         }
     }

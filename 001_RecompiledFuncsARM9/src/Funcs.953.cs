@@ -95,6 +95,7 @@ public static partial class Funcs {
             ctx.R12 = 0x00;
             Memory.Write32(ctx.R3, ctx.R12);
             L_02031B6C:
+            uint __target;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02031B60, 5);
                 ctx.R0 = ctx.R0 + ctx.R1;
@@ -105,7 +106,7 @@ public static partial class Funcs {
                 uint __s_idx = ctx.R13;
                 uint __s_addr = __s_idx;
                 ctx.R3 = Memory.Read32(__s_addr);
-                uint __target = Memory.Read32(__s_addr + 4);
+                __target = Memory.Read32(__s_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__s_addr, 2, false);
                 ctx.R13 = __s_idx + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -122,7 +123,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, __tail_target, __lfx_entryreturn);
                 break;
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target & 1) << 5, 0xFF);
         }
 
         public static void FUN_02031B80(RecompContext ctx) {
@@ -344,6 +345,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02031C6C)) { return; }
             L_02031C6C:
+            uint __target;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02031C60, 2);
                 // Locals are released before the saved registers are read back, so SP must again
@@ -356,7 +358,7 @@ public static partial class Funcs {
                 ctx.R6 = Memory.Read32(__lfx_addr + 8);
                 ctx.R7 = Memory.Read32(__lfx_addr + 12);
                 ctx.R8 = Memory.Read32(__lfx_addr + 16);
-                uint __target = Memory.Read32(__lfx_addr + 20);
+                __target = Memory.Read32(__lfx_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__lfx_addr, 6, false);
                 ctx.R13 = __lfx_idx + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1) != 0);
@@ -378,7 +380,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, __tail_target, __lfx_entryreturn);
                 break;
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target & 1) << 5, 0xFF);
         }
 
         public static void FUN_02031C78(RecompContext ctx) {
@@ -448,7 +450,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, __target);
                 Recomp.TailJump(ctx, __tail_target, __lfx_entryreturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target & 1) << 5, 0xFF);
         }
     }
 }

@@ -484,7 +484,7 @@ namespace RecompiledFuncs.ARM9 {
           LibRecomp.ARM9.Recomp.TailJump(ctx, r14_0_166, label);
         }
       L16:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_1_166 & 1u) << 5), 255);
       }
     }
   }

@@ -203,7 +203,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, lr_62, lr_1);
         }
         // The Thumb state bit (bit 5) follows bit 0 of the return address.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1u) << 5, 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (reg_61 & 1u) << 5, 0xff);
         return;
     L_0x020320D0: ;
         NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020320C0u, 4, false) + CPUTiming.FetchCycles(0x020320E0u, 4, false);
@@ -255,7 +255,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, reg_88);
             Recomp.TailJump(ctx, lr_89, lr_1);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1u) << 5, 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (reg_88 & 1u) << 5, 0xff);
     }
 }
 }

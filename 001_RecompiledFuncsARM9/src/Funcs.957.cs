@@ -239,9 +239,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, entry, _ret_02032250);
             }
 
-            // Bit 5 is the Thumb state flag; it is set from LR bit 0 so an interworking return
-            // lands in the caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 is the Thumb state flag; it is set from the return address bit 0 so an
+            // interworking return lands in the caller's instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((v15_0 & 1U) << 5), 0xFF);
             return;
         }
 

@@ -672,6 +672,7 @@ public static partial class Funcs
             ctx.R0 = 1u /* 0x1 */;
             Memory.Write32(ctx.R8 + 52, ctx.R0);
         L_020326D0:
+            uint __dest;
             do {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020326C0, 2, false);
                 ctx.R13 = ctx.R13 + 32u /* 0x20 */;
@@ -684,7 +685,7 @@ public static partial class Funcs
                 ctx.R9 = Memory.Read32(MEM_02032876 + 20);
                 ctx.R10 = Memory.Read32(MEM_02032876 + 24);
                 // The saved LR is popped as the place to go next.
-                var __dest = Memory.Read32(MEM_02032876 + 28);
+                __dest = Memory.Read32(MEM_02032876 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(MEM_02032876, 8, false);
                 ctx.R13 = ctx.R13 + 32u /* 0x20 */;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__dest, (__dest & 1) != 0);
@@ -711,9 +712,9 @@ public static partial class Funcs
                         break;
                 }
             } while (false);
-            // Bit 5 of CPSR (Thumb) is set from bit 0 of R14, so execution continues in the mode
-            // the return address asks for.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR (Thumb) is set from bit 0 of the return address, so execution continues
+            // in the mode the return address asks for.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__dest & 1) << 5), 0xFF);
         }
     }
 }

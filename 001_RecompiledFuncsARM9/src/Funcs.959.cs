@@ -84,8 +84,8 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, RecompComputedTarget);
                         Recomp.TailJump(ctx, RecompReturnAddress, RecompReturnTarget);
                     }
-                    // CPSR bit 5 (Thumb state) follows bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // CPSR bit 5 (Thumb state) follows bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((RecompComputedTarget & 1) << 5), 0xFF);
                     break;
                 }
             }
@@ -174,7 +174,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, RecompComputedTarget);
                         Recomp.TailJump(ctx, RecompReturnAddress, RecompReturnTarget);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((RecompComputedTarget & 1) << 5), 0xFF);
                     break;
                 }
             }

@@ -88,7 +88,7 @@ public static partial class Funcs {
                 TailJump(ctx, unresolved, LAB_020BDC74_entry);
             }
             // Thumb state
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ public static partial class Funcs {
                 TailJump(ctx, unresolved, LAB_020BDC80_entry);
             }
             // Thumb state
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ public static partial class Funcs {
                 TailJump(ctx, unresolved, LAB_020BDC8C_entry);
             }
             // Thumb state
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 255);
         }
 
         public static void FUN_020BDC98(RecompContext ctx) {
@@ -540,7 +540,7 @@ public static partial class Funcs {
             TailJump(ctx, unresolved, LAB_020BDCB4_entry);
             done_020BDCB4: ;
             // Thumb state
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r14 & 1u) << 5, 255);
         }
 
         /// <summary>

@@ -225,8 +225,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, popTargetA);
                     Recomp.TailJump(ctx, savedLrA, returnAddress);
                 }
-                // The CPSR Thumb bit (0x20) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                // The CPSR Thumb bit (0x20) is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((popTargetA & 0x00000001u) << 5), 0xFF);
                 return;
             L_020327E0:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020327E0, 3, false);
@@ -421,7 +421,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, popTargetB);
                     Recomp.TailJump(ctx, savedLrB, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((popTargetB & 0x00000001u) << 5), 0xFF);
                 return;
             L_0203288C:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02032880, 2, false);
@@ -531,7 +531,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, popTargetC);
                     Recomp.TailJump(ctx, savedLrC, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((popTargetC & 0x00000001u) << 5), 0xFF);
             }
             /// <summary>
             /// Subtracts the pair at R1 from the pair at R0 in place, wrapping modulo 2^32. For

@@ -682,7 +682,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (r14_2017 & 1) << 5, 0xff);
         }
     }
 }

@@ -499,9 +499,9 @@ public static partial class Funcs
                 uint t5764 = ctx.R14;
                 Recomp.IndirectJump(ctx, t57);
                 Recomp.TailJump(ctx, t5764, __tailTarget);
-            // Sets the CPSR T bit (bit 5) from bit 0 of R14.
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address.
             _L16:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((t57 & 1u) << 5), 255);
             } while (false);
         }
 

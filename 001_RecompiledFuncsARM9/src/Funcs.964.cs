@@ -112,8 +112,8 @@ namespace RecompiledFuncs.ARM9
                     // through the saved LR.
                     Recomp.TailJump(ctx, v55, LR_38);
                 }
-                // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb flag. It is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((v54 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Builds a 16-byte block at SP+4 from the result of FUN_020A532C and the incoming R0.
@@ -293,7 +293,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, v207);
                     Recomp.TailJump(ctx, v208, LR_63);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((v207 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Looks up entry R1+2 of the table at R0 and returns 0 if it is out of range. In
@@ -384,7 +384,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, v138);
                     Recomp.TailJump(ctx, v139, LR_142);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((v138 & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Mirrors FUN_02032CE4, the same bounds check and out slot, but calls FUN_020A5080.
@@ -464,7 +464,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, v162);
                     Recomp.TailJump(ctx, v163, LR_166);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((v162 & 1) << 5), 0xFF);
             }
         }
     }

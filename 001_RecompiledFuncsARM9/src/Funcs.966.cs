@@ -281,10 +281,11 @@ namespace RecompiledFuncs.ARM9
                 // Release the local frame first, so the pop reads the words pushed in the
                 // prologue.
                 ctx.R13 += 20;
+                uint pc;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
-                    ctx.R4 = Memory.Read32(addr); ctx.R5 = Memory.Read32(addr + 4); ctx.R6 = Memory.Read32(addr + 8); ctx.R7 = Memory.Read32(addr + 12); uint pc = Memory.Read32(addr + 16);
+                    ctx.R4 = Memory.Read32(addr); ctx.R5 = Memory.Read32(addr + 4); ctx.R6 = Memory.Read32(addr + 8); ctx.R7 = Memory.Read32(addr + 12); pc = Memory.Read32(addr + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                     ctx.R13 = sp + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
@@ -309,8 +310,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, @__uretLr, @__returnKind);
                     }
                 }
-                // Bit 0 of R14 sets the CPSR Thumb bit (bit 5).
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 0 of the return address sets the CPSR Thumb bit (bit 5).
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1) << 5), 0xFF);
             }
             /// <summary>
             /// Bounds-checked lookup on a record whose first word is a count and whose second word
@@ -373,10 +374,11 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02032E10)) return;
                 Block0:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02032E00, 1, true);
+                uint pc;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
-                    ctx.R3 = Memory.Read32(addr); uint pc = Memory.Read32(addr + 4);
+                    ctx.R3 = Memory.Read32(addr); pc = Memory.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
@@ -389,7 +391,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, @__uretLr, @__returnKind);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1) << 5), 0xFF);
                 return;
                 Block1:
                 while (true)
@@ -403,7 +405,7 @@ namespace RecompiledFuncs.ARM9
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
-                    ctx.R3 = Memory.Read32(addr); uint pc = Memory.Read32(addr + 4);
+                    ctx.R3 = Memory.Read32(addr); pc = Memory.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(pc, (pc & 1) != 0);
@@ -420,7 +422,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc & 1) << 5), 0xFF);
             }
         }
     }

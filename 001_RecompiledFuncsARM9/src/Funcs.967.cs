@@ -642,9 +642,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value);
                 Recomp.TailJump(ctx, tmp, __next);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14. All other CPSR bits are
-            // kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address. All other
+            // CPSR bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value & 1) << 5, 0xFF);
         }
     }
 }

@@ -208,9 +208,9 @@ public static partial class Funcs
                     IndirectJump(ctx, __pc);
                     TailJump(ctx, _lr, _return_addr);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of R14, and the
-                // value passed keeps every other CPSR bit.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is rebuilt from bit 0 of the return
+                // address, and the value passed keeps every other CPSR bit.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__pc & 1) << 5), 0xFF);
             }
         }
 
@@ -364,7 +364,7 @@ public static partial class Funcs
                     IndirectJump(ctx, __pc);
                     TailJump(ctx, _lr, _return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__pc & 1) << 5), 0xFF);
             }
         }
 
@@ -658,7 +658,7 @@ public static partial class Funcs
                     IndirectJump(ctx, __pc);
                     TailJump(ctx, _lr, _return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__pc & 1) << 5), 0xFF);
             }
         }
     }

@@ -114,9 +114,9 @@ L_020331F8:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _returnAddress, _targetThumbCheck196);
                 }
-                // Sets the Thumb state bit (bit 5) from the low bit of R14. For example, R14 =
-                // 0x02000001 sets it and 0x02000000 clears it.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the Thumb state bit (bit 5) from the low bit of the return address. For
+                // example, the return address = 0x02000001 sets it and 0x02000000 clears it.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)_jumpTarget & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -195,7 +195,7 @@ L_02033218:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _returnAddress, _targetThumbCheck197);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)_jumpTarget & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -273,7 +273,7 @@ L_02033238:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _returnAddress, _targetThumbCheck198);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20u)) | (((uint)_jumpTarget & 1u) << 5), 0xFF);
             }
         }
     }

@@ -529,7 +529,7 @@ public static partial class Funcs {
                 }
             }
             L12:
-            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDFu) | ((_t58_lr & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -189,7 +189,8 @@ Cycles += 1 + FetchCycles(0x020332A0u, 3, true);
 { uint ctx_tmp_39 = 0x0; ctx.N = (int)ctx_tmp_39 < 0; ctx.Z = ctx_tmp_39 == 0; ctx.R0 = ctx_tmp_39; }
 // The locals frame is dropped before popping R4-R6 and the saved return address.
 ctx.R13 = ctx.R13 + 0x10;
-{ uint addr_110 = ctx.R13; ctx.R4 = Read32 (addr_110); ctx.R5 = Read32 (addr_110 + 4); ctx.R6 = Read32 (addr_110 + 8); uint r15_26 = Read32 (addr_110 + 12);          Cycles -= SequentialSaving(addr_110, 4, false); ctx.R13 = addr_110 + 0x10; Cycles += JumpCycles (r15_26, (r15_26 & 1) != 0);             if ((r15_26 & ~1u) == r14) goto L15;
+uint r15_26;
+{ uint addr_110 = ctx.R13; ctx.R4 = Read32 (addr_110); ctx.R5 = Read32 (addr_110 + 4); ctx.R6 = Read32 (addr_110 + 8); r15_26 = Read32 (addr_110 + 12);          Cycles -= SequentialSaving(addr_110, 4, false); ctx.R13 = addr_110 + 0x10; Cycles += JumpCycles (r15_26, (r15_26 & 1) != 0);             if ((r15_26 & ~1u) == r14) goto L15;
 // A popped address other than the caller's return goes to the matching label. Any other address
 // inside this routine's range throws, and one outside it is taken as an indirect jump.
 switch (r15_26 & ~1u) {
@@ -206,9 +207,9 @@ case 0x020332B0u: goto L13;
 case 0x020332B4u: goto L14;
 }
 { uint r15_27 = r15_26 & ~1u;                                          if (r15_27 - 0x0203323Eu < 0x7C) { throw JumpError(nameof(FUN_0203323C), 0x020332B8u, r15_26); }                                 uint ctx_tmp_40 = ctx.R14; IndirectJump (ctx, r15_26); TailJump (ctx, ctx_tmp_40, r14); } }
-// The Thumb state bit is set from bit 0 of R14.
+// The Thumb state bit is set from bit 0 of the return address.
 L15:
-ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xFF);
+ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (r15_26 & 1u) << 5, 0xFF);
 } while (false);
 }
 }

@@ -443,9 +443,8 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, tmp2);
                 Recomp.TailJump(ctx, __retAddr, __libSelfAddr);
                 L_return:;
-                // Bit 5 (Thumb) of CPSR is taken from bit 0 of R14. Here R14 is the link value
-                // last written by a call in this function, not the popped address.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xff);
+                // Bit 5 (Thumb) of CPSR is taken from bit 0 of the popped address.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (tmp2 & 1u) << 5, 0xff);
             }
 
             /// <summary>

@@ -285,7 +285,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, callerLr, returnTarget);
             }
             L10:
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (savedLr & 1u) << 5, 255);
         }
         /// <summary>
         /// R0 is a table, R1 an index and R2 a mode. The routine reads the 8-byte entry at that
@@ -408,7 +408,7 @@ public static partial class Funcs {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, callerLr0, returnTarget);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (savedLr0 & 1u) << 5, 255);
             return;
             L3:
             NTRModern.ARM9.Scheduler.Cycles = NTRModern.ARM9.Scheduler.Cycles + LibRecomp.ARM9.CPUTiming.FetchCycles(33764384u, 3, true);

@@ -216,7 +216,7 @@ public static partial class Funcs
                     break;
             }
         L5:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14 & 1)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(temp_30 & 1)) << 5), 0xFF);
         }
     }
 }

@@ -465,6 +465,7 @@ namespace RecompiledFuncs.ARM9
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02033566u))
                     return;
             L17:
+                uint address46;
                 do
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02033560u, 3, true);
@@ -482,7 +483,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = NTRModern.ARM9.Memory.Read32((uint)(addr45 + (uint)0x00000008));
                     ctx.R6 = NTRModern.ARM9.Memory.Read32((uint)(addr45 + 12));
                     ctx.R7 = NTRModern.ARM9.Memory.Read32((uint)(addr45 + 16));
-                    uint address46 = NTRModern.ARM9.Memory.Read32((uint)(addr45 + 20));
+                    address46 = NTRModern.ARM9.Memory.Read32((uint)(addr45 + 20));
                     // The six loads are sequential, so the same kind of saving as in the prologue
                     // is taken off.
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr45, 6, false);
@@ -557,8 +558,8 @@ namespace RecompiledFuncs.ARM9
                     break;
                 } while (true);
                 // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of
-                // R14, so a link value such as 0x02033567 leaves Thumb state on.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 255);
+                // the return address, so a link value such as 0x02033567 leaves Thumb state on.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((address46 & 1u) << 5)), 255);
                 return;
             }
         }

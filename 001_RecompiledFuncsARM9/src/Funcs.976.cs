@@ -366,6 +366,7 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt( 33764922 )) return;
         L17: // 33764922
+            uint pc;
             do
             {
                 Scheduler.Cycles += 1 + FetchCycles(33764896, 3, true);
@@ -380,7 +381,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(ctx.R13 + 8);
                 ctx.R6 = Read32(ctx.R13 + 12);
                 ctx.R7 = Read32(ctx.R13 + 16);
-                uint pc = Read32(ctx.R13 + 20);
+                pc = Read32(ctx.R13 + 20);
                 Scheduler.Cycles -= SequentialSaving(ctx.R13, 6, false);
                 ctx.R13 += 24;
                 Scheduler.Cycles += JumpCycles(pc, (pc & 1) != 0);
@@ -410,8 +411,8 @@ public static partial class Funcs
                 TailJump(ctx, tailPC, lr);
                 break;
             } while (true);
-            // Bit 5 of CPSR is the ARM Thumb state bit; it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR is the ARM Thumb state bit; it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((pc & 1) << 5), 255);
         }
     }
 }

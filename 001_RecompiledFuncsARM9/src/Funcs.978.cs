@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, var0031);
                 Recomp.TailJump(ctx, var0032, saved_cpsr);
             L_02033798:;
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((var0031 & 1) << 5), 0xFF);
             }
         }
     }

@@ -247,8 +247,8 @@ Recomp.TailJump(ctx, r11, r14);
 break;
 }
 }
-// Sets the Thumb state bit from bit 0 of R14.
-ctx.WriteCPSR((ctx.CPSR & ~((uint)(1u << 5))) | (((ctx.R14 & 1) & 1) << 5), 0xFF);
+// Sets the Thumb state bit from bit 0 of the return address.
+ctx.WriteCPSR((ctx.CPSR & ~((uint)(1u << 5))) | (((tmp_func_ptr & 1) & 1) << 5), 0xFF);
         }
     }
 }

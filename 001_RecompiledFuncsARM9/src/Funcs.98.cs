@@ -777,8 +777,8 @@ public static unsafe partial class Funcs
                     break;
             }
         L_28:;
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 1U) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (r12 & 1U) << 5, 0xFF);
         }
     }
 }

@@ -783,8 +783,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, _newPc);
                     Recomp.TailJump(ctx, _saved_r14, expected_return_thumb);
                 }
-                // Bit 5 of CPSR is the Thumb state bit; here it is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((ctx.R14) & 1u) != 0 ? (1u << 5) : 0u), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit; here it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((_newPc) & 1u) != 0 ? (1u << 5) : 0u), 0xFF);
             }
         }
     }

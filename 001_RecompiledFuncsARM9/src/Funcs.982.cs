@@ -98,6 +98,7 @@ public static unsafe partial class Funcs
 				}
 			}
 			L1:
+			uint r12;
 			while (true)
 			{
 				NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33768896u, 2, true);
@@ -105,7 +106,7 @@ public static unsafe partial class Funcs
 				r9 = ctx.R13;
 				r8 = r9;
 				ctx.R3 = NTRModern.ARM9.Memory.Read32(r8);
-				uint r12 = NTRModern.ARM9.Memory.Read32(r8 + 4u);
+				r12 = NTRModern.ARM9.Memory.Read32(r8 + 4u);
 				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r8, 2, false);
 				ctx.R13 = r9 + 8u;
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r12, (r12 & 1u) != 0u);
@@ -130,8 +131,8 @@ public static unsafe partial class Funcs
 				}
 				break;
 			}
-			// Copies bit 0 of r14 into CPSR bit 5, the Thumb flag, as bx does.
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); // bx lr
+			// Copies bit 0 of the return address into CPSR bit 5, the Thumb flag, as bx does.
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((r12 & 1u) << 5), 255); // bx lr
 		}
 
 		/// <summary>0x020345E0, 152 bytes</summary>
@@ -254,13 +255,14 @@ public static unsafe partial class Funcs
 				}
 			}
 			L1:
+			uint r12_2;
 			while (true)
 			{
 				NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33768960u, 1, true);
 				r12 = ctx.R13;
 				r8 = r12;
 				ctx.R4 = NTRModern.ARM9.Memory.Read32(r8);
-				uint r12_2 = NTRModern.ARM9.Memory.Read32(r8 + 4u);
+				r12_2 = NTRModern.ARM9.Memory.Read32(r8 + 4u);
 				NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r8, 2, false);
 				ctx.R13 = r12 + 8u;
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(r12_2, (r12_2 & 1u) != 0u);
@@ -281,7 +283,7 @@ public static unsafe partial class Funcs
 				}
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); // bx lr
+			ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((r12_2 & 1u) << 5), 255); // bx lr
 		}
 	}
 }

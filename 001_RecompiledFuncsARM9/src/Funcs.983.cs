@@ -1022,7 +1022,7 @@ public static partial class Funcs {
             if ((returnTarget & ~1u) - 0x0203461Eu < 734u) throw JumpError("FUN_0203461C", 0x020348DEu, returnTarget);
             { var _lr = ctx.R14; IndirectJump(ctx, returnTarget); TailJump(ctx, _lr, target); }
         returned:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 0xFF);
         }
     }
 }

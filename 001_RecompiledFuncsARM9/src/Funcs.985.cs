@@ -2387,6 +2387,7 @@ l_02034e8c:
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x2034ea2u)) return;
             }
 l_02034ea2:
+            uint t_15;
             while (true)
             {
                 Cycles += 1 + CPUTiming.FetchCycles(0x2034ea0u, 3, true);
@@ -2404,7 +2405,7 @@ l_02034ea2:
                 ctx.R5 = Read32(0u + t_14 + 0x4u);
                 ctx.R6 = Read32(0u + t_14 + 0x8u);
                 ctx.R7 = Read32(0u + t_14 + 0xcu);
-                uint t_15 = Read32(0u + t_14 + 0x10u);
+                t_15 = Read32(0u + t_14 + 0x10u);
                 Cycles -= CPUTiming.SequentialSaving(t_14, 5, false);
                 ctx.R13 = r7_6 + 0x14u;
                 Cycles += CPUTiming.JumpCycles(t_15, (t_15 & 1u) != 0);
@@ -2603,9 +2604,9 @@ l_02034ea2:
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, exitPc);
                 break;
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14 and the other bits
-            // stay as they were.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x1u)) << 5), 0xff);
+            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address and
+            // the other bits stay as they were.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((t_15 & 0x1u)) << 5), 0xff);
         }
     }
 }

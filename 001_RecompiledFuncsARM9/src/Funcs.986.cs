@@ -420,9 +420,9 @@ public static partial class Funcs
             // The R14 value saved before the indirect jump is handed to the tail jump together
             // with the caller's return address.
             Recomp.TailJump(ctx, __savedLr_44, __activeImg);
-        // Bit 5 of the CPSR, the Thumb state, is set from bit 0 of R14.
+        // Bit 5 of the CPSR, the Thumb state, is set from bit 0 of the return address.
         RETURNED:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__result_43 & 1u) << 5, 255);
         }
     }
 }

@@ -124,10 +124,10 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _rec_lr_0000350c, return_addr145);
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. The mask clears only that bit, and bit 0 of
-            // R14 sets it again, so returning through an odd R14 such as 33771871 leaves the CPU
-            // in Thumb state.
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            // Bit 5 of CPSR is the Thumb state bit. The mask clears only that bit, and bit 0 of the
+            // return address sets it again, so returning through an odd the return address such as
+            // 33771871 leaves the CPU in Thumb state.
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
         }
 
         /// <summary>
@@ -198,13 +198,14 @@ public static partial class Funcs
             Memory.Write32((ctx.R4 + 4), ctx.R0);
         // Both paths meet here with R0 holding the word to return.
         L1: ;
+            uint popvalue0;
             while (true)
             {
                 Scheduler.Cycles += (1L) + CPUTiming.FetchCycles(33568672u, 1, true);
                 uint pop0 = ctx.R13;
                 uint _rec_raw_00001b28 = pop0;
                 ctx.R4 = Memory.Read32(_rec_raw_00001b28 + 0);
-                uint popvalue0 = Memory.Read32(_rec_raw_00001b28 + 4);
+                popvalue0 = Memory.Read32(_rec_raw_00001b28 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_rec_raw_00001b28, 2, false);
                 ctx.R13 = pop0 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popvalue0, (popvalue0 & 1u) != 0u);
@@ -230,7 +231,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
         }
 
         /// <summary>
@@ -295,7 +296,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _rec_lr_00001b6c, return_addr210);
                 }
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
         }
 
         /// <summary>
@@ -376,10 +377,11 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _rec_lr_00001bb8, return_addr230);
                     }
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
                 return;
             }
         L1: ;
+            uint popvalue1;
             while (true)
             {
                 Scheduler.Cycles += (1L) + CPUTiming.FetchCycles(33568704u, 2, true);
@@ -390,7 +392,7 @@ public static partial class Funcs
                 uint pop1 = ctx.R13;
                 uint _rec_raw_00001bf4 = pop1;
                 ctx.R3 = Memory.Read32(_rec_raw_00001bf4 + 0);
-                uint popvalue1 = Memory.Read32(_rec_raw_00001bf4 + 4);
+                popvalue1 = Memory.Read32(_rec_raw_00001bf4 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_rec_raw_00001bf4, 2, false);
                 ctx.R13 = pop1 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popvalue1, (popvalue1 & 1u) != 0u);
@@ -413,7 +415,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue1 & 1u) << 5)), 255);
         }
 
         /// <summary>
@@ -421,6 +423,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_020037DC(RecompContext ctx)
         {
+            uint popvalue0;
             Recomp.NoteEntry(33568732u);
             uint return_addr250 = (uint)(ctx.R14 & 4294967294u);
             if (Recomp.HasPendingResume)
@@ -471,7 +474,7 @@ public static partial class Funcs
                 uint pop0 = ctx.R13;
                 uint _rec_raw_00001c48 = pop0;
                 ctx.R3 = Memory.Read32(_rec_raw_00001c48 + 0);
-                uint popvalue0 = Memory.Read32(_rec_raw_00001c48 + 4);
+                popvalue0 = Memory.Read32(_rec_raw_00001c48 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_rec_raw_00001c48, 2, false);
                 ctx.R13 = pop0 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popvalue0, (popvalue0 & 1u) != 0u);
@@ -494,7 +497,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _rec_lr_00001c2c, return_addr250);
                     }
                 }
-                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+                ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
                 return;
             }
         L1: ;
@@ -508,7 +511,7 @@ public static partial class Funcs
                 uint pop0 = ctx.R13;
                 uint _rec_raw_00001c68 = pop0;
                 ctx.R3 = Memory.Read32(_rec_raw_00001c68 + 0);
-                uint popvalue0 = Memory.Read32(_rec_raw_00001c68 + 4);
+                popvalue0 = Memory.Read32(_rec_raw_00001c68 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_rec_raw_00001c68, 2, false);
                 ctx.R13 = pop0 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(popvalue0, (popvalue0 & 1u) != 0u);
@@ -531,7 +534,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
         }
 
         /// <summary>

@@ -144,8 +144,8 @@ namespace RecompiledFuncs.ARM9 {
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, val);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, retAddr, r14);
 				}
-				// The T bit (bit 5) is taken from bit 0 of R14.
-				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001) << 5, 255);
+				// The T bit (bit 5) is taken from bit 0 of the return address.
+				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (val & 0x00000001) << 5, 255);
 				return;
 			_L02003830:
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02003820, 3, true);
@@ -276,7 +276,7 @@ namespace RecompiledFuncs.ARM9 {
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, val1);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, retAddr1, r14);
 				}
-				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (val1 & 0x00000001) << 5, 255);
 			}
 		}
 	}

@@ -254,7 +254,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, fun_20bdf84__1231__restore_saved_regs_return_lr, __ret);
             L8: ;
             // return r0
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((fun_20bdf84__1231__restore_saved_regs_return & 1u) << 5), 255);
             return;
         }
     }

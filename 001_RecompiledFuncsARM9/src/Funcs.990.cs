@@ -185,8 +185,8 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _pc);
                 Recomp.TailJump(ctx, _pcHi, size);
             }
-            // Bit 5 of CPSR (Thumb) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 5 of CPSR (Thumb) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pc & 0x1u) << 5), 0xFF);
             return;
         // Blocking wait on the object at R5+8. The count is read again afterwards, since another
         // waiter may have taken the message.
@@ -359,7 +359,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, _pc2);
                 Recomp.TailJump(ctx, _pcHi2, size);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pc2 & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -155,9 +155,9 @@ L_020038f0:
                 Recomp.IndirectJump(ctx, _next_pc);
                 Recomp.TailJump(ctx, lr_, lr);
             }
-            // Bit 0 of R14 sets the T bit (CPSR bit 5), so the state after return matches the
-            // return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+            // Bit 0 of the return address sets the T bit (CPSR bit 5), so the state after return
+            // matches the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_next_pc & 0x00000001u) << 5), 255);
             return;
 L_020038f4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020038e0u, 3, true);
@@ -289,7 +289,7 @@ L_02003928:
                 Recomp.IndirectJump(ctx, _next_pc_2);
                 Recomp.TailJump(ctx, lr_2, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_next_pc_2 & 0x00000001u) << 5), 255);
         }
     }
 }

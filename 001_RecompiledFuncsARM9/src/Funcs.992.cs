@@ -207,7 +207,7 @@ namespace RecompiledFuncs.ARM9
                             uint next = target & 0xFFFFFFFEU;
                             if (next == returnAddress)
                             {
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 0x1U) << 5), 0xFF);
                                 return;
                             }
                             // A popped address inside this routine continues at the matching
@@ -234,7 +234,7 @@ namespace RecompiledFuncs.ARM9
                             uint link = ctx.R14;
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, link, returnAddress);
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 0x1U) << 5), 0xFF);
                             return;
                         }
                     }
@@ -490,7 +490,7 @@ namespace RecompiledFuncs.ARM9
                             uint next = target & 0xFFFFFFFEU;
                             if (next == returnAddress)
                             {
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 0x1U) << 5), 0xFF);
                                 return;
                             }
                             // Popped addresses that match a block start continue in that block
@@ -525,7 +525,7 @@ namespace RecompiledFuncs.ARM9
                             uint link = ctx.R14;
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, link, returnAddress);
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 0x1U) << 5), 0xFF);
                             return;
                         }
                     }

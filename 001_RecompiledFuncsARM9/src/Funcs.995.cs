@@ -527,7 +527,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, linkValue, returnTarget);
                 }
                 // 0x02003CA6
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255);
             }
         }
     }

@@ -486,13 +486,14 @@ public static partial class Funcs
             L_02003D26:
             // cycle accounting for pop and returns
             Cycles += 1 + CPUTiming.FetchCycles(0x02003D20, 1, true);
+            uint popv_pop;
             {
               var sp_pop = ctx.R13;
               var ptr_pop = sp_pop;
               // R3 is reloaded from the slot pushed on entry, so whatever the callees left in R3
               // is discarded.
               ctx.R3 = Read32(ptr_pop);
-              var popv_pop = Read32(ptr_pop + 4);
+              popv_pop = Read32(ptr_pop + 4);
               // As with the push, part of the cost is credited back for the sequential two-word
               // read.
               Cycles -= CPUTiming.SequentialSaving(ptr_pop, 2, false);
@@ -527,8 +528,9 @@ public static partial class Funcs
               }
             }
             // Only the low byte of CPSR is written. Bit 5 (Thumb) is taken from bit 0 of the
-            // current R14: an odd R14 such as 0x02003D27 sets Thumb state, an even one clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+            // current the return address: an odd the return address such as 0x02003D27 sets Thumb
+            // state, an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popv_pop & 1) << 5), 0x000000FF);
             return;
 
         }

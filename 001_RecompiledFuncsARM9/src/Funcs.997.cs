@@ -157,7 +157,7 @@ ctx.R13 = tmp_8 + 8;
                     Recomp.IndirectJump(ctx, tmp_9);
                     Recomp.TailJump(ctx, tmp_10, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_9 & 1u) << 5), 0xFF);
             }
             public static void FUN_02003D5C(RecompContext ctx) {
 Recomp.NoteEntry(0x02003d5c);

@@ -360,7 +360,7 @@ namespace RecompiledFuncs.ARM9
                                 break;
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r142 & 1u) << 5), 0xFF);
                         return;
                     }
                 }
@@ -410,7 +410,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r143 & 1u) << 5), 0xFF);
                     return;
                 }
             L5:
@@ -457,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r144 & 1u) << 5), 0xFF);
                     return;
                 }
             L6:
@@ -504,7 +504,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r145 & 1u) << 5), 0xFF);
                     return;
                 }
             L7:
@@ -551,7 +551,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r146 & 1u) << 5), 0xFF);
                     return;
                 }
             L8:
@@ -598,7 +598,7 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r147 & 1u) << 5), 0xFF);
                     return;
                 }
             L9:
@@ -646,7 +646,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, temp_r148);
                 Recomp.TailJump(ctx, temp_r308, tailReturn);
                 L10:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r148 & 1u) << 5), 0xFF);
             }
 
             /// <summary>

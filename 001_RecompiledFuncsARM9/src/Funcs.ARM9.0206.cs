@@ -554,9 +554,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r);
                 Recomp.TailJump(ctx, _nested, _fn_base);
             }
-            // Sets the CPSR T bit (bit 5) from bit 0 of r14, so the state after return follows the
-            // Thumb bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the state after
+            // return follows the Thumb bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_r & 1u) << 5), 0xFF);
         }
     }
 
@@ -654,7 +654,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r);
                 Recomp.TailJump(ctx, _nested, _fn_base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_r & 1u) << 5), 0xFF);
         }
     }
 	

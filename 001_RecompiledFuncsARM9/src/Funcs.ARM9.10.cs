@@ -238,6 +238,7 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34037928))
 	return;
 L_020762D0:
+uint tmp109;
 while (true)
 {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34037920, 1, true);
@@ -248,7 +249,7 @@ ctx.R4 = Memory.Read32(tmp108Addr + 4);
 ctx.R5 = Memory.Read32(tmp108Addr + 8);
 ctx.R6 = Memory.Read32(tmp108Addr + 12);
 ctx.R7 = Memory.Read32(tmp108Addr + 16);
-uint tmp109 = Memory.Read32(tmp108Addr + 20);
+tmp109 = Memory.Read32(tmp108Addr + 20);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp108Addr, 6, false);
 ctx.R13 = tmp107Addr + 24;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp109, (tmp109 & 1) != 0);
@@ -272,9 +273,9 @@ switch (tmp109 & ~1u)
 }
 break;
 }
-// The T bit (bit 5) follows bit 0 of R14, so execution continues in Thumb or ARM state as the link
-// address says.
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) & 1u) << 5), 0xFF);
+// The T bit (bit 5) follows bit 0 of the return address, so execution continues in Thumb or ARM
+// state as the return address address says.
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((tmp109 & 1) & 1u) << 5), 0xFF);
 }
 
 		public static void FUN_020760B4(RecompContext ctx)
@@ -493,6 +494,7 @@ ctx.N = ((int)tmp100 < 0);
 ctx.Z = (tmp100 == 0);
 ctx.R0 = tmp100;
 L_020765B4:
+uint tmp105;
 while (true)
 {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34038016, 1, true) + CPUTiming.FetchCycles(34038048, 1, true);
@@ -501,7 +503,7 @@ uint tmp103Addr = ctx.R13;
 uint tmp104Addr = ctx.R13;
 ctx.R3 = Memory.Read32(tmp104Addr);
 ctx.R4 = Memory.Read32(tmp104Addr + 4);
-uint tmp105 = Memory.Read32(tmp104Addr + 8);
+tmp105 = Memory.Read32(tmp104Addr + 8);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp104Addr, 3, false);
 ctx.R13 = tmp103Addr + 12;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp105, (tmp105 & 1) != 0);
@@ -531,7 +533,7 @@ switch (tmp105 & ~1u)
 }
 break;
 }
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((ctx.R14 & 1) & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((tmp105 & 1) & 1u) << 5), 0xFF);
 }
 
 	}

@@ -393,6 +393,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34082064u))
                 return;
         L16:
+            uint _casc17_ret;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34082048u, 2, true);
@@ -406,7 +407,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(_casc17_sp + 8u);
                 ctx.R6 = Read32(_casc17_sp + 12u);
                 ctx.R7 = Read32(_casc17_sp + 16u);
-                uint _casc17_ret = Read32(_casc17_sp + 20u);
+                _casc17_ret = Read32(_casc17_sp + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_casc17_sp, 6, false);
                 ctx.R13 = _casc17_sp_old + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_casc17_ret, (_casc17_ret & 1u) != 0);
@@ -444,7 +445,7 @@ public static partial class Funcs
             }
             while (false);
         L17:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_casc17_ret & 1u) << 5), 0xFF);
             return;
         }
     }

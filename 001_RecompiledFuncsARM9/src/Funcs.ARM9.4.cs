@@ -220,7 +220,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, return_addr_5);
                     Recomp.TailJump(ctx, __ret_2, return_addr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((return_addr_5 & 1) << 5), 255);
             }
         }
     }

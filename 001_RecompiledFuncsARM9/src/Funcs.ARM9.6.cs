@@ -127,7 +127,7 @@ public static partial class Funcs {
                 TailJump(ctx, retAddr, retAddrMasked);
             }
             // Bit 5 of CPSR is the Thumb flag, taken from bit 0 of the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x0000_0020U) | (((ctx.R14 >> 0) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x0000_0020U) | (((target >> 0) & 1u) << 5), 0xFF);
         }
         
         public static void FUN_02062634(RecompContext ctx) {

@@ -126,9 +126,9 @@ namespace RecompiledFuncs.ARM9
                 // 0x0207564B throw. Any other target goes to IndirectJump, and TailJump gets the
                 // R14 saved before that dispatch.
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x0207563A < 0x12) throw JumpError("FUN_02075638", 0x0207564A, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                // Bit 0 of R14, not of the popped address, is copied into the Thumb bit (0x20) of
-                // CPSR. Every other CPSR bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                // Bit 0 of the popped address is copied into the Thumb bit (0x20) of CPSR. Every
+                // other CPSR bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -206,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                 // The throw range, 0x0207564E to 0x0207565F, is this routine's body without its
                 // first instruction. Each routine's bound starts 2 bytes past its own entry.
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x0207564E < 0x12) throw JumpError("FUN_0207564C", 0x0207565E, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -281,7 +281,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, false);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_15, (_15 & 1) != 0);
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x02075662 < 0x12) throw JumpError("FUN_02075660", 0x02075672, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -356,7 +356,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, false);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_15, (_15 & 1) != 0);
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x02075676 < 0x12) throw JumpError("FUN_02075674", 0x02075686, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -429,7 +429,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, false);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_15, (_15 & 1) != 0);
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x0207568A < 0x12) throw JumpError("FUN_02075688", 0x0207569A, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -504,7 +504,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_14, 2, false);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_15, (_15 & 1) != 0);
                 if ((_15 & ~1u) != __return_thumb) { if ((_15 & ~1u) - 0x0207569E < 0x12) throw JumpError("FUN_0207569C", 0x020756AE, _15); var __lr = ctx.R14; IndirectJump(ctx, _15); TailJump(ctx, __lr, __return_thumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_15 & 1) << 5)), 0xFF);
             }
         }
     }

@@ -330,8 +330,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __loadTmp_02059632);
                 Recomp.TailJump(ctx, __cpsrSetReg2_02059634, __savedMode);
             }
-            // Before returning, the Thumb bit of CPSR (bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            // Before returning, the Thumb bit of CPSR (bit 5) is set from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((__loadTmp_02059632) & 1u) << 5), 0xFF);
             return;
             L_0205954E:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02059540u, 3, true);
@@ -390,7 +391,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __loadTmp_0205964C);
                 Recomp.TailJump(ctx, __cpsrSetReg2_0205963A, __savedMode);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((__loadTmp_0205964C) & 1u) << 5), 0xFF);
             return;
             L_02059564:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02059560u, 3, true);
@@ -449,7 +450,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __loadTmp_02059578);
                 Recomp.TailJump(ctx, __cpsrSetReg2_02059578, __savedMode);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((__loadTmp_02059578) & 1u) << 5), 0xFF);
             return;
             L_0205957A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02059560u, 3, true);
@@ -483,6 +484,7 @@ public static partial class Funcs
             Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205958Eu)) return;
             // This is also reached directly when R0 is above 3.
             L_0205958E:
+            uint __loadTmp_0205965E;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02059580u, 1, true);
@@ -492,7 +494,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(__addr_0205964A + 8u);
                 ctx.R6 = Memory.Read32(__addr_0205964A + 12u);
                 ctx.R7 = Memory.Read32(__addr_0205964A + 16u);
-                uint __loadTmp_0205965E = Memory.Read32(__addr_0205964A + 20u);
+                __loadTmp_0205965E = Memory.Read32(__addr_0205964A + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_0205964A, 6, false);
                 ctx.R13 = ctx.R13 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__loadTmp_0205965E, (__loadTmp_0205965E & 1u) != 0);
@@ -511,7 +513,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __cpsrSetReg2_02059660, __savedMode);
             }
             while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((ctx.R14) & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020u) | (((__loadTmp_0205965E) & 1u) << 5), 0xFF);
         }
     }
 }

@@ -464,7 +464,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, f1);
                         Recomp.TailJump(ctx, retAddr, mask);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((f1 & 1) << 5), 0xFF);
                     return;
                 }
                 // Charges fetches for the copy path, 0x02001148 through 0x020011A0, which the
@@ -573,7 +573,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, f2);
                     Recomp.TailJump(ctx, retAddr, mask);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((f2 & 1) << 5), 0xFF);
             }
         }
     }

@@ -107,7 +107,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, _new_pc_1);
                     TailJump(ctx, _saved_lr_1, _returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_new_pc_1 & 1) << 5), 0xFF);
                 return;
                 L_02009246:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02009240, 4, true);
@@ -182,10 +182,11 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, _new_pc_2);
                         TailJump(ctx, _saved_lr_2, _returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_new_pc_2 & 1) << 5), 0xFF);
                     return;
                 }
                 L_0200926C:
+                uint _new_pc_3;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02009260, 4, true);
@@ -200,7 +201,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(addr_pop_3 + 8);
                     ctx.R6 = Memory.Read32(addr_pop_3 + 12);
                     ctx.R7 = Memory.Read32(addr_pop_3 + 16);
-                    var _new_pc_3 = Memory.Read32(addr_pop_3 + 20);
+                    _new_pc_3 = Memory.Read32(addr_pop_3 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_pop_3, 6, false);
                     ctx.R13 = addr_pop_3 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_new_pc_3, (_new_pc_3 & 1) != 0);
@@ -226,7 +227,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, _saved_lr_3, _returnAddress);
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_new_pc_3 & 1) << 5), 0xFF);
             }
 
             public static void FUN_02009278(RecompContext ctx)
@@ -285,6 +286,7 @@ namespace RecompiledFuncs.ARM9
                     if (IsUnwinding && !TryResumeAt(0x0200928E)) { return; }
                 }
                 L_0200928E:
+                uint _new_pc;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02009280, 3, true);
@@ -293,7 +295,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R0 = Loads.Word(ctx.R0 + 36);
                     var addr_pop = ctx.R13;
                     ctx.R3 = Memory.Read32(addr_pop);
-                    var _new_pc = Memory.Read32(addr_pop + 4);
+                    _new_pc = Memory.Read32(addr_pop + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_pop, 2, false);
                     ctx.R13 = addr_pop + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_new_pc, (_new_pc & 1) != 0);
@@ -313,7 +315,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_new_pc & 1) << 5), 0xFF);
             }
         }
     }

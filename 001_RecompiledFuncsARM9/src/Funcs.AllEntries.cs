@@ -98,8 +98,8 @@ public static partial class Funcs
             // A popped address equal to the caller's return address, ignoring the Thumb bit, is a
             // normal return. Anything else is handled as a jump below.
             if ((var_t3 & ~1u) != __lr) goto L_020DA384;
-            // CPSR bit 5 is the Thumb state flag, and it is set from bit 0 of R14.
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            // CPSR bit 5 is the Thumb state flag, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t3 & 1u) << 5), 0xff);
             return;
         L_020DA384:
             if ((var_t3 & ~1u) == 0x020DA37A) goto L_020DA37A;
@@ -109,7 +109,7 @@ public static partial class Funcs
             uint panic_R14 = ctx.R14;
             Recomp.IndirectJump(ctx, var_t3);
             Recomp.TailJump(ctx, panic_R14, __lr);
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t3 & 1u) << 5), 0xff);
         }
 
         /// <summary>
@@ -190,7 +190,7 @@ public static partial class Funcs
             ctx.R13 = unchecked(var_3C + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t8, (var_t8 & 1u) != 0);
             if ((var_t8 & ~1u) != __lr) goto L_020DA3AA;
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t8 & 1u) << 5), 0xff);
             return;
         L_020DA39C:
             if ((var_t3 & ~1u) == 0x020DA38E) goto L_020DA38E;
@@ -200,7 +200,7 @@ public static partial class Funcs
             uint panic_R14 = ctx.R14;
             Recomp.IndirectJump(ctx, var_t3);
             Recomp.TailJump(ctx, panic_R14, __lr);
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t3 & 1u) << 5), 0xff);
             return;
         L_020DA3AA:
             if ((var_t8 & ~1u) == 0x020DA38E) goto L_020DA38E;
@@ -208,7 +208,7 @@ public static partial class Funcs
             uint panic_R14_2 = ctx.R14;
             Recomp.IndirectJump(ctx, var_t8);
             Recomp.TailJump(ctx, panic_R14_2, __lr);
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t8 & 1u) << 5), 0xff);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ public static partial class Funcs
             ctx.R13 = unchecked(var_sp + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t5, (var_t5 & 1u) != 0);
             if ((var_t5 & ~1u) != __lr) goto L_020DA414;
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t5 & 1u) << 5), 0xff);
             return;
         L_020DA414:
             if ((var_t5 & ~1u) == 0x020DA402) goto L_020DA402;
@@ -389,7 +389,7 @@ public static partial class Funcs
             uint panic_R14 = ctx.R14;
             Recomp.IndirectJump(ctx, var_t5);
             Recomp.TailJump(ctx, panic_R14, __lr);
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t5 & 1u) << 5), 0xff);
         }
     }
 }

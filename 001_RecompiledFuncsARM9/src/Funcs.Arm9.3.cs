@@ -144,7 +144,7 @@ public static partial class Funcs
             // A popped address equal to the entry return address is a plain return. CPSR bit 5,
             // the Thumb bit, is then set from bit 0 of R14.
             Cycles += JumpCycles(pc, (pc & 1u) != 0);
-            if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
+            if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc & 0x1u) << 5), 0xFF); return; }
             // A popped address that is one of this routine's blocks continues locally instead of
             // leaving.
             switch (pc & ~1u)
@@ -159,7 +159,7 @@ public static partial class Funcs
             // Addresses outside the routine are dispatched indirectly, then leave as a tail jump
             // against the saved return address.
             var __t0 = ctx.R14; IndirectJump(ctx, pc); TailJump(ctx, __t0, __ret);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc & 0x1u) << 5), 0xFF);
             return;
             block_0x20db656: Cycles += FetchCycles(34453056u, 3, true);
             // The record's first halfword is its type. Only type 5 gets the follow-up, and any
@@ -207,7 +207,7 @@ public static partial class Funcs
             Cycles -= SequentialSaving(sp_5, 4, false);
             ctx.R13 = sp_4 + 0x10u;
             Cycles += JumpCycles(pc_6, (pc_6 & 1u) != 0);
-            if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
+            if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_6 & 0x1u) << 5), 0xFF); return; }
             switch (pc_6 & ~1u)
             {
             case 0x20db63a: goto block_0x20db63a;
@@ -216,7 +216,7 @@ public static partial class Funcs
             }
             if (((pc_6 & ~1u) - 0x20db626u) < 0x4euL) throw JumpError("FUN_020DB624", 0x20db666u, pc_6);
             var __t1 = ctx.R14; IndirectJump(ctx, pc_6); TailJump(ctx, __t1, __ret);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_6 & 0x1u) << 5), 0xFF);
             return;
         }
 
@@ -324,7 +324,7 @@ public static partial class Funcs
             Cycles -= SequentialSaving(sp_3, 4, false);
             ctx.R13 = sp_2 + 0x10u;
             Cycles += JumpCycles(pc, (pc & 1u) != 0);
-            if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
+            if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc & 0x1u) << 5), 0xFF); return; }
             switch (pc & ~1u)
             {
             case 0x20db68a: goto block_0x20db68a;
@@ -335,7 +335,7 @@ public static partial class Funcs
             // instead of being jumped to.
             if (((pc & ~1u) - 0x20db676u) < 0x4euL) throw JumpError("FUN_020DB674", 0x20db6a4u, pc);
             var __t0 = ctx.R14; IndirectJump(ctx, pc); TailJump(ctx, __t0, __ret);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc & 0x1u) << 5), 0xFF);
             return;
             block_0x20db6a6: Cycles += FetchCycles(34453152u, 3, true);
             // Only records whose first halfword equals 6 reach FUN_020DB360.
@@ -381,7 +381,7 @@ public static partial class Funcs
             Cycles -= SequentialSaving(sp_5, 4, false);
             ctx.R13 = sp_4 + 0x10u;
             Cycles += JumpCycles(pc_6, (pc_6 & 1u) != 0);
-            if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF); return; }
+            if ((pc_6 & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_6 & 0x1u) << 5), 0xFF); return; }
             switch (pc_6 & ~1u)
             {
             case 0x20db68a: goto block_0x20db68a;
@@ -390,7 +390,7 @@ public static partial class Funcs
             }
             if (((pc_6 & ~1u) - 0x20db676u) < 0x4euL) throw JumpError("FUN_020DB674", 0x20db6b6u, pc_6);
             var __t1 = ctx.R14; IndirectJump(ctx, pc_6); TailJump(ctx, __t1, __ret);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc_6 & 0x1u) << 5), 0xFF);
             return;
         }
     }

@@ -128,8 +128,8 @@ namespace RecompiledFuncs.ARM9 {
                         TailJump(ctx, returnLR, saveLR);
                     }
                     // The mask 0xFFFFFFDF clears bit 5 of CPSR, the Thumb state bit, which is then
-                    // set from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u)<<5), 255);
+                    // set from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp31 & 1u)<<5), 255);
                     return;
                 }
                 block_0x020b4c52: Scheduler.Cycles += CPUTiming.FetchCycles(0x020b4c40,2,true);
@@ -481,7 +481,7 @@ block_0x020b4ce6:
                     IndirectJump(ctx, temp56);
                     TailJump(ctx, returnLR, saveLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u)<<5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp56 & 1u)<<5), 255);
                 return;
                 // Reached when the halfword at +2 was -1 on entry. If +4 is also -1 (4 - 5),
                 // nothing more is done.
@@ -547,7 +547,7 @@ block_0x020b4ce6:
                     IndirectJump(ctx, temp67);
                     TailJump(ctx, returnLR, saveLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u)<<5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp67 & 1u)<<5), 255);
             }
         }
     }

@@ -326,8 +326,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lrv_34398042);
                 Recomp.TailJump(ctx, ctx_R14, retaddr_0208CDE8C);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lrv_34398042 & 1U) << 5), 0xFF);
         }
         public static void FUN_020CDF70(RecompContext ctx)
         {
@@ -424,7 +424,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lrv_34398104);
                 Recomp.TailJump(ctx, ctx_R14, retaddr_0208CDF78);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lrv_34398104 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -1444,8 +1444,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retAddr);
                 Recomp.TailJump(ctx, lr, ra);
             }
-            // Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (retAddr & 1u) << 5, 255);
         }
     }
 }

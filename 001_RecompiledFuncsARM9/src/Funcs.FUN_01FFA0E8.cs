@@ -1403,8 +1403,9 @@ L47:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _loaded_550);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_ra, _RA);
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address
+            // before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_550 & 1u)) << 5), 0xFF);
             return; // pop {r3, r4, r5, r6, r7, pc}
 L48:
         Scheduler.Cycles += 3;
@@ -1494,7 +1495,7 @@ L51:
         Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_loaded_762, (_loaded_762 & 1) != 0);
             // Normal return to the caller.
             if ((_loaded_762 & ~1u) == _RA) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_loaded_762 & 1u)) << 5), 0xFF);
                 return; // pop {r3, r4, r5, r6, r7, pc}
             }
             if ((_loaded_762 & ~1u) <= 33530386u) {

@@ -318,9 +318,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, value);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, old, tailReturn);
                 }
-                // CPSR bit 5, the Thumb state, is set from bit 0 of R14, and the other bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // CPSR bit 5, the Thumb state, is set from bit 0 of the return address, and the
+                // other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value & 1u) << 5), 0xFFu);
             }
         }
     }

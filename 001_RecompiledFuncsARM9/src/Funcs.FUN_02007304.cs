@@ -125,8 +125,8 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, nextPC);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, returnAddress);
             }
-            // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-            ctx.WriteCPSR(((uint)ctx.CPSR & ~(uint)0x20) | (uint)(((uint)ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+            ctx.WriteCPSR(((uint)ctx.CPSR & ~(uint)0x20) | (uint)(((uint)nextPC & 1) << 5), 0xFF);
             return;
             program_0x02007340:
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02007340, 0x3, true);
@@ -287,7 +287,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, epilogueNextPC);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, epilogueReturnAddr, returnAddress);
             }
-            ctx.WriteCPSR(((uint)ctx.CPSR & ~(uint)0x20) | (uint)(((uint)ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(((uint)ctx.CPSR & ~(uint)0x20) | (uint)(((uint)epilogueNextPC & 1) << 5), 0xFF);
             return;
         }
     }

@@ -111,7 +111,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, dest);
                     Recomp.TailJump(ctx, stackPortion_2, stackPortion_1);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dest & 1u) << 5), 0xFF);
                 return;
             }
         }

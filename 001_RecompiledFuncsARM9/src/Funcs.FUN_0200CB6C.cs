@@ -135,7 +135,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, newPc);
                     Recomp.TailJump(ctx, lr, entryAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~0x20) | (ctx.R14 << 5 & 0x20), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~0x20) | (newPc << 5 & 0x20), 0xFF);
                 return;
             }
             }

@@ -924,7 +924,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, r4d, _F08_);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r4c & 1u) << 5), 0xFF); return;
 
                 L_0200e9f0:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33614304u, 3, true)
@@ -1167,7 +1167,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, r61, _F08_);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r60 & 1u) << 5), 0xFF); return;
             }
         }
     }

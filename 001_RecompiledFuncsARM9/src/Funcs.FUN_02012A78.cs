@@ -85,8 +85,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, link, returnBase);
                     }
-                    // The T bit (CPSR bit 5) is taken from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                    // The T bit (CPSR bit 5) is taken from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                     return 0u;
                 }
 

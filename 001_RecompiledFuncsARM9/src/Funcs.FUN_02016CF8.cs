@@ -270,8 +270,9 @@ public static partial class Funcs
             ctx.R3 = NTRModern.ARM9.Memory.Read32(ctx.R13);
             ctx.R13 = ctx.R13 + 4;
             ctx.R13 = ctx.R13 + 16;
+            uint addr;
             {
-                uint addr = ctx.R3;
+                addr = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
                 // A return to the caller's own address ends the method. Any other target is looked
                 // up among this routine's labels first.
@@ -303,8 +304,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retLr, lrThumb);
                 }
             }
-            // Bit 5 of the CPSR (the Thumb state bit) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of the CPSR (the Thumb state bit) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((addr & 1u) << 5), 255);
             return;
             _02016D5C:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016D40, 2, true) + CPUTiming.FetchCycles(0x02016D60, 4, true);
@@ -450,7 +451,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 4;
             ctx.R13 = ctx.R13 + 16;
             {
-                uint addr = ctx.R3;
+                addr = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
                 if ((addr & 0xFFFFFFFEu) != lrThumb)
                 {
@@ -475,7 +476,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retLr, lrThumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((addr & 1u) << 5), 255);
             return;
             _02016DA4:
             Scheduler.Cycles += 2 + CPUTiming.FetchCycles(0x02016DA0, 6, true);
@@ -496,7 +497,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 4;
             ctx.R13 = ctx.R13 + 16;
             {
-                uint addr = ctx.R3;
+                addr = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
                 if ((addr & 0xFFFFFFFEu) != lrThumb)
                 {
@@ -521,7 +522,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retLr, lrThumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((addr & 1u) << 5), 255);
             return;
             _02016DB0:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02016DA0, 8, true) + CPUTiming.FetchCycles(0x02016DC0, 2, true);
@@ -579,7 +580,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 4;
             ctx.R13 = ctx.R13 + 16;
             {
-                uint addr = ctx.R3;
+                addr = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
                 if ((addr & 0xFFFFFFFEu) != lrThumb)
                 {
@@ -604,7 +605,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retLr, lrThumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((addr & 1u) << 5), 255);
             return;
             _02016DD0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02016DC0, 6, true);
@@ -729,7 +730,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 4;
             ctx.R13 = ctx.R13 + 16;
             {
-                uint addr = ctx.R3;
+                addr = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addr, (addr & 1) != 0);
                 if ((addr & 0xFFFFFFFEu) != lrThumb)
                 {
@@ -754,7 +755,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retLr, lrThumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((addr & 1u) << 5), 255);
         }
     }
 }

@@ -1046,9 +1046,9 @@ L34:
       var _t100 = ctx.R14;
       Recomp.IndirectJump(ctx, _target102);
       Recomp.TailJump(ctx, _t100, _ret);
-// CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of R14 on the way out.
+// CPSR bit 5 is the Thumb state bit, and it is set from bit 0 of the return address on the way out.
 L35:
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_target102 & 1) & 1) << 5), 0xFF);
     }
   }
 }

@@ -81,9 +81,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _joff);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _lr, returnAddress);
                 }
-                // Bit 0 of R14 sets the CPSR T bit (0x20), so the caller runs in the instruction
-                // set its return address selects.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the return address sets the CPSR T bit (0x20), so the caller runs in the
+                // instruction set its return address selects.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_joff & 1u) << 5), 0xFF);
             }
         }
     }

@@ -202,7 +202,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _joff);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _lr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_joff & 1u) << 5), 0xFF);
             }
         }
     }

@@ -583,9 +583,10 @@ L_0202CCFC:
                     Recomp.TailJump(ctx, t94, ret);
                 }
             }
-            // Thumb state (CPSR bit 5) is taken from bit 0 of R14. For example, an R14 of
-            // 0x0202CC65 left by the last call sets it, and an even R14 clears it.
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            // Thumb state (CPSR bit 5) is taken from bit 0 of the return address. For example, an
+            // the return address of 0x0202CC65 left by the last call sets it, and an even the
+            // return address clears it.
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval & 1U) << 5, 255);
             return;
 // This is reached with bits 4 and 0 set and bit 2 clear. Bit 1 decides what happens to the timer
 // after the slot +28 call. When set, the handler's result is kept; when clear, the timer is parked
@@ -768,7 +769,7 @@ L_0202CD16:
                     Recomp.TailJump(ctx, t104, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval2 & 1U) << 5, 255);
             return;
 // This is the same slot +28 call as at L_0202CD02, with R0 already loaded there. Its result is not
 // kept.
@@ -940,7 +941,7 @@ L_0202CD28:
                     Recomp.TailJump(ctx, t114, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval3 & 1U) << 5, 255);
             return;
 // This is reached with bit 4 set and bit 0 clear. When bit 2 is set, slot +24 is called with the
 // +132 value unchanged, without the plus 4, and the result becomes the timer. When it is clear,
@@ -1121,7 +1122,7 @@ L_0202CD4E:
                     Recomp.TailJump(ctx, t124, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval4 & 1U) << 5, 255);
             return;
 // The timer is parked at 255 before the slot +28 call. The result of that call is never stored.
 L_0202CD54:
@@ -1282,7 +1283,7 @@ L_0202CD68:
                     Recomp.TailJump(ctx, t131, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval5 & 1U) << 5, 255);
             return;
 // This is reached when bit 4 is clear. Here +140 is passed as it stands, and its value is not
 // refreshed from +132.
@@ -1456,7 +1457,7 @@ L_0202CD82:
                     Recomp.TailJump(ctx, t141, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval6 & 1U) << 5, 255);
             return;
 // This is the shared tail for a zero handler, a timer still above zero, a parked timer, or bit 5
 // set. Slot +28 is called with +140 and +144 only when the handler is non-zero and bit 5 is set.
@@ -1698,7 +1699,7 @@ L_0202CDAA:
                 Recomp.TailJump(ctx, t150, ret);
             }
 L_0202CDAC:
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (retval7 & 1U) << 5, 255);
             return;
         }
     }

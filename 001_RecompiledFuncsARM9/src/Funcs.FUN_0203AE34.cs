@@ -329,9 +329,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _v50pc);
                 Recomp.TailJump(ctx, _retAddr50, lr);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, so a return
-            // address with bit 0 set leaves the CPU in Thumb.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, so
+            // a return address with bit 0 set leaves the CPU in Thumb.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_v50pc & 1u) << 5), 255);
             return;
         }
     }

@@ -107,8 +107,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _v16pc);
                 Recomp.TailJump(ctx, _retAddr16, lr);
             }
-            // This sets the Thumb bit, CPSR bit 5, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // This sets the Thumb bit, CPSR bit 5, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_v16pc & 1u) << 5), 255);
             return;
         }
     }

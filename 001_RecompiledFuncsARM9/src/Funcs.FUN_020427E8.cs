@@ -776,9 +776,9 @@ L_020429C6:
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _cm);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _tmpPC, _tmpLR);
             _exitBLinterceptorFast:;
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 so execution resumes
-            // in the matching instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address so
+            // execution resumes in the matching instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_cm & 1u) << 5), 0xFF);
             
         }
     }

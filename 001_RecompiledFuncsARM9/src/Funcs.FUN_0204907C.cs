@@ -792,6 +792,7 @@ public static partial class Funcs
             ctx.Z = r0_12 == 0;
             ctx.R0 = r0_12;
             L46:
+            uint poppedLr;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33853952u, 2, true);
@@ -805,7 +806,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(restoreBase + 8);
                 ctx.R6 = Memory.Read32(restoreBase + 12);
                 ctx.R7 = Memory.Read32(restoreBase + 16);
-                uint poppedLr = Memory.Read32(restoreBase + 20);
+                poppedLr = Memory.Read32(restoreBase + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreBase, 6, false);
                 ctx.R13 = spAfter + 24;
                 // Bit 0 of the popped value tells JumpCycles whether the target is Thumb code.
@@ -875,10 +876,10 @@ public static partial class Funcs
                         break;
                 }
             } while (false);
-            // Bit 5 of the CPSR is the Thumb state bit. It takes bit 0 of R14, and 0xFFFFFFDF
-            // keeps every other bit.
+            // Bit 5 of the CPSR is the Thumb state bit. It takes bit 0 of the return address, and
+            // 0xFFFFFFDF keeps every other bit.
             L47:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1U)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((poppedLr & 1U)) << 5), 0xFF);
         }
     }
 }

@@ -466,9 +466,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _198_0);
                 Recomp.TailJump(ctx, r14, (uint)_retPC234723);
             }
-            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of R14 so the return
-            // resumes in the matching instruction set.
-            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is the Thumb state flag. It is set from bit 0 of the return address so the
+            // return resumes in the matching instruction set.
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x00000020u) | ((_198_0 & 1u) << 5), 255);
             return;
         }
     }

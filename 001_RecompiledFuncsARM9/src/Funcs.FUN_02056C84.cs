@@ -776,9 +776,9 @@ L_02056DD2:
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, T_rt_03);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, T_thisFuncBeginning2, T_thisFuncBeginning);
             }
-            // Plain return. Bit 5 of CPSR, the Thumb state bit, is cleared with mask 0xFFFFFFDF
-            // and then set from bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Plain return. Bit 5 of CPSR, the Thumb state bit, is cleared with mask 0xFFFFFFDF and
+            // then set from bit 0 of the return address.
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((T_rt_03 & 1u) << 5)), 0xFF);
         }
     }
 }

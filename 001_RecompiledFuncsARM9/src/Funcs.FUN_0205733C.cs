@@ -251,8 +251,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, interworkLR_02057384);
                     Recomp.TailJump(ctx, indirect_02057384_LR, thunkLR_0205734A);
                 }
-                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) /* T */ | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) /* T */ | (interworkLR_02057384 & 1u) << 5, 0xFF);
             }
         }
         

@@ -252,8 +252,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, interworkLR_020573C0);
                     Recomp.TailJump(ctx, indirect_020573C0_LR, thunkLR_02057386);
                 }
-                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) /* T */ | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) /* T */ | (interworkLR_020573C0 & 1u) << 5, 0xFF);
             }
         }
         

@@ -226,6 +226,7 @@ public static unsafe partial class Funcs
             }
             // 0205CC70: R1, R2, R3, R4, R5, PC = [R13 + 0]..[R13 + 20]
             Resume0205CC70:
+            uint pcLoad;
             {
                 // The extra 1 is the internal cycle of a load-multiple that writes PC.
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0205CC60u, 1, true);
@@ -237,7 +238,7 @@ public static unsafe partial class Funcs
                 ctx.R3 = Memory.Read32(x + 8u);
                 ctx.R4 = Memory.Read32(x + 12u);
                 ctx.R5 = Memory.Read32(x + 16u);
-                var pcLoad = Memory.Read32(x + 20u);
+                pcLoad = Memory.Read32(x + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(x, 6, false);
                 ctx.R13 = resultPopLdmia;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pcLoad, (pcLoad & 1) != 0);
@@ -257,7 +258,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, lr, returnTarget);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcLoad & 1u) << 5), 255);
         }
     }
 }

@@ -106,12 +106,13 @@ public static unsafe partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0205CC92u)) return;
             Resume0205CC92:
             // 0205CC92: R4, PC = [R13 + 0], [R13 + 4]
+            uint pcLoad;
             {
                 // The extra 1 is the internal cycle of a load-multiple that writes PC.
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0205CC80u, 1, true);
                 var x = ctx.R13;
                 ctx.R4 = Memory.Read32(x + 0u);
-                var pcLoad = Memory.Read32(x + 4u);
+                pcLoad = Memory.Read32(x + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(x, 2, false);
                 ctx.R13 = x + 0x8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pcLoad, (pcLoad & 1) != 0);
@@ -128,7 +129,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, lr, returnTarget);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pcLoad & 1u) << 5), 255);
         }
     }
 }

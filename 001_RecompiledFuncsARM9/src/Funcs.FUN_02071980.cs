@@ -150,9 +150,9 @@ L_020719b0:
                 IndirectJump(ctx, ___return_address);
                 TailJump(ctx, __temp_var_1, __returnAddress_2071980);
             }
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14 before returning to the
-            // host caller.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address before
+            // returning to the host caller.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((___return_address & 1U) << 5), 0xFF);
             return;
 L_020719b2:
             NTRModern.ARM9.Scheduler.Cycles += FetchCycles(0x020719a0, 1, true);
@@ -240,7 +240,7 @@ L_020719d4:
                 IndirectJump(ctx, ___return_address_2);
                 TailJump(ctx, __temp_var_1_2, __returnAddress_2071980);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((___return_address_2 & 1U) << 5), 0xFF);
             return;
         }
     }

@@ -97,7 +97,7 @@ L_020719e8:
                 IndirectJump(ctx, ___return_address);
                 TailJump(ctx, __temp_var_1, __returnAddress_20719d8);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((___return_address & 1U) << 5), 0xFF);
         }
     }
 }

@@ -114,7 +114,7 @@ L_02071a28:
                 IndirectJump(ctx, ___return_address);
                 TailJump(ctx, __temp_var_1, __returnAddress_2071a00);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((___return_address & 1U) << 5), 0xFF);
         }
     }
 }

@@ -82,7 +82,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, ___return_address);
                 TailJump(ctx, __temp_var_1, __returnAddress_2071a30);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((___return_address & 1U) << 5), 0xFF);
         }
     }
 }

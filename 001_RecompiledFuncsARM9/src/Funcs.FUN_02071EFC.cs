@@ -201,8 +201,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, spload_02071F42);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, retAddr_02071F42, __fnReturn);
             }
-            // CPSR bit 5 (Thumb) is taken from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, and all other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((spload_02071F42 & 0x1u) << 5), 0xFF);
         }
     }
 }

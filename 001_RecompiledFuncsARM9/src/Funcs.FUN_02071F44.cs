@@ -138,7 +138,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, spload_02071F68);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, retAddr_02071F68, __fnReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((spload_02071F68 & 0x1u) << 5), 0xFF);
             return;
             L_02071F6C:;
             uint eq_02071F6C;
@@ -161,7 +161,7 @@ public static partial class Funcs {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(spload_02071F6C, (spload_02071F6C & 1u) != 0u);
                 if ((spload_02071F6C & ~1u) == __fnReturn)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((spload_02071F6C & 0x1u) << 5), 0xFF);
                     return;
                 }
                 eq_02071F6C = spload_02071F6C & ~1u;
@@ -175,7 +175,7 @@ public static partial class Funcs {
             uint retAddr_02071F6C = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, spload_02071F6C);
             LibRecomp.ARM9.Recomp.TailJump(ctx, retAddr_02071F6C, __fnReturn);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((spload_02071F6C & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -494,8 +494,9 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, _t77151);
                         Recomp.TailJump(ctx, _ls, _with_thb_tail);
                     }
-                    // Sets CPSR bit 5 (the Thumb state bit) to bit 0 of the current R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    // Sets CPSR bit 5 (the Thumb state bit) to bit 0 of the current the return
+                    // address.
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_t77151 & 1u) << 5), 255);
             }
     }
 }

@@ -177,7 +177,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, returnTargetTimeout);
                 Recomp.TailJump(ctx, savedLRTimeout, _recompLRBase);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTargetTimeout & 1) << 5), 0xFF);
             }
         }
     }

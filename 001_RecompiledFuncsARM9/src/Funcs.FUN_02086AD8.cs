@@ -182,10 +182,10 @@ public static partial class Funcs
                         break;
                     }
             }
-        // Sets CPSR bit 5 (Thumb) from bit 0 of R14, so execution continues in the matching
-        // instruction set.
+        // Sets CPSR bit 5 (Thumb) from bit 0 of the return address, so execution continues in the
+        // matching instruction set.
         ret_to_caller:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1) << 5), 255);
         }
 
         /// <summary>

@@ -1482,6 +1482,7 @@ public static partial class Funcs {
         // label. The loop ends only when the popped address matches the caller's R14 with bit 0
         // cleared.
         L55:
+            uint popTarget;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34113568u, 2, true);
                 ctx.R13 = ctx.R13 + 172U;
@@ -1490,7 +1491,7 @@ public static partial class Funcs {
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(popBase + 4U);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(popBase + 8U);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(popBase + 12U);
-                var popTarget = NTRModern.ARM9.Memory.Read32(popBase + 16U);
+                popTarget = NTRModern.ARM9.Memory.Read32(popBase + 16U);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 5, false);
                 ctx.R13 = popBase + 20U;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(popTarget, (popTarget & 1U) != 0U);
@@ -1551,7 +1552,7 @@ public static partial class Funcs {
                 }
             }
         Done:
-            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | ((popTarget & 1U) << 5), 0xFF);
             return;
 
         }

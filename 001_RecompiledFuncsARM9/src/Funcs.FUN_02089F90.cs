@@ -654,8 +654,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, r14_2, reserved);
                 }
-                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | ((r14_1 & 1u) << 5), 255);
                 return;
                 L19:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34119904u, 4, true);
@@ -1028,7 +1028,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, r14_4);
                 Recomp.TailJump(ctx, r14_5, reserved);
                 L33:
-                ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | ((r14_4 & 1u) << 5), 255);
             }
         }
     }

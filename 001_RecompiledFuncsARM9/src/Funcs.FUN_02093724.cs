@@ -463,12 +463,13 @@ public static partial class Funcs {
             /* add sp, #0x90 */
             ctx.R13 = ctx.R13 + 0x90;
             /* pop {r4-r6,pc} */
+            uint ret;
             {
                 uint sp = ctx.R13;
                 ctx.R4 = Memory.Read32(sp);
                 ctx.R5 = Memory.Read32(sp + 4);
                 ctx.R6 = Memory.Read32(sp + 8);
-                uint ret = Memory.Read32(sp + 12);
+                ret = Memory.Read32(sp + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                 ctx.R13 = sp + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ret, thumb: (ret & 1u) != 0);
@@ -503,8 +504,8 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, savedLr, lr);
                 }
             }
-            // The Thumb state bit (0x20) is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // The Thumb state bit (0x20) is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret & 1u) << 5, 255);
         }
     }
 }

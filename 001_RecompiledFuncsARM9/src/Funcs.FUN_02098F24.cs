@@ -3522,11 +3522,11 @@ namespace RecompiledFuncs.ARM9
                 uint vR14 = ctx.R14;
                 Recomp.IndirectJump(ctx, vT6);
                 Recomp.TailJump(ctx, vR14, rra);
-                // CPSR bit 5 is the ARM Thumb state bit. It is rebuilt from bit 0 of R14 and the
-                // other bits are kept. Every branch-and-link value written in this method has bit
-                // 0 set.
+                // CPSR bit 5 is the ARM Thumb state bit. It is rebuilt from bit 0 of the return
+                // address and the other bits are kept. Every branch-and-link value written in this
+                // method has bit 0 set.
                 L161:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (vT6 & 1u) << 5, 0xFF);
             }
         }
     }

@@ -137,9 +137,9 @@ public static partial class Funcs
               var __tmp0 = ctx.R14;
               Recomp.IndirectJump(ctx, tmpLR); Recomp.TailJump(ctx, __tmp0, __entryLR);
             }
-            // Mask 0xFFFFFFDF clears only bit 5, which then takes bit 0 of R14. For example, R14 =
-            // 0x20A470D sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & (1<<0)) << 5)), 0xFF);
+            // Mask 0xFFFFFFDF clears only bit 5, which then takes bit 0 of the return address. For
+            // example, the return address = 0x20A470D sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((tmpLR & (1<<0)) << 5)), 0xFF);
             return;
             L20A471E:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20A4700, 1, true);
@@ -299,7 +299,7 @@ public static partial class Funcs
               var __tmp0_NaN = ctx.R14;
               Recomp.IndirectJump(ctx, tmpLR_NaN); Recomp.TailJump(ctx, __tmp0_NaN, __entryLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & (1<<0)) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((tmpLR_NaN & (1<<0)) << 5)), 0xFF);
         }
     }
 }

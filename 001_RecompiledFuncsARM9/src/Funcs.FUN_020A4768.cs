@@ -81,6 +81,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 + 1;
             Memory.Write32(ctx.R1+4, ctx.R0);
             L20A4794:
+            uint tmpLR_NaN;
             do {
               Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20A4780, 2, true);
               uint op4_21_0_l = ctx.R4;
@@ -93,7 +94,7 @@ public static partial class Funcs
               ctx.R0 = op4_21_0_result;
               uint r13off_NaN_R4 = ctx.R13;
               ctx.R4 = Memory.Read32(r13off_NaN_R4+0);
-              uint tmpLR_NaN = Memory.Read32(r13off_NaN_R4+4);
+              tmpLR_NaN = Memory.Read32(r13off_NaN_R4+4);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(r13off_NaN_R4, 2, false);
               ctx.R13 = ctx.R13 + 8;
               Scheduler.Cycles += CPUTiming.JumpCycles(tmpLR_NaN, (tmpLR_NaN & 1) != 0);
@@ -109,7 +110,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmpLR_NaN); Recomp.TailJump(ctx, __tmp0_NaN, __entryLR); break;
               }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & (1<<0)) << 5)), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | ((tmpLR_NaN & (1<<0)) << 5)), 0xFF);
             return;
         }
     }

@@ -207,9 +207,9 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, tailLr, tailTarget);
                     }
                 }
-                // Sets the Thumb bit (bit 5) from bit 0 of R14 and leaves every other CPSR bit as
-                // it was.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+                // Sets the Thumb bit (bit 5) from bit 0 of the return address and leaves every
+                // other CPSR bit as it was.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xff);
             }
         }
     }

@@ -226,7 +226,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, tailLr, tailTarget);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1) << 5), 0xff);
             }
         }
     }

@@ -129,8 +129,8 @@ public static partial class Funcs
                 IndirectJump(ctx, popTarget);
                 TailJump(ctx, linkRegister, returnAddress);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u & 0xFFFFFFFFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u & 0xFFFFFFFFu) | ((popTarget & 0x1u) << 5), 0xFF);
         }
     }
 }

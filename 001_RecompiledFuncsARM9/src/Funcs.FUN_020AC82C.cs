@@ -298,8 +298,8 @@ public static partial class Funcs
                 IndirectJump(ctx, popTarget);
                 TailJump(ctx, linkRegister, returnAddress);
             }
-            // Sets the Thumb state bit (CPSR bit 5) from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u & 0xFFFFFFFFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Sets the Thumb state bit (CPSR bit 5) from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u & 0xFFFFFFFFu) | ((popTarget & 0x1u) << 5), 0xFF);
         }
     }
 }

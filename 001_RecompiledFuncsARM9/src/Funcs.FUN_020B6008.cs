@@ -242,9 +242,9 @@ LAB_020b6040:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _gret);
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, entryRA);
     }
-    // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of R14, so an odd R14 leaves
-    // Thumb state set.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of the return address, so an odd
+    // the return address leaves Thumb state set.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_gret & 1u) << 5), 0xFF);
     return;
 
 LAB_020b6042:
@@ -317,7 +317,7 @@ LAB_020b6050:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _gret2);
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, entryRA);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_gret2 & 1u) << 5), 0xFF);
 }
 
         }

@@ -344,8 +344,8 @@ LAB_020b60c8:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, _gret);
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, entryRA);
     }
-    // The Thumb state bit, CPSR bit 5, follows bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // The Thumb state bit, CPSR bit 5, follows bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_gret & 1u) << 5), 0xFF);
 }
 
         }

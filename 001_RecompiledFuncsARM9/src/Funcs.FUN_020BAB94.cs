@@ -160,9 +160,9 @@ public static partial class Funcs {
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, jumpTarget, returnTarget);
                     }
-                    // CPSR bit 5 (Thumb state) is set from bit 0 of R14, and the other CPSR bits
-                    // are kept.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // CPSR bit 5 (Thumb state) is set from bit 0 of the return address, and the
+                    // other CPSR bits are kept.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1) << 5), 0xFF);
                 }
             }
         }

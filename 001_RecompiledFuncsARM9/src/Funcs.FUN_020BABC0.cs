@@ -175,8 +175,8 @@ public static partial class Funcs {
                         Recomp.IndirectJump(ctx, popTarget);
                         Recomp.TailJump(ctx, jumpTarget, returnTarget);
                     }
-                    // The Thumb bit (0x20) is taken from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // The Thumb bit (0x20) is taken from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1) << 5), 0xFF);
                 }
             }
         }

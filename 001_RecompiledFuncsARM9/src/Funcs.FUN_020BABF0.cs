@@ -111,9 +111,10 @@ public static partial class Funcs {
                 Scheduler.Cycles += 1;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020BAC00u, 1, true);
                 // @ $020bac06 pop { r3, pc }
+                uint popTarget;
                 {
                     ctx.R3 = Memory.Read32(ctx.R13);                  // @ $020bac06
-                    uint popTarget = Memory.Read32(ctx.R13 + 4);      // @ $020bac06
+                    popTarget = Memory.Read32(ctx.R13 + 4);      // @ $020bac06
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                     ctx.R13 = ctx.R13 + 8;                            // @ $020bac06
                     Scheduler.Cycles += CPUTiming.JumpCycles(popTarget, (popTarget & 1) != 0);
@@ -129,7 +130,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, jumpTarget, returnTarget);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1) << 5), 0xFF);
             }
         }
     }

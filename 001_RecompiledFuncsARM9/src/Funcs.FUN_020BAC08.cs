@@ -169,9 +169,10 @@ public static partial class Funcs {
                 Scheduler.Cycles += 1;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020BAC20u, 1, true);
                 // @ $020bac34 pop { r4, pc }
+                uint popTarget;
                 {
                     ctx.R4 = Memory.Read32(ctx.R13);                  // @ $020bac34
-                    uint popTarget = Memory.Read32(ctx.R13 + 4);      // @ $020bac34
+                    popTarget = Memory.Read32(ctx.R13 + 4);      // @ $020bac34
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 2, false);
                     ctx.R13 = ctx.R13 + 8;                            // @ $020bac34
                     Scheduler.Cycles += CPUTiming.JumpCycles(popTarget, (popTarget & 1) != 0);
@@ -188,8 +189,9 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, jumpTarget, returnTarget);
                     }
                 }
-                // The Thumb bit (0x20) is set from bit 0 of R14, and the other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // The Thumb bit (0x20) is set from bit 0 of the return address, and the other CPSR
+                // bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1) << 5), 0xFF);
             }
         }
     }

@@ -574,9 +574,9 @@ public static partial class Funcs
                         // This is the normal return: the popped address is this routine's caller.
                         if (popTarget == returnAddress)
                         {
-                            // CPSR bit 5 is the Thumb state bit. It is rewritten from bit 0 of R14
-                            // before leaving.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                            // CPSR bit 5 is the Thumb state bit. It is rewritten from bit 0 of the
+                            // return address before leaving.
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 255);
                             return;
                         }
                         // A popped address that is a block start inside this routine continues the
@@ -602,7 +602,7 @@ public static partial class Funcs
                         uint link = ctx.R14;
                         Recomp.IndirectJump(ctx, popped);
                         Recomp.TailJump(ctx, link, returnAddress);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 255);
                         return;
                     }
                 }

@@ -404,10 +404,10 @@ public static partial class Funcs
             uint prevR14_020CB594u = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, popPc);
             LibRecomp.ARM9.Recomp.TailJump(ctx, prevR14_020CB594u, r14_as);
-        // The CPSR T bit (bit 5) is set from bit 0 of R14. For example, R14 = 0x02001235 leaves
-        // the caller in Thumb state.
+        // The CPSR T bit (bit 5) is set from bit 0 of the return address. For example, the return
+        // address = 0x02001235 leaves the caller in Thumb state.
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -429,8 +429,9 @@ public static partial class Funcs
                 ctx.V = (int)((ctx.R0 ^ res) & (imm ^ res)) < 0;
                 ctx.R0 = res; // add r0, r0, #0x10
             }
+            uint popPc;
             {
-                uint popPc = ctx.R3;
+                popPc = ctx.R3;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popPc, (popPc & 1) != 0u);
                 // A target equal to the return address counts as a plain return.
                 if ((popPc & ~1u) != r14_as) // bx r3
@@ -443,7 +444,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, prevR14_020CB5BCu, r14_as);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPc & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -192,8 +192,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _pc6);
                     Recomp.TailJump(ctx, _ret, _lr);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5 and keeps the other bits.
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | (((ctx.R14) & 1U) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5 and keeps the other bits.
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | (((_pc6) & 1U) << 5), 0xFF);
             }
         }
     }

@@ -105,8 +105,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _pc6);
                     Recomp.TailJump(ctx, _ret, _lr);
                 }
-                // Sets CPSR bit 5 from bit 0 of R14 and keeps the other bits.
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | (((ctx.R14) & 1U) << 5), 0xFF);
+                // Sets CPSR bit 5 from bit 0 of the return address and keeps the other bits.
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | (((_pc6) & 1U) << 5), 0xFF);
             }
         }
     }

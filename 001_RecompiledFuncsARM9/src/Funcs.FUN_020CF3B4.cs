@@ -96,8 +96,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t13);
                 Recomp.TailJump(ctx, _ret, tailLR);
             }
-            // Copy bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Copy bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t13 & 1) << 5), 0xFF);
         }
     }
 }

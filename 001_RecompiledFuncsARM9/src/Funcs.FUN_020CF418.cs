@@ -188,7 +188,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _t22);
                     Recomp.TailJump(ctx, _ret, tailLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t22 & 1) << 5), 0xFF);
         }
     }
 }

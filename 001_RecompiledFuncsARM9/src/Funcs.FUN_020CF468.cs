@@ -69,8 +69,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t10);
                 Recomp.TailJump(ctx, _ret, tailLR);
             }
-            // Bit 0 of R14 selects ARM or Thumb state through CPSR bit 5.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 0 of the return address selects ARM or Thumb state through CPSR bit 5.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t10 & 1) << 5), 0xFF);
         }
     }
 }

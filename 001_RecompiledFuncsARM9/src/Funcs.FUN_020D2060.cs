@@ -222,9 +222,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pop_1);
                     Recomp.TailJump(ctx, saved_lr, ldr_ret);
                 }
-                // CPSR bit 5 (Thumb state) follows bit 0 of R14. The 0xFF mask limits the write to
-                // the control byte.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // CPSR bit 5 (Thumb state) follows bit 0 of the return address. The 0xFF mask
+                // limits the write to the control byte.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_1 & 1U) << 5), 0xFF);
             }
         }
     }

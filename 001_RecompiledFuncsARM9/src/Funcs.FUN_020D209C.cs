@@ -295,7 +295,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pop_3);
                     Recomp.TailJump(ctx, saved_lr, ldr_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_3 & 1U) << 5), 0xFF);
             }
         }
     }

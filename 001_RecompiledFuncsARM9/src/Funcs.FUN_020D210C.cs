@@ -127,7 +127,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, pop_1);
                     Recomp.TailJump(ctx, saved_lr, ldr_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_1 & 1U) << 5), 0xFF);
             }
         }
     }

@@ -548,9 +548,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __v11);
                 Recomp.TailJump(ctx, __wasThumb, __savedthumb);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and the other CPSR
-            // bits are kept.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and the
+            // other CPSR bits are kept.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((__v11 & 1u) << 5)), 0xFF);
         }
     }
 }

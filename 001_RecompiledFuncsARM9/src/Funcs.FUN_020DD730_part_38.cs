@@ -861,7 +861,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, t765);
         Recomp.TailJump(ctx, t774, _sub_entry_addr);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (ctx.R14 & 1U) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | (t765 & 1U) << 5, 255);
     }
   }
 }

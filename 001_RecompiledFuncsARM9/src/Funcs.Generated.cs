@@ -384,7 +384,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pc2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, rt_as, __retaddr_as);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pc2 & 1u) << 5), 0xff);
             }
         }
     }

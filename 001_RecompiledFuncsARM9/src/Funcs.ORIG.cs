@@ -946,7 +946,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, returnTarget_0);
             Recomp.TailJump(ctx, savedR14_0, returnAddress);
             label_return:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnTarget_0 & 1u) << 5), 255);
         }
     }
 }

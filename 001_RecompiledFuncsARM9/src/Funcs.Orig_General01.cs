@@ -1612,9 +1612,9 @@ public static unsafe partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _spPopVal20);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _retAddr, r14);
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, and the other bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address, and
+            // the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_spPopVal20 & 1u) << 5), 255);
         }
     }
 }

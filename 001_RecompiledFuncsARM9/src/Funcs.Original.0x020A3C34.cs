@@ -168,6 +168,7 @@ public static partial class Funcs
             goto _020a3c7a;
         _020a3c7a:// 0x020a3c7a
             uint __lateLoadsM2;
+            uint __t0;
             do
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020a3c60, 1, true);
@@ -179,7 +180,7 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__lateLoadsM2, 2, false);
                 // Raising the stack pointer by 8 undoes the push made at entry.
                 ctx.R13 = (uint)(__lateLoadsBase2 + 8);
-                var __t0 = __lateFlowPc2;
+                __t0 = __lateFlowPc2;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__t0, (__t0 & 1) != 0);
                 // The popped value, not R14, decides where execution goes. Only a match with the
                 // entry return address leaves normally.
@@ -202,7 +203,7 @@ public static partial class Funcs
             }
             while (false);
         __done:
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((__t0 & 1) << 5), 0xFF);
         }
     }
 }

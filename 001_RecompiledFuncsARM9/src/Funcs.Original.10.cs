@@ -229,9 +229,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, t14, returnTarget);
                 }
-            // On a normal return, the Thumb bit 0x20 in CPSR is set from bit 0 of R14.
+            // On a normal return, the Thumb bit 0x20 in CPSR is set from bit 0 of the return
+            // address.
             L4:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xFF);
             }
 
             /// <summary>
@@ -357,6 +358,7 @@ namespace RecompiledFuncs.ARM9
 
                 Memory.Write16(ctx.R5 + 22u, (ushort)ctx.R1);
             L2:
+                uint returnAddress;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020CFF20u, 1, true);
@@ -364,7 +366,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(sp);
                     ctx.R4 = Memory.Read32(sp + 4u);
                     ctx.R5 = Memory.Read32(sp + 8u);
-                    uint returnAddress = Memory.Read32(sp + 12u);
+                    returnAddress = Memory.Read32(sp + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -391,7 +393,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xFF);
             }
 
             /// <summary>
@@ -626,7 +628,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, t10, returnTarget);
                 }
             L7:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xFF);
             }
         }
     }

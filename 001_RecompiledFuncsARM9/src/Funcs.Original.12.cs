@@ -2498,7 +2498,7 @@ partial class Funcs
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, savedLinkRegister, returnAddress);
         L110:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (popTarget & 1u) << 5, 255);
         }
     }
 }

@@ -8,6 +8,7 @@ namespace RecompiledFuncs.ARM9 {
         public static partial class Original {
             // UINT FUN_020d8018(void)
             public static void FUN_020D8018(RecompContext ctx) {
+                uint _popped;
                 // Captured before any BL below overwrites R14, so it stays the caller's return
                 // address that every POP is checked against. R0 ends as 0 when the word at offset
                 // 0x1C is 3. Otherwise FUN_0200BD98 is called with R1 set to the incoming R0, and
@@ -104,7 +105,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _sp = ctx.R13;
                     uint _addr = _sp;
                     ctx.R3 = Memory.Read32(_addr); // POP
-                    uint _popped = Memory.Read32(_addr + 4); // POP
+                    _popped = Memory.Read32(_addr + 4); // POP
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                     ctx.R13 = _sp + 8;
                     // The jump cost depends on bit 0 of the popped address, which marks a Thumb
@@ -192,7 +193,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _sp = ctx.R13;
                     uint _addr = _sp;
                     ctx.R3 = Memory.Read32(_addr); // POP
-                    uint _popped = Memory.Read32(_addr + 4); // POP
+                    _popped = Memory.Read32(_addr + 4); // POP
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                     ctx.R13 = _sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1) != 0);
@@ -215,7 +216,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                 }
                 _finish1:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                 return;
             L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34439200u, 2, true);
@@ -262,7 +263,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _sp = ctx.R13;
                     uint _addr = _sp;
                     ctx.R3 = Memory.Read32(_addr); // POP
-                    uint _popped = Memory.Read32(_addr + 4); // POP
+                    _popped = Memory.Read32(_addr + 4); // POP
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                     ctx.R13 = _sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1) != 0);
@@ -283,7 +284,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                 }
                 _finish3:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                 return;
             L4:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34439232u, 2, true);
@@ -330,7 +331,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint _sp = ctx.R13;
                     uint _addr = _sp;
                     ctx.R3 = Memory.Read32(_addr); // POP
-                    uint _popped = Memory.Read32(_addr + 4); // POP
+                    _popped = Memory.Read32(_addr + 4); // POP
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                     ctx.R13 = _sp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1) != 0);
@@ -351,7 +352,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                 }
                 _finish5:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                 return;
             L6:
                 do {
@@ -368,7 +369,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint _sp = ctx.R13;
                         uint _addr = _sp;
                         ctx.R3 = Memory.Read32(_addr); // POP
-                        uint _popped = Memory.Read32(_addr + 4); // POP
+                        _popped = Memory.Read32(_addr + 4); // POP
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                         ctx.R13 = _sp + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1) != 0);
@@ -389,7 +390,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                     }
                     _finish6:
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                     return;
                 } while (true);
                 #pragma warning restore CS0162
@@ -615,11 +616,12 @@ namespace RecompiledFuncs.ARM9 {
                 do {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34439296u, 1, true);
                     // POP { registerList=0x4008 }
+                    uint _popped;
                     {
                         uint _sp = ctx.R13;
                         uint _addr = _sp;
                         ctx.R3 = Memory.Read32(_addr); // POP
-                        uint _popped = Memory.Read32(_addr + 4); // POP
+                        _popped = Memory.Read32(_addr + 4); // POP
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false);
                         ctx.R13 = _sp + 8;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_popped, (_popped & 1) != 0);
@@ -644,7 +646,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                     }
                     _finish6:
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                     return;
                 } while (true);
                 #pragma warning restore CS0162

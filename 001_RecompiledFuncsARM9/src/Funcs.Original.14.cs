@@ -132,9 +132,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_lr);
                     Recomp.TailJump(ctx, __tcl, __return_address);
                 }
-                // Bit 5 (0x20) of CPSR is the Thumb state flag. It is replaced by bit 0 of R14,
-                // and all other bits are kept.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // Bit 5 (0x20) of CPSR is the Thumb state flag. It is replaced by bit 0 of the
+                // return address, and all other bits are kept.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target_lr & 1u) << 5, 0xFF);
             }
 
             public static void FUN_020DD3E0(RecompContext ctx)
@@ -266,7 +266,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_lr);
                     Recomp.TailJump(ctx, __tcl, __return_address);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target_lr & 1u) << 5, 0xFF);
             }
 
             public static void FUN_020DD420(RecompContext ctx)
@@ -521,7 +521,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_lr);
                     Recomp.TailJump(ctx, __tcl, __return_address);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__target_lr & 1u) << 5, 0xFF);
             }
         }
     }

@@ -627,8 +627,9 @@ public static partial class Funcs
                 TailJump(ctx, rReturn, r14old);
             }
 
-            // T is taken from bit 0 of R14, the same as at the end of the routine above.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xFF);
+            // T is taken from bit 0 of the return address, the same as at the end of the routine
+            // above.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (insn_083 & 1) << 5, 0xFF);
         }
     } // Funcs.Original
 } // RecompiledFuncs.ARM9

@@ -830,7 +830,7 @@ public static partial class Funcs
             // ordinary return. The CPSR T bit (bit 5, 0x20) is then set from bit 0 of R14.
             if ((returnAddress & ~1u) == savedMode)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
                 return;
             }
             // Any other popped address means the saved slot no longer holds the entry link

@@ -165,9 +165,9 @@ public static partial class Funcs
                 if ((_lr & ~1u) - (0x228356Au) < 42u) throw Recomp.JumpError("OV2_FUN_02283568", 0x228358Eu, _lr);
                 var tailLr = ctx.R14; Recomp.IndirectJump(ctx, _lr); Recomp.TailJump(ctx, tailLr, __ret);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and leaves the other bits
-            // unchanged.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and leaves
+            // the other bits unchanged.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_lr & 1) << 5, 0xFF);
         }
         #pragma warning restore
         // --- OV2_FUN_02283568 ---
@@ -300,7 +300,7 @@ public static partial class Funcs
                 if ((_lr2 & ~1u) - (0x2283596u) < 42u) throw Recomp.JumpError("OV2_FUN_02283594", 0x22835BAu, _lr2);
                 var tailLr2 = ctx.R14; Recomp.IndirectJump(ctx, _lr2); Recomp.TailJump(ctx, tailLr2, __ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_lr2 & 1) << 5, 0xFF);
         }
         #pragma warning restore
         // --- OV2_FUN_02283594 ---
@@ -421,7 +421,7 @@ public static partial class Funcs
                 if ((_lr3 & ~1u) - (0x22835C2u) < 34u) throw Recomp.JumpError("OV2_FUN_022835C0", 0x22835E2u, _lr3);
                 var tailLr3 = ctx.R14; Recomp.IndirectJump(ctx, _lr3); Recomp.TailJump(ctx, tailLr3, __ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_lr3 & 1) << 5, 0xFF);
         }
         #pragma warning restore
         // --- OV2_FUN_022835C0 ---
@@ -539,7 +539,7 @@ public static partial class Funcs
                 if ((_lr4 & ~1u) - (0x22835E6u) < 34u) throw Recomp.JumpError("OV2_FUN_022835E4", 0x2283606u, _lr4);
                 var tailLr4 = ctx.R14; Recomp.IndirectJump(ctx, _lr4); Recomp.TailJump(ctx, tailLr4, __ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)(1 << 5) | (_lr4 & 1) << 5, 0xFF);
         }
         #pragma warning restore
         // --- OV2_FUN_022835E4 ---

@@ -310,9 +310,9 @@ L_200B7AA:
                                 Recomp.TailJump(ctx,_callerLR,returnAddress);
                             }
                         }
-                        // Bit 5 (0x20) of CPSR is the Thumb state bit. It is replaced with bit 0
-                        // of R14 and every other bit is kept.
-                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((ctx.R14&1U)<<5),0xFF);
+                        // Bit 5 (0x20) of CPSR is the Thumb state bit. It is replaced with bit 0 of
+                        // the return address and every other bit is kept.
+                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((_t&1U)<<5),0xFF);
                     }
                 }
                 return;
@@ -429,7 +429,7 @@ L_200B7BA:
                                 Recomp.TailJump(ctx,_callerLR,returnAddress);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((ctx.R14&1U)<<5),0xFF);
+                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((_t&1U)<<5),0xFF);
                     }
                 }
                 return;
@@ -502,7 +502,7 @@ L_200B7CC:
                                     Recomp.TailJump(ctx,_callerLR,returnAddress);
                                 }
                             }
-                            ctx.WriteCPSR((ctx.CPSR&~0x20U)|((ctx.R14&1U)<<5),0xFF);
+                            ctx.WriteCPSR((ctx.CPSR&~0x20U)|((_t&1U)<<5),0xFF);
                         }
                     }
                     return;
@@ -637,7 +637,7 @@ L_200B7F0:
                                 Recomp.TailJump(ctx,_callerLR,returnAddress);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((ctx.R14&1U)<<5),0xFF);
+                        ctx.WriteCPSR((ctx.CPSR&~0x20U)|((_t&1U)<<5),0xFF);
                     }
                 }
             }

@@ -10,6 +10,7 @@ public static partial class Funcs
     {
         public static void FUN_020BADC0(RecompContext ctx) // 0x020badc0
         {
+            uint target;
             Recomp.NoteEntry(0x020badc0);
             // Bit 0 (Thumb) is stripped so that the comparison after the pop ignores the mode bit.
             var savedReturn = ctx.R14 & ~1u;
@@ -192,7 +193,7 @@ public static partial class Funcs
             // returned object's first word points to.
             ctx.R1 = Loads.Word(ctx.R1 + 8);
             {
-                var target = ctx.R1;
+                target = ctx.R1;
                 ctx.R14 = 0x020bae3d;
                 // Bit 0 of the target selects Thumb timing. This call has no active-call record,
                 // so resumption relies on the check below.
@@ -484,7 +485,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                var target = Memory.Read32(addr + 20);
+                target = Memory.Read32(addr + 20);
                 Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = addr + 24;
                 Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -512,7 +513,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, savedReturn);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xff);
         }
     }
 }

@@ -165,7 +165,7 @@ public static partial class Funcs
                             case 0x0200BD44u: goto L_0200BD44;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                     return;
                 }
             }
@@ -217,7 +217,7 @@ public static partial class Funcs
                             case 0x0200BD44u: goto L_0200BD44;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                     return;
                 }
             }
@@ -271,7 +271,7 @@ public static partial class Funcs
                             case 0x0200BD44u: goto L_0200BD44;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                     return;
                 }
             }
@@ -447,7 +447,7 @@ public static partial class Funcs
                             case 0x0200BD44u: goto L_0200BD44;
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                     return;
                 }
             }
@@ -678,7 +678,7 @@ public static partial class Funcs
                                 case 0x0200BD44u: goto L_0200BD44;
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                         return;
                     }
                 }
@@ -781,7 +781,7 @@ public static partial class Funcs
                         case 0x0200BD44u: goto L_0200BD44;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rn & 1u) << 5), 255);
                 return;
             }
         }

@@ -263,8 +263,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _0200CCF8_2);
                 Recomp.TailJump(ctx, _0200CCFC_0, mode);
             }
-            // CPSR bit 5 (Thumb state) follows bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1) << 5, 255);
+            // CPSR bit 5 (Thumb state) follows bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (_0200CCF8_2 & 1) << 5, 255);
         }
     }
 }

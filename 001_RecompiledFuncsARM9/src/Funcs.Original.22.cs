@@ -3444,10 +3444,10 @@ public static partial class Funcs
 			LibRecomp.ARM9.Recomp.IndirectJump(ctx,inReg0);
 			LibRecomp.ARM9.Recomp.TailJump(ctx,tail,R14_3);
 
-			// CPSR bit 5, the Thumb state bit, is set from bit 0 of R14. The mask 4294967263
-			// clears only that bit (~0x20).
+			// CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address. The mask
+			// 4294967263 clears only that bit (~0x20).
 			L118:
-			ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & (uint)(1)) << 5),255);
+			ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((inReg0 & (uint)(1)) << 5),255);
 		}
 	}
 }

@@ -642,7 +642,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, returnAddr);
                 Recomp.TailJump(ctx, savedLr, __retAddr);
             L__ret:
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (returnAddr & 1U) << 5, 255);
             }
 
             /// <summary>

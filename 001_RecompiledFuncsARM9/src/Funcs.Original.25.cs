@@ -348,9 +348,9 @@ public static partial class Funcs
             uint savedLr = ctx.R14;
             IndirectJump(ctx, LR);
             TailJump(ctx, savedLr, entryReturn);
-            // The Thumb bit in CPSR follows bit 0 of R14.
+            // The Thumb bit in CPSR follows bit 0 of the return address.
             L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((LR & 0x1) << 5), 0xFF);
         }
     }
 }

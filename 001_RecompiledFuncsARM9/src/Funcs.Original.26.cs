@@ -955,7 +955,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jump_1);
                 Recomp.TailJump(ctx, lr_58, lr_5);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_1 & 1U) << 5), 0xff);
         }
     }
 }

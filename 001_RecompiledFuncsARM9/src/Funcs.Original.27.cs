@@ -450,9 +450,9 @@ public static partial class Funcs
             // toward returnAddress.
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, linkRegister, returnAddress);
-            // CPSR bit 0x20 (the Thumb bit) is set from bit 0 of R14.
+            // CPSR bit 0x20 (the Thumb bit) is set from bit 0 of the return address.
             function_exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popTarget & 1) << 5, 255);
         }
     }
 }

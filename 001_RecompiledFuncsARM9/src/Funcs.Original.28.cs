@@ -173,7 +173,7 @@ Block_5:
                 TailJump(ctx, tmp11, ret);
             }
 Block_7:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_loadValue & 1) << 5), 0xFF);
         }
 
         // Original @ 0x020225D0 | size: 0xC
@@ -209,7 +209,7 @@ Block_1:
                 TailJump(ctx, tmp6, ret);
             }
 Block_3:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_e & 1) << 5), 0xFF);
         }
 
         // Original @ 0x020225DC | size: 0x20
@@ -308,7 +308,7 @@ Block_5:
                 TailJump(ctx, tmp30, ret);
             }
 Block_7:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_loadValue & 1) << 5), 0xFF);
         }
 
         // Original @ 0x020225FC | size: 0x4
@@ -411,7 +411,7 @@ Block_2:
                 TailJump(ctx, tmp8, ret);
             }
 Block_7:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_loadValue0 & 1) << 5), 0xFF);
         }
 
         // Original @ 0x02022614 | size: 0x4

@@ -183,9 +183,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, uVar13);
             Recomp.TailJump(ctx, __tail_target_0x2023754, __tail_0x2023754);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is replaced by bit 0 of R14; the mask 0xFFFFFFDF
-            // clears only that bit.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is replaced by bit 0 of the return address; the
+            // mask 0xFFFFFFDF clears only that bit.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((uVar13 & 1U) << 5), 0xFF);
             return;
         }
 
@@ -380,7 +380,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, uVar18);
             Recomp.TailJump(ctx, __tail_target_0x2023788, __tail_0x2023788);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((uVar18 & 1U) << 5), 0xFF);
             return;
         }
 
@@ -540,7 +540,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, uVar15);
             Recomp.TailJump(ctx, __tail_target_0x20237DC, __tail_0x20237DC);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((uVar15 & 1U) << 5), 0xFF);
             return;
         }
 

@@ -283,9 +283,9 @@ public static partial class Funcs
             if ((l_mm_r14 & ~1u) - 34330646u < 74u) { throw Recomp.JumpError("FUN_020BD814", 34330712u, l_mm_r14); }
             var l_mmLR = ctx.R14; Recomp.IndirectJump(ctx, l_mm_r14); Recomp.TailJump(ctx, l_mmLR, original);
             L8: ;
-            // Bit 0 of R14 becomes the CPSR T bit (0x20): an odd R14 sets Thumb state and an even
-            // one clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address becomes the CPSR T bit (0x20): an odd the return address
+            // sets Thumb state and an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((l_mm_r14 & 1u) << 5), 0xFF);
         }
 
         // Address: 020bd860
@@ -633,8 +633,8 @@ public static partial class Funcs
             if ((l_mm_r14 & ~1u) - 34330722u < 182u) { throw Recomp.JumpError("FUN_020BD860", 34330890u, l_mm_r14); }
             var l_mmLR = ctx.R14; Recomp.IndirectJump(ctx, l_mm_r14); Recomp.TailJump(ctx, l_mmLR, original);
             L8: ;
-            // Bit 0 of R14 sets or clears the CPSR T bit (0x20).
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 0 of the return address sets or clears the CPSR T bit (0x20).
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((l_mm_r14 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -257,8 +257,9 @@ public static partial class Funcs
                             Recomp.TailJump(ctx, targetLR_02027116, ret000000);
                         }
 
-                        // CPSR bit 5 (the Thumb bit) is cleared and then set from bit 0 of R14.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                        // CPSR bit 5 (the Thumb bit) is cleared and then set from bit 0 of the
+                        // return address.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dest027C & 1u) << 5, 0xFF);
                         return;
                     }
                 }
@@ -542,12 +543,13 @@ public static partial class Funcs
 
             }
 
+            uint dest2E6A;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02002E40u, 1, true);
                 uint r13_2E66 = ctx.R13;
                 uint addr2E66 = r13_2E66;
                 ctx.R3 = Memory.Read32(addr2E66);
-                uint dest2E6A = Memory.Read32(addr2E66 + 4);
+                dest2E6A = Memory.Read32(addr2E66 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2E66, 2, false);
                 ctx.R13 = r13_2E66 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest2E6A, (dest2E6A & 1u) != 0);
@@ -567,7 +569,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dest2E6A & 1u) << 5, 0xFF);
 
         }
 
@@ -621,12 +623,13 @@ public static partial class Funcs
 
             }
 
+            uint dest2E72;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02002E60u, 1, true);
                 uint r13_2E6E = ctx.R13;
                 uint addr2E6E = r13_2E6E;
                 ctx.R3 = Memory.Read32(addr2E6E);
-                uint dest2E72 = Memory.Read32(addr2E6E + 4);
+                dest2E72 = Memory.Read32(addr2E6E + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2E6E, 2, false);
                 ctx.R13 = r13_2E6E + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest2E72, (dest2E72 & 1u) != 0);
@@ -646,7 +649,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dest2E72 & 1u) << 5, 0xFF);
 
         }
 
@@ -738,12 +741,13 @@ public static partial class Funcs
 
             }
 
+            uint dest2E92;
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02002E80u, 1, true);
                 uint r13_2E8E = ctx.R13;
                 uint addr2E8E = r13_2E8E;
                 ctx.R3 = Memory.Read32(addr2E8E);
-                uint dest2E92 = Memory.Read32(addr2E8E + 4);
+                dest2E92 = Memory.Read32(addr2E8E + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2E8E, 2, false);
                 ctx.R13 = r13_2E8E + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(dest2E92, (dest2E92 & 1u) != 0);
@@ -763,7 +767,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dest2E92 & 1u) << 5, 0xFF);
 
         }
 

@@ -177,6 +177,7 @@ recomp_0x020309C6:
                 // it continue outward. Otherwise execution carries on at the label below.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020309D2)) return;
 recomp_0x020309D2:
+                uint _jp;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020309C0, 1, true);
                     {
@@ -184,7 +185,7 @@ recomp_0x020309D2:
                         uint _sp = _sp_pre;
                         // Pops the frame pushed at entry. The saved LR becomes the jump target,
                         // and R14 itself is not restored.
-                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); uint _jp = Memory.Read32(_sp + 20);
+                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); _jp = Memory.Read32(_sp + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                         ctx.R13 = _sp_pre + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_jp, (_jp & 1) != 0);
@@ -213,8 +214,9 @@ recomp_0x020309D2:
                         }
                     }
                 }
-                // Bit 5 of CPSR (0x20) is the Thumb flag, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+                // Bit 5 of CPSR (0x20) is the Thumb flag, and it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jp & 1u) << 5), 0b11111111);
                 return;
 // The "outside" path advances the word at [R4] by 2. That same word is the pointer whose byte at
 // +3 selects the entry, so the next call sees a different index.
@@ -239,7 +241,7 @@ recomp_0x020309D4:
                         uint _sp = _sp_pre;
                         // This repeats the pop of the other exit. Here the error reports site
                         // 0x020309DA.
-                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); uint _jp = Memory.Read32(_sp + 20);
+                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); _jp = Memory.Read32(_sp + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                         ctx.R13 = _sp_pre + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_jp, (_jp & 1) != 0);
@@ -261,7 +263,7 @@ recomp_0x020309D4:
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jp & 1u) << 5), 0b11111111);
                 return;
             }
 
@@ -410,12 +412,13 @@ recomp_0x02030A26:
                 // This unwind handling is the same as at the call site in FUN_02030980.
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02030A32)) return;
 recomp_0x02030A32:
+                uint _jp;
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02030A20, 1, true);
                     {
                         uint _sp_pre = ctx.R13;
                         uint _sp = _sp_pre;
-                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); uint _jp = Memory.Read32(_sp + 20);
+                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); _jp = Memory.Read32(_sp + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                         ctx.R13 = _sp_pre + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_jp, (_jp & 1) != 0);
@@ -439,7 +442,7 @@ recomp_0x02030A32:
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jp & 1u) << 5), 0b11111111);
                 return;
 recomp_0x02030A34:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02030A20, 4, true);
@@ -460,7 +463,7 @@ recomp_0x02030A34:
                     {
                         uint _sp_pre = ctx.R13;
                         uint _sp = _sp_pre;
-                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); uint _jp = Memory.Read32(_sp + 20);
+                        ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 4); ctx.R5 = Memory.Read32(_sp + 8); ctx.R6 = Memory.Read32(_sp + 12); ctx.R7 = Memory.Read32(_sp + 16); _jp = Memory.Read32(_sp + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 6, false);
                         ctx.R13 = _sp_pre + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_jp, (_jp & 1) != 0);
@@ -482,7 +485,7 @@ recomp_0x02030A34:
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jp & 1u) << 5), 0b11111111);
                 return;
             }
         }

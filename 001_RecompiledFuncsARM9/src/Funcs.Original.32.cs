@@ -253,7 +253,7 @@ ctx.R13 = sp_backup + 24;
 // If the popped return address names a block of this routine, control jumps there. Other addresses
 // inside the routine raise a jump error, and addresses outside it are dispatched indirectly.
 if ((return_pc_2 & ~1U) != return_pc_base) { switch (return_pc_2 & ~1U) { case 0x02033a00u: goto block_02033a00; case 0x02033a16u: goto block_02033a16; case 0x02033a18u: goto block_02033a18; case 0x02033a1cu: goto block_02033a1c; case 0x02033a28u: goto block_02033a28; case 0x02033a32u: goto block_02033a32; case 0x02033a40u: goto block_02033a40; case 0x02033a42u: goto block_02033a42; } if (((return_pc_2 & ~1U) >= 0x020339f6u && (return_pc_2 & ~1U) <= 0x02033a47u)) throw Recomp.JumpError("FUN_020339F4", 0x02033a46, return_pc_2); uint return_pc_2_lr = ctx.R14; Recomp.IndirectJump(ctx, return_pc_2); Recomp.TailJump(ctx, return_pc_2_lr, return_pc_base); }
-    ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+    ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((return_pc_2 & 1u) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -443,9 +443,9 @@ uint return_pc_1 = Memory.Read32(sp_backup + 20);
     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_backup, 6, false);
 ctx.R13 = sp_backup + 24;
     Scheduler.Cycles += CPUTiming.JumpCycles(return_pc_1, (return_pc_1 & 1U) == 1U);
-// Same exit handling as above: own blocks are jumped to, other inside addresses raise a jump
-// error, and the T bit follows bit 0 of R14.
-if ((return_pc_1 & ~1U) != return_pc_base) { switch (return_pc_1 & ~1U) { case 0x02033a78u: goto block_02033a78; case 0x02033a80u: goto block_02033a80; case 0x02033a84u: goto block_02033a84; } if (((return_pc_1 & ~1U) >= 0x02033a6au && (return_pc_1 & ~1U) <= 0x02033a8fu)) throw Recomp.JumpError("FUN_02033A68", 0x02033a8e, return_pc_1); uint return_pc_1_lr = ctx.R14; Recomp.IndirectJump(ctx, return_pc_1); Recomp.TailJump(ctx, return_pc_1_lr, return_pc_base); }    ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+// Same exit handling as above: own blocks are jumped to, other inside addresses raise a jump error,
+// and the T bit follows bit 0 of the return address.
+if ((return_pc_1 & ~1U) != return_pc_base) { switch (return_pc_1 & ~1U) { case 0x02033a78u: goto block_02033a78; case 0x02033a80u: goto block_02033a80; case 0x02033a84u: goto block_02033a84; } if (((return_pc_1 & ~1U) >= 0x02033a6au && (return_pc_1 & ~1U) <= 0x02033a8fu)) throw Recomp.JumpError("FUN_02033A68", 0x02033a8e, return_pc_1); uint return_pc_1_lr = ctx.R14; Recomp.IndirectJump(ctx, return_pc_1); Recomp.TailJump(ctx, return_pc_1_lr, return_pc_base); }    ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20u) | ((return_pc_1 & 1u) << 5)), 0xFF);
         }
     }
     }

@@ -183,9 +183,9 @@ namespace RecompiledFuncs.ARM9
 						IndirectJump(ctx, t054_2);
 						TailJump(ctx, saved_lr, post_lr);
 					}
-					// CPSR bit 5 (Thumb state) is set from bit 0 of R14, and the 0xFF mask writes
-					// only the control byte.
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					// CPSR bit 5 (Thumb state) is set from bit 0 of the return address, and the
+					// 0xFF mask writes only the control byte.
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t054_2 & 1u) << 5), 0xFF);
 					return;
 				}
 			}
@@ -343,7 +343,7 @@ namespace RecompiledFuncs.ARM9
 						IndirectJump(ctx, t08c_2);
 						TailJump(ctx, saved_lr, post_lr);
 					}
-					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t08c_2 & 1u) << 5), 0xFF);
 					return;
 				}
 			}

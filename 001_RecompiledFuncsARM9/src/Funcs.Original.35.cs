@@ -1063,9 +1063,9 @@ RecompCase_0055:
                 Recomp.IndirectJump(ctx, r15_120);
                 Recomp.TailJump(ctx, r14_12, return_target);
             }
-            // Only the T bit (bit 5) changes, taken from bit 0 of R14. The other bits come from
-            // the current CPSR.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // Only the T bit (bit 5) changes, taken from bit 0 of the return address. The other
+            // bits come from the current CPSR.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r15_120 & 1u) << 5), 255);
         }
     }
 }

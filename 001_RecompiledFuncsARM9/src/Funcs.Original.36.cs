@@ -1375,9 +1375,9 @@ public static unsafe partial class Funcs
                         break;
                 }
             }
-            // CPSR bit 5, the Thumb state bit, is replaced with bit 0 of R14; all other bits are
-            // kept.
-            ctx.WriteCPSR(ctx.CPSR & ~32U | (ctx.R14 & 1U) << 5, 255);
+            // CPSR bit 5, the Thumb state bit, is replaced with bit 0 of the return address; all
+            // other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~32U | (Rpc0 & 1U) << 5, 255);
             return;
         }
     }

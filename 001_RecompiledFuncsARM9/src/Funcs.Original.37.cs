@@ -302,9 +302,9 @@ L_020525C6_44c65c58a9bd17dd:
                         break;
                 }
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (Thumb), so execution continues in the
-            // instruction set the return address names.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | (ctx.R14 & 1) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5 (Thumb), so execution continues in
+            // the instruction set the return address names.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1 << 5)) | (R15 & 1) << 5), 0xFF);
         }
     }
 }

@@ -101,10 +101,10 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (mask 0x20), so the Thumb state after return
-            // follows the low bit of R14. With R14 = 0x02056e2f, bit 0 is 1 and bit 5 is set. An
-            // even R14 clears it.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            // Copies bit 0 of the return address into CPSR bit 5 (mask 0x20), so the Thumb state
+            // after return follows the low bit of the return address. With the return address =
+            // 0x02056e2f, bit 0 is 1 and bit 5 is set. An even the return address clears it.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 
 
@@ -171,7 +171,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 
 
@@ -406,7 +406,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 
 
@@ -489,7 +489,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 
 
@@ -611,7 +611,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 
 
@@ -693,7 +693,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, oldLR, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
     }
 }

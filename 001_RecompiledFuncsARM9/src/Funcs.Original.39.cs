@@ -119,9 +119,9 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            // Bit 5 is the Thumb state bit. It is rewritten from bit 0 of R14, and the other CPSR
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 5 is the Thumb state bit. It is rewritten from bit 0 of the return address, and
+            // the other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
 
         // Address: 0x02056FB4
@@ -195,7 +195,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
 
         // Address: 0x02056FC8
@@ -267,7 +267,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
 
         // Address: 0x02056FDC
@@ -340,7 +340,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
 
         // Address: 0x02056FF0
@@ -413,7 +413,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
 
         // Address: 0x02057004
@@ -485,7 +485,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnLr, _lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -79,6 +79,7 @@ namespace RecompiledFuncs.ARM9 { public static partial class Funcs { public stat
             // The epilogue also loops back here when the popped return address is 0x020BFF08. A
             // resume here skips the test above and uses R3 as held in the context.
             __r2:
+            uint __lr;
             do {
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BFF00u, 12, true) + CPUTiming.FetchCycles(0x020BFF20u, 9, true);
             // 30 << 4 = 480, the offset of the halfword that holds the flag.
@@ -109,11 +110,11 @@ namespace RecompiledFuncs.ARM9 { public static partial class Funcs { public stat
             ctx.R0 = ctx.R0 + 4;
             { uint __a = ctx.R5, __b = ctx.R0, __r = __a + __b + (uint)(0); Memory.Write16(__r, (ushort)(ctx.R2)); }
             { uint __a = ctx.R5, __b = 0u, __r = __a + __b + (uint)(0); ctx.N = (int)__r < 0; ctx.Z = __r == 0; ctx.C = __r < __a; ctx.V = (int)(((__a ^ __r) & (__b ^ __r)) & 0x80000000u) != 0; ctx.R0 = __r; }
-            { uint __osp = ctx.R13; uint __osa = __osp; ctx.R3 = Memory.Read32(__osa + 0); ctx.R4 = Memory.Read32(__osa + 4); ctx.R5 = Memory.Read32(__osa + 8); uint __lr = Memory.Read32(__osa + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 4, false); ctx.R13 = __osp + 16; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if ((__lr & ~1u) == 0x020BFF08u) { continue; } if (((__lr & ~1u) - (0x020BFEDEu)) < 98) throw Recomp.JumpError("FUN_020BFEDC", 0x020BFF30u, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } break; }
+            { uint __osp = ctx.R13; uint __osa = __osp; ctx.R3 = Memory.Read32(__osa + 0); ctx.R4 = Memory.Read32(__osa + 4); ctx.R5 = Memory.Read32(__osa + 8); __lr = Memory.Read32(__osa + 12); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 4, false); ctx.R13 = __osp + 16; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if ((__lr & ~1u) == 0x020BFF08u) { continue; } if (((__lr & ~1u) - (0x020BFEDEu)) < 98) throw Recomp.JumpError("FUN_020BFEDC", 0x020BFF30u, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } break; }
             } while (true);
-            // The T bit (bit 5) follows the low bit of R14, so the state matches the return
-            // address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+            // The T bit (bit 5) follows the low bit of the return address, so the state matches the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((__lr & 1) << 5)), 0xFF);
         } // FUN_020BFEDC
 
         // 0x020BFF40 .. 0x020BFF78 (56 bytes) [FUN_020BFF40]
@@ -180,9 +181,10 @@ namespace RecompiledFuncs.ARM9 { public static partial class Funcs { public stat
             __r2:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BFF60u, 2, true);
             { uint __a = ctx.R4, __b = 0u, __r = __a + __b + (uint)(0); ctx.N = (int)__r < 0; ctx.Z = __r == 0; ctx.C = __r < __a; ctx.V = (int)(((__a ^ __r) & (__b ^ __r)) & 0x80000000u) != 0; ctx.R0 = __r; }
-            {uint __osp = ctx.R13; uint __osa = __osp; ctx.R4 = Memory.Read32(__osa + 0); uint __lr = Memory.Read32(__osa + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 2, false); ctx.R13 = __osp + 8; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if (((__lr & ~1u) - (0x020BFF42u)) < 58) throw Recomp.JumpError("FUN_020BFF40", 0x020BFF6Cu, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } }
-            // The T bit follows the low bit of R14 after the return or tail jump.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+            uint __lr;
+            {uint __osp = ctx.R13; uint __osa = __osp; ctx.R4 = Memory.Read32(__osa + 0); __lr = Memory.Read32(__osa + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 2, false); ctx.R13 = __osp + 8; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if (((__lr & ~1u) - (0x020BFF42u)) < 58) throw Recomp.JumpError("FUN_020BFF40", 0x020BFF6Cu, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } }
+            // The T bit follows the low bit of the return address after the return or tail jump.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((__lr & 1) << 5)), 0xFF);
             return;
         } // FUN_020BFF40
 
@@ -257,8 +259,9 @@ namespace RecompiledFuncs.ARM9 { public static partial class Funcs { public stat
             __r3:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BFFA0u, 2, true);
             { uint __a = ctx.R4, __b = 0u, __r = __a + __b + (uint)(0); ctx.N = (int)__r < 0; ctx.Z = __r == 0; ctx.C = __r < __a; ctx.V = (int)(((__a ^ __r) & (__b ^ __r)) & 0x80000000u) != 0; ctx.R0 = __r; }
-            {uint __osp = ctx.R13; uint __osa = __osp; ctx.R4 = Memory.Read32(__osa + 0); uint __lr = Memory.Read32(__osa + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 2, false); ctx.R13 = __osp + 8; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if (((__lr & ~1u) - (0x020BFF7Eu)) < 62) throw Recomp.JumpError("FUN_020BFF7C", 0x020BFFAEu, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF);
+            uint __lr;
+            {uint __osp = ctx.R13; uint __osa = __osp; ctx.R4 = Memory.Read32(__osa + 0); __lr = Memory.Read32(__osa + 4); Scheduler.Cycles -= CPUTiming.SequentialSaving(__osa, 2, false); ctx.R13 = __osp + 8; Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0); if ((__lr & ~1u) != __ent0) { if (((__lr & ~1u) - (0x020BFF7Eu)) < 62) throw Recomp.JumpError("FUN_020BFF7C", 0x020BFFAEu, __lr); uint __ret = ctx.R14; Recomp.IndirectJump(ctx, __lr); Recomp.TailJump(ctx, __ret, __ent0); } }
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((__lr & 1) << 5)), 0xFF);
             return;
         } // FUN_020BFF7C
 } } } // namespace RecompiledFuncs.ARM9

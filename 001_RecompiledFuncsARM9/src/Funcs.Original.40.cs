@@ -337,8 +337,9 @@ public static partial class Funcs
               // A popped target that differs from the entry LR is routed by value. 0x02058B9A
               // re-enters the zero path. Anything else in 0x02058B3A..0x02058BAB throws, with the
               // unsigned subtraction also catching targets below the start. Any other target
-              // continues as an indirect tail jump. The CPSR T bit is set from bit 0 of R14.
-              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop, (target___pop & 1) != 0); if ((target___pop & ~1u) != returnTarget___seh0) { if ((target___pop & ~1u) == 0x02058B9A) { goto L5; } if ((target___pop & ~1u) - 0x02058B3Au < 0x72) { throw Recomp.JumpError("FUN_02058B38", 0x02058B98, target___pop); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh0); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return;
+              // continues as an indirect tail jump. The CPSR T bit is set from bit 0 of the popped
+              // target.
+              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop, (target___pop & 1) != 0); if ((target___pop & ~1u) != returnTarget___seh0) { if ((target___pop & ~1u) == 0x02058B9A) { goto L5; } if ((target___pop & ~1u) - 0x02058B3Au < 0x72) { throw Recomp.JumpError("FUN_02058B38", 0x02058B98, target___pop); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh0); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target___pop & 1) << 5), 0xFF); return;
             }
             L5: ;
 
@@ -385,7 +386,7 @@ public static partial class Funcs
               uint target___pop___2 = Memory.Read32(addr___epi1 + 28);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(addr___epi1, 8, false);
               ctx.R13 += 0x20;
-              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop___2, (target___pop___2 & 1) != 0); if ((target___pop___2 & ~1u) != returnTarget___seh0) { if ((target___pop___2 & ~1u) == 0x02058B9A) { goto L5; } if ((target___pop___2 & ~1u) - 0x02058B3Au < 0x72) { throw Recomp.JumpError("FUN_02058B38", 0x02058BA4, target___pop___2); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop___2); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh0); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return;
+              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop___2, (target___pop___2 & 1) != 0); if ((target___pop___2 & ~1u) != returnTarget___seh0) { if ((target___pop___2 & ~1u) == 0x02058B9A) { goto L5; } if ((target___pop___2 & ~1u) - 0x02058B3Au < 0x72) { throw Recomp.JumpError("FUN_02058B38", 0x02058BA4, target___pop___2); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop___2); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh0); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target___pop___2 & 1) << 5), 0xFF); return;
             }
         }
         /// <summary>

@@ -1008,9 +1008,9 @@ namespace RecompiledFuncs.ARM9
             Recomp.IndirectJump(ctx, return_target);
             Recomp.TailJump(ctx, caller_r14, NTRModern_ARM9_LibRecomp_ret_address);
             }
-            // On a plain return, CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14, and
-            // all other CPSR bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            // On a plain return, CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return
+            // address, and all other CPSR bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((return_target & 1U) << 5), 255);
         }
 
         }

@@ -694,10 +694,10 @@ namespace RecompiledFuncs.ARM9
                 uint lr196 = ctx.R14;
                 Recomp.IndirectJump(ctx, v68);
                 Recomp.TailJump(ctx, lr196, ret_addr);
-            // CPSR bit 5 is the ARM Thumb state bit. It is rewritten from bit 0 of R14 while the
-            // other bits are kept.
+            // CPSR bit 5 is the ARM Thumb state bit. It is rewritten from bit 0 of the return
+            // address while the other bits are kept.
             L23:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((v68 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -666,7 +666,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, returnLink, sentinel);
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((returnAddress & 1u) << 5), 0xFFu);
                 return;
             }
         }

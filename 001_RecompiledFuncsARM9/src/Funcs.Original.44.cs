@@ -265,9 +265,9 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             return_target7:;
-                // 0xFFFFFFDF clears only bit 5 of CPSR, the Thumb bit. It is then set from bit 0
-                // of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // 0xFFFFFFDF clears only bit 5 of CPSR, the Thumb bit. It is then set from bit 0 of
+                // the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target6 & 0x1u) << 5), 0xFF);
                 return;
             }
 
@@ -471,7 +471,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             return_target15:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target12 & 0x1u) << 5), 0xFF);
                 return;
             L33970594:
 
@@ -556,7 +556,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
             return_target24:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target23 & 0x1u) << 5), 0xFF);
                 return;
             }
         }

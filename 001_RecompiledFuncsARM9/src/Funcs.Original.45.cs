@@ -205,7 +205,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_mem_r0);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, lr_entry_002);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_mem_r0 & 1u) << 5), 255);
         }
         
         /// <summary>
@@ -390,7 +390,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_mem_r1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, lr_entry_003);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_mem_r1 & 1u) << 5), 255);
         }
         
         /// <summary>
@@ -592,7 +592,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_mem_r2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, lr_entry_005);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_mem_r2 & 1u) << 5), 255);
         }
         
         /// <summary>

@@ -126,6 +126,7 @@ L1:
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(34005116)) return;
 L2:
+            uint _tgt;
             while (true) {
                 Cycles += 1 + FetchCycles(34005088, 2, true) + FetchCycles(34005120, 3, true);
                 ctx.R0 = Word(ctx.R5 + 8);
@@ -147,7 +148,7 @@ L2:
                 ctx.R4 = Read32(sp2 + 4);
                 ctx.R5 = Read32(sp2 + 8);
                 // The saved LR becomes the jump target, and its bit 0 selects Thumb.
-                uint _tgt = Read32(sp2 + 12);
+                _tgt = Read32(sp2 + 12);
                 Cycles -= SequentialSaving(sp2, 4, false);
                 ctx.R13 = spBase2 + 16;
                 Cycles += JumpCycles(_tgt, (_tgt & 1) != 0);
@@ -163,9 +164,9 @@ L2:
                 }
                 break;
             }
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5), so the caller continues in the
-            // instruction set its return address names.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5), so the caller
+            // continues in the instruction set its return address names.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tgt & 1) << 5), 255);
         }
 
         /// <summary>
@@ -314,7 +315,7 @@ L4:
                 if ((_tgt & ~1u) - 34005134u < 62) throw JumpError("FUN_0206E08C", 34005190, _tgt);
                 { uint _ret = ctx.R14; IndirectJump(ctx, _tgt); TailJump(ctx, _ret, ret); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tgt & 1) << 5), 255);
         }
 
         /// <summary>
@@ -437,7 +438,7 @@ L3:
                 if ((_tgt & ~1u) - 34005198u < 58) throw JumpError("FUN_0206E0CC", 34005248, _tgt);
                 { uint _ret = ctx.R14; IndirectJump(ctx, _tgt); TailJump(ctx, _ret, ret); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tgt & 1) << 5), 255);
         }
 
         /// <summary>
@@ -506,7 +507,7 @@ L3:
                 if ((_tgt & ~1u) - 34005258u < 16) throw JumpError("FUN_0206E108", 34005272, _tgt);
                 { uint _ret = ctx.R14; IndirectJump(ctx, _tgt); TailJump(ctx, _ret, ret); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tgt & 1) << 5), 255);
         }
     }
 }

@@ -194,7 +194,7 @@ namespace RecompiledFuncs.ARM9
 						IndirectJump(ctx, _rfe_pc);
 						TailJump(ctx, _tail_lr, tailTarget);
 					}
-					ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+					ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_rfe_pc & 1u) << 5, 255);
 					return;
 				}
 			L_0206E5DC:
@@ -232,7 +232,7 @@ namespace RecompiledFuncs.ARM9
 						IndirectJump(ctx, _rfe_pc);
 						TailJump(ctx, _tail_lr, tailTarget);
 					}
-					ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+					ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_rfe_pc & 1u) << 5, 255);
 				}
 			}
 

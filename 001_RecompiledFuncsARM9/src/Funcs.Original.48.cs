@@ -205,8 +205,8 @@ L5:
             Recomp.TailJump(ctx, savedLr, lr);
         }
         var cpsr = ctx.CPSR;
-        // Bit 0 of R14 selects Thumb state through CPSR bit 5 (0x20).
-        ctx.WriteCPSR(((cpsr & ~0x20u) | ((ctx.R14 & 1) << 5)), 0b11111111);
+        // Bit 0 of the return address selects Thumb state through CPSR bit 5 (0x20).
+        ctx.WriteCPSR(((cpsr & ~0x20u) | ((returnAddress & 1) << 5)), 0b11111111);
         return;
     }
 }
@@ -432,7 +432,7 @@ L8:
         Recomp.TailJump(ctx, savedLr, lr);
     }
     var cpsr = ctx.CPSR;
-    ctx.WriteCPSR(((cpsr & ~0x20u) | ((ctx.R14 & 1) << 5)), 0b11111111);
+    ctx.WriteCPSR(((cpsr & ~0x20u) | ((returnAddress & 1) << 5)), 0b11111111);
 }
 #endregion
     }

@@ -360,8 +360,8 @@ public static unsafe partial class Funcs
                 }
                 {
                     // Plain return. CPSR bit 5 (mask 0x20, the Thumb bit) is taken from bit 0 of
-                    // R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C1F1A & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C1F1C:;
@@ -517,7 +517,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C1F50_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C1F50_pc & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C1F52:;
@@ -664,7 +664,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C1F8A_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C1F8A & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C1F8C:;
@@ -737,7 +737,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C1F92_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C1F92 & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C1F94:;
@@ -884,7 +884,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C1FC8_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C1FC8 & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C1FCA:;
@@ -1069,7 +1069,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C2032_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C2032 & 1u) << 5), 0xFF);
                     return;
                 }
                 __BLOCK_START_020C2034:;
@@ -1149,7 +1149,7 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, v_020C2040_lr, __retJump);
                 }
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v_020C2040 & 1u) << 5), 0xFF);
                     return;
                 }
             }

@@ -3094,9 +3094,9 @@ public static partial class Funcs
                         }
                 }
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of R14
-            // as it stands after the body, not from the popped return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of the
+            // popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((staPopPC_retTmp & 1u) << 5), 0xFF);
         }
     }
 }

@@ -159,7 +159,7 @@ public static partial class Funcs
 			IndirectJump(ctx, target);
 			TailJump(ctx, savedLr, ret);
 			L2:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
 		}
 
 		// Contains blocks:
@@ -527,7 +527,7 @@ public static partial class Funcs
 			IndirectJump(ctx, target);
 			TailJump(ctx, savedLr, ret);
 			L9:
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
 		}
 	}
 }

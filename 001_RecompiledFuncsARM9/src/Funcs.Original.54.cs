@@ -148,7 +148,7 @@ namespace RecompiledFuncs.ARM9
         Recomp.TailJump(ctx, bgz, @as);
         }
         // Bit 5 (Thumb state) of CPSR follows bit 0 of the return address.
-        ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((by & 1) << 5), 0xff);
         }
 
         public static void FUN_0208B100(RecompContext ctx) {

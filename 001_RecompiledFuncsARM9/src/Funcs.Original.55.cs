@@ -424,9 +424,9 @@ public static partial class Funcs
                     IndirectJump(ctx, loadedLR);
                     TailJump(ctx, LR, ctx_R14);
                 }
-                // This sets CPSR bit 5 (Thumb) from bit 0 of R14, so an odd return address resumes
-                // in Thumb state and an even one in ARM state.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // This sets CPSR bit 5 (Thumb) from bit 0 of the return address, so an odd return
+                // address resumes in Thumb state and an even one in ARM state.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLR & 1u) << 5), 0xFF);
             }
             return;
         // This path runs for a 0xFFFF halfword at +120, a -1 at +122, or an item code outside the
@@ -478,7 +478,7 @@ public static partial class Funcs
                     IndirectJump(ctx, loadedLR);
                     TailJump(ctx, LR, ctx_R14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadedLR & 1u) << 5), 0xFF);
             }
             return;
         }

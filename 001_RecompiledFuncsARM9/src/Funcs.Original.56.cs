@@ -18,6 +18,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_020ABF54(RecompContext ctx)
         {
+            uint _retval;
             NoteEntry(0x020ABF54);
             uint RA = ctx.R14 & ~1u;
             // When resuming, jump straight to the point just after the call that was in progress.
@@ -184,7 +185,7 @@ public static partial class Funcs
                 ctx.R5 = (uint)Read32(EA + 8);
                 ctx.R6 = (uint)Read32(EA + 12);
                 ctx.R7 = (uint)Read32(EA + 16);
-                uint _retval = (uint)Read32(EA + 20);
+                _retval = (uint)Read32(EA + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, false);
                 ctx.R13 = EA + 24;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_retval, thumb: (_retval & 1u) != 0);
@@ -208,7 +209,7 @@ public static partial class Funcs
                     IndirectJump(ctx, _retval);
                     TailJump(ctx, _RA, RA);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)_retval & 1) << 5, 0xFF);
                 return;
             }
         loc_20ABF98:
@@ -387,7 +388,7 @@ public static partial class Funcs
                 ctx.R5 = (uint)Read32(EA + 8);
                 ctx.R6 = (uint)Read32(EA + 12);
                 ctx.R7 = (uint)Read32(EA + 16);
-                uint _retval = (uint)Read32(EA + 20);
+                _retval = (uint)Read32(EA + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= SequentialSaving(EA, 6, false);
                 ctx.R13 = EA + 24;
                 NTRModern.ARM9.Scheduler.Cycles += JumpCycles(_retval, thumb: (_retval & 1u) != 0);
@@ -409,7 +410,7 @@ public static partial class Funcs
                     TailJump(ctx, _RA, RA);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)_retval & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Hashes R1 bytes of text at R0 and returns the hash in R0. A zero length returns 0

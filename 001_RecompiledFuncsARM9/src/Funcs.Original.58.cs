@@ -149,9 +149,9 @@ public static partial class Funcs {
             if ((_pc & ~1u) >= 0x020ad122u && (_pc & ~1u) <= 0x020ad181u) throw JumpError("FUN_020AD120", 0x020ad1a0u, _pc);
             uint __rf1 = ctx.R14; IndirectJump(ctx, _pc); TailJump(ctx, __rf1, _lr);
         L_020ad1ac:;
-            // Bit 5 of CPSR is the Thumb bit; it is set from bit 0 of R14 so the caller resumes in
-            // the state encoded in its return address.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb bit; it is set from bit 0 of the return address so the
+            // caller resumes in the state encoded in its return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_pc & 1u) << 5, 0xFF);
         }
     }
 }

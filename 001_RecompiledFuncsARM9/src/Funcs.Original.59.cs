@@ -135,8 +135,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, (uint)(__dest_1));
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ctx_R14, entryLrBeginBits0);
                 }
-                // This sets the Thumb state bit (CPSR bit 5, mask 0x20) from bit 0 of R14.
-                ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(ctx.R14)) & 1) << 5), 0xFF);
+                // This sets the Thumb state bit (CPSR bit 5, mask 0x20) from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(__dest_1)) & 1) << 5), 0xFF);
                 return;
             }
             __helper_resume_2:;
@@ -193,7 +194,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (uint)(__dest_2));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ctx_R14, entryLrBeginBits0);
             }
-            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(ctx.R14)) & 1) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(__dest_2)) & 1) << 5), 0xFF);
             return;
         }
 
@@ -367,7 +368,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (uint)(__dest_3));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ctx_R14, entryLrBeginBits0);
             }
-            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(ctx.R14)) & 1) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(__dest_3)) & 1) << 5), 0xFF);
             return;
             __helper_resume_3:;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles((uint)(0x020AD600u), 4, true);
@@ -467,7 +468,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, (uint)(__dest_4));
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ctx_R14, entryLrBeginBits0);
             }
-            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(ctx.R14)) & 1) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~0x20u) | ((((uint)(__dest_4)) & 1) << 5), 0xFF);
             return;
         }
     }

@@ -1339,6 +1339,7 @@ L58:
                     if (IsUnwinding && !TryResumeAt(34351862)) return;
                 }
 L59:
+                uint target_bx_l791;
                 {
                     Scheduler.Cycles += 1 + FetchCycles(34351840, 2, true);
                     // Releases the 52 bytes of locals, then reads back R4–R7 and the saved R14 in
@@ -1350,7 +1351,7 @@ L59:
                     ctx.R5 = Memory.Read32(addr_l791b + 4);
                     ctx.R6 = Memory.Read32(addr_l791b + 8);
                     ctx.R7 = Memory.Read32(addr_l791b + 12);
-                    uint target_bx_l791 = Memory.Read32(addr_l791b + 16);
+                    target_bx_l791 = Memory.Read32(addr_l791b + 16);
                     Scheduler.Cycles -= SequentialSaving(addr_l791b, 5, false);
                     ctx.R13 = addr_l791 + 20;
                     Scheduler.Cycles += (long)JumpCycles(target_bx_l791, (target_bx_l791 & 1) != 0);
@@ -1557,10 +1558,10 @@ L59:
                     IndirectJump(ctx, target_bx_l791);
                     TailJump(ctx, _ret_ra, _tail_ra);
                 }
-// Bit 5 of CPSR is the Thumb-state bit. It is replaced with bit 0 of R14, and all other bits are
-// kept.
+// Bit 5 of CPSR is the Thumb-state bit. It is replaced with bit 0 of the return address, and all
+// other bits are kept.
 L60:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_bx_l791 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -612,6 +612,7 @@ public static partial class Funcs
             // Common exit, reached with R0 = 0 after a write or with FUN_020A5B64's result from an
             // error path.
             Resume_34281722: ;
+            uint target_374;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34281696, 2, true);
@@ -625,7 +626,7 @@ public static partial class Funcs
                 var bl_lr_31 = Memory.Read32(tmpbl_16 + 8);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tmpbl_16, 3, false);
                 ctx.R13 = tmp165_0000b864 + 12u;
-                var target_374 = bl_lr_31;
+                target_374 = bl_lr_31;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_374, (target_374 & 1) != 0);
                 // A popped return address that equals the caller's R14 (bit 0 ignored) is a normal
                 // return. Any other value means the saved slot was changed, and it is treated as a
@@ -731,8 +732,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, saved_lr_0, lr);
                 break;
             }
-            // Bit 5 of CPSR (0x20) is cleared and then set again from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR (0x20) is cleared and then set again from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_374 & 1) << 5), 0xFF);
             return;
         }
     }

@@ -211,9 +211,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, poppedTarget0);
                 Recomp.TailJump(ctx, savedLink0, returnAddress);
             }
-            // Bit 5 of the CPSR is the Thumb state flag; it is set from bit 0 of R14 before
-            // returning.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // Bit 5 of the CPSR is the Thumb state flag; it is set from bit 0 of the return address
+            // before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((poppedTarget0 & 0x1) << 5), 0xff);
 
             return;
         L_0x020b1ae4:
@@ -331,7 +331,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, poppedTarget1);
                 Recomp.TailJump(ctx, savedLink1, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((poppedTarget1 & 0x1) << 5), 0xff);
 
             return;
         L_0x020b1afa:
@@ -482,7 +482,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, poppedTarget2);
                 Recomp.TailJump(ctx, savedLink2, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((poppedTarget2 & 0x1) << 5), 0xff);
 
         }
         /// <summary>

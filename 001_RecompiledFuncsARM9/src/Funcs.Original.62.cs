@@ -476,7 +476,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, nextPC);
                 Recomp.TailJump(ctx, tmp, nextInstruction);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((nextPC & 1u) << 5), 0xFF);
         }
 
     }

@@ -530,8 +530,8 @@ L26:
         // branch. Any other address inside the function body throws. An address outside it is
         // taken as an indirect jump followed by a tail return.
         if ((_pop_return & 0xFFFFFFFE) != _return_address) { switch (_pop_return & 0xFFFFFFFE) {case 34302118: goto L3;case 34302124: goto L5;case 34302148: goto L9;case 34302208: goto L15;case 34302214: goto L16;case 34302226: goto L17;case 34302228: goto L18;case 34302252: goto L19;case 34302290: goto L21;case 34302318: goto L23;case 34302328: goto L24;case 34302340: goto L25;} if ((_pop_return & 0xFFFFFFFE) >= 0x020B687E && (_pop_return & 0xFFFFFFFE) < 0x020B6994) throw JumpError("FUN_020B687C", 0x020B698A, _pop_return); uint saved_lr = ctx.R14; IndirectJump(ctx, _pop_return); TailJump(ctx, saved_lr, _return_address);}
-        // This copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 255);
+        // This copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pop_return & 1) << 5, 255);
         }
     }
 }

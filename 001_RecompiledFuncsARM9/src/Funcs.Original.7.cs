@@ -227,9 +227,9 @@ public static partial class Funcs
                 // to large values. 0x020C48BE + 90 = 0x020C4918, the next routine's start, so any
                 // other address inside this routine is an error.
                 if ((__ret & ~1u) - 0x020C48BEu < 90) throw Recomp.JumpError("FUN_020C48BC", 0x020C490Au, __ret);
-                 // Bit 5 of CPSR is replaced by bit 0 of R14, so the Thumb state follows the low
-                 // bit of the link register.
-                 uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); }
+                 // Bit 5 of CPSR is replaced by bit 0 of the return address, so the Thumb state
+                 // follows the low bit of the return address.
+                 uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret & 1u) << 5), 0xFF); }
         }
 
         // Address: 0x020C4918
@@ -375,7 +375,7 @@ public static partial class Funcs
             // 0x020C491A + 38 = 0x020C4940, the next routine's start. A return address inside that
             // span is an error.
             if ((__ret & ~1u) - 0x020C491Au < 38) throw Recomp.JumpError("FUN_020C4918", 0x020C493Eu, __ret);
-             uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+             uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret & 1u) << 5), 0xFF);
         }
 
         // Address: 0x020C4940
@@ -442,7 +442,7 @@ public static partial class Funcs
                 // 0x020C4942 + 10 = 0x020C494C. A return address inside that span is an error; any
                 // other mismatch leaves through an indirect jump.
                 if ((__ret & ~1u) != __entryLR) { if ((__ret & ~1u) - 0x020C4942u < 10) throw Recomp.JumpError("FUN_020C4940", 0x020C494Au, __ret);
-                 uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF); }
+                 uint __returnPC = ctx.R14; Recomp.IndirectJump(ctx, __ret); Recomp.TailJump(ctx, __returnPC, __entryLR); } ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret & 1u) << 5), 0xFF); }
         }
         
     }

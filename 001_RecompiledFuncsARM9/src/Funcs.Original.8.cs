@@ -148,6 +148,7 @@ public static partial class Funcs
                     return;
             }
 
+            uint target;
             while (true)
             {
                 // The extra 1 is added once per restore, on top of the fetch cost.
@@ -157,7 +158,7 @@ public static partial class Funcs
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(frame);
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(frame + 4u);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(frame + 8u);
-                uint target = NTRModern.ARM9.Memory.Read32(frame + 12u);
+                target = NTRModern.ARM9.Memory.Read32(frame + 12u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 4, false);
                 ctx.R13 = stackPointer + 16u;
 
@@ -183,8 +184,9 @@ public static partial class Funcs
                 break;
             }
 
-            // CPSR bit 5 (Thumb state) is taken from the low bit of R14. All other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (Thumb state) is taken from the low bit of the return address. All other
+            // bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020CCC2C(LibRecomp.RecompContext ctx)
@@ -440,7 +442,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020CCC6C(LibRecomp.RecompContext ctx)
@@ -475,7 +477,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020CCC78(LibRecomp.RecompContext ctx)
@@ -516,7 +518,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020CCC84(LibRecomp.RecompContext ctx)
@@ -562,7 +564,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
 
         public static void FUN_020CCC94(LibRecomp.RecompContext ctx)
@@ -599,7 +601,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
     }
 }

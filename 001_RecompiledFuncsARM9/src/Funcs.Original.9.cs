@@ -2527,8 +2527,8 @@ public static partial class Funcs
         Recomp.TailJump(ctx, _retLr, _callerLr);
         
         _ret:;
-        // Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of ctx.R14.
-        ctx.WriteCPSR((ctx.CPSR & ~(uint)(32)) | (ctx.R14 & 1) << 5, 0xFF);
+        // Clears CPSR bit 5, the Thumb state bit, and sets it from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~(uint)(32)) | (_ldr_pc_339 & 1) << 5, 0xFF);
         
         }
     }

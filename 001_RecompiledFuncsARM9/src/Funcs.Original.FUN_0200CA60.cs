@@ -167,7 +167,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, nextEntryAddr, entryMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
             return;
             L_FUN_0200CA60_3C: ;
 
@@ -384,7 +384,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress2);
                 Recomp.TailJump(ctx, nextEntryAddr2, entryMask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress2 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -253,7 +253,7 @@ namespace RecompiledFuncs.ARM9
                 // (0x20) in CPSR is then set from bit 0 of R14.
                 if ((jumpAddr & ~(uint)0x1) == ofs4)
                 {
-                    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 0x1) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (jumpAddr & 0x1) << 5, 0xFF);
                     return;
                 }
                 switch (jumpAddr & ~(uint)0x1)
@@ -273,7 +273,7 @@ namespace RecompiledFuncs.ARM9
                 // original caller.
                 Recomp.IndirectJump(ctx, jumpAddr);
                 Recomp.TailJump(ctx, retAddr, ofs4);
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 0x1) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (jumpAddr & 0x1) << 5, 0xFF);
                 return;
             }
         }

@@ -311,7 +311,7 @@ public static partial class Funcs
 				break;
 			}
 		L_end:
-			ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((_tmp_19 & 1) << 5), 255);
 			return;
 		}
 	}

@@ -309,10 +309,10 @@ public static partial class Funcs
             // value and the entry return address.
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _tmp31);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _tmp33, _tmp);
-            // Bit 5 of CPSR is the Thumb bit, set from bit 0 of R14 so execution continues in the
-            // state the link value names.
+            // Bit 5 of CPSR is the Thumb bit, set from bit 0 of the return address so execution
+            // continues in the state the return address names.
             L7:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_tmp31 & 1u) << 5, 255);
         }
     }
 }

@@ -491,7 +491,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, num, callerReturn);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (value & 1) << 5, 0xFF);
         }
     }
 }

@@ -137,7 +137,7 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx, __r14, savedEntryBase);
             }
             // restore mode
-            ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0b100000u) | ((__popAddr & 1u) << 5), 0xFF);
         }
     }
 }

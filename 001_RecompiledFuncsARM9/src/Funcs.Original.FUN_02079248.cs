@@ -133,8 +133,9 @@ public static partial class Funcs
             {
                 // pop        {r3, r4, r5, r15}
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34050656, 1, true);
-                { uint r_sp = ctx.R13; uint r_sp_local_10 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_10 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_10 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_10 + 0x8); { uint r_sp_load14 = r_sp_local_10 + 0xC; uint r_pc = Memory.Read32(r_sp_load14); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050660) goto loc_02079264; if (r_pc_arg == 34050678) goto loc_02079276; if (r_pc_arg >= 34050634 && r_pc_arg < 34050688) throw Recomp.JumpError("FUN_02079248", 34050678, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                uint r_pc;
+                { uint r_sp = ctx.R13; uint r_sp_local_10 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_10 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_10 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_10 + 0x8); { uint r_sp_load14 = r_sp_local_10 + 0xC; r_pc = Memory.Read32(r_sp_load14); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050660) goto loc_02079264; if (r_pc_arg == 34050678) goto loc_02079276; if (r_pc_arg >= 34050634 && r_pc_arg < 34050688) throw Recomp.JumpError("FUN_02079248", 34050678, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (r_pc & 1) << 5, 0xFF);
                 return;
             } while (false);
         }

@@ -213,6 +213,7 @@ namespace RecompiledFuncs.ARM9
                     goto L_0200878C;
                 }
             L_020087C2:
+                uint savedLr;
                 do { Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33589184u, 1, true);
                 uint restoreSp = (ctx.R13);
                 uint restoreFrame = restoreSp;
@@ -221,7 +222,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Memory.Read32(restoreFrame + 8);
                 ctx.R6 = Memory.Read32(restoreFrame + 12);
                 ctx.R7 = Memory.Read32(restoreFrame + 16);
-                uint savedLr = Memory.Read32(restoreFrame + 20);
+                savedLr = Memory.Read32(restoreFrame + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreFrame, 6, false);
                 ctx.R13 = (restoreSp + 24u);
                 // The popped LR decides where execution goes; the current R14 is only handed to
@@ -251,10 +252,10 @@ namespace RecompiledFuncs.ARM9
                 Recomp.TailJump(ctx, currentLr, returnAddress); goto L_020087EE;
             } while (true);
 
-            // Bit 0 of R14 is copied into CPSR bit 5, the Thumb flag. An odd R14 such as
-            // 0x020087BD sets the flag; an even one clears it.
+            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb flag. An odd the
+            // return address such as 0x020087BD sets the flag; an even one clears it.
             L_020087EE:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((savedLr & 0x00000001u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -374,13 +375,14 @@ namespace RecompiledFuncs.ARM9
                             if (!Recomp.TryResumeAt(33589228u)) return;
                     }
                 }
+                uint savedLr;
                 while (true)
                 {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33589216u, 1, true);
                     uint restoreSp = (ctx.R13);
                     uint restoreFrame = restoreSp;
                     ctx.R4 = Memory.Read32(restoreFrame);
-                    uint savedLr = Memory.Read32(restoreFrame + 4);
+                    savedLr = Memory.Read32(restoreFrame + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(restoreFrame, 2, false);
                     ctx.R13 = (restoreSp + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(savedLr, (savedLr & 1u) != 0u);
@@ -396,7 +398,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((savedLr & 0x00000001u) << 5), 0xFF);
             }
 
             /// <summary>

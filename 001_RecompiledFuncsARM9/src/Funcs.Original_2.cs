@@ -90,8 +90,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_17);
                 Recomp.TailJump(ctx, tailTarget, __returnAddress);
             }
-            // The CPSR Thumb bit follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // The CPSR Thumb bit follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_17 & 1u) << 5), 255);
         }
     }
 }

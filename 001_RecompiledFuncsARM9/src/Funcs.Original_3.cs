@@ -167,7 +167,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_44);
                 Recomp.TailJump(ctx, tailTarget, __returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_44 & 1u) << 5), 255);
         }
     }
 }

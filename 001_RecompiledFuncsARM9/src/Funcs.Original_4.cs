@@ -69,8 +69,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_14);
                 Recomp.TailJump(ctx, tailTarget, __returnAddress);
             }
-            // CPSR bit 5 follows bit 0 of R14, and the other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 follows bit 0 of the return address, and the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_14 & 1u) << 5), 255);
         }
     }
 }

@@ -662,7 +662,7 @@ public static partial class Funcs {
                 } break;
             }
             SkipToL28:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5),0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPCDB & 1u) << 5),0xFF);
         }
     }
 }

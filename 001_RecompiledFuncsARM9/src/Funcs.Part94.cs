@@ -379,9 +379,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, nextAddr, returnAddr);
             }
 
-            // This copies bit 0 of r14 into CPSR bit 5, the Thumb state bit. The mode comes from
-            // r14, not from the popped target.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0b1111_1111);
+            // This copies bit 0 of the popped target into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5), 0b1111_1111);
             return -1;
         }
     }

@@ -17,6 +17,7 @@ namespace RecompiledFuncs.ARM9
         {
             public static void FUN_020B0FB8(RecompContext ctx)
             {
+                uint _ret;
                 NoteEntry(0x20b0fb8);
                 // Bit 0 only marks Thumb state, so it is cleared here to make later comparisons
                 // against popped return addresses ignore it.
@@ -131,7 +132,7 @@ namespace RecompiledFuncs.ARM9
                     { uint _tmp = ctx.R5;
         uint _op2 = 0;
         uint _result=_tmp + _op2; ctx.N=_result>=0x80000000; ctx.Z=_result==0; ctx.C=(_result<_tmp); ctx.V=((_tmp^_result)&(_op2^_result))>=0x80000000U; ctx.R0 = _result; }
-                    { uint _t = ctx.R13, _a = _t; ctx.R1 = Read32(_a); ctx.R2 = Read32(_a+4); ctx.R3 = Read32(_a+8); ctx.R4 = Read32(_a+12); ctx.R5 = Read32(_a+16); uint _ret = Read32(_a+20); Cycles -= SequentialSaving(_a, 6, false); ctx.R13 = _t + 24; Cycles += JumpCycles(_ret, (_ret & 1) != 0); if ((_ret & ~1u) != originalReturn) { uint _nextEntry = _ret & ~1u; switch (_nextEntry) { case 0x020b0fdc: goto resume_20b0fdc; case 0x020b0ffa: goto resume_20b0ffa; }; if ((_ret & ~1u) - 0x20b0fba < 0x44) throw JumpError("FUN_020B0FB8", 0x020b0ff8, _ret); var _savedRet = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _savedRet, originalReturn); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255); return; }
+                    { uint _t = ctx.R13, _a = _t; ctx.R1 = Read32(_a); ctx.R2 = Read32(_a+4); ctx.R3 = Read32(_a+8); ctx.R4 = Read32(_a+12); ctx.R5 = Read32(_a+16); _ret = Read32(_a+20); Cycles -= SequentialSaving(_a, 6, false); ctx.R13 = _t + 24; Cycles += JumpCycles(_ret, (_ret & 1) != 0); if ((_ret & ~1u) != originalReturn) { uint _nextEntry = _ret & ~1u; switch (_nextEntry) { case 0x020b0fdc: goto resume_20b0fdc; case 0x020b0ffa: goto resume_20b0ffa; }; if ((_ret & ~1u) - 0x20b0fba < 0x44) throw JumpError("FUN_020B0FB8", 0x020b0ff8, _ret); var _savedRet = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _savedRet, originalReturn); } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (_ret & 1) << 5, 255); return; }
                 }
 
             // The unsigned subtraction makes addresses below 0x20b0fba wrap to large values. As a
@@ -145,9 +146,9 @@ namespace RecompiledFuncs.ARM9
         uint _op2 = 2;
         // R5 is 1 here, so R0 = 1 - 2 = 0xFFFFFFFF, which is -1 to the caller.
         uint _result=_tmp - _op2; ctx.N=_result>=0x80000000; ctx.Z=_result==0; ctx.C=(_tmp>=_op2); ctx.V=((_tmp^_op2)&(_tmp^_result))>=0x80000000U; ctx.R0 = _result; }
-                    { uint _t = ctx.R13, _a = _t; ctx.R1 = Read32(_a); ctx.R2 = Read32(_a+4); ctx.R3 = Read32(_a+8); ctx.R4 = Read32(_a+12); ctx.R5 = Read32(_a+16); uint _ret = Read32(_a+20); Cycles -= SequentialSaving(_a, 6, false); ctx.R13 = _t + 24; Cycles += JumpCycles(_ret, (_ret & 1) != 0); if ((_ret & ~1u) != originalReturn) { uint _nextEntry = _ret & ~1u; switch (_nextEntry) { case 0x020b0fdc: goto resume_20b0fdc; case 0x020b0ffa: continue; }; if ((_ret & ~1u) - 0x20b0fba < 0x44) throw JumpError("FUN_020B0FB8", 0x020b0ffc, _ret); var _savedRet = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _savedRet, originalReturn); } break; }
+                    { uint _t = ctx.R13, _a = _t; ctx.R1 = Read32(_a); ctx.R2 = Read32(_a+4); ctx.R3 = Read32(_a+8); ctx.R4 = Read32(_a+12); ctx.R5 = Read32(_a+16); _ret = Read32(_a+20); Cycles -= SequentialSaving(_a, 6, false); ctx.R13 = _t + 24; Cycles += JumpCycles(_ret, (_ret & 1) != 0); if ((_ret & ~1u) != originalReturn) { uint _nextEntry = _ret & ~1u; switch (_nextEntry) { case 0x020b0fdc: goto resume_20b0fdc; case 0x020b0ffa: continue; }; if ((_ret & ~1u) - 0x20b0fba < 0x44) throw JumpError("FUN_020B0FB8", 0x020b0ffc, _ret); var _savedRet = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _savedRet, originalReturn); } break; }
                 } while (true);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (_ret & 1) << 5, 255);
             }
         }
     }

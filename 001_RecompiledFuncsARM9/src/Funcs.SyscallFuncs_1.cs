@@ -337,9 +337,10 @@ public static unsafe partial class Funcs
 						Recomp.IndirectJump(ctx, target);
 						Recomp.TailJump(ctx, link, returnAddress);
 					}
-					// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, so
-					// execution continues in the instruction set that the link names.
-					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+					// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return
+					// address, so execution continues in the instruction set that the return
+					// address names.
+					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1) << 5), 255);
 					return;
 				}
 				case 33735634u:
@@ -429,7 +430,7 @@ public static unsafe partial class Funcs
 						Recomp.IndirectJump(ctx, target);
 						Recomp.TailJump(ctx, link, returnAddress);
 					}
-					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1) << 5), 255);
 					return;
 				}
 				case 33735658u:
@@ -495,7 +496,7 @@ public static unsafe partial class Funcs
 						Recomp.IndirectJump(ctx, target);
 						Recomp.TailJump(ctx, link, returnAddress);
 					}
-					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+					ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1) << 5), 255);
 					return;
 				}
 				}

@@ -1049,9 +1049,9 @@ public static partial class Funcs
                 IndirectJump(ctx, r14_13);
                 TailJump(ctx, r14_13_indirect, _returnAddress);
             }
-            // Bit 0 of ctx.R14 goes into CPSR bit 5, the Thumb state flag. The mask 255 is passed
-            // unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 0 of the return address goes into CPSR bit 5, the Thumb state flag. The mask 255
+            // is passed unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_13 & 1u) << 5), 255);
         }
     }
 }

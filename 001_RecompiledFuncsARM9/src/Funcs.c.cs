@@ -430,6 +430,7 @@ public static partial class Funcs
                 goto resume_0x02030720;
             }
         resume_0x0203079C:;
+            uint __s0;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02030780u, 1, thumb: true);
@@ -442,7 +443,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(__addr0 + 16);
                 ctx.R6 = Memory.Read32(__addr0 + 20);
                 ctx.R7 = Memory.Read32(__addr0 + 24);
-                uint __s0 = Memory.Read32(__addr0 + 28);
+                __s0 = Memory.Read32(__addr0 + 28);
                 // This restore is timed as ARM-state accesses, while the save was timed as Thumb.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr0, 8, false);
                 ctx.R13 = __src_0 + 32;
@@ -498,8 +499,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, unwind_resume, lr);
                 break;
             }
-            // CPSR bit 5 is the Thumb state flag. Here it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // CPSR bit 5 is the Thumb state flag. Here it is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__s0 & 1u) << 5), 0xff);
         }
     }
 }

@@ -1210,6 +1210,7 @@ public static unsafe partial class Funcs
                 ctx.R0 = val;
             }
             FUN_020a4e6a:
+            uint rec_020A4E6A_1;
             do
             {
                 // Epilogue, entered from FUN_020a4e68 and from FUN_020a4c3c.
@@ -1225,7 +1226,7 @@ public static unsafe partial class Funcs
             ctx.R7 = NTRModern.ARM9.Memory.Read32(rec_020A4E6A_0 + 16);
             // The saved LR is popped into a local rather than straight into R15, so the target can
             // be checked before control leaves.
-            var rec_020A4E6A_1 = NTRModern.ARM9.Memory.Read32(rec_020A4E6A_0 + 20);
+            rec_020A4E6A_1 = NTRModern.ARM9.Memory.Read32(rec_020A4E6A_0 + 20);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(rec_020A4E6A_0, 6, false);
             ctx.R13 = rec_020A4E6A_0 + 24u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(rec_020A4E6A_1, (rec_020A4E6A_1 & 1) != 0);
@@ -1411,9 +1412,9 @@ public static unsafe partial class Funcs
                 Recomp.TailJump(ctx,rec_020A4E6A_3,rec_020A4C08_lr);
             }
             } while (false);
-            // Sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of R14. The mask 0xFFFFFFDF
-            // clears that bit first.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the ARM Thumb state bit, from bit 0 of the return address. The mask
+            // 0xFFFFFFDF clears that bit first.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((rec_020A4E6A_1 & 1u) << 5), 0xFF);
         }
     }
 }

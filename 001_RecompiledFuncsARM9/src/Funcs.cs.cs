@@ -569,7 +569,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, returnTarget_92, _returnTarget);
 
         _L26:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0x000000ff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((result_92 & 1u) << 5), 0x000000ff);
             return;
 
         }

@@ -263,6 +263,7 @@ namespace RecompiledFuncs.ARM9
                     if (IsUnwinding && !TryResumeAt(33559656u)) { return; }
                 }
                 FUN_020012F0_post_62:;
+                uint _target;
                 do
                 {
                     Scheduler.Cycles += (long)(1L + CPUTiming.FetchCycles(33559648u, 6, false) + CPUTiming.FetchCycles(33559680u, 8, false) + CPUTiming.FetchCycles(33559712u, 8, false) + CPUTiming.FetchCycles(33559744u, 8, false) + CPUTiming.FetchCycles(33559776u, 8, false));
@@ -352,7 +353,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R9 = Memory.Read32(_ea + 24u);
                             ctx.R10 = Memory.Read32(_ea + 28u);
                             ctx.R11 = Memory.Read32(_ea + 32u);
-                            uint _target = Memory.Read32(_ea + 36u);
+                            _target = Memory.Read32(_ea + 36u);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 10, false);
                             ctx.R13 = _ea + 40u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
@@ -377,7 +378,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 while (false);
                 _return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); // BX r14
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 255); // BX r14
             }
             public static void FUN_02001504(RecompContext ctx)
             {
@@ -438,10 +439,11 @@ namespace RecompiledFuncs.ARM9
                 if (IsUnwinding && !TryResumeAt(33559836u)) { return; }
                 FUN_02001504_post_17:;
                 Scheduler.Cycles += (long)(1L + CPUTiming.FetchCycles(33559808u, 1, true));
+                uint _target;
                 {
                     uint _ea = ctx.R13;
                     ctx.R3 = Memory.Read32(_ea);
-                    uint _target = Memory.Read32(_ea + 4u);
+                    _target = Memory.Read32(_ea + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
                     ctx.R13 = _ea + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
@@ -455,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 _return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); // BX r14
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 255); // BX r14
                 return;
                 FUN_02001504_post_19:;
                 while (true)
@@ -470,7 +472,7 @@ namespace RecompiledFuncs.ARM9
                     {
                         uint _ea = ctx.R13;
                         ctx.R3 = Memory.Read32(_ea);
-                        uint _target = Memory.Read32(_ea + 4u);
+                        _target = Memory.Read32(_ea + 4u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(_ea, 2, false);
                         ctx.R13 = _ea + 8u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0u);
@@ -485,7 +487,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255); // BX r14
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 255); // BX r14
             }
         }
     }

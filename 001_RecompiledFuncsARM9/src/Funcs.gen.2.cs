@@ -357,8 +357,8 @@ public static unsafe partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pcv);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __rlr, __returnAddr);
             }
-            // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pcv & 1) << 5), 0xFF);
         }
 
         // Compiler-friendly entry point for FUN_0207B4A4.
@@ -462,7 +462,7 @@ public static unsafe partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pcv);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __rlr, __returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pcv & 1) << 5), 0xFF);
         }
 
         // Compiler-friendly entry point for FUN_0207B4B8.
@@ -611,7 +611,7 @@ public static unsafe partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pcv);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __rlr, __returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pcv & 1) << 5), 0xFF);
         }
     }
 }

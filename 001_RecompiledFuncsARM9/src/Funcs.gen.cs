@@ -183,8 +183,8 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _lr, _ret);
                         break;
                 }
-            // CPSR bit 5 is set from bit 0 of R14, and all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 255);
+            // CPSR bit 5 is set from bit 0 of the return address, and all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_target & 1) << 5, 255);
         }
 
         public static void FUN_02022B50(RecompContext ctx)
@@ -352,7 +352,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, _lr, _ret);
                         break;
                 }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_target & 1) << 5, 255);
         }
     }
 }

@@ -567,9 +567,9 @@ public static unsafe partial class Funcs
                     Recomp.TailJump(ctx, link, _called_from);
                 }
 
-                // Bit 0 of R14 is copied into CPSR bit 5 (0x20), so the processor state follows
-                // the Thumb bit of the link value.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 0 of the return address is copied into CPSR bit 5 (0x20), so the processor
+                // state follows the Thumb bit of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_return_address_raw & 1u) << 5), 0xFF);
             }
         }
     }

@@ -1075,9 +1075,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, natLR3);
                 Recomp.TailJump(ctx, spill, Link);
             }
-            // On a plain return, the Thumb bit (CPSR bit 5) is rebuilt from bit 0 of R14, and
-            // every other bit of the value is kept from CPSR.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+            // On a plain return, the Thumb bit (CPSR bit 5) is rebuilt from bit 0 of the return
+            // address, and every other bit of the value is kept from CPSR.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((natLR3 & 0x00000001) << 5), 0xFF);
         }
     }
 }

@@ -437,11 +437,11 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, toAddr);
                 Recomp.TailJump(ctx, returnAddr, retAddr);
 
-            // The CPSR T bit (bit 5) is copied from bit 0 of R14, so the caller continues in the
-            // instruction set its return address encodes.
+            // The CPSR T bit (bit 5) is copied from bit 0 of the return address, so the caller
+            // continues in the instruction set its return address encodes.
             L_Return:
 
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((toAddr & 0x00000001) << 5), 0xFF);
             }
 
             public static void FUN_020D09B4(RecompContext ctx)
@@ -659,7 +659,7 @@ namespace RecompiledFuncs.ARM9
 
             L_Return:
 
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x00000020) | ((toAddr & 0x00000001) << 5), 0xFF);
             }
 
             public static void FUN_020D09E0(RecompContext ctx)

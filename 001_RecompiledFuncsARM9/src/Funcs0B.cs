@@ -271,8 +271,8 @@ public static partial class Funcs
                 IndirectJump(ctx, tmp_30);
                 TailJump(ctx, r14_32, sbRet23);
             }
-            // CPSR bit 5 is the Thumb state bit; it is rewritten from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit; it is rewritten from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_30 & 1u) << 5), 0xFF);
             return;
             call_020B0B50:;
             // Fallback checks, reached when either 0x08000010 comparison fails. On this path the
@@ -433,7 +433,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tmp_60);
                 TailJump(ctx, r14_62, sbRet23);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_60 & 1u) << 5), 0xFF);
             return;
             call_020B0B88:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B0B80, 3, true);
@@ -597,7 +597,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tmp_85);
                 TailJump(ctx, r14_87, sbRet23);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_85 & 1u) << 5), 0xFF);
             return;
             call_020B0BC2:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020B0BC0, 5, true);
@@ -664,7 +664,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tmp_94);
                 TailJump(ctx, r14_96, sbRet23);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tmp_94 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -136,8 +136,9 @@ L_LAB_020c4baa: ;
       LibRecomp.ARM9.Recomp.TailJump(ctx, __saveR14, mode_tmp);
       break;
 } }
-                 // CPSR bit 5 is the Thumb flag. It is cleared and then set from bit 0 of R14.
-                 ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+                 // CPSR bit 5 is the Thumb flag. It is cleared and then set from bit 0 of the
+                 // return address.
+                 ctx.WriteCPSR(ctx.CPSR & ~0x20U | (__target & 1U) << 5, 255);
   }
         }
       }

@@ -202,7 +202,7 @@ L_LAB_020c4be0: ;
       LibRecomp.ARM9.Recomp.TailJump(ctx, __saveR14, mode_tmp);
       break;
 } }
-                 ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 255);
+                 ctx.WriteCPSR(ctx.CPSR & ~0x20U | (__target & 1U) << 5, 255);
   }
         }
       }

@@ -118,8 +118,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_981);
                     Recomp.TailJump(ctx, tmp_982, captureReturn);
                 }
-                // Copies bit 0 of R14 into the CPSR T bit (bit 5).
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Copies bit 0 of the return address into the CPSR T bit (bit 5).
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_981 & 1u) << 5), 0xFF);
             }
 
             /// <summary>Address 0x0200C6BC. Score: 17.10</summary>

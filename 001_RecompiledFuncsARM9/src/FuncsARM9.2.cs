@@ -72,6 +72,7 @@ namespace RecompiledFuncs.ARM9 {
                     // is made.
                     stage = 7;
                 }
+                uint returnAddress;
                 while (true) {
                     // R4–R7 must come back unchanged from every call. R4 is the index, R5 the
                     // entry address set at the loop test, R6 the first argument, and R7 the
@@ -246,7 +247,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(popBase + 8u);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(popBase + 12u);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(popBase + 16u);
-                    uint returnAddress = NTRModern.ARM9.Memory.Read32(popBase + 20u);
+                    returnAddress = NTRModern.ARM9.Memory.Read32(popBase + 20u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popBase, 6, false);
                     ctx.R13 = stackTop + 24u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -280,8 +281,8 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                 }
                 // Bit 5 of CPSR is the ARM Thumb state bit. It is cleared and then set from bit 0
-                // of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                // of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xff);
             }
 
             /// <summary>
@@ -363,7 +364,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xff);
             }
 
             /// <summary>
@@ -437,7 +438,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xff);
             }
 
             /// <summary>
@@ -533,7 +534,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xff);
             }
 
             /// <summary>
@@ -638,7 +639,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnAddress & 1u) << 5, 0xff);
             }
         }
     }

@@ -619,9 +619,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pc338);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLr, entryLr);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb bit, as an interworking return
-                // does.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb bit, as an
+                // interworking return does.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_pc338 & 1) << 5, 0xFF);
                 return;
             }
         }

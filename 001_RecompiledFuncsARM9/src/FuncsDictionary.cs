@@ -380,7 +380,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ret);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, bailout);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ret & 1u) << 5), 0xFF);
         }
 
         /// <summary>

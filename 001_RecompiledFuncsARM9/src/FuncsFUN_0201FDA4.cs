@@ -182,8 +182,8 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, uVar7_a);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, uVar12_t, uVar3);
                     }
-                    // Sets only CPSR bit 5 (Thumb) from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                    // Sets only CPSR bit 5 (Thumb) from bit 0 of the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar7_a & 0x1u) << 5, 0xFF);
                     return;
                 }
 // Reached from the limit check with R0 = the entry from the second list.
@@ -282,7 +282,7 @@ L_0x0201fdd2:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, uVar7_2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, uVar12_t, uVar3);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar7_2 & 0x1u) << 5, 0xFF);
             }
         }
     }

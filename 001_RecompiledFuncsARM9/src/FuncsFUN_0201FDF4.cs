@@ -225,7 +225,7 @@ L_0x0201fe26:
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, uVar5_3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, uVar6_t, uVar7);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (uVar5_3 & 0x1u) << 5, 0xFF);
             }
         }
     }

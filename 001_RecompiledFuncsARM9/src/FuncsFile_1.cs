@@ -354,7 +354,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((firstReturn & 1u) << 5), 0xFF);
             return;
         L_0207380e:
         	Scheduler.Cycles += CPUTiming.FetchCycles(0x02073800, 4, true);
@@ -404,7 +404,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((secondReturn & 1u) << 5), 0xFF);
             return;
         L_0207381c:
         	Scheduler.Cycles += CPUTiming.FetchCycles(0x02073800, 2, true) + CPUTiming.FetchCycles(0x02073820, 2, true);
@@ -454,7 +454,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((thirdReturn & 1u) << 5), 0xFF);
             return;
         L_0207382a:
         	Scheduler.Cycles += CPUTiming.FetchCycles(0x02073820, 4, true);
@@ -481,13 +481,14 @@ public static partial class Funcs
         // Reached both by indices above 9 and by falling through from the fourth lookup. R0 is
         // left as it is in both cases.
         L_02073836:
+        	uint exitReturn;
         	do
             {
 	        	Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02073820, 1, true);
                 uint exitSp = ctx.R13;
                 uint exitPopAddr = exitSp + 0;
                 ctx.R3 = Memory.Read32(exitPopAddr + 0);
-                uint exitReturn = Memory.Read32(exitPopAddr + 4);
+                exitReturn = Memory.Read32(exitPopAddr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(exitPopAddr, 2, false);
                 ctx.R13 = exitSp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(exitReturn, (exitReturn & 1u) != 0u);
@@ -512,7 +513,7 @@ public static partial class Funcs
                 }
             } while (true);
         L_02073838:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((exitReturn & 1u) << 5), 0xFF);
         }
     }
 }

@@ -161,9 +161,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, savedLink);
                     Recomp.TailJump(ctx, nextFn, returnTarget);
                 }
-                // Rebuilds the T bit (bit 5, cleared by mask 0xFFFFFFDF) from bit 0 of R14. For
-                // example, R14 = 0x020B135F sets it and an even R14 clears it.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Rebuilds the T bit (bit 5, cleared by mask 0xFFFFFFDF) from bit 0 of the return
+                // address. For example, the return address = 0x020B135F sets it and an even the
+                // return address clears it.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((savedLink & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -368,8 +369,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, savedLink);
                     Recomp.TailJump(ctx, nextFn, returnTarget);
                 }
-                // Rebuilds the T bit from bit 0 of R14, as in FUN_020B133C.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Rebuilds the T bit from bit 0 of the return address, as in FUN_020B133C.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((savedLink & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -565,7 +566,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, savedLink);
                     Recomp.TailJump(ctx, nextFn, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((savedLink & 1U) << 5), 0xFF);
             }
         }
     }

@@ -213,6 +213,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0207_5EA2)) return;
             resume_6:
+            uint u62;
             while (true) {
                 // Restores the six saved words and SP += 24.
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0207_5EA0, 1, true);
@@ -223,7 +224,7 @@ public static partial class Funcs {
                 ctx.R5 = Read32(u57 + 8);
                 ctx.R6 = Read32(u57 + 12);
                 ctx.R7 = Read32(u57 + 16);
-                uint u62 = Read32(u57 + 20);
+                u62 = Read32(u57 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(u57, 6, false);
                 ctx.R13 = u56 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(u62, (u62 & 1) != 0);
@@ -245,8 +246,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, li, return_addr);
                 break;
             }
-            // The Thumb bit of CPSR follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+            // The Thumb bit of CPSR follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (u62 & 1u) << 5, 0xFF);
         }
     }
 }

@@ -341,6 +341,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0202da40, 2, true);
             // add sp, sp, #96
             ctx.R13 = ctx.R13 + 96u;
+            uint target;
             {
                 // ldmia sp!, { r4, r5, r6, pc } (pop {r4, r5, r6, pc})
                 uint ea2 = ctx.R13;
@@ -348,7 +349,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(r_old);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(r_old + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(r_old + 8);
-                uint target = NTRModern.ARM9.Memory.Read32(r_old + 12);
+                target = NTRModern.ARM9.Memory.Read32(r_old + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(r_old, 4, false);
                 // SP returns to its value on entry.
                 ctx.R13 = ea2 + 16;
@@ -392,7 +393,7 @@ public static partial class Funcs
                 }
             }
         Exit:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((target & 1u) << 5), 0xFF);
         }
 
     }

@@ -114,8 +114,8 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, eiG);
           Recomp.TailJump(ctx, eiH, savedLr);
         }
-        // Thumb state (CPSR bit 5) is taken from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // Thumb state (CPSR bit 5) is taken from bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eiG & 1u) << 5), 0xFF);
       }
     }
     /// <summary>
@@ -233,7 +233,7 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, ei19);
           Recomp.TailJump(ctx, ei1A, savedLr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ei19 & 1u) << 5), 0xFF);
         return;
       }
       L_020B074E: {
@@ -454,7 +454,7 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, ei4B);
           Recomp.TailJump(ctx, ei4C, savedLr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ei4B & 1u) << 5), 0xFF);
         return;
       }
       // This block sits after the L_020B078C return so that it falls through into L_020B076C,
@@ -511,7 +511,7 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, ei53);
           Recomp.TailJump(ctx, ei54, savedLr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ei53 & 1u) << 5), 0xFF);
       }
     }
   }

@@ -383,8 +383,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_link0, _exitLR0);
             }
             // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from the low bit of
-            // R14, and all other bits are written back unchanged.
-            ctx.WriteCPSR(((ctx.CPSR & ~(uint)(1u << 5)) | ((ctx.R14 & 1u) << 5)), 255);
+            // the return address, and all other bits are written back unchanged.
+            ctx.WriteCPSR(((ctx.CPSR & ~(uint)(1u << 5)) | ((_47_target & 1u) << 5)), 255);
             return;
         }
     }

@@ -135,9 +135,9 @@ namespace RecompiledFuncs.ARM9 {
                 // followed as an indirect jump.
                 Cycles += CPUTiming.JumpCycles(tmp_4676, (tmp_4676 & 1U) != 0); if (((tmp_4676 & ~1U)) != entry_lr) { switch (tmp_4676 & ~1U) { case 0x02004678: goto ctx_02004678; case 0x02004684: goto ctx_02004684; case 0x02004686: goto ctx_02004686; case 0x0200469C: goto ctx_0200469C; case 0x020046A4: goto ctx_020046A4; case 0x020046C0: goto ctx_020046C0; case 0x020046CC: goto ctx_020046CC; }
                 if ((tmp_4676 & ~1U) >= 0x02004642 && (tmp_4676 & ~1U) <= 0x020046DF) { throw Recomp.JumpError("FUN_02004640", 0x02004676, tmp_4676); } else {
-                    // CPSR bit 5 (Thumb state) is replaced by bit 0 of R14, and every other CPSR
-                    // bit is kept.
-                    uint saved_target_21DD97E8 = ctx.R14; Recomp.IndirectJump(ctx, tmp_4676); Recomp.TailJump(ctx, saved_target_21DD97E8, entry_lr); } } ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((ctx.R14 >> 0) & 1U) << 5)), 0xFF);
+                    // CPSR bit 5 (Thumb state) is replaced by bit 0 of the return address, and
+                    // every other CPSR bit is kept.
+                    uint saved_target_21DD97E8 = ctx.R14; Recomp.IndirectJump(ctx, tmp_4676); Recomp.TailJump(ctx, saved_target_21DD97E8, entry_lr); } } ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((tmp_4676 >> 0) & 1U) << 5)), 0xFF);
                 return;
             ctx_02004678:;
                 Cycles += CPUTiming.FetchCycles(0x02004640 + 32, 4, true);
@@ -222,6 +222,7 @@ namespace RecompiledFuncs.ARM9 {
                 if (ctx.Z) { Cycles += CPUTiming.JumpCycles(0x020046CC, true); goto ctx_020046CC; } else { Cycles += CPUTiming.FetchCycles(0x02004640 + 128, 2, true); }
                 Cycles += CPUTiming.JumpCycles(0x02004430, true); ctx.R14 = 0x020046CC + 1; Recomp.PushActiveCall(0x020046CC); Funcs.FUN_02004430(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020046CC)) return;
             ctx_020046CC:;
+                uint tmp_46CC;
                 while (true) {
                 Cycles += 1 + CPUTiming.FetchCycles(0x02004640 + 128, 1, true); /* pop {r4-r6, pc} */
                 uint ent_r13_46CC = ctx.R13;
@@ -229,7 +230,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R4 = Memory.Read32(addr_46CC + 0);
                 ctx.R5 = Memory.Read32(addr_46CC + 4);
                 ctx.R6 = Memory.Read32(addr_46CC + 8);
-                uint tmp_46CC = Memory.Read32(addr_46CC + 12);
+                tmp_46CC = Memory.Read32(addr_46CC + 12);
                 Cycles -= CPUTiming.SequentialSaving(addr_46CC, 4, false);
                 ctx.R13 = ent_r13_46CC + 16;
                 // A return to 0x020046CC means repeating this same pop, so that case restarts the
@@ -238,7 +239,7 @@ namespace RecompiledFuncs.ARM9 {
                 if ((tmp_46CC & ~1U) >= 0x02004642 && (tmp_46CC & ~1U) <= 0x020046DF) { throw Recomp.JumpError("FUN_02004640", 0x020046CC, tmp_46CC); } else {
                     uint saved_target_21DD98E8 = ctx.R14; Recomp.IndirectJump(ctx, tmp_46CC); Recomp.TailJump(ctx, saved_target_21DD98E8, entry_lr); } } break;
                 }
-                ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((ctx.R14 >> 0) & 1U) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((tmp_46CC >> 0) & 1U) << 5)), 0xFF);
             }
 
             /// <summary>
@@ -289,6 +290,7 @@ namespace RecompiledFuncs.ARM9 {
                 Memory.Write32(ctx.R4 + 8, ctx.R5);
                 Memory.Write32(ctx.R4 + 4, ctx.R5);
             ctx_020046FE:;
+                uint tmp_470A;
                 while (true) {
                 Cycles += 1 + CPUTiming.FetchCycles(0x020046E0 + 0, 1, true); /* pop {r3-r5, pc} */
                 uint ent_r13_470A = ctx.R13;
@@ -296,7 +298,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R3 = Memory.Read32(addr_470A + 0);
                 ctx.R4 = Memory.Read32(addr_470A + 4);
                 ctx.R5 = Memory.Read32(addr_470A + 8);
-                uint tmp_470A = Memory.Read32(addr_470A + 12);
+                tmp_470A = Memory.Read32(addr_470A + 12);
                 Cycles -= CPUTiming.SequentialSaving(addr_470A, 4, false);
                 ctx.R13 = ent_r13_470A + 16;
                 // A return to 0x020046FE repeats this pop. Any other address in
@@ -305,7 +307,7 @@ namespace RecompiledFuncs.ARM9 {
                     if ((tmp_470A & ~1U) >= 0x020046E2 && (tmp_470A & ~1U) <= 0x02004703) { throw Recomp.JumpError("FUN_020046E0", 0x020046FE, tmp_470A); } else {
                     uint saved_target_21DD9970 = ctx.R14; Recomp.IndirectJump(ctx, tmp_470A); Recomp.TailJump(ctx, saved_target_21DD9970, entry_lr); } } } break;
                 }
-                ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((ctx.R14 >> 0) & 1U) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~32U) | (((tmp_470A >> 0) & 1U) << 5)), 0xFF);
             }
         }
     }

@@ -117,8 +117,8 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, callerLR, savedLR);
                 }
-                // CPSR bit 5 is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // CPSR bit 5 is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0x000000FF);
             }
         }
     }

@@ -326,8 +326,8 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, restore_pc);
                 Recomp.TailJump(ctx, tmp_lr, addr_of_func_end);
             }
-            // CPSR bit 5, the Thumb flag, is set from bit 0 of R14 before returning.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5, the Thumb flag, is set from bit 0 of the return address before returning.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((restore_pc & 1u) << 5), 255);
         }
 
         }

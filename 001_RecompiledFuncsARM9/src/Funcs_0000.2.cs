@@ -236,9 +236,9 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__saved_lr, (__saved_lr & 1) != 0);
                 {
                     uint __target = __saved_lr;
-                    // A return to the address captured at entry ends the method here. Bit 5 of
-                    // CPSR (0x20) is set from bit 0 of R14 first.
-                    if ((__target & ~1u) == __thumbReturn) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    // A return to the address captured at entry ends the method here. Bit 5 of CPSR
+                    // (0x20) is set from bit 0 of the return address first.
+                    if ((__target & ~1u) == __thumbReturn) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__saved_lr & 1u) << 5), 0xFF); return; }
                     // A saved LR that points at one of this method's own labels is followed
                     // locally instead of through the dispatcher.
                     switch (__target & ~1u)
@@ -256,7 +256,7 @@ public static partial class Funcs
                     uint __caller = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __caller, __thumbReturn);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 1u) << 5), 0xFF);
                     return;
                 }
             }
@@ -477,9 +477,9 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__saved_lr, (__saved_lr & 1) != 0);
                 {
                     uint __target = __saved_lr;
-                    // Bit 5 of CPSR is set from bit 0 of R14 before returning to the address
-                    // captured at entry.
-                    if ((__target & ~1u) == __thumbReturn) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                    // Bit 5 of CPSR is set from bit 0 of the return address before returning to the
+                    // address captured at entry.
+                    if ((__target & ~1u) == __thumbReturn) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__saved_lr & 1u) << 5), 0xFF); return; }
                     switch (__target & ~1u)
                     {
                         case 33841450: goto L_0204613A;
@@ -492,7 +492,7 @@ public static partial class Funcs
                     uint __caller = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __caller, __thumbReturn);
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target & 1u) << 5), 0xFF);
                     return;
                 }
             }

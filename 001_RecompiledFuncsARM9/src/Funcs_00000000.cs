@@ -640,8 +640,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _lr);
                         Recomp.TailJump(ctx, _retNext, _c2b_retLR);
                     }
-                    // Returns normally. CPSR bit 5 (0x20) is rewritten from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    // Returns normally. CPSR bit 5 (0x20) is rewritten from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr & 1) << 5), 0xFF);
                 }
                 return;
             body_0206c3d6:
@@ -733,7 +734,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _lr);
                         Recomp.TailJump(ctx, _retNext, _c2b_retLR);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr & 1) << 5), 0xFF);
                 }
             }
         }

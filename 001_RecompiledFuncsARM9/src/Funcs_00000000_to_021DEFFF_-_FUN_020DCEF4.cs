@@ -187,8 +187,8 @@ public static partial class Funcs
 					}
 			}
 		L_020dcef4:;
-			// Copies bit 0 of R14 into CPSR bit 5, the Thumb flag.
-			ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((ctx.R14 & 1U) << 5), 0xff);
+			// Copies bit 0 of the return address into CPSR bit 5, the Thumb flag.
+			ctx.WriteCPSR((ctx.CPSR & 0xffffffdfU) | ((_v_020dcfa8 & 1U) << 5), 0xff);
 			return;
 		}
 	}

@@ -252,9 +252,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp181);
                 Recomp.TailJump(ctx, target, pendingReturnAddr);
             }
-            // This copies bit 0 of R14 into CPSR bit 5 (0x20, the Thumb bit) and keeps the other
-            // bits.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1U)) << 5), 0xFF);
+            // This copies bit 0 of the return address into CPSR bit 5 (0x20, the Thumb bit) and
+            // keeps the other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((tmp181 & 1U)) << 5), 0xFF);
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp111);
                 Recomp.TailJump(ctx, target, pendingReturnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1U)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((tmp111 & 1U)) << 5), 0xFF);
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp54);
                 Recomp.TailJump(ctx, target, pendingReturnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((ctx.R14 & 1U)) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((tmp54 & 1U)) << 5), 0xFF);
         }
     }
 }

@@ -101,7 +101,7 @@ public static partial class Funcs {
             }
             // Bit 0 of the return address selects the instruction set, so it is copied into CPSR
             // bit 5 (0x20) on return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((poplr & 1u)) << 5), 0xff);
         }
 
         // 0x02023060 - 0x020230dc
@@ -307,7 +307,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poplr1);
                 Recomp.TailJump(ctx, return_lr1, tailTarget_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((poplr1 & 1u)) << 5), 0xff);
         }
 
         public static void FUN_020230DC(RecompContext ctx) {
@@ -386,7 +386,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poplr);
                 Recomp.TailJump(ctx, return_lr, tailTarget_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((poplr & 1u)) << 5), 0xff);
         }
     }
 }

@@ -551,10 +551,10 @@ Block_020BF816:
           LibRecomp.ARM9.Recomp.IndirectJump(ctx, earlyReturn);
           LibRecomp.ARM9.Recomp.TailJump(ctx, earlyCallerR14, returnAddress);
         }
-        // The mask 4294967263 clears bit 5 of CPSR, and bit 0 of ctx.R14 is shifted into it. The
-        // pop above fills a local, not ctx.R14, so the bit follows whatever R14 holds at this
-        // point.
-        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+        // The mask 4294967263 clears bit 5 of CPSR, and bit 0 of the return address is shifted into
+        // it. The pop above fills a local, not the return address, so the bit follows whatever the
+        // return address holds at this point.
+        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (earlyReturn & 1U) << 5, 255);
         return;
 Block_020BF81A:
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34338816U, 3, true);
@@ -1856,7 +1856,7 @@ Block_020BFACC:
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, finalReturn);
         LibRecomp.ARM9.Recomp.TailJump(ctx, finalCallerR14, returnAddress);
 ExitToCaller:
-        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (finalReturn & 1U) << 5, 255);
       }
     }
   }

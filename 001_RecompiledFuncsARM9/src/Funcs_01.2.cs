@@ -196,9 +196,9 @@ public static unsafe partial class Funcs
             uint __CalleeLRF8 = ctx.R14;
             Recomp.IndirectJump(ctx, __TargetF8);
             Recomp.TailJump(ctx, __CalleeLRF8, __RestoredARMStateF1);
-    // Bit 5 of CPSR, the Thumb flag, is rewritten from bit 0 of R14 on the way out.
+    // Bit 5 of CPSR, the Thumb flag, is rewritten from bit 0 of the return address on the way out.
     L_200dfae:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__TargetF8 & 0x1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -419,7 +419,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, __TargetF4);
                 Recomp.TailJump(ctx, __CalleeLRF4, __RestoredARMStateF1);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((__TargetF4 & 0x1) << 5), 0xFF);
         }
 
         /// <summary>

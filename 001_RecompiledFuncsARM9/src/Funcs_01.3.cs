@@ -115,8 +115,8 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, callerLR, savedLR);
                 }
-                // Bit 0 of R14 decides CPSR bit 5.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // Bit 0 of the return address decides CPSR bit 5.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0x000000FF);
             }
         }
     }

@@ -256,7 +256,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, popped);
                 TailJump(ctx, savedLr, returnTarget);
             returned:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -482,7 +482,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, popped);
                 TailJump(ctx, savedLr, returnTarget);
             returned:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 255);
             }
         }
     }

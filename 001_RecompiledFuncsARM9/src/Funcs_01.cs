@@ -101,8 +101,8 @@ L_0200BA64:
         Recomp.IndirectJump(ctx, eel);
         Recomp.TailJump(ctx, lr2, lr);
       }
-      // CPSR bit 5 (Thumb) follows R14's low bit.
-      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 255);
+      // CPSR bit 5 (Thumb) follows the return address's low bit.
+      ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (eel & 1u) << 5, 255);
     }
   }
 }

@@ -17,6 +17,7 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_01FF8B5C(RecompContext ctx)
             {
+                uint popPC;
                 // 33524572 is 0x01FF8B5C, this function's address, in decimal.
                 NoteEntry(33524572);
                 /* entry clobbers: pc r0 r1 r2 r3 r4 r5 r6 r7 r8 r9 r10 r12 r14 sp */
@@ -265,7 +266,7 @@ namespace RecompiledFuncs.ARM9
         ctx.R8 = Memory.Read32(popAddr+16);
         ctx.R9 = Memory.Read32(popAddr+20);
         ctx.R10 = Memory.Read32(popAddr+24);
-        uint popPC= Memory.Read32(popAddr+28);
+        popPC= Memory.Read32(popAddr+28);
         Scheduler.Cycles -= SequentialSaving(popBase, 8, false);
         ctx.R13 = (uint)(popBase+32);
         Scheduler.Cycles += JumpCycles(popPC, (popPC&1)!=0);
@@ -283,7 +284,7 @@ namespace RecompiledFuncs.ARM9
             IndirectJump(ctx, popPC);
             TailJump(ctx, saved, returnAddr);
         }
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popPC & 1u) << 5), 0xFF);
         return;
     }
     // The copy path copies the 48-byte buffer to the caller's destination as three 16-byte loads
@@ -361,7 +362,7 @@ namespace RecompiledFuncs.ARM9
         ctx.R8 = Memory.Read32(popAddr+16);
         ctx.R9 = Memory.Read32(popAddr+20);
         ctx.R10 = Memory.Read32(popAddr+24);
-        uint popPC= Memory.Read32(popAddr+28);
+        popPC= Memory.Read32(popAddr+28);
         Scheduler.Cycles -= SequentialSaving(popBase, 8, false);
         ctx.R13 = (uint)(popBase+32);
         Scheduler.Cycles += JumpCycles(popPC, (popPC&1)!=0);
@@ -375,7 +376,7 @@ namespace RecompiledFuncs.ARM9
             TailJump(ctx, saved, returnAddr);
         }
     }
-    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popPC & 1u) << 5), 0xFF);
 
             }
         }

@@ -753,6 +753,7 @@ public static partial class Funcs
             
             // other_3::POP
             // Regs: <r4-r7, PC>, 
+            uint temp113;
             do
             {
                 // The extra 0x14 is released first so that R13 points at the saved R4-R7/LR block.
@@ -765,7 +766,7 @@ public static partial class Funcs
                 ctx.R5 = Read32(addr1 + (uint)0x4);
                 ctx.R6 = Read32(addr1 + (uint)0x8);
                 ctx.R7 = Read32(addr1 + (uint)0xC);
-                uint temp113 = Read32(addr1 + (uint)0x10);
+                temp113 = Read32(addr1 + (uint)0x10);
                 
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr1, 5, false);
 
@@ -808,10 +809,10 @@ public static partial class Funcs
                 }
             }
             while(false);
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of LR so the caller resumes
-            // in the mode it was called from.
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address so the
+            // caller resumes in the mode it was called from.
             earlyReturn25:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0b1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((temp113 & 0b1) << 5), 0xFF);
             return; 
         }
     }

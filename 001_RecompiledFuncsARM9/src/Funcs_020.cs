@@ -935,7 +935,7 @@ public static partial class Funcs
                 // pop {r3, r4, r5, r6, r7, pc}
                 if ((_target & ~1u) == returnAddress)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_target & 1) << 5, 0xFF);
                     return;
                 }
                 // A popped target inside this routine at a known label continues there with the
@@ -1013,7 +1013,7 @@ public static partial class Funcs
             uint _source = ctx.R14;
             Recomp.IndirectJump(ctx, _target);
             Recomp.TailJump(ctx, _source, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_target & 1) << 5, 0xFF);
         }
     }
 }

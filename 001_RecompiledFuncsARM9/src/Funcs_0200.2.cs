@@ -93,7 +93,7 @@ public static partial class Funcs
                     // continues with the saved R14 and the entry return address.
                     var @__saved_ra_206dd8a = ctx.R14; Recomp.IndirectJump(ctx, __ra_206dd8a); Recomp.TailJump(ctx, @__saved_ra_206dd8a, @as); break;
                 }
-            } ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 0xFF); return; }
+            } ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((__ra_206dd8a & 1U) << 5), 0xFF); return; }
 
 
         __resume_206dd8c:;
@@ -106,11 +106,12 @@ public static partial class Funcs
             Recomp.LookupFunc(__jump_206dd8e)(ctx);
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206dd90)) return;
         __resume_206dd90:;
+            uint __ra_206dd90;
             do { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206dd80, 1, true);
             var __frame_206dd90 = ctx.R13;
             var __sp_206dd90 = __frame_206dd90;
             ctx.R3 = Memory.Read32(__sp_206dd90);
-            var __ra_206dd90 = Memory.Read32(__sp_206dd90 + 4);
+            __ra_206dd90 = Memory.Read32(__sp_206dd90 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_206dd90, 2, false);
             ctx.R13 = __frame_206dd90 + 8;
             { Scheduler.Cycles += CPUTiming.JumpCycles(__ra_206dd90, (__ra_206dd90 & 1) != 0); if ((__ra_206dd90 & 0xFFFFFFFE) == @as) break;
@@ -122,7 +123,7 @@ public static partial class Funcs
                 default:
                 if ((__ra_206dd90 & 0xFFFFFFFE) - 0x206dd7au < 24u) throw Recomp.JumpError("FUN_0206DD78", 0x206dd90, __ra_206dd90);
                 var @__saved_ra_206dd90 = ctx.R14; Recomp.IndirectJump(ctx, __ra_206dd90); Recomp.TailJump(ctx, @__saved_ra_206dd90, @as); break;
-            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 0xFF); }
+            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((__ra_206dd90 & 1U) << 5), 0xFF); }
 
         public static void FUN_0206DD94(RecompContext ctx)
         {
@@ -294,11 +295,12 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206de06)) return;
         __resume_206de06:;
+            uint __ra_206de06;
             do { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206de00, 1, true);
             var __frame_206de06 = ctx.R13;
             var __sp_206de06 = __frame_206de06;
             ctx.R4 = Memory.Read32(__sp_206de06);
-            var __ra_206de06 = Memory.Read32(__sp_206de06 + 4);
+            __ra_206de06 = Memory.Read32(__sp_206de06 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_206de06, 2, false);
             ctx.R13 = __frame_206de06 + 8;
             { Scheduler.Cycles += CPUTiming.JumpCycles(__ra_206de06, (__ra_206de06 & 1) != 0); if ((__ra_206de06 & 0xFFFFFFFE) == @as) break;
@@ -313,7 +315,7 @@ public static partial class Funcs
                 // The throwing range here is 0x206dd96..0x206de07, the body of this routine.
                 if ((__ra_206de06 & 0xFFFFFFFE) - 0x206dd96u < 114u) throw Recomp.JumpError("FUN_0206DD94", 0x206de06, __ra_206de06);
                 var @__saved_ra_206de06 = ctx.R14; Recomp.IndirectJump(ctx, __ra_206de06); Recomp.TailJump(ctx, @__saved_ra_206de06, @as); break;
-            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 0xFF); }
+            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((__ra_206de06 & 1U) << 5), 0xFF); }
 
         public static void FUN_0206DE08(RecompContext ctx)
         {
@@ -415,6 +417,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206de38)) return; }
         __resume_206de38:;
+            uint __ra_206de38;
             do { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206de20, 4, true) + CPUTiming.FetchCycles(0x206de40, 1, true);
             // The first word of the object at offset 8 is zeroed on every path.
             ctx.R0 = Loads.Word(ctx.R5 + 8U);
@@ -434,7 +437,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(__sp_206de38);
             ctx.R4 = Memory.Read32(__sp_206de38 + 4);
             ctx.R5 = Memory.Read32(__sp_206de38 + 8);
-            var __ra_206de38 = Memory.Read32(__sp_206de38 + 12);
+            __ra_206de38 = Memory.Read32(__sp_206de38 + 12);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_206de38, 4, false);
             ctx.R13 = __frame_206de38 + 16;
             { Scheduler.Cycles += CPUTiming.JumpCycles(__ra_206de38, (__ra_206de38 & 1) != 0); if ((__ra_206de38 & 0xFFFFFFFE) == @as) break;
@@ -446,6 +449,6 @@ public static partial class Funcs
                 // a popped address is the exit at 0x206de38.
                 if ((__ra_206de38 & 0xFFFFFFFE) - 0x206de0au < 62u) throw Recomp.JumpError("FUN_0206DE08", 0x206de40, __ra_206de38);
                 var @__saved_ra_206de38 = ctx.R14; Recomp.IndirectJump(ctx, __ra_206de38); Recomp.TailJump(ctx, @__saved_ra_206de38, @as); break;
-            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((ctx.R14 & 1U) << 5), 0xFF); }
+            } } } while (false); ctx.WriteCPSR(ctx.CPSR & ~0x00000020U | ((__ra_206de38 & 1U) << 5), 0xFF); }
     }
 }

@@ -68,6 +68,7 @@ public static partial class Funcs {
                 }
             }
 
+            uint ret;
             while (true) {
                 // mvn r0,r4
                 {
@@ -84,7 +85,7 @@ public static partial class Funcs {
                     uint o = ctx.R13;
                     uint p = o;
                     ctx.R4 = Memory.Read32(p);
-                    uint ret = Memory.Read32(p + 4);
+                    ret = Memory.Read32(p + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 2, false);
                     ctx.R13 = o + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(ret, (ret & 1u) != 0u);
@@ -103,8 +104,8 @@ public static partial class Funcs {
                 break;
             }
 
-            // Sets CPSR bit 5, the Thumb flag, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb flag, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 1u) << 5), 0xFF);
         }
         #endregion
     }

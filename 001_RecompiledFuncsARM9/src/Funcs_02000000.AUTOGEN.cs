@@ -163,9 +163,9 @@ public static unsafe partial class Funcs {
                         break;
                 }
             }
-            // This copies bit 0 of R14 into the CPSR Thumb bit (0x20) so the state matches the
-            // interworking return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This copies bit 0 of the return address into the CPSR Thumb bit (0x20) so the state
+            // matches the interworking return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_R2 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -222,12 +222,13 @@ public static unsafe partial class Funcs {
             }
             // The loop lets a popped return address equal to the internal pop site run the pop
             // again rather than leave.
+            uint _D;
             while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33739776U, 1, true);
                 uint _C = ctx.R13;
                 uint popAddr = _C;
                 ctx.R3 = Memory.Read32(popAddr);
-                uint _D = Memory.Read32(popAddr + 4U);
+                _D = Memory.Read32(popAddr + 4U);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                 ctx.R13 = _C + 8U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_D, (_D & 1u) != 0u);
@@ -242,7 +243,7 @@ public static unsafe partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_D & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -406,7 +407,7 @@ public static unsafe partial class Funcs {
                 IndirectJump(ctx, _N);
                 TailJump(ctx, _O, target);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_N & 1u) << 5), 0xFF);
         }
     }
 }

@@ -79,12 +79,13 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R0 = v4;
                 Memory.Write16(ctx.R1 + ctx.R0, (ushort)(ctx.R2));
                 resume_02030168:;
+                uint v107;
                 do {
                     Scheduler.Cycles += 1;
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x02030160, 1, true);
                     uint var_R13_48 = (uint)(ctx.R13);
                     ctx.R4 = (uint)(Memory.Read32((uint)(var_R13_48)));
-                    uint v107 = Memory.Read32((uint)(var_R13_48 + 4));
+                    v107 = Memory.Read32((uint)(var_R13_48 + 4));
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(var_R13_48, 2, false);
                     ctx.R13 += 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v107, (v107 & 1) != 0);
@@ -109,8 +110,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, v107);
                     Recomp.TailJump(ctx, v109, entryLR);
                 } while (false);
-                // Clears CPSR bits 7 to 5, then sets bit 5 from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                // Clears CPSR bits 7 to 5, then sets bit 5 from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((v107 & 1) << 5)), 0xFF);
             }
 
             public static void FUN_02030170(RecompContext ctx) {
@@ -288,6 +289,7 @@ namespace RecompiledFuncs.ARM9 {
                 // contribute no bit.
                 Memory.Write16(ctx.R5 + 38, (ushort)(ctx.R6));
             resume_020301FC:;
+                uint v110;
                 do {
                     Scheduler.Cycles += 1;
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020301E0, 2, true);
@@ -300,7 +302,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = (uint)(Memory.Read32((uint)(var_R13_58 + 8)));
                     ctx.R6 = (uint)(Memory.Read32((uint)(var_R13_58 + 12)));
                     ctx.R7 = (uint)(Memory.Read32((uint)(var_R13_58 + 16)));
-                    uint v110 = Memory.Read32((uint)(var_R13_58 + 20));
+                    v110 = Memory.Read32((uint)(var_R13_58 + 20));
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(var_R13_58, 6, false);
                     ctx.R13 = (uint)(var_R13_58 + 24);
                     Scheduler.Cycles += CPUTiming.JumpCycles(v110, (v110 & 1) != 0);
@@ -322,7 +324,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, v110);
                     Recomp.TailJump(ctx, v112, entryLR);
                 } while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((ctx.R14 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((v110 & 1) << 5)), 0xFF);
             return;
             }
         }

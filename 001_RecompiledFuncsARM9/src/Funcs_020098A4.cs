@@ -285,13 +285,14 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding) { if (!Recomp.TryResumeAt(0x0200994CU)) return; }
             }
             resume_0200994c:;
+            uint t31;
             do {
             Cycles += 1+(long)CPUTiming.FetchCycles(0x02009940U, 2, true);
             // The 8-byte argument area is dropped first, so the pop below reads the words saved by
             // the prologue.
             ctx.R13 = ctx.R13 + 8U;
             uint t29 = ctx.R13;
-            uint t30 = t29; ctx.R3 = (uint)Read32(t30); ctx.R4 = (uint)Read32(t30+4U); ctx.R5 = (uint)Read32(t30+8U); ctx.R6 = (uint)Read32(t30+12U); ctx.R7 = (uint)Read32(t30+16U); uint t31 = (uint)Read32(t30+20U); Cycles -= (long)CPUTiming.SequentialSaving(t30, 6, false); ctx.R13 = t29 + 24U;
+            uint t30 = t29; ctx.R3 = (uint)Read32(t30); ctx.R4 = (uint)Read32(t30+4U); ctx.R5 = (uint)Read32(t30+8U); ctx.R6 = (uint)Read32(t30+12U); ctx.R7 = (uint)Read32(t30+16U); t31 = (uint)Read32(t30+20U); Cycles -= (long)CPUTiming.SequentialSaving(t30, 6, false); ctx.R13 = t29 + 24U;
             Cycles += (long)CPUTiming.JumpCycles(t31, (t31 & 1U) != 0);
             // This is the normal return to the caller.
             if ((t31 & ~1U) == __entryLr) goto resume___entry;
@@ -313,8 +314,8 @@ public static partial class Funcs
             }
             while (false);
             resume___entry:;
-            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 0x000000FF);
+            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t31 & 1U) << 5), 0x000000FF);
         }
         /// <summary>
         /// This returns in R0 the status word at 0x02115D20. FUN_02009984 is the matching store.
@@ -375,17 +376,18 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding) { if (!Recomp.TryResumeAt(0x02009982U)) return; }
             }
             resume_02009982:;
+            uint t42;
             do {
             Cycles += 1+(long)CPUTiming.FetchCycles(0x02009980U, 1, true);
             uint t40 = ctx.R13;
-            uint t41 = t40; ctx.R3 = (uint)Read32(t41); uint t42 = (uint)Read32(t41+4U); Cycles -= (long)CPUTiming.SequentialSaving(t41, 2, false); ctx.R13 = t40 + 8U;
+            uint t41 = t40; ctx.R3 = (uint)Read32(t41); t42 = (uint)Read32(t41+4U); Cycles -= (long)CPUTiming.SequentialSaving(t41, 2, false); ctx.R13 = t40 + 8U;
             Cycles += (long)CPUTiming.JumpCycles(t42, (t42 & 1U) != 0);
             // A return into 0x02009982 re-enters the epilogue. Other targets from 0x02009976 to
             // 0x02009983 throw.
             if ((t42 & ~1U) != __entryLr) { if ((t42 & ~1U) == 0x02009982U) goto resume_02009982; if ((t42 & ~1U) - 0x02009976U < 0xEU) throw Recomp.JumpError("FUN_02009974", 0x02009982U, t42); uint t43 = ctx.R14; Recomp.IndirectJump(ctx, t42); Recomp.TailJump(ctx, t43, __entryLr); }
             }
             while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1U) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t42 & 1U) << 5), 0x000000FF);
         }
         /// <summary>
         /// This stores R0 into the status word at 0x02115D20. It has no return value and no other

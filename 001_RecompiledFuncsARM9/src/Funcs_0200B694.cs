@@ -126,6 +126,7 @@ namespace RecompiledFuncs.ARM9 {
                     Memory.Write32(ctx.R1 + 4u, ctx.R0);
                 }
                 L_020A98C4:
+                uint t;
                 do {
                     // address: 0x020A98C4
                     // adds r0, r4, #0
@@ -148,7 +149,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint sp_1 = ctx.R13;
                     uint ea_1 = sp_1;
                     ctx.R4 = Memory.Read32(ea_1);
-                    uint t = Memory.Read32(ea_1 + 4u);
+                    t = Memory.Read32(ea_1 + 4u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_1, 2, false);
                         ctx.R13 = sp_1 + 8u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(t, (t & 1u) != 0);
@@ -167,9 +168,9 @@ namespace RecompiledFuncs.ARM9 {
                         goto LExit_020A98C8;
                     }
                 } while (true);
-                // CPSR bit 5 (Thumb state) is set from the low bit of r14.
+                // CPSR bit 5 (Thumb state) is set from the low bit of the return address.
                 LExit_020A98C8:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((t & 1u) << 5), 255);
             }
         }
     }

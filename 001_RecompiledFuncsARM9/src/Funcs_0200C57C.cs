@@ -92,8 +92,9 @@ public static partial class Funcs
                 ARM9.Recomp.IndirectJump(ctx, _t);
                 ARM9.Recomp.TailJump(ctx, __tgt, __ret);
             }
-            // Sets CPSR bit 5 (T) from bit 0 of R14, so the state matches the address returned to.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets CPSR bit 5 (T) from bit 0 of the return address, so the state matches the
+            // address returned to.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -447,7 +448,7 @@ public static partial class Funcs
                 ARM9.Recomp.IndirectJump(ctx, _t);
                 ARM9.Recomp.TailJump(ctx, __tgt, __ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t & 1u) << 5), 255);
         }
 
         /// <summary>

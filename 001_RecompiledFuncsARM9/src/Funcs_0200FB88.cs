@@ -142,8 +142,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Bit 5 of CPSR is rewritten from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+            // Bit 5 of CPSR is rewritten from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (tmpu4 & 0x1u) << 5, 0xFF);
             return;
             L_0200FBB0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200FBA0, 2, true);
@@ -205,7 +205,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (tmpu9 & 0x1u) << 5, 0xFF);
         }
 
     }

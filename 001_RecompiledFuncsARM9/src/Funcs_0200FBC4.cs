@@ -90,7 +90,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmpu6);
                 Recomp.TailJump(ctx, tmpLR, retTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(0x20u) | (tmpu6 & 0x1u) << 5, 0xFF);
         }
 
     }

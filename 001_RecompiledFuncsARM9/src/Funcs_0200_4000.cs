@@ -189,8 +189,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value0);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            // CPSR bit 5 is the ARM Thumb state bit, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the ARM Thumb state bit, and it is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value0 & 1u) << 5), 0xFF);
             return;
         block_11:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb960, 8, true);
@@ -264,7 +265,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value1 & 1u) << 5), 0xFF);
             return;
         block_13:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb980, 5, true);
@@ -332,7 +333,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value2 & 1u) << 5), 0xFF);
             return;
         block_19:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb980, 2, true);
@@ -403,7 +404,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value3 & 1u) << 5), 0xFF);
             return;
         block_25:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb9a0, 6, true);
@@ -474,7 +475,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value4);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value4 & 1u) << 5), 0xFF);
             return;
         block_36:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb9c0, 5, true);
@@ -540,7 +541,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value5);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value5 & 1u) << 5), 0xFF);
             return;
         block_39:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020bb9c0, 1, true);
@@ -652,7 +653,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, unknown_value7);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((unknown_value7 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -240,6 +240,7 @@ public static partial class Funcs
                 return;
             }
         L_6100008:
+            uint num33;
             while (true)
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34276096u, 2, true);
@@ -253,7 +254,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(num32);
                 ctx.R4 = Memory.Read32(num32 + 4);
                 ctx.R5 = Memory.Read32(num32 + 8);
-                uint num33 = Memory.Read32(num32 + 12);
+                num33 = Memory.Read32(num32 + 12);
                 // Pop the four words pushed at entry, then release the 16 bytes.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(num32, 4, false);
                 ctx.R13 = r16 + 16u;
@@ -289,8 +290,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr, original);
                 break;
             }
-            // Copy bit 0 of LR into the CPSR T bit (bit 5) so the mode matches the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1u) << 5), 255);
+            // Copy bit 0 of the return address into the CPSR T bit (bit 5) so the mode matches the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((num33 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -401,6 +403,7 @@ public static partial class Funcs
                 return;
             }
         prologue_L1:
+            uint num13;
             while (true)
             {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34276160u, 1, true);
@@ -413,7 +416,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(num12 + 16);
                     ctx.R6 = Memory.Read32(num12 + 20);
                     ctx.R7 = Memory.Read32(num12 + 24);
-                    uint num13 = Memory.Read32(num12 + 28);
+                    num13 = Memory.Read32(num12 + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(num12, 8, false);
                     ctx.R13 = r16 + 32u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(num13, (num13 & 1) != 0);
@@ -436,7 +439,7 @@ public static partial class Funcs
                     }
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((num13 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -562,7 +565,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, num13);
                 Recomp.TailJump(ctx, lr, original);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((num13 & 1u) << 5), 255);
         }
     }
 }

@@ -184,7 +184,7 @@ resume_020cd478: ;
                 Recomp.IndirectJump(ctx, delayslot_020cd478);
                 Recomp.TailJump(ctx, pending_lr, returnAddress);  // tail call
             }
-            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), 0xFFu);
+            ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((delayslot_020cd478 & 1u) << 5), 0xFFu);
             }
         }
     }

@@ -507,9 +507,10 @@ public static partial class Funcs
             uint savedLr = ctx.R14;
             IndirectJump(ctx, returnAddr);
             TailJump(ctx, savedLr, to);
-        // CPSR bit 5 is the ARM Thumb state flag. Here it is copied from bit 0 of R14.
+        // CPSR bit 5 is the ARM Thumb state flag. Here it is copied from bit 0 of the return
+        // address.
         gbx:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((returnAddr & 1U) << 5), 0xFF);
         }
     }
 }

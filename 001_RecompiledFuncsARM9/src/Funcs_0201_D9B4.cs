@@ -1016,7 +1016,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, target);
                             Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1U) << 5, 0xff);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20U | (target & 1U) << 5, 0xff);
                         return;
                     }
                 }

@@ -697,9 +697,10 @@ public static partial class Funcs
             uint jump_temp_r14 = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_r6_4);
             LibRecomp.ARM9.Recomp.TailJump(ctx, jump_temp_r14, returnAddress);
-            // Mask 4294967263 clears CPSR bit 5, the Thumb bit, which then takes bit 0 of R14.
+            // Mask 4294967263 clears CPSR bit 5, the Thumb bit, which then takes bit 0 of the
+            // return address.
             L24:
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263) | ((temp_r6_4 & 1) << 5)), 255);
         }
     }
 }

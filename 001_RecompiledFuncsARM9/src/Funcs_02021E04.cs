@@ -485,10 +485,10 @@ namespace RecompiledFuncs.ARM9
                 }
                 Cycles += CPUTiming.JumpCycles(_pc, (_pc & 1u) != 0u);
                 uint _target = _pc & ~1u;
-                // The popped address equals the caller's return address only on an ordinary
-                // return. Bit 0 is cleared on both sides, so Thumb and ARM callers compare alike.
-                // The Thumb state bit (0x20 in CPSR) is then set from bit 0 of R14.
-                if (_target == lr) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                // The popped address equals the caller's return address only on an ordinary return.
+                // Bit 0 is cleared on both sides, so Thumb and ARM callers compare alike. The Thumb
+                // state bit (0x20 in CPSR) is then set from bit 0 of the popped address.
+                if (_target == lr) { ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pc & 1u) << 5), 0xFF); return; }
                 // A popped address that lands on a label of this routine resumes there instead of
                 // leaving.
                 switch (_target)
@@ -512,7 +512,7 @@ namespace RecompiledFuncs.ARM9
                 var _clr = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pc);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _clr, lr);
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pc & 1u) << 5), 0xFF);
             }
         }
     }

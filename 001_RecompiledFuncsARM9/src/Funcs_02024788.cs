@@ -159,6 +159,7 @@ LibRecomp.ARM9.Recomp.PopActiveCall();
 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(33703878u))
 	return;
 bl02001850_050248d6:
+uint r14_Next;
 do
 {
 	NTRModern.ARM9.Scheduler.Cycles += 1 + (long)LibRecomp.ARM9.CPUTiming.FetchCycles(33703872u, 3, true);
@@ -172,7 +173,7 @@ do
 	ctx.R3 = NTRModern.ARM9.Memory.Read32(sp_02024884);
 	ctx.R4 = NTRModern.ARM9.Memory.Read32(sp_02024884 + (uint)4);
 	ctx.R5 = NTRModern.ARM9.Memory.Read32(sp_02024884 + (uint)8);
-	uint r14_Next = NTRModern.ARM9.Memory.Read32(sp_02024884 + (uint)12);
+	r14_Next = NTRModern.ARM9.Memory.Read32(sp_02024884 + (uint)12);
 	NTRModern.ARM9.Scheduler.Cycles -= (long)LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_02024884, 4, false);
 	ctx.R13 = va_02024884 + 16;
 	NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(r14_Next, (r14_Next & 1) != 0);
@@ -193,10 +194,10 @@ do
 	LibRecomp.ARM9.Recomp.TailJump(ctx, r14_02024890, fn);
 	break;
 } while(true);
-// CPSR bit 5 (0x20) is the Thumb flag. It is taken from bit 0 of R14, and every other CPSR bit is
-// kept.
+// CPSR bit 5 (0x20) is the Thumb flag. It is taken from bit 0 of the return address, and every
+// other CPSR bit is kept.
 return_thumb:
-ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((r14_Next & 1) << 5), 0xFF);
 }
 }
 }

@@ -155,6 +155,7 @@ ctx.R1 = 0u;
 NTRModern.ARM9.Memory.Write32(ctx.R5 + 12, (uint)ctx.R1);
 NTRModern.ARM9.Memory.Write32(ctx.R5 + 8, (uint)ctx.R1);
 LAB_02024914:
+uint r14_Next;
 do
 {
 	NTRModern.ARM9.Scheduler.Cycles += 1 + (long)LibRecomp.ARM9.CPUTiming.FetchCycles(33703968u, 5, true);
@@ -177,7 +178,7 @@ do
 	ctx.R4 = NTRModern.ARM9.Memory.Read32(sp_020248dc);
 	ctx.R5 = NTRModern.ARM9.Memory.Read32(sp_020248dc + (uint)4);
 	ctx.R6 = NTRModern.ARM9.Memory.Read32(sp_020248dc + (uint)8);
-	uint r14_Next = NTRModern.ARM9.Memory.Read32(sp_020248dc + (uint)12);
+	r14_Next = NTRModern.ARM9.Memory.Read32(sp_020248dc + (uint)12);
 	NTRModern.ARM9.Scheduler.Cycles -= (long)LibRecomp.ARM9.CPUTiming.SequentialSaving(sp_020248dc, 4, false);
 	ctx.R13 = va_020248dc + 16;
 	NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(r14_Next, (r14_Next & 1) != 0);
@@ -201,7 +202,7 @@ do
 	break;
 } while(true);
 return_thumb:
-ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & (~0x00000020u)) | ((r14_Next & 1) << 5), 0xFF);
 }
 }
 }

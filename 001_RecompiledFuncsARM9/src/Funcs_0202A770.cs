@@ -527,9 +527,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, ea);
             Recomp.TailJump(ctx, ec, returnAddress);
         L_Epilogue:;
-            // The Thumb bit, CPSR bit 5, is set from bit 0 of R14, leaving the other bits in the
-            // written field as they were.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1U) << 5)), 0x000000ff);
+            // The Thumb bit, CPSR bit 5, is set from bit 0 of the return address, leaving the other
+            // bits in the written field as they were.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ea & 1U) << 5)), 0x000000ff);
             return;
         }
     }

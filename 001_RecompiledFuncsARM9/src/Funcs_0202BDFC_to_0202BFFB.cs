@@ -509,6 +509,7 @@ namespace RecompiledFuncs.ARM9
                 if (IsUnwinding && !TryResumeAt(0x0202340C)) return;
 
             L18:
+                uint returnPc;
                 do {
                     Cycles += 1 + FetchCycles(0x02023400, 2, true);
 
@@ -530,7 +531,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Read32(popBase + 0x8);
                     ctx.R6 = Read32(popBase + 0xc);
                     ctx.R7 = Read32(popBase + 0x10);
-                    var returnPc = Read32(popBase + 0x14);
+                    returnPc = Read32(popBase + 0x14);
                     Cycles -= SequentialSaving(popBase, 6, false);
                     ctx.R13 = popBase + 0x18u;
                     Cycles += JumpCycles(returnPc, (returnPc & 1) != 0);
@@ -567,8 +568,9 @@ namespace RecompiledFuncs.ARM9
                     goto LinterceptReturn;
                 } while (true);
             LinterceptReturn: ;
-                // CPSR bit 5, the Thumb bit, is set from bit 0 of R14 on the way out.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address on the way
+                // out.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnPc & 1u) << 5), 0xFF);
             }
         }
     }

@@ -98,11 +98,12 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, returnPc);
                     TailJump(ctx, callerLr, entryLr);
                 }
-                // CPSR bit 5, the Thumb bit, follows bit 0 of R14 on return.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb bit, follows bit 0 of the return address on return.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((returnPc & 1u) << 5), 0xFF);
                 return;
 
             L1:
+                uint loopReturnPc;
                 while (true) {
                     Cycles += 1 + FetchCycles(0x02023420, 2, true);
 
@@ -115,7 +116,7 @@ namespace RecompiledFuncs.ARM9
                     // 02023422:  pop         {r3,pc}
                     var loopPopBase = ctx.R13;
                     ctx.R3 = Read32(loopPopBase);
-                    var loopReturnPc = Read32(loopPopBase + 0x4);
+                    loopReturnPc = Read32(loopPopBase + 0x4);
                     Cycles -= SequentialSaving(loopPopBase, 2, false);
                     ctx.R13 = loopPopBase + 0x8u;
                     Cycles += JumpCycles(loopReturnPc, (loopReturnPc & 1) != 0);
@@ -130,7 +131,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loopReturnPc & 1u) << 5), 0xFF);
             }
         }
     }

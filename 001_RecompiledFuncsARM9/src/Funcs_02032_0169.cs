@@ -171,8 +171,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, pops3300);
                     Recomp.TailJump(ctx, indjump3300, originalAddress);
                 }
-                // Normal return: set the T bit (0x20) of CPSR from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Normal return: set the T bit (0x20) of CPSR from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pops3300 & 1) << 5), 0xFF);
                 return;
             }
 
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, pops332c);
                     Recomp.TailJump(ctx, indjump332c, originalAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pops332c & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -126,7 +126,7 @@ public static partial class Funcs
                     var __lr = ctx.R14;
                     IndirectJump(ctx, __r0val); TailJump(ctx, __lr, __ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__r0val & 1u) << 5), 0xFF);
             }
         }
     }

@@ -256,9 +256,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, _retnThumb);
                 }
             }
-            // bx: CPSR bit 5 (0x20, Thumb state) is copied from bit 0 of R14, so an odd R14
-            // selects Thumb.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); // bx
+            // bx: CPSR bit 5 (0x20, Thumb state) is copied from bit 0 of the return address, so an
+            // odd the return address selects Thumb.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_value1 & 1u) << 5), 0xFF); // bx
         }
     }
 }

@@ -204,7 +204,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, _retnThumb);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); // bx
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_value2 & 1u) << 5), 0xFF); // bx
         }
     }
 }

@@ -343,9 +343,9 @@ public static partial class Funcs {
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(newPc, (newPc & 1u) != 0u);
             uint target = newPc & ~1u;
             if (target == _resumeAddr) {
-              // Bit 5 (0x20) of CPSR is the Thumb flag. It is rewritten from the low bit of R14
-              // and every other bit is kept.
-              ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+              // Bit 5 (0x20) of CPSR is the Thumb flag. It is rewritten from the low bit of the
+              // return address and every other bit is kept.
+              ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPc & 1u) << 5), 255);
               return;
             }
             // A popped PC that lands on one of this function's block entries continues inside the
@@ -366,7 +366,7 @@ public static partial class Funcs {
             uint savedLr = ctx.R14;
             Recomp.IndirectJump(ctx, newPc);
             Recomp.TailJump(ctx, savedLr, _resumeAddr);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((newPc & 1u) << 5), 255);
             return;
           }
         }

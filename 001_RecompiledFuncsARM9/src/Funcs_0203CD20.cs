@@ -224,8 +224,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _target);
                     Recomp.TailJump(ctx, _backup_lr, _lr_entry);
                 }
-                // The Thumb bit (bit 5, value 32) of CPSR is copied from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb bit (bit 5, value 32) of CPSR is copied from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_target & 1u) << 5), 0xFF);
                 return;
             }
         L33803646:
@@ -265,7 +266,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _target);
                     Recomp.TailJump(ctx, _backup_lr, _lr_entry);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_target & 1u) << 5), 0xFF);
             }
         }
     }

@@ -227,7 +227,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _target);
                     Recomp.TailJump(ctx, _backup_lr, _lr_entry);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_target & 1u) << 5), 0xFF);
             }
         }
     }

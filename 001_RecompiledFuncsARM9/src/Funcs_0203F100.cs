@@ -189,7 +189,7 @@ namespace RecompiledFuncs.ARM9
                 // (Thumb) is copied from bit 0 of R14.
                 if ((tlr_0x0203F134 & ~1u) == originalLR)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tlr_0x0203F134 & 1u) << 5), 0xFF);
                     return;
                 }
                 // A popped address that points back into this routine re-enters at a known label
@@ -218,7 +218,7 @@ namespace RecompiledFuncs.ARM9
                     // jump using the saved R14 and the caller's address.
                     Recomp.IndirectJump(ctx, tlr_0x0203F134);
                     Recomp.TailJump(ctx, tlr_0x0203F134_ret, originalLR);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tlr_0x0203F134 & 1u) << 5), 0xFF);
                 }
             }
         }

@@ -227,9 +227,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Sets the T bit (bit 5) from bit 0 of R14. This mirrors an interworking return, so
-            // the caller resumes in ARM or Thumb state as the link value says.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            // Sets the T bit (bit 5) from bit 0 of the return address. This mirrors an interworking
+            // return, so the caller resumes in ARM or Thumb state as the return address says.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget1 & 1) << 5), 255);
             return;
         Loc_020B1526:
             Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 4, true);
@@ -323,7 +323,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget2 & 1) << 5), 255);
             return;
         Loc_020B153C:
             Scheduler.Cycles += CPUTiming.FetchCycles(34280736u, 2, true) + CPUTiming.FetchCycles(34280768u, 3, true);
@@ -529,7 +529,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget3 & 1) << 5), 255);
             return;
         Loc_020B1588:
             Scheduler.Cycles += CPUTiming.FetchCycles(34280832u, 4, true);
@@ -624,7 +624,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popTarget4 & 1) << 5), 255);
         }
     }
 }

@@ -326,7 +326,7 @@ L_0205A720:
                 Recomp.TailJump(ctx, r14_59, returnPoint);
             }
             // Normal ARM->Thumb return: write target mode to CPSR T bit
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_58 & 1) << 5), 0xFF);
             return;
         }
     }

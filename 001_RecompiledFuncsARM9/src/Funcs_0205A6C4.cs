@@ -220,7 +220,7 @@ L_0205A802:
                 Recomp.TailJump(ctx, r14_62, returnPoint);
             }
             // Normal ARM->Thumb return: write target mode to CPSR T bit
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_61 & 1) << 5), 0xFF);
             return;
         }
     }

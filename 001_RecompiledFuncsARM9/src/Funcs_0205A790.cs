@@ -97,7 +97,7 @@ L_0205A7A6:
                 Recomp.TailJump(ctx, r14_60, returnPoint);
             }
             // Normal ARM->Thumb return: write target mode to CPSR T bit
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_59 & 1) << 5), 0xFF);
             return;
         }
     }

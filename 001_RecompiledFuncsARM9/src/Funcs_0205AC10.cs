@@ -1264,10 +1264,10 @@ public static partial class Funcs
             uint after_pop_r14 = ctx.R14;
             IndirectJump(ctx, pop_1);
             TailJump(ctx, after_pop_r14, returnAddress);
-        // CPSR bit 5 (Thumb) is set from bit 0 of R14, matching the state the return address asks
-        // for.
+        // CPSR bit 5 (Thumb) is set from bit 0 of the return address, matching the state the return
+        // address asks for.
         labelRet:
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | (uint)((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | (uint)((pop_1 & 1) << 5), 0xFF);
         }
     }
 }

@@ -120,9 +120,9 @@ namespace RecompiledFuncs.ARM9 {
                         // return address.
                         LibRecomp.ARM9.Recomp.TailJump(ctx, lrBitSave, lr_preserve_6585);
                     }
-                    // Sets the Thumb bit (0x20) of CPSR from bit 0 of R14, so the state after
-                    // return matches the return address.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Sets the Thumb bit (0x20) of CPSR from bit 0 of the return address, so the
+                    // state after return matches the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popLdr_6537 & 1u) << 5), 0xFF);
                     return;
                 }
 
@@ -153,7 +153,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, popLdr_6538);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lrBitSave, lr_preserve_6585);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popLdr_6538 & 1u) << 5), 0xFF);
                 return;
 
             // Table path. R0 is cleared first, so the result is 1 only when the halfword at
@@ -229,7 +229,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, popLdr_6539);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lrBitSave, lr_preserve_6585);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popLdr_6539 & 1u) << 5), 0xFF);
             }
         }
     }

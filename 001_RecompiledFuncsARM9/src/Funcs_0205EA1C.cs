@@ -284,9 +284,9 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, popLdr_6542);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, lrBitSave, lr_preserve_6550);
                 }
-                // The Thumb bit follows bit 0 of R14, so the state after return matches the return
-                // address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The Thumb bit follows bit 0 of the return address, so the state after return
+                // matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popLdr_6542 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -345,10 +345,10 @@ L10:
                 // A target outside this routine is entered indirectly, then control unwinds toward
                 // the caller's original LR.
                 uint lr0 = ctx.R14; IndirectJump(ctx, target0); TailJump(ctx, lr0, lr);
-// The Thumb bit (CPSR bit 5) is taken from bit 0 of R14. The 0xFF mask limits the write to the
-// control byte.
+// The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address. The 0xFF mask limits the
+// write to the control byte.
 L11:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint) ctx.R14 & 1u) << 5), 0x000000FF);            }
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint) target0 & 1u) << 5), 0x000000FF);            }
         }
     }
 }

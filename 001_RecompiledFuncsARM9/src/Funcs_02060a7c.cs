@@ -1057,7 +1057,7 @@ namespace RecompiledFuncs.ARM9 {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, temp_58Saved);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, entryReturnAddr, returnOriginThumb);
             L40:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_58Saved & 1u) << 5), 0xFF);
             }
         }
     }

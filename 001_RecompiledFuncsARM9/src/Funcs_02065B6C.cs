@@ -163,8 +163,8 @@ public static partial class Funcs {
                         Recomp.IndirectJump(ctx, ret);
                         Recomp.TailJump(ctx, tmpLR, lr);
                     }
-                    // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0b11111111);
+                    // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1) << 5), 0b11111111);
                 }
                 return;
             }
@@ -229,7 +229,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, tmpLR, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1) << 5), 0b11111111);
             }
             return;
             _02065BDC:
@@ -298,7 +298,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, tmpLR, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1) << 5), 0b11111111);
             }
             return;
             _02065BF2:
@@ -333,7 +333,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, tmpLR, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0b11111111);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ret & 1) << 5), 0b11111111);
             }
             return;
         }

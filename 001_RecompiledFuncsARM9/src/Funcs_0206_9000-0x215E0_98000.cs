@@ -662,7 +662,7 @@ L23:
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__pop_target_94 & 1u) << 5), 0xFF);
             }
         }
     }

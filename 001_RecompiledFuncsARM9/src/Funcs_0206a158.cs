@@ -246,7 +246,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, target_0x20a8d9c);
                     Recomp.TailJump(ctx, tailreturn_addr_0x20a8da0, tail_020a8d7a);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x20a8d9c & 1) << 5), 0xff);
                 return;
             }
             /// <summary>
@@ -507,10 +507,11 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.N = (int)uVar2_020a8dd0 < 0;
                 ctx.Z = uVar2_020a8dd0 == 0;
                 ctx.R0 = uVar2_020a8dd0;
+                uint target_0x20a8dcc_v3;
                 {
                     var _addr_0x20a8dcc_v3 = ctx.R13 + (uint)(int)0;
                     ctx.R3 = (Memory.Read32(_addr_0x20a8dcc_v3 + (uint)(int)0x0));
-                    var target_0x20a8dcc_v3 = (Memory.Read32(_addr_0x20a8dcc_v3 + (uint)(int)0x4));
+                    target_0x20a8dcc_v3 = (Memory.Read32(_addr_0x20a8dcc_v3 + (uint)(int)0x4));
                     Cycles -= CPUTiming.SequentialSaving(_addr_0x20a8dcc_v3, 2, false);
                     ctx.R13 = ctx.R13 + (uint)(int)8;
                     Cycles += CPUTiming.JumpCycles(target_0x20a8dcc_v3, (target_0x20a8dcc_v3 & 1) != 0);
@@ -526,7 +527,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, tailreturn_addr_0x20a8e0c, tail_020a8d9c);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x20a8dcc_v3 & 1) << 5), 0xff);
                 return;
             }
         }

@@ -72,7 +72,7 @@ public static partial class Funcs {
                     // R14 is captured before IndirectJump so TailJump gets the value from before
                     // the jump together with the entry LR.
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
         // Label: FUN_0207549C
         // Offset: 0x207549C
@@ -101,7 +101,7 @@ public static partial class Funcs {
                     if ((__w3&~1u)>=0x207549E && (__w3&~1u)<0x20754AA) throw JumpError("FUN_0207549C", 0x20754A8u, __w3);
                     uint __rt=ctx.R14;
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
         // Label: FUN_020754AC
         // Offset: 0x20754AC
@@ -143,7 +143,7 @@ public static partial class Funcs {
                     if ((__w3&~1u)>=0x20754AE && (__w3&~1u)<0x20754DC) throw JumpError("FUN_020754AC", 0x20754D2u, __w3);
                     uint __rt=ctx.R14;
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
         // Label: FUN_020754DC
         // Offset: 0x20754DC
@@ -169,7 +169,7 @@ public static partial class Funcs {
                     if ((__w3&~1u)>=0x20754DE && (__w3&~1u)<0x20754EA) throw JumpError("FUN_020754DC", 0x20754E8u, __w3);
                     uint __rt=ctx.R14;
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
         // Label: FUN_020754EC
         // Offset: 0x20754EC
@@ -211,7 +211,7 @@ public static partial class Funcs {
                     if ((__w3&~1u)>=0x20754EE && (__w3&~1u)<0x207551C) throw JumpError("FUN_020754EC", 0x2075512u, __w3);
                     uint __rt=ctx.R14;
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
         // Label: FUN_0207551C
         // Offset: 0x207551C
@@ -237,7 +237,7 @@ public static partial class Funcs {
                     if ((__w3&~1u)>=0x207551E && (__w3&~1u)<0x207552A) throw JumpError("FUN_0207551C", 0x2075528u, __w3);
                     uint __rt=ctx.R14;
                     IndirectJump(ctx,__w3);TailJump(ctx,__rt,lr);
-                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((ctx.R14&1u)<<5),0xFF);
+                }ctx.WriteCPSR((ctx.CPSR&~0x20u)|((__w3&1u)<<5),0xFF);
         }
     }
 }

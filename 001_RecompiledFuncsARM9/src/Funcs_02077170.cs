@@ -688,7 +688,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, pc_02080bc4);
 			Recomp.TailJump(ctx, pc_return_02077170, lr_02077170);
 		BranchEnd:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (((ctx.R14 >> 0) & 1) << 5), 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (((pc_02080bc4 >> 0) & 1) << 5), 255);
 		}
 	}
 }

@@ -1580,10 +1580,10 @@ using LibRecomp; using LibRecomp.ARM9; using NTRModern.ARM9; using static LibRec
       Recomp.IndirectJump(ctx, var_r14);
       Recomp.TailJump(ctx, saved_r14, targetAddr);
     }
-  // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of LR so the caller continues in the
-  // instruction set its return address encodes. The other CPSR bits are kept.
+  // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address so the caller
+  // continues in the instruction set its return address encodes. The other CPSR bits are kept.
   l_exit:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((var_r14 & 1U) << 5), 0xFF);
     }
   }
 }

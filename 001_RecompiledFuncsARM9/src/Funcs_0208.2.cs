@@ -959,10 +959,10 @@ public static partial class Funcs
             uint savedLr = ctx.R14;
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, savedLr, returnAddr);
-        // This sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller continues in the
-        // matching instruction set.
+        // This sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller
+        // continues in the matching instruction set.
         _return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
         }
     }
 }

@@ -251,8 +251,8 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, pop_PC);
                     TailJump(ctx, return0, return_address);
                 }
-                // Sets CPSR bit 5 (Thumb) from bit 0 of R14 before returning.
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1) << 5, 255);
+                // Sets CPSR bit 5 (Thumb) from bit 0 of the return address before returning.
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (pop_PC & 1) << 5, 255);
                 return;
                 LAB_020aca48:
                 Cycles += FetchCycles(0x020aca40u, 3, true);
@@ -339,7 +339,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, final_PC);
                     TailJump(ctx, return1, return_address);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (final_PC & 1) << 5, 255);
             }
         }
     }

@@ -220,7 +220,7 @@ public static partial class Funcs
         // Bit 0 of the return address selects Thumb state. The T bit (CPSR bit 5) follows it, and
         // only the control byte is written.
         TAIL_return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_v30 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ public static partial class Funcs
                 }
             }
         TAIL_return:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_v49 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v64);
                 Recomp.TailJump(ctx, _v65, tailTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_v64 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -97,8 +97,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, restored_r14);
                 TailJump(ctx, _ret_link, retaddr);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5 (mask 0x20), which selects Thumb state.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 0 of the return address is copied into CPSR bit 5 (mask 0x20), which selects
+            // Thumb state.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((restored_r14 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020AA6C0(RecompContext ctx) {
@@ -273,7 +274,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, restored_r141);
                 TailJump(ctx, _ret_link1, retaddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((restored_r141 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020AA70C(RecompContext ctx) {
@@ -462,7 +463,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, restored_r141);
                 TailJump(ctx, _ret_link1, retaddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((restored_r141 & 1) << 5), 0xFF);
         }
     }
 }

@@ -322,9 +322,9 @@ public static partial class Funcs
                 IndirectJump(ctx, retaddr);
                 TailJump(ctx, tgt, ra);
             }
-            // Copy bit 0 of R14 into CPSR bit 5, the Thumb state bit. For example, an odd R14 sets
-            // bit 5, which is 32.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5)), 255);
+            // Copy bit 0 of the return address into CPSR bit 5, the Thumb state bit. For example,
+            // an odd the return address sets bit 5, which is 32.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~32u) | ((retaddr & 1u) << 5)), 255);
             return;
         // R0 is the word at R5+140 and R1 is 51, then FUN_020ABB5C is called. L8 repeats this with
         // 51, L11 with 6 and L16 with 24.
@@ -745,6 +745,7 @@ public static partial class Funcs
             }
         // The body runs once. Every path either jumps to a label, throws, hands off, or breaks.
         L25:
+            uint retaddr1;
             do
             {
                 // Same epilogue as L4. A return from FUN_020A414C and the early exit from L15 both
@@ -765,7 +766,7 @@ public static partial class Funcs
                 ctx.R6 = t61;
                 uint t71 = (uint)Memory.Read32(az + 24u);
                 ctx.R7 = t71;
-                uint retaddr1 = (uint)Memory.Read32(az + 28u);
+                retaddr1 = (uint)Memory.Read32(az + 28u);
                 Scheduler.Cycles -= SequentialSaving(az, 8, false);
                 ctx.R13 = (uint)(lao + 32u);
                 Scheduler.Cycles += JumpCycles(retaddr1, (retaddr1 & 1u) != 0u);
@@ -797,7 +798,7 @@ public static partial class Funcs
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~32u) | ((retaddr1 & 1u) << 5)), 255);
         }
     }
 }

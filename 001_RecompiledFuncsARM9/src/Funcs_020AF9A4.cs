@@ -662,6 +662,7 @@ public static partial class Funcs
             ctx.Z = _rd5 == 0;
             ctx.R0 = _rd5;
         L32:
+            uint _alv0;
             do
             {
                 // Pops the 36-byte frame first, then R4-R7 and the saved return address. This is
@@ -674,7 +675,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_a1 + 4);
                 ctx.R6 = Memory.Read32(_a1 + 8);
                 ctx.R7 = Memory.Read32(_a1 + 12);
-                uint _alv0 = Memory.Read32(_a1 + 16);
+                _alv0 = Memory.Read32(_a1 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_a1, 5, false);
                 ctx.R13 = _alspr0 + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_alv0, (_alv0 & 1u) != 0u);
@@ -713,10 +714,10 @@ public static partial class Funcs
                         goto L33;
                 }
             } while (true);
-        // Sets CPSR bit 5, the instruction-set state bit, from bit 0 of R14: 1 sets it and 0
-        // clears it. The mask 255 is passed along with the write.
+        // Sets CPSR bit 5, the instruction-set state bit, from bit 0 of the return address: 1 sets
+        // it and 0 clears it. The mask 255 is passed along with the write.
         L33:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_alv0 & 1u) << 5), 255);
         }
     }
 }

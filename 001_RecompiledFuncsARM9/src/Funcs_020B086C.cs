@@ -12,6 +12,7 @@ namespace RecompiledFuncs.ARM9
         {
             public static void FUN_020B086C(RecompContext ctx)
             {
+                uint target;
                 LibRecomp.ARM9.Recomp.NoteEntry(34277484u);
                 // The Thumb bit is cleared so a popped return address matches the caller's return
                 // whatever its mode bit holds.
@@ -108,7 +109,7 @@ L_FUN_020B08B8:
                     ctx.R2 = Memory.Read32(popAddr);
                     ctx.R3 = Memory.Read32(popAddr + 4u);
                     ctx.R4 = Memory.Read32(popAddr + 8u);
-                    uint target = Memory.Read32(popAddr + 0xCu);
+                    target = Memory.Read32(popAddr + 0xCu);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                     ctx.R13 = spPop + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -128,9 +129,9 @@ L_FUN_020B08B8:
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, lr, ret);
                     }
-                    // Bit 5 (Thumb) is set from bit 0 of R14, so the caller continues in its own
-                    // instruction set.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 (Thumb) is set from bit 0 of the return address, so the caller
+                    // continues in its own instruction set.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
                     return;
                 }
 L_FUN_020B08C2:
@@ -151,7 +152,7 @@ L_FUN_020B08C2:
                     ctx.R2 = Memory.Read32(popAddr);
                     ctx.R3 = Memory.Read32(popAddr + 4u);
                     ctx.R4 = Memory.Read32(popAddr + 8u);
-                    uint target = Memory.Read32(popAddr + 0xCu);
+                    target = Memory.Read32(popAddr + 0xCu);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 4, false);
                     ctx.R13 = spPop + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -168,7 +169,7 @@ L_FUN_020B08C2:
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -12,6 +12,7 @@ namespace RecompiledFuncs.ARM9
         {
             public static void FUN_020B0890(RecompContext ctx)
             {
+                uint target;
                 LibRecomp.ARM9.Recomp.NoteEntry(34277520u);
                 // The Thumb bit is cleared so a popped return address matches the caller's return
                 // whatever its mode bit holds.
@@ -94,7 +95,7 @@ L_FUN_020B08DA:
                     uint spPop = ctx.R13;
                     uint popAddr = spPop;
                     ctx.R3 = Memory.Read32(popAddr);
-                    uint target = Memory.Read32(popAddr + 4u);
+                    target = Memory.Read32(popAddr + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                     ctx.R13 = spPop + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -118,7 +119,7 @@ L_FUN_020B08DA:
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, lr, ret);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
                     return;
                 }
 L_FUN_020B08E4:
@@ -148,7 +149,7 @@ L_FUN_020B08EC:
                     uint spPop = ctx.R13;
                     uint popAddr = spPop;
                     ctx.R3 = Memory.Read32(popAddr);
-                    uint target = Memory.Read32(popAddr + 4u);
+                    target = Memory.Read32(popAddr + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
                     ctx.R13 = spPop + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -169,9 +170,9 @@ L_FUN_020B08EC:
                     }
                     break;
                 }
-                // Bit 5 (Thumb) is set from bit 0 of R14, so the caller continues in its own
-                // instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 (Thumb) is set from bit 0 of the return address, so the caller continues in
+                // its own instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
                 return;
             }
         }

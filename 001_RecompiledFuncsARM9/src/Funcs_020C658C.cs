@@ -120,7 +120,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);return;
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((var_r13_30 & 1u) << 5), 255);return;
             l_0x020C65A4:
             Cycles += FetchCycles(34366880u, 3, true);
             // R0 still holds the object, so this calls through the table at its word 0, using the
@@ -434,7 +434,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);return;
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((var_r13_398 & 1u) << 5), 255);return;
             l_0x020C6670:
             Cycles += FetchCycles(34367104u, 3, true) + FetchCycles(34367136u, 2, true);
             // The final call gets R1 = object + 140 and R0 = R6 (the returned pointer plus 36).
@@ -485,7 +485,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);return;
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((var_r13_428 & 1u) << 5), 255);return;
         }
     }
 }

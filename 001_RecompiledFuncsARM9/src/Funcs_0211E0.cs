@@ -33,6 +33,7 @@ namespace RecompiledFuncs.ARM9 {
                     else if (TakePendingResume(0x020210B8u)) stage = 6;
                 }
 
+                uint target;
                 while (true) {
                     if (stage == 0) {
                         // The count is charged before the event check so that HandleEvents sees
@@ -212,7 +213,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Read32(stackPointer + 8u); // pop r5
                     ctx.R6 = Read32(stackPointer + 12u); // pop r6
                     ctx.R7 = Read32(stackPointer + 16u); // pop r7
-                    uint target = Read32(stackPointer + 20u); // pop pc
+                    target = Read32(stackPointer + 20u); // pop pc
                     Cycles -= CPUTiming.SequentialSaving(stackPointer, 6, false);
                     ctx.R13 = stackPointer + 24u;
                     Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -249,8 +250,8 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                 }
 
-                // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // Clears CPSR bit 5, the Thumb bit, then sets it from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -347,7 +348,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, target);
                     TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -455,7 +456,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, target);
                     TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -563,7 +564,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, target);
                     TailJump(ctx, linkRegister, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
             }
         }
     }

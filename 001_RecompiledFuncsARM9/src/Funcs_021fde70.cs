@@ -1013,8 +1013,9 @@ public static partial class Funcs
                     // routine's return address.
                     Recomp.TailJump(ctx, link, returnAddress);
                 }
-                // Bit 5 of the CPSR (the Thumb state bit) is replaced by bit 0 of R14 on return.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 0xFF);
+                // Bit 5 of the CPSR (the Thumb state bit) is replaced by bit 0 of the return
+                // address on return.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (target & 1U) << 5, 0xFF);
             }
         }
     }

@@ -173,8 +173,8 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, callerLR, savedLR);
                 }
-                // R14 bit 0 is copied into CPSR bit 5.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // the return address bit 0 is copied into CPSR bit 5.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0x000000FF);
             }
         }
     }

@@ -1495,8 +1495,8 @@ L_020463cc:
                         break;
                     }
                 }
-                // Copies bit 0 of ctx.R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (_r14_54 & 1u) << 5, 0xFF);
             }
         }
     }

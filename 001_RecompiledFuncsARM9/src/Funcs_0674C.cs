@@ -108,9 +108,9 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __target, returnAddr);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of r14. Returning to
-            // an address with the low bit set therefore keeps Thumb state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 0x1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+            // Returning to an address with the low bit set therefore keeps Thumb state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp & 0x1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -416,7 +416,7 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __target, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_2 & 0x1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -483,7 +483,7 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __target, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp_3 & 0x1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -568,7 +568,7 @@ public static unsafe partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __target, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(tmp & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -462,10 +462,10 @@ public static partial class Funcs
             IndirectJump(ctx, eaad);
             TailJump(ctx, target_R14, returnTarget);
             }
-        // The CPSR T bit (bit 5) is set from bit 0 of R14 so the caller resumes in its own
-        // instruction set.
+        // The CPSR T bit (bit 5) is set from bit 0 of the return address so the caller resumes in
+        // its own instruction set.
         LAB_Return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((eaad & 1u) << 5), 0xFF);
         }
     }
 }

@@ -117,8 +117,9 @@ public static partial class Funcs
             TailJump(ctx, target_R14, returnTarget);
             }
             }
-            // The T bit follows bit 0 of R14 so the caller resumes in its own instruction set.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The T bit follows bit 0 of the return address so the caller resumes in its own
+            // instruction set.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((eac5 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -206,10 +206,10 @@ namespace RecompiledFuncs.ARM9
                 uint _fallthroughReturn = ctx.R14;
                 Recomp.IndirectJump(ctx, _load);
                 Recomp.TailJump(ctx, _fallthroughReturn, returnAddr_0);
-            // CPSR bit 5 (T) follows bit 0 of R14, so the caller resumes in the right instruction
-            // set.
+            // CPSR bit 5 (T) follows bit 0 of the return address, so the caller resumes in the
+            // right instruction set.
             L_0x020abf94:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_load & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -289,7 +289,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _load);
                     Recomp.TailJump(ctx, _fallthroughReturn, returnAddr_0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_load & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -376,7 +376,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _load);
                     Recomp.TailJump(ctx, _fallthroughReturn, returnAddr_0);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_load & 1u) << 5), 255);
             }
         }
     }

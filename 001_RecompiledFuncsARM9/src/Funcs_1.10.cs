@@ -470,7 +470,7 @@ L20:
             // The word popped into bi is the link register saved on entry. When it equals the
             // caller's return address in ret, this is a plain return to the caller.
             if ((bi & ~1u) == ret) { // returning to the return address of the parent function
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (bi & 1u) << 5, 0xFF);
                 return;
             }
             // A popped address that lands inside this routine is handled by jumping to the

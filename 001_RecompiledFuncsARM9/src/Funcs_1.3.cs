@@ -310,9 +310,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_lr);
                 Recomp.TailJump(ctx, ret, returnAddr);
             }
-            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14 so execution continues in
-            // the state R14 encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address so execution
+            // continues in the state the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_lr & 1) << 5), 0xff);
             return;
         resume_0x02019f6c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02019f60u, 4, true);
@@ -1146,7 +1146,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_lr_2);
                 Recomp.TailJump(ctx, ret_2, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_lr_2 & 1) << 5), 0xff);
             return;
         // Entry of the opcode-1 skip. The byte under the stored pointer is masked to 5 bits; any
         // value other than 1 ends the call and is returned as it is.
@@ -1318,7 +1318,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp_lr_3);
                 Recomp.TailJump(ctx, ret_3, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_lr_3 & 1) << 5), 0xff);
         }
     }
 }

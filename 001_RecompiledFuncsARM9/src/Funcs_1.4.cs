@@ -177,9 +177,10 @@ public static partial class Funcs
                 // can finish back at the original caller.
                 F.TailJump(ctx, _tail7, _ra);
             }
-            // Bit 5 (Thumb) of CPSR is copied from bit 0 of R14. An odd R14 therefore leaves the
-            // CPU in Thumb state, and only the low CPSR byte is written.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+            // Bit 5 (Thumb) of CPSR is copied from bit 0 of the return address. An odd the return
+            // address therefore leaves the CPU in Thumb state, and only the low CPSR byte is
+            // written.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_pop6 & 0x00000001u) << 5, 0x000000FF);
         }
 
         /// <summary>
@@ -311,7 +312,7 @@ public static partial class Funcs
                 F.IndirectJump(ctx, _pop6);
                 F.TailJump(ctx, _tail7, _ra);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_pop6 & 0x00000001u) << 5, 0x000000FF);
         }
 
         /// <summary>
@@ -515,7 +516,7 @@ public static partial class Funcs
                 F.IndirectJump(ctx, _pop6);
                 F.TailJump(ctx, _tail7, _ra);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x00000001u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_pop6 & 0x00000001u) << 5, 0x000000FF);
         }
 
     }

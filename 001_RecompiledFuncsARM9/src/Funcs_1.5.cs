@@ -628,8 +628,8 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, poppedPc);
                     TailJump(ctx, savedLr, returnAddress);
                 }
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xff);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((poppedPc & 0x1) << 5), 0xff);
             }
         }
     }

@@ -474,7 +474,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedReturn, recompReturnBit);
                     L_ret:;
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFFu);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 0x1u) << 5), 0xFFu);
                     return;
                 }
 

@@ -214,9 +214,9 @@ public static partial class Funcs
                 IndirectJump(ctx, _saved_ret);
                 TailJump(ctx, _tail_ret, _tail);
             }
-            // Bit 5 (0x20) of CPSR is the Thumb bit. It is set from bit 0 of R14; for example, R14
-            // = 0x020d590b sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 (0x20) of CPSR is the Thumb bit. It is set from bit 0 of the return address;
+            // for example, the return address = 0x020d590b sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_saved_ret & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _saved_ret);
                 TailJump(ctx, _tail_ret, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_saved_ret & 1) << 5), 0xFF);
             // Without this return, the first path would fall through into the second handler call.
             return;
         resume_020d595e:
@@ -370,7 +370,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _saved_ret10);
                 TailJump(ctx, _tail_ret, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_saved_ret10 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020D5968(RecompContext ctx)
@@ -581,7 +581,7 @@ public static partial class Funcs
                 IndirectJump(ctx, _saved_ret15);
                 TailJump(ctx, _tail_ret, _tail);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_saved_ret15 & 1) << 5), 0xFF);
         }
     }
 }

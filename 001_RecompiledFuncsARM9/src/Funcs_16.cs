@@ -306,9 +306,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tailContinuation, returnTarget);
             }
 
-            // The T bit (CPSR bit 5) is rebuilt from bit 0 of R14. The other bits selected by the
-            // 0xFF mask are written back unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // The T bit (CPSR bit 5) is rebuilt from bit 0 of the return address. The other bits
+            // selected by the 0xFF mask are written back unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress_0203a13e & 1U) << 5), 0xFF);
         }
 
         // Source: FUN_0203A13C
@@ -665,8 +665,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, tailContinuation, returnTarget);
             }
 
-            // The T bit (CPSR bit 5) is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // The T bit (CPSR bit 5) is rebuilt from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((returnAddress_0203a1ca & 1U) << 5), 0xFF);
         }
     }
 }

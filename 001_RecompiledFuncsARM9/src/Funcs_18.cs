@@ -229,7 +229,7 @@ public static partial class Funcs
                 SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr, (temp_lr & 1u) != 0u);
                 if ((temp_lr & 0xFFFFFFFEu) == function_lr)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr & 1u) << 5), 255);
                     return;
                 }
                 uint temp_r14;
@@ -271,7 +271,7 @@ public static partial class Funcs
                             temp_r14 = ctx.R14;
                             Recomp.IndirectJump(ctx, temp_lr);
                             Recomp.TailJump(ctx, temp_r14, function_lr);
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr & 1u) << 5), 255);
                             return;
                         }
                     }
@@ -344,7 +344,7 @@ public static partial class Funcs
             SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr_2, (temp_lr_2 & 1u) != 0u);
             if ((temp_lr_2 & 0xFFFFFFFEu) == function_lr)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr_2 & 1u) << 5), 255);
                 return;
             }
             uint temp_r14_2;
@@ -381,7 +381,7 @@ public static partial class Funcs
                         temp_r14_2 = ctx.R14;
                         Recomp.IndirectJump(ctx, temp_lr_2);
                         Recomp.TailJump(ctx, temp_r14_2, function_lr);
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr_2 & 1u) << 5), 255);
                         return;
                     }
                 }
@@ -409,7 +409,7 @@ public static partial class Funcs
             SchedulerClient.Cycles += CPUTiming.JumpCycles(temp_lr_3, (temp_lr_3 & 1u) != 0u);
             if ((temp_lr_3 & 0xFFFFFFFEu) == function_lr)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr_3 & 1u) << 5), 255);
                 return;
             }
             switch (temp_lr_3 & 0xFFFFFFFEu)
@@ -445,7 +445,7 @@ public static partial class Funcs
                         uint temp_lr_4 = ctx.R14;
                         Recomp.IndirectJump(ctx, temp_lr_3);
                         Recomp.TailJump(ctx, temp_lr_4, function_lr);
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_lr_3 & 1u) << 5), 255);
                         return;
                     }
                 }

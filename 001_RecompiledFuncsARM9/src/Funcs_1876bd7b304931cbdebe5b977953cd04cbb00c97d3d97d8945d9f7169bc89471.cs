@@ -469,6 +469,7 @@ namespace RecompiledFuncs.ARM9
                     return;
                 }
                 __resume_020B4078:;
+                uint ___nextAddr_cf_12;
                 do
                 {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34291808u, 3, true);
@@ -492,7 +493,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(__stackAddr_f9_b0);
                     ctx.R5 = Memory.Read32(__stackAddr_f9_b0 + 4u);
                     ctx.R6 = Memory.Read32(__stackAddr_f9_b0 + 8u);
-                    uint ___nextAddr_cf_12 = Memory.Read32(__stackAddr_f9_b0 + 12u);
+                    ___nextAddr_cf_12 = Memory.Read32(__stackAddr_f9_b0 + 12u);
                     // Adjusts the cycle count for the four words read as one sequential burst.
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__stackAddr_f9_b0, 4, false);
                     ctx.R13 = __stackBase_f9 + 0x00000010u;
@@ -528,9 +529,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, _activeRetAddr, _ActiveIndirectReturn);
                     }
                 } while (false);
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, choosing Thumb or ARM state for
-                // the code returned to.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the return address, choosing Thumb or
+                // ARM state for the code returned to.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((___nextAddr_cf_12 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -678,10 +678,10 @@ namespace RecompiledFuncs.ARM9
                 uint tmpLR = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, rawRet);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tmpLR, returnAddress);
-                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, as a BX to
-                // that address would do.
+                // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address,
+                // as a BX to that address would do.
                 returnLabel:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (rawRet & 1u) << 5, 0xff);
             }
         }
     }

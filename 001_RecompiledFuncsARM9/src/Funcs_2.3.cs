@@ -471,10 +471,10 @@ public static partial class Funcs
             // Any other address runs through the indirect jump, then continues at the saved link.
             IndirectJump(ctx, returnTarget);
             TailJump(ctx, link, exceptionReturn);
-            // Sets CPSR bit 5 (Thumb state) from bit 0 of R14, so execution continues in the state
-            // the return address encodes.
+            // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address, so execution
+            // continues in the state the return address encodes.
             function_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 0xFF);
         }
     }
 }

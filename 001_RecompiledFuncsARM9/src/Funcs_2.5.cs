@@ -147,8 +147,9 @@ public static partial class Funcs {
                     }
                 }
             }
-            // CPSR bit 5 (Thumb) is taken from bit 0 of LR, so return state follows the caller.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, so return state follows
+            // the caller.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targetl & 1) << 5), 0xFF);
             return;
             loc_0207A6AA:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0207A6A0, 2, true);
@@ -228,7 +229,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, targeto);
             Recomp.TailJump(ctx, returnAddresso, returnAddress);
             loc_0207A6EE:;
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((targeto & 1) << 5), 0xFF);
             return;
         }
         /// <summary>

@@ -1299,6 +1299,7 @@ public static partial class Funcs
             ctx.Z = (op1183) == 0u;
             ctx.R0 = op1183;
             L42: ;
+            uint dest186;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34370048u, 2, true);
@@ -1311,7 +1312,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(a185 + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(a185 + 8);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(a185 + 12);
-                uint dest186 = NTRModern.ARM9.Memory.Read32(a185 + 16);
+                dest186 = NTRModern.ARM9.Memory.Read32(a185 + 16);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(a185, 5, false);
                 ctx.R13 = (addr184) + (20u);
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(dest186, (dest186 & 1) != 0);
@@ -1378,10 +1379,10 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR188, entryReturn);
                 break;
             }
-            // CPSR bit 5 is the Thumb state bit and is taken from bit 0 of R14. The 0xFF mask
-            // limits the write to the control byte.
+            // CPSR bit 5 is the Thumb state bit and is taken from bit 0 of the return address. The
+            // 0xFF mask limits the write to the control byte.
             L44:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((dest186 & 1u) << 5), 0x000000FF);
         }
     }
 }

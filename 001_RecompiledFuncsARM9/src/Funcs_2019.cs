@@ -336,13 +336,14 @@ public static partial class Funcs
         L9: ;
             Scheduler.Cycles += 1;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02030960, 1, true);
+            uint __loaded;
             {
                 var __base = ctx.R13;
                 var __address = __base;
                 ctx.R3 = Memory.Read32(__address);
                 ctx.R4 = Memory.Read32(__address + 4);
                 ctx.R5 = Memory.Read32(__address + 8);
-                uint __loaded = Memory.Read32(__address + 12);
+                __loaded = Memory.Read32(__address + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__address, 4, false);
                 // SP is raised by the same 16 bytes pushed at entry.
                 ctx.R13 = unchecked(__base + 16u);
@@ -369,7 +370,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __return, _ReturnToLR);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((__loaded & 1u) << 5), 0xFF);
         }
     }
 }

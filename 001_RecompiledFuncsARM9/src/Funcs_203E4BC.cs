@@ -347,7 +347,7 @@ resume_0203E562:
             Recomp.IndirectJump(ctx, result_185);
             Recomp.TailJump(ctx, _tmp_200, returnPoint);
 L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)((result_185 & 1u) << 5), 0xff);
         }
         public static void FUN_0203E574(RecompContext ctx)
         {
@@ -672,7 +672,7 @@ resume_0203E614:
             Recomp.IndirectJump(ctx, result_370);
             Recomp.TailJump(ctx, _tmp_384, returnPoint);
 L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (uint)((result_370 & 1u) << 5), 0xff);
         }
     }
 }

@@ -714,9 +714,9 @@ R2049EDA:
                 }
             }
 
-            // Bit 5 of CPSR, the Thumb state bit, takes the value of bit 0 of R14, and all other
-            // bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, takes the value of bit 0 of the return address,
+            // and all other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v70 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -633,9 +633,10 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, addr7);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, funcRetAddr__, __returnBit);
                     }
-                    // CPSR bit 5 (0x20) is the Thumb bit. It is set from bit 0 of R14, so an odd
-                    // R14 leaves Thumb state on and an even one turns it off.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                    // CPSR bit 5 (0x20) is the Thumb bit. It is set from bit 0 of the return
+                    // address, so an odd the return address leaves Thumb state on and an even one
+                    // turns it off.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr7 & 1u) << 5, 255);
                     return;
                 }
                 L20:
@@ -701,7 +702,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, addr7);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, funcRetAddr__, __returnBit);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr7 & 1u) << 5, 255);
                 }
             }
         }

@@ -92,11 +92,12 @@ public static partial class Funcs
             ctx.C = t7 < t5;
             ctx.V = (int)((t5 ^ t7) & (t6 ^ t7)) < 0;
             ctx.R0 = t7;
+            uint t10;
             {
                 var t8 = ctx.R13;
                 var t9 = t8;
                 ctx.R4 = Memory.Read32(t9);
-                var t10 = Memory.Read32(t9 + 4);
+                t10 = Memory.Read32(t9 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t9, 2, false);
                 ctx.R13 = t8 + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t10, (t10 & 1) != 0);
@@ -114,9 +115,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, returnAddress);
                 }
             }
-            // Bit 5 of CPSR is taken from bit 0 of R14, so the instruction set matches the return
-            // address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            // Bit 5 of CPSR is taken from bit 0 of the return address, so the instruction set
+            // matches the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((t10 & 0x1) << 5), 0xFF);
         }
     }
 }

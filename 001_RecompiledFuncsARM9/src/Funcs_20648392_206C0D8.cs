@@ -86,9 +86,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t10);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            // The Thumb bit is restored from R14 so execution continues in the caller's
-            // instruction set.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            // The Thumb bit is restored from the return address so execution continues in the
+            // caller's instruction set.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((t10 & 0x1) << 5), 0xFF);
         }
     }
 }

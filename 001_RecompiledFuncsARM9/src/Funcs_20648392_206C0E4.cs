@@ -253,6 +253,7 @@ public static partial class Funcs
                 ctx.R0 = t22;
             }
             Memory.Write32(ctx.R2, ctx.R0);
+            uint t25;
             {
                 var t23 = ctx.R13;
                 var t24 = t23;
@@ -261,7 +262,7 @@ public static partial class Funcs
                 ctx.R4 = Memory.Read32(t24 + 8);
                 ctx.R5 = Memory.Read32(t24 + 12);
                 ctx.R6 = Memory.Read32(t24 + 16);
-                var t25 = Memory.Read32(t24 + 20);
+                t25 = Memory.Read32(t24 + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(t24, 6, false);
                 ctx.R13 = t23 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(t25, (t25 & 1) != 0);
@@ -287,7 +288,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, returnAddress);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((t25 & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -140,6 +140,7 @@ public static partial class Funcs
             ctx.R1 = ctx.R2;
         // Writes 0 to the seven words at offsets 36 through 60, one per pass.
         L_00000002:
+            uint t18;
             while (true)
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0206C1A0, 6, true);
@@ -185,7 +186,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(t17 + 8);
                     ctx.R6 = Memory.Read32(t17 + 12);
                     ctx.R7 = Memory.Read32(t17 + 16);
-                    var t18 = Memory.Read32(t17 + 20);
+                    t18 = Memory.Read32(t17 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(t17, 6, false);
                     ctx.R13 = t16 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t18, (t18 & 1) != 0);
@@ -209,7 +210,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((t18 & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -204,13 +204,14 @@ public static partial class Funcs {
             ctx.C = (rbdw < rbcw0);
             ctx.V = ((int)((rbcw0 ^ rbdw) & (rbcw1 ^ rbdw))) < 0;
             ctx.R0 = rbdw;
+            uint __pc;
             {
                 uint __sp = ctx.R13;
                 uint __sb = __sp;
                 ctx.R3 = Memory.Read32(__sb + 0x00u);
                 ctx.R4 = Memory.Read32(__sb + 0x04u);
                 ctx.R5 = Memory.Read32(__sb + 0x08u);
-                uint __pc = Memory.Read32(__sb + 0x0Cu);
+                __pc = Memory.Read32(__sb + 0x0Cu);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sb, 4, false);
                 ctx.R13 = __sp + 0x10u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u);
@@ -233,9 +234,9 @@ public static partial class Funcs {
                         break;
                 }
             }
-            // This copies bit 0 of R14 into CPSR bit 5 (mask 0x20) and keeps the other bits. For
-            // example, R14 = 0x206C9A9 leaves bit 5 set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This copies bit 0 of the return address into CPSR bit 5 (mask 0x20) and keeps the
+            // other bits. For example, the return address = 0x206C9A9 leaves bit 5 set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Pushes R4 and LR, then passes the address of the object's 0x24 field to FUN_0206BA04. It
@@ -305,11 +306,12 @@ public static partial class Funcs {
             ctx.C = (rbyw < rbxw0);
             ctx.V = ((int)((rbxw0 ^ rbyw) & (rbxw1 ^ rbyw))) < 0;
             ctx.R0 = rbyw;
+            uint __pc;
             {
                 uint __sp = ctx.R13;
                 uint __sb = __sp;
                 ctx.R4 = Memory.Read32(__sb + 0x00u);
-                uint __pc = Memory.Read32(__sb + 0x04u);
+                __pc = Memory.Read32(__sb + 0x04u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sb, 2, false);
                 ctx.R13 = __sp + 0x08u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u);
@@ -324,7 +326,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Dispatches on R1. Nonzero calls the function at offset 0x28 of the table that the
@@ -374,11 +376,12 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206C9E2u)) return;
         resume_0x0206C9E2:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x206C9E0u, 1, true) + 1;
+            uint __pc;
             {
                 uint __sp = ctx.R13;
                 uint __sb = __sp;
                 ctx.R3 = Memory.Read32(__sb + 0x00u);
-                uint __pc = Memory.Read32(__sb + 0x04u);
+                __pc = Memory.Read32(__sb + 0x04u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sb, 2, false);
                 ctx.R13 = __sp + 0x08u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u);
@@ -396,7 +399,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
             // This skips the second path, whose exit would otherwise pop the stack a second time.
             goto done;
         resume_0x0206C9E4:
@@ -422,7 +425,7 @@ public static partial class Funcs {
                 uint __sp = ctx.R13;
                 uint __sb = __sp;
                 ctx.R3 = Memory.Read32(__sb + 0x00u);
-                uint __pc = Memory.Read32(__sb + 0x04u);
+                __pc = Memory.Read32(__sb + 0x04u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sb, 2, false);
                 ctx.R13 = __sp + 0x08u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u);
@@ -440,7 +443,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
         done:;
         }
         /// <summary>
@@ -509,11 +512,12 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206CA0Cu)) return;
         resume_0x0206CA0C:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x206CA00u, 1, true) + 1;
+            uint __pc;
             {
                 uint __sp = ctx.R13;
                 uint __sb = __sp;
                 ctx.R4 = Memory.Read32(__sb + 0x00u);
-                uint __pc = Memory.Read32(__sb + 0x04u);
+                __pc = Memory.Read32(__sb + 0x04u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__sb, 2, false);
                 ctx.R13 = __sp + 0x08u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0u);
@@ -529,7 +533,7 @@ public static partial class Funcs {
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -155,9 +155,9 @@ resume_2: // FUN_0208A1E8+0x22
                     R.IndirectJump(ctx, new_pc_19);
                     R.TailJump(ctx, resume_pc, caller);
                 }
-                // Bit 5 of CPSR is the Thumb bit, and it is set from bit 0 of R14 before
-                // returning.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR is the Thumb bit, and it is set from bit 0 of the return address
+                // before returning.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((new_pc_19 & 1u) << 5), 255);
                 return;
             }
 

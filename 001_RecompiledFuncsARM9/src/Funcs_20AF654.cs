@@ -1059,7 +1059,7 @@ public static partial class Funcs
             IndirectJump(ctx, var_14);
             TailJump(ctx, var_lr37, _funcBase);
         L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & (1u << (1 - 1))) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((var_14 & (1u << (1 - 1))) << 5), 0xFF);
         }
     }
 #pragma warning restore CS0162

@@ -3051,10 +3051,10 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, varNi);
                 Recomp.TailJump(ctx, varNj, returnAddress);
                 L165: ;
-                // Only CPSR bit 5 (mask 0x20, the Thumb flag) is changed, taken from bit 0 of
-                // ctx.R14. Every other bit is carried over from ctx.CPSR. This runs after the
-                // normal return and also after TailJump comes back.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Only CPSR bit 5 (mask 0x20, the Thumb flag) is changed, taken from bit 0 of the
+                // return address. Every other bit is carried over from ctx.CPSR. This runs after
+                // the normal return and also after TailJump comes back.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((varNi & 1u) << 5), 255);
             }
         }
     }

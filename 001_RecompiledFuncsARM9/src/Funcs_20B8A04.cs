@@ -237,9 +237,9 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, retAddr, targetAddr);
             }
-            // Bit 5 of CPSR, the Thumb state bit, takes bit 0 of R14; the mask clears only that
-            // bit.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, takes bit 0 of the return address; the mask
+            // clears only that bit.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 0x1) << 5), 0xFF);
         }
     }
 }

@@ -69,6 +69,7 @@ public static partial class Funcs
             // FUN_020B5680 runs.
             Memory.Write32(ctx.R4 + ctx.R5, ctx.R0);
         L020CF31C:
+            uint _v3;
             while (true) {
               Scheduler.Cycles += (1 + CPUTiming.FetchCycles(0x020CF300, 1, thumb: true));
               uint _add1 = ctx.R13;
@@ -76,7 +77,7 @@ public static partial class Funcs
               ctx.R3 = Memory.Read32(_addr1);
               ctx.R4 = Memory.Read32(_addr1 + 4);
               ctx.R5 = Memory.Read32(_addr1 + 8);
-              uint _v3 = Memory.Read32(_addr1 + 12);
+              _v3 = Memory.Read32(_addr1 + 12);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr1, (int)4, false);
               ctx.R13 = _add1 + 16;
               Scheduler.Cycles += CPUTiming.JumpCycles(_v3, (_v3 & 1) != 0);
@@ -92,7 +93,7 @@ public static partial class Funcs
               }
               break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v3 & 1) << 5), 0xFF);
         }
     }
 }

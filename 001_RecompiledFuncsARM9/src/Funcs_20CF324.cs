@@ -66,6 +66,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34403126)) return;
             }
         L020CF336:
+            uint _v3;
             while (true) {
               Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF320, 3, thumb: true);
               // Increment, then a signed less-than test against 41, so R4 runs 0 to 40 and the
@@ -87,7 +88,7 @@ public static partial class Funcs
               ctx.R3 = Memory.Read32(_addr1);
               ctx.R4 = Memory.Read32(_addr1 + 4);
               ctx.R5 = Memory.Read32(_addr1 + 8);
-              uint _v3 = Memory.Read32(_addr1 + 12);
+              _v3 = Memory.Read32(_addr1 + 12);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr1, (int)4, false);
               ctx.R13 = _add1 + 16;
               Scheduler.Cycles += CPUTiming.JumpCycles(_v3, (_v3 & 1) != 0);
@@ -103,7 +104,7 @@ public static partial class Funcs
               }
               break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v3 & 1) << 5), 0xFF);
         }
     }
 }

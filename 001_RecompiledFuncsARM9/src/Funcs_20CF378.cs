@@ -93,7 +93,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v7);
                 Recomp.TailJump(ctx, ___return, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v7 & 1) << 5), 0xFF);
         }
     }
 }

@@ -109,7 +109,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v9);
                 Recomp.TailJump(ctx, ___return, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v9 & 1) << 5), 0xFF);
         }
     }
 }

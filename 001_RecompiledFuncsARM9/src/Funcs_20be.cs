@@ -127,8 +127,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, savedLr_1);
                 TailJump(ctx, jumpReturnAddr_1, _savedLr);
             }
-            // The Thumb state bit (bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state bit (bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((savedLr_1 & 1u) << 5), 0xFF);
             return;
         label_0207E10A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0207e100, 11, thumb: true) + CPUTiming.FetchCycles(0x0207e120, 6, thumb: true);
@@ -327,7 +327,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, savedLr_9);
                 TailJump(ctx, jumpReturnAddr_9, _savedLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((savedLr_9 & 1u) << 5), 0xFF);
             return;
         label_0207E190:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0207e180, 8, thumb: true) + CPUTiming.FetchCycles(0x0207e1a0, 13, thumb: true);
@@ -445,7 +445,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, savedLr_16);
                 TailJump(ctx, jumpReturnAddr_16, _savedLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((savedLr_16 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -85,7 +85,7 @@ public static partial class Funcs
                 TailJump(ctx, tail_target, lr0);
             }
             // Thumb state (CPSR bit 5) follows bit 0 of the return address, as a BX would set it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc_opp_17_1 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -148,12 +148,13 @@ public static partial class Funcs
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x200812a)) return;
             L1: ;
+            uint pc_opp_17_1;
             for (;;) {
             Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2008120, 1, true);
             uint sp11 = ctx.R13;
             uint lr_opp_15_1 = sp11;
             ctx.R3 = Memory.Read32(lr_opp_15_1);
-            uint pc_opp_17_1 = Memory.Read32(lr_opp_15_1 + 4u);
+            pc_opp_17_1 = Memory.Read32(lr_opp_15_1 + 4u);
             Cycles -= (long)LibRecomp.ARM9.CPUTiming.SequentialSaving(lr_opp_15_1, 2, false);
             ctx.R13 = sp11 + 0x8u;
             Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(pc_opp_17_1, (pc_opp_17_1 & 1u) != 0);
@@ -168,7 +169,7 @@ public static partial class Funcs
             }
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc_opp_17_1 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -961,9 +961,9 @@ public static partial class Funcs
             // read first.
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, ENDU);
             LibRecomp.ARM9.Recomp.TailJump(ctx, ENDU0, RETURN_ADDR);
-    // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of R14.
+    // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of the return address.
     POP_RETURN_ADDR_14:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 0x00000001) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ENDU & 0x00000001) << 5), 0x000000FF);
         }
     }
 }

@@ -897,9 +897,10 @@ namespace RecompiledFuncs.ARM9 {
                             Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
                         // Bit 5 of CPSR (the mask 4294967263 is 0xFFFFFFDF) is rebuilt from bit 0
-                        // of R14. This reads whatever R14 holds at this point, because the pop
-                        // loads pc and does not restore lr.
-                        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                        // of the return address. This reads whatever the return address holds at
+                        // this point, because the pop loads pc and does not restore the return
+                        // address.
+                        ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((poppedPc & 1u) << 5), 255);
                         return;
                     }
                     }

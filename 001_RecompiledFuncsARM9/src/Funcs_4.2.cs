@@ -400,8 +400,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, num16);
                 Recomp.TailJump(ctx, num17, lr);
             }
-            // Bit 5 of the CPSR takes the low bit of R14, choosing the instruction set on return.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of the CPSR takes the low bit of the return address, choosing the instruction
+            // set on return.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num16 & 1) << 5), 255);
         }
         /// <summary>
         /// Uses [R0+36] as read as the slot index. It writes halfword 1 at 34581690 + 8*index, then

@@ -131,11 +131,12 @@ public static partial class Funcs {
                 ctx.V = ((int)((lhs_0000 ^ result_0000) & (rhs_0000 ^ result_0000))) < 0;
                 ctx.R0 = result_0000;
             }
+            uint restored_0001;
             {
                 uint spill_base = ctx.R13;
                 uint spill_addr = spill_base;
                 ctx.R4 =  Memory.Read32(spill_addr);
-                uint restored_0001 =  Memory.Read32(spill_addr + 4);
+                restored_0001 =  Memory.Read32(spill_addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spill_addr, 2, false);
                 ctx.R13 = spill_base + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(restored_0001, ((restored_0001) & 1) != 0);
@@ -153,9 +154,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, restored_lr_0001, (uint)arm_next);
                 }
             }
-            // CPSR bit 5 is set from bit 0 of R14, so the instruction set mode follows the return
-            // address's mode bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            // CPSR bit 5 is set from bit 0 of the return address, so the instruction set mode
+            // follows the return address's mode bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((restored_0001 & 1) << 5), 0xff);
         }
 
         /// <summary>
@@ -274,6 +275,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020d4202u)) return;
         resume_4_4202:;
             Scheduler.Cycles += 1U + CPUTiming.FetchCycles(34423296u, 1, true);
+            uint restored_0001;
             {
                 uint spill_base = ctx.R13;
                 uint spill_addr = spill_base;
@@ -282,7 +284,7 @@ public static partial class Funcs {
                 ctx.R5 =  Memory.Read32(spill_addr + 8);
                 ctx.R6 =  Memory.Read32(spill_addr + 12);
                 ctx.R7 =  Memory.Read32(spill_addr + 16);
-                uint restored_0001 =  Memory.Read32(spill_addr + 20);
+                restored_0001 =  Memory.Read32(spill_addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(spill_addr, 6, false);
                 ctx.R13 = spill_base + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(restored_0001, ((restored_0001) & 1) != 0);
@@ -299,7 +301,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, restored_lr_0001, (uint)arm_next);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((restored_0001 & 1) << 5), 0xff);
         }
 
     }

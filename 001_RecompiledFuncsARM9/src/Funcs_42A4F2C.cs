@@ -338,7 +338,7 @@ namespace RecompiledFuncs.ARM9 {
                     // Normal return. CPSR bit 5 is the Thumb state bit, taken here from bit 0 of
                     // R14.
                     if ((sel & 0xFFFFFFFEu) == __savedLRThumb) {
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((sel & 0x1u) << 5), 0xFF);
                         return;
                     }
                     var selKey = sel & 0xFFFFFFFEu;
@@ -364,7 +364,7 @@ namespace RecompiledFuncs.ARM9 {
                     var __retSP = ctx.R14;
                     IndirectJump(ctx, sel);
                     TailJump(ctx, __retSP, __savedLRThumb);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((sel & 0x1u) << 5), 0xFF);
                     return;
                 } while (true);
             }

@@ -125,7 +125,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R13 = addr + 0x10;
                     Scheduler.Cycles += JumpCycles(sel, (sel & 1) != 0);
                     if ((sel & 0xFFFFFFFEu) == __savedLRThumb) {
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((sel & 0x1u) << 5), 0xFF);
                         break;
                     }
                     var selKey = sel & 0xFFFFFFFEu;
@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9 {
                     var __retSP = ctx.R14;
                     IndirectJump(ctx, sel);
                     TailJump(ctx, __retSP, __savedLRThumb);
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((sel & 0x1u) << 5), 0xFF);
                     return;
                 }
             }

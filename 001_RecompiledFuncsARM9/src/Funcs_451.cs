@@ -208,7 +208,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, target_025);
                 TailJump(ctx, saved_tci_025, savedLr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (target_025 & 0x1) << 5, 0xFF);
         }
         #endregion
         #region FUN_020B8B84
@@ -339,7 +339,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, target_063);
                 TailJump(ctx, saved_tci_063, savedLr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (target_063 & 0x1) << 5, 0xFF);
         }
         #endregion
         #region FUN_020B8BB0
@@ -496,7 +496,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, target_114);
                 TailJump(ctx, saved_tci_114, savedLr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (target_114 & 0x1) << 5, 0xFF);
         }
         #endregion
     }

@@ -278,9 +278,9 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(R52, (R52 & 1u) != 0);
             if ((R52 & ~1u) == returnAddress)
             {
-                // Normal return: CPSR bit 5, the T bit, is set from bit 0 of R14, so execution
-                // continues in the matching instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Normal return: CPSR bit 5, the T bit, is set from bit 0 of the return address, so
+                // execution continues in the matching instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R52 & 1u) << 5), 0xFF);
                 return;
             }
             // A popped address inside this routine continues at the matching label instead of
@@ -310,7 +310,7 @@ public static partial class Funcs {
             uint RSAVE = ctx.R14;
             Recomp.IndirectJump(ctx, R52);
             Recomp.TailJump(ctx, RSAVE, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R52 & 1u) << 5), 0xFF);
             return;
         L_20dbbc0:
             Scheduler.Cycles += CPUTiming.FetchCycles(34_454_016u, 3, true);
@@ -419,7 +419,7 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(R64, (R64 & 1u) != 0);
             if ((R64 & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R64 & 1u) << 5), 0xFF);
                 return;
             }
             switch (R64 & ~1u)
@@ -442,7 +442,7 @@ public static partial class Funcs {
             uint RSAVE2 = ctx.R14;
             Recomp.IndirectJump(ctx, R64);
             Recomp.TailJump(ctx, RSAVE2, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R64 & 1u) << 5), 0xFF);
             return;
         L_20dbc08:
             Scheduler.Cycles += CPUTiming.FetchCycles(34_454_080u, 2, true);
@@ -527,7 +527,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, R76);
                 Recomp.TailJump(ctx, R78, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R76 & 1u) << 5), 0xFF);
         }
     }
 }

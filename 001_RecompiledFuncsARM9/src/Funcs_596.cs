@@ -185,6 +185,7 @@ public static partial class Funcs
             // When the popped return address is this epilogue itself, the pop runs again on the
             // next frame. Known labels inside the function are entered directly, and any other
             // address is left to an indirect jump.
+            uint _r14x;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2005B00u, 1, true);
@@ -193,7 +194,7 @@ public static partial class Funcs
                 ctx.R4 = Read32(_r04);
                 ctx.R5 = Read32(_r04 + 4);
                 ctx.R6 = Read32(_r04 + 8);
-                uint _r14x = Read32(_r04 + 12);
+                _r14x = Read32(_r04 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_r04, 4, false);
                 ctx.R13 = _r13r + 0x10;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_r14x, (_r14x & 1) != 0);
@@ -215,9 +216,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _saveLR4, _lr);
                 break;
             } while (true);
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and leaves every other
-            // CPSR bit as it was.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and leaves
+            // every other CPSR bit as it was.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_r14x & 1) << 5), 0xFF);
             return;
         }
         /// <summary>Entry: 0x02005B14 — FUN_02005B14 (24 bytes)</summary>
@@ -302,7 +303,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _r14x);
                 Recomp.TailJump(ctx, _saveLR4, _lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_r14x & 1) << 5), 0xFF);
             return;
         }
         /// <summary>Entry: 0x02005B2C — FUN_02005B2C (48 bytes)</summary>
@@ -393,7 +394,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_r14x & 1) << 5), 0xFF);
             return;
             _resume_2005B42:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x2005B40u, 4, true);
@@ -464,7 +465,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_r14xb & 1) << 5), 0xFF);
             return;
         }
     }

@@ -111,6 +111,7 @@ public static partial class Funcs
             // add r4, r4, #0x1
             ctx.R4 = ctx.R4 + 1u;
             _l0x020ac52a:;
+            uint _NR0;
             do
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020ac520, 3, true);
@@ -136,7 +137,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(_RSA0 + 8u);
                 ctx.R6 = Memory.Read32(_RSA0 + 12u);
                 ctx.R7 = Memory.Read32(_RSA0 + 16u);
-                uint _NR0 = Memory.Read32(_RSA0 + 20u);
+                _NR0 = Memory.Read32(_RSA0 + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_RS0, 6, false);
                 ctx.R13 = _RS0 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_NR0, (_NR0 & 1u) != 0);
@@ -154,8 +155,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _NR0);
                 Recomp.TailJump(ctx, _RR14, _R14stub);
             } while (false);
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_NR0 & 1u) << 5), 255);
             return;
         }
     }

@@ -94,7 +94,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _NR0);
                 Recomp.TailJump(ctx, _RR14, _R14stub);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_NR0 & 1u) << 5), 255);
             return;
         }
     }

@@ -256,8 +256,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _NR0);
                 Recomp.TailJump(ctx, _RR14, _R14stub);
             }
-            // CPSR bit 5 (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (Thumb state) is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_NR0 & 1u) << 5), 255);
             return;
         }
     }

@@ -318,6 +318,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020bd002)) return;
             }
             l020bd002:
+            uint jump_address_38;
             do
             {
                 // Epilogue: restores R1–R7, takes the saved LR into R3 and drops the 16-byte spill
@@ -339,7 +340,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(__load_address_37 + 0);
                 ctx.R13 = _load_address_7 + 4;
                 ctx.R13 = ctx.R13 + 16;
-                uint jump_address_38 = ctx.R3;
+                jump_address_38 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jump_address_38, (jump_address_38 & 1) != 0);
                 // A normal return is when the popped address, with the Thumb bit cleared, equals
                 // the entry RET. Any other address is treated as a jump.
@@ -375,10 +376,10 @@ public static partial class Funcs
                 }
             }
             while (false);
-            // The CPSR T bit (bit 5) follows bit 0 of R14, as an interworking return selects Thumb
-            // or ARM state.
+            // The CPSR T bit (bit 5) follows bit 0 of the return address, as an interworking return
+            // selects Thumb or ARM state.
             l020bd012:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_address_38 & 1) << 5), 0xff);
         }
     }
 }

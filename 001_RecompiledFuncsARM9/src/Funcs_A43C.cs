@@ -544,7 +544,7 @@ label_114:
                     IndirectJump(ctx, poppedPc);
                     TailJump(ctx, linkRegister, callerReturn);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (poppedPc & 1U) << 5, byte.MaxValue);
             }
         }
     }

@@ -420,7 +420,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acd1e:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acd00, 1, true) + CPUTiming.FetchCycles(0x20acd20, 6, true);
@@ -499,7 +499,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acd30:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acd20, 4, true);
@@ -602,7 +602,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acd4e:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acd40, 4, true);
@@ -784,7 +784,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acd96:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acd80, 4, true);
@@ -888,7 +888,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acdb2:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acda0, 5, true);
@@ -956,7 +956,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020acdc0:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20acdc0, 5, true);
@@ -1092,7 +1092,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020acdf4:
@@ -1185,7 +1185,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020ace0c:
@@ -1244,7 +1244,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020ace12:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20ace00, 4, true);
@@ -1344,7 +1344,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020ace2c:
@@ -1443,7 +1443,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020ace46:
@@ -1501,7 +1501,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 			return;
 			L0x020ace4c:
 			Scheduler.Cycles += CPUTiming.FetchCycles(0x20ace40, 3, true);
@@ -1574,7 +1574,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020ace5c:
@@ -1644,7 +1644,7 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, ret_addr);
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020ace66:
@@ -1722,7 +1722,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, ret_addr);
 				Recomp.TailJump(ctx, ret_lr, base_reg_value);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 		}
 	}
 }

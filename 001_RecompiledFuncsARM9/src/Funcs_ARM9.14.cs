@@ -148,7 +148,7 @@ public static partial class Funcs
             Scheduler.Cycles += JumpCycles(returnTarget, (returnTarget & 1) != 0);
             // Returning to the caller: set the Thumb bit (CPSR bit 5) from bit 0 of R14.
             if ((returnTarget & 0xfffffffe) == returnAddress) {
-              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+              ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 255);
               return;
             }
             target = returnTarget & 0xfffffffe;
@@ -170,7 +170,7 @@ public static partial class Funcs
           savedLr = ctx.R14;
           IndirectJump(ctx, returnTarget);
           TailJump(ctx, savedLr, returnAddress);
-          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -417,7 +417,7 @@ public static partial class Funcs
             IndirectJump(ctx, returnTarget);
             TailJump(ctx, savedLr, returnAddress);
           }
-          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ public static partial class Funcs
             IndirectJump(ctx, returnTarget);
             TailJump(ctx, savedLr, returnAddress);
           }
-          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+          ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 255);
         }
     }
 }

@@ -218,6 +218,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = temp_V0 == 0;
                 ctx.R0 = temp_V0;
             }
+            uint temp_V0_3;
             {
                 uint temp_S0_1 = ctx.R13;
                 uint temp_T0 = temp_S0_1;
@@ -228,7 +229,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = Memory.Read32(temp_T0 + 16);
                 ctx.R6 = Memory.Read32(temp_T0 + 20);
                 ctx.R7 = Memory.Read32(temp_T0 + 24);
-                uint temp_V0_3 = Memory.Read32(temp_T0 + 28);
+                temp_V0_3 = Memory.Read32(temp_T0 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_T0, 8, false);
                 ctx.R13 = temp_S0_1 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_V0_3, (temp_V0_3 & 1) != 0);
@@ -262,8 +263,8 @@ namespace RecompiledFuncs.ARM9 {
                     var target = ctx.R14; IndirectJump(ctx, temp_V0_3); TailJump(ctx, target, retAddr);
                 }
             }
-            // The T bit (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255); return;
+            // The T bit (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_V0_3 & 1) << 5, 255); return;
             resume_34185274u:;
             Scheduler.Cycles += CPUTiming.FetchCycles(34185248u, 2, true);
             {
@@ -468,6 +469,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.Z = temp_V0 == 0;
                 ctx.R0 = temp_V0;
             }
+            uint temp_V0_6;
             {
                 uint temp_S0_1 = ctx.R13;
                 uint temp_T0 = temp_S0_1;
@@ -478,7 +480,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = Memory.Read32(temp_T0 + 16);
                 ctx.R6 = Memory.Read32(temp_T0 + 20);
                 ctx.R7 = Memory.Read32(temp_T0 + 24);
-                uint temp_V0_6 = Memory.Read32(temp_T0 + 28);
+                temp_V0_6 = Memory.Read32(temp_T0 + 28);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_T0, 8, false);
                 ctx.R13 = temp_S0_1 + 32;
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_V0_6, (temp_V0_6 & 1) != 0);
@@ -507,7 +509,7 @@ namespace RecompiledFuncs.ARM9 {
                     var target = ctx.R14; IndirectJump(ctx, temp_V0_6); TailJump(ctx, target, retAddr);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255); return;
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_V0_6 & 1) << 5, 255); return;
             resume_34185400u:;
             Scheduler.Cycles += CPUTiming.FetchCycles(34185376u, 2, true);
             // Between polls FUN_020249A8 runs, then control returns to the loop head.

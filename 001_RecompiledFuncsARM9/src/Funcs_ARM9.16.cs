@@ -169,8 +169,8 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, var_t1, return_);
             }
-            // CPSR bit 5 (the Thumb flag) takes bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (the Thumb flag) takes bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
 
         public static void FUN_020A66BC(RecompContext ctx)

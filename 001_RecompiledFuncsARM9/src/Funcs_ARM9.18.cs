@@ -162,6 +162,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA8E0U, 1, thumb: true);
                 ctx.R5 += 1U;
             L_020AA8EC:
+                uint retAddr_1157;
                 while (true)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x020AA8E0U, 3, thumb: true);
@@ -184,7 +185,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(ptr_sp_1157);
                     ctx.R5 = Memory.Read32(ptr_sp_1157 + 4U);
                     ctx.R6 = Memory.Read32(ptr_sp_1157 + 8U);
-                    uint retAddr_1157 = Memory.Read32(ptr_sp_1157 + 12U);
+                    retAddr_1157 = Memory.Read32(ptr_sp_1157 + 12U);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_sp_1157, 4, false);
                     ctx.R13 = base_sp_1157 + 16U;
                     Scheduler.Cycles += CPUTiming.JumpCycles(retAddr_1157, thumb: (retAddr_1157 & 1U) != 0U);
@@ -214,8 +215,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, keeping all other bits.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, keeping all
+                // other bits.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((retAddr_1157 & 1U) << 5), 255);
             }
 
             /// <summary>
@@ -468,7 +470,7 @@ namespace RecompiledFuncs.ARM9
                             }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((retAddr_1190 & 1U) << 5), 255);
             }
 
             /// <summary>
@@ -645,7 +647,7 @@ namespace RecompiledFuncs.ARM9
                             }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((retAddr_11F42 & 1U) << 5), 255);
             }
         }
     }

@@ -87,8 +87,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, uVar12);
                 Recomp.TailJump(ctx, uVar13, uVar1);
             }
-            // The CPSR Thumb bit (bit 5) follows bit 0 of R14.
-            ctx.WriteCPSR((System.UInt32)(ctx.CPSR & ~(System.UInt32)(0x20U)) | (System.UInt32)(((System.UInt32)ctx.R14 & (System.UInt32)(0x1U)) << 5), 255);
+            // The CPSR Thumb bit (bit 5) follows bit 0 of the return address.
+            ctx.WriteCPSR((System.UInt32)(ctx.CPSR & ~(System.UInt32)(0x20U)) | (System.UInt32)(((System.UInt32)uVar12 & (System.UInt32)(0x1U)) << 5), 255);
         }
     }
 }

@@ -385,6 +385,7 @@ namespace RecompiledFuncs.ARM9
                 // sees zero and runs the creation path at 153.
                 Memory.Write32(ctx.R4 + 12u, ctx.R0);
             LDB_020D1410_020D14A0:
+                uint __pc;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020D14A0u, 3, true);
@@ -399,7 +400,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R4 = Memory.Read32(__addr);
                         ctx.R5 = Memory.Read32(__addr + 4u);
                         ctx.R6 = Memory.Read32(__addr + 8u);
-                        uint __pc = Memory.Read32(__addr + 12u);
+                        __pc = Memory.Read32(__addr + 12u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                         ctx.R13 += 16;
                         // The jump cost uses bit 0 of the popped PC as the Thumb flag.
@@ -435,9 +436,9 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 {
-                    // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of R14. The 0xFF
-                    // mask is passed unchanged to WriteCPSR.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of the return
+                    // address. The 0xFF mask is passed unchanged to WriteCPSR.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__pc & 1u) << 5), 0xFF);
                 }
             }
         }

@@ -11,6 +11,7 @@ namespace RecompiledFuncs.ARM9 {
             /// and restored on exit.
             /// </summary>
             public static void FUN_020D4958(LibRecomp.RecompContext ctx) {
+                uint __target;
                 Recomp.NoteEntry(0x020D4958U);
                 // __savedCPSR is the incoming R14 with bit 0 cleared. The epilogue compares the
                 // popped return address against it to tell a normal return from a redirected one.
@@ -613,7 +614,7 @@ namespace RecompiledFuncs.ARM9 {
                 // low bit picks the Thumb timing.
                 ctx.R1 = Loads.Word(ctx.R1 + 8);
                 {
-                    uint __target = ctx.R1;
+                    __target = ctx.R1;
                     ctx.R14 = 0x020D4A9DU;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1U) != 0);
                     ctx.R14 = 0x020D4A9DU;
@@ -717,7 +718,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(__epilogue_addr + 4);
                     ctx.R6 = Memory.Read32(__epilogue_addr + 8);
                     ctx.R7 = Memory.Read32(__epilogue_addr + 12);
-                    uint __target = Memory.Read32(__epilogue_addr + 16);
+                    __target = Memory.Read32(__epilogue_addr + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__epilogue_addr, 5, false);
                     ctx.R13 = __epilogue_sp + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__target, (__target & 1U) != 0);
@@ -751,8 +752,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, __stored_lr, __savedCPSR);
                     break;
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, which is the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~(1U<<5)) | ((ctx.R14 & 1U)<<5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, which is the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~(1U<<5)) | ((__target & 1U)<<5), 0xFF);
             }
         }
     }

@@ -353,7 +353,7 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_offset_0x02022CDE, 6, false);
             ctx.R13 = __sp_0x02022CDE + 24;
             // The popped word picks one of four outcomes:
-            Scheduler.Cycles += CPUTiming.JumpCycles(__tmp_0x02022CDE, (__tmp_0x02022CDE & 1) != 0); if ((__tmp_0x02022CDE & ~1u) != __sp_base_0x02022C0C) { uint __addr_0x02022CDE = __tmp_0x02022CDE & ~1u; switch (__addr_0x02022CDE) { case 0x02022C20: goto L_0x02022C20; case 0x02022C22: goto L_0x02022C22; case 0x02022C2A: goto L_0x02022C2A; case 0x02022C3A: goto L_0x02022C3A; case 0x02022C64: goto L_0x02022C64; case 0x02022C74: goto L_0x02022C74; case 0x02022C92: goto L_0x02022C92; case 0x02022CA0: goto L_0x02022CA0; case 0x02022CA6: goto L_0x02022CA6; case 0x02022CC0: goto L_0x02022CC0; case 0x02022CC2: goto L_0x02022CC2; case 0x02022CCA: goto L_0x02022CCA; case 0x02022CE0: goto L_0x02022CE0; case 0x02022D0E: goto L_0x02022D0E; default: if ((uint)(__addr_0x02022CDE - 0x02022C0Eu) < 266u) throw Recomp.JumpError("FUN_02022C0C", 0x02022CDEu, __tmp_0x02022CDE); break; } uint __tmp_lr_0x02022CDE = ctx.R14; Recomp.IndirectJump(ctx, __tmp_0x02022CDE); Recomp.TailJump(ctx, __tmp_lr_0x02022CDE, __sp_base_0x02022C0C); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            Scheduler.Cycles += CPUTiming.JumpCycles(__tmp_0x02022CDE, (__tmp_0x02022CDE & 1) != 0); if ((__tmp_0x02022CDE & ~1u) != __sp_base_0x02022C0C) { uint __addr_0x02022CDE = __tmp_0x02022CDE & ~1u; switch (__addr_0x02022CDE) { case 0x02022C20: goto L_0x02022C20; case 0x02022C22: goto L_0x02022C22; case 0x02022C2A: goto L_0x02022C2A; case 0x02022C3A: goto L_0x02022C3A; case 0x02022C64: goto L_0x02022C64; case 0x02022C74: goto L_0x02022C74; case 0x02022C92: goto L_0x02022C92; case 0x02022CA0: goto L_0x02022CA0; case 0x02022CA6: goto L_0x02022CA6; case 0x02022CC0: goto L_0x02022CC0; case 0x02022CC2: goto L_0x02022CC2; case 0x02022CCA: goto L_0x02022CCA; case 0x02022CE0: goto L_0x02022CE0; case 0x02022D0E: goto L_0x02022D0E; default: if ((uint)(__addr_0x02022CDE - 0x02022C0Eu) < 266u) throw Recomp.JumpError("FUN_02022C0C", 0x02022CDEu, __tmp_0x02022CDE); break; } uint __tmp_lr_0x02022CDE = ctx.R14; Recomp.IndirectJump(ctx, __tmp_0x02022CDE); Recomp.TailJump(ctx, __tmp_lr_0x02022CDE, __sp_base_0x02022C0C); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tmp_0x02022CDE & 1u) << 5), 0xFF);
             return;
         L_0x02022CE0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02022CE0u, 7, true);
@@ -439,6 +439,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02022D0Eu)) return;
         L_0x02022D0E:
+            uint __tmp_0x02022D0E;
             do { Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02022D00u, 1, true);
             uint __sp_0x02022D0E = ctx.R13;
             uint __sp_offset_0x02022D0E = __sp_0x02022D0E;
@@ -447,10 +448,10 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32( __sp_offset_0x02022D0E + 8);
             ctx.R6 = Memory.Read32( __sp_offset_0x02022D0E + 12);
             ctx.R7 = Memory.Read32( __sp_offset_0x02022D0E + 16);
-            uint __tmp_0x02022D0E = Memory.Read32( __sp_offset_0x02022D0E + 20);
+            __tmp_0x02022D0E = Memory.Read32( __sp_offset_0x02022D0E + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__sp_offset_0x02022D0E, 6, false);
             ctx.R13 = __sp_0x02022D0E + 24;
-            Scheduler.Cycles += CPUTiming.JumpCycles(__tmp_0x02022D0E, (__tmp_0x02022D0E & 1) != 0); if ((__tmp_0x02022D0E & ~1u) == __sp_base_0x02022C0C) break; uint __addr_0x02022D0E = __tmp_0x02022D0E & ~1u; switch (__addr_0x02022D0E) { case 0x02022C20: goto L_0x02022C20; case 0x02022C22: goto L_0x02022C22; case 0x02022C2A: goto L_0x02022C2A; case 0x02022C3A: goto L_0x02022C3A; case 0x02022C64: goto L_0x02022C64; case 0x02022C74: goto L_0x02022C74; case 0x02022C92: goto L_0x02022C92; case 0x02022CA0: goto L_0x02022CA0; case 0x02022CA6: goto L_0x02022CA6; case 0x02022CC0: goto L_0x02022CC0; case 0x02022CC2: goto L_0x02022CC2; case 0x02022CCA: goto L_0x02022CCA; case 0x02022CE0: goto L_0x02022CE0; case 0x02022D0E: goto L_0x02022D0E; default: if ((uint)(__addr_0x02022D0E - 0x02022C0Eu) < 266u) throw Recomp.JumpError("FUN_02022C0C", 0x02022D0Eu, __tmp_0x02022D0E); break; } uint __tmp_lr = ctx.R14; Recomp.IndirectJump(ctx, __tmp_0x02022D0E); Recomp.TailJump(ctx, __tmp_lr, __sp_base_0x02022C0C); } while (false); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            Scheduler.Cycles += CPUTiming.JumpCycles(__tmp_0x02022D0E, (__tmp_0x02022D0E & 1) != 0); if ((__tmp_0x02022D0E & ~1u) == __sp_base_0x02022C0C) break; uint __addr_0x02022D0E = __tmp_0x02022D0E & ~1u; switch (__addr_0x02022D0E) { case 0x02022C20: goto L_0x02022C20; case 0x02022C22: goto L_0x02022C22; case 0x02022C2A: goto L_0x02022C2A; case 0x02022C3A: goto L_0x02022C3A; case 0x02022C64: goto L_0x02022C64; case 0x02022C74: goto L_0x02022C74; case 0x02022C92: goto L_0x02022C92; case 0x02022CA0: goto L_0x02022CA0; case 0x02022CA6: goto L_0x02022CA6; case 0x02022CC0: goto L_0x02022CC0; case 0x02022CC2: goto L_0x02022CC2; case 0x02022CCA: goto L_0x02022CCA; case 0x02022CE0: goto L_0x02022CE0; case 0x02022D0E: goto L_0x02022D0E; default: if ((uint)(__addr_0x02022D0E - 0x02022C0Eu) < 266u) throw Recomp.JumpError("FUN_02022C0C", 0x02022D0Eu, __tmp_0x02022D0E); break; } uint __tmp_lr = ctx.R14; Recomp.IndirectJump(ctx, __tmp_0x02022D0E); Recomp.TailJump(ctx, __tmp_lr, __sp_base_0x02022C0C); } while (false); ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__tmp_0x02022D0E & 1u) << 5), 0xFF);
         }
     }
 }

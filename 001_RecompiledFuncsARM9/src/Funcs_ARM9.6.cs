@@ -338,7 +338,7 @@ label_02034edc:
                 Recomp.IndirectJump(ctx, __arm32_pop_loaded_R15);
                 Recomp.TailJump(ctx, __arm32_ret_from_7, __p2_tail_target);
             label_02034f10:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__arm32_pop_loaded_R15 & 1u) << 5), 0xFF);
             }
         }
     }

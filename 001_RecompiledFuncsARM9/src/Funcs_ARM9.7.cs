@@ -305,12 +305,13 @@ namespace RecompiledFuncs.ARM9
                 // for the pop.
                 ctx.R13 = _tmp_48 + 272;
                 uint _tmp_49 = ctx.R13;
+                uint _tmp_50;
                 {
                     var _tmp = _tmp_49;
                     ctx.R3 = Memory.Read32(_tmp_49 + 0);
                     ctx.R4 = Memory.Read32(_tmp_49 + 4);
                     ctx.R5 = Memory.Read32(_tmp_49 + 8);
-                    uint _tmp_50 = Memory.Read32(_tmp_49 + 12);
+                    _tmp_50 = Memory.Read32(_tmp_49 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp, 4, false);
                     ctx.R13 = _tmp_49 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_tmp_50, (_tmp_50 & 1) != 0);
@@ -331,10 +332,10 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _tmp_50);
                     Recomp.TailJump(ctx, _callSite, returnAddress);
                 }
-            // Bit 5 of the CPSR is the Thumb state bit. Mask 0xFFFFFFDF clears only that bit,
-            // which is then set from bit 0 of R14.
+            // Bit 5 of the CPSR is the Thumb state bit. Mask 0xFFFFFFDF clears only that bit, which
+            // is then set from bit 0 of the return address.
             return_found:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_tmp_50 & 1) << 5), 0xFF);
             }
         }
     }

@@ -231,8 +231,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Restore CPSR.T from LR (BX Rs) -- returns back to Thumb
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore CPSR.T from the return address (BX Rs) -- returns back to Thumb
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retPC_7 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -382,8 +382,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Restore CPSR.T from LR (BX Rs) -- returns back to Thumb
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore CPSR.T from the return address (BX Rs) -- returns back to Thumb
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retPC_4 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -509,8 +509,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Restore CPSR.T from LR (BX Rs) -- returns back to Thumb
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Restore CPSR.T from the return address (BX Rs) -- returns back to Thumb
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((retPC_4 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -502,7 +502,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, l_FUN_02064A44_phi92, target_FUN_02064A44);
                     }
                     lbl_START_TAIL_2: 
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5, 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (l_FUN_02064A44_pop_t0 & 1) << 5, 0xFF);
                 }
             }
         }

@@ -142,8 +142,8 @@ public static partial class Funcs {
                 if ((_ret & ~1u) - 0x020B11FE < 0x24) throw JumpError("FUN_020B11FC", 0x020B1220, _ret);
                 { uint _saved_r14 = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _saved_r14, _r16); }
             }
-            // Bit 5 of the CPSR is the Thumb flag, and it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // BX LR
+            // Bit 5 of the CPSR is the Thumb flag, and it is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret & 1u) << 5), 255); // BX LR
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ public static partial class Funcs {
                 if ((_ret & ~1u) - 0x020B1226 < 0x24) throw JumpError("FUN_020B1224", 0x020B1248, _ret);
                 { uint _saved_r14 = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _saved_r14, _r16); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // BX LR
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret & 1u) << 5), 255); // BX LR
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ public static partial class Funcs {
                 if ((_ret & ~1u) - 0x020B124E < 0x24) throw JumpError("FUN_020B124C", 0x020B1270, _ret);
                 { uint _saved_r14 = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _saved_r14, _r16); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // BX LR
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret & 1u) << 5), 255); // BX LR
         }
 
         /// <summary>
@@ -447,7 +447,7 @@ public static partial class Funcs {
                 if ((_ret & ~1u) - 0x020B1276 < 0x24) throw JumpError("FUN_020B1274", 0x020B1298, _ret);
                 { uint _saved_r14 = ctx.R14; IndirectJump(ctx, _ret); TailJump(ctx, _saved_r14, _r16); }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // BX LR
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ret & 1u) << 5), 255); // BX LR
         }
     }
 }

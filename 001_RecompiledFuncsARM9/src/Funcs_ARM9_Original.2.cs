@@ -260,6 +260,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(36177520u))
                 return;
             L10:
+            uint eju;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(36177504u, 2, thumb: true);
@@ -271,7 +272,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(ejt + 4u);
                 ctx.R6 = Memory.Read32(ejt + 8u);
                 ctx.R7 = Memory.Read32(ejt + 12u);
-                uint eju = Memory.Read32(ejt + 16u);
+                eju = Memory.Read32(ejt + 16u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ejt, 5, false);
                 ctx.R13 = ejs + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(eju, (eju & 1u) != 0u);
@@ -302,7 +303,7 @@ public static partial class Funcs
                 }
             }
             _Original_OV1_FUN_022805F8_done:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((eju & 0x1u) << 5), 0xFF);
         }
     }
 }

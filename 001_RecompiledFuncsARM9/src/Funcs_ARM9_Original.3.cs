@@ -187,9 +187,8 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __last_lr_17, return_address);
                         break;
                 }
-            // The T bit (CPSR bit 5) is taken from bit 0 of ctx.R14, the link value set before the
-            // last call, not from the popped value.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // The T bit (CPSR bit 5) is taken from bit 0 of the popped value.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__r14_2 & 0x1u) << 5), 0xFF);
         }
         public static void FUN_02025414(RecompContext ctx) {
             Recomp.NoteEntry(0x02025414);
@@ -473,7 +472,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __last_lr_17, return_address);
                         break;
                 }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__r14_2 & 0x1u) << 5), 0xFF);
         }
     }
 }

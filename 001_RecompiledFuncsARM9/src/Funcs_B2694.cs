@@ -120,8 +120,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r3_58);
                 Recomp.TailJump(ctx, savedLR, epilogPC);
             }
-            // Bit 5 of CPSR is the Thumb flag. It is set from the low bit of R14.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // Bit 5 of CPSR is the Thumb flag. It is set from the low bit of the return address.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((r3_58 & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -103,8 +103,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, lr_71);
                 Recomp.TailJump(ctx, savedLR, epilogPC);
             }
-            // The Thumb state follows the low bit of R14 on a plain return.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // The Thumb state follows the low bit of the return address on a plain return.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((lr_71 & 1u) << 5)), 0xFF);
         }
     }
 }

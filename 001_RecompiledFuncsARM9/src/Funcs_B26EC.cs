@@ -215,7 +215,7 @@ public static partial class Funcs
                 // R14 saved just before it.
                 Recomp.TailJump(ctx, savedLR, epilogPC);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((lr_92 & 1u) << 5)), 0xFF);
         }
     }
 }

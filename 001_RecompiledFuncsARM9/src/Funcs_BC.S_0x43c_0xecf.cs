@@ -959,9 +959,9 @@ public static void FUN_0203A884(RecompContext ctx) {
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, v98);
         LibRecomp.ARM9.Recomp.TailJump(ctx, alternateReturn, resumeMask);
     }
-    // CPSR bit 5 is the ARM Thumb flag. It is set from bit 0 of R14 so execution continues in the
-    // state the return address asks for.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // CPSR bit 5 is the ARM Thumb flag. It is set from bit 0 of the return address so execution
+    // continues in the state the return address asks for.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((v98 & 1u) << 5), 0xFF);
 }
 
 } // public static class Original

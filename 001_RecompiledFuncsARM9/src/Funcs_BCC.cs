@@ -699,10 +699,10 @@ public static partial class Funcs
             var savedLr = ctx.R14;
             Recomp.IndirectJump(ctx, popTarget);
             Recomp.TailJump(ctx, savedLr, return_address);
-        // Copies bit 0 of R14 into CPSR bit 5, the ARM Thumb state bit, so the caller resumes in
-        // the instruction set its return address asks for.
+        // Copies bit 0 of the return address into CPSR bit 5, the ARM Thumb state bit, so the
+        // caller resumes in the instruction set its return address asks for.
         return_address:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((popTarget & 1u) << 5), 0xff);
         }
     }
 }

@@ -148,8 +148,8 @@ namespace RecompiledFuncs.ARM9 {
 						Recomp.TailJump(ctx, _ra, _probeEntry);
 					}
 				}
-				// Sets CPSR bit 5 (Thumb) from bit 0 of R14, as a BX return would.
-				ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~(1 << 5)) | (uint)((int)(ctx.R14 & 1)) << 5, 0xFF);
+				// Sets CPSR bit 5 (Thumb) from bit 0 of the return address, as a BX return would.
+				ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~(1 << 5)) | (uint)((int)(_memVal16 & 1)) << 5, 0xFF);
 			}
 		}
 	}

@@ -546,6 +546,7 @@ L12: // 0x0203D9E4
         // The 36-byte locals are freed before the five saved words are popped.
         ctx.R13 = ctx.R13 + 36u;
     }
+    uint tgt47;
     {
         uint ptr46 = ctx.R13;
         ctx.R4 = Memory.Read32(ptr46);
@@ -555,7 +556,7 @@ L12: // 0x0203D9E4
         uint t46 = Memory.Read32(ptr46 + 16u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr46, 5, false);
         ctx.R13 = ptr46 + 20u;
-        uint tgt47 = t46;
+        tgt47 = t46;
         Scheduler.Cycles += CPUTiming.JumpCycles(tgt47, (tgt47 & 1u) != 0u);
         if ((tgt47 & ~1u) != __tco_entry) {
             if ((tgt47 & ~1u) == 0x0203D94Eu) goto L2;
@@ -572,7 +573,7 @@ L12: // 0x0203D9E4
             Recomp.TailJump(ctx, ec, __tco_entry);
         }
     }
-    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((tgt47 & 1u) << 5), 0xFF);
 }
 }
 }

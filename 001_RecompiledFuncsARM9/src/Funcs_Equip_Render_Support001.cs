@@ -544,7 +544,7 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14tmp);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, nextPC, entryTarget);
                         }
-                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r14tmp & 1u) << 5), 255);
                     }
                     return;
                 }
@@ -670,7 +670,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14tmp);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, nextPC, entryTarget);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r14tmp & 1u) << 5), 255);
                 }
             }
         }

@@ -226,7 +226,7 @@ resume_3:
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((newPC_6221350 & 1) << 5), 255);
             return;
 resume_4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020060A0, 3, true);
@@ -273,7 +273,7 @@ resume_5:
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((newPC_6221351 & 1) << 5), 255);
             return;
         }
     }

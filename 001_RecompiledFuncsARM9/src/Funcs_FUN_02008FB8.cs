@@ -146,8 +146,8 @@ L_02008FDA:
                     Recomp.IndirectJump(ctx, target_02008FDC);
                     Recomp.TailJump(ctx, _lr_02008FDC, returnMask);
                 }
-                // CPSR bit 5 is the Thumb bit, set here from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb bit, set here from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_02008FDC & 1u) << 5), 0xFF);
             }
         }
     }

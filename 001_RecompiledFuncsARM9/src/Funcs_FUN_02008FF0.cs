@@ -263,8 +263,8 @@ L_02009044:
                     Recomp.IndirectJump(ctx, target_0200905E);
                     Recomp.TailJump(ctx, _lr_0200905E, returnMask);
                 }
-                // CPSR bit 5 is the Thumb bit, set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb bit, set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0200905E & 1u) << 5), 0xFF);
             }
         }
     }

@@ -296,9 +296,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __lr);
                 Recomp.TailJump(ctx, __ret, __retTarget);
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, and the other bits
-            // are left unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address, and
+            // the other bits are left unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr & 1u) << 5), 0xFF);
             return;
         __site_02022DD0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02022DC0u, 6, true);
@@ -512,7 +512,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __lr_75);
                 Recomp.TailJump(ctx, __ret_75, __retTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__lr_75 & 1u) << 5), 0xFF);
         }
     }
 }

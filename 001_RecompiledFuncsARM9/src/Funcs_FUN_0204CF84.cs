@@ -613,8 +613,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _popped_pc);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _lr_0204D080, thumbBit);
             }
-            // CPSR bit 5 takes bit 0 of ctx.R14; all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xff);
+            // CPSR bit 5 takes bit 0 of the return address; all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((_popped_pc & 1u) << 5), 0xff);
         }
     }
 }

@@ -855,7 +855,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __retSaved, __lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__lrSaved & 1u) << 5), 0xFF);
 
                 return;
             }

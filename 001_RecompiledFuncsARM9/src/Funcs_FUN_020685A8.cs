@@ -177,8 +177,8 @@ public static partial class Funcs
         // A popped address other than the caller's is followed as an indirect jump and then a tail
         // jump to the caller. One pointing inside this routine's own body throws instead.
         if ((restoredLR & ~(uint)1) != ret) { if ((restoredLR & ~(uint)1) is >= 33981866 and < 33981924) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020685A8", 33981916, restoredLR); uint savedTarget = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, restoredLR); LibRecomp.ARM9.Recomp.TailJump(ctx, savedTarget, ret); }
-        // CPSR bit 5 is the Thumb state bit, taken here from bit 0 of R14.
-        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+        // CPSR bit 5 is the Thumb state bit, taken here from bit 0 of the return address.
+        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (restoredLR & 1) << 5, 0xFF);
       }
     }
   }

@@ -103,7 +103,7 @@ public static partial class Funcs
         // A popped address other than the caller's is followed as an indirect jump and then a tail
         // jump to the caller. One inside this routine's own body throws.
         if ((restoredLR & ~(uint)1) != ret) { if ((restoredLR & ~(uint)1) is >= 33981926 and < 33981948) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020685E4", 33981946, restoredLR); uint savedTarget = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, restoredLR); LibRecomp.ARM9.Recomp.TailJump(ctx, savedTarget, ret); }
-        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (restoredLR & 1) << 5, 0xFF);
       }
     }
   }

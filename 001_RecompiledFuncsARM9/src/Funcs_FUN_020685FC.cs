@@ -76,7 +76,7 @@ public static partial class Funcs
         ctx.R13 = esp + 8;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(restoredLR, (restoredLR & 1) != 0);
         if ((restoredLR & ~(uint)1) != ret) { if ((restoredLR & ~(uint)1) is >= 33981950 and < 33981966) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020685FC", 33981964, restoredLR); uint savedTarget = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, restoredLR); LibRecomp.ARM9.Recomp.TailJump(ctx, savedTarget, ret); }
-        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (restoredLR & 1) << 5, 0xFF);
       }
     }
   }

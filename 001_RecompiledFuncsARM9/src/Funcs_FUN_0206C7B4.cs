@@ -96,7 +96,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _retLR);
                 Recomp.TailJump(ctx, _retRejoin, _entry_rejoinPC);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 << 5) & 0x00000020u), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retLR << 5) & 0x00000020u), 0xff);
             return;
         }
     }

@@ -322,9 +322,10 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _retLR);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _popLRDIAddr, _tmp32Masked);
                 }
-            // Clears CPSR bit 5 (0x20, the Thumb bit) and then sets it from bit 0 of R14.
+            // Clears CPSR bit 5 (0x20, the Thumb bit) and then sets it from bit 0 of the return
+            // address.
             end:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (_retLR & 1u) << 5, 255);
             }
         }
     }

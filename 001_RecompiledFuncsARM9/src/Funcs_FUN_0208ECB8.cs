@@ -281,7 +281,7 @@ public static unsafe partial class Funcs {
                 break;
             }
             L_RETURN:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (TEMP_0208EDEC & 0x1) << 5, 0xFF);
         }
     }
 }

@@ -899,9 +899,9 @@ public static partial class Funcs
                         // caller's return address, the native call simply returns.
                         if (destination == returnAddress)
                         {
-                            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of R14, and
-                            // all other bits are kept.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                            // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of the return
+                            // address, and all other bits are kept.
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                             return;
                         }
 
@@ -962,7 +962,7 @@ public static partial class Funcs
                         uint link = ctx.R14;
                         IndirectJump(ctx, target);
                         TailJump(ctx, link, returnAddress);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                         return;
                     }
                 }

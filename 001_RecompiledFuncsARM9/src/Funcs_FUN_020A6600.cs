@@ -105,6 +105,7 @@ namespace RecompiledFuncs.ARM9
                     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020a662cu)) return;
                 }
             _resume_020a662c:
+                uint __popLR;
                 for (;;) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a6620u, 2, true);
                     ctx.R0 = 0;
@@ -115,7 +116,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(_popAddr + 0); // pop {r3, r4, r5, lr}
                     ctx.R4 = Memory.Read32(_popAddr + 4);
                     ctx.R5 = Memory.Read32(_popAddr + 8);
-                    uint __popLR = Memory.Read32(_popAddr + 12);
+                    __popLR = Memory.Read32(_popAddr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr, 4, false);
                     ctx.R13 = _popBase + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popLR, ((__popLR) & 1u) != 0);
@@ -137,7 +138,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20u | ((__popLR & 1u) << 5), 0xff);
             }
         }
     }

@@ -172,6 +172,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.C = ctx.R4 >= 1;
                 ctx.V = (int)((ctx.R4 ^ 1u) & (ctx.R4 ^ ctx.R0)) < 0;
             _resume_020a6684:
+                uint __popLR;
                 for (;;) {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a6680u, 2, true);
                     // The locals must be dropped first so the pop reads the saved registers.
@@ -182,7 +183,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(_popAddr + 4);
                     ctx.R5 = Memory.Read32(_popAddr + 8);
                     ctx.R6 = Memory.Read32(_popAddr + 12);
-                    uint __popLR = Memory.Read32(_popAddr + 16);
+                    __popLR = Memory.Read32(_popAddr + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr, 5, false);
                     ctx.R13 = _popBase + 20;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popLR, ((__popLR) & 1u) != 0);
@@ -203,8 +204,8 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // CPSR bit 5 is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20u | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is taken from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20u | ((__popLR & 1u) << 5), 0xff);
             }
         }
     }

@@ -185,6 +185,7 @@ namespace RecompiledFuncs.ARM9
                 if (IsUnwinding && !TryResumeAt(0x020BF090)) return;
             // The zero-pointer path and the normal path both end here.
             label_020BF090:
+                uint tmp;
                 do
                 {
                     // The do/while(false) exists only to give popped_func_exit a block to end.
@@ -197,7 +198,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R3 = Read32(tmpSP);
                         ctx.R4 = Read32(((uint)(tmpSP + 4)));
                         ctx.R5 = Read32(((uint)(tmpSP + 8)));
-                        uint tmp = Read32(((uint)(tmpSP + 12)));
+                        tmp = Read32(((uint)(tmpSP + 12)));
                         Cycles -= SequentialSaving(tmpSP, 4, false);
                         ctx.R13 = (uint)(oldSP + 16);
                         Cycles += JumpCycles(tmp, thumb: (tmp & 1U) != 0);
@@ -221,9 +222,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     popped_func_exit:;
                 } while (false);
-                // CPSR bit 5 (the Thumb bit) is set from bit 0 of lr, so the state after return
-                // matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+                // CPSR bit 5 (the Thumb bit) is set from bit 0 of the return address, so the state
+                // after return matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp & 1U) << 5), 255);
             }
         }
     }

@@ -201,6 +201,7 @@ namespace RecompiledFuncs.ARM9
                     if (IsUnwinding && !TryResumeAt(0x020BF0CC)) return;
                 }
             label_020BF0CC:
+                uint tmp;
                 while (true)
                 {
                     // The loop exists so that a pop to this routine's own label can rerun the pop
@@ -212,7 +213,7 @@ namespace RecompiledFuncs.ARM9
                         uint oldSP = ctx.R13;
                         uint tmpSP = oldSP;
                         ctx.R4 = Read32(tmpSP);
-                        uint tmp = Read32(((uint)(tmpSP + 4)));
+                        tmp = Read32(((uint)(tmpSP + 4)));
                         Cycles -= SequentialSaving(tmpSP, 2, false);
                         ctx.R13 = (uint)(oldSP + 8);
                         Cycles += JumpCycles(tmp, thumb: (tmp & 1U) != 0);
@@ -234,9 +235,9 @@ namespace RecompiledFuncs.ARM9
                 popped_func_exit:
                     break;
                 } ;
-                // The Thumb bit (CPSR bit 5) follows bit 0 of lr, so the state after return
-                // matches the return target.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+                // The Thumb bit (CPSR bit 5) follows bit 0 of the return address, so the state
+                // after return matches the return target.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp & 1U) << 5), 255);
             }
         }
     }

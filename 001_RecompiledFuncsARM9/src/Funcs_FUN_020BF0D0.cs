@@ -148,6 +148,7 @@ namespace RecompiledFuncs.ARM9
                 PopActiveCall();
                 if (IsUnwinding && !TryResumeAt(0x020BF100)) return;
             label_020BF100:
+                uint tmp;
                 while (true)
                 {
                     // The loop block gives popped_func_exit a target. This routine never reruns
@@ -161,7 +162,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R4 = Read32(tmpSP);
                         ctx.R5 = Read32(((uint)(tmpSP + 4)));
                         ctx.R6 = Read32(((uint)(tmpSP + 8)));
-                        uint tmp = Read32(((uint)(tmpSP + 12)));
+                        tmp = Read32(((uint)(tmpSP + 12)));
                         Cycles -= SequentialSaving(tmpSP, 4, false);
                         ctx.R13 = (uint)(oldSP + 16);
                         Cycles += JumpCycles(tmp, thumb: (tmp & 1U) != 0);
@@ -182,9 +183,9 @@ namespace RecompiledFuncs.ARM9
                 popped_func_exit:
                     break;
                 } ;
-                // CPSR bit 5 is set from bit 0 of lr, so the Thumb state after return matches the
-                // return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+                // CPSR bit 5 is set from bit 0 of the return address, so the Thumb state after
+                // return matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp & 1U) << 5), 255);
             }
         }
     }

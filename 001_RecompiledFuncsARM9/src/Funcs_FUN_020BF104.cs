@@ -161,6 +161,7 @@ namespace RecompiledFuncs.ARM9
                 PopActiveCall();
                 if (IsUnwinding && !TryResumeAt(0x020BF136)) return;
             label_020BF136:
+                uint tmp;
                 while (true)
                 {
                     // The loop block gives popped_func_exit a target to break out of.
@@ -173,7 +174,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R3 = Read32(tmpSP);
                         ctx.R4 = Read32(((uint)(tmpSP + 4)));
                         ctx.R5 = Read32(((uint)(tmpSP + 8)));
-                        uint tmp = Read32(((uint)(tmpSP + 12)));
+                        tmp = Read32(((uint)(tmpSP + 12)));
                         Cycles -= SequentialSaving(tmpSP, 4, false);
                         ctx.R13 = (uint)(oldSP + 16);
                         Cycles += JumpCycles(tmp, thumb: (tmp & 1U) != 0);
@@ -196,9 +197,9 @@ namespace RecompiledFuncs.ARM9
                 popped_func_exit:
                     break;
                 } ;
-                // The Thumb bit (CPSR bit 5) is taken from bit 0 of lr, so the state after return
-                // matches the return target.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+                // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address, so the
+                // state after return matches the return target.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp & 1U) << 5), 255);
             }
         }
     }

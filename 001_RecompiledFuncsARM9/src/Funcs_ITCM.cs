@@ -1276,8 +1276,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _ret);
                 Recomp.TailJump(ctx, _lr, _resumeMask);
             }
-            // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            // CPSR bit 5 is the ARM Thumb-state bit. It is set from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (_ret & 1U) << 5, 255);
         }
     }
 }

@@ -806,9 +806,10 @@ public static partial class Funcs
             // seen before that jump together with the entry return address.
             Recomp.IndirectJump(ctx, tmp92);
             Recomp.TailJump(ctx, lr, returnAddress);
-            // CPSR bit 5 is the Thumb state bit, and it is set here from bit 0 of R14.
+            // CPSR bit 5 is the Thumb state bit, and it is set here from bit 0 of the return
+            // address.
             L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp92 & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -134,6 +134,7 @@ _2094aft_iW:
             // Both terms are halfwords, so the sum is at most 0x1FFFE and never wraps.
             ctx.R4 = ctx.R4 + ctx.R0;
 _2094aft:
+            uint return2096;
             while (true) {
             Scheduler.Cycles += 1 + FetchCycles(0x02076160, 3, true);
             var tmp35 = ctx.R4;
@@ -151,7 +152,7 @@ _2094aft:
             ctx.R4 = Memory.Read32(sp);
             ctx.R5 = Memory.Read32(sp + 4);
             ctx.R6 = Memory.Read32(sp + 8);
-            var return2096 = Memory.Read32(sp + 12);
+            return2096 = Memory.Read32(sp + 12);
             Scheduler.Cycles -= SequentialSaving(sp, 4, false);
             ctx.R13 = spb + 16;
             Scheduler.Cycles += JumpCycles(return2096, (return2096 & 1) != 0);
@@ -166,7 +167,7 @@ _2094aft:
             }
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((return2096 & 1) << 5), 255);
         }
     }
 }

@@ -220,9 +220,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, __target);
                 TailJump(ctx, __retaddr, __entry);
             }
-            // Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of R14, and all other
-            // bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of the return address,
+            // and all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__target & 1) << 5), 0xFF);
             return;
         }
         public static void FUN_02067964(RecompContext ctx) {
@@ -393,7 +393,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, __target);
                 TailJump(ctx, __retaddr, __entry);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__target & 1) << 5), 0xFF);
             return;
         }
     }

@@ -98,7 +98,7 @@ public static partial class Funcs
                 // Only a target equal to the caller's return address ends the routine normally.
                 if ((jump_target_0 & ~1U) == __base_lr__) {
                     // mode switch
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_0 << 5) & 0x20), 0xFF);
                     return;
                 } else if ((jump_target_0 & ~1U) == 0x0202165C) {
                     // A popped address of 0x0202165C re-enters this routine's own block instead of
@@ -112,7 +112,7 @@ public static partial class Funcs
                     var ra = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, jump_target_0);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ra, __base_lr__);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_0 << 5) & 0x20), 0xFF);
                     return;
                 }
             }
@@ -165,7 +165,7 @@ public static partial class Funcs
                 Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(jump_target_1, (jump_target_1 & 1U) != 0);
                 if ((jump_target_1 & ~1U) == __base_lr__) {
                     // mode switch
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_1 << 5) & 0x20), 0xFF);
                     return;
                 } else if ((jump_target_1 & ~1U) == 0x0202165C) {
                     goto __r_0x0202165C;
@@ -175,7 +175,7 @@ public static partial class Funcs
                     var ra = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, jump_target_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, ra, __base_lr__);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_1 << 5) & 0x20), 0xFF);
                     return;
                 }
             }
@@ -250,7 +250,7 @@ public static partial class Funcs
                     Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(jump_target_0, (jump_target_0 & 1U) != 0);
                     if ((jump_target_0 & ~1U) == __base_lr__) {
                         // mode switch
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_0 << 5) & 0x20), 0xFF);
                         break;
                     } else if ((jump_target_0 & ~1U) == 0x02021676) {
                         continue;
@@ -262,7 +262,7 @@ public static partial class Funcs
                         var ra = ctx.R14;
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, jump_target_0);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, ra, __base_lr__);
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_target_0 << 5) & 0x20), 0xFF);
                         break;
                     }
                 }

@@ -139,7 +139,7 @@ label_loc_020226EA:
         Recomp.IndirectJump(ctx, rfeAddr5036);
         Recomp.TailJump(ctx, tlrT5036, savedLR);
       }
-      ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((ctx.R14 & 1) << 5), (byte)(255));
+      ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((rfeAddr5036 & 1) << 5), (byte)(255));
     }
 
     /// <summary>
@@ -425,7 +425,7 @@ label_loc_02022764:
         Recomp.IndirectJump(ctx, rfeAddr5092);
         Recomp.TailJump(ctx, tlrT5092, savedLR);
       }
-      ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((ctx.R14 & 1) << 5), (byte)(255));
+      ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((rfeAddr5092 & 1) << 5), (byte)(255));
     }
 
     /// <summary>

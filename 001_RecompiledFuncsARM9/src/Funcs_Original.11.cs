@@ -461,6 +461,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x202C1F4U))
                     return;
             }
+            uint target;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x202C1E0U, 2, true);
@@ -470,7 +471,7 @@ public static partial class Funcs
                 uint stackTop = ctx.R13;
                 uint loadBase = stackTop;
                 ctx.R3 = Memory.Read32(loadBase + 0);
-                uint target = Memory.Read32(loadBase + 4);
+                target = Memory.Read32(loadBase + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadBase, 2, false);
                 ctx.R13 = stackTop + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -486,7 +487,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (uint)((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (uint)((target & 1U) << 5), 0xFF);
         }
 
         // 0x202C1F8

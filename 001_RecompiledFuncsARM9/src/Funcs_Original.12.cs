@@ -235,6 +235,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
 
             __L3:; // 0x0203C10C
+                uint __popValue;
                 while (true) {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C100, 2, true);
                     ctx.R13 = ctx.R13 + 16;
@@ -242,7 +243,7 @@ namespace RecompiledFuncs.ARM9 {
                     var __popSp = ctx.R13;
                     var __popAddr = __popSp;
                     ctx.R4 = Memory.Read32(__popAddr);
-                    var __popValue = Memory.Read32(__popAddr + 4);
+                    __popValue = Memory.Read32(__popAddr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 2, false);
                     ctx.R13 = __popSp + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popValue, (__popValue & 0x1) != 0);
@@ -266,7 +267,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__popValue & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_0203C118(RecompContext ctx) {
@@ -351,7 +352,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, __popValue);
                     Recomp.TailJump(ctx, __tail_call_lr, __return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__popValue & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_0203C138(RecompContext ctx) {
@@ -438,6 +439,7 @@ namespace RecompiledFuncs.ARM9 {
                     return;
 
             __L1:; // 0x0203C15E
+                uint __popValue;
                 while (true) {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0203C140, 1, true);
                     var __popSp = ctx.R13;
@@ -449,7 +451,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(__popAddr + 16);
                     ctx.R6 = Memory.Read32(__popAddr + 20);
                     ctx.R7 = Memory.Read32(__popAddr + 24);
-                    var __popValue = Memory.Read32(__popAddr + 28);
+                    __popValue = Memory.Read32(__popAddr + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__popAddr, 8, false);
                     ctx.R13 = __popSp + 32;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__popValue, (__popValue & 0x1) != 0);
@@ -470,7 +472,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__popValue & 0x1) << 5), 0xFF);
             }
         }
     }

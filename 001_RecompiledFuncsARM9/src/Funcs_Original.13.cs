@@ -413,7 +413,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, _t49);
                     TailJump(ctx, _t50, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u)) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t49 & 1u)) << 5, 255);
             }
         }
     }

@@ -145,9 +145,9 @@ public static unsafe partial class Funcs
                 uint r__pop_orig_ret = ctx.R14;  Recomp.IndirectJump(ctx, popPC_r123_ret);  Recomp.TailJump(ctx, r__pop_orig_ret, r__entry_lr);
             }
                 }
-                // The T flag, bit 5 (0x20) of CPSR, is rebuilt from bit 0 of R14. An odd R14 such
-                // as 33913237 sets it.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // The T flag, bit 5 (0x20) of CPSR, is rebuilt from bit 0 of the return address. An
+                // odd the return address such as 33913237 sets it.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC_r123_ret & 1u) << 5), 0xff);
             }
         }
 
@@ -288,7 +288,7 @@ public static unsafe partial class Funcs
                 uint r__pop_orig_ret = ctx.R14;  Recomp.IndirectJump(ctx, popPC_r123_ret);  Recomp.TailJump(ctx, r__pop_orig_ret, r__entry_lr);
             }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC_r123_ret & 1u) << 5), 0xff);
             }
         }
 
@@ -614,7 +614,7 @@ public static unsafe partial class Funcs
                 uint r__pop_orig_ret = ctx.R14;  Recomp.IndirectJump(ctx, popPC_r1234567_ret);  Recomp.TailJump(ctx, r__pop_orig_ret, r__entry_lr);
             }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC_r1234567_ret & 1u) << 5), 0xff);
             }
         }
     }

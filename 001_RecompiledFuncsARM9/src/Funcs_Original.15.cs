@@ -464,12 +464,13 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = unchecked(ctx.R13 + 0x1e0);
                 /* pop {r4, r5, r6, pc} */
                 uint  _sp_eb = ctx.R13;
+                uint _sp_lr;
                 {
                     uint _ebase = _sp_eb;
                     ctx.R4 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x0);
                     ctx.R5 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x4);
                     ctx.R6 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x8);
-                    uint  _sp_lr = global::NTRModern.ARM9.Memory.Read32(_ebase + 0xc);
+                    _sp_lr = global::NTRModern.ARM9.Memory.Read32(_ebase + 0xc);
                     global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving(_ebase, 4, false);
                     ctx.R13 = unchecked(_sp_eb + 0x10);
                     global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(_sp_lr, (_sp_lr & 1) != 0);
@@ -501,9 +502,9 @@ namespace RecompiledFuncs.ARM9
                     global::LibRecomp.ARM9.Recomp.TailJump(ctx, _sp_ret, ret);
                 }
                 L16: ;
-                // The T flag (CPSR bit 5) is rebuilt from bit 0 of R14, so the caller continues in
-                // the instruction set that this value marks.
-                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((uint)((ctx.R14 & 1u))) << 5)), 0xFF);
+                // The T flag (CPSR bit 5) is rebuilt from bit 0 of the return address, so the
+                // caller continues in the instruction set that this value marks.
+                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((uint)((_sp_lr & 1u))) << 5)), 0xFF);
             }
 
             /// <summary>

@@ -74,8 +74,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, num7);
 				Recomp.TailJump(ctx, r3, num);
 			}
-			// Bit 0 of R14 becomes the CPSR T bit (bit 5).
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+			// Bit 0 of the return address becomes the CPSR T bit (bit 5).
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num7 & 1) << 5), 255);
 		}
 	}
 }

@@ -1976,10 +1976,10 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _t241);
             Recomp.TailJump(ctx, _t242, __retLR);
 
-        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, and the 0xFF mask
-        // limits the write to the low control byte.
+        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, and the
+        // 0xFF mask limits the write to the low control byte.
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_t241 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -371,8 +371,8 @@ public static partial class Funcs
                 TailJump(ctx, lerp, FUN_02004ec8_ra);
             }
             // Bit 5 of CPSR is the Thumb bit. 0xFFFFFFDF clears it, and it is set again from bit 0
-            // of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            // of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((jumpAddr & 0x00000001u) << 5), 0xFF);
             return -1;
         }
     }

@@ -170,6 +170,7 @@ L2:
 // Common exit. It is reached after FUN_01FF96C0, and also directly when r4 is zero.
 L3:
 
+                uint _ro;
                 do {
                     /* ldmia r13!, {r3, r4, r5, r6, r7, r14} */  NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33575392, 1, true);
                     uint _rl = ctx.R13;
@@ -179,7 +180,7 @@ L3:
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(_rm + 8);
                     ctx.R6 = NTRModern.ARM9.Memory.Read32(_rm + 12);
                     ctx.R7 = NTRModern.ARM9.Memory.Read32(_rm + 16);
-                    uint _ro = NTRModern.ARM9.Memory.Read32(_rm + 20);  NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_rm, 6, false);
+                    _ro = NTRModern.ARM9.Memory.Read32(_rm + 20);  NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_rm, 6, false);
                     ctx.R13 = _rl + 24;
                     /* bx r14 */
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_ro, (_ro & 1) != 0);
@@ -193,8 +194,9 @@ L3:
                     /* unknown indirect target */
                     { uint _ir = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, _ro); LibRecomp.ARM9.Recomp.TailJump(ctx, _ir, as_sp); }
                 } while (false);
-                // CPSR bit 5 (the Thumb bit) is cleared and then set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                // CPSR bit 5 (the Thumb bit) is cleared and then set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_ro & 1) << 5), 255);
             }
             /// <summary>
             /// 0x020051fc

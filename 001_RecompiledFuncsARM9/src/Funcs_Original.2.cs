@@ -315,9 +315,9 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, r14_saved, _or);
                     }
                 }   // return instruction
-                // The Thumb bit in CPSR is set from bit 0 of R14, so execution returns in the
-                // caller's instruction state.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xff); return;
+                // The Thumb bit in CPSR is set from bit 0 of the return address, so execution
+                // returns in the caller's instruction state.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (r3_2 & 1) << 5, 0xff); return;
                 L11: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02009720, 1, true);
                 ctx.R4 = ctx.R4 - 1;
@@ -404,7 +404,7 @@ namespace RecompiledFuncs.ARM9
                             TailJump(ctx, r14_saved, _or);
                         }
                     }   // return instruction
-                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xff); return;
+                    ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (r3_3 & 1) << 5, 0xff); return;
                 }
                 L14: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02009740, 2, true);
@@ -463,7 +463,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, r14_saved, _or);
                     }
                 }   // return instruction
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (r3_4 & 1) << 5, 0xff);
             }
         }
     }

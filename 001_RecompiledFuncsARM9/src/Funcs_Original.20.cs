@@ -579,8 +579,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, linkValue);
 				Recomp.TailJump(ctx, linkRegister, textAddress);
 			}
-			// CPSR bit 5 is the Thumb flag. On return it is taken from bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+			// CPSR bit 5 is the Thumb flag. On return it is taken from bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((linkValue & 1u) << 5), 255);
 			return;
 			L_00000010:
 			Scheduler.Cycles += CPUTiming.FetchCycles(34006944u, 6, true);
@@ -723,7 +723,7 @@ public static partial class Funcs
 			Recomp.IndirectJump(ctx, exitLink);
 			Recomp.TailJump(ctx, exitLinkRegister, textAddress);
 			L_00000012:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((exitLink & 1u) << 5), 255);
 		}
 	}
 }

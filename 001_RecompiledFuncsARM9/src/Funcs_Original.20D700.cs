@@ -615,7 +615,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 L24:;
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((addr0_26 & 1u) << 5), 0xFF);
             }
         }
     }

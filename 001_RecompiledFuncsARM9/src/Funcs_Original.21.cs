@@ -1689,9 +1689,9 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __target_02070aa4);
             LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddress_02070aa4, returnOverride);
         ret:;
-            // Sets CPSR bit 5, the T bit, from bit 0 of R14 as it stands at this point and keeps
-            // every other CPSR bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the T bit, from bit 0 of the return address as it stands at this
+            // point and keeps every other CPSR bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__target_02070aa4 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -117,9 +117,9 @@ resume_block_020755E4:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        // Bit 5 of CPSR, the Thumb state, takes bit 0 of R14. The 0xFF mask limits the write to
-        // the low control byte.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // Bit 5 of CPSR, the Thumb state, takes bit 0 of the return address. The 0xFF mask limits
+        // the write to the low control byte.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 
@@ -208,7 +208,7 @@ resume_block_020755F8:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 
@@ -298,7 +298,7 @@ resume_block_0207560C:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 
@@ -369,7 +369,7 @@ block_020055B8:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 
@@ -436,7 +436,7 @@ block_020055D0:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 
@@ -527,7 +527,7 @@ block_020055E8:
             Recomp.IndirectJump(ctx, switchTmp0);
             Recomp.TailJump(ctx, tco, returnAddress);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((switchTmp0 & 1u) << 5), 0xFF);
     }
 }
 

@@ -154,8 +154,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, npc);
                 Recomp.TailJump(ctx, savedLr, arm);
             }
-            // Only the Thumb bit of CPSR is replaced, taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Only the Thumb bit of CPSR is replaced, taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((npc & 1u) << 5), 0xff);
             return;
             block_0x02005D00:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02005D00, 6, true);
@@ -344,7 +344,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, finalNpc);
                 Recomp.TailJump(ctx, savedLr, arm);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((finalNpc & 1u) << 5), 0xff);
         }
     }
 }

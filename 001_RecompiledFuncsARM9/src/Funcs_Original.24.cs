@@ -159,7 +159,7 @@ public static partial class Funcs {
             ctx.R13 = sp_tmp + 12;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x0207654E && (r14_tmp & ~1u) < 0x02076588) throw Recomp.JumpError("FUN_0207654C", 0x02076582, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_tmp & 1u) << 5), 0xFF);
             // ret
         }
         /// <summary>
@@ -268,7 +268,7 @@ public static partial class Funcs {
             ctx.R13 = sp_tmp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x0207658A && (r14_tmp & ~1u) < 0x020765C0) throw Recomp.JumpError("FUN_02076588", 0x020765B8, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_tmp & 1u) << 5), 0xFF);
             // ret
         }
         /// <summary>
@@ -371,7 +371,7 @@ public static partial class Funcs {
             ctx.R13 = sp_tmp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(r14_tmp, thumb: ((r14_tmp & 1u) != 0));
             if ((r14_tmp & ~1u) != r_info) { if ((r14_tmp & ~1u) >= 0x020765C2 && (r14_tmp & ~1u) < 0x020765FC) throw Recomp.JumpError("FUN_020765C0", 0x020765F4, r14_tmp); var link_target = ctx.R14; Recomp.IndirectJump(ctx, r14_tmp); Recomp.TailJump(ctx, link_target, r_info); }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_tmp & 1u) << 5), 0xFF);
             // ret
         }
     }

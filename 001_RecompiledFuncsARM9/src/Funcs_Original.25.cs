@@ -554,7 +554,7 @@ namespace RecompiledFuncs.ARM9
                             // bit) is set from bit 0 of R14.
                             if (_tgtBase == _entry_lr)
                             {
-                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_savedLr & 1) << 5), 0xFF);
                                 return;
                             }
                             // A popped address that is a block start inside this routine continues
@@ -579,7 +579,7 @@ namespace RecompiledFuncs.ARM9
                             uint _rlr = ctx.R14;
                             Recomp.IndirectJump(ctx, _savedLr);
                             Recomp.TailJump(ctx, _rlr, _entry_lr);
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_savedLr & 1) << 5), 0xFF);
                             return;
                         }
                         default:

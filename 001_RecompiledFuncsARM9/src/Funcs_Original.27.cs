@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = restoreTargetAddress + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(restoredPc, (restoredPc & 1u) != 0u);
                     if ((restoredPc & ~1u) == originalLinkRegister) {
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                         return;
                     }
                     uint dispatchTarget = restoredPc & ~1u;
@@ -182,7 +182,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, restoredPc);
                     TailJump(ctx, returnAddress, originalLinkRegister);
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                     return;
                 } while (true);
             }
@@ -470,7 +470,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = restoreTargetAddress + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(restoredPc, (restoredPc & 1u) != 0u);
                     if ((restoredPc & ~1u) == originalLinkRegister) {
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                         return;
                     }
                     uint dispatchTarget = restoredPc & ~1u;
@@ -489,7 +489,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, restoredPc);
                     TailJump(ctx, returnAddress, originalLinkRegister);
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                     return;
                 } while (true);
             }
@@ -572,7 +572,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = restoreTargetAddress + 0x8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(restoredPc, (restoredPc & 1u) != 0u);
                     if ((restoredPc & ~1u) == originalLinkRegister) {
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                         return;
                     }
                     uint dispatchTarget = restoredPc & ~1u;
@@ -587,7 +587,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, restoredPc);
                     TailJump(ctx, returnAddress, originalLinkRegister);
 
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((restoredPc & 1u) << 5), 0xFF);
                     return;
                 } while (true);
             }

@@ -461,7 +461,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.TailJump(ctx, _pc_link, __link);
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ldm_lr & 1u) << 5), 255);
                         return;
                     }
                 }

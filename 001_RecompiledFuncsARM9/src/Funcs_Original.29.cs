@@ -276,7 +276,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, __nextTarget);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, sourceMode);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__nextTarget & 1U) << 5), 0xFF);
                     return;
                 }
             }
@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, __nextTarget);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, sourceMode);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__nextTarget & 1U) << 5), 0xFF);
                     return;
                 }
                 RESUME_020a2bd0U:;
@@ -407,7 +407,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, __nextTarget);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, sourceMode);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__nextTarget & 1U) << 5), 0xFF);
                     return;
                 }
                 RESUME_020a2bd4U:;
@@ -461,7 +461,7 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, __nextTarget);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, sourceMode);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__nextTarget & 1U) << 5), 0xFF);
                     return;
                 }
                 RESUME_020a2be2U:;
@@ -500,7 +500,7 @@ namespace RecompiledFuncs.ARM9
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __nextTarget);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget, sourceMode);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__nextTarget & 1U) << 5), 0xFF);
                         return;
                     }
                 }

@@ -16,6 +16,7 @@ public static unsafe partial class Funcs
         // Function at ARM9=020a8ea8..020a8ec8.
         public static void FUN_020A8EA8(RecompContext ctx)
         {
+            uint __popped_pc;
             // Reads the word at r0+0x18 and returns 0 without calling anything if it is zero.
             // Otherwise it follows three loads from r1+0x8c to a table base and picks the 8-byte
             // entry at index r2. It then calls FUN_020AC2EC with r0 = the loaded word, r1 = the
@@ -108,7 +109,7 @@ public static unsafe partial class Funcs
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr);
-                uint __popped_pc = Memory.Read32(addr + 4u);
+                __popped_pc = Memory.Read32(addr + 4u);
                 Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 0x8;
                 Scheduler.Cycles += (long)CPUTiming.JumpCycles(__popped_pc, (__popped_pc & 1u) != 0);
@@ -130,8 +131,8 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, __popped_pc);
                     Recomp.TailJump(ctx, saved_ret_, entryLrCleared);
                 }
-                // CPSR bit 5 is the Thumb flag, taken here from bit 0 of r14.
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 is the Thumb flag, taken here from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (__popped_pc & 1u) << 5, 0xFF);
             }
             return;
         block_020a8ec4:
@@ -151,7 +152,7 @@ public static unsafe partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = Memory.Read32(addr);
-                    uint __popped_pc = Memory.Read32(addr + 4u);
+                    __popped_pc = Memory.Read32(addr + 4u);
                     Scheduler.Cycles -= (long)CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = addr + 0x8;
                     Scheduler.Cycles += (long)CPUTiming.JumpCycles(__popped_pc, (__popped_pc & 1u) != 0);
@@ -169,7 +170,7 @@ public static unsafe partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (__popped_pc & 1u) << 5, 0xFF);
         }
 
         // Function at ARM9=020a8ec8..020a8f14.
@@ -488,7 +489,7 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, __popped_pc);
                     Recomp.TailJump(ctx, saved_ret_, entryLrCleared);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (__popped_pc & 1u) << 5, 0xFF);
             }
         }
     }

@@ -196,8 +196,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop42);
                 Recomp.TailJump(ctx, _tailLR_block_34276840, mimic_lr);
             }
-            // Clears the T bit (0x20) in CPSR and sets it again from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Clears the T bit (0x20) in CPSR and sets it again from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop42 & 1u) << 5), 0xFF);
             return;
 
             // Block 34276844
@@ -319,7 +319,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop70);
                 Recomp.TailJump(ctx, _tailLR_block_34276868, mimic_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop70 & 1u) << 5), 0xFF);
             return;
 
             // Block 34276872
@@ -484,7 +484,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop112);
                 Recomp.TailJump(ctx, _tailLR_block_34276910, mimic_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop112 & 1u) << 5), 0xFF);
             return;
 
             // Block 34276914
@@ -549,7 +549,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop122);
                 Recomp.TailJump(ctx, _tailLR_block_34276920, mimic_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop122 & 1u) << 5), 0xFF);
             return;
 
             // Block 34276924
@@ -611,7 +611,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop132);
                 Recomp.TailJump(ctx, _tailLR_block_34276932, mimic_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop132 & 1u) << 5), 0xFF);
         }
 
         // Block 34276948 misc2
@@ -687,7 +687,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retPC_pop33);
                 Recomp.TailJump(ctx, _tailLR_block_34276960, mimic_lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retPC_pop33 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -152,8 +152,9 @@ resume_4:
 			// R14 is captured before IndirectJump runs, since the jumped-to code can change it.
 			uint _cs_tmp_ = ctx.R14; Recomp.IndirectJump(ctx, ldm_440842); Recomp.TailJump(ctx, _cs_tmp_, call_ret_w);
 		}
-	// CPSR bit 5 (Thumb state) is taken from bit 0 of R14 and all other bits are kept.
-	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+	// CPSR bit 5 (Thumb state) is taken from bit 0 of the return address and all other bits are
+	// kept.
+	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ldm_440842 & 1u) << 5), 255);
 	return;
 resume_5:
 	Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020B0EE0u, 2, true);
@@ -196,7 +197,7 @@ resume_6:
 			if ((uint)((ldm_440960 & ~1u) - (uint)(0x020B0EBC) - 2u) < 0x4Cu) throw Recomp.JumpError($"FUN_020B0EBC", 0x020B0F08, ldm_440960);
 			uint _cs_tmp_ = ctx.R14; Recomp.IndirectJump(ctx, ldm_440960); Recomp.TailJump(ctx, _cs_tmp_, call_ret_w);
 		}
-	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ldm_440960 & 1u) << 5), 255);
 }
 /// <summary>
 /// Returns 0 once FUN_020A5D50 succeeds and -1 when it fails. On both paths the nonzero result of
@@ -275,7 +276,7 @@ resume_1:
 			if ((uint)((ldm_440bea & ~1u) - (uint)(0x020B0F0C) - 2u) < 0x4Au) throw Recomp.JumpError($"FUN_020B0F0C", 0x020B0F24, ldm_440bea);
 			uint _cs_tmp_ = ctx.R14; Recomp.IndirectJump(ctx, ldm_440bea); Recomp.TailJump(ctx, _cs_tmp_, call_ret_w);
 		}
-	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ldm_440bea & 1u) << 5), 255);
 	return;
 resume_2:
 	Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020B0F20u, 5, true);
@@ -332,7 +333,7 @@ resume_4:
 			if ((uint)((ldm_440dea & ~1u) - (uint)(0x020B0F0C) - 2u) < 0x4Au) throw Recomp.JumpError($"FUN_020B0F0C", 0x020B0F3C, ldm_440dea);
 			uint _cs_tmp_ = ctx.R14; Recomp.IndirectJump(ctx, ldm_440dea); Recomp.TailJump(ctx, _cs_tmp_, call_ret_w);
 		}
-	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ldm_440dea & 1u) << 5), 255);
 	return;
 resume_5:
 	Scheduler.Cycles += (long)CPUTiming.FetchCycles(0x020B0F20u, 1, true);
@@ -370,7 +371,7 @@ resume_6:
 			if ((uint)((ldm_440f40 & ~1u) - (uint)(0x020B0F0C) - 2u) < 0x4Au) throw Recomp.JumpError($"FUN_020B0F0C", 0x020B0F48, ldm_440f40);
 			uint _cs_tmp_ = ctx.R14; Recomp.IndirectJump(ctx, ldm_440f40); Recomp.TailJump(ctx, _cs_tmp_, call_ret_w);
 		}
-	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+	ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ldm_440f40 & 1u) << 5), 255);
 }
 }
 }

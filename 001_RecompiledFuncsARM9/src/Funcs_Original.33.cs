@@ -347,7 +347,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _85_);
                 Recomp.TailJump(ctx, _86_, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_85_ & 1) << 5, 0xFF);
         }
     }
 }

@@ -215,14 +215,15 @@ namespace RecompiledFuncs.ARM9
                     }
                     if (resume == 4)
                     {
-                        // The CPSR Thumb bit (0x20) is rebuilt from bit 0 of R14 before returning
-                        // to the caller.
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xff);
+                        // The CPSR Thumb bit (0x20) is rebuilt from bit 0 of the return address
+                        // before returning to the caller.
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((lr_37 & 1) << 5), 0xff);
                         return;
                     }
                 }
                 // This loop lets a popped address of 0x020B3440 run the clear path and its
                 // epilogue again.
+                uint lr_61;
                 while (true)
                 {
                     if (resume == 5)
@@ -261,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = MemFun.Read32(sp_59);
                     ctx.R5 = MemFun.Read32(sp_59 + 4);
                     ctx.R6 = MemFun.Read32(sp_59 + 8);
-                    uint lr_61 = MemFun.Read32(sp_59 + 12);
+                    lr_61 = MemFun.Read32(sp_59 + 12);
                     Scheduler.Cycles -= SequentialSaving(sp_59, 4, false);
                     ctx.R13 = sp_58 + 16;
                     Scheduler.Cycles += JumpCycles(lr_61, (lr_61 & 1) != 0);
@@ -280,7 +281,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((lr_61 & 1) << 5), 0xff);
             }
 
             /// <summary>
@@ -352,13 +353,14 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
+                uint lr_13;
                 while (true)
                 {
                     Scheduler.Cycles += 1L + FetchCycles(0x020B3480, 1, true);
                     uint sp_10 = ctx.R13;
                     uint sp_11 = sp_10;
                     ctx.R3 = MemFun.Read32(sp_11);
-                    uint lr_13 = MemFun.Read32(sp_11 + 4);
+                    lr_13 = MemFun.Read32(sp_11 + 4);
                     Scheduler.Cycles -= SequentialSaving(sp_11, 2, false);
                     ctx.R13 = sp_10 + 8;
                     Scheduler.Cycles += JumpCycles(lr_13, (lr_13 & 1) != 0);
@@ -375,7 +377,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((lr_13 & 1) << 5), 0xff);
             }
         }
     }

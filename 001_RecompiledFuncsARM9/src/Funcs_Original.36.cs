@@ -1178,8 +1178,8 @@ public static partial class Funcs {
                 }
             }
             // CPSR bit 5 is the Thumb flag. The 0xffffffdf mask clears it, and it is then set from
-            // bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+            // bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((r14value & 1) << 5), 0xff);
             return;
         }
     }

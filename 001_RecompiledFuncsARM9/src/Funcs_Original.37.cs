@@ -1178,8 +1178,8 @@ public static partial class Funcs
                 TailJump(ctx, savedLink, returnAddress);
             }
 
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((target & 1) << 5), 255);
         }
 
     }

@@ -103,6 +103,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020DB2B2u)) return;
             }
             statement_entry_020DB2b2:
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB2A0u, 2, true);
@@ -124,7 +125,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(popPtr + 8);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(popPtr + 12);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(popPtr + 16);
-                var target = NTRModern.ARM9.Memory.Read32(popPtr + 20);
+                target = NTRModern.ARM9.Memory.Read32(popPtr + 20);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popPtr, 6, false);
                 ctx.R13 = savedSP + 24;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -144,8 +145,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailSavedLR, savedLR);
                 break;
             };
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -227,6 +228,7 @@ public static partial class Funcs
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020DB2D2u)) return;
             }
             statement_entry_020DB2d2:
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB2C0u, 2, true);
@@ -245,7 +247,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(popPtr);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(popPtr + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(popPtr + 8);
-                var target = NTRModern.ARM9.Memory.Read32(popPtr + 12);
+                target = NTRModern.ARM9.Memory.Read32(popPtr + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popPtr, 4, false);
                 ctx.R13 = savedSP + 16;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -259,7 +261,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailSavedLR, savedLR);
                 break;
             };
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -483,6 +485,7 @@ public static partial class Funcs
             // Stores the result, so later calls with the same R5 return early unless it was zero.
             NTRModern.ARM9.Memory.Write32(ctx.R5 + ctx.R1, ctx.R0);
             statement_entry_020DB34a:
+            uint target;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DB340u, 2, true);
@@ -492,7 +495,7 @@ public static partial class Funcs
                 var popPtr = savedSP;
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(popPtr);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(popPtr + 4);
-                var target = NTRModern.ARM9.Memory.Read32(popPtr + 8);
+                target = NTRModern.ARM9.Memory.Read32(popPtr + 8);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popPtr, 3, false);
                 ctx.R13 = savedSP + 12;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -514,7 +517,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tailSavedLR, savedLR);
                 break;
             };
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((target & 1) << 5), 0xFF);
         }
     }
 }

@@ -183,8 +183,8 @@ public static partial class Funcs
                 // address outside it is jumped to, then returns to the original caller.
                 default: if ((_popPC &  ~1U) - 0x020DBE0AU < 0x50U) throw JumpError("FUN_020DBE08", 0x020DBE54U, _popPC); { uint _ret = ctx.R14; IndirectJump(ctx, _popPC); TailJump(ctx, _ret, _r14P); } break;
             }
-            // The Thumb bit (CPSR bit 5) is restored from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // The Thumb bit (CPSR bit 5) is restored from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((_popPC & 1U) << 5), 0xFF);
             return;
             L_020DBE56:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020DBE40U, 2, true);
@@ -205,7 +205,7 @@ public static partial class Funcs
                 case 0x020DBE56U: goto L_020DBE56;
                 default: if ((_popPC &  ~1U) - 0x020DBE0AU < 0x50U) throw JumpError("FUN_020DBE08", 0x020DBE58U, _popPC); { uint _ret = ctx.R14; IndirectJump(ctx, _popPC); TailJump(ctx, _ret, _r14P); } break;
             }
-            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((_popPC & 1U) << 5), 0xFF);
         }
         /// <summary>
         /// Calls FUN_020DB084 on the block at state+0x5760, passing the word cached at
@@ -361,7 +361,7 @@ public static partial class Funcs
                 case 0x020DBE9EU: goto L_020DBE9E;
                 default: if ((_popPC &  ~1U) - 0x020DBE5EU < 0x4AU) throw JumpError("FUN_020DBE5C", 0x020DBE9EU, _popPC); { uint _ret = ctx.R14; IndirectJump(ctx, _popPC); TailJump(ctx, _ret, _r14P); } break;
             }
-            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR &  ~0x20U) | ((_popPC & 1U) << 5), 0xFF);
         }
     }
 }

@@ -630,7 +630,7 @@ namespace RecompiledFuncs.ARM9
                         global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, __indirect_target_323);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __return_address_324, __return_address);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);  // bx lr
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__indirect_target_323 & 1u) << 5), 0xFF);  // bx lr
                     return;
                 }
             __index_block_5:
@@ -709,7 +709,7 @@ namespace RecompiledFuncs.ARM9
                         global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, __indirect_target_396);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __return_address_397, __return_address);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);  // bx lr
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__indirect_target_396 & 1u) << 5), 0xFF);  // bx lr
                     return;
                 }
                 else

@@ -168,13 +168,14 @@ public static unsafe partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x20202AE)) return;
             block_0x20202AE:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20202A0, 1);
+            uint _v0;
             {
                 var sp = ctx.R13;
                 var _t0 = sp;
                 ctx.R3 = Memory.Read32(_t0 + 0u);
                 ctx.R4 = Memory.Read32(_t0 + 4u);
                 ctx.R5 = Memory.Read32(_t0 + 8u);
-                var _v0 = Memory.Read32(_t0 + 12u);
+                _v0 = Memory.Read32(_t0 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0, 4, false);
                 ctx.R13 = sp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_v0, (_v0 & 0x1) != 0);
@@ -201,7 +202,7 @@ public static unsafe partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(1u << 5)) | (_v0 & 1) << 5), 0xFF);
             return;
             block_0x20202B0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20202A0, 3);
@@ -283,7 +284,7 @@ public static unsafe partial class Funcs
                 ctx.R3 = Memory.Read32(_t0 + 0u);
                 ctx.R4 = Memory.Read32(_t0 + 4u);
                 ctx.R5 = Memory.Read32(_t0 + 8u);
-                var _v0 = Memory.Read32(_t0 + 12u);
+                _v0 = Memory.Read32(_t0 + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_t0, 4, false);
                 ctx.R13 = sp + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_v0, (_v0 & 0x1) != 0);
@@ -305,7 +306,7 @@ public static unsafe partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(1u << 5)) | (_v0 & 1) << 5), 0xFF);
         }
     }
 }

@@ -242,9 +242,9 @@ L_0202187e:
                         IndirectJump(ctx, poppedPc1);
                         TailJump(ctx, savedLr1, returnAddress);
                     }
-                    // Bit 5 of CPSR is the Thumb bit. The 0xffffffdf mask clears it, and it is
-                    // then set from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                    // Bit 5 of CPSR is the Thumb bit. The 0xffffffdf mask clears it, and it is then
+                    // set from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (poppedPc1 & 1) << 5, 255);
                     return;
                 }
 L_02021888:
@@ -353,7 +353,7 @@ L_020218a4:
                     IndirectJump(ctx, poppedPc2);
                     TailJump(ctx, savedLr2, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (poppedPc2 & 1) << 5, 255);
                 return;
 L_020218aa:
                 Scheduler.Cycles += FetchCycles(0x020218a0, 8, true);
@@ -788,7 +788,7 @@ L_020219f6:
                     IndirectJump(ctx, poppedPc3);
                     TailJump(ctx, savedLr3, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (poppedPc3 & 1) << 5, 255);
                 return;
 L_020219fc:
                 Scheduler.Cycles += FetchCycles(0x020219e0, 2, true) + FetchCycles(0x02021a00, 8, true);
@@ -967,7 +967,7 @@ L_02021a4a:
                     IndirectJump(ctx, poppedPc4);
                     TailJump(ctx, savedLr4, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (poppedPc4 & 1) << 5, 255);
                 return;
 L_02021a50:
                 Scheduler.Cycles += FetchCycles(0x02021a40, 2, true);
@@ -1068,7 +1068,7 @@ L_02021a68:
                     IndirectJump(ctx, poppedPc5);
                     TailJump(ctx, savedLr5, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (poppedPc5 & 1) << 5, 255);
             }
         }
     }

@@ -530,9 +530,10 @@ public static partial class Funcs
                         }
                 }
             }
-        // 4294967263 clears CPSR bit 5. The expression then sets that bit from bit 0 of R14.
+        // 4294967263 clears CPSR bit 5. The expression then sets that bit from bit 0 of the return
+        // address.
         L22:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((nextPc & 1u) << 5), 0xFF);
         }
     }
 }

@@ -367,12 +367,13 @@ public static partial class Funcs {
 
     block_i20:  // 020B6A2E
       Scheduler.Cycles += 1 + FetchCycles(34302496, 1, true);
+        uint ret;
         {
           var sp = (uint)(ctx.R13);
           ctx.R3 = Read32(sp);
           ctx.R4 = Read32(sp + 4);
           ctx.R5 = Read32(sp + 8);
-          var ret = Read32(sp + 12);
+          ret = Read32(sp + 12);
           Scheduler.Cycles -= SequentialSaving(sp, 4, false);
           ctx.R13 = sp + 16u;
           Scheduler.Cycles += JumpCycles(ret, (ret & 1u) != 0);
@@ -401,10 +402,9 @@ public static partial class Funcs {
           TailJump(ctx, savedLr, thumb_return);
         }
 
-    // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14 as it stands, not from the popped
-    // value.
+    // Bit 5 of CPSR (Thumb state) is set from bit 0 of the popped value.
     entry_i0_thumb_ret:
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 1u) << 5), 255);
     }
 
     // 0x020B6A3C..0x020B6A54 (24 bytes)
@@ -464,10 +464,11 @@ public static partial class Funcs {
 
     block_i2:  // 020B6A52
       Scheduler.Cycles += 1 + FetchCycles(34302528, 1, true);
+        uint ret;
         {
           var sp = (uint)(ctx.R13);
           ctx.R3 = Read32(sp);
-          var ret = Read32(sp + 4);
+          ret = Read32(sp + 4);
           Scheduler.Cycles -= SequentialSaving(sp, 2, false);
           ctx.R13 = sp + 8u;
           Scheduler.Cycles += JumpCycles(ret, (ret & 1u) != 0);
@@ -486,7 +487,7 @@ public static partial class Funcs {
           }
         }
 
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret & 1u) << 5), 255);
     }
   }
 }

@@ -397,8 +397,9 @@ namespace RecompiledFuncs.ARM9
                                 break;
                         }
                     }
-                    // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                    // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of the return
+                    // address.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((pop_value_1115 & 1u) << 5), 0xFFu);
                 }
                 return;
                 // Function end

@@ -564,9 +564,10 @@ bb_020CB762:
             uint returnAddress10 = ctx.R14;
             Recomp.IndirectJump(ctx, target13);
             Recomp.TailJump(ctx, returnAddress10, targetThumb);
-// CPSR bit 5 (mask 0xFFFFFFDF clears it) is replaced by bit 0 of R14, and every other bit is kept.
+// CPSR bit 5 (mask 0xFFFFFFDF clears it) is replaced by bit 0 of the return address, and every
+// other bit is kept.
 POP_CPSR:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((uint)(target13 & 1u) << 5), 0xFF);
         }
     }
 }

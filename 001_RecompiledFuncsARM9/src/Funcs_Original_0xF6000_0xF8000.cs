@@ -125,8 +125,8 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _t8, _lr);
             L_02029028:
             ;
-            // The Thumb bit (CPSR bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14>>0) & 0x00000001u) << 5), 255);
+            // The Thumb bit (CPSR bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t08>>0) & 0x00000001u) << 5), 255);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _t017, _lr);
             L_0202905E:
             ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14>>0) & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t016>>0) & 0x00000001u) << 5), 255);
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _t27, _lr);
             L_0202904C:
             ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14>>0) & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t026>>0) & 0x00000001u) << 5), 255);
         }
 
         /// <summary>
@@ -394,7 +394,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _t35, _lr);
             L_0202905C:
             ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14>>0) & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t034>>0) & 0x00000001u) << 5), 255);
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _t43, _lr);
             L_0202906C:
             ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14>>0) & 0x00000001u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t042>>0) & 0x00000001u) << 5), 255);
         }
 
         /// <summary>

@@ -910,8 +910,8 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnTarget);
             LibRecomp.ARM9.Recomp.TailJump(ctx, linkValue, _ret);
             L_Return:;
-            // Changes only CPSR bit 5, the Thumb bit, setting it from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            // Changes only CPSR bit 5, the Thumb bit, setting it from bit 0 of the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (returnTarget & 1u) << 5, 255);
         }
     }
 }

@@ -532,10 +532,10 @@ public static partial class Funcs {
 				{uint tmp_586 = ctx.R14; IndirectJump(ctx, ret_addr); TailJump(ctx, tmp_586, func_return_address);}
 				}break;
 			}
-		// Copies bit 0 of R14 into the Thumb bit (CPSR bit 5). An odd return address such as
-		// 0x020AABED therefore resumes in Thumb state.
+		// Copies bit 0 of the return address into the Thumb bit (CPSR bit 5). An odd return address
+		// such as 0x020AABED therefore resumes in Thumb state.
 		return_to_managed:
-			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), (byte)(0xFF));
+			ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret_addr & 1) << 5), (byte)(0xFF));
 		}
 	}
 }

@@ -112,9 +112,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, pop_r12);
                     Recomp.TailJump(ctx, return_r142, return_r14);
                 }
-                // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14 so the caller continues
-                // in the state its return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address so the
+                // caller continues in the state its return address encodes.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pop_r12 & 1u) << 5), 255);
                 return;
             }
 
@@ -383,7 +383,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, pop_r36);
                     Recomp.TailJump(ctx, return_r142, return_r14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pop_r36 & 1u) << 5), 255);
                 return;
             }
 

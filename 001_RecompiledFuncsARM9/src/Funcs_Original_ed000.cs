@@ -545,7 +545,7 @@ namespace RecompiledFuncs.ARM9
             // The CPSR Thumb bit is taken from bit 0 of R14.
             if ((gp & 0xFFFFFFFEu) == @as)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((gp & 1u) << 5), 0xFF);
                 return;
             }
             // A popped address that differs from the entry's return address lands here. If it is a
@@ -620,7 +620,7 @@ namespace RecompiledFuncs.ARM9
             uint gq = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, gp);
             LibRecomp.ARM9.Recomp.TailJump(ctx, gq, @as);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((gp & 1u) << 5), 0xFF);
             return;
         L18:
             Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(34023520u, 2, true);
@@ -645,7 +645,7 @@ namespace RecompiledFuncs.ARM9
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(gu, (gu & 1u) != 0u);
             if ((gu & 0xFFFFFFFEu) == @as)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((gu & 1u) << 5), 0xFF);
                 return;
             }
             ey = gu & 0xFFFFFFFEu;
@@ -712,7 +712,7 @@ namespace RecompiledFuncs.ARM9
             uint gv = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, gu);
             LibRecomp.ARM9.Recomp.TailJump(ctx, gv, @as);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((gu & 1u) << 5), 0xFF);
             }
         }
     }

@@ -456,6 +456,7 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(ctx.R4 + 12);
             Memory.Write32(ctx.R5 + 44, ctx.R0);
             ctx.R13 = ctx.R13 + 40;
+            uint target;
             {
                 uint index = ctx.R13;
                 ctx.R3 = Memory.Read32(index);
@@ -463,7 +464,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(index + 8);
                 ctx.R6 = Memory.Read32(index + 12);
                 ctx.R7 = Memory.Read32(index + 16);
-                uint target = Memory.Read32(index + 20);
+                target = Memory.Read32(index + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(index, 6, false); // Pop
                 ctx.R13 = index + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -494,8 +495,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, lr, _returnAddress);
                 }
             }
-            // On a normal return, bit 5 (the Thumb state) of CPSR is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((ctx.R14 & 1) << 5), 0xFF);
+            // On a normal return, bit 5 (the Thumb state) of CPSR is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((target & 1) << 5), 0xFF);
         }
     }
 }

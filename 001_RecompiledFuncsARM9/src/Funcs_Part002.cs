@@ -1078,9 +1078,10 @@ namespace RecompiledFuncs.ARM9
                 uint indTmp = ctx.R14;
                 Recomp.IndirectJump(ctx, popPC);
                 Recomp.TailJump(ctx, indTmp, retAddr);
-                // Sets the Thumb bit (bit 5) of CPSR from bit 0 of R14, within the 0xFF mask.
+                // Sets the Thumb bit (bit 5) of CPSR from bit 0 of the return address, within the
+                // 0xFF mask.
                 L_Return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC & 1u) << 5), 0xFF);
             }
         }
     }

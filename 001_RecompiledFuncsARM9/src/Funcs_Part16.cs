@@ -153,9 +153,9 @@ public static partial class Funcs
                     regBackup, funcReturn
                 );
             }
-            // Bit 5 of CPSR follows bit 0 of R14. An odd return address such as 0x02000001 resumes
-            // in Thumb state, and an even one resumes in ARM state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 255);
+            // Bit 5 of CPSR follows bit 0 of the return address. An odd return address such as
+            // 0x02000001 resumes in Thumb state, and an even one resumes in ARM state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_020317B8 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ public static partial class Funcs
                     regBackup, funcReturn
                 );
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_020317F4 & 1) << 5), 255);
         }
 
         /// <summary>
@@ -376,7 +376,7 @@ public static partial class Funcs
                     regBackup, funcReturn
                 );
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((pop_0203181C & 1) << 5), 255);
         }
     }
 }

@@ -263,7 +263,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnAddress2, returnAddress);
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_r121 & 0x1u) << 5), 0xFF);
             return;
             resume_0x020AC330:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020AC320, 2, true);
@@ -293,7 +293,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnAddress3, returnAddress);
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_r122 & 0x1u) << 5), 0xFF);
         }
     }
 }

@@ -413,7 +413,7 @@ public static partial class Funcs {
                 case 0x020d4850: goto block_0x020d4850;
                 case 0x020d4894: goto block_0x020d4894;
                 case 0x020d491a: goto block_0x020d491a;
-                } if ((rto & ~1u) - 0x020d47eeu < 0x13eu) { throw Recomp.JumpError(nameof(FUN_020D47EC), 0x020d4918u, rto); } uint lrAfter020d47ec = ctx.R14; Recomp.IndirectJump(ctx, rto); Recomp.TailJump(ctx, lrAfter020d47ec, lrInitial020d47ec); } ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xff); return; }
+                } if ((rto & ~1u) - 0x020d47eeu < 0x13eu) { throw Recomp.JumpError(nameof(FUN_020D47EC), 0x020d4918u, rto); } uint lrAfter020d47ec = ctx.R14; Recomp.IndirectJump(ctx, rto); Recomp.TailJump(ctx, lrAfter020d47ec, lrInitial020d47ec); } ctx.WriteCPSR((ctx.CPSR & ~32u) | ((rto & 1u) << 5), 0xff); return; }
         // Reached only when incoming R0 was zero. R6 is still set, but the table entry and R7 go
         // unused.
         block_0x020d491a:
@@ -446,7 +446,7 @@ public static partial class Funcs {
                 case 0x020d4850: goto block_0x020d4850;
                 case 0x020d4894: goto block_0x020d4894;
                 case 0x020d491a: goto block_0x020d491a;
-                } if ((rto & ~1u) - 0x020d47eeu < 0x13eu) { throw Recomp.JumpError(nameof(FUN_020D47EC), 0x020d4922u, rto); } uint lrAfter020d47ec = ctx.R14; Recomp.IndirectJump(ctx, rto); Recomp.TailJump(ctx, lrAfter020d47ec, lrInitial020d47ec); } ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xff); }
+                } if ((rto & ~1u) - 0x020d47eeu < 0x13eu) { throw Recomp.JumpError(nameof(FUN_020D47EC), 0x020d4922u, rto); } uint lrAfter020d47ec = ctx.R14; Recomp.IndirectJump(ctx, rto); Recomp.TailJump(ctx, lrAfter020d47ec, lrInitial020d47ec); } ctx.WriteCPSR((ctx.CPSR & ~32u) | ((rto & 1u) << 5), 0xff); }
         }
     }
 }

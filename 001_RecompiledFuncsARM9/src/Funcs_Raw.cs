@@ -344,7 +344,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _popped_pc);
             Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
             return;
         }
         }
@@ -397,7 +397,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _popped_pc);
             Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
             return;
         }
         }
@@ -585,7 +585,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _popped_pc);
             Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
             return;
         }
         }
@@ -628,7 +628,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _popped_pc);
                 Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -434,8 +434,9 @@ public static partial class Funcs
             // with the R14 held before it.
             LibRecomp.ARM9.Recomp.TailJump(ctx, g17, entry_lr);
             exit_0:;
-            // Bit 5 of CPSR is the Thumb state bit. Here it is replaced by bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 255);
+            // Bit 5 of CPSR is the Thumb state bit. Here it is replaced by bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (i48 & 1) << 5, 255);
         }
     }
 }

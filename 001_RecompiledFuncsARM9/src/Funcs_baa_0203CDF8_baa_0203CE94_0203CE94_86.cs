@@ -272,9 +272,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_2);
                 Recomp.TailJump(ctx, saved, LR);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 as it stands after
-            // the return.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address as
+            // it stands after the return.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_2 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -505,7 +505,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, r14_2);
                 Recomp.TailJump(ctx, saved, LR);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_2 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -1092,8 +1092,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, target_indirect, return_address);
                 }
-                // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                // Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return
+                // address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_1 & 1) << 5), 0xff);
             }
         }
     }

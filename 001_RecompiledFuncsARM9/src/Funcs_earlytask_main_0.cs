@@ -746,7 +746,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _t52);
                     Recomp.TailJump(ctx, _lr53, _unwind_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((_t52 & 1U) << 5), 255);
                 return;
             }
             __resume_33624446:
@@ -945,7 +945,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t69);
                 Recomp.TailJump(ctx, _lr67, _unwind_ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((_t69 & 1U) << 5), 255);
             return;
         }
     }

@@ -125,7 +125,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, __rt, _x);
                     }
                     // ret
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((__eaddr & 1u) << 5), 255);
                     return;
                 }
             }

@@ -158,6 +158,7 @@ L02004D96:
                 goto L02004D96;
             }
 L02004D9C:
+            uint rlist;
             do {
                 Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004D80, 1, true));
                 uint sp_169 = ctx.R13;
@@ -167,7 +168,7 @@ L02004D9C:
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                uint rlist = Memory.Read32(addr + 20);
+                rlist = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 6, false);
                 ctx.R13 = sp_169 + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rlist, (rlist & 1) != 0);
@@ -191,8 +192,8 @@ L02004D9C:
 L02004E50:;
             }
             while (false);
-            // The Thumb bit (CPSR bit 5) follows bit 0 of R14 on exit.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // The Thumb bit (CPSR bit 5) follows bit 0 of the return address on exit.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((rlist & 0x1u) << 5), 0xFF);
         }
 
         public static void FUN_02004DA4(RecompContext ctx) {
@@ -358,6 +359,7 @@ L02004DFE:
                 goto L02004DFE;
             }
 L02004E04:
+            uint rlist;
             do {
                 Scheduler.Cycles += (long)(1 + CPUTiming.FetchCycles(0x02004E00, 2, true));
                 // The 12-byte local area is released first so the pop reads the five saved words.
@@ -368,7 +370,7 @@ L02004E04:
                 ctx.R5 = Memory.Read32(addr + 4);
                 ctx.R6 = Memory.Read32(addr + 8);
                 ctx.R7 = Memory.Read32(addr + 12);
-                uint rlist = Memory.Read32(addr + 16);
+                rlist = Memory.Read32(addr + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                 ctx.R13 = sp_326 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rlist, (rlist & 1) != 0);
@@ -390,7 +392,7 @@ L02004E04:
 L02004F5A:;
             }
             while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((rlist & 0x1u) << 5), 0xFF);
         }
     }
 }

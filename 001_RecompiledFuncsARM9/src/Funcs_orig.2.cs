@@ -135,9 +135,10 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _tnew_lr_33736196);
                         Recomp.TailJump(ctx, _recomp_ret_addr_33736196, _recomp_lr_ok_33736172);
                     }
-                    // Clears the Thumb bit (0x20) in CPSR and sets it again from bit 0 of R14
-                    // shifted left 5. For example, an odd R14 gives CPSR | 0x20.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    // Clears the Thumb bit (0x20) in CPSR and sets it again from bit 0 of the
+                    // return address shifted left 5. For example, an odd the return address gives
+                    // CPSR | 0x20.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tnew_lr_33736196 & 0x1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -643,7 +644,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _tnew_lr_33736380);
                         Recomp.TailJump(ctx, _recomp_ret_addr_33736380, _recomp_lr_ok_33736192);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tnew_lr_33736380 & 0x1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -716,7 +717,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, _tnew_lr_33736364);
                         Recomp.TailJump(ctx, _recomp_ret_addr_33736364, _recomp_lr_ok_33736352);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tnew_lr_33736364 & 0x1u) << 5), 0xFF);
                 }
             }
             /// <summary>

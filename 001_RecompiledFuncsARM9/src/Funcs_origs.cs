@@ -265,9 +265,9 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, cfbLr034, raIsThumb);
                     }
                 }
-                // CPSR bit 5 is the Thumb bit. It is set from bit 0 of R14, so the state matches
-                // the address being returned to.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb bit. It is set from bit 0 of the return address, so the
+                // state matches the address being returned to.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((cfbValue033 & 1) << 5), 0xFF);
                 return;
             }
             // add the cycles that were spent before this block
@@ -347,7 +347,7 @@ public static partial class Funcs {
                 }
             }
             // Same Thumb-state sync as the early return above.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((cfbValue040 & 1) << 5), 0xFF);
         }
         public static void FUN_02002A74(RecompContext ctx) {
             Recomp.NoteEntry(0x02002A74);
@@ -564,8 +564,8 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, cfbLr061, raIsThumb);
                 }
             }
-            // Thumb state follows bit 0 of the R14 that is in place at the end.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Thumb state follows bit 0 of the return address that is in place at the end.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((cfbValue060 & 1) << 5), 0xFF);
         }
         public static void FUN_02002AD0(RecompContext ctx) {
             Recomp.NoteEntry(0x02002AD0);

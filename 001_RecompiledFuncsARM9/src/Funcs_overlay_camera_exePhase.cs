@@ -321,8 +321,8 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, __returnAddr, recompTailTarget);
             }
-            // Bit 5 of CPSR is the Thumb state flag; it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR is the Thumb state flag; it is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, __returnAddr, recompTailTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 1u) << 5, 255);
             }
         }
 
@@ -496,7 +496,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, __returnAddr, recompTailTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 1u) << 5, 255);
         }
     }
 }

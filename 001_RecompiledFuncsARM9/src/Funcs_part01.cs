@@ -1181,10 +1181,10 @@ namespace RecompiledFuncs.ARM9
 		savedLr = ctx.R14;
 		Recomp.IndirectJump(ctx, popped);
 		Recomp.TailJump(ctx, savedLr, retAddr);
-	// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14 and every other bit is
-	// kept.
+	// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address and every
+	// other bit is kept.
 	L_020606A8_46:
-		ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+		ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((popped & 1) << 5), 0xff);
 	}
 	}
 	}

@@ -200,9 +200,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0x20762ce);
                 Recomp.TailJump(ctx, old_lr_0x20762ce, LR);
             }
-            // Bit 5 of CPSR is the Thumb bit. It is rebuilt from bit 0 of R14 before control
-            // returns.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1) << 5, 255);
+            // Bit 5 of CPSR is the Thumb bit. It is rebuilt from bit 0 of the return address before
+            // control returns.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target_0x20762ce & 0x1) << 5, 255);
         }
         public static void FUN_020762D4(RecompContext ctx)
         {
@@ -377,7 +377,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0x2076324);
                 Recomp.TailJump(ctx, old_lr_0x2076324, LR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target_0x2076324 & 0x1) << 5, 255);
         }
         /// <summary>
         /// This routine pushes nothing and ends by jumping to a fixed address. That jump goes
@@ -536,7 +536,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0x207636c);
                 Recomp.TailJump(ctx, old_lr_0x207636c, LR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target_0x207636c & 0x1) << 5, 255);
         }
     }
 }

@@ -201,7 +201,7 @@ namespace RecompiledFuncs.ARM9 {
                         goto L6;
                 }
             L6:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnAddress & 1U) << 5, 255);
             }
             /// <summary>
             /// Draws one character and returns its advance width in R0. It first asks the R1
@@ -427,7 +427,7 @@ namespace RecompiledFuncs.ARM9 {
                         goto L6;
                 }
             L6:
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnAddress & 1U) << 5, 255);
             }
             /// <summary>
             /// Formats into a stack buffer with FUN_02012270 and then draws the result with
@@ -572,7 +572,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, linkRegister, thumb_as);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (returnAddress & 1U) << 5, 255);
             }
         }
     }

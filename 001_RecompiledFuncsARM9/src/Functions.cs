@@ -241,8 +241,8 @@ ret7:
         if ((_tmp29 & ~1u) - 0x20375C2 < 114) throw JumpError("FUN_020375C0", 0x2037628, _tmp29);
         var _lr = ctx.R14; IndirectJump(ctx, _tmp29); TailJump(ctx, _lr, lr1);
     }
-    // Sets CPSR bit 5 (0x20) from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // Sets CPSR bit 5 (0x20) from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((_tmp29 & 1u) << 5), 0xFF);
 }
 }
 }

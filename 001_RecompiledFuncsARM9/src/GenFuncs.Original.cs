@@ -357,9 +357,10 @@ public static partial class Funcs
                         break;
                 }
             }
-            // 4294967263 clears CPSR bit 5, the Thumb state bit, which is then set again from bit
-            // 0 of R14. An odd link value therefore leaves the caller running in Thumb state.
-            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((ctx.R14 & 1) << 5), 255);
+            // 4294967263 clears CPSR bit 5, the Thumb state bit, which is then set again from bit 0
+            // of the return address. An odd return address therefore leaves the caller running in
+            // Thumb state.
+            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((_v31 & 1) << 5), 255);
             return;
         L7:;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34454464, 3, true);
@@ -510,7 +511,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((_v51 & 1) << 5), 255);
             return;
         L12:;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34454496, 2, true);
@@ -932,7 +933,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((_v94 & 1) << 5), 255);
             return;
         L28:;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34454752, 2, true);
@@ -1013,7 +1014,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((_v103 & 1) << 5), 255);
             return;
         L30:;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34454752, 4, true);
@@ -1055,6 +1056,7 @@ public static partial class Funcs
         L32:;
             // The loop body runs once. It exists so a plain return can break out before the
             // dispatch switch.
+            uint _v113;
             do
             {
                 // Epilogue: release the local frame, pop R4-R7 and the return address, and refund
@@ -1067,7 +1069,7 @@ public static partial class Funcs
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(_v112 + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(_v112 + 8);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(_v112 + 12);
-                uint _v113 = NTRModern.ARM9.Memory.Read32(_v112 + 16);
+                _v113 = NTRModern.ARM9.Memory.Read32(_v112 + 16);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_v112, 5, false);
                 ctx.R13 = _v111 + 20;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_v113, (_v113 & 1) != 0);
@@ -1111,7 +1113,7 @@ public static partial class Funcs
                 break;
             }
             while (true);
-            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR&4294967263) | ((_v113 & 1) << 5), 255);
         }
     }
 }

@@ -204,8 +204,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, num12_020b0524, pc_020b0512);
                 }
                 // Mask 0xFFFFFFDF clears CPSR bit 5, the Thumb bit, and the line then copies bit 0
-                // of R14 into it.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+                // of the return address into it.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263U | (num10_020b0524 & 1U) << 5, 255);
                 return;
             }
         L_0x020b0524:
@@ -370,7 +370,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, num23_020b055c);
                 Recomp.TailJump(ctx, num24_020b055c, pc_020b0512);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (num23_020b055c & 1U) << 5, 255);
             return;
         L_0x020b0556:
             Scheduler.Cycles += CPUTiming.FetchCycles(34276672U, 5, true) + CPUTiming.FetchCycles(34276704U, 3, true);
@@ -454,7 +454,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, num30_020b0570);
                 Recomp.TailJump(ctx, num31_020b0570, pc_020b0512);
             }
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (num30_020b0570 & 1U) << 5, 255);
         }
     }
 }

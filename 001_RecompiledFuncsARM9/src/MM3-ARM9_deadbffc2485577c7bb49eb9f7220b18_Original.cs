@@ -447,7 +447,7 @@ L_0016:
     }
     // Bit 5 (Thumb) of CPSR is set from bit 0 of the return address, keeping the interworking
     // state.
-    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t488_486 & 1u) << 5), 255);
 }
 }
 }

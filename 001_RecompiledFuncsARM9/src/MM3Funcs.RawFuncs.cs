@@ -26,6 +26,7 @@ namespace RecompiledFuncs.ARM9
 					else if (LibRecomp.ARM9.Recomp.TakePendingResume(33561174u)) block = 4;
 					else if (LibRecomp.ARM9.Recomp.TakePendingResume(33561198u)) block = 5;
 				}
+				uint returnTarget;
 				while (true)
 				{
 					if (block == 0)
@@ -206,7 +207,7 @@ namespace RecompiledFuncs.ARM9
 					uint popPointer = ctx.R13;
 					uint popAddress = popPointer;
 					ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddress);
-					uint returnTarget = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
+					returnTarget = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
 					NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddress, 2, false);
 					ctx.R13 = popPointer + 8u;
 					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -246,9 +247,9 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
 					break;
 				}
-				// 4294967263 is ~0x20. The CPSR Thumb bit is cleared and then set from bit 0 of
-				// R14.
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+				// 4294967263 is ~0x20. The CPSR Thumb bit is cleared and then set from bit 0 of the
+				// return address.
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTarget & 1u) << 5, 255);
 			}
 
 			/// <summary>
@@ -268,6 +269,7 @@ namespace RecompiledFuncs.ARM9
 					else if (LibRecomp.ARM9.Recomp.TakePendingResume(33561274u)) block = 4;
 					else if (LibRecomp.ARM9.Recomp.TakePendingResume(33561298u)) block = 5;
 				}
+				uint returnTarget;
 				while (true)
 				{
 					if (block == 0)
@@ -417,7 +419,7 @@ namespace RecompiledFuncs.ARM9
 					uint popPointer = ctx.R13;
 					uint popAddress = popPointer;
 					ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddress);
-					uint returnTarget = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
+					returnTarget = NTRModern.ARM9.Memory.Read32(popAddress + 4u);
 					NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddress, 2, false);
 					ctx.R13 = popPointer + 8u;
 					NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -451,7 +453,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
 					break;
 				}
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTarget & 1u) << 5, 255);
 			}
 
 			/// <summary>

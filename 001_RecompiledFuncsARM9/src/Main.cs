@@ -213,8 +213,9 @@ Scheduler.Cycles += CPUTiming.JumpCycles(_v_f, (_v_f&1) != 0);
 // finished as a tail call.
 if((_v_f&~1u) != __return_addr) { if((_v_f&~1u)==0x202C450u) goto loc_202C450; if((_v_f&~1u)-0x202C426u < 122u) throw JumpError("FUN_0202C424", 0x202C494u, _v_f); uint __return_pc = ctx.R14; IndirectJump(ctx, _v_f); TailJump(ctx, __return_pc, __return_addr);
 }
-// Only bit 5 of CPSR changes. It is set from the low bit of R14, and every other bit is kept.
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+// Only bit 5 of CPSR changes. It is set from the low bit of the return address, and every other bit
+// is kept.
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v_f & 1u) << 5), 255);
 }
 public static void FUN_0202C4A0(RecompContext ctx) {
 NoteEntry(0x202C4A0u);
@@ -284,7 +285,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(_v_12, (_v_12&1) != 0);
 // the optional call.
 if((_v_12&~1u) != __return_addr) { if((_v_12&~1u)==0x202C4B0u) goto loc_202C4B0; if((_v_12&~1u)-0x202C4A2u < 24u) throw JumpError("FUN_0202C4A0", 0x202C4B8u, _v_12); uint __return_pc = ctx.R14; IndirectJump(ctx, _v_12); TailJump(ctx, __return_pc, __return_addr);
 }
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v_12 & 1u) << 5), 255);
 }
 public static void FUN_0202C4BC(RecompContext ctx) {
 NoteEntry(0x202C4BCu);
@@ -385,7 +386,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(_v_18, (_v_18&1) != 0);
 // Range check: 0x202C4BE + 42 = 0x202C4E8, the next routine's entry.
 if((_v_18&~1u) != __return_addr) { if((_v_18&~1u)==0x202C4D2u) goto loc_202C4D2; if((_v_18&~1u)-0x202C4BEu < 42u) throw JumpError("FUN_0202C4BC", 0x202C4E0u, _v_18); uint __return_pc = ctx.R14; IndirectJump(ctx, _v_18); TailJump(ctx, __return_pc, __return_addr);
 }
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v_18 & 1u) << 5), 255);
 }
 public static void FUN_0202C4E8(RecompContext ctx) {
 NoteEntry(0x202C4E8u);
@@ -454,7 +455,7 @@ Scheduler.Cycles += CPUTiming.JumpCycles(_v_1c, (_v_1c&1) != 0);
 // target throws.
 if((_v_1c&~1u) != __return_addr) { if((_v_1c&~1u)-0x202C4EAu < 18u) throw JumpError("FUN_0202C4E8", 0x202C4FAu, _v_1c); uint __return_pc = ctx.R14; IndirectJump(ctx, _v_1c); TailJump(ctx, __return_pc, __return_addr);
 }
-ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_v_1c & 1u) << 5), 255);
 }
 }
 }

@@ -1412,8 +1412,8 @@ if ((r14_22 & ~1u) != entryReturn) {
     Recomp.IndirectJump(ctx, r14_22);
     Recomp.TailJump(ctx, savedLink, entryReturn);
 }
-// Bit 0 of R14 becomes CPSR bit 5, the Thumb state bit.
-ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)ctx.R14 & 1) << 5), 0xFF);
+// Bit 0 of the return address becomes CPSR bit 5, the Thumb state bit.
+ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)r14_22 & 1) << 5), 0xFF);
 }
 }
 }

@@ -335,7 +335,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _pop_176_Target);
                     Recomp.TailJump(ctx, _pop_176_Resume, _entry_return);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_176_Target & 1u) << 5, 255);
                 return;
             L1:
                 /* _ip_192 */
@@ -369,7 +369,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, _pop_206_Target);
                     Recomp.TailJump(ctx, _pop_206_Resume, _entry_return);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pop_206_Target & 1u) << 5, 255);
             }
             /// <summary>
             /// This stub only charges cycles, handles due events and returns. It has no internal

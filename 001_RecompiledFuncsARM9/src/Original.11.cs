@@ -117,9 +117,9 @@ public static partial class Funcs {
 			Recomp.IndirectJump(ctx, r14_2);
 			Recomp.TailJump(ctx, __trap_target, __recomp_ret);
 			indirect_jump_ret:;
-			// Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of R14 so the caller
-			// resumes in the instruction set its return address names.
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+			// Bit 5 of the CPSR is the Thumb state bit. It is set from bit 0 of the return address
+			// so the caller resumes in the instruction set its return address names.
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r14_2 & 1u) << 5, 0xFF);
 			return;
 		}
 	
@@ -206,10 +206,11 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, r0_3);
 					Recomp.TailJump(ctx, __trap_target, __recomp_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r0_3 & 1u) << 5, 0xFF);
 				return;
 			}
 			resume_0201b510:;
+			uint r0_6;
 			while (true)
 			{
 				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0201b500, 2, true);
@@ -224,7 +225,7 @@ public static partial class Funcs {
 				uint r2_2 = ctx.R13;
 				uint r1_3 = r2_2;
 				ctx.R4 = Memory.Read32(r1_3);
-				uint r0_6 = Memory.Read32(r1_3 + 4);
+				r0_6 = Memory.Read32(r1_3 + 4);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(r1_3, 2, false);
 				ctx.R13 = r2_2 + 8;
 				Scheduler.Cycles += CPUTiming.JumpCycles(r0_6, (r0_6 & 1u) != 0u);
@@ -237,7 +238,7 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r0_6 & 1u) << 5, 0xFF);
 			return;
 		}
 	
@@ -324,10 +325,11 @@ public static partial class Funcs {
 					Recomp.IndirectJump(ctx, r0_4);
 					Recomp.TailJump(ctx, __trap_target, __recomp_ret);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r0_4 & 1u) << 5, 0xFF);
 				return;
 			}
 			resume_0201b530:;
+			uint r0_7;
 			while (true)
 			{
 				Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0201b520, 8, true) + CPUTiming.FetchCycles(0x0201b540, 1, true);
@@ -351,7 +353,7 @@ public static partial class Funcs {
 				ctx.R4 = Memory.Read32(r1_5);
 				ctx.R5 = Memory.Read32(r1_5 + 4);
 				ctx.R6 = Memory.Read32(r1_5 + 8);
-				uint r0_7 = Memory.Read32(r1_5 + 12);
+				r0_7 = Memory.Read32(r1_5 + 12);
 				Scheduler.Cycles -= CPUTiming.SequentialSaving(r1_5, 4, false);
 				ctx.R13 = r2_4 + 16;
 				Scheduler.Cycles += CPUTiming.JumpCycles(r0_7, (r0_7 & 1u) != 0u);
@@ -364,7 +366,7 @@ public static partial class Funcs {
 				}
 				break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (r0_7 & 1u) << 5, 0xFF);
 			return;
 		}
 	

@@ -330,7 +330,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __eb);
                 Recomp.TailJump(ctx, retLr, lr_mask);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__eb & 1u) << 5), 0xFF);
         }
 
         /// <summary>

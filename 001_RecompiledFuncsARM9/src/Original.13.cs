@@ -149,7 +149,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ntr);
                 Recomp.TailJump(ctx, lr, tr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1))) << 5, 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ntr & 1))) << 5, 0b11111111);
         }
         /// <summary>
         /// Looks through two 36-byte entries starting at 34768600 for one whose words at +4 and +8
@@ -285,7 +285,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ntr);
                     Recomp.TailJump(ctx, lr, tr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1))) << 5, 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ntr & 1))) << 5, 0b11111111);
                 return;
             L_02026E3E:
                 NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33713696, 1, true) + CPUTiming.FetchCycles(33713728, 1, true);
@@ -315,7 +315,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ntr2);
                     Recomp.TailJump(ctx, lr, tr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1))) << 5, 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ntr2 & 1))) << 5, 0b11111111);
                 return;
             L_02026E42:
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33713728, 1, true);
@@ -363,7 +363,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ntr3);
                     Recomp.TailJump(ctx, lr, tr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1))) << 5, 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ntr3 & 1))) << 5, 0b11111111);
         }
         /// <summary>
         /// Changes no registers other than CPSR. It charges the fetch cycles, handles due events

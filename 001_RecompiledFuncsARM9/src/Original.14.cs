@@ -233,7 +233,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_3);
                     Recomp.TailJump(ctx, tbl_lr_2, r10);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_3 & 1u) << 5), 255); // T bit = the return address bit 0
                 return;
                 L2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33729664u, 6, true); // Fetch (6S)
@@ -339,7 +339,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_4);
                     Recomp.TailJump(ctx, tbl_lr_3, r10);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_4 & 1u) << 5), 255); // T bit = the return address bit 0
                 return;
                 L5:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33729696u, 6, true); // Fetch (6S)
@@ -472,7 +472,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_11);
                     Recomp.TailJump(ctx, tbl_lr_4, r10);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_11 & 1u) << 5), 255); // T bit = the return address bit 0
                 return;
                 L9:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33729728u, 5, true); // Fetch (5S)
@@ -549,7 +549,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_12);
                     Recomp.TailJump(ctx, tbl_lr_5, r10);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_12 & 1u) << 5), 255); // T bit = the return address bit 0
                 return;
                 L11:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33729760u, 6, true); // Fetch (6S)
@@ -658,7 +658,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, r14_7);
                         Recomp.TailJump(ctx, tbl_lr_6, r10);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_7 & 1u) << 5), 255); // T bit = the return address bit 0
                     return;
                 }
             }

@@ -219,8 +219,8 @@ public static partial class Funcs
                         break;
                 }
             }
-            // The Thumb state bit (bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+            // The Thumb state bit (bit 5) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnA & 1) << 5), 255);
             return;
             l_0x202d4b0:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x202d4a0, 2, true);
@@ -399,7 +399,7 @@ public static partial class Funcs
                 }
             }
             // Function end
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((returnB & 1) << 5), 255);
         }
     }
 }

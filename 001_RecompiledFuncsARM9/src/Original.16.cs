@@ -510,9 +510,9 @@ public static partial class Funcs
 				break;
 			}
 		}
-		// CPSR bit 5 (0x20) is the Thumb state bit; it is set from bit 0 of R14.
+		// CPSR bit 5 (0x20) is the Thumb state bit; it is set from bit 0 of the return address.
 		L_return:
-		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+		ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (temp_r14_202f53c & 1u) << 5, 0xFF);
 		}
 	}
 }

@@ -565,8 +565,9 @@ L_02040C6A:
                     Recomp.IndirectJump(ctx, value);
                     Recomp.TailJump(ctx, lr, return_address);
                 }
-                // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 of CPSR is the Thumb state bit, taken here from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((value & 1) << 5), 0xFF);
             }
         }
     }

@@ -297,8 +297,9 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r142);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, r14);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); // UpdateControlFlags
+            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of the
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r142 & 1) << 5), 0xFF); // UpdateControlFlags
             return;
             L_0204F178:;
             NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33878368u, 2, true);
@@ -336,7 +337,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); // UpdateControlFlags
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_1 & 1) << 5), 0xFF); // UpdateControlFlags
             return;
             L_0204F17C:;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33878368u, 2, true);
@@ -461,7 +462,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); // UpdateControlFlags
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_2 & 1) << 5), 0xFF); // UpdateControlFlags
             return;
             L_0204F1A8:;
             NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33878432u, 2, true);
@@ -499,7 +500,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_4);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); // UpdateControlFlags
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_4 & 1) << 5), 0xFF); // UpdateControlFlags
             return;
             L_0204F1AC:;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33878432u, 3, true);
@@ -648,7 +649,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); // UpdateControlFlags
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_3 & 1) << 5), 0xFF); // UpdateControlFlags
             return;
         }
     }

@@ -158,7 +158,7 @@ L_020BC0C6_resume:
                     IndirectJump(ctx, jp);
                     TailJump(ctx, retAddr, T);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | (jp & 1u) << 5, 0x000000FF);
             }
 
             /// <summary>
@@ -326,13 +326,14 @@ L_020BC148_afterbit:
                     Write8(ctx.R4 + 1, (byte)ctx.R0);
                     ctx.R0 = Read8(ctx.R5 + 5);
                     Write8(ctx.R4 + 2, (byte)ctx.R0);
+                    uint jp;
                     {
                         uint R13_3 = ctx.R13;
                         uint R13_4 = R13_3;
                         ctx.R4 = Read32(R13_4 + 0u);
                         ctx.R5 = Read32(R13_4 + 4u);
                         ctx.R6 = Read32(R13_4 + 8u);
-                        uint jp = Read32(R13_4 + 12u);
+                        jp = Read32(R13_4 + 12u);
                         Cycles -= CPUTiming.SequentialSaving(R13_4, 4, false);
                         ctx.R13 = R13_3 + 16u;
                         Cycles += CPUTiming.JumpCycles(jp, (jp & 1) != 0);
@@ -354,7 +355,7 @@ L_020BC148_afterbit:
                         TailJump(ctx, retAddr, T);
                     }
 L_020BC16C:
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x20)) | (jp & 1u) << 5, 0x000000FF);
                     return;
                 } while (true);
             }

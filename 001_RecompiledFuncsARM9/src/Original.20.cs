@@ -151,8 +151,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, i64);
                 Recomp.TailJump(ctx, _ret, _rl);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (i64 & 1u) << 5, 0xFF);
         }
         public static void FUN_0205A8DC(RecompContext ctx) {
             Recomp.NoteEntry(33925340u);
@@ -211,7 +212,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, i90);
                 Recomp.TailJump(ctx, _ret, _rl);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (i90 & 1u) << 5, 0xFF);
         }
         public static void FUN_0205A8EC(RecompContext ctx) {
             Recomp.NoteEntry(33925356u);

@@ -254,8 +254,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp5a);
                 Recomp.TailJump(ctx, tmpb6, ret);
             }
-            // Bit 5 (T) of CPSR is replaced by bit 0 of R14; all other bits are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 (T) of CPSR is replaced by bit 0 of the return address; all other bits are
+            // kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp5a & 1u) << 5), 0xff);
         }
 
         public static void FUN_020622DC(RecompContext ctx)
@@ -412,7 +413,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp40);
                 Recomp.TailJump(ctx, tmp43, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp40 & 1u) << 5), 0xff);
             // This return is required, or the normal exit would fall into the slot-24 call.
             return;
             resume_2:
@@ -454,7 +455,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp4b);
                 Recomp.TailJump(ctx, tmp4d, ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp4b & 1u) << 5), 0xff);
         }
     }
 }

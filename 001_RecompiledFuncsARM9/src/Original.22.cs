@@ -169,9 +169,9 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, indjmp_020624d4, retAddress);
                     }
 
-                    // The T bit (bit 5) is set from bit 0 of R14, so the return lands in ARM or
-                    // Thumb state as that bit says.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 255);
+                    // The T bit (bit 5) is set from bit 0 of the return address, so the return
+                    // lands in ARM or Thumb state as that bit says.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lr & 1U) << 5), 255);
                     return;
                 }
 
@@ -265,7 +265,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, indjmp_020624ec, retAddress);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lr & 1U) << 5), 255);
                     return;
                 }
 
@@ -359,7 +359,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, indjmp_020624e8, retAddress);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lr & 1U) << 5), 255);
                     return;
                 }
 
@@ -401,7 +401,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, indjmp_02061bf4, retAddress);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((lr_020624f0 & 1U) << 5), 255);
             }
         }
     }

@@ -229,8 +229,9 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, retLR, ret);
                     }
                 }
-                // Sets the CPSR T bit (0x20) from bit 0 of R14 and leaves the other bits.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                // Sets the CPSR T bit (0x20) from bit 0 of the return address and leaves the other
+                // bits.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (val68 & 1) << 5, 0xff);
             }
             /// <summary>
             /// Sets or clears bit 5 of word +0x64 from R1, then calls word 0x2C of the handlers at
@@ -370,7 +371,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, retLR, ret);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (val61 & 1) << 5, 0xff);
             }
             /// <summary>
             /// Stores R1 &amp; 3 at +0x8E, calls FUN_0202C9C4, then word 0x18 of the handlers, and
@@ -534,7 +535,7 @@ namespace RecompiledFuncs.ARM9
                         TailJump(ctx, retLR, ret);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (val74 & 1) << 5, 0xff);
             }
         }
     }

@@ -938,7 +938,7 @@ namespace RecompiledFuncs.ARM9 {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp0372);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tmp0374, returnAddress);
                 L_0206cf14:
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (uint)((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | (uint)((tmp0372 & 1) << 5), 255);
             }
         }
     }

@@ -175,6 +175,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.LookupFunc(temp14)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x206E4C4)) return;
         L2:
+            uint temp17;
             while (true)
             {
                 Scheduler.Cycles+=1+FetchCycles(0x206E4C0U, 1, true);
@@ -185,7 +186,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(temp16 + 8);
                 ctx.R4 = Memory.Read32(temp16 + 12);
                 ctx.R5 = Memory.Read32(temp16 + 16);
-                uint temp17 = Memory.Read32(temp16 + 20);
+                temp17 = Memory.Read32(temp16 + 20);
                 Scheduler.Cycles-=SequentialSaving(temp16, 6, false);
                 ctx.R13 = temp15 + 24;
                 // A popped address equal to the caller's LR is an ordinary return. 0x206E4C4 is
@@ -196,8 +197,8 @@ public static partial class Funcs
                 Scheduler.Cycles+=JumpCycles(temp17, ((temp17 & 1)!=0));{uint __t=temp17&0xFFFFFFFEU;if(__t!=LR){if(__t==0x206E4C4U)continue;if(__t-0x206E466U<106U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E464",0x206E4C4U,temp17);uint __lr=(uint)ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,temp17);LibRecomp.ARM9.Recomp.TailJump(ctx,__lr,LR);}}
                 break;
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(ctx.R14 & 1) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(temp17 & 1) << 5), 0xFF);
         }
         /// <summary>
         /// Returns one of three values. If bit 3 of the halfword at +3740 is set, it returns the
@@ -270,7 +271,7 @@ public static partial class Funcs
             // Same exit check with range 0x206E4D2..0x206E4FB (0x206E4D2 + 42 = 0x206E4FC). Each
             // internal resume address maps back to its own label.
             Scheduler.Cycles+=JumpCycles(temp8, ((temp8 & 1)!=0));{uint __t=temp8&0xFFFFFFFEU;if(__t!=LR){if(__t==0x206E4E6U)goto L0;if(__t==0x206E4E8U)goto L1;if(__t==0x206E4F4U)goto L2;if(__t==0x206E4F6U)goto L3;if(__t-0x206E4D2U<42U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E4D0",0x206E4E6U,temp8);uint __lr=(uint)ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,temp8);LibRecomp.ARM9.Recomp.TailJump(ctx,__lr,LR);}}
-            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(temp8 & 1) << 5), 0xFF);
             return;
         L1:
             Scheduler.Cycles+=FetchCycles(0x206E4E0U, 3, true);
@@ -309,19 +310,20 @@ public static partial class Funcs
             ctx.Z = ((((int)temp12))==0);
             ctx.R0 = temp12;
         L3:
+            uint temp15;
             while (true)
             {
                 Scheduler.Cycles+=1+FetchCycles(0x206E4E0U, 1, true);
                 uint temp13 = (uint)ctx.R13;
                 uint temp14 = temp13;
                 ctx.R3 = Memory.Read32(temp14);
-                uint temp15 = Memory.Read32(temp14 + 4);
+                temp15 = Memory.Read32(temp14 + 4);
                 Scheduler.Cycles-=SequentialSaving(temp14, 2, false);
                 ctx.R13 = temp13 + 8;
                 Scheduler.Cycles+=JumpCycles(temp15, ((temp15 & 1)!=0));{uint __t=temp15&0xFFFFFFFEU;if(__t!=LR){if(__t==0x206E4E6U)goto L0;if(__t==0x206E4E8U)goto L1;if(__t==0x206E4F4U)goto L2;if(__t==0x206E4F6U)continue;if(__t-0x206E4D2U<42U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E4D0",0x206E4F6U,temp15);uint __lr=(uint)ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,temp15);LibRecomp.ARM9.Recomp.TailJump(ctx,__lr,LR);}}
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(temp15 & 1) << 5), 0xFF);
         }
         /// <summary>
         /// Returns 0 when bit 0 of the halfword at +192 is clear or the word at +96 is zero.

@@ -248,7 +248,7 @@ public static partial class Funcs // Class containing the recompiled functions
                 IndirectJump(ctx, emit_rr_49);
                 TailJump(ctx, tail_lr_51, tailLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((emit_rr_49 & 1) << 5), 255);
         }
 
         // FUN_02079164

@@ -169,7 +169,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, retTarget, curVariant);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop & 0x1) << 5), 255);
         }
         
         /// <summary>
@@ -281,7 +281,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, retTarget, curVariant);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop & 0x1) << 5), 255);
         }
         
         /// <summary>
@@ -456,7 +456,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop);
             LibRecomp.ARM9.Recomp.TailJump(ctx, retTarget, curVariant);
             L_020B67F8:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop & 0x1) << 5), 255);
         }
     }
 }

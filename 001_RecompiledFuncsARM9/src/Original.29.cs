@@ -97,8 +97,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __strict5);
                 Recomp.TailJump(ctx, __lr, __entry_lr);
             }
-            // On a normal return, the CPSR Thumb bit (bit 5) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // On a normal return, the CPSR Thumb bit (bit 5) is taken from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__strict5 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -196,7 +197,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __strict17);
                 Recomp.TailJump(ctx, __lr, __entry_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__strict17 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -265,7 +266,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __strict25);
                 Recomp.TailJump(ctx, __lr, __entry_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__strict25 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -357,7 +358,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __strict36);
                 Recomp.TailJump(ctx, __lr, __entry_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__strict36 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -513,7 +514,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __strict44);
                 Recomp.TailJump(ctx, __lr, __entry_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__strict44 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -358,7 +358,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, save2, lr);
             }
         L_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp24 & 1u) << 5), 0xff);
         }
     }
 }

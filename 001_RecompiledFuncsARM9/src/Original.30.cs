@@ -62,6 +62,7 @@ public static void static_0_020AFF48(RecompContext ctx) {
 }
 
 public static void FUN_020AFF50(RecompContext ctx) {
+    uint v;
     R.NoteEntry(34275152u);
     uint local_r14_20 = ctx.R14 & 0xfffffffe;
     // A pending resume re-enters at the block it names and skips the prologue, so the frame pushed
@@ -124,7 +125,7 @@ public static void FUN_020AFF50(RecompContext ctx) {
         {var rdVal6 = ctx.R4; var rdVal7 = 0u; var addVal8 = rdVal6+rdVal7; ctx.N = (int)addVal8 < 0; ctx.Z = addVal8 == 0; ctx.C = addVal8 < rdVal6; ctx.V = (((rdVal6 ^ addVal8) & (rdVal7 ^ addVal8)) & (1u<<31)) != 0; ctx.R0 = addVal8; };
         ctx.R1 = Loads.Word(ctx.R0);
         ctx.R1 = Loads.Word(ctx.R1 + 8);
-        {var v = ctx.R1; ctx.R14 = 34275199; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); }
+        {v = ctx.R1; ctx.R14 = 34275199; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); }
         // The handler is the word at offset 8 of the table that the object's first word points to.
         // It is called with R0 set to the object.
         ctx.R14 = 34275199; R.LookupFunc(ctx.R1)(ctx);
@@ -162,7 +163,7 @@ public static void FUN_020AFF50(RecompContext ctx) {
       var r14_65 = Mem.Read32(stack65+12);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack65,4,false);
       ctx.R13 = r4+16;
-      {var v = r14_65; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); if ((v & 0xfffffffe) != local_r14_20) {
+      {v = r14_65; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); if ((v & 0xfffffffe) != local_r14_20) {
         // A popped return address that lands on one of this routine's own blocks is followed with
         // a local goto, and 34275210 (L3) pops yet another frame through continue. Any other
         // address inside the routine's span throws, and outside addresses go through IndirectJump.
@@ -170,7 +171,7 @@ public static void FUN_020AFF50(RecompContext ctx) {
       }}
       break;
     }
-    ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+    ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((v & 1u) << 5)), 0xFF);
 
 }
 
@@ -261,12 +262,13 @@ public static void FUN_020AFF8C(RecompContext ctx) {
     var r14_39 = Mem.Read32(stack39+12);
     NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(stack39,4,false);
     ctx.R13 = r13_38+16;
-    {var v = r14_39; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); if ((v & 0xfffffffe) != local_r14_20) {
+    uint v;
+    {v = r14_39; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(v, (v & 1U) != 0); if ((v & 0xfffffffe) != local_r14_20) {
       // Return addresses that land on L0, L1 or L3 re-enter locally. Other addresses inside this
       // routine throw.
       switch(v & 0xfffffffe) { case 34275228: goto L0; case 34275234: goto L1; case 34275252: goto L3; default: if((v & 0xfffffffe)-34275214 < 62) throw R.JumpError("FUN_020AFF8C",34275274, v); var r14 = ctx.R14; R.IndirectJump(ctx, v); R.TailJump(ctx, r14, local_r14_20); break; }
     }}
-    ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5)), 0xFF);
+    ctx.WriteCPSR((uint)((ctx.CPSR & ~(1u << 5)) | ((v & 1u) << 5)), 0xFF);
 
 }
 

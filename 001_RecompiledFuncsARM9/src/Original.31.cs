@@ -239,7 +239,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v197);
                 Recomp.TailJump(ctx, indirect_lr, old_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1)    <<  5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_v197 & 0x1)    <<  5), 0xff);
             return;
         L_20b2d1e:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20b2d00, 1, true /* ARM */) + CPUTiming.FetchCycles(0x20b2d20, 2, true /* ARM */);
@@ -554,7 +554,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v1432);
                 Recomp.TailJump(ctx, indirect_lr, old_lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1)    <<  5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_v1432 & 0x1)    <<  5), 0xff);
             return;
         }
     }

@@ -299,7 +299,7 @@ uint _30ce62_lnh = ctx.R14;
 Recomp.IndirectJump(ctx, _30ce62_ln);
 Recomp.TailJump(ctx, _30ce62_lnh, returnAddress);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_30ce62_ln & 1) << 5), 0xFF);
 return;
 }
 }

@@ -93,8 +93,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, ra_save, _ra);
                     }
                     // Bit 5 of CPSR is the Thumb state bit. The mask clears only that bit, and it
-                    // is refilled from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // is refilled from bit 0 of the return address.
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t1 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -477,7 +477,7 @@ label_020da06e:
                     Recomp.IndirectJump(ctx, t6);
                     Recomp.TailJump(ctx, ra_save, _ra);
 label_exit:
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t6 & 1u) << 5), 0xFF);
                 }
             }
         }

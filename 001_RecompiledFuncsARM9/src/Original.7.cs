@@ -167,9 +167,9 @@ L_20dd188:
         }
     }
 
-    // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14, so the caller continues in the
-    // instruction set its return address marks.
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    // Sets the Thumb bit (CPSR bit 5) from bit 0 of the return address, so the caller continues in
+    // the instruction set its return address marks.
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pop_pc & 1u) << 5), 0xFF);
     return;
 
 L_20dd18c:
@@ -200,7 +200,7 @@ L_20dd18c:
         }
     }
 
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pop_pc2 & 1u) << 5), 0xFF);
 }
 
 /// <summary>
@@ -334,7 +334,7 @@ L_20dd1b4:
         }
     }
 
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pop_pc1 & 1u) << 5), 0xFF);
 }
 
 /// <summary>
@@ -526,7 +526,7 @@ L_20dd1fe:
         }
     }
 
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_pop_pc2 & 1u) << 5), 0xFF);
 }
         }
     }

@@ -588,6 +588,7 @@ public static partial class Funcs
                     }
                 }
             }
+            uint v_033557f0_ret;
             while (true)
             {
                 // Shared success exit: R0 = 0, then the frame and saved registers are popped.
@@ -605,7 +606,7 @@ public static partial class Funcs
                 ctx.R9 = Read32(a_033557f0 + 24u);
                 ctx.R10 = Read32(a_033557f0 + 28u);
                 ctx.R11 = Read32(a_033557f0 + 32u);
-                uint v_033557f0_ret = Read32(a_033557f0 + 36u);
+                v_033557f0_ret = Read32(a_033557f0 + 36u);
                 Scheduler.Cycles -= (long)SequentialSaving(a_033557f0, 10, false);
                 ctx.R13 = v_033557f0 + 40u;
                 Scheduler.Cycles += (long)JumpCycles(v_033557f0_ret, (v_033557f0_ret & 1u) != 0u);
@@ -627,7 +628,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((v_033557f0_ret & 1u) << 5), 0xFF);
         }
     }
 }

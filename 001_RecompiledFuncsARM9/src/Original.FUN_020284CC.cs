@@ -681,9 +681,9 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx,sub_0x338_load_0x01c);
                     TailJump(ctx,call_return_address,call_return);
                 }
-                // Only bit 5 of CPSR, the Thumb state bit, changes, taking bit 0 of R14; all other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5),255);
+                // Only bit 5 of CPSR, the Thumb state bit, changes, taking bit 0 of the return
+                // address; all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((sub_0x338_load_0x01c & 1u) << 5),255);
             }
         }
     }

@@ -575,9 +575,9 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, uVar50);
                 Recomp.TailJump(ctx, r14_28, returnAddress);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, before handing back to the
-            // caller.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, before
+            // handing back to the caller.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uVar50 & 1u) << 5), 255);
             return;
         L21:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33724192u, 3, true);
@@ -832,7 +832,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, uVar74);
                 Recomp.TailJump(ctx, r14_71, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uVar74 & 1u) << 5), 255);
         }
         }
     }

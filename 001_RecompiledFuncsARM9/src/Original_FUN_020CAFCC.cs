@@ -850,9 +850,9 @@ uint returnAddress = ctx.R14;
 Recomp.IndirectJump(ctx, var_tmp_family);
 Recomp.TailJump(ctx, returnAddress, current);
 }
-// Bit 0 of R14 selects the instruction set on return. It is copied into CPSR bit 5, the Thumb
-// state bit.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+// Bit 0 of the return address selects the instruction set on return. It is copied into CPSR bit 5,
+// the Thumb state bit.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_tmp_family & 1u) << 5), 0xFF);
 }
 }
 }

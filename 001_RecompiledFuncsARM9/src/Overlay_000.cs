@@ -796,9 +796,9 @@ L22:
         Recomp.IndirectJump(ctx, tmp_0);
         Recomp.TailJump(ctx, ra, resResult);
     }
-    // Sets CPSR bit 5 from bit 0 of R14, so an odd return address resumes in Thumb state and an
-    // even one in ARM state.
-    ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((ctx.R14 & 1u) << 5), 255);
+    // Sets CPSR bit 5 from bit 0 of the return address, so an odd return address resumes in Thumb
+    // state and an even one in ARM state.
+    ctx.WriteCPSR((ctx.CPSR &~ 32u) | ((tmp_0 & 1u) << 5), 255);
 }
 }
 }

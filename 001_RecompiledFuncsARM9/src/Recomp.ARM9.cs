@@ -108,8 +108,8 @@ L_0x0201bd8e:
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, err_lr, return_bit);
         }
-        // The T bit (bit 5) follows bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xFF);
+        // The T bit (bit 5) follows bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 0x1) << 5), 0xFF);
     }
 
     /// <summary>
@@ -264,7 +264,7 @@ L_0x0201bdea:
         Recomp.IndirectJump(ctx, target);
         Recomp.TailJump(ctx, err_lr, return_bit);
 L_0x0201bdec:
-        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 0x1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 0x1) << 5), 0xFF);
     }
 
   }

@@ -161,6 +161,7 @@ L_L2:
                     }
                 }
 L_L3:
+                uint val_28;
                 while (true)
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(33800576u, 2, true);
@@ -169,7 +170,7 @@ L_L3:
                     uint addr_28 = ctx.R13;
                     uint addr_LDMPopPCFull_28 = addr_28;
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_28);
-                    uint val_28 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_28 + 4u);
+                    val_28 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_28 + 4u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_LDMPopPCFull_28, 2, false);
                     ctx.R13 = addr_28 + 8u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(val_28, (val_28 & 1u) != 0u);
@@ -203,8 +204,8 @@ L_L3:
                     break;
                 }
                 // 4294967263 is 0xFFFFFFDF, which clears only CPSR bit 5, the Thumb flag. That bit
-                // is then set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                // is then set from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((val_28 & 1u) << 5), 255);
             }
         }
 
@@ -554,6 +555,7 @@ L_L3:
                     goto L_L2;
                 }
 L_L4:
+                uint val_49;
                 while (true)
                 {
                     // Pops R1 to R5 and the PC from the 24-byte frame. No extra area was reserved,
@@ -566,7 +568,7 @@ L_L4:
                     ctx.R3 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_49 + 8u);
                     ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_49 + 12u);
                     ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_49 + 16u);
-                    uint val_49 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_49 + 20u);
+                    val_49 = NTRModern.ARM9.Memory.Read32(addr_LDMPopPCFull_49 + 20u);
                     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_LDMPopPCFull_49, 6, false);
                     ctx.R13 = addr_49 + 24u;
                     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(val_49, (val_49 & 1u) != 0u);
@@ -595,7 +597,7 @@ L_L4:
                     LibRecomp.ARM9.Recomp.TailJump(ctx, on_stack_56, returnAddress);
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | ((val_49 & 1u) << 5), 255);
             }
         }
     }

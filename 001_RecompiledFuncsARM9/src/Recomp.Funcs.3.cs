@@ -373,6 +373,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = t3_17 == 0;
                 ctx.R0 = t3_17;
                 L20: ;
+                uint t3_pop;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34443392, 2, true);
@@ -384,7 +385,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = ARM9M.Read32(addr2 + 8);
                     ctx.R6 = ARM9M.Read32(addr2 + 12);
                     ctx.R7 = ARM9M.Read32(addr2 + 16);
-                    var t3_pop = ARM9M.Read32(addr2 + 20);
+                    t3_pop = ARM9M.Read32(addr2 + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 6, false);
                     ctx.R13 = sp_2 + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(t3_pop, (t3_pop & 1) != 0);
@@ -420,7 +421,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _jt_return, saved);
                 } while (false);
                 Return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((t3_pop & 1u) << 5), 0xFF);
                 return;
             }
         }

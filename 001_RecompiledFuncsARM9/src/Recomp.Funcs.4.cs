@@ -73,9 +73,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp32_102);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, save_cur_ret, save_entry_thumb);
             }
-            // On a normal return, CPSR bit 0x20 (T) is set from bit 0 of R14, so the caller
-            // continues in the state its return address marks.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            // On a normal return, CPSR bit 0x20 (T) is set from bit 0 of the return address, so the
+            // caller continues in the state its return address marks.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp32_102 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02006E7C(RecompContext ctx) {
@@ -196,7 +196,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp32_222);
             LibRecomp.ARM9.Recomp.TailJump(ctx, save_cur_ret_0, save_entry_thumb);
             resume_done_f34_r14_sc2: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp32_222 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02006EAC(RecompContext ctx) {
@@ -372,7 +372,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp32_399);
             LibRecomp.ARM9.Recomp.TailJump(ctx, save_cur_ret, save_entry_thumb);
             resume_done_f41_r14_sc3: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp32_399 & 1) << 5), 0xFF);
         }
 
         public static void FUN_02006F0C(RecompContext ctx) {

@@ -272,9 +272,9 @@ LAB_020012E4:
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, jumpRetAddr, lr);
                         }
-                        // Bit 5 of CPSR is set from bit 0 of R14. The 0xFF mask allows only the
-                        // low byte to change.
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (ctx.R14 & 1u) << 5, 0xFFu);
+                        // Bit 5 of CPSR is set from bit 0 of the return address. The 0xFF mask
+                        // allows only the low byte to change.
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (tmp & 1u) << 5, 0xFFu);
                     }
                 }
             }

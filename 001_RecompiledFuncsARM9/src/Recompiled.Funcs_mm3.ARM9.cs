@@ -51,9 +51,9 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201FC40, 1, true);
 		      Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false); }
 		ctx.R13 += 0x8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
-// A pop that lands on the caller's address is a normal return. Bit 5 of CPSR, the Thumb bit, is
-// set from bit 0 of R14.
-if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+// A pop that lands on the caller's address is a normal return. Bit 5 of CPSR, the Thumb bit, is set
+// from bit 0 of the return address.
+if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return; }
 // Popped targets that hit one of this function's labels continue here instead of leaving the
 // function.
 switch (_target & (~1u)) { case 0x0201FC46: goto L1; case 0x0201FC5C: goto L4; }
@@ -63,7 +63,7 @@ switch (_target & (~1u)) { case 0x0201FC46: goto L1; case 0x0201FC5C: goto L4; }
 	if (((_target & (~1u)) - 0x0201FC2A) < 0x34) throw Recomp.JumpError("FUN_0201FC28", 0x0201FC44, _target);
 	{ uint __ret = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, __ret, _returnAddress); }
 // Reached if control comes back from the tail jump.
-ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return;
+ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return;
 L1: 
 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201FC40, 4, true);
 	{ uint a = ctx.R0, b = 0x1cu, r = a + b; ctx.C = r < a; ctx.V = (int)((a ^ r) & (b ^ r)) < 0; ctx.R0 = r; }
@@ -89,11 +89,11 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201FC40, 1, true);
 		      Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 2, false); }
 		ctx.R13 += 0x8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
-if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return; }
 switch (_target & (~1u)) { case 0x0201FC46: goto L1; case 0x0201FC5C: goto L4; }
 	if (((_target & (~1u)) - 0x0201FC2A) < 0x34) throw Recomp.JumpError("FUN_0201FC28", 0x0201FC5C, _target);
 	{ uint __ret = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, __ret, _returnAddress); }
-ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF);
 }
 /// <summary>
 /// Does nothing when R0 is null or when R1 already equals the byte at R0+0x2e. Otherwise it passes
@@ -138,11 +138,11 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201FC80, 1, true);
 		      Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false); }
 		ctx.R13 += 0x10u;
 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
-if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return; }
 switch (_target & (~1u)) { case 0x0201FC80: goto L1; }
 	if (((_target & (~1u)) - 0x0201FC62) < 0x20) throw Recomp.JumpError("FUN_0201FC60", 0x0201FC80, _target);
 	{ uint __ret = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, __ret, _returnAddress); }
-ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return;
+ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return;
 }
 /// <summary>
 /// Takes an index in R0 and an object in R1. Entries in the table at 0x0211F460 are 0x24 bytes
@@ -191,11 +191,11 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201FC80, 1, true) + CPUTiming.F
 		      Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false); }
 		ctx.R13 += 0x18u;
 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
-if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return; }
 switch (_target & (~1u)) { case 0x0201FCA2: goto L1; }
 	if (((_target & (~1u)) - 0x0201FC86) < 0x3a) throw Recomp.JumpError("FUN_0201FC84", 0x0201FCA0, _target);
 	{ uint __ret = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, __ret, _returnAddress); }
-ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return;
+ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return;
 		}
 L1: 
 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201FCA0, 5, true);
@@ -225,11 +225,11 @@ Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201FCA0, 2, true);
 		      Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false); }
 		ctx.R13 += 0x18u;
 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
-if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+if ((_target & (~1u)) == _returnAddress) { ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return; }
 switch (_target & (~1u)) { case 0x0201FCA2: goto L1; }
 	if (((_target & (~1u)) - 0x0201FC86) < 0x3a) throw Recomp.JumpError("FUN_0201FC84", 0x0201FCB8, _target);
 	{ uint __ret = ctx.R14; Recomp.IndirectJump(ctx, _target); Recomp.TailJump(ctx, __ret, _returnAddress); }
-ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1) << 5), 0xFF); return;
+ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((_target & 1) << 5), 0xFF); return;
 }
 }
 }

@@ -66,9 +66,9 @@ Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
 // A popped target inside this routine's own range but not its return point throws. Other targets
 // are followed as an indirect jump.
 if ((target & 4294967294u) != returnTarget) { if ((target & 4294967294u) >= 33766034u && (target & 4294967294u) < 33766072u) { throw Recomp.JumpError("FUN_02033A90", 33766064u, target); } uint jumpLinkTarget = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, jumpLinkTarget, returnTarget); }
-// Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of the link value, keeping the Thumb
-// state of the caller.
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); }
+// Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of the return address, keeping the
+// Thumb state of the caller.
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255); }
 public static void FUN_02033AB8(RecompContext ctx) {
 Recomp.NoteEntry(33766072u);
 uint returnTarget = ctx.R14 & 4294967294u; if (Recomp.HasPendingResume) { if (Recomp.TakePendingResume(33766078u)) { // L0
@@ -113,7 +113,7 @@ ctx.R13 = popSp + 8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
 // The popped address equal to L2 restarts the epilogue rather than raising a jump error.
 if ((target & 4294967294u) != returnTarget) { if ((target & 4294967294u) == 33766094u) { goto L2; } if ((target & 4294967294u) >= 33766074u && (target & 4294967294u) < 33766104u) { throw Recomp.JumpError("FUN_02033AB8", 33766096u, target); } uint jumpLinkTarget = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, jumpLinkTarget, returnTarget); }
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); }
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255); }
 public static void FUN_02033AD8(RecompContext ctx) {
 Recomp.NoteEntry(33766104u);
 // Resuming at the return point skips the whole body, including the frame push, and goes straight
@@ -145,7 +145,7 @@ uint popSp = ctx.R13; uint popAddr = popSp; ctx.R3 = Memory.Read32(popAddr); uin
 ctx.R13 = popSp + 8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
 if ((target & 4294967294u) != returnTarget) { if ((target & 4294967294u) == 33766120u) { goto L0; } if ((target & 4294967294u) >= 33766106u && (target & 4294967294u) < 33766122u) { throw Recomp.JumpError("FUN_02033AD8", 33766120u, target); } uint jumpLinkTarget = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, jumpLinkTarget, returnTarget); }
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); }
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255); }
 public static void FUN_02033AEC(RecompContext ctx) {
 Recomp.NoteEntry(33766124u);
 uint returnTarget = ctx.R14 & 4294967294u; if (Recomp.HasPendingResume) { if (Recomp.TakePendingResume(33766130u)) { // L0
@@ -234,7 +234,7 @@ uint callSp = ctx.R13; uint callPopAddr = callSp; ctx.R3 = Memory.Read32(callPop
 ctx.R13 = callSp + 8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(callTarget, (callTarget & 1u) != 0);
 if ((callTarget & 4294967294u) != returnTarget) { uint callResume = callTarget & 4294967294u; if (callResume > 33766146u) { if (callResume == 33766168u) { goto L2; } if (callResume == 33766178u) { goto L4; } if (callResume == 33766182u) { goto L5; } } else { if (callResume == 33766130u) { goto L0; } if (callResume == 33766146u) { goto L1; } } if ((callTarget & 4294967294u) >= 33766126u && (callTarget & 4294967294u) < 33766196u) { throw Recomp.JumpError("FUN_02033AEC", 33766176u, callTarget); } uint callLinkTarget = ctx.R14; Recomp.IndirectJump(ctx, callTarget); Recomp.TailJump(ctx, callLinkTarget, returnTarget); }
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); return;
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((callTarget & 1u) << 5), 255); return;
 L4:
 Scheduler.Cycles += CPUTiming.FetchCycles(33766176u, 2, true);
 // Entries are 4 bytes apart. R0 always points at the entry whose number is in R3.

@@ -226,7 +226,7 @@ namespace RecompiledFuncs.ARM9
 				IndirectJump(ctx, retLR_B0);
 				TailJump(ctx, teardown_R14_B0, saveLR);
 				bxdone:
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retLR_B0 & 1u) << 5), 0xFF);
 			}
 
 			/// <summary>
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9
 					IndirectJump(ctx, retLR_B0);
 					TailJump(ctx, teardown_R14_B0, saveLR);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retLR_B0 & 1u) << 5), 0xFF);
 			}
 
 		}

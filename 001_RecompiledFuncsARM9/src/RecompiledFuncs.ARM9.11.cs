@@ -455,9 +455,9 @@ namespace RecompiledFuncs.ARM9 {
                             Recomp.TailJump(ctx, target, save0);
                         }
                     }
-                    // Bit 5 of CPSR is the Thumb flag. It is rewritten from bit 0 of R14, and
-                    // every other bit is kept.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) << 5)), 0xff);
+                    // Bit 5 of CPSR is the Thumb flag. It is rewritten from bit 0 of the return
+                    // address, and every other bit is kept.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((temp_lr_0 & 1) << 5)), 0xff);
                 }
                 return;
                 // Labels are tried in address order and the first pending one wins. If none

@@ -236,6 +236,7 @@ public static partial class Funcs {
         loopHead_7:
             // ldmia sp!, {r3, r4, r5, pc}
             // Stack Pop: 16 bytes SP += 16
+            uint stub_target1;
             while (true) {
                 // The loop restarts only through the label jumps; the fall-through path always
                 // breaks.
@@ -245,7 +246,7 @@ public static partial class Funcs {
             ctx.R3 = Memory.Read32(stub_memReadAddr);
             ctx.R4 = Memory.Read32(stub_memReadAddr+4);
             ctx.R5 = Memory.Read32(stub_memReadAddr+8);
-            uint stub_target1 = Memory.Read32(stub_memReadAddr+12);
+            stub_target1 = Memory.Read32(stub_memReadAddr+12);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(stub_memReadAddr, 4, false);
             ctx.R13 = stub_spBase + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(stub_target1, (stub_target1 & 1) != 0);
@@ -278,7 +279,7 @@ public static partial class Funcs {
                 break;
             }
         endOfFunction:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 0x00000001u) << 5) & 0x20u), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((stub_target1 & 0x00000001u) << 5) & 0x20u), 255);
         }
     }
 }

@@ -423,7 +423,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, temp137);
             Recomp.TailJump(ctx, temp138, _tailReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp137 & 1) << 5), 0xff);
             return;
         }
 

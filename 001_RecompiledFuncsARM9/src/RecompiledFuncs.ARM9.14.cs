@@ -930,9 +930,9 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, (uint)(addr34053944));
                             Recomp.TailJump(ctx, jmpReg, retAddr);
                         }
-                        // CPSR bit 5, the Thumb state bit (0x20), is set from bit 0 of R14. The
-                        // other bits are kept.
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        // CPSR bit 5, the Thumb state bit (0x20), is set from bit 0 of the return
+                        // address. The other bits are kept.
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((addr34053944 & 1u) << 5), 255);
                         return;
                 }
             }

@@ -204,9 +204,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target46);
             Recomp.TailJump(ctx, saved_lr46, return_addr);
           }
-          // The T bit (0x20) of CPSR is rewritten from bit 0 of R14, and the other CPSR bits are
-          // kept.
-          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+          // The T bit (0x20) of CPSR is rewritten from bit 0 of the return address, and the other
+          // CPSR bits are kept.
+          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target46 & 1u) << 5), 0xFF);
           return;
         L_0207aa26:
           // Cycle adjustment for instruction fetch
@@ -265,7 +265,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target56);
             Recomp.TailJump(ctx, saved_lr56, return_addr);
           }
-          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target56 & 1u) << 5), 0xFF);
           return;
         L_0207aa40:
           // Cycle adjustment for instruction fetch
@@ -335,7 +335,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target76);
             Recomp.TailJump(ctx, saved_lr76, return_addr);
           }
-          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target76 & 1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -407,7 +407,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, saved_lr, return_addr);
           }
-          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target & 1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -477,7 +477,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, saved_lr, return_addr);
           }
-          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((target & 1u) << 5), 0xFF);
         }
     }
 }

@@ -582,10 +582,10 @@ public static partial class Funcs
             uint ell = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, elj);
             LibRecomp.ARM9.Recomp.TailJump(ctx, ell, ejl);
-            // Bit 0 of R14 sets the T bit in CPSR, so the caller resumes in its own instruction
-            // set.
+            // Bit 0 of the return address sets the T bit in CPSR, so the caller resumes in its own
+            // instruction set.
             L12:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((elj & 1) << 5), 0xFF);
             return;
         }
     }

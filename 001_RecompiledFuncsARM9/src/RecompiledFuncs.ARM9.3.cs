@@ -942,7 +942,8 @@ ctx.R0 = addRes60;
                 ctx.R13 = ctx.R13 + 0x88;
 
                 // 0x020BEBCC POP {r3, r4, r5, r6, r7, r15}
-                {uint __ldaddr = ctx.R13; ctx.R3 = NTRModern.ARM9.Memory.Read32(__ldaddr + 0); ctx.R4 = NTRModern.ARM9.Memory.Read32(__ldaddr + 4); ctx.R5 = NTRModern.ARM9.Memory.Read32(__ldaddr + 8); ctx.R6 = NTRModern.ARM9.Memory.Read32(__ldaddr + 12); ctx.R7 = NTRModern.ARM9.Memory.Read32(__ldaddr + 16); uint __target = NTRModern.ARM9.Memory.Read32(__ldaddr + 20);  NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ldaddr, 6, false);
+                uint __target;
+                {uint __ldaddr = ctx.R13; ctx.R3 = NTRModern.ARM9.Memory.Read32(__ldaddr + 0); ctx.R4 = NTRModern.ARM9.Memory.Read32(__ldaddr + 4); ctx.R5 = NTRModern.ARM9.Memory.Read32(__ldaddr + 8); ctx.R6 = NTRModern.ARM9.Memory.Read32(__ldaddr + 12); ctx.R7 = NTRModern.ARM9.Memory.Read32(__ldaddr + 16); __target = NTRModern.ARM9.Memory.Read32(__ldaddr + 20);  NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__ldaddr, 6, false);
 // The saving for the sequential pop is subtracted before the jump cost, which is charged with the
 // target's own Thumb bit.
 ctx.R13 = __ldaddr + 24; NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__target, ((__target & 1) != 0));
@@ -974,10 +975,10 @@ ctx.R13 = __ldaddr + 24; NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTi
                 uint __lr = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, __target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, __lr, ret); }
-            // CPSR bit 5, the Thumb flag, is replaced by bit 0 of R14, and all other bits are
-            // kept.
+            // CPSR bit 5, the Thumb flag, is replaced by bit 0 of the return address, and all other
+            // bits are kept.
             L_return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__target & 1U) << 5), 255);
             }
         }
 	}

@@ -129,8 +129,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __savedLR, ret);
                     }
                 }
-                // Replaces the CPSR Thumb bit (bit 5) with bit 0 of R14.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 0x1) << 5)), 0xFF);
+                // Replaces the CPSR Thumb bit (bit 5) with bit 0 of the return address.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((tmpLDMLR & 0x1) << 5)), 0xFF);
                 return;
                 resume_1: ;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34366208U, 2, true);
@@ -208,7 +208,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __savedLR, ret);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 0x1) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((tmpLDMLR6 & 0x1) << 5)), 0xFF);
                 return;
                 resume_3: ;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(34366272U, 6, true);
@@ -363,7 +363,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __savedLR, ret);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 0x1) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((tmpLDMLR19 & 0x1) << 5)), 0xFF);
                 return;
                 resume_11: ;
                 // Returns 1. This is reached only when FUN_020C4A70 returned zero.
@@ -395,7 +395,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __savedLR, ret);
                     }
                 }
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 0x1) << 5)), 0xFF);
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~(1U << 5)) | ((tmpLDMLR30 & 0x1) << 5)), 0xFF);
             }
         }
     }

@@ -72,8 +72,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, t13);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tc14, lr1);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and keeps the other bits.
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1) << 5), 255);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit, and keeps
+            // the other bits.
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((t13 & 1) << 5), 255);
         }
         /// <summary>
         /// Same pattern as FUN_020C656C, with a second call to FUN_0205799C that gets R0 reloaded
@@ -156,7 +157,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, t15);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, tr16, lr15);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | ((t15 & 1) << 5), 255);
         }
     }
 }

@@ -111,7 +111,7 @@ public static partial class Funcs {
           l_ret_02024610: ;
           // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address, so
           // an odd return address resumes in Thumb state.
-          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((b_v & 1u) << 5), 0xFF);
       }
     }
 
@@ -386,7 +386,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, b_v);
         Recomp.TailJump(ctx, lr, ek);
           l_ret_02024648: ;
-          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((b_v & 1u) << 5), 0xFF);
       }
     }
   }

@@ -311,7 +311,7 @@ public static partial class Funcs
             // Bit 0 of R14 is then copied into CPSR bit 5, the Thumb state bit.
             if ((ret_addr & 0xFFFFFFFE) == thumb_return)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ret_addr & 1) << 5), 0xFF);
                 return;
             }
             // A popped address inside this function resumes at the matching label.
@@ -335,7 +335,7 @@ public static partial class Funcs
             uint save_r14 = ctx.R14;
             Recomp.IndirectJump(ctx, ret_addr);
             Recomp.TailJump(ctx, save_r14, thumb_return);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ret_addr & 1) << 5), 0xFF);
         }
 
         public static void FUN_0202D7E0(RecompContext ctx)

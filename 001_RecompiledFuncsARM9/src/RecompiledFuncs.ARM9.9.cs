@@ -319,8 +319,8 @@ namespace RecompiledFuncs.ARM9 {
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, _jmp64);
             LibRecomp.ARM9.Recomp.TailJump(ctx, _target_lr_65, _lr);
             }
-            // Clear the Thumb bit (bit 5) of CPSR, then set it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Clear the Thumb bit (bit 5) of CPSR, then set it from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_jmp64 & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Advances a 64-bit state and returns a 32-bit value. With R0 = n &gt; 0 the result
@@ -423,6 +423,7 @@ namespace RecompiledFuncs.ARM9 {
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33808384, 1, true);
             ctx.R3 = ctx.R1;
             L2: ;
+            uint _jmp80;
             while (true) {
             // The loop exists only so a popped return address equal to this label can re-run the
             // epilogue.
@@ -442,7 +443,7 @@ namespace RecompiledFuncs.ARM9 {
             ctx.R3 = NTRModern.ARM9.Memory.Read32((_addr_ldm_step_r13_76));
             ctx.R4 = NTRModern.ARM9.Memory.Read32((_addr_ldm_step_r13_76 + 4));
             ctx.R5 = NTRModern.ARM9.Memory.Read32((_addr_ldm_step_r13_76 + 8));
-            uint _jmp80 = NTRModern.ARM9.Memory.Read32((_addr_ldm_step_r13_76 + 12));
+            _jmp80 = NTRModern.ARM9.Memory.Read32((_addr_ldm_step_r13_76 + 12));
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_addr_ldm_step_r13_76, 4, false);
             ctx.R13 = _r13_76 + 16;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_jmp80, (_jmp80 & 1u) != 0);
@@ -461,7 +462,7 @@ namespace RecompiledFuncs.ARM9 {
             }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_jmp80 & 1u) << 5), 0xFF);
             }
         }
     }

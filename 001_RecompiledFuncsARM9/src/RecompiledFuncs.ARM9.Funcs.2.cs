@@ -858,7 +858,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, _popped_pc);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _return_address, _savedArch);
                 exit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popped_pc & 1) << 5), 255);
             }
         }
     }

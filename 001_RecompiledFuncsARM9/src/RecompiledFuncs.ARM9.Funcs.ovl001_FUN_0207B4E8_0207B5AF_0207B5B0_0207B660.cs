@@ -306,9 +306,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tempVar_36);
                     Recomp.TailJump(ctx, tempVar_37, savedReturn);
                 }
-                // The Thumb bit (0x20) of CPSR is copied from bit 0 of R14, so execution continues
-                // in the mode the return address names.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (uint)((ctx.R14 & 1) << 5), 0xFF);
+                // The Thumb bit (0x20) of CPSR is copied from bit 0 of the return address, so
+                // execution continues in the mode the return address names.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (uint)((tempVar_36 & 1) << 5), 0xFF);
                 return;
             }
             public static void FUN_0207B5B0(RecompContext ctx) // 0x0207B5B0
@@ -437,7 +437,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tempVar_16);
                     Recomp.TailJump(ctx, tempVar_17, savedReturn);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (uint)((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (uint)((tempVar_16 & 1) << 5), 0xFF);
                 return;
             }
         }

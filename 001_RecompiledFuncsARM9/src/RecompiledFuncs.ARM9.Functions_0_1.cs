@@ -535,7 +535,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, xt);
             Recomp.TailJump(ctx, xu, to);
             L24:
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (uint)((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (uint)((xt & 1u) << 5), 0xFF);
             #endregion
         }
     }

@@ -167,6 +167,7 @@ public static partial class Funcs {
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt((uint)0x0206BE52)) return;
             Label_0206be52:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0206BE40, 1, true);
+            uint tcmJump_20;
             {
                 var tcmSp_20 = ctx.R13;
                 ctx.R3 = Memory.Read32(tcmSp_20);
@@ -174,7 +175,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(tcmSp_20 + 0x8);
                 ctx.R6 = Memory.Read32(tcmSp_20 + 0xC);
                 ctx.R7 = Memory.Read32(tcmSp_20 + 0x10);
-                var tcmJump_20 = Memory.Read32(tcmSp_20 + 0x14);
+                tcmJump_20 = Memory.Read32(tcmSp_20 + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tcmSp_20, 6, false);
                 ctx.R13 = tcmSp_20 + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tcmJump_20, (tcmJump_20 & 1) != 0);
@@ -197,7 +198,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, tcmRetSave_20, tcmRet_1);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((tcmJump_20 & 1) << 5), 0xFF);
         }
 
         public static void FUN_0206BE54(RecompContext ctx) { // Thumb function
@@ -319,10 +320,11 @@ public static partial class Funcs {
                 ctx.V = (int)((off ^ value) & (imm ^ value)) < 0;
                 ctx.R0 = value;
             }
+            uint tcmJump_20;
             {
                 var tcmSp_20 = ctx.R13;
                 ctx.R4 = Memory.Read32(tcmSp_20);
-                var tcmJump_20 = Memory.Read32(tcmSp_20 + 0x4);
+                tcmJump_20 = Memory.Read32(tcmSp_20 + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tcmSp_20, 2, false);
                 ctx.R13 = tcmSp_20 + 0x8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tcmJump_20, (tcmJump_20 & 1) != 0);
@@ -335,7 +337,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, tcmRetSave_20, tcmRet_1);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((tcmJump_20 & 1) << 5), 0xFF);
         }
 
         public static void FUN_0206BE88(RecompContext ctx) { // Thumb function
@@ -484,6 +486,7 @@ public static partial class Funcs {
                 goto Label_0206be9c;
             }
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0206BEC0, 1, true);
+            uint tcmJump_20;
             {
                 var tcmSp_20 = ctx.R13;
                 ctx.R3 = Memory.Read32(tcmSp_20);
@@ -491,7 +494,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(tcmSp_20 + 0x8);
                 ctx.R6 = Memory.Read32(tcmSp_20 + 0xC);
                 ctx.R7 = Memory.Read32(tcmSp_20 + 0x10);
-                var tcmJump_20 = Memory.Read32(tcmSp_20 + 0x14);
+                tcmJump_20 = Memory.Read32(tcmSp_20 + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(tcmSp_20, 6, false);
                 ctx.R13 = tcmSp_20 + 0x18;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tcmJump_20, (tcmJump_20 & 1) != 0);
@@ -510,7 +513,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, tcmRetSave_20, tcmRet_1);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x0020) | ((tcmJump_20 & 1) << 5), 0xFF);
         }
     }
 }

@@ -159,8 +159,9 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr30_inlined49_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				// Bit 5 of the CPSR (the Thumb flag) is set from bit 0 of R14 before returning.
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				// Bit 5 of the CPSR (the Thumb flag) is set from bit 0 of the return address before
+				// returning.
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr30_inlined49_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002024:;
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
@@ -210,7 +211,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr34_inlined50_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr34_inlined50_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_200202A:;
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
@@ -269,7 +270,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr37_inlined51_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr37_inlined51_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002032:;
 				NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 2, true);
@@ -318,7 +319,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr40_inlined52_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr40_inlined52_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002038:;
 				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562656, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 1, true);
@@ -363,7 +364,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr44_inlined53_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr44_inlined53_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_2002042:;
 				// Mode 64 path: the size word at +0xC is built as 1 << 14 = 16384.
@@ -412,7 +413,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr47_inlined54_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr47_inlined54_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_200204E:;
 				NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(33562688, 6, true);
@@ -460,7 +461,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr50_inlined55_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr50_inlined55_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 			}
 
 			// 0x200206c: FUN_0200206c
@@ -607,7 +608,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr56_inlined57_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr56_inlined57_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 				return;
 				lbl_20020A4:;
 				// All-ones path. R0 and R2 still hold the caller's values here, so only R1 needs
@@ -657,7 +658,7 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_lr62_inlined58_ProtUnpackImgSize);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, _rare, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_lr62_inlined58_ProtUnpackImgSize & 0x00000001u) << 5), 0xFF);
 			}
 		}
 	}

@@ -235,10 +235,11 @@ resume_020a93de:
                 ctx.V = (int)((left ^ sum) & (right ^ sum)) < 0;
                 ctx.R0 = sum;
             }
+            uint returnTarget;
             {
                 uint popBase = ctx.R13;
                 ctx.R4 = Read32(popBase);
-                uint returnTarget = Read32(popBase + 4);
+                returnTarget = Read32(popBase + 4);
                 Cycles -= SequentialSaving(popBase, 2, false);
                 ctx.R13 = popBase + 8u;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -264,9 +265,9 @@ resume_020a93de:
                     TailJump(ctx, savedLr, return_addr);
                 }
             }
-            // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of R14, and every other CPSR
-            // bit is kept.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of the return address, and
+            // every other CPSR bit is kept.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTarget & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -362,12 +363,13 @@ resume_020a9404:
             ctx.N = false;
             ctx.Z = true;
             ctx.R0 = 0;
+            uint returnTarget;
             {
                 uint popBase = ctx.R13;
                 ctx.R3 = Read32(popBase);
                 ctx.R4 = Read32(popBase + 4);
                 ctx.R5 = Read32(popBase + 8);
-                uint returnTarget = Read32(popBase + 12);
+                returnTarget = Read32(popBase + 12);
                 Cycles -= SequentialSaving(popBase, 4, false);
                 ctx.R13 = popBase + 16u;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -389,7 +391,7 @@ resume_020a9404:
                     TailJump(ctx, savedLr, return_addr);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTarget & 1) << 5), 0xFF);
             return;
 resume_020a9408:
             Cycles += 1
@@ -402,7 +404,7 @@ resume_020a9408:
                 ctx.R3 = Read32(popBase);
                 ctx.R4 = Read32(popBase + 4);
                 ctx.R5 = Read32(popBase + 8);
-                uint returnTarget = Read32(popBase + 12);
+                returnTarget = Read32(popBase + 12);
                 Cycles -= SequentialSaving(popBase, 4, false);
                 ctx.R13 = popBase + 16u;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -422,7 +424,7 @@ resume_020a9408:
                     TailJump(ctx, savedLr, return_addr);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTarget & 1) << 5), 0xFF);
         }
 
         /// <summary>
@@ -534,12 +536,13 @@ resume_020a9432:
             ctx.N = false;
             ctx.Z = true;
             ctx.R0 = 0;
+            uint returnTarget;
             {
                 uint popBase = ctx.R13;
                 ctx.R4 = Read32(popBase);
                 ctx.R5 = Read32(popBase + 4);
                 ctx.R6 = Read32(popBase + 8);
-                uint returnTarget = Read32(popBase + 12);
+                returnTarget = Read32(popBase + 12);
                 Cycles -= SequentialSaving(popBase, 4, false);
                 ctx.R13 = popBase + 16u;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -561,7 +564,7 @@ resume_020a9432:
                     TailJump(ctx, savedLr, return_addr);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTarget & 1) << 5), 0xFF);
             return;
 resume_020a9436:
             Cycles += 1
@@ -574,7 +577,7 @@ resume_020a9436:
                 ctx.R4 = Read32(popBase);
                 ctx.R5 = Read32(popBase + 4);
                 ctx.R6 = Read32(popBase + 8);
-                uint returnTarget = Read32(popBase + 12);
+                returnTarget = Read32(popBase + 12);
                 Cycles -= SequentialSaving(popBase, 4, false);
                 ctx.R13 = popBase + 16u;
                 Cycles += JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -594,7 +597,7 @@ resume_020a9436:
                     TailJump(ctx, savedLr, return_addr);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTarget & 1) << 5), 0xFF);
         }
     }
 }

@@ -176,9 +176,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retU_5);
                 Recomp.TailJump(ctx, savedThunkR14, r14Thunk);
             }
-            // CPSR bit 5 (the Thumb bit) is set from bit 0 of R14, so execution continues in the
-            // caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (the Thumb bit) is set from bit 0 of the return address, so execution
+            // continues in the caller's instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retU_5 & 1) << 5), 0xFF);
         }
 
         /* entrypoint: FUN_020B9CE8 */
@@ -339,7 +339,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retU_7);
                 Recomp.TailJump(ctx, savedThunkR14, r14Thunk);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retU_7 & 1) << 5), 0xFF);
             // This return is needed so the nonzero path does not fall through into the zero path
             // below.
             return;
@@ -397,7 +397,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, retU_10);
                 Recomp.TailJump(ctx, savedThunkR14, r14Thunk);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((retU_10 & 1) << 5), 0xFF);
         }
     }
 }

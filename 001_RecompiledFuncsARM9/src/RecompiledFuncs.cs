@@ -116,8 +116,9 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, uVar_6_temp_pc);
             Recomp.TailJump(ctx, uVar_14_R12_4, uVar_6_LR_1);
         }
-        // CPSR bit 5 is replaced by bit 0 of the current R14. All other bits are kept.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+        // CPSR bit 5 is replaced by bit 0 of the current the return address. All other bits are
+        // kept.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((uVar_6_temp_pc & 1u) << 5), 0x000000FF);
         return;
     }
 
@@ -184,7 +185,7 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, uVar_6_temp_pc);
             Recomp.TailJump(ctx, uVar_14_R12_4, uVar_6_LR_1);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((uVar_6_temp_pc & 1u) << 5), 0x000000FF);
         return;
     }
 
@@ -249,7 +250,7 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, uVar_6_temp_pc);
             Recomp.TailJump(ctx, uVar_14_R12_4, uVar_6_LR_1);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((uVar_6_temp_pc & 1u) << 5), 0x000000FF);
         return;
     }
 
@@ -338,7 +339,7 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, uVar_6_temp_pc);
             Recomp.TailJump(ctx, uVar_14_R12_4, uVar_6_LR_1);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((uVar_6_temp_pc & 1u) << 5), 0x000000FF);
         return;
     }
 }

@@ -103,7 +103,7 @@ namespace RecompiledFuncs.ARM9
                         if ((__spT & ~1u) - 0x02067E26u < 38) throw Recomp.JumpError("FUN_02067E24", 0x02067E44, __spT);
                         uint _retPC = ctx.R14; Recomp.IndirectJump(ctx, __spT); Recomp.TailJump(ctx, _retPC, target);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255); return;
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__spT & 1) << 5, 255); return;
                 }
             }
 
@@ -224,7 +224,7 @@ namespace RecompiledFuncs.ARM9
                         if ((__spT & ~1u) - 0x02067E4Eu < 34) throw Recomp.JumpError("FUN_02067E4C", 0x02067E6E, __spT);
                         uint _retPC = ctx.R14; Recomp.IndirectJump(ctx, __spT); Recomp.TailJump(ctx, _retPC, target);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255); return;
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__spT & 1) << 5, 255); return;
                 }
             }
         }

@@ -308,8 +308,8 @@ namespace RecompiledFuncs.ARM9
                   LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t79);
                   LibRecomp.ARM9.Recomp.TailJump(ctx, _t82, branch_registered);
                 }
-                // The Thumb state bit (CPSR bit 5) follows bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0xFF);
+                // The Thumb state bit (CPSR bit 5) follows bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_t79 & 1) << 5), 0xFF);
                 return;
                 }
                 _bb0x02004558:;
@@ -362,7 +362,7 @@ namespace RecompiledFuncs.ARM9
                   LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t88);
                   LibRecomp.ARM9.Recomp.TailJump(ctx, _t91, branch_registered);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_t88 & 1) << 5), 0xFF);
                 return;
                 _bb0x02004566:;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02004560u, 3, true);
@@ -430,7 +430,7 @@ namespace RecompiledFuncs.ARM9
                   LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t97);
                   LibRecomp.ARM9.Recomp.TailJump(ctx, _t100, branch_registered);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_t97 & 1) << 5), 0xFF);
                 return;
                 }
                 _bb0x02004582:;
@@ -480,7 +480,7 @@ namespace RecompiledFuncs.ARM9
                   LibRecomp.ARM9.Recomp.IndirectJump(ctx, _t106);
                   LibRecomp.ARM9.Recomp.TailJump(ctx, _t109, branch_registered);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | ((_t106 & 1) << 5), 0xFF);
             }
         }
     }

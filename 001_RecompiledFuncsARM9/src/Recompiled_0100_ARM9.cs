@@ -1089,8 +1089,9 @@ public static void FUN_020D246C(RecompContext ctx)
     // Any other address is entered as an indirect jump, then control returns toward the caller.
     Recomp.TailJump(ctx, returnTo448, entryReturn);
     block_52:;
-    // Sets CPSR bit 5 (T) from bit 0 of R14. The mask 0xFFFFFFDF clears that bit first.
-    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+    // Sets CPSR bit 5 (T) from bit 0 of the return address. The mask 0xFFFFFFDF clears that bit
+    // first.
+    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((_n448 & 0x00000001u) << 5), 0x000000FF);
 }
 }
 }

@@ -264,9 +264,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r14_1);
                     Recomp.TailJump(ctx, pendingRoot_1, r14);
                 }
-                // The Thumb state bit (0x20) is set from bit 0 of ctx.R14 before returning to the
-                // caller.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+                // The Thumb state bit (0x20) is set from bit 0 of the return address before
+                // returning to the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_1 & 1) << 5), 255);
                 return;
             L7:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02007160, 5, true);
@@ -396,7 +396,7 @@ public static partial class Funcs
                     Scheduler.Cycles += CPUTiming.JumpCycles(r14_2, (r14_2 & 1) != 0);
                     if ((r14_2 & 4294967294U) == r14)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_2 & 1) << 5), 255);
                         return;
                     }
                     switch (r14_2 & 4294967294U)
@@ -413,7 +413,7 @@ public static partial class Funcs
                 uint pendingRoot = ctx.R14;
                 Recomp.IndirectJump(ctx, r14_2);
                 Recomp.TailJump(ctx, pendingRoot, r14);
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((r14_2 & 1) << 5), 255);
         }
     }
 }

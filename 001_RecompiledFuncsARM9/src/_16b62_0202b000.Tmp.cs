@@ -452,6 +452,7 @@ public static partial class Funcs
             while (false);
         L_020CF2C6:
             NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CF2C0, 2, true);
+            uint _after_target;
             do /* add */
             {
                 var left = ctx.R4;
@@ -466,7 +467,7 @@ public static partial class Funcs
                 /* ldr */
                 var ___target_sp_4 = ctx.R13;
                 ctx.R4 = Memory.Read32(___target_sp_4);
-                var _after_target = Memory.Read32(___target_sp_4 + 4);
+                _after_target = Memory.Read32(___target_sp_4 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2, false);
                 // This relies on both callees having left R13 where the prologue put it.
                 ctx.R13 = ctx.R13 + 8;
@@ -479,7 +480,7 @@ public static partial class Funcs
             }
             while (false);
         L_020CF2DE:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_after_target & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -568,6 +569,7 @@ public static partial class Funcs
         L_020CF2DE:
             NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020CF2C0, 1, true);
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x020CF2E0, 1, true);
+            uint _after_target;
             do /* add */
             {
                 var left = ctx.R4;
@@ -581,7 +583,7 @@ public static partial class Funcs
                 /* ldr */
                 var ___target_sp_4 = ctx.R13;
                 ctx.R4 = Memory.Read32(___target_sp_4);
-                var _after_target = Memory.Read32(___target_sp_4 + 4);
+                _after_target = Memory.Read32(___target_sp_4 + 4);
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(___target_sp_4, 2, false);
                 ctx.R13 = ctx.R13 + 8;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_after_target, (_after_target & 1) != 0);
@@ -593,7 +595,7 @@ public static partial class Funcs
             }
             while (false);
         L_020CF306:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_after_target & 1u) << 5, 0xFF);
         }
 
         /// <summary>

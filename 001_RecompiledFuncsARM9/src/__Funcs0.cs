@@ -564,6 +564,6 @@ uint imm538 = ctx.R14;
 IndirectJump(ctx, _Rt_535);
 TailJump(ctx, imm538, _resume);
 L_return:;
-// The T bit (0x20) is taken from bit 0 of R14, and the other CPSR bits are kept.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0x00FF);
+// The T bit (0x20) is taken from bit 0 of the return address, and the other CPSR bits are kept.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_Rt_535 & 1) << 5), 0x00FF);
 } } }

@@ -48,7 +48,8 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         // The popped return address can differ from the one captured on entry only if the stack
         // slot changed during the helper call. Control then continues at the popped target instead
         // of returning normally.
@@ -62,9 +63,8 @@ public static partial class Funcs{
           TailJump(ctx, tail, savedReturn);
         } }
       // Bit 5 of CPSR is the Thumb state bit. The mask clears it, and it is then set from bit 0 of
-      // whatever R14 holds at this point. On the normal path that is the value left in R14 after
-      // the helper call, not the popped return address.
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      // the popped return address.
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -114,7 +114,8 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           // Targets from 0x020C9E16 to 0x020C9E23 lie inside this routine after its first
           // instruction, and returning into them throws.
@@ -123,7 +124,7 @@ public static partial class Funcs{
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -168,14 +169,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E26 < 14u) throw JumpError("FUN_020C9E24", 0x020C9E32, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -217,14 +219,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E36 < 14u) throw JumpError("FUN_020C9E34", 0x020C9E42, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -266,14 +269,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E46 < 14u) throw JumpError("FUN_020C9E44", 0x020C9E52, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -315,14 +319,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E56 < 14u) throw JumpError("FUN_020C9E54", 0x020C9E62, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -364,14 +369,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E66 < 14u) throw JumpError("FUN_020C9E64", 0x020C9E72, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -417,7 +423,8 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           // The covered range is 12 bytes, from 0x020C9E76 to 0x020C9E81. It is shorter than in
           // the trimming routines because there are no shift instructions before the pop.
@@ -426,7 +433,7 @@ public static partial class Funcs{
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
 
     /// <summary>
@@ -465,14 +472,15 @@ public static partial class Funcs{
       uint _r14 = NTRModern.ARM9.Memory.Read32(_r13 + 4);
       NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13, 2, false);
       ctx.R13 = _sp1 + 8;
-      { uint _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
+      uint _t;
+      { _t = _r14; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(_t, (_t & 1u) != 0);
         if ((_t & ~1u) != savedReturn) {
           if ((_t & ~1u) - 0x020C9E86 < 12u) throw JumpError("FUN_020C9E84", 0x020C9E90, _t);
           uint tail = ctx.R14;
           IndirectJump(ctx, _t);
           TailJump(ctx, tail, savedReturn);
         } }
-      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+      ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_t & 1u) << 5), 255);
     }
   }
 }

@@ -128,9 +128,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                // Bit 5 (0x20, the Thumb bit) of CPSR is replaced by bit 0 of R14. All other CPSR
-                // bits are written back unchanged.
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 (0x20, the Thumb bit) of CPSR is replaced by bit 0 of the return address.
+                // All other CPSR bits are written back unchanged.
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
             label_20d7f54:;
@@ -207,7 +207,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
             label_20d7f6a:;
@@ -240,7 +240,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
         }
@@ -509,7 +509,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
             label_20d7fe0:;
@@ -547,7 +547,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
             label_20d7fe4:;
@@ -585,7 +585,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, ret);
                     Recomp.TailJump(ctx, r14, ret14);
                 }
-                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ret & 1u) << 5), 0xFF);
                 return;
             }
         }
@@ -668,7 +668,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, r14, ret14);
             }
-            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((uint)(((uint)ctx.CPSR & ~0x20u) | ((uint)target & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -217,9 +217,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, rLr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14_res_id, caller_thumb_ret);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, and all other
-                // CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the return address,
+                // and all other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rLr & 1u) << 5), 0xff);
             }
         }
     }

@@ -83,7 +83,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, rLr);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14_res_id, caller_thumb_ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((rLr & 1u) << 5), 0xff);
             }
         }
     }

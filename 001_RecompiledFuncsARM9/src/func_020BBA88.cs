@@ -240,6 +240,7 @@ L_3:
         ctx.R1 = __t;
     }
     Memory.Write8(ctx.R0 + 13u, (byte)ctx.R1);
+    uint __loaded;
     {
         uint __base = ctx.R13;
         uint __addr = __base;
@@ -248,7 +249,7 @@ L_3:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -283,9 +284,9 @@ L_3:
         Recomp.IndirectJump(ctx, __loaded);
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
-// Copies bit 0 of R14 into CPSR bit 5 (the T bit) before returning.
+// Copies bit 0 of the return address into CPSR bit 5 (the T bit) before returning.
 ret_26:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_4:
     Scheduler.Cycles += CPUTiming.FetchCycles(34323168u, 6, true);
@@ -371,7 +372,7 @@ L_6:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -400,7 +401,7 @@ L_6:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_27:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_7:
     Scheduler.Cycles += CPUTiming.FetchCycles(34323200u, 4, true) + CPUTiming.FetchCycles(34323232u, 1, true);
@@ -495,7 +496,7 @@ L_10:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -524,7 +525,7 @@ L_10:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_28:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_11:
     Scheduler.Cycles += CPUTiming.FetchCycles(34323264u, 4, true);
@@ -597,7 +598,7 @@ L_13:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -626,7 +627,7 @@ L_13:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_29:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_14:
     Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323296u, 6, true) + CPUTiming.FetchCycles(34323328u, 4, true);
@@ -665,7 +666,7 @@ L_14:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -694,7 +695,7 @@ L_14:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_31:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_15:
     Scheduler.Cycles += CPUTiming.FetchCycles(34323328u, 5, true);
@@ -819,7 +820,7 @@ L_21:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -848,7 +849,7 @@ L_21:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_32:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_22:
     Scheduler.Cycles += 1u + CPUTiming.FetchCycles(34323392u, 4, true);
@@ -872,7 +873,7 @@ L_22:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -901,7 +902,7 @@ L_22:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_33:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 L_23:
     Scheduler.Cycles += CPUTiming.FetchCycles(34323392u, 3, true);
@@ -927,7 +928,7 @@ L_24:
         ctx.R5 = Memory.Read32(__addr + 8u);
         ctx.R6 = Memory.Read32(__addr + 12u);
         ctx.R7 = Memory.Read32(__addr + 16u);
-        uint __loaded = Memory.Read32(__addr + 20u);
+        __loaded = Memory.Read32(__addr + 20u);
         Scheduler.Cycles -= CPUTiming.SequentialSaving(__base, 6, false);
         ctx.R13 = __base + 24u;
         Scheduler.Cycles += CPUTiming.JumpCycles(__loaded, (__loaded & 1u) != 0u);
@@ -956,7 +957,7 @@ L_24:
         Recomp.TailJump(ctx, __retLR, returnMask);
     }
 ret_34:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__loaded & 1u) << 5), 255);
     return;
 }
 }

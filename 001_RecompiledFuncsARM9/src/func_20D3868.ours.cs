@@ -431,7 +431,7 @@ namespace RecompiledFuncs.ARM9 {
 				Recomp.TailJump(ctx, uVar59, uVar1);
 				// Direct branch dest: BX
 				L_020d3bd4:
-				ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & ~32u | (uVar57 & 1u) << 5, 255);
 			}
 			public static void FUN_020D3910(RecompContext ctx) {
 				Recomp.NoteEntry(34421008u);
@@ -484,12 +484,13 @@ namespace RecompiledFuncs.ARM9 {
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34421020u)) return;
 				// Direct branch dest: BL
 				L_020d3924:
+				uint uVar13;
 				while (true) {
 					Cycles += CPUTiming.FetchCycles(34420992u, 1, true) + 1;
 					uint uVar11 = ctx.R13;
 					uint uVar12 = uVar11;
 					ctx.R3 = Read32(uVar12);
-					uint uVar13 = Read32(uVar12 + 4);
+					uVar13 = Read32(uVar12 + 4);
 					Cycles -= CPUTiming.SequentialSaving(uVar12, 2, false);
 					ctx.R13 = uVar11 + 8;
 					Cycles += CPUTiming.JumpCycles(uVar13, (uVar13 & 1u) != 0);
@@ -511,7 +512,7 @@ namespace RecompiledFuncs.ARM9 {
 					break;
 				}
 
-				ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & ~32u | (uVar13 & 1u) << 5, 255);
 			}
 			public static void FUN_020D3920(RecompContext ctx) {
 				Recomp.NoteEntry(34421024u);
@@ -624,7 +625,7 @@ namespace RecompiledFuncs.ARM9 {
 				Recomp.TailJump(ctx, uVar16, uVar1);
 				// Direct branch dest: BX
 				L_020d3bc0:
-				ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & ~32u | (uVar15 & 1u) << 5, 255);
 			}
 		}
 	}

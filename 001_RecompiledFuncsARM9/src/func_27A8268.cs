@@ -1145,8 +1145,8 @@ public static void FUN_02058268(LibRecomp.RecompContext ctx)
         LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pc);
         LibRecomp.ARM9.Recomp.TailJump(ctx, __jr572, __r14);
     }
-    // Bit 5 of CPSR is replaced by the low bit of R14, and all other bits are kept.
-    ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1) << 5), 255);
+    // Bit 5 of CPSR is replaced by the low bit of the return address, and all other bits are kept.
+    ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | ((__pc & 1) << 5), 255);
 }
 }
 }

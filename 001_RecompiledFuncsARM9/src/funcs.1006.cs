@@ -184,9 +184,9 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, popTarget);
                 TailJump(ctx, callerReturn, returnAddr);
                 skipReturn:;
-                // Bit 5 of the CPSR is the Thumb state bit. It is cleared and then set from the
-                // low bit of R14, and the other bits are left as they were.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 5 of the CPSR is the Thumb state bit. It is cleared and then set from the low
+                // bit of the return address, and the other bits are left as they were.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popTarget & 1) << 5), 0xFF);
             }
             public static void FUN_02035B2C(RecompContext ctx) {
                 NoteEntry(0x02035B2C);
@@ -304,7 +304,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, popTarget);
                 TailJump(ctx, callerReturn, returnAddr);
                 skipReturn:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popTarget & 1) << 5), 0xFF);
             }
             public static void FUN_02035B54(RecompContext ctx) {
                 NoteEntry(0x02035B54);
@@ -448,7 +448,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, popTarget);
                 TailJump(ctx, callerReturn, returnAddr);
                 skipReturn:;
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popTarget & 1) << 5), 0xFF);
             }
         }
     }

@@ -110,6 +110,7 @@ L5:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20379E0U, 1, true);
             ctx.R5 = ctx.R4;
 L6:
+            uint pc_target_0;
             do {Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20379E0U, 2, true);
             ctx.R0 = ctx.R5;
             ctx.R1 = 0u;
@@ -122,7 +123,7 @@ L6:
             ctx.R3 = Memory.Read32(ctx.R13);
             ctx.R4 = Memory.Read32(ctx.R13 + 4u);
             ctx.R5 = Memory.Read32(ctx.R13 + 8u);
-            uint pc_target_0 = Memory.Read32(ctx.R13 + 12u);
+            pc_target_0 = Memory.Read32(ctx.R13 + 12u);
             // SP rises by 16 only after all four words are read, undoing the prologue push.
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 = ctx.R13 + 16u; Scheduler.Cycles += CPUTiming.JumpCycles(pc_target_0, (pc_target_0 & 1u) != 0);
             // A popped address equal to the caller's R14 (Thumb bit cleared) is the normal return.
@@ -148,9 +149,9 @@ L6:
             Recomp.TailJump(ctx, _ret, target);
             break;
             } while(true);
-            // Bit 5 of CPSR is the Thumb state bit. It follows bit 0 of R14 as it stands here: an
-            // odd R14 sets it, an even one clears it.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It follows bit 0 of the return address as it
+            // stands here: an odd the return address sets it, an even one clears it.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc_target_0 & 1u) << 5), 0xFF);
         }
         //20379fc
         public static void FUN_020379FC(RecompContext ctx) {
@@ -368,6 +369,7 @@ L16:
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2037A76U)) return;
 L17:
+            uint pc_target_0;
             ;do {Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2037A60U, 3, true);
             // R0 is 0 on every path, so this function always returns 0.
             ctx.R0 = 0u;
@@ -382,7 +384,7 @@ L17:
             ctx.R5 = Memory.Read32(ctx.R13 + 8u);
             ctx.R6 = Memory.Read32(ctx.R13 + 12u);
             ctx.R7 = Memory.Read32(ctx.R13 + 16u);
-            uint pc_target_0 = Memory.Read32(ctx.R13 + 20u);
+            pc_target_0 = Memory.Read32(ctx.R13 + 20u);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 6, false); ctx.R13 = ctx.R13 + 24u; Scheduler.Cycles += CPUTiming.JumpCycles(pc_target_0, (pc_target_0 & 1u) != 0);
             if ((pc_target_0 & ~1u) == target) break;
             { uint _ij_tgt = pc_target_0 & ~1u;
@@ -397,7 +399,7 @@ L17:
             Recomp.TailJump(ctx, _ret, target);
             break;
             } while(true);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc_target_0 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -386,10 +386,10 @@ public static partial class Funcs
             uint tmp54 = ctx.R14;
             Recomp.IndirectJump(ctx, value); Recomp.TailJump(ctx, tmp54, savedLR);
         }
-            // The Thumb bit (CPSR bit 5) is set from bit 0 of R14 so that execution continues in
-            // the state the return address selects.
+            // The Thumb bit (CPSR bit 5) is set from bit 0 of the return address so that execution
+            // continues in the state the return address selects.
             L13:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (value & 1u) << 5, 255);
         }
     }
 }

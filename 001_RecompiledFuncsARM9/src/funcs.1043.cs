@@ -409,7 +409,7 @@ public static partial class Funcs
             return;
 
             L16:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263U | (varCU & 1U) << 5, 255);
         }
     }
 }

@@ -284,8 +284,8 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, data);
                 TailJump(ctx, temp_lr, lr);
             }
-            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            // Bit 5 of CPSR, the Thumb flag, is set from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((data & 1u) << 5), 0xff);
         }
 
         /// <summary>
@@ -461,7 +461,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, data);
                 TailJump(ctx, temp_lr, lr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((data & 1u) << 5), 0xff);
         }
     }
 }

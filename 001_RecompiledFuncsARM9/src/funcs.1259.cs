@@ -313,6 +313,7 @@ public static partial class Funcs {
       NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2057580u, 2, true);
       // add sp, #0x110
       ctx.R13 += 0x110;
+      uint _target;
       {
         // pop {r3, r4, r5, pc}
         uint _sp = ctx.R13;
@@ -324,7 +325,7 @@ public static partial class Funcs {
         // ldr r5, [sp, #8]
         ctx.R5 = NTRModern.ARM9.Memory.Read32(_a + 8);
         // popreturn
-        uint _target = NTRModern.ARM9.Memory.Read32(_a + 12);
+        _target = NTRModern.ARM9.Memory.Read32(_a + 12);
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_a, 4, false);
         ctx.R13 = _sp + 16;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_target, (_target & 1) != 0);
@@ -345,9 +346,9 @@ public static partial class Funcs {
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, __retAddr);
       }
       L_done:;
-      // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, so the state after return
-      // follows that address's mode bit.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+      // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the return address, so the state
+      // after return follows that address's mode bit.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
     }
 
     /// <summary>
@@ -645,6 +646,7 @@ public static partial class Funcs {
       }
       // add sp, #0x110
       ctx.R13 += 0x110;
+      uint _target;
       {
         // pop {r4, r5, r6, pc}
         uint _sp = ctx.R13;
@@ -656,7 +658,7 @@ public static partial class Funcs {
         // ldr r6, [sp, #8]
         ctx.R6 = NTRModern.ARM9.Memory.Read32(_a + 8);
         // popreturn
-        uint _target = NTRModern.ARM9.Memory.Read32(_a + 12);
+        _target = NTRModern.ARM9.Memory.Read32(_a + 12);
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_a, 4, false);
         ctx.R13 = _sp + 16;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_target, (_target & 1) != 0);
@@ -671,7 +673,7 @@ public static partial class Funcs {
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, __retAddr);
       }
       L_done:;
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
     }
   }
 }

@@ -252,9 +252,9 @@ public static partial class Funcs
                     IndirectJump(ctx, r14outtj);
                     TailJump(ctx, r14tj8, r9res);
                 }
-                // Clears CPSR bit 5 (mask 0xFFFFFFDF) and copies bit 0 of R14 into it, so the
-                // Thumb state follows R14.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263 | (ctx.R14 & 1) << 5, 255);
+                // Clears CPSR bit 5 (mask 0xFFFFFFDF) and copies bit 0 of the return address into
+                // it, so the Thumb state follows the return address.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263 | (r14outtj & 1) << 5, 255);
             }
             return;
             L_02058d10:
@@ -325,7 +325,7 @@ public static partial class Funcs
                         IndirectJump(ctx, r14outtk);
                         TailJump(ctx, r14tj9, r9res);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263 | (ctx.R14 & 1) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263 | (r14outtk & 1) << 5, 255);
                 }
                 break;
             }

@@ -806,10 +806,10 @@ namespace RecompiledFuncs.ARM9
                 var tail_return = ctx.R14;
                 Recomp.IndirectJump(ctx, dest);
                 Recomp.TailJump(ctx, tail_return, return_addr);
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14. All other CPSR bits
-                // keep their values.
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address. All
+                // other CPSR bits keep their values.
                 exit:
-                ctx.WriteCPSR((uint)(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5))), 0xFF);
+                ctx.WriteCPSR((uint)(((ctx.CPSR & ~0x20u) | ((dest & 1u) << 5))), 0xFF);
             }
         }
     }

@@ -729,6 +729,7 @@ namespace RecompiledFuncs.ARM9
             direct27:
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33934912u, 2, true);
                 ctx.R13 = ctx.R13 + 56u;
+                uint saved14;
                 {
                     uint frame = ctx.R13;
                     ctx.R3 = Memory.Read32(frame + 0u);
@@ -736,7 +737,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(frame + 8u);
                     ctx.R6 = Memory.Read32(frame + 12u);
                     ctx.R7 = Memory.Read32(frame + 16u);
-                    uint saved14 = Memory.Read32(frame + 20u);
+                    saved14 = Memory.Read32(frame + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                     ctx.R13 = frame + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(saved14, (saved14 & 1u) != 0);
@@ -772,7 +773,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, tail14, returnAddress);
                 }
             returnHandler:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((saved14 & 1u) << 5), 0xFF);
                 return;
             }
         }

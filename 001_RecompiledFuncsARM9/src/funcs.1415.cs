@@ -287,7 +287,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tc59);
                 Recomp.TailJump(ctx, _pend59, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tc59 & 1u) << 5, 0xFF);
         }
         /// <summary>
         /// Fills eight words at r0 with values read from the 0x02FFFC00 area, from the 0x02113DCC
@@ -497,7 +497,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tc62);
                 Recomp.TailJump(ctx, _pend62, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tc62 & 1u) << 5, 0xFF);
         }
         /// <summary>
         /// Runs the callback stored at 0x02113E10, if one is set, with the word at 0x02113E14 as
@@ -591,7 +591,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tc35);
                 Recomp.TailJump(ctx, _pend35, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tc35 & 1u) << 5, 0xFF);
         }
     }
 }

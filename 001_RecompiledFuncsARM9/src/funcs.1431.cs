@@ -524,9 +524,9 @@
           LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
           LibRecomp.ARM9.Recomp.TailJump(ctx, returnLink/*r14*/, returnTarget);
         }
-        // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller continues in the state that
-        // bit selects.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+        // Sets the CPSR T bit (bit 5) from bit 0 of the return address, so the caller continues in
+        // the state that bit selects.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 0xFF);
       }
     }
   }

@@ -1290,9 +1290,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, t_0x0207013a);
                     Recomp.TailJump(ctx, savedLr_0x0207013a, savedThumb_0206FEC0);
                 }
-                // Bit 5 (0x20) of CPSR is the Thumb state bit. It is taken here from bit 0 of R14,
-                // and all other CPSR bits are kept.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 (0x20) of CPSR is the Thumb state bit. It is taken here from bit 0 of the
+                // return address, and all other CPSR bits are kept.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((t_0x0207013a & 1u) << 5), 0xFF);
             }
 
         }

@@ -148,8 +148,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _return5);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14 on return.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the return address on return.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_return5 & 0x1) << 5, 0xFF);
             return;
             Resumepoint_0x20058D2:
 
@@ -222,7 +222,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _return18);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_return18 & 0x1) << 5, 0xFF);
             return;
             Resumepoint_0x20058E8:
 
@@ -331,7 +331,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _resumeState);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_resumeState & 0x1) << 5, 0xFF);
             return;
             Resumepoint_0x2005906:
 
@@ -456,7 +456,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _resumeState123);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_resumeState123 & 0x1) << 5, 0xFF);
             return;
             Resumepoint_0x2005932:
 
@@ -603,7 +603,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _return81);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_return81 & 0x1) << 5, 0xFF);
             return;
             Resumepoint_0x2005962:
 
@@ -767,7 +767,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _resumeState163);
                 Recomp.TailJump(ctx, _funcPtr, savedState);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (_resumeState163 & 0x1) << 5, 0xFF);
         }
     }
 }

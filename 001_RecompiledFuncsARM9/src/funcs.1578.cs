@@ -164,8 +164,9 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, lr_1);
                         Recomp.TailJump(ctx, temp_pc_1, saveLR);
     }
-                        // CPSR bit 5 is the Thumb flag; it is taken from bit 0 of the current R14.
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // CPSR bit 5 is the Thumb flag; it is taken from bit 0 of the current the
+                        // return address.
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr_1 & 1u) << 5), 0xFF);
                 return;
     L_02075AB2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02075aa0u, 2, true);
@@ -371,7 +372,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, lr_3);
                         Recomp.TailJump(ctx, temp_pc_2, saveLR);
     }
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr_3 & 1u) << 5), 0xFF);
                 return;
     L_02075B00:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02075b00u, 10, true);
@@ -559,6 +560,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02075b68u)) { return; }
     L_02075B68:
+                uint lr_6;
                 do {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02075b60u, 2, true);
 
@@ -576,7 +578,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R5 = Memory.Read32(sp_7 + 8u);
                     ctx.R6 = Memory.Read32(sp_7 + 12u);
                     ctx.R7 = Memory.Read32(sp_7 + 16u);
-                    var lr_6 = Memory.Read32(sp_7 + 20u);
+                    lr_6 = Memory.Read32(sp_7 + 20u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_7, 6, false);
                     ctx.R13 = sp_6 + 24u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr_6, (lr_6 & 1) != 0);
@@ -609,7 +611,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, lr_6);
                         Recomp.TailJump(ctx, temp_pc_3, saveLR);
                 } while (false);
-                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr_6 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -771,6 +771,7 @@ public static partial class Funcs {
             // The return value is the total byte, zero-extended.
             ctx.R0 = NTRModern.ARM9.Memory.Read8(ctx.R0 + 2u);
             block_121:
+            uint sp_temp_r0;
             do
             {
                 NTRModern.ARM9.Scheduler.Cycles += (long)1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34071424u, 2, true);
@@ -782,7 +783,7 @@ public static partial class Funcs {
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 4u);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 8u);
                 ctx.R7 = NTRModern.ARM9.Memory.Read32(sp + 12u);
-                uint sp_temp_r0 = NTRModern.ARM9.Memory.Read32(sp + 16u);
+                sp_temp_r0 = NTRModern.ARM9.Memory.Read32(sp + 16u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 5, false);
                 ctx.R13 = sp_r0 + 20u;
                 NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(sp_temp_r0, (sp_temp_r0 & 1u) != 0u);
@@ -854,10 +855,10 @@ public static partial class Funcs {
                     goto block_128;
                 }
             } while (false);
-            // The CPSR Thumb bit (0x20) is set from bit 0 of R14. Only the low control byte is
-            // written.
+            // The CPSR Thumb bit (0x20) is set from bit 0 of the return address. Only the low
+            // control byte is written.
             block_128:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((sp_temp_r0 & 1) << 5), 0xFF);
         }
     }
 

@@ -303,9 +303,9 @@ public static partial class Funcs
             _tmp = ctx.R14;
             Recomp.IndirectJump(ctx, _target);
             Recomp.TailJump(ctx, _tmp, _returnAddress);
-        // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of R14.
+        // Bit 5 of CPSR is the Thumb state bit; it is set from bit 0 of the return address.
         _return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -616,7 +616,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _target);
             Recomp.TailJump(ctx, _tmp, _returnAddress);
         _return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
         }
     }
 }

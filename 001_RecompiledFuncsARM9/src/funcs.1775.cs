@@ -316,6 +316,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles -= SequentialSaving(_a, 4, false);
                 ctx.R13 = (uint)(ctx.R13 + 16u);
                 }
+                uint _dest3;
                 {
                 uint _sp = ctx.R13;
                 uint _a = _sp;
@@ -324,7 +325,7 @@ namespace RecompiledFuncs.ARM9
                 // Drops the 16-byte R0–R3 spill without reloading it; R3 now holds the saved LR.
                 ctx.R13 = (uint)(ctx.R13 + 16u);
 
-                uint _dest3 = (uint)(ctx.R3);
+                _dest3 = (uint)(ctx.R3);
                 Scheduler.Cycles += JumpCycles(_dest3, (_dest3 & 1u) != 0u);
                 // Returning to the address held at entry is the normal exit.
                 if ((_dest3 & 0xFFFFFFFEu) == SELR14) goto L_exit;
@@ -352,7 +353,7 @@ namespace RecompiledFuncs.ARM9
 
                 // PC = 0x02093e78 (34160248), exit block
             L_exit:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_dest3 & 1u) << 5), 0xFF);
             }
 #endregion
         }

@@ -102,9 +102,9 @@ namespace RecompiledFuncs.ARM9
                     // val5 is read before IndirectJump, so TailJump sees R14 as it was at the pop.
                     LibRecomp.ARM9.Recomp.TailJump(ctx, val5, retaddr_020C74C0);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5 (T, 0x20). For example, R14 = 0x020C74C9
-                // sets T and R14 = 0x020C74C8 clears it.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u) << 5) & 0x00000020u), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5 (T, 0x20). For example, the
+                // return address = 0x020C74C9 sets T and the return address = 0x020C74C8 clears it.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((val3 & 1u) << 5) & 0x00000020u), 0xFF);
             }
 
             /// <summary>
@@ -180,7 +180,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, val3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, val5, retaddr_020C74DC);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u) << 5) & 0x00000020u), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((val3 & 1u) << 5) & 0x00000020u), 0xFF);
             }
 
             /// <summary>
@@ -291,7 +291,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, val3);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, val5, retaddr_020C74E8);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((ctx.R14 & 1u) << 5) & 0x00000020u), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((val3 & 1u) << 5) & 0x00000020u), 0xFF);
             }
 
             /// <summary>

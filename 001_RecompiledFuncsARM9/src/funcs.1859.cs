@@ -520,7 +520,7 @@ L_020A5C1A:
                 Recomp.IndirectJump(ctx, r85);
                 Recomp.TailJump(ctx, LR, targetLR);
 L_Return:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r85 & 1u) << 5), 255);
             }
 
             // FUN_020A5C24

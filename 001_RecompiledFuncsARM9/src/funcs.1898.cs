@@ -656,10 +656,10 @@ L_020A7DAC:
         uint r14 = ctx.R14;
         IndirectJump(ctx, value);
         TailJump(ctx, r14, RETURN_ADDRESS);
-// Bit 5 of CPSR is the Thumb flag. The 0xFFFFFFDF mask clears it, then bit 0 of r14 sets it. For
-// example, r14 = 0x020A7DAB leaves Thumb set.
+// Bit 5 of CPSR is the Thumb flag. The 0xFFFFFFDF mask clears it, then bit 0 of the return address
+// sets it. For example, the return address = 0x020A7DAB leaves Thumb set.
 L_Return:
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 1) << 5, 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (value & 1) << 5, 0xFF);
     }
 }
 }

@@ -60,8 +60,8 @@ public static partial class Funcs {
     // this routine, raise an error. Other targets jump indirectly, then continue toward
     // entryReturn.
     if ((target & ~1U) != entryReturn) { if ((target & ~1U) - 0x020C8FBAU < 0x0000000AU) throw Recomp.JumpError("FUN_020C8FB8", 0x020C8FC2u, target); uint retAddr = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retAddr, entryReturn); }
-    // CPSR bit 5 (Thumb state) is copied from bit 0 of R14.
-    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0x000000FFU);
+    // CPSR bit 5 (Thumb state) is copied from bit 0 of the return address.
+    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((target & 1U) << 5), 0x000000FFU);
     }
     // Function: FUN_020c8fc4@0x020c8fc4
     public static void FUN_020C8FC4(RecompContext ctx) {
@@ -126,7 +126,7 @@ public static partial class Funcs {
       Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1U) != 0);
     // This is the same check as the first routine, covering 0x020C8FC6 to 0x020C8FD5.
     if ((target & ~1U) != entryReturn) { if ((target & ~1U) - 0x020C8FC6U < 0x00000010U) throw Recomp.JumpError("FUN_020C8FC4", 0x020C8FD4u, target); uint retAddr = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retAddr, entryReturn); }
-    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((ctx.R14 & 1U) << 5), 0x000000FFU);
+    ctx.WriteCPSR(ctx.CPSR & ~0x20U | ((target & 1U) << 5), 0x000000FFU);
     }
   }
 }

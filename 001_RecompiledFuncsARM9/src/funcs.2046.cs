@@ -80,9 +80,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, cPop_29915);
                 Recomp.TailJump(ctx, oldRa, entryThumb);
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (value 32), so the Thumb state matches the
-            // return address.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u) << 5) & 32u), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5 (value 32), so the Thumb state
+            // matches the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((cPop_29915 & 1u) << 5) & 32u), 0xFF);
         }
         public static void FUN_020B4C00(RecompContext ctx) {
             Recomp.NoteEntry(0x020B4C00);
@@ -139,7 +139,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, cPop_53088);
                 Recomp.TailJump(ctx, oldRa, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u) << 5) & 32u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((cPop_53088 & 1u) << 5) & 32u), 0xFF);
         }
         public static void FUN_020B4C24(RecompContext ctx) {
             Recomp.NoteEntry(0x020B4C24);
@@ -188,7 +188,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, cPop_66251);
                 Recomp.TailJump(ctx, oldRa, entryThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u) << 5) & 32u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | (((cPop_66251 & 1u) << 5) & 32u), 0xFF);
         }
     }
 }

@@ -509,8 +509,8 @@ public static partial class Funcs
                 IndirectJump(ctx, r14);
                 TailJump(ctx, _return_lr, _previous_lr);
             }
-            // Mask 0xFFFFFFDF clears CPSR bit 5, and bit 0 of ctx.R14 is copied into it.
-            ctx.WriteCPSR((uint)(ctx.CPSR & 4294967263u | ((ctx.R14 & 1) << 5)), 255);
+            // Mask 0xFFFFFFDF clears CPSR bit 5, and bit 0 of the return address is copied into it.
+            ctx.WriteCPSR((uint)(ctx.CPSR & 4294967263u | ((r14 & 1) << 5)), 255);
         }
     }
 }

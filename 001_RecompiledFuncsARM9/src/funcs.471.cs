@@ -556,6 +556,7 @@ public static partial class Funcs
             Memory.Write32(ctx.R1 + 24, ctx.R8);
             Memory.Write32(ctx.R1 + 28, ctx.R4);
             Memory.Write32(ctx.R1 + 32, ctx.R2);
+            uint val;
             {
                 // ldmia sp!, {r3, r4, r5, r6, r7, r8, r9, r10, r11, lr}
                 uint addr = ctx.R13;
@@ -568,7 +569,7 @@ public static partial class Funcs
                 ctx.R9 = Memory.Read32(addr + 24);
                 ctx.R10 = Memory.Read32(addr + 28);
                 ctx.R11 = Memory.Read32(addr + 32);
-                uint val = Memory.Read32(addr + 36);
+                val = Memory.Read32(addr + 36);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 10, false);
                 ctx.R13 = ctx.R13 + 40;
                 
@@ -589,7 +590,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((val & 1) << 5), 255);
         }
 
         /// <summary>

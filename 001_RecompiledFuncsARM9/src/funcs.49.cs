@@ -112,9 +112,9 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkValue, returnTarget);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14. Mask 0xFFFFFFDF keeps every
-                // other bit.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address. Mask
+                // 0xFFFFFFDF keeps every other bit.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (target & 1u) << 5, 255);
                 return;
             }
             /// <summary>
@@ -183,7 +183,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkValue, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (target & 1u) << 5, 255);
                 return;
             }
             /// <summary>
@@ -286,7 +286,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkValue, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (target & 1u) << 5, 255);
                 return;
                 // On the direct branch, R3 still holds the word at offset 8 and R4 the original
                 // R1. R1 becomes their sum, for example 0x100 + 0x20 = 0x120. R0 and R2 are passed
@@ -331,7 +331,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, exitTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, exitLink, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (exitTarget & 1u) << 5, 255);
                 return;
             }
             /// <summary>
@@ -416,7 +416,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, linkValue, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (target & 1u) << 5, 255);
                 return;
             }
         }

@@ -185,7 +185,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, nextPC13edc);
                 Recomp.TailJump(ctx, linkPC13efa, returnAddr);
             return13edc:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (nextPC13edc & 1u) << 5, 0xFF);
             }
 
 
@@ -497,7 +497,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, nextPC1f8e);
                 Recomp.TailJump(ctx, linkPC1fa0, returnAddr);
             return1f8e:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (nextPC1f8e & 1u) << 5, 0xFF);
             }
 
         }

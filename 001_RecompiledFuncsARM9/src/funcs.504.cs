@@ -126,8 +126,9 @@ resume_36178220:
                 Recomp.IndirectJump(ctx, is_);
                 Recomp.TailJump(ctx, functmp_12478, pending);
             }
-            // CPSR bit 5 (Thumb) is taken from bit 0 of R14, following ARM interworking.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, following ARM
+            // interworking.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((is_ & 1u) << 5), 0xFF);
         }
 
         public static void OV1_FUN_02280944(RecompContext ctx) {
@@ -507,7 +508,7 @@ resume_36178512:
                 Recomp.IndirectJump(ctx, kt);
                 Recomp.TailJump(ctx, functmp_28629, pending);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((kt & 1u) << 5), 0xFF);
         }
     }
 }

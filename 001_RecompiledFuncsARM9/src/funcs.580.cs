@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.IndirectJump(ctx, _jumpTarget2);
                 Recomp.TailJump(ctx, _savedReturn2, savedRetAddr);
                 excluded_0x0200e466:
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) != 0) ? 1u << 5 : 0), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_jumpTarget2 & 1) != 0) ? 1u << 5 : 0), 0xff);
             }
 
             /// <summary>
@@ -409,7 +409,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, _jumpTarget2);
                     Recomp.TailJump(ctx, _savedReturn2, savedRetAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) != 0) ? 1u << 5 : 0), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_jumpTarget2 & 1) != 0) ? 1u << 5 : 0), 0xff);
             }
 
             /// <summary>

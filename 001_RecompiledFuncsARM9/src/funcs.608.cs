@@ -113,8 +113,8 @@ L_02012FCA:
                 Recomp.IndirectJump(ctx, _rfPs4_1);
                 Recomp.TailJump(ctx, _externalLr, _rf_savedLr);
             }
-            // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_rfPs4_1 & 1) << 5), 0xFF);
         }
 
 

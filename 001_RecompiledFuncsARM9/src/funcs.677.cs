@@ -164,10 +164,11 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _pop);
                         Recomp.TailJump(ctx, _r14_1, rHigh);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (ctx.R14 & 1) << 5, 0xff);
+                    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (_pop & 1) << 5, 0xff);
                     return;
                 }
                 L1:
+                uint _pop2;
                 for (;;)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33666560U, 3, true);
@@ -179,7 +180,7 @@ namespace RecompiledFuncs.ARM9
                     uint _r13_3 = ctx.R13;
                     uint _r13_4 = _r13_3;
                     ctx.R4 = Memory.Read32(_r13_4);
-                    uint _pop2 = Memory.Read32(_r13_4 + 4);
+                    _pop2 = Memory.Read32(_r13_4 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_r13_4, 2, false);
                     ctx.R13 = _r13_3 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_pop2, (_pop2 & 1) != 0);
@@ -201,7 +202,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfU | (_pop2 & 1) << 5, 0xff);
             }
 
             /// <summary>

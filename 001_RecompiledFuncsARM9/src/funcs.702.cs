@@ -80,6 +80,7 @@ Funcs.FUN_0201E4C0(ctx);
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0201dffeu)) { return; }
 }
 }
+uint ret_addr;
 do
 {
 Scheduler.Cycles += 1u + CPUTiming.FetchCycles(0x0201dfe0u, 1, true) + CPUTiming.FetchCycles(0x0201e000u, 3, true);
@@ -100,7 +101,7 @@ ctx.R0 = _op_Result0;
     ctx.R3 = Memory.Read32(sp);
     ctx.R4 = Memory.Read32((uint)(sp + 4u));
     ctx.R5 = Memory.Read32((uint)(sp + 8u));
-    uint ret_addr = Memory.Read32((uint)(sp + 12u));
+    ret_addr = Memory.Read32((uint)(sp + 12u));
 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
 ctx.R13 = sp + 4u*4;
 Scheduler.Cycles += CPUTiming.JumpCycles(ret_addr, (ret_addr & 1u) != 0u);
@@ -114,8 +115,8 @@ Recomp.IndirectJump(ctx, ret_addr);
 Recomp.TailJump(ctx, _RET_0201dfc0, GUARD14_0201dfc0); }
 break;
 } while(true);
-// The Thumb bit (bit 5 of CPSR) follows bit 0 of LR, as a BX return would.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+// The Thumb bit (bit 5 of CPSR) follows bit 0 of the return address, as a BX return would.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret_addr & 1u) << 5), 0xFF);
 }
 //----------------------------------------------------------
 public static void FUN_0201E008(RecompContext ctx) {
@@ -130,6 +131,7 @@ if (Recomp.TakePendingResume(0x0201e028u)) block = 0x0201e028u;
 else if (Recomp.TakePendingResume(0x0201e02au)) block = 0x0201e02au;
 else if (Recomp.TakePendingResume(0x0201e040u)) block = 0x0201e040u;
 }
+uint ret_addr;
 while (true)
 {
 if (block == 0x0201e008u)
@@ -252,7 +254,7 @@ ctx.R0 = _op_Result2;
     uint sp = ctx.R13;
     ctx.R3 = Memory.Read32(sp);
     ctx.R4 = Memory.Read32((uint)(sp + 4u));
-    uint ret_addr = Memory.Read32((uint)(sp + 8u));
+    ret_addr = Memory.Read32((uint)(sp + 8u));
 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 3, false);
 ctx.R13 = sp + 3u*4;
 Scheduler.Cycles += CPUTiming.JumpCycles(ret_addr, (ret_addr & 1u) != 0u);
@@ -266,7 +268,7 @@ Recomp.IndirectJump(ctx, ret_addr);
 Recomp.TailJump(ctx, _RET_0201e008, GUARD14_0201e008);
 break;
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ret_addr & 1u) << 5), 0xFF);
 }
 //----------------------------------------------------------
 }}

@@ -109,9 +109,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, popv4);
                     Recomp.TailJump(ctx, popr14, r14In);
                 }
-                // The T bit (bit 5 of CPSR) is set from bit 0 of R14 before returning to the
-                // caller.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The T bit (bit 5 of CPSR) is set from bit 0 of the return address before
+                // returning to the caller.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popv4 & 1u) << 5), 0xFF);
                 return;
             }
             else Scheduler.Cycles += CPUTiming.JumpCycles(0x02020E5E, true);
@@ -152,7 +152,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, popv8);
                     Recomp.TailJump(ctx, popr14, r14In);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popv8 & 1u) << 5), 0xFF);
                 return;
             }
             else Scheduler.Cycles += CPUTiming.JumpCycles(0x02020E6A, true);
@@ -204,7 +204,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, popv12);
                     Recomp.TailJump(ctx, popr14, r14In);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popv12 & 1u) << 5), 0xFF);
                 return;
             }
             else Scheduler.Cycles += CPUTiming.JumpCycles(0x02020E82, true);
@@ -258,7 +258,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, popv16);
                     Recomp.TailJump(ctx, popr14, r14In);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popv16 & 1u) << 5), 0xFF);
                 return;
             }
             L6:
@@ -302,7 +302,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popv20);
                 Recomp.TailJump(ctx, popr14, r14In);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popv20 & 1u) << 5), 0xFF);
         }
     }
 }

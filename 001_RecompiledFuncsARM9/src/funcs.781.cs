@@ -237,9 +237,9 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                // Bit 0 of R14 becomes the T bit (0x20). For example, R14 = 0x2023141 leaves the
-                // CPU in Thumb state.
-                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5)), 0xff);
+                // Bit 0 of the return address becomes the T bit (0x20). For example, the return
+                // address = 0x2023141 leaves the CPU in Thumb state.
+                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((oo & 0x1) << 5)), 0xff);
             }
             /// <summary>
             /// Stores a second type table pointer at R0. It then removes every node from the chain,
@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
             L5:
-                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5)), 0xff);
+                ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ok & 0x1) << 5)), 0xff);
             }
             /// <summary>
             /// Unlinks the node in R0. Node +4 is the owner, and +8 and +12 are the two neighbour

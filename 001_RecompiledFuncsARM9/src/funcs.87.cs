@@ -300,9 +300,9 @@ namespace RecompiledFuncs.ARM9
                         break;
                 }
             }
-            // CPSR bit 5 (0x20) is set from bit 0 of R14, so the return resumes in the matching
-            // Thumb or ARM state.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+            // CPSR bit 5 (0x20) is set from bit 0 of the return address, so the return resumes in
+            // the matching Thumb or ARM state.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((__saved_lr & 1u)) << 5), 0xFF);
             }
             }
     }

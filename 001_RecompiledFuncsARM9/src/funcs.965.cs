@@ -175,9 +175,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tmp_saved, FUN_02032D24);
                     }
                 }
-                // CPSR bit 5 (T) is taken from bit 0 of R14. The 0xFF mask limits the write to the
-                // control byte.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // CPSR bit 5 (T) is taken from bit 0 of the return address. The 0xFF mask limits
+                // the write to the control byte.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__recomp_pop_pc2_9 & 1u) << 5), 0x000000FF);
             }
 
             public static void FUN_02032D5C(RecompContext ctx)
@@ -253,7 +253,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tmp_saved, FUN_02032D5C);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__recomp_pop_pc2_11 & 1u) << 5), 0x000000FF);
             }
         }
     }

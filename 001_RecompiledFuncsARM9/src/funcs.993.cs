@@ -423,8 +423,9 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, link, returnAddress);
                 }
-                // Clears CPSR bit 5, the Thumb state bit, then sets it from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                // Clears CPSR bit 5, the Thumb state bit, then sets it from bit 0 of the return
+                // address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                 return false;
             }
         }

@@ -394,7 +394,7 @@ public static void FUN_0206E914(RecompContext ctx) {
         Recomp.IndirectJump(ctx, loaded8);
         Recomp.TailJump(ctx, thumbReturn8, thumbSource);
     }
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((loaded8 & 1) << 5), 0xff);
 }
 
 /// <summary>

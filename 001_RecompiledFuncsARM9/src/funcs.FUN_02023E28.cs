@@ -418,7 +418,7 @@ public static partial class Funcs {
       Recomp.IndirectJump(ctx, uVar1_18);
       Recomp.TailJump(ctx, uVar2_60, uVar1);
       L_exit:
-      ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 0x00000001) << 5, 0xff);
+      ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (uVar1_18 & 0x00000001) << 5, 0xff);
     }
   }
 }

@@ -729,7 +729,7 @@ public static partial class Funcs
             if ((popped & ~1u) - 34043670u < 398u) throw LibRecomp.ARM9.Recomp.JumpError("FUN_02077714", 34044042u, popped);
             savedLink = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped); LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
         L26:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popped & 1u) << 5), 0xFF);
         }
     }
 }

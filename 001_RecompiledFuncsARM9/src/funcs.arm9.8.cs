@@ -302,6 +302,7 @@ L_0207336E:
             Scheduler.Cycles += CPUTiming.FetchCycles(34026368U, 1, true);
             ctx.R2 = 0u;
 L_02073384:
+            uint ldr_2073350_20733f0_3;
             do
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34026368U, 6, true);
@@ -323,7 +324,7 @@ L_02073384:
                 ctx.R3 = SM.Read32(sp);
                 ctx.R4 = SM.Read32(sp + 4);
                 ctx.R5 = SM.Read32(sp + 8);
-                uint ldr_2073350_20733f0_3 = SM.Read32(sp + 12);
+                ldr_2073350_20733f0_3 = SM.Read32(sp + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                 // SP is popped before the dispatch so any outside jump or tail call sees the
                 // restored stack.
@@ -343,7 +344,7 @@ L_02073384:
                 }
                 break;
             } while (true);
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ldr_2073350_20733f0_3 & 1u) << 5), 255);
         }
 
         /// <summary>

@@ -1328,9 +1328,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of R14, so the caller resumes in
-            // the instruction set its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | ((ctx.R14 & 0x1) << 5), 0xff);
+            // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of the return address, so the caller
+            // resumes in the instruction set its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | ((r14v_1630 & 0x1) << 5), 0xff);
         }
     }
 }

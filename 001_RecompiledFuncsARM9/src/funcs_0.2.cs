@@ -265,6 +265,7 @@ namespace RecompiledFuncs.ARM9
                 // Returns 1 once all three values have been passed on.
                 ctx.R4 = 1u;
                 L_020CA504:
+                uint _v39;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34383104u, 2, true) + CPUTiming.FetchCycles(34383136u, 1, true);
@@ -285,7 +286,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(_v38 + 4);
                     ctx.R5 = Memory.Read32(_v38 + 8);
                     ctx.R6 = Memory.Read32(_v38 + 12);
-                    uint _v39 = Memory.Read32(_v38 + 16);
+                    _v39 = Memory.Read32(_v38 + 16);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_v38, 5, false);
                     ctx.R13 = _v37 + 20u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_v39, (_v39 & 1u) != 0u);
@@ -305,8 +306,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Bit 5 of CPSR is replaced with bit 0 of R14. The other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is replaced with bit 0 of the return address. The other bits are
+                // kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v39 & 1u) << 5), 0xFF);
             }
 
         }

@@ -176,9 +176,9 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, next_pc);
                     Recomp.TailJump(ctx, return_target, dispatch_return);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of R14 and all
-                // other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of the return
+                // address and all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((next_pc & 1u) << 5), 0x000000FF);
                 return;
             }
             
@@ -238,7 +238,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, next_pc);
                     Recomp.TailJump(ctx, return_target, dispatch_return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((next_pc & 1u) << 5), 0x000000FF);
                 return;
             }
             
@@ -404,7 +404,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, next_pc);
                     Recomp.TailJump(ctx, return_target, dispatch_return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((next_pc & 1u) << 5), 0x000000FF);
                 return;
             }
             
@@ -493,7 +493,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, next_pc);
                     Recomp.TailJump(ctx, return_target, dispatch_return);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((next_pc & 1u) << 5), 0x000000FF);
                 return;
             }
         }

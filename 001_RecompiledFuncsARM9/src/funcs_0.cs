@@ -491,8 +491,8 @@ L8:;
                 Recomp.IndirectJump(ctx, _rhw1);
                 Recomp.TailJump(ctx, _frame_tmp, _frame);
 L9:;
-                // Sets CPSR bit 5 (Thumb state) from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                // Sets CPSR bit 5 (Thumb state) from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_rhw1 & 1) << 5), 0xFF);
             } while (false);
         }
     }

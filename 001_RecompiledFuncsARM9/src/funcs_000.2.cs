@@ -1887,8 +1887,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, @lp);
                 TailJump(ctx, @lq, @as);
             }
-            // CPSR bit 5 (mask 0x20) is the Thumb-state flag; it is rewritten from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+            // CPSR bit 5 (mask 0x20) is the Thumb-state flag; it is rewritten from bit 0 of the
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (@lp & 1) << 5, 255);
         }
     }
 }

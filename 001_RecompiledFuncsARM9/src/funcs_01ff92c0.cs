@@ -461,10 +461,10 @@ public static partial class Funcs
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, linkAddr, returnAddr);
                         }
-                        // Sets bit 5 of CPSR from the low bit of R14 and leaves the other bits
-                        // untouched (0xFFFFFFDF clears only bit 5). The execution state after
-                        // return follows the link value.
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        // Sets bit 5 of CPSR from the low bit of the return address and leaves the
+                        // other bits untouched (0xFFFFFFDF clears only bit 5). The execution state
+                        // after return follows the return address.
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popped & 1u) << 5), 255);
                         return;
                     }
                 }
@@ -637,7 +637,7 @@ public static partial class Funcs
                             LibRecomp.ARM9.Recomp.IndirectJump(ctx, popped);
                             LibRecomp.ARM9.Recomp.TailJump(ctx, linkAddr, returnAddr);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((popped & 1u) << 5), 255);
                         return;
                     }
                 }

@@ -95,13 +95,14 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020056E0u)) return;
             Lret_0x020056E0:;
+            uint _saveValue0x020056E0_1;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020056E0u, 1, true);
                 r13 = ctx.R13;
                 var _stackBase0x020056E0 = r13;
                 ctx.R3 = Memory.Read32((_stackBase0x020056E0));
-                var _saveValue0x020056E0_1 = Memory.Read32((_stackBase0x020056E0 + 4));
+                _saveValue0x020056E0_1 = Memory.Read32((_stackBase0x020056E0 + 4));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving((_stackBase0x020056E0), 2, false);
                 ctx.R13 = (r13 + 8);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_saveValue0x020056E0_1, (_saveValue0x020056E0_1 & 1) != 0);
@@ -125,9 +126,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR bit 5 (0x20) is copied from bit 0 of R14, so the state after the return matches
-            // the caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5 (0x20) is copied from bit 0 of the return address, so the state after the
+            // return matches the caller's instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_saveValue0x020056E0_1 & 1u) << 5), 255);
         }
 
         // Decompiled from ARM9 0x020056EC
@@ -420,7 +421,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _saveValue0x02005776_3);
             Recomp.TailJump(ctx, _return0x0200570C, _entryLrCallerMask);
             Lexit0x0200570C:;
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_saveValue0x02005776_3 & 1u) << 5), 255);
         }
     }
 }

@@ -157,8 +157,9 @@ LAB_020b0a08_fb00:
                 Recomp.TailJump(ctx, returnTarget, target);
             }
 
-            // CPSR bit 5 (Thumb state) takes bit 0 of LR, as an interworking branch to LR would.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255); // 020b0a08_fb00
+            // CPSR bit 5 (Thumb state) takes bit 0 of the return address, as an interworking branch
+            // to the return address would.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (jumpAddress_0 & 1u) << 5, 255); // 020b0a08_fb00
             return;
 
 LAB_020b0a10_fb00:
@@ -228,7 +229,7 @@ LAB_020b0a1e_fb00:
                 Recomp.TailJump(ctx, returnTarget, target);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255); // 020b0a1e_fb00
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (jumpAddress_1 & 1u) << 5, 255); // 020b0a1e_fb00
         }
 
         public static void FUN_020B0A28(RecompContext ctx)
@@ -587,7 +588,7 @@ LAB_020b0abc_fb00:
                 Recomp.TailJump(ctx, returnTarget, target);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255); // 020b0abc_fb00
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (jumpAddress_0 & 1u) << 5, 255); // 020b0abc_fb00
         }
 
         /// <summary>
@@ -679,7 +680,7 @@ LAB_020b0aa8_fb00:
                 Recomp.TailJump(ctx, returnTarget, target);
             }
 
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 255); // 020b0aa8_fb00
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (jumpAddress_0 & 1u) << 5, 255); // 020b0aa8_fb00
         }
     }
 }

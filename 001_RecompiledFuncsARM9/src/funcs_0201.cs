@@ -584,7 +584,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __tailtgt_0737_16);
                     Recomp.TailJump(ctx, __tail_LR, __entryLR);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (__tailtgt_0737_16 & 1) << 5, 0xff);
             }
 
             /// <summary>

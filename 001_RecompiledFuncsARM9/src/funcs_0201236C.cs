@@ -943,8 +943,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmpPc);
                 Recomp.TailJump(ctx, tmp, returnTarget);
             }
-            // Only the T bit (bit 5) changes, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Only the T bit (bit 5) changes, and it is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpPc & 1u) << 5), 255);
         }
     }
 }

@@ -75,9 +75,9 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnPC);
                 TailJump(ctx, returnAddr, targetPC);
             }
-            // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of R14 so the
-            // instruction set follows the return address.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+            // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of the return address so
+            // the instruction set follows the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnPC & 1) << 5, 0xff);
         }
 
         public static void FUN_02026130(RecompContext ctx) {
@@ -132,7 +132,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnPC);
                 TailJump(ctx, returnAddr, targetPC);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnPC & 1) << 5, 0xff);
         }
 
         public static void FUN_0202613C(RecompContext ctx) {
@@ -245,7 +245,7 @@ public static partial class Funcs {
                 IndirectJump(ctx, returnPC);
                 TailJump(ctx, returnAddr, targetPC);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnPC & 1) << 5, 0xff);
         }
 
         public static void FUN_02026178(RecompContext ctx) {

@@ -236,8 +236,8 @@ L4:
                             Recomp.TailJump(ctx, indirectLR24, entryThumb); break;
                     }
                 }
-                // CPSR bit 5 is the Thumb flag, taken here from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb flag, taken here from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op22 & 1u) << 5), 0xFF);
                 return;
 L5:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020215C0, 3, true);
@@ -295,7 +295,7 @@ L7:
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(op33, 5, false);
                 ctx.R13 = val32 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(op34, (op34 & 1) != 0);
-                if ((op34 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                if ((op34 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op34 & 1u) << 5), 0xFF); return; }
                 {
                     uint op23b = op34 & 0xFFFFFFFE;
                     switch (op23b - 0x02021574)
@@ -311,7 +311,7 @@ L7:
                 uint indirectLR35 = ctx.R14;
                 Recomp.IndirectJump(ctx, op34);
                 Recomp.TailJump(ctx, indirectLR35, entryThumb);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op34 & 1u) << 5), 0xFF);
             }
         }
     }

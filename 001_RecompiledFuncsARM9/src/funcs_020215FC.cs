@@ -85,13 +85,13 @@ L0:
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(op7, 4, false);
                 ctx.R13 = val6 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(op8, (op8 & 1) != 0);
-                if ((op8 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                if ((op8 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op8 & 1u) << 5), 0xFF); return; }
                 // Only the label after FUN_0202073C resumes here. Other targets in
                 // 0x020215FE..0x02021631 raise an error, and the rest run as an indirect jump plus
                 // a tail return.
                 if ((op8 & 0xFFFFFFFE) == 0x02021616) goto L1;
                 { if ((op8 & 0xFFFFFFFE) - 0x020215FE < 0x34) throw Recomp.JumpError("FUN_020215FC", 0x02021614, op8); uint indirectLR9 = ctx.R14; Recomp.IndirectJump(ctx, op8); Recomp.TailJump(ctx, indirectLR9, entryThumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op8 & 1u) << 5), 0xFF);
                 return;
 L1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02021600, 5, true) + CPUTiming.FetchCycles(0x02021620, 7, true);
@@ -132,10 +132,10 @@ L2:
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(op14, 4, false);
                 ctx.R13 = val13 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(op15, (op15 & 1) != 0);
-                if ((op15 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); return; }
+                if ((op15 & 0xFFFFFFFE) == entryThumb) { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op15 & 1u) << 5), 0xFF); return; }
                 if ((op15 & 0xFFFFFFFE) == 0x02021616) goto L1;
                 { if ((op15 & 0xFFFFFFFE) - 0x020215FE < 0x34) throw Recomp.JumpError("FUN_020215FC", 0x02021630, op15); uint indirectLR16 = ctx.R14; Recomp.IndirectJump(ctx, op15); Recomp.TailJump(ctx, indirectLR16, entryThumb); }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((op15 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -80,9 +80,9 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, saved14, r);
             }
-            // CPSR bit 5 (Thumb state) follows bit 0 of R14, so the execution state matches the
-            // return target.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 (Thumb state) follows bit 0 of the return address, so the execution state
+            // matches the return target.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, saved14, r);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, saved14, r);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -370,7 +370,7 @@ public static unsafe partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, saved14, r);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pc & 1u) << 5, 0xFF);
         }
 
         public static void FUN_020281F0(RecompContext ctx)

@@ -276,7 +276,7 @@ ResumePoint_02035E48: ;
                     // cleared) is a plain return. The T bit (0x20) of CPSR is then rewritten from
                     // bit 0 of R14.
                     if ((_t_02035E46 & ~1u) == returnTarget) {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035E46 & 1u) << 5), 0x000000FF);
                         return;
                     }
                     _target_02035E46 = _t_02035E46 & ~1u;
@@ -298,7 +298,7 @@ ResumePoint_02035E48: ;
                 uint _savedLR = ctx.R14;
                 IndirectJump(ctx, _t_02035E46);
                 TailJump(ctx, _savedLR, returnTarget);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035E46 & 1u) << 5), 0x000000FF);
             }
 
             public static void FUN_02035E58(RecompContext ctx) {
@@ -507,7 +507,7 @@ Label_02035EC6: ;
                     // A popped PC equal to the entry LR is a plain return. The T bit of CPSR is
                     // rewritten from bit 0 of R14.
                     if ((_t_02035ECC & ~1u) == returnTarget) {
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035ECC & 1u) << 5), 0x000000FF);
                         return;
                     }
                     _target_02035ECC = _t_02035ECC & ~1u;
@@ -525,7 +525,7 @@ Label_02035EC6: ;
                 uint _savedLR = ctx.R14;
                 IndirectJump(ctx, _t_02035ECC);
                 TailJump(ctx, _savedLR, returnTarget);
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035ECC & 1u) << 5), 0x000000FF);
             }
         }
     }

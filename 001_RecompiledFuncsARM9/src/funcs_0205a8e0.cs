@@ -302,6 +302,7 @@ public static partial class Funcs
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34320908u))
                     return;
             }
+            uint _retaddr;
             while (true)
             {
                 // One cycle beyond the fetch cost is added for the pop.
@@ -313,7 +314,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(ptr + 8u);
                 ctx.R4 = Memory.Read32(ptr + 12u);
                 ctx.R5 = Memory.Read32(ptr + 16u);
-                uint _retaddr = Memory.Read32(ptr + 20u);
+                _retaddr = Memory.Read32(ptr + 20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 6, false);
                 ctx.R13 = _sp + 24u;
 
@@ -340,9 +341,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR's T bit (0x20) is rewritten from bit 0 of R14, so the execution state follows
-            // the return address's mode.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR's T bit (0x20) is rewritten from bit 0 of the return address, so the execution
+            // state follows the return address's mode.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retaddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -416,7 +417,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retaddr);
                 Recomp.TailJump(ctx, __retAddr, ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retaddr & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -517,7 +518,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _retaddr);
                 Recomp.TailJump(ctx, __retAddr, ret);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_retaddr & 1u) << 5), 255);
         }
     }
 }

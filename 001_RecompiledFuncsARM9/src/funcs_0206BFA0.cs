@@ -547,10 +547,10 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, __thFn);
                     Recomp.TailJump(ctx, __retFromPop, __retAddr);
                 }
-                // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14, and all other bits
-                // are kept.
+                // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address, and
+                // all other bits are kept.
                 L_Return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x0020u) | ((__thFn & 1u) << 5), 0xFF);
             }
         }
     }

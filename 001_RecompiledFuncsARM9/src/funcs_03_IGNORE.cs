@@ -96,11 +96,12 @@ label_020A77DC: ;
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020A77C0, 2, true);
             // @o:0x020A77DC adds r0, r5, #0
             { uint a2450 = ctx.R5; uint op1165 = 0u; uint res = a2450 + op1165; ctx.N = (int)res < 0; ctx.Z = res == 0u; ctx.C = res < a2450; ctx.V = (int)((a2450 ^ res) & (op1165 ^ res)) < 0; ctx.R0 = res; }
+            uint targ;
             { uint spv = ctx.R13; uint p = spv;
               ctx.R3 = Memory.Read32(p);
               ctx.R4 = Memory.Read32(p + 4u);
               ctx.R5 = Memory.Read32(p + 8u);
-              uint targ = Memory.Read32(p + 12u);
+              targ = Memory.Read32(p + 12u);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 4, false);
               ctx.R13 = spv + 16u;
               Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0u);
@@ -114,9 +115,9 @@ label_020A77DC: ;
                   Recomp.IndirectJump(ctx, targ);
                   Recomp.TailJump(ctx, linkV, _lr_);
               } }
-            // Bit 5 of CPSR, the Thumb bit, is replaced by bit 0 of R14; the mask 0xFFFFFFDF
-            // clears only that bit.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb bit, is replaced by bit 0 of the return address; the mask
+            // 0xFFFFFFDF clears only that bit.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targ & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -179,9 +180,10 @@ label_020A77FE: ;
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020A77E0, 1, true) + CPUTiming.FetchCycles(0x020A7800, 1, true);
             // @o:0x020A77FE adds r0, r4, #0
             { uint a2461 = ctx.R4; uint op1374 = 0u; uint res = a2461 + op1374; ctx.N = (int)res < 0; ctx.Z = res == 0u; ctx.C = res < a2461; ctx.V = (int)((a2461 ^ res) & (op1374 ^ res)) < 0; ctx.R0 = res; }
+            uint targ;
             { uint spv = ctx.R13; uint p = spv;
               ctx.R4 = Memory.Read32(p);
-              uint targ = Memory.Read32(p + 4u);
+              targ = Memory.Read32(p + 4u);
               Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 2, false);
               ctx.R13 = spv + 8u;
               Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0u);
@@ -194,7 +196,7 @@ label_020A77FE: ;
                   Recomp.IndirectJump(ctx, targ);
                   Recomp.TailJump(ctx, linkV, _lr_);
               } }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targ & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -339,6 +341,7 @@ label_020A7850: ;
             // The loop runs once; break ends it after a normal return or a tail jump. Popped
             // targets equal to 0x020A782A, 0x020A7838 or 0x020A7850 re-enter the routine there
             // instead.
+            uint targ;
             while (true) {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020A7840, 2, true);
                 // @o:0x020A7850 adds r0, r4, #0
@@ -349,7 +352,7 @@ label_020A7850: ;
                   ctx.R5 = Memory.Read32(p + 8u);
                   ctx.R6 = Memory.Read32(p + 12u);
                   ctx.R7 = Memory.Read32(p + 16u);
-                  uint targ = Memory.Read32(p + 20u);
+                  targ = Memory.Read32(p + 20u);
                   Scheduler.Cycles -= CPUTiming.SequentialSaving(p, 6, false);
                   ctx.R13 = spv + 24u;
                   Scheduler.Cycles += CPUTiming.JumpCycles(targ, (targ & 1u) != 0u);
@@ -365,7 +368,7 @@ label_020A7850: ;
                   break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((targ & 1u) << 5), 255);
         }
 
         /// <summary>

@@ -321,7 +321,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, temp6, returnFromCallback);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
             return;
             
             L_0x01ffa42a:
@@ -391,7 +391,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, savedRegister2, returnFromCallback);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
             return;
             
             L_0x01ffa44c:
@@ -442,7 +442,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, savedRegister2, returnFromCallback);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
             return;
             
             // Single-entry read at index R6. Direct mode uses it, as does every path that skips
@@ -491,7 +491,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, savedRegister2, returnFromCallback);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
             return;
             
             // The word entry at index R6 is stored unchanged.
@@ -533,7 +533,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, savedRegister2, returnFromCallback);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
         }
         }
     }

@@ -176,12 +176,13 @@ public static partial class Original {
                 var returnTarget_0 = ctx.R14;
                 Recomp.IndirectJump(ctx, t24); Recomp.TailJump(ctx, returnTarget_0, __returnTarget_0);
             }
-            // Bit 5 of the CPSR (Thumb state) is set from bit 0 of R14 and every other bit is left
-            // as it is, matching an interworking return.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+            // Bit 5 of the CPSR (Thumb state) is set from bit 0 of the return address and every
+            // other bit is left as it is, matching an interworking return.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t24 & 1u) << 5), mask: 0xFF);
             return;
         }
     L_20B0F8E:
+        uint t27;
         {
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020b0f80u, 3, true);
             ctx.R0 = 0u;
@@ -195,7 +196,7 @@ public static partial class Original {
             ctx.R2 = Memory.Read32(addr);
             ctx.R3 = Memory.Read32(addr + 4);
             ctx.R4 = Memory.Read32(addr + 8);
-            var t27 = Memory.Read32(addr + 12);
+            t27 = Memory.Read32(addr + 12);
             NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
             ctx.R13 = t26 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(t27, (t27 & 1u) != 0);
@@ -207,7 +208,7 @@ public static partial class Original {
             Recomp.IndirectJump(ctx, t27); Recomp.TailJump(ctx, returnTarget_0, __returnTarget_0);
         }
     L_20B0FDC:
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t27 & 1u) << 5), mask: 0xFF);
     }
     /// <summary>
     /// Returns 1 when FUN_020B0F0C gives a non-negative result. Otherwise it returns R4 - 3, which
@@ -305,10 +306,11 @@ public static partial class Original {
                 var returnTarget_0 = ctx.R14;
                 Recomp.IndirectJump(ctx, t40); Recomp.TailJump(ctx, returnTarget_0, __returnTarget_0);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t40 & 1u) << 5), mask: 0xFF);
             return;
         }
     L_20B0FB2:
+        uint t45;
         do {
             NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020b0fa0u, 2, true);
             var t41 = ctx.R4;
@@ -325,7 +327,7 @@ public static partial class Original {
             ctx.R3 = Memory.Read32(addr);
             ctx.R4 = Memory.Read32(addr + 4);
             ctx.R5 = Memory.Read32(addr + 8);
-            var t45 = Memory.Read32(addr + 12);
+            t45 = Memory.Read32(addr + 12);
             NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
             ctx.R13 = t44 + 16u;
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(t45, (t45 & 1u) != 0);
@@ -339,7 +341,7 @@ public static partial class Original {
             }
             break;
         } while (true);
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), mask: 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((t45 & 1u) << 5), mask: 0xFF);
     }
 }
 

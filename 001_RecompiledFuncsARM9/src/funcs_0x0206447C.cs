@@ -446,7 +446,7 @@ public static void FUN_0206447C(RecompContext ctx) {
     Recomp.IndirectJump(ctx, lr);
     Recomp.TailJump(ctx, retTarget, targetAddress);
     return_found:
-    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & ~0xFFFFFFFEU) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((lr & ~0xFFFFFFFEU) << 5), 0xFF);
 }
 }
 }

@@ -676,10 +676,10 @@ public static partial class Funcs
             uint value15 = ctx.R14;
             Recomp.IndirectJump(ctx, num28);
             Recomp.TailJump(ctx, value15, r);
-        // Bit 5 of CPSR is the Thumb state bit. 0xFFFFFFDF clears it and (R14 & 1) << 5 sets it
-        // again, so a return address with bit 0 set resumes in Thumb state.
+        // Bit 5 of CPSR is the Thumb state bit. 0xFFFFFFDF clears it and (the return address & 1)
+        // << 5 sets it again, so a return address with bit 0 set resumes in Thumb state.
         returnToCaller:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((num28 & 1) << 5), 255);
         }
     }
 }

@@ -1616,10 +1616,10 @@ public static partial class Funcs {
             // and savedInstrSet values captured here.
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, retValue);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedLR, savedInstrSet);
-        // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of R14, and the 0xFF
-        // mask limits which CPSR bits the write may change.
+        // Bit 5 of CPSR is the Thumb state bit. It is rewritten from bit 0 of the return address,
+        // and the 0xFF mask limits which CPSR bits the write may change.
         final_block:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (retValue & 1) << 5, 0xFF);
         }
     }
 }

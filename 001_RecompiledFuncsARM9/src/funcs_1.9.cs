@@ -438,9 +438,9 @@ public static partial class Funcs
 			// because execution cannot re-enter between those instructions. Anything outside the
 			// range runs as an indirect jump, then a tail jump back to the caller's address.
 			default: if ((tmp_0207C108_314 & 4294967294) - 34062602u < 394u) throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_0207C108), 34062970, tmp_0207C108_314);  uint tmp_0207C108_315 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_0207C108_314); LibRecomp.ARM9.Recomp.TailJump(ctx, tmp_0207C108_315, returnAddress); break; } return; }
-			// Bit 0 of R14 selects Thumb state. The mask 4294967263 clears CPSR bit 5 before that
-			// bit is copied in.
-			ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5), 255);
+			// Bit 0 of the return address selects Thumb state. The mask 4294967263 clears CPSR bit
+			// 5 before that bit is copied in.
+			ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((tmp_0207C108_314 & 1) << 5), 255);
 		}
     }
 }

@@ -546,7 +546,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, RI);
             Recomp.TailJump(ctx, old_r14, returnAddress);
         L25:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((RI & 1) << 5), 0xFF);
 
             // This sets flags as an ARM add: C is the unsigned carry out and V the signed
             // overflow. Example: 0x7FFFFFFF + 1 gives N = 1, V = 1, C = 0. With rhs 0 it acts as a

@@ -137,8 +137,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _v_32);
                 Recomp.TailJump(ctx, _v_33, _rf_ret);
             }
-            // Copies bit 0 of R14 into the CPSR Thumb bit (0x20) on a normal return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into the CPSR Thumb bit (0x20) on a normal return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v_32 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _v_79);
             Recomp.TailJump(ctx, _v_80, _rf_ret);
         L_02036EA2:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_v_79 & 1u) << 5), 0xFF);
         }
     }
 

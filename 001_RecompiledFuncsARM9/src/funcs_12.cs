@@ -1362,7 +1362,7 @@ public static unsafe partial class Funcs {
             IndirectJump(ctx, target8);
             TailJump(ctx, target, resumeAddress);
             L_ret:
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((target8 & 1U) << 5), 0xFF);
             return;
         }
     }

@@ -185,6 +185,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x206C720, 1, true);
                 ctx.R4 = ctx.R4 + 1u; // add r4, #0x1
                 L_206C72A: ;
+                uint dbgVal_055E;
                 do
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x206C720, 3, true);
@@ -209,7 +210,7 @@ namespace RecompiledFuncs.ARM9
                     uint newLR_055D = Memory.Read32(addr2_055D + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2_055D, 6, false);
                     ctx.R13 = addr_055D + 24;
-                    uint dbgVal_055E = newLR_055D; Scheduler.Cycles += CPUTiming.JumpCycles(dbgVal_055E, ((dbgVal_055E & 1) != 0)); // pop {r3-r7, pc}
+                    dbgVal_055E = newLR_055D; Scheduler.Cycles += CPUTiming.JumpCycles(dbgVal_055E, ((dbgVal_055E & 1) != 0)); // pop {r3-r7, pc}
                     // A normal return leaves here. A popped address that lands on one of this
                     // routine's labels re-enters it there. Any other address inside the routine is
                     // an error, and one outside it is dispatched as an indirect jump followed by a
@@ -230,7 +231,7 @@ namespace RecompiledFuncs.ARM9
                 L_206C734: ;
                 // Sets the CPSR T bit (bit 5) from bit 0 of the return address, as an interworking
                 // return would.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dbgVal_055E & 1) << 5, 0xFF);
             }
 
             /// <summary>
@@ -383,6 +384,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.LookupFunc(dbgVal_056D)(ctx);
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x206C7A8u)) { return; }
                 L_206C7A8: ;
+                uint dbgVal_0570;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x206C7A0, 2, true);
@@ -400,7 +402,7 @@ namespace RecompiledFuncs.ARM9
                     uint newLR_056F = Memory.Read32(addr2_056F + 28);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2_056F, 8, false);
                     ctx.R13 = addr_056F + 32;
-                    uint dbgVal_0570 = newLR_056F; Scheduler.Cycles += CPUTiming.JumpCycles(dbgVal_0570, ((dbgVal_0570 & 1) != 0)); // pop {r1-r7, pc}
+                    dbgVal_0570 = newLR_056F; Scheduler.Cycles += CPUTiming.JumpCycles(dbgVal_0570, ((dbgVal_0570 & 1) != 0)); // pop {r1-r7, pc}
                     // Same return dispatch as in FUN_0206C6D4: the entry return address, then this
                     // routine's own labels, then an error for the rest of its range.
                     if ((newLR_056F & ~(uint)1) == returnAddr_0560) goto L_206C7AC;
@@ -417,7 +419,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, dbgVal_0571, returnAddr_0560);
                 } while(false);
                 L_206C7AC: ;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (dbgVal_0570 & 1) << 5, 0xFF);
             }
         }
     }

@@ -149,9 +149,10 @@ public static unsafe partial class Funcs {
                                 break;
                         }
                     }
-                    // Clears bit 5 (the Thumb bit) and sets it again from bit 0 of R14, so the
-                    // caller resumes in the instruction set its return address encodes.
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((ctx.R14 & 1U) << 5), 0xFF); // restore mode
+                    // Clears bit 5 (the Thumb bit) and sets it again from bit 0 of the return
+                    // address, so the caller resumes in the instruction set its return address
+                    // encodes.
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263U | ((r14_1 & 1U) << 5), 0xFF); // restore mode
         }
     }
 }

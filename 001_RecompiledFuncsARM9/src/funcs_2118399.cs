@@ -241,8 +241,8 @@ public static partial class Funcs
             // Jump cost takes bit 0 of the popped address as the Thumb flag.
             Scheduler.Cycles += CPUTiming.JumpCycles(_t0, (_t0 & 1) != 0);
             if ((_t0 & ~1u) == __tailTarget) {
-                // Copies bit 0 of R14 into CPSR bit 5 and keeps the other bits.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5 and keeps the other bits.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t0 & 1u)) << 5), 255);
                 return;
             }
             // A popped address that lands on one of this function's own labels continues inside
@@ -269,7 +269,7 @@ public static partial class Funcs
                         break;
                     }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t0 & 1u)) << 5), 255);
         }
 
         // 0x20d317c - 0x20d31b0
@@ -386,7 +386,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t0);
                 Recomp.TailJump(ctx, _lr, __tailTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t0 & 1u)) << 5), 255);
         }
 
         // 0x20d31b0 - 0x20d31e8
@@ -513,7 +513,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t0);
                 Recomp.TailJump(ctx, _lr, __tailTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1u)) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((_t0 & 1u)) << 5), 255);
         }
 
     }

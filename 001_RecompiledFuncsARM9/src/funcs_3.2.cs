@@ -686,6 +686,7 @@ public static partial class Funcs
             // ADD SP, SP, #36
             ctx.R13 = ctx.R13 + 36u;
             // LDMFD SP!, {R4, R5, R6, R7, PC}
+            uint addrPC;
             {
                 uint sp = ctx.R13;
                 uint addr = sp;
@@ -693,7 +694,7 @@ public static partial class Funcs
                 ctx.R5 = Memory.Read32(addr + 4u);
                 ctx.R6 = Memory.Read32(addr + 8u);
                 ctx.R7 = Memory.Read32(addr + 12u);
-                uint addrPC = Memory.Read32(addr + 16u);
+                addrPC = Memory.Read32(addr + 16u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 5, false);
                 ctx.R13 = sp + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(addrPC, (addrPC & 1u) != 0);
@@ -720,7 +721,7 @@ public static partial class Funcs
             }
 
         Lexit:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((addrPC & 1u) << 5), 0xFF);
         }
     }
 }

@@ -1246,9 +1246,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            // Bit 0 of R14 is copied into CPSR bit 5 (0x20), so the Thumb state on return follows
-            // the link; all other CPSR bits are written back as they were.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+            // Bit 0 of the return address is copied into CPSR bit 5 (0x20), so the Thumb state on
+            // return follows the return address; all other CPSR bits are written back as they were.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1u) << 5, 0xff);
         }
     }
 }

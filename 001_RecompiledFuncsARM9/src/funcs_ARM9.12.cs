@@ -80,6 +80,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = (uint)(0);
                 ctx.R0 = (uint)(20);
             L_0x02075252:
+                uint __ret_target;
                 while (true)
                     {
                         // Each pass counts as its own block, so cycles and pending events are
@@ -119,7 +120,7 @@ namespace RecompiledFuncs.ARM9
                         uint __sp_load_33_0 = ctx.R13;
                         uint __sp_load_33_1 = __sp_load_33_0;
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(__sp_load_33_1);
-                        uint __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_33_1 + 4));
+                        __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_33_1 + 4));
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sp_load_33_1, 2, false);
                         ctx.R13 = __sp_load_33_0 + 8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__ret_target, (__ret_target & 1u) != 0);
@@ -138,8 +139,8 @@ namespace RecompiledFuncs.ARM9
                         }
                         break; }
                     }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -207,7 +208,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ret_target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_lr, __returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -268,6 +269,7 @@ namespace RecompiledFuncs.ARM9
                 // expects all three.
                 ctx.R0 = (uint)(28);
             L_0x0207528A:
+                uint __ret_target;
                 while (true)
                     {
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02075280u, 6, true);
@@ -299,7 +301,7 @@ namespace RecompiledFuncs.ARM9
                         uint __sp_load_121_0 = ctx.R13;
                         uint __sp_load_121_1 = __sp_load_121_0;
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(__sp_load_121_1);
-                        uint __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_121_1 + 4));
+                        __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_121_1 + 4));
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sp_load_121_1, 2, false);
                         ctx.R13 = __sp_load_121_0 + 8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__ret_target, (__ret_target & 1u) != 0);
@@ -315,7 +317,7 @@ namespace RecompiledFuncs.ARM9
                         }
                         break; }
                     }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -376,7 +378,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ret_target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_lr, __returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -439,6 +441,7 @@ namespace RecompiledFuncs.ARM9
                 // The stride is 28. R2 and R3 hold the marker and the counter for the loop.
                 ctx.R0 = (uint)(28);
             L_0x020752C6:
+                uint __ret_target;
                 while (true)
                     {
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020752C0u, 6, true);
@@ -470,7 +473,7 @@ namespace RecompiledFuncs.ARM9
                         uint __sp_load_425_0 = ctx.R13;
                         uint __sp_load_425_1 = __sp_load_425_0;
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(__sp_load_425_1);
-                        uint __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_425_1 + 4));
+                        __ret_target = (uint)NTRModern.ARM9.Memory.Read32((uint)(__sp_load_425_1 + 4));
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__sp_load_425_1, 2, false);
                         ctx.R13 = __sp_load_425_0 + 8u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__ret_target, (__ret_target & 1u) != 0);
@@ -486,7 +489,7 @@ namespace RecompiledFuncs.ARM9
                         }
                         break; }
                     }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -550,7 +553,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, __ret_target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_lr, __returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__ret_target & 1u) << 5), 0xFF);
             }
 
         }

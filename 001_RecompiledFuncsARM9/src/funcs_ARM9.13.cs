@@ -670,7 +670,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.TailJump(ctx, tmp7_85, r14);
 
                 L_Done:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (tmp5_85 & 1u) << 5, 255);
             }
 
             public static void FUN_020856A4(RecompContext ctx)

@@ -518,9 +518,9 @@ L17:
                         break;
                 }
             }
-            // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of R14 so execution continues
-            // in the state of the return target.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 is the Thumb flag. It is taken from bit 0 of the return address so
+            // execution continues in the state of the return target.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_172 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -118,13 +118,14 @@ public static partial class Funcs
                 }
             }
 
+            uint returnTarget;
             while (true)
             {
                 NTRModern.ARM9.Scheduler.Cycles += 1L + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020D06C0u, 1, true);
                 uint stackPointer = ctx.R13;
                 uint frame = stackPointer;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(frame);
-                uint returnTarget = NTRModern.ARM9.Memory.Read32(frame + 4u);
+                returnTarget = NTRModern.ARM9.Memory.Read32(frame + 4u);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(frame, 2, false);
                 ctx.R13 = stackPointer + 8u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(returnTarget, (returnTarget & 1u) != 0u);
@@ -153,8 +154,9 @@ public static partial class Funcs
                 break;
             }
 
-            // This clears CPSR bit 5, the Thumb bit, and sets it again from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // This clears CPSR bit 5, the Thumb bit, and sets it again from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
         }
 
         public static void FUN_020D06E0(RecompContext ctx)
@@ -337,7 +339,7 @@ public static partial class Funcs
                             LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
 
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
                         return;
                     }
                 }
@@ -583,7 +585,7 @@ public static partial class Funcs
                             LibRecomp.ARM9.Recomp.TailJump(ctx, linkRegister, returnAddress);
                         }
 
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
                         return;
                     }
                 }

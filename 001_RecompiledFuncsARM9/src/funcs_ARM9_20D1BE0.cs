@@ -1143,9 +1143,9 @@ namespace RecompiledFuncs.ARM9
                 TailJump(ctx, savedLr, __entryReturnAddr);
 
                 // Bit 5 of CPSR, the Thumb state bit, is cleared by the 0xFFFFFFDF mask and set
-                // again from bit 0 of R14.
+                // again from bit 0 of the return address.
                 L30:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((retAddr & 1u) << 5), 255);
             }
         }
     }

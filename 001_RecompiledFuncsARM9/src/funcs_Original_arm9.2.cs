@@ -1322,10 +1322,10 @@ public static partial class Funcs {
                     }
                 }
             }
-            // Copies bit 0 of the link value into CPSR bit 5. Returning to an odd address
+            // Copies bit 0 of the return address into CPSR bit 5. Returning to an odd address
             // therefore leaves the processor in Thumb state.
             L53:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (new_pc & 1U) << 5, 255);
         }
     }
 }

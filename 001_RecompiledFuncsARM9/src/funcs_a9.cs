@@ -146,8 +146,9 @@ public static partial class Funcs
                 IndirectJump(ctx, Target_6);
                 TailJump(ctx, __recomp_ret, LR);
             }
-            // Bit 5 of CPSR is the Thumb state bit, and it is set here from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit, and it is set here from bit 0 of the return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((Target_6 & 1u) << 5), 0xFF);
             return;
         }
 
@@ -467,7 +468,7 @@ public static partial class Funcs
                 IndirectJump(ctx, Target_18);
                 TailJump(ctx, __recomp_ret_r14, LR);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((Target_18 & 1u) << 5), 0xFF);
             return;
         }
     }

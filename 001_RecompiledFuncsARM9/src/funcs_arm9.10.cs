@@ -70,10 +70,11 @@ public static partial class Funcs {
             }
             l_0206e7fe:;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206e7e0, 1, true);
+            uint _t0;
             {
                 uint _c = ctx.R13;
                 ctx.R3 = Memory.Read32(_c);
-                var _t0 = Memory.Read32(_c + 0x4);
+                _t0 = Memory.Read32(_c + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_c, 2, false);
                 ctx.R13 = _c + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t0, (_t0 & 1u) != 0);
@@ -97,8 +98,8 @@ public static partial class Funcs {
                     }
                 }
             }
-            // CPSR bit 5, the Thumb state flag, is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            // CPSR bit 5, the Thumb state flag, is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t0 & 0x00000001u) << 5), 0xff);
             return;
             l_0206e800:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0206e800, 3, true);
@@ -153,7 +154,7 @@ public static partial class Funcs {
             {
                 uint _c = ctx.R13;
                 ctx.R3 = Memory.Read32(_c);
-                var _t0 = Memory.Read32(_c + 0x4);
+                _t0 = Memory.Read32(_c + 0x4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_c, 2, false);
                 ctx.R13 = _c + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t0, (_t0 & 1u) != 0);
@@ -173,7 +174,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t0 & 0x00000001u) << 5), 0xff);
         }
 
         /// <summary>
@@ -483,6 +484,7 @@ public static partial class Funcs {
             }
             l_0206e90a:;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0206e900, 2, true);
+            uint _t0;
             {
                 // The 16 local bytes are released before the saved registers are popped.
                 ctx.R13 = ctx.R13 + 16;
@@ -492,7 +494,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(_c + 0x8);
                 ctx.R6 = Memory.Read32(_c + 0xc);
                 ctx.R7 = Memory.Read32(_c + 0x10);
-                var _t0 = Memory.Read32(_c + 0x14);
+                _t0 = Memory.Read32(_c + 0x14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_c, 6, false);
                 ctx.R13 = _c + 24;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_t0, (_t0 & 1u) != 0);
@@ -519,7 +521,7 @@ public static partial class Funcs {
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t0 & 0x00000001u) << 5), 0xff);
         }
     }
 }

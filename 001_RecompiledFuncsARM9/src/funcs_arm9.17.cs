@@ -172,8 +172,8 @@ uint __ret_lr = ctx.R14;
 Recomp.IndirectJump(ctx, __ret);
 Recomp.TailJump(ctx, __ret_lr, __savedLR);
 }
-// Copies bit 0 of R14 into CPSR bit 5.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x01) << 5), 0xFF);
+// Copies bit 0 of the return address into CPSR bit 5.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 0x01) << 5), 0xFF);
             }
 
 
@@ -210,7 +210,7 @@ uint __ret_lr = ctx.R14;
 Recomp.IndirectJump(ctx, __bx_target);
 Recomp.TailJump(ctx, __ret_lr, __savedLR);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x01) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__bx_target & 0x01) << 5), 0xFF);
 }
             }
 
@@ -325,7 +325,7 @@ uint __ret_lr = ctx.R14;
 Recomp.IndirectJump(ctx, __bx_target);
 Recomp.TailJump(ctx, __ret_lr, __savedLR);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x01) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__bx_target & 0x01) << 5), 0xFF);
 }
             }
 
@@ -411,7 +411,7 @@ uint __ret_lr = ctx.R14;
 Recomp.IndirectJump(ctx, __ret);
 Recomp.TailJump(ctx, __ret_lr, __savedLR);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x01) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 0x01) << 5), 0xFF);
             }
 
 
@@ -540,7 +540,7 @@ uint __ret_lr = ctx.R14;
 Recomp.IndirectJump(ctx, __ret);
 Recomp.TailJump(ctx, __ret_lr, __savedLR);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x01) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 0x01) << 5), 0xFF);
             }
         }
     }

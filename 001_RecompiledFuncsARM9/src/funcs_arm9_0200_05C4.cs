@@ -159,8 +159,8 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r313);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r314, ret);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r313 & 1u) << 5), 255);
             }
 
             // 0x020B301C
@@ -563,7 +563,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r334);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r335, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r334 & 1u) << 5), 255);
                 // This return is needed; without it the success path would fall into Lbl9 and
                 // return -1.
                 return;
@@ -611,7 +611,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, r339);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r3310, ret);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r339 & 1u) << 5), 255);
             }
         }
     }

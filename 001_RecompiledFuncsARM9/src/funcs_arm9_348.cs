@@ -603,9 +603,9 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.IndirectJump(ctx, addr);
                                 Recomp.TailJump(ctx, backup, EXITPOINT);
                             }
-                            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set
-                            // from bit 0 of R14.
-                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 255);
+                            // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from
+                            // bit 0 of the return address.
+                            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((addr & 1) << 5), 255);
                             return;
                         }
                     }

@@ -596,9 +596,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14 and all other bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the return address and all
+                // other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xff);
                 resumeAt = 0u;
                 return false;
             }

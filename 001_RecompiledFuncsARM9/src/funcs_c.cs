@@ -303,8 +303,8 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, return_block, prevFunction);
                 }
                 // Bit 5 of CPSR is the Thumb state bit. The mask clears it, then it is set again
-                // from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 255);
+                // from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((returnTarget & 0x1) << 5), 255);
                 return;
             label_Call_0020A51A6:
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020A51A0, 2, true);
@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, failTarget);
                 Recomp.TailJump(ctx, return_block_1, prevFunction);
             tail_block_1:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((failTarget & 0x1) << 5), 255);
             }
         }
     }

@@ -173,9 +173,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _popped_pc);
                         Recomp.TailJump(ctx, _tail_lr, _return_target);
                     }
-                    // Bit 5 of CPSR (Thumb state) is rewritten from bit 0 of R14, and the other
-                    // bits are kept.
-                    ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    // Bit 5 of CPSR (Thumb state) is rewritten from bit 0 of the return address,
+                    // and the other bits are kept.
+                    ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((_popped_pc & 1u) << 5), 255);
                 }
                 ;
             }
@@ -475,7 +475,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, _popped_pc);
                         Recomp.TailJump(ctx, _tail_lr, _return_target);
                     }
-                    ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((_popped_pc & 1u) << 5), 255);
                 }
                 ;
             }

@@ -346,9 +346,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, branchTarget);
                     Recomp.TailJump(ctx, linkRegister, returnAddress);
                 }
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14. All other bits are
-                // kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the return address. All
+                // other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((branchTarget & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -177,9 +177,9 @@ public static partial class Funcs
             }
 
             L3:;
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, matching the state the return
-            // branch selects.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, matching the state
+            // the return branch selects.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (returnAddress & 1u) << 5, 0xFF);
         }
     }
 }

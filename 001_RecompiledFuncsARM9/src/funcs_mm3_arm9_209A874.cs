@@ -98,8 +98,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, @return5, stopAddress);
                 }
             }
-            // Sets the CPSR Thumb bit from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+            // Sets the CPSR Thumb bit from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (returnAddress & 1u) << 5, 0xFF);
         }
     }
 }

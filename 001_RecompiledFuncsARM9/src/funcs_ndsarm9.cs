@@ -115,8 +115,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _pre_ret, alreadyThumb);
             }
             }
-            // The Thumb bit in CPSR is set from bit 0 of LR before returning.
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            // The Thumb bit in CPSR is set from bit 0 of the return address before returning.
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((_alu_pc & 1u) << 5)), 0xFF);
             return;
             }
             L1:
@@ -220,6 +220,7 @@ public static partial class Funcs
             ctx.R1 = ctx.R1 | ctx.R2;
             Memory.Write16(ctx.R6 + ctx.R3, (ushort)ctx.R1);
             L5:
+            uint _ret_lp;
             do {
             // CMP R4, R5
             Scheduler.Cycles += CPUTiming.FetchCycles(34276576, 2, thumb: true);
@@ -248,7 +249,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(_rd_sp_ra_addr + 8);
             ctx.R5 = Memory.Read32(_rd_sp_ra_addr + 12);
             ctx.R6 = Memory.Read32(_rd_sp_ra_addr + 16);
-            uint _ret_lp = Memory.Read32(_rd_sp_ra_addr + 20);
+            _ret_lp = Memory.Read32(_rd_sp_ra_addr + 20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_rd_sp_ra_addr, 6, false);
             ctx.R13 = _rd_sp_ra_base + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(_ret_lp, (_ret_lp & 1u) != 0u);
@@ -265,7 +266,7 @@ public static partial class Funcs
             }
             uint _pre_ret = ctx.R14; Recomp.IndirectJump(ctx, _ret_lp); Recomp.TailJump(ctx, _pre_ret, alreadyThumb);
             } while (false);
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((_ret_lp & 1u) << 5)), 0xFF);
         }
     }
 }

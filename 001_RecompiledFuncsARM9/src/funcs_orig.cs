@@ -101,8 +101,9 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = Memory.Read32(ctx.R13);
                 ctx.R13 = ctx.R13 + 0x00000004;
                 ctx.R13 = ctx.R13 + 0x00000010;
+                uint target;
                 {
-                    uint target = ctx.R3;
+                    target = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                     // Returning to the caller's own address ends here; any other target is
                     // dispatched.
@@ -127,8 +128,9 @@ namespace RecompiledFuncs.ARM9
                         var retw = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retw, tail);
                     }
                 }
-                // CPSR bit 5, the Thumb state bit, takes bit 0 of R14; all other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, takes bit 0 of the return address; all other
+                // bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
                 return;
                 l_0200abf8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200ABE0U, 4, true) + CPUTiming.FetchCycles(0x0200AC00U, 6, true);
@@ -284,7 +286,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = ctx.R13 + 0x00000004;
                 ctx.R13 = ctx.R13 + 0x00000010;
                 {
-                    uint target = ctx.R3;
+                    target = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                     if ((target & 0xFFFFFFFE) != tail) {
                         switch (target & 0xFFFFFFFE)
@@ -302,7 +304,7 @@ namespace RecompiledFuncs.ARM9
                         var retw = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retw, tail);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Same steps as FUN_0200ABE0 without the argument spill. The block from FUN_0200AB98
@@ -365,6 +367,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = 8;
                 ctx.N = (ctx.R0 & 0x80000000UL) > 0;
                 ctx.Z = ctx.R0 == 0;
+                uint target;
                 {
                     uint sp = ctx.R13;
                     ctx.R4 = Memory.Read32(sp);
@@ -372,7 +375,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R6 = Memory.Read32(sp + 8);
                     // With no spill area to drop, the return address is popped straight into the
                     // jump target.
-                    uint target = Memory.Read32(sp + 12);
+                    target = Memory.Read32(sp + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 0x00000010;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -390,7 +393,7 @@ namespace RecompiledFuncs.ARM9
                         var retw = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retw, tail);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
                 return;
                 l_0200ac66:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0200AC60U, 5, true);
@@ -497,7 +500,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R4 = Memory.Read32(sp);
                     ctx.R5 = Memory.Read32(sp + 4);
                     ctx.R6 = Memory.Read32(sp + 8);
-                    uint target = Memory.Read32(sp + 12);
+                    target = Memory.Read32(sp + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp, 4, false);
                     ctx.R13 = sp + 0x00000010;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -513,7 +516,7 @@ namespace RecompiledFuncs.ARM9
                         var retw = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, retw, tail);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// This routine makes no calls, so it needs no resume list and no stack frame.

@@ -216,8 +216,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
             // Bit 5 (0x20) of CPSR is the Thumb state bit; on the way out it is set from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_7 & 1) << 5, 255);
             return;
             __loop_7002_01:
             Scheduler.Cycles += CPUTiming.FetchCycles(34458848, 3, true);
@@ -330,7 +330,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_21);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_21 & 1) << 5, 255);
             return;
             __loop_68A6_01:
             Scheduler.Cycles += CPUTiming.FetchCycles(34458880, 3, true);
@@ -553,7 +553,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_64);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_64 & 1) << 5, 255);
             return;
             __loop_6788_01:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34458976, 4, true);
@@ -602,7 +602,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_74);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_74 & 1) << 5, 255);
             return;
             __loop_6864_01:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34458976, 2, true);
@@ -644,7 +644,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_82);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_82 & 1) << 5, 255);
             return;
             // The second branch is entered when FUN_020DC3A8 returned 0. It uses another pool
             // constant and keeps 532 in R7. It adds an unsigned size test on the entry halfword
@@ -737,7 +737,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_91);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_91 & 1) << 5, 255);
             return;
             __loop_6C18_01:
             Scheduler.Cycles += CPUTiming.FetchCycles(34459008, 5, true);
@@ -831,7 +831,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_100);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_100 & 1) << 5, 255);
             return;
             __call_034C2598:
             Scheduler.Cycles += CPUTiming.FetchCycles(34459008, 1, true) + CPUTiming.FetchCycles(34459040, 2, true);
@@ -909,7 +909,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_114);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_114 & 1) << 5, 255);
             return;
             __loop_6D94_01:
             Scheduler.Cycles += CPUTiming.FetchCycles(34459040, 3, true);
@@ -1085,7 +1085,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_135);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_135 & 1) << 5, 255);
             return;
             __call_034C25A4:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34459104, 2, true);
@@ -1127,7 +1127,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __ret_143);
                 Recomp.TailJump(ctx, __tailR14, r14base);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 1) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (__ret_143 & 1) << 5, 255);
         }
     }
 }

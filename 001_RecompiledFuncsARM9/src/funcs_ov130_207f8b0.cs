@@ -476,7 +476,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, t43);
             Recomp.TailJump(ctx, t44, returnAddress);
             _L21:
-            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, (uint)255);
+            ctx.WriteCPSR(ctx.CPSR & 4294967263u | (t43 & 1u) << 5, (uint)255);
         }
     }
 }

@@ -140,8 +140,8 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, lr_364);
         Recomp.TailJump(ctx, temp, __ret);
       }
-      // Copies bit 0 of R14 into CPSR bit 5, the Thumb flag.
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 255);
+      // Copies bit 0 of the return address into CPSR bit 5, the Thumb flag.
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (lr_364 & 1) << 5, 255);
     }
 
     // 0x020cba58
@@ -481,7 +481,7 @@ public static partial class Funcs {
         Recomp.IndirectJump(ctx, lr_570);
         Recomp.TailJump(ctx, temp, __ret);
       }
-      ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (ctx.R14 & 1) << 5, 255);
+      ctx.WriteCPSR(ctx.CPSR & ~(uint)32 | (lr_570 & 1) << 5, 255);
     }
   }
 }

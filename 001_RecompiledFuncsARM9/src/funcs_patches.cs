@@ -145,9 +145,9 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, __tmp__loc_02058F7E);
                         TailJump(ctx, __tmp_lr, __FUNC_LIM_LOW);
                     }
-                    // Sets the CPSR T bit (bit 5) from the low bit of R14, so the state matches
-                    // the instruction set being returned to.
-                    ctx.WriteCPSR((ctx.CPSR & (~(1u << 5)))|((ctx.R14 & 1) << 5), 255);
+                    // Sets the CPSR T bit (bit 5) from the low bit of the return address, so the
+                    // state matches the instruction set being returned to.
+                    ctx.WriteCPSR((ctx.CPSR & (~(1u << 5)))|((__tmp__loc_02058F7E & 1) << 5), 255);
 
                 // C marks an unsigned wrap, for example 0xFFFFFFFF + 1 gives 0 with C set. V marks
                 // a signed overflow, for example 0x7FFFFFFF + 1 sets V.

@@ -664,9 +664,9 @@ if((pc & ~1u) != saved_r14) {
     Recomp.TailJump(ctx, __next, saved_r14);
 }
 
-// Copies lr bit 0 into CPSR bit 5, the T bit, so the caller continues in the state its return
-// address names.
-ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | (ctx.R14 & 1) << 5), 0xFF); // msr cpsr_c, lr
+// Copies the return address bit 0 into CPSR bit 5, the T bit, so the caller continues in the state
+// its return address names.
+ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | (pc & 1) << 5), 0xFF); // msr cpsr_c, the return address
 }
 }
 }

@@ -228,8 +228,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, link, returnTarget);
             }
             // Mask 0xFFFFFFDF clears CPSR bit 5, the Thumb flag, which is then set from bit 0 of
-            // R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            // the return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
         }
 
         /// <summary>
@@ -546,12 +546,13 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((returnAddress & 1) << 5), 255);
             return;
         // The loop handles a popped return address equal to this epilogue itself (34245008). It
         // runs the epilogue again, returning 0 and popping the next frame. Any other address
         // leaves through the same checks as the found path, where 34244982 + 34 = 34245016.
         Resume2:
+            uint emptyReturnAddress;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34244992u, 2, thumb: true);
@@ -562,7 +563,7 @@ public static partial class Funcs
                 uint emptyStackTop = ctx.R13;
                 uint emptyAddress = emptyStackTop;
                 ctx.R4 = Memory.Read32(emptyAddress);
-                uint emptyReturnAddress = Memory.Read32(emptyAddress + 4);
+                emptyReturnAddress = Memory.Read32(emptyAddress + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(emptyAddress, 2, false);
                 ctx.R13 = emptyStackTop + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(emptyReturnAddress, (emptyReturnAddress & 1u) != 0);
@@ -582,7 +583,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((emptyReturnAddress & 1) << 5), 255);
         }
     }
 }

@@ -296,8 +296,8 @@ label_0206906A:;
         Recomp.IndirectJump(ctx, r14);
         Recomp.TailJump(ctx, fnTail, targetReturn);
     }
-    // Sets CPSR bit 5 (T) from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+    // Sets CPSR bit 5 (T) from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((r14 & 1u)) << 5), 0xFF);
 }
 
 public static void FUN_02069078(RecompContext ctx)
@@ -590,7 +590,7 @@ label_020690DA:;
         Recomp.IndirectJump(ctx, pcTarget);
         Recomp.TailJump(ctx, fnTail, targetReturn);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((ctx.R14 & 1u)) << 5), 0xFF);
+    ctx.WriteCPSR((ctx.CPSR & ~32u) | (((r14 & 1u)) << 5), 0xFF);
 }
 }
 }

@@ -103,9 +103,9 @@ namespace RecompiledFuncs.ARM9
                     // falling through to this routine's own exit.
                     Recomp.TailJump(ctx, r14_thumb, __returnThumb);
                 }
-                // Clears CPSR bit 5 (T) and sets it from bit 0 of R14, so the state matches the
-                // instruction set of the return target.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                // Clears CPSR bit 5 (T) and sets it from bit 0 of the return address, so the state
+                // matches the instruction set of the return target.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r1_4 & 1) << 5), 0xFF);
                 return;
             __resume_L1:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7C00, 1, true) + CPUTiming.FetchCycles(0x020D7C20, 3, true);
@@ -167,7 +167,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.IndirectJump(ctx, r1_d);
                 Recomp.TailJump(ctx, r14_thumb_1, __returnThumb);
             __resume_L3:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r1_d & 1) << 5), 0xFF);
             }
             // Thumb
             public static void FUN_020D7C34(RecompContext ctx)

@@ -181,7 +181,7 @@ L6:
                 Recomp.IndirectJump(ctx, v146_);
                 Recomp.TailJump(ctx, tailRet_, returnTarget_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((v146_ & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02027BA4(RecompContext ctx)
@@ -318,7 +318,7 @@ L3:
                 Recomp.IndirectJump(ctx, v98_);
                 Recomp.TailJump(ctx, tailRet_, returnTarget_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((v98_ & 1u) << 5), 0xFF);
         }
 
         public static void FUN_02027C08(RecompContext ctx)
@@ -437,7 +437,7 @@ L2:
                 Recomp.IndirectJump(ctx, v55_);
                 Recomp.TailJump(ctx, tailRet_, returnTarget_);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((v55_ & 1u) << 5), 0xFF);
         }
     }
 }

@@ -332,7 +332,7 @@ uint link = ctx.R14;
 IndirectJump(ctx, returnTo);
 TailJump(ctx, link, returnAddress);
 }
-ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTo & 1u) << 5, 255);
 return;
 L_02078f34:
 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34049824u, 2, true);
@@ -356,7 +356,7 @@ uint exitLink = ctx.R14;
 IndirectJump(ctx, exitTo);
 TailJump(ctx, exitLink, returnAddress);
 }
-ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & 4294967263u | (exitTo & 1u) << 5, 255);
 }
 /// <summary>
 /// Copies a counter plus one and three consecutive bytes into fields 32 to 44 of a 48-byte entry.
@@ -456,7 +456,7 @@ uint link = ctx.R14;
 IndirectJump(ctx, returnTo);
 TailJump(ctx, link, returnAddress);
 }
-ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+ctx.WriteCPSR(ctx.CPSR & 4294967263u | (returnTo & 1u) << 5, 255);
 }
 }
 }

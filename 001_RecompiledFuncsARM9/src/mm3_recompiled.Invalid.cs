@@ -553,9 +553,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, thisLink, link);
                     }
                 }
-                // This sets the CPSR T bit (bit 5) from bit 0 of R14, so the state after return
-                // matches the mode the caller was in.
-                ctx.WriteCPSR((ctx.CPSR & ~(0b1u << 5)) | ((ctx.R14 & 1u) << 5), 255);
+                // This sets the CPSR T bit (bit 5) from bit 0 of the return address, so the state
+                // after return matches the mode the caller was in.
+                ctx.WriteCPSR((ctx.CPSR & ~(0b1u << 5)) | ((jumpTarget & 1u) << 5), 255);
             }
         }
     }

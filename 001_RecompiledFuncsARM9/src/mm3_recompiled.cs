@@ -128,9 +128,10 @@ if ((pop_lr_17_15 & 0xFFFFFFFEu) - 0x0201B576u < 0x26u) throw Recomp.JumpError("
     Recomp.TailJump(ctx, retAddr, lr);
 }
 RETf:
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_17_15 & 1u) << 5, 0xff);
 return;
 L_0201B590:
+uint pop_lr_21_15;
 while (true) {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B580u, 3, true);
 uint imm_19_24 = 0x0u;
@@ -143,7 +144,7 @@ uint ea_21_17 = sp_21_16;
 ctx.R3 = Read32(ea_21_17);
 ctx.R4 = Read32(ea_21_17 + 4u);
 ctx.R5 = Read32(ea_21_17 + 8u);
-uint pop_lr_21_15 = Read32(ea_21_17 + 12u);
+pop_lr_21_15 = Read32(ea_21_17 + 12u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_21_17, 4, false);
 ctx.R13 = sp_21_16 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_lr_21_15, (pop_lr_21_15 & 1u) != 0);
@@ -157,7 +158,7 @@ if ((pop_lr_21_15 & 0xFFFFFFFEu) - 0x0201B576u < 0x26u) throw Recomp.JumpError("
 }
 break;
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_21_15 & 1u) << 5, 0xff);
 }
 /// <summary>
 /// Callers pass the block address plus 8, so the fixed-up word sits at block + 0x1C and is based on
@@ -295,9 +296,10 @@ if ((pop_lr_18_11 & 0xFFFFFFFEu) - 0x0201B5A6u < 0x26u) throw Recomp.JumpError("
     Recomp.TailJump(ctx, retAddr, lr);
 }
 RETf:
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_18_11 & 1u) << 5, 0xff);
 return;
 L_0201B5C0:
+uint pop_lr_22_11;
 while (true) {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B5C0u, 3, true);
 uint imm_20_20 = 0x0u;
@@ -310,7 +312,7 @@ uint ea_22_16 = sp_22_15;
 ctx.R3 = Read32(ea_22_16);
 ctx.R4 = Read32(ea_22_16 + 4u);
 ctx.R5 = Read32(ea_22_16 + 8u);
-uint pop_lr_22_11 = Read32(ea_22_16 + 12u);
+pop_lr_22_11 = Read32(ea_22_16 + 12u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_22_16, 4, false);
 ctx.R13 = sp_22_15 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_lr_22_11, (pop_lr_22_11 & 1u) != 0);
@@ -324,7 +326,7 @@ if ((pop_lr_22_11 & 0xFFFFFFFEu) - 0x0201B5A6u < 0x26u) throw Recomp.JumpError("
 }
 break;
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_22_11 & 1u) << 5, 0xff);
 }
 /// <summary>
 /// Same offset fix-up as FUN_0201B59C: the word at R0 + 0x14 gets R0 added once per call.
@@ -456,9 +458,10 @@ if ((pop_lr_20_11 & 0xFFFFFFFEu) - 0x0201B5D6u < 0x26u) throw Recomp.JumpError("
     Recomp.TailJump(ctx, retAddr, lr);
 }
 RETf:
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_20_11 & 1u) << 5, 0xff);
 return;
 L_0201B5F0:
+uint pop_lr_24_11;
 while (true) {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0201B5E0u, 3, true);
 uint imm_22_20 = 0x0u;
@@ -471,7 +474,7 @@ uint ea_24_16 = sp_24_15;
 ctx.R3 = Read32(ea_24_16);
 ctx.R4 = Read32(ea_24_16 + 4u);
 ctx.R5 = Read32(ea_24_16 + 8u);
-uint pop_lr_24_11 = Read32(ea_24_16 + 12u);
+pop_lr_24_11 = Read32(ea_24_16 + 12u);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ea_24_16, 4, false);
 ctx.R13 = sp_24_15 + 16;
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_lr_24_11, (pop_lr_24_11 & 1u) != 0);
@@ -485,7 +488,7 @@ if ((pop_lr_24_11 & 0xFFFFFFFEu) - 0x0201B5D6u < 0x26u) throw Recomp.JumpError("
 }
 break;
 }
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (pop_lr_24_11 & 1u) << 5, 0xff);
 }
 }
 }

@@ -296,9 +296,10 @@ namespace RecompiledFuncs.ARM9 {
 				// target from 33698978 up to 33699095 (33698978 + 118 - 1) has no label and
 				// throws. Targets outside the function are followed as an indirect jump.
 				uint spFrame = ctx.R13;
-				{uint popBase=spFrame;ctx.R1=Read32(popBase);ctx.R2=Read32(popBase+4);ctx.R3=Read32(popBase+8);ctx.R4=Read32(popBase+12);ctx.R5=Read32(popBase+16);ctx.R6=Read32(popBase+20);ctx.R7=Read32(popBase+24);uint popPc=Read32(popBase+28);Cycles-=SequentialSaving(popBase,8,false);ctx.R13=spFrame+(uint)32;Cycles+=JumpCycles(popPc,(popPc&1u)!=0);if ((popPc&0xFFFFFFFEu)!=callerReturn){switch(popPc&0xFFFFFFFEu){case 33699032u: goto L5;case 33699056u: goto L6;case 33699080u: goto L9;}if((popPc&0xFFFFFFFEu)-33698978u<118u)throw JumpError("FUN_020234A0",33699082,popPc);uint savedLr=ctx.R14;IndirectJump(ctx,popPc);TailJump(ctx,savedLr,callerReturn);}}
-				// CPSR bit 5 (the Thumb bit) is set from bit 0 of R14.
-				ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+				uint popPc;
+				{uint popBase=spFrame;ctx.R1=Read32(popBase);ctx.R2=Read32(popBase+4);ctx.R3=Read32(popBase+8);ctx.R4=Read32(popBase+12);ctx.R5=Read32(popBase+16);ctx.R6=Read32(popBase+20);ctx.R7=Read32(popBase+24);popPc=Read32(popBase+28);Cycles-=SequentialSaving(popBase,8,false);ctx.R13=spFrame+(uint)32;Cycles+=JumpCycles(popPc,(popPc&1u)!=0);if ((popPc&0xFFFFFFFEu)!=callerReturn){switch(popPc&0xFFFFFFFEu){case 33699032u: goto L5;case 33699056u: goto L6;case 33699080u: goto L9;}if((popPc&0xFFFFFFFEu)-33698978u<118u)throw JumpError("FUN_020234A0",33699082,popPc);uint savedLr=ctx.R14;IndirectJump(ctx,popPc);TailJump(ctx,savedLr,callerReturn);}}
+				// CPSR bit 5 (the Thumb bit) is set from bit 0 of the return address.
+				ctx.WriteCPSR(ctx.CPSR & ~32u | (popPc & 1u) << 5, 255);
 			}
 		}
 	}

@@ -148,8 +148,9 @@ var ret = ctx.R14;
 Recomp.IndirectJump(ctx, r14);
 Recomp.TailJump(ctx, ret, entryReturn);
 }
-// CPSR bit 5 is copied from bit 0 of R14, so an odd R14 selects Thumb state.
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+// CPSR bit 5 is copied from bit 0 of the return address, so an odd the return address selects Thumb
+// state.
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
 }
 /// <summary>
 /// Same steps as FUN_020D3BA4, plus a call to FUN_0205799C with the object before the object is
@@ -292,7 +293,7 @@ var ret = ctx.R14;
 Recomp.IndirectJump(ctx, r14);
 Recomp.TailJump(ctx, ret, entryReturn);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
 }
 /// <summary>
 /// Calls the function reached through each element of the list passed in R0, then passes the list
@@ -428,7 +429,7 @@ var ret = ctx.R14;
 Recomp.IndirectJump(ctx, r14);
 Recomp.TailJump(ctx, ret, entryReturn);
 }
-ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
 }
 }
 }

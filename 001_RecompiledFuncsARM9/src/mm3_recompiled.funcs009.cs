@@ -176,9 +176,9 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, uVar22);
 					Recomp.TailJump(ctx, uVar23, uVar6);
 				}
-				// Sets CPSR bit 5 (the Thumb flag) from bit 0 of LR, so execution state matches
-				// the return address.
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1) << 5, 255);
+				// Sets CPSR bit 5 (the Thumb flag) from bit 0 of the return address, so execution
+				// state matches the return address.
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (uVar22 & 1) << 5, 255);
 			}
 
 			/// <summary>
@@ -253,7 +253,7 @@ namespace RecompiledFuncs.ARM9
 					Recomp.IndirectJump(ctx, uVar14);
 					Recomp.TailJump(ctx, uVar15, uVar3);
 				}
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (uVar14 & 1) << 5, 255);
 			}
 
 			/// <summary>
@@ -450,12 +450,13 @@ namespace RecompiledFuncs.ARM9
 				Recomp.LookupFunc(uVar4)(ctx);
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33570956u)) return; // 0200408c
 				resume33570956:
+				uint uVar6;
 				do {
 					Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33570944u, 1, false); // 0200408c
 					uint uVar5 = ctx.R13;
 					uint uVar7 = uVar5;
 					ctx.R3 = Memory.Read32(uVar7);
-					uint uVar6 = Memory.Read32(uVar7 + 4);
+					uVar6 = Memory.Read32(uVar7 + 4);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(uVar7, 2, false);
 					ctx.R13 = uVar5 + 8;
 					Scheduler.Cycles += CPUTiming.JumpCycles(uVar6, (uVar6 & 1) != 0);
@@ -468,7 +469,7 @@ namespace RecompiledFuncs.ARM9
 					}
 					break;
 				} while (true);
-				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1) << 5, 255);
+				ctx.WriteCPSR(ctx.CPSR & 4294967263u | (uVar6 & 1) << 5, 255);
 			}
 
 			public static void FUN_02004094(RecompContext ctx)

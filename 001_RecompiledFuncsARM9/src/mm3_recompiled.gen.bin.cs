@@ -129,7 +129,7 @@ l_0208EC2A:
     // R14.
     if ((r14 & ~1u) == ret)
     {
-        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((ctx.R14 & 1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
         return;
     }
     switch (r14 & ~1u)
@@ -145,7 +145,7 @@ l_0208EC2A:
             uint lr = ctx.R14;
             Recomp.IndirectJump(ctx, r14);
             Recomp.TailJump(ctx, lr, ret);
-            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
             return;
         }
     }
@@ -336,7 +336,7 @@ l_0208ECA4:
     Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
     if ((r14 & ~1u) == ret)
     {
-        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((ctx.R14 & 1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
         return;
     }
     switch (r14 & ~1u)
@@ -356,7 +356,7 @@ l_0208ECA4:
             uint lr = ctx.R14;
             Recomp.IndirectJump(ctx, r14);
             Recomp.TailJump(ctx, lr, ret);
-            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
             return;
         }
     }

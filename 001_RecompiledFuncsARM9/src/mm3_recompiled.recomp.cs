@@ -168,8 +168,8 @@ public static partial class Funcs
                     IndirectJump(ctx, _b);
                     TailJump(ctx, __lr, lrIntTag);
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_b & 1u) << 5, 255);
                 return;
             }
             loc_2076ADE: 
@@ -198,7 +198,7 @@ public static partial class Funcs
                     IndirectJump(ctx, _b);
                     TailJump(ctx, __lr, lrIntTag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_b & 1u) << 5, 255);
                 return;
             }
         }
@@ -422,7 +422,7 @@ public static partial class Funcs
                     IndirectJump(ctx, _b);
                     TailJump(ctx, __lr, lrIntTag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_b & 1u) << 5, 255);
                 return;
             }
         }
@@ -531,7 +531,7 @@ public static partial class Funcs
                         IndirectJump(ctx, _b);
                         TailJump(ctx, __lr, lrIntTag);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (_b & 1u) << 5, 255);
                     return;
                 }
             }

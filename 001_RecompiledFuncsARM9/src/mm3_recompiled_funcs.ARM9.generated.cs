@@ -84,8 +84,9 @@ namespace RecompiledFuncs.ARM9 {
                     // After the jump, control goes back to the original return address.
                     Recomp.TailJump(ctx, savedLink, returnTarget);
                 }
-                // Clears bit 5 (T) and sets it from bit 0 of R14, keeping every other CPSR bit.
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1U) << 5), 255);
+                // Clears bit 5 (T) and sets it from bit 0 of the return address, keeping every
+                // other CPSR bit.
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((jumpTarget & 1U) << 5), 255);
             }
             public static void FUN_020D4AFC(RecompContext ctx) {
                 Recomp.NoteEntry(34425596);
@@ -175,7 +176,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, jumpTarget);
                     Recomp.TailJump(ctx, savedLink, returnTarget);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((jumpTarget & 1U) << 5), 255);
             }
         }
     }

@@ -221,8 +221,9 @@ public static partial class Original
                 break;
             }
         }
-        // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of R14 before returning.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        // Bit 5 of CPSR, the Thumb state bit, is taken from bit 0 of the return address before
+        // returning.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pcVal & 1u) << 5), 0xFF);
         return;
         }
     }
@@ -349,7 +350,7 @@ public static partial class Original
                 break;
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pcVal & 1u) << 5), 0xFF);
         return;
     }
     /// <summary>
@@ -448,7 +449,7 @@ public static partial class Original
                 break;
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pcVal & 1u) << 5), 0xFF);
         return;
         }
     }

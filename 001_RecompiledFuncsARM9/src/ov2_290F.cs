@@ -171,7 +171,7 @@ public static partial class Original
                 break;
             }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pcVal & 1u) << 5), 0xFF);
         return;
     }
 }

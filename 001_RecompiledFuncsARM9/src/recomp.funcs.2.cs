@@ -119,13 +119,14 @@ L_020BAD1A:
                 ctx.C = sum_3 < v_3;
                 ctx.V = (int)((v_3 ^ sum_3) & (add_value_3 ^ sum_3)) < 0;
                 ctx.R0 = sum_3;
+                uint func_return;
                 {
                     uint addr_0 = ctx.R13;
                     uint v_4 = addr_0;
                     ctx.R4 = Memory.Read32(v_4);
                     // The saved R14 comes back as the jump target rather than into R14, as a pop
                     // into PC would.
-                    uint func_return = Memory.Read32(v_4 + 4);
+                    func_return = Memory.Read32(v_4 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     // Bit 0 of the popped value selects Thumb timing for the jump.
@@ -148,9 +149,10 @@ L_020BAD1A:
                         Recomp.TailJump(ctx, fn_lr, func_1_thumb);
                     }
                 }
-                // Bit 5 of CPSR is replaced with bit 0 of R14. An odd R14 such as 0x020BAD1B sets
-                // 0x20, and an even one clears it. 0xFF is the field mask passed with the write.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+                // Bit 5 of CPSR is replaced with bit 0 of the return address. An odd the return
+                // address such as 0x020BAD1B sets 0x20, and an even one clears it. 0xFF is the
+                // field mask passed with the write.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((func_return & 1) << 5), 0x000000FF);
                 return;
             }
             public static void FUN_020BAD24(RecompContext ctx)
@@ -213,13 +215,14 @@ L_020BAD2C:
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020BAD42)) return;
 L_020BAD42:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020BAD40, 1, true);
+                uint func_return;
                 {
                     uint addr_0 = ctx.R13;
                     uint v_17 = addr_0;
                     ctx.R1 = Memory.Read32(v_17);
                     ctx.R2 = Memory.Read32(v_17 + 4);
                     ctx.R3 = Memory.Read32(v_17 + 8);
-                    uint func_return = Memory.Read32(v_17 + 12);
+                    func_return = Memory.Read32(v_17 + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 4, false);
                     ctx.R13 = addr_0 + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
@@ -234,7 +237,7 @@ L_020BAD42:
                         Recomp.TailJump(ctx, fn_lr, func_1_thumb);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((func_return & 1) << 5), 0x000000FF);
                 return;
             }
             public static void FUN_020BAD48(RecompContext ctx)
@@ -309,11 +312,12 @@ L_020BAD60:
                 ctx.C = sum_2 < v_2;
                 ctx.V = (int)((v_2 ^ sum_2) & (add_value_2 ^ sum_2)) < 0;
                 ctx.R0 = sum_2;
+                uint func_return;
                 {
                     uint addr_0 = ctx.R13;
                     uint v_3 = addr_0;
                     ctx.R4 = Memory.Read32(v_3);
-                    uint func_return = Memory.Read32(v_3 + 4);
+                    func_return = Memory.Read32(v_3 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
@@ -327,7 +331,7 @@ L_020BAD60:
                         Recomp.TailJump(ctx, fn_lr, func_1_thumb);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((func_return & 1) << 5), 0x000000FF);
                 return;
             }
             public static void FUN_020BAD68(RecompContext ctx)
@@ -390,11 +394,12 @@ L_020BAD76:
                 ctx.C = sum_2 < v_2;
                 ctx.V = (int)((v_2 ^ sum_2) & (add_value_2 ^ sum_2)) < 0;
                 ctx.R0 = sum_2;
+                uint func_return;
                 {
                     uint addr_0 = ctx.R13;
                     uint v_3 = addr_0;
                     ctx.R4 = Memory.Read32(v_3);
-                    uint func_return = Memory.Read32(v_3 + 4);
+                    func_return = Memory.Read32(v_3 + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_0, 2, false);
                     ctx.R13 = addr_0 + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(func_return, (func_return & 1) != 0);
@@ -408,7 +413,7 @@ L_020BAD76:
                         Recomp.TailJump(ctx, fn_lr, func_1_thumb);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((func_return & 1) << 5), 0x000000FF);
                 return;
             }
         }

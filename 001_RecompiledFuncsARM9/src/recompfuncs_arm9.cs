@@ -148,8 +148,8 @@ public static void FUN_020C17A4(RecompContext ctx) {
         IndirectJump(ctx, temp);
         TailJump(ctx, local_14, FLAGS_VERIFY);
     }
-    // CPSR bit 5, the Thumb state bit, takes bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1) << 5), 0xff);
+    // CPSR bit 5, the Thumb state bit, takes bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((temp & 1) << 5), 0xff);
 }
 } // Original
 } // Funcs

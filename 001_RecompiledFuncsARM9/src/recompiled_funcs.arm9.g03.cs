@@ -206,8 +206,9 @@ public static partial class Funcs
       LibRecomp.ARM9.Recomp.IndirectJump(ctx, lr_200);
       LibRecomp.ARM9.Recomp.TailJump(ctx, temp_lr, entry_lr);
   }
-  // Bit 0 of R14 is copied into the CPSR T bit (bit 5), leaving the other bits as they were.
-  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)ctx.R14 & 1) << 5), 0xFF);
+  // Bit 0 of the return address is copied into the CPSR T bit (bit 5), leaving the other bits as
+  // they were.
+  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)lr_200 & 1) << 5), 0xFF);
   return;
   label_20a702e:
   NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020a7020, 4, true);
@@ -270,7 +271,7 @@ public static partial class Funcs
       LibRecomp.ARM9.Recomp.IndirectJump(ctx, lr_210);
       LibRecomp.ARM9.Recomp.TailJump(ctx, temp_lr, entry_lr);
   }
-  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)ctx.R14 & 1) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)lr_210 & 1) << 5), 0xFF);
  }
 
  // Function: FUN_020A7040
@@ -387,7 +388,7 @@ public static partial class Funcs
       LibRecomp.ARM9.Recomp.IndirectJump(ctx, lr_220);
       LibRecomp.ARM9.Recomp.TailJump(ctx, temp_lr, entry_lr);
   }
-  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)ctx.R14 & 1) << 5), 0xFF);
+  ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)lr_220 & 1) << 5), 0xFF);
  }
 
     }

@@ -248,9 +248,9 @@ namespace RecompiledFuncs.ARM7
                     IndirectJump(ctx, jumpTarget);
                     TailJump(ctx, linkRegister, _state_func_return);
                 }
-                // Bit 5 of CPSR (Thumb state) is taken from bit 0 of R14, as on an exchange
-                // return.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // Bit 5 of CPSR (Thumb state) is taken from bit 0 of the return address, as on an
+                // exchange return.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (jumpTarget & 1u) << 5, 255);
             }
 
             public static void FUN_02380100(RecompContext ctx)

@@ -179,7 +179,7 @@ public static partial class Funcs {
                 // R12 holds the jump target taken from the literal pool. No frame is pushed, and
                 // R1 to R3 and LR reach the target unchanged.
                 if ((tmp940 & ~1u) == returnTarget) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((tmp940 & 1)) << 5), 0xFF);
                     return;
                 }
                 // Targets 0x027E2A16 through 0x027E2A23 lie inside this routine and have no label
@@ -188,7 +188,7 @@ public static partial class Funcs {
                 var tmp941 = ctx.R14;
                 LibRecomp.ARM7.Recomp.IndirectJump(ctx, tmp940);
                 LibRecomp.ARM7.Recomp.TailJump(ctx, tmp941, returnTarget);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((tmp940 & 1)) << 5), 0xFF);
                 return;
             }
         }
@@ -533,7 +533,7 @@ public static partial class Funcs {
                 var tmp971 = ctx.R12;
                 NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(tmp971, (tmp971 & 1) != 0);
                 if ((tmp971 & ~1u) == returnTarget) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((tmp971 & 1)) << 5), 0xFF);
                     return;
                 }
                 // Only 0x027E2B4E through 0x027E2B53 count as inside this routine.
@@ -541,7 +541,7 @@ public static partial class Funcs {
                 var tmp972 = ctx.R14;
                 LibRecomp.ARM7.Recomp.IndirectJump(ctx, tmp971);
                 LibRecomp.ARM7.Recomp.TailJump(ctx, tmp972, returnTarget);
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((tmp971 & 1)) << 5), 0xFF);
                 return;
             }
         }

@@ -89,6 +89,7 @@ public static partial class Funcs {
                 Recomp.PopActiveCall();
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x037F8432)) return;
             }
+            uint wiz;
             roost_104: while (true) {
                 Scheduler.Cycles += 10L;
                 var fwv = ctx.R13;
@@ -101,7 +102,7 @@ public static partial class Funcs {
                 // branch target. The first popped value is discarded.
                 ctx.R3 = Memory.Read32(fzo);
                 ctx.R13 = fyo + 4;
-                var wiz = ctx.R3;
+                wiz = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(wiz, wiz % 2 != 0);
                 if ((wiz & ~1u) != savedLR) {
                     if ((wiz & ~1u) == 0x037F8432) continue;
@@ -112,7 +113,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (wiz & 1) << 5, 0xFF);
         }
         /// <summary>
         /// Has no normal return. Both loop ends jump back to roost_1F4, so the only exit is the

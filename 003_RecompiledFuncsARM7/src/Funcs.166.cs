@@ -225,7 +225,7 @@ namespace RecompiledFuncs.ARM7 {
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, ra_tail_027e9358);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, __tailLr, __tailTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ra_tail_027e9358 & 1u) << 5), 0xFF);
             }
 
             /// <summary>

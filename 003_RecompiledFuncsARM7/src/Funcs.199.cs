@@ -268,7 +268,7 @@ namespace RecompiledFuncs.ARM7
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, tempU32);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, tempU32_2, result);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (tempU32 & 1u) << 5, 255);
             }
             /// <summary>
             /// Dispatches on the halfword at base+1028, held as R4. A value of 48 or 53 runs a

@@ -91,7 +91,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, __target);
             Recomp.TailJump(ctx, __tailReturnAddress, __entryTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~(uint)32) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~(uint)32) | ((__target & 1u) << 5)), 0xFF);
         }
     }
 }

@@ -187,7 +187,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, t24);
             Recomp.TailJump(ctx, t26, ra);
             l7:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((t24 & 0x00000001u) << 5)), 0xFF);
         }
     }
 }

@@ -90,7 +90,7 @@ L_0380492C:
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, la3ac);
             LibRecomp.ARM7.Recomp.TailJump(ctx, la3b8, la350);
 L_03804930:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((la3ac & 1u) << 5), 0xFF);
         }
     }
 }

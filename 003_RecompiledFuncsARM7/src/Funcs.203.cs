@@ -188,7 +188,7 @@ namespace RecompiledFuncs.ARM7
                 ctx.R1 = ctx.R1 + (uint)(4);
                 ctx.R2 = (uint)(32);
                 ctx.R1 = ctx.R1 + (uint)(1024);
-                { uint _jt = ctx.R12; Cyc.Cycles += (long)Cp.JumpCycles(_jt, (_jt & 1) != 0); if ((_jt & ~1u) != _returnAddress) { if ((_jt & ~1u) - 0x27EEB6E < 0x1e) throw Arm7.JumpError("FUN_027EEB6C", 0x027eeb88, _jt); uint _retTarget = ctx.R14; Arm7.IndirectJump(ctx, _jt); Arm7.TailJump(ctx, _retTarget, _returnAddress); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); }
+                { uint _jt = ctx.R12; Cyc.Cycles += (long)Cp.JumpCycles(_jt, (_jt & 1) != 0); if ((_jt & ~1u) != _returnAddress) { if ((_jt & ~1u) - 0x27EEB6E < 0x1e) throw Arm7.JumpError("FUN_027EEB6C", 0x027eeb88, _jt); uint _retTarget = ctx.R14; Arm7.IndirectJump(ctx, _jt); Arm7.TailJump(ctx, _retTarget, _returnAddress); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jt & 1u) << 5), 0xFF); }
             }
             /// <summary>
             /// Gathers status flags from a record passed in R0. It ORs together the results of a

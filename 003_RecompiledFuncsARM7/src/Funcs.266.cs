@@ -485,7 +485,7 @@ namespace RecompiledFuncs.ARM7
                     uint _saveLR = ctx.R14; Recomp.IndirectJump(ctx, target); Recomp.TailJump(ctx, _saveLR, ret);
                 }
                 // bx r3
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (target & 0x1u) << 5, 0xFF);
             }
             /// <summary>
             /// Jumps through the word at 0x037FE748. A target of 0x037FE744 repeats the load and

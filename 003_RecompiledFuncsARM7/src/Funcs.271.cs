@@ -289,7 +289,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, mx_r4a8c69d3, entryThumb);
             }
             LBL_37fecbc_r4a8c69d3_LEAVE:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((mlr7cse8 & 1u) << 5), 0xFF);
             return;
         }
 
@@ -575,7 +575,7 @@ S.Cycles += CT.JumpCycles(mlr7cse12, (mlr7cse12 & 1u) != 0);
                 Recomp.TailJump(ctx, mx_r4a8c69d3, entryThumb);
             }
             LBL_37fedc0_r4a8c69d3_LEAVE:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((mlr7cse13 & 1u) << 5), 0xFF);
             return;
         }
     }

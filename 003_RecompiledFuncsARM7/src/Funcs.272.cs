@@ -125,9 +125,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _target);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of R14 as R14 stands
-            // at exit.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is replaced by bit 0 of the return address
+            // as the return address stands at exit.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xFF);
         }
 
         public static void FUN_037FEE30(RecompContext ctx)
@@ -228,7 +228,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _target);
                 Recomp.TailJump(ctx, _lr, lr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xFF);
         }
 
         public static void FUN_037FEE6C(RecompContext ctx)
@@ -485,6 +485,7 @@ public static partial class Funcs
             Scheduler.Cycles += 2;
             ctx.R1 = ctx.R0;
             L2_037FEEE4:
+            uint _target;
             do
             {
                 Scheduler.Cycles += 78;
@@ -541,7 +542,7 @@ public static partial class Funcs
                     ctx.R3 = Memory.Read32(_ea);
                     ctx.R13 += 4;
                 }
-                uint _target = ctx.R3;
+                _target = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
                 if ((_target & ~1u) == lr)
                 {
@@ -568,7 +569,7 @@ public static partial class Funcs
                     break;
                 }
             } while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_target & 1u) << 5, 0xFF);
         }
     }
 }

@@ -201,7 +201,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.IndirectJump(ctx, temp_r3);
                 Recomp.TailJump(ctx, __i, __return);
             goto_37FEF82:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF); // bx lr
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_r3 & 1u) << 5, 0xFF); // bx lr
             }
 
             /// <summary>
@@ -355,7 +355,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.IndirectJump(ctx, temp_r3);
                 Recomp.TailJump(ctx, __i, __return);
             goto_37FF000:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF); // bx lr
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_r3 & 1u) << 5, 0xFF); // bx lr
             }
 
             /// <summary>
@@ -554,7 +554,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.TailJump(ctx, __i, __return);
 
             goto_37FF094:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF); // bx lr
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_r3 & 1u) << 5, 0xFF); // bx lr
             }
 
             /// <summary>

@@ -279,6 +279,7 @@ namespace RecompiledFuncs.ARM7
 					ctx.R1 = 0x00000000u;
 				}
 			L_037FF312:;
+				uint dest;
 				while (true)
 				{
 					S.Cycles += 18;
@@ -308,7 +309,7 @@ namespace RecompiledFuncs.ARM7
 					// caller.
 					ctx.R3 = M.Read32(ret + 0);
 					ctx.R13 = ret + 4;
-					uint dest = ctx.R3;
+					dest = ctx.R3;
 					S.Cycles += C.JumpCycles(dest, (dest & 1u) != 0);
 					// A popped address can equal one of this function's labels, and then control
 					// continues there instead of returning.
@@ -332,7 +333,7 @@ namespace RecompiledFuncs.ARM7
 					}
 					break;
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dest & 1u) << 5), 0xFF);
 			}
 
 			/// <summary>
@@ -743,6 +744,7 @@ namespace RecompiledFuncs.ARM7
 				R.PopActiveCall();
 				if (R.IsUnwinding && !R.TryResumeAt(0x037FF3BAu)) return;
 			L_037FF3BA:;
+				uint dest;
 				while (true)
 				{
 					S.Cycles += 10;
@@ -764,7 +766,7 @@ namespace RecompiledFuncs.ARM7
 					ctx.R3 = M.Read32(ret + 0);
 					ctx.R13 = ret + 4;
 					{
-						uint dest = ctx.R3;
+						dest = ctx.R3;
 						S.Cycles += C.JumpCycles(dest, (dest & 1u) != 0);
 						if ((dest & ~1u) == lr_t) break;
 						else if ((dest & ~1u) == 0x037FF3BAu) continue;
@@ -783,7 +785,7 @@ namespace RecompiledFuncs.ARM7
 						break;
 					}
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((dest & 1u) << 5), 0xFF);
 			}
 		}
 	}

@@ -227,7 +227,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, r3);
                     Recomp.TailJump(ctx, r14_0, r14);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (((ctx.R14 & 0x00000001) << 5)), 0b11111111);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (((r3 & 0x00000001) << 5)), 0b11111111);
             }
 
             /// <summary>

@@ -703,8 +703,9 @@ namespace RecompiledFuncs.ARM7
                     ctx.R3 = Memory.Read32(_pop63);
                     ctx.R13 = _inS62 + 4;
                 }
+                uint _jT64;
                 {
-                    uint _jT64 = ctx.R3;
+                    _jT64 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_jT64, (_jT64 & 1u) != 0u);
                 if ((_jT64 & ~1u) == ReturnAddress) { goto L_return_700; }
                 // The range checks only split the labels into small switches, and every case maps
@@ -767,9 +768,9 @@ namespace RecompiledFuncs.ARM7
                 Recomp.TailJump(ctx, _rL928, ReturnAddress);
                 }
                 
-                // CPSR bit 5, the Thumb bit, is set from bit 0 of R14.
+                // CPSR bit 5, the Thumb bit, is set from bit 0 of the return address.
                 L_return_700:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_jT64 & 0x1u) << 5, 0xFF);
             }
         }
     }

@@ -940,7 +940,7 @@ public static partial class Funcs {
 			}
 			
 			LReturn:
-			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (((ctx.R14 >> 0 & 1) != 0 ? 1u : 0u) << 5), 0xFF);
+			ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (((we >> 0 & 1) != 0 ? 1u : 0u) << 5), 0xFF);
 		}
 	}
 }

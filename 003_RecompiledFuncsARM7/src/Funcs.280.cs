@@ -216,7 +216,7 @@ FUN_037FF998_done:
                 LibRecomp.ARM7.Recomp.TailJump(ctx, r14, pcNext);
 
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((r0 & 1u) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ FUN_037FF998_done:
                 LibRecomp.ARM7.Recomp.TailJump(ctx, r14_2, pcNext);
 
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((r0 & 1u) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -533,7 +533,7 @@ FUN_037FF998_done:
                 LibRecomp.ARM7.Recomp.TailJump(ctx, r14_3, pcNext);
 
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (((tmp1AAF39 & 1u) << 5)), 0xFF);
         }
 
         /// <summary>

@@ -153,7 +153,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnTo, retaddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
 
         public static void FUN_037FFAB8(LibRecomp.RecompContext ctx)
@@ -217,7 +217,7 @@ public static partial class Funcs
                 IndirectJump(ctx, target);
                 TailJump(ctx, returnTo, retaddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 0xFF);
         }
 
         public static void FUN_037FFAD0(LibRecomp.RecompContext ctx)

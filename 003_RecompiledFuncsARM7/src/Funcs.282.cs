@@ -230,6 +230,7 @@ public static partial class Funcs {
                 }
             }
             L1:
+            uint _tmp_target_6;
             do {
             Scheduler.Cycles += 10;
 
@@ -267,7 +268,7 @@ public static partial class Funcs {
                 var _ctx_r13_1 = ctx.R13;
                 ctx.R3 = Memory.Read32(_ctx_r13_1);
                 ctx.R13 = unchecked(_ctx_r13_1 + 4);
-                var _tmp_target_6 = ctx.R3;
+                _tmp_target_6 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tmp_target_6, (_tmp_target_6 & 1) != 0);
                 // A popped target equal to an interior label re-enters that label instead of
                 // dispatching.
@@ -281,8 +282,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _ra_nested_1, _return);
                 break;
             } while (true);
-            // Long-form CPSR C0-C7 write: merge Thumb bit (R14 bit 0 → CPSR bit 5).
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Long-form CPSR C0-C7 write: merge Thumb bit (the return address bit 0 → CPSR bit 5).
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tmp_target_6 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -674,6 +675,7 @@ public static partial class Funcs {
                 ctx.Z = (_m_tmp_59) == 0;
             }
             L4:
+            uint _tmp_target_12;
             do {
             Scheduler.Cycles += 10;
 
@@ -685,7 +687,7 @@ public static partial class Funcs {
                 var _ctx_r13_new_1 = _ctx_r13_1;
                 ctx.R3 = Memory.Read32(_ctx_r13_new_1);
                 ctx.R13 = unchecked(_ctx_r13_1 + 4);
-                var _tmp_target_12 = ctx.R3;
+                _tmp_target_12 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_tmp_target_12, (_tmp_target_12 & 1) != 0);
                 if ((_tmp_target_12 & ~1u) == _return) break;
                 // A popped target equal to an interior label re-enters that label directly.
@@ -700,8 +702,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _ra_nested_4, _return);
                 break;
             } while (true);
-            // Long-form CPSR C0-C7 write: merge Thumb bit (R14 bit 0 → CPSR bit 5).
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Long-form CPSR C0-C7 write: merge Thumb bit (the return address bit 0 → CPSR bit 5).
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_tmp_target_12 & 1u) << 5), 0xFF);
         }
 
     }

@@ -287,7 +287,7 @@ public static partial class Funcs {
 			IndirectJump(ctx, R15i);
 			TailJump(ctx, R14i1, returnAddress);
 		L6:
-			ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (R15i & 1u) << 5, 255);
 		}
 		/// <summary>Function at 0x37fff58.</summary>
 		public static void static_1_037FFF58(RecompContext ctx) {
@@ -462,7 +462,7 @@ public static partial class Funcs {
 			IndirectJump(ctx, R15i);
 			TailJump(ctx, R14i0, returnAddress);
 		L6:
-			ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 1u) << 5, 255);
+			ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (R15i & 1u) << 5, 255);
 		}
 	}
 }

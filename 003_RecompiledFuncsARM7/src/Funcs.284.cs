@@ -228,9 +228,9 @@ namespace RecompiledFuncs.ARM7
                 uint _sub17 = ctx.R14;
                 Recomp.IndirectJump(ctx, _jt);
                 Recomp.TailJump(ctx, _sub17, _ret);
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
                 L5:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)(ctx.R14 & 1u)) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (((uint)(_jt & 1u)) << 5), 0xFF);
             }
         }
     }

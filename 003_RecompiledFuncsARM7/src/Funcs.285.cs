@@ -473,6 +473,7 @@ namespace RecompiledFuncs.ARM7 {
 					NTRModern.ARM7.Memory.Write32(ctx.R3 + 4U, ctx.R0);
 				}
 				}
+				uint v;
 				while (true) {
 					NTRModern.ARM7.Scheduler.Cycles += 0xAU;
 					uint hi = ctx.R13;
@@ -491,7 +492,7 @@ namespace RecompiledFuncs.ARM7 {
 					// The return address is popped into R3, replacing the R3 value just restored.
 					ctx.R3 = NTRModern.ARM7.Memory.Read32(a);
 					ctx.R13 = p + 4U;
-					uint v = ctx.R3;
+					v = ctx.R3;
 					NTRModern.ARM7.Scheduler.Cycles += JumpCycles(v, (v & 1) != 0);
 					if ((v & ~1U) == saved) break;
 					// A return into 0x038000DE runs this same pop sequence, so it repeats here
@@ -503,8 +504,9 @@ namespace RecompiledFuncs.ARM7 {
 					uint _209 = ctx.R14; Recomp.IndirectJump(ctx, v); TailJump(ctx, _209, saved);
 					break;
 				}
-				// Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of R14.
-				ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+				// Bit 5 of CPSR is the Thumb state bit; it is copied from bit 0 of the return
+				// address.
+				ctx.WriteCPSR((ctx.CPSR & ~32U) | ((v & 1) << 5), 0xFF);
 			}
 			/// <summary>
 			/// Shared epilogue: pops R1..R7 and returns without touching R0.
@@ -537,7 +539,7 @@ namespace RecompiledFuncs.ARM7 {
 					if ((v & ~1U) - 0x038000E0U < 0x04U) throw Recomp.JumpError("static_1_038000DE", 0x038000E2U, v);
 					uint _216 = ctx.R14; Recomp.IndirectJump(ctx, v); TailJump(ctx, _216, saved);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~32U) | ((v & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -159,8 +159,8 @@ L_0x0380010a:
             IndirectJump(ctx, _tmp8);
             TailJump(ctx, LR, _as);
             L_return: ;
-            // Copies bit 0 of R14 into the CPSR T bit (bit 5).
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5).
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_tmp8 & 1) << 5, 0xFF);
         }
 
         // static_1_03800128 [tail]

@@ -222,6 +222,7 @@ namespace RecompiledFuncs.ARM7
                 uint v_995;
                 uint v_1005;
                       // loop_start
+                uint v_1009;
                 while (true)
                 {
                     // The loop repeats only when the popped target is this epilogue itself (case
@@ -243,7 +244,7 @@ namespace RecompiledFuncs.ARM7
                     var t_1003_a0 = v_1005;
                     ctx.R3 = Memory.Read32(t_1003_a0);
                     ctx.R13 = v_1005 + 4;
-                    uint v_1009 = ctx.R3;
+                    v_1009 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v_1009, (v_1009 & 1) != 0);
                     // When the popped word equals the caller's return point, this is an ordinary
                     // return. Any other value is handled as a jump.
@@ -269,7 +270,7 @@ namespace RecompiledFuncs.ARM7
                 }
             m_OuterReturn:;
                 // bx lr
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((v_1009 & 1) << 5), 0xFF);
                 return;
             }
 
@@ -646,6 +647,7 @@ namespace RecompiledFuncs.ARM7
                 uint v_1355;
                 uint v_1365;
                       // loop_start
+                uint v_1369;
                 while (true)
                 {
                     Scheduler.Cycles += 10;
@@ -662,7 +664,7 @@ namespace RecompiledFuncs.ARM7
                     var t_1363_a0 = v_1365;
                     ctx.R3 = Memory.Read32(t_1363_a0);
                     ctx.R13 = v_1365 + 4;
-                    uint v_1369 = ctx.R3;
+                    v_1369 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v_1369, (v_1369 & 1) != 0);
                     if ((v_1369 & ~1u) == returnAddress) goto m_OuterReturn;
                     switch (v_1369 & ~1u)
@@ -682,7 +684,7 @@ namespace RecompiledFuncs.ARM7
                 }
             m_OuterReturn:;
                 // bx lr
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((v_1369 & 1) << 5), 0xFF);
                 return;
             }
 
@@ -767,6 +769,7 @@ namespace RecompiledFuncs.ARM7
                 uint v_1477;
                 uint v_1487;
                       // loop_start
+                uint v_1491;
                 while (true)
                 {
                     Scheduler.Cycles += 10;
@@ -783,7 +786,7 @@ namespace RecompiledFuncs.ARM7
                     var t_1485_a0 = v_1487;
                     ctx.R3 = Memory.Read32(t_1485_a0);
                     ctx.R13 = v_1487 + 4;
-                    uint v_1491 = ctx.R3;
+                    v_1491 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(v_1491, (v_1491 & 1) != 0);
                     if ((v_1491 & ~1u) == returnAddress) goto m_OuterReturn;
                     switch (v_1491 & ~1u)
@@ -802,7 +805,7 @@ namespace RecompiledFuncs.ARM7
                 }
             m_OuterReturn:;
                 // bx lr
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1 << 5)) | ((v_1491 & 1) << 5), 0xFF);
                 return;
             }
         }

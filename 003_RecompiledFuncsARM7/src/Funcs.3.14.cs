@@ -8,6 +8,7 @@ public static partial class Funcs
     {
         public static void FUN_037FB9A4(RecompContext ctx)
         {
+            uint tval;
             LibRecomp.ARM7.Recomp.NoteEntry(0x037FB9A4);
             var old = ctx.R14 & ~1u;
 
@@ -43,7 +44,7 @@ public static partial class Funcs
                 if (ctx.Z)
                 {
                     NTRModern.ARM7.Scheduler.Cycles += 2;
-                    var tval = NTRModern.ARM7.Memory.Read32((ctx.R13));
+                    tval = NTRModern.ARM7.Memory.Read32((ctx.R13));
                     ctx.R13 = (ctx.R13) + 4;
                     NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(tval, false);
                     if ((tval & ~1u) != old)
@@ -80,7 +81,7 @@ public static partial class Funcs
                     if (ctx.Z)
                     {
                         NTRModern.ARM7.Scheduler.Cycles += 2;
-                        var tval = NTRModern.ARM7.Memory.Read32((ctx.R13));
+                        tval = NTRModern.ARM7.Memory.Read32((ctx.R13));
                         ctx.R13 = (ctx.R13) + 4;
                         NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(tval, false);
                         if ((tval & ~1u) != old)
@@ -143,7 +144,7 @@ public static partial class Funcs
                     ctx.R0 = LibRecomp.ARM7.Loads.Word((ctx.R1 + (ctx.R0 << 2)));
                     // The handler returns into 0x037FB9F8, not here.
                     ctx.R14 = 0x037FB9F8;
-                    var tval = ctx.R0;
+                    tval = ctx.R0;
                     NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(tval, (tval & 1) != 0);
                     if ((tval & ~1u) != old)
                     {
@@ -160,7 +161,7 @@ public static partial class Funcs
                 }
             }
             while (true);
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tval & 1u) << 5, 0xFF);
         }
     }
 }

@@ -105,7 +105,7 @@ unsafe public static partial class Funcs {
             IndirectJump(ctx, target);
             TailJump(ctx, r14, return_addr);
         }
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 0x1) << 5), 0xff);
         }
     }
 }

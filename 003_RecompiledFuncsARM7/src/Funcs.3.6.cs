@@ -86,6 +86,7 @@ namespace RecompiledFuncs.ARM7
                     ctx.C = ((ctx.R0 & 0x00000400) != 0);
                     ctx.R0 = local_r0_9;
                 }
+                uint local_r3_3;
                 while (true)
                 {
                     Scheduler.Cycles += 8;
@@ -122,7 +123,7 @@ namespace RecompiledFuncs.ARM7
                             ctx.R3 = NTRModern.ARM7.Memory.Read32(addr_6);
                         }
                         ctx.R13 = old_r13_6 + 4;
-                        var local_r3_3 = ctx.R3;
+                        local_r3_3 = ctx.R3;
                         Scheduler.Cycles += JumpCycles(local_r3_3, (local_r3_3 & 1) != 0);
                         if ((local_r3_3 & ~1u) == return_address_0)
                             break;
@@ -143,7 +144,7 @@ namespace RecompiledFuncs.ARM7
                         break;
                     }
                 }
-                ctx.WriteCPSR((uint)((int)ctx.CPSR & ~0x00000020 | ((int)(ctx.R14 & 1) << 5)), (byte)0xFF);
+                ctx.WriteCPSR((uint)((int)ctx.CPSR & ~0x00000020 | ((int)(local_r3_3 & 1) << 5)), (byte)0xFF);
             }
         }
     }

@@ -3219,9 +3219,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, returnAddress, ret);
                     break;
             }
-        // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of R14.
+        // CPSR bit 5 is the ARM Thumb state bit. It is set from bit 0 of the return address.
         L_Exit:
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((ctx.R14 & 1) != 0) ? 1u : 0u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (((target & 1) != 0) ? 1u : 0u) << 5, 255);
         }
     }
 }

@@ -592,7 +592,7 @@ namespace RecompiledFuncs.ARM7
             IndirectJump(ctx, ret__453_1);
             TailJump(ctx, tb_451, ___entryLR);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret__453_1 & 0x1u) << 5, 0xFF);
         }
         }
     }

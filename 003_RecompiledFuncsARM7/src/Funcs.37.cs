@@ -227,13 +227,14 @@ block_8:
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r7, 5);
                     ctx.R13 = r7_old + 20;
                 }
+                uint tmp_bx;
                 {
                     uint r7 = ctx.R13;
                     uint r7_ptr = r7;
                     ctx.R3 = Memory.Read32(r7_ptr);
                     r7 += 4;
                     ctx.R13 = r7;
-                    uint tmp_bx = ctx.R3;
+                    tmp_bx = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(tmp_bx, (tmp_bx & 1) != 0);
                     // If the popped return address matches the entry LR with bit 0 ignored, this
                     // is a plain return and no dispatch happens.
@@ -261,9 +262,9 @@ block_8:
                         }
                     }
                 }
-                // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of R14, so the state after
-                // return follows that bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                // Sets CPSR bit 5 (the Thumb state bit) from bit 0 of the return address, so the
+                // state after return follows that bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_bx & 1U) << 5), 0xFF);
             }
 
             /// <summary>
@@ -443,6 +444,7 @@ block_1:
                 ctx.R0 = 0;
                 Memory.Write8(ctx.R4, (byte)ctx.R0);
 block_2:
+                uint tmp_bx;
                 while (true) {
                     Scheduler.Cycles += 36;
                     Memory.Write32((ctx.R4 + 4), ctx.R5);
@@ -476,7 +478,7 @@ block_2:
                         ctx.R3 = Memory.Read32(r7_ptr);
                         r7 += 4;
                         ctx.R13 = r7;
-                        uint tmp_bx = ctx.R3;
+                        tmp_bx = ctx.R3;
                         Scheduler.Cycles += CPUTiming.JumpCycles(tmp_bx, (tmp_bx & 1) != 0);
                         if ((tmp_bx & ~1U) != lr) {
                             switch (tmp_bx & ~1U) {
@@ -496,7 +498,7 @@ block_2:
                     goto block_3;
                 }
 block_3:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_bx & 1U) << 5), 0xFF);
             }
 
             /// <summary>

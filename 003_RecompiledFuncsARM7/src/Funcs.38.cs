@@ -234,7 +234,7 @@ public static partial class Funcs {
             // addresses re-enter this body, and any other address inside the function's range
             // throws. Addresses outside it run through IndirectJump and then TailJump, using the
             // LR saved before.
-            if ((tmp25 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1U) << 5), 0xFF); } else {
+            if ((tmp25 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp25 & 1U) << 5), 0xFF); } else {
                 switch (tmp25 & ~1U) {
                     case 0x038012BAU: goto block_4;
                     case 0x038012F2U: goto block_10;
@@ -362,7 +362,7 @@ public static partial class Funcs {
             ctx.R13 = tmp12 + 4;
             uint tmp14 = ctx.R3;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp14, (tmp14 & 1U) != 0);
-            if ((tmp14 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1U) << 5), 0xFF); } else {
+            if ((tmp14 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp14 & 1U) << 5), 0xFF); } else {
                 switch (tmp14 & ~1U) {
                     case 0x0380135CU: goto block_5;
                 }
@@ -523,7 +523,7 @@ public static partial class Funcs {
             ctx.R13 = tmp47 + 4;
             uint tmp49 = ctx.R3;
             Scheduler.Cycles += CPUTiming.JumpCycles(tmp49, (tmp49 & 1U) != 0);
-            if ((tmp49 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1U) << 5), 0xFF); } else {
+            if ((tmp49 & ~1u) == ptr) { ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp49 & 1U) << 5), 0xFF); } else {
                 switch (tmp49 & ~1U) {
                     case 0x0380138AU: goto block_5;
                     case 0x03801390U: goto block_3;

@@ -86,6 +86,7 @@ unsafe public static partial class Funcs {
             }
         }
     L_038013aa:
+        uint target;
         while (true) {
             Cycles += 10;
             // ldm sp!, {r3, r4, r5, r6, r7}
@@ -108,7 +109,7 @@ unsafe public static partial class Funcs {
                 ctx.R3 = Read32(addr);
                 ctx.R13 = src + (1 * 4);
             }
-            var target = ctx.R3;
+            target = ctx.R3;
             Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(target, ((target & 0x1) != 0));
             if ((target & ~(uint) 0x1) != return_addr) {
                 if ((target & ~(uint) 0x1) == 0x038013aa)
@@ -123,7 +124,7 @@ unsafe public static partial class Funcs {
             }
             break;
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 0x1) << 5), 0xff);
         }
     }
 }

@@ -434,8 +434,8 @@ public static partial class Funcs
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, tval);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, ra, old);
                 }
-                // Thumb bit from R14 bit 0.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                // Thumb bit from the return address bit 0.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tval & 1u) << 5, 0xFF);
                 return;
             }
         }

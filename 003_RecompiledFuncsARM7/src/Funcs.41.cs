@@ -140,6 +140,7 @@ namespace RecompiledFuncs.ARM7 {
             return;
             }
             l10:
+            uint _tmp_23;
             while (true) {
             Cycles += 12;
             ctx.R13 = ctx.R13 + 84;
@@ -156,7 +157,7 @@ namespace RecompiledFuncs.ARM7 {
             // The saved return address is popped into R3 and used as the jump target.
             ctx.R3 = Read32(_addr_21);
             ctx.R13 = _addr_21 + 4;
-            uint _tmp_23 = ctx.R3;
+            _tmp_23 = ctx.R3;
             Cycles += CPUTiming.JumpCycles(_tmp_23, (_tmp_23 & 1) != 0);
             // A target inside this routine must be a known label. Any other in-range address is an
             // error, not a jump into the middle of a block.
@@ -173,9 +174,9 @@ namespace RecompiledFuncs.ARM7 {
             }
             break;
             }
-            // CPSR bit 5 (Thumb state) is cleared and then set from bit 0 of R14. For example, R14
-            // = 0x03801821 sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // CPSR bit 5 (Thumb state) is cleared and then set from bit 0 of the return address.
+            // For example, the return address = 0x03801821 sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_tmp_23 & 1) << 5), 0xFF);
             return;
             }
             
@@ -349,7 +350,7 @@ namespace RecompiledFuncs.ARM7 {
             IndirectJump(ctx, _tmp_41);
             TailJump(ctx, next_42, prev);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((_tmp_41 & 1) << 5), 0xFF);
             return;
             }
             

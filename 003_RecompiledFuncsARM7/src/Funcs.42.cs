@@ -144,6 +144,7 @@ public static partial class Funcs
 
 
         resume_LAB_038019c8:
+            uint _t_9;
             while (true)
             {
                 Cycles += 10;
@@ -160,7 +161,7 @@ public static partial class Funcs
                 uint _t_7 = _t_6;
                 ctx.R3 = Read32(_t_7);
                 ctx.R13 = _t_6 + 0x4;
-                uint _t_9 = ctx.R3;
+                _t_9 = ctx.R3;
                 Cycles += CPUTiming.JumpCycles(_t_9, ((_t_9 & 0x1u) != 0u));
                 // A return to any other address is followed as a jump. An address inside this
                 // function other than the known label cannot be resumed here and raises JumpError.
@@ -177,9 +178,9 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR bit 5 is rebuilt from bit 0 of R14, and the 0xFF mask limits the write to the
-            // control byte.
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((ctx.R14 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
+            // CPSR bit 5 is rebuilt from bit 0 of the return address, and the 0xFF mask limits the
+            // write to the control byte.
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((_t_9 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
             return;
         }
 
@@ -575,7 +576,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t_18);
                 Recomp.TailJump(ctx, _tgt, _origReturn);
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((ctx.R14 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((_t_18 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
             return;
         }
 
@@ -754,6 +755,7 @@ public static partial class Funcs
 
 
         resume_LAB_03801a98:
+            uint _t_34;
             while (true)
             {
                 Cycles += 10;
@@ -765,7 +767,7 @@ public static partial class Funcs
                 uint _t_32 = _t_31;
                 ctx.R3 = Read32(_t_32);
                 ctx.R13 = _t_31 + 0x4;
-                uint _t_34 = ctx.R3;
+                _t_34 = ctx.R3;
                 Cycles += CPUTiming.JumpCycles(_t_34, ((_t_34 & 0x1u) != 0u));
                 if ((_t_34 & ~1u) != _origReturn)
                 {
@@ -780,7 +782,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((ctx.R14 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
+            ctx.WriteCPSR((uint)((ctx.CPSR & ~0x00000020) | ((int)(((_t_34 & 0x1) << 5)) & 0x000000ff)), 0x000000ff);
             return;
         }
     }

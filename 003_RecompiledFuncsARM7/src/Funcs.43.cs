@@ -304,9 +304,9 @@ L1: ;
                 LibRecomp.ARM7.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM7.Recomp.TailJump(ctx, savedLink, returnTarget);
             }
-            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of R14 and all other bits are
-            // kept.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR, the Thumb state bit, is set from bit 0 of the return address and all
+            // other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         public static void FUN_03801B4C(LibRecomp.RecompContext ctx)
@@ -360,7 +360,7 @@ L1: ;
                 LibRecomp.ARM7.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM7.Recomp.TailJump(ctx, savedLink, returnTarget);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -379,10 +379,11 @@ L1: ;
                     LibRecomp.ARM7.Recomp.HandleEvents(ctx, 58727268u);
                 Cycles += 4L;
             }
+            uint target;
             while (true)
             {
                 Cycles += 4L;
-                uint target = Word(58727276u);
+                target = Word(58727276u);
                 Cycles += JumpCycles(target, false);
 
                 if ((target & 0xFFFFFFFEu) != returnTarget)
@@ -397,7 +398,7 @@ L1: ;
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>

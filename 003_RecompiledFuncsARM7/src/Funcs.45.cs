@@ -71,8 +71,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __lr_14, __lr_1);
             }
             // 0xffffffdf clears CPSR bit 5, the Thumb state bit, which is then set from bit 0 of
-            // R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xff);
+            // the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((jumpTarget & 1u) << 5), 0xff);
         }
 
         public static void FUN_03801CD8(RecompContext ctx)

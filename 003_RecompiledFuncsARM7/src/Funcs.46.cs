@@ -128,8 +128,9 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_ea12);
                 ctx.R13 = _base11 + 4u;
             }
+            uint _jumpTarget;
             {
-                uint _jumpTarget = ctx.R3;
+                _jumpTarget = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                 if ((_jumpTarget & ~1u) != ret)
                 {
@@ -144,7 +145,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _tailRet13, ret);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 255);
         }
 
         public static void FUN_03801DE0(RecompContext ctx)
@@ -242,8 +243,9 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_ea15);
                 ctx.R13 = _base14 + 4u;
             }
+            uint _jumpTarget;
             {
-                uint _jumpTarget = ctx.R3;
+                _jumpTarget = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                 if ((_jumpTarget & ~1u) != ret)
                 {
@@ -254,7 +256,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _tailRet16, ret);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 255);
         }
 
         public static void FUN_03801E0C(RecompContext ctx)
@@ -363,8 +365,9 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_ea21);
                 ctx.R13 = _base20 + 4u;
             }
+            uint _jumpTarget;
             {
-                uint _jumpTarget = ctx.R3;
+                _jumpTarget = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                 if ((_jumpTarget & ~1u) != ret)
                 {
@@ -375,7 +378,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _tailRet22, ret);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 255);
         }
 
         public static void FUN_03801E50(RecompContext ctx)
@@ -522,6 +525,7 @@ public static partial class Funcs
             L2:
             // Block: 58728086
             uint result;
+            uint _jumpTarget;
             while (true)
             {
                 Scheduler.Cycles += 8L;
@@ -566,7 +570,7 @@ public static partial class Funcs
                     ctx.R13 = _base26 + 4u;
                 }
                 {
-                    uint _jumpTarget = ctx.R3;
+                    _jumpTarget = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                     if ((_jumpTarget & ~1u) == ret) break;
                     uint _tailRet28 = ctx.R14;
@@ -580,7 +584,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 255);
         }
 
         public static void FUN_03801EC8(RecompContext ctx)
@@ -662,8 +666,9 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(_ea34);
                 ctx.R13 = _base33 + 4u;
             }
+            uint _jumpTarget;
             {
-                uint _jumpTarget = ctx.R3;
+                _jumpTarget = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                 if ((_jumpTarget & ~1u) != ret)
                 {
@@ -675,7 +680,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _tailRet35, ret);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jumpTarget & 1u) << 5), 255);
         }
     }
 }

@@ -498,7 +498,7 @@ namespace RecompiledFuncs.ARM7
                             break;
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((branch_target_341 & 1) << 5), 255);
             }
         }
     }

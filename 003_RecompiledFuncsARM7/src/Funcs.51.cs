@@ -292,10 +292,10 @@ public static partial class Funcs
             uint oldLR = ctx.R14;
             IndirectJump(ctx, jumpTarget);
             TailJump(ctx, oldLR, r14);
-        // Sets the CPSR T bit from bit 0 of R14 so the caller resumes in the matching instruction
-        // set.
+        // Sets the CPSR T bit from bit 0 of the return address so the caller resumes in the
+        // matching instruction set.
         L_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -396,7 +396,7 @@ public static partial class Funcs
                 IndirectJump(ctx, jumpTarget);
                 TailJump(ctx, oldLR, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Enters at the index test. If bytes remain, it hands them to static_1_038028AC, which
@@ -487,7 +487,7 @@ public static partial class Funcs
                 IndirectJump(ctx, jumpTarget);
                 TailJump(ctx, oldLR, r14);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTarget & 1u) << 5), 0xFF);
         }
     }
 }

@@ -297,8 +297,8 @@ block_0x03802982:
                         TailJump(ctx, saved_r14_0, target);
                         break;
                 }
-                // CPSR bit 5 is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is set from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((R3Value & 1) << 5), 0xFF);
 			}
             /// <summary>
             /// This is an entry in the middle of the byte loop. It expects the frame pushed by
@@ -407,7 +407,7 @@ block_0x03802982:
                         TailJump(ctx, saved_r14_0, target);
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((R3Value & 1) << 5), 0xFF);
 			}
             /// <summary>
             /// This is an entry at the loop test, with the same frame and register state. While
@@ -501,7 +501,7 @@ block_0x03802982:
                         TailJump(ctx, saved_r14_0, target);
                         break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((R3Value & 1) << 5), 0xFF);
 			}
         }
     }

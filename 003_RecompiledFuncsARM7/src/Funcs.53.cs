@@ -208,8 +208,8 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r3);
                 Recomp.TailJump(ctx, r14, savedLR);
             }
-            // The Thumb bit 0x20 of CPSR follows bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            // The Thumb bit 0x20 of CPSR follows bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r3 & 0x1u) << 5), 0xFF);
         }
         
         /// <summary>
@@ -370,7 +370,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, r3);
                 Recomp.TailJump(ctx, r14, savedLR);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r3 & 0x1u) << 5), 0xFF);
         }
         
         /// <summary>

@@ -495,7 +495,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ub);
             Recomp.TailJump(ctx, uc, __lr);
             L10:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ub & 1u) << 5), 0xFF);
 	}
 
 	// FUN_03802BFC

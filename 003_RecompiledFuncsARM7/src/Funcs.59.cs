@@ -580,9 +580,9 @@ namespace RecompiledFuncs.ARM7
                 uint savedReturn = ctx.R14;
                 LibRecomp.ARM7.Recomp.IndirectJump(ctx, branchTarget);
                 LibRecomp.ARM7.Recomp.TailJump(ctx, savedReturn, thumbEntryAddr);
-                // Sets CPSR bit 5 from bit 0 of R14 and keeps the other bits.
+                // Sets CPSR bit 5 from bit 0 of the return address and keeps the other bits.
                 return_thumb:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((branchTarget & 1u) << 5), 0xff);
             }
         }
     }

@@ -51,6 +51,7 @@ namespace RecompiledFuncs.ARM7
                         if (Recomp.TakePendingResume(point)) { pc = point; break; }
                     }
                 }
+                uint target;
                 while (true)
                 {
                     if (pc == 0x038034acu)
@@ -776,7 +777,7 @@ namespace RecompiledFuncs.ARM7
                         uint top = ctx.R13;
                         ctx.R3 = MemOps.Read32(top);
                         ctx.R13 = top + 4u;
-                        uint target = ctx.R3;
+                        target = ctx.R3;
                         // Jump cycles are charged before the target is classified, so every exit
                         // path pays them.
                         Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -806,9 +807,9 @@ namespace RecompiledFuncs.ARM7
                         break;
                     }
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 as it stands after the
-                // loop. All other CPSR bits are kept.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address as it
+                // stands after the loop. All other CPSR bits are kept.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (target & 1u) << 5, 0xFF);
             }
         }
     }

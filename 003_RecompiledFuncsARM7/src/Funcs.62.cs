@@ -410,6 +410,7 @@ public static partial class Funcs
             ctx.R0 = ctx.R0 & ctx.R1;
             Memory.Write16(unchecked(ctx.R2 + 0x00000000u), (ushort)ctx.R0);
         s_0x038036fe:
+            uint _h4;
             do {
                 // Every path ends here. It ORs 0x40 into the word at the address from 0x03803728
                 // and writes 0x40 to the word at the address from 0x0380372C, then pops.
@@ -435,7 +436,7 @@ public static partial class Funcs
                 uint _h3 = _h2;
                 ctx.R3 = Memory.Read32(unchecked(_h3 + 0x00u));
                 ctx.R13 = unchecked(_h2 + (uint)0x00000004u);
-                uint _h4 = ctx.R3;
+                _h4 = ctx.R3;
                 // The branch cost depends on the target's Thumb bit.
                 Scheduler.Cycles += CPUTiming.JumpCycles(_h4, (_h4 & 1u) != 0u);
                 // The normal return is when the popped address (R3) equals the caller's R14,
@@ -513,9 +514,9 @@ public static partial class Funcs
             uint _returnAddress = ctx.R14;
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, ctx.R3);
             LibRecomp.ARM7.Recomp.TailJump(ctx, _returnAddress, thumbReturn);
-        // Copies bit 0 of R14 into CPSR bit 5, the Thumb bit.
+        // Copies bit 0 of the return address into CPSR bit 5, the Thumb bit.
         s_return:
-            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(uint)0x00000020u) | ((ctx.R14 & 1u) << 5)), 0xff);
+            ctx.WriteCPSR(unchecked((ctx.CPSR & ~(uint)0x00000020u) | ((_h4 & 1u) << 5)), 0xff);
         }
     }
 }

@@ -313,6 +313,7 @@ public static partial class Funcs
                 ctx.R1 = 0;
             }
         __resume_0x038038bc:;
+            uint r3;
             while (true)
             {
                 Scheduler.Cycles += 14;
@@ -335,7 +336,7 @@ public static partial class Funcs
                 // The return address pops into R3, replacing the R3 value just restored.
                 ctx.R3 = Memory.Read32(r13_166_tmp);
                 ctx.R13 = r13_166 + 4;
-                var r3 = ctx.R3;
+                r3 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r3, (r3 & 1) != 0);
                 if ((r3 & 0xFFFFFFFE) == (__saved_r14 & 0xFFFFFFFE))
                     break;
@@ -369,8 +370,9 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r14, __saved_r14 & 0xFFFFFFFE);
                 break;
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, leaving the other bits unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, leaving the other
+            // bits unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((r3 & 1U) << 5), 0xFF);
         }
 
         // Original func: FUN_038038E8
@@ -551,6 +553,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x03803932))
                 return;
         __resume_0x03803932:;
+            uint r3;
             while (true)
             {
                 Scheduler.Cycles += 10;
@@ -565,7 +568,7 @@ public static partial class Funcs
                 var r13_86_tmp = (uint)r13_86;
                 ctx.R3 = Memory.Read32(r13_86_tmp);
                 ctx.R13 = r13_86 + 4;
-                var r3 = ctx.R3;
+                r3 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r3, (r3 & 1) != 0);
                 if ((r3 & 0xFFFFFFFE) == (__saved_r14 & 0xFFFFFFFE))
                     break;
@@ -578,7 +581,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r14, __saved_r14 & 0xFFFFFFFE);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((r3 & 1U) << 5), 0xFF);
         }
 
         // Original func: FUN_03803948
@@ -645,6 +648,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x03803962))
                 return;
         __resume_0x03803962:;
+            uint r3;
             while (true)
             {
                 Scheduler.Cycles += 10;
@@ -656,7 +660,7 @@ public static partial class Funcs
                 var r13_58_tmp = (uint)r13_58;
                 ctx.R3 = Memory.Read32(r13_58_tmp);
                 ctx.R13 = r13_58 + 4;
-                var r3 = ctx.R3;
+                r3 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r3, (r3 & 1) != 0);
                 if ((r3 & 0xFFFFFFFE) == (__saved_r14 & 0xFFFFFFFE))
                     break;
@@ -669,7 +673,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r14, __saved_r14 & 0xFFFFFFFE);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((r3 & 1U) << 5), 0xFF);
         }
     }
 }

@@ -7,6 +7,7 @@ public static partial class Funcs {
     public static partial class Original {
         //Entrypoint: 0x038039a8
         public static void FUN_038039A8(RecompContext ctx) {
+            uint _target;
             Recomp.NoteEntry(0x038039a8);
             // The return address with bit 0 cleared is kept, so the exit loop can tell a plain
             // return to the caller from a jump to a label inside this routine.
@@ -140,7 +141,7 @@ public static partial class Funcs {
             }
             ctx.R14 = 0x03803a60;
             {
-            uint _target = ctx.R0;
+            _target = ctx.R0;
             Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0);
             ctx.R14 = 0x03803a60;
             Recomp.LookupFunc(_target).Invoke(ctx);
@@ -222,7 +223,7 @@ public static partial class Funcs {
             if (ctx.Z) { Scheduler.Cycles += 4; ctx.R0 = 0x037fb9f8; }
             if (ctx.Z) ctx.R14 = 0x03803adc;
             if (ctx.Z) {
-                uint _target = ctx.R0;
+                _target = ctx.R0;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0);
                 ctx.R14 = 0x03803adc;
                 Recomp.LookupFunc(_target).Invoke(ctx);
@@ -235,7 +236,7 @@ public static partial class Funcs {
             while (true) {
                 Scheduler.Cycles += 4;
                 uint _sp = ctx.R13;
-                uint _target = Memory.Read32(_sp);
+                _target = Memory.Read32(_sp);
                 ctx.R13 = _sp + 4;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, false);
                 // A popped target equal to the entry return address is a normal return.
@@ -257,9 +258,9 @@ public static partial class Funcs {
                 }
                 break;
             }
-            // The CPSR T bit (0x20) is set from bit 0 of R14, as a BX to that address would set
-            // it.
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1u) << 5, 0xFF);
+            // The CPSR T bit (0x20) is set from bit 0 of the return address, as a BX to that
+            // address would set it.
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (_target & 1u) << 5, 0xFF);
         }
 
         //Entrypoint: 0x03803af8
@@ -469,6 +470,7 @@ public static partial class Funcs {
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x03803b5e)) return;
             state_03803b5e: ;
+            uint _target;
             while (true) {
                 Scheduler.Cycles += 10;
                 { uint _b = ctx.R13;
@@ -484,7 +486,7 @@ public static partial class Funcs {
                 { uint _b = ctx.R13;
                 ctx.R3 = Memory.Read32(_b);
                 ctx.R13 = _b + 4; }
-                uint _target = ctx.R3;
+                _target = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1u) != 0);
                 if ((_target & ~(uint)1) == state_03803b00) break;
                 if ((_target & ~(uint)1) == 0x03803b5a) goto state_03803b5a;
@@ -497,7 +499,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _lr, state_03803b00);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (_target & 1u) << 5, 0xFF);
         }
 
         //Entrypoint: 0x03803b78

@@ -152,9 +152,9 @@ namespace RecompiledFuncs.ARM7 {
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, r3_1);
             LibRecomp.ARM7.Recomp.TailJump(ctx, r14_5, _as);
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit. The mask 0xFFFFFFDF clears
-            // that bit before the OR.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit. The mask
+            // 0xFFFFFFDF clears that bit before the OR.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r3_1 & 1u) << 5), 0xFF);
             }}
             
             static public void FUN_03803BB4(LibRecomp.RecompContext ctx) { unchecked {
@@ -169,10 +169,11 @@ namespace RecompiledFuncs.ARM7 {
             if (NTRModern.ARM7.Scheduler.Cycles >= NTRModern.ARM7.Scheduler.NextEvent) LibRecomp.ARM7.Recomp.HandleEvents(ctx, 58735540u);
             NTRModern.ARM7.Scheduler.Cycles += 4u;
             }
+            uint r0_2;
             while (true)
             {
             NTRModern.ARM7.Scheduler.Cycles += 4u;
-            uint r0_2 = LibRecomp.ARM7.Loads.Word(58735548u);
+            r0_2 = LibRecomp.ARM7.Loads.Word(58735548u);
             NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(r0_2, false);
             // The target is reread from the word at 58735548 on every pass. ctx.R0 and R1 are left
             // untouched, so the target gets this routine's arguments.
@@ -194,7 +195,7 @@ namespace RecompiledFuncs.ARM7 {
             }
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r0_2 & 1u) << 5), 0xFF);
             }}
             
             static public void FUN_03803BC0(LibRecomp.RecompContext ctx) { unchecked {
@@ -291,7 +292,7 @@ namespace RecompiledFuncs.ARM7 {
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, r3_2);
             LibRecomp.ARM7.Recomp.TailJump(ctx, r14_11, _as);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r3_2 & 1u) << 5), 0xFF);
             }}
             
             static public void FUN_03803BFC(LibRecomp.RecompContext ctx) { unchecked {
@@ -373,7 +374,7 @@ namespace RecompiledFuncs.ARM7 {
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, r3_3);
             LibRecomp.ARM7.Recomp.TailJump(ctx, r14_14, _as);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r3_3 & 1u) << 5), 0xFF);
             }}
             
             static public void FUN_03803C28(LibRecomp.RecompContext ctx) { unchecked {

@@ -510,7 +510,7 @@ resume_03803CE6:
             Scheduler.Cycles += CPUTiming.JumpCycles(_localOriginal29, (_localOriginal29 & 1u) != 0);
             if ((_localOriginal29 & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_localOriginal29 & 1u) << 5), 0xFF);
                 return;
             }
             // A popped target of 0x03803CE0 re-runs the FUN_037FE74C call block instead of
@@ -528,7 +528,7 @@ resume_03803CE6:
             uint _jtarget30 = ctx.R14;
             Recomp.IndirectJump(ctx, _localOriginal29);
             Recomp.TailJump(ctx, _jtarget30, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_localOriginal29 & 1u) << 5), 0xFF);
         }
         public static void static_1_03803CD8(RecompContext ctx)
         {
@@ -603,7 +603,7 @@ resume_03803CE6:
             Scheduler.Cycles += CPUTiming.JumpCycles(_localOriginal42, (_localOriginal42 & 1u) != 0);
             if ((_localOriginal42 & ~1u) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_localOriginal42 & 1u) << 5), 0xFF);
                 return;
             }
             if ((_localOriginal42 & ~1u) == 0x03803CE0u)
@@ -619,7 +619,7 @@ resume_03803CE6:
             uint _jtarget43 = ctx.R14;
             Recomp.IndirectJump(ctx, _localOriginal42);
             Recomp.TailJump(ctx, _jtarget43, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_localOriginal42 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -162,10 +162,10 @@ public static partial class Funcs {
             // An address outside this routine runs as an indirect jump, then goes to TailJump with
             // the R14 held before that jump.
             uint temp_4_1 = ctx.R14; IndirectJump(ctx, temp_4_6); TailJump(ctx, temp_4_1, _entryThumb);
-            // Copies bit 0 of R14 into the Thumb bit (CPSR bit 5). For example, R14 = 0x03803CFF
-            // leaves Thumb set.
+            // Copies bit 0 of the return address into the Thumb bit (CPSR bit 5). For example, the
+            // return address = 0x03803CFF leaves Thumb set.
             l_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_4_6 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Pushes six words (R3 to R7, then R14). FUN_03803D52, static_1_03803D68 and
@@ -480,7 +480,7 @@ public static partial class Funcs {
             if ((temp_6_6 & ~(1u)) - 0x03803D54u < 50u) throw JumpError("FUN_03803D52", 0x03803D84u, temp_6_6);
             uint temp_6_1 = ctx.R14; IndirectJump(ctx, temp_6_6); TailJump(ctx, temp_6_1, _entryThumb);
             l_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_6_6 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Does the same work as FUN_03803D52 from 0x03803D68 onward. FUN_03803D24 tail-jumps here
@@ -565,7 +565,7 @@ public static partial class Funcs {
             if ((temp_9_6 & ~(1u)) - 0x03803D6Au < 28u) throw JumpError("static_1_03803D68", 0x03803D84u, temp_9_6);
             uint temp_9_1 = ctx.R14; IndirectJump(ctx, temp_9_6); TailJump(ctx, temp_9_1, _entryThumb);
             l_exit:
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_9_6 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Only pops the frame pushed by FUN_03803D24 and returns. FUN_03803D24 tail-jumps here

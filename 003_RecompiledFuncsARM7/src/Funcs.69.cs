@@ -218,8 +218,8 @@ public static partial class Funcs
                 IndirectJump(ctx, tEl);
                 TailJump(ctx, tReturnTarget, _localReturn);
             }
-            // Bit 5 of CPSR, the Thumb flag, is rebuilt from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of CPSR, the Thumb flag, is rebuilt from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tEl & 1u) << 5), 255);
         }
 
         public static void FUN_03804034(RecompContext ctx)
@@ -333,6 +333,7 @@ public static partial class Funcs
             Write32(ctx.R0, ctx.R1);
 
         _resume_58736734:
+            uint tED;
             while (true)
             {
                 Cycles += 10;
@@ -344,7 +345,7 @@ public static partial class Funcs
                 uint tEC = tEB;
                 ctx.R3 = Read32(tEC);
                 ctx.R13 = tEB + 4u;
-                uint tED = ctx.R3;
+                tED = ctx.R3;
                 Cycles += CPUTiming.JumpCycles(tED, (tED & 1) != 0);
                 if ((tED & 0xFFFFFFFEu) == _localReturn)
                     break;
@@ -361,7 +362,7 @@ public static partial class Funcs
                 TailJump(ctx, tReturnTarget, _localReturn);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tED & 1u) << 5), 255);
         }
 
         public static void FUN_0380406C(RecompContext ctx)
@@ -476,6 +477,7 @@ public static partial class Funcs
                 return;
 
         _resume_58736798:
+            uint tEW;
             while (true)
             {
                 Cycles += 10;
@@ -490,7 +492,7 @@ public static partial class Funcs
                 uint tEV = tEU;
                 ctx.R3 = Read32(tEV);
                 ctx.R13 = tEU + 4u;
-                uint tEW = ctx.R3;
+                tEW = ctx.R3;
                 Cycles += CPUTiming.JumpCycles(tEW, (tEW & 1) != 0);
                 if ((tEW & 0xFFFFFFFEu) == _localReturn)
                     break;
@@ -503,7 +505,7 @@ public static partial class Funcs
                 TailJump(ctx, tReturnTarget, _localReturn);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tEW & 1u) << 5), 255);
         }
     }
 }

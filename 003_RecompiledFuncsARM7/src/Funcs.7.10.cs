@@ -152,7 +152,7 @@ L_37FEAFE:
             Recomp.IndirectJump(ctx, _sel);
             Recomp.TailJump(ctx, _ret, r14);
 __return__:
-            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (_sel & 1u) << 5, 0xFF);
         }
     }
 }

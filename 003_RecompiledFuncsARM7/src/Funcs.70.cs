@@ -273,9 +273,9 @@ public static partial class Funcs {
             // the R14 saved just before.
             Recomp.IndirectJump(ctx, t32);
             Recomp.TailJump(ctx, t34, ra);
-            // CPSR bit 5 takes bit 0 of R14, and all other bits are kept.
+            // CPSR bit 5 takes bit 0 of the return address, and all other bits are kept.
             l9:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | ((t32 & 0x00000001u) << 5)), 0xFF);
         }
     }
 }

@@ -319,7 +319,7 @@ namespace RecompiledFuncs.ARM7
                     // return address.
                     Recomp.TailJump(ctx, unwound_ra, post_call_target);
                 return_usermode:
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_t9 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>
@@ -524,7 +524,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, (uint)temp_t9);
                     Recomp.TailJump(ctx, unwound_ra, post_call_target);
                 return_usermode:
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((temp_t9 & 1u) << 5), 0xFF);
                 }
             }
             /// <summary>

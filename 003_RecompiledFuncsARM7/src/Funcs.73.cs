@@ -279,9 +279,9 @@ namespace RecompiledFuncs.ARM7
                                 Recomp.IndirectJump(ctx, unchecked((uint)(local_r3_2)));
                                 LibRecomp.ARM7.Recomp.TailJump(ctx, ret_pc, return_address_5);
                             }
-                            // Only CPSR bit 5 changes, taking the value of R14 bit 0. All other
-                            // bits are kept.
-                            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~0x00000020 | ((int)(ctx.R14 & 1) << 5)), (byte)0xFF);
+                            // Only CPSR bit 5 changes, taking the value of the return address bit
+                            // 0. All other bits are kept.
+                            ctx.WriteCPSR((uint)((int)ctx.CPSR & ~0x00000020 | ((int)(local_r3_2 & 1) << 5)), (byte)0xFF);
                             return;
                         }
                     }

@@ -439,8 +439,9 @@ public static unsafe partial class Funcs {
       Recomp.IndirectJump(ctx, target_313);
       Recomp.TailJump(ctx, r14_314, r14_31);
       L30:;
-      // Sets the Thumb state bit, CPSR bit 5, from bit 0 of R14, as an interworking branch would.
-      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+      // Sets the Thumb state bit, CPSR bit 5, from bit 0 of the return address, as an interworking
+      // branch would.
+      ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target_313 & 1u) << 5, 0xFF);
       }
 
         /// <summary>

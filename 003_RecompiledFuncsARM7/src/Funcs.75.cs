@@ -163,7 +163,7 @@ namespace RecompiledFuncs.ARM7
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, tt);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, ta, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tt & 1u) << 5), 0xff);
             }
 
             // <summary>
@@ -458,7 +458,7 @@ namespace RecompiledFuncs.ARM7
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, tt);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, tr, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tt & 1u) << 5), 0xff);
             }
 
             // <summary>
@@ -611,7 +611,7 @@ namespace RecompiledFuncs.ARM7
                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, tt);
                     LibRecomp.ARM7.Recomp.TailJump(ctx, td, returnAddr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tt & 1u) << 5), 0xff);
             }
         }
     }

@@ -318,9 +318,9 @@ namespace RecompiledFuncs.ARM7 {
 					Recomp.IndirectJump(ctx, tn);
 					Recomp.TailJump(ctx, to, tm);
 				}
-				// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, and all other
-				// bits are kept.
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+				// Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the return address,
+				// and all other bits are kept.
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tn & 0x1u) << 5), 0xFF);
 				return;
 				_L_038047ca:
 				Scheduler.Cycles += 4;
@@ -424,7 +424,7 @@ namespace RecompiledFuncs.ARM7 {
 					Recomp.IndirectJump(ctx, tv);
 					Recomp.TailJump(ctx, tw, tm);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tv & 0x1u) << 5), 0xFF);
 				return;
 			}
 			public static void FUN_0380481C(RecompContext ctx) {
@@ -522,7 +522,7 @@ namespace RecompiledFuncs.ARM7 {
 					Recomp.IndirectJump(ctx, tu);
 					Recomp.TailJump(ctx, tv, tm);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tu & 0x1u) << 5), 0xFF);
 				return;
 			}
 		}

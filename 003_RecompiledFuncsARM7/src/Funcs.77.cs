@@ -281,6 +281,7 @@ L_038048EE:
             ctx.V = ((int)((la31c ^ la324) & (la320 ^ la324)) < 0);
             ctx.R0 = la324;
 L_038048F0:
+        uint la33c;
         do {
             Scheduler.Cycles += 0xCL;
             // Drops the 16 bytes of locals, then restores R3, R4 and R5.
@@ -298,7 +299,7 @@ L_038048F0:
             // value. Bit 0 of the popped value picks the instruction set.
             ctx.R3 = Memory.Read32(la338);
             ctx.R13 = la334 + 0x00000004u;
-            uint la33c = ctx.R3;
+            la33c = ctx.R3;
             Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(la33c, (la33c & 1) != 0);
             if ((la33c & ~1u) == la20c) { break; }
             // An address inside this routine resumes at its label, and one inside that matches no
@@ -323,8 +324,8 @@ L_038048F0:
                     break;
             }
 } while (false);
-            // CPSR bit 5, the Thumb state bit, is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((la33c & 1u) << 5), 0xFF);
         }
     }
 }

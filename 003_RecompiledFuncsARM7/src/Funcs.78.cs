@@ -130,9 +130,9 @@ L_0380498A:
                     }
                 }
             }
-            // CPSR bit 5 (the Thumb flag) is set from bit 0 of R14, so the state after return
-            // follows the return address.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (the Thumb flag) is set from bit 0 of the return address, so the state
+            // after return follows the return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popTgtU & 1u) << 5), 0xFF);
         }
 
         // 0x03804994
@@ -254,7 +254,7 @@ L_038049C0:
                 IndirectJump(ctx, popTgtU);
                 TailJump(ctx, retAddrZ, retAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popTgtU & 1u) << 5), 0xFF);
         }
 
         // 0x038049C8
@@ -393,7 +393,7 @@ L_038049C0:
                 IndirectJump(ctx, popTgtU);
                 TailJump(ctx, retAddrA, retAddr);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popTgtU & 1u) << 5), 0xFF);
         }
     }
 }

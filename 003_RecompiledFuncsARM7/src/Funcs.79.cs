@@ -283,6 +283,7 @@ namespace RecompiledFuncs.ARM7
             // This is the epilogue. It reloads R3 to R5, then pops the saved LR into R3 and
             // branches to it.
             L_03804a50:
+                uint target;
                 while (true)
                 {
                     Cycles += 10L;
@@ -297,7 +298,7 @@ namespace RecompiledFuncs.ARM7
                     uint returnSlot = returnBase;
                     ctx.R3 = Read32(returnSlot);
                     ctx.R13 = returnBase + 4;
-                    uint target = ctx.R3;
+                    target = ctx.R3;
                     Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                     // The common case is a return to the caller, which falls through to the
                     // state-bit update.
@@ -323,8 +324,8 @@ namespace RecompiledFuncs.ARM7
                     break;
                 }
                 // The mask 0xFFFFFFDF clears only CPSR bit 5 (Thumb). The bit is then set again
-                // from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                // from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1) << 5), 255);
             }
 
             /// <summary>

@@ -620,7 +620,7 @@ public static partial class Funcs
                 IndirectJump(ctx, tmp11);
                 TailJump(ctx, tailLr, returnAddr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp11 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -938,9 +938,9 @@ namespace RecompiledFuncs.ARM7
                     IndirectJump(ctx, jumpTarget);
                     TailJump(ctx, savedLink, returnAddress);
                 }
-                // The mask 0xffff_ffdf clears bit 5, the CPSR Thumb bit, which is then set from
-                // bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & 0xffff_ffdf | (ctx.R14 & 1) << 5, 0xff);
+                // The mask 0xffff_ffdf clears bit 5, the CPSR Thumb bit, which is then set from bit
+                // 0 of the return address.
+                ctx.WriteCPSR(ctx.CPSR & 0xffff_ffdf | (jumpTarget & 1) << 5, 0xff);
             }
         }
     }

@@ -222,7 +222,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, t_4);
             Recomp.TailJump(ctx, returnAddress1, returnAddress);
         just_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t_4 & 1u) << 5, 0x000000FF);
         }
         public static void FUN_027E0304(RecompContext ctx)
         {
@@ -348,7 +348,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t_11);
                 Recomp.TailJump(ctx, returnAddress1, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0x000000FF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (t_11 & 1u) << 5, 0x000000FF);
         }
         public static void FUN_027E0340(RecompContext ctx)
         {

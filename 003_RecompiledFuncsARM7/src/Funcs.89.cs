@@ -348,6 +348,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(41813460)) return;
             __dup_target_41813460:
+            uint tir_85;
             while (true)
             {
                 Scheduler.Cycles += 10L;
@@ -368,7 +369,7 @@ public static partial class Funcs
                 uint tir_84 = tir_83;
                 ctx.R3 = Memory.Read32(tir_84);
                 ctx.R13 = tir_83 + 4u;
-                uint tir_85 = ctx.R3;
+                tir_85 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tir_85, (tir_85 & 1u) != 0);
                 // A return word equal to the caller's link value, with bit 0 cleared, ends the
                 // routine through the BX below. Any other value is treated as a jump.
@@ -391,7 +392,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __jumpTarget, __trap_lr);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF); // BX r14 - set T
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tir_85 & 1u) << 5), 0xFF); // BX the return address - set T
         }
 
         // FUN_027E05DC - 0x027E05DC

@@ -155,8 +155,8 @@ public static partial class Funcs
                 IndirectJump(ctx, valT);
                 TailJump(ctx, jumpRet, ret);
             }
-            // Copies bit 0 of R14 into the T bit (0x20) of the CPSR.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            // Copies bit 0 of the return address into the T bit (0x20) of the CPSR.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((valT & 1U) << 5), 255);
         }
 
         /// <summary>

@@ -512,10 +512,10 @@ namespace RecompiledFuncs.ARM7
                         }
                         break;
                 }
-                // Bit 5 of CPSR is the Thumb state flag. It is rewritten from bit 0 of R14, and
-                // every other bit is kept.
+                // Bit 5 of CPSR is the Thumb state flag. It is rewritten from bit 0 of the return
+                // address, and every other bit is kept.
                 L_027e068c_return:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_jumpDest & 1) << 5), 0xFF);
             }
             
             /// <summary>
@@ -612,9 +612,10 @@ namespace RecompiledFuncs.ARM7
                         }
                         break;
                 }
-                // CPSR bit 5 (Thumb) is taken from bit 0 of R14, and every other bit is kept.
+                // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, and every other bit
+                // is kept.
                 L_027e076c_return:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_jumpDest & 1) << 5), 0xFF);
             }
         }
     }

@@ -145,8 +145,8 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, _val20009);
                     Recomp.TailJump(ctx, _ret10, _resumeOrigReturn9);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+                // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_val20009 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -229,7 +229,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, _val20014);
                     Recomp.TailJump(ctx, _ret15, _resumeOrigReturn14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_val20014 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -311,7 +311,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, _val20019);
                     Recomp.TailJump(ctx, _ret16, _resumeOrigReturn15);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_val20019 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -424,7 +424,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, _val20032);
                     Recomp.TailJump(ctx, _ret17, _resumeOrigReturn16);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_val20032 & 1) << 5), 255);
             }
 
             /// <summary>
@@ -599,7 +599,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.IndirectJump(ctx, _val20033);
                 Recomp.TailJump(ctx, _ret18, _resumeOrigReturn17);
             _label21100:;
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_val20033 & 1) << 5), 255);
             }
         }
     }

@@ -247,7 +247,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, link, caller_saved_return);
                     L_0x027E08B8:;
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(target & 1) << 5), 0xFF);
                 }
                 while (false);
             }
@@ -418,7 +418,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, link, caller_saved_return);
                     L_0x027E08FE:;
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(target & 1) << 5), 0xFF);
                 }
                 while (false);
             }
@@ -613,7 +613,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, link, caller_saved_return);
                     L_0x0942:;
-                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((uint)(target & 1) << 5), 0xFF);
                 }
                 while (false);
             }

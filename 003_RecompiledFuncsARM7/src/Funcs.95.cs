@@ -109,10 +109,8 @@ public static partial class Funcs {
                 // TailJump gets R14 as it was before IndirectJump ran.
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            // Sets CPSR bit 5 (value 32) from bit 0 of R14 as it stands now, not from the popped
-            // target. With R14 still 41814577, bit 5 becomes 1. This also runs after the TailJump
-            // path.
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5 (value 32) from bit 0 of the popped target.
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -226,7 +224,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -304,7 +302,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -412,7 +410,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (target & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -490,7 +488,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, link, returnTarget);
             }
-            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~32u) | (target & 1u) << 5), 0xFF);
         }
     }
 }

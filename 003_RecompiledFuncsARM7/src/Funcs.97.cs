@@ -201,9 +201,9 @@ namespace RecompiledFuncs.ARM7
                         Recomp.TailJump (ctx, v197_27E0CD8_link, __next);
                     }
                 }
-                // CPSR bit 5, the Thumb state bit, is taken from bit 0 of R14; all other CPSR bits
-                // are kept.
-                if (true) ctx.WriteCPSR ((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is taken from bit 0 of the return address; all
+                // other CPSR bits are kept.
+                if (true) ctx.WriteCPSR ((ctx.CPSR & ~0x20u) | ((v197_27E0CD8 & 1) << 5), 0xFF);
             }
 
             /// <summary>

@@ -465,7 +465,7 @@ public static partial class Funcs {
                 uint __pc = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1) != 0);
                 if ((__pc & 0xfffffffe) == mode) {
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(__pc & 1) << 5), 0xff);
                     return;
                 }
                 if ((__pc & 0xfffffffe) - 0x027e0ed6 < 0x22) {
@@ -474,7 +474,7 @@ public static partial class Funcs {
                 uint __t = ctx.R14;
                 Recomp.IndirectJump(ctx, __pc);
                 Recomp.TailJump(ctx, __t, mode);
-                ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(__pc & 1) << 5), 0xff);
             }
         }
 
@@ -590,7 +590,7 @@ public static partial class Funcs {
                 uint __pc = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1) != 0);
                 if ((__pc & 0xfffffffe) == mode) {
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(__pc & 1) << 5), 0xff);
                     return;
                 }
                 if ((__pc & 0xfffffffe) - 0x027e0f0e < 0x1c) {
@@ -599,7 +599,7 @@ public static partial class Funcs {
                 uint __t = ctx.R14;
                 Recomp.IndirectJump(ctx, __pc);
                 Recomp.TailJump(ctx, __t, mode);
-                ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(0x20U)) | ((uint)(__pc & 1) << 5), 0xff);
             }
         }
 

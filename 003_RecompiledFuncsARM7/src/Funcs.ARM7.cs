@@ -122,9 +122,9 @@ namespace RecompiledFuncs.ARM7
 						Recomp.IndirectJump(ctx, target);
 						Recomp.TailJump(ctx, linkRegister, callerReturn);
 					}
-					// Every path that reaches this point replaces CPSR bit 5 with bit 0 of R14.
-					// All other CPSR bits are kept.
-					ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+					// Every path that reaches this point replaces CPSR bit 5 with bit 0 of the
+					// return address. All other CPSR bits are kept.
+					ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
 				}
 			}
 

@@ -454,8 +454,9 @@ public static partial class Funcs {
             LibRecomp.ARM7.Recomp.IndirectJump(ctx, __rvTarget03);
             LibRecomp.ARM7.Recomp.TailJump(ctx, __savedTgtLr32, __lrReturn);
             L15:;
-            // Copies bit 0 of R14 into the CPSR Thumb bit (bit 5), keeping the other bits.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 0x00000001) << 5)), 0xFF);
+            // Copies bit 0 of the return address into the CPSR Thumb bit (bit 5), keeping the other
+            // bits.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((__rvTarget03 & 0x00000001) << 5)), 0xFF);
         }
     }
 }

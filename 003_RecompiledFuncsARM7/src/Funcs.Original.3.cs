@@ -200,6 +200,7 @@ public static partial class Funcs
                 }
             }
         L_038041FA:
+            uint b1;
             while (true)
             {
                 Scheduler.Cycles += 10;
@@ -218,7 +219,7 @@ public static partial class Funcs
                 uint b0 = ab;
                 ctx.R3 = Memory.Read32(b0);
                 ctx.R13 = ab + 4;
-                uint b1 = ctx.R3;
+                b1 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(b1, (b1 & 1) != 0);
                 // The saved link word is popped into R3 and used as the return branch. Only a
                 // target equal to the address captured at entry counts as a plain return; anything
@@ -238,8 +239,8 @@ public static partial class Funcs
                 }
                 break;
             }
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+            // Copies bit 0 of the return address into CPSR bit 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (b1 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -459,6 +460,7 @@ public static partial class Funcs
                 goto L_03804232;
             }
         L_0380425C:
+            uint pimm8;
             while (true)
             {
                 Scheduler.Cycles += 10;
@@ -475,7 +477,7 @@ public static partial class Funcs
                 uint pimm7 = pimm6;
                 ctx.R3 = Memory.Read32(pimm7);
                 ctx.R13 = pimm6 + 4;
-                uint pimm8 = ctx.R3;
+                pimm8 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(pimm8, (pimm8 & 1) != 0);
                 if ((pimm8 & ~1u) != FUN_0380420C_RET_TARGET)
                 {
@@ -493,7 +495,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (pimm8 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -611,6 +613,7 @@ public static partial class Funcs
                 }
             }
         L_0380425C:
+            uint rimm10;
             while (true)
             {
                 Scheduler.Cycles += 10;
@@ -627,7 +630,7 @@ public static partial class Funcs
                 uint rimm9 = rimm8;
                 ctx.R3 = Memory.Read32(rimm9);
                 ctx.R13 = rimm8 + 4;
-                uint rimm10 = ctx.R3;
+                rimm10 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rimm10, (rimm10 & 1) != 0);
                 if ((rimm10 & ~1u) != static_1_03804232_RET_TARGET)
                 {
@@ -641,7 +644,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | (rimm10 & 1u) << 5, 0xFF);
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ public static partial class Funcs
             // R14 is read before IndirectJump runs, so TailJump receives the value the call site
             // held.
             var __callsiteRa80 = ctx.R14; Recomp.IndirectJump(ctx, _jtgt79); Recomp.TailJump(ctx, __callsiteRa80, __retAddrM);
-            } ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1u)) << 5), 0xFF); return;
+            } ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((_jtgt79 & 1u)) << 5), 0xFF); return;
         }
 
         // -----------------------------------------------------------------
@@ -269,6 +269,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x038046c6u)) { return; }
             PRE_038046c6: ;
+            uint _jtgt36;
             do {
             Scheduler.Cycles += 18;
             ctx.R0 = Loads.Word(0x038046D0u);
@@ -285,7 +286,7 @@ public static partial class Funcs
             uint _a135 = _sp134;
             ctx.R3 = Memory.Read32(_a135);
             ctx.R13 = _sp134 + 4;
-            uint _jtgt36 = ctx.R3;
+            _jtgt36 = ctx.R3;
             Scheduler.Cycles += CPUTiming.JumpCycles(_jtgt36, (_jtgt36 & 1u) != 0u);
             if ((_jtgt36 & ~1u) == __retAddrM) { goto POST_038046ce; }
             if ((_jtgt36 & ~1u) == 0x038046c2u) { goto PRE_038046c2; }
@@ -294,7 +295,7 @@ public static partial class Funcs
             if (((_jtgt36 & ~1u) - 0x038046aau) < 38) { throw Recomp.JumpError("FUN_038046A8", 0x038046ceu, _jtgt36); }
             var __callsiteRa37 = ctx.R14; Recomp.IndirectJump(ctx, _jtgt36); Recomp.TailJump(ctx, __callsiteRa37, __retAddrM);
             break; } while (true);
-            POST_038046ce: ; ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1u)) << 5), 0xFF); return;
+            POST_038046ce: ; ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((_jtgt36 & 1u)) << 5), 0xFF); return;
         }
 
         // -----------------------------------------------------------------
@@ -443,6 +444,7 @@ public static partial class Funcs
                 ctx.R1 = 0u;
             }
             PRE_0380471e: ;
+            uint _jtgt86;
             do {
             Scheduler.Cycles += 18;
             ctx.R0 = Loads.Word(0x03804730u);
@@ -468,7 +470,7 @@ public static partial class Funcs
             uint _a185 = _sp84;
             ctx.R3 = Memory.Read32(_a185);
             ctx.R13 = _sp84 + 4;
-            uint _jtgt86 = ctx.R3;
+            _jtgt86 = ctx.R3;
             Scheduler.Cycles += CPUTiming.JumpCycles(_jtgt86, (_jtgt86 & 1u) != 0u);
             // Targets at labels inside this routine re-enter there instead of leaving.
             if ((_jtgt86 & ~1u) == __retAddrM) { goto POST_03804728; }
@@ -480,7 +482,7 @@ public static partial class Funcs
             if (((_jtgt86 & ~1u) - 0x038046dau) < 80) { throw Recomp.JumpError("FUN_038046D8", 0x03804728u, _jtgt86); }
             var __callsiteRa87 = ctx.R14; Recomp.IndirectJump(ctx, _jtgt86); Recomp.TailJump(ctx, __callsiteRa87, __retAddrM);
             break; } while (true);
-            POST_03804728: ; ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1u)) << 5), 0xFF); return;
+            POST_03804728: ; ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((_jtgt86 & 1u)) << 5), 0xFF); return;
         }
 
         // -----------------------------------------------------------------

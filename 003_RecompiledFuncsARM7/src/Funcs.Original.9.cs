@@ -157,7 +157,7 @@ public static void FUN_037FD958(RecompContext ctx)
             Recomp.IndirectJump(ctx, indTarget);
             Recomp.TailJump(ctx, ra_37FD9A0, pre);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indTarget & 1u) << 5), 0xFF);
         // This path has already returned or tail-jumped, so it must not fall into the epilogue.
         return;
     }

@@ -605,8 +605,9 @@ namespace RecompiledFuncs.ARM7
                     ctx.R3 = Memory.Read32(_addr);
                     ctx.R13 = _spPop + 4;
                 }
+                uint jumpTgt;
                 {
-                    var jumpTgt = ctx.R3;
+                    jumpTgt = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(jumpTgt, (jumpTgt & 1) != 0);
                     if ((jumpTgt & ~1u) == _lr)
                     {
@@ -625,7 +626,7 @@ namespace RecompiledFuncs.ARM7
                     }
                 }
             L_0380016C:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTgt & 1u) << 5), 0xff);
             }
             /// <summary>
             /// Tests bit 0 of the first byte of entry R0 in a table of 0x24-byte entries based at
@@ -763,6 +764,7 @@ namespace RecompiledFuncs.ARM7
                     Memory.Write32(ctx.R2 + 4, ctx.R0);
                 }
             L_03800192:
+                uint jumpTgt;
                 while (true)
                 {
                     Scheduler.Cycles += 10;
@@ -779,7 +781,7 @@ namespace RecompiledFuncs.ARM7
                         ctx.R13 = _spPop + 4;
                     }
                     {
-                        var jumpTgt = ctx.R3;
+                        jumpTgt = ctx.R3;
                         Scheduler.Cycles += CPUTiming.JumpCycles(jumpTgt, (jumpTgt & 1) != 0);
                         if ((jumpTgt & ~1u) == _lr)
                         {
@@ -800,7 +802,7 @@ namespace RecompiledFuncs.ARM7
                     break;
                 }
             L_038001AA:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jumpTgt & 1u) << 5), 0xff);
             }
         }
     }

@@ -651,7 +651,7 @@ public static unsafe partial class Funcs {
             // A popped address equal to the caller's return ends the routine. CPSR bit 5 is
             // rewritten from bit 0 of R14 before returning.
             if ((val_u157 & 0xfffffffe) == r14Masked) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_u157 & 1) << 5), 0xff);
                 return;
             }
             // A popped address that points inside this routine continues at the matching label
@@ -746,7 +746,7 @@ public static unsafe partial class Funcs {
                     // caller's return address.
                     Recomp.IndirectJump(ctx, val_u157);
                     Recomp.TailJump(ctx, _t21, r14Masked);
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_u157 & 1) << 5), 0xff);
                     return;
             }
         L_52:
@@ -762,7 +762,7 @@ public static unsafe partial class Funcs {
                 _offset_39 = Loads.Word(0x3802034);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_offset_39, false);
                 if ((_offset_39 & 0xfffffffe) == r14Masked) {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_offset_39 & 1) << 5), 0xff);
                     return;
                 }
                 switch (_offset_39 & 0xfffffffe) {
@@ -853,7 +853,7 @@ public static unsafe partial class Funcs {
             uint _t22 = ctx.R14;
             Recomp.IndirectJump(ctx, _offset_39);
             Recomp.TailJump(ctx, _t22, r14Masked);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_offset_39 & 1) << 5), 0xff);
         }
     }
 }

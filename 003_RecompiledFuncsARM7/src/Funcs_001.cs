@@ -210,8 +210,9 @@ public static partial class Funcs
             IndirectJump(ctx, tgt);
             TailJump(ctx, lr_ind, top_39bit);
         done:;
-            // On a normal return, copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // On a normal return, copies bit 0 of the return address into CPSR bit 5, the Thumb
+            // state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tgt & 1) << 5), 0xFF);
         }
 
         /// <summary>

@@ -323,7 +323,7 @@ namespace RecompiledFuncs.ARM7
                     IndirectJump(ctx, val_27384);
                     TailJump(ctx, return_addr_43, return_addr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF); // pop {r3-r7, pc}
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_27384 & 1) << 5)), 0xFF); // pop {r3-r7, pc}
             }
 
             /// <summary>
@@ -409,6 +409,7 @@ namespace RecompiledFuncs.ARM7
                 Scheduler.Cycles += 4;
 
                 blk_03804dce:
+                uint val_27550;
                 while (true) {
                     Scheduler.Cycles += 10;
 
@@ -426,7 +427,7 @@ namespace RecompiledFuncs.ARM7
                     var tmp_27550 = addr_27550;
                     ctx.R3 = Memory.Read32(tmp_27550);
                     ctx.R13 = addr_27550 + 4;
-                    var val_27550 = ctx.R3;
+                    val_27550 = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val_27550, (val_27550 & 1) != 0);
                     if ((val_27550 & ~1u) != return_addr) {
                         // A popped target of 0x03804DCE is this pop block itself, so the loop runs
@@ -441,7 +442,7 @@ namespace RecompiledFuncs.ARM7
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF); // pop {r3-r7, pc}
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_27550 & 1) << 5)), 0xFF); // pop {r3-r7, pc}
             }
 
             /// <summary>
@@ -754,7 +755,7 @@ namespace RecompiledFuncs.ARM7
                 IndirectJump(ctx, val_27988);
                 TailJump(ctx, return_addr_170, return_addr);
                 blk_return:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) << 5)), 0xFF); // bx r12
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val_27988 & 1) << 5)), 0xFF); // bx r12
             }
 
             /// <summary>

@@ -158,7 +158,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, jump);
             Recomp.TailJump(ctx, returnTarget, r14_as_target);
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (jump & 1u) << 5, 0xFF);
         }
 
         public static void FUN_027E0FB4(RecompContext ctx)

@@ -287,7 +287,7 @@ public static partial class Funcs
             }
             
             // bx r3
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) != 0 ? 1u : 0u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((returnTarget & 1) != 0 ? 1u : 0u) << 5), 0xFF);
             return;
         }
 
@@ -571,7 +571,7 @@ public static partial class Funcs
             }
             
             // bx r3
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) != 0 ? 1u : 0u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((returnTarget & 1) != 0 ? 1u : 0u) << 5), 0xFF);
             return;
         }
 
@@ -864,7 +864,7 @@ public static partial class Funcs
             }
             
             // bx r3
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) != 0 ? 1u : 0u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((returnTarget & 1) != 0 ? 1u : 0u) << 5), 0xFF);
             return;
         }
     }

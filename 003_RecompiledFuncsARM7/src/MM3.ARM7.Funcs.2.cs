@@ -157,7 +157,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.IndirectJump(ctx, _newTarget);
                 Recomp.TailJump(ctx, _tailRetAddr, _splRetAddr);
                 _splReturn0x037FF0B4:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_newTarget & 0x1) << 5), 0xFF);
             }
 
             public static void FUN_037FF108(RecompContext ctx) {
@@ -521,7 +521,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.IndirectJump(ctx, _newTarget);
                 Recomp.TailJump(ctx, _tailRetAddr, _splRetAddr);
                 _splReturn0x037FF170:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_newTarget & 0x1) << 5), 0xFF);
             }
 
         }

@@ -161,8 +161,8 @@ resume_0380065A:
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, nextLr, tailLr);
         }
-        // Bit 5 of CPSR is the Thumb state bit; it is replaced by bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+        // Bit 5 of CPSR is the Thumb state bit; it is replaced by bit 0 of the return address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 255);
     }
 
     public static void FUN_03800664(RecompContext ctx) {
@@ -252,7 +252,7 @@ resume_03800672:
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, nextLr, tailLr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 255);
     }
 
     public static void FUN_03800688(RecompContext ctx) {
@@ -396,7 +396,7 @@ resume_038006BC:
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, nextLr, tailLr);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 255);
     }
 
     public static void FUN_038006C4(RecompContext ctx) {

@@ -395,7 +395,7 @@ namespace RecompiledFuncs.ARM7
                     Recomp.TailJump(ctx, _bp310_ret, _bp85_lr);
                 }
             _bp311:
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_bp310 & 1u) << 5), 0xFF);
             }
 
             public static void FUN_03802314(LibRecomp.RecompContext ctx)
@@ -422,7 +422,7 @@ namespace RecompiledFuncs.ARM7
                         Recomp.TailJump(ctx, _bp315_ret, _bp312_lr);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_bp315_target & 1u) << 5), 0xFF);
             }
 
             public static void FUN_03802320(LibRecomp.RecompContext ctx)

@@ -378,9 +378,9 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, thumb_dest);
             Recomp.TailJump(ctx, t45, thumb_link);
         thumb_stop:;
-            // 4294967263 clears CPSR bit 5; it is then set from bit 0 of LR, so the caller resumes
-            // in the state its return address names.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 0x1u)) << 5), 0xFF);
+            // 4294967263 clears CPSR bit 5; it is then set from bit 0 of the return address, so the
+            // caller resumes in the state its return address names.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((thumb_dest & 0x1u)) << 5), 0xFF);
         }
     // FUN_037FFC18 (Thumb, 0x037FFC18)
         public static void FUN_037FFC18(RecompContext ctx)

@@ -140,8 +140,9 @@ public static partial class Funcs
             // other bits are kept.
             ctx.R3 = Memory.Read32(ctx.R13 + 0x00000000);
             ctx.R13 = ctx.R13 + 0x00000004u;
-            {uint target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_038002FC_return;switch (target & ~1u){case 0x03800310: goto L_03800310;case 0x03800334: goto L_03800334;case 0x03800336: goto L_03800336;case 0x0380033A: goto L_0380033A;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x038002FEu && _fail_target <= 0x03800345u) throw JumpError("static_1_038002FC", 0x03800344u, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_038002FC_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            uint target;
+            {target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_038002FC_return;switch (target & ~1u){case 0x03800310: goto L_03800310;case 0x03800334: goto L_03800334;case 0x03800336: goto L_03800336;case 0x0380033A: goto L_0380033A;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x038002FEu && _fail_target <= 0x03800345u) throw JumpError("static_1_038002FC", 0x03800344u, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_038002FC_return:
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x00000001u) << 5), 0xFF);
             
         }
         /// <summary>
@@ -224,8 +225,9 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 0x00000014u;
             ctx.R3 = Memory.Read32(ctx.R13 + 0x00000000);
             ctx.R13 = ctx.R13 + 0x00000004u;
-            {uint target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_03800310_return;switch (target & ~1u){case 0x03800334: goto L_03800334;case 0x0380033A: goto L_0380033A;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x03800312u && _fail_target <= 0x03800345u) throw JumpError("static_1_03800310", 0x03800344u, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_03800310_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            uint target;
+            {target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_03800310_return;switch (target & ~1u){case 0x03800334: goto L_03800334;case 0x0380033A: goto L_0380033A;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x03800312u && _fail_target <= 0x03800345u) throw JumpError("static_1_03800310", 0x03800344u, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_03800310_return:
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x00000001u) << 5), 0xFF);
             
         }
         /// <summary>
@@ -257,7 +259,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(ctx.R13 + 0x00000000);
             ctx.R13 = ctx.R13 + 0x00000004u;
             {uint target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_03800336_return;{var _fail_target = target & ~1u;if (_fail_target >= 0x03800338u && _fail_target <= 0x03800345u) throw JumpError("FUN_03800336", 0x03800344u, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);L_03800336_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x00000001u) << 5), 0xFF);
             }
         }
         /// <summary>
@@ -354,8 +356,9 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 0x00000014u;
             ctx.R3 = Memory.Read32(ctx.R13 + 0x00000000);
             ctx.R13 = ctx.R13 + 0x00000004u;
-            {uint target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_0380034C_return;switch (target & ~1u){case 0x03800356: goto L_03800356;case 0x03800374: goto L_03800374;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x0380034Eu && _fail_target <= 0x0380037Fu) throw JumpError("FUN_0380034C", 0x0380037Eu, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_0380034C_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+            uint target;
+            {target = ctx.R3;Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);if ((target & ~1u) == _return_address) goto L_0380034C_return;switch (target & ~1u){case 0x03800356: goto L_03800356;case 0x03800374: goto L_03800374;default:{var _fail_target = target & ~1u;if (_fail_target >= 0x0380034Eu && _fail_target <= 0x0380037Fu) throw JumpError("FUN_0380034C", 0x0380037Eu, target);}var __tail_lr = ctx.R14;IndirectJump(ctx, target);TailJump(ctx, __tail_lr, _return_address);break;}}L_0380034C_return:
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 0x00000001u) << 5), 0xFF);
             
         }
     }

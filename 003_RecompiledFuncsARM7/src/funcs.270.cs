@@ -316,8 +316,8 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr_0x037febc4);
 				Recomp.TailJump(ctx, extractedLr, returnTarget);
 			}
-			// Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			// Bit 5 of CPSR is the Thumb state bit, and it is set from bit 0 of the return address.
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((addr_0x037febc4 & 1u) << 5), 0xFF);
 
 		}
 		/// <summary>
@@ -433,7 +433,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr_0x037febc4);
 				Recomp.TailJump(ctx, extractedLr, returnTarget);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((addr_0x037febc4 & 1u) << 5), 0xFF);
 
 		}
 		/// <summary>
@@ -510,7 +510,7 @@ public static partial class Funcs
 				Recomp.IndirectJump(ctx, addr_0x037febc8);
 				Recomp.TailJump(ctx, extractedLr, returnTarget);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((addr_0x037febc8 & 1u) << 5), 0xFF);
 
 		}
 		/// <summary>

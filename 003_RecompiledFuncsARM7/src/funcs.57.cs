@@ -293,6 +293,7 @@ public static partial class Funcs
         // The epilogue pops R3–R5, then pops the pushed R14 into R3 and jumps through it. N and Z
         // from the result move are left as set for the caller.
         L_03802FD2:
+            uint target;
             while (true)
             {
                 NTRModern.ARM7.Scheduler.Cycles += (long)10;
@@ -307,7 +308,7 @@ public static partial class Funcs
                 uint ldtemp323 = ldtemp322;
                 ctx.R3 = NTRModern.ARM7.Memory.Read32(ldtemp323);
                 ctx.R13 = ldtemp322 + (uint)4;
-                uint target = ctx.R3;
+                target = ctx.R3;
                 // Jump timing depends on the target and on whether bit 0 selects Thumb.
                 NTRModern.ARM7.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 uint jumpAddr = target & ~(uint)1;
@@ -341,8 +342,8 @@ public static partial class Funcs
                 break;
             }
             // Mask 4294967263 keeps every CPSR bit except bit 5, which is then set from bit 0 of
-            // R14 as it stands.
-            ctx.WriteCPSR((ctx.CPSR & (uint)4294967263) | ((ctx.R14 & 1) << 5), 255);
+            // the return address as it stands.
+            ctx.WriteCPSR((ctx.CPSR & (uint)4294967263) | ((target & 1) << 5), 255);
         }
     }
 }

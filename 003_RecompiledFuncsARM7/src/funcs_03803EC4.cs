@@ -230,8 +230,8 @@ namespace RecompiledFuncs.ARM7
                 Recomp.TailJump(ctx, _lr, __return);
             }
 
-            // CPSR bit 5 is the Thumb bit. It is set from bit 0 of the current R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            // CPSR bit 5 is the Thumb bit. It is set from bit 0 of the current the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_r315 & 1U) << 5), 255);
         }
         }
     }

@@ -83,7 +83,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.TailJump(ctx, _lr, __return);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_r12 & 1U) << 5), 255);
             
         }
         }

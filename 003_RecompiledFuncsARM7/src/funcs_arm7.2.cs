@@ -101,6 +101,7 @@ namespace RecompiledFuncs.ARM7 {
                     ctx.R0 = _v0_4;
                 }
                 _0x38025e4:;
+                uint _v0_7;
                 while (true) {
                     Scheduler.Cycles += 10;
                     uint _v0_5 = ctx.R13;
@@ -113,7 +114,7 @@ namespace RecompiledFuncs.ARM7 {
                     uint _3 = _v0_6;
                     ctx.R3 = Read32(_3);
                     ctx.R13 = _v0_6 + 4;
-                    uint _v0_7 = ctx.R3;
+                    _v0_7 = ctx.R3;
                     Scheduler.Cycles += ARM.CPUTiming.JumpCycles(_v0_7, (_v0_7 & 1) != 0);
                     if ((_v0_7 & ~1u) != return_address) {
                         // A popped target of 0x38025e4 runs this epilogue again, popping two more
@@ -131,7 +132,7 @@ namespace RecompiledFuncs.ARM7 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(_v0_7 & 1) << 5), 0xff);
             }
             
             /// <summary>
@@ -230,7 +231,7 @@ namespace RecompiledFuncs.ARM7 {
                         ARM.Recomp.TailJump(ctx, lr, return_address);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uint)(_v0_10 & 1) << 5), 0xff);
             }
             
             /// <summary>

@@ -430,8 +430,8 @@ namespace RecompiledFuncs.ARM7
                             NTRModern.ARM7.Scheduler.Cycles += LibRecomp.ARM7.CPUTiming.JumpCycles(_swTgt, (_swTgt & 1) != 0);
                             if ((_swTgt & ~1u) == _savedReturn) {
                                 // 4294967263 is 0xFFFFFFDF. CPSR bit 5 is cleared and replaced by
-                                // bit 0 of R14 before returning.
-                                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+                                // bit 0 of the return address before returning.
+                                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((_swTgt & 1) << 5), 255);
                                 return;
                             }
                             // A popped address that is a block start of this routine continues the
@@ -467,7 +467,7 @@ namespace RecompiledFuncs.ARM7
                                     // return.
                                     LibRecomp.ARM7.Recomp.IndirectJump(ctx, _swTgt);
                                     LibRecomp.ARM7.Recomp.TailJump(ctx, _nslrVal, _savedReturn);
-                                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1) << 5), 255);
+                                    ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((_swTgt & 1) << 5), 255);
                                     return;
                                 }
                             }

@@ -601,7 +601,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_34);
                 Recomp.TailJump(ctx, tmp_35, ret_addr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_34 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -536,7 +536,7 @@ namespace RecompiledFuncs.ARM7 {
                     break;
                 } while (true);
                 after_25:;
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_r14 & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -338,9 +338,9 @@ public static partial class Funcs {
                     IndirectJump(ctx, _target);
                     TailJump(ctx, _lr, _prevLR);
                 }
-                // The CPSR T bit (0x20) is set from LR bit 0, so the caller continues in the
-                // matching Thumb or ARM state.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // The CPSR T bit (0x20) is set from the return address bit 0, so the caller
+                // continues in the matching Thumb or ARM state.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_target & 1u) << 5), 0xFF);
             }
         }
 

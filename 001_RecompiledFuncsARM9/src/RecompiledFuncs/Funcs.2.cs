@@ -1098,9 +1098,9 @@ namespace RecompiledFuncs
                         Recomp.IndirectJump(ctx, r14_v_5596);
                         Recomp.TailJump(ctx, r14_tail_5600, r14_as);
                     }
-                    // Clears CPSR bit 5 (mask ~0x20) and sets it from LR bit 0, so an odd return
-                    // address resumes in Thumb state.
-                    ctx.WriteCPSR((((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5))), 0xff);
+                    // Clears CPSR bit 5 (mask ~0x20) and sets it from the return address bit 0, so
+                    // an odd return address resumes in Thumb state.
+                    ctx.WriteCPSR((((ctx.CPSR & 4294967263u) | ((r14_v_5596 & 1u) << 5))), 0xff);
                 }
             }
         }

@@ -1107,8 +1107,8 @@ namespace RecompiledFuncs
                         uint t170 = ctx.R14;
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, t168);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, t170, entry_lr);
-    // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of R14.
-    L45:            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0x000000FF);
+    // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of the return address.
+    L45:            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((t168 & 1u) << 5), 0x000000FF);
                     }
                     while (false);
                 }

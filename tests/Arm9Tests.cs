@@ -3,6 +3,7 @@ using NTRModern;
 using Xunit;
 using ARM9Funcs = RecompiledFuncs.ARM9.Funcs;
 using ARM9Memory = NTRModern.ARM9.Memory;
+using ARM9Recomp = LibRecomp.ARM9.Recomp;
 
 namespace Tests;
 
@@ -54,5 +55,94 @@ public class Arm9Tests
 		var error = Assert.Throws<NotImplementedException>(() => ARM9Funcs.FUN_020739E0(ctx));
 
 		Assert.Contains("FUN_020739E0", error.Message);
+	}
+
+	[Fact]
+	public void StatusPollGivesUpAfter120Passes()
+	{
+		// From 0x020455C4, FUN_02045210 polls until the word at 0x021324D0 + 56 or one of the two
+		// low bits of the halfword at 0x0212919A is set, calling FUN_020249A8 between polls, and
+		// gives up after 120 passes. Neither is ever set here. FUN_020CCAA0(39, 0, 0, 16), the
+		// first call after the loop, ends the run.
+		int polls = 0;
+		(uint, uint, uint, uint)? next = null;
+		var saved = (ARM9Funcs.Patches.FUN_020249A8, ARM9Funcs.Patches.FUN_020CCAA0);
+		ARM9Funcs.Patches.FUN_020249A8 = _ => Assert.True(++polls <= 1000, "The poll never gives up.");
+		ARM9Funcs.Patches.FUN_020CCAA0 = ctx =>
+		{
+			next = (ctx.R0, ctx.R1, ctx.R2, ctx.R3);
+			ARM9Recomp.ReturnFromException(ctx, CallerReturn);
+		};
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R7 = 0, R13 = 0x0218_0000, R14 = CallerReturn };
+			ARM9Recomp.Runtime.Run(ctx, 0x0204_55C4);
+
+			Assert.Equal(120, polls);
+			Assert.Equal((39u, 0u, 0u, 16u), next);
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_020249A8, ARM9Funcs.Patches.FUN_020CCAA0) = saved;
+		}
+	}
+
+	[Fact]
+	public void ResumeAfterACallGoesOnWhereTheCallReturns()
+	{
+		// FUN_02057784 pushes R4 to R6 and its return address, calls FUN_01FF9A60, then advances
+		// the position word at R4+4 by R5 and returns R5. A thread switched out in the callee
+		// resumes at the call's return point, 0x02057798, with the pushed frame on its stack.
+		const uint Record = 0x0210_0000, Stack = 0x0218_0000;
+		ARM9Memory.Write32(Record + 4, 0x100);
+		uint[] frame = [0x44, 0x55, 0x66, CallerReturn];
+		for (uint i = 0; i < frame.Length; i++)
+			ARM9Memory.Write32(Stack + i * 4, frame[i]);
+		int calls = 0;
+		var saved = ARM9Funcs.Patches.FUN_01FF9A60;
+		ARM9Funcs.Patches.FUN_01FF9A60 = _ => calls++;
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R4 = Record, R5 = 24, R13 = Stack, R14 = CallerReturn };
+			ARM9Recomp.Runtime.Run(ctx, 0x0205_7798);
+
+			Assert.Equal(0x118u, ARM9Memory.Read32(Record + 4));
+			Assert.Equal((24u, 0x44u, 0x55u, 0x66u, Stack + 16), (ctx.R0, ctx.R4, ctx.R5, ctx.R6, ctx.R13));
+			Assert.Equal(0, calls);
+		}
+		finally
+		{
+			ARM9Funcs.Patches.FUN_01FF9A60 = saved;
+		}
+	}
+
+	[Fact]
+	public void ClosingTheListReleasesAll33Entries()
+	{
+		// FUN_02041C18 keeps 33 entry pointers at SP+600 of its 732-byte frame. From 0x0204246C it
+		// hands each nonzero one to FUN_02026CE8, then returns R4 and pops R4 to R7 and its return
+		// address from above the frame.
+		const uint Frame = 0x0218_0000;
+		uint[] entries = [.. Enumerable.Range(0, 33).Select(i => i % 8 == 0 ? 0x0220_0000u + (uint)i * 0x40 : 0u)];
+		for (uint i = 0; i < entries.Length; i++)
+			ARM9Memory.Write32(Frame + 600 + i * 4, entries[i]);
+		uint[] saved = [0x44, 0x55, 0x66, 0x77, CallerReturn];
+		for (uint i = 0; i < saved.Length; i++)
+			ARM9Memory.Write32(Frame + 732 + i * 4, saved[i]);
+		var released = new List<uint>();
+		var release = ARM9Funcs.Patches.FUN_02026CE8;
+		ARM9Funcs.Patches.FUN_02026CE8 = ctx => released.Add(ctx.R0);
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R4 = 7, R13 = Frame, R14 = CallerReturn };
+			ARM9Recomp.Runtime.Run(ctx, 0x0204_246C);
+
+			Assert.Equal(entries.Where(entry => entry != 0), released);
+			Assert.Equal((7u, 0x44u, 0x77u, Frame + 752), (ctx.R0, ctx.R4, ctx.R7, ctx.R13));
+		}
+		finally
+		{
+			ARM9Funcs.Patches.FUN_02026CE8 = release;
+		}
 	}
 }

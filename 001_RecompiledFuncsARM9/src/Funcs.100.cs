@@ -54,6 +54,7 @@ public static partial class Funcs
                 }
             }
 
+            uint target = 0;
             while (true)
             {
                 switch (pc)
@@ -503,7 +504,7 @@ public static partial class Funcs
                         ctx.R7 = Memory.Read32(frame + 16);
                         // The saved link word is popped into a local rather than into R14, so R14
                         // keeps its current value.
-                        uint target = Memory.Read32(frame + 20);
+                        target = Memory.Read32(frame + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                         ctx.R13 = frame + 24;
                         // Bit 0 of the target selects Thumb timing for the jump.
@@ -551,8 +552,8 @@ public static partial class Funcs
                     case ExitState:
                     {
                         // Bit 5 of the CPSR is the Thumb state bit. It is cleared and then set
-                        // from bit 0 of R14.
-                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1) << 5, 255);
+                        // from bit 0 of the popped return address.
+                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (target & 1) << 5, 255);
                         return;
                     }
                 }

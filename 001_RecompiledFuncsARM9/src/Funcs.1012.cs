@@ -355,6 +355,7 @@ __tailcall_restart: ;
                 // index fixed tables, and any other kind is passed to FUN_020BDC98.
                 Recomp.NoteEntry(0x0203611C);
                 uint __entryLR = ctx.R14 & ~1u;
+                uint __retAddr;
                 if (Recomp.HasPendingResume)
                 {
                     if (Recomp.TakePendingResume(0x02036136)) goto L_02036136;
@@ -406,11 +407,12 @@ __tailcall_restart: ;
                 uint __saveBase_11 = __coreSaveBase_11;
                 ctx.R3 = Memory.Read32(__saveBase_11 + 0);
                 uint __addr_12 = Memory.Read32(__saveBase_11 + 4);
+                __retAddr = __addr_12;
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__saveBase_11, 2, false);
                 ctx.R13 = __coreSaveBase_11 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__addr_12, (__addr_12 & 1u) != 0u);
                 // A return to the caller leaves through the restart label, which sets the Thumb
-                // bit from R14 and returns.
+                // bit from the return address and returns.
                 if ((__addr_12 & ~1u) == (__entryLR)) goto L___restart_1;
                 switch (__addr_12 & ~1u)
                 {
@@ -467,6 +469,7 @@ L_02036136:
                 uint __saveBase_21 = __coreSaveBase_21;
                 ctx.R3 = Memory.Read32(__saveBase_21 + 0);
                 uint __addr_22 = Memory.Read32(__saveBase_21 + 4);
+                __retAddr = __addr_22;
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__saveBase_21, 2, false);
                 ctx.R13 = __coreSaveBase_21 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__addr_22, (__addr_22 & 1u) != 0u);
@@ -525,6 +528,7 @@ L_0203615A:
                 uint __saveBase_28 = __coreSaveBase_28;
                 ctx.R3 = Memory.Read32(__saveBase_28 + 0);
                 uint __addr_29 = Memory.Read32(__saveBase_28 + 4);
+                __retAddr = __addr_29;
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(__saveBase_28, 2, false);
                 ctx.R13 = __coreSaveBase_28 + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__addr_29, (__addr_29 & 1u) != 0u);
@@ -548,7 +552,7 @@ L_0203615A:
 L___restart_3: ;
                 goto __tailcall_restart_0;
 __tailcall_restart_0: ;
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__retAddr & 1u) << 5), 0xFF);
             }
         }
     }

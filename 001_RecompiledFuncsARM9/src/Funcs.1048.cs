@@ -42,6 +42,7 @@ public static partial class Funcs {
                     }
                 }
             }
+            uint target = 0;
             while (block != Done) {
                 switch (block) {
                     case 0x020389F4u: {
@@ -482,7 +483,7 @@ public static partial class Funcs {
                         ctx.R5 = Read32(frame + 8);
                         ctx.R6 = Read32(frame + 12);
                         ctx.R7 = Read32(frame + 16);
-                        var target = Read32(frame + 20);
+                        target = Read32(frame + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                         ctx.R13 = frame + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -512,8 +513,8 @@ public static partial class Funcs {
                     }
                 }
             }
-            // The Thumb bit (CPSR bit 5) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb bit (CPSR bit 5) is set from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((target & 1u) << 5), 0xFF);
 
             // Used where the ARM code sets flags on an add or move. C is the unsigned carry out. V
             // is set when the result's sign differs from both operands.

@@ -249,6 +249,7 @@ namespace RecompiledFuncs.ARM9
                 // Block at 02039bd0
                 Recomp.NoteEntry(0x02039bd0);
                 uint __restoreMask = ctx.R14 & ~1u;
+                uint _retTarget;
                 if (Recomp.HasPendingResume)
                 {
                     if (Recomp.TakePendingResume(0x02039bfa)) goto L_02039bfa;
@@ -370,6 +371,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R5) = (Memory.Read32(_popAddr + 8));
                 uint _popAddr2 = (_popAddr + 12);
                 uint _popTarget = (Memory.Read32(_popAddr2));
+                _retTarget = _popTarget;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr, 4, false);
                 (ctx.R13) = (_popBase + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget, (_popTarget & 1u) != 0);
@@ -409,6 +411,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr3 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr3 + 8));
                 uint _popTarget2 = (Memory.Read32(_popAddr3 + 12));
+                _retTarget = _popTarget2;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr3, 4, false);
                 (ctx.R13) = (_popBase2 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget2, (_popTarget2 & 1u) != 0);
@@ -433,6 +436,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr4 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr4 + 8));
                 uint _popTarget3 = (Memory.Read32(_popAddr4 + 12));
+                _retTarget = _popTarget3;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr4, 4, false);
                 (ctx.R13) = (_popBase3 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget3, (_popTarget3 & 1u) != 0);
@@ -457,6 +461,7 @@ namespace RecompiledFuncs.ARM9
                 (ctx.R4) = (Memory.Read32(_popAddr5 + 4));
                 (ctx.R5) = (Memory.Read32(_popAddr5 + 8));
                 uint _popTarget4 = (Memory.Read32(_popAddr5 + 12));
+                _retTarget = _popTarget4;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_popAddr5, 4, false);
                 (ctx.R13) = (_popBase4 + 16);
                 Scheduler.Cycles += CPUTiming.JumpCycles(_popTarget4, (_popTarget4 & 1u) != 0);
@@ -470,7 +475,7 @@ namespace RecompiledFuncs.ARM9
                 uint _retBase4 = (ctx.R14);
                 Recomp.IndirectJump(ctx, _popTarget4); Recomp.TailJump(ctx, _retBase4, __restoreMask);
             L_funcEnd:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retTarget & 1u) << 5), 0xFF);
             }
         }
     }

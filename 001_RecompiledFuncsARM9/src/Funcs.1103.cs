@@ -18,6 +18,7 @@ public static partial class Original {
   public static void FUN_0203D1BC(RecompContext ctx) {
     Recomp.NoteEntry(0x0203D1BCu);
     uint _ret0 = (ctx.R14 & ~1u);
+    uint _target;
       // Resuming after an unwind enters at the return point just past the interrupted call. This
       // skips the prologue, so no second frame is pushed.
       if (Recomp.HasPendingResume) {
@@ -420,7 +421,6 @@ public static partial class Original {
     L_0x0203d240:
       {
         // 0x0203D240: MOV r0, #0
-        uint _target;
         // A popped target of 0x0203D240 runs this epilogue again with the next stacked frame,
         // hence the loop.
         do {
@@ -466,7 +466,7 @@ public static partial class Original {
         Recomp.TailJump(ctx, _v19, _ret0);
       }
     L_return:
-      ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+      ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((_target & 1u) << 5), 0xFF);
   }
 
   // FUN_0203D24C
@@ -658,7 +658,7 @@ public static partial class Original {
           Recomp.IndirectJump(ctx, _target);
           Recomp.TailJump(ctx, _v35, _ret22);
         }
-        ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~(1u<<5)) | ((_target & 1u) << 5), 0xFF);
       }
   }
 }

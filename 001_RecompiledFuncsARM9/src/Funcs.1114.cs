@@ -163,6 +163,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 lab_0203dc2c:;
+                uint branchDest;
                 for (;;)
                 {
                     Scheduler.Cycles += 2 + CPUTiming.FetchCycles(0x0203DC20u, 4, true);
@@ -182,7 +183,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R13 = r1 + 4;
                     }
                     ctx.R13 = ctx.R13 + 16;
-                    uint branchDest = ctx.R3;
+                    branchDest = ctx.R3;
                     Scheduler.Cycles += CPUTiming.JumpCycles(branchDest, (branchDest & 1U) != 0);
                     if ((branchDest & ~1U) != tail)
                     {
@@ -205,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((branchDest & 1U) << 5), 0xFF);
             }
             /// <summary>
             /// Copies a 20-byte record from R1 to R0 field by field: a halfword at 0, bytes 2..9,
@@ -401,10 +402,10 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 lab_0203dcb2:;
+                uint branchDest;
                 for (;;)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0203DCA0u, 1, true);
-                    uint branchDest;
                     {
                         uint r1 = ctx.R13;
                         uint r2 = r1;
@@ -434,7 +435,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((branchDest & 1U) << 5), 0xFF);
             }
             /// <summary>
             /// Counts in-use entries by kind. An entry is in use when its halfword at offset 0 is
@@ -567,6 +568,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0203DCE0u, 1, true);
                 ctx.R5 = ctx.R5 + 1;
                 lab_0203dcf4:;
+                uint branchDest;
                 for (;;)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x0203DCE0u, 3, true);
@@ -600,7 +602,6 @@ namespace RecompiledFuncs.ARM9
                     }
                     // Frees the 16-byte buffer, so SP points at the saved registers again.
                     ctx.R13 = ctx.R13 + 16;
-                    uint branchDest;
                     {
                         uint r1 = ctx.R13;
                         uint r2 = r1;
@@ -643,7 +644,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((branchDest & 1U) << 5), 0xFF);
             }
         }
     }

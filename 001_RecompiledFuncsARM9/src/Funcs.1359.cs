@@ -18,6 +18,7 @@ namespace RecompiledFuncs.ARM9
                 // The caller's return address with the Thumb bit cleared. A popped PC that matches
                 // it is the ordinary return to the caller.
                 uint _rc_target = ctx.R14 & ~1u;
+                uint _rc_popped;
                 if (LibRecomp.ARM9.Recomp.HasPendingResume) {
                     // Resuming after an unwind jumps to the label for the recorded call site or
                     // branch target and skips the prologue. The frame pushed earlier must
@@ -298,6 +299,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = Memory.Read32(_ldmia_904c3917_SP_0000 + 8);
                 // The saved LR slot. Its bit 0 chooses Thumb or ARM timing for the return jump.
                 var _ldmia_904c3917_val_12 = Memory.Read32(_ldmia_904c3917_SP_0000 + 12);
+                _rc_popped = _ldmia_904c3917_val_12;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ldmia_904c3917_SP_0000, 4, false);
                 ctx.R13 = ctx.R13 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ldmia_904c3917_val_12, (_ldmia_904c3917_val_12 & 1) != 0);
@@ -366,6 +368,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(_ldmia_a92205cd_SP_0000 + 4);
                 ctx.R5 = Memory.Read32(_ldmia_a92205cd_SP_0000 + 8);
                 var _ldmia_a92205cd_val_12 = Memory.Read32(_ldmia_a92205cd_SP_0000 + 12);
+                _rc_popped = _ldmia_a92205cd_val_12;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_ldmia_a92205cd_SP_0000, 4, false);
                 ctx.R13 = ctx.R13 + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ldmia_a92205cd_val_12, (_ldmia_a92205cd_val_12 & 1) != 0);
@@ -387,7 +390,7 @@ namespace RecompiledFuncs.ARM9
                         goto L_workExit;
                 }
             L_workExit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_rc_popped & 1u) << 5), 0xFF);
             }
 
             // Stack: push {r4,lr}; [sp]=r4, [sp+4]=lr.
@@ -523,7 +526,7 @@ namespace RecompiledFuncs.ARM9
                         goto L_workExit;
                 }
             L_workExit:
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_ldmia_d6638a8c_val_4 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -825,8 +825,8 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, val);
                 Recomp.TailJump(ctx, ret, commonCallSig);
             }
-            // CPSR bit 5 (T) is set or cleared from bit 0 of R14 on the way out.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+            // CPSR bit 5 (T) is set or cleared from bit 0 of the return address on the way out.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((val & 1) << 5), 255);
         }
     }
 }

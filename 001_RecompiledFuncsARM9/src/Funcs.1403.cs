@@ -30,6 +30,7 @@ namespace RecompiledFuncs.ARM9
                 // elsewhere.
                 uint var_lr = ctx.R14 & ~1U;
                 uint block = 0x02068508u;
+                uint var_lr_3 = 0u;
 
                 // During a resume, the first address that TakePendingResume accepts picks the
                 // block to restart in. If none matches, execution starts at the entry block.
@@ -393,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R5 = Memory.Read32(sp_val + 8u); // ldr r5, [sp, #0x8]
                             ctx.R6 = Memory.Read32(sp_val + 12u); // ldr r6, [sp, #0xc]
                             ctx.R7 = Memory.Read32(sp_val + 16u); // ldr r7, [sp, #0x10]
-                            uint var_lr_3 = Memory.Read32(sp_val + 20u);
+                            var_lr_3 = Memory.Read32(sp_val + 20u);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_val, 6, false);
                             ctx.R13 = sp_val + 24u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(var_lr_3, (var_lr_3 & 1u) != 0u);
@@ -437,9 +438,9 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                // Sets CPSR bit 5, the Thumb state flag, from bit 0 of r14. With r14 = 0x02068519,
-                // the T bit ends set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets CPSR bit 5, the Thumb state flag, from bit 0 of the popped return address.
+                // With an odd return address, the T bit ends set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_lr_3 & 1u) << 5), 255);
             }
             /// <summary>
             /// Recompiled function FUN_02068578 at 0x02068578.
@@ -504,13 +505,14 @@ namespace RecompiledFuncs.ARM9
                             return;
                     }
                 }
+                uint var_lr_4;
                 while (true)
                 {
                     // This is pop {r3, pc}.
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x02068580u, 1, true);
                     uint sp_val = ctx.R13;
                     ctx.R3 = Memory.Read32(sp_val); // ldr r3, [sp]
-                    uint var_lr_4 = Memory.Read32(sp_val + 4u);
+                    var_lr_4 = Memory.Read32(sp_val + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_val, 2, false);
                     ctx.R13 = sp_val + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(var_lr_4, (var_lr_4 & 1u) != 0u);
@@ -530,7 +532,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_lr_4 & 1u) << 5), 255);
             }
             /// <summary>
             /// Recompiled function FUN_02068590 at 0x02068590.

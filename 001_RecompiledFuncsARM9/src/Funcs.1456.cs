@@ -17,6 +17,7 @@ namespace RecompiledFuncs.ARM9 {
                 // This is captured before any call overwrites R14. Bit 0 is cleared so a Thumb
                 // return address compares equal to the same address with the bit clear.
                 uint returnTarget = ctx.R14 & ~1u;
+                uint poppedAddr;
                 // A resume enters at the label for the saved address and skips the prologue, so
                 // the frame already on the emulated stack is not pushed a second time.
                 if (Recomp.HasPendingResume) {
@@ -138,6 +139,7 @@ namespace RecompiledFuncs.ARM9 {
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_0x_8, 4, false);
                 ctx.R13 = r13_0x_8 + 0x10u;
                 uint node_5084_tmp = Memory.Read32(r13_0x_8 + 0xC);
+                poppedAddr = node_5084_tmp;
                 uint node_5082_tmp = Memory.Read32(r13_0x_8 + 0x8);
                 uint node_5080_tmp = Memory.Read32(r13_0x_8 + 0x4);
                 uint node_5078_tmp = Memory.Read32(r13_0x_8 + 0x0);
@@ -171,7 +173,7 @@ namespace RecompiledFuncs.ARM9 {
                         break;
                 }
             return_0:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (poppedAddr & 1u) << 5), 0xFF);
                 return;
             l_0x206BF4A:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x206BF40u, 4, true);
@@ -313,6 +315,7 @@ namespace RecompiledFuncs.ARM9 {
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_pop, 4, false);
                     ctx.R13 = r13_pop + 0x10u;
                     node_5160_tmp = Memory.Read32(r13_pop + 0xC);
+                    poppedAddr = node_5160_tmp;
                     uint node_5158_tmp = Memory.Read32(r13_pop + 0x8);
                     uint node_5156_tmp = Memory.Read32(r13_pop + 0x4);
                     uint node_5154_tmp = Memory.Read32(r13_pop + 0x0);

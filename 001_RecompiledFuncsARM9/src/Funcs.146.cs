@@ -346,7 +346,7 @@ namespace RecompiledFuncs.ARM9 {
 				Recomp.IndirectJump(ctx, branchReg);
 				Recomp.TailJump(ctx, _link211, ReturnHandler);
 				L0:
-				ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR(ctx.CPSR & ~32u | ((branchReg & 1u) << 5), 255);
 				return;
 			}
 			/// <summary>
@@ -453,7 +453,7 @@ namespace RecompiledFuncs.ARM9 {
 				Recomp.IndirectJump(ctx, branchReg);
 				Recomp.TailJump(ctx, _link211, ReturnHandler);
 				L0:
-				ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR(ctx.CPSR & ~32u | ((branchReg & 1u) << 5), 255);
 				return;
 			}
 		}

@@ -15,6 +15,7 @@ Recomp.NoteEntry(33997952u);
 // pending-resume check that follows re-enters at the label matching an interrupted call site, so
 // the code after that call runs with the register state already in ctx.
 uint LR_0 = ctx.R14 & 0xFFFFFFFEu;
+uint RET_TARGET = 0u;
 // 0206C480
 if (Recomp.HasPendingResume) { if (Recomp.TakePendingResume(33997976u)) { goto L_0; } if (Recomp.TakePendingResume(33998062u)) { goto L_1; } if (Recomp.TakePendingResume(33998088u)) { goto L_2; } if (Recomp.TakePendingResume(33998090u)) { goto L_3; } if (Recomp.TakePendingResume(33998124u)) { goto L_4; } if (Recomp.TakePendingResume(33998132u)) { goto L_5; } if (Recomp.TakePendingResume(33998134u)) { goto L_6; } if (Recomp.TakePendingResume(33998138u)) { goto L_7; } if (Recomp.TakePendingResume(33998140u)) { goto L_8; } if (Recomp.TakePendingResume(33998144u)) { goto L_9; } if (Recomp.TakePendingResume(33998158u)) { goto L_10; } if (Recomp.TakePendingResume(33998160u)) { goto L_11; } if (Recomp.TakePendingResume(33998188u)) { goto L_12; } if (Recomp.TakePendingResume(33998190u)) { goto L_13; } if (Recomp.TakePendingResume(33998246u)) { goto L_14; } if (Recomp.TakePendingResume(33998252u)) { goto L_15; } if (Recomp.TakePendingResume(33998256u)) { goto L_16; } if (Recomp.TakePendingResume(33998260u)) { goto L_17; } if (Recomp.TakePendingResume(33998270u)) { goto L_18; } if (Recomp.TakePendingResume(33998278u)) { goto L_19; } if (Recomp.TakePendingResume(33998288u)) { goto L_20; } if (Recomp.TakePendingResume(33998290u)) { goto L_21; } if (Recomp.TakePendingResume(33998326u)) { goto L_22; } if (Recomp.TakePendingResume(33998334u)) { goto L_23; } if (Recomp.TakePendingResume(33998362u)) { goto L_24; } if (Recomp.TakePendingResume(33998378u)) { goto L_25; } if (Recomp.TakePendingResume(33998390u)) { goto L_26; } if (Recomp.TakePendingResume(33998424u)) { goto L_27; } if (Recomp.TakePendingResume(33998442u)) { goto L_28; } if (Recomp.TakePendingResume(33998450u)) { goto L_29; } if (Recomp.TakePendingResume(33998482u)) { goto L_30; } }
 Scheduler.Cycles += CPUTiming.FetchCycles(33997952u, 11, true);
@@ -492,6 +493,7 @@ ctx.R3 = Memory.Read32(ADDR_54);
 ctx.R4 = Memory.Read32(ADDR_54 + 4u);
 ctx.R5 = Memory.Read32(ADDR_54 + 8u);
 uint VAL32_55 = Memory.Read32(ADDR_54 + 12u);
+RET_TARGET = VAL32_55;
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ADDR_54, 4, false);
 ctx.R13 = SP_53 + 16u;
 Scheduler.Cycles += CPUTiming.JumpCycles(VAL32_55, (VAL32_55 & 1u) != 0u);
@@ -614,6 +616,7 @@ ctx.R3 = Memory.Read32(ADDR_66);
 ctx.R4 = Memory.Read32(ADDR_66 + 4u);
 ctx.R5 = Memory.Read32(ADDR_66 + 8u);
 uint VAL32_67 = Memory.Read32(ADDR_66 + 12u);
+RET_TARGET = VAL32_67;
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ADDR_66, 4, false);
 ctx.R13 = SP_65 + 16u;
 Scheduler.Cycles += CPUTiming.JumpCycles(VAL32_67, (VAL32_67 & 1u) != 0u);
@@ -733,6 +736,7 @@ ctx.R3 = Memory.Read32(ADDR_78);
 ctx.R4 = Memory.Read32(ADDR_78 + 4u);
 ctx.R5 = Memory.Read32(ADDR_78 + 8u);
 VAL32_79 = Memory.Read32(ADDR_78 + 12u);
+RET_TARGET = VAL32_79;
 Scheduler.Cycles -= CPUTiming.SequentialSaving(ADDR_78, 4, false);
 ctx.R13 = SP_77 + 16u;
 Scheduler.Cycles += CPUTiming.JumpCycles(VAL32_79, (VAL32_79 & 1u) != 0u);
@@ -774,9 +778,9 @@ LibRecomp.ARM9.Recomp.IndirectJump(ctx, VAL32_79);
 LibRecomp.ARM9.Recomp.TailJump(ctx, TAIL_80, LR_0);
 L_31:;
 RET:;
-// The CPSR Thumb bit (bit 5) is copied from bit 0 of R14, so an odd return address resumes in
-// Thumb state.
-ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+// The CPSR Thumb bit (bit 5) is copied from bit 0 of the popped return address, so an odd return
+// address resumes in Thumb state.
+ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (RET_TARGET & 1u) << 5, 0xFF);
 return;
 }
     }

@@ -26,6 +26,7 @@ public static partial class Funcs
                     block = 34007600u;
             }
 
+            uint popped = 0;
             while (block != 0u)
             {
                 switch (block)
@@ -110,7 +111,7 @@ public static partial class Funcs
                         NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(34007584u, 1, true);
                         uint sp = ctx.R13;
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(sp);
-                        uint popped = NTRModern.ARM9.Memory.Read32(sp + 0x4);
+                        popped = NTRModern.ARM9.Memory.Read32(sp + 0x4);
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 2, false);
                         ctx.R13 = sp + 0x8;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1u) != 0u);
@@ -146,9 +147,9 @@ public static partial class Funcs
                 }
             }
 
-            // Sets the CPSR T bit (0x20) from bit 0 of R14, so Thumb state is set when that bit is
-            // 1 and cleared when it is 0.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the CPSR T bit (0x20) from bit 0 of the popped return address, so Thumb state is
+            // set when that bit is 1 and cleared when it is 0.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -194,6 +195,7 @@ public static partial class Funcs
                     block = 34007860u;
             }
 
+            uint popped = 0;
             while (block != 0u)
             {
                 switch (block)
@@ -615,7 +617,7 @@ public static partial class Funcs
                         ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 0x8);
                         ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 0xC);
                         ctx.R7 = NTRModern.ARM9.Memory.Read32(sp + 0x10);
-                        uint popped = NTRModern.ARM9.Memory.Read32(sp + 0x14);
+                        popped = NTRModern.ARM9.Memory.Read32(sp + 0x14);
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 6, false);
                         ctx.R13 = sp + 0x18;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(popped, (popped & 1u) != 0u);
@@ -646,7 +648,7 @@ public static partial class Funcs
                 }
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popped & 1u) << 5), 0xFF);
         }
     }
 }

@@ -312,7 +312,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, popTarget);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, cr14b8, rpEntryLr);
             epilogue:
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | (ctx.R14 & 1u) << 5, 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)(1u << 5)) | (popTarget & 1u) << 5, 0x000000FF);
                 return;
             }
         }

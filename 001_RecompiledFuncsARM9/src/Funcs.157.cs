@@ -199,7 +199,7 @@ namespace RecompiledFuncs.ARM9
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du33);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du33, _entryLR);
 				EPILOGUE_RETURN:
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du33 & 1) << 5), 0xFF);
 			}
 			
 			/// <summary>
@@ -365,7 +365,7 @@ namespace RecompiledFuncs.ARM9
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du71);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du71, _entryLR);
 				EPILOGUE_RETURN:
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du71 & 1) << 5), 0xFF);
 			}
 			
 			/// <summary>
@@ -663,7 +663,7 @@ namespace RecompiledFuncs.ARM9
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du153);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du153, _entryLR);
 				EPILOGUE_RETURN:
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du153 & 1) << 5), 0xFF);
 			}
 		}
 	}

@@ -134,6 +134,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.NoteEntry(34_037_024);
                 { // HLE FIX, force Thumb bit to 0
                     var _hleOriginalReturn = ctx.R14 & ~1U;
+                    uint branchTarget;
                     // Resume?
                     if (Recomp.HasPendingResume) {
                         // A pending resume re-enters at a recorded point instead of the top.
@@ -217,7 +218,7 @@ namespace RecompiledFuncs.ARM9 {
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                             ctx.R13 = sp + 8U;
                         }
-                        var branchTarget = pc; // branch r14 // Jump From Thumb
+                        branchTarget = pc; // branch r14 // Jump From Thumb
                         {
                             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                             if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -235,7 +236,7 @@ namespace RecompiledFuncs.ARM9 {
                             }
                         }
                         { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                         }
                         return;
                     }
@@ -258,7 +259,7 @@ namespace RecompiledFuncs.ARM9 {
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                         ctx.R13 = sp + 8U;
                     }
-                    var branchTarget = pc; // branch r14 // Jump From Thumb
+                    branchTarget = pc; // branch r14 // Jump From Thumb
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                         if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -278,7 +279,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                     }
                     { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                     }
                 }
             }
@@ -291,6 +292,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.NoteEntry(34_037_044);
                 { // HLE FIX, force Thumb bit to 0
                     var _hleOriginalReturn = ctx.R14 & ~1U;
+                    uint branchTarget;
                     // Resume?
                     if (Recomp.HasPendingResume) {
                         // The resume points are 34_037_050, just after the call, and 34_037_058,
@@ -357,7 +359,7 @@ namespace RecompiledFuncs.ARM9 {
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                             ctx.R13 = sp + 8U;
                         }
-                        var branchTarget = pc; // branch r14 // Jump From Thumb
+                        branchTarget = pc; // branch r14 // Jump From Thumb
                         {
                             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                             if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -373,7 +375,7 @@ namespace RecompiledFuncs.ARM9 {
                             }
                         }
                         { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                         }
                         return;
                     }
@@ -396,7 +398,7 @@ namespace RecompiledFuncs.ARM9 {
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                         ctx.R13 = sp + 8U;
                     }
-                    var branchTarget = pc; // branch r14 // Jump From Thumb
+                    branchTarget = pc; // branch r14 // Jump From Thumb
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                         if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -415,7 +417,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                     }
                     { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                     }
                 }
             }
@@ -427,6 +429,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.NoteEntry(34_037_064);
                 { // HLE FIX, force Thumb bit to 0
                     var _hleOriginalReturn = ctx.R14 & ~1U;
+                    uint branchTarget;
                     // Resume?
                     if (Recomp.HasPendingResume) {
                         // The resume points are 34_037_070, just after the call, and 34_037_078,
@@ -493,7 +496,7 @@ namespace RecompiledFuncs.ARM9 {
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                             ctx.R13 = sp + 8U;
                         }
-                        var branchTarget = pc; // branch r14 // Jump From Thumb
+                        branchTarget = pc; // branch r14 // Jump From Thumb
                         {
                             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                             if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -509,7 +512,7 @@ namespace RecompiledFuncs.ARM9 {
                             }
                         }
                         { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                         }
                         return;
                     }
@@ -532,7 +535,7 @@ namespace RecompiledFuncs.ARM9 {
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                         ctx.R13 = sp + 8U;
                     }
-                    var branchTarget = pc; // branch r14 // Jump From Thumb
+                    branchTarget = pc; // branch r14 // Jump From Thumb
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                         if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -551,7 +554,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                     }
                     { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                     }
                 }
             }
@@ -563,6 +566,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.NoteEntry(34_037_084);
                 { // HLE FIX, force Thumb bit to 0
                     var _hleOriginalReturn = ctx.R14 & ~1U;
+                    uint branchTarget;
                     // Resume?
                     if (Recomp.HasPendingResume) {
                         // The resume points are 34_037_090, just after the call, and 34_037_098,
@@ -629,7 +633,7 @@ namespace RecompiledFuncs.ARM9 {
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                             ctx.R13 = sp + 8U;
                         }
-                        var branchTarget = pc; // branch r14 // Jump From Thumb
+                        branchTarget = pc; // branch r14 // Jump From Thumb
                         {
                             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                             if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -645,7 +649,7 @@ namespace RecompiledFuncs.ARM9 {
                             }
                         }
                         { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                         }
                         return;
                     }
@@ -668,7 +672,7 @@ namespace RecompiledFuncs.ARM9 {
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(spa, 2, false);
                         ctx.R13 = sp + 8U;
                     }
-                    var branchTarget = pc; // branch r14 // Jump From Thumb
+                    branchTarget = pc; // branch r14 // Jump From Thumb
                     {
                         Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1U) != 0);
                         if ((branchTarget & ~1U) == _hleOriginalReturn) {
@@ -687,7 +691,7 @@ namespace RecompiledFuncs.ARM9 {
                     break;
                     }
                     { // Safety: restore CPSR T-bit to original, prevent stale Thumb-4V
-                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((branchTarget & 1U) << 5), 0xFF);
                     }
                 }
             }

@@ -230,8 +230,9 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x02075F08u)) return;
           resume_0x02075F08:
 
+            uint target;
             {
-                uint target, masked;
+                uint masked;
                 // The pop can land inside this function. A target of 0x02075F08 repeats the pop,
                 // and 0x02075EEA re-enters the body.
                 do {
@@ -258,9 +259,10 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-          // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, and keeps every other bit.
+          // Copies bit 0 of the popped return address into CPSR bit 5, the Thumb state bit, and
+          // keeps every other bit.
           break_check_0x02075F08:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x01u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 0x01u) << 5, 0xFF);
         }
     }
 }

@@ -21,6 +21,7 @@ public static partial class Funcs
             // compares the word it pops against it. A match is a plain return; anything else is
             // followed as a jump.
             uint __rtnMask = ctx.R14 & 0xFFFFFFFEu;
+            uint __rtnAddr;
             // A pending resume restarts the routine mid-body, either right after one of its calls
             // or at a handler label. The prologue is skipped on this path, so the six-word frame
             // must already be at R13 for the pops to read. At most one label is taken. If no
@@ -145,6 +146,7 @@ public static partial class Funcs
             ctx.R6 = M.Read32((r13_3 + 0x10u));
             // This word comes from SP+0x14, where the prologue stored the caller's R14.
             uint retaddr = M.Read32((r13_3 + 0x14u));
+            __rtnAddr = retaddr;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_3, 6, false);
             ctx.R13 = r13_2 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr, (retaddr & 1u) != 0);
@@ -263,6 +265,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_5 + 0xCu));
             ctx.R6 = M.Read32((r13_5 + 0x10u));
             uint retaddr_0 = M.Read32((r13_5 + 0x14u));
+            __rtnAddr = retaddr_0;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_5, 6, false);
             ctx.R13 = r13_4 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_0, (retaddr_0 & 1u) != 0);
@@ -315,6 +318,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_7 + 0xCu));
             ctx.R6 = M.Read32((r13_7 + 0x10u));
             uint retaddr_1 = M.Read32((r13_7 + 0x14u));
+            __rtnAddr = retaddr_1;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_7, 6, false);
             ctx.R13 = r13_6 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_1, (retaddr_1 & 1u) != 0);
@@ -397,6 +401,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_9 + 0xCu));
             ctx.R6 = M.Read32((r13_9 + 0x10u));
             uint retaddr_2 = M.Read32((r13_9 + 0x14u));
+            __rtnAddr = retaddr_2;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_9, 6, false);
             ctx.R13 = r13_8 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_2, (retaddr_2 & 1u) != 0);
@@ -447,6 +452,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_11 + 0xCu));
             ctx.R6 = M.Read32((r13_11 + 0x10u));
             uint retaddr_3 = M.Read32((r13_11 + 0x14u));
+            __rtnAddr = retaddr_3;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_11, 6, false);
             ctx.R13 = r13_10 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_3, (retaddr_3 & 1u) != 0);
@@ -501,6 +507,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_13 + 0xCu));
             ctx.R6 = M.Read32((r13_13 + 0x10u));
             uint retaddr_4 = M.Read32((r13_13 + 0x14u));
+            __rtnAddr = retaddr_4;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_13, 6, false);
             ctx.R13 = r13_12 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_4, (retaddr_4 & 1u) != 0);
@@ -554,6 +561,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_15 + 0xCu));
             ctx.R6 = M.Read32((r13_15 + 0x10u));
             uint retaddr_5 = M.Read32((r13_15 + 0x14u));
+            __rtnAddr = retaddr_5;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_15, 6, false);
             ctx.R13 = r13_14 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_5, (retaddr_5 & 1u) != 0);
@@ -606,6 +614,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_17 + 0xCu));
             ctx.R6 = M.Read32((r13_17 + 0x10u));
             uint retaddr_6 = M.Read32((r13_17 + 0x14u));
+            __rtnAddr = retaddr_6;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_17, 6, false);
             ctx.R13 = r13_16 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_6, (retaddr_6 & 1u) != 0);
@@ -658,6 +667,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_19 + 0xCu));
             ctx.R6 = M.Read32((r13_19 + 0x10u));
             uint retaddr_7 = M.Read32((r13_19 + 0x14u));
+            __rtnAddr = retaddr_7;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_19, 6, false);
             ctx.R13 = r13_18 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_7, (retaddr_7 & 1u) != 0);
@@ -709,6 +719,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_21 + 0xCu));
             ctx.R6 = M.Read32((r13_21 + 0x10u));
             uint retaddr_8 = M.Read32((r13_21 + 0x14u));
+            __rtnAddr = retaddr_8;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_21, 6, false);
             ctx.R13 = r13_20 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_8, (retaddr_8 & 1u) != 0);
@@ -760,6 +771,7 @@ public static partial class Funcs
             ctx.R5 = M.Read32((r13_23 + 0xCu));
             ctx.R6 = M.Read32((r13_23 + 0x10u));
             uint retaddr_9 = M.Read32((r13_23 + 0x14u));
+            __rtnAddr = retaddr_9;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(r13_23, 6, false);
             ctx.R13 = r13_22 + 0x18u;
             Scheduler.Cycles += CPUTiming.JumpCycles(retaddr_9, (retaddr_9 & 1u) != 0);
@@ -791,7 +803,7 @@ public static partial class Funcs
                 }
             }
             __epilogue:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__rtnAddr & 1u) << 5), 255);
         }
     }
 }

@@ -764,10 +764,10 @@ L_020C6AC4:
 						goto _ltBottomRet;
 				}
 
-// CPSR bit 5 is the Thumb state bit. It is replaced with bit 0 of R14, and the other bits are
-// kept.
+// CPSR bit 5 is the Thumb state bit. It is replaced with bit 0 of the popped return address, and
+// the other bits are kept.
 _ltBottomRet:
-				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 255);
+				ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((_pc & 1u) << 5), 255);
 			}
 		}
 	}

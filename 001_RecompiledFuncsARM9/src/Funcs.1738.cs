@@ -21,6 +21,7 @@ public static partial class Funcs
             // apart from a jump elsewhere.
             uint lr = ctx.R14 & ~1u;
             uint block = 0x2092380;
+            uint lr2;
             // After an interrupted call, TakePendingResume consumes the first listed point that
             // matches and execution restarts at that block. With no match the routine starts from
             // the top.
@@ -75,8 +76,8 @@ public static partial class Funcs
 
             void RestoreThumbState()
             {
-                // Bit 5 of CPSR is the Thumb flag, taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0x000000FF);
+                // Bit 5 of CPSR is the Thumb flag, taken from bit 0 of the popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lr2 & 1) << 5), 0x000000FF);
             }
 
             while (true)
@@ -935,13 +936,13 @@ public static partial class Funcs
                         ctx.R5 = Memory.Read32(addr2 + 8);
                         ctx.R6 = Memory.Read32(addr2 + 12);
                         ctx.R7 = Memory.Read32(addr2 + 16);
-                        uint lr2 = Memory.Read32(addr2 + 20);
+                        lr2 = Memory.Read32(addr2 + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr2, 6, false);
                         ctx.R13 = sp2 + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(lr2, (lr2 & 1) != 0);
                         uint target = lr2 & ~1u;
                         // Returning to the address the routine was entered with is the normal
-                        // exit, and the Thumb state is then set from R14.
+                        // exit, and the Thumb state is then set from the popped return address.
                         if (target == lr)
                         {
                             RestoreThumbState();

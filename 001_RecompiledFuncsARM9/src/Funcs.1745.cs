@@ -25,11 +25,11 @@ public static unsafe partial class Funcs
             0x02006204, 0x02006214, 0x0200621A, 0x02006220, 0x02006226, 0x02006230,
         };
 
-        private static void WriteThumbState(RecompContext ctx)
+        private static void WriteThumbState(RecompContext ctx, uint returnTarget)
         {
-            // Copies bit 0 of the link into the CPSR T bit (bit 5), so execution continues in the
-            // state that the return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Copies bit 0 of the return address into the CPSR T bit (bit 5), so execution
+            // continues in the state that the return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnTarget & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ public static unsafe partial class Funcs
                 }
                 break;
             }
-            WriteThumbState(ctx);
+            WriteThumbState(ctx, ctx.R14);
         }
 
         /* ================= FUN_0200618C (NITRO recomp) ================= */
@@ -404,7 +404,7 @@ public static unsafe partial class Funcs
                             Recomp.IndirectJump(ctx, returnTarget);
                             Recomp.TailJump(ctx, link, returnAddress);
                         }
-                        WriteThumbState(ctx);
+                        WriteThumbState(ctx, returnTarget);
                         return;
                     }
                 }
@@ -602,7 +602,7 @@ public static unsafe partial class Funcs
                             Recomp.IndirectJump(ctx, returnTarget);
                             Recomp.TailJump(ctx, link, returnAddress);
                         }
-                        WriteThumbState(ctx);
+                        WriteThumbState(ctx, returnTarget);
                         return;
                     }
                 }

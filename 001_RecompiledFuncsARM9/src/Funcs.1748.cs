@@ -300,9 +300,9 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, rt_1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, lr_1, return_addr);
                 // Only CPSR bit 5, the Thumb state bit, changes, and it is copied from bit 0 of
-                // R14. For example, R14 = 0x02006573 sets it.
+                // the popped return address. For example, 0x02006573 sets it.
                 return_label:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((rt_1 & 1) << 5), 255);
             }
             /// <summary>
             /// Handles one record in R0. It waits while its word at +12 has bit 0 set and bit 0x40
@@ -600,9 +600,9 @@ namespace RecompiledFuncs.ARM9
                 var lr_1 = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, rt_1);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, lr_1, return_addr);
-                // Only CPSR bit 5 changes, taken from bit 0 of R14.
+                // Only CPSR bit 5 changes, taken from bit 0 of the popped return address.
                 return_label:
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((rt_1 & 1) << 5), 255);
             }
         }
     }

@@ -65,9 +65,9 @@ public static partial class Funcs {
             // stack.
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x209AFA8u)) return;
             lbl_L1: ;
+            uint tmp_3;
             {
                 uint tmp_x;
-                uint tmp_3;
                 uint tmp_addr;
                 do {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x209AFA0u, 3, true);
@@ -108,8 +108,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, lr, returnAddr);
             }
             lbl_L2: ;
-            // CPSR bit 5 is the Thumb flag and is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((ctx.R14 & 1u)) << 5), 0xff);
+            // CPSR bit 5 is the Thumb flag and is set from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((tmp_3 & 1u)) << 5), 0xff);
         }
     }
 }

@@ -88,6 +88,7 @@ L_020A433C:
             Funcs.FUN_020AFFCC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020A4342u)) return;
+            uint lr;
 L_020A4342:
             do {
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A4340u, 1, true);
@@ -97,7 +98,7 @@ L_020A4342:
             ctx.R2 = NTRModern.ARM9.Memory.Read32(popAddr);
             ctx.R3 = NTRModern.ARM9.Memory.Read32(popAddr + 4u);
             ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddr + 8u);
-            uint lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
+            lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 4, false);
             ctx.R13 = popAddr + 16u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 1) != 0);
@@ -126,7 +127,7 @@ L_020A4342:
             LibRecomp.ARM9.Recomp.TailJump(ctx, __indirectCallLR, entryLR);
             } while (false);
 L_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (lr & 1) << 5, 0xFF);
         }
 
         // FUN_020a4350 @ 0x020a4350
@@ -203,6 +204,7 @@ L_020A436E:
             ctx.R14 = 0x020A4385u;
             LibRecomp.ARM9.Recomp.LookupFunc(callTarget)(ctx);
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020A4384u)) return;
+            uint lr;
 L_020A4384:
             do {
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A4380u, 2, true);
@@ -211,7 +213,7 @@ L_020A4384:
             ctx.R3 = NTRModern.ARM9.Memory.Read32(popAddr);
             ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddr + 4u);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(popAddr + 8u);
-            uint lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
+            lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 4, false);
             ctx.R13 = popAddr + 16u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 1) != 0);
@@ -232,7 +234,7 @@ L_020A4384:
             LibRecomp.ARM9.Recomp.TailJump(ctx, __indirectCallLR, entryLR);
             } while (false);
 L_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (lr & 1) << 5, 0xFF);
         }
 
         // FUN_020a4388 @ 0x020a4388
@@ -321,6 +323,7 @@ L_020A43C6:
             Funcs.FUN_020AFFCC(ctx);
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020A43D2u)) return;
+            uint lr;
 L_020A43D2:
             do {
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A43C0u, 1, true);
@@ -328,7 +331,7 @@ L_020A43D2:
             ctx.R2 = NTRModern.ARM9.Memory.Read32(popAddr);
             ctx.R3 = NTRModern.ARM9.Memory.Read32(popAddr + 4u);
             ctx.R4 = NTRModern.ARM9.Memory.Read32(popAddr + 8u);
-            uint lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
+            lr = NTRModern.ARM9.Memory.Read32(popAddr + 12u);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popAddr, 4, false);
             ctx.R13 = popAddr + 16u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(lr, (lr & 1) != 0);
@@ -350,7 +353,7 @@ L_020A43D2:
             LibRecomp.ARM9.Recomp.TailJump(ctx, __indirectCallLR, entryLR);
             } while (false);
 L_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (lr & 1) << 5, 0xFF);
         }
 
         // FUN_020a43e0 @ 0x020a43e0

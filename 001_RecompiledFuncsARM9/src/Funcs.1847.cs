@@ -21,6 +21,7 @@ public static partial class Funcs
             // Bit 0 of R14 is the Thumb flag. It is cleared so the tag compares equal to a popped
             // return address whatever its mode bit.
             var __returnTag = ctx.R14 & ~1u;
+            uint __returnAddress;
             // When the runtime has a resume pending, jump straight to that label. This skips the
             // push and the event check at the top. Every listed address is either a call-return
             // point or a branch target below.
@@ -215,7 +216,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -251,8 +252,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __returnAddress);
                     Recomp.TailJump(ctx, __previousReturnAddress, __returnTag);
                 }
-                // Clears CPSR bit 5, the Thumb state bit, then sets it from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                // Clears CPSR bit 5, the Thumb state bit, then sets it from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
                 return;
             }
         resume_20A5252:
@@ -271,7 +273,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -300,13 +302,14 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
         }
         // FUN_020A5264
         public static void FUN_020A5264(RecompContext ctx)
         {
             Recomp.NoteEntry(0x020A5264u);
             var __returnTag = ctx.R14 & ~1u;
+            uint __returnAddress;
             if (Recomp.HasPendingResume)
             {
                 if (Recomp.TakePendingResume(0x020A5276u)) goto resume_20A5276;
@@ -396,7 +399,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -413,7 +416,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __returnAddress);
                     Recomp.TailJump(ctx, __previousReturnAddress, __returnTag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
                 return;
             }
         resume_20A527E:
@@ -442,7 +445,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -458,13 +461,14 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
         }
         // FUN_020A5288
         public static void FUN_020A5288(RecompContext ctx)
         {
             Recomp.NoteEntry(0x020A5288u);
             var __returnTag = ctx.R14 & ~1u;
+            uint __returnAddress;
             if (Recomp.HasPendingResume)
             {
                 if (Recomp.TakePendingResume(0x020A529Cu)) goto resume_20A529C;
@@ -600,7 +604,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -623,7 +627,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __returnAddress);
                     Recomp.TailJump(ctx, __previousReturnAddress, __returnTag);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
                 return;
             }
         resume_20A52B4:
@@ -648,7 +652,7 @@ public static partial class Funcs
                 ctx.R3 = Read32(__addr);
                 ctx.R4 = Read32(__addr + 4u);
                 ctx.R5 = Read32(__addr + 8u);
-                var __returnAddress = Read32(__addr + 12u);
+                __returnAddress = Read32(__addr + 12u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr, 4, false);
                 ctx.R13 = __addr + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
@@ -671,7 +675,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnAddress & 0x1u) << 5, 0xFF);
         }
     }
 }

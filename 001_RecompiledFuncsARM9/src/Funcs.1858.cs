@@ -204,8 +204,8 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __jump_target);
                     Recomp.TailJump(ctx, test_write_0x20A5B50, __return_target);
                 }
-                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 << 5) & 0x20), 0xFF);
+                // CPSR bit 5 is the Thumb flag, and it is taken from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__jump_target << 5) & 0x20), 0xFF);
             }
         }
     }

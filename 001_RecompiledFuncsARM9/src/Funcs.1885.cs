@@ -235,9 +235,9 @@ namespace RecompiledFuncs.ARM9
                      Recomp.IndirectJump(ctx, FUN_2a6f30_return);
                      Recomp.TailJump(ctx, rs_resume, FUN_2a6eac_savedlr);
                  }
-                 // Bit 5 of CPSR is replaced with bit 0 of R14, so the state bit ends up matching
-                 // the return address.
-                 ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                 // Bit 5 of CPSR is replaced with bit 0 of the popped return address, so the state
+                 // bit ends up matching the return address.
+                 ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((FUN_2a6f30_return & 1u) << 5), 255);
                  return;
                  Recomp_l_2a6f72_0003:
                  Scheduler.Cycles += CPUTiming.FetchCycles(34238240, 4, true);
@@ -282,7 +282,7 @@ namespace RecompiledFuncs.ARM9
                      Recomp.IndirectJump(ctx, FUN_2a6f68_return);
                      Recomp.TailJump(ctx, rs_resume, FUN_2a6eac_savedlr);
                  }
-                 ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                 ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u) | ((FUN_2a6f68_return & 1u) << 5), 255);
              }
 
              private static uint FUN_020A6EAC_AddFlags(RecompContext ctx, uint left, uint right)

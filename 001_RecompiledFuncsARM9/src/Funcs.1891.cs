@@ -224,6 +224,7 @@ public static unsafe partial class Funcs
                 Cycles += CPUTiming.JumpCycles(0x020A74DA, true);
                 goto pc_020A74DA;
             }
+            uint __popTarget;
             {
                 Cycles += 1 + CPUTiming.FetchCycles(0x020A74C0, 2, true);
                 // subs r0, r4, #1
@@ -246,7 +247,7 @@ public static unsafe partial class Funcs
                 ctx.R4 = Memory.Read32((uint)(__popAddr + 8));
                 ctx.R5 = Memory.Read32((uint)(__popAddr + 12));
                 ctx.R6 = Memory.Read32((uint)(__popAddr + 16));
-                var __popTarget = Memory.Read32((uint)(__popAddr + 20));
+                __popTarget = Memory.Read32((uint)(__popAddr + 20));
                 Cycles -= CPUTiming.SequentialSaving(__popAddr, 6, false);
                 ctx.R13 = __stackSlot + 24u;
                 Cycles += CPUTiming.JumpCycles(__popTarget, (__popTarget & 1u) != 0);
@@ -289,7 +290,7 @@ public static unsafe partial class Funcs
             ctx.R4 = Memory.Read32((uint)(__popAddr + 8));
             ctx.R5 = Memory.Read32((uint)(__popAddr + 12));
             ctx.R6 = Memory.Read32((uint)(__popAddr + 16));
-            var __popTarget = Memory.Read32((uint)(__popAddr + 20));
+            __popTarget = Memory.Read32((uint)(__popAddr + 20));
             Cycles -= CPUTiming.SequentialSaving(__popAddr, 6, false);
             ctx.R13 = __stackSlot + 24u;
             Cycles += CPUTiming.JumpCycles(__popTarget, (__popTarget & 1u) != 0);
@@ -310,7 +311,7 @@ public static unsafe partial class Funcs
             goto __normalReturn;
             } while (true);
             __normalReturn:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__popTarget & 1) << 5), 0xFF);
             return;
         }
     }

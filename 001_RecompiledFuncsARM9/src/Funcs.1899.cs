@@ -21,6 +21,7 @@ public static partial class Funcs
             // Return address with the Thumb bit cleared. A popped return target equal to this
             // value means a plain return to the caller.
             uint __ljFrame = ctx.R14 & ~1u;
+            uint ___popTarget;
             // Resume checks come before the entry cycle charge, so a resumed call is not charged
             // the opening fetch again. Each address is either the instruction after a call or a
             // branch target, and maps in order to L0 through L9.
@@ -243,6 +244,7 @@ public static partial class Funcs
         // The second popped word is the return target, and its bit 0 selects Thumb or ARM for the
         // jump cost.
         uint ___tmpMode = NTRModern.ARM9.Memory.Read32(___popAddr + 4);
+        ___popTarget = ___tmpMode;
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, false);
         ctx.R13 = ___popSp +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode, (___tmpMode & 1u) != 0);
@@ -283,6 +285,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
         uint ___popAddr9 = ___popSp9;
         ctx.R4 = NTRModern.ARM9.Memory.Read32(___popAddr9 + 0);
         uint ___tmpMode9 = NTRModern.ARM9.Memory.Read32(___popAddr9 + 4);
+        ___popTarget = ___tmpMode9;
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr9, 2, false);
         ctx.R13 = ___popSp9 +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode9, (___tmpMode9 & 1u) != 0);
@@ -301,10 +304,10 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
         uint ___retAddr9 = ctx.R14;
 LibRecomp.ARM9.Recomp.IndirectJump(ctx, ___tmpMode9);
 LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr9, __ljFrame);
-// Copies bit 0 of R14 into CPSR bit 5, the ARM Thumb state bit, so the processor state matches the
-// mode of the return address.
+// Copies bit 0 of the popped return address into CPSR bit 5, the ARM Thumb state bit, so the
+// processor state matches the mode of the return address.
 __return:
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((___popTarget & 1u) << 5), 0xFF);
 return;
         }
     }

@@ -159,9 +159,9 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, _t000E0000C_5, _savedLR);
             L_Return:
             ;
-            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14 so execution
-            // continues in the state the return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the popped return
+            // address so execution continues in the state the return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_o023F8FF0_2 & 1u) << 5, 0xFF);
         }
 
         /// <summary>
@@ -454,7 +454,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, _t000E00018_1, _savedLR);
             L_Return:
             ;
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_o003C078D4_1 & 1u) << 5, 0xFF);
         }
 
         /// <summary>

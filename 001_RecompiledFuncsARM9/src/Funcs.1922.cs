@@ -20,6 +20,7 @@ public static partial class Funcs
             // native caller.
             uint returnAddress = ctx.R14 & ~1u;
             uint block = 0x020A9734u;
+            uint target;
 
             // Resume dispatch: continue at the interrupted call site on re-entry
             if (HasPendingResume)
@@ -112,9 +113,9 @@ public static partial class Funcs
 
             void RestoreInstructionSet()
             {
-                // CPSR bit 5 is the Thumb state flag. It is rebuilt from bit 0 of R14, and every
-                // other bit is kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state flag. It is rebuilt from bit 0 of the popped return
+                // address, and every other bit is kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
             }
 
             while (true)
@@ -593,13 +594,13 @@ public static partial class Funcs
                         ctx.R5 = Read32(popBase + 4u);
                         ctx.R6 = Read32(popBase + 8u);
                         ctx.R7 = Read32(popBase + 12u);
-                        uint target = Read32(popBase + 16u);
+                        target = Read32(popBase + 16u);
                         Scheduler.Cycles -= SequentialSaving(popBase, 5, false);
                         ctx.R13 = popBase + 20u;
                         Scheduler.Cycles += JumpCycles(target, (target & 1u) != 0u);
                         uint targetAddress = target & ~1u;
                         // The popped address is the caller's return point, so return natively. The
-                        // Thumb bit is taken from R14 on the way out.
+                        // Thumb bit is taken from the popped return address on the way out.
                         if (targetAddress == returnAddress)
                         {
                             RestoreInstructionSet();

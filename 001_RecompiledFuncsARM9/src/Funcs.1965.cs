@@ -1236,13 +1236,13 @@ namespace RecompiledFuncs.ARM9
                     ctx.Z = _9RD4291 == 0;
                     ctx.R0 = _9RD4291;
                 }
+                uint jumpTarget;
             ResumePoint_20ad490:
                 {
                     NTRModern.ARM9.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20ad480, 2, true);
                     // Drops the 0x4c bytes of locals, then pops R4–R7 and takes the saved R14 as
                     // the jump target, the reverse of the prologue.
                     ctx.R13 = ctx.R13 + 0x4c;
-                    uint jumpTarget;
                     {
                         uint _9RD5746 = ctx.R13;
                         uint _9RD5751;
@@ -1300,7 +1300,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, fallbackReturn, recompTarget);
                 }
             TailReturn_20ad270u:
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (jumpTarget & 1u) << 5, 0xff);
             }
         }
     }

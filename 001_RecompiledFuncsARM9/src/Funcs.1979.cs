@@ -476,6 +476,7 @@ namespace RecompiledFuncs.ARM9
                 /* pop { r3-r7, pc } */
                 ctx.R13 = ctx.R13 + 0x00000028U;
                 /* Epilogue: ( pop {...pc} ) */
+                u32 _ret;
                 {
                     u32 _addr = ctx.R13;
                     ctx.R3 = Memory.Read32(_addr);
@@ -483,7 +484,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(_addr + 0x00000008U);
                     ctx.R6 = Memory.Read32(_addr + 0x0000000cU);
                     ctx.R7 = Memory.Read32(_addr + 0x00000010U);
-                    u32 _ret = Memory.Read32(_addr + 0x00000014U);
+                    _ret = Memory.Read32(_addr + 0x00000014U);
                     Scheduler.Cycles -= SequentialSaving(_addr, 6, false);
                     ctx.R13 = ctx.R13 + 24;
                     // Bit 0 of the popped address selects Thumb or ARM fetch timing for the
@@ -513,7 +514,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, ua_0x20afc9a, entryR14);
                 }
                 label_038:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (_ret & 1U) << 5, 0xFF);
             }
         }
     }

@@ -16,6 +16,7 @@ public static partial class Funcs
             // The entry return address with the Thumb bit cleared. A popped LR equal to this is a
             // normal return to the caller.
             uint target = ctx.R14 & ~1u;
+            uint pop_return;
             // On resume after an interruption, execution re-enters at the point just past the call
             // it was in, or at a branch label, and skips the prologue. The stack frame and
             // callee-saved registers are assumed to be already in place.
@@ -119,6 +120,7 @@ public static partial class Funcs
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(ldm_addr + 16);
                 // The popped LR acts as the branch target.
                 uint pop_target = NTRModern.ARM9.Memory.Read32(ldm_addr + 20);
+                pop_return = pop_target;
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(range18, 6, false);
                 ctx.R13 = range18 + 24;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(pop_target, (pop_target & 1) != 0);
@@ -232,6 +234,7 @@ public static partial class Funcs
             ctx.R5 = NTRModern.ARM9.Memory.Read32(ldm_addr2 + 12);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(ldm_addr2 + 16);
             uint pop_target2 = NTRModern.ARM9.Memory.Read32(ldm_addr2 + 20);
+            pop_return = pop_target2;
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(range18_2, 6, false);
             ctx.R13 = range18_2 + 24;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(pop_target2, (pop_target2 & 1) != 0);
@@ -255,9 +258,10 @@ public static partial class Funcs
             uint pop_lr_call122 = ctx.R14;
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, pop_target2);
             LibRecomp.ARM9.Recomp.TailJump(ctx, pop_lr_call122, target);
-            // Bit 5 of the CPSR (the Thumb state bit) is rewritten from bit 0 of R14.
+            // Bit 5 of the CPSR (the Thumb state bit) is rewritten from bit 0 of the popped return
+            // address.
             label_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop_return & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -271,6 +275,7 @@ public static partial class Funcs
         {
             LibRecomp.ARM9.Recomp.NoteEntry(0x020B03B8);
             uint target = ctx.R14 & ~1u;
+            uint pop_target;
             if (LibRecomp.ARM9.Recomp.HasPendingResume) {
                 if (LibRecomp.ARM9.Recomp.TakePendingResume(0x020B03C8)) {
                     goto label_0x020B03C8;
@@ -341,7 +346,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(ldm_addr + 0);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(ldm_addr + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(ldm_addr + 8);
-                uint pop_target = NTRModern.ARM9.Memory.Read32(ldm_addr + 12);
+                pop_target = NTRModern.ARM9.Memory.Read32(ldm_addr + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(range18, 4, false);
                 ctx.R13 = range18 + 16;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(pop_target, (pop_target & 1) != 0);
@@ -532,7 +537,7 @@ public static partial class Funcs
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(ldm_addr + 0);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(ldm_addr + 4);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(ldm_addr + 8);
-                uint pop_target = NTRModern.ARM9.Memory.Read32(ldm_addr + 12);
+                pop_target = NTRModern.ARM9.Memory.Read32(ldm_addr + 12);
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(range18, 4, false);
                 ctx.R13 = range18 + 16;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(pop_target, (pop_target & 1) != 0);
@@ -562,7 +567,7 @@ public static partial class Funcs
                 goto label_done;
             }
             label_done:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pop_target & 1u) << 5), 255);
         }
     }
 }

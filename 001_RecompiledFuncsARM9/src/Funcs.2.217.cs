@@ -25,6 +25,7 @@ public static partial class Funcs {
             // Clearing the Thumb bit lets the popped address be compared with the caller's return
             // address whatever the instruction set.
             uint returnAddress = ctx.R14 & ~1u;
+            uint target;
             // Resume labels follow their call sites, so resuming skips the prologue and all
             // earlier calls.
             if (HasPendingResume) {
@@ -228,7 +229,7 @@ public static partial class Funcs {
           resume_0x02075F70:
 
             {
-                uint target, masked;
+                uint masked;
                 // A popped target of 0x02075F70 repeats the pop, and 0x02075F52 re-enters the
                 // body.
                 do {
@@ -254,9 +255,10 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, returnAddress);
             }
-          // Bit 0 of R14 becomes CPSR bit 5, the Thumb state bit, and all other bits are kept.
+          // Bit 0 of the popped return address becomes CPSR bit 5, the Thumb state bit, and all
+          // other bits are kept.
           break_check_0x02075F70:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 0x01u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (target & 0x01u) << 5, 0xFF);
         }
     }
 }

@@ -12,6 +12,7 @@ public static partial class Funcs {
 
 			// Return address with the Thumb bit cleared, compared against every popped LR below.
 			uint lr_return = ctx.R14 & 0xFFFFFFFE;
+			uint lr_popped;
 			if (Recomp.HasPendingResume) {
 				if (Recomp.TakePendingResume(0x0208A99A)) goto L0;
 				if (Recomp.TakePendingResume(0x0208A9AE)) goto L1;
@@ -93,6 +94,7 @@ public static partial class Funcs {
 			uint r14_12 = Read32(r131 + 4);
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(r131, 2u, false);
 			ctx.R13 = r13_6 + 0x8;
+			lr_popped = r14_12;
 			Scheduler.Cycles += CPUTiming.JumpCycles(r14_12, (r14_12 & 1) != 0);
 			{
 				if (((r14_12 & 0xFFFFFFFE) == lr_return)) {
@@ -175,6 +177,7 @@ public static partial class Funcs {
 			uint r14_18 = Read32(r132 + 4);
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(r132, 2u, false);
 			ctx.R13 = r13_8 + 0x8;
+			lr_popped = r14_18;
 			Scheduler.Cycles += CPUTiming.JumpCycles(r14_18, (r14_18 & 1) != 0);
 			{
 				if (((r14_18 & 0xFFFFFFFE) == lr_return)) {
@@ -189,7 +192,7 @@ public static partial class Funcs {
 				Recomp.TailJump(ctx, calltmp_0208A9CC1, lr_return);
 			}
 		L6:
-			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((lr_popped & 0x1) << 5), 0xFF);
 		}
 	}
 }

@@ -20,6 +20,7 @@ public static partial class Funcs
             // Return address without the Thumb bit. Popping this value means a plain return to the
             // caller.
             uint __ljFrame = ctx.R14 & ~1u;
+            uint ___returnMode;
             if (LibRecomp.ARM9.Recomp.HasPendingResume)
             {
                 // Resume targets are the instruction after the call and the negative-result block.
@@ -91,6 +92,7 @@ public static partial class Funcs
         uint ___popAddr = ___popSp;
         ctx.R4 = NTRModern.ARM9.Memory.Read32(___popAddr + 0);
         uint ___tmpMode = NTRModern.ARM9.Memory.Read32(___popAddr + 4);
+        ___returnMode = ___tmpMode;
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, false);
         ctx.R13 = ___popSp +  8u;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode, (___tmpMode & 1u) != 0);
@@ -126,6 +128,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
             uint ___loopAddr = ___loopSp;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(___loopAddr + 0);
             uint ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
+            ___returnMode = ___loopMode;
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, false);
             ctx.R13 = ___loopSp +  8u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___loopMode, (___loopMode & 1u) != 0);
@@ -142,9 +145,9 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
             }
             break;
         }
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
+// Copies bit 0 of the popped return address into CPSR bit 5, the Thumb state bit.
 __return:
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((___returnMode & 1u) << 5), 0xFF);
 return;
         }
     }

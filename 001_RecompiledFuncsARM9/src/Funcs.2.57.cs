@@ -95,6 +95,7 @@ public static partial class Funcs
             Funcs.FUN_02004C7C(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x02009CEC)) return;
+            uint _tNR;
         Block3:
             while (true) {
                 Cycles += 1 + FetchCycles(0x02009CE0, 2, true);
@@ -106,7 +107,7 @@ public static partial class Funcs
                     ctx.R0 = _r;
                 }
                 {
-                    uint _sa = ctx.R13, _sp = _sa, _tNR = 0;
+                    uint _sa = ctx.R13, _sp = _sa; _tNR = 0;
                     ctx.R4 = Memory.Read32(_sp); _tNR = Memory.Read32(_sp + 0x4);
                     Cycles -= SequentialSaving(_sp, 2, false);
                     ctx.R13 = _sa + 0x8;
@@ -125,7 +126,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_tNR & 1u) << 5, 0xFF);
         }
     }
 }

@@ -245,9 +245,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, rjump);
                     Recomp.TailJump(ctx, rsave, unwindMask);
                     IndirectReturn: ;
-                    // Bit 5 (32) of CPSR is the Thumb state bit. It is rewritten from bit 0 of
-                    // R14.
-                    ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1) << 5), 0xFF);
+                    // Bit 5 (32) of CPSR is the Thumb state bit. It is rewritten from bit 0 of the
+                    // popped return address.
+                    ctx.WriteCPSR(ctx.CPSR & ~32u | ((rjump & 1) << 5), 0xFF);
                     return;
                 }
                 L4:
@@ -482,7 +482,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, rjump);
                     Recomp.TailJump(ctx, rsave, unwindMask);
                     IndirectReturn: ;
-                    ctx.WriteCPSR(ctx.CPSR & ~32u | ((ctx.R14 & 1) << 5), 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & ~32u | ((rjump & 1) << 5), 0xFF);
                     return;
                 }
             }

@@ -251,7 +251,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __cpsr);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __savedRA, __lr);
         __done:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__cpsr & 1u) << 5), 0xFF);
         }
 
         /// <summary>ARM9 function at 0x020C9B44.</summary>
@@ -513,7 +513,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, __cpsr);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __savedRA, __lr);
         __done:
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__cpsr & 1u) << 5), 0xFF);
         }
     }
 }

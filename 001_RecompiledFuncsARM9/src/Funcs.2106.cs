@@ -94,12 +94,14 @@ public static unsafe partial class Funcs {
             if (Recomp.IsUnwinding) { if (!Recomp.TryResumeAt(0x020ba778)) { return; } }
         L_020ba778:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ba760, 1, true);
+            uint _popTarget;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr);
                 uint result = Memory.Read32(addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8;
+                _popTarget = result;
                 Scheduler.Cycles += CPUTiming.JumpCycles(result, (result & 1) != 0);
                 // Bit 0 is cleared on both sides. If the popped address equals the R14 seen at
                 // entry, this is an ordinary return and falls through to the CPSR update.
@@ -117,9 +119,9 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, _retAddr, _indirectTarget);
                 }
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (the T bit) and leaves the other bits as they
-            // were.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // Copies bit 0 of the popped return address into CPSR bit 5 (the T bit) and leaves the
+            // other bits as they were.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popTarget & 1) << 5), 255);
         }
 
         /// <summary>
@@ -192,12 +194,14 @@ public static unsafe partial class Funcs {
                 ctx.V = (int)((value ^ result) & result) < 0;
                 ctx.R0 = result;
             }
+            uint _popTarget;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr);
                 uint result = Memory.Read32(addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8;
+                _popTarget = result;
                 Scheduler.Cycles += CPUTiming.JumpCycles(result, (result & 1) != 0);
                 if ((result &~1u) != _indirectTarget) {
                     // The range runs from 0x020ba782 to 0x020ba79c (0x020ba782 + 0x1a), the start
@@ -208,7 +212,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, _retAddr, _indirectTarget);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popTarget & 1) << 5), 255);
         }
 
         public static void FUN_020BA79C(RecompContext ctx) {
@@ -276,12 +280,14 @@ public static unsafe partial class Funcs {
                 ctx.V = (int)((value ^ result) & result) < 0;
                 ctx.R0 = result;
             }
+            uint _popTarget;
             {
                 uint addr = ctx.R13;
                 ctx.R4 = Memory.Read32(addr);
                 uint result = Memory.Read32(addr + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                 ctx.R13 = addr + 8;
+                _popTarget = result;
                 Scheduler.Cycles += CPUTiming.JumpCycles(result, (result & 1) != 0);
                 if ((result &~1u) != _indirectTarget) {
                     // 0x020ba79e + 0x10 = 0x020ba7ae, the end of this body.
@@ -291,7 +297,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, _retAddr, _indirectTarget);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popTarget & 1) << 5), 255);
         }
 
         /// <summary>
@@ -425,6 +431,7 @@ public static unsafe partial class Funcs {
             if (Recomp.IsUnwinding) { if (!Recomp.TryResumeAt(0x020ba7e8)) { return; } }
         L_020ba7e8:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020ba7e0, 1, true);
+            uint _popTarget;
             {
                 uint addr = ctx.R13;
                 ctx.R3 = Memory.Read32(addr);
@@ -433,6 +440,7 @@ public static unsafe partial class Funcs {
                 uint result = Memory.Read32(addr + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
                 ctx.R13 = addr + 16;
+                _popTarget = result;
                 Scheduler.Cycles += CPUTiming.JumpCycles(result, (result & 1) != 0);
                 if ((result &~1u) != _indirectTarget) {
                     // A popped address equal to one of the two join points after the halfword
@@ -449,7 +457,7 @@ public static unsafe partial class Funcs {
                     Recomp.TailJump(ctx, _retAddr, _indirectTarget);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popTarget & 1) << 5), 255);
         }
     }
 }

@@ -22,6 +22,7 @@ public static partial class Funcs
             NoteEntry(0x200929cu);
             // Caller's return address with the Thumb bit cleared.
             uint retAddr = ctx.R14 & 0xFFFFFFFEu;
+            uint exitTarget;
             // Resumes after a callee unwound mid-call. Every call-return label must be listed
             // here; an unlisted one finds no match and runs the prologue again from the top.
             if (HasPendingResume)
@@ -177,6 +178,7 @@ public static partial class Funcs
             ctx.R7 = MemoryRead.Read32(popBaseA + 16);
             // The popped PC is the LR word saved at offset 20 by the prologue.
             uint targetA = MemoryRead.Read32(popBaseA + 20);
+            exitTarget = targetA;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popBaseA, 6, false);
             ctx.R13 = popBaseA + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetA, (targetA & 1) != 0);
@@ -292,6 +294,7 @@ public static partial class Funcs
             ctx.R6 = MemoryRead.Read32(popBaseB + 12);
             ctx.R7 = MemoryRead.Read32(popBaseB + 16);
             uint targetB = MemoryRead.Read32(popBaseB + 20);
+            exitTarget = targetB;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popBaseB, 6, false);
             ctx.R13 = popBaseB + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetB, (targetB & 1) != 0);
@@ -1132,6 +1135,7 @@ public static partial class Funcs
             ctx.R6 = MemoryRead.Read32(popBaseC + 12);
             ctx.R7 = MemoryRead.Read32(popBaseC + 16);
             uint targetC = MemoryRead.Read32(popBaseC + 20);
+            exitTarget = targetC;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popBaseC, 6, false);
             ctx.R13 = popBaseC + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(targetC, (targetC & 1) != 0);
@@ -1184,10 +1188,10 @@ public static partial class Funcs
             uint savedLrC = ctx.R14;
             IndirectJump(ctx, targetC);
             TailJump(ctx, savedLrC, retAddr);
-        // Bit 5 of CPSR, the Thumb bit, follows bit 0 of R14; for example, R14 = 0x02001235 leaves
-        // it set.
+        // Bit 5 of CPSR, the Thumb bit, follows bit 0 of the popped return address; for example,
+        // 0x02001235 leaves it set.
         L_return:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((exitTarget & 1) << 5), 0xff);
         }
     }
 }

@@ -192,7 +192,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, raRet);
             Recomp.TailJump(ctx, spTmpRet, savedLrMask);
         L_Exit:
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((raRet & 1u) << 5)), 0xFF);
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, raRet);
             Recomp.TailJump(ctx, spTmpRet, savedLrMask);
         L_Exit:
-            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | ((raRet & 1u) << 5)), 0xFF);
         }
     }
 }

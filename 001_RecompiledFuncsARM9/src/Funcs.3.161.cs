@@ -20,6 +20,7 @@ public static partial class Funcs
             // Return address without the Thumb bit. Popping this value means a plain return to the
             // caller.
             uint __ljFrame = ctx.R14 & ~1u;
+            uint ___popTarget;
             if (LibRecomp.ARM9.Recomp.HasPendingResume)
             {
                 // Resume targets are the instruction after the call and the negative-result block.
@@ -93,6 +94,7 @@ public static partial class Funcs
         uint ___tmpMode = NTRModern.ARM9.Memory.Read32(___popAddr + 4);
         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___popAddr, 2, false);
         ctx.R13 = ___popSp +  8u;
+        ___popTarget = ___tmpMode;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___tmpMode, (___tmpMode & 1u) != 0);
         // A target equal to the entry return address ends the call with R0 = 1.
         if ((___tmpMode & ~1u) == __ljFrame) goto __return;
@@ -128,6 +130,7 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
             uint ___loopMode = NTRModern.ARM9.Memory.Read32(___loopAddr + 4);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(___loopAddr, 2, false);
             ctx.R13 = ___loopSp +  8u;
+            ___popTarget = ___loopMode;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(___loopMode, (___loopMode & 1u) != 0);
             if ((___loopMode & ~1u) != __ljFrame)
             {
@@ -142,9 +145,9 @@ LibRecomp.ARM9.Recomp.TailJump(ctx, ___retAddr, __ljFrame);
             }
             break;
         }
-// Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
+// Copies bit 0 of the popped return address into CPSR bit 5, the Thumb state bit.
 __return:
-ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((___popTarget & 1u) << 5), 0xFF);
 return;
         }
     }

@@ -19,6 +19,7 @@ public static partial class Funcs
         public static void FUN_02009CF4(RecompContext ctx) {
             NoteEntry(0x02009CF4);
             uint resume = ctx.R14 & ~1u;
+            uint _pc;
             if (HasPendingResume) {
                 if (TakePendingResume(0x02009CFE)) goto Block0;
                 if (TakePendingResume(0x02009D00)) goto Block1;
@@ -73,8 +74,8 @@ public static partial class Funcs
                     if ((_tNR & ~1u) - 0x02009CF6 < 0x10u) throw JumpError("FUN_02009CF4", 0x02009CFE, _tNR);
                     uint _rt = ctx.R14; IndirectJump(ctx, _tNR); TailJump(ctx, _rt, resume);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_tNR & 1u) << 5, 0xFF);
                 return;
             }
         Block1:
@@ -89,6 +90,7 @@ public static partial class Funcs
             {
                 uint _sa = ctx.R13, _sp = _sa, _tNR = 0;
                 ctx.R3 = Memory.Read32(_sp); _tNR = Memory.Read32(_sp + 0x4);
+                _pc = _tNR;
                 Cycles -= SequentialSaving(_sp, 2, false);
                 ctx.R13 = _sa + 0x8;
                 Cycles += JumpCycles(_tNR, (_tNR & 1u) != 0);
@@ -98,7 +100,7 @@ public static partial class Funcs
                     uint _rt = ctx.R14; IndirectJump(ctx, _tNR); TailJump(ctx, _rt, resume);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_pc & 1u) << 5, 0xFF);
         }
     }
 }

@@ -92,6 +92,7 @@ namespace RecompiledFuncs.ARM9
 				// STR r5, [r4, #0x8]
 				Memory.Write32(ctx.R4 + 8u, ctx.R5);
 
+				uint @__t41;
 				// POP r3-r5,r14
 				// BX r14
 				{
@@ -99,7 +100,7 @@ namespace RecompiledFuncs.ARM9
 					ctx.R3 = Memory.Read32(@__t40 + 0u);
 					ctx.R4 = Memory.Read32(@__t40 + 4u);
 					ctx.R5 = Memory.Read32(@__t40 + 8u);
-					var @__t41 = Memory.Read32(@__t40 + 12u);
+					@__t41 = Memory.Read32(@__t40 + 12u);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(@__t40, 4, false);
 					ctx.R13 = @__t40 + 16u;
 					Scheduler.Cycles += CPUTiming.JumpCycles(@__t41, (@__t41 & 1) != 0);
@@ -115,7 +116,7 @@ namespace RecompiledFuncs.ARM9
 						Recomp.TailJump(ctx, @__olr, fn);
 					}
 				}
-				ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+				ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((@__t41 & 1u) << 5), 0xFF);
 			}
 		}
 	}

@@ -18,6 +18,7 @@ namespace RecompiledFuncs.ARM9
             {
                 Recomp.NoteEntry(0x2030B94);
                 uint ret = ctx.R14 & ~1u;
+                uint popTarget = 0u;
                 // Pending-suspension dispatch; see Recomp.TakePendingResume.
                 if (Recomp.HasPendingResume)
                 {
@@ -80,6 +81,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = Memory.Read32(ptr + 4);
                 ctx.R3 = Memory.Read32(ptr + 8);
                 uint target = Memory.Read32(ptr + 12);
+                popTarget = target;
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr, 4, false);
                 ctx.R13 = tmp + 16;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
@@ -148,6 +150,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = Memory.Read32(ptr_2 + 4);
                 ctx.R3 = Memory.Read32(ptr_2 + 8);
                 uint target_2 = Memory.Read32(ptr_2 + 12);
+                popTarget = target_2;
                 NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(ptr_2, 4, false);
                 ctx.R13 = tmp_2 + 16;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(target_2, (target_2 & 1) != 0);
@@ -168,9 +171,9 @@ namespace RecompiledFuncs.ARM9
                 uint ret_4 = ctx.R14;
                 Recomp.IndirectJump(ctx, target_2);
                 Recomp.TailJump(ctx, ret_4, ret);
-        // This sets the CPSR T bit from bit 0 of R14 and keeps the other bits.
+        // This sets the CPSR T bit from bit 0 of the return address and keeps the other bits.
         memRet:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget & 1u) << 5), 255);
             }
         }
     }

@@ -257,6 +257,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34414972u);
             uint __entry_lr_clean = ctx.R14 & 0xFFFFFFFEu;
+            uint __exit_pc;
             if (Recomp.HasPendingResume)
             {
                 if (Recomp.TakePendingResume(34414992u)) goto L0;
@@ -327,6 +328,7 @@ public static partial class Funcs
             uint ad = ac;
             ctx.R4 = Memory.Read32(ad + 0);
             uint ae = Memory.Read32(ad + 4);
+            __exit_pc = ae;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ad, 2, false);
             ctx.R13 = ac + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(ae, (ae & 1u) != 0u);
@@ -374,6 +376,7 @@ public static partial class Funcs
             uint am = al;
             ctx.R4 = Memory.Read32(am + 0);
             uint an = Memory.Read32(am + 4);
+            __exit_pc = an;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(am, 2, false);
             ctx.R13 = al + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(an, (an & 1u) != 0u);
@@ -447,6 +450,7 @@ public static partial class Funcs
                 uint ax = aw;
                 ctx.R4 = Memory.Read32(ax + 0);
                 uint ay = Memory.Read32(ax + 4);
+                __exit_pc = ay;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ax, 2, false);
                 ctx.R13 = aw + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ay, (ay & 1u) != 0u);
@@ -473,7 +477,7 @@ public static partial class Funcs
                 break;
             } while (true);
         Done:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((__exit_pc & 1u) << 5), 255);
         }
     }
 }

@@ -9,6 +9,7 @@ namespace RecompiledFuncs.ARM9 {
         public static partial class Original {
             public static void FUN_020D37CC(RecompContext ctx) {
                 uint returnAddress = ctx.R14 & ~1u;
+                uint returnTarget;
                 Recomp.NoteEntry((uint)0x20D37CC);
                 // After an unwind, a pending resume re-enters at the label following the
                 // interrupted call and skips the prologue. The frame saved at R13 must therefore
@@ -239,6 +240,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint target1 = Read32(restoreBase1 + 20);
                 Scheduler.Cycles -= SequentialSaving(restoreBase1, 6, false);
                 ctx.R13 = exitSp1 + 24;
+                returnTarget = target1;
                 Scheduler.Cycles += JumpCycles(target1, (target1 & 1) != 0);
                 // A target equal to the caller's return address, compared with bit 0 cleared, ends
                 // the routine normally. The switch only serves a saved R14 that points back into
@@ -305,6 +307,7 @@ namespace RecompiledFuncs.ARM9 {
                 uint target2 = Read32(restoreBase2 + 20);
                 Scheduler.Cycles -= SequentialSaving(restoreBase2, 6, false);
                 ctx.R13 = exitSp2 + 24;
+                returnTarget = target2;
                 Scheduler.Cycles += JumpCycles(target2, (target2 & 1) != 0);
                 if ((target2 & ~1u) == returnAddress) goto LAB_020d38b3;
                 switch ((target2 & ~1u)){
@@ -334,8 +337,9 @@ namespace RecompiledFuncs.ARM9 {
                 uint savedLr2 = (uint)(ctx.R14);
                 Recomp.IndirectJump(ctx, (target2));
                 Recomp.TailJump(ctx, savedLr2, returnAddress);
-                // Sets the Thumb bit (CPSR bit 5) from bit 0 of R14 and keeps the other bits.
-                LAB_020d38b3: ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((ctx.R14) & 1u) << 5), 0xFF);
+                // Sets the Thumb bit (CPSR bit 5) from bit 0 of the popped return address and keeps
+                // the other bits.
+                LAB_020d38b3: ctx.WriteCPSR((ctx.CPSR & ~(0x20u)) | (((returnTarget) & 1u) << 5), 0xFF);
             }
         }
     }

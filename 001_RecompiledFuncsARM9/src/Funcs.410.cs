@@ -121,11 +121,12 @@ public static partial class Funcs
                 }
                 if (IsUnwinding && !TryResumeAt(0x02009CC0)) return;
             }
+            uint _tNR;
         Block3:
             while (true) {
                 Cycles += 1 + FetchCycles(0x02009CC0, 1, true);
                 {
-                    uint _sa = ctx.R13, _sp = _sa, _tNR = 0;
+                    uint _sa = ctx.R13, _sp = _sa;
                     ctx.R3 = Memory.Read32(_sp); ctx.R4 = Memory.Read32(_sp + 0x4);
                     ctx.R5 = Memory.Read32(_sp + 0x8); ctx.R6 = Memory.Read32(_sp + 0xC);
                     ctx.R7 = Memory.Read32(_sp + 0x10); _tNR = Memory.Read32(_sp + 0x14);
@@ -143,8 +144,8 @@ public static partial class Funcs
                 }
                 break;
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (ctx.R14 & 1u) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (_tNR & 1u) << 5, 0xFF);
         }
     }
 }

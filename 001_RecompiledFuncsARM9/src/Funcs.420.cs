@@ -282,12 +282,13 @@ namespace RecompiledFuncs.ARM9
 
 				// POP r4,r14
 				// BX r14
+				uint @__t43;
 				while (true)
 				{
 					Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0200A880u, 1, true);
 					uint @__t42 = ctx.R13;
 					ctx.R4 = Memory.Read32(@__t42 + 0u);
-					var @__t43 = Memory.Read32(@__t42 + 4u);
+					@__t43 = Memory.Read32(@__t42 + 4u);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(@__t42, 2, false);
 					ctx.R13 = @__t42 + 8u;
 					Scheduler.Cycles += CPUTiming.JumpCycles(@__t43, (@__t43 & 1) != 0);
@@ -305,9 +306,9 @@ namespace RecompiledFuncs.ARM9
 					Recomp.TailJump(ctx, @__olr, fn);
 					break;
 				}
-				// CPSR bit 5 is the Thumb flag. It is taken from bit 0 of R14 so that the state
-				// after return matches the return address.
-				ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 0xFF);
+				// CPSR bit 5 is the Thumb flag. It is taken from bit 0 of the popped return address
+				// so that the state after return matches the return address.
+				ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((@__t43 & 1u) << 5), 0xFF);
 			}
 		}
 	}

@@ -260,7 +260,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_2);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret1, _tail0);
             L_done:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (r14_2 & 1u) << 5, 255);
             }
 
             /// <summary>
@@ -541,7 +541,7 @@ namespace RecompiledFuncs.ARM9
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14_3);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, _ret2, _tail0);
             L_done:
-                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1u<<5) | (r14_3 & 1u) << 5, 255);
             }
         }
     }

@@ -415,7 +415,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, returnAddress);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget1 & 1) << 5), 255);
             return;
             // Zero from FUN_020185E8, or a resume at 0x020DCA7A; r7 replaces the r2 set before the
             // branch.
@@ -489,7 +489,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, tailTarget, returnAddress);
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget3 & 1) << 5), 255);
             return;
             // Every index other than the last. The arguments are the same as at L2, with r7 as the
             // third.
@@ -529,13 +529,13 @@ public static partial class Funcs
                 // @Unwind
                 if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x020DCA90)) return;
             }
+            uint popTarget5;
             // The three sentinel exits, the return from the call above, and resumes at 0x020DCA90
             // all pop here.
             L5:
             while (true) {
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DCA80, 1, true);
             // pop {r3, r4, r5, r6, r7, pc}
-            uint popTarget5;
             {
                 var addr = ctx.R13;
                 ctx.R3 = NTRModern.ARM9.Memory.Read32(addr);
@@ -572,7 +572,7 @@ public static partial class Funcs
             // completed tail jump.
             break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popTarget5 & 1) << 5), 255);
             return;
         }
     }

@@ -197,7 +197,7 @@ public static partial class Funcs {
             uint linkRegister = ctx.R14;
             Recomp.IndirectJump(ctx, returnAddress);
             Recomp.TailJump(ctx, linkRegister, returnTarget);
-        set_CPSR: ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((ctx.R14 & 1) << 5), 0xFF);
+        set_CPSR: ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((returnAddress & 1) << 5), 0xFF);
         }
         /// <summary>
         /// out[i] = base[i] + (s * v[i] &gt;&gt; 12), with s in R0, v at R1, base at R2 and out at
@@ -265,12 +265,13 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, returnAddress);
                 Recomp.TailJump(ctx, linkRegister, returnTarget);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((returnAddress & 1) << 5), 0xFF);
         }
         public static void FUN_01FF9268(RecompContext ctx) {
             Recomp.NoteEntry(0x01FF9268);
             uint returnTarget = ctx.R14 & ~1u;
             uint errorSite;
+            uint exitAddress;
             if (Recomp.HasPendingResume && Recomp.TakePendingResume(0x01FF9290)) goto do_while;
 		    Scheduler.Cycles += 6;
             StartBlock(ctx, 0x01FF9268);
@@ -341,6 +342,7 @@ public static partial class Funcs {
 			// 0x01FF92C0 is the end of this routine's address range, 0x01FF926A + 0x56.
 			ctx.R14 = 0x01FF92C0;
 			uint handler = ctx.R0;
+			exitAddress = handler;
 			Scheduler.Cycles += CPUTiming.JumpCycles(handler, (handler & 1) != 0);
 			if ((handler & ~1u) == returnTarget) goto set_CPSR;
 			if ((handler & ~1u) == 0x01FF9290) goto do_while;
@@ -353,6 +355,7 @@ public static partial class Funcs {
 			goto set_CPSR;
 		return_to_caller:
 			uint callerAddress = Memory.Read32(ctx.R13);
+			exitAddress = callerAddress;
 			ctx.R13 = ctx.R13 + 4;
             Scheduler.Cycles += CPUTiming.JumpCycles(callerAddress, (callerAddress & 1) != 0);
 			if ((callerAddress & ~1u) != returnTarget) {
@@ -364,7 +367,7 @@ public static partial class Funcs {
 				Recomp.IndirectJump(ctx, callerAddress);
 				Recomp.TailJump(ctx, callerLink, returnTarget);
 			}
-        set_CPSR: ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((ctx.R14 & 1) << 5), 0xFF);
+        set_CPSR: ctx.WriteCPSR((ctx.CPSR & ~0b00100000u) | ((exitAddress & 1) << 5), 0xFF);
         }
     }
 }

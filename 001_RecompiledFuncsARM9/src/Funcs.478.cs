@@ -478,6 +478,7 @@ public static partial class Funcs
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x01FF95B0u);
             // @0x01FF95B0: mov r0, #0
             ctx.R0 = 0;
+            uint r;
         block_0x01FF95B4:
             while (true)
             {
@@ -531,7 +532,6 @@ public static partial class Funcs
                 // @0x01FF95DC: mcr p15, 0, r0, c7, c10, 4
                 CP15.Write(0, 7, 10, 4, ctx.R0);
                 // @0x01FF95E0: ldmia sp!, {r4, pc}
-                uint r;
                 {
                     // The popped word, not the current lr, is the jump target.
                     uint result = ctx.R13;
@@ -550,7 +550,7 @@ public static partial class Funcs
                 TailJump(ctx, saved_lr, return_address);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r & 1u) << 5), 255);
         }
     }
 #endregion

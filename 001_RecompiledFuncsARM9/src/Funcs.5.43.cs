@@ -127,6 +127,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Epilogue: pops R3-R5 and PC. A popped target equal to the entry return address
                 // ends the routine normally.
+                uint target;
                 while (true) {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20796a0u, 1, true);
                     uint stackPointer = ctx.R13;
@@ -134,7 +135,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R3 = Memory.Read32(frame);
                     ctx.R4 = Memory.Read32(frame + 0x4u);
                     ctx.R5 = Memory.Read32(frame + 0x8u);
-                    uint target = Memory.Read32(frame + 0xcu);
+                    target = Memory.Read32(frame + 0xcu);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 4, false);
                     ctx.R13 = stackPointer + 0x10u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -153,9 +154,9 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Bit 5 of CPSR, the Thumb bit, is taken from bit 0 of R14, so the state on return
-                // matches the return address.
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR, the Thumb bit, is taken from bit 0 of the popped return address,
+                // so the state on return matches the return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((target & 1u) << 5), 0xFF);
             }
 
             /// <summary>
@@ -181,6 +182,7 @@ namespace RecompiledFuncs.ARM9
                     else if (Recomp.TakePendingResume(0x2079730u)) { next = 0x2079730u; }
                 }
                 // Each case is one block keyed by its start address; next = 0 leaves the loop.
+                uint target = 0u;
                 while (next != 0u) {
                     switch (next) {
                     case 0x20796acu: {
@@ -448,7 +450,7 @@ namespace RecompiledFuncs.ARM9
                         ctx.R5 = Memory.Read32(frame + 0x8u);
                         ctx.R6 = Memory.Read32(frame + 0xcu);
                         ctx.R7 = Memory.Read32(frame + 0x10u);
-                        uint target = Memory.Read32(frame + 0x14u);
+                        target = Memory.Read32(frame + 0x14u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                         ctx.R13 = stackPointer + 0x18u;
                         Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -477,7 +479,7 @@ namespace RecompiledFuncs.ARM9
                     }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((target & 1u) << 5), 0xFF);
             }
 
             /// <summary>

@@ -290,12 +290,13 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13 + 0x00000000, 5, false);
             ctx.R13 = ctx.R13 + 0x14;
             ctx.R3 = Memory.Read32(ctx.R13 + 0x00000000);
+            uint popped = ctx.R3;
             ctx.R13 = ctx.R13 + 0x4;
             ctx.R13 = ctx.R13 + 0x10;
             Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1) != 0);
             if (((ctx.R3 & 0xFFFFFFFE)) == returnAddress)
             {
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popped & 0x00000001) << 5), 0xFF);
                 return;
             }
             uint target = (ctx.R3 & 0xFFFFFFFE);
@@ -308,7 +309,7 @@ public static partial class Funcs
             // the R14 captured just before.
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, tmp122, returnAddress);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((popped & 0x00000001) << 5), 0xFF);
         }
 
         public static void OV1_FUN_022807E4(RecompContext ctx)

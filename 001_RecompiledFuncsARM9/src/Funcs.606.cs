@@ -14,6 +14,7 @@ namespace RecompiledFuncs.ARM9 {
                 // replaces it with the block after a call or a loop head so an unwound call can
                 // continue mid-function.
                 uint __block = 33631092u;
+                uint __popLR1c0706 = 0u;
                 if (LibRecomp.ARM9.Recomp.HasPendingResume) {
                     if (LibRecomp.ARM9.Recomp.TakePendingResume(33631106u)) {
                         __block = 33631106u;
@@ -278,7 +279,7 @@ namespace RecompiledFuncs.ARM9 {
                             ctx.R3 = NTRModern.ARM9.Memory.Read32(__spPop);
                             ctx.R4 = NTRModern.ARM9.Memory.Read32(__spPop + 4u);
                             ctx.R5 = NTRModern.ARM9.Memory.Read32(__spPop + 8u);
-                            uint __popLR1c0706 = NTRModern.ARM9.Memory.Read32(__spPop + 12u);
+                            __popLR1c0706 = NTRModern.ARM9.Memory.Read32(__spPop + 12u);
                             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(__spPop, 4, false);
                             ctx.R13 = __spPop + 16u;
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(__popLR1c0706, (__popLR1c0706 & 1u) != 0);
@@ -317,9 +318,9 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14 and all other
-                // bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the popped return
+                // address and all other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((__popLR1c0706 & 1u) << 5), 255);
             }
         }
     }

@@ -222,8 +222,8 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, funcStart);
             L8: ;
             // Mask 4294967263 clears only CPSR bit 5, the Thumb state bit, which is then refilled
-            // from bit 0 of R14.
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            // from bit 0 of the popped return address.
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((returnAddress & 1u) << 5)), 255);
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, returnAddress);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedLr, funcStart);
             L7: ;
-            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5)), 255);
+            ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((returnAddress & 1u) << 5)), 255);
         }
     }
 }

@@ -16,6 +16,7 @@ public static partial class Funcs
             // This is the return address without its Thumb bit. A popped target equal to it is a
             // normal return and goes straight to L21 instead of the label dispatch.
             uint ret = ctx.R14 & ~1u;
+            uint jmptgt;
             // Re-entry after an unwind: each address is a call return point or a branch target,
             // and control jumps into the middle of the body. These addresses must stay in step
             // with the PushActiveCall and TryResumeAt values below.
@@ -260,6 +261,7 @@ public static partial class Funcs
             ctx.R13 = ctx.R13 + 16;
             {
                 uint jmptgt49 = ctx.R3;
+                jmptgt = jmptgt49;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jmptgt49, (jmptgt49 & 1) == 1);
                 if ((jmptgt49 & ~1u) == ret) goto resume_L21;
                 switch(jmptgt49 & ~1u) {
@@ -444,6 +446,7 @@ public static partial class Funcs
             ctx.R13 = mem_02016C14 + 4;
             ctx.R13 = ctx.R13 + 16;
             uint jmptgt53 = ctx.R3;
+            jmptgt = jmptgt53;
             Scheduler.Cycles += CPUTiming.JumpCycles(jmptgt53, (jmptgt53 & 1) == 1);
             if ((jmptgt53 & ~1u) == ret) goto resume_L21;
             switch(jmptgt53 & ~1u) {
@@ -489,6 +492,7 @@ public static partial class Funcs
             ctx.R13 = mem_02016C64 + 4;
             ctx.R13 = ctx.R13 + 16;
             uint jmptgt55 = ctx.R3;
+            jmptgt = jmptgt55;
             Scheduler.Cycles += CPUTiming.JumpCycles(jmptgt55, (jmptgt55 & 1) == 1);
             if ((jmptgt55 & ~1u) == ret) goto resume_L21;
             switch(jmptgt55 & ~1u) {
@@ -574,6 +578,7 @@ public static partial class Funcs
                 ctx.R13 = mem_02016CF4 + 4;
                 ctx.R13 = ctx.R13 + 16;
                 uint jmptgt57 = ctx.R3;
+                jmptgt = jmptgt57;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jmptgt57, (jmptgt57 & 1) == 1);
                 if ((jmptgt57 & ~1u) == ret) goto resume_L21;
                 switch(jmptgt57 & ~1u) {
@@ -752,6 +757,7 @@ public static partial class Funcs
                 ctx.R13 = mem_02016F1C + 4;
                 ctx.R13 = ctx.R13 + 16;
                 uint jmptgt83 = ctx.R3;
+                jmptgt = jmptgt83;
                 Scheduler.Cycles += CPUTiming.JumpCycles(jmptgt83, (jmptgt83 & 1) == 1);
                 if ((jmptgt83 & ~1u) == ret) goto resume_L21;
                 switch(jmptgt83 & ~1u) {
@@ -782,8 +788,8 @@ public static partial class Funcs
             resume_L21:
             ;
             {
-                // Bit 5 of CPSR is replaced by bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Bit 5 of CPSR is replaced by bit 0 of the popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((jmptgt & 1u) << 5), 0xFF);
             }
         }
     }

@@ -110,6 +110,7 @@ namespace RecompiledFuncs.ARM9
                 uint r13_23 = ctx.R13;
                 uint r13_25 = r13_23;
                 ctx.R3 = Memory.Read32(r13_25);
+                uint r3_0 = ctx.R3;
                 ctx.R13 = r13_23 + (uint)4;
                 ctx.R13 = ctx.R13 + (uint)16;
                 Scheduler.Cycles += JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0u);
@@ -127,7 +128,7 @@ namespace RecompiledFuncs.ARM9
                     IndirectJump(ctx, ctx.R3);
                     TailJump(ctx, r14_0, lr);
                 }
-                /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) <<5,0xff);return;
+                /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r3_0 & 1u) <<5,0xff);return;
             resume_02016E58:
                 Scheduler.Cycles += FetchCycles(0x02016E40, 4, true);
                 ctx.R2 = 1;
@@ -208,12 +209,13 @@ namespace RecompiledFuncs.ARM9
                 uint r13_164 = ctx.R13;
                 uint r13_166 = r13_164;
                 ctx.R3 = Memory.Read32(r13_166);
+                uint r3_1 = ctx.R3;
                 ctx.R13 = r13_164 + (uint)4;
                 ctx.R13 = ctx.R13 + (uint)16;
                 Scheduler.Cycles += JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0u);
                 if ((ctx.R3 & ~(uint)1) == lr)
                 {
-                    /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) <<5,0xff);return;
+                    /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r3_1 & 1u) <<5,0xff);return;
                 }
                 uint target_1 = ctx.R3 & ~(uint)1;
                 if (target_1 == 0x02016E4C) goto resume_02016E4C;
@@ -223,7 +225,7 @@ namespace RecompiledFuncs.ARM9
                 uint r14_1 = ctx.R14;
                 IndirectJump(ctx, ctx.R3);
                 TailJump(ctx, r14_1, lr);
-                /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) <<5,0xff);
+                /*bx*/ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r3_1 & 1u) <<5,0xff);
             }
         }
     }

@@ -30,6 +30,7 @@ public static partial class Funcs
                     }
                 }
             }
+            uint temp_30 = 0u;
             while (block != 0u) {
                 switch (block) {
                     case 33666856u: {  // 0201B728
@@ -290,7 +291,7 @@ public static partial class Funcs
                         ctx.R5 = Memory.Read32(temp_29 + 8);
                         ctx.R6 = Memory.Read32(temp_29 + 12);
                         ctx.R7 = Memory.Read32(temp_29 + 16);
-                        uint temp_30 = Memory.Read32(temp_29 + 20);
+                        temp_30 = Memory.Read32(temp_29 + 20);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(temp_29, 6, false);
                         ctx.R13 = temp_28 + 24;
                         Scheduler.Cycles += CPUTiming.JumpCycles(temp_30, (temp_30 & 1) != 0);
@@ -329,9 +330,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, so the state matches the mode of
-            // the return address.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+            // Sets the CPSR Thumb bit (bit 5) from bit 0 of the popped return address, so the
+            // state matches the mode of the return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((temp_30 & 0x00000001) << 5), 0xFF);
         }
     }
 }

@@ -150,6 +150,7 @@ public static partial class Funcs
                 ctx.V = ((int)((a ^ b) & (a ^ result)) < 0);
             }
 
+            uint returnValue;
             // A nonzero R0 skips the early return and goes on to the add-4 path.
             if (!ctx.Z)
             {
@@ -168,7 +169,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R3 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -185,7 +186,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __retLr, savedLr);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
                     return;
                 }
@@ -211,7 +212,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R3 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -229,7 +230,7 @@ public static partial class Funcs
                 }
 
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
         }
 
@@ -298,6 +299,7 @@ public static partial class Funcs
                 ctx.V = ((int)((a ^ b) & (a ^ result)) < 0);
             }
 
+            uint returnValue;
             if (!ctx.Z)
             {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020205ECu, true);
@@ -315,7 +317,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -340,7 +342,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __retLr, savedLr);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
                     return;
                 }
@@ -386,7 +388,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -407,7 +409,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __retLr, savedLr);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
                     return;
                 }
@@ -461,7 +463,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -482,7 +484,7 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, __retLr, savedLr);
                     }
 
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
                     return;
                 }
@@ -508,7 +510,7 @@ public static partial class Funcs
                 {
                     uint addr = ctx.R13;
                     ctx.R4 = M.Read32(addr);
-                    uint returnValue = M.Read32(addr + 4);
+                    returnValue = M.Read32(addr + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
                     ctx.R13 = (addr + 8u);
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnValue, (returnValue & 1u) != 0u);
@@ -534,7 +536,7 @@ public static partial class Funcs
                 }
 
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnValue & 1u) << 5, 0xFF);
 
         }
     }

@@ -119,7 +119,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
             LibRecomp.ARM9.Recomp.TailJump(ctx, rt, r14x);
             end:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF); // @store.flag {THUMB, R14}
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((target) & 1u) << 5), 0xFF); // @store.flag {THUMB, return address}
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
             LibRecomp.ARM9.Recomp.TailJump(ctx, rt, r14x);
             end:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14) & 1u) << 5), 0xFF); // @store.flag {THUMB, R14}
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((target) & 1u) << 5), 0xFF); // @store.flag {THUMB, return address}
         }
     }
 }

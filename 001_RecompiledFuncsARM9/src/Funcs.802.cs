@@ -178,6 +178,7 @@ public static partial class Funcs {
             // This spins while bit 15 of the halfword at R2 is set and falls through once it reads
             // clear. Scheduled events are handled on every pass, so their effects can change the
             // bit between reads.
+            uint target;
             while (true) {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02024D00, 3, true);
                 Recomp.NoteBlock(ctx, 0x02024D18);
@@ -211,7 +212,7 @@ public static partial class Funcs {
                 // This undoes the 0x1C frame and the pushed R14. It must match the 4 + 0x1C bytes
                 // taken on entry.
                 ctx.R13 = ctx.R13 + 0x1C;
-                var target = Memory.Read32(ctx.R13);
+                target = Memory.Read32(ctx.R13);
                 ctx.R13 = ctx.R13 + 4;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1) != 0);
                 // The popped target equals the caller's return address, with the Thumb bit
@@ -238,8 +239,8 @@ public static partial class Funcs {
                 after_02024D10:;
             }
             return_Direct:;
-            // CPSR bit 5, the Thumb flag, is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5, the Thumb flag, is set from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target & 1u) << 5), 0xFF);
         }
     }
 }

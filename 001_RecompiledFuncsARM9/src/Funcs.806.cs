@@ -579,7 +579,7 @@ namespace RecompiledFuncs.ARM9
                 IndirectJump(ctx, returnAddress);
                 TailJump(ctx, tcsReturn32, pcsReturn32);
             L2:
-                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5)), 0xFF);
+                ctx.WriteCPSR(((ctx.CPSR & ~(uint)0x20) | ((returnAddress & 1u) << 5)), 0xFF);
             }
         }
     }

@@ -32,6 +32,7 @@ public static partial class Funcs
                     block = 0x02025704u;
             }
 
+            uint target = 0u;
             while (block != 0u)
             {
                 switch (block)
@@ -269,7 +270,7 @@ public static partial class Funcs
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(linkSlot);
                         ctx.R13 = linkSlot + 4u;
                         ctx.R13 = ctx.R13 + 16u;
-                        uint target = ctx.R3;
+                        target = ctx.R3;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                         uint targetAddress = target & 0xFFFFFFFEu;
                         if (targetAddress == returnAddress)
@@ -305,9 +306,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // The mask clears bit 5 of CPSR, which is then set from bit 0 of R14, so the state bit
-            // after return follows the link value.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // The mask clears bit 5 of CPSR, which is then set from bit 0 of the return address, so
+            // the state bit after return follows the saved link value.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -414,7 +415,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -438,6 +439,7 @@ public static partial class Funcs
                     block = 0x02025740u;
             }
 
+            uint target = 0u;
             while (block != 0u)
             {
                 switch (block)
@@ -540,7 +542,7 @@ public static partial class Funcs
                         ctx.R3 = NTRModern.ARM9.Memory.Read32(popBase);
                         ctx.R4 = NTRModern.ARM9.Memory.Read32(popBase + 4u);
                         ctx.R5 = NTRModern.ARM9.Memory.Read32(popBase + 8u);
-                        uint target = NTRModern.ARM9.Memory.Read32(popBase + 12u);
+                        target = NTRModern.ARM9.Memory.Read32(popBase + 12u);
                         NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(popBase, 4, false);
                         ctx.R13 = stackPointer + 16u;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -569,7 +571,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -643,7 +645,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
 
         /// <summary>
@@ -715,7 +717,7 @@ public static partial class Funcs
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, link, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
         }
     } // partial class Original
 } // class Funcs

@@ -16,6 +16,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(33720320u);
             uint target = (ctx.R14 & ~1u);
+            uint addr_ret;
             // A resumed unwind jumps straight to the block it stopped at, skipping the push below.
             // Each address here must match a label further down.
             if (Recomp.HasPendingResume)
@@ -239,6 +240,7 @@ public static partial class Funcs
             uint addr_3 = Memory.Read32((addr_2 + 12u));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_2, 4, false);
             ctx.R13 = addr_sp_2 + 16u;
+            addr_ret = addr_3;
             Scheduler.Cycles += CPUTiming.JumpCycles(addr_3, thumb: (addr_3 & 1u) != 0u);
             // A popped address equal to the caller's LR is a plain return. Known labels jump back
             // into the body. Any other address inside this function's 154 bytes throws, and
@@ -293,6 +295,7 @@ public static partial class Funcs
             uint addr_8 = Memory.Read32((addr_7 + 12u));
             Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_7, 4, false);
             ctx.R13 = addr_sp_4 + 16u;
+            addr_ret = addr_8;
             Scheduler.Cycles += CPUTiming.JumpCycles(addr_8, thumb: (addr_8 & 1u) != 0u);
             if ((addr_8 & ~1u) == target)
             {
@@ -325,7 +328,7 @@ public static partial class Funcs
                     }
             }
         dispatch_epilogue:
-            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5)), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR & ~0x20u) | ((addr_ret & 0x1u) << 5)), 0xFF);
             return;
         }
         /// <summary>

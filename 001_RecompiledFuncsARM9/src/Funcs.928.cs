@@ -125,6 +125,7 @@ public static partial class Funcs
 			// the helper is called; a later return compares against this saved value, not against
 			// R14.
 			var _retThumb = ctx.R14 & 0xFFFFFFFEu;
+			uint nextLr;
 			bool afterCall = false, atExit = false;
 			if (HasPendingResume)
 			{
@@ -206,7 +207,7 @@ public static partial class Funcs
 					// Restoring R4 from the stack leaves the caller's R4 unchanged, even though
 					// this routine used it to hold the argument.
 					ctx.R4 = NTRModern.ARM9.Memory.Read32(_sp);
-					var nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
+					nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
 					ctx.R13 = unchecked(_sp + 8u);
 					// bx lr
@@ -227,7 +228,7 @@ public static partial class Funcs
 							IndirectJump(ctx, nextLr);
 							TailJump(ctx, _tailRa, _retThumb);
 						}
-						ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+						ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((nextLr & 1u) << 5), 0xFF);
 						return;
 					}
 				}
@@ -240,7 +241,7 @@ public static partial class Funcs
 			// ldmia sp!, {r4, lr}
 			var _sp = ctx.R13;
 			ctx.R4 = NTRModern.ARM9.Memory.Read32(_sp);
-			var nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
+			nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
 			ctx.R13 = unchecked(_sp + 8u);
 			// bx lr
@@ -259,7 +260,7 @@ public static partial class Funcs
 			}
 			break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((nextLr & 1u) << 5), 0xFF);
 		}
 
 		/// <summary>
@@ -270,6 +271,7 @@ public static partial class Funcs
 		{
 			NoteEntry(0x202E90Cu);
 			var _retThumb = ctx.R14 & 0xFFFFFFFEu;
+			uint nextLr;
 			bool afterCall = false, atExit = false;
 			if (HasPendingResume)
 			{
@@ -337,7 +339,7 @@ public static partial class Funcs
 					// ldmia sp!, {r4, lr}
 					var _sp = ctx.R13;
 					ctx.R4 = NTRModern.ARM9.Memory.Read32(_sp);
-					var nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
+					nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
 					Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
 					ctx.R13 = unchecked(_sp + 8u);
 					// bx lr
@@ -354,7 +356,7 @@ public static partial class Funcs
 							IndirectJump(ctx, nextLr);
 							TailJump(ctx, _tailRa, _retThumb);
 						}
-						ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+						ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((nextLr & 1u) << 5), 0xFF);
 						return;
 					}
 				}
@@ -367,7 +369,7 @@ public static partial class Funcs
 			// ldmia sp!, {r4, lr}
 			var _sp = ctx.R13;
 			ctx.R4 = NTRModern.ARM9.Memory.Read32(_sp);
-			var nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
+			nextLr = NTRModern.ARM9.Memory.Read32(_sp + 4u);
 			Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp, 2, false);
 			ctx.R13 = unchecked(_sp + 8u);
 			// bx lr
@@ -386,7 +388,7 @@ public static partial class Funcs
 			}
 			break;
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((nextLr & 1u) << 5), 0xFF);
 		}
 	}
 }

@@ -156,6 +156,7 @@ public static partial class Funcs
             L_0202F6DE:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202F6C0u, 1, true);
             // POP {r3,r4,r5,r6,r7}
+            uint loaded_pc;
             {
                 uint sp_save=ctx.R13;
                 uint ea_=sp_save;
@@ -164,7 +165,6 @@ public static partial class Funcs
                 ctx.R5 = LibMemory.Read32(ea_+8u);
                 ctx.R6 = LibMemory.Read32(ea_+12u);
                 ctx.R7 = LibMemory.Read32(ea_+16u);
-                uint loaded_pc;
                 loaded_pc = LibMemory.Read32(ea_+20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_save, 6, false);
                 ctx.R13=sp_save+24u;
@@ -192,9 +192,9 @@ public static partial class Funcs
                     }
                 }
             }
-            // This sets CPSR bit 5 (Thumb) from bit 0 of R14, so the caller continues in the state
-            // its return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This sets CPSR bit 5 (Thumb) from bit 0 of the popped return address, so the caller
+            // continues in the state its return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loaded_pc & 1u) << 5), 0xFF);
         }
 
         // 0x0202F6E0..0x0202F704
@@ -294,6 +294,7 @@ public static partial class Funcs
             }
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202F700u, 1, true);
             // POP {r3,r4,r5,r6,r7}
+            uint loaded_pc;
             {
                 uint sp_save=ctx.R13;
                 uint ea_=sp_save;
@@ -302,7 +303,6 @@ public static partial class Funcs
                 ctx.R5 = LibMemory.Read32(ea_+8u);
                 ctx.R6 = LibMemory.Read32(ea_+12u);
                 ctx.R7 = LibMemory.Read32(ea_+16u);
-                uint loaded_pc;
                 loaded_pc = LibMemory.Read32(ea_+20u);
                 // The POP restores r4 to its value at entry, so the loop counter does not leak to
                 // the caller.
@@ -328,7 +328,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loaded_pc & 1u) << 5), 0xFF);
         }
 
         // 0x0202F704..0x0202F728
@@ -429,6 +429,7 @@ public static partial class Funcs
             }
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202F720u, 1, true);
             // POP {r3,r4,r5,r6,r7}
+            uint loaded_pc;
             {
                 uint sp_save=ctx.R13;
                 uint ea_=sp_save;
@@ -437,7 +438,6 @@ public static partial class Funcs
                 ctx.R5 = LibMemory.Read32(ea_+8u);
                 ctx.R6 = LibMemory.Read32(ea_+12u);
                 ctx.R7 = LibMemory.Read32(ea_+16u);
-                uint loaded_pc;
                 loaded_pc = LibMemory.Read32(ea_+20u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_save, 6, false);
                 ctx.R13=sp_save+24u;
@@ -461,7 +461,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loaded_pc & 1u) << 5), 0xFF);
         }
 
         // 0x0202F728..0x0202F73C
@@ -535,11 +535,11 @@ public static partial class Funcs
             L_0202F738:
             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x0202F720u, 1, true);
             // POP {r4}
+            uint loaded_pc;
             {
                 uint sp_save=ctx.R13;
                 uint ea_=sp_save;
                 ctx.R4 = LibMemory.Read32(ea_);
-                uint loaded_pc;
                 loaded_pc = LibMemory.Read32(ea_+4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_save, 2, false);
                 ctx.R13=sp_save+8u;
@@ -559,7 +559,7 @@ public static partial class Funcs
                     }
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loaded_pc & 1u) << 5), 0xFF);
         }
 
         // 0x0202F73C

@@ -641,7 +641,7 @@ namespace RecompiledFuncs.ARM9
                             // outside it.
                             if (target == returnTag)
                             {
-                                RestoreThumbState(ctx);
+                                RestoreThumbState(ctx, returnAddress);
                                 return;
                             }
                             if (IsLocalTarget(target))
@@ -663,7 +663,7 @@ namespace RecompiledFuncs.ARM9
                             uint linkRegister = ctx.R14;
                             Recomp.IndirectJump(ctx, returnAddress);
                             Recomp.TailJump(ctx, linkRegister, returnTag);
-                            RestoreThumbState(ctx);
+                            RestoreThumbState(ctx, returnAddress);
                             return;
                         }
                     }
@@ -727,10 +727,10 @@ namespace RecompiledFuncs.ARM9
                     0x020300CEu or 0x020300D6u or 0x020300E0u or 0x020300FAu or 0x020300FCu or
                     0x0203011Au or 0x0203011Cu or 0x0203012Eu;
 
-                static void RestoreThumbState(RecompContext ctx)
+                static void RestoreThumbState(RecompContext ctx, uint returnAddress)
                 {
-                    // Clears CPSR bit 5, then sets it from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                    // Clears CPSR bit 5, then sets it from bit 0 of the popped return address.
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnAddress & 1u) << 5, 255);
                 }
             }
         }

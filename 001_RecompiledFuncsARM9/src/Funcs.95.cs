@@ -139,14 +139,15 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, l971);
                 Recomp.TailJump(ctx, l981, l8);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of R14, so the caller
-            // resumes in the instruction set its return address encodes.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is copied from bit 0 of the popped return
+            // address, so the caller resumes in the instruction set its return address encodes.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((l971 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020BDBCC(RecompContext ctx) {
             Recomp.NoteEntry(34331596u);
             System.UInt32 l8 = ctx.R14 & 0xfffffffe;
+            System.UInt32 l931;
             if (Recomp.HasPendingResume) {
                 if (Recomp.TakePendingResume(34331606u)) goto L0;
                 if (Recomp.TakePendingResume(34331626u)) goto L1;
@@ -246,7 +247,7 @@ public static unsafe partial class Funcs {
                 System.UInt32 l911 = ctx.R13;
                 System.UInt32 l92 = l911;
                 ctx.R4 = Memory.Read32(l92);
-                System.UInt32 l931 = Memory.Read32(l92 + 4);
+                l931 = Memory.Read32(l92 + 4);
                 // The saving for the two-word pop is subtracted, matching the two-word push at
                 // entry.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(l92, 2, false);
@@ -265,7 +266,7 @@ public static unsafe partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((l931 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020BDC0C(RecompContext ctx) {
@@ -408,7 +409,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, l1061);
                 Recomp.TailJump(ctx, l1071, l8);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((l1061 & 1) << 5), 0xFF);
         }
 
         public static void FUN_020BDC4C(RecompContext ctx) {
@@ -498,7 +499,7 @@ public static unsafe partial class Funcs {
                 Recomp.IndirectJump(ctx, l881);
                 Recomp.TailJump(ctx, l891, l8);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((l881 & 1) << 5), 0xFF);
         }
     }
 }

@@ -13,6 +13,7 @@ public static partial class Funcs {
         public static void FUN_020BDCF0(RecompContext ctx) {
             Recomp.NoteEntry(34331888u);
             uint _t1_lr = ctx.R14 & 0xFFFFFFFEu;
+            uint _ret_lr;
             if (Recomp.HasPendingResume) {
                 if (Recomp.TakePendingResume(34331906u)) {
                     goto L0;
@@ -81,6 +82,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(_t29_addr);
             uint _t13_addr = _t29_addr + 4u;
             uint _t14_lr = Memory.Read32(_t13_addr);
+            _ret_lr = _t14_lr;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_t29_addr, 2, false);
             ctx.R13 = _t12_sp + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t14_lr, (_t14_lr & 1u) != 0u);
@@ -121,6 +123,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(_t28_addr);
             uint _t17_addr = _t28_addr + 4u;
             uint _t18_lr = Memory.Read32(_t17_addr);
+            _ret_lr = _t18_lr;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_t28_addr, 2, false);
             ctx.R13 = _t16_sp + 8u;
             Scheduler.Cycles += CPUTiming.JumpCycles(_t18_lr, (_t18_lr & 1u) != 0u);
@@ -145,7 +148,7 @@ public static partial class Funcs {
                 }
             }
             L12:
-            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5)), 0xFF);
+            ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDFu) | ((_ret_lr & 1u) << 5)), 0xFF);
         }
 
         public static void FUN_020BDD0C(RecompContext ctx) {

@@ -472,7 +472,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, callerLr1, returnTarget);
             }
             L7:
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (savedLr1 & 1u) << 5, 255);
         }
     }
 }

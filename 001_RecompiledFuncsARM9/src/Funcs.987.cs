@@ -438,7 +438,7 @@ public static partial class Funcs
                         // 0x02035002 compare equal.
                         if (destination == returnAddress)
                         {
-                            RestoreThumbState(ctx);
+                            RestoreThumbState(ctx, target);
                             return;
                         }
                         if (localTargets.Contains(destination))
@@ -459,7 +459,7 @@ public static partial class Funcs
                         uint linkRegister = ctx.R14;
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, linkRegister, returnAddress);
-                        RestoreThumbState(ctx);
+                        RestoreThumbState(ctx, target);
                         return;
                     }
                 }
@@ -478,11 +478,11 @@ public static partial class Funcs
                 return !Recomp.IsUnwinding || Recomp.TryResumeAt(returnSite);
             }
 
-            static void RestoreThumbState(LibRecomp.RecompContext ctx)
+            static void RestoreThumbState(LibRecomp.RecompContext ctx, uint target)
             {
                 // Bit 5 of CPSR is the Thumb flag. The 0xFFFFFFDF mask clears it, and it is then
-                // set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // set from bit 0 of the popped return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 0xFF);
             }
         }
     }

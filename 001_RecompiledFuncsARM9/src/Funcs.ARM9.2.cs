@@ -137,9 +137,9 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
                 // Bit 5 of CPSR is the Thumb state bit, and the mask 4294967263 clears only that
-                // bit. Bit 0 of R14 then supplies it, so an odd R14 leaves the caller in Thumb
-                // state.
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                // bit. Bit 0 of the popped return address then supplies it, so an odd return
+                // address leaves the caller in Thumb state.
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (jumpTarget & 1u) << 5, 255);
             }
             /// <summary>
             /// Walks a table of 24-byte records through fields of the object in R0. Offset 28 holds
@@ -168,8 +168,8 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // Each case is one block keyed by its address, and block holds the next one to
                 // run. A case breaks out of the switch only after popping a return target.
+                uint jumpTarget;
                 while (true) {
-                    uint jumpTarget;
                     uint errorAddress;
                     switch (block) {
                     case 34428936u: {
@@ -372,7 +372,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                     break;
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (jumpTarget & 1u) << 5, 255);
             }
             /// <summary>
             /// This works like FUN_020D57F0 without the FUN_0205799C call. It clears the word
@@ -441,7 +441,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (jumpTarget & 1u) << 5, 255);
             }
             /// <summary>
             /// Calls FUN_020250AC and then FUN_0205799C with the argument and returns it in R0. R4
@@ -530,7 +530,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (jumpTarget & 1u) << 5, 255);
             }
             /// <summary>
             /// Calls FUN_020250AC with the argument and returns that argument in R0.
@@ -596,7 +596,7 @@ namespace RecompiledFuncs.ARM9 {
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, jumpTarget);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 4294967263u | (jumpTarget & 1u) << 5, 255);
             }
         }
     }

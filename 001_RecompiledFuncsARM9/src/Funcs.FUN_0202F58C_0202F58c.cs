@@ -164,9 +164,9 @@ Recomp.PopActiveCall();
 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202F5D8u))
     return;
 L_0202F5D8:
+uint _pc;
 do {
 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0202F5C0u, 1, true);
-uint _pc;
 {
 var _sp = ctx.R13;
 uint _addr = _sp;
@@ -203,9 +203,8 @@ Recomp.IndirectJump(ctx, _pc);
 Recomp.TailJump(ctx, _tail_lr, dispatch);
 dispatch_done: ;
 } while (false);
-// CPSR bit 5 (T) is taken from bit 0 of R14 as it stands here, which may be a return address
-// written before a call.
-ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+// CPSR bit 5 (T) is taken from bit 0 of the popped return address.
+ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_pc & 1u) << 5, 0xFF);
 }
 
 }

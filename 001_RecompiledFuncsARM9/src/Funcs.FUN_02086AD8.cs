@@ -198,6 +198,7 @@ public static partial class Funcs
         {
             Recomp.NoteEntry(34106136);
             uint retAddr = ctx.R14 & ~1u;
+            uint _retTarget;
             if (Recomp.HasPendingResume)
             {
                 if (Recomp.TakePendingResume(34106148u))
@@ -315,6 +316,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(_addr + 4) & ~0u;
             ctx.R5 = Memory.Read32(_addr + 8) & ~0u;
             uint _target = Memory.Read32(_addr + 12) & ~0u;
+            _retTarget = _target;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 4, false);
             ctx.R13 = _sp + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_target, (_target & 1) != 0);
@@ -379,6 +381,7 @@ public static partial class Funcs
             ctx.R4 = Memory.Read32(_addr2 + 4) & ~0u;
             ctx.R5 = Memory.Read32(_addr2 + 8) & ~0u;
             uint _target2 = Memory.Read32(_addr2 + 12) & ~0u;
+            _retTarget = _target2;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr2, 4, false);
             ctx.R13 = _sp2 + 16;
             Scheduler.Cycles += CPUTiming.JumpCycles(_target2, (_target2 & 1) != 0);
@@ -410,7 +413,7 @@ public static partial class Funcs
                     }
             }
         ret_to_caller:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retTarget & 1) << 5), 255);
         }
     }
 }

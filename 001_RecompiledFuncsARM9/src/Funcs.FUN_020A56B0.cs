@@ -16,6 +16,7 @@ public static partial class Funcs
             // call below overwrites R14. Each epilogue compares the popped PC against this copy to
             // tell a plain return from a redirected one.
             uint ret_lr = ctx.R14 & ~1u;
+            uint var_RET = 0u;
             // Resume dispatch runs before the prologue so that a resumed frame does not push R4-R6
             // and LR a second time. Each address maps to the label that continues from that point,
             // which is mostly the instruction after a call.
@@ -268,6 +269,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(uint_SP + 4u);
             ctx.R6 = Memory.Read32(uint_SP + 8u);
             uint var_PC = Memory.Read32(uint_SP + 12u);
+            var_RET = var_PC;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(uint_SP, 4, false);
             ctx.R13 = var_SP + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var_PC, (var_PC & 1u) != 0u);
@@ -411,6 +413,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(uint_SP1 + 4u);
             ctx.R6 = Memory.Read32(uint_SP1 + 8u);
             uint var_PC1 = Memory.Read32(uint_SP1 + 12u);
+            var_RET = var_PC1;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(uint_SP1, 4, false);
             ctx.R13 = var_SP1 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var_PC1, (var_PC1 & 1u) != 0u);
@@ -529,6 +532,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(uint_SP2 + 4u);
             ctx.R6 = Memory.Read32(uint_SP2 + 8u);
             uint var_PC2 = Memory.Read32(uint_SP2 + 12u);
+            var_RET = var_PC2;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(uint_SP2, 4, false);
             ctx.R13 = var_SP2 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var_PC2, (var_PC2 & 1u) != 0u);
@@ -589,6 +593,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(uint_SP3 + 4u);
             ctx.R6 = Memory.Read32(uint_SP3 + 8u);
             uint var_PC3 = Memory.Read32(uint_SP3 + 12u);
+            var_RET = var_PC3;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(uint_SP3, 4, false);
             ctx.R13 = var_SP3 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var_PC3, (var_PC3 & 1u) != 0u);
@@ -635,6 +640,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(uint_SP4 + 4u);
             ctx.R6 = Memory.Read32(uint_SP4 + 8u);
             uint var_PC4 = Memory.Read32(uint_SP4 + 12u);
+            var_RET = var_PC4;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(uint_SP4, 4, false);
             ctx.R13 = var_SP4 + 16u;
             Scheduler.Cycles += CPUTiming.JumpCycles(var_PC4, (var_PC4 & 1u) != 0u);
@@ -667,7 +673,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, var_LR4, ret_lr);
 
         L22:
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((var_RET & 1u) << 5), 255);
             return;
         }
     }

@@ -12,6 +12,7 @@ public static partial class Funcs {
             // Return address with the Thumb bit cleared. A popped return address that differs from
             // this is treated as a non-standard return and dispatched further below.
             uint uVar2_1 = ctx.R14 & ~1U;
+            uint uVar1_w;
             // When resuming after an unwind, jump straight to the recorded call site or label and
             // skip the prologue, so that the frame is not pushed a second time.
             if (HasPendingResume) {
@@ -339,8 +340,8 @@ public static partial class Funcs {
                 IndirectJump(ctx, uVar5);
                 TailJump(ctx, uVar5_1, uVar2_1);
             }
-            // Sets the CPSR T bit (0x20) from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 0xff);
+            // Sets the CPSR T bit (0x20) from bit 0 of the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uVar5 & 1) << 5, 0xff);
             return;
             // Shared exit that returns 0. Reached when bit 25 is clear or when the word at offset
             // 24 is zero.
@@ -349,7 +350,6 @@ public static partial class Funcs {
                 uint uVar1_t;
                 uint uVar1_u;
                 uint uVar1_v;
-                uint uVar1_w;
                 // Repeats only when the popped address is this label itself. Each pass pops
                 // another frame.
                 do {
@@ -412,7 +412,7 @@ public static partial class Funcs {
                 TailJump(ctx, uVar5_2, uVar2_1);
             }
             L_exit:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uVar1_w & 1) << 5, 0xff);
         }
     }
 }

@@ -16,6 +16,7 @@ namespace RecompiledFuncs.ARM9
                 // of Thumb state.
                 uint lr_mode = ctx.R14 & ~1u;
                 uint block = 0x020afcacU;
+                uint r14_11 = 0;
                 // Resuming skips the prologue, so it assumes the stack frame from the interrupted
                 // run is still in place.
                 if (Recomp.HasPendingResume)
@@ -205,7 +206,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R5 = Memory.Read32(sp_68 + 8);
                             ctx.R6 = Memory.Read32(sp_68 + 12);
                             ctx.R7 = Memory.Read32(sp_68 + 16);
-                            uint r14_11 = Memory.Read32(sp_68 + 20);
+                            r14_11 = Memory.Read32(sp_68 + 20);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(sp_68, 6, false);
                             ctx.R13 = r13_22 + 24;
                             Scheduler.Cycles += CPUTiming.JumpCycles(r14_11, (r14_11 & 1u) != 0);
@@ -227,9 +228,9 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14 so the
-                // interworking mode matches the address being returned to.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped return
+                // address so the interworking mode matches the address being returned to.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14_11 & 1u) << 5), 0xff);
             }
         }
     }

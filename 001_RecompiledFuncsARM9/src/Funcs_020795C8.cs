@@ -20,6 +20,7 @@ public static partial class Funcs
             Recomp.NoteEntry(0x020795C8);
             // Bit 0 only marks Thumb state, so the return address is compared with it cleared.
             uint __returnAddress_mask = ctx.R14 & ~1u;
+            uint __return_pc;
             // Each resume address leads to its own call site or label, bypassing the prologue so
             // the R3/R14 push happens only once.
             if (Recomp.HasPendingResume)
@@ -147,6 +148,7 @@ public static partial class Funcs
             uint __next_pc = Memory.Read32(__addr_pr_res + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res, 2, false);
             ctx.R13 += 8;
+            __return_pc = __next_pc;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc, (__next_pc & 1) != 0);
             if ((__next_pc & ~1u) == __returnAddress_mask) goto __returnLabel;
             // A popped PC can land on either internal label, so both are listed before the range
@@ -197,6 +199,7 @@ public static partial class Funcs
             uint __next_pc_1 = Memory.Read32(__addr_pr_res_1 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res_1, 2, false);
             ctx.R13 += 8;
+            __return_pc = __next_pc_1;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc_1, (__next_pc_1 & 1) != 0);
             if ((__next_pc_1 & ~1u) == __returnAddress_mask) goto __returnLabel;
             switch (__next_pc_1 & ~1u)
@@ -242,6 +245,7 @@ public static partial class Funcs
             uint __next_pc_2 = Memory.Read32(__addr_pr_res_2 + 4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res_2, 2, false);
             ctx.R13 += 8;
+            __return_pc = __next_pc_2;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc_2, (__next_pc_2 & 1) != 0);
             if ((__next_pc_2 & ~1u) == __returnAddress_mask) goto __returnLabel;
             switch (__next_pc_2 & ~1u)
@@ -260,10 +264,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __next_pc_2);
                 Recomp.TailJump(ctx, __returnAddress, __returnAddress_mask);
             }
-        // CPSR bit 5, the Thumb flag, is set from bit 0 of R14, so an odd R14 leaves Thumb state
-        // on.
+        // CPSR bit 5, the Thumb flag, is set from bit 0 of the popped return address, so an odd
+        // return address leaves Thumb state on.
         __returnLabel:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__return_pc & 1) << 5, 0xFF);
         }
     }
 }

@@ -20,6 +20,7 @@ public static partial class Funcs
             // Bit 0 of a return address only marks Thumb state, so every later comparison uses the
             // address with that bit cleared.
             uint __returnAddress_mask = ctx.R14 & ~1u;
+            uint __return_pc;
             // A resume jumps straight to its call site and skips the prologue, so the R3/R14 pair
             // is not pushed a second time.
             if (Recomp.HasPendingResume)
@@ -80,6 +81,7 @@ public static partial class Funcs
             uint __addr_pr_res = __addr_pr;
             ctx.R3 = Memory.Read32(__addr_pr_res);
             uint __next_pc = Memory.Read32(__addr_pr_res + 4);
+            __return_pc = __next_pc;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res, 2, false);
             ctx.R13 += 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc, (__next_pc & 1) != 0);
@@ -122,6 +124,7 @@ public static partial class Funcs
             uint __addr_pr_res_1 = __addr_pr_1;
             ctx.R3 = Memory.Read32(__addr_pr_res_1);
             uint __next_pc_1 = Memory.Read32(__addr_pr_res_1 + 4);
+            __return_pc = __next_pc_1;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res_1, 2, false);
             ctx.R13 += 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc_1, (__next_pc_1 & 1) != 0);
@@ -136,10 +139,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __next_pc_1);
                 Recomp.TailJump(ctx, __returnAddress, __returnAddress_mask);
             }
-        // CPSR bit 5, the Thumb flag, follows bit 0 of R14: an odd R14 sets it and an even one
-        // clears it.
+        // CPSR bit 5, the Thumb flag, follows bit 0 of the popped return address: an odd address
+        // sets it and an even one clears it.
         __returnLabel:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__return_pc & 1) << 5, 0xFF);
         }
     }
 }

@@ -19,6 +19,7 @@ public static partial class Funcs
             Recomp.NoteEntry(0x02079648);
             // Bit 0 only marks Thumb state, so returns are matched on the address with it cleared.
             uint __returnAddress_mask = ctx.R14 & ~1u;
+            uint __returnTarget = 0u;
             // A resume re-enters at its call site and bypasses the prologue push, which keeps the
             // stack balanced.
             if (Recomp.HasPendingResume)
@@ -78,6 +79,7 @@ public static partial class Funcs
             uint __addr_pr_res = __addr_pr;
             ctx.R3 = Memory.Read32(__addr_pr_res);
             uint __next_pc = Memory.Read32(__addr_pr_res + 4);
+            __returnTarget = __next_pc;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res, 2, false);
             ctx.R13 += 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc, (__next_pc & 1) != 0);
@@ -117,6 +119,7 @@ public static partial class Funcs
             uint __addr_pr_res_1 = __addr_pr_1;
             ctx.R3 = Memory.Read32(__addr_pr_res_1);
             uint __next_pc_1 = Memory.Read32(__addr_pr_res_1 + 4);
+            __returnTarget = __next_pc_1;
             Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_pr_res_1, 2, false);
             ctx.R13 += 8;
             Scheduler.Cycles += CPUTiming.JumpCycles(__next_pc_1, (__next_pc_1 & 1) != 0);
@@ -131,9 +134,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __next_pc_1);
                 Recomp.TailJump(ctx, __returnAddress, __returnAddress_mask);
             }
-        // The Thumb bit follows bit 0 of R14.
+        // The Thumb bit follows bit 0 of the popped return address.
         __returnLabel:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__returnTarget & 1) << 5, 0xFF);
         }
     }
 }

@@ -160,6 +160,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     stage = 3;
                 }
+                uint returnAddress;
                 while (true) {
                     if (stage == 3) {
                         Scheduler.Cycles += CPUTiming.FetchCycles(0x206DE60u, 4, true) + CPUTiming.FetchCycles(0x206DE80u, 2, true);
@@ -203,7 +204,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R3 = Memory.Read32(popAddress);
                     ctx.R4 = Memory.Read32(popAddress + 4u);
                     ctx.R5 = Memory.Read32(popAddress + 8u);
-                    uint returnAddress = Memory.Read32(popAddress + 12u);
+                    returnAddress = Memory.Read32(popAddress + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4, false);
                     ctx.R13 = popBase + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -230,8 +231,9 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                // Sets CPSR bit 5 (T) from LR bit 0. For example, LR 0x206DE5F gives T = 1.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets CPSR bit 5 (T) from bit 0 of the popped return address. For example, an odd
+                // return address gives T = 1.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Dispatches through the table that the object's +0x24 points to. It does nothing when
@@ -251,6 +253,7 @@ namespace RecompiledFuncs.ARM9 {
                         stage = 3;
                     }
                 }
+                uint poppedReturn;
                 while (true) {
                     if (stage == 0) {
                         Scheduler.Cycles += CPUTiming.FetchCycles(0x206DE80u, 4, true);
@@ -322,6 +325,7 @@ namespace RecompiledFuncs.ARM9 {
                         uint returnAddress = Memory.Read32(popAddress + 4u);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                         ctx.R13 = popBase + 8u;
+                        poppedReturn = returnAddress;
                         Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
                         if ((returnAddress & 0xFFFFFFFEu) != callerReturn) {
                             // A popped address equal to one of this routine's own resume points
@@ -366,6 +370,7 @@ namespace RecompiledFuncs.ARM9 {
                     uint returnAddress2 = Memory.Read32(popAddress2 + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress2, 2, false);
                     ctx.R13 = popBase2 + 8u;
+                    poppedReturn = returnAddress2;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress2, (returnAddress2 & 1u) != 0u);
                     if ((returnAddress2 & 0xFFFFFFFEu) != callerReturn) {
                         switch (returnAddress2 & 0xFFFFFFFEu) {
@@ -382,7 +387,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((poppedReturn & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Calls FUN_0206B778 only when the object's +0x24 word is nonzero, then returns. R0 is
@@ -430,13 +435,14 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
+                uint returnAddress;
                 while (true) {
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x206DEA0u, 1, true);
                     // pop {r3,pc}
                     uint popBase = ctx.R13;
                     uint popAddress = popBase;
                     ctx.R3 = Memory.Read32(popAddress);
-                    uint returnAddress = Memory.Read32(popAddress + 4u);
+                    returnAddress = Memory.Read32(popAddress + 4u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 2, false);
                     ctx.R13 = popBase + 8u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -455,7 +461,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
             }
             /// <summary>
             /// Same teardown as FUN_0206DE48, with its own resume addresses. Here the final store
@@ -573,6 +579,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
+                uint returnAddress;
                 // The loop body includes the clear through +8. A return that lands at 0x206DEE8
                 // therefore clears the word again before popping.
                 while (true) {
@@ -594,7 +601,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R3 = Memory.Read32(popAddress);
                     ctx.R4 = Memory.Read32(popAddress + 4u);
                     ctx.R5 = Memory.Read32(popAddress + 8u);
-                    uint returnAddress = Memory.Read32(popAddress + 12u);
+                    returnAddress = Memory.Read32(popAddress + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddress, 4, false);
                     ctx.R13 = popBase + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
@@ -612,7 +619,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);
             }
         }
     }

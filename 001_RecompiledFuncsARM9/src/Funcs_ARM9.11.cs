@@ -118,6 +118,7 @@ public static partial class Funcs {
                 }
             }
             resume_0x207292e:;
+            uint _retAddr1;
             do
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x2072920, 3, true);
@@ -143,7 +144,6 @@ public static partial class Funcs {
                 {
                     // One extra cycle is charged for the register-list load on top of its fetch.
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072920, 1, true);
-                    uint _retAddr1;
                     {
                         uint _temp = ctx.R13;
                         uint _sp = _temp;
@@ -164,8 +164,8 @@ public static partial class Funcs {
                     uint _br2 = 0x2072924;
                     // Return addresses carry the Thumb bit in bit 0, so both sides are compared
                     // with it cleared. A match with the entry link register is an ordinary return;
-                    // CPSR bit 5 is set from bit 0 of R14.
-                    if (_funcTmp1 == _savedLR)         { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+                    // CPSR bit 5 is set from bit 0 of the popped return address.
+                    if (_funcTmp1 == _savedLR)         { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr1 & 1) << 5), 0xFF); return; }
                     // A popped address equal to one of this routine's own resume points continues
                     // there instead of leaving.
                     if (_funcTmp1 == _br1)             goto resume_0x2072918;
@@ -182,7 +182,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, _rSave1, _savedLR);
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr1 & 1) << 5), 0xFF);
             
             return;
         }
@@ -318,10 +318,10 @@ public static partial class Funcs {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2072954)) return;
             }
             
+            uint _retAddr6;
             while (true)
             {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2072940, 1, true);
-                uint _retAddr6;
                 {
                     uint _temp = ctx.R13;
                     uint _sp = _temp;
@@ -334,7 +334,7 @@ public static partial class Funcs {
                 
                 uint _funcTmp6 = _retAddr6 & ~1u;
                 uint _pp = 0x2072954;
-                if (_funcTmp6 == _savedLR)         { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+                if (_funcTmp6 == _savedLR)         { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr6 & 1) << 5), 0xFF); return; }
                 // A popped address equal to the resume point runs the pop again on the next frame
                 // rather than leaving.
                 if (_funcTmp6 == _pp)              continue;
@@ -345,7 +345,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _rSave5, _savedLR);
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr6 & 1) << 5), 0xFF);
             
             return;
         }
@@ -509,14 +509,14 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(_retAddr9, (_retAddr9 & 1) != 0 ? true : false);
             
             uint _funcTmp9 = _retAddr9 & ~1u;
-            if (_funcTmp9 == _savedLR)              { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return; }
+            if (_funcTmp9 == _savedLR)              { ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr9 & 1) << 5), 0xFF); return; }
             // 0x2072962 + 34 = 0x2072984, so targets 0x2072962..0x2072983 inside this routine, its
             // literal word included, raise an error.
             if ((_funcTmp9 - 0x2072962u) < 34u)     throw Recomp.JumpError("FUN_02072960", 0x207297cu, _retAddr9);
             uint _rSave9 = ctx.R14;
             Recomp.IndirectJump(ctx, _retAddr9);
             Recomp.TailJump(ctx, _rSave9, _savedLR);
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_retAddr9 & 1) << 5), 0xFF);
             
             return;
         }

@@ -13,6 +13,7 @@ public static partial class Funcs {
             // The caller's return address without the Thumb bit. The epilogue compares against it
             // to tell a normal return from a resume point.
             uint saveLR___l_fn020da084 = ctx.R14 & ~1U;
+            uint lr_160;
             // On resume, jump back to the step after the interrupted call, skipping the prologue
             // so the registers are not pushed again.
             if (HasPendingResume) {
@@ -149,7 +150,7 @@ public static partial class Funcs {
             NTRModern.ARM9.Memory.Write32((uint)ctx.R5 + 4, (uint)ctx.R1);
             }
             __l_020da13b: {
-            uint lr_160, lrk_177;
+            uint lrk_177;
             do {
             NTRModern.ARM9.Scheduler.Cycles += 1 + (long)CPUTiming.FetchCycles(34447552, 1, true);
             uint dst_163 = (uint)ctx.R13;
@@ -176,7 +177,7 @@ public static partial class Funcs {
             }
             }
             __l_fn020da084_exit:
-            ctx.WriteCPSR(((ctx.CPSR) & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(((ctx.CPSR) & ~0x20U) | ((lr_160 & 1) << 5), 0xFF);
             return;
         }
     }

@@ -372,6 +372,7 @@ namespace RecompiledFuncs.ARM9
                 }
             }
         _L020C4E52:;
+            uint _tmp11;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34360896u, 1, true);
@@ -380,7 +381,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(_tmp10 + 0);
                 ctx.R5 = Memory.Read32(_tmp10 + 4);
                 ctx.R6 = Memory.Read32(_tmp10 + 8);
-                var _tmp11 = Memory.Read32(_tmp10 + 12);
+                _tmp11 = Memory.Read32(_tmp10 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp10, 4, false);
                 ctx.R13 = _tmp9 + 16;
                 var _tgt = _tmp11;
@@ -395,7 +396,7 @@ namespace RecompiledFuncs.ARM9
                 if ((_tgt & ~(uint)1u) - 34360870u < 50u) throw Recomp.JumpError("FUN_020C4E24", 34360914u, _tgt);
                 { var _saved = ctx.R14; Recomp.IndirectJump(ctx, _tgt); Recomp.TailJump(ctx, _saved, _savedLR); }
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_tmp11 & 1u) << 5, 255);
         }
 
         public static unsafe void FUN_020C4E58(RecompContext ctx)
@@ -486,6 +487,7 @@ namespace RecompiledFuncs.ARM9
                 }
             }
         _L020C4E80:;
+            uint _tmp20;
             do
             {
                 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(34360960u, 1, true);
@@ -494,7 +496,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R3 = Memory.Read32(_tmp19 + 0);
                 ctx.R4 = Memory.Read32(_tmp19 + 4);
                 ctx.R5 = Memory.Read32(_tmp19 + 8);
-                var _tmp20 = Memory.Read32(_tmp19 + 12);
+                _tmp20 = Memory.Read32(_tmp19 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_tmp19, 4, false);
                 ctx.R13 = _tmp18 + 16;
                 var _tgt = _tmp20;
@@ -508,7 +510,7 @@ namespace RecompiledFuncs.ARM9
                 if ((_tgt & ~(uint)1u) - 34360922u < 40u) throw Recomp.JumpError("FUN_020C4E58", 34360960u, _tgt);
                 { var _saved = ctx.R14; Recomp.IndirectJump(ctx, _tgt); Recomp.TailJump(ctx, _saved, _savedLR); }
             } while (false);
-            ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~32u | (_tmp20 & 1u) << 5, 255);
         }
         }
     }

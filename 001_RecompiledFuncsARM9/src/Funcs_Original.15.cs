@@ -607,12 +607,13 @@ namespace RecompiledFuncs.ARM9
                 }
                 /* pop {r3, r4, r5, pc} */
                 uint  _sp_f5 = ctx.R13;
+                uint _sp_lr;
                 {
                     uint _ebase = _sp_f5;
                     ctx.R3 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x0);
                     ctx.R4 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x4);
                     ctx.R5 = global::NTRModern.ARM9.Memory.Read32(_ebase + 0x8);
-                    uint  _sp_lr = global::NTRModern.ARM9.Memory.Read32(_ebase + 0xc);
+                    _sp_lr = global::NTRModern.ARM9.Memory.Read32(_ebase + 0xc);
                     global::NTRModern.ARM9.Scheduler.Cycles -= global::LibRecomp.ARM9.CPUTiming.SequentialSaving(_ebase, 4, false);
                     ctx.R13 = unchecked(_sp_f5 + 0x10);
                     global::NTRModern.ARM9.Scheduler.Cycles += global::LibRecomp.ARM9.CPUTiming.JumpCycles(_sp_lr, (_sp_lr & 1) != 0);
@@ -627,8 +628,8 @@ namespace RecompiledFuncs.ARM9
                     global::LibRecomp.ARM9.Recomp.TailJump(ctx, _sp_ret, ret);
                 }
                 L2: ;
-                // The T flag is again taken from bit 0 of R14.
-                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((uint)((ctx.R14 & 1u))) << 5)), 0xFF);
+                // The T flag is again taken from bit 0 of the return address.
+                ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (((uint)((_sp_lr & 1u))) << 5)), 0xFF);
             }
         }
     }

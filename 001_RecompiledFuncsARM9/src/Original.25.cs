@@ -333,6 +333,7 @@ public static partial class Funcs
         {
             NoteEntry(0x206E4FC);
             uint LR=(uint)ctx.R14 & 0xFFFFFFFEU;
+            uint __ret;
             if (LibRecomp.ARM9.Recomp.HasPendingResume)
             {
                 bool __resumed=false;
@@ -422,6 +423,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(temp12 + 4);
             ctx.R4 = Memory.Read32(temp12 + 8);
             uint temp13 = Memory.Read32(temp12 + 12);
+            __ret = temp13;
             Scheduler.Cycles-=SequentialSaving(temp12, 4, false);
             ctx.R13 = temp11 + 16;
             // Same exit check with range 0x206E4FE..0x206E52F (0x206E4FE + 50 = 0x206E530).
@@ -442,13 +444,14 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(temp16 + 4);
                 ctx.R4 = Memory.Read32(temp16 + 8);
                 uint temp17 = Memory.Read32(temp16 + 12);
+                __ret = temp17;
                 Scheduler.Cycles-=SequentialSaving(temp16, 4, false);
                 ctx.R13 = temp15 + 16;
                 Scheduler.Cycles+=JumpCycles(temp17, ((temp17 & 1)!=0));{uint __t=temp17&0xFFFFFFFEU;if(__t!=LR){if(__t==0x206E528U)continue;if(__t-0x206E4FEU<50U)throw LibRecomp.ARM9.Recomp.JumpError("FUN_0206E4FC",0x206E52AU,temp17);uint __lr=(uint)ctx.R14;LibRecomp.ARM9.Recomp.IndirectJump(ctx,temp17);LibRecomp.ARM9.Recomp.TailJump(ctx,__lr,LR);}}
                 break;
             }
         Epilogue:
-            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR&~0x00000020U)|((uint)(__ret & 1) << 5), 0xFF);
         }
     }
 }

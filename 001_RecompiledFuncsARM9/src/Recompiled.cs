@@ -148,6 +148,7 @@ if ((target & 4294967294u) != returnTarget) { if ((target & 4294967294u) == 3376
 ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((target & 1u) << 5), 255); }
 public static void FUN_02033AEC(RecompContext ctx) {
 Recomp.NoteEntry(33766124u);
+uint poppedTarget = 0u;
 uint returnTarget = ctx.R14 & 4294967294u; if (Recomp.HasPendingResume) { if (Recomp.TakePendingResume(33766130u)) { // L0
 goto L0; } if (Recomp.TakePendingResume(33766146u)) { // L1
 goto L1; } if (Recomp.TakePendingResume(33766168u)) { // L2
@@ -196,6 +197,7 @@ uint nextBase = ctx.R0; uint nextImm = 4u; uint nextOffset = nextBase + nextImm;
 ctx.R0 = nextOffset;
 uint secondTable = ctx.R1; uint secondOffset = ctx.R0; uint secondSlot = secondTable + secondOffset; uint secondValue = ctx.R2; Memory.Write32(secondSlot, secondValue);
 uint popSp = ctx.R13; uint popAddr = popSp; ctx.R3 = Memory.Read32(popAddr); uint target = Memory.Read32(popAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(popAddr, 2, false);
+poppedTarget = target;
 ctx.R13 = popSp + 8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0);
 if ((target & 4294967294u) == returnTarget) { goto L6; }
@@ -248,6 +250,7 @@ uint loopIndex = ctx.R3; uint loopCount = ctx.R1; uint loopDiff = loopIndex - lo
 if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(33766130u, true); goto L0; }
 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33766176u, 1, true);
 uint exitSp = ctx.R13; uint exitPopAddr = exitSp; ctx.R3 = Memory.Read32(exitPopAddr); uint exitTarget = Memory.Read32(exitPopAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(exitPopAddr, 2, false);
+poppedTarget = exitTarget;
 ctx.R13 = exitSp + 8u;
 Scheduler.Cycles += CPUTiming.JumpCycles(exitTarget, (exitTarget & 1u) != 0);
 if ((exitTarget & 4294967294u) == returnTarget) { goto L6; }
@@ -265,4 +268,4 @@ if (exitResume == 33766146u) { goto L1; }
 if (exitResume == 33766182u) { goto L5; }
 if ((exitTarget & 4294967294u) >= 33766126u && (exitTarget & 4294967294u) < 33766196u) { throw Recomp.JumpError("FUN_02033AEC", 33766186u, exitTarget); } uint exitLinkTarget = ctx.R14; Recomp.IndirectJump(ctx, exitTarget); Recomp.TailJump(ctx, exitLinkTarget, returnTarget);
 L6:
-ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255); } } } }
+ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((poppedTarget & 1u) << 5), 255); } } } }

@@ -423,7 +423,7 @@ public static unsafe partial class Funcs
                 }
             }
             return_address:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump_206A046 & 1u) << 5), 255);
         }
 
         /// <summary>

@@ -323,13 +323,14 @@ namespace RecompiledFuncs.ARM9
                         return;
                 }
 
+                uint returnAddress;
                 while (true)
                 {
                     // Block: 020db0da
                     Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x20db0c0u, 1, true);
                     uint stackTop = ctx.R13;
                     ctx.R3 = Memory.Read32(stackTop);
-                    uint returnAddress = Memory.Read32(stackTop + 4);
+                    returnAddress = Memory.Read32(stackTop + 4);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(stackTop, 2, false);
                     ctx.R13 = stackTop + 8;
                     Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
@@ -349,7 +350,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnAddress & 1u) << 5, 0b11111111);
             }
 
             // rom: ARM9.bin from 0211A400-02133DA4
@@ -386,6 +387,7 @@ namespace RecompiledFuncs.ARM9
                         block = 0x20db166u;
                 }
 
+                uint returnAddress = 0;
                 while (block != 0)
                 {
                     switch (block)
@@ -700,7 +702,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R5 = Memory.Read32(stackTop + 8);
                             ctx.R6 = Memory.Read32(stackTop + 12);
                             ctx.R7 = Memory.Read32(stackTop + 16);
-                            uint returnAddress = Memory.Read32(stackTop + 20);
+                            returnAddress = Memory.Read32(stackTop + 20);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(stackTop, 6, false);
                             ctx.R13 = stackTop + 24;
                             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
@@ -743,7 +745,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0b11111111);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (returnAddress & 1u) << 5, 0b11111111);
             }
         }
     }

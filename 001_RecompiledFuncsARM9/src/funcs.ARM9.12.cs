@@ -22,6 +22,7 @@ public static partial class Funcs
             // The caller's return address is captured before any call overwrites R14. The epilogue
             // compares the popped address against it to recognise a normal return.
             var retOff = ctx.R14 & ~1u;
+            uint tmp40;
             // A resumed call jumps straight to the label after the interrupted call. This skips
             // the cycle charge and the push, so the frame pushed on first entry is reused.
             if (HasPendingResume)
@@ -133,7 +134,7 @@ public static partial class Funcs
             {
                 // The epilogue pops R4 and the return address. A popped address that matches a
                 // label here re-enters the function instead of returning.
-                uint tmp38, tmp39, tmp40, tmp41;
+                uint tmp38, tmp39, tmp41;
                 do
                 {
                     (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3CA0, 1, true);
@@ -172,8 +173,9 @@ public static partial class Funcs
                 }
             }
         L_retOut: ;
-            // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit, writing all fields.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Copies bit 0 of the popped return address into CPSR bit 5, the Thumb state bit,
+            // writing all fields.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp40 & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Same 0xFFFF test on +0x78. On a match it clears bit 0x2 of +0x68, calls FUN_020C4B80,
@@ -183,6 +185,7 @@ public static partial class Funcs
         {
             NoteEntry(0x020A3CBC);
             var retOff = ctx.R14 & ~1u;
+            uint tmp53;
             if (HasPendingResume)
             {
                 if (TakePendingResume(0x020A3CCE)) goto L_a3cce;
@@ -382,7 +385,7 @@ public static partial class Funcs
             if (IsUnwinding && !TryResumeAt(0x020A3D30)) return;
         L_a3d30:
             {
-                uint tmp51, tmp52, tmp53, tmp54;
+                uint tmp51, tmp52, tmp54;
                 do
                 {
                     (Scheduler.Cycles) += 1 + CPUTiming.FetchCycles(0x020A3D20, 1, true);
@@ -420,7 +423,7 @@ public static partial class Funcs
                 }
             }
         L_retOut: ;
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp53 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -32,6 +32,7 @@ namespace RecompiledFuncs.ARM9
                         state = Epilogue;
                 }
 
+                uint popped = 0u;
                 while (state != Done)
                 {
                     switch (state)
@@ -112,7 +113,7 @@ namespace RecompiledFuncs.ARM9
                             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33699520u, 1, true);
                             uint frame = ctx.R13;
                             ctx.R4 = Memory.Read32(frame);
-                            uint popped = Memory.Read32(frame + 4u);
+                            popped = Memory.Read32(frame + 4u);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, false);
                             ctx.R13 = frame + 8u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(popped, (popped & 1u) != 0u);
@@ -145,9 +146,9 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, so the
-                // execution state matches the link value when control leaves.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the popped return
+                // address, so the execution state matches that address when control leaves.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((popped & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -171,6 +172,7 @@ namespace RecompiledFuncs.ARM9
                         state = Epilogue;
                 }
 
+                uint popped = 0u;
                 while (state != Done)
                 {
                     switch (state)
@@ -235,7 +237,7 @@ namespace RecompiledFuncs.ARM9
                             Scheduler.Cycles += 1L + CPUTiming.FetchCycles(33699552u, 1, true);
                             uint frame = ctx.R13;
                             ctx.R4 = Memory.Read32(frame);
-                            uint popped = Memory.Read32(frame + 4u);
+                            popped = Memory.Read32(frame + 4u);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, false);
                             ctx.R13 = frame + 8u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(popped, (popped & 1u) != 0u);
@@ -265,7 +267,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((popped & 1u) << 5), 255);
             }
 
             /// <summary>
@@ -303,6 +305,7 @@ namespace RecompiledFuncs.ARM9
                         state = Epilogue;
                 }
 
+                uint popped = 0u;
                 while (state != Done)
                 {
                     switch (state)
@@ -524,7 +527,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R5 = Memory.Read32(frame + 8u);
                             ctx.R6 = Memory.Read32(frame + 12u);
                             ctx.R7 = Memory.Read32(frame + 16u);
-                            uint popped = Memory.Read32(frame + 20u);
+                            popped = Memory.Read32(frame + 20u);
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 6, false);
                             ctx.R13 = frame + 24u;
                             Scheduler.Cycles += CPUTiming.JumpCycles(popped, (popped & 1u) != 0u);
@@ -565,7 +568,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((popped & 1u) << 5), 255);
 
                 // Sets the flags for left minus right, where C means no borrow. For example, 5
                 // versus 7 gives 0xFFFFFFFE, with N set and C and Z clear.

@@ -221,6 +221,7 @@ namespace RecompiledFuncs.ARM9
             {
                 Recomp.NoteEntry(0x0201D030);
                 uint __entryLR = ctx.R14 & ~1u;
+                uint __exitTarget;
                 if (Recomp.HasPendingResume)
                 {
                     if (Recomp.TakePendingResume(0x0201D04C)) goto L_0201d04c;
@@ -489,6 +490,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(__addr_0710_0000 + 4);
                 ctx.R5 = Memory.Read32(__addr_0710_0000 + 8);
                 uint __tailtgt_0708_16 = Memory.Read32(__addr_0710_0000 + 12);
+                __exitTarget = __tailtgt_0708_16;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_0710_0000, 4, false);
                 ctx.R13 = __addr_0708_0000 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__tailtgt_0708_16, (__tailtgt_0708_16 & 1) != 0);
@@ -512,7 +514,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, __tail_LR, __entryLR);
                 }
             L_0201d0b8:;
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (ctx.R14 & 1) << 5, 0xff);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdf | (__exitTarget & 1) << 5, 0xff);
                 // This return keeps control from falling into the L_0201d0a8 block below. That
                 // block would store SP into the global and call FUN_0201CEB0 a second time.
                 return;
@@ -562,6 +564,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(__addr_0739_0000 + 4);
                 ctx.R5 = Memory.Read32(__addr_0739_0000 + 8);
                 uint __tailtgt_0737_16 = Memory.Read32(__addr_0739_0000 + 12);
+                __exitTarget = __tailtgt_0737_16;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__addr_0739_0000, 4, false);
                 ctx.R13 = __addr_0737_0000 + 16u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__tailtgt_0737_16, (__tailtgt_0737_16 & 1) != 0);

@@ -1656,8 +1656,8 @@ namespace RecompiledFuncs.ARM9 {
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x02099b7e, true);
                 goto pr_02099b7e;
                 pr_02099fc4:
+                uint lr;
                 {
-                    uint lr;
                     NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02099fc0, 2, true);
                     // Drops the 56 bytes of locals first, so retBase lands on the six words pushed
                     // at entry.
@@ -1733,9 +1733,9 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, _tail_lr, nRetTag);
                     }
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of ctx.R14, and all
-                // other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped return
+                // address, and all other CPSR bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((lr & 1) << 5), 0xFF);
                 return;
             }
         }

@@ -74,6 +74,7 @@ namespace RecompiledFuncs.ARM9
                             return;
                     }
                 }
+                uint lr;
                 while (true)
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B0660, 2, true);
@@ -84,7 +85,6 @@ namespace RecompiledFuncs.ARM9
                         ctx.Z = result == 0;
                         ctx.R0 = result;
                     }
-                    uint lr;
                     {
                         uint sp = ctx.R13;
                         ctx.R3 = Memory.Read32(sp);
@@ -117,9 +117,10 @@ namespace RecompiledFuncs.ARM9
                     }
                     break;
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, so execution continues in Thumb state when
-                // the return address has bit 0 set and in ARM state when it is clear.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                // Copies bit 0 of the popped return address into CPSR bit 5, so execution continues
+                // in Thumb state when the return address has bit 0 set and in ARM state when it is
+                // clear.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1) << 5), 0xFF);
             }
             /*
             Function: FUN_020B0678
@@ -240,7 +241,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, return_addr, link);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1) << 5), 0xFF);
             }
             /*
             Function: FUN_020B0698
@@ -451,7 +452,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, return_addr, link);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1) << 5), 0xFF);
                 return;
             L_020B06C2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B06C0, 3, true);
@@ -646,7 +647,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, return_addr, link);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1) << 5), 0xFF);
                 return;
             L_020B06FA:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020B06E0, 3, true) + CPUTiming.FetchCycles(0x020B0700, 2, true);
@@ -727,7 +728,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, return_addr, link);
                     }
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1) << 5), 0xFF);
             }
         }
     }

@@ -166,7 +166,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _indirectTargetThumb2, resumeReturnThumb);
             }
             // Sets Thumb state from bit 0 of the popped return address, as a pop into pc does.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xffu); /* pop {r3, r4, r5, r6, r7, pc} */
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((_jumpTarget2 & 1) << 5), 0xffu); /* pop {r3, r4, r5, r6, r7, pc} */
         }
     }
 }

@@ -184,7 +184,7 @@ namespace RecompiledFuncs.ARM7
                     TailJump(ctx, __next, __nextCall);
                 }
                 // bx r3
-                ctx.WriteCPSR((ctx.CPSR & ~0x000020u) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x000020u) | (ctx.R3 & 1) << 5, 0xFF);
             }
             /// <summary>
             /// Runs FUN_037FE758 for indices 0 to 3 in order, so index 0's extra stores before the
@@ -296,7 +296,7 @@ namespace RecompiledFuncs.ARM7
                     TailJump(ctx, __next, __nextCall);
                 }
                 // bx r3
-                ctx.WriteCPSR((ctx.CPSR & ~0x000020u) | (ctx.R14 & 1) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x000020u) | (ctx.R3 & 1) << 5, 0xFF);
             }
             /// <summary>
             /// Fills R2 bytes at R1 with the low halfword of R0, using R3 as the byte offset. The

@@ -616,7 +616,7 @@ public static unsafe partial class Funcs
                         break;
                 }
             } while (false);
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R14 & 0x1) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (ctx.R3 & 0x1) << 5, 0xFF);
         }
 
     }

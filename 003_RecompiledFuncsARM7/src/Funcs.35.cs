@@ -582,6 +582,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(_addr);
                 ctx.R13 = ctx.R13 + 4;
             }
+            uint _popped = ctx.R3;
             // 03800FC2: bx
             Scheduler.Cycles += JumpCycles(ctx.R3, (ctx.R3 & 1) != 0);
             if ((ctx.R3 & ~1u) != return_target) {
@@ -603,7 +604,7 @@ public static partial class Funcs {
                 break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_popped & 1u) << 5), 0xFF);
         }
 
     }

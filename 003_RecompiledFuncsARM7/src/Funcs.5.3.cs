@@ -83,7 +83,7 @@ L_8c:
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, __retTarget, originalReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R3 & 1) << 5), 0xFF);
         }
     }
 }

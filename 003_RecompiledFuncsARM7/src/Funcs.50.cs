@@ -287,6 +287,7 @@ public static partial class Funcs {
             l_000001f8:
             do {
             Scheduler.Cycles += 10;
+            uint val;
             /* POP {r1-r7,r14} */
             {
                 // The eighth word, the saved r14, is loaded into r3 and used as the jump target.
@@ -303,7 +304,7 @@ public static partial class Funcs {
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(orig_addr, 7);
                 addr += 7 << 2;
                 ctx.R13 = addr;
-                uint val = Memory.Read32(addr);
+                val = Memory.Read32(addr);
                 addr += 4;
                 ctx.R13 = addr;
                 ctx.R3 = val;
@@ -330,9 +331,9 @@ public static partial class Funcs {
             // Targets outside this function go through the generic indirect jump.
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, _lr, _r14);
-            // CPSR bit 5 (0x20) is set from bit 0 of r14 on the way out.
+            // CPSR bit 5 (0x20) is set from bit 0 of the return address on the way out.
             l_thread_confirmed:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
             return;
             } while (true);
         }
@@ -410,6 +411,7 @@ public static partial class Funcs {
             Scheduler.Cycles += 16;
             ctx.R0 = Loads.Halfword(ctx.R6 + 2);
             Memory.Write8(ctx.R5 + ctx.R4, (Byte)(ctx.R0));
+            uint val;
             /* POP {r1-r7,r14} */
             {
                 uint addr = ctx.R13;
@@ -424,7 +426,7 @@ public static partial class Funcs {
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(orig_addr, 7);
                 addr += 7 << 2;
                 ctx.R13 = addr;
-                uint val = Memory.Read32(addr);
+                val = Memory.Read32(addr);
                 addr += 4;
                 ctx.R13 = addr;
                 ctx.R3 = val;
@@ -440,7 +442,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, _lr, _r14);
             l_thread_confirmed:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
         }
         
         /// <summary>
@@ -501,6 +503,7 @@ public static partial class Funcs {
             Scheduler.Cycles += 16;
             ctx.R0 = Loads.Halfword(ctx.R6 + 2);
             Memory.Write8(ctx.R5 + ctx.R4, (Byte)(ctx.R0));
+            uint val;
             /* POP {r1-r7,r14} */
             {
                 uint addr = ctx.R13;
@@ -515,7 +518,7 @@ public static partial class Funcs {
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(orig_addr, 7);
                 addr += 7 << 2;
                 ctx.R13 = addr;
-                uint val = Memory.Read32(addr);
+                val = Memory.Read32(addr);
                 addr += 4;
                 ctx.R13 = addr;
                 ctx.R3 = val;
@@ -529,7 +532,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, _lr, _r14);
             l_thread_confirmed:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((val & 1) & 1) << 5), 0xff); /* BX ctx.R14 */
         }
     }
 

@@ -188,8 +188,8 @@ public static void FUN_03802EC2(LibRecomp.RecompContext ctx) {
 	// IndirectJump.
 	uint tmp_1b334fe = ctx.R13; uint tmp_2b334fe = tmp_1b334fe; ctx.R3 = Read32(tmp_2b334fe); ctx.R13 = tmp_1b334fe + 0x4; uint tmp_0b334fe = ctx.R3; Scheduler.Cycles += CPUTiming.JumpCycles(tmp_0b334fe, (tmp_0b334fe & 0x1) != 0); if ((tmp_0b334fe & ~0x1u) != sourceReturnAddress) {
 		if ((tmp_0b334fe & ~0x1u) - 0x3802ec4 < 4u) throw JumpError("FUN_03802EC2", 0x3802ec6, tmp_0b334fe); uint tmp_34334 = ctx.R14; IndirectJump(ctx, tmp_0b334fe); TailJump(ctx, tmp_34334, sourceReturnAddress); }
-	// Thumb state in CPSR bit 5 follows bit 0 of R14.
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xff);
+	// Thumb state in CPSR bit 5 follows bit 0 of the popped return address.
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_0b334fe & 0x1) << 5), 0xff);
 }
 /// <summary>
 /// Jumps to the address held in Word(0x3802eec). A target of 0x3802ee8, the resume point, repeats
@@ -270,18 +270,19 @@ public static void FUN_03802EFC(LibRecomp.RecompContext ctx) {
 		PopActiveCall();
 		if (IsUnwinding && !TryResumeAt(0x3802f3a)) return;
 	}
+	uint tmp_0b335cd;
 	L1:
 	while (true) {
 		// Pops R3 to R5, then pops the return address into R3. The loop repeats only when the
 		// popped target is 0x3802f3a, the resume point. Other targets within 0x3802efe to
 		// 0x3802f3f throw.
 		Scheduler.Cycles += 10; uint tmp_1b335cb = ctx.R13; uint tmp_2b335cb = tmp_1b335cb; ctx.R3 = Read32(tmp_2b335cb); ctx.R4 = Read32(tmp_2b335cb + 0x4); ctx.R5 = Read32(tmp_2b335cb + 0x8); Scheduler.Cycles -= CPUTiming.SequentialSaving(tmp_2b335cb, 3); ctx.R13 = tmp_1b335cb + 0xc;
-		uint tmp_1b335cd = ctx.R13; uint tmp_2b335cd = tmp_1b335cd; ctx.R3 = Read32(tmp_2b335cd); ctx.R13 = tmp_1b335cd + 0x4; uint tmp_0b335cd = ctx.R3; Scheduler.Cycles += CPUTiming.JumpCycles(tmp_0b335cd, (tmp_0b335cd & 0x1) != 0); if ((tmp_0b335cd & ~0x1u) != sourceReturnAddress) {
+		uint tmp_1b335cd = ctx.R13; uint tmp_2b335cd = tmp_1b335cd; ctx.R3 = Read32(tmp_2b335cd); ctx.R13 = tmp_1b335cd + 0x4; tmp_0b335cd = ctx.R3; Scheduler.Cycles += CPUTiming.JumpCycles(tmp_0b335cd, (tmp_0b335cd & 0x1) != 0); if ((tmp_0b335cd & ~0x1u) != sourceReturnAddress) {
 		if ((tmp_0b335cd & ~0x1u) == 0x3802f3a) continue;
 		if ((tmp_0b335cd & ~0x1u) - 0x3802efe < 0x42) throw JumpError("FUN_03802EFC", 0x3802f3e, tmp_0b335cd); uint tmp_04600 = ctx.R14; IndirectJump(ctx, tmp_0b335cd); TailJump(ctx, tmp_04600, sourceReturnAddress); }
 		break;
 	}
-	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 0xff);
+	ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_0b335cd & 0x1) << 5), 0xff);
 }
     }
 }

@@ -168,6 +168,7 @@ L_f6:
             Scheduler.Cycles -= SequentialSaving(ctx.R13, 7);
             ctx.R13 += 28;
             ctx.R3 = Memory.Read32(ctx.R13); ctx.R13 += 4;
+            uint poppedReturnAddress = ctx.R3;
             Scheduler.Cycles += JumpCycles(ctx.R3, (ctx.R3 & 1) != 0);
             // Return addresses inside the routine map back to their labels. An unmapped one inside
             // the body throws.
@@ -185,7 +186,7 @@ L_f6:
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, __retTarget, originalReturnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((poppedReturnAddress & 1) << 5), 0xFF);
         }
     }
 }

@@ -67,7 +67,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _indirectTargetThumb, resumeReturnThumb);
             }
             // Sets Thumb state from bit 0 of the popped return address, as a pop into pc does.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xffu); /* pop {r3, r4, r5, pc} */
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((_jumpTarget & 1) << 5), 0xffu); /* pop {r3, r4, r5, pc} */
         }
     }
 }

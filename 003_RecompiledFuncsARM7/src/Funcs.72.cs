@@ -207,8 +207,9 @@ public static partial class Funcs {
             if ((ctx.R3 &~1u) >= 0x0380426Eu && (ctx.R3 &~1u) < 0x038042C2u) throw Recomp.JumpError("FUN_0380426C", 0x038042C0u, ctx.R3);
             { uint __link = ctx.R14; Recomp.IndirectJump(ctx, ctx.R3); Recomp.TailJump(ctx, __link, __expectedSelectorClean); }
         }
-        // CPSR bit 5 (Thumb state) is set from bit 0 of R14. The other CPSR bits are kept.
-        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+        // CPSR bit 5 (Thumb state) is set from bit 0 of the popped return address. The other CPSR
+        // bits are kept.
+        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R3 & 1) << 5), 0xFF);
         // BX r14
         }
 
@@ -309,7 +310,7 @@ public static partial class Funcs {
             if ((ctx.R3 &~1u) >= 0x03804294u && (ctx.R3 &~1u) < 0x038042C2u) throw Recomp.JumpError("static_1_03804292", 0x038042C0u, ctx.R3);
             { uint __link = ctx.R14; Recomp.IndirectJump(ctx, ctx.R3); Recomp.TailJump(ctx, __link, __expectedSelectorClean); }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R3 & 1) << 5), 0xFF);
         // BX r14
         }
 
@@ -462,7 +463,7 @@ public static partial class Funcs {
             if ((ctx.R3 &~1u) >= 0x038042CEu && (ctx.R3 &~1u) < 0x038042FCu) throw Recomp.JumpError("FUN_038042CC", 0x038042FAu, ctx.R3);
             { uint __link = ctx.R14; Recomp.IndirectJump(ctx, ctx.R3); Recomp.TailJump(ctx, __link, __expectedSelectorClean); }
         }
-        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R3 & 1) << 5), 0xFF);
         // BX r14
         }
     }

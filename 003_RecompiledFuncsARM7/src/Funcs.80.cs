@@ -189,9 +189,10 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retFromJump, ret);
                 }
             }
-            // Bit 0 of R14 sets or clears the Thumb bit (0x20) of CPSR, and all other CPSR bits
-            // are kept. For example, R14 = 58739501 is odd, so the Thumb bit ends up set.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 0 of the popped return address sets or clears the Thumb bit (0x20) of CPSR, and
+            // all other CPSR bits are kept. For example, a return address of 58739501 is odd, so
+            // the Thumb bit ends up set.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R3 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -331,7 +332,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, retFromJump, ret);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R3 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -552,7 +553,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, retFromJump, ret);
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R3 & 1u) << 5), 255);
         }
 
         /// <summary>
@@ -720,7 +721,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R3 & 1u) << 5), 255);
         }
 
         /// <summary>

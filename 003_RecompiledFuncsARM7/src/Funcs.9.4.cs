@@ -183,7 +183,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _jumpTarget);
                 Recomp.TailJump(ctx, _indirectTargetThumb, resumeReturnThumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1) << 5), 0xffu); /* pop {r4, r5, r6, pc} */
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((_jumpTarget & 1) << 5), 0xffu); /* pop {r4, r5, r6, pc} */
         }
     }
 }

@@ -161,6 +161,7 @@ public static partial class Funcs {
             uint local4 = ctx.R13;
             uint local3 = local4;
             ctx.R3 = Memory.Read32(local3);
+            uint popTarget = ctx.R3;
             ctx.R13 = local4 + 4;
             Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0);
             // A popped address equal to the caller's return address, with the low bit ignored, is
@@ -186,9 +187,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, tailReturn, returnToken);
         block_13:;
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14. It leaves all other CPSR
-            // bits unchanged.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the popped return address. It
+            // leaves all other CPSR bits unchanged.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popTarget & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -352,6 +353,7 @@ public static partial class Funcs {
             uint local4 = ctx.R13;
             uint local3 = local4;
             ctx.R3 = Memory.Read32(local3);
+            uint popTarget = ctx.R3;
             ctx.R13 = local4 + 4;
             Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0);
             if ((ctx.R3 & ~1u) == returnToken) {
@@ -371,7 +373,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, ctx.R3);
             Recomp.TailJump(ctx, tailReturn, returnToken);
         block_12:;
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popTarget & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -440,6 +442,7 @@ public static partial class Funcs {
             uint local4 = ctx.R13;
             uint local3 = local4;
             ctx.R3 = Memory.Read32(local3);
+            uint popTarget = ctx.R3;
             ctx.R13 = local4 + 4;
             Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0);
             // This routine has no internal blocks to return into, so any non-matching address
@@ -451,7 +454,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, tailReturn, returnToken);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popTarget & 1u) << 5), 0xFF);
             return;
         }
         /// <summary>
@@ -557,6 +560,7 @@ public static partial class Funcs {
             uint local4 = ctx.R13;
             uint local3 = local4;
             ctx.R3 = Memory.Read32(local3);
+            uint popTarget = ctx.R3;
             ctx.R13 = local4 + 4;
             Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0);
             if ((ctx.R3 & ~1u) != returnToken) {
@@ -568,7 +572,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, tailReturn, returnToken);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popTarget & 1u) << 5), 0xFF);
             return;
         }
     }

@@ -139,8 +139,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ctx.R3);
                 Recomp.TailJump(ctx, savedLR, returnAddr);
             }
-            // Bit 5 of CPSR is the Thumb state flag; here it is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state flag; here it is set from bit 0 of the popped return
+            // address.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R3 & 1) << 5), 0xFF);
         }
 
         /// <summary>

@@ -62,6 +62,7 @@ namespace RecompiledFuncs.ARM7
                 Scheduler.Cycles += 10;
                 ctx.R4 = Memory.Read32(ctx.R13); ctx.R13 += 4;
                 ctx.R3 = Memory.Read32(ctx.R13); ctx.R13 += 4;
+                uint _poppedR3 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1u) != 0);
                 // If the popped address is this function's own return address, control falls
                 // through and simply returns. Any other target is treated as an indirect jump.
@@ -75,8 +76,8 @@ namespace RecompiledFuncs.ARM7
                     Recomp.IndirectJump(ctx, ctx.R3);
                     Recomp.TailJump(ctx, _JcR14_7, JT_SELF);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_poppedR3 & 1u) << 5), 0xFF);
                 return;
             }
         }

@@ -353,10 +353,10 @@ public static partial class Funcs
                         goto toReturn;
                     }
                 }
-                // Thumb state (CPSR bit 5) is taken from bit 0 of R14, and the other CPSR bits are
-                // kept.
+                // Thumb state (CPSR bit 5) is taken from bit 0 of the popped return address, and
+                // the other CPSR bits are kept.
                 toReturn:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R3 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -152,6 +152,7 @@ public static partial class Funcs
                 NTRModern.ARM7.Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 5);
                 ctx.R13 = ctx.R13 + 20u;
                 ctx.R3 = NTRModern.ARM7.Memory.Read32(ctx.R13);
+                uint _20 = ctx.R3;
                 ctx.R13 = ctx.R13 + 4u;
                 NTRModern.ARM7.Scheduler.Cycles += CPUTiming.JumpCycles(ctx.R3, (ctx.R3 & 1) != 0);
                 if ((ctx.R3 & ~1u) == _f) goto toReturn;
@@ -170,7 +171,7 @@ public static partial class Funcs
                     }
                 }
                 toReturn:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_20 & 1u) << 5), 0xFF);
             }
         }
     }

@@ -473,8 +473,9 @@ public static partial class Funcs
                 IndirectJump(ctx, (ctx.R3));
                 TailJump(ctx, (interrupt_lr_335), local_lr_333);
             }
-            // This sets CPSR bit 5 (0x20) from bit 0 of R14 and keeps every other bit.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // This sets CPSR bit 5 (0x20) from bit 0 of the popped return address and keeps every
+            // other bit.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20u) | ((ctx.R3 & 1u) << 5), 0xFF);
         }
         // Original entry: 0x03802758
         public static void static_1_03802758(RecompContext ctx)

@@ -196,6 +196,7 @@ public static partial class Funcs
                 ctx.R6 = Memory.Read32(ldm_addr_0 + 12u);
                 ctx.R7 = Memory.Read32(ldm_addr_0 + 16u);
                 rt_0 = Memory.Read32(ldm_addr_0 + 20u);
+                ctx.R14 = rt_0;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(ldm_addr_0, 6, false);
                 ctx.R13 = ldm_end_0 + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(rt_0, (rt_0 & 1u) != 0);

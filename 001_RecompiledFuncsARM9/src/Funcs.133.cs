@@ -184,8 +184,8 @@ L0x020c2700:
         IndirectJump(ctx, var22);
         TailJump(ctx, var23, resumeMask);
     }
-    // The Thumb bit (CPSR bit 5) follows bit 0 of R14.
-    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 0x1u) << 0x5, 0xff);
+    // The Thumb bit (CPSR bit 5) follows bit 0 of the popped return address.
+    ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (var22 & 0x1u) << 0x5, 0xff);
 }
     }
 }

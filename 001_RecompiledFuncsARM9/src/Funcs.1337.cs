@@ -249,7 +249,7 @@ public static partial class Funcs
             IndirectJump(ctx, pc_102);
             TailJump(ctx, lr_5, returnAddress);
         L2:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((ctx.R14 & 1) != 0) ? 0x20u : 0u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((pc_102 & 1) != 0) ? 0x20u : 0u), 0xFF);
         }
 
         // Original PC: 0x0205E8FC

@@ -16,6 +16,7 @@ public static partial class Funcs {
             // Bit 0 of LR only selects Thumb state, so it is cleared for comparing against popped
             // return addresses.
             uint targetAddr = ctx.R14 & ~1U;
+            uint val;
             if (Recomp.HasPendingResume) {
                 // Each resume label sits right after a call, matching the return address stored in
                 // LR for that call.
@@ -145,7 +146,7 @@ public static partial class Funcs {
                     ctx.R3 = Memory.Read32(_ptr + 0);
                     ctx.R4 = Memory.Read32(_ptr + 4);
                     ctx.R5 = Memory.Read32(_ptr + 8);
-                    uint val = Memory.Read32(_ptr + 12);
+                    val = Memory.Read32(_ptr + 12);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_ptr, 4, false);
                     ctx.R13 = sp + 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(val, (val & 1U) != 0);
@@ -166,7 +167,7 @@ public static partial class Funcs {
             }
         exitLoop:
             /* static Thumb return: bx lr */
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1U) != 0) ? 0x20U : 0U), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((val & 1U) != 0) ? 0x20U : 0U), 0xFF);
             return;
         }
 

@@ -849,6 +849,7 @@ public static partial class Funcs {
 				ctx.R6 = Read32(addr682402673 + /* 0x0000000C */ (uint)12);
 				ctx.R7 = Read32(addr682402673 + /* 0x00000010 */ (uint)16);
 				lr682402676 = Read32(addr682402673 + /* 0x00000014 */ (uint)20);
+				ctx.R14 = lr682402676;
 				Cycles -= SequentialSaving(addr682402673, 6, false);
 				ctx.R13 = addr682402673 + /* 0x00000018 */ (uint)24;
 				// Bit 0 of the popped address picks Thumb or ARM timing for the jump.

@@ -86,10 +86,11 @@ namespace RecompiledFuncs.ARM9 {
                 uint local_24 = 0;
                 uint local_1d0 = local_1a0 - local_24;
                 ctx.N = (int)local_1d0 < 0;
+                ctx.Z = local_1d0 == 0;
                 ctx.V = (int)((local_1a0 ^ local_24) & (local_1a0 ^ local_1d0)) < 0;
-                // When N equals V, the result stays 0. Otherwise control falls through to set it
-                // to 1.
-                if (ctx.N == ctx.V) {
+                // When Z is clear and N equals V, the result stays 0. Otherwise control falls
+                // through to set it to 1.
+                if (ctx.Z == false && ctx.N == ctx.V) {
                     Scheduler.Cycles += CPUTiming.JumpCycles(34061574, true);
                     goto label_20720ba /* bgt */;
                 }

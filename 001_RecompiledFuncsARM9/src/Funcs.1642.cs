@@ -417,9 +417,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, _3d);
                 Recomp.TailJump(ctx, _3e, @ret);
              }
-             // The Thumb state flag (0x20) is taken from bit 0 of R14. Only the low byte of CPSR
+             // The Thumb state flag (0x20) is taken from bit 0 of the popped return address. Only the low byte of CPSR
              // is written.
-             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((((int)ctx.R14 & 1) != 0) ? 0x20u : 0x0u), 0xFF);
+             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((((int)_3d & 1) != 0) ? 0x20u : 0x0u), 0xFF);
         }
     }
 }

@@ -85,8 +85,8 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target);
                         Recomp.TailJump(ctx, linkRegister, returnAddress);
                     }
-                    // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of R14.
-                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (ctx.R14 & 1u) << 5, 255);
+                    // Bit 5 of CPSR is the Thumb state bit; it is taken from bit 0 of the popped target.
+                    ctx.WriteCPSR(ctx.CPSR & 4294967263u | (target & 1u) << 5, 255);
                     return Done;
                 }
 

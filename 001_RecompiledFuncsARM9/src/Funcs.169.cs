@@ -814,7 +814,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.TailJump(ctx, _returnAddr, _funcId);
 
             function_exit:
-            { uint _bits = ctx.R14 & 1u; ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (_bits << 5), 0xFF); }
+            { uint _bits = _pc & 1u; ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (_bits << 5), 0xFF); }
         }
     }
 }

@@ -276,9 +276,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, _retAddr, exitAddress);
                 }
-                // Copies bit 0 of R14 into the CPSR Thumb bit, so the caller continues in its own
-                // instruction set.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Copies bit 0 of the return address into the CPSR Thumb bit, so the caller
+                // continues in its own instruction set.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
                 return;
             }
 

@@ -602,7 +602,7 @@ public static partial class Funcs
         Resume19: // 02089042
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02089040, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020891CC);
-            ctx.R0 = 0x2107516;
+            ctx.R0 = 0x2107514;
             ctx.R2 = 0;
             ctx.R7 = Memory.Read8(ctx.R0 + ctx.R7);
             ctx.R1 = 0;

@@ -290,7 +290,7 @@ public static partial class Funcs
             ctx.R13 = savedValue_0 + 0x00000018;
             Scheduler.Cycles += CPUTiming.JumpCycles(target_1, (target_1 & 1u) != 0);
             // A popped return that matches the entry return address is a normal return. That
-            // return sets CPSR bit 5 (Thumb) from bit 0 of R14.
+            // return sets CPSR bit 5 (Thumb) from bit 0 of the popped return address.
             if ((target_1 & ~1u) == resumeIdentity) goto __recomp_return_165;
             uint targetKey_165 = target_1 & ~1u;
             switch (targetKey_165)

@@ -163,7 +163,7 @@ public static unsafe partial class Funcs
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_sp+0, 2, false);
                 ctx.R13 = _sp + 8;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1u) != 0);
-                // A normal return goes on to restore the CPSR T bit from bit 0 of R14.
+                // A normal return goes on to restore the CPSR T bit from bit 0 of the popped return address.
                 if ((_ret & ~1u) == entry) goto L_02076C0C;
                 switch(_ret & ~1u) {
                     case 0x02076BA4u: goto L_02076BA4;

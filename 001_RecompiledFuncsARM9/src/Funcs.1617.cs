@@ -146,7 +146,7 @@ L_02079B40:
             ctx.R13 = unchecked(_addr2 + 16);
             Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
             // On a normal return the saved lr matches the caller's. Only CPSR bit 5, the Thumb
-            // flag, is replaced, and it takes bit 0 of R14.
+            // flag, is replaced, and it takes bit 0 of the popped address.
             if ((newPC & ~1u) == returnAddress)
             {
                 ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);

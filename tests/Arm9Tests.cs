@@ -145,4 +145,48 @@ public class Arm9Tests
 			ARM9Funcs.Patches.FUN_02026CE8 = release;
 		}
 	}
+
+	[Fact]
+	public void TableCheckIsSetOnlyWhenTheHelperFindsNothing()
+	{
+		// FUN_0207BCE4 with R1 = 1 reads the byte at +0x1A of entry R2 (20 bytes each) of the table
+		// at R0. Unless it is 100, FUN_02076A18 decides: the result is 1 only when that returns 0.
+		const uint Table = 0x0210_0000;
+		ARM9Memory.Write8(Table + 20 + 0x1A, 50);
+		uint found = 0;
+		var saved = ARM9Funcs.Patches.FUN_02076A18;
+		ARM9Funcs.Patches.FUN_02076A18 = ctx => ctx.R0 = found;
+		try
+		{
+			uint Check()
+			{
+				var ctx = new RecompContext(Processor.ARM9) { R0 = Table, R1 = 1, R2 = 1, R13 = 0x0218_0000, R14 = CallerReturn };
+				ARM9Funcs.FUN_0207BCE4(ctx);
+				return ctx.R0;
+			}
+
+			Assert.Equal(1u, Check());
+			found = 3;
+			Assert.Equal(0u, Check());
+		}
+		finally
+		{
+			ARM9Funcs.Patches.FUN_02076A18 = saved;
+		}
+	}
+
+	[Fact]
+	public void SearchReturnsToAnArmCallerInArmState()
+	{
+		// FUN_0205BDBC keeps the key R1 in R14 while it searches, and its closing ldmia reloads
+		// R14 with the return address. With no table (null at R0+0x34) it returns 0 at once.
+		const uint Owner = 0x0210_0000, ArmReturn = 0x0238_0100;
+		var ctx = new RecompContext(Processor.ARM9) { R0 = Owner, R1 = 7, R13 = 0x0218_0000, R14 = ArmReturn };
+		ctx.WriteCPSR(ctx.CPSR | RecompContext.ThumbBit, 1);
+
+		ARM9Funcs.FUN_0205BDBC(ctx);
+
+		Assert.Equal((0u, ArmReturn), (ctx.R0, ctx.R14));
+		Assert.Equal(0u, ctx.CPSR & RecompContext.ThumbBit);
+	}
 }

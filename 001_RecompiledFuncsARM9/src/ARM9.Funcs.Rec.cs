@@ -119,9 +119,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_2392210);
                 Recomp.TailJump(ctx, R14_2392207, R14_2392197_original);
             }
-            // Only CPSR bit 5 changes. It is copied from bit 0 of ctx.R14, which the pop above
-            // never writes.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Only CPSR bit 5 changes. It is copied from bit 0 of the popped return address,
+            // which the pop above never writes.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((R14_2392210 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_2367009);
                 Recomp.TailJump(ctx, R14_2367006, R14_2392197_original);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((R14_2367009 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -338,7 +338,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_2360212);
                 Recomp.TailJump(ctx, R14_2360209, R14_2392197_original);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((R14_2360212 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -430,7 +430,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_2380811);
                 Recomp.TailJump(ctx, R14_2380808, R14_2392197_original);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((R14_2380811 & 1u) << 5), 0xFF);
         }
 
         /// <summary>

@@ -203,7 +203,7 @@ namespace RecompiledFuncs.ARM9
             Recomp.TailJump(ctx, link, ret);
             break;
         }
-        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_5 & 1u) << 5, 255);
         return;
       }
       L_0x203FBE2:

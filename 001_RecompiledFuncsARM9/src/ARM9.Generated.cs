@@ -182,8 +182,9 @@ public static partial class Funcs
             }
             { var __del = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, __retDest); LibRecomp.ARM9.Recomp.TailJump(ctx, __del, __R14); }
         }
-        // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+        // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the popped
+        // return address.
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__retDest & 1u) << 5), 255);
         return;
     L__0x020D4252: ;
         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020D4240, 3, true);

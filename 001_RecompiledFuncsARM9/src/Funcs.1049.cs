@@ -83,6 +83,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038B38)) return;
             L_0x02038B38:
 
+                uint value_0 = 0;
                 while (true) {
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038B20, 2, true);
                 ctx.R13 = ctx.R13 + 36;
@@ -90,7 +91,7 @@ namespace RecompiledFuncs.ARM9
                 var addr_1 = base_1;
                 ctx.R4 = Memory.Read32(addr_1 + 0);
                 ctx.R5 = Memory.Read32(addr_1 + 4);
-                var value_0 = Memory.Read32(addr_1 + 8);
+                value_0 = Memory.Read32(addr_1 + 8);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 3, false); /* end_block */
                 ctx.R13 = base_1 + 12; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
@@ -113,9 +114,9 @@ namespace RecompiledFuncs.ARM9
                 }
                 break;
                 }
-                // This sets the CPSR Thumb bit (0x20) from bit 0 of R14, so the caller resumes in
-                // the instruction set its return address marks.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
+                // This sets the CPSR Thumb bit (0x20) from bit 0 of the popped return address, so
+                // the caller resumes in the instruction set its return address marks.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((value_0 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
                 return;
             }
 
@@ -190,7 +191,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, value_0);
                     Recomp.TailJump(ctx, jump2Return, SELF);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((value_0 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
                 return;
             }
 
@@ -252,7 +253,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, value_0);
                     Recomp.TailJump(ctx, jump2Return, SELF);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((value_0 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
                 return;
             }
 
@@ -307,7 +308,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, value_0);
                     Recomp.TailJump(ctx, jump2Return, SELF);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((value_0 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
                 return;
             }
 
@@ -423,6 +424,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02038BD0)) return;
             L_0x02038BD0:
 
+                uint value_0 = 0;
                 while (true) {
                 // Every path through this epilogue returns 0 in R0.
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02038BC0, 3, true);
@@ -433,7 +435,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Memory.Read32(addr_1 + 0);
                 ctx.R5 = Memory.Read32(addr_1 + 4);
                 ctx.R6 = Memory.Read32(addr_1 + 8);
-                var value_0 = Memory.Read32(addr_1 + 12);
+                value_0 = Memory.Read32(addr_1 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_1, 4, false); /* end_block */
                 ctx.R13 = base_1 + 16; /* pop */
                 Scheduler.Cycles += CPUTiming.JumpCycles(value_0, ((value_0 & 1) != 0));
@@ -455,7 +457,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.TailJump(ctx, jump2Return, SELF);
                 break;
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((ctx.R14 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (((value_0 & 1) != 0) ? 0x20U : 0U), 255); /* mask_copy_interworking */
                 return;
             }
 

@@ -651,6 +651,7 @@ public static partial class Funcs
                     Memory.Write32(ctx.R0 + 20, ctx.R4);
                 }
             }
+            uint eret = 0;
             L_0x0203f2c8:
             do
             {
@@ -681,7 +682,7 @@ public static partial class Funcs
                     ctx.R5 = Memory.Read32(__at + 8);
                     ctx.R6 = Memory.Read32(__at + 12);
                     ctx.R7 = Memory.Read32(__at + 16);
-                    var eret = Memory.Read32(__at + 20);
+                    eret = Memory.Read32(__at + 20);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__at + 0, 6, false);
                     ctx.R13 = __at + 24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(eret, (eret & 1u) != 0u);
@@ -771,7 +772,7 @@ public static partial class Funcs
                 }
             } while (false);
             __fn_return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) != 0u ? 0x20u : 0u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((eret & 1u) != 0u ? 0x20u : 0u), 0xFF);
         }
     }
 }

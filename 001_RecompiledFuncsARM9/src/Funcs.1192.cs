@@ -110,7 +110,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, luq49, lr_exit);
             };
             // CPSR bit 5 (Thumb) is taken from bit 0 of the return address, as an ARM BX does.
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((luq51 & 1u) << 5), 0xff);
             return;
             L_0x0204a2ba: ;
             S.Cycles += Timing.FetchCycles(0x0204a2a0u, 1, true);

@@ -160,8 +160,9 @@ public static partial class Funcs
                         throw JumpError("FUN_02004704", 0x02004734, indirectNextPC);
                     var __savedLR = ctx.R14; IndirectJump(ctx, indirectNextPC); TailJump(ctx, __savedLR, __naturalTarget);
                 }
-                // Sets the CPSR Thumb bit (0x20) from bit 0 of R14, as on an interworking return.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255); return;
+                // Sets the CPSR Thumb bit (0x20) from bit 0 of the popped return address, as on
+                // an interworking return.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indirectNextPC & 1) << 5), 255); return;
             }
         L_02004736:
             SchedulerARM9.Cycles += CPUTiming.FetchCycles(0x02004720, 4, true);

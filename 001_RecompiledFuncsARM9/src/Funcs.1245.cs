@@ -228,8 +228,9 @@ loc_02052F80:;
                     Recomp.TailJump(ctx, LVL_ret_071, LVL_lr);
                 }
             }
-            // Sets the Thumb bit (CPSR bit 5) from bit 0 of LR, as a BX return would.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets the Thumb bit (CPSR bit 5) from bit 0 of the popped return
+            // address, as a BX return would.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((TMP_ldmia_src_063 & 1u) << 5), 0xFF);
             return; //FUN_02052F64
 loc_02052F8A:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02052F80, 6, true);

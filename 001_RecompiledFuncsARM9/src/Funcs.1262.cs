@@ -282,7 +282,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, loadedPC);
                 Recomp.TailJump(ctx, returnLR, origLr);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << 5), (int)0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((loadedPC & 1) << 5), (int)0xFF);
             return;
             L_02057846:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02057840, 10, true);

@@ -364,7 +364,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, savedLr, innerLr);
         // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14.
         L_Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (popR14 & 1u) << 5, 255);
         }
     }
 }

@@ -92,9 +92,9 @@ namespace RecompiledFuncs.ARM9
         Recomp.IndirectJump(ctx, R14_0);
         Recomp.TailJump(ctx, R14_1, R14);
     }
-    // Copies bit 0 of R14 into the CPSR T bit (bit 5), so the instruction set matches the address
-    // being returned to.
-    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+    // Copies bit 0 of the popped return address into the CPSR T bit (bit 5), so the instruction
+    // set matches the address being returned to.
+    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14_0 & 1) << 5), 255);
     return;
     L1:;
     Cycles += CPUTiming.FetchCycles(33953568, 5, true);
@@ -149,7 +149,7 @@ namespace RecompiledFuncs.ARM9
         Recomp.IndirectJump(ctx, R14_2);
         Recomp.TailJump(ctx, R14_3, R14);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14_2 & 1) << 5), 255);
     return;
     L3:;
     Cycles += CPUTiming.FetchCycles(33953600, 3, true);
@@ -186,7 +186,7 @@ namespace RecompiledFuncs.ARM9
         Recomp.IndirectJump(ctx, R14_4);
         Recomp.TailJump(ctx, R14_5, R14);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14_4 & 1) << 5), 255);
 
 }
 
@@ -447,7 +447,7 @@ namespace RecompiledFuncs.ARM9
         Recomp.IndirectJump(ctx, R14_6);
         Recomp.TailJump(ctx, R14_7, R14);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1) << 5), 255);
+    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14_6 & 1) << 5), 255);
 
 }
 

@@ -145,9 +145,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, temp9);
                 Recomp.TailJump(ctx, tempLR, retAddr);
             }
-            // CPSR bit 5, the T bit, is set from bit 0 of LR, so the caller continues in the state
-            // its return address encodes.
-            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 255);
+            // CPSR bit 5, the T bit, is set from bit 0 of the popped return address, so the caller
+            // continues in the state its return address encodes.
+            ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((temp9 & 1u) << 5), 255);
             return;
             l_LAB_02063ec8: ;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02063EC0, 1, true);

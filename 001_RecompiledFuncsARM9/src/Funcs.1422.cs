@@ -116,8 +116,9 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of
-                // R14, so an odd R14 leaves Thumb state on and an even one leaves it off.
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                // the popped return address, so an odd address leaves Thumb state on and an even one
+                // leaves it off.
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -209,7 +210,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -282,7 +283,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -366,7 +367,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -440,7 +441,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -510,7 +511,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -594,7 +595,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
 
             /// <summary>
@@ -678,7 +679,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __tail_lr, target);
                     }
                 }
-                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((ctx.R14) & 1u)) << 5)), 255);
+                ctx.WriteCPSR((((ctx.CPSR) & ~0x20u) | ((((__loaded_R14) & 1u)) << 5)), 255);
             }
         }
     }

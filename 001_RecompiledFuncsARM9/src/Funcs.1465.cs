@@ -260,6 +260,7 @@ public static partial class Funcs {
         ctx.N = unchecked((int)sum6) < 0; ctx.Z = sum6 == 0; ctx.C = sum6 < rn6; ctx.V = (int)((rn6 ^ sum6) & (op2_6 ^ sum6)) < 0;
         ctx.R0 = sum6;
         uint _sp2 = ctx.R13;
+        uint valueR14 = 0;
         {
           uint _addr = _sp2;
           ctx.R3 = unchecked((uint)ARM9.Memory.Read32(_addr));
@@ -267,7 +268,7 @@ public static partial class Funcs {
           ctx.R5 = unchecked((uint)ARM9.Memory.Read32(_addr + 8u));
           ctx.R6 = unchecked((uint)ARM9.Memory.Read32(_addr + 12u));
           ctx.R7 = unchecked((uint)ARM9.Memory.Read32(_addr + 16u));
-          uint valueR14 = unchecked((uint)ARM9.Memory.Read32(_addr + 20u));
+          valueR14 = unchecked((uint)ARM9.Memory.Read32(_addr + 20u));
           unchecked { ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(_addr, 6, false); }
           ctx.R13 = _sp2 + 24;
           unchecked { ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(valueR14, (valueR14 & 1u) != 0); }
@@ -285,7 +286,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, _target, ret);
           }
         }
-        unchecked { ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 0xFF); }
+        unchecked { ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (valueR14 & 1u) << 5, 0xFF); }
       }
     }
   }

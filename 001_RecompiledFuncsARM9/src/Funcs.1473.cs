@@ -131,7 +131,7 @@ public static unsafe partial class Funcs
                     }
                 }
                 // Bit 5 (Thumb state) is taken from bit 0 of the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_newReturn & 1u) << 5), 0xff);
                 return;
             }
         }

@@ -132,7 +132,7 @@ public static partial class Funcs
                 // Thumb flag, and it is taken from bit 0 of R14.
                 if ((__saved_r14 & ~1u) == returnAddress)
                 {
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14 & 1u) << 5), 0xFF);
                     return;
                 }
 
@@ -160,7 +160,7 @@ public static partial class Funcs
                         Recomp.IndirectJump(ctx, __saved_r14);
                         Recomp.TailJump(ctx, _caller, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14 & 1u) << 5), 0xFF);
                     return;
                 }
 

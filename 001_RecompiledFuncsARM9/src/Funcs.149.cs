@@ -222,11 +222,12 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R1 = result_29;
                 }
                 Memory.Write32(ctx.R0 + 0x60U, ctx.R1);
+                uint value_32 = 0;
                 {
                     uint target_30 = ctx.R13;
                     uint ea_31 = target_30;
                     ctx.R3 = Memory.Read32(ea_31);
-                    uint value_32 = Memory.Read32(ea_31 + 4);
+                    value_32 = Memory.Read32(ea_31 + 4);
                     Scheduler.Cycles -= SequentialSaving(ea_31, 2, false);
                     ctx.R13 = target_30 + 0x8U;
                     Scheduler.Cycles += JumpCycles(value_32, (value_32 & 1) != 0);
@@ -248,7 +249,7 @@ namespace RecompiledFuncs.ARM9 {
                         }
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 0x1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((value_32 & 0x1U) << 5), 0xFF);
                 return;
                 // R0 still holds the object here, because the paths that reach this point do not
                 // change it.

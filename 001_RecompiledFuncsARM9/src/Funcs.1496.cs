@@ -331,7 +331,7 @@ public static partial class Funcs
                     // target at 0x0206F48C instead re-enters the call path below.
                     if (__resume == 0u)
                     {
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__rtarget & 1u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -88,9 +88,9 @@ if ((__liveEntry0 - 34010270U) < 0x5E) throw Recomp.JumpError("FUN_0206F49C", 0x
 uint __retR0 = ctx.R14; Recomp.IndirectJump(ctx, __targetR0); Recomp.TailJump(ctx, __retR0, __entryBase);
 }
 }
-// On a normal return the CPSR Thumb bit is taken from bit 0 of lr, so the caller continues in its
-// own instruction set.
-ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (ctx.R14 & 1) << 5, 255); return;
+// On a normal return the CPSR Thumb bit is taken from bit 0 of the popped return address, so the
+// caller continues in its own instruction set.
+ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (__targetR0 & 1) << 5, 255); return;
 // Search bounds: low r3 = 0 and high r4 = count at +0xC4 minus 1. Example: a count of 5 gives the
 // range 0..4.
 _L1E4BA602:

@@ -242,7 +242,7 @@ public static partial class Funcs {
                             Recomp.IndirectJump(ctx, _popLR);
                             Recomp.TailJump(ctx, _fun_0206f590_savedLR, _FUN_0206f590_origR14);
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_popLR & 1) << 5), 0xFF);
                         return;
                     }
                 }

@@ -112,8 +112,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, target_96171136);
                         Recomp.TailJump(ctx, raReturn, ra);
                     }
-                    // CPSR bit 5 (Thumb state) is set from bit 0 of R14 before returning.
-                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // CPSR bit 5 (Thumb state) is set from bit 0 of the popped return
+                    // address before returning.
+                    ctx.WriteCPSR((ctx.CPSR & ~(0x020u)) | ((target_96171136 & 1u) << 5), 0xFF);
                     return;
                 }
             L_020C4238:

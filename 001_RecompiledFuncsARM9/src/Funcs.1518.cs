@@ -146,9 +146,9 @@ public static partial class Funcs
                     }
                 }
                 // The mask 4294967263 clears only CPSR bit 5, the Thumb state bit, which is then
-                // set from bit 0 of R14. Returning to an odd address therefore resumes in Thumb
-                // state.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((ctx.R14 & 1u) << 5)), 255);
+                // set from bit 0 of the popped return address. Returning to an odd address
+                // therefore resumes in Thumb state.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | (((v13 & 1u) << 5)), 255);
                 return;
             }
 

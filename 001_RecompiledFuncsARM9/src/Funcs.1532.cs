@@ -579,7 +579,7 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, miThW);
                             Recomp.TailJump(ctx, swDgo, fWWd3);
                         }
-                        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, 0xff);
+                        ctx.WriteCPSR(ctx.CPSR & 4294967263U | (miThW & 1U) << 5, 0xff);
                         return;
                     }
                 }

@@ -722,7 +722,7 @@ public static partial class Funcs
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5), 255);
                 return;
             }
 

@@ -139,9 +139,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, targetGuest, lr);
                 }
             }
-            // The CPSR T bit (bit 5) is set from bit 0 of R14, restoring Thumb or ARM state on
-            // return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((ctx.R14) >> 0)) << 5) & 0x00000020u), 0xFF);
+            // The CPSR T bit (bit 5) is set from bit 0 of the popped return address, restoring
+            // Thumb or ARM state on return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (((uint)(((tmp_PC_58) >> 0)) << 5) & 0x00000020u), 0xFF);
             return;
         // Miss path: the scan starts at index 0. R1 still holds the old cache value here, which
         // the callback and the replacement choice below rely on.

@@ -737,7 +737,7 @@ public static unsafe partial class Funcs
             Recomp.IndirectJump(ctx, tmp13);
             Recomp.TailJump(ctx, tmp14, level_cmp0);
             level_ret_end:
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((uint)(ctx.R14 & 1) << 0x5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((uint)(tmp13 & 1) << 0x5), 0xff);
         }
 
     }

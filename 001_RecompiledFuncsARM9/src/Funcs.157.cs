@@ -87,9 +87,10 @@ namespace RecompiledFuncs.ARM9
 					LibRecomp.ARM9.Recomp.IndirectJump(ctx, pc_du12);
 					LibRecomp.ARM9.Recomp.TailJump(ctx, ret_target_du12, _entryLR);
 				}
-				// Bit 5 of CPSR is the Thumb bit. It is cleared and then copied from bit 0 of R14,
-				// so with R14 = 0x020C4AF9 the caller resumes in Thumb state.
-				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF);
+				// Bit 5 of CPSR is the Thumb bit. It is cleared and then copied from bit 0 of the
+				// popped return address, so with 0x020C4AF9 the caller resumes in Thumb
+				// state.
+				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((pc_du12 & 1) << 5), 0xFF);
 				return;
 			// Block at 0x020c4aec
 			l_0x020C4AEC:

@@ -106,9 +106,9 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget43);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress44, LR);
 			}
-			// This is bx lr: bit 0 of R14 is copied into CPSR bit 5, so an odd return address
-			// resumes in Thumb state.
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			// This is a pop return: bit 0 of the popped return address is copied into CPSR bit 5, so
+			// an odd return address resumes in Thumb state.
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget43 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 			Block1_02078A5C:
 			NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078A40, 2, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078A60, 6, true);
@@ -324,7 +324,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, PopJumpTarget43);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, ReturnAddress44, LR);
 			}
-			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+			ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((PopJumpTarget43 & 1u) << 5), 0xFF);
 			return /* bx lr */;
 			Block1_02078AA2:
 			NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x02078AA0, 9, true);

@@ -148,8 +148,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __target_31);
                         Recomp.TailJump(ctx, _return, _tail);
                     }
-                    // CPSR bit 5, the Thumb state, is taken from bit 0 of R14 on every exit.
-                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
+                    // CPSR bit 5, the Thumb state, is taken from bit 0 of the popped return
+                    // address on every exit.
+                    ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target_31 & 1) << 5), 255);
                     return;
                 }
                 L_0x0207933c:
@@ -263,7 +264,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, __target_74);
                     Recomp.TailJump(ctx, _return, _tail);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((__target_74 & 1) << 5), 255);
                 return;
                 L_0x02079364:
                 Scheduler.Cycles += CPUTiming.FetchCycles(34050912, 1, true);

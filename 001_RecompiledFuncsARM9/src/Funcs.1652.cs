@@ -43,8 +43,9 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, r14);
                     TailJump(ctx, tailCallRet, ret);
                 }
-                // CPSR bit 5 is the Thumb state bit, and it is copied from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                // CPSR bit 5 is the Thumb state bit, and it is copied from bit 0 of the
+                // popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
                 return;
                 L0:
                 Cycles += FetchCycles(34071456u, 6, true);

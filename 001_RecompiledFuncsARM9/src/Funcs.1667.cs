@@ -125,8 +125,9 @@ public static partial class Funcs {
                 uint _retLr = ctx.R14;
                 Recomp.IndirectJump(ctx, _lrTmp53); Recomp.TailJump(ctx, _retLr, _lr);
             }
-            // Sets the CPSR Thumb bit (0x20) from bit 0 of R14, as an interworking return does.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+            // Sets the CPSR Thumb bit (0x20) from bit 0 of the popped return address, as an
+            // interworking return does.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lrTmp53 & 1u) << 5), 255);
             return;
         _02080616:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02080600, 1, true);

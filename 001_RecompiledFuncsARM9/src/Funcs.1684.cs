@@ -163,8 +163,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, savedLink, saveMask);
                 }
-                // Copies LR bit 0 into CPSR bit 5 (the Thumb state bit), clearing that bit first.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((ctx.R14 & 1U) << 5), 255);
+                // Copies bit 0 of the popped return address into CPSR bit 5 (the Thumb state
+                // bit), clearing that bit first.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263U) | ((returnAddress & 1U) << 5), 255);
                 return;
             }
         FindNext:

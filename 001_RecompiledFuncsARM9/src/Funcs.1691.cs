@@ -264,8 +264,8 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v37, returnAddress);
             }
             // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF clears only that bit
-            // before bit 0 of R14 is copied into it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            // before bit 0 of the popped return address is copied into it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v36 & 1u) << 5), (byte)255);
             return;
         resume_0x020880EA:
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020880E0, 7, true);
@@ -341,7 +341,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, v45);
                 LibRecomp.ARM9.Recomp.TailJump(ctx, v46, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (ctx.R14 & 1u) << 5), (byte)255);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF | (v45 & 1u) << 5), (byte)255);
             return;
         resume_0x020880F8:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020880E0, 4, true) + LibRecomp.ARM9.CPUTiming.FetchCycles(0x02088100, 6, true);

@@ -176,9 +176,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _dest_2);
                     Recomp.TailJump(ctx, _ret_pc_2, _ret_pc);
                 }
-                // This sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and clears it when
-                // that bit is 0.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                // This sets CPSR bit 5, the Thumb state bit, from bit 0 of the popped return
+                // address and clears it when that bit is 0.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (_dest_2 & 1) << 5, 255);
             }
             return;
         LAB_0208de60_3:

@@ -136,8 +136,9 @@ namespace RecompiledFuncs.ARM9
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp0);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, function, _ret);
                     }
-                    // CPSR bit 5 is the ARM Thumb state bit; here it is copied from bit 0 of R14.
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1) << 5), 255);
+                    // CPSR bit 5 is the ARM Thumb state bit; here it is copied from bit 0 of the
+                    // popped return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((tmp0 & 1) << 5), 255);
                     return;
                 }
 

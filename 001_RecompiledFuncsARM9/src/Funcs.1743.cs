@@ -170,9 +170,10 @@ namespace RecompiledFuncs.ARM9 {
                             LibRecomp.ARM9.Recomp.TailJump(ctx, __tail_LR0x20929E4, __entryThumb);
                         }
                     }
-                    // CPSR bit 5 (0x20) is the Thumb bit. It is rebuilt from bit 0 of ctx.R14 so
-                    // execution continues in the instruction set encoded in the return address.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // CPSR bit 5 (0x20) is the Thumb bit. It is rebuilt from bit 0 of the popped
+                    // return address so execution continues in the instruction set encoded in
+                    // the return address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__t & 1u) << 5), 0xFF);
                     return;
                 }
             L_020929E6:

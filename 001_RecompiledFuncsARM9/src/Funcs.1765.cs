@@ -133,8 +133,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, value_14);
                 Recomp.TailJump(ctx, __continue_3, returnAddr_1);
             }
-            // The Thumb state bit follows bit 0 of R14, matching an interworking return.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // The Thumb state bit follows bit 0 of the popped return address, matching
+            // an interworking return.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((value_14 & 1u) << 5), 0xFF);
             return;
         L_0209317A:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02093160u, 2, true);

@@ -409,9 +409,9 @@ L_0209987E:
             uint __jr14 = ctx.R14;
             Recomp.IndirectJump(ctx, __t54);
             Recomp.TailJump(ctx, __jr14, __pivot);
-            // On return, bit 5 of CPSR is rewritten from bit 0 of R14, and the other bits are
-            // kept.
-            L_020998B1: ctx.WriteCPSR((ctx.CPSR & ~(1u << (int)(5))) | ((ctx.R14 & 1) << (int)(5)), 0xFF);
+            // On return, bit 5 of CPSR is rewritten from bit 0 of the popped return address,
+            // and the other bits are kept.
+            L_020998B1: ctx.WriteCPSR((ctx.CPSR & ~(1u << (int)(5))) | ((__t54 & 1) << (int)(5)), 0xFF);
         }
         public static void FUN_02099890(RecompContext ctx) {
             Recomp.NoteEntry(0x02099890);                               // t0
@@ -502,7 +502,7 @@ L_0209987E:
             }
             }
             }
-            L_02099919: ctx.WriteCPSR((ctx.CPSR & ~(1u << (int)(5))) | ((ctx.R14 & 1) << (int)(5)), 0xFF);
+            L_02099919: ctx.WriteCPSR((ctx.CPSR & ~(1u << (int)(5))) | ((__t14 & 1) << (int)(5)), 0xFF);
         }
     }
 }

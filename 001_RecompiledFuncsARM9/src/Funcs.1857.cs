@@ -337,7 +337,7 @@ resume_156:
                     Recomp.IndirectJump(ctx, dest_loaded_18);
                     Recomp.TailJump(ctx, ret_18, saved_lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((ctx.R14 & 1u) << 5), mask: 0xff);
+                ctx.WriteCPSR((ctx.CPSR & (~0x20u)) | ((dest_loaded_18 & 1u) << 5), mask: 0xff);
                 return;
             }
 resume_157:

@@ -439,6 +439,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.Z = result_514 == 0;
                 ctx.R0 = result_514;
                 L_020A5D4C:
+                uint R14Raw = 0;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34233568U, 2, true);
@@ -449,7 +450,7 @@ namespace RecompiledFuncs.ARM9
                     ctx.R5 = Memory.Read32(R13Base_981 + 4);
                     ctx.R6 = Memory.Read32(R13Base_981 + 8);
                     ctx.R7 = Memory.Read32(R13Base_981 + 12);
-                    var R14Raw = Memory.Read32(R13Base_981 + 16);
+                    R14Raw = Memory.Read32(R13Base_981 + 16);
                     // Sequential accesses cost less than the per-word charge, so the saving is
                     // credited back.
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(R13Base_981, 5, false);
@@ -490,7 +491,7 @@ namespace RecompiledFuncs.ARM9
                     break;
                 } while (false);
                 L_020A5D58:
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 0xFFU);
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (R14Raw & 1U) << 5, 0xFFU);
             }
 
         }

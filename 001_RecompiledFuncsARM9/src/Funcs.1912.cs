@@ -191,8 +191,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | (((ctx.R14 & 1u) != 0) ? 32u : 0u), 0xFF);
+            // Bit 5 of CPSR (Thumb state) is set from bit 0 of the popped
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | (((pc & 1u) != 0) ? 32u : 0u), 0xFF);
         }
 
         /// <summary>
@@ -317,7 +318,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, pc);
                 Recomp.TailJump(ctx, lr, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | (((ctx.R14 & 1u) != 0) ? 32u : 0u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)32) | (((pc & 1u) != 0) ? 32u : 0u), 0xFF);
         }
     }
 }

@@ -95,7 +95,7 @@ public static partial class Funcs {
                     }
                 }
                 __done:
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (__cpsrPop & 1u) << 5, 0xFF);
                 return;
             }
         LAB_0200777e:

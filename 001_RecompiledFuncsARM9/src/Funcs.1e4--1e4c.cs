@@ -226,7 +226,7 @@ public static partial class Funcs {
         TailJump(ctx, S14b, R8);
     // CPSR bit 5 is the Thumb bit; it is taken from bit 0 of ctx.R14 before returning.
     label_exit:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14 & 1u) << 5), 0xFF);
     }
 
     /// <summary>
@@ -512,7 +512,7 @@ public static partial class Funcs {
         IndirectJump(ctx, R14);
         TailJump(ctx, S14b, R8);
     label_exit:
-        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14 & 1u) << 5), 0xFF);
     }
     }
 }

@@ -79,7 +79,7 @@ public static partial class Funcs
                         throw JumpError("FUN_02004750", 0x02004764, indirectNextPC);
                     var __savedLR = ctx.R14; IndirectJump(ctx, indirectNextPC); TailJump(ctx, __savedLR, __naturalTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255); return;
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((indirectNextPC & 1) << 5), 255); return;
             }
         L_02004766:
             SchedulerARM9.Cycles += CPUTiming.FetchCycles(0x02004760, 3, true);

@@ -138,7 +138,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, r12_3258, lr_2539);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((v_3242 & 1) << 5), 0xFF);
             return;
         L_020588E2:
             Scheduler.Cycles += CPUTiming.FetchCycles(33917152, 9, true);

@@ -169,7 +169,7 @@ public static partial class Funcs
                 IndirectJump(ctx, failTarget);
                 TailJump(ctx, failLink, returnAddress);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (failTarget & 1U) << 5, 255);
             return;
             L_02079BDA:
             Cycles += FetchCycles(0x02079BC0, 1, true);

@@ -122,7 +122,7 @@ public static partial class Funcs
                     TailJump(ctx, r14, returnAddr);
                 }
 
-                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (ctx.R14 & 0x1u) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | (target & 0x1u) << 5, 255);
                 return;
             }
 

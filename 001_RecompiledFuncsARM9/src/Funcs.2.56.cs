@@ -105,7 +105,7 @@ public static partial class Funcs
                         LibRecomp.ARM9.Recomp.IndirectJump(ctx, r14);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, r14_1, returnAddress);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1) << 5), 0b11111111);
+                    ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((r14 & 0x1) << 5), 0b11111111);
                     return;
                 }
             }

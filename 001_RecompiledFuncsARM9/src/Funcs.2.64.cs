@@ -141,8 +141,9 @@ namespace RecompiledFuncs.ARM9
                     if ((uint)((__jumpTarget & 0xFFFFFFFEu) - 0x20DCBBEu) < 0xAAu) { throw Recomp.JumpError("FUN_020DCBBC", (uint)(0x20DCBBC + 18), __jumpTarget); }
                     { uint __saveLR = ctx.R14; Recomp.IndirectJump(ctx, __jumpTarget); Recomp.TailJump(ctx, __saveLR, thumbMode); }
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__jumpTarget & 1u) << 5), 0xFFu);
                 return;
 
             __pending_0x20DCBD0:;
@@ -212,7 +213,7 @@ namespace RecompiledFuncs.ARM9
                     if ((uint)((__jumpTarget0 & 0xFFFFFFFEu) - 0x20DCBBEu) < 0xAAu) { throw Recomp.JumpError("FUN_020DCBBC", (uint)(0x20DCBBC + 28), __jumpTarget0); }
                     { uint __saveLR = ctx.R14; Recomp.IndirectJump(ctx, __jumpTarget0); Recomp.TailJump(ctx, __saveLR, thumbMode); }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__jumpTarget0 & 1u) << 5), 0xFFu);
                 return;
 
             __pending_0x20DCBDA:;
@@ -311,7 +312,7 @@ namespace RecompiledFuncs.ARM9
                     if ((uint)((__jumpTarget1 & 0xFFFFFFFEu) - 0x20DCBBEu) < 0xAAu) { throw Recomp.JumpError("FUN_020DCBBC", (uint)(0x20DCBBC + 56), __jumpTarget1); }
                     { uint __saveLR = ctx.R14; Recomp.IndirectJump(ctx, __jumpTarget1); Recomp.TailJump(ctx, __saveLR, thumbMode); }
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFFu);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__jumpTarget1 & 1u) << 5), 0xFFu);
                 return;
 
             __pending_0x20DCBF6:;

@@ -109,7 +109,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _lr012);
                 Recomp.TailJump(ctx, _ret02, _return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_lr012 & 1u) << 5), 0xFF);
             return;
 
             // r0 and r1 still hold the aligned bounds here. Whatever FUN_0201B044 leaves in r0 is

@@ -209,7 +209,7 @@ namespace RecompiledFuncs.ARM9
                 // Same return check as FUN_020B2B70. 0x020B2BA6 + 0x42 = 0x020B2BE8, so the
                 // throwing range ends where the next routine starts.
                 Scheduler.Cycles += CPUTiming.JumpCycles(temp_19, (temp_19 & 1u) != 0); if ((temp_19 & ~1u) != at_target) { if ((temp_19 & ~1u) == 0x020B2BC0) goto L_020B2BC0; if ((temp_19 & ~1u) - 0x020B2BA6 < 0x42) throw Recomp.JumpError("FUN_020B2BA4", 0x020B2BBE, temp_19); uint temp_20 = ctx.R14; Recomp.IndirectJump(ctx, temp_19); Recomp.TailJump(ctx, temp_20, at_target); }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((temp_19 & 1u) << 5), 0xFF);
                 return;
             L_020B2BC0:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020B2BC0, 6, true);

@@ -182,9 +182,9 @@ namespace RecompiledFuncs.ARM9
 					// address.
 					LibRecomp.ARM9.Recomp.TailJump(ctx, returnAddr, thumbBit);
 				}
-				// Sets the T bit (bit 5) from bit 0 of lr, so an odd return address resumes in
-				// Thumb state.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+				// Sets the T bit (bit 5) from bit 0 of the popped return address, so an odd
+				// return address resumes in Thumb state.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmpVar5 & 1u) << 5), 255);
 				return;
 				L_L0:
 				// 0x020B3152: adds r0, r5, 0

@@ -672,8 +672,9 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, ret1_PC);
                 Recomp.TailJump(ctx, lr1, PROLOGUE_RESUME);
             }
-            // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1) << 0x5, 0xff);
+            // CPSR bit 5 (Thumb state) is taken from bit 0 of the popped return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ret1_PC & 0x1) << 0x5, 0xff);
         }
     }
 }

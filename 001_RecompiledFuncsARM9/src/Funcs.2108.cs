@@ -417,8 +417,8 @@ L_020BAB20:
                 TailJump(ctx, R14__17, calleeBit);
             }
             // Bit 5 of CPSR is the Thumb state flag. The mask 0xFFFFFFDF clears it, and bit 0 of
-            // R14 sets it again.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // the popped return address sets it again.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((R14__12 & 1u) << 5), 0xFF);
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ L_020BAB20:
                 IndirectJump(ctx, R14__18);
                 TailJump(ctx, R14__23, calleeBit);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((R14__18 & 1u) << 5), 0xFF);
         }
     }
 }

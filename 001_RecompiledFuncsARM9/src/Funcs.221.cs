@@ -136,7 +136,7 @@ public static partial class Funcs
                 }
 
                 // BX switched back to the original state, update CPU flags
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tempRegR14Base & 1) << 5), 0xFF);
             }
         }
 
@@ -544,7 +544,7 @@ public static partial class Funcs
                 }
 
                 // BX switched back to the original state, update CPU flags
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tempRegR14Normal & 1) << 5), 0xFF);
             }
         }
     }

@@ -88,6 +88,7 @@ public static partial class Funcs {
             // str r5, [r4, #0x20]
             Memory.Write32(ctx.R4 + 32u, ctx.R5);
             l_Label_34390742:
+            uint jump141 = 0;
             while(true) {
                 Cycles += 1 + CPUTiming.FetchCycles(34390720u, 1, true);
                 // pop {r1-r5,pc}
@@ -98,7 +99,7 @@ public static partial class Funcs {
                 ctx.R3 = Memory.Read32(sp24141 + 8u);
                 ctx.R4 = Memory.Read32(sp24141 + 12u);
                 ctx.R5 = Memory.Read32(sp24141 + 16u);
-                uint jump141 = Memory.Read32(sp24141 + 20u);
+                jump141 = Memory.Read32(sp24141 + 20u);
                 Cycles -= CPUTiming.SequentialSaving(sp24141, 6, false);
                 ctx.R13 = oldSp24141 + 24u;
                 Cycles += CPUTiming.JumpCycles(jump141, (jump141 & 1u) != 0u);
@@ -113,7 +114,7 @@ public static partial class Funcs {
                 }
                 break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << (5)), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((jump141 & 1u) << (5)), 255);
         }
     }
 }

@@ -163,7 +163,7 @@ namespace RecompiledFuncs.ARM9
             }
             // return
             // mark return
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((r34_2 & 1U) << 5), 0xFF);
             return;
         R12: // 0x020CC71A
             Scheduler.Cycles += FetchCycles(0x020CC700u, 2, true);

@@ -128,9 +128,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnedTarget_12);
                     Recomp.TailJump(ctx, __lr, __ret);
                 }
-                // CPSR bit 5 (mask 0x20) is the Thumb state bit and is copied from bit 0 of R14;
-                // for example, R14 = 0x020CCAC1 sets it.
-                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+                // CPSR bit 5 (mask 0x20) is the Thumb state bit and is copied from bit 0 of the
+                // popped return address; for example, 0x020CCAC1 sets it.
+                ctx.WriteCPSR((uint)((ctx.CPSR & ~0x20U) | ((returnedTarget_12 & 1U) << 5)), 0xFF);
                 return;
             }
         L_020CCABC:

@@ -565,7 +565,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, earlyTarget);
                     Recomp.TailJump(ctx, earlySavedLr, returnAddress);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((earlyTarget & 1U) << 5), 0xFF);
                 return;
             }
             resume_020CCD30:

@@ -86,9 +86,9 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, aj);
                     TailJump(ctx, ak, x);
                 }
-                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14 and keeps all other
-                // bits.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << (int)(0x5u)), (byte)(0xFFu));
+                // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the popped return
+                // address and keeps all other bits.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((aj & 1) << (int)(0x5u)), (byte)(0xFFu));
             }
 
             public static void FUN_020D0424(RecompContext ctx) {
@@ -168,7 +168,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, am);
                     TailJump(ctx, an, x);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << (int)(0x5u)), (byte)(0xFFu));
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((am & 1) << (int)(0x5u)), (byte)(0xFFu));
             }
 
             public static void FUN_020D0440(RecompContext ctx) {
@@ -297,7 +297,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, ah);
                     TailJump(ctx, ai, x);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << (int)(0x5u)), (byte)(0xFFu));
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ah & 1) << (int)(0x5u)), (byte)(0xFFu));
             }
 
             public static void FUN_020D04B0(RecompContext ctx) {
@@ -375,7 +375,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, ai);
                     TailJump(ctx, aj, x);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << (int)(0x5u)), (byte)(0xFFu));
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ai & 1) << (int)(0x5u)), (byte)(0xFFu));
             }
 
             public static void FUN_020D04D0(RecompContext ctx) {
@@ -450,7 +450,7 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, af);
                     TailJump(ctx, ag, x);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1) << (int)(0x5u)), (byte)(0xFFu));
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((af & 1) << (int)(0x5u)), (byte)(0xFFu));
             }
         }
 

@@ -112,7 +112,7 @@ public static partial class Funcs
                 IndirectJump(ctx, R14);
                 TailJump(ctx, RecompReturnLR, RecompExitPC);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (R14 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

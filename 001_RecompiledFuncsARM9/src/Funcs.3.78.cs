@@ -54,7 +54,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.IndirectJump(ctx, lrToPcDest);
                         Recomp.TailJump(ctx, checkTail, saved_tail);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lrToPcDest & 0x1) << 5), 255);
                     return;
                 }
                 Cycles += CPUTiming.FetchCycles(0x02028F80u, 2, false);

@@ -344,7 +344,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, caller_back, _asPc);
                     }
                     // No convergence - implicit return.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((lt_dfc & 1u) << 5), 0xff);
                     return;
                 }
                 resume_20d0de8:

@@ -172,6 +172,7 @@ public static partial class Funcs
 
             // The pop may land on a label inside this routine instead of the caller, so the exit
             // sequence can run again from step 7 or 8.
+            uint target = 0;
             while (true)
             {
                 if (step == 7)
@@ -197,7 +198,7 @@ public static partial class Funcs
                 // pop { r4, pc }
                 uint frame = ctx.R13;
                 ctx.R4 = Read32(frame);
-                uint target = Read32(frame + 4u);
+                target = Read32(frame + 4u);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(frame, 2, false);
                 ctx.R13 = frame + 8u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
@@ -231,9 +232,9 @@ public static partial class Funcs
                 break;
             }
 
-            // Bit 5 of the CPSR is taken from bit 0 of R14, so the caller resumes in the
-            // instruction set its return address marks.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+            // Bit 5 of the CPSR is taken from bit 0 of the popped return address, so the
+            // caller resumes in the instruction set its return address marks.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
 
             void SetMoveFlags(uint result)
             {

@@ -368,7 +368,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, RecompUtil_stackVar_51_12);
                     Recomp.TailJump(ctx, RecompUtil_stackVar_64_0, callerReturn);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 0xFF); // bx lr
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((RecompUtil_stackVar_51_12 & 1) << 5), 0xFF); // pop return
                 // The early return keeps the rejected path from falling into the call below. The
                 // label is reached by the branch above, a pending resume or a redirected return.
                 return;

@@ -170,8 +170,9 @@ resume_0x020d6f14:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d6f36); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            // CPSR bit 5, the Thumb state bit, takes bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            // CPSR bit 5, the Thumb state bit, takes bit 0 of the popped return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6f36 & 1u) << 5, 0xff);
             return;
 // Timer stage: the timer at +28 counts up once per call, and the stage advances only after it
 // passes 60. Counting from 0, that happens on the 61st call. The timer is not reset, so the next
@@ -238,7 +239,7 @@ resume_0x020d6f38:;
                     { uint __ret = ctx.R14; Recomp.IndirectJump(ctx, ret_0x020d6f62); Recomp.TailJump(ctx, __ret, entryWithMode); }
                     break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ctx.R14 & 1u) << 5, 0xff);
+            ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (ret_0x020d6f62 & 1u) << 5, 0xff);
             return;
 // R1 still holds the flags halfword read before dispatch, so this tests bit 0. With bit 0 clear,
 // the handler goes straight to the 0x020d6f82 path.

@@ -295,8 +295,8 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
                 // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from bit 0 of
-                // R14 before control goes back to the caller.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // the popped return address before control goes back to the caller.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // Here r0 > 0 and r1 <= 0. The flags still come from cmp r1, #0 at the start, so bge is
@@ -447,7 +447,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // For r0 > 0 and r1 == 0 the result is 1 << 14 = 0x4000.
@@ -528,7 +528,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // Here r0 <= 0. The flags still come from cmp r0, #0 at the start, so bge is taken only
@@ -702,7 +702,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // Here r0 has been negated to a magnitude and r1 >= 0. The flags still come from cmp r1,
@@ -850,7 +850,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // For r0 < 0 and r1 == 0 the result is 3 << 14 = 0xC000.
@@ -930,7 +930,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // When r0 == 0, the sign of r1 alone decides the result. Negative gives 0x8000, and zero
@@ -1026,7 +1026,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // For r0 == 0 and r1 < 0 the result is 2 << 14 = 0x8000.
@@ -1106,7 +1106,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // r1 holds the larger magnitude here. If it is zero, the code returns 0 before making the
@@ -1199,7 +1199,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, callerLr, lr_tbit);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 1u) << 5), 255);
                 return;
             }
         // r0 is the add/subtract flag, 1 or 0. Only Z is needed, so only Z is set.

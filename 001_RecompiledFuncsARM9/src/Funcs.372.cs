@@ -118,9 +118,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r2_1_);
                     Recomp.TailJump(ctx, lr_1_, lr_0_);
                 }
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14, so the caller continues in the
-                // state its return address selects.
-                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the popped return address, so the
+                // caller continues in the state its return address selects.
+                ctx.WriteCPSR((ctx.CPSR & ~32u) | ((r2_1_ & 1u) << 5), 255);
                 return;
             }
             // R4 is the loop index starting at 0, and R7 is the constant 1 used to build mask

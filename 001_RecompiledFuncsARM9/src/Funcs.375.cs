@@ -143,7 +143,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, _pc);
                     Recomp.TailJump(ctx, _lr, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_pc & 1u) << 5), 0xFF);
                 return;
             }
             L0:

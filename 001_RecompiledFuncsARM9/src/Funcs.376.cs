@@ -687,7 +687,7 @@ loc_020D748E:
             // Ordinary return to the caller. CPSR bit 5 (T) is set from bit 0 of R14, and the
             // other bits are kept.
             if ((branchTarget & ~1U) == returnAddress147) {
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)(((ctx.R14 & 1) != 0) ? ((uint)1 << (int)0x5) : 0), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)(((branchTarget & 1) != 0) ? ((uint)1 << (int)0x5) : 0), 0xFF);
                 return;
             }
             // A saved return address that points back into this function continues at the matching

@@ -18,6 +18,7 @@ public static partial class Funcs {
             // The caller's return target with the Thumb bit cleared. A popped return equal to this
             // ends the routine with a plain C# return instead of a dispatch.
             uint et = ctx.R14 & 0xfffffffe;
+            uint R14 = 0;
             if (Recomp.HasPendingResume) {
                 // Resuming lands only on the points just after a call or on a return block, so
                 // execution skips the prologue that already ran.
@@ -141,7 +142,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(addr);
             ctx.R5 = Memory.Read32(addr + 4);
             ctx.R6 = Memory.Read32(addr + 8);
-            uint R14 = Memory.Read32(addr + 12);
+            R14 = Memory.Read32(addr + 12);
             Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
             ctx.R13 = sp + 16;
             Cycles += CPUTiming.JumpCycles(R14, (R14 & 1) != 0);
@@ -160,9 +161,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, ret, et);
                     break;
             }
-            // Sets the CPSR Thumb bit (0x20) from bit 0 of R14, so the mode matches the return
-            // address.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            // Sets the CPSR Thumb bit (0x20) from bit 0 of the popped return address, so the
+            // mode matches the return address.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14 & 0x00000001) << 5), 0xff);
             return;
             }
             L_020D7642:
@@ -181,7 +182,7 @@ public static partial class Funcs {
             ctx.R4 = Memory.Read32(addr);
             ctx.R5 = Memory.Read32(addr + 4);
             ctx.R6 = Memory.Read32(addr + 8);
-            uint R14 = Memory.Read32(addr + 12);
+            R14 = Memory.Read32(addr + 12);
             Cycles -= CPUTiming.SequentialSaving(addr, 4, false);
             ctx.R13 = sp + 16;
             Cycles += CPUTiming.JumpCycles(R14, (R14 & 1) != 0);
@@ -199,7 +200,7 @@ public static partial class Funcs {
             }
             break;
             continue_L_020D7642:;}
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14 & 0x00000001) << 5), 0xff);
         }
         /// <summary>
         /// Clears the word at offset 48 of the first base, then returns with Z set and N clear.
@@ -230,6 +231,7 @@ public static partial class Funcs {
         public static void FUN_020D7660(RecompContext ctx) {
             Recomp.NoteEntry(0x020D7660);
             uint et = ctx.R14 & 0xfffffffe;
+            uint R14 = 0;
             if (Recomp.HasPendingResume) {
                 if (Recomp.TakePendingResume(0x020D7688)) goto L_020D7688;
                 if (Recomp.TakePendingResume(0x020D7692)) goto L_020D7692;
@@ -329,7 +331,7 @@ public static partial class Funcs {
             uint sp = ctx.R13;
             uint addr = sp;
             ctx.R4 = Memory.Read32(addr);
-            uint R14 = Memory.Read32(addr + 4);
+            R14 = Memory.Read32(addr + 4);
             Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
             ctx.R13 = sp + 8;
             Cycles += CPUTiming.JumpCycles(R14, (R14 & 1) != 0);
@@ -345,7 +347,7 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, ret, et);
                     break;
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14 & 0x00000001) << 5), 0xff);
             return;
             }
             L_020D76A4:
@@ -358,7 +360,7 @@ public static partial class Funcs {
             uint sp = ctx.R13;
             uint addr = sp;
             ctx.R4 = Memory.Read32(addr);
-            uint R14 = Memory.Read32(addr + 4);
+            R14 = Memory.Read32(addr + 4);
             Cycles -= CPUTiming.SequentialSaving(addr, 2, false);
             ctx.R13 = sp + 8;
             Cycles += CPUTiming.JumpCycles(R14, (R14 & 1) != 0);
@@ -376,7 +378,7 @@ public static partial class Funcs {
             }
             break;
             continue_L_020D76A4:;}
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 0x00000001) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((R14 & 0x00000001) << 5), 0xff);
         }
     }
 }

@@ -69,7 +69,7 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, link, returnTarget);
           }
-          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5) /* Thumb */, 0xff);
+          ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1) << 5) /* Thumb */, 0xff);
           return 0;
         }
 

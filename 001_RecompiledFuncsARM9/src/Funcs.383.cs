@@ -162,8 +162,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __231, __3);
             }
             // This is a plain return to the caller. CPSR bit 5 is the Thumb state bit, set here
-            // from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            // from bit 0 of the popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__197 & 1) << 5), 0xFF);
             return;
         // Any other state: it is overwritten with 3, and R0 still holds the base 0x227B4C0 until
         // the load from +0x34.

@@ -92,8 +92,9 @@ namespace RecompiledFuncs.ARM9 {
                     if ((tmp27 & ~1u) - 34438734U < 218U) throw Recomp.JumpError("FUN_020D7E4C", 34438744U, tmp27);
                     uint ra=ctx.R14; Recomp.IndirectJump(ctx, tmp27); Recomp.TailJump(ctx, ra, ret);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 255);
+                // Copies bit 0 of the popped return address into CPSR bit 5,
+                // the Thumb state bit.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp27 & 0x1u) << 5), 255);
                 return;
                 L_020d7e5a: ;
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020D7E40, 3, true);

@@ -231,8 +231,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _savedLR68, rootRet);
             }
             // Bit 5 of CPSR is the ARM Thumb state bit. Before returning, it is rebuilt from bit 0
-            // of ctx.R14 and all other bits are kept.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // of the popped return address and all other bits are kept.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR14 & 1u) << 5, 0xFF);
             return;
         L_0x020d80c8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D80C0, 2, true);
@@ -330,7 +330,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR142);
                 Recomp.TailJump(ctx, _savedLR69, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR142 & 1u) << 5, 0xFF);
             return;
         L_0x020d80de:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020D80C0, 1, true) + CPUTiming.FetchCycles(0x020D80E0, 5, true);
@@ -589,7 +589,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR143);
                 Recomp.TailJump(ctx, _savedLR70, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR143 & 1u) << 5, 0xFF);
             return;
         // This jump-table case passes 0x0227CA60, read from the literal at 0x020D81A4, to
         // FUN_0200BD64. A nonzero result calls FUN_020D8060 and returns. A zero result goes on to
@@ -671,7 +671,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR144);
                 Recomp.TailJump(ctx, _savedLR71, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR144 & 1u) << 5, 0xFF);
             return;
         // This is also a jump-table target in its own right. A nonzero result from FUN_020D7B7C
         // returns at once; a zero result calls FUN_020D8060 first.
@@ -748,7 +748,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR145);
                 Recomp.TailJump(ctx, _savedLR72, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR145 & 1u) << 5, 0xFF);
             return;
         // The call pattern matches 0x020d810a, minus the state store: R0 = 0x0227C240 goes to
         // FUN_0200C3C4. A nonzero result runs FUN_020D71AC and ends through 0x020d815e with R0 =
@@ -917,7 +917,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR1413);
                 Recomp.TailJump(ctx, _savedLR130, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR1413 & 1u) << 5, 0xFF);
             return;
         // This jump-table case works like 0x020d8132, but a zero result from FUN_0200BD64 moves on
         // to FUN_020D7574 at 0x020d818c.
@@ -998,7 +998,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR1414);
                 Recomp.TailJump(ctx, _savedLR131, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR1414 & 1u) << 5, 0xFF);
             return;
         // A nonzero result from FUN_020D7574 returns at once. A zero result calls FUN_020D8060 and
         // then falls through into the epilogue below.
@@ -1079,7 +1079,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, popR1494);
                 Recomp.TailJump(ctx, _savedLR204, rootRet);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (popR1494 & 1u) << 5, 0xFF);
             return;
         }
     }

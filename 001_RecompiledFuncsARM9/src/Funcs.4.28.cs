@@ -113,8 +113,9 @@ public static partial class Funcs
                 IndirectJump(ctx, R14);
                 TailJump(ctx, RecompReturnLR, RecompExitPC);
             }
-            // The Thumb bit follows bit 0 of R14, and the other CPSR bits are preserved.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            // The Thumb bit follows bit 0 of the popped return address, and the other
+            // CPSR bits are preserved.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (R14 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

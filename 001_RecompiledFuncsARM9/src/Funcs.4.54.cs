@@ -63,7 +63,7 @@ public static unsafe partial class Funcs {
                             TailJump(ctx, retLR, savedReturnPC);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xff);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 0xff);
                     return;
                 }
             }

@@ -83,9 +83,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, ldmPc);
                     Recomp.TailJump(ctx, savedLR, returnAddress);
                 }
-                // This replaces CPSR bit 5 (the Thumb state bit) with bit 0 of R14. The returned 0
-                // tells the dispatch loop to leave the method.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                // This replaces CPSR bit 5 (the Thumb state bit) with bit 0 of the popped return
+                // address. The returned 0 tells the dispatch loop to leave the method.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ldmPc & 1u) << 5), 255);
                 return 0;
             }
 

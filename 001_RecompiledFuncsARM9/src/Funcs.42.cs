@@ -106,9 +106,10 @@ namespace RecompiledFuncs.ARM9
             }
             if (!retry)
             {
-              // Masking with 0xFFFFFFDF clears bit 5, and bit 0 of R14 is then copied into it.
-              // This leaves the Thumb state matching the address being returned to.
-              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+              // Masking with 0xFFFFFFDF clears bit 5, and bit 0 of the popped return address
+              // is then copied into it. This leaves the Thumb state matching the address being
+              // returned to.
+              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target & 1U) << 5, byte.MaxValue);
               return;
             }
           }
@@ -250,7 +251,7 @@ namespace RecompiledFuncs.ARM9
             }
             if (!retry)
             {
-              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (ctx.R14 & 1U) << 5, byte.MaxValue);
+              ctx.WriteCPSR(ctx.CPSR & 4294967263U | (target & 1U) << 5, byte.MaxValue);
               return;
             }
           }

@@ -156,7 +156,7 @@ public static partial class Funcs
                 TailJump(ctx, r14, retForReturnChecks);
             }
         return_resume_34448896:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << (int)(5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r0_16 & 1u) << (int)(5), 0xFF);
         }
     }
 }

@@ -181,9 +181,9 @@ public static partial class Funcs
                             IndirectJump(ctx, temp_26);
                             TailJump(ctx, temp_lr, returnAddress);
                         }
-                        // Bit 5 of CPSR is the Thumb state bit; it is replaced with bit 0 of R14
-                        // before leaving.
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                        // Bit 5 of CPSR is the Thumb state bit; it is replaced with bit 0 of the
+                        // popped return address before leaving.
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (temp_26 & 1u) << 5, 0xFF);
                         return;
                     }
                     case 0x20DC626:

@@ -212,9 +212,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, r15);
                     Recomp.TailJump(ctx, esp_r14_1, func_entry);
                 }
-                // Bit 0 of R14 becomes the CPSR T bit (bit 5), selecting ARM or Thumb state for
-                // the caller.
-                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((ctx.R14 & 1) << 5), 0xFF);
+                // Bit 0 of the popped return address becomes the CPSR T bit (bit 5), selecting ARM
+                // or Thumb state for the caller.
+                ctx.WriteCPSR((ctx.CPSR & ~32U) | ((r15 & 1) << 5), 0xFF);
                 return;
             }
             Scheduler.Cycles += 1;

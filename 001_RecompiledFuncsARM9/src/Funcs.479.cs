@@ -157,7 +157,7 @@ L01FF9610:
                     Recomp.IndirectJump(ctx, temp_r14_29);
                     Recomp.TailJump(ctx, temp_r14_30, returnTarget);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((temp_r14_29 & 1U) << 5), 255);
                 return;
             }
 

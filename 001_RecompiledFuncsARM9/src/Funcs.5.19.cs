@@ -82,8 +82,9 @@ public static partial class Funcs
                 IndirectJump(ctx, R14);
                 TailJump(ctx, RecompReturnLR, RecompExitPC);
             }
-            // Bit 5 of CPSR is the Thumb bit, and it is taken from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            // Bit 5 of CPSR is the Thumb bit, and it is taken from bit 0 of the
+            // popped return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (R14 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

@@ -161,8 +161,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, returnAddress);
                     Recomp.TailJump(ctx, savedLr, lr);
                 }
-                // CPSR bit 5 (Thumb state) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 (Thumb state) is taken from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 255);
                 return;
             }
             

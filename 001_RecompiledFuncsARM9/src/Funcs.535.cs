@@ -112,9 +112,9 @@ public static partial class Funcs
                 IndirectJump(ctx, R14);
                 TailJump(ctx, RecompReturnLR, RecompExitPC);
             }
-            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of R14, and the other bits
-            // are kept.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (ctx.R14 & 0x00000001u) << 5, 0xFF);
+            // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped return
+            // address, and the other bits are kept.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | (R14 & 0x00000001u) << 5, 0xFF);
         }
     }
 }

@@ -136,9 +136,10 @@ public static partial class Funcs
                     // continues to the saved return address.
                     Recomp.TailJump(ctx, _ret, _rgas);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of LR so the caller
-                // resumes in its own instruction set; LR = 0x02008703 gives T = 1.
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb state bit. It is set from bit 0 of the popped
+                // return address so the caller resumes in its own instruction set; 0x02008703
+                // gives T = 1.
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_epc & 1u) << 5), 255);
                 return;
             }
             L_020086D4: ;
@@ -214,7 +215,7 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _epc);
                     Recomp.TailJump(ctx, _ret, _rgas);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((_epc & 1u) << 5), 255);
                 return;
             }
             L_020086E8: ;

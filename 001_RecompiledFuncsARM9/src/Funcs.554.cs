@@ -137,6 +137,7 @@ public static partial class Funcs {
                 ctx.C = _cmp_lhs >= _cmp_rhs;
                 ctx.V = (int)((_cmp_lhs ^ _cmp_rhs) & (_cmp_lhs ^ _cmp_result)) < 0;
             }
+            uint loadVal_r14 = 0;
             // POP {r3-r7, r14}
             {
                 uint sp = ctx.R13;
@@ -146,7 +147,7 @@ public static partial class Funcs {
                 ctx.R5 = Memory.Read32(addr + 8);
                 ctx.R6 = Memory.Read32(addr + 12);
                 ctx.R7 = Memory.Read32(addr + 16);
-                uint loadVal_r14 = Memory.Read32(addr + 20);
+                loadVal_r14 = Memory.Read32(addr + 20);
                 Scheduler.Cycles -= SequentialSaving(addr, 6, false);
                 ctx.R13 = sp + 24;
                 Scheduler.Cycles += JumpCycles(loadVal_r14, (loadVal_r14 & 1) != 0);
@@ -170,9 +171,9 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, __r14, __savedR14);
                 }
             }
-            // CPSR bit 5 (0x20) is the Thumb flag. It is taken from bit 0 of R14 so execution
-            // continues in the caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // CPSR bit 5 (0x20) is the Thumb flag. It is taken from bit 0 of the popped
+            // return address so execution continues in the caller's instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadVal_r14 & 1u) << 5), 0xFF);
             return;
             L_0200C156: {
                 Scheduler.Cycles += FetchCycles(0x0200C140, 2, true);
@@ -224,7 +225,7 @@ public static partial class Funcs {
                     ctx.R5 = Memory.Read32(addr + 8);
                     ctx.R6 = Memory.Read32(addr + 12);
                     ctx.R7 = Memory.Read32(addr + 16);
-                    uint loadVal_r14 = Memory.Read32(addr + 20);
+                    loadVal_r14 = Memory.Read32(addr + 20);
                     Scheduler.Cycles -= SequentialSaving(addr, 6, false);
                     ctx.R13 = sp + 24;
                     Scheduler.Cycles += JumpCycles(loadVal_r14, (loadVal_r14 & 1) != 0);
@@ -242,7 +243,7 @@ public static partial class Funcs {
                         Recomp.TailJump(ctx, __r14, __savedR14);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((loadVal_r14 & 1u) << 5), 0xFF);
                 return;
             }
             L_0200C164: {
@@ -425,7 +426,6 @@ public static partial class Funcs {
                     Memory.Write16(_addr, (ushort)ctx.R0);
                 }
                 // POP {r3-r7, r14}
-                uint loadVal_r14;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;
@@ -481,7 +481,6 @@ public static partial class Funcs {
                 // slot.
                 Scheduler.Cycles += 1 + FetchCycles(0x0200C1C0, 1, true);
                 // POP {r3-r7, r14}
-                uint loadVal_r14;
                 {
                     uint sp = ctx.R13;
                     uint addr = sp;

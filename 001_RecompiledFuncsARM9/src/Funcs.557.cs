@@ -44,9 +44,10 @@ public static partial class Funcs {
                     Recomp.TailJump(ctx, retAddr, _lr);
                 }
 
-                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of R14 so the caller
-                // resumes in the instruction set its return address encodes.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((ctx.R14 & 1)) << 5), 0x00FF);
+                // CPSR bit 5 is the Thumb state bit; it is set from bit 0 of the popped return
+                // address so the caller resumes in the instruction set its return address
+                // encodes.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | (((pop_jumpTarget & 1)) << 5), 0x00FF);
                 return 0;
             }
 

@@ -87,9 +87,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, rr8);
                 Recomp.TailJump(ctx, rr9, target_pc);
             }
-            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14, so execution
-            // continues in the state that return address names.
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the popped return
+            // address, so execution continues in the state that return address names.
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((rr8 & 1u) << 5), 0xFF);
             return;
         l_0x0200df22:
             Scheduler.Cycles += CPUTiming.FetchCycles(33611552, 2, true);

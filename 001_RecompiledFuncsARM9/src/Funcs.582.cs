@@ -285,8 +285,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, emptyTarget);
                 Recomp.TailJump(ctx, emptyLink, returnAddress);
             }
-            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 255);
+            // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the popped
+            // return address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (emptyTarget & 0x1u) << 5, 255);
             return;
         // Selects the base from the conversion character by comparisons. 'd' and 'i' take the
         // signed base-10 path, 'u' gives base 10, 'o' base 8, and 'x' or 'X' base 16.

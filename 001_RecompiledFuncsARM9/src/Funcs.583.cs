@@ -242,9 +242,9 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, r13);
             LibRecomp.ARM9.Recomp.TailJump(ctx, savedR14, r14_at_entry);
             }
-            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of LR, so the caller resumes in
-            // the instruction set it branched from.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1u) << 5), 255);
+            // The Thumb state bit (CPSR bit 5) is taken from bit 0 of the popped return address,
+            // so the caller resumes in the instruction set it branched from.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((r13 & 1u) << 5), 255);
             return;
             }
 L0:

@@ -172,8 +172,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, _t);
                     Recomp.TailJump(ctx, _lr, returnAddress);
                 }
-                // The CPSR T bit (bit 5) is taken from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1) << 5), 255);
+                // The CPSR T bit (bit 5) is taken from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t & 1) << 5), 255);
                 return false;
             }
 

@@ -2269,8 +2269,8 @@ public static partial class Funcs
                     Recomp.TailJump(c, linkRegister, callerReturn);
                 }
                 // Before the real return, CPSR bit 5, the Thumb state bit, is set from bit 0 of
-                // R14.
-                c.WriteCPSR(c.CPSR & ~32u | (c.R14 & 1u) << 5, 0xFF);
+                // the popped return address.
+                c.WriteCPSR(c.CPSR & ~32u | (target & 1u) << 5, 0xFF);
                 return 0;
             }
         }

@@ -127,8 +127,9 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __returnTarget2, __returnTarget);
                 }
 
-                // Sets the CPSR T bit (bit 5) from bit 0 of R14. All other bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~(0x00000020u)) | ((ctx.R14 & 0x00000001u) << 5), 0xFF);
+                // Sets the CPSR T bit (bit 5) from bit 0 of the popped return address.
+                // All other bits are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~(0x00000020u)) | ((t & 0x00000001u) << 5), 0xFF);
                 return true;
             }
 

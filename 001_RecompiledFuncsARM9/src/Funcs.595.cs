@@ -324,8 +324,8 @@ public static partial class Funcs {
 				IndirectJump(ctx, var_16);
 				TailJump(ctx, var_lr, thunk_lr);
 			}
-			// The Thumb bit is taken from bit 0 of R14.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			// The Thumb bit is taken from bit 0 of the popped return address.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((var_16 & 1u) << 5), 0xFF);
 			return;
 			
 			// Conversion dispatch compares character codes. 'd' (100) and 'i' (105) are signed,

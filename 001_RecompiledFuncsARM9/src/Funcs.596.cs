@@ -219,8 +219,9 @@ public static partial class Funcs
                 IndirectJump(ctx, newPC);
                 TailJump(ctx, realReturnAddress, fnExit);
             }
-            // Sets CPSR bit 5 (Thumb) from bit 0 of R14. 0xFFFFFFDF clears only that bit first.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Sets CPSR bit 5 (Thumb) from bit 0 of the popped return address. 0xFFFFFFDF
+            // clears only that bit first.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((newPC & 1u) << 5), 0xFF);
             return;
             L_0201142a:
             NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(0x02011420u, 11, true);

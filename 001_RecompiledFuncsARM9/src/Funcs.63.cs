@@ -202,8 +202,9 @@ public static partial class Funcs {
                     IndirectJump(ctx, target);
                     TailJump(ctx, indirTarget, lr);
                 }
-                // Bit 5 of CPSR is the Thumb state bit. It is set or cleared from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1) << 5, 255);
+                // Bit 5 of CPSR is the Thumb state bit. It is set or cleared from bit 0 of the
+                // popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1) << 5, 255);
             }
             return;
             _02008E98:

@@ -575,13 +575,14 @@ namespace RecompiledFuncs.ARM9
                     ctx.N = ((int)(0x0) - (int)(0x0)) < 0;
                     ctx.Z = 0x0 == 0x0;
                     ctx.R0 = 0x0;
+                    uint _ret = 0;
                     {
                         uint r13_h = ctx.R13;
                         uint R13_13 = r13_h;
                         ctx.R4 = Memory.Read32(R13_13);
                         ctx.R5 = Memory.Read32(R13_13 + 4);
                         ctx.R6 = Memory.Read32(R13_13 + 8);
-                        uint _ret = Memory.Read32(R13_13 + 12);
+                        _ret = Memory.Read32(R13_13 + 12);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(R13_13, 4, false);
                         ctx.R13 = r13_h + 16;
                         Scheduler.Cycles += CPUTiming.JumpCycles(_ret, (_ret & 1) != 0);
@@ -603,7 +604,7 @@ namespace RecompiledFuncs.ARM9
                             Recomp.TailJump(ctx, _earlyLr, _lr);
                         }
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_ret & 1u) << 5), 0xFF);
                     return;
                 }
             L0:

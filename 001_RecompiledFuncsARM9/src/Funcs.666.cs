@@ -107,10 +107,10 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, savedLink, returnAddress);
                 }
-                // Bit 5 of CPSR (the Thumb bit) is set from bit 0 of LR, so the caller continues
-                // in the instruction set its return address encodes. Mask 0xFF limits the write to
-                // the control byte.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+                // Bit 5 of CPSR (the Thumb bit) is set from bit 0 of the popped return address, so
+                // the caller continues in the instruction set its return address encodes. Mask
+                // 0xFF limits the write to the control byte.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 0x00000001u) << 5), 0x000000FF);
                 return;
             }
         L_0201B436:
@@ -415,7 +415,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target);
                 Recomp.TailJump(ctx, savedLink, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((target & 0x00000001u) << 5), 0x000000FF);
             return;
         L_0201B49E:
             Scheduler.Cycles += CPUTiming.FetchCycles(33666176u, 1, true) + CPUTiming.FetchCycles(33666208u, 1, true);

@@ -394,7 +394,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, __ret_jump);
                         Recomp.TailJump(ctx, __ret_link, __intra);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret_jump & 1u) << 5), 255);
                     return;
                 }
                 L0:

@@ -114,8 +114,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _l0002DD8_ldm0);
                 Recomp.TailJump(ctx, retAddr, savedLr);
             }
-            // CPSR bit 5 is the Thumb flag, copied from bit 0 of R14; R14 = 0x02002E09 sets it.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u)<<5), 0xFF);
+            // CPSR bit 5 is the Thumb flag, copied from bit 0 of the popped return address;
+            // 0x02002E09 sets it.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((_l0002DD8_ldm0 & 1u)<<5), 0xFF);
             return;
         _02002DCC:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02002DC0, 2, true);

@@ -301,9 +301,9 @@ public static partial class Funcs
                             Recomp.TailJump(ctx, link, returnAddress);
                         }
 
-                        // Bit 5 of CPSR takes bit 0 of the current R14, and every other bit is
-                        // kept.
-                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 1u) << 5), 255);
+                        // Bit 5 of CPSR takes bit 0 of the popped return address, and every
+                        // other bit is kept.
+                        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((poppedPc & 1u) << 5), 255);
                         return;
                     }
 

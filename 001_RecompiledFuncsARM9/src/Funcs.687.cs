@@ -160,7 +160,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_2);
                     Recomp.TailJump(ctx, r14_3, lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((r14_2 & 1u) << 5), 0xFF);
                 return;
                 L_0201c286:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x0201c280u, 4, true);

@@ -79,8 +79,9 @@ L_0201c9d0:
 							break;
 					}
 				}
-				// Copies bit 0 of R14 into CPSR bit 5, the Thumb state flag.
-				ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x00000020)) | (((ctx.R14 & (uint)(0x00000001)) >> 0) << 5), (255));
+				// Copies bit 0 of the popped return address into CPSR bit 5,
+				// the Thumb state flag.
+				ctx.WriteCPSR((ctx.CPSR & ~(uint)(0x00000020)) | (((new_pc_202E_0 & (uint)(0x00000001)) >> 0) << 5), (255));
 				return;
 L_0201ca04:
 				Scheduler.Cycles += 2 + CPUTiming.FetchCycles(0x0201ca00, 7, false) + CPUTiming.FetchCycles(0x0201ca20, 8, false);

@@ -185,8 +185,9 @@ public static partial class Funcs {
                         break;
                     }
                     }
-                    // CPSR bit 5 is set from bit 0 of R14 before leaving.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+                    // CPSR bit 5 is set from bit 0 of the popped return address
+                    // before leaving.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
                     return;
                 }
             }
@@ -347,7 +348,7 @@ public static partial class Funcs {
                     break;
                 }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ret & 0x00000001u) << 5), 0xff);
                 return;
             }
         }

@@ -86,8 +86,9 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadValue);
                 TailJump(ctx, returnAddress_1, funcReturn);
             }
-            // Sets Thumb state (CPSR bit 5) from bit 0 of LR, as an interworking return does.
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Sets Thumb state (CPSR bit 5) from bit 0 of the popped return address, as an
+            // interworking return does.
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((loadValue & 1) << 5), 0xFF);
             return;
             return_target_0x0201f7ba:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7A0, 3, true) + CPUTiming.FetchCycles(0x0201F7C0, 1, true);
@@ -128,7 +129,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadValue_2);
                 TailJump(ctx, returnAddress_2, funcReturn);
             }
-            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((loadValue_2 & 1) << 5), 0xFF);
             return;
             return_target_0x0201f7c6:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0201F7C0, 3, true);

@@ -272,7 +272,7 @@ public static partial class Funcs
 					Recomp.IndirectJump(ctx, target);
 					Recomp.TailJump(ctx, LR, returnAddress);
 				}
-				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 0x1u) << 5), 0xFF);
+				ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 0x1u) << 5), 0xFF);
 				return 0u;
 			}
 

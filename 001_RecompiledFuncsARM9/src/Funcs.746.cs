@@ -76,8 +76,9 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, _bl);
                 TailJump(ctx, __lr, __ret);
             }
-            // Sets the T bit (0x20) from R14 bit 0, as a bx to the link register would.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1u) != 0u) ? (uint)0x20 : 0u), 0xFF);
+            // Sets the T bit (0x20) from bit 0 of the popped return address, as an interworking pop
+            // would.
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_bl & 1u) != 0u) ? (uint)0x20 : 0u), 0xFF);
             }
 
             // ==================== FUNCTION 020209f0 ====================
@@ -364,7 +365,7 @@ namespace RecompiledFuncs.ARM9 {
                 IndirectJump(ctx, _bl4);
                 TailJump(ctx, __lr, __ret);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1u) != 0u) ? (uint)0x20 : 0u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_bl4 & 1u) != 0u) ? (uint)0x20 : 0u), 0xFF);
             }
         }
     }

@@ -167,9 +167,9 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 } while ((loadedR14 & ~1U) == 0x02023212);
 
-                // This sets the Thumb bit (CPSR bit 5) from bit 0 of R14. Example: R14 =
-                // 0x02023251 turns it on.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14) & 1) << 5), 0xFF);
+                // This sets the Thumb bit (CPSR bit 5) from bit 0 of the popped return
+                // address. Example: a return address of 0x02023251 turns it on.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(loadedR14) & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -235,7 +235,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 } while ((loadedR14 & ~1U) == 0x02023224);
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14) & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(loadedR14) & 1) << 5), 0xFF);
             }
 
             /// <summary>
@@ -448,7 +448,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                 }
 
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(ctx.R14) & 1) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((uint)(loadedR14) & 1) << 5), 0xFF);
             }
 
             /// <summary>

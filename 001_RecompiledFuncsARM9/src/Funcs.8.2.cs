@@ -192,9 +192,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02008558);
                 Recomp.TailJump(ctx, returnAddr_02008558, entryReturn);
             }
-            // Bit 5, the Thumb bit, is set from bit 0 of R14 so execution continues in the
-            // caller's instruction set.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            // Bit 5, the Thumb bit, is set from bit 0 of the popped return address so
+            // execution continues in the caller's instruction set.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_02008558 & 1U) << 5), 255);
             return;
 
         loc_0200855E:
@@ -296,7 +296,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_0200857C);
                 Recomp.TailJump(ctx, returnAddr_0200857C, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_0200857C & 1U) << 5), 255);
             return;
 
         // Any equal pair is rejected: R3 with s3, s0 with s4, R1 with s1, and R2 with s2. The
@@ -398,7 +398,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, target_02008594);
                 Recomp.TailJump(ctx, returnAddr_02008594, entryReturn);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_02008594 & 1U) << 5), 255);
             return;
 
         // FUN_02004984 is called before the divider is touched. From here on, every exit passes

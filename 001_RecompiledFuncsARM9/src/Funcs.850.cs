@@ -81,8 +81,9 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, __ret);
                     Recomp.TailJump(ctx, __tailLr, __initialLR);
                 }
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14, as a BX return would.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the popped return address,
+                // as a BX return would.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret & 1u) << 5), 255);
                 return;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020289A0, 6, false);
@@ -128,7 +129,7 @@ public static partial class Funcs {
                     Recomp.IndirectJump(ctx, __ret_2);
                     Recomp.TailJump(ctx, __tailLr_2, __initialLR);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__ret_2 & 1u) << 5), 255);
                 return;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020289A0, 2, false) + CPUTiming.FetchCycles(0x020289C0, 1, false);

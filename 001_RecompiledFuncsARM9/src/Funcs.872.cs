@@ -96,9 +96,9 @@ public static partial class Funcs
     ctx.R13 = r13_24 + 16;
     // Bit 0 of the popped value selects Thumb timing. It is masked off before any address compare.
     Scheduler.Cycles += CPUTiming.JumpCycles(pop_15, (pop_15 & 1) != 0);
-    // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of R14. Only the low byte of CPSR is
-    // written.
-    if ((pop_15 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU); return; }
+    // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the popped return address. Only
+    // the low byte of CPSR is written.
+    if ((pop_15 & ~1U) == continueTarget) { ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_15) & 1U) << 5), 0x000000FFU); return; }
     // A popped address that names a label in this routine continues there directly.
     switch (pop_15 & ~1U) {
         case 33729356: goto L0;
@@ -116,7 +116,7 @@ public static partial class Funcs
             uint unwindReturnId = ctx.R14;
             Recomp.IndirectJump(ctx, pop_15);
             Recomp.TailJump(ctx, unwindReturnId, continueTarget);
-            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(ctx.R14) & 1U) << 5), 0x000000FFU);
+            ctx.WriteCPSR((ctx.CPSR & ~0x000000020U) | (((uint)(pop_15) & 1U) << 5), 0x000000FFU);
             return;
     }
             L0:

@@ -127,9 +127,9 @@ public static partial class Funcs {
                                 break;
                         }
                     }
-                    // CPSR bit 5 (T) is set from bit 0 of R14, so the caller resumes in ARM or
-                    // Thumb state accordingly.
-                    ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5)), 0xFF);
+                    // CPSR bit 5 (T) is set from bit 0 of the popped return address, so the
+                    // caller resumes in ARM or Thumb state accordingly.
+                    ctx.WriteCPSR(unchecked((ctx.CPSR & ~0x20U) | ((__tmp_target_address & 1U) << 5)), 0xFF);
                     return;
                 }
             }

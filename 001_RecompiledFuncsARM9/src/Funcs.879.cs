@@ -283,6 +283,7 @@ LONG_JUMP_009:
     LibRecomp.ARM9.Recomp.PopActiveCall();
     if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x0202B1A2u)) return;
 after_BL:
+    uint g_R14 = 0;
     do {
     NTRModern.ARM9.Scheduler.Cycles += 0x00000001 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x0202B1A0u, 1, true);
     uint tmp_160 = ctx.R13;
@@ -290,7 +291,7 @@ after_BL:
     ctx.R3 = NTRModern.ARM9.Memory.Read32(tmp_161);
     ctx.R4 = NTRModern.ARM9.Memory.Read32(tmp_161 + 4);
     ctx.R5 = NTRModern.ARM9.Memory.Read32(tmp_161 + 8);
-    uint g_R14 = NTRModern.ARM9.Memory.Read32(tmp_161 + 12);
+    g_R14 = NTRModern.ARM9.Memory.Read32(tmp_161 + 12);
     NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(tmp_161, 4, false);
     ctx.R13 = (tmp_160 + 16);
     NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(g_R14, (g_R14 & 1) != 0);
@@ -341,8 +342,8 @@ after_BL:
             break;
     }
     } while (false);
-    // Sets the T bit (bit 5) from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001) << 5), 0xFF);
+    // Sets the T bit (bit 5) from bit 0 of the popped return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((g_R14 & 0x00000001) << 5), 0xFF);
 }
     }
 }

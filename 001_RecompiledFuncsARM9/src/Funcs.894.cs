@@ -132,9 +132,9 @@ public static partial class Funcs
 				IndirectJump(ctx, tmp82_13);
 				TailJump(ctx, tmp84_13, saved_tb_state);
 			}
-			// Bit 5 (T) of CPSR is rebuilt from bit 0 of R14, leaving the other low bits as they
-			// are.
-			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+			// Bit 5 (T) of CPSR is rebuilt from bit 0 of the popped return address, leaving the
+			// other low bits as they are.
+			ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp82_13 & 1u) << 5), 0xFF);
 			return;
 			// Case 1: FUN_0202C2FC(word at r5+108, incoming r1, 0, 0). r4 becomes 1 only when the
 			// incoming r2, kept in r6, is nonzero.

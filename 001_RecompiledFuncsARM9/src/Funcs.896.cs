@@ -171,8 +171,8 @@ public static partial class Funcs
             }
 
             // Clears the Thumb state bit (bit 5, mask 0xFFFFFFDF) and sets it from the low bit of
-            // lr.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 0x01u) << 5, 0xFF);
+            // the popped return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (popReturn & 0x01u) << 5, 0xFF);
             return;
 
         L_0202C82C:

@@ -268,7 +268,7 @@ public static partial class Funcs
             // CPSR bit 5 is the Thumb flag. It is rebuilt from bit 0 of ctx.R14 as it stands here,
             // and the 0xFF mask limits the write to the low control byte.
             Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_R14_0 & 1) << 5), 0xFF);
         }
 
         // FUN_0202d23c
@@ -475,7 +475,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, temp_PC_1);
             Recomp.TailJump(ctx, returnPC, retPc);
             Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_R14_0 & 1) << 5), 0xFF);
         }
 
         // FUN_0202d264
@@ -681,7 +681,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, temp_PC_1);
             Recomp.TailJump(ctx, returnPC, retPc);
             Return:
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((temp_R14_0 & 1) << 5), 0xFF);
         }
     }
 }

@@ -98,8 +98,9 @@ public static unsafe partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, returnAddress, entryReturn);
                 }
-                // CPSR bit 5 is the Thumb flag, and it is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // CPSR bit 5 is the Thumb flag, and it is set from bit 0 of the
+                // popped return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
                 return true;
             }
 

@@ -185,9 +185,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __target, __savedLR);
                 }
             }
-            // Only CPSR bit 5 (0x20) is replaced, taken from bit 0 of R14. All other bits are kept
-            // as they are.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+            // Only CPSR bit 5 (0x20) is replaced, taken from bit 0 of the popped return address.
+            // All other bits are kept as they are.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (__tmpLR & 1u) << 5, 0xFF);
 return;
             // bl 0x0202E0AC
             L_0202DB7A:

@@ -258,8 +258,9 @@ public static partial class Funcs
                         }
                     }
                 }
-                // Clears CPSR bit 5, the Thumb state bit, and sets it from the low bit of ctx.R14.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b1111_1111);
+                // Clears CPSR bit 5, the Thumb state bit, and sets it from the low bit of the
+                // popped return address.
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((R14_4 & 1u) << 5), 0b1111_1111);
                 return;
             // Steps one byte back. The first byte examined is the terminator, which matches none
             // of the tested characters, so the scan always moves back at least once before testing
@@ -327,6 +328,7 @@ public static partial class Funcs
                     goto L_0202dffe;
                 }
             L_0202e016:;
+                uint R14_2 = 0;
                 do
                 {
                     Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33742752u, 1u, true);
@@ -335,7 +337,7 @@ public static partial class Funcs
                     ctx.R4 = Memory.Read32(_frame_116_469_16);
                     ctx.R5 = Memory.Read32(_frame_116_469_16 + 4u);
                     ctx.R6 = Memory.Read32(_frame_116_469_16 + 8u);
-                    var R14_2 = Memory.Read32(_frame_116_469_16 + 12u);
+                    R14_2 = Memory.Read32(_frame_116_469_16 + 12u);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(_frame_116_469_16, 4u, false);
                     ctx.R13 = _frame_116_469_48 + 16u;
                     Scheduler.Cycles += CPUTiming.JumpCycles(R14_2, (R14_2 & 1u) != 0u);
@@ -364,7 +366,7 @@ public static partial class Funcs
                     }
                 } while (false);
             L_0202e11a:;
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b1111_1111);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((R14_2 & 1u) << 5), 0b1111_1111);
             }
         }
 
@@ -494,7 +496,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, R14_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, R14_2, R14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b1111_1111);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((R14_1 & 1u) << 5), 0b1111_1111);
             }
         }
 
@@ -573,7 +575,7 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, R14_1);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, R14_2, R14);
                 }
-                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((ctx.R14 & 1u) << 5), 0b1111_1111);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((R14_1 & 1u) << 5), 0b1111_1111);
             }
         }
     }

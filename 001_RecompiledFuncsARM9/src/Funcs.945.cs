@@ -528,7 +528,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.IndirectJump(ctx, R14_Tmp);
             LibRecomp.ARM9.Recomp.TailJump(ctx, __lr, returnAddress);
         final:
-            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((ctx.R14 & 1u) << 5), 255);
+            ctx.WriteCPSR((ctx.CPSR & 0xffffffdfu) | ((R14_Tmp & 1u) << 5), 255);
         }
     }
 }

@@ -538,9 +538,9 @@ L23:            uint R14_515, jumpSwitch;
                 var lr = ctx.R14;
                 Recomp.IndirectJump(ctx, R14_515);
                 Recomp.TailJump(ctx, lr, returnTarget);
-// Set the CPSR Thumb bit (bit 5, 0x20) from bit 0 of R14, the same low-bit convention used for
-// return addresses.
-@return:        ctx.WriteCPSR(ctx.CPSR & ~0x20U | (ctx.R14 & 1) << 5, 0xFF);
+// Set the CPSR Thumb bit (bit 5, 0x20) from bit 0 of the popped return address, the same
+// low-bit convention used for return addresses.
+@return:        ctx.WriteCPSR(ctx.CPSR & ~0x20U | (R14_515 & 1) << 5, 0xFF);
                 return;
             }
         }

@@ -53,9 +53,9 @@ public static partial class Funcs
                     IndirectJump(ctx, target);
                     TailJump(ctx, linkReg, returnAddr);
                 }
-                // Copies bit 0 of R14 into the T bit (0x20) of CPSR, so execution continues in the
-                // instruction set the link register marks.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 0x1u) << 5, 0xff);
+                // Copies bit 0 of the popped return address into the T bit (0x20) of CPSR, so
+                // execution continues in the instruction set the return address marks.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 0x1u) << 5, 0xff);
                 return false;
             }
 

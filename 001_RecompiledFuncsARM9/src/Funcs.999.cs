@@ -203,9 +203,10 @@ namespace RecompiledFuncs.ARM9
                             break;
                         }
                     }
-                    // Bit 5 of CPSR, the Thumb state bit, is rewritten from bit 0 of R14, so the
-                    // state on leaving follows that bit of the link register.
-                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 of CPSR, the Thumb state bit, is rewritten from bit 0 of the popped
+                    // return address, so the state on leaving follows that bit of the return
+                    // address.
+                    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r14 & 1u) << 5), 0xFF);
                     return;
                 }
             L1:
@@ -276,7 +277,7 @@ namespace RecompiledFuncs.ARM9
                                 break;
                             }
                         }
-                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 0xFF);
+                        ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((temp_r141 & 1u) << 5), 0xFF);
                         return;
                     }
                 }

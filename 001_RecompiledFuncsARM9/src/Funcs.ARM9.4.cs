@@ -94,9 +94,9 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, return_addr_2);
                         Recomp.TailJump(ctx, __ret, return_addr);
                     }
-                    // CPSR bit 5 is the Thumb bit, set from bit 0 of the caller's R14 so the
-                    // caller resumes in its own instruction set.
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((ctx.R14 & 1) << 5), 255);
+                    // CPSR bit 5 is the Thumb bit, set from bit 0 of the popped return
+                    // address so the caller resumes in its own instruction set.
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((return_addr_2 & 1) << 5), 255);
                     return;
                 }
                 L0:
@@ -147,7 +147,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, return_addr_3);
                         Recomp.TailJump(ctx, __ret_3, return_addr);
                     }
-                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((ctx.R14 & 1) << 5), 255);
+                    ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (uint)((return_addr_3 & 1) << 5), 255);
                     return;
                 }
                 L1:

@@ -139,7 +139,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __sr_020C4A80_lr, __p_020C4A70_return);
             }
             // Rebuilds CPSR bit 5 (0x20, the Thumb state bit) from bit 0 of r14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4A70_r15_case_008 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // r0 is still the object pointer on every path that reaches here, because the branch at
@@ -212,7 +212,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t020C4A70_r15_case_0013);
                 Recomp.TailJump(ctx, __sr_020C4A94_lr, __p_020C4A70_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4A70_r15_case_0013 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // r1 still holds the +0x34 pointer, since only r0 changed after it was loaded. 160 is 156
@@ -264,7 +264,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t020C4A70_r15_case_001A);
                 Recomp.TailJump(ctx, __sr_020C4A9A_lr, __p_020C4A70_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4A70_r15_case_001A & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // r0 is still the original object pointer here, because the branch at 0x020C4A86 did not
@@ -332,7 +332,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __p_020C4A98_r15_case_001C);
                 Recomp.TailJump(ctx, __sr_020C4AA8_lr, __p_020C4A70_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__p_020C4A98_r15_case_001C & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // Reached only when +0x30, +0x34 and +0x38 all hold zero. Returns 1.
@@ -373,7 +373,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t020C4A9A_r15);
                 Recomp.TailJump(ctx, __sr_020C4AAC_lr, __p_020C4A70_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4A9A_r15 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
         }
         /// <summary>
         /// Always returns 1. There is no push, so there is no frame and no resume label.
@@ -511,7 +511,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t020C4AC6_r15);
                 Recomp.TailJump(ctx, __sr_020C4AC8_lr, __p_020C4AB4_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4AC6_r15 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // Reached when bit 2 of the +0x3c halfword is clear, so the result is 0.
@@ -551,7 +551,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, t020C4AC8_r15_case_022);
                 Recomp.TailJump(ctx, __sr_020C4ACC_lr, __p_020C4AB4_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((t020C4AC8_r15_case_022 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // r0 is still the object pointer, since the branch at 0x020C4ABA left it unchanged.
@@ -617,7 +617,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __p_020C4AC4_r15_case_028);
                 Recomp.TailJump(ctx, __sr_020C4ADA_lr, __p_020C4AB4_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__p_020C4AC4_r15_case_028 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
             return;
 
         // Reached when both +0x30 and +0x38 hold zero. Unlike FUN_020C4A70, which returns 1 in
@@ -658,7 +658,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, __p_020C4AC8_r15);
                 Recomp.TailJump(ctx, __sr_020C4ADE_lr, __p_020C4AB4_return);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__p_020C4AC8_r15 & (1u << 0)) == 0 ? 0 : 0x20u), 0xFF);
         }
     }
 }

@@ -155,7 +155,7 @@ public static partial class Funcs
             ctx.R13 = unchecked(var_sp + 0x08u);
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(var_t3, (var_t3 & 1u) != 0);
             if ((var_t3 & ~1u) != __lr) goto L_020DA39C;
-            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5), 0xff);
+            ctx.WriteCPSR(unchecked(ctx.CPSR & ~0x20u | (var_t3 & 1u) << 5), 0xff);
             return;
         L_020DA38E:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x020DA380u, 8, true);

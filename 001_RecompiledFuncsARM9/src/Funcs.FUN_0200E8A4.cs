@@ -286,8 +286,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, r1b, _F08_);
                 }
 
-                // CPSR bit 5 is the Thumb state bit, set here from bit 0 of R14 before returning.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 5), 0xFF); return;
+                // CPSR bit 5 is the Thumb state bit, set here from bit 0 of the popped return
+                // address before returning.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((r1a & 1u) << 5), 0xFF); return;
 
                 L_0200e8fc:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33614048u, 2, true)

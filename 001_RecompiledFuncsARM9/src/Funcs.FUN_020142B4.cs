@@ -304,9 +304,9 @@ L0:
                         return;
                     }
                 }
-                // Bit 5 of CPSR, the ARM Thumb flag, is set from bit 0 of R14. All other bits are
-                // written back as they were read.
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                // Bit 5 of CPSR, the ARM Thumb flag, is set from bit 0 of the popped return
+                // address. All other bits are written back as they were read.
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L1:
                 Cycles += CPUTiming.FetchCycles(33637088u, 2, true);
@@ -417,7 +417,7 @@ L3:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L4:
                 Cycles += CPUTiming.FetchCycles(33637120u, 6, true);
@@ -541,7 +541,7 @@ L7:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L8:
                 Cycles += CPUTiming.FetchCycles(33637152u, 1, true) + CPUTiming.FetchCycles(33637184u, 16, true) + CPUTiming.FetchCycles(33637216u, 5, true);
@@ -732,7 +732,7 @@ L10:
                             return;
                         }
                     }
-                    recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                    recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                     return;
                 }
 L11:
@@ -878,7 +878,7 @@ L15:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L16:
                 Cycles += CPUTiming.FetchCycles(33637312u, 6, true);
@@ -1058,7 +1058,7 @@ L21:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 // k is nonzero on the short path. The converted k goes into R4:R5 rather than R4:R7 here, so F in
 // R7:R6 survives for the final steps.
@@ -1245,7 +1245,7 @@ L28:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L29:
                 Cycles += CPUTiming.FetchCycles(33637472u, 6, true) + CPUTiming.FetchCycles(33637504u, 1, true);
@@ -1871,7 +1871,7 @@ L54:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L55:
                 Cycles += CPUTiming.FetchCycles(33637824u, 6, true);
@@ -2098,7 +2098,7 @@ L64:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L65:
                 Cycles += CPUTiming.FetchCycles(33638048u, 2, true);
@@ -2229,7 +2229,7 @@ L68:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
                 return;
 L69:
                 Cycles += CPUTiming.FetchCycles(33638112u, 6, true);
@@ -2432,7 +2432,7 @@ L76:
                         return;
                     }
                 }
-                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R14 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
+                recomp_context.WriteCPSR((uint)((recomp_context.CPSR & (~(uint)0x20) | ((recomp_context.R3 & 1) << 5)) & 0xFFFFFFFF), 0xFF);
             }
         }
     }

@@ -111,9 +111,10 @@ namespace RecompiledFuncs.ARM9
                         Recomp.IndirectJump(ctx, returnTargetSuccess);
                         Recomp.TailJump(ctx, savedLRSuccess, _recompLRBase);
                         }
-                        // Copies bit 0 of LR into CPSR bit 5, so the caller resumes in the
-                        // instruction set its return address encodes.
-                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((ctx.R14 & 1) << 5), 0xFF);
+                        // Copies bit 0 of the popped return address into CPSR bit 5, so
+                        // the caller resumes in the instruction set its return address
+                        // encodes.
+                        ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((returnTargetSuccess & 1) << 5), 0xFF);
                         return;
                     }
                 }

@@ -139,7 +139,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, sub_return_addr, ___ctx_start);
                 }
                 _finish0:
-                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((_popped & 1u) << 5), 0xFF);
                 return;
             L0:
                 // LDR r0, [PTR_FUN_020d8058]

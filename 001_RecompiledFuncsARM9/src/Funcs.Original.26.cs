@@ -321,8 +321,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, jump_1);
                 Recomp.TailJump(ctx, lr_50, lr_5);
             }
-            // Clears CPSR bit 5 and then sets it from bit 0 of R14.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 0xff);
+            // Clears CPSR bit 5 and then sets it from bit 0 of the popped
+            // return address.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jump_1 & 1U) << 5), 0xff);
             return;
             l_0201d84c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0201d840, 2, thumb:true);

@@ -111,9 +111,10 @@ public static partial class Funcs
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, tmp_mem_r);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __tailRet, lr_entry_002);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5 (the Thumb bit), so execution continues in
-                // the state the link value selects. All other CPSR bits are kept.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                // Copies bit 0 of the popped return address into CPSR bit 5 (the Thumb bit), so
+                // execution continues in the state the return address selects. All other CPSR bits
+                // are kept.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tmp_mem_r & 1u) << 5), 255);
                 return;
             }
             global::NTRModern.ARM9.Scheduler.Cycles += CPUTiming.FetchCycles(33573440, 3, false);

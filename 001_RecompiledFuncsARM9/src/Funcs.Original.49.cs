@@ -146,8 +146,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, R14_tmp20, R14_paclr);
             }
             // On a plain return only CPSR bit 5, the Thumb state, is rewritten. It is taken from
-            // bit 0 of ctx.R14, and the other bits keep their values.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // bit 0 of the popped return address, and the other bits keep their values.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14_ldm & 1u) << 5), 0xFF);
             return;
         L_02005840:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
@@ -231,7 +231,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_ldm);
                 Recomp.TailJump(ctx, R14_tmp20, R14_paclr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14_ldm & 1u) << 5), 0xFF);
             return;
         L_02005854:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02005840, 2, true);
@@ -357,7 +357,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_ldm);
                 Recomp.TailJump(ctx, R14_tmp20, R14_paclr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14_ldm & 1u) << 5), 0xFF);
             return;
         // Reached from the signed test above with R4 = 1, so FUN_020058B8 receives 1.
         L_02005872:
@@ -472,7 +472,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_ldm);
                 Recomp.TailJump(ctx, R14_tmp20, R14_paclr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14_ldm & 1u) << 5), 0xFF);
         }
         /// <summary>
         /// Appends the item whose address is in R0 to the singly linked list with its header at
@@ -593,7 +593,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, R14_pop);
                 Recomp.TailJump(ctx, R14_tmp20, R14_paclr);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((R14_pop & 1u) << 5), 0xFF);
         }
     }
 }

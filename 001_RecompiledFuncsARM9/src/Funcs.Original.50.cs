@@ -206,9 +206,9 @@ public static partial class Funcs
                         break;
                 }
             }
-            // Only CPSR bit 5 changes. It is copied from bit 0 of the current R14, and all other
-            // bits stay as they are.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            // Only CPSR bit 5 changes. It is copied from bit 0 of the popped return address, and
+            // all other bits stay as they are.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (cR14T2 & 1U) << 5, 255);
         }
 
         /// <summary>
@@ -393,7 +393,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (cR14T6 & 1U) << 5, 255);
         }
 
         /// <summary>
@@ -487,7 +487,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, indirectSaveLR, link);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (cR14T4 & 1U) << 5, 255);
         }
 
         /// <summary>
@@ -584,7 +584,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, indirectSaveLR, link);
                 }
             }
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (ctx.R14 & 1U) << 5, 255);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (cR14T8 & 1U) << 5, 255);
         }
     }
 }

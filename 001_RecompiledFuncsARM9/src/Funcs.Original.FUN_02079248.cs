@@ -89,9 +89,10 @@ public static partial class Funcs
             { var r_mov_tmp = (uint)1; ctx.N = (int)r_mov_tmp < 0; ctx.Z = r_mov_tmp == 0; ctx.R0 = (uint)r_mov_tmp; }
             // str        r0, [r4, #0x1c]
             Memory.Write32(ctx.R4 + 28, ctx.R0);
+            uint r_pc_ret;
             // pop        {r3, r4, r5, r15}
-            { uint r_sp = ctx.R13; uint r_sp_local_9 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_9 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_9 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_9 + 0x8); { uint r_sp_load13 = r_sp_local_9 + 0xC; uint r_pc = Memory.Read32(r_sp_load13); Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050660) goto loc_02079264; if (r_pc_arg == 34050678) goto loc_02079276; if (r_pc_arg >= 34050634 && r_pc_arg < 34050688) throw Recomp.JumpError("FUN_02079248", 34050658, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (ctx.R14 & 1) << 5, 0xFF);
+            { uint r_sp = ctx.R13; uint r_sp_local_9 = r_sp; ctx.R3 = Memory.Read32(r_sp_local_9 + 0x0); ctx.R4 = Memory.Read32(r_sp_local_9 + 0x4); ctx.R5 = Memory.Read32(r_sp_local_9 + 0x8); { uint r_sp_load13 = r_sp_local_9 + 0xC; uint r_pc = Memory.Read32(r_sp_load13); r_pc_ret = r_pc; Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R13, 4, false); ctx.R13 += 16; Scheduler.Cycles += CPUTiming.JumpCycles(r_pc, (r_pc & 1) != 0); if ((r_pc & ~1u) != _initialReturnAddress) { uint r_pc_arg = r_pc & ~1u; if (r_pc_arg == 34050660) goto loc_02079264; if (r_pc_arg == 34050678) goto loc_02079276; if (r_pc_arg >= 34050634 && r_pc_arg < 34050688) throw Recomp.JumpError("FUN_02079248", 34050658, r_pc); var r_pc_tmp = ctx.R14; Recomp.IndirectJump(ctx, r_pc); Recomp.TailJump(ctx, r_pc_tmp, _initialReturnAddress); } } }
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (r_pc_ret & 1) << 5, 0xFF);
             return;
 
         loc_02079264:

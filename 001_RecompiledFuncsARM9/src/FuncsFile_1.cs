@@ -263,7 +263,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((twoReturn & 1u) << 5), 0xFF);
             return;
         L_020737fc:
         	Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020737e0, 2, true);
@@ -297,7 +297,7 @@ public static partial class Funcs
                         break;
                 }
             }
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((zeroReturn & 1u) << 5), 0xFF);
             return;
         L_02073800:
         	Scheduler.Cycles += CPUTiming.FetchCycles(0x02073800, 4, true);

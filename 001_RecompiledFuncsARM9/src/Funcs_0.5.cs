@@ -54,10 +54,10 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, __ret);
                     Recomp.TailJump(ctx, __retSaved, __savedPc);
                 }
-                // On a normal return, bit 0 of R14 sets the Thumb bit (CPSR bit 5). For example,
-                // R14 = 0x02001235 sets it and 0x02001234 clears it. Returning 0 tells every
-                // caller of PopFrame to leave the routine.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xff);
+                // On a normal return, bit 0 of the popped return address sets the Thumb bit
+                // (CPSR bit 5). For example, 0x02001235 sets it and 0x02001234 clears it.
+                // Returning 0 tells every caller of PopFrame to leave the routine.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__ret & 1u) << 5), 0xff);
                 return 0;
             }
 

@@ -191,7 +191,7 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, _lr, _origLR);
                 }
                 // Thumb BX — mode switch
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (ctx.R14 & 1) << 5, 255);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (target & 1) << 5, 255);
                 return 0;
             }
 

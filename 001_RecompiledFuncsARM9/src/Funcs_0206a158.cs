@@ -452,7 +452,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, target_0x20a8dcc);
                     Recomp.TailJump(ctx, tailreturn_addr_0x20a8dd0, tail_020a8d9c);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x20a8dcc & 1) << 5), 0xff);
                 return;
             resume_0x020a8db6:
                 ;
@@ -477,7 +477,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, target_0x20a8dcc_v2);
                     Recomp.TailJump(ctx, tailreturn_addr_0x20a8dd0_v2, tail_020a8d9c);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_0x20a8dcc_v2 & 1) << 5), 0xff);
                 return;
             resume_0x020a8dba:
                 ;

@@ -213,9 +213,9 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of R14, and the value
-                // written differs from the current CPSR in no other bit.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                // CPSR bit 5 is the Thumb state bit. It is taken from bit 0 of the popped return
+                // address, and the value written differs from the current CPSR in no other bit.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret & 1u) << 0x5), 0xff);
                 return;
             L_020A50F6:
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A50E0u, 3, true);
@@ -251,7 +251,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret2 & 1u) << 0x5), 0xff);
             }
             /// <summary>
             /// Same call pattern as FUN_020A50C0. Then returns -1 unless the word at R0 equals
@@ -385,7 +385,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret & 1u) << 0x5), 0xff);
                 return;
             L_020A5128:
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A5120u, 3, true);
@@ -419,7 +419,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret2 & 1u) << 0x5), 0xff);
             }
             /// <summary>
             /// Saves R3, R4, R5 and the return address, then calls FUN_020A40B0 with R2 =
@@ -533,7 +533,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret & 1u) << 0x5), 0xff);
                 return;
             L_020A514C:
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x020A5140u, 6, true);
@@ -574,7 +574,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, _pfA9691E7_ret2);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, _pfA9691E7_tail, _pfA9691E7_lr);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 1u) << 0x5), 0xff);
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((_pfA9691E7_ret2 & 1u) << 0x5), 0xff);
             }
         }
     }

@@ -191,8 +191,9 @@ public static partial class Funcs {
 					Recomp.TailJump(ctx, ret_lr, base_reg_value);
 				}
 				// CPSR bit 5 (mask 0x20) is the Thumb state bit. It is cleared and then set from
-				// bit 0 of R14, so the state after return follows R14's low bit.
-				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1) << 5), 0xff);
+				// bit 0 of the popped return address, so the state after return follows its
+				// low bit.
+				ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ret_addr & 1) << 5), 0xff);
 				return;
 			}
 			L0x020accc4:

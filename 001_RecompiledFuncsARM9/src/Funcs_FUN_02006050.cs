@@ -150,7 +150,7 @@ public static partial class Funcs
                     }
                 }
                 // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of the return address.
-                ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((ctx.R14 & 1) << 5), 255);
+                ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((newPC_6221300 & 1) << 5), 255);
                 return;
             }
 resume_1:

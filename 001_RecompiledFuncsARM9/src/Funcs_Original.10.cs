@@ -79,9 +79,9 @@ public static partial class Funcs {
           Recomp.IndirectJump(ctx, rfeAddr5020);
           Recomp.TailJump(ctx, tlrT5020, savedLR);
         }
-        // The Thumb bit (CPSR bit 5) follows bit 0 of R14 so the caller resumes in the right
-        // instruction set.
-        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((ctx.R14 & 1) << 5), (byte)(255));
+        // The Thumb bit (CPSR bit 5) follows bit 0 of the popped return address so the
+        // caller resumes in the right instruction set.
+        ctx.WriteCPSR(ctx.CPSR & unchecked((uint)~32) | ((rfeAddr5020 & 1) << 5), (byte)(255));
         return;
       }
 label_loc_020226CE:

@@ -128,7 +128,7 @@ namespace RecompiledFuncs.ARM9 {
                         IndirectJump(ctx, _t7);
                         TailJump(ctx, _t8, returnTarget);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u)) << 5, 255);
+                    ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_t7 & 1u)) << 5, 255);
                     return;
                 }
                 Cycles += JumpCycles(33858018u, true);

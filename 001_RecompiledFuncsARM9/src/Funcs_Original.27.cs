@@ -122,9 +122,9 @@ namespace RecompiledFuncs.ARM9
                         IndirectJump(ctx, earlyPc);
                         TailJump(ctx, earlyReturnAddress, originalLinkRegister);
                     }
-                    // Bit 5 of the CPSR is the Thumb flag. It is taken from bit 0 of R14 before
-                    // leaving.
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);
+                    // Bit 5 of the CPSR is the Thumb flag. It is taken from bit 0 of the popped
+                    // return address before leaving.
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((earlyPc & 1u) << 5), 0xFF);
                     return;
                 }
                 r208990c:

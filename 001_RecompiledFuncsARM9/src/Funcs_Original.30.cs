@@ -269,7 +269,7 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, __popped_pc);
                     Recomp.TailJump(ctx, saved_ret_, entryLrCleared);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (__popped_pc & 1u) << 5, 0xFF);
             }
             return;
         block_020a8ed8:
@@ -331,7 +331,7 @@ public static unsafe partial class Funcs
                     Recomp.IndirectJump(ctx, __popped_pc);
                     Recomp.TailJump(ctx, saved_ret_, entryLrCleared);
                 }
-                ctx.WriteCPSR(ctx.CPSR & ~32u | (ctx.R14 & 1u) << 5, 0xFF);
+                ctx.WriteCPSR(ctx.CPSR & ~32u | (__popped_pc & 1u) << 5, 0xFF);
             }
             return;
         block_020a8ee2:

@@ -137,9 +137,9 @@ ret_20b230e:
                         Recomp.IndirectJump(ctx, __target);
                         Recomp.TailJump(ctx, __linkTarget, returnAddress);
                     }
-                    // Bit 5 (0x20) is the Thumb state bit. It is set from bit 0 of R14, and all
-                    // other CPSR bits are kept.
-                    ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((ctx.R14 & 1u) != 0) ? 0x20u : 0x0u)), 0xFF);
+                    // Bit 5 (0x20) is the Thumb state bit. It is set from bit 0 of the popped
+                    // return address, and all other CPSR bits are kept.
+                    ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((__target & 1u) != 0) ? 0x20u : 0x0u)), 0xFF);
                 }
             }
             return;
@@ -240,7 +240,7 @@ ret_20b232a:
                         Recomp.IndirectJump(ctx, __target);
                         Recomp.TailJump(ctx, __linkTarget, returnAddress);
                     }
-                    ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((ctx.R14 & 1u) != 0) ? 0x20u : 0x0u)), 0xFF);
+                    ctx.WriteCPSR(((ctx.CPSR & 0xFFFFFFDFu) | (uint)(((__target & 1u) != 0) ? 0x20u : 0x0u)), 0xFF);
                 }
             }
             return;

@@ -450,7 +450,7 @@ namespace RecompiledFuncs.ARM9
                         global::LibRecomp.ARM9.Recomp.IndirectJump(ctx, __indirect_target_177);
                         LibRecomp.ARM9.Recomp.TailJump(ctx, __return_address_178, __return_address);
                     }
-                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1u) << 5), 0xFF);  // bx lr
+                    ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((__indirect_target_177 & 1u) << 5), 0xFF);  // pop return
                     return;
                 }
             __index_block_0:

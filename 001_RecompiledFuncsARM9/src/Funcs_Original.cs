@@ -1141,9 +1141,9 @@ namespace RecompiledFuncs.ARM9 {
                     IndirectJump(ctx, tmp_26);
                     TailJump(ctx, r14_6, savedTargetBeforeFrame);
                 }
-                // Copies bit 0 of R14 into CPSR bit 5, the ARM Thumb bit. Mask 0xFFFFFFDF clears
-                // that bit and leaves the rest unchanged.
-                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((ctx.R14 & 0x1u) << 0x5), 0xFF);
+                // Copies bit 0 of the popped return address into CPSR bit 5, the ARM Thumb bit.
+                // Mask 0xFFFFFFDF clears that bit and leaves the rest unchanged.
+                ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((tmp_26 & 0x1u) << 0x5), 0xFF);
             }
         }
     }

@@ -106,8 +106,9 @@ public static partial class Funcs
                         Recomp.TailJump(ctx, returnAddress1, returnAddress);
                         break;
                 }
-                // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((ctx.R14 & 0x1u) << 5), 0xFF);
+                // CPSR bit 5, the Thumb state bit, is set from bit 0 of the
+                // popped return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((temp_r12 & 0x1u) << 5), 0xFF);
                 return;
             }
             // This is charged only on normal flow; resuming at the label skips it.

@@ -184,8 +184,9 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _popped_pc);
             Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
             }
-            // Ordinary return: bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit.
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            // Ordinary return: bit 0 of the popped return address is copied into CPSR bit
+            // 5, the Thumb state bit.
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
             return;
         }
         }
@@ -265,7 +266,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, _popped_pc);
             Recomp.TailJump(ctx, _tail_lr, _fn_thumb);
             }
-            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((ctx.R14 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_popped_pc & 1u) << 5), 0xFF);
             return;
         }
         }

@@ -218,9 +218,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _t12);
                 Recomp.TailJump(ctx, _lr13, _unwind_ret);
             }
-            // Bit 5 of CPSR is the Thumb bit. It is set from the low bit of LR so the caller
-            // resumes in the state it called from.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((ctx.R14 & 1U) << 5), 255);
+            // Bit 5 of CPSR is the Thumb bit. It is set from the low bit of the popped
+            // return address so the caller resumes in the state it called from.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((_t12 & 1U) << 5), 255);
             return;
             __resume_33624204:
             L1:

@@ -586,7 +586,7 @@ namespace RecompiledFuncs.ARM9
                         }
                     }
                 returnent_0202B470:
-                    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((ctx.R14 & (uint)1) << (int)(5)), 0xFF);
+                    ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((returnAddr & (uint)1) << (int)(5)), 0xFF);
                 }
             }
         }

@@ -146,9 +146,9 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, r14_2);
                     Recomp.TailJump(ctx, tbl_lr_1, r10);
                 }
-                // The T bit comes from ctx.R14 bit 0. The popped return address is never written
-                // back into ctx.R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 1u) << 5), 255); // T bit = r14 bit 0
+                // The T bit comes from bit 0 of the popped return address. ctx.R14
+                // may hold a stale link value.
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((r14_2 & 1u) << 5), 255); // T bit = popped return address bit 0
                 return;
                 L0:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33729632u, 5, true); // Fetch (5S)

@@ -134,9 +134,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _v76);
                 Recomp.TailJump(ctx, indirect_lr, old_lr);
             }
-            // Copies bit 0 of R14 into CPSR bit 5 (mask 0x20). An odd R14 returns the caller in
-            // Thumb state, and an even one clears the bit.
-            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x1)    <<  5), 0xff);
+            // Copies bit 0 of the popped return address into CPSR bit 5 (mask 0x20). An
+            // odd address returns the caller in Thumb state, and an even one clears the bit.
+            ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_v76 & 0x1)    <<  5), 0xff);
             return;
         L_20b2d06:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x20b2d00, 2, true /* ARM */);

@@ -247,9 +247,9 @@ public static partial class Funcs
                             Recomp.IndirectJump(ctx, v_early_ret);
                             Recomp.TailJump(ctx, earlyLR, savedLR);
                         }
-                        // CPSR bit 5 is the Thumb flag. It is set from bit 0 of R14, so the caller
-                        // runs in the state its return address names.
-                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((ctx.R14 & 1u) << 5), 0xFF);
+                        // CPSR bit 5 is the Thumb flag. It is set from bit 0 of the popped return
+                        // address, so the caller runs in the state its return address names.
+                        ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((v_early_ret & 1u) << 5), 0xFF);
                         return;
                     }
                 }

@@ -758,7 +758,7 @@ namespace RecompiledFuncs.ARM9
                             }
                             // Sets the CPSR Thumb bit (bit 5) from bit 0 of the return address, so
                             // a normal return restores the caller's state.
-                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+                            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jump_target & 1u) << 5), 255);
                             return;
                         }
                     }

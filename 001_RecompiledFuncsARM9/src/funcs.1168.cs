@@ -260,7 +260,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ctxR14);
                 Recomp.TailJump(ctx, returnAddress2, returnAddress);
             }
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctxR14 & 1) << 5), 0xFF);
         }
         public static void FUN_02044AAC(RecompContext ctx)
         {
@@ -541,9 +541,10 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, ctxR14);
                 Recomp.TailJump(ctx, returnAddress2, returnAddress);
             }
-            // Clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of R14. The
-            // state after the return therefore follows the low bit of that link value.
-            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 1) << 5), 0xFF);
+            // Clears CPSR bit 5, the Thumb state bit, and sets it again from bit 0 of the
+            // popped return address. The state after the return therefore follows the low
+            // bit of that return address.
+            ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctxR14 & 1) << 5), 0xFF);
         }
     }
 }

@@ -705,9 +705,9 @@ namespace RecompiledFuncs.ARM9 {
                     // when the jump was taken.
                     Recomp.TailJump(ctx, returnAddress, __retkey);
                 }
-                // Bit 0 of R14 is copied into CPSR bit 5, the Thumb state bit, so execution
-                // continues in the instruction set that bit selects.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 255);
+                // Bit 0 of the popped return address is copied into CPSR bit 5, the Thumb state
+                // bit, so execution continues in the instruction set that bit selects.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (target & 1u) << 5, 255);
                 return;
 
                 // C means no borrow, that is left >= right unsigned. V is set when the operands

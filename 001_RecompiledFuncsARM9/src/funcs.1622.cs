@@ -140,8 +140,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedR14, tmp_returnAddress);
             }
 
-            // Bit 0 of R14 is copied into CPSR bit 5 (the Thumb state bit).
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0b11111111);
+            // Bit 0 of the popped return address is copied into CPSR bit 5 (the Thumb state bit).
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loadedR14 & 1) << 5), 0b11111111);
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, savedR14, tmp_returnAddress);
             }
 
-            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((ctx.R14 & 1) << 5), 0b11111111);
+            ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((loadedR14 & 1) << 5), 0b11111111);
         }
     }
 }

@@ -111,7 +111,7 @@ namespace RecompiledFuncs.ARM9 {
                 Recomp.TailJump(ctx, _savedReturn, savedRetAddr);
                 // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 before returning.
                 excluded_0x0200e418:
-                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((ctx.R14 & 1) != 0) ? 1u << 5 : 0), 0xff);
+                ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_jumpTarget & 1) != 0) ? 1u << 5 : 0), 0xff);
                 return;
                 resume_0x0200e432:
                 Scheduler.Cycles += (CPUTiming.FetchCycles(0x200e420, 3, true));

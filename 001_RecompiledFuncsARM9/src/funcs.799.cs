@@ -310,6 +310,7 @@ public static void FUN_020248E4(RecompContext ctx) {
     ctx.R0 = (uint)(ctx.R0 << 16);
     ctx.R7 = (uint)(ctx.R0 >> 16);
     L02024978:
+    uint funcDest = 0;
     do {
       Scheduler.Cycles += FetchCycles(0x02024960u, 2, true);
       {
@@ -336,7 +337,7 @@ public static void FUN_020248E4(RecompContext ctx) {
       uint _val = Read32((_srcAddr) + 20);
       Scheduler.Cycles -= SequentialSaving(_srcAddr, 6, false);
       ctx.R13 = ctx.R13 + 24;
-      uint funcDest = _val;
+      funcDest = _val;
       Scheduler.Cycles += JumpCycles(funcDest, (funcDest & 1) != 0);
       uint andr = funcDest & 0xfffffffe;
       // A popped address equal to the entry LR is a plain return to the caller.
@@ -370,8 +371,8 @@ public static void FUN_020248E4(RecompContext ctx) {
     } while (true);
     return_jump:
     ;
-    // Clears CPSR bit 5 and sets it from bit 0 of R14.
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << (int)(5)), 0xff);
+    // Clears CPSR bit 5 and sets it from bit 0 of the popped return address.
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((funcDest & 1) << (int)(5)), 0xff);
     return;
   }
 }
@@ -477,7 +478,7 @@ public static void FUN_02024988(RecompContext ctx) {
     }
     return_jump:
     ;
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << (int)(5)), 0xff);
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((funcDest & 1) << (int)(5)), 0xff);
     return;
   }
 }

@@ -152,8 +152,9 @@ public static void FUN_0206E914(RecompContext ctx) {
         Recomp.IndirectJump(ctx, loaded7);
         Recomp.TailJump(ctx, thumbReturn7, thumbSource);
     }
-    // Bit 5 of CPSR is the Thumb flag, and it takes bit 0 of LR.
-    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((ctx.R14 & 1) << 5), 0xff);
+    // Bit 5 of CPSR is the Thumb flag, and it takes bit 0 of the popped return
+    // address.
+    ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((loaded7 & 1) << 5), 0xff);
     return;
 
     branch_3072BE18: // 206E948

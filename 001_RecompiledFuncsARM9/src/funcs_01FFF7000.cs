@@ -66,8 +66,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, returnLr, entryLr);
                 }
-                // The CPSR Thumb bit (bit 5) is set from bit 0 of R14.
-                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5));
+                // The CPSR Thumb bit (bit 5) is set from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target & 1U) << 5));
                 return 0;
             }
 

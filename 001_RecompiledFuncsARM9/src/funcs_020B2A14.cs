@@ -20,6 +20,7 @@ public static partial class Funcs
             // This is the caller's return address with the Thumb bit cleared. Each pop compares
             // the popped PC against it to tell a plain return from any other jump.
             uint targetAddr = ctx.R14 & ~1u;
+            uint newPC = 0;
 
             // Resume mechanism: check if we're resuming from a longjmp/exception/crash
             if (Recomp.HasPendingResume)
@@ -174,7 +175,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(pop);
                 ctx.R4 = Memory.Read32(pop + 4);
                 ctx.R5 = Memory.Read32(pop + 8);
-                uint newPC = Memory.Read32(pop + 12);
+                newPC = Memory.Read32(pop + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop, 4, false);
                 ctx.R13 = sp_top + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
@@ -197,8 +198,9 @@ public static partial class Funcs
                     Recomp.IndirectJump(ctx, newPC);
                     Recomp.TailJump(ctx, RLR, targetAddr);
                 }
-                // Sets the Thumb bit (0x20) of CPSR from bit 0 of R14.
-                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1) != 0) ? 0x20u : 0u), 0xFF);
+                // Sets the Thumb bit (0x20) of CPSR from bit 0 of the popped
+                // return address.
+                ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((newPC & 1) != 0) ? 0x20u : 0u), 0xFF);
                 return;
             }
         // Reached by the taken blt, or by a popped PC of 0x020B2A40, which makes the loop run the
@@ -218,7 +220,7 @@ public static partial class Funcs
                 ctx.R3 = Memory.Read32(pop);
                 ctx.R4 = Memory.Read32(pop + 4);
                 ctx.R5 = Memory.Read32(pop + 8);
-                uint newPC = Memory.Read32(pop + 12);
+                newPC = Memory.Read32(pop + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop, 4, false);
                 ctx.R13 = sp_top + 16;
                 Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
@@ -238,7 +240,7 @@ public static partial class Funcs
                 }
                 break;
             }
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1) != 0) ? 0x20u : 0u), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((newPC & 1) != 0) ? 0x20u : 0u), 0xFF);
         }
     }
 }

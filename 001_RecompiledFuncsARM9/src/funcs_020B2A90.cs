@@ -188,8 +188,9 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, newPC);
                 Recomp.TailJump(ctx, RLR, targetAddr);
             }
-            // Sets the Thumb bit (0x20) of CPSR from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((ctx.R14 & 1) != 0) ? 0x20u : 0u), 0xFF);
+            // Sets the Thumb bit (0x20) of CPSR from bit 0 of the popped return
+            // address.
+            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (((newPC & 1) != 0) ? 0x20u : 0u), 0xFF);
         }
     }
 }

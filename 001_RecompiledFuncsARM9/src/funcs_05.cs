@@ -236,8 +236,9 @@ namespace RecompiledFuncs.ARM9 {
             Recomp.IndirectJump(ctx, returnPc);
             Recomp.TailJump(ctx, savedRegister2, returnFromCallback);
             }
-            // The Thumb state bit is taken from bit 0 of R14 on the way out.
-            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 255);
+            // The Thumb state bit is taken from bit 0 of the popped return
+            // address on the way out.
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnPc & 1) << 5), 255);
             return;
             
             // For word entries the weighted sum is formed as a 64-bit value in R0:R1 rather than

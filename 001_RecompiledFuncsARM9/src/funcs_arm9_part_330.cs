@@ -429,8 +429,9 @@ public static partial class Funcs
             Recomp.TailJump(ctx, savedLink, returnTarget);
 
         done: ;
-            // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of R14.
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+            // Bit 5 of CPSR is the Thumb state bit. It is set here from bit 0 of the
+            // popped return address.
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (returnAddress & 1u) << 5, 255);
 
             void Block(uint address)
             {

@@ -63,7 +63,7 @@ public static partial class Funcs
                     }
                     if (!inLoop)
                     {
-                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                        ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tval & 1u) << 5, 0xFF);
                         return;
                     }
                 }
@@ -98,7 +98,7 @@ public static partial class Funcs
                         }
                         if (!inLoop)
                         {
-                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (ctx.R14 & 1u) << 5, 0xFF);
+                            ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tval & 1u) << 5, 0xFF);
                             return;
                         }
                     }

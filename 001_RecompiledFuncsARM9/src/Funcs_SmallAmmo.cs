@@ -662,7 +662,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, _ld7);
             Recomp.TailJump(ctx, _ret, return_addr);
             L31:
-            { uint _sp = ctx.CPSR & ~0x20u; _sp |= (ctx.R14 & 1u) << 5; ctx.WriteCPSR(_sp, 0xFF); }
+            { uint _sp = ctx.CPSR & ~0x20u; _sp |= (_ld7 & 1u) << 5; ctx.WriteCPSR(_sp, 0xFF); }
         }
     }
 }

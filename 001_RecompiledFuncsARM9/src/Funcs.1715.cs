@@ -14,6 +14,7 @@ namespace RecompiledFuncs.ARM9 {
                 // Bit 0 is cleared so this compares equal to the masked address popped at each
                 // return.
                 uint return_address = ctx.R14 & 4294967294U;
+                uint popped_return = 0;
                 // Every resume point lies after the prologue, so the six saved words must already
                 // be on the stack at R13, because each epilogue pops them from there.
                 if (Recomp.HasPendingResume) {
@@ -199,7 +200,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = (uint)(Read32(pop_in_sp + 8U));
                 ctx.R6 = (uint)(Read32(pop_in_sp + 12U));
                 ctx.R7 = (uint)(Read32(pop_in_sp + 16U));
-                uint return_address_0 = (uint)(Read32(pop_in_sp + 20U));
+                uint return_address_0 = popped_return = (uint)(Read32(pop_in_sp + 20U));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_in_sp, 6, false);
                 ctx.R13 = sp_pop_load_sp + 24U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_address_0, (return_address_0 & 1U) != 0U);
@@ -244,7 +245,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 Recomp.TailJump(ctx, ald_blx_23708_return_address, return_address);
                 l_ald_blx_out:
-                ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (ctx.R14 & 0x1U) << 5, 255);
+                ctx.WriteCPSR(ctx.CPSR & ~(1U << 5) | (popped_return & 0x1U) << 5, 255);
                 goto ret;
                 // FUN_02087190 is called with R0 = 100, and the R0 it returns is the value
                 // compared against R7.
@@ -413,7 +414,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = (uint)(Read32(pop_in_foo_0 + 8U));
                 ctx.R6 = (uint)(Read32(pop_in_foo_0 + 12U));
                 ctx.R7 = (uint)(Read32(pop_in_foo_0 + 16U));
-                uint return_address_1 = (uint)(Read32(pop_in_foo_0 + 20U));
+                uint return_address_1 = popped_return = (uint)(Read32(pop_in_foo_0 + 20U));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_in_foo_0, 6, false);
                 ctx.R13 = sp_pop_load_foo_0 + 24U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_address_1, (return_address_1 & 1U) != 0U);
@@ -518,7 +519,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = (uint)(Read32(pop_in_foo_0_0 + 8U));
                 ctx.R6 = (uint)(Read32(pop_in_foo_0_0 + 12U));
                 ctx.R7 = (uint)(Read32(pop_in_foo_0_0 + 16U));
-                uint return_address_2 = (uint)(Read32(pop_in_foo_0_0 + 20U));
+                uint return_address_2 = popped_return = (uint)(Read32(pop_in_foo_0_0 + 20U));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_in_foo_0_0, 6, false);
                 ctx.R13 = sp_pop_load_foo_0_0 + 24U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_address_2, (return_address_2 & 1U) != 0U);
@@ -621,7 +622,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = (uint)(Read32(pop_in_foo_0_1 + 8U));
                 ctx.R6 = (uint)(Read32(pop_in_foo_0_1 + 12U));
                 ctx.R7 = (uint)(Read32(pop_in_foo_0_1 + 16U));
-                uint return_address_3 = (uint)(Read32(pop_in_foo_0_1 + 20U));
+                uint return_address_3 = popped_return = (uint)(Read32(pop_in_foo_0_1 + 20U));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_in_foo_0_1, 6, false);
                 ctx.R13 = sp_pop_load_foo_0_1 + 24U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_address_3, (return_address_3 & 1U) != 0U);
@@ -731,7 +732,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R5 = (uint)(Read32(pop_in_foo_0_0_0 + 8U));
                 ctx.R6 = (uint)(Read32(pop_in_foo_0_0_0 + 12U));
                 ctx.R7 = (uint)(Read32(pop_in_foo_0_0_0 + 16U));
-                uint return_address_4 = (uint)(Read32(pop_in_foo_0_0_0 + 20U));
+                uint return_address_4 = popped_return = (uint)(Read32(pop_in_foo_0_0_0 + 20U));
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(pop_in_foo_0_0_0, 6, false);
                 ctx.R13 = sp_pop_load_foo_0_0_0 + 24U;
                 Scheduler.Cycles += CPUTiming.JumpCycles(return_address_4, (return_address_4 & 1U) != 0U);

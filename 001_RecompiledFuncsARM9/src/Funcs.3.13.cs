@@ -21,6 +21,7 @@ public static partial class Funcs
         {
             NoteEntry(0x020C0FD8);
             uint __ret = ctx.R14 & ~0x01U;
+            uint __retPc = 0;
             if (HasPendingResume)
             {
                 if (TakePendingResume(0x020C0FFA)) goto __l0_020C0FFA;
@@ -80,7 +81,7 @@ public static partial class Funcs
             ctx.R3 = Memory.Read32(__tffa8);
             ctx.R4 = Memory.Read32(__tffa8 + 4);
             ctx.R5 = Memory.Read32(__tffa8 + 8);
-            uint __te3a9 = Memory.Read32(__tffa8 + 12);
+            uint __te3a9 = __retPc = Memory.Read32(__tffa8 + 12);
             Cycles -= SequentialSaving(__tffa8, 4, false);
             ctx.R13 = __t95a7 + 16U;
             Cycles += JumpCycles(__te3a9, (__te3a9 & 1U) != 0);
@@ -99,7 +100,7 @@ public static partial class Funcs
                 TailJump(ctx, __lr, __ret);
             }
 __l9_020C0FFE:
-            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((ctx.R14 & 0x1) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)((__retPc & 0x1) << 5), 0xFF);
             return;
 // The change path is taken when either test fails.
 __l0_020C0FFA:
@@ -136,7 +137,7 @@ __l0_020C1002:
             ctx.R3 = Memory.Read32(__t99b0);
             ctx.R4 = Memory.Read32(__t99b0 + 4);
             ctx.R5 = Memory.Read32(__t99b0 + 8);
-            uint __tabb1 = Memory.Read32(__t99b0 + 12);
+            uint __tabb1 = __retPc = Memory.Read32(__t99b0 + 12);
             Cycles -= SequentialSaving(__t99b0, 4, false);
             ctx.R13 = __tc1af + 16U;
             Cycles += JumpCycles(__tabb1, (__tabb1 & 1U) != 0);

@@ -178,7 +178,7 @@ public static partial class Funcs {
             LibRecomp.ARM9.Recomp.PopActiveCall();
             if (LibRecomp.ARM9.Recomp.IsUnwinding && !LibRecomp.ARM9.Recomp.TryResumeAt(0x02086EBC)) return;
             bl_20C9F60_return_target_5:
-            uint popped_addr = 0;
+            uint addr;
             while (true) {
                 NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2086EA0, 2, true);
                 ctx.R13 += 68;
@@ -188,8 +188,7 @@ public static partial class Funcs {
                 ctx.R4 = NTRModern.ARM9.Memory.Read32(sp + 4);
                 ctx.R5 = NTRModern.ARM9.Memory.Read32(sp + 8);
                 ctx.R6 = NTRModern.ARM9.Memory.Read32(sp + 12);
-                uint addr = NTRModern.ARM9.Memory.Read32(sp + 16);
-                popped_addr = addr;
+                addr = NTRModern.ARM9.Memory.Read32(sp + 16);
                 // The five sequential reads cost less than separate accesses, so the saving is
                 // taken off.
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(sp, 5, false);
@@ -211,7 +210,7 @@ public static partial class Funcs {
                 break;
             }
             // Bit 5 of CPSR, the Thumb flag, follows bit 0 of the popped return address.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((popped_addr & 0b1) != 0) ? 0x20U : 0), 0xFF);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((addr & 0b1) != 0) ? 0x20U : 0), 0xFF);
         }
     }
 }

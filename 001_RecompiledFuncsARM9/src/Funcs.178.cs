@@ -387,7 +387,7 @@ namespace RecompiledFuncs.ARM9
                 goto L27;
                 L15:;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(34370304u, 4, true);
-                uint ADDR_0x020c7530_3 = ctx.R4;
+                uint ADDR_0x020c7530_3 = ctx.R5;
                 uint ADDR_0x020c7530_4 = 0;
                 uint ADDR_0x020c7530_2 = ADDR_0x020c7530_3 + ADDR_0x020c7530_4;
                 ctx.N = ((int)ADDR_0x020c7530_2 < 0);

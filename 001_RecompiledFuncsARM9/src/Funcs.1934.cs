@@ -373,6 +373,8 @@ public static partial class Funcs
                         goto L_02007866;
                     case 0x02007868u:
                         goto L_02007868;
+                    case 0x02007876u:
+                        goto L_02007876;
                     case 0x02007878u:
                         goto L_02007878;
                 }

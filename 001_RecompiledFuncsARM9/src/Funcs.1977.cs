@@ -1065,9 +1065,9 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(34272588u, true); goto L_0xB36C;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(34272576u, 1, true);
-            // A negative R4 becomes R5 - R4 with wrapping. For example, R5 = 10 and R4 =
-            // 0xFFFFFFFD (-3) give 13.
-            ctx.R4 = ctx.R5 - ctx.R4;
+            // A negative R4 becomes R5 + R4 with wrapping. For example, R5 = 10 and R4 =
+            // 0xFFFFFFFD (-3) give 7.
+            ctx.R4 = ctx.R5 + ctx.R4;
         L_0xB36C:
             Scheduler.Cycles += CPUTiming.FetchCycles(34272576u, 6, true);
             ctx.R2 = ctx.R6 + ctx.R4;

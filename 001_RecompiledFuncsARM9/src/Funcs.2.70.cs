@@ -206,7 +206,7 @@ public static partial class Funcs {
             Cycles += ReadWordCycles(0x02282f88);
             // The value written back is below 0x180000. The limit is only passed again once
             // [R5+0x14] adds enough.
-            ctx.R0 = (uint) 1515520 /* 0x170000 */;
+            ctx.R0 = (uint) 1507328 /* 0x170000 */;
             // 0x02282f74: str r0, [r5, #0xc]
             Write32(ctx.R5 + 12 /* 0xc */, ctx.R0);
             // 0x02282f76: mov r0, #1

@@ -634,7 +634,7 @@ public static partial class Funcs
                 ctx.R13 = r13_4 + 20u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target_3, (target_3 & 1u) != 0);
                 // A popped address equal to the entry link returns to the caller, restoring Thumb
-                // state from bit 0 of R14.
+                // state from bit 0 of the popped return address.
                 if ((target_3 & ~1u) == ret)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target_3 & 1u) << 5), 0xff);

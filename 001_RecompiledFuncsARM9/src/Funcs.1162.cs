@@ -510,7 +510,7 @@ public static partial class Funcs
                 ctx.R13 = savedFrame + 24u;
                 NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(jumpTarget, (jumpTarget & 1u) != 0u);
                 // A return to the address the caller supplied ends the call normally. CPSR bit 5
-                // is replaced with the low bit of R14.
+                // is replaced with the low bit of the popped return address.
                 if ((jumpTarget & 4294967294u) == returnTarget)
                 {
                     ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((jumpTarget & 1u) << 5), 255);

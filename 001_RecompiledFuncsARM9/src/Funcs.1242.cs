@@ -831,7 +831,7 @@ public static partial class Funcs
                 ctx.R13 = addr_0x2052a96 + 20;
                 // Return from POP {r4-r7, pc}
                 Scheduler.Cycles += CPUTiming.JumpCycles(val_0x2052a96, (val_0x2052a96 & 1U) != 0);
-                // Normal return. The CPSR T bit is written from bit 0 of R14.
+                // Normal return. The CPSR T bit is written from bit 0 of the popped return address.
                 if ((val_0x2052a96 & ~1U) == _RETURN_ADDRESS)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((val_0x2052a96 & 1) << 5), 255);

@@ -1528,7 +1528,7 @@ namespace RecompiledFuncs.ARM9 {
                     Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget8, (branchTarget8 & 1) != 0);
                     // Plain return, because the popped address with bit 0 cleared equals the
                     // caller's. CPSR bit 5 (0x20) is the Thumb state bit, and it is set from bit 0
-                    // of ctx.R14.
+                    // of the popped return address.
                     if ((sp152 & ~1u) == r14) {
                         ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((branchTarget8 & 1u) << 5), 255);
                         return;

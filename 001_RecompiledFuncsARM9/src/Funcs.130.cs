@@ -1064,8 +1064,8 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, _lr, _fn_runtimeEntry);
                 #endregion
             }
-        // The Thumb state bit (CPSR bit 5) follows bit 0 of R14, so the caller runs in the
-        // instruction set its return address encodes.
+        // The Thumb state bit (CPSR bit 5) follows bit 0 of the popped return address, so the
+        // caller runs in the instruction set its return address encodes.
         L_fn_return:
             #region Epilogue
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | (((uint)(_target) & 0x00000001u) << 5), 0xFF);

@@ -328,8 +328,8 @@ Recomp.NoteEntry(33930440U);
             // back toward the original caller.
             Recomp.IndirectJump(ctx, tmp_452);
             Recomp.TailJump(ctx, return_address, return_target);
-        // The CPSR Thumb bit (bit 5) follows bit 0 of R14, so the caller continues in its own
-        // instruction set.
+        // The CPSR Thumb bit (bit 5) follows bit 0 of the popped return address, so the caller
+        // continues in its own instruction set.
         L_Return: // Catch early returns back to the caller
             ctx.WriteCPSR((ctx.CPSR & ~(1U << 5)) | ((tmp_452 & 1U) << 5), 0xFF);
         }

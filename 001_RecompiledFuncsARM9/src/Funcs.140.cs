@@ -1715,7 +1715,7 @@ namespace RecompiledFuncs.ARM9
                             // A popped address equal to the entry link register (bit 0 cleared)
                             // means a plain return to the caller. Only then does the routine
                             // return straight away, after setting CPSR bit 5, the Thumb state bit,
-                            // from bit 0 of R14.
+                            // from bit 0 of the popped return address.
                             if ((u2 & ~1U) == saveThumb)
                             {
                                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((u2 & 1U) << 5), 255);

@@ -129,7 +129,7 @@ public static partial class Funcs
                 Scheduler.Cycles += CPUTiming.JumpCycles(__saved_r14, (__saved_r14 & 1) != 0);
 
                 // A pop back to the caller's own address ends the call here. Bit 5 of CPSR is the
-                // Thumb flag, and it is taken from bit 0 of R14.
+                // Thumb flag, and it is taken from bit 0 of the popped return address.
                 if ((__saved_r14 & ~1u) == returnAddress)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__saved_r14 & 1u) << 5), 0xFF);

@@ -1634,7 +1634,8 @@ public static partial class Funcs {
                 NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(_o, 5, false);
                 ctx.R13 = _d + 20;
                 NTR.Scheduler.Cycles += CPUTiming.JumpCycles(__lr, (__lr & 1) != 0);
-                // Normal return to the caller. The CPSR T bit (bit 5) is set from bit 0 of R14.
+                // Normal return to the caller. The CPSR T bit (bit 5) is set from bit 0 of the
+                // popped return address.
                 if ((__lr & ~1u) == __origLR) {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((__lr & 1u) << 5), 255);
                     return;

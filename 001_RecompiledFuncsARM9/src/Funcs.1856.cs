@@ -329,7 +329,7 @@ namespace RecompiledFuncs.ARM9 {
 				ctx.R13 = addr_3672 + 0x20;
 				Scheduler.Cycles += CPUTiming.JumpCycles(x_3672, (x_3672 & 1) != 0);
 				// A popped PC equal to the entry return address is an ordinary return. The T bit
-				// (0x20) in CPSR is then set from bit 0 of R14.
+				// (0x20) in CPSR is then set from bit 0 of the popped return address.
 				if ((x_3672 & ~1u) == return_addr) {
 					ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((x_3672 & 1u) << 5), 0xFF);
 					return;

@@ -225,8 +225,9 @@ public static partial class Funcs
             Scheduler.Cycles -= CPUTiming.SequentialSaving(popBase, 8, false);
             ctx.R13 = popSp + 32;
             Scheduler.Cycles += CPUTiming.JumpCycles(popPc, (popPc & 1) != 0);
-            // A popped address equal to the caller's return is the normal return. The T bit (bit
-            // 5, cleared by the mask 0xFFFFFFDF) is then taken from bit 0 of R14.
+            // A popped address equal to the caller's return is the normal return. The T bit (bit 5,
+            // cleared by the mask 0xFFFFFFDF) is then taken from bit 0 of the popped return
+            // address.
             if ((popPc & 4294967294u) == callerReturn)
             {
                 ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | ((popPc & 1) << 5), 255u);

@@ -532,7 +532,8 @@ public static partial class Funcs
             var __saved_lr = ctx.R14;
             Recomp.IndirectJump(ctx, __return_address);
             Recomp.TailJump(ctx, __saved_lr, __recomp_return_bits);
-        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of R14.
+        // Bit 5 of CPSR is the Thumb state bit. It is set from bit 0 of the popped
+        // return address.
         returnLabel:
             ctx.WriteCPSR(ctx.CPSR & ~32u
                   | (__return_address & 1u) << 5, 255);

@@ -116,7 +116,7 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R13 = ctx.R13 + 0x00000018u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(ret_pc, (uint)(ret_pc & 1u) != 0);
                 // Returning to the address the caller passed in is the normal exit. Bit 5 of CPSR
-                // is the Thumb flag, and it is set from bit 0 of R14.
+                // is the Thumb flag, and it is set from bit 0 of the popped return address.
                 if ((uint)(ret_pc & ~1u) == save_1) {
                     {
                         ctx.WriteCPSR((uint)(((ctx.CPSR & 0xFFFFFFDFu) | ((ret_pc & 1u) << 5))), (byte)(0xFFu));

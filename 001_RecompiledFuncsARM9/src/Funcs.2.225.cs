@@ -141,7 +141,7 @@ L_02079B62:
             ctx.R13 = unchecked(_addr2 + 16);
             Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
             // A popped lr equal to the caller's address is a plain return, and the Thumb flag in
-            // CPSR bit 5 is taken from R14 bit 0.
+            // CPSR bit 5 is taken from bit 0 of the popped return address.
             if ((newPC & ~1u) == returnAddress)
             {
                 ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);

@@ -141,7 +141,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R13 = sp + 0x8u; // addi
                     Scheduler.Cycles += CPUTiming.JumpCycles(lr, (lr & 1) != 0);
                     // A popped LR equal to the entry LR is a normal return. Only the CPSR Thumb
-                    // bit (0x20) is rewritten, taken from bit 0 of R14.
+                    // bit (0x20) is rewritten, taken from bit 0 of the popped return address.
                     if ((lr & ~1u) == blRet)
                         ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((lr & 1u) << 5), 0xFF); // move
                     else if ((lr & ~1u) == 0x20B589Eu)

@@ -898,9 +898,9 @@ namespace RecompiledFuncs.ARM9 {
                             Scheduler.Cycles -= CPUTiming.SequentialSaving(source, 6, false);
                             ctx.R13 = source + 0x18;
                             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
-                            // A return address matching the entry link register is a normal
-                            // return. Bit 5 of CPSR, the Thumb state flag, is rewritten from bit 0
-                            // of R14 first.
+                            // A return address matching the entry link register is a normal return.
+                            // Bit 5 of CPSR, the Thumb state flag, is rewritten from bit 0 of the
+                            // popped return address first.
                             if ((returnAddress & 0xfffffffe) == savedlr) {
                                 ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((returnAddress & 1) << 5), 0xff);
                                 return;

@@ -772,7 +772,8 @@ public static partial class Funcs {
 			ctx.R13 = ptr + 24;
 			Scheduler.Cycles += JumpCycles(dest, (dest & 1u) != 0u);
 			// A popped address equal to the return address captured at entry is the normal return;
-			// bit 0 of R14 is copied into CPSR bit 5 (the Thumb bit) before leaving.
+			// bit 0 of the popped return address is copied into CPSR bit 5 (the Thumb bit) before
+			// leaving.
 			if ((dest & ~1u) == func_end) {
 				ctx.WriteCPSR((ctx.CPSR & ~32u) | ((dest & 1u) << 5), 0xff);
 				return;

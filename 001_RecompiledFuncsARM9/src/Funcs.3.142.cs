@@ -194,7 +194,7 @@ L_02079B98:
             ctx.R13 = unchecked(_addr2 + 16);
             Scheduler.Cycles += CPUTiming.JumpCycles(newPC, (newPC & 1) != 0);
             // A popped lr matching the caller's is a normal return, and only CPSR bit 5, the Thumb
-            // flag, is rewritten from R14 bit 0.
+            // flag, is rewritten from bit 0 of the popped return address.
             if ((newPC & ~1u) == returnAddress)
             {
                 ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | (newPC & 1u) << 5, 0xff);

@@ -730,7 +730,7 @@ public static partial class Funcs {
                 ctx.R13 = frame + 20;
                 NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.JumpCycles(LR, (LR & 1) != 0);
                 // Popping the same address the method was entered with ends it natively. CPSR bit
-                // 5 (Thumb) is set from bit 0 of ctx.R14.
+                // 5 (Thumb) is set from bit 0 of the popped return address.
                 if ((LR & 0xFFFFFFFE) == return_override) {
                     ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((LR & 1) << 5), 0xFF);
                     break;

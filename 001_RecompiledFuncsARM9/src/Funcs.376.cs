@@ -684,8 +684,8 @@ loc_020D748E:
             Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)spAddress, 5, false);
             ctx.R13 = (uint)(spAddress + 0x14U);
             Scheduler.Cycles += CPUTiming.JumpCycles(branchTarget, (branchTarget & 1) != 0);
-            // Ordinary return to the caller. CPSR bit 5 (T) is set from bit 0 of R14, and the
-            // other bits are kept.
+            // Ordinary return to the caller. CPSR bit 5 (T) is set from bit 0 of the popped return
+            // address, and the other bits are kept.
             if ((branchTarget & ~1U) == returnAddress147) {
                 ctx.WriteCPSR((ctx.CPSR & ~0x20U) | (uint)(((branchTarget & 1) != 0) ? ((uint)1 << (int)0x5) : 0), 0xFF);
                 return;

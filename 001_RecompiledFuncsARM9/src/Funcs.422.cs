@@ -176,7 +176,8 @@ resume_0200A9C0:;
                 ctx.R13 = pop_sp + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(__dest_ret__, (__dest_ret__ & 1u) != 0);
                 // The popped address matches the caller's return address, so this is an ordinary
-                // return. CPSR bit 5 is set from bit 0 of R14 and the other bits are kept.
+                // return. CPSR bit 5 is set from bit 0 of the popped return address and the other
+                // bits are kept.
                 if ((__dest_ret__ & ~(uint)1u) == __lr)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~(uint)32u) | ((__dest_ret__ & 1u) << 5), 0xFF);

@@ -231,7 +231,7 @@ public static partial class Funcs
                 uint _jump_target = ctx.R3;
                 NTRModern.ARM9.Scheduler.Cycles += (long)CPUTiming.JumpCycles(_jump_target, ((_jump_target & 1) != 0));
                 // A popped address equal to the entry LR is an ordinary return; the Thumb state is
-                // set from bit 0 of R14 before leaving.
+                // set from bit 0 of the popped return address before leaving.
                 if ((_jump_target & ~1u) == return_check)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_jump_target & 1) << 5), 0xFF);

@@ -727,7 +727,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = (uint)(spEnd + 0x18u);
                 Scheduler.Cycles += CPUTiming.JumpCycles(popValue, (popValue & 0x1u) != 0x0u);
                 // A popped value equal to the entry LR is a normal return; the Thumb state is then
-                // taken from bit 0 of R14.
+                // taken from bit 0 of the popped return address.
                 if ((popValue & 0xFFFFFFFEu) == lrEntry)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~(1u << 5)) | ((popValue & 0x1u) << 5), 0xFF);

@@ -162,8 +162,8 @@ public static partial class Funcs
                 NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(_sp_10, 4, false);
                 ctx.R13 = _ctxr13_9 + 16u;
                 NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(_retlr_0, (_retlr_0 & 1) != 0);
-                // A normal return to the caller copies bit 0 of R14 into CPSR bit 5, the Thumb
-                // state flag.
+                // A normal return to the caller copies bit 0 of the popped return address into CPSR
+                // bit 5, the Thumb state flag.
                 if ((_retlr_0 & 4294967294u) == _fnData)
                 {
                     ctx.WriteCPSR((ctx.CPSR & 4294967263u) | ((_retlr_0 & 1u) << 5), 0xFF);

@@ -1039,7 +1039,7 @@ L_02010bf4:
                 ctx.R13 = _base + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(_next_pc, (_next_pc & 1) != 0);
                 // A popped PC equal to T is a normal return. The CPSR T bit (bit 5) is rewritten
-                // from bit 0 of R14.
+                // from bit 0 of the popped return address.
                 if ((_next_pc & ~1u) == (T & ~1u)) {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_next_pc & 1) << 5), 0xff);
                     return;

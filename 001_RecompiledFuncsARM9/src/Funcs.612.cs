@@ -1148,7 +1148,8 @@ namespace RecompiledFuncs.ARM9 {
                 if ((target22 & ~1u) - 0x020163B6u < 0x3BEu) throw Recomp.JumpError("FUN_020163B4", 0x02016772u, target22);
                 // This exit differs from the others in having no explicit return after the CPSR
                 // write, because it is the end of the method. In the CPSR write, bit 5 is taken
-                // from bit 0 of R14 and the 0xFF mask limits the write to the low control byte.
+                // from bit 0 of the popped return address and the 0xFF mask limits the write to the
+                // low control byte.
                 uint tmpLR23 = ctx.R14; Recomp.IndirectJump(ctx, target22); Recomp.TailJump(ctx, tmpLR23, raFlags);
                 } ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((target22 & 1u) << 5), 0x000000FF);
             }

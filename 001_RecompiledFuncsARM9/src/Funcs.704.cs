@@ -610,7 +610,7 @@ public static partial class Funcs {
                 ctx.R13 = ctx.R13 + 0x14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(fnReturn, (fnReturn & 1) != 0);
                 // Only a popped address equal to the caller's return ends the call normally. CPSR
-                // bit 5 (Thumb) is set from bit 0 of R14.
+                // bit 5 (Thumb) is set from bit 0 of the popped return address.
                 if ((fnReturn & ~1u) == callerReturn) {
                     ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (fnReturn & 0x1) << 5);
                     return;

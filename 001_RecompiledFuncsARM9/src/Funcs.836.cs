@@ -213,8 +213,8 @@ uint target_5 = Memory.Read32(addr_5 + 4);
 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_5, 2, false);
 ctx.R13 = ctx_r13_5 + 8;
 Scheduler.Cycles += CPUTiming.JumpCycles(target_5, (target_5 & 1U) != 0);
-// A popped address equal to the entry R14 is a plain return. CPSR bit 5 is set from bit 0 of R14
-// before leaving.
+// A popped address equal to the entry R14 is a plain return. CPSR bit 5 is set from bit 0 of the
+// popped return address before leaving.
 if ((target_5 & ~1U) == LR) {
     ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((target_5 & 1U) << 5), 0xFF);
     return;

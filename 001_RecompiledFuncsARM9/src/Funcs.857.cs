@@ -549,7 +549,7 @@ public static partial class Funcs
             ctx.R13 = sp + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(lr_new, (lr_new & 1) != 0);
             // A popped address equal to the entry return address is a plain return. 0x20 is the
-            // CPSR Thumb bit, and it is set from bit 0 of R14.
+            // CPSR Thumb bit, and it is set from bit 0 of the popped return address.
             if ((lr_new & ~1u) == lr)
             {
                 ctx.WriteCPSR(ctx.CPSR & ~0x20u | (lr_new & 1) << 5, 0xff);

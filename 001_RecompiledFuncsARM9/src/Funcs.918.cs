@@ -197,7 +197,7 @@ public static partial class Funcs {
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_pop_addr_sp_11, 6, false);
             ctx.R13 = _pop_addr_src_11 + 24;
             Scheduler.Cycles += CPUTiming.JumpCycles(_pop_new_lr_11, (_pop_new_lr_11 & 1u) != 0);
-            // Normal return. CPSR bit 5 (0x20) is taken from bit 0 of R14.
+            // Normal return. CPSR bit 5 (0x20) is taken from bit 0 of the popped return address.
             if ((_pop_new_lr_11 & 4294967294u) == _pc_mask) {
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_pop_new_lr_11 & 1U) << 5), 0xFF);
                 return;

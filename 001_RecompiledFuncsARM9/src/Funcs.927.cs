@@ -151,7 +151,8 @@ L_0202E340:
             // before that jump together with old_PC.
             Recomp.IndirectJump(ctx, save_PC_49);
             Recomp.TailJump(ctx, save_LR_56, old_PC);
-// Bit 5 of CPSR takes bit 0 of R14, and the mask 0xFFFFFFDF clears that bit first.
+// Bit 5 of CPSR takes bit 0 of the popped return address, and the mask 0xFFFFFFDF clears that bit
+// first.
 L_Return:
             // T = the return address & 0x01
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((save_PC_49 & 0x01) << 5), 255);

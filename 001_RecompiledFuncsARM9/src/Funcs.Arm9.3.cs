@@ -142,7 +142,7 @@ public static partial class Funcs
             Cycles -= SequentialSaving(sp_3, 4, false);
             ctx.R13 = sp_2 + 0x10u;
             // A popped address equal to the entry return address is a plain return. CPSR bit 5,
-            // the Thumb bit, is then set from bit 0 of R14.
+            // the Thumb bit, is then set from bit 0 of the popped return address.
             Cycles += JumpCycles(pc, (pc & 1u) != 0);
             if ((pc & ~1u) == __ret) { ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((pc & 0x1u) << 5), 0xFF); return; }
             // A popped address that is one of this routine's blocks continues locally instead of

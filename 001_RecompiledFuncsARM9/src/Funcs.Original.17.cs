@@ -827,7 +827,8 @@ public static partial class Funcs
             ctx.R13 = stackPointer + 0x00000020u;
             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1u) != 0u);
             // A popped return address equal to the entry link register, with bit 0 cleared, is an
-            // ordinary return. The CPSR T bit (bit 5, 0x20) is then set from bit 0 of R14.
+            // ordinary return. The CPSR T bit (bit 5, 0x20) is then set from bit 0 of the popped
+            // return address.
             if ((returnAddress & ~1u) == savedMode)
             {
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5), 0xFF);

@@ -250,7 +250,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = val37 + 16;
                 Scheduler.Cycles += (long)(CPUTiming.JumpCycles(jumpAddr, (jumpAddr & 0x1) != 0));
                 // If the popped address is the caller's, this is a normal return. The Thumb bit
-                // (0x20) in CPSR is then set from bit 0 of R14.
+                // (0x20) in CPSR is then set from bit 0 of the popped return address.
                 if ((jumpAddr & ~(uint)0x1) == ofs4)
                 {
                     ctx.WriteCPSR(ctx.CPSR & ~(uint)0x20 | (jumpAddr & 0x1) << 5, 0xFF);

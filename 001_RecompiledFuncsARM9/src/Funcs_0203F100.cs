@@ -186,7 +186,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R13 = SP + 24u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(tlr_0x0203F134, (tlr_0x0203F134 & 1u) != 0u);
                 // On a normal return the popped address matches the caller's, and CPSR bit 0x20
-                // (Thumb) is copied from bit 0 of R14.
+                // (Thumb) is copied from bit 0 of the popped return address.
                 if ((tlr_0x0203F134 & ~1u) == originalLR)
                 {
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tlr_0x0203F134 & 1u) << 5), 0xFF);

@@ -146,7 +146,8 @@ public static partial class Funcs
             Scheduler.Cycles -= SequentialSaving(frame, 4, false);
             ctx.R13 = sp + 0x10;
             Scheduler.Cycles += JumpCycles(returnTarget, (returnTarget & 1) != 0);
-            // Returning to the caller: set the Thumb bit (CPSR bit 5) from bit 0 of R14.
+            // Returning to the caller: set the Thumb bit (CPSR bit 5) from bit 0 of the popped
+            // return address.
             if ((returnTarget & 0xfffffffe) == returnAddress) {
               ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((returnTarget & 1u) << 5), 255);
               return;

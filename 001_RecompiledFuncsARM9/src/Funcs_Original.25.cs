@@ -551,7 +551,7 @@ namespace RecompiledFuncs.ARM9
                             Scheduler.Cycles += CPUTiming.JumpCycles(_savedLr, (_savedLr & 1) != 0);
                             uint _tgtBase = _savedLr & ~1u;
                             // A pop back to the caller is a normal return. CPSR bit 5 (the Thumb
-                            // bit) is set from bit 0 of R14.
+                            // bit) is set from bit 0 of the popped return address.
                             if (_tgtBase == _entry_lr)
                             {
                                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_savedLr & 1) << 5), 0xFF);

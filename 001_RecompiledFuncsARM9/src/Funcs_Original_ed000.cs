@@ -542,7 +542,7 @@ namespace RecompiledFuncs.ARM9
             ctx.R13 = gn + 32u;
             Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(gp, (gp & 1u) != 0u);
             // When the popped address equals the entry's return address, this is a plain return.
-            // The CPSR Thumb bit is taken from bit 0 of R14.
+            // The CPSR Thumb bit is taken from bit 0 of the popped return address.
             if ((gp & 0xFFFFFFFEu) == @as)
             {
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((gp & 1u) << 5), 0xFF);

@@ -109,7 +109,8 @@ namespace RecompiledFuncs.ARM9 {
                 uint _savedReturn = ctx.R14;
                 Recomp.IndirectJump(ctx, _jumpTarget);
                 Recomp.TailJump(ctx, _savedReturn, savedRetAddr);
-                // Sets the CPSR Thumb bit (bit 5) from bit 0 of R14 before returning.
+                // Sets the CPSR Thumb bit (bit 5) from bit 0 of the popped return address before
+                // returning.
                 excluded_0x0200e418:
                 ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((_jumpTarget & 1) != 0) ? 1u << 5 : 0), 0xff);
                 return;

@@ -274,7 +274,7 @@ ResumePoint_02035E48: ;
                     Cycles += (long)JumpCycles(_t_02035E46, thumb: (_t_02035E46 & 1u) != 0u);
                     // A popped PC that equals the LR this routine was entered with (Thumb bit
                     // cleared) is a plain return. The T bit (0x20) of CPSR is then rewritten from
-                    // bit 0 of R14.
+                    // bit 0 of the popped return address.
                     if ((_t_02035E46 & ~1u) == returnTarget) {
                         ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035E46 & 1u) << 5), 0x000000FF);
                         return;
@@ -505,7 +505,7 @@ Label_02035EC6: ;
                     ctx.R13 = addr_02035ECC + 16u;
                     Cycles += (long)JumpCycles(_t_02035ECC, thumb: (_t_02035ECC & 1u) != 0u);
                     // A popped PC equal to the entry LR is a plain return. The T bit of CPSR is
-                    // rewritten from bit 0 of R14.
+                    // rewritten from bit 0 of the popped return address.
                     if ((_t_02035ECC & ~1u) == returnTarget) {
                         ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_t_02035ECC & 1u) << 5), 0x000000FF);
                         return;

@@ -649,7 +649,7 @@ public static unsafe partial class Funcs {
             uint val_u157 = ctx.R3;
             Scheduler.Cycles += CPUTiming.JumpCycles(val_u157, (val_u157 & 1) != 0);
             // A popped address equal to the caller's return ends the routine. CPSR bit 5 is
-            // rewritten from bit 0 of R14 before returning.
+            // rewritten from bit 0 of the popped return address before returning.
             if ((val_u157 & 0xfffffffe) == r14Masked) {
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((val_u157 & 1) << 5), 0xff);
                 return;

@@ -189,4 +189,61 @@ public class Arm9Tests
 		Assert.Equal((0u, ArmReturn), (ctx.R0, ctx.R14));
 		Assert.Equal(0u, ctx.CPSR & RecompContext.ThumbBit);
 	}
+
+	[Fact]
+	public void NegativeIndexCountsBackFromTheEndOfTheTable()
+	{
+		// FUN_020AF3BC with code 0x8000010 and bit 26 set in the data word reads the byte at +0x1C
+		// of entry [data+4] of the table whose size is at +20, then hands it to FUN_020A89F4.
+		const uint Command = 0x0210_0000, Data = 0x0210_0100, Table = 0x0210_0200;
+		ARM9Memory.Write32(Command, 0x0800_0010);
+		ARM9Memory.Write32(Command + 4, Table);
+		ARM9Memory.Write32(Data, 0x0400_0000);
+		ARM9Memory.Write32(Data + 4, unchecked((uint)-1));
+		ARM9Memory.Write32(Table + 20, 4);
+		ARM9Memory.Write8(Table + 0x1C + 3, 33);
+		uint handed = 0;
+		var saved = ARM9Funcs.Patches.FUN_020A89F4;
+		ARM9Funcs.Patches.FUN_020A89F4 = ctx => handed = ctx.R1;
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R1 = Command, R2 = Data, R13 = 0x0218_0000, R14 = CallerReturn };
+			ARM9Funcs.FUN_020AF3BC(ctx);
+
+			Assert.Equal((1u, 33u), (ctx.R0, handed));
+		}
+		finally
+		{
+			ARM9Funcs.Patches.FUN_020A89F4 = saved;
+		}
+	}
+
+	[Fact]
+	public void SecondPositionPathCallsTheObjectsOwnMethod()
+	{
+		// FUN_020C7238 sets the object's table to 0x0210D488. With the flag in R3 and both lookups
+		// nonzero, it calls the method at +12 of that table on the object.
+		const uint Object = 0x0210_0000, Lookup = 0x0210_0600, Method = 0x023F_0001;
+		ARM9Memory.Write32(0x0210_D488 + 12, Method);
+		uint self = 0;
+		ARM9Recomp.RegisterOverlayFunc(Method, ctx =>
+		{
+			self = ctx.R0;
+			throw new OperationCanceledException();
+		});
+		var saved = (ARM9Funcs.Patches.FUN_020C5040, ARM9Funcs.Patches.FUN_02098988, ARM9Funcs.Patches.FUN_020C42D0, ARM9Funcs.Patches.FUN_02095118);
+		(ARM9Funcs.Patches.FUN_020C5040, ARM9Funcs.Patches.FUN_020C42D0, ARM9Funcs.Patches.FUN_02095118) = (_ => { }, _ => { }, _ => { });
+		ARM9Funcs.Patches.FUN_02098988 = ctx => ctx.R0 = Lookup;
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R0 = Object, R1 = 0x0210_0400, R3 = 1, R13 = 0x0218_0000, R14 = CallerReturn };
+			Assert.Throws<OperationCanceledException>(() => ARM9Funcs.FUN_020C7238(ctx));
+
+			Assert.Equal(Object, self);
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_020C5040, ARM9Funcs.Patches.FUN_02098988, ARM9Funcs.Patches.FUN_020C42D0, ARM9Funcs.Patches.FUN_02095118) = saved;
+		}
+	}
 }

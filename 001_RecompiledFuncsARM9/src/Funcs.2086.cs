@@ -138,7 +138,7 @@ public static partial class Funcs
             ctx.R0 = 35216216u;
             // add r4, r1, #0x1
             var add_0 = ctx.R1;
-            var add_1 = 0u;
+            var add_1 = 1u;
             var add_2 = add_0 + add_1;
             ctx.N = (int)add_2 < 0;
             ctx.Z = add_2 == 0;

@@ -1003,11 +1003,11 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020cbdbcu, true);
             {
                 // bl 0x020cbdbc
-                ctx.R14 = 0x020cc417u;
-                Recomp.PushActiveCall(0x020cc416u);
+                ctx.R14 = 0x020cc41bu;
+                Recomp.PushActiveCall(0x020cc41au);
                 Funcs.FUN_020CBDBC(ctx);
                 Recomp.PopActiveCall();
-                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020cc416u)) return;
+                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020cc41au)) return;
             }
             l18:;
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020cc400u, 2, true);

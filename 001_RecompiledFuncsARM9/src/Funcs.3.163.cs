@@ -16,7 +16,7 @@ public static partial class Funcs
         /// <summary>
         /// Releases the pointer at offset 28 of the object in R0 and clears that field. It then
         /// runs FUN_020A4174 on each 8-byte entry starting at offset 44, passing a fixed address in
-        /// R1. The entry count is read from offset 36 of the pointer before the pointer is
+        /// R1. The entry count is read from offset 36 of the object before the pointer is
         /// released.
         /// </summary>
         public static void FUN_020A8894(RecompContext ctx)
@@ -47,7 +47,7 @@ public static partial class Funcs
 
             ctx.R5 = ctx.R0;
             ctx.R1 = Word(ctx.R5 + 28u);
-            ctx.R6 = Word(ctx.R1 + 36);
+            ctx.R6 = Word(ctx.R5 + 36);
             ctx.Z = ctx.R1 == 0u;
 
             // When the pointer at offset 28 is zero, both the release and the field clear are

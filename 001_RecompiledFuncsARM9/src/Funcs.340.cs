@@ -343,7 +343,7 @@ public static partial class Funcs {
             // ldr r0, [r5, #0x1c]
             ctx.R0 = Loads.Word(ctx.R5 + 28u);
             // ldrsh r1, [r0, #0x28]
-            ctx.R1 = Loads.Halfword(ctx.R0 + 40u);
+            ctx.R1 = Loads.SignedHalfword(ctx.R0 + 40u);
             // asr r0, r1, #0x1
             uint _asr_Rd = ctx.R1;
             // Derived fields from the signed halfword h at +0x28 of the table entry. +0x34 gets (h

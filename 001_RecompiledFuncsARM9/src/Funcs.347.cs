@@ -75,7 +75,7 @@ public static partial class Funcs
 			uint tmp6 = tmp4 - tmp5;
 			ctx.N = ((int)tmp6 < 0); ctx.C = (tmp4 >= tmp5); ctx.V = (int)((tmp4 ^ tmp5) & (tmp4 ^ tmp6)) < 0;
 			uint tmp7; uint tmp8; uint tmp9; uint tmp10; uint tmp11; uint tmp12;
-			if (ctx.N == ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424132, (true)); goto L1; }
+			if (ctx.N != ctx.V) { Scheduler.Cycles += CPUTiming.JumpCycles(34424132, (true)); goto L1; }
 			Scheduler.Cycles += 1 + CPUTiming.FetchCycles(34424128, ((2)), thumb: (true));
 			tmp7 = (uint)1;
 			ctx.N = ((int)tmp7 < 0); ctx.Z = (tmp7 == 0);

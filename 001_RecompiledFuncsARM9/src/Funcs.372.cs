@@ -16,9 +16,9 @@ public static partial class Funcs
             // i+1, for i below the count from FUN_02044D28. It then may shift the 32-word array at
             // R5+44 down one slot, and returns the mask in R0.
             Recomp.NoteEntry(0x20D7128);
-            // This is the return address at entry with bit 2 cleared. Every exit compares its jump
+            // This is the return address at entry with bit 0 cleared. Every exit compares its jump
             // target against it.
-            var lr_0_ = ctx.R14 & ~4u;
+            var lr_0_ = ctx.R14 & ~1u;
             // A resumed call jumps straight to the label for the recorded address, so the prologue
             // does not run again.
             if (Recomp.HasPendingResume)
@@ -412,7 +412,7 @@ public static partial class Funcs
             // Stores R0 at +24 of a fixed base unless the word at +28 is 9 or 10. The only resume
             // point is the return instruction.
             Recomp.NoteEntry(0x20D71AC);
-            var lr_0_ = ctx.R14 & ~4u;
+            var lr_0_ = ctx.R14 & ~1u;
             if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(0x20D71B8)) {
                 Scheduler.Cycles += CPUTiming.FetchCycles(34435488u, 5, true);
                 Recomp.NoteBlock(ctx, 0x20D71AC);
@@ -481,7 +481,7 @@ public static partial class Funcs
             // Stores the low halfwords of R0 and R1 at +12 and +2 of a fixed base, dropping the
             // upper 16 bits of each.
             Recomp.NoteEntry(0x20D71C0);
-            var lr_0_ = ctx.R14 & ~4u;
+            var lr_0_ = ctx.R14 & ~1u;
             Scheduler.Cycles += CPUTiming.FetchCycles(34435520u, 4, true);
             Recomp.NoteBlock(ctx, 0x20D71C0);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x20D71C0);
@@ -513,7 +513,7 @@ public static partial class Funcs
         public static void FUN_020D71CC(RecompContext ctx)
         {
             Recomp.NoteEntry(0x20D71CC);
-            var lr_0_ = ctx.R14 & ~4u;
+            var lr_0_ = ctx.R14 & ~1u;
             Scheduler.Cycles += CPUTiming.FetchCycles(34435520u, 1, true);
             Recomp.NoteBlock(ctx, 0x20D71CC);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x20D71CC);

@@ -86,12 +86,12 @@ public static partial class Funcs
             // The difference is kept at +0x10 and +0x14, with the high word stored first.
             Memory.Write32(ctx.R4 + 0x14, ctx.R1);
             // The 64-bit sum is shifted right by one bit. Bit 0 of the high word moves into bit 31
-            // of the low word, and the unsigned shift clears the high word's top bit. For example,
+            // of the low word, and the arithmetic shift keeps the high word's sign. For example,
             // old 10 plus difference 6 gives 8.
             ctx.R0 = ctx.R2 << 31;
             ctx.R1 = ctx.R3 >> 1;
             ctx.R1 |= ctx.R0;
-            uint asr = ctx.R2 >> 1;
+            uint asr = (uint)((int)ctx.R2 >> 1);
             ctx.N = ((int)asr < 0);
             ctx.Z = asr == 0;
             ctx.C = (ctx.R2 & 0x00000001) != 0;

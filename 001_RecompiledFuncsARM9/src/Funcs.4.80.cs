@@ -62,7 +62,7 @@ public static partial class Funcs
                 // routine's caller.
                 if ((__jump_target & ~1u) != __return_target)
                 {
-                    Debug.Assert((__jump_target % 2u) == 0u, "Aligned PC in thumb mode");
+                    Debug.Assert((__jump_target % 2u) != 0u, "Aligned PC in thumb mode");
                     // 0x020A5B96 + 10 = 0x020A5BA0. 0x020B0008 lies outside that range, so the
                     // tail jump does not throw.
                     if ((__jump_target & ~1u) - 0x020A5B96 < 10) throw Recomp.JumpError("FUN_020A5B94", 0x020A5B9A, __jump_target);

@@ -558,9 +558,9 @@ public static partial class Funcs
                     Recomp.TailJump(ctx, __saved_lr, __function_exit);
                 }
                 var __loadtemp = ctx.CPSR;
-                // CPSR bit 5 (the Thumb bit) is set from bit 0 of R14, so execution continues in
-                // the instruction set named by the return address.
-                __loadtemp = (__loadtemp & 0xffffffdfu) | ((ctx.R14 & 1u) << 5);
+                // CPSR bit 5 (the Thumb bit) is set from bit 0 of the popped PC, so execution
+                // continues in the instruction set named by the return address.
+                __loadtemp = (__loadtemp & 0xffffffdfu) | ((___loadtemp0 & 1u) << 5);
                 ctx.WriteCPSR(__loadtemp, 0xff);
             }
         }

@@ -31,6 +31,7 @@ public static partial class Funcs {
                 Memory.Write32(r0 + 4, ctx.R2);
                 Memory.Write32(r0 + 8, ctx.R3);
                 Memory.Write32(r0 + 12, ctx.R12);
+                ctx.R0 = r0 + 16;
                 // Each pass credits back the cycles saved by storing the four words as one
                 // sequential burst.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r0, 4, true);

@@ -575,7 +575,7 @@ uint linkRegister = ctx.R14;
 IndirectJump(ctx, jumpTarget);
 TailJump(ctx, linkRegister, returnAddress);
 L_Return:;
-ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((ctx.R14 & 1U) << 5), 255);
+ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((jumpTarget & 1U) << 5), 255);
 
 // Emulates a BL to target. It returns false when the call unwound and execution must not continue
 // in this routine.

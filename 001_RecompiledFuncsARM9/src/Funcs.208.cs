@@ -81,7 +81,7 @@ namespace RecompiledFuncs.ARM9
 
 				loc_020C98D6:
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x020C98C0, 2, true);
-				Memory.Write32(ctx.R0 + 8, ctx.R1);
+				// Origin 0: the offset itself is the new position.
 				// b 0x020C98E2
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x020C98E2, true);
 				goto loc_020C98E2;
@@ -238,8 +238,8 @@ namespace RecompiledFuncs.ARM9
 				else
 				{
 					Scheduler.Cycles += CPUTiming.FetchCycles(0x020C9900, 2, true);
-					ctx.R1 = ctx.R2 - 1;
-					ctx.R0 = ctx.R1 - ctx.R0;
+					ctx.R1 = ctx.R2 - ctx.R1;
+					ctx.R0 = ctx.R0 + ctx.R1;
 				}
 
 				loc_020C990A:

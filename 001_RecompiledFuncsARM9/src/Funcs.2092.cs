@@ -387,10 +387,11 @@ public static partial class Funcs
                 uint Y = 0u;
                 uint RD = X - Y;
                 ctx.N = (int)RD < 0;
+                ctx.Z = RD == 0;
                 ctx.V = ((((X ^ Y) & (X ^ RD))) >> 31) != 0;
             }
             // ble
-            if (ctx.N != ctx.V)
+            if (ctx.Z || ctx.N != ctx.V)
             {
                 Scheduler.Cycles += CPUTiming.JumpCycles(34312770u, true);
                 goto L12;
@@ -534,7 +535,7 @@ public static partial class Funcs
                 ctx.V = (((X ^ Y) & (X ^ RD)) >> 31) != 0;
             }
             // ble
-            if (ctx.N != ctx.V)
+            if (ctx.Z || ctx.N != ctx.V)
             {
                 Scheduler.Cycles += CPUTiming.JumpCycles(34312836u, true);
                 goto L18;

@@ -1573,9 +1573,9 @@ namespace RecompiledFuncs.ARM9
                 }
             L52:;
                 Scheduler.Cycles += CPUTiming.FetchCycles(34316800u, 6, true);
-                // FUN_020D0544's first argument on both paths below is the word at R3, as set at
-                // L43.
-                ctx.R1 = Loads.Word(ctx.R3);
+                // FUN_020D0544's first argument on both paths below is the word at R3 + 4, the
+                // current entry, with R3 as set at L43.
+                ctx.R1 = Loads.Word(ctx.R3 + 4);
                 ctx.R3 = ctx.R12;
                 ctx.R2 = 102u;
                 ctx.R2 = Loads.SignedHalfword(ctx.R3 + ctx.R2);

@@ -175,7 +175,7 @@ resume_0203E4F2:
             ctx.V = (int)((_op_108 ^ _unused_110) & (_op_109 ^ _unused_110)) < 0;
             ctx.R1 = _unused_110;
             // LDRSH R1, [R1, #20]
-            ctx.R1 = Loads.Halfword((ctx.R1) + 20);
+            ctx.R1 = Loads.SignedHalfword((ctx.R1) + 20);
             // The halfword is parked in the frame because FUN_0206BF90 may overwrite R0-R3. It is
             // reloaded as the first argument of FUN_0203D120.
             Write32((ctx.R13) + 4, ctx.R1);
@@ -273,7 +273,7 @@ resume_0203E54A:
             // record address computed before the call.
             Write32((ctx.R0) + 80, ctx.R1);
             // LDRSH R1, [R2, #8]
-            ctx.R1 = Loads.Halfword((ctx.R2) + 8);
+            ctx.R1 = Loads.SignedHalfword((ctx.R2) + 8);
             Write32((ctx.R0) + 84, ctx.R1);
             // MOV R1, #10
             ctx.R1 = 10;
@@ -532,7 +532,7 @@ resume_0203E5BE:
             ctx.V = (int)((_op_311 ^ _unused_313) & (_op_312 ^ _unused_313)) < 0;
             ctx.R0 = _unused_313;
             // LDRSH R0, [R0, #20]
-            ctx.R0 = Loads.Halfword((ctx.R0) + 20);
+            ctx.R0 = Loads.SignedHalfword((ctx.R0) + 20);
             Cycles += JumpCycles(0x203D120, true);
             ctx.R14 = 0x203E5DF;
             Recomp.PushActiveCall(0x203E5DE);
@@ -602,7 +602,7 @@ resume_0203E5FE:
             // Fields go through R0 as FUN_0206BF90 returned it.
             Write32((ctx.R0) + 80, ctx.R2);
             // LDRSH R2, [R1, #8]
-            ctx.R2 = Loads.Halfword((ctx.R1) + 8);
+            ctx.R2 = Loads.SignedHalfword((ctx.R1) + 8);
             Write32((ctx.R0) + 84, ctx.R2);
             // LDR R2, [R1, #12]
             ctx.R2 = Loads.Word((ctx.R1) + 12);

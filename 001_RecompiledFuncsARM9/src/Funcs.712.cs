@@ -82,7 +82,7 @@ public static partial class Funcs {
             // add   r1,r5,r1
             ctx.R1 = ctx.R5 + ctx.R1;
             // asr   r2,r3,#0xc
-            ctx.R2 = ctx.R3 >> 12;
+            ctx.R2 = (uint)((int)ctx.R3 >> 12);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0201EAE4, true);
             goto _bb_3;
         _bb_2:

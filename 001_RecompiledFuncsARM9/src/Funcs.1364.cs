@@ -1267,11 +1267,11 @@ public static partial class Funcs
             L45:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02061460, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020249A8, true);
-            ctx.R14 = 0x02061475;
-            Recomp.PushActiveCall(0x02061474);
+            ctx.R14 = 0x02061479;
+            Recomp.PushActiveCall(0x02061478);
             Funcs.FUN_020249A8(ctx);                    // bl 0x020249a8
             Recomp.PopActiveCall();
-            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02061474)) return;
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02061478)) return;
             L46:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02061460, 2, true);
             uint v137 = ctx.R4;

@@ -246,4 +246,41 @@ public class Arm9Tests
 			(ARM9Funcs.Patches.FUN_020C5040, ARM9Funcs.Patches.FUN_02098988, ARM9Funcs.Patches.FUN_020C42D0, ARM9Funcs.Patches.FUN_02095118) = saved;
 		}
 	}
+
+	[Fact]
+	public void ClearingZeroesTheWhole512ByteBlock()
+	{
+		// FUN_02001C8C stores four zero words 32 times through R0, moving R0 on after each store.
+		const uint Block = 0x0210_0000;
+		for (uint i = 0; i <= 512; i += 4)
+			ARM9Memory.Write32(Block + i, 0xFFFF_FFFF);
+		var ctx = new RecompContext(Processor.ARM9) { R0 = Block, R14 = CallerReturn };
+
+		ARM9Funcs.FUN_02001C8C(ctx);
+
+		Assert.Equal((0u, 0u, Block + 512), (ARM9Memory.Read32(Block + 16), ARM9Memory.Read32(Block + 508), ctx.R0));
+		Assert.Equal(0xFFFF_FFFFu, ARM9Memory.Read32(Block + 512));
+	}
+
+	[Fact]
+	public void StreamPositionStaysWithinItsLimit()
+	{
+		// A stream holds its data pointer at +0, its limit in bits at +4 and the bit position at +8.
+		const uint Stream = 0x0210_0000, Data = 0x0210_0100, Buffer = 0x0210_0200;
+		ARM9Memory.Write32(Stream, Data);
+		ARM9Memory.Write32(Stream + 4, 12);
+		ARM9Memory.Write32(Stream + 8, 4);
+		ARM9Memory.Write8(Data, 0xA5);
+		ARM9Memory.Write8(Data + 1, 0xF0);
+
+		// FUN_020C98C8 refuses an absolute (origin 0) position below zero.
+		var ctx = new RecompContext(Processor.ARM9) { R0 = Stream, R1 = unchecked((uint)-1), R2 = 0, R14 = CallerReturn };
+		ARM9Funcs.FUN_020C98C8(ctx);
+		Assert.Equal(4u, ARM9Memory.Read32(Stream + 8));
+
+		// FUN_020C98F0 copies 8 bits from position 4, which ends right at the limit: bits 4 to 11.
+		ctx = new RecompContext(Processor.ARM9) { R0 = Stream, R1 = 8, R2 = Buffer, R13 = 0x0218_0000, R14 = CallerReturn };
+		ARM9Funcs.FUN_020C98F0(ctx);
+		Assert.Equal(((byte)0x5F, 12u), (ARM9Memory.Read8(Buffer), ARM9Memory.Read32(Stream + 8)));
+	}
 }

@@ -293,7 +293,7 @@ public static partial class Funcs {
 				LibRecomp.ARM9.Recomp.IndirectJump(ctx, _s9_23h);
 				LibRecomp.ARM9.Recomp.TailJump(ctx, _s9_24LrTgt, _returnTarget);
 			}
-			// Bit 0 of the return address is copied into the CPSR T bit (bit 5), so an odd the
+			// Bit 0 of the return address is copied into the CPSR T bit (bit 5), so an odd
 			// return address leaves the CPU in Thumb state.
 			ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_s9_23h & 1) << 5), 0xFF);
 		}

@@ -248,7 +248,7 @@ public static partial class Funcs {
                 break;
             }
             // Sets the CPSR Thumb bit (bit 5, 0x20) from bit 0 of the return address. For example,
-            // the return address = 0x0203B5AB sets it, and an even the return address clears it.
+            // the return address = 0x0203B5AB sets it, and an even return address clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((returnAddress & 1) << 5), 0xff);
         }
         

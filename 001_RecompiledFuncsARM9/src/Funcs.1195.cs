@@ -2235,7 +2235,7 @@ public static partial class Funcs {
             Recomp.TailJump(ctx, __final_lr, _thumbRA);
             __return:;
             // Bit 5 of CPSR (the Thumb flag) is set from bit 0 of the return address, and all other
-            // bits are kept. For example, an odd the return address sets the flag.
+            // bits are kept. For example, an odd return address sets the flag.
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp254 & 1u) << 5), 255);
         }
     }

@@ -173,7 +173,7 @@ L_205742a:
                 Recomp.IndirectJump(ctx, pc_205742e);
                 Recomp.TailJump(ctx, tailLR, returnHandlerCPSR);
             }
-            // The T bit (bit 5) is copied from bit 0 of the return address: an odd the return
+            // The T bit (bit 5) is copied from bit 0 of the return address: an odd return
             // address returns in Thumb state, an even one in ARM.
             ctx.WriteCPSR((ctx.CPSR & ~32u) | ((pc_205742e & 1u) << 5), 255);
         }

@@ -1793,7 +1793,7 @@ public static partial class Funcs {
                 Recomp.TailJump(ctx, jmp_target_temp, entry_return);
             }
             // 4294967263 is 0xFFFFFFDF, so only bit 5 of CPSR is cleared. Bit 0 of the return
-            // address is then shifted into bit 5. For example, an odd the return address sets bit 5
+            // address is then shifted into bit 5. For example, an odd return address sets bit 5
             // and an even one leaves it clear. All other CPSR bits keep their values.
             ctx.WriteCPSR((ctx.CPSR & 4294967263) | (temp_r14 & 1) << 5, 0xFF);
         }

@@ -2341,7 +2341,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, lr, ReturnAddress);
             }
             // Sets the T flag (CPSR bit 5) from bit 0 of the return address. 0xFFFFFFDF clears bit
-            // 5, and (the return address & 1) << 5 puts the Thumb bit back. Example: an the return
+            // 5, and (the return address & 1) << 5 puts the Thumb bit back. Example: a return
             // address of 0x020616E7 sets T.
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (v244 & 1) << 5, 255);
         }

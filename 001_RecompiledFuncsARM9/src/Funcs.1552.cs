@@ -1344,7 +1344,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 // This copies bit 0 of the return address into CPSR bit 5 (mask 4294967263 clears
-                // only the value 32) and leaves the other bits unchanged. An odd the return address
+                // only the value 32) and leaves the other bits unchanged. An odd return address
                 // therefore sets that bit and an even one clears it.
                 ctx.WriteCPSR(ctx.CPSR & 4294967263 | ((popReturn & 1) << 5), 255);
             }

@@ -92,7 +92,7 @@ uint tmp17 = ctx.R14;
 IndirectJump(ctx, tmp16);
 TailJump(ctx, tmp17, r14);
 }
-// Bit 5 (T) is copied from the return address's low bit, so an odd the return address resumes in
+// Bit 5 (T) is copied from the return address's low bit, so an odd return address resumes in
 // Thumb state.
 ctx.WriteCPSR(ctx.CPSR & ~0x20u | (tmp16 & 1u) << 5, 0xFF); return; }
 L_2075a92:

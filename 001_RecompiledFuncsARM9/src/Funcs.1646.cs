@@ -483,7 +483,7 @@ public static partial class Funcs {
                 Recomp.IndirectJump(ctx, poppedPc);
                 Recomp.TailJump(ctx, _resumeAddress, _returnTarget);
             }
-            // CPSR bit 5 is replaced by bit 0 of the return address, so an odd the return address
+            // CPSR bit 5 is replaced by bit 0 of the return address, so an odd return address
             // sets it.
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((poppedPc & 0x1u) << 5), 0xFF);
         }

@@ -1135,7 +1135,7 @@ public static partial class Funcs
                 }
             } while (false);
         // CPSR bit 5 (0x20) is replaced by bit 0 of the return address, and the other bits are
-        // kept. For example, an odd the return address sets the bit.
+        // kept. For example, an odd return address sets the bit.
         L_exit:
             ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((__tpop & 1U) << 5), 255);
         }

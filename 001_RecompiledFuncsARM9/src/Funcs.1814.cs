@@ -2665,7 +2665,7 @@ public static partial class Funcs
             Recomp.IndirectJump(ctx, retAddr);
             Recomp.TailJump(ctx, next_lr_20770, lr);
             // Sets CPSR bit 5, the Thumb state bit, from bit 0 of the return address. The mask
-            // 4294967263 is 0xFFFFFFDF, which clears only that bit first, so an odd the return
+            // 4294967263 is 0xFFFFFFDF, which clears only that bit first, so an odd return
             // address sets it and an even one leaves it clear.
             done:
             ctx.WriteCPSR((ctx.CPSR & 4294967263) | ((retAddr & 1) << 5), 0xFF);

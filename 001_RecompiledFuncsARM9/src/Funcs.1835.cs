@@ -379,7 +379,7 @@ public static partial class Funcs
                     break;
                 }
             }
-            // CPSR bit 5 (0x20) is set from bit 0 of the return address. An odd the return address
+            // CPSR bit 5 (0x20) is set from bit 0 of the return address. An odd return address
             // sets it and an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((_retAddr & 1) << 5), 0xff);
         }

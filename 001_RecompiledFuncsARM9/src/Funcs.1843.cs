@@ -157,7 +157,7 @@ public static partial class Funcs
             Recomp.TailJump(ctx, _regTailLink, _retAddr);
         _return:;
             // CPSR bit 5, the Thumb bit, is set from the low bit of the return address, and the
-            // 0xFF mask limits the write to the low byte. For example, an the return address of
+            // 0xFF mask limits the write to the low byte. For example, a return address of
             // 34229963 sets it.
             ctx.WriteCPSR(ctx.CPSR & ~0x20U | (_98 & 1U) << 5, 0xFF);
         }

@@ -213,7 +213,7 @@ public static partial class Funcs
             }
 
             // (the return address << 5) & 0x20 moves bit 0 of the return address into CPSR bit 5.
-            // For example, an odd the return address such as 34281775 sets 0x20, and an even one
+            // For example, an odd return address such as 34281775 sets 0x20, and an even one
             // clears it.
             ctx.WriteCPSR(ctx.CPSR & ~0x20U | (uint)(((int)(ret_206) << 5) & 0x20U), 0xFF);
             return;

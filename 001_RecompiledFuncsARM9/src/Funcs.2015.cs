@@ -262,7 +262,7 @@ namespace RecompiledFuncs.ARM9
                 }
                 // Copy bit 0 of the return address into the CPSR T bit (bit 5). The 0xFF mask
                 // limits the write to the control byte. For example, the return address =
-                // 0x02001235 sets T, and an even the return address clears it.
+                // 0x02001235 sets T, and an even return address clears it.
                 ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((tmp10 & 0x00000001u) << 5), 0x000000FFu);
 
                 return;

@@ -154,7 +154,7 @@ namespace RecompiledFuncs.ARM9 {
                 }
                 // Sets the T bit (bit 5) from bit 0 of the return address so execution continues in
                 // the state its return address encodes. For the return address = 0x020B2DA3 the bit
-                // is set; for an even the return address it is cleared.
+                // is set; for an even return address it is cleared.
                 ctx.WriteCPSR(ctx.CPSR & 0xffffffdfu | ((uVar8 & 1) << 5), 0xff);
             }
 

@@ -107,7 +107,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, tmp_ALU_THUMB_14);
                 Recomp.TailJump(ctx, tmp_ALU_THUMB_14_LINK, curThumbEntry);
             }
-            // Bit 0 of the return address is copied into the T bit (0x20) of CPSR: an odd the
+            // Bit 0 of the return address is copied into the T bit (0x20) of CPSR: an odd
             // return address sets it and an even one clears it.
             ctx.WriteCPSR(((ctx.CPSR & ~0x00000020u) | (byte)((tmp_ALU_THUMB_14 & 1) << 5)), 0xFF);
         }

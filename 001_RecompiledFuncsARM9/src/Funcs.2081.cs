@@ -1301,7 +1301,7 @@ L94:
                     }
                 }
                 // Bit 5 of CPSR is the Thumb state bit. The mask 0xFFFFFFDF keeps every other bit,
-                // and bit 0 of the return address shifted left by 5 sets it again, so an odd the
+                // and bit 0 of the return address shifted left by 5 sets it again, so an odd
                 // return address leaves Thumb state on and an even one turns it off.
                 ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFU | (target & 1U) << 5, 255);
             }

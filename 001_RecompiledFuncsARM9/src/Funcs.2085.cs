@@ -965,8 +965,7 @@ public static partial class Funcs
             ctx.R5 = Memory.Read32(ef_ + 8u);
             ctx.R6 = Memory.Read32(ef_ + 12u);
             ctx.R7 = Memory.Read32(ef_ + 16u);
-            // The saved link goes to a local instead of ctx.R14, so R14 keeps its last value for
-            // the CPSR update at 926.
+            // The saved link goes to a local instead of ctx.R14, so R14 keeps its last value.
             uint eg_ = Memory.Read32(ef_ + 20u);
             NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(ef_, 6, false);
             // R13 gets back the value it had on entry.
@@ -1017,7 +1016,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, eh_, a_);
                 }
             // Bit 0 of the return address is copied into CPSR bit 5, the ARM Thumb state bit. The
-            // bit is cleared first so an even the return address leaves it 0. Example: an odd the
+            // bit is cleared first so an even return address leaves it 0. Example: an odd
             // return address sets bit 5 and an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & unchecked((uint)~32u)) | ((eg_ & 1u) << 5), 0xFF);
             return;

@@ -120,7 +120,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, _returnAddr, returnNote);
             }
             // CPSR bit 5 (0x20, the Thumb bit) is set from bit 0 of the return address. For
-            // example, an odd the return address sets it and an even one clears it; other bits are
+            // example, an odd return address sets it and an even one clears it; other bits are
             // kept.
             ctx.WriteCPSR(ctx.CPSR & ~32u | (_t0 & 1u) << 5, 255);
         }

@@ -1027,7 +1027,7 @@ public static partial class Funcs
             }
 
             // Only CPSR bit 5 changes. It is cleared and then set from bit 0 of the return address,
-            // so an odd the return address leaves it set and an even one leaves it clear.
+            // so an odd return address leaves it set and an even one leaves it clear.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((tgt0 & 1u) << 5), 0xFF);
             return;
         }

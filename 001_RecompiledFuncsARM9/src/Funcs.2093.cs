@@ -78,7 +78,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, _retAddr, _clTo);
                 }
                 // This copies bit 0 of the return address into CPSR bit 5 (0x20): the return
-                // address = 0x020B9301 sets it, and an even the return address clears it. All other
+                // address = 0x020B9301 sets it, and an even return address clears it. All other
                 // CPSR bits are kept.
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_popVal0 & 1) << 5), 0xFF);
             }

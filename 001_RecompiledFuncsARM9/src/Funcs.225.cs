@@ -650,7 +650,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, target);
                     Recomp.TailJump(ctx, retInThumb, returnAddress);
                 }
-                // Sets CPSR bit 5 (Thumb) from bit 0 of the return address: an odd the return
+                // Sets CPSR bit 5 (Thumb) from bit 0 of the return address: an odd return
                 // address continues in Thumb, an even one in ARM. The mask 0xffffffdf clears the
                 // bit first.
                 ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) | ((target & 1u) << 5), 0xff);

@@ -300,7 +300,7 @@ namespace RecompiledFuncs.ARM9 {
                 TailJump(ctx, r14_02009156, target);  /* FUN_020090F8 */
                 L_return: ;
                 // Clears CPSR bit 5 and copies the low bit of the return address into it. For
-                // example, an the return address ending in 1 sets the bit.
+                // example, a return address ending in 1 sets the bit.
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((tmp_02009156 & 1) << 5), 0xFF);
             }
 

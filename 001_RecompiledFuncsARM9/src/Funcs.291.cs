@@ -121,7 +121,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, __saved_ret, __saved_reentry);
             }
             // Bit 5 of CPSR is the Thumb state bit and follows bit 0 of the return address. An odd
-            // the return address sets it and an even one clears it.
+            // return address sets it and an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | (((target & 1u)) << 5), 0x000000FF);
         }
     }

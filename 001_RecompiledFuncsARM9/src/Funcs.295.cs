@@ -112,7 +112,7 @@ namespace RecompiledFuncs.ARM9
                 }
 
                 // The mask 0xFFFFFFDF clears CPSR bit 5, the Thumb bit, and the OR copies bit 0 of
-                // the return address into it. An odd the return address leaves bit 5 set.
+                // the return address into it. An odd return address leaves bit 5 set.
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((readVal_00 & 1) << 5), 255);
             }
 

@@ -196,7 +196,7 @@ namespace RecompiledFuncs.ARM9
                 uint __pc;
                 {var addr = ctx.R13; ctx.R3 = Read32(addr + 4 * 0); ctx.R4 = Read32(addr + 4 * 1); ctx.R5 = Read32(addr + 4 * 2); ctx.R6 = Read32(addr + 4 * 3); ctx.R7 = Read32(addr + 4 * 4); __pc = Read32(addr + 4 * 5); Cycles -= SequentialSaving(addr, 6, false); ctx.R13 = addr + 4 * 6; Cycles += JumpCycles(__pc, (__pc & 1) != 0); if ((__pc & ~1u) != pc_bit0) { var bc = __pc & ~1u; switch (bc) { case 0x020d1864: goto resume_020d1864; case 0x020d186c: goto resume_020d186c; case 0x020d1870: goto resume_020d1870; case 0x020d187a: goto resume_020d187a; case 0x020d187c: goto resume_020d187c; } if ((__pc & ~1u) - 0x020d1832 < 0x62) throw LibRecomp.ARM9.Recomp.JumpError("FUN_020D1830", 0x020d188cU, __pc); var r14 = ctx.R14; LibRecomp.ARM9.Recomp.IndirectJump(ctx, __pc); LibRecomp.ARM9.Recomp.TailJump(ctx, r14, pc_bit0); }}
                 // Clears CPSR bit 5, the Thumb bit, and sets it from bit 0 of the return address.
-                // the return address=0x020d1889 sets it, and an even the return address clears it.
+                // the return address=0x020d1889 sets it, and an even return address clears it.
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((__pc & 1u) << 5), 0xFF);
             }
             /// <summary>

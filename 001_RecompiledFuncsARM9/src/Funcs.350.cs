@@ -118,7 +118,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, uVar4);
                     Recomp.TailJump(ctx, rel_lastLR, addr4);
                 }
-                // Bit 0 of the return address selects the T bit (bit 5), e.g. an odd the return
+                // Bit 0 of the return address selects the T bit (bit 5), e.g. an odd return
                 // address sets Thumb state.
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((uVar4 & 1u) << 5), 0xFF);
             }

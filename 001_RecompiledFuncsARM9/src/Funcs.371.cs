@@ -231,7 +231,7 @@ public static partial class Funcs
                 Recomp.IndirectJump(ctx, _load);
                 Recomp.TailJump(ctx, _savedReturn, _returnAddress);
             }
-            // CPSR bit 5 is the Thumb bit and is copied from bit 0 of the return address: an the
+            // CPSR bit 5 is the Thumb bit and is copied from bit 0 of the return address: a
             // return address ending in 1 sets it, one ending in 0 clears it.
             ctx.WriteCPSR((ctx.CPSR & ~32u) | ((_load & 1u /* thumb */) << 5), 0xFF);
             return;

@@ -188,7 +188,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, do_926, savedThumbMode);
             }
             // 0xFFFFFFDF clears CPSR bit 5 (T), which is then set from bit 0 of the return address.
-            // An odd the return address sets T and an even one clears it.
+            // An odd return address sets T and an even one clears it.
             ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((r14_926 & 1u) << 5), 255);
             return;
             L_0200A90A:

@@ -1471,7 +1471,7 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, end, sl);
             }
             // Bit 5 of CPSR (mask 0xFFFFFFDF clears it) is set from bit 0 of the return address.
-            // For example, the return address = 0x...1 selects Thumb state and an even the return
+            // For example, the return address = 0x...1 selects Thumb state and an even return
             // address selects ARM state for the code that runs next.
             ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFU) | ((stackVal & 1) << 5), 0xFF);
         }

@@ -196,7 +196,7 @@ namespace RecompiledFuncs.ARM9
                 } while (false);
                 RETURN:;
                 // The Thumb bit (CPSR bit 5) follows bit 0 of the return address. For example, the
-                // return address = 0x0200832B sets T, and an even the return address clears it.
+                // return address = 0x0200832B sets T, and an even return address clears it.
                 // Mask 0xFF limits the write to the control byte.
                 ctx.WriteCPSR((ctx.CPSR & ~0x00000020U) | ((LR_203BCE8 & 0x00000001) << 5), 0x000000FF);
             }

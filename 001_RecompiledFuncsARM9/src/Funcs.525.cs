@@ -88,7 +88,7 @@ public static partial class Funcs {
                 LibRecomp.ARM9.Recomp.TailJump(ctx, ret, r14_entry);
             }
             // CPSR bit 5 (0x20) is the Thumb flag, taken from bit 0 of the return address: an odd
-            // the return address sets it, an even one clears it.
+            // return address sets it, an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((new_lr & 1) << 5), (0xFF));
             return;
         }

@@ -2564,8 +2564,8 @@ public static partial class Funcs
             }
 
             // Copies bit 0 of the return address into CPSR bit 5 (0x20) and keeps every other CPSR
-            // bit, with 0xFF passed as the field mask. An the return address ending in 1 sets the
-            // bit, and an even the return address clears it.
+            // bit, with 0xFF passed as the field mask. A return address ending in 1 sets the
+            // bit, and an even return address clears it.
             ctx.WriteCPSR(ctx.CPSR & ~0x20U | (returnTarget & 1U) << 5, 0xFF);
         }
     }

@@ -126,7 +126,7 @@ public static partial class Funcs {
   LibRecomp.ARM9.Recomp.IndirectJump(ctx,nss_t8);
   LibRecomp.ARM9.Recomp.TailJump(ctx,nss_link,return_address);
   }
-  // CPSR bit 5 is the Thumb flag. It is copied from bit 0 of the return address, so an odd the
+  // CPSR bit 5 is the Thumb flag. It is copied from bit 0 of the return address, so an odd
   // return address leaves Thumb state set.
   ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((nss_t8 & 1u) << 5), 0xFF);
   return;

@@ -84,7 +84,7 @@ namespace RecompiledFuncs.ARM9
                     TailJump(ctx, lr72, lr70);
                 }
                 // Bit 5 of CPSR (the T bit) follows bit 0 of the return address. For example, the
-                // return address = 0x0200DE03 sets T, and an even the return address clears it.
+                // return address = 0x0200DE03 sets T, and an even return address clears it.
                 ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDF | (lr71 & 1) << 5, 0xFF);
             }
             public static void FUN_0200DE14(LibRecomp.RecompContext ctx)

@@ -159,7 +159,7 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.TailJump(ctx, __lr_tj, __lr_m);
                 }
                 // Copies the return address bit 0 into CPSR bit 5. the return address=0x0201C823
-                // sets that bit and an even the return address clears it.
+                // sets that bit and an even return address clears it.
                 ctx.WriteCPSR((uint)((ctx.CPSR & 0xFFFFFFDF) | (((__pc & 1) << 5) & 0xFF)), 0xFF);
             }
 

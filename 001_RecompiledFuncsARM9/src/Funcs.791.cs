@@ -370,7 +370,7 @@ namespace RecompiledFuncs.ARM9
                                 Recomp.TailJump(ctx, a, returnTarget);
                             }
                             // Bit 5 of CPSR is the Thumb state bit. It is cleared and then set from
-                            // bit 0 of the return address, so an odd the return address leaves
+                            // bit 0 of the return address, so an odd return address leaves
                             // Thumb state on and an even one leaves it off.
                             ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | ((returnAddress & 1u) << 5), 0xFF);
                             return;

@@ -2452,7 +2452,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.TailJump(ctx, rl14, returnAddress);
                 }
                 // Clears CPSR bit 5 (mask 0xFFFFFFDF) and sets it from bit 0 of the return address.
-                // For example, an the return address ending in 1 sets bit 5 (0x20), and one ending
+                // For example, a return address ending in 1 sets bit 5 (0x20), and one ending
                 // in 0 clears it.
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((switchAddr & 1u) << 5), 255);
             }

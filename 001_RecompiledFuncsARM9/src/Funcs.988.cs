@@ -125,7 +125,7 @@ public static partial class Funcs
                 }
             }
             // Bit 5 of CPSR is the Thumb state bit. The mask clears only that bit, and bit 0 of the
-            // return address sets it again, so returning through an odd the return address such as
+            // return address sets it again, so returning through an odd return address such as
             // 33771871 leaves the CPU in Thumb state.
             ctx.WriteCPSR(((ctx.CPSR & 4294967263u) | ((popvalue0 & 1u) << 5)), 255);
         }

@@ -528,7 +528,7 @@ public static partial class Funcs
               }
             }
             // Only the low byte of CPSR is written. Bit 5 (Thumb) is taken from bit 0 of the
-            // current the return address: an odd the return address such as 0x02003D27 sets Thumb
+            // current the return address: an odd return address such as 0x02003D27 sets Thumb
             // state, an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popv_pop & 1) << 5), 0x000000FF);
             return;

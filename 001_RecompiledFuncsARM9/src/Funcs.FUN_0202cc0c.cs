@@ -583,9 +583,8 @@ L_0202CCFC:
                     Recomp.TailJump(ctx, t94, ret);
                 }
             }
-            // Thumb state (CPSR bit 5) is taken from bit 0 of the return address. For example, an
-            // the return address of 0x0202CC65 left by the last call sets it, and an even the
-            // return address clears it.
+            // Thumb state (CPSR bit 5) is taken from bit 0 of the popped return address. For
+            // example, an odd one sets it, and an even one clears it.
             ctx.WriteCPSR(ctx.CPSR & ~32U | (retval & 1U) << 5, 255);
             return;
 // This is reached with bits 4 and 0 set and bit 2 clear. Bit 1 decides what happens to the timer

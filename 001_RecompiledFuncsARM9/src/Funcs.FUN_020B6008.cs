@@ -243,7 +243,7 @@ LAB_020b6040:
         LibRecomp.ARM9.Recomp.TailJump(ctx, _savedLR, entryRA);
     }
     // CPSR bit 5 is the Thumb state bit. It is copied from bit 0 of the return address, so an odd
-    // the return address leaves Thumb state set.
+    // return address leaves Thumb state set.
     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_gret & 1u) << 5), 0xFF);
     return;
 

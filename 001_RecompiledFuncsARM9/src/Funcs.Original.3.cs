@@ -283,7 +283,7 @@ public static partial class Funcs
             if ((l_mm_r14 & ~1u) - 34330646u < 74u) { throw Recomp.JumpError("FUN_020BD814", 34330712u, l_mm_r14); }
             var l_mmLR = ctx.R14; Recomp.IndirectJump(ctx, l_mm_r14); Recomp.TailJump(ctx, l_mmLR, original);
             L8: ;
-            // Bit 0 of the return address becomes the CPSR T bit (0x20): an odd the return address
+            // Bit 0 of the return address becomes the CPSR T bit (0x20): an odd return address
             // sets Thumb state and an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((l_mm_r14 & 1u) << 5), 0xFF);
         }

@@ -429,7 +429,7 @@ namespace RecompiledFuncs.ARM9
 				Recomp.IndirectJump(ctx, @prlPC);
 				Recomp.TailJump(ctx, @__retPC, @__funcRet);
 				}
-				// Bit 5 of CPSR is replaced with bit 0 of the return address, so an odd the return
+				// Bit 5 of CPSR is replaced with bit 0 of the return address, so an odd return
 				// address sets the Thumb flag and an even one clears it.
 				ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((@prlPC & 1u) << 5), 0xFF);
 			}

@@ -103,7 +103,7 @@ public static partial class Funcs
             }
             // Copies bit 0 of the return address into CPSR bit 5 (mask 0x20), so the Thumb state
             // after return follows the low bit of the return address. With the return address =
-            // 0x02056e2f, bit 0 is 1 and bit 5 is set. An even the return address clears it.
+            // 0x02056e2f, bit 0 is 1 and bit 5 is set. An even return address clears it.
             ctx.WriteCPSR(ctx.CPSR & ~0x20u | ((popPC & 1u) << 5), 0xff);
         }
 

@@ -252,7 +252,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.TailJump(ctx, currentLr, returnAddress); goto L_020087EE;
             } while (true);
 
-            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb flag. An odd the
+            // Bit 0 of the return address is copied into CPSR bit 5, the Thumb flag. An odd
             // return address such as 0x020087BD sets the flag; an even one clears it.
             L_020087EE:
                 ctx.WriteCPSR(ctx.CPSR & ~(1u << 5) | ((savedLr & 0x00000001u) << 5), 0xFF);

@@ -162,7 +162,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.TailJump(ctx, nextFn, returnTarget);
                 }
                 // Rebuilds the T bit (bit 5, cleared by mask 0xFFFFFFDF) from bit 0 of the return
-                // address. For example, the return address = 0x020B135F sets it and an even the
+                // address. For example, the return address = 0x020B135F sets it and an even
                 // return address clears it.
                 ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDFu) | ((savedLink & 1U) << 5), 0xFF);
             }

@@ -257,7 +257,7 @@ public static partial class Funcs
                 }
             }
             // bx: CPSR bit 5 (0x20, Thumb state) is copied from bit 0 of the return address, so an
-            // odd the return address selects Thumb.
+            // odd return address selects Thumb.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_value1 & 1u) << 5), 0xFF); // bx
         }
     }

@@ -323,7 +323,7 @@ public static partial class Funcs
                 TailJump(ctx, tgt, ra);
             }
             // Copy bit 0 of the return address into CPSR bit 5, the Thumb state bit. For example,
-            // an odd the return address sets bit 5, which is 32.
+            // an odd return address sets bit 5, which is 32.
             ctx.WriteCPSR((uint)((ctx.CPSR & ~32u) | ((retaddr & 1u) << 5)), 255);
             return;
         // R0 is the word at R5+140 and R1 is 51, then FUN_020ABB5C is called. L8 repeats this with

@@ -177,7 +177,7 @@ public static partial class Funcs
                 // can finish back at the original caller.
                 F.TailJump(ctx, _tail7, _ra);
             }
-            // Bit 5 (Thumb) of CPSR is copied from bit 0 of the return address. An odd the return
+            // Bit 5 (Thumb) of CPSR is copied from bit 0 of the return address. An odd return
             // address therefore leaves the CPU in Thumb state, and only the low CPSR byte is
             // written.
             ctx.WriteCPSR(ctx.CPSR & ~0x00000020u | (_pop6 & 0x00000001u) << 5, 0x000000FF);

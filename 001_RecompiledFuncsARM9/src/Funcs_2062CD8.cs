@@ -634,7 +634,7 @@ namespace RecompiledFuncs.ARM9 {
                         LibRecomp.ARM9.Recomp.TailJump(ctx, funcRetAddr__, __returnBit);
                     }
                     // CPSR bit 5 (0x20) is the Thumb bit. It is set from bit 0 of the return
-                    // address, so an odd the return address leaves Thumb state on and an even one
+                    // address, so an odd return address leaves Thumb state on and an even one
                     // turns it off.
                     ctx.WriteCPSR(ctx.CPSR & ~0x20u | (addr7 & 1u) << 5, 255);
                     return;

@@ -146,7 +146,7 @@ public static unsafe partial class Funcs
             }
                 }
                 // The T flag, bit 5 (0x20) of CPSR, is rebuilt from bit 0 of the return address. An
-                // odd the return address such as 33913237 sets it.
+                // odd return address such as 33913237 sets it.
                 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((popPC_r123_ret & 1u) << 5), 0xff);
             }
         }

@@ -136,7 +136,7 @@ namespace RecompiledFuncs.ARM9 {
                         Recomp.TailJump(ctx, _recomp_ret_addr_33736196, _recomp_lr_ok_33736172);
                     }
                     // Clears the Thumb bit (0x20) in CPSR and sets it again from bit 0 of the
-                    // return address shifted left 5. For example, an odd the return address gives
+                    // return address shifted left 5. For example, an odd return address gives
                     // CPSR | 0x20.
                     ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((_tnew_lr_33736196 & 0x1u) << 5), 0xFF);
                 }

@@ -150,7 +150,7 @@ L6:
             break;
             } while(true);
             // Bit 5 of CPSR is the Thumb state bit. It follows bit 0 of the return address as it
-            // stands here: an odd the return address sets it, an even one clears it.
+            // stands here: an odd return address sets it, an even one clears it.
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((pc_target_0 & 1u) << 5), 0xFF);
         }
         //20379fc

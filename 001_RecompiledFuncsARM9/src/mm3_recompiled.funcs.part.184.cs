@@ -148,7 +148,7 @@ var ret = ctx.R14;
 Recomp.IndirectJump(ctx, r14);
 Recomp.TailJump(ctx, ret, entryReturn);
 }
-// CPSR bit 5 is copied from bit 0 of the return address, so an odd the return address selects Thumb
+// CPSR bit 5 is copied from bit 0 of the return address, so an odd return address selects Thumb
 // state.
 ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1u) << 5), 0xFF);
 }

@@ -149,7 +149,7 @@ L_020BAD1A:
                         Recomp.TailJump(ctx, fn_lr, func_1_thumb);
                     }
                 }
-                // Bit 5 of CPSR is replaced with bit 0 of the return address. An odd the return
+                // Bit 5 of CPSR is replaced with bit 0 of the return address. An odd return
                 // address such as 0x020BAD1B sets 0x20, and an even one clears it. 0xFF is the
                 // field mask passed with the write.
                 ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((func_return & 1) << 5), 0x000000FF);

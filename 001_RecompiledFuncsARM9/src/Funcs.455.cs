@@ -1150,7 +1150,7 @@ public static partial class Funcs
                             }
                             if ((temp_67 & ~1u) - 0x20DC602u < 0x262u)
                             {
-                                throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020DC600), 0x20DC658, temp_67);
+                                throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020DC600), 0x20DC858, temp_67);
                             }
                             var temp_lr_1 = ctx.R14;
                             IndirectJump(ctx, temp_67);

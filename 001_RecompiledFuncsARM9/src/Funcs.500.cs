@@ -682,7 +682,7 @@ namespace RecompiledFuncs.ARM9
             uint r720 = r1110 + ctx.R7;
             global::NTRModern.ARM9.Memory.Write32((uint)r720, (uint)ctx.R0);
             uint r1046 = ctx.R6;
-            uint _67 = 8U;
+            uint _67 = 6U;
             uint r1055 = r1046 - _67;
             ctx.N = (int)r1055 < 0;
             ctx.V = (int)((r1046 ^ _67) & (r1046 ^ r1055)) < 0;

@@ -174,11 +174,11 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, source_function_74, source_function_19);
             }
             // 4294967263 is 0xFFFFFFDF. This clears CPSR bit 5, the Thumb state bit, then sets it
-            // from bit 0 of R14.
+            // from bit 0 of the popped return address.
             ulong op1_72 = ctx.CPSR;
             ulong op2_70 = 4294967263;
             ulong result_131 = (op1_72 & op2_70);
-            ulong op3_50 = (ulong)((ctx.R14 & 0b01) << 5);
+            ulong op3_50 = (ulong)((val_15 & 0b01) << 5);
             ulong result_132 = (result_131 | op3_50);
             ctx.WriteCPSR((uint)result_132, 0xFF);
             return;

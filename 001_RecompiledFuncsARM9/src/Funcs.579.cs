@@ -123,10 +123,10 @@ namespace RecompiledFuncs.ARM9
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, target);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, link, caller);
                 }
-                // Clears bit 5 of CPSR (the ARM Thumb state bit) and copies bit 0 of R14 into it.
-                // Because & binds tighter than |, R14 = 0x0200E3D3 sets the bit and an even R14
-                // clears it.
-                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (ctx.R14 & 1u) << 5, 255);
+                // Clears bit 5 of CPSR (the ARM Thumb state bit) and copies bit 0 of the target
+                // into it. Because & binds tighter than |, target = 0x0200E3D3 sets the bit and an
+                // even target clears it.
+                ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | (target & 1u) << 5, 255);
                 return 0u;
             }
 

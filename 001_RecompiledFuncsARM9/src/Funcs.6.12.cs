@@ -18,8 +18,8 @@ namespace RecompiledFuncs.ARM9
             // 0201f588
             public static void FUN_0201F588(RecompContext ctx)
             {
-                // Initialises the record at R0: offsets 0 and 20 get 4096, and offsets 4, 16, 48
-                // and 52 get 0. All other words keep their previous contents.
+                // Initialises the record at R0: offsets 0, 20, 48 and 52 get 4096, and offsets 4
+                // and 16 get 0. All other words keep their previous contents.
                 NoteEntry(33682824u);
                 uint r14 = ctx.R14 & 4294967294u;
                 Cycles += FetchCycles(33682816u, 6, false) + FetchCycles(33682848u, 3, false);
@@ -35,10 +35,10 @@ namespace RecompiledFuncs.ARM9
                 Write32(ctx.R0 + 4, ctx.R1);
                 Write32(ctx.R0 + 16, ctx.R1);
                 Write32(ctx.R0 + 20, ctx.R2);
-                // FUN_0201F5AC skips scaling only when offsets 48 and 52 equal 4096. The 0 stored
-                // here sends both through the multiply, which turns every scaled slot into 0.
-                Write32(ctx.R0 + 48, ctx.R1);
-                Write32(ctx.R0 + 52, ctx.R1);
+                // FUN_0201F5AC skips scaling only when offsets 48 and 52 equal 4096. The 4096
+                // stored here lets a freshly initialised record skip the multiply.
+                Write32(ctx.R0 + 48, ctx.R2);
+                Write32(ctx.R0 + 52, ctx.R2);
                 {
                     uint r3 = ctx.R14;
                     Cycles += JumpCycles(r3, (r3 & 1) != 0);

@@ -153,7 +153,7 @@ public static partial class Funcs
         /// </summary>
         public static void FUN_02008B50(RecompContext ctx)
         {
-            Recomp.NoteEntry(0x2008B30 + 0x30);
+            Recomp.NoteEntry(0x2008B30 + 0x20);
             if (Recomp.HasPendingResume)
             {
                 if (Recomp.TakePendingResume(0x2008B30 + 0x26))
@@ -191,9 +191,9 @@ public static partial class Funcs
             }
             Cycles += CPUTiming.FetchCycles(0x2008B30 + 0x10, 3, true);
 
-            Recomp.NoteBlock(ctx, 0x2008B30 + 0x30);
+            Recomp.NoteBlock(ctx, 0x2008B30 + 0x20);
             if (Cycles >= NextEvent)
-                Recomp.HandleEvents(ctx, 0x2008B30 + 0x30);
+                Recomp.HandleEvents(ctx, 0x2008B30 + 0x20);
 
             uint oldSP_0x2008B50 = ctx.R13;
             uint newSP_0x2008B50 = oldSP_0x2008B50 - 8;

@@ -98,13 +98,13 @@ public static partial class Funcs
             if (ctx.Z){ Cycles += CPUTiming.JumpCycles(0x02012596, true); goto L_02012596; }
             Cycles += CPUTiming.FetchCycles(0x02012560, 2, true);
             int _lhs3 = unchecked((int)ctx.R3);
-            const int _rhs3 = 5;
+            const int _rhs3 = 53;
             int _result3 = unchecked(_lhs3 - _rhs3);
             ctx.N = _result3 < 0;
             ctx.Z = _result3 == 0;
             ctx.C = (uint)_lhs3 >= (uint)_rhs3;
             ctx.V = (((_lhs3 ^ _rhs3) & (_lhs3 ^ _result3)) < 0);
-            // The next byte is compared with 5: below returns unrounded, above goes straight to
+            // The next byte is compared with '5': below returns unrounded, above goes straight to
             // the rounding call.
             if (!ctx.C){ Cycles += CPUTiming.JumpCycles(0x02012596, true); goto L_02012596; }
             Cycles += CPUTiming.FetchCycles(0x02012560, 1, true);

@@ -209,12 +209,12 @@ namespace RecompiledFuncs.ARM9 {
 				}
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x2013540, 6, true);
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x201386C);
-				// For |x| == 1, the pair 0x400921FB:54442D18 is passed with x to FUN_020178B8. A
+				// For |x| == 1, the pair 0x3FF921FB:54442D18 is passed with x to FUN_020178B8. A
 				// second pass with the pair 0x3C91A626:33145C07 and then FUN_020171D4 combines the
 				// two results. Both constant pairs are loaded again on the |x| >= 0.975 path.
 				ctx.R0 = 0x54442D18;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2013870);
-				ctx.R1 = 0x400921FB;
+				ctx.R1 = 0x3FF921FB;
 				ctx.R2 = Loads.Word(ctx.R13 + 0x40);
 				ctx.R3 = Loads.Word(ctx.R13 + 0x44);
 				// The helpers are charged as ARM-state targets (second argument false). R14 gets
@@ -1677,7 +1677,7 @@ namespace RecompiledFuncs.ARM9 {
 				if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2013852)) return;
 			L_02013852:;
 				Scheduler.Cycles += CPUTiming.FetchCycles(0x2013840, 4, true);
-				// The pairs 0x3C91A626:33145C07 and 0x400921FB:54442D18 are the ones used for |x|
+				// The pairs 0x3C91A626:33145C07 and 0x3FF921FB:54442D18 are the ones used for |x|
 				// == 1. The final FUN_02017504 at L_020139A4 is shared with the 0.5..0.975 path,
 				// which arrives with its own constant pair in R0:R1.
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2013874);
@@ -1705,7 +1705,7 @@ namespace RecompiledFuncs.ARM9 {
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x201386C);
 				ctx.R0 = 0x54442D18;
 				Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2013870);
-				ctx.R1 = 0x400921FB;
+				ctx.R1 = 0x3FF921FB;
 				Scheduler.Cycles += CPUTiming.JumpCycles(0x20139A4, true);
 				goto L_020139A4;
 

@@ -304,11 +304,11 @@ public static partial class Funcs
 
                         Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02018D60);
                         ctx.R3 = 0x0211771C;
-                        ctx.R4 = 0x00000021;
+                        ctx.R2 = 0x00000021;
 
                         // Stores error code 0x21 at 0x0211771C. NaN inputs reach this store as
                         // well as negative ones.
-                        Memory.Write32(ctx.R3, ctx.R4);
+                        Memory.Write32(ctx.R3, ctx.R2);
                         ctx.R14 = Memory.Read32(ctx.R13);
                         ctx.R13 += 0x4;
                         block = ReturnTo(ctx.R14, 0x02018D58);

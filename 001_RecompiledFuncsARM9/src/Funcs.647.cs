@@ -414,7 +414,7 @@ public static partial class Funcs {
             ctx.C = cmp_a >= cmp_b;
             // Only zero is below 1 as an unsigned value, so a zero length skips the trim. Without
             // this check, B + 0 − 1 would clear the byte just before the buffer.
-            if (!ctx.C || ctx.Z) {
+            if (!ctx.C) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x2019d90U, true);
                 goto block_2019d90;
             }

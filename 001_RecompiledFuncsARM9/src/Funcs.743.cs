@@ -67,7 +67,7 @@ public static partial class Funcs
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x20207D4);
             // Charges the read of the literal 0x211FA4C from its pool word, which follows the
             // routine's last instruction.
-            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2020818);
+            Scheduler.Cycles += CPUTiming.ReadWordCycles(0x202081C);
             ctx.R1 = 0x211FA4Cu;
             ctx.R1 = Loads.Word(ctx.R1);
             ctx.R2 = ctx.R1;

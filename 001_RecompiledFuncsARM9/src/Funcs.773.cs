@@ -533,7 +533,7 @@ public static partial class Funcs
                     case 0x202258a: goto loc_202258a;
                 }
                 if (((value_122 & ~1u) - 0x20224fa) < 0xa0u)
-                    throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x2022586, value_122); // return table bounds check
+                    throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x202257e, value_122); // return table bounds check
                 u32 return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_122); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail

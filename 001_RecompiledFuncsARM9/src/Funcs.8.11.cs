@@ -10,8 +10,8 @@ namespace RecompiledFuncs.ARM9 {
             // 020b117c: mov r2, #0
             // 020b1180: strb r2, [r1, #72]
             public static void FUN_020B1174(RecompContext ctx) {
-                // Writes a zero byte at offset 72 of the object in R0 and returns. R1 ends as that
-                // byte's address and R2 as 0.
+                // Writes a zero byte at offset 72 of the object in R0 and returns. R1 ends as R0
+                // and R2 as 0.
                 Recomp.NoteEntry(34279796);
                 uint tailTarget = (uint)(ctx.R14 & 0xFFFFFFFEu);
                 Scheduler.Cycles += CPUTiming.FetchCycles(34279776u, 5, true);
@@ -27,16 +27,10 @@ namespace RecompiledFuncs.ARM9 {
                 // strb r2, [r1, #72]
                 // pop { r3, pc }
                 uint a_3_unseq_7 = ctx.R1;
-                // For example, an object at 0x02100000 gives the byte address 0x02100048. C is set
-                // only when R0 is 0xFFFFFFB8 or higher, so the add wraps.
+                // For example, an object at 0x02100000 gives the byte address 0x02100048.
                 uint b_3_unseq_7 = (uint)(72);
                 uint r_3_unseq_7 = a_3_unseq_7 + b_3_unseq_7;
-                ctx.N = (int)r_3_unseq_7 < 0;
-                ctx.Z = r_3_unseq_7 == 0;
-                ctx.C = r_3_unseq_7 < a_3_unseq_7;
-                ctx.V = ((int)(((a_3_unseq_7 ^ r_3_unseq_7) & (b_3_unseq_7 ^ r_3_unseq_7)))) < 0;
-                ctx.R1 = r_3_unseq_7;
-                Memory.Write8(ctx.R1, (byte)ctx.R2);
+                Memory.Write8(r_3_unseq_7, (byte)ctx.R2);
                 // The push and pop only save and restore R3 and LR. No stack memory is touched
                 // here, and the return goes straight to R14.
                 uint t15p39 = ctx.R14;

@@ -171,7 +171,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.FetchCycles(0x020BC640U, 1, true);
             {
                 uint shift = (uint)12U;
-                uint value = ((uint)((int)(ctx.R0& (~(~0U >> (int)shift))) >> (int)shift));
+                uint value = ((uint)((int)ctx.R0 >> (int)shift));
                 ctx.C = (ctx.R0& (1U<<(int)(12U - 1U))) != 0;
                 ctx.R4 = (uint)value;
             }
@@ -414,7 +414,7 @@ public static partial class Funcs
             NTRModern.ARM9.Scheduler.Cycles += (long)LibRecomp.ARM9.CPUTiming.FetchCycles(0x020BC6C0U, 1, true);
             {
                 uint shift = (uint)12U;
-                uint value = ((uint)((int)(ctx.R0& (~(~0U >> (int)shift))) >> (int)shift));
+                uint value = ((uint)((int)ctx.R0 >> (int)shift));
                 ctx.N = (int)value < 0;
                 ctx.Z = value == 0;
                 ctx.C = (ctx.R0& (1U<<(int)(12U - 1U))) != 0;

@@ -193,7 +193,7 @@ public static partial class Funcs
                 }
 
                 {
-                    var r15Raw = unchecked(ctx.R14);
+                    var r15Raw = unchecked(temp_r15_235);
                     ctx.WriteCPSR(ctx.CPSR & ~0x20u | (r15Raw & 1u) << 5, 0xFF);
                 }
             }

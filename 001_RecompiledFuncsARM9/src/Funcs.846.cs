@@ -382,10 +382,10 @@ public static partial class Funcs {
             Recomp.NoteEntry(33719348u);
             uint __terminalPC = ctx.R14 & ~1u;
             if (Recomp.HasPendingResume) {
-                // Resume points are the return addresses of the two calls, 0x02028454 and
-                // 0x0202846C.
-                if (Recomp.TakePendingResume(33719364u)) goto resume_0x02028454;
-                if (Recomp.TakePendingResume(33719380u)) goto resume_0x0202846C;
+                // Resume points are the return addresses of the two calls, 0x02028444 and
+                // 0x02028454.
+                if (Recomp.TakePendingResume(33719364u)) goto resume_0x02028444;
+                if (Recomp.TakePendingResume(33719380u)) goto resume_0x02028454;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(33719328u, 3, false) + CPUTiming.FetchCycles(33719360u, 1, false);
             Recomp.NoteBlock(ctx, 33719348u);
@@ -401,8 +401,8 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(33719384u, true);
             // BL 02028458
             ctx.R14 = 33719364u;
-            Recomp.PushActiveCall(0x02028454u); Funcs.FUN_02028458(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02028454u)) return;
-            resume_0x02028454:;
+            Recomp.PushActiveCall(0x02028444u); Funcs.FUN_02028458(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02028444u)) return;
+            resume_0x02028444:;
             Scheduler.Cycles += CPUTiming.FetchCycles(33719360u, 4, false);
             ctx.R0 = ctx.R4;
 
@@ -413,8 +413,8 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.JumpCycles(33560560u, true);
             // BL 020017F0
             ctx.R14 = 33719380u;
-            Recomp.PushActiveCall(0x0202846Cu); Funcs.FUN_020017F0(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x0202846Cu)) return;
-            resume_0x0202846C:;
+            Recomp.PushActiveCall(0x02028454u); Funcs.FUN_020017F0(ctx); Recomp.PopActiveCall(); if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02028454u)) return;
+            resume_0x02028454:;
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(33719360u, 1, false);
             uint r13_856 = ctx.R13; uint r13_888 = r13_856;
             // Pops in push order: R4 from the lower word, then the return address.

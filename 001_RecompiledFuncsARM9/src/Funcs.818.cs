@@ -16,16 +16,16 @@ public static partial class Funcs
             Recomp.NoteEntry(0x02025F58);
             uint thumb_return_addr = ctx.R14 & 0xfffffffe;
             // pending_resume<0x02025F64>
-            // pending_resume<0x02025F68>
-            // pending_resume<0x02025F70>
+            // pending_resume<0x02025F6C>
+            // pending_resume<0x02025F74>
             // pending_resume<0x02025F7C>
             if (Recomp.HasPendingResume)
             {
                 // After an unwind, execution jumps straight past the matching call and skips the
                 // push, because R4 and LR are already saved on the emulated stack.
                 if (Recomp.TakePendingResume(0x02025F64)) goto call_return_addr_0x02025f64;
-                if (Recomp.TakePendingResume(0x02025F68)) goto call_return_addr_0x02025f68;
-                if (Recomp.TakePendingResume(0x02025F70)) goto call_return_addr_0x02025f70;
+                if (Recomp.TakePendingResume(0x02025F6C)) goto call_return_addr_0x02025f68;
+                if (Recomp.TakePendingResume(0x02025F74)) goto call_return_addr_0x02025f70;
                 if (Recomp.TakePendingResume(0x02025F7C)) goto call_return_addr_0x02025f7c;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F40, 4, true);
@@ -85,10 +85,10 @@ public static partial class Funcs
             ctx.R1 = eval_result_2;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0202583C, true);
             ctx.R14 = 0x02025f6d;
-            Recomp.PushActiveCall(0x02025F68);
+            Recomp.PushActiveCall(0x02025F6C);
             FUN_0202583C(ctx);
             Recomp.PopActiveCall();
-            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F68)) return;
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F6C)) return;
 
             call_return_addr_0x02025f68:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F60, 4, true);
@@ -103,10 +103,10 @@ public static partial class Funcs
             ctx.R1 = eval_result_3;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0202583C, true);
             ctx.R14 = 0x02025f75;
-            Recomp.PushActiveCall(0x02025F70);
+            Recomp.PushActiveCall(0x02025F74);
             FUN_0202583C(ctx);
             Recomp.PopActiveCall();
-            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F70)) return;
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F74)) return;
 
             call_return_addr_0x02025f70:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F60, 4, true);

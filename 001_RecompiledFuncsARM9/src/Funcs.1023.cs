@@ -185,7 +185,7 @@ public static unsafe partial class Funcs
             Scheduler.Cycles += CPUTiming.JumpCycles(returnAddress, (returnAddress & 1) != 0);
             if ((returnAddress & ~1u) == returnBit)
             {
-                // Copies bit 0 of R14 into CPSR bit 5, the Thumb state bit.
+                // Copies bit 0 of the popped return address into CPSR bit 5, the Thumb state bit.
                 ctx.WriteCPSR(
                     (ctx.CPSR & ~0x20u) | ((returnAddress & 1u) << 5),
                     0xFF);

@@ -362,7 +362,7 @@ public static partial class Funcs
             var savedLr = ctx.R14;
             Recomp.IndirectJump(ctx, popR14);
             Recomp.TailJump(ctx, savedLr, innerLr);
-        // Bit 5 of CPSR (Thumb state) is set from bit 0 of R14.
+        // Bit 5 of CPSR (Thumb state) is set from bit 0 of the popped return address.
         L_Return:
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (popR14 & 1u) << 5, 255);
         }

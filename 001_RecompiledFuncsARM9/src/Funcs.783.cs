@@ -411,8 +411,8 @@ public static partial class Funcs
             }
             while(false);
     RETURN_0202330c:;
-            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of R14. It is cleared by the
-            // 0xFFFFFFDF mask first.
+            // CPSR bit 5 (the Thumb state bit) is set from bit 0 of the popped return
+            // address. It is cleared by the 0xFFFFFFDF mask first.
             ctx.WriteCPSR((uint)(
                 (ctx.CPSR & 0xFFFFFFDF) | 
                 ((tmp25 & 1u) << 5)

@@ -543,8 +543,8 @@ public static partial class Funcs
                 Recomp.TailJump(ctx, (uint)eki, (uint)ejx);
             }
 
-            // Bit 5 of CPSR takes bit 0 of LR, so the caller continues in the instruction state
-            // encoded in its return address.
+            // Bit 5 of CPSR takes bit 0 of the popped address, so the caller continues in the
+            // instruction state encoded in its return address.
             ctx.WriteCPSR(((ctx.CPSR & (uint)4294967263U))
                             | (emh & 1U) << 5, 255);
         }

@@ -492,7 +492,7 @@ public static partial class Funcs
                 }
             }
 
-            // CPSR bit 5, the Thumb state bit, is set from bit 0 of R14.
+            // CPSR bit 5, the Thumb state bit, is set from bit 0 of the popped return address.
             ctx.WriteCPSR(
                 (ctx.CPSR & 0xFFFFFFDF) | (((uint)((tmp_45 & 1u) != 0 ? 1 : 0)) << 5),
                 0b1111_1111);

@@ -125,11 +125,11 @@ l_0208EC2A:
     ctx.R3 = Memory.Read32(addr + 0); ctx.R4 = Memory.Read32(addr + 4); ctx.R5 = Memory.Read32(addr + 8); ctx.R6 = Memory.Read32(addr + 12); ctx.R7 = Memory.Read32(addr + 16); uint r14 = Memory.Read32(addr + 20);
     Scheduler.Cycles -= CPUTiming.SequentialSaving(addr + 0, 6, false); ctx.R13 = addr + 24;
     Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
-    // This is the normal return. CPSR bits 4 and 5 are cleared, then bit 5 is set from bit 0 of
-    // R14.
+    // This is the normal return. CPSR bit 5 is cleared, then set from bit 0 of the popped return
+    // address.
     if ((r14 & ~1u) == ret)
     {
-        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1) << 5), 0xff);
         return;
     }
     switch (r14 & ~1u)
@@ -145,7 +145,7 @@ l_0208EC2A:
             uint lr = ctx.R14;
             Recomp.IndirectJump(ctx, r14);
             Recomp.TailJump(ctx, lr, ret);
-            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1) << 5), 0xff);
             return;
         }
     }
@@ -336,7 +336,7 @@ l_0208ECA4:
     Scheduler.Cycles += CPUTiming.JumpCycles(r14, (r14 & 1) != 0);
     if ((r14 & ~1u) == ret)
     {
-        ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
+        ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1) << 5), 0xff);
         return;
     }
     switch (r14 & ~1u)
@@ -356,7 +356,7 @@ l_0208ECA4:
             uint lr = ctx.R14;
             Recomp.IndirectJump(ctx, r14);
             Recomp.TailJump(ctx, lr, ret);
-            ctx.WriteCPSR((ctx.CPSR & ~0x30u) | ((r14 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((r14 & 1) << 5), 0xff);
             return;
         }
     }

@@ -378,7 +378,7 @@ namespace RecompiledFuncs.ARM9
                     }
                 }
                 // Bit 5 of CPSR follows bit 0 of the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((__target & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target & 1u) << 5), 0xFF);
                 return;
             }
 
@@ -454,7 +454,7 @@ namespace RecompiledFuncs.ARM9
                         Recomp.TailJump(ctx, __returnAddress, callerReturn);
                     }
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((__target & 1u) << 5), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((__target & 1u) << 5), 0xFF);
                 return;
 
             }

@@ -180,8 +180,8 @@ namespace RecompiledFuncs.ARM9
     Recomp.IndirectJump(ctx, tmp_456);
     Recomp.TailJump(ctx, target_456, lr);
     }
-    // CPSR bits 5-7 are rewritten, with the Thumb bit taken from bit 0 of the return address.
-    ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((tmp_456 & 0x00000001u) << 5), 0x000000FF);
+    // Only CPSR bit 5 is rewritten, the Thumb bit taken from bit 0 of the return address.
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_456 & 0x00000001u) << 5), 0x000000FF);
     return;
     }
     L_0200C43C:;
@@ -232,7 +232,7 @@ namespace RecompiledFuncs.ARM9
     Recomp.IndirectJump(ctx, tmp_473);
     Recomp.TailJump(ctx, target_473, lr);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((tmp_473 & 0x00000001u) << 5), 0x000000FF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_473 & 0x00000001u) << 5), 0x000000FF);
     return;
     }
     L_0200C446:;
@@ -391,7 +391,7 @@ namespace RecompiledFuncs.ARM9
     Recomp.IndirectJump(ctx, tmp_496);
     Recomp.TailJump(ctx, target_496, lr);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((tmp_496 & 0x00000001u) << 5), 0x000000FF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_496 & 0x00000001u) << 5), 0x000000FF);
             }
             /// <summary>
             /// Entry R0..R3 are kept in R7, R5, R4 and R6. A nonzero result from FUN_0200ACE8(1, 2)
@@ -595,7 +595,7 @@ namespace RecompiledFuncs.ARM9
         Recomp.IndirectJump(ctx, tmp_550);
         Recomp.TailJump(ctx, target_550, lr);
     }
-    ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((tmp_550 & 0x00000001u) << 5), 0x000000FF);
+    ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((tmp_550 & 0x00000001u) << 5), 0x000000FF);
     return;
     } while (true);
         }
@@ -655,7 +655,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_558);
                     Recomp.TailJump(ctx, target_558, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
                 return;
                 }
                 L_0200C4DE:;
@@ -679,7 +679,7 @@ namespace RecompiledFuncs.ARM9
                     Recomp.IndirectJump(ctx, tmp_561);
                     Recomp.TailJump(ctx, target_561, lr);
                 }
-                ctx.WriteCPSR((ctx.CPSR & ~0x000000E0u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x00000020u) | ((ctx.R14 & 0x00000001u) << 5), 0x000000FF);
                 return;
                 } while (true);
             }

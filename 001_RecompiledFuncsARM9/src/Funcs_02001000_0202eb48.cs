@@ -110,8 +110,8 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, v107);
                     Recomp.TailJump(ctx, v109, entryLR);
                 } while (false);
-                // Clears CPSR bits 7 to 5, then sets bit 5 from bit 0 of the return address.
-                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((v107 & 1) << 5)), 0xFF);
+                // Clears CPSR bit 5, then sets it from bit 0 of the return address.
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v107 & 1) << 5)), 0xFF);
             }
 
             public static void FUN_02030170(RecompContext ctx) {
@@ -324,7 +324,7 @@ namespace RecompiledFuncs.ARM9 {
                     Recomp.IndirectJump(ctx, v110);
                     Recomp.TailJump(ctx, v112, entryLR);
                 } while (false);
-                ctx.WriteCPSR((ctx.CPSR & ~0xE0u) | (((v110 & 1) << 5)), 0xFF);
+                ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (((v110 & 1) << 5)), 0xFF);
             return;
             }
         }

@@ -186,10 +186,10 @@ public static partial class Funcs {
             var tmp2205bf9frameReturn = ctx.R14;
             Recomp.IndirectJump(ctx, tmp2205bf9);
             Recomp.TailJump(ctx, tmp2205bf9frameReturn, frameReturnPC);
-            // Clears CPSR bits 5 and 6, then sets bit 5 (Thumb state) from bit 0 of the return
+            // Clears CPSR bit 5, then sets it (Thumb state) from bit 0 of the return
             // address.
             l_return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFF9Fu | ((tmp2205bf9 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((tmp2205bf9 & 1u) << 5), 0xFF);
         }
 
         // Address: 0x0205bca8
@@ -331,7 +331,7 @@ public static partial class Funcs {
             Recomp.IndirectJump(ctx, tmp2205bd36);
             Recomp.TailJump(ctx, tmp2205bd36frameReturn, frameReturnPC);
             l_return:
-            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFF9Fu | ((tmp2205bd36 & 1u) << 5), 0xFF);
+            ctx.WriteCPSR(ctx.CPSR & 0xFFFFFFDFu | ((tmp2205bd36 & 1u) << 5), 0xFF);
         }
     }
 }

@@ -117,6 +117,22 @@ public class Arm9Tests
 	}
 
 	[Fact]
+	public void ResumeAtTheSecondCallsReturnMakesTheLastTwoCalls()
+	{
+		// FUN_02025F58 pushes R4 and its return address and inserts four keys through
+		// FUN_0202583C, which counts its entries at 0x0212824C. A thread switched out in the second
+		// call resumes at its return point, 0x02025F6C, and inserts the last two keys.
+		const uint Stack = 0x0218_0000, Count = 0x0212_824C;
+		ARM9Memory.Write32(Stack, 0x44);
+		ARM9Memory.Write32(Stack + 4, CallerReturn);
+		var ctx = new RecompContext(Processor.ARM9) { R13 = Stack, R14 = CallerReturn };
+
+		ARM9Recomp.Runtime.Run(ctx, 0x0202_5F6C);
+
+		Assert.Equal((2u, 0x44u, Stack + 8), (ARM9Memory.Read32(Count), ctx.R4, ctx.R13));
+	}
+
+	[Fact]
 	public void ClosingTheListReleasesAll33Entries()
 	{
 		// FUN_02041C18 keeps 33 entry pointers at SP+600 of its 732-byte frame. From 0x0204246C it
@@ -282,5 +298,59 @@ public class Arm9Tests
 		ctx = new RecompContext(Processor.ARM9) { R0 = Stream, R1 = 8, R2 = Buffer, R13 = 0x0218_0000, R14 = CallerReturn };
 		ARM9Funcs.FUN_020C98F0(ctx);
 		Assert.Equal(((byte)0x5F, 12u), (ARM9Memory.Read8(Buffer), ARM9Memory.Read32(Stream + 8)));
+	}
+
+	[Fact]
+	public void ArcsineOfOneIsHalfPi()
+	{
+		// FUN_02013530 takes the double in R0 (low word) and R1 (high word) and returns its
+		// arcsine the same way. At exactly 1.0 it scales x by the two halves of pi/2.
+		var ctx = new RecompContext(Processor.ARM9) { R0 = 0, R1 = 0x3FF0_0000, R13 = 0x0218_0000, R14 = CallerReturn };
+
+		ARM9Funcs.FUN_02013530(ctx);
+
+		Assert.Equal(Math.PI / 2, BitConverter.UInt64BitsToDouble((ulong)ctx.R1 << 32 | ctx.R0));
+	}
+
+	[Fact]
+	public void ReturnKeepsTheInterruptDisableBits()
+	{
+		// FUN_0200C4D0 returns through R14. A return sets only the Thumb bit from the return
+		// address; IRQs and FIQs stay disabled.
+		var ctx = new RecompContext(Processor.ARM9) { R14 = CallerReturn };
+		ctx.WriteCPSR(ctx.CPSR | RecompContext.IRQDisable | RecompContext.FIQDisable, 1);
+
+		ARM9Funcs.FUN_0200C4D0(ctx);
+
+		Assert.Equal(RecompContext.IRQDisable | RecompContext.FIQDisable | RecompContext.ThumbBit, ctx.CPSR & 0xE0u);
+	}
+
+	[Fact]
+	public void DigitsPastThe32ndRoundOnlyFromFiveUp()
+	{
+		// FUN_02012544 keeps 32 digits of the string at R1 and calls FUN_02012370 to round up
+		// when the first dropped character is '5' or more.
+		const uint Record = 0x0210_0000, Text = 0x0210_0100;
+		int roundings = 0;
+		var saved = ARM9Funcs.Patches.FUN_02012370;
+		ARM9Funcs.Patches.FUN_02012370 = _ => roundings++;
+		try
+		{
+			foreach (char dropped in "37")
+			{
+				byte[] text = [.. Enumerable.Repeat((byte)'1', 32), (byte)dropped, 0];
+				for (uint i = 0; i < text.Length; i++)
+					ARM9Memory.Write8(Text + i, text[i]);
+				var ctx = new RecompContext(Processor.ARM9) { R0 = Record, R1 = Text, R13 = 0x0218_0000, R14 = CallerReturn };
+				ARM9Funcs.FUN_02012544(ctx);
+			}
+
+			Assert.Equal(1, roundings);
+			Assert.Equal((32u, 1u), ((uint)ARM9Memory.Read8(Record + 4), (uint)ARM9Memory.Read8(Record + 36)));
+		}
+		finally
+		{
+			ARM9Funcs.Patches.FUN_02012370 = saved;
+		}
 	}
 }

@@ -24,8 +24,8 @@ public static partial class Funcs
                 // After an unwind, execution jumps straight past the matching call and skips the
                 // push, because R4 and LR are already saved on the emulated stack.
                 if (Recomp.TakePendingResume(0x02025F64)) goto call_return_addr_0x02025f64;
-                if (Recomp.TakePendingResume(0x02025F6C)) goto call_return_addr_0x02025f68;
-                if (Recomp.TakePendingResume(0x02025F74)) goto call_return_addr_0x02025f70;
+                if (Recomp.TakePendingResume(0x02025F6C)) goto call_return_addr_0x02025f6c;
+                if (Recomp.TakePendingResume(0x02025F74)) goto call_return_addr_0x02025f74;
                 if (Recomp.TakePendingResume(0x02025F7C)) goto call_return_addr_0x02025f7c;
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F40, 4, true);
@@ -90,7 +90,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F6C)) return;
 
-            call_return_addr_0x02025f68:
+            call_return_addr_0x02025f6c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F60, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02025F84);
             ctx.R0  = 0x02025945;
@@ -108,7 +108,7 @@ public static partial class Funcs
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02025F74)) return;
 
-            call_return_addr_0x02025f70:
+            call_return_addr_0x02025f74:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02025F60, 4, true);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02025F88);
             ctx.R0  = 0x02025B69;

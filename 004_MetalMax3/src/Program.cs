@@ -299,11 +299,9 @@ internal static class Program {
                     DefaultCaptureMilestones[nextMilestone] < autoEndFrames &&
                     frame >= DefaultCaptureMilestones[nextMilestone]) {
                     nextMilestone++;
-                    Directory.CreateDirectory(captureDir);
                     CaptureAndSaveFrame(captureDir, frame);
                 }
                 if (frame >= autoEndFrames) {
-                    Directory.CreateDirectory(captureDir);
                     CaptureAndSaveFrame(captureDir, frame, isFinal: true);
                     _running = false;
                 }
@@ -909,6 +907,7 @@ internal static class Program {
         long frameNumber,
         bool isFinal = false)
     {
+        Directory.CreateDirectory(captureDir);
         if (_renderer == null)
         {
             return;

@@ -204,8 +204,9 @@ public static unsafe partial class Funcs
 			ctx.V = (((s ^ d) & (r12 ^ d)) >> 31) != 0u; // add r0, r0, #16
 			ctx.R0 = d;
 			ctx.R1 <<= 8; // lsl r1, r1, #8
-			// Keeps only the low 16 bits of the index; for example, 0x12345 becomes 0x2345.
-			uint val_2 = ctx.R2 >> 16; // asr r2, r2, #16
+			// Keeps the low 16 bits of the index, sign-extended: 0x12345 becomes 0x2345, and 0x18000
+			// becomes 0xFFFF8000.
+			uint val_2 = (uint) ((int) ctx.R2 >> 16); // asr r2, r2, #16
 			ctx.N = (int) val_2 < 0;
 			ctx.Z = val_2 == 0u;
 			ctx.C = ((ctx.R2 >> 15) & 1u) != 0u;

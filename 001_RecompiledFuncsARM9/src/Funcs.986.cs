@@ -279,7 +279,7 @@ public static partial class Funcs
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2034f8a)) return;
         MID12:
             Cycles += CPUTiming.FetchCycles(0x2034f80, 4, true);
-            ctx.R4 = ctx.R4 - 200;
+            ctx.R4 = ctx.R4 + 200;
             uint __lhs_26 = ctx.R4;
             uint __rhs_26 = 0u;
             uint __result_26 = __lhs_26 + __rhs_26;

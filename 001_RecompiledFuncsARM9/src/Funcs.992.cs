@@ -146,7 +146,7 @@ namespace RecompiledFuncs.ARM9
                             ctx.R1 = shifted;
                             ctx.R1 = ctx.R1 & ctx.R2;
                             Memory.Write32(ctx.R0 + 0x8U, ctx.R6);
-                            uint masked = ctx.R1 & ctx.R7;
+                            uint masked = ctx.R1 | ctx.R7;
                             ctx.N = (int)masked < 0;
                             ctx.Z = masked == 0U;
                             ctx.R1 = masked;

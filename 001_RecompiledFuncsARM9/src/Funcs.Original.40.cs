@@ -486,7 +486,7 @@ public static partial class Funcs
               Scheduler.Cycles -= CPUTiming.SequentialSaving(addr___epi2, 2, false);
               ctx.R13 += 0x8;
               // Same routing as in FUN_02058B38. Here the guarded range is 0x02058BAE..0x02058BC7.
-              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop___3, (target___pop___3 & 1) != 0); if ((target___pop___3 & ~1u) != returnTarget___seh1) { if ((target___pop___3 & ~1u) - 0x02058BAEu < 0x1A) { throw Recomp.JumpError("FUN_02058BAC", 0x02058BC6, target___pop___3); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop___3); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh1); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return;
+              Scheduler.Cycles += CPUTiming.JumpCycles(target___pop___3, (target___pop___3 & 1) != 0); if ((target___pop___3 & ~1u) != returnTarget___seh1) { if ((target___pop___3 & ~1u) - 0x02058BAEu < 0x1A) { throw Recomp.JumpError("FUN_02058BAC", 0x02058BC2, target___pop___3); } uint ____tail_retAddr = ctx.R14; Recomp.IndirectJump(ctx, target___pop___3); Recomp.TailJump(ctx, ____tail_retAddr, returnTarget___seh1); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1) << 5), 0xFF); return;
             }
         }
     }

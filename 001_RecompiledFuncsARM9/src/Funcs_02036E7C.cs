@@ -88,7 +88,7 @@ public static partial class Funcs
             ctx.R1 = 1; // mov
             Memory.Write32(ctx.R13 + 12, ctx.R4); // str
             Memory.Write32(ctx.R13 + 4, ctx.R4); // str
-            uint _val = 1u;
+            uint _val = 0u;
             ctx.N = (int)_val < 0;
             ctx.Z = _val == 0;
             ctx.R4 = _val;

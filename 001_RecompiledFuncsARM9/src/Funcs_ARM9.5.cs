@@ -127,11 +127,11 @@ public static partial class Funcs
             ctx.R0 >>= 27;
             uint __cmp_0x02022C52 = ctx.R0 - 1;
             ctx.Z = __cmp_0x02022C52 == 0;
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02022C64u, true); goto L_0x02022C64; }
+            if (ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02022C58u, true); } else {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02022C40u, 2, true);
             uint __cmp_0x02022C56 = ctx.R0 - 5;
             ctx.Z = __cmp_0x02022C56 == 0;
-            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02022C64u, true); goto L_0x02022C64; }
+            if (!ctx.Z) { Scheduler.Cycles += CPUTiming.JumpCycles(0x02022C64u, true); goto L_0x02022C64; } }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02022C40u, 4, true);
             ctx.R0 = ctx.R5;
             uint __rn_0x02022C5A = ctx.R0;

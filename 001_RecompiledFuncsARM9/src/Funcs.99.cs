@@ -162,10 +162,10 @@ public static partial class Funcs {
             uint fun_20bdf84__1142__0 = ctx.R0;
             ctx.Z = fun_20bdf84__1142__0 == 0;
             // beq 0x020bdfe0
-            if (!ctx.Z) {
+            if (ctx.Z) {
                 Cycles += CPUTiming.JumpCycles(34332640u, true);
             } else {
-                // With bit 0 clear, the loop continues only while bit 20 of the word at
+                // With bit 0 set, the loop continues only while bit 20 of the word at
                 // [record+0x20]+16 is set.
                 Cycles += CPUTiming.FetchCycles(34332608u, 5, true);
                 // r1 = [sp + 0x24]

@@ -262,7 +262,6 @@ label_69:
 label_70:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33924256U, 7, true);
                 ctx.R0 = Loads.Word(ctx.R13 + 48U);
-                ctx.R0 = 0U - ctx.R0;
                 uint negSource = ctx.R0;
                 uint negAddend = 0U;
                 uint negValue = negSource + negAddend;

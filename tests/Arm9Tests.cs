@@ -353,4 +353,64 @@ public class Arm9Tests
 			ARM9Funcs.Patches.FUN_02012370 = saved;
 		}
 	}
+
+	[Fact]
+	public void CheckReportsZeroWhenTheFoundEntryHasItsWordSet()
+	{
+		// FUN_02036E7C returns 1 when FUN_020BDC98 finds nothing or the word at [[found+40]+224] is
+		// zero, and 0 when both are set.
+		const uint Found = 0x0210_0000, Inner = 0x0210_0100;
+		ARM9Memory.Write32(Found + 40, Inner);
+		var saved = (ARM9Funcs.Patches.FUN_020A532C, ARM9Funcs.Patches.FUN_02032D04, ARM9Funcs.Patches.FUN_020BDC98, ARM9Funcs.Patches.FUN_020A4490);
+		ARM9Funcs.Patches.FUN_020A532C = _ => { };
+		ARM9Funcs.Patches.FUN_02032D04 = _ => { };
+		ARM9Funcs.Patches.FUN_020BDC98 = ctx => ctx.R0 = Found;
+		ARM9Funcs.Patches.FUN_020A4490 = _ => { };
+		try
+		{
+			uint Check()
+			{
+				var ctx = new RecompContext(Processor.ARM9) { R13 = 0x0218_0000, R14 = CallerReturn };
+				ARM9Funcs.FUN_02036E7C(ctx);
+				return ctx.R0;
+			}
+
+			Assert.Equal(1u, Check());
+			ARM9Memory.Write32(Inner + 224, 5);
+			Assert.Equal(0u, Check());
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_020A532C, ARM9Funcs.Patches.FUN_02032D04, ARM9Funcs.Patches.FUN_020BDC98, ARM9Funcs.Patches.FUN_020A4490) = saved;
+		}
+	}
+
+	[Fact]
+	public void ListWalkSetsTheLow24BitsOfEachEntrysWord()
+	{
+		// FUN_02003990 takes entries from FUN_02003098 while the word at owner+0x88 is nonzero,
+		// clears each entry's word at +8, keeps the top byte of its word at +0xC and sets the rest.
+		const uint Owner = 0x0210_0000, Entry = 0x0210_0100;
+		ARM9Memory.Write32(Owner + 0x88, 1);
+		ARM9Memory.Write32(Entry + 8, 7);
+		ARM9Memory.Write32(Entry + 0xC, 0x1234_5678);
+		var saved = (ARM9Funcs.Patches.FUN_02003098, ARM9Funcs.Patches.FUN_02003494);
+		ARM9Funcs.Patches.FUN_02003098 = ctx =>
+		{
+			ARM9Memory.Write32(Owner + 0x88, 0);
+			ctx.R0 = Entry;
+		};
+		ARM9Funcs.Patches.FUN_02003494 = _ => { };
+		try
+		{
+			var ctx = new RecompContext(Processor.ARM9) { R0 = Owner, R13 = 0x0218_0000, R14 = CallerReturn };
+			ARM9Funcs.FUN_02003990(ctx);
+
+			Assert.Equal((0u, 0x12FF_FFFFu), (ARM9Memory.Read32(Entry + 8), ARM9Memory.Read32(Entry + 0xC)));
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_02003098, ARM9Funcs.Patches.FUN_02003494) = saved;
+		}
+	}
 }

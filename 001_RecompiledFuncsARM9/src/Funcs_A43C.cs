@@ -262,11 +262,11 @@ label_69:
 label_70:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33924256U, 7, true);
                 ctx.R0 = Loads.Word(ctx.R13 + 48U);
-                uint negSource = ctx.R0;
-                uint negAddend = 0U;
-                uint negValue = negSource + negAddend;
-                ctx.V = (int)((negSource ^ negValue) & (negAddend ^ negValue)) < 0;
-                ctx.R1 = negValue;
+                uint widthSource = ctx.R0;
+                uint widthAddend = 0U;
+                uint widthValue = widthSource + widthAddend;
+                ctx.V = (int)((widthSource ^ widthValue) & (widthAddend ^ widthValue)) < 0;
+                ctx.R1 = widthValue;
                 uint product = ctx.R4 * ctx.R1;
                 ctx.R1 = product;
                 // The shift by 6 multiplies by 64, the number of bytes in one 8×8 tile.

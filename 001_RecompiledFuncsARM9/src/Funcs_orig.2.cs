@@ -219,7 +219,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R1 = _res_33736200;
                 }
             /* 0x0202C608  ldrh r1, [r1] */
-                ctx.R1 = Loads.Word(ctx.R1);
+                ctx.R1 = Loads.Halfword(ctx.R1);
             /* 0x0202C60A  cmp r1, #0 */
                 {
                     uint _s1_33736204 = ctx.R1;
@@ -591,7 +591,7 @@ namespace RecompiledFuncs.ARM9 {
                     ctx.R0 = _res_33736354;
                 }
             /* 0x0202C684  ldrh r0, [r0] */
-                ctx.R0 = Loads.Word(ctx.R0);
+                ctx.R0 = Loads.Halfword(ctx.R0);
             /* 0x0202C686  cmp r4, r0 */
                 {
                     uint _s1_33736374 = ctx.R4;

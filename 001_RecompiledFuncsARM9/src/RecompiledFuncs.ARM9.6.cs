@@ -58,8 +58,8 @@ private static uint PopFrame_0201B944(RecompContext ctx, uint returnGuard, uint 
         IndirectJump(ctx, target);
         TailJump(ctx, savedLink, returnGuard);
     }
-    // CPSR bit 5 (Thumb) is set from bit 0 of R14 as it stands here, not from the popped target.
-    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 255);
+    // CPSR bit 5 (Thumb) is set from bit 0 of the popped target.
+    ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((target & 1u) << 5), 255);
     return 0u;
 }
 // 0201b944 @ FUN_0201b944

@@ -65,8 +65,8 @@ public static partial class Original
             Recomp.IndirectJump(ctx, target);
             Recomp.TailJump(ctx, saved_reg_LR, retloc);
         }
-        // CPSR bit 5 (the Thumb bit) is set from bit 0 of R14.
-        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((ctx.R14 & 0x1) << 5), 0xFF);
+        // CPSR bit 5 (the Thumb bit) is set from bit 0 of the popped address.
+        ctx.WriteCPSR((ctx.CPSR & 0xFFFFFFDF) | ((target & 0x1) << 5), 0xFF);
         return 0;
     }
 

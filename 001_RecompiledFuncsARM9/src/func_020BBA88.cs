@@ -215,8 +215,8 @@ L_3:
     }
     // strb r4, [r5]
     Memory.Write8(ctx.R5, (byte)ctx.R4);
-    // strb r0, [r7]
-    Memory.Write8(ctx.R7, (byte)ctx.R0);
+    // strb r4, [r7]
+    Memory.Write8(ctx.R7, (byte)ctx.R4);
     // strb r0, [r5, 1]
     Memory.Write8(ctx.R5 + 1u, (byte)ctx.R0);
     // strb r0, [r7, 1]

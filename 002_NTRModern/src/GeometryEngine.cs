@@ -1735,6 +1735,8 @@ static class GeometryEngine
         PolygonRAM.Clear();
         MarginVertices.Clear();
         MarginPolygons.Clear();
+        // Pending strip vertices must be stored again in the new list.
+        Forget();
         // RAM_COUNT can be read from the first handoff onward.
         _isRAMCountKnown = true;
         _ramCountResetAt = null;

@@ -92,6 +92,12 @@ sealed class Timers
             var writable = (ushort)(value & (_index == 0 ? 0xC3 : 0xC7));
             // A rising edge of the start bit loads the counter with the reload value. A timer that's already running keeps counting.
             var startsTimer = !IsRunning && (writable & Start) != 0;
+            // A clocked timer that keeps its start bit, clock source and prescaler keeps its tick phase.
+            if (IsClocked && (writable & (Start | CountUp | 0b11)) == (Control & (Start | CountUp | 0b11)))
+            {
+                Control = writable;
+                return;
+            }
             // Counter is read before Control changes, so it uses the old settings. Stopping or
             // changing the prescaler latches the current count.
             _counter = startsTimer ? Reload : Counter;

@@ -631,7 +631,7 @@ internal static partial class Wifi {
     /// </summary>
     private static void WritePowerForce(ushort value) {
         Ports[W_POWERFORCE / 2] = (ushort)(value & 0x8001);
-        var poweredOff = (Ports[W_POWERSTATE / 2] & 0x200) != 0;
+        var poweredOff = (Ports[W_POWERSTATE / 2] & 0x300) == 0x200;
         var forcedOff = (value & 1) != 0;
         if ((value & 0x8000) == 0 || forcedOff == poweredOff) return;
         if (!forcedOff) StartPowerUp(SystemClock.CyclesOf(Processor.ARM7));

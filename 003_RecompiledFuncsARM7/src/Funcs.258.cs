@@ -185,9 +185,9 @@ public static partial class Funcs
 
                     case 58709872u:
                         Cycles += 4;
-                        NoteBlock(ctx, 0x37FD730);
+                        NoteBlock(ctx, 0x37FD770);
                         if (Cycles >= NextEvent)
-                            HandleEvents(ctx, 0x37FD730);
+                            HandleEvents(ctx, 0x37FD770);
                         block = 58709992u;
                         { uint t = ctx.R12 & 31; ctx.N = (int)t < 0; ctx.Z = t == 0; }
                         if (!ctx.Z) { Cycles += 4; break; }

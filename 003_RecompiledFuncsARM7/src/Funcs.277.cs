@@ -246,7 +246,7 @@ public static partial class Funcs {
                 return;
             resume_0x037FF4D0:
             Scheduler.Cycles += 8;
-            // Word left in the local by FUN_037FF51C. Only a value of 1 sets R5 = R7 = 1; any
+            // Word left in the local by FUN_037FF51C. Only a value of 1 or 2 sets R5 = R7 = 1; any
             // other value reaches the next call with R5 unchanged.
             ctx.R0 = Word(ctx.R13 + 12);
             r0 = /*imm*/ctx.R0 - 1;
@@ -265,7 +265,8 @@ public static partial class Funcs {
                 ctx.C = r0_3 >= r2_4;
                 ctx.V = (((r0_3 ^ r2_4) & (r0_3 ^ r0)) & 0x80000000) != 0;
                 Scheduler.Cycles += 4;
-                goto resume_0x037FF4DC;
+                if (!ctx.Z)
+                    goto resume_0x037FF4DC;
             }
             resume_0x037FF4DA:
             Scheduler.Cycles += 2;

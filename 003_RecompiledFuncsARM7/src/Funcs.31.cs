@@ -523,7 +523,7 @@ namespace RecompiledFuncs.ARM7
                     case 58721540:
                         goto _resume_58721540;
                     default:
-                        if (((_tgt1 & 4294967294u) - 58721418) < 274u)
+                        if (((_tgt1 & 4294967294u) - 58721418) < 130u)
                             throw Recomp.JumpError("FUN_03800488", 58721546u, _tgt1);
                         uint _tail_lr = ctx.R14;
                         Recomp.IndirectJump(ctx, _tgt1);

@@ -404,7 +404,7 @@ public static partial class Funcs {
             ctx.R6 = Loads.Halfword(ctx.R13 + 0x48);
             ctx.R1 = Loads.Word(ctx.R13 + 0x4c);
             ctx.R5 = Loads.Word(ctx.R4 + 0x550);
-            Memory.Write32(ctx.R13 + 0x4c, ctx.R1);
+            Memory.Write32(ctx.R13 + 0x8, ctx.R1);
             ctx.R10 = ctx.R0;
             Memory.Write32(ctx.R13 + 0x0, ctx.R2);
             Memory.Write32(ctx.R13 + 0x4, ctx.R3);

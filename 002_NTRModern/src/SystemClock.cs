@@ -178,9 +178,14 @@ static class SystemClock
             CyclesOf(self) = cycles;
             _untimedDepth--;
             // Only the outermost call recomputes the limit. This also picks up events scheduled
-            // during the work, since ScheduleAt skips NextEvent while untimed.
+            // during the work, since ScheduleAt skips NextEvent while untimed. The other CPU's
+            // sync point is lowered as ScheduleAt would have, since it may be waiting in CatchUp,
+            // which keeps it.
             if (_untimedDepth == 0)
+            {
                 NextEventOf(self) = Limit(self);
+                NextEventOf(Other(self)) = Math.Min(NextEventOf(Other(self)), EarliestEvent());
+            }
         }
     }
     /// <summary>

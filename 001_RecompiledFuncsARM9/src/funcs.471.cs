@@ -570,6 +570,7 @@ public static partial class Funcs
                 ctx.R10 = Memory.Read32(addr + 28);
                 ctx.R11 = Memory.Read32(addr + 32);
                 val = Memory.Read32(addr + 36);
+                ctx.R14 = val;
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr, 10, false);
                 ctx.R13 = ctx.R13 + 40;
                 

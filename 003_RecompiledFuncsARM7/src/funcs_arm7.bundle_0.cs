@@ -456,9 +456,9 @@ namespace RecompiledFuncs.ARM7
                                 default: {
                                     // The unsigned subtraction wraps addresses below 0x038010CA to
                                     // large values. So only targets from 0x038010CA through
-                                    // 0x038011C7 that are not listed block starts raise JumpError;
+                                    // 0x03801197 that are not listed block starts raise JumpError;
                                     // any other target leaves the routine.
-                                    if ((_swTgt & ~1u) - 0x038010CAu < 254u) {
+                                    if ((_swTgt & ~1u) - 0x038010CAu < 206u) {
                                         throw LibRecomp.ARM7.Recomp.JumpError("FUN_038010C8", 0x03801196u, _swTgt);
                                     }
                                     uint _nslrVal = ctx.R14;

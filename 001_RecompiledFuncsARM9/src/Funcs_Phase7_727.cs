@@ -398,7 +398,7 @@ public static partial class Funcs {
             }
         // Pops r3-r7 and the return address, 24 bytes. R3 receives the local slot's value, not the
         // R3 saved on entry. After a normal return the CPSR T bit (bit 5) is set from bit 0 of
-        // R14, not from the popped value.
+        // the popped value.
         block_0x020d4918:
             NTRModern.ARM9.Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x020d4900u, 1, true); // pop r3-r7,pc 0x020d4918
             { uint t = ctx.R13; ctx.R3 = NTRModern.ARM9.Memory.Read32(t); ctx.R4 = NTRModern.ARM9.Memory.Read32(t + 4); ctx.R5 = NTRModern.ARM9.Memory.Read32(t + 8); ctx.R6 = NTRModern.ARM9.Memory.Read32(t + 12); ctx.R7 = NTRModern.ARM9.Memory.Read32(t + 16); uint rto = NTRModern.ARM9.Memory.Read32(t + 20); NTRModern.ARM9.Scheduler.Cycles -= CPUTiming.SequentialSaving(t, 6, false); ctx.R13 = t + 24; NTRModern.ARM9.Scheduler.Cycles += CPUTiming.JumpCycles(rto, (rto & 1u) != 0u); if ((rto & ~1u) != lrInitial020d47ec) { switch (rto & ~1u) {

@@ -78,7 +78,7 @@ namespace RecompiledFuncs.ARM9
                 // mov r4, r0
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2059FE8);
                 // ldr r0, [pc, #0x1b4]
-                ctx.R0 = 34600544u /* 0x21011E0 */;
+                ctx.R0 = 34600544u /* 0x20FF660 */;
                 // The R3 argument is parked at [sp], because R3 is reused right away and the value
                 // is read again for the odd and misaligned checks.
                 Memory.Write32(ctx.R13, ctx.R3);

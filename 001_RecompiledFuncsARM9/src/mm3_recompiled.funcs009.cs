@@ -257,8 +257,8 @@ namespace RecompiledFuncs.ARM9
 			}
 
 			/// <summary>
-			/// Returns 1 when 0x05000000 &lt;= R0 &lt; 0x07000000 (unsigned), otherwise 0. For
-			/// example, R0 = 0x06000000 gives 1 and R0 = 0x07000000 gives 0.
+			/// Returns 1 when 0x05000000 &lt;= R0 &lt; 0x07000800 (unsigned), otherwise 0. For
+			/// example, R0 = 0x070007FC gives 1 and R0 = 0x07000800 gives 0.
 			/// </summary>
 			public static void FUN_02004028(RecompContext ctx)
 			{

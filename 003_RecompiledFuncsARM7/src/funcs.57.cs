@@ -342,7 +342,7 @@ public static partial class Funcs
                 break;
             }
             // Mask 4294967263 keeps every CPSR bit except bit 5, which is then set from bit 0 of
-            // the return address as it stands.
+            // the popped jump target in R3.
             ctx.WriteCPSR((ctx.CPSR & (uint)4294967263) | ((target & 1) << 5), 255);
         }
     }

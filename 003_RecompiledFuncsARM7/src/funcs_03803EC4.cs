@@ -230,7 +230,7 @@ namespace RecompiledFuncs.ARM7
                 Recomp.TailJump(ctx, _lr, __return);
             }
 
-            // CPSR bit 5 is the Thumb bit. It is set from bit 0 of the current the return address.
+            // CPSR bit 5 is the Thumb bit. It is set from bit 0 of the popped return address.
             ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((_r315 & 1U) << 5), 255);
         }
         }

@@ -413,4 +413,95 @@ public class Arm9Tests
 			(ARM9Funcs.Patches.FUN_02003098, ARM9Funcs.Patches.FUN_02003494) = saved;
 		}
 	}
+
+	[Fact]
+	public void ThumbRoutinesReturnToAnArmCallerInArmStateAfterTheirCalls()
+	{
+		// FUN_0201B944 and FUN_020A1FA0 are Thumb routines that return with pop {..., pc}, which
+		// leaves R14 at the odd link of their last call. The state they return in comes from the
+		// popped address.
+		const uint Params = 0x0210_0000, Tile = 0x0210_0100, Object = 0x0210_0200, Table = 0x0210_0300;
+		const uint Method = 0x023F_0101, ArmReturn = 0x0238_0100;
+		// FUN_0201B944 draws one 4-bit pixel at column 0, row 0 of the tile; FUN_0201C074 reads it
+		// from the stream as 0, which leaves the tile as it was.
+		uint[] block = [Tile, 0x0210_0180, 0, 0, 1, 1, 32, 4, 4, 0];
+		for (uint i = 0; i < block.Length; i++)
+			ARM9Memory.Write32(Params + i * 4, block[i]);
+		// FUN_020A1FA0 with the words at +0x88, +0x84, +0xB8 and +0x68 all 0 calls the object's
+		// method at +0x18 of its table, then FUN_020C4CC8.
+		ARM9Memory.Write32(Object, Table);
+		ARM9Memory.Write32(Table + 0x18, Method);
+		int methodCalls = 0;
+		ARM9Recomp.RegisterOverlayFunc(Method, _ => methodCalls++);
+		var saved = (ARM9Funcs.Patches.FUN_0201C074, ARM9Funcs.Patches.FUN_020C4CC8);
+		ARM9Funcs.Patches.FUN_0201C074 = ctx => ctx.R0 = 0;
+		ARM9Funcs.Patches.FUN_020C4CC8 = _ => { };
+		try
+		{
+			foreach (var (routine, r0) in new (Action<RecompContext>, uint)[] { (ARM9Funcs.FUN_0201B944, Params), (ARM9Funcs.FUN_020A1FA0, Object) })
+			{
+				var ctx = new RecompContext(Processor.ARM9) { R0 = r0, R13 = 0x0218_0000, R14 = ArmReturn };
+				ctx.WriteCPSR(ctx.CPSR | RecompContext.ThumbBit, 1);
+
+				routine(ctx);
+
+				Assert.Equal(0x0218_0000u, ctx.R13);
+				Assert.Equal(0u, ctx.CPSR & RecompContext.ThumbBit);
+			}
+			Assert.Equal(1, methodCalls);
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_0201C074, ARM9Funcs.Patches.FUN_020C4CC8) = saved;
+		}
+	}
+
+	[Fact]
+	public void ElementCountIsTheHalfwordAt0xA0()
+	{
+		// FUN_0202C600 returns at once when the halfword count at +0xA0 of the object at R0 is 0.
+		// Otherwise it calls the method at +40 of the object's table, which returns 12 bytes in
+		// R0, and hands each of the count's elements to FUN_0202C598. The halfword after the count
+		// is not part of it. On the way it sends the geometry engine commands, which need a matrix
+		// mode (MTX_MODE, 0x04000440) and polygon attributes (POLYGON_ATTR, 0x040004A4) set first.
+		// It runs untimed, so the events those commands schedule don't wait for the ARM7, which
+		// doesn't run here.
+		const uint Object = 0x0210_0000, Table = 0x0210_0800, Method = 0x023F_0201, Data = 0x0210_0900;
+		ARM9Memory.Write32(Object, Table);
+		ARM9Memory.Write32(Table + 40, Method);
+		ARM9Memory.Write16(Object + 0xA2, 1);
+		int methodCalls = 0, elements = 0;
+		ARM9Recomp.RegisterOverlayFunc(Method, ctx =>
+		{
+			methodCalls++;
+			ctx.R0 = Data;
+		});
+		var saved = (ARM9Funcs.Patches.FUN_0202C06C, ARM9Funcs.Patches.FUN_0202C4A0, ARM9Funcs.Patches.FUN_0202C598);
+		ARM9Funcs.Patches.FUN_0202C06C = _ => { };
+		ARM9Funcs.Patches.FUN_0202C4A0 = _ => { };
+		ARM9Funcs.Patches.FUN_0202C598 = _ => elements++;
+		try
+		{
+			void Run(ushort count)
+			{
+				ARM9Memory.Write16(Object + 0xA0, count);
+				var ctx = new RecompContext(Processor.ARM9) { R0 = Object, R13 = 0x0218_0000, R14 = CallerReturn };
+				SystemClock.RunUntimed(Processor.ARM9, () =>
+				{
+					ARM9Memory.Write32(0x0400_0440, 2);
+					ARM9Memory.Write32(0x0400_04A4, 0);
+					ARM9Funcs.FUN_0202C600(ctx);
+				});
+			}
+
+			Run(0);
+			Assert.Equal((0, 0), (methodCalls, elements));
+			Run(2);
+			Assert.Equal((1, 2), (methodCalls, elements));
+		}
+		finally
+		{
+			(ARM9Funcs.Patches.FUN_0202C06C, ARM9Funcs.Patches.FUN_0202C4A0, ARM9Funcs.Patches.FUN_0202C598) = saved;
+		}
+	}
 }

@@ -13,8 +13,10 @@ public class HardwareTests
     // ARM9 I/O addresses
     private const uint DMA1 = 0x040000BC, DISPCNT_B = 0x04001000, BG0HOFS = 0x04000010;
     private const uint BLDCNT = 0x04000050, DISP3DCNT = 0x04000060, KEYCNT = 0x04000132, IF = 0x04000214;
+    private const uint TM0CNT = 0x04000100, GXFIFO = 0x04000400, GXSTAT = 0x04000600;
     // ARM7 I/O addresses
-    private const uint SPICNT = 0x040001C0, SPIDATA = 0x040001C2;
+    private const uint SPICNT = 0x040001C0, SPIDATA = 0x040001C2, POWCNT2 = 0x04000304;
+    private const uint W_MODE_RST = 0x04808004, W_POWER_US = 0x04808036, W_POWERSTATE = 0x0480803C, W_POWERFORCE = 0x04808040;
 
     public HardwareTests()
     {
@@ -131,6 +133,48 @@ public class HardwareTests
         Assert.Equal(0x0001, Memory.Read16(DISP3DCNT));
     }
 
+    [Fact]
+    public void AStripLeftOpenAcrossASwapStoresItsVerticesAgainInTheNewList()
+    {
+        // Each command goes to its own port, one write per parameter.
+        void Command(byte command, params uint[] parameters)
+        {
+            foreach (var parameter in parameters.DefaultIfEmpty())
+                Memory.Write32(GXFIFO + command * 4u, parameter);
+        }
+        void Vertex(short x, short y) => Command(0x23, (ushort)x | (uint)(ushort)y << 16, 0);
+        // The engine hands its lists off after the VBlank that ends its swap.
+        void Swap()
+        {
+            Command(0x50, 0);
+            Scheduler.Cycles = Video.NextVBlankAfter(Scheduler.Cycles) + 1000;
+            Memory.Read32(GXSTAT);
+        }
+
+        // Identity projection and position, the whole screen, both faces, untextured and white.
+        Command(0x10, 0);
+        Command(0x15);
+        Command(0x10, 1);
+        Command(0x15);
+        Command(0x60, 0xBFFF0000);
+        Command(0x29, 0x001F00C0);
+        Command(0x2A, 0);
+        Command(0x20, 0x7FFF);
+        Swap();
+        // A triangle strip whose second triangle comes after a swap.
+        Command(0x40, 2);
+        Vertex(-0x800, -0x800);
+        Vertex(0x800, -0x800);
+        Vertex(-0x800, 0x800);
+        Swap();
+        Vertex(0x800, 0x800);
+        Swap();
+
+        var polygon = Assert.Single(GeometryEngine.RenderingPolygons);
+        Assert.Equal(3, GeometryEngine.RenderingVertices.Count);
+        Assert.Equal(new[] { 0, 1, 2 }, polygon.Vertices);
+    }
+
     [Theory]
     [InlineData(1, 1)]
     [InlineData(100, 50)]
@@ -210,6 +254,26 @@ public class HardwareTests
     }
 
     [Fact]
+    public void ForcingWifiPowerOffCancelsAPendingPowerUp()
+    {
+        ushort state = 0;
+        // The ARM9 stops at once, so the ARM7's sync runs each event as it comes due.
+        SystemClock.Run(() => { }, () =>
+        {
+            ARM7Memory.Write16(POWCNT2, 3);
+            ARM7Memory.Write16(W_POWER_US, 0);
+            ARM7Memory.Write16(W_MODE_RST, 1);
+            ARM7Memory.Write16(W_POWERSTATE, 2);
+            ARM7Memory.Write16(W_POWERFORCE, 0x8001);
+            // Past the 137,274 cycles a power-up takes.
+            NTRModern.ARM7.Scheduler.Cycles += 200_000;
+            SystemClock.Synchronize(Processor.ARM7);
+            state = ARM7Memory.Read16(W_POWERSTATE);
+        });
+        Assert.Equal(0x200, state & 0x300);
+    }
+
+    [Fact]
     public void KeypadInterruptNeedsAnySelectedButtonOrAllOfThem()
     {
         ushort selected = (ushort)(Buttons.A | Buttons.B);
@@ -226,6 +290,18 @@ public class HardwareTests
         Keypad.Pressed = Buttons.A | Buttons.B;
         Keypad.CheckInterrupts();
         Assert.Equal((uint)Interrupt.Keypad, IO.Interrupts.IF & (uint)Interrupt.Keypad);
+    }
+
+    [Fact]
+    public void ATimerKeepsItsTickPhaseWhenOnlyItsInterruptEnableChanges()
+    {
+        // Started from 0 at 128 cycles a tick, then the interrupt enabled half a tick in.
+        var start = Scheduler.Cycles;
+        Memory.Write32(TM0CNT, 0x00810000);
+        Scheduler.Cycles = start + 64;
+        Memory.Write16(TM0CNT + 2, 0xC1);
+        Scheduler.Cycles = start + 128;
+        Assert.Equal(1, Memory.Read16(TM0CNT));
     }
 
     [Fact]

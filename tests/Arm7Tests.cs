@@ -1,6 +1,7 @@
 using LibRecomp;
 using NTRModern;
 using Xunit;
+using ARM7Funcs = RecompiledFuncs.ARM7.Funcs;
 using ARM7Memory = NTRModern.ARM7.Memory;
 using ARM7Recomp = LibRecomp.ARM7.Recomp;
 
@@ -87,8 +88,8 @@ public class Arm7Tests
         const uint Stack = 0x0238_0800;
         ARM7Memory.Write32(Stack + 12, 2);
         uint passed = 0xDEAD;
-        var saved = RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FF5B8;
-        RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FF5B8 = c =>
+        var saved = ARM7Funcs.Patches.FUN_037FF5B8;
+        ARM7Funcs.Patches.FUN_037FF5B8 = c =>
         {
             passed = c.R5;
             // Leaves the endless loop: control goes back to the caller of the run.
@@ -101,7 +102,7 @@ public class Arm7Tests
         }
         finally
         {
-            RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FF5B8 = saved;
+            ARM7Funcs.Patches.FUN_037FF5B8 = saved;
         }
 
         Assert.Equal(1u, passed);
@@ -124,8 +125,8 @@ public class Arm7Tests
         ARM7Memory.Write32(List + 4, Node);
         ARM7Memory.Write32(Node + 8, 64);
         uint noted = 0;
-        var saved = RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FE598;
-        RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FE598 = _ => noted = ARM7Recomp.LastPC;
+        var saved = ARM7Funcs.Patches.FUN_037FE598;
+        ARM7Funcs.Patches.FUN_037FE598 = _ => noted = ARM7Recomp.LastPC;
         try
         {
             var ctx = new RecompContext(Processor.ARM7) { R0 = 0, R1 = 0, R13 = 0x0238_0800, R14 = CallerReturn };
@@ -135,7 +136,7 @@ public class Arm7Tests
         }
         finally
         {
-            RecompiledFuncs.ARM7.Funcs.Patches.FUN_037FE598 = saved;
+            ARM7Funcs.Patches.FUN_037FE598 = saved;
         }
 
         Assert.Equal(0x037F_D770u, noted);

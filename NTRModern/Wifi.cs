@@ -362,7 +362,7 @@ internal static partial class Wifi {
             W_BB_WRITE => 0,
             W_IF_SET when IsOriginalChip => Ports[W_IF / 2],
             W_RXSTAT_OVF_IF => ReadOverflowFlags(),
-            W_PREAMBLE => (ushort)(Ports[port / 2] & 3),
+            W_PREAMBLE => (ushort)(Ports[port / 2] & PreambleReadable),
             W_TXREQ_RESET or W_TXREQ_SET => IsOriginalChip ? Ports[W_INTERNAL_09C / 2] : (ushort)0,
             W_TXBUF_RESET => IsOriginalChip ? throw Unsupported("read", address) : (ushort)0,
             W_MODE_RST or W_IF or W_IE or W_RXCNT or W_INTERNAL_034 or W_POWERSTATE or W_POWERFORCE or W_RXBUF_WRCSR or W_TXBUF_REPLY2 or W_TXREQ_READ or W_TXBUSY or W_TXSTAT or W_US_COUNTCNT or W_US_COMPARECNT or W_BEACON_COUNT or W_BB_READ or W_RF_PINS or W_RXSTAT_INC_IF or W_TX_SEQNO or W_RF_STATUS or >= W_RX_MAC_ADDR_0 and <= W_RX_MAC_ADDR_2 or W_INTERNAL_2B8 => Ports[port / 2],
@@ -413,7 +413,7 @@ internal static partial class Wifi {
                 Ports[port / 2] = (ushort)(value & PlainRegisters[port].Writable);
                 // StartPowerUp ignores this unless the hardware is powered down and not already
                 // powering up.
-                if ((value & 2) != 0) StartPowerUp(SystemClock.CyclesOf(Processor.ARM7));
+                if ((value & WakeUp) != 0) StartPowerUp(SystemClock.CyclesOf(Processor.ARM7));
                 break;
             case W_RXCNT:
                 WriteReceiveControl(value);
@@ -429,10 +429,10 @@ internal static partial class Wifi {
                 ResetLocation(value, 7, W_TXBUF_REPLY1);
                 break;
             case W_PREAMBLE:
-                Ports[port / 2] = (ushort)(value & 7);
+                Ports[port / 2] = (ushort)(value & PreambleWritable);
                 break;
             case W_TXREQ_RESET:
-                Ports[W_TXREQ_READ / 2] &= (ushort)~(value & 15);
+                Ports[W_TXREQ_READ / 2] &= (ushort)~(value & TransferRequests);
                 break;
             case W_TXREQ_SET:
                 // Only the request bits 0-3 may be set here; the beacon's request comes from the
@@ -540,10 +540,10 @@ internal static partial class Wifi {
     private static void TransferBaseband(ushort control) {
         var index = control & 0xFF;
         switch (control >> 12) {
-            case 5 when (control & 0xF00) == 0:
+            case BasebandWrite when (control & 0xF00) == 0:
                 WifiBaseband.Write(index, (byte)Ports[W_BB_WRITE / 2]);
                 break;
-            case 6 when (control & 0xF00) == 0:
+            case BasebandRead when (control & 0xF00) == 0:
                 Ports[W_BB_READ / 2] = WifiBaseband.Read(index);
                 break;
             default:
@@ -558,12 +558,12 @@ internal static partial class Wifi {
     /// </summary>
     private static void WriteModeReset(ushort value) {
         var wasReset = (Ports[W_MODE_RST / 2] & 1) != 0;
-        Ports[W_MODE_RST / 2] = (ushort)(value & 0x9FFF);
+        Ports[W_MODE_RST / 2] = (ushort)(value & ModeResetWritable);
         var isReset = (value & 1) != 0;
         if (!wasReset && isReset) Apply(ModeResetRisingPorts);
         else if (wasReset && !isReset) Apply(ModeResetFallingPorts);
-        if ((value & 0x2000) != 0) Apply(RXPortResets);
-        if ((value & 0x4000) != 0) Apply(MACPortResets);
+        if ((value & ResetRXPorts) != 0) Apply(RXPortResets);
+        if ((value & ResetMACPorts) != 0) Apply(MACPortResets);
     }
 
     /// <summary>
@@ -572,9 +572,9 @@ internal static partial class Wifi {
     /// 4-6.
     /// </summary>
     private static void WriteReceiveControl(ushort value) {
-        Ports[W_RXCNT / 2] = (ushort)(value & 0xFF0E);
-        if ((value & 1) != 0) Ports[W_RXBUF_WRCSR / 2] = Ports[W_RXBUF_WR_ADDR / 2];
-        if ((value & 0x80) != 0) {
+        Ports[W_RXCNT / 2] = (ushort)(value & ReceiveControlWritable);
+        if ((value & LatchWriteCursor) != 0) Ports[W_RXBUF_WRCSR / 2] = Ports[W_RXBUF_WR_ADDR / 2];
+        if ((value & CopyReply) != 0) {
             Ports[W_TXBUF_REPLY2 / 2] = Ports[W_TXBUF_REPLY1 / 2];
             Ports[W_TXBUF_REPLY1 / 2] = 0;
         }
@@ -587,11 +587,11 @@ internal static partial class Wifi {
     /// </summary>
     private static void WritePowerState(ushort value) {
         var powering = Ports[W_POWERSTATE / 2];
-        var isPoweringOn = (powering & 0x100) != 0;
-        if ((value & ~2) != 0 || (isPoweringOn && value == 0)) throw new NotSupportedException($"The ARM7 wrote 0x{value:X4} to W_POWERSTATE, which isn't supported.");
-        if (value == 0 || isPoweringOn || (powering & 0x200) == 0) return;
-        if ((Ports[W_POWER_US / 2] & 1) != 0 || (Ports[W_MODE_RST / 2] & 1) == 0) throw new NotSupportedException("The ARM7 asked for wifi power with the wifi hardware off, which isn't supported.");
-        Ports[W_POWERSTATE / 2] |= 2;
+        var isPoweringOn = (powering & PowerEnablePending) != 0;
+        if ((value & ~RequestPowerEnable) != 0 || (isPoweringOn && value == 0)) throw new NotSupportedException($"The ARM7 wrote 0x{value:X4} to W_POWERSTATE, which isn't supported.");
+        if (value == 0 || isPoweringOn || (powering & PowerDisabled) == 0) return;
+        if ((Ports[W_POWER_US / 2] & USCounterDisabled) != 0 || (Ports[W_MODE_RST / 2] & 1) == 0) throw new NotSupportedException("The ARM7 asked for wifi power with the wifi hardware off, which isn't supported.");
+        Ports[W_POWERSTATE / 2] |= RequestPowerEnable;
         StartPowerUp(SystemClock.CyclesOf(Processor.ARM7));
     }
 
@@ -600,10 +600,10 @@ internal static partial class Wifi {
         var powering = Ports[W_POWERSTATE / 2];
         // A force stored as 0x8001 keeps the power off until the ARM7 lifts it.
         var forced = (Ports[W_POWERFORCE / 2] & 0x8001) == 0x8001;
-        if ((powering & 0x200) == 0 || (powering & 0x100) != 0 || forced) return;
-        Ports[W_POWERSTATE / 2] = (ushort)(powering | 0x100);
+        if ((powering & PowerDisabled) == 0 || (powering & PowerEnablePending) != 0 || forced) return;
+        Ports[W_POWERSTATE / 2] = (ushort)(powering | PowerEnablePending);
         // The wake-up interrupt is raised as power-up begins, not when it finishes.
-        RequestInterrupt(11);
+        RequestInterrupt(RFWakeupIRQ);
         // 2048 microseconds come to 137,274 cycles.
         PowerUp.ScheduleAt(now + CyclesFor(PowerUpMicroseconds));
     }
@@ -614,8 +614,8 @@ internal static partial class Wifi {
     /// </summary>
     private static void FinishPowerUp(long when) {
         Ports[W_POWERSTATE / 2] = 0;
-        Ports[W_RF_STATUS / 2] = 1;
-        Ports[W_RF_PINS / 2] = 132;
+        Ports[W_RF_STATUS / 2] = RFReceive;
+        Ports[W_RF_PINS / 2] = ReceivePins;
         UpdateTransmit(when);
     }
 
@@ -623,17 +623,17 @@ internal static partial class Wifi {
     private const long PowerUpMicroseconds = 2048;
 
     /// <summary>Converts a length of time into ARM7 cycles, rounding up so an event never fires early.</summary>
-    private static long CyclesFor(long microseconds) => (microseconds * 67027964 + 999999) / 1000000;
+    private static long CyclesFor(long microseconds) => (microseconds * SystemClock.CyclesPerSecond + 999999) / MicrosecondsPerSecond;
 
     /// <summary>
     /// Bit 15 applies the force and bit 0 chooses off (1) or on (0). Nothing happens when the power
     /// state already matches the force. Forcing it off also drops every pending transmit request.
     /// </summary>
     private static void WritePowerForce(ushort value) {
-        Ports[W_POWERFORCE / 2] = (ushort)(value & 0x8001);
+        Ports[W_POWERFORCE / 2] = (ushort)(value & PowerForceWritable);
         var poweredOff = (Ports[W_POWERSTATE / 2] & 0x300) == 0x200;
-        var forcedOff = (value & 1) != 0;
-        if ((value & 0x8000) == 0 || forcedOff == poweredOff) return;
+        var forcedOff = (value & ForcedPowerDisable) != 0;
+        if ((value & ApplyPowerForce) == 0 || forcedOff == poweredOff) return;
         if (!forcedOff) StartPowerUp(SystemClock.CyclesOf(Processor.ARM7));
         else {
             PowerDown();
@@ -648,9 +648,9 @@ internal static partial class Wifi {
     /// </summary>
     private static void PowerDown() {
         PowerUp.Cancel();
-        Ports[W_POWERSTATE / 2] = (ushort)((Ports[W_POWERSTATE / 2] & 0xFF) | 0x200);
+        Ports[W_POWERSTATE / 2] = (ushort)((Ports[W_POWERSTATE / 2] & 0xFF) | PowerDisabled);
         Ports[W_INTERNAL_034 / 2] = 2;
-        if (_transmitting is null) (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (9, 70);
+        if (_transmitting is null) (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (RFIdle, IdlePins);
     }
 
     private static void Apply((int Port, ushort Value)[] resets) {

@@ -52,9 +52,9 @@ partial class Wifi {
     private static readonly SystemClock.Event PreBeaconTime = SystemClock.CreateEvent(RequestPreBeacon);
 
     /// <summary>Whether the microsecond counter is enabled and <see cref="W_POWER_US"/> isn't holding it off.</summary>
-    private static bool IsCounting => (Ports[W_US_COUNTCNT / 2] & 1) != 0 && (Ports[W_POWER_US / 2] & 1) == 0;
+    private static bool IsCounting => (Ports[W_US_COUNTCNT / 2] & CounterEnable) != 0 && (Ports[W_POWER_US / 2] & USCounterDisabled) == 0;
 
-    private static bool IsCompareEnabled => (Ports[W_US_COMPARECNT / 2] & 1) != 0;
+    private static bool IsCompareEnabled => (Ports[W_US_COMPARECNT / 2] & CompareEnable) != 0;
 
     private static void ResetTimers() {
         var now = SystemClock.CyclesOf(Processor.ARM7);
@@ -77,17 +77,17 @@ partial class Wifi {
         Settle();
         switch (port) {
             case W_US_COUNTCNT:
-                Ports[port / 2] = (ushort)(value & 1);
+                Ports[port / 2] = (ushort)(value & CounterEnable);
                 break;
             case W_US_COMPARECNT:
-                Ports[port / 2] = (ushort)(value & 1);
-                if ((value & 2) != 0) StartBeaconIRQ14(isForced: true);
+                Ports[port / 2] = (ushort)(value & CompareEnable);
+                if ((value & ForceIRQ14) != 0) StartBeaconIRQ14(isForced: true);
                 break;
             case W_US_COMPARE0:
                 // The low 10 bits are dropped, and bit 0 blocks the beacon interrupt until the
                 // compare next matches. Writing 0x1235 stores 0x1000 and sets the block.
                 _compare = Replace(_compare, 0, value) & CompareReset;
-                _isBeaconIRQ14Blocked = (value & 1) != 0;
+                _isBeaconIRQ14Blocked = (value & BlockBeaconIRQ14) != 0;
                 break;
             // The new count runs from now, since Settle just moved the origin.
             case >= W_US_COUNT0:
@@ -109,10 +109,10 @@ partial class Wifi {
     private static ushort ReadCommandCount() {
         // Counts down one every 10 microseconds from the stored value and stops at 0. From 100,
         // after 500 microseconds it reads 50.
-        var interval = Ports[W_CMD_COUNT / 2];
-        if ((Ports[W_CMD_COUNTCNT / 2] & 1) == 0) return interval;
-        var microseconds = (SystemClock.CyclesOf(Processor.ARM7) - _commandCountSince) * 1000000 / 67027964;
-        return (ushort)Math.Max(interval - microseconds / MicrosecondsPerCommandCount, 0);
+        var count = Ports[W_CMD_COUNT / 2];
+        if ((Ports[W_CMD_COUNTCNT / 2] & 1) == 0) return count;
+        var microseconds = (SystemClock.CyclesOf(Processor.ARM7) - _commandCountSince) * MicrosecondsPerSecond / SystemClock.CyclesPerSecond;
+        return (ushort)Math.Max(count - microseconds / MicrosecondsPerCommandCount, 0);
     }
 
     private static void WriteCommandCount(int port, ushort value) {
@@ -137,13 +137,13 @@ partial class Wifi {
         var cycles = SystemClock.CyclesOf(Processor.ARM7) - _cycleOrigin;
         // Int128 keeps cycles times a million from overflowing, and the result rounds down to
         // whole microseconds.
-        return _countOrigin + (ulong)((Int128)cycles * 1000000 / 67027964);
+        return _countOrigin + (ulong)((Int128)cycles * MicrosecondsPerSecond / SystemClock.CyclesPerSecond);
     }
 
     /// <summary>The cycle the counter reaches <paramref name="count"/> microseconds at.</summary>
     private static long CycleOf(ulong count) {
         // Rounded up, so the cycle returned is the first at which Count reaches the value.
-        var cycles = ((Int128)(count - _countOrigin) * 67027964 + 999999) / 1000000;
+        var cycles = ((Int128)(count - _countOrigin) * SystemClock.CyclesPerSecond + 999999) / MicrosecondsPerSecond;
         return _cycleOrigin + (long)cycles;
     }
 
@@ -183,7 +183,7 @@ partial class Wifi {
         CountBeacon();
         // Only the bits above the low 10 are compared. A match lifts the block set through
         // W_US_COMPARE0 before starting the beacon interrupt.
-        if (boundary >> 10 == _compare >> 10) {
+        if (boundary >> MillisecondShift == _compare >> MillisecondShift) {
             _isBeaconIRQ14Blocked = false;
             StartBeaconIRQ14(false);
         }
@@ -193,25 +193,25 @@ partial class Wifi {
 
     /// <summary>Counts <see cref="W_BEACON_COUNT"/> down each millisecond, reloading it from <see cref="W_BEACONINT"/>, starting the beacon's interrupts when it reaches 0 and scheduling the pre-beacon interrupt when it falls in the coming millisecond.</summary>
     private static void CountBeacon() {
-        var interval = Ports[W_BEACON_COUNT / 2];
-        var decremented = Ports[W_BEACONINT / 2];
+        var count = Ports[W_BEACON_COUNT / 2];
+        var interval = Ports[W_BEACONINT / 2];
         // A count of 0 only reloads, with no beacon.
-        if (interval == 0) {
-            Ports[W_BEACON_COUNT / 2] = decremented;
+        if (count == 0) {
+            Ports[W_BEACON_COUNT / 2] = interval;
             return;
         }
-        Ports[W_BEACON_COUNT / 2] = (ushort)--interval;
+        Ports[W_BEACON_COUNT / 2] = (ushort)--count;
         var lead = Ports[W_PRE_BEACON / 2];
-        if (interval == 0) {
+        if (count == 0) {
             if (lead == 0) RequestPreBeacon(_cycleOrigin);
             if (!_isBeaconIRQ14Blocked) StartBeaconIRQ14(false);
-            Ports[W_BEACON_COUNT / 2] = decremented;
+            Ports[W_BEACON_COUNT / 2] = interval;
             return;
         }
         // With 1 ms left and a lead of 300, preTime is origin + 1024 - 300, inside the coming
         // millisecond, so the pre-beacon is scheduled. The >= test rejects a lead longer than the
         // time left, where the sum wraps.
-        var preTime = _countOrigin + ((ulong)interval << 10) - lead;
+        var preTime = _countOrigin + ((ulong)count << MillisecondShift) - lead;
         if (lead != 0 && preTime >= _countOrigin && preTime <= (_countOrigin | MillisecondMask)) PreBeaconTime.ScheduleAt(CycleOf(preTime));
     }
 
@@ -220,10 +220,10 @@ partial class Wifi {
         // Reloaded even when the compare is disabled.
         if (!isForced) Ports[W_BEACON_COUNT / 2] = Ports[W_BEACONINT / 2];
         if (!IsCompareEnabled) return;
-        _isBeaconDue |= (Ports[W_TXBUF_BEACON / 2] & 0x8000) != 0;
+        _isBeaconDue |= (Ports[W_TXBUF_BEACON / 2] & LocationEnable) != 0;
         Ports[W_POST_BEACON / 2] = 65535;
         // Drops the requests for LOC1, LOC2 and LOC3 (bits 0, 2 and 3) at each beacon.
-        Ports[W_TXREQ_READ / 2] &= 0xFFF2;
+        Ports[W_TXREQ_READ / 2] &= BeaconIRQsKeepRequests;
         var slot = (byte)Ports[W_LISTENCOUNT / 2];
         // An 8-bit count that reloads from W_LISTENINT at 0 before stepping. With W_LISTENINT 3 it
         // goes 2, 1, 0, 2, and a W_LISTENINT of 0 gives 255.
@@ -237,12 +237,12 @@ partial class Wifi {
     /// <summary>Starts the pre-beacon interrupt if the compare is enabled, and powers the hardware up if <see cref="W_POWER_TX"/> asks for it.</summary>
     private static void RequestPreBeacon(long when) {
         if (IsCompareEnabled) RequestInterrupt(PreBeaconIRQ);
-        if ((Ports[W_POWER_TX / 2] & 1) != 0) StartPowerUp(when);
+        if ((Ports[W_POWER_TX / 2] & AutoWakeup) != 0) StartPowerUp(when);
     }
 
     /// <summary>Starts the interrupt after a beacon, putting the hardware back to sleep unless <see cref="W_POWER_TX"/> keeps it awake.</summary>
     private static void RequestPostBeacon() {
         RequestInterrupt(PostBeaconIRQ);
-        if ((Ports[W_POWER_TX / 2] & 2) == 0) PowerDown();
+        if ((Ports[W_POWER_TX / 2] & NoAutoSleep) == 0) PowerDown();
     }
 }

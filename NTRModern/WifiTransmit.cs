@@ -64,7 +64,7 @@ partial class Wifi {
     /// <summary>
     /// Bit 9 stays set during a power-up, so a frame waits until the power-up completes.
     /// </summary>
-    private static bool IsPoweredOn => (Ports[W_POWERSTATE / 2] & 0x200) == 0;
+    private static bool IsPoweredOn => (Ports[W_POWERSTATE / 2] & PowerDisabled) == 0;
 
     private static void ResetTransmit() {
         _transmitting = null;
@@ -81,15 +81,15 @@ partial class Wifi {
         // data, reads 0x100 + 6 + 5 = 0x10B.
         if (_transmitting is not { } transmitting || !_isSendingData) return Ports[W_RXTX_ADDR / 2];
         var frame = Frame(transmitting);
-        var microseconds = ((SystemClock.CyclesOf(Processor.ARM7) - _dataStart) * 1000000 / 67027964) / (2 * MicrosecondsPerByte(frame));
-        return (ushort)((Ports[transmitting.Port / 2] + 6 + microseconds) & 0xFFF);
+        var microseconds = ((SystemClock.CyclesOf(Processor.ARM7) - _dataStart) * MicrosecondsPerSecond / SystemClock.CyclesPerSecond) / (2 * MicrosecondsPerByte(frame));
+        return (ushort)((Ports[transmitting.Port / 2] + 6 + microseconds) & LocationAddress);
     }
 
-    private static int MicrosecondsPerByte(Span<byte> frame) => frame[8] == TwoMegabits ? 4 : 8;
+    private static int MicrosecondsPerByte(Span<byte> frame) => frame[RateOffset] == TwoMegabits ? 4 : 8;
 
     /// <summary>Reports the requested locations in <see cref="W_TXBUSY"/> and starts sending the highest priority frame waiting, if the hardware's powered on.</summary>
     private static void UpdateTransmit(long now) {
-        if ((Ports[W_TXREQ_READ / 2] & 2) != 0 && (Ports[W_TXBUF_CMD / 2] & 0x8000) != 0) throw new NotSupportedException("The ARM7 asked the wifi hardware to send a multiplay command, which isn't supported.");
+        if ((Ports[W_TXREQ_READ / 2] & 2) != 0 && (Ports[W_TXBUF_CMD / 2] & LocationEnable) != 0) throw new NotSupportedException("The ARM7 asked the wifi hardware to send a multiplay command, which isn't supported.");
         ushort requests = 0;
         // A frame being sent stays busy in W_TXBUSY even after its request or enable bit is gone.
         foreach (var location in Locations) if (IsRequested(location)) requests |= (ushort)(1 << location.Request);
@@ -106,29 +106,29 @@ partial class Wifi {
     private static bool IsRequested((int Request, int Port, int Slot) location) {
         // The beacon's request bit 4 isn't in W_TXREQ_READ; it comes from _isBeaconDue. A location
         // also needs W_MODE_RST bit 0 and its own enable bit 15.
-        var isRequested = location.Request == 4 ? _isBeaconDue : (Ports[W_TXREQ_READ / 2] & (1 << location.Request)) != 0;
-        return (Ports[W_MODE_RST / 2] & 1) != 0 && isRequested && (Ports[location.Port / 2] & 0x8000) != 0;
+        var isRequested = location.Request == BeaconRequest ? _isBeaconDue : (Ports[W_TXREQ_READ / 2] & (1 << location.Request)) != 0;
+        return (Ports[W_MODE_RST / 2] & TransmitEnable) != 0 && isRequested && (Ports[location.Port / 2] & LocationEnable) != 0;
     }
 
     /// <summary>The frame a location points to in the RAM.</summary>
-    private static Span<byte> Frame((int, int, int) location) => RAM.AsSpan((Ports[location.Item2 / 2] & 0xFFF) * 2);
+    private static Span<byte> Frame((int Request, int Port, int Slot) location) => RAM.AsSpan((Ports[location.Port / 2] & LocationAddress) * 2);
 
     private static void StartTransmit((int Request, int Port, int Slot) location, long now) {
         var frame = Frame(location);
-        if (frame[4] > 2) throw new NotSupportedException($"The ARM7 sent a wifi frame with 0x{frame[4]:X2} in its header, which isn't supported.");
-        if ((frame[16] & 1) == 0) throw new NotSupportedException("The ARM7 sent a wifi frame to a single console or access point, which isn't supported.");
+        if (frame[Unknown04Offset] > 2) throw new NotSupportedException($"The ARM7 sent a wifi frame with 0x{frame[Unknown04Offset]:X2} in its header, which isn't supported.");
+        if ((frame[DestinationOffset] & 1) == 0) throw new NotSupportedException("The ARM7 sent a wifi frame to a single console or access point, which isn't supported.");
         _transmitting = location;
         _isSendingData = false;
-        Ports[W_RF_STATUS / 2] = 3;
-        Ports[W_RF_PINS / 2] = 68;
+        Ports[W_RF_STATUS / 2] = RFTransmit;
+        Ports[W_RF_PINS / 2] = PreamblePins;
         // A short preamble needs both rate byte 20 and W_PREAMBLE bit 2; otherwise the long one is
         // used.
-        var isShort = frame[8] == 20 && (Ports[W_PREAMBLE / 2] & 4) != 0;
+        var isShort = frame[RateOffset] == TwoMegabits && (Ports[W_PREAMBLE / 2] & ShortPreamble) != 0;
         TransmitStep.ScheduleAt(now + CyclesFor(isShort ? ShortPreambleMicroseconds : LongPreambleMicroseconds));
     }
 
     /// <summary>The length in bytes the frame's header says its data is.</summary>
-    private static int Length(Span<byte> frame) => BinaryPrimitives.ReadUInt16LittleEndian(frame[10..]) & LengthMask;
+    private static int Length(Span<byte> frame) => BinaryPrimitives.ReadUInt16LittleEndian(frame[LengthOffset..]) & LengthMask;
 
     /// <summary>
     /// Runs twice per frame: first at the end of the preamble, then at the end of the data.
@@ -136,19 +136,19 @@ partial class Wifi {
     private static void AdvanceTransmit(long when) {
         var transmitting = _transmitting!.Value;
         var frame = Frame(transmitting);
-        var isBeacon = transmitting.Request == 4;
+        var isBeacon = transmitting.Request == BeaconRequest;
         if (!_isSendingData) {
             _isSendingData = true;
             _dataStart = when;
-            Ports[W_RF_PINS / 2] = 70;
+            Ports[W_RF_PINS / 2] = DataPins;
             // The sequence number goes into bytes 34-35, shifted up 4 with its low 4 bits zero. It
             // is skipped when the location's bit 13 is set (except for the beacon), when header
             // byte 4 is nonzero, or when W_TX_HDR_CNT bit 2 is set. Number 0x005 writes 0x0050,
             // and the counter wraps from 0xFFF to 0.
-            if ((isBeacon || (Ports[transmitting.Port / 2] & RAMSize) == 0) && frame[4] == 0 && (Ports[W_TX_HDR_CNT / 2] & 4) == 0) {
+            if ((isBeacon || (Ports[transmitting.Port / 2] & SequenceFromRAM) == 0) && frame[Unknown04Offset] == 0 && (Ports[W_TX_HDR_CNT / 2] & ManualSequence) == 0) {
                 var sequenceNumber = Ports[W_TX_SEQNO / 2];
                 BinaryPrimitives.WriteUInt16LittleEndian(frame[SequenceControlOffset..], (ushort)(sequenceNumber << 4));
-                Ports[W_TX_SEQNO / 2] = (ushort)((sequenceNumber + 1) & 0xFFF);
+                Ports[W_TX_SEQNO / 2] = (ushort)((sequenceNumber + 1) & SequenceNumberMask);
             }
             RequestInterrupt(TransmitStartIRQ);
             // Timed from the data's start: 24 bytes at rate 20 take 96 microseconds.
@@ -157,25 +157,25 @@ partial class Wifi {
         }
         // Left at the halfword after the frame: location 0x100 with 24 bytes of data gives 0x100 +
         // (12 + 24) / 2 = 0x112.
-        Ports[W_RXTX_ADDR / 2] = (ushort)((Ports[transmitting.Port / 2] + (HeaderSize + Length(frame)) / 2) & 0xFFF);
+        Ports[W_RXTX_ADDR / 2] = (ushort)((Ports[transmitting.Port / 2] + (HeaderSize + Length(frame)) / 2) & LocationAddress);
         BinaryPrimitives.WriteUInt16LittleEndian(frame[StatusOffset..], TransmitOkay);
         frame[Unknown05Offset] = 0;
         // If the hardware powered down during the frame, the RF goes back to idle; otherwise it
         // returns to receiving.
-        if (!IsPoweredOn) (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (9, 70);
-        else (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (1, 132);
+        if (!IsPoweredOn) (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (RFIdle, IdlePins);
+        else (Ports[W_RF_STATUS / 2], Ports[W_RF_PINS / 2]) = (RFReceive, ReceivePins);
         _transmitting = null;
         if (isBeacon) {
             _isBeaconDue = false;
             // A beacon reports its status and interrupt only when W_TXSTATCNT bit 15 is set.
-            if ((Ports[W_TXSTATCNT / 2] & 0x8000) != 0) {
+            if ((Ports[W_TXSTATCNT / 2] & BeaconTransmitStatus) != 0) {
                 Ports[W_TXSTAT / 2] = BeaconSent;
                 RequestInterrupt(TransmitDoneIRQ);
             }
         } else {
-            var manualSequence = (Ports[transmitting.Port / 2] & MarkTransmitStatus) != 0;
+            var isMarked = (Ports[transmitting.Port / 2] & MarkTransmitStatus) != 0;
             // The slot goes in bits 12-13, so LOC2 without the mark gives 0x1001.
-            Ports[W_TXSTAT / 2] = (ushort)(TransmitOkay | (manualSequence ? MarkedTransmitStatus : 0) | (transmitting.Slot << TransmitStatusSlotShift));
+            Ports[W_TXSTAT / 2] = (ushort)(TransmitOkay | (isMarked ? MarkedTransmitStatus : 0) | (transmitting.Slot << TransmitStatusSlotShift));
             // Clearing the enable bit keeps the location from being sent again until the ARM7
             // re-enables it.
             Ports[transmitting.Port / 2] &= 0x7FFF;

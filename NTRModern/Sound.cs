@@ -115,7 +115,7 @@ public static class Sound
           channel.WriteControl(IORegisters.Merge(channel.ReadControl(), value, mask));
           break;
         case 0x4:
-          channel.Source = IORegisters.Merge(channel.Source, value, mask) & CaptureAddressMask;
+          channel.Source = IORegisters.Merge(channel.Source, value, mask) & Channel.SourceMask;
           break;
         case 0x8:
           // Timer and loop start share one word, so a write to either half keeps the other.
@@ -189,7 +189,7 @@ public static class Sound
   /// Sample n is due at start + (n + 1) × 67,027,964 / 32,768 cycles, each rounded down on its own:
   /// 2045 for the first, 4091 for the second, so the spacing is 2045 or 2046 without drift.
   /// </summary>
-  private static long NextSampleAt => secondStartedAt + (samplesThisSecond + 1) * 67_027_964L / OutputRate;
+  private static long NextSampleAt => secondStartedAt + (samplesThisSecond + 1) * SystemClock.CyclesPerSecond / OutputRate;
 
   private static void CatchUp(long dueAt)
   {
@@ -220,7 +220,7 @@ public static class Sound
         // The second's own length, not whatever interval its last sample happened to
         // fall on once rounded, so the spacing back in NextSampleAt is never computed
         // from a rounding carried over.
-        secondStartedAt += 67_027_964;
+        secondStartedAt += SystemClock.CyclesPerSecond;
         samplesThisSecond = 0;
       }
     }
@@ -358,8 +358,8 @@ public static class Sound
     /// <summary>One side of the channel's part of the mix, before <c>SOUNDCNT</c> decides whether it reaches the master output.</summary>
     public long Output(bool isLeft)
     {
-      var format = (int)(control >>> 8) & 0b11;
-      var part = (((long)sample << 4) >> (format == 3 ? 4 : format)) * Factor(control & 0x7F);
+      var divider = (int)(control >>> 8) & 0b11;
+      var part = (((long)sample << 4) >> (divider == 3 ? 4 : divider)) * Factor(control & 0x7F);
       var panning = Factor((control >>> 16) & 0x7F);
 
       // Panning 64 splits evenly, and 127 counts as 128, leaving left 0. Example: sample 32767 at
@@ -443,9 +443,9 @@ public static class Sound
       if (Format == ADPCM) {
         // The header word holds the initial value in its low half and the table index in bits 16
         // to 22; data starts after it.
-        var loopFrame = Peek(Source, 4);
-        adpcmValue = (short)loopFrame;
-        adpcmIndex = (int)(loopFrame >>> 16) & 0x7F;
+        var header = Peek(Source, 4);
+        adpcmValue = (short)header;
+        adpcmIndex = (int)(header >>> 16) & 0x7F;
         isLoopSaved = false;
       }
 

@@ -86,7 +86,7 @@ internal static class IO
 
 		result = io switch
 		{
-			>= 0x400 and <= 0x51C => Sound.Read(io) ?? throw IORegisters.Unsupported(Processor.ARM7, "read", address, size),
+			>= Sound.FirstRegister and <= Sound.LastRegister => Sound.Read(io) ?? throw IORegisters.Unsupported(Processor.ARM7, "read", address, size),
 			RCNT => ReadRCNT() | (uint)Keypad.EXTKEYIN << 16,
 			RTCRegister => (mask & 0xFFFF_0000u) is not 0 ? Unmapped("read", address, size) : RTC.Read(),
 			SPICNT => SPI.SPICNT | (uint)SPI.SPIDATA << 16,
@@ -146,7 +146,7 @@ internal static class IO
 					WriteHALTCNT((byte)(value >> 8));
 
 				break;
-			case >= 0x400 and <= 0x51C when Sound.Write(io, value, mask): break;
+			case >= Sound.FirstRegister and <= Sound.LastRegister when Sound.Write(io, value, mask): break;
 			default: Unmapped("write", address, size); break;
 		}
 	}

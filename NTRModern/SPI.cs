@@ -29,7 +29,7 @@ static class SPI
         Writable = 0xCF03;
 
     /// <summary>
-    /// The DS Lite's power management device.
+    /// The power management device.
     /// </summary>
     const int PowerManagementDevice = 0;
     /// <summary>
@@ -90,7 +90,7 @@ static class SPI
         // command.
         if ((_control & ChipselectHold) == 0)
             Deselect();
-        var baudRate = (_control >> 0) & 0b11;
+        var baudRate = _control & 0b11;
         // 536_223_712 is 8 bits times CyclesPerSecond, so this gives the cycles one byte takes. At
         // 4_000_000 baud that is 134 cycles (integer division); at 512_000 baud it is 1047.
         _busyUntil = SystemClock.CyclesOf(Processor.ARM7) + 536_223_712 / BaudRates[baudRate];

@@ -7,7 +7,7 @@ sealed class Timers
     /// </summary>
     const ushort CountUp = 0x4;
     /// <summary>
-    /// Sends the Timer interrupt to the ARM7 when the timer overflows.
+    /// Sends the Timer interrupt to the timer's processor when the timer overflows.
     /// </summary>
     const ushort IRQEnable = 0x40;
     /// <summary>
@@ -136,7 +136,7 @@ sealed class Timers
             else
                 _counter = Reload;
             if ((Control & IRQEnable) != 0)
-                _timers._interrupts.Raise((Interrupt)(8u << _index));
+                _timers._interrupts.Raise((Interrupt)((uint)Interrupt.Timer0 << _index));
             if (_index < 3)
                 _timers._all[_index + 1].CountOverflowBelow(overflowedAt);
         }

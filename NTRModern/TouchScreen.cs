@@ -128,7 +128,7 @@ public static class TouchScreen
         if (Hardware.Model != Model.DSi && !singleEnded && channel is not (YPosition or (>= Z1Position and <= XPosition)))
             throw new NotSupportedException($"The ARM7 read touchscreen channel {channel} in differential mode, which isn't supported.");
         var point = Volatile.Read(in _touch);
-        var result = channel switch
+        return channel switch
         {
             // The same scale as the calibration, where pixel 1 reads 0, so a touch decodes back to
             // its own pixel. Pixel 0 reads 0 too, as the reading can't go below it.
@@ -142,7 +142,6 @@ public static class TouchScreen
             },
             _ => 0xFFF,
         };
-        return result;
     }
     static ushort ADC(byte point) => (ushort)((point - 1) << 4);
     static int _touch = NotTouched;

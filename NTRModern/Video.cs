@@ -46,11 +46,10 @@ public static class Video
     internal static ushort ReadDISPSTAT(Processor processor)
     {
         var value = Settings[(int)processor];
-        var line = _line;
-        if (line is >= VisibleLines and < TotalLines - 1) value |= VBlankFlag;
+        if (_line is >= VisibleLines and < TotalLines - 1) value |= VBlankFlag;
         if (IsInHBlank[(int)processor]) value |= HBlankFlag;
         if (_line == VCountSetting(processor)) value |= VCountFlag;
-        return (ushort)value;
+        return value;
     }
 
     internal static void WriteDISPSTAT(Processor processor, ushort value) =>
@@ -167,7 +166,7 @@ public sealed partial class VideoFrame
     internal ushort[] Layouts { get; private set; } =
         Enumerable.Range(0, VideoMemoryKilobytes).Select(kilobyte => (ushort)kilobyte).ToArray();
     internal int LayoutCount { get; private set; } = 1;
-    internal RenderingInput Rendering { get; private set; } = new([], [], [], [], null, 0, new byte[0x90]);
+    internal RenderingInput Rendering { get; private set; } = new([], [], [], [], null, 0, new byte[RenderingEngine.ControlRegistersSize]);
 
     internal sealed record RenderingInput(
         IReadOnlyList<GeometryEngine.Vertex> Vertices,

@@ -29,7 +29,7 @@ internal static class VRAM
 
 	/// <summary>Gets the VRAMSTAT register contents.</summary>
 	public static byte VRAMSTAT
-		=> (byte)((IsAllocatedToARM7(0x2) ? 1 << 0 : 0) | (IsAllocatedToARM7(0x3) ? 1 << 1 : 0));
+		=> (byte)((IsAllocatedToARM7(C) ? 1 << 0 : 0) | (IsAllocatedToARM7(D) ? 1 << 1 : 0));
 
 	/// <summary>The VRAMCNT register contents.</summary>
 	public static ReadOnlySpan<byte> VRAMCNT => Control;
@@ -37,22 +37,21 @@ internal static class VRAM
 	/// <summary>Sets the VRAMCNT register of a bank.</summary>
 	public static void WriteVRAMCNT(int bank, byte value)
 	{
-		const int BitShift = 3, BitMask = 0b11 << BitShift;
-		const byte Enabled = 1 << 7;
+		const int OffsetMask = 0b11 << OffsetShift;
 		const int ARM7 = 0b010, ExtPalette = 0b100;
 
 		// Validate the MST provided.
 		int mst = value & Banks[bank].MSTMask;
-		int offset = (value & BitMask) >> BitShift;
+		int offset = (value & OffsetMask) >> OffsetShift;
 
 		// These checks apply only when the enable bit is set, so a disabled control byte is stored
 		// whatever its other bits hold.
-		if ((value & Enabled) != 0 && !Banks[bank].ValidMSTs.Contains(mst))
+		if ((value & Enable) != 0 && !Banks[bank].ValidMSTs.Contains(mst))
 			throw new NotSupportedException($"The ARM9 set VRAM bank {(char)(bank + 'A')} to MST {mst}, which that bank doesn't have.");
 		// With MST 2, banks A–D accept offsets 0 and 1 only.
-		if ((value & Enabled) != 0 && mst == ARM7 && bank is >= A and <= D && (offset & 0b10) != 0)
+		if ((value & Enable) != 0 && mst == ARM7 && bank is >= A and <= D && (offset & 0b10) != 0)
 			throw new NotSupportedException($"The ARM9 set VRAM bank {(char)(bank + 'A')} to MST 2 with offset {offset}, which that bank doesn't have.");
-		if ((value & Enabled) != 0 && mst is ExtPalette && bank is F or G && offset > 1)
+		if ((value & Enable) != 0 && mst is ExtPalette && bank is F or G && offset > 1)
 			throw new NotSupportedException($"The ARM9 set VRAM bank {(char)(bank + 'A')} to MST 4 with offset {offset}, which that bank doesn't have.");
 
 		// The page table is rebuilt from every control byte, so a write can also clear an overlap
@@ -75,7 +74,7 @@ internal static class VRAM
 	public static bool TryLocateARM9(uint address, out int offset)
 	{
 		const int AreaShift = 21, AreaMask = 0b111;
-		const uint AreaMask2 = (1u << AreaShift) - 1;
+		const uint AreaOffsetMask = (1u << AreaShift) - 1;
 		const int PageMask = PageSize - 1;
 
 		// Bits 21–23 pick the area. For example, (0x06800000 >> 21) & 7 = 4, the LCDC area. Areas
@@ -89,7 +88,7 @@ internal static class VRAM
 		}
 
 		// Find the VRAM bank assigned to the page that's being accessed.
-		int page = (int)((address & AreaMask2) / PageSize);
+		int page = (int)((address & AreaOffsetMask) / PageSize);
 		var assignment = Pages[(area * PagesPerArea) + page];
 		// This throws rather than returning false, even though this is the Try method.
 		if (assignment.IsOverlapped)
@@ -202,7 +201,6 @@ internal static class VRAM
 	/// <summary>Returns whether the bank is allocated to the ARM7.</summary>
 	private static bool IsAllocatedToARM7(int bank)
 	{
-		const byte Enable = 0b1000_0000;
 		// An enabled bank with MST 2 counts as the ARM7's. For C and D this sets the matching
 		// VRAMSTAT bit.
 		return (Control[bank] & Enable) != 0 && (Control[bank] & Banks[bank].MSTMask) == 2;

@@ -131,7 +131,7 @@ public static class Memory
 				Array.Fill(ProtectedBIOS, (byte)0xFF);
 				return ref ProtectedBIOS[0];
 			// Main memory mirrors every 4 MiB: 0x0240_0010 reaches offset 0x10.
-			case 0x02: return ref NTRModern.MainMemory.Data[(int)address & 0x3F_FFFF];
+			case 0x02: return ref NTRModern.MainMemory.Data[(int)(address & NTRModern.MainMemory.Mask)];
 			// Below 0x0380_0000, shared WRAM wins when mapped to the ARM7, otherwise ARM7 WRAM
 			// shows through; WRAM mirrors every 64 KiB, so 0x0381_2345 reaches 0x2345.
 			case 0x03: return ref address < WRAMStart && SharedWRAM.TryMapARM7(address, out int offset) ? ref SharedWRAM.Data[offset] : ref WRAM[(int)address & (WRAMSize - 1)];

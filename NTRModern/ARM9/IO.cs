@@ -112,9 +112,9 @@ internal static class IO
 				Engine2D.A.Read(register, mask),
 			>= EngineBRegisters and < EngineBRegisters + 0x70 =>
 				Engine2D.B.Read(register - EngineBRegisters, mask),
-			>= 0x320 and < 0x400 =>
+			>= RenderingEngine.RegistersStart and < RenderingEngine.RegistersEnd =>
 				RenderingEngine.Read(register, mask),
-			>= 0x400 and < 0x700 =>
+			>= GeometryEngine.RegistersStart and < GeometryEngine.RegistersEnd =>
 				GeometryEngine.Read(register),
 
 			>= DMAFill0 and <= DMAFill3 =>
@@ -183,11 +183,11 @@ internal static class IO
 				Engine2D.B.Write(register - EngineBRegisters, value, mask);
 				break;
 
-			case >= 0x320 and < 0x400:
+			case >= RenderingEngine.RegistersStart and < RenderingEngine.RegistersEnd:
 				RenderingEngine.Write(register, value, mask);
 				break;
 
-			case >= 0x400 and < 0x700:
+			case >= GeometryEngine.RegistersStart and < GeometryEngine.RegistersEnd:
 				GeometryEngine.Write(register, value, mask);
 				break;
 

@@ -220,7 +220,7 @@ public static class Memory
 	private static long BusFetchCycles(uint address, long[] regionCycles)
 	{
 		if (address < CP15.ITCMWriteEnd)
-			return CacheHitCycles;
+			return TCMCycles;
 
 		long cycles = regionCycles[address >>> 24];
 		// Only regions set in CreateCycles are nonzero, so a zero entry marks a region with no
@@ -279,7 +279,7 @@ public static class Memory
 		else if (IsInDTCM(address, isWrite))
 			memory = CP15.DTCM.AsSpan((int)(address - CP15.DTCMBase) & 0x3FFF);
 		else if (address >> 24 == 0x02)
-			memory = MainMemory.Data.AsSpan((int)address & 0x3FFFFF);
+			memory = MainMemory.Data.AsSpan((int)(address & MainMemory.Mask));
 		else
 			memory = default;
 
@@ -302,7 +302,7 @@ public static class Memory
 		switch (address >> 24)
 		{
 			case 0x02:
-				return MainMemory.Data.AsSpan((int)address & 0x3FFFFF);
+				return MainMemory.Data.AsSpan((int)(address & MainMemory.Mask));
 			case 0x03 when SharedWRAM.TryMapARM9(address, out int sharedWRAM):
 				return SharedWRAM.Data.AsSpan(sharedWRAM);
 			case 0x05 when IO.IsEnginePowered((address & EngineBOffset) != 0):
@@ -345,13 +345,13 @@ public static class Memory
 		// but only for CPU accesses.
 		if (isCPU && IsInITCM(address, isWrite))
 		{
-			cycles = CacheHitCycles;
+			cycles = TCMCycles;
 			return ref CP15.ITCM[(int)address & 0x7FFF];
 		}
 
 		if (isCPU && IsInDTCM(address, isWrite))
 		{
-			cycles = CacheHitCycles;
+			cycles = TCMCycles;
 			return ref CP15.DTCM[(int)(address - CP15.DTCMBase) & 0x3FFF];
 		}
 
@@ -363,7 +363,7 @@ public static class Memory
 		switch (address >> 24)
 		{
 			case 0x02:
-				return ref MainMemory.Data[(int)address & 0x3FFFFF];
+				return ref MainMemory.Data[(int)(address & MainMemory.Mask)];
 
 			case 0x03:
 				if (SharedWRAM.TryMapARM9(address, out int sharedWRAM))
@@ -385,7 +385,7 @@ public static class Memory
 					return ref PoweredOffPalette[0];
 				}
 				// e.g. palette offset 0x500 reports chunk 0x290 + 1 = 0x291.
-				return ref VideoMemory(Palettes, 0x290, (int)address & (PaletteSize - 1), isWrite);
+				return ref VideoMemory(Palettes, VideoFrame.PalettesKilobyte, (int)address & (PaletteSize - 1), isWrite);
 
 			case 0x06:
 				if (VRAM.TryLocateARM9(address, out int location))
@@ -398,7 +398,7 @@ public static class Memory
 				if (!IO.IsEnginePowered((address & EngineBOffset) != 0))
 					throw new NotSupportedException(
 						$"The ARM9 accessed OAM at 0x{address:X8} with its 2D engine off.");
-				return ref VideoMemory(OAM, 0x292, (int)address & (OAMSize - 1), isWrite);
+				return ref VideoMemory(OAM, VideoFrame.OAMKilobyte, (int)address & (OAMSize - 1), isWrite);
 
 			// The GBA slot is only readable here, and writes to it fall through to the throw.
 			case 0x08 or 0x09 when !isWrite:

@@ -759,7 +759,7 @@ static class GeometryEngine
     static int[] CreateTable(bool parameters)
     {
         // The table covers every command byte, and -1 marks an invalid command.
-        int[] table = new int[FIFOSize];
+        int[] table = new int[byte.MaxValue + 1];
         Array.Fill(table, -1);
         foreach (var (command, with, without) in new[]
         {
@@ -875,10 +875,10 @@ static class GeometryEngine
     /// </summary>
     static readonly (Vertex Vertex, int Index)[] Pending = new (Vertex, int)[4];
 
-    static readonly List<Vertex> VertexRAM = new(6144);
-    static readonly List<Polygon> PolygonRAM = new(2048);
-    static readonly List<Vertex> MarginVertices = new(6144);
-    static readonly List<Polygon> MarginPolygons = new(2048);
+    static readonly List<Vertex> VertexRAM = new(MaxVertices);
+    static readonly List<Polygon> PolygonRAM = new(MaxPolygons);
+    static readonly List<Vertex> MarginVertices = new(MaxVertices);
+    static readonly List<Polygon> MarginPolygons = new(MaxPolygons);
 
     /// <summary>
     /// The most recent swapped in geometry. The renderer reads this while a new frame builds.

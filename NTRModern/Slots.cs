@@ -125,7 +125,7 @@ static class GameCard
         _data = 0;
         _isDataKnown = false;
         _busyUntil = 0;
-        Array.Fill(ROMControls, ReleaseReset);
+        Array.Fill(ROMControls, ROMCTRLAtBoot);
         Array.Clear(Command);
         _address = 0;
         _position = 0;
@@ -308,7 +308,7 @@ static class GameCard
         // Cartridges redirect reads from the first 32KB to 8000-81FFh.
         if(address < FirstDataAddress)
             address = FirstDataAddress + (address & RedirectMask);
-        return (long)address < _rom.Length ? _rom[(int)address] : (byte)0xFF;
+        return address < _rom.Length ? _rom[(int)address] : (byte)0xFF;
     }
     static uint ReadData(Processor processor)
     {

@@ -52,7 +52,7 @@ public static class Keypad {
 
     private static void CheckInterrupt(Processor processor) {
         var control = Controls[(int)processor];
-        var selected = (Buttons)(ushort)(control & KeypadButtons);
+        var selected = (Buttons)(control & KeypadButtons);
         var pressed = Pressed & selected;
         if ((control & IRQEnable) == 0) return;
         // In AND mode every selected button must be pressed, while otherwise any one is enough.

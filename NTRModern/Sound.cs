@@ -550,10 +550,10 @@ public static class Sound
 
     private static uint Peek(uint address, int size)
     {
-      const uint globalMask = 0xFFFFFFFC;
+      const uint wordMask = 0xFFFFFFFC;
       // Reads the aligned word and shifts the addressed byte down: an address ending in 3 with
       // size 1 returns the word's top byte.
-      uint value = ARM7.Memory.Peek32(address & globalMask) >> (((int)address & 3) * 8);
+      uint value = ARM7.Memory.Peek32(address & wordMask) >> (((int)address & 3) * 8);
 
       return size == 4 ? value : value & ((1u << (size * 8)) - 1);
     }

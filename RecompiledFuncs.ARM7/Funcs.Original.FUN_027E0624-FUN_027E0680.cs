@@ -4,7 +4,6 @@ using LibRecomp.ARM7;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Recomp;
 using MemoryHelpers = NTRModern.ARM7.Memory;
-using Scheduler = NTRModern.ARM7.Scheduler;
 using static NTRModern.ARM7.Scheduler;
 
 namespace RecompiledFuncs.ARM7;

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM7;
-using CPU = LibRecomp.ARM7;
 using Recomp = LibRecomp.ARM7.Recomp;
 
 namespace RecompiledFuncs.ARM7

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 using static RecompiledFuncs.ARM7.Funcs;
 using LibRecomp;

@@ -1,6 +1,4 @@
 using System.Runtime.CompilerServices;
-using IPTR = System.IntPtr;
-using UPTR = System.UIntPtr;
 using NTRModern.ARM7;
 using LibRecomp;
 using LibRecomp.ARM7;

@@ -12,9 +12,7 @@ using static NTRModern.ARM7.Scheduler;
 using Value32 = System.UInt32;
 using Int32 = System.Int32;
 using Value16 = System.UInt16;
-using Int16 = System.Int16;
 using Value8 = System.Byte;
-using Int8 = System.SByte;
 
 namespace RecompiledFuncs.ARM7 {
     public static partial class Funcs {

@@ -5,7 +5,6 @@ using static LibRecomp.ARM7.CPUTiming;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
-using Exception = System.Exception;
 using NTRModern;
 using Mem = NTRModern.ARM7.Memory;
 using Scheduler = NTRModern.ARM7.Scheduler;

@@ -3,7 +3,6 @@ namespace RecompiledFuncs.ARM7;
 using System;
 using System.Runtime.CompilerServices;
 using System.Numerics;
-using System.Data.SqlTypes;
 using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;

@@ -7,9 +7,6 @@ using NTRModern.ARM7;
 
 namespace RecompiledFuncs.ARM7;
 
-
-using RegisterRange = (int StartRegister, int Size);
-
 // ARM7 functions.
 
 public static partial class Funcs

@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM7;
 using Ld = LibRecomp.ARM7.Loads;
-using St = LibRecomp.ARM7.Stores;
 using CT = LibRecomp.ARM7.CPUTiming;
 using S = NTRModern.ARM7.Scheduler;
 using Mem = NTRModern.ARM7.Memory;

@@ -5,7 +5,6 @@ using static LibRecomp.ARM7.Recomp;
 using N = NTRModern.ARM7;
 using M = NTRModern.ARM7.Memory;
 using static LibRecomp.ARM7.Loads;
-using Scheduler = NTRModern.ARM7.Scheduler;
 
 namespace RecompiledFuncs.ARM7;
 

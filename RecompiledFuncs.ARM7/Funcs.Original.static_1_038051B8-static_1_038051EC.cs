@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM7;
-using RecompiledFuncs.ARM7;
 using NTRModern.ARM7;
 
 namespace RecompiledFuncs.ARM7;

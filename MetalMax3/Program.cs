@@ -272,13 +272,13 @@ internal static class Program {
                         if (isValid)
                         {
                             autoPressApplied = true;
-                            autoPressStartFrame = (long)Interlocked.CompareExchange(ref s_frames, 0, 0);
+                            autoPressStartFrame = Interlocked.CompareExchange(ref s_frames, 0, 0);
                         }
                     }
 
                     if (autoEndFrames == 0 && autoPress && autoPressApplied)
                     {
-                        long currentFrame = (long)Interlocked.CompareExchange(ref s_frames, 0, 0);
+                        long currentFrame = Interlocked.CompareExchange(ref s_frames, 0, 0);
                         long relFrame = currentFrame - autoPressStartFrame;
                         // Holds A for 20 of every 120 frames, counted from the frame where the
                         // check above first passed.
@@ -1617,15 +1617,15 @@ internal static class Program {
         _prevFullscreenKey = fsDown;
 
         bool menuOpen = UiBridge.mm3_ui_is_menu_open();
-        bool f2Down = (int)Sdl3Native.SDL_SCANCODE_F2 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F2] != 0;
+        bool f2Down = Sdl3Native.SDL_SCANCODE_F2 < numKeys && state[Sdl3Native.SDL_SCANCODE_F2] != 0;
         if (f2Down && !_prevF2Key && !menuOpen)
             s_actionQueue.Enqueue((Mm3Action.CycleLayout, 0, null));
         _prevF2Key = f2Down;
-        bool f3Down = (int)Sdl3Native.SDL_SCANCODE_F3 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F3] != 0;
+        bool f3Down = Sdl3Native.SDL_SCANCODE_F3 < numKeys && state[Sdl3Native.SDL_SCANCODE_F3] != 0;
         if (f3Down && !_prevF3Key && !menuOpen)
             s_actionQueue.Enqueue((Mm3Action.ToggleSwap, 0, null));
         _prevF3Key = f3Down;
-        bool f4Down = (int)Sdl3Native.SDL_SCANCODE_F4 < numKeys && state[(int)Sdl3Native.SDL_SCANCODE_F4] != 0;
+        bool f4Down = Sdl3Native.SDL_SCANCODE_F4 < numKeys && state[Sdl3Native.SDL_SCANCODE_F4] != 0;
         if (f4Down && !_prevF4Key && !menuOpen)
         {
             s_actionQueue.Enqueue((Mm3Action.CycleFilter, 0, null));

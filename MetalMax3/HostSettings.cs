@@ -99,11 +99,11 @@ internal sealed class HostSettings
             lines.Add("rom.path = " + CustomRomPath);
 
         // 15 控制槽：快捷键 + 手柄按钮
-        for (int i = 0; i < 15; i++)
+        for (int i = 0; i < UiBridge.ControlCount; i++)
         {
             // Keys use the lower-case enum name, for example controls.scancode.up, and Load
             // matches them case-insensitively. Renaming a ControlSlot member therefore orphans
-            // saved bindings. The count 15 must equal both array lengths.
+            // saved bindings. ControlCount must equal both array lengths.
             string name = ((ControlSlot)i).ToString().ToLowerInvariant();
             lines.Add($"controls.scancode.{name} = {KeyScancodes[i]}");
             lines.Add($"controls.pad.{name} = {PadBindings[i]}");
@@ -148,7 +148,7 @@ internal sealed class HostSettings
     ];
 
     // ── 手柄按钮映射（按控制槽存储，SDL_GAMEPAD_BUTTON_* 索引）──
-    public int[] PadBindings { get; } = new int[15];
+    public int[] PadBindings { get; } = new int[UiBridge.ControlCount];
 
     /// <summary>
     /// Any slot not listed, including every index past Start, gives Buttons.None.

@@ -889,7 +889,7 @@ internal static class Program {
             for (int margin = 0; margin < visibleRows; margin++) {
                 Span<ushort> top = margins.Supply(0, backgroundNumber, -margin);
                 Span<ushort> bottom = margins.Supply(0, backgroundNumber, 32 + margin);
-                for (int row = 0; row < 24 && row < top.Length; row++) {
+                for (int row = 0; row < FrameMargins.RowsPerColumn && row < top.Length; row++) {
                     int mapY = ((vScroll >> 3) + row) % height;
                     top[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(topMapX, mapY));
                     bottom[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(bottomMapX, mapY));
@@ -1609,7 +1609,7 @@ internal static class Program {
         byte* state = Sdl3Native.SDL_GetKeyboardState(out int numKeys);
         if (state == null) return;
 
-        int fsSc = _settings.KeyScancodes[13];
+        int fsSc = _settings.KeyScancodes[(int)ControlSlot.Fullscreen];
         bool fsDown = fsSc > 0 && fsSc < numKeys && state[fsSc] != 0;
         if (fsDown && !_prevFullscreenKey && !UiBridge.mm3_ui_is_menu_open()) {
             s_actionQueue.Enqueue((Mm3Action.ToggleFullscreen, 0, null));
@@ -1641,9 +1641,9 @@ internal static class Program {
             return;
         }
 
-        int ffSc = _settings.KeyScancodes[14];
+        int ffSc = _settings.KeyScancodes[(int)ControlSlot.FastForward];
         bool ffDown = ffSc > 0 && ffSc < numKeys && state[ffSc] != 0;
-        int menuSc = _settings.KeyScancodes[12];
+        int menuSc = _settings.KeyScancodes[(int)ControlSlot.OpenMenu];
         bool menuDown = menuSc > 0 && menuSc < numKeys && state[menuSc] != 0;
 
         Buttons pressed = Buttons.None;
@@ -1694,7 +1694,7 @@ internal static class Program {
             if (ly < -16384) pressed |= Buttons.Up;
             if (ly > 16384) pressed |= Buttons.Down;
 
-            int menuBind = _settings.PadBindings[12];
+            int menuBind = _settings.PadBindings[(int)ControlSlot.OpenMenu];
             if (menuBind != 0) {
                 int type = (menuBind >> 16) & 0xFF;
                 bool positive = ((menuBind >> 8) & 0xFF) != 0;
@@ -1707,7 +1707,7 @@ internal static class Program {
                 }
             }
 
-            int ffBind = _settings.PadBindings[14];
+            int ffBind = _settings.PadBindings[(int)ControlSlot.FastForward];
             if (ffBind != 0) {
                 int type = (ffBind >> 16) & 0xFF;
                 bool positive = ((ffBind >> 8) & 0xFF) != 0;

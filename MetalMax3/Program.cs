@@ -519,14 +519,14 @@ internal static class Program {
         // adds 20 per entry, shape 4 adds 12 per entry, shape 5 adds 12 and shape 6 adds 32. So
         // shape 3 with 2 entries needs 60 bytes.
         RecompiledFuncs.ARM9.Funcs.Patches.FUN_02030C80 = ctx => {
-            uint shapeSize = NTRModern.ARM9.Memory.Read32(ctx.R0 + 16);
+            uint shapeWord = NTRModern.ARM9.Memory.Read32(ctx.R0 + 16);
             uint requiredSize = 20;
             // Shifting left 1 drops bit 31, and shifting right 29 then keeps bits 28 to 30, giving
             // a value from 0 to 7.
-            uint shape = (shapeSize << 1) >> 29;
+            uint shape = (shapeWord << 1) >> 29;
             if (shape <= 6) {
                 // The shift pair keeps the low 20 bits.
-                uint numEntries = (shapeSize << 12) >> 12;
+                uint numEntries = (shapeWord << 12) >> 12;
                 requiredSize = shape switch {
                     0 or 1 or 2 => requiredSize,
                     3 => (numEntries * 20) + requiredSize,
@@ -545,12 +545,12 @@ internal static class Program {
         RecompiledFuncs.ARM9.Funcs.Patches.FUN_020313C8 = ctx => {
             uint self   = ctx.R0;
             uint output = ctx.R1;
-            uint shapeSize = NTRModern.ARM9.Memory.Read32(self + 16);
-            uint shape = (shapeSize << 1) >> 29;
+            uint shapeWord = NTRModern.ARM9.Memory.Read32(self + 16);
+            uint shape = (shapeWord << 1) >> 29;
             switch (shape) {
                 case 2: {
                     uint dimension = NTRModern.ARM9.Memory.Read32(self + 4);
-                    uint radius    = (shapeSize << 12) >> 12;
+                    uint radius    = (shapeWord << 12) >> 12;
                     uint otherDimension = NTRModern.ARM9.Memory.Read32(self + 12);
                     NTRModern.ARM9.Memory.Write32(output + 0,  dimension - radius);
                     NTRModern.ARM9.Memory.Write32(output + 4,  dimension + radius);
@@ -630,14 +630,14 @@ internal static class Program {
                 // Here the centre is the sum of two fields per axis, and the extents come from +32
                 // and +40.
                 case 6: {
-                    uint half      = NTRModern.ARM9.Memory.Read32(self + 4) + NTRModern.ARM9.Memory.Read32(self + 20);
-                    uint otherHalf = NTRModern.ARM9.Memory.Read32(self + 12) + NTRModern.ARM9.Memory.Read32(self + 28);
-                    uint xRadius   = NTRModern.ARM9.Memory.Read32(self + 32);
-                    uint yRadius   = NTRModern.ARM9.Memory.Read32(self + 40);
-                    NTRModern.ARM9.Memory.Write32(output + 0, half - xRadius);
-                    NTRModern.ARM9.Memory.Write32(output + 4, half + xRadius);
-                    NTRModern.ARM9.Memory.Write32(output + 8, otherHalf - yRadius);
-                    NTRModern.ARM9.Memory.Write32(output + 12, otherHalf + yRadius);
+                    uint centre      = NTRModern.ARM9.Memory.Read32(self + 4) + NTRModern.ARM9.Memory.Read32(self + 20);
+                    uint otherCentre = NTRModern.ARM9.Memory.Read32(self + 12) + NTRModern.ARM9.Memory.Read32(self + 28);
+                    uint xRadius     = NTRModern.ARM9.Memory.Read32(self + 32);
+                    uint zRadius     = NTRModern.ARM9.Memory.Read32(self + 40);
+                    NTRModern.ARM9.Memory.Write32(output + 0, centre - xRadius);
+                    NTRModern.ARM9.Memory.Write32(output + 4, centre + xRadius);
+                    NTRModern.ARM9.Memory.Write32(output + 8, otherCentre - zRadius);
+                    NTRModern.ARM9.Memory.Write32(output + 12, otherCentre + zRadius);
                     ctx.R0 = 1;
                     break;
                 }
@@ -655,29 +655,29 @@ internal static class Program {
                 Volatile.Write(ref s_inBattle, false);
             uint self   = ctx.R0;
             uint other  = ctx.R1;
-            uint output = ctx.R2;
-            uint shapeSize = NTRModern.ARM9.Memory.Read32(self + 16);
-            uint shape = (shapeSize << 1) >> 29;
+            uint outerRadiusAddress = ctx.R2;
+            uint shapeWord = NTRModern.ARM9.Memory.Read32(self + 16);
+            uint shape = (shapeWord << 1) >> 29;
             switch (shape) {
                 case 2: {
-                    uint otherDim = NTRModern.ARM9.Memory.Read32(other + 4);
-                    int dx = (int)NTRModern.ARM9.Memory.Read32(self + 8) - (int)otherDim;
-                    if (dx < 0) dx = -dx;
-                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(output);
+                    uint otherY = NTRModern.ARM9.Memory.Read32(other + 4);
+                    int yDelta = (int)NTRModern.ARM9.Memory.Read32(self + 8) - (int)otherY;
+                    if (yDelta < 0) yDelta = -yDelta;
+                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(outerRadiusAddress);
                     // Vertical rejection comes first. A y-distance equal to the outer radius
                     // already counts as outside.
-                    if (dx >= outerRadius) {
+                    if (yDelta >= outerRadius) {
                         ctx.R0 = 0;
                         break;
                     }
-                    uint radius = (shapeSize << 12) >> 12;
-                    long selfOtherHalf = (int)(NTRModern.ARM9.Memory.Read32(other + 8) - NTRModern.ARM9.Memory.Read32(self + 12));
-                    long selfHalf = (int)(NTRModern.ARM9.Memory.Read32(other + 0) - NTRModern.ARM9.Memory.Read32(self + 4));
+                    uint radius = (shapeWord << 12) >> 12;
+                    long zDelta = (int)(NTRModern.ARM9.Memory.Read32(other + 8) - NTRModern.ARM9.Memory.Read32(self + 12));
+                    long xDelta = (int)(NTRModern.ARM9.Memory.Read32(other + 0) - NTRModern.ARM9.Memory.Read32(self + 4));
                     // Coordinates carry 12 fractional bits (4096 is 1.0). Each square is taken in
                     // 64 bits, rounded by adding 0x800 and shifted back by 12. For example, a
                     // delta of 0x2000 (2.0) squares to 0x4000 (4.0). The strict comparison below
                     // puts points exactly on the circle outside.
-                    int distanceSquared = (int)(((selfHalf * selfHalf + 0x800) >> 12) + ((selfOtherHalf * selfOtherHalf + 0x800) >> 12));
+                    int distanceSquared = (int)(((xDelta * xDelta + 0x800) >> 12) + ((zDelta * zDelta + 0x800) >> 12));
                     int radiusSquared = (int)(((long)radius * radius + 0x800) >> 12);
                     ctx.R0 = distanceSquared < radiusSquared ? 1u : 0u;
                     break;
@@ -685,8 +685,8 @@ internal static class Program {
                 // Entries are tested in order and the first one containing the point returns 1. An
                 // entry count of 0 returns 0.
                 case 3: {
-                    uint numEntries = (shapeSize << 12) >> 12;
-                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(output);
+                    uint numEntries = (shapeWord << 12) >> 12;
+                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(outerRadiusAddress);
                     int otherX = (int)NTRModern.ARM9.Memory.Read32(other + 0);
                     int otherY = (int)NTRModern.ARM9.Memory.Read32(other + 4);
                     int otherZ = (int)NTRModern.ARM9.Memory.Read32(other + 8);
@@ -713,7 +713,7 @@ internal static class Program {
                 }
                 case 5: {
                     int threshold = (int)NTRModern.ARM9.Memory.Read32(self + 24);
-                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(output);
+                    int outerRadius = (int)NTRModern.ARM9.Memory.Read32(outerRadiusAddress);
                     int dimension = (int)NTRModern.ARM9.Memory.Read32(self + 8);
                     int otherY    = (int)NTRModern.ARM9.Memory.Read32(other + 4);
                     int halfLength = (int)NTRModern.ARM9.Memory.Read32(self + 28);
@@ -754,7 +754,7 @@ internal static class Program {
                     if (yDelta < 0) yDelta = -yDelta;
                     // The y limit is the field at +36 plus the outer radius from R2. x and z use
                     // only the shape's own fields.
-                    if (yDelta >= (int)(NTRModern.ARM9.Memory.Read32(self + 36) + NTRModern.ARM9.Memory.Read32(output))) {
+                    if (yDelta >= (int)(NTRModern.ARM9.Memory.Read32(self + 36) + NTRModern.ARM9.Memory.Read32(outerRadiusAddress))) {
                         ctx.R0 = 0;
                         break;
                     }

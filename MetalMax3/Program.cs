@@ -797,15 +797,15 @@ internal static class Program {
                         double configuredZoom = _settings.GetBattleCameraZoom();
                         // R1 is read as a signed value with 12 fractional bits. Values outside
                         // 0.05 to 0.99 are left alone.
-                        double s16s12 = (int)ctx.R1 / 4096.0;
-                        if (s16s12 > 0.05 && s16s12 < 0.99) {
-                            double geometricZoom = Math.Clamp(s16s12 / configuredZoom, 0.04, 0.98);
+                        double sine = (int)ctx.R1 / 4096.0;
+                        if (sine > 0.05 && sine < 0.99) {
+                            double zoomedSine = Math.Clamp(sine / configuredZoom, 0.04, 0.98);
                             // R2 is recomputed so that R1 and R2 stay a unit sine/cosine pair. For
                             // example, R1 = 0x800 (0.5) with zoom 1.25 gives 0.4, so R1 becomes
                             // 1638 and R2 becomes 3754.
-                            double complement = Math.Sqrt(1.0 - geometricZoom * geometricZoom);
-                            ctx.R1 = (uint)Math.Round(geometricZoom * 4096.0);
-                            ctx.R2 = (uint)Math.Round(complement * 4096.0);
+                            double cosine = Math.Sqrt(1.0 - zoomedSine * zoomedSine);
+                            ctx.R1 = (uint)Math.Round(zoomedSine * 4096.0);
+                            ctx.R2 = (uint)Math.Round(cosine * 4096.0);
                         }
                     }
                 } else if (callerPC == 0x02039E43 ||
@@ -851,11 +851,11 @@ internal static class Program {
         if ((dispCntA & 0x100) == 0)
             return;
         // Layers whose low two control bits are below those of the first control word are skipped.
-        uint offsetUnit = (displayControls[2] & 0xFFFF) & 3;
+        uint layer0Priority = (displayControls[2] & 0xFFFF) & 3;
         uint backgroundMode = dispCntA & 7;
-        uint charBase = ((dispCntA >> 27) & 7) * 0x10000;
+        uint mapBase = ((dispCntA >> 27) & 7) * 0x10000;
         // At most 12 margin columns are filled, each with up to 24 rows of map entries.
-        int visibleRows = Math.Min(margins.ColumnsShown, 12);
+        int marginColumns = Math.Min(margins.ColumnsShown, 12);
         for (int backgroundNumber = 1; backgroundNumber <= 3; backgroundNumber++) {
             if ((dispCntA & (1 << (8 + backgroundNumber))) == 0)
                 continue;
@@ -869,9 +869,9 @@ internal static class Program {
             uint bgCnt = backgroundNumber % 2 == 0
                 ? displayControls[2 + backgroundNumber / 2] & 0xFFFF
                 : displayControls[2 + backgroundNumber / 2] >> 16;
-            if ((bgCnt & 3) < offsetUnit)
+            if ((bgCnt & 3) < layer0Priority)
                 continue;
-            uint screenBase = 0x06000000 + charBase + ((bgCnt >> 8) & 0x1F) * 0x800;
+            uint screenBase = 0x06000000 + mapBase + ((bgCnt >> 8) & 0x1F) * 0x800;
             uint scroll = displayControls[4 + backgroundNumber];
             int hScroll = (int)(scroll & 0x3FF), vScroll = (int)((scroll >> 16) & 0x3FF);
             int sizeMode = (int)((bgCnt >> 14) & 3);
@@ -885,14 +885,14 @@ internal static class Program {
             int height = ((sizeMode & 2) != 0) ? 64 : 32;
             // These are the map columns at the left and right edges of the visible screen. Every
             // margin column repeats its edge column rather than showing further map columns.
-            int topMapX = (hScroll >> 3) % width, bottomMapX = ((hScroll >> 3) + 31) % width;
-            for (int margin = 0; margin < visibleRows; margin++) {
-                Span<ushort> top = margins.Supply(0, backgroundNumber, -margin);
-                Span<ushort> bottom = margins.Supply(0, backgroundNumber, 32 + margin);
-                for (int row = 0; row < FrameMargins.RowsPerColumn && row < top.Length; row++) {
+            int leftMapX = (hScroll >> 3) % width, rightMapX = ((hScroll >> 3) + 31) % width;
+            for (int margin = 0; margin < marginColumns; margin++) {
+                Span<ushort> left = margins.Supply(0, backgroundNumber, -margin);
+                Span<ushort> right = margins.Supply(0, backgroundNumber, 32 + margin);
+                for (int row = 0; row < FrameMargins.RowsPerColumn && row < left.Length; row++) {
                     int mapY = ((vScroll >> 3) + row) % height;
-                    top[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(topMapX, mapY));
-                    bottom[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(bottomMapX, mapY));
+                    left[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(leftMapX, mapY));
+                    right[row] = NTRModern.ARM9.Memory.Read16(screenBase + TileOffset(rightMapX, mapY));
                 }
             }
         }
@@ -961,9 +961,9 @@ internal static class Program {
         using var compressed = new MemoryStream();
         using var zlib = new ZLibStream(compressed, CompressionLevel.Fastest, leaveOpen: true);
         int stride = width * 4;
-        byte[] scanline = [0];
+        byte[] filterType = [0];
         for (int row = 0; row < height; row++) {
-            zlib.Write(scanline);
+            zlib.Write(filterType);
             zlib.Write(rgba, row * stride, stride);
         }
         // The zlib stream must be disposed before ToArray, so its final block is flushed into the
@@ -987,14 +987,14 @@ internal static class Program {
     /// <summary>
     /// The CRC-32 covers the chunk type and then the data, as one continuous run.
     /// </summary>
-    private static uint Crc32(ReadOnlySpan<byte> a, ReadOnlySpan<byte> b) {
+    private static uint Crc32(ReadOnlySpan<byte> type, ReadOnlySpan<byte> data) {
         uint crc = 0xFFFFFFFFu;
-        foreach (byte value in a) {
+        foreach (byte value in type) {
             crc ^= value;
             for (int bit = 0; bit < 8; bit++)
                 crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;
         }
-        foreach (byte value in b) {
+        foreach (byte value in data) {
             crc ^= value;
             for (int bit = 0; bit < 8; bit++)
                 crc = (crc & 1) != 0 ? 0xEDB88320u ^ (crc >> 1) : crc >> 1;

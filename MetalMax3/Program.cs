@@ -82,8 +82,7 @@ internal static class Program {
                 margins.Width = _settings.MarginWidth;
                 if (margins.Width > 0)
                     PopulateWidescreenBackgroundMargins(frame, margins);
-                NDSRenderer.ScreenSizing effectiveSizing = GetEffectiveSizing();
-                _renderer.Submit(frame, effectiveSizing, margins, 0f, null, GetViewOptions());
+                _renderer.Submit(frame, GetEffectiveSizing(), margins, 0f, null, GetViewOptions());
                 submitMs = (Stopwatch.GetTimestamp() - submitStart) * 1000.0
                            / Stopwatch.Frequency;
             }

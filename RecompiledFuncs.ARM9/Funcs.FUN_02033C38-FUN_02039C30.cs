@@ -8,7 +8,7 @@ namespace RecompiledFuncs.ARM9 {
         /// <summary>
         /// Every method in this class has the same shape. It takes the emulated processor state and
         /// passes that same context, unaltered, to the member of the same name in
-        /// RecompiledPatches.ARM9. Callers bind to these fixed entry points, while the body that
+        /// Funcs.Patches. Callers bind to these fixed entry points, while the body that
         /// runs is whatever that member currently holds. That lets one routine's behaviour be
         /// replaced without editing anything that calls it. Nothing happens before or after the
         /// Invoke call, so whatever the patch does reaches the caller unchanged, including any

@@ -4,9 +4,6 @@ using NTRModern.ARM7;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.Shifter;
 using System.Runtime.CompilerServices;
-using u16 = System.UInt16;
-using u32 = System.UInt32;
-using i32 = System.Int32;
 
 namespace RecompiledFuncs.ARM7;
 public static partial class Funcs {
@@ -19,7 +16,7 @@ public static partial class Funcs {
         /// </summary>
         public static void FUN_027E4080(RecompContext ctx) {
             Recomp.NoteEntry(0x027e4080u);
-            u32 link = ctx.R14 & 0xFFFF_FFFEu;
+            uint link = ctx.R14 & 0xFFFF_FFFEu;
             // Each address re-enters at its label when execution resumes after an unwind.
             if (Recomp.HasPendingResume) {
                 if (Recomp.TakePendingResume(0x027e40acu)) goto L0;
@@ -51,8 +48,8 @@ public static partial class Funcs {
             Scheduler.Cycles += 60;
             Recomp.NoteBlock(ctx, 0x027e4080u);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x027e4080u);
-            u32 r13 = ctx.R13;
-            u32 spP0 = r13 - 0x28u;
+            uint r13 = ctx.R13;
+            uint spP0 = r13 - 0x28u;
             Memory.Write32(spP0 + 0, ctx.R3);
             Memory.Write32(spP0 + 4, ctx.R4);
             Memory.Write32(spP0 + 8, ctx.R5);
@@ -76,14 +73,14 @@ public static partial class Funcs {
             ctx.R10 = Word(ctx.R0 + 1360u);
             ctx.R5 = 1u;
             ctx.R0 = Halfword(ctx.R10);
-            ctx.R6 = (u32)0x0;
+            ctx.R6 = (uint)0x0;
             // Flags are set as a full compare, though only Z picks the branch.
-            u32 t9 = ctx.R0;
-            u32 d9 = t9 - 7u;
-            ctx.N = (i32)d9 < 0;
+            uint t9 = ctx.R0;
+            uint d9 = t9 - 7u;
+            ctx.N = (int)d9 < 0;
             ctx.Z = d9 == 0;
             ctx.C = t9 >= 7u;
-            ctx.V = (i32)((t9 ^ 7u) & (t9 ^ d9)) < 0;
+            ctx.V = (int)((t9 ^ 7u) & (t9 ^ d9)) < 0;
             if (ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L1;
@@ -100,13 +97,13 @@ public static partial class Funcs {
 L0:
             Scheduler.Cycles += 44;
             ctx.R1 = 9u;
-            Memory.Write16(ctx.R0, (u16)ctx.R1);
-            Memory.Write16(ctx.R0 + 2, (u16)ctx.R7);
+            Memory.Write16(ctx.R0, (ushort)ctx.R1);
+            Memory.Write16(ctx.R0 + 2, (ushort)ctx.R7);
             Scheduler.Cycles += 22;
             goto L23;
 L1:
             Scheduler.Cycles += 22;
-            Memory.Write16(ctx.R10 + 246u, (u16)ctx.R6);
+            Memory.Write16(ctx.R10 + 246u, (ushort)ctx.R6);
             // R8 is the slot index, starting at 1, and R5 stays 1 so LSL(R5, R8) is the slot's
             // bit.
             ctx.R8 = ctx.R5;
@@ -117,8 +114,8 @@ L2:
             ctx.R0 = ctx.R10 + 256u;
             ctx.R0 = Halfword(ctx.R0 + 130);
             // This tests bit R8 of the halfword at R10+386, and a clear bit skips the slot.
-            u32 t10 = ctx.R0 & LSL(ctx.R5, ctx.R8 & 0xFFu);
-            ctx.N = (i32)t10 < 0;
+            uint t10 = ctx.R0 & LSL(ctx.R5, ctx.R8 & 0xFFu);
+            ctx.N = (int)t10 < 0;
             ctx.Z = t10 == 0;
             ctx.C = LSLCarry(ctx.R5, ctx.R8 & 0xFFu, ctx.C);
             if (ctx.Z) {
@@ -143,7 +140,7 @@ L2:
 L3:
             Scheduler.Cycles += 12;
             // FUN_027E2F00 gets up to two attempts, counted in R9.
-            ctx.R9 = (u32)0x0;
+            ctx.R9 = (uint)0x0;
             ctx.R11 = ctx.R13 + 8u;
             Scheduler.Cycles += 22;
             goto L7;
@@ -165,30 +162,30 @@ L5:
             // The status halfword at offset 4 of the result decides the next step: 0 ends the
             // attempts, 7 or 12 retries, and anything else ends them too.
             ctx.R0 = Halfword(ctx.R0 + 4);
-            u32 t11 = ctx.R0;
-            u32 d11 = t11 - 0u;
-            ctx.N = (i32)d11 < 0;
+            uint t11 = ctx.R0;
+            uint d11 = t11 - 0u;
+            ctx.N = (int)d11 < 0;
             ctx.Z = d11 == 0;
             ctx.C = t11 >= 0u;
-            ctx.V = (i32)((t11 ^ 0u) & (t11 ^ d11)) < 0;
+            ctx.V = (int)((t11 ^ 0u) & (t11 ^ d11)) < 0;
             if (ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L8;
             }
             Scheduler.Cycles += 8;
-            u32 t12 = ctx.R0 - 7u;
+            uint t12 = ctx.R0 - 7u;
             ctx.Z = t12 == 0;
             if (ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L6;
             }
             Scheduler.Cycles += 8;
-            u32 t13 = ctx.R0;
-            u32 d13 = t13 - 12u;
-            ctx.N = (i32)d13 < 0;
+            uint t13 = ctx.R0;
+            uint d13 = t13 - 12u;
+            ctx.N = (int)d13 < 0;
             ctx.Z = d13 == 0;
             ctx.C = t13 >= 12u;
-            ctx.V = (i32)((t13 ^ 12u) & (t13 ^ d13)) < 0;
+            ctx.V = (int)((t13 ^ 12u) & (t13 ^ d13)) < 0;
             if (!ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L8;
@@ -198,12 +195,12 @@ L6:
             ctx.R9 = ctx.R9 + 1u;
 L7:
             Scheduler.Cycles += 8;
-            u32 t14 = ctx.R9;
-            u32 d14 = t14 - 2u;
-            ctx.N = (i32)d14 < 0;
+            uint t14 = ctx.R9;
+            uint d14 = t14 - 2u;
+            ctx.N = (int)d14 < 0;
             ctx.Z = d14 == 0;
             ctx.C = t14 >= 2u;
-            ctx.V = (i32)((t14 ^ 2u) & (t14 ^ d14)) < 0;
+            ctx.V = (int)((t14 ^ 2u) & (t14 ^ d14)) < 0;
             // N != V is a signed less-than, so the loop runs while R9 < 2.
             if (ctx.N != ctx.V) {
                 Scheduler.Cycles += 22;
@@ -225,8 +222,8 @@ L9:
              // reset.
              ctx.R2 = ctx.R10 + 256u;
              ctx.R3 = Halfword(ctx.R2 + 130);
-            u32 t15 = ctx.R3 & LSL(ctx.R5, ctx.R8 & 0xFFu);
-            ctx.N = (i32)t15 < 0;
+            uint t15 = ctx.R3 & LSL(ctx.R5, ctx.R8 & 0xFFu);
+            ctx.N = (int)t15 < 0;
             ctx.Z = t15 == 0;
             ctx.C = LSLCarry(ctx.R5, ctx.R8 & 0xFFu, ctx.C);
             if (ctx.Z) {
@@ -240,11 +237,11 @@ L9:
             ctx.R1 = ctx.R1 << 16;
             // C# binds >> tighter than &, so this is R3 & (R1 >> 16).
             ctx.R3 = ctx.R3 & ctx.R1 >> 16;
-            Memory.Write16(ctx.R2 + 130u, (u16)ctx.R3);
+            Memory.Write16(ctx.R2 + 130u, (ushort)ctx.R3);
              ctx.R2 = Halfword(ctx.R10 + 134);
              ctx.R1 = ctx.R2 & ctx.R1 >> 16;
             // The same bit is also cleared in the halfword at R10+134.
-            Memory.Write16(ctx.R10 + 134u, (u16)ctx.R1);
+            Memory.Write16(ctx.R10 + 134u, (ushort)ctx.R1);
             // Entries are eight bytes at R10+1848, indexed by R8, so slot 5 clears R10+1888 and
             // R10+1892.
             ctx.R1 = ctx.R10 + (ctx.R8 << 3);
@@ -285,12 +282,12 @@ L12:
 L13:
             Scheduler.Cycles += 12;
             ctx.R8 = ctx.R8 + 1u;
-            u32 t16 = ctx.R8;
-            u32 d16 = t16 - 16u;
-            ctx.N = (i32)d16 < 0;
+            uint t16 = ctx.R8;
+            uint d16 = t16 - 16u;
+            ctx.N = (int)d16 < 0;
             ctx.Z = d16 == 0;
             ctx.C = t16 >= 16u;
-            ctx.V = (i32)((t16 ^ 16u) & (t16 ^ d16)) < 0;
+            ctx.V = (int)((t16 ^ 16u) & (t16 ^ d16)) < 0;
             // The loop runs while R8 < 16, so bits 1 through 15 are visited and bit 0 never is.
             if (ctx.N != ctx.V) {
                 Scheduler.Cycles += 22;
@@ -309,12 +306,12 @@ L13:
 L14:
             Scheduler.Cycles += 14;
             ctx.R1 = Halfword(ctx.R0 + 4);
-            u32 t17 = ctx.R1;
-            u32 d17 = t17 - 0u;
-            ctx.N = (i32)d17 < 0;
+            uint t17 = ctx.R1;
+            uint d17 = t17 - 0u;
+            ctx.N = (int)d17 < 0;
             ctx.Z = d17 == 0;
             ctx.C = t17 >= 0u;
-            ctx.V = (i32)((t17 ^ 0u) & (t17 ^ d17)) < 0;
+            ctx.V = (int)((t17 ^ 0u) & (t17 ^ d17)) < 0;
             if (ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L17;
@@ -322,7 +319,7 @@ L14:
             Scheduler.Cycles += 4;
             // A nonzero status from FUN_027E2CB0 passes 0 to FUN_027E4238 and exits without a
             // message.
-            ctx.R0 = (u32)0x0;
+            ctx.R0 = (uint)0x0;
 L15:
             Scheduler.Cycles += 4;
             Recomp.NoteBlock(ctx, 0x027e41bcu);
@@ -340,8 +337,8 @@ L16:
 L17:
             Scheduler.Cycles += 44;
             // State becomes 3 and R10+194 is cleared before FUN_027E379C runs.
-            Memory.Write16(ctx.R10 + 194u, (u16)ctx.R6);
-            Memory.Write16(ctx.R10, (u16)ctx.R7);
+            Memory.Write16(ctx.R10 + 194u, (ushort)ctx.R6);
+            Memory.Write16(ctx.R10, (ushort)ctx.R7);
             ctx.R0 = ctx.R4;
             Scheduler.Cycles += 22;
             ctx.R14 = 0x027e41d4u;
@@ -352,12 +349,12 @@ L17:
 L18:
             Scheduler.Cycles += 14;
             ctx.R1 = Halfword(ctx.R0 + 4);
-            u32 t18 = ctx.R1;
-            u32 d18 = t18 - 0u;
-            ctx.N = (i32)d18 < 0;
+            uint t18 = ctx.R1;
+            uint d18 = t18 - 0u;
+            ctx.N = (int)d18 < 0;
             ctx.Z = d18 == 0;
             ctx.C = t18 >= 0u;
-            ctx.V = (i32)((t18 ^ 0u) & (t18 ^ d18)) < 0;
+            ctx.V = (int)((t18 ^ 0u) & (t18 ^ d18)) < 0;
             if (ctx.Z) {
                 Scheduler.Cycles += 22;
                 goto L19;
@@ -373,11 +370,11 @@ L19:
             // On the success path, state becomes 2 and the word at R10+408 and the halfword at
             // R10+406 are cleared.
             ctx.R0 = 2u;
-            Memory.Write16(ctx.R10, (u16)ctx.R0);
+            Memory.Write16(ctx.R10, (ushort)ctx.R0);
             Memory.Write32(ctx.R10 + 408u, ctx.R6);
             ctx.R0 = ctx.R10 + 256u;
             ctx.R1 = ctx.R6;
-            Memory.Write16(ctx.R0 + 150u, (u16)ctx.R6);
+            Memory.Write16(ctx.R0 + 150u, (ushort)ctx.R6);
             ctx.R0 = ctx.R10 + 412u;
             ctx.R2 = 80u;
             Scheduler.Cycles += 4;
@@ -407,8 +404,8 @@ L22:
             // Message 9 with status 0 marks completion, while the early path at L0 sends status 3
             // from R7.
             ctx.R1 = 9u;
-            Memory.Write16(ctx.R0, (u16)ctx.R1);
-            Memory.Write16(ctx.R0 + 2, (u16)ctx.R6);
+            Memory.Write16(ctx.R0, (ushort)ctx.R1);
+            Memory.Write16(ctx.R0 + 2, (ushort)ctx.R6);
 L23:
             Scheduler.Cycles += 4;
             Scheduler.Cycles += 4;
@@ -422,8 +419,8 @@ L24:
             // Locals are released first so SP points at the saved registers before they are read
             // back.
             ctx.R13 = ctx.R13 + 0x208u;
-            u32 spP2 = ctx.R13;
-            u32 spG2 = spP2;
+            uint spP2 = ctx.R13;
+            uint spG2 = spP2;
             ctx.R3 = Memory.Read32(spG2 + 0);
             ctx.R4 = Memory.Read32(spG2 + 4);
             ctx.R5 = Memory.Read32(spG2 + 8);
@@ -436,7 +433,7 @@ L24:
             ctx.R14 = Memory.Read32(spG2 + 36);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(spG2, 10);
             ctx.R13 = spP2 + 0x28u;
-            u32 t19;
+            uint t19;
             Scheduler.Cycles += CPUTiming.JumpCycles(t19 = ctx.R14, (t19 & 1u) != 0u);
             if ((t19 & 0xFFFF_FFFEu) != link) {
                 // A popped address that names a label in this routine continues there instead of
@@ -459,7 +456,7 @@ L24:
                 // Any other address from 0x027e4082 to 0x027e422f is inside this routine with no
                 // label, so it raises.
                 if (((t19 & 0xFFFF_FFFEu) - 0x027e4082u) < 430u) throw Recomp.JumpError("FUN_027E4080", 0x027e422cu, t19);
-                u32 link1 = ctx.R14;
+                uint link1 = ctx.R14;
                 Recomp.IndirectJump(ctx, t19);
                 Recomp.TailJump(ctx, link1, link);
             }

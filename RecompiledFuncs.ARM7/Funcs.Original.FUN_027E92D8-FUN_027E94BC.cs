@@ -9,10 +9,6 @@ using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.CPUTiming;
 using Mem = NTRModern.ARM7.Memory;
 using static NTRModern.ARM7.Scheduler;
-using Value32 = System.UInt32;
-using Int32 = System.Int32;
-using Value16 = System.UInt16;
-using Value8 = System.Byte;
 
 namespace RecompiledFuncs.ARM7 {
     public static partial class Funcs {
@@ -62,9 +58,9 @@ namespace RecompiledFuncs.ARM7 {
                 // The push stores the lower register at the lower address: R4 at SP-8 and LR at
                 // SP-4. SP is lowered only after both writes, which matches the two reads in the
                 // final pop.
-                Value32 addr = (Value32)(value - 8);
-                Mem.Write32(addr, (Value32)ctx.R4);
-                Mem.Write32(addr + 4, (Value32)ctx.R14);
+                uint addr = (uint)(value - 8);
+                Mem.Write32(addr, (uint)ctx.R4);
+                Mem.Write32(addr + 4, (uint)ctx.R14);
                 // Storing several consecutive words costs less than separate accesses, so the
                 // discount is subtracted from the cycle count.
                 Cycles -= SequentialSaving(addr, 2);
@@ -97,7 +93,7 @@ namespace RecompiledFuncs.ARM7 {
                 // requires.
                 ctx.R4 = Halfword(ctx.R0 + 4);
                 // 027e92f8 cmp r4, #0
-                { var rn = ctx.R4; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R4; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e92fc beq 0x027e9324
                 if (ctx.Z) { Cycles += 22; goto L_027e9324; }
                 Cycles += 4;
@@ -116,17 +112,17 @@ namespace RecompiledFuncs.ARM7 {
                 // at +4, and R4 at +6.
                 ctx.R1 = 36u;
                 // 027e9308 strh r1, [r0]
-                Mem.Write16(ctx.R0, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0, (ushort)ctx.R1);
                 // 027e930c mov r2, #1
                 ctx.R2 = 1u;
                 // 027e9310 ldr r1, [pc, #0x30] :0x027e9348
                 ctx.R1 = Word(41849672u);
                 // 027e9314 strh r2, [r0, #2]
-                Mem.Write16(ctx.R0 + 2, (Value16)ctx.R2);
+                Mem.Write16(ctx.R0 + 2, (ushort)ctx.R2);
                 // 027e9318 strh r1, [r0, #4]
-                Mem.Write16(ctx.R0 + 4, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0 + 4, (ushort)ctx.R1);
                 // 027e931c strh r4, [r0, #6]
-                Mem.Write16(ctx.R0 + 6, (Value16)ctx.R4);
+                Mem.Write16(ctx.R0 + 6, (ushort)ctx.R4);
                 Cycles += 22;
                 // 027e9320 b 0x027e9338
                 goto L_027e9338;
@@ -146,11 +142,11 @@ namespace RecompiledFuncs.ARM7 {
                 Cycles += 44;
                 ctx.R1 = 36u;
                 // 027e932c strh r1, [r0]
-                Mem.Write16(ctx.R0, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0, (ushort)ctx.R1);
                 // 027e9330 mov r1, #0
                 ctx.R1 = 0u;
                 // 027e9334 strh r1, [r0, #2]
-                Mem.Write16(ctx.R0 + 2, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0 + 2, (ushort)ctx.R1);
                 L_027e9338:
                 // 027e9338 bl FUN_0380506c
                 Cycles += 4;
@@ -283,15 +279,15 @@ namespace RecompiledFuncs.ARM7 {
                 var value = ctx.R13;
                 // Eight registers take 32 bytes, stored in ascending register order from SP-32 up
                 // to LR at SP-4.
-                Value32 addr = (Value32)(value - 32);
-                Mem.Write32(addr, (Value32)ctx.R3);
-                Mem.Write32(addr + 4, (Value32)ctx.R4);
-                Mem.Write32(addr + 8, (Value32)ctx.R5);
-                Mem.Write32(addr + 12, (Value32)ctx.R6);
-                Mem.Write32(addr + 16, (Value32)ctx.R7);
-                Mem.Write32(addr + 20, (Value32)ctx.R8);
-                Mem.Write32(addr + 24, (Value32)ctx.R9);
-                Mem.Write32(addr + 28, (Value32)ctx.R14);
+                uint addr = (uint)(value - 32);
+                Mem.Write32(addr, (uint)ctx.R3);
+                Mem.Write32(addr + 4, (uint)ctx.R4);
+                Mem.Write32(addr + 8, (uint)ctx.R5);
+                Mem.Write32(addr + 12, (uint)ctx.R6);
+                Mem.Write32(addr + 16, (uint)ctx.R7);
+                Mem.Write32(addr + 20, (uint)ctx.R8);
+                Mem.Write32(addr + 24, (uint)ctx.R9);
+                Mem.Write32(addr + 28, (uint)ctx.R14);
                 Cycles -= SequentialSaving(addr, 8);
                 ctx.R13 = value - 32;
                 // 027e9364 sub sp, sp, #0x230
@@ -327,11 +323,11 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e9388 mov r1, #0x28
                 ctx.R1 = 40u;
                 // 027e938c strh r1, [r7]
-                Mem.Write16(ctx.R7, (Value16)ctx.R1);
+                Mem.Write16(ctx.R7, (ushort)ctx.R1);
                 // 027e9390 ldrh r1, [r9]
                 ctx.R1 = Halfword(ctx.R9);
                 // 027e9394 cmp r1, #0xb
-                { var rn = ctx.R1; var sub_op2 = 11u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R1; var sub_op2 = 11u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e9398 beq 0x027e93a8
                 if (ctx.Z) { Cycles += 22; goto L_027e93a8; }
                 // If the halfword is not 11, the routine sends the record right away with status
@@ -340,7 +336,7 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e939c mov r1, #3
                 ctx.R1 = 3u;
                 // 027e93a0 strh r1, [r7, #2]
-                Mem.Write16(ctx.R7 + 2, (Value16)ctx.R1);
+                Mem.Write16(ctx.R7 + 2, (ushort)ctx.R1);
                 Cycles += 22;
                 // 027e93a4 b 0x027e94a8
                 goto L_027e94a8;
@@ -353,7 +349,7 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e93ac mov r2, r5
                 ctx.R2 = ctx.R5;
                 // 027e93b0 cmp r0, #1
-                { var rn = ctx.R0; var sub_op2 = 1u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R0; var sub_op2 = 1u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e93b4 moveq r0, r4
                 if (ctx.Z) { ctx.R0 = ctx.R4;}
                 // 027e93b8 movne r0, r5
@@ -380,16 +376,16 @@ namespace RecompiledFuncs.ARM7 {
                 Cycles += 14;
                 ctx.R1 = Halfword(ctx.R0 + 4);
                 // 027e93d4 cmp r1, #0
-                { var rn = ctx.R1; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R1; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e93d8 beq 0x027e93e8
                 if (ctx.Z) { Cycles += 22; goto L_027e93e8; }
                 // On success, the status and +4 are both 1. The code at 0x027E9490 then copies the
                 // result's nonzero halfword into +6.
                 Cycles += 40;
                 // 027e93dc strh r4, [r7, #2]
-                Mem.Write16(ctx.R7 + 2, (Value16)ctx.R4);
+                Mem.Write16(ctx.R7 + 2, (ushort)ctx.R4);
                 // 027e93e0 strh r4, [r7, #4]
-                Mem.Write16(ctx.R7 + 4, (Value16)ctx.R4);
+                Mem.Write16(ctx.R7 + 4, (ushort)ctx.R4);
                 Cycles += 22;
                 // 027e93e4 b 0x027e9490
                 goto L_027e9490;
@@ -423,11 +419,11 @@ namespace RecompiledFuncs.ARM7 {
                 L_027e9404:
                 Cycles += 70;
                 // 027e9404 str r6, [r8, #0xa8]
-                Mem.Write32(ctx.R8 + 168, (Value32)ctx.R6);
+                Mem.Write32(ctx.R8 + 168, (uint)ctx.R6);
                 // 027e9408 strh r5, [r8, #0xac]
-                Mem.Write16(ctx.R8 + 172, (Value16)ctx.R5);
+                Mem.Write16(ctx.R8 + 172, (ushort)ctx.R5);
                 // 027e940c str r4, [r8, #0x18]
-                Mem.Write32(ctx.R8 + 24, (Value32)ctx.R4);
+                Mem.Write32(ctx.R8 + 24, (uint)ctx.R4);
                 // 027e9410 mov r1, sp
                 ctx.R1 = ctx.R13;
                 // 027e9414 mov r0, r5
@@ -448,9 +444,9 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e9420 mov r6, #6
                 ctx.R6 = 6u;
                 // 027e9424 strh r5, [sp]
-                Mem.Write16(ctx.R13, (Value16)ctx.R5);
+                Mem.Write16(ctx.R13, (ushort)ctx.R5);
                 // 027e9428 strh r5, [sp, #6]
-                Mem.Write16(ctx.R13 + 6, (Value16)ctx.R5);
+                Mem.Write16(ctx.R13 + 6, (ushort)ctx.R5);
                 // 027e942c add r0, r8, #0x100
                 ctx.R0 = ctx.R8 + 256;
                 // 027e9430 ldrh r0, [r0, #0xec]
@@ -458,7 +454,7 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e9434 mov r3, #0x14
                 ctx.R3 = 20u;
                 // 027e9438 cmp r0, #2
-                { var rn = ctx.R0; var sub_op2 = 2u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R0; var sub_op2 = 2u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e943c add r0, r8, #0x8a
                 ctx.R0 = ctx.R8 + 138;
                 // 027e9440 movne r3, #0xa
@@ -470,7 +466,7 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e944c add r0, r0, #0x100
                 ctx.R0 = ctx.R0 + 256;
                 // 027e9450 strb r3, [sp, #0xe]
-                Mem.Write8(ctx.R13 + 14, (Value8)ctx.R3);
+                Mem.Write8(ctx.R13 + 14, (byte)ctx.R3);
                 // The comparison reads the halfword at R8+0x1EC. The add does not set flags, so
                 // movne still sees the cmp result. The byte at sp+0xE becomes 20 when that
                 // halfword equals 2, and 10 otherwise.
@@ -505,7 +501,7 @@ namespace RecompiledFuncs.ARM7 {
                 Cycles += 30;
                 ctx.R0 = ctx.R13 + 48;
                 // 027e946c str r0, [sp, #0x2c]
-                Mem.Write32(ctx.R13 + 44, (Value32)ctx.R0);
+                Mem.Write32(ctx.R13 + 44, (uint)ctx.R0);
                 // 027e9470 mov r1, sp
                 ctx.R1 = ctx.R13;
                 Cycles += 22;
@@ -520,18 +516,18 @@ namespace RecompiledFuncs.ARM7 {
                 Cycles += 14;
                 ctx.R1 = Halfword(ctx.R0 + 4);
                 // 027e947c cmp r1, #0
-                { var rn = ctx.R1; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (Int32)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (Int32)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
+                { var rn = ctx.R1; var sub_op2 = 0u; var cmp_r = rn - sub_op2; ctx.N = (int)cmp_r < 0; ctx.Z = cmp_r == 0; ctx.C = rn >= sub_op2; ctx.V = (int)((rn ^ sub_op2) & (rn ^ cmp_r)) < 0; }
                 // 027e9480 beq 0x027e94a0
                 if (ctx.Z) { Cycles += 22; goto L_027e94a0; }
                 // This second success path uses 0x100 at +4 instead of 1, which tells it apart
                 // from the FUN_027E2CFC path.
                 Cycles += 40;
                 // 027e9484 strh r4, [r7, #2]
-                Mem.Write16(ctx.R7 + 2, (Value16)ctx.R4);
+                Mem.Write16(ctx.R7 + 2, (ushort)ctx.R4);
                 // 027e9488 mov r1, #0x100
                 ctx.R1 = 256u;
                 // 027e948c strh r1, [r7, #4]
-                Mem.Write16(ctx.R7 + 4, (Value16)ctx.R1);
+                Mem.Write16(ctx.R7 + 4, (ushort)ctx.R1);
                 // Both entry paths arrive here with R0 still holding the pointer returned by the
                 // last call. Its halfword at +4 is known to be nonzero and is copied into the
                 // record at +6.
@@ -542,7 +538,7 @@ namespace RecompiledFuncs.ARM7 {
                 // 027e9494 mov r0, r7
                 ctx.R0 = ctx.R7;
                 // 027e9498 strh r1, [r7, #6]
-                Mem.Write16(ctx.R7 + 6, (Value16)ctx.R1);
+                Mem.Write16(ctx.R7 + 6, (ushort)ctx.R1);
                 Cycles += 22;
                 // 027e949c b 0x027e94a8
                 goto L_027e94a8;
@@ -550,7 +546,7 @@ namespace RecompiledFuncs.ARM7 {
                 L_027e94a0:
                 Cycles += 22;
                 // 027e94a0 strh r5, [r7, #2]
-                Mem.Write16(ctx.R7 + 2, (Value16)ctx.R5);
+                Mem.Write16(ctx.R7 + 2, (ushort)ctx.R5);
                 // 027e94a4 mov r0, r7
                 ctx.R0 = ctx.R7;
                 // All paths reach the final call with R0 set to the record, which is R7 everywhere
@@ -613,9 +609,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (Cycles >= NextEvent) LibRecomp.ARM7.Recomp.HandleEvents(ctx, 41850044u);
                 // 027e94bc push {r3, lr}
                 var value = ctx.R13;
-                Value32 addr = (Value32)(value - 8);
-                Mem.Write32(addr, (Value32)ctx.R3);
-                Mem.Write32(addr + 4, (Value32)ctx.R14);
+                uint addr = (uint)(value - 8);
+                Mem.Write32(addr, (uint)ctx.R3);
+                Mem.Write32(addr + 4, (uint)ctx.R14);
                 Cycles -= SequentialSaving(addr, 2);
                 ctx.R13 = value - 8;
                 Cycles += 4;
@@ -630,11 +626,11 @@ namespace RecompiledFuncs.ARM7 {
                 Cycles += 48;
                 ctx.R1 = 41u;
                 // 027e94c8 strh r1, [r0]
-                Mem.Write16(ctx.R0, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0, (ushort)ctx.R1);
                 // 027e94cc mov r1, #4
                 ctx.R1 = 4u;
                 // 027e94d0 strh r1, [r0, #2]
-                Mem.Write16(ctx.R0 + 2, (Value16)ctx.R1);
+                Mem.Write16(ctx.R0 + 2, (ushort)ctx.R1);
                 Cycles += 4;
                 // 027e94d4 bl FUN_0380506c
                 ctx.R14 = 0x027e94d8u;

@@ -5,9 +5,6 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM7;
 using NTRModern.ARM7;
-using u16 = System.UInt16;
-using u32 = System.UInt32;
-using s32 = System.Int32;
 
 // ReSharper disable All
 
@@ -34,25 +31,25 @@ public static partial class Funcs
             ctx.R1 = 0x04808010;
             ctx.R2 = Loads.Word(ctx.R0);
             ctx.R0 = 0x2000;
-            Memory.Write16(ctx.R1, (u16)ctx.R0);
+            Memory.Write16(ctx.R1, (ushort)ctx.R0);
             ctx.R0 = /*0xd*/13;
             ctx.R2 = ctx.R2 + /*0x344*/836;
-            Memory.Write16(ctx.R1 + /*0x9c*/156, (u16)ctx.R0);
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R2 + /*0x1a*/26));
+            Memory.Write16(ctx.R1 + /*0x9c*/156, (ushort)ctx.R0);
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R2 + /*0x1a*/26));
             {
-                u32 _cmp_l = ctx.R0;
-                u32 _cmp_r = /*0x1*/1;
-                u32 _cmp_res = _cmp_l - _cmp_r;
-                ctx.N = (s32)_cmp_res < 0;
+                uint _cmp_l = ctx.R0;
+                uint _cmp_r = /*0x1*/1;
+                uint _cmp_res = _cmp_l - _cmp_r;
+                ctx.N = (int)_cmp_res < 0;
                 ctx.Z = _cmp_res == 0;
                 ctx.C = _cmp_l >= _cmp_r;
-                ctx.V = (s32)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
+                ctx.V = (int)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
                 // A value of 1 is replaced by 2 and the routine returns. A value of 2 is replaced
                 // by 0 below. Any other value falls through.
                 if (ctx.Z)
                 {
                     ctx.R0 = /*0x2*/2;
-                    Memory.Write16(ctx.R2 + /*0x1a*/26, (u16)ctx.R0);
+                    Memory.Write16(ctx.R2 + /*0x1a*/26, (ushort)ctx.R0);
                 }
                 if (ctx.Z)
                 {
@@ -67,19 +64,19 @@ public static partial class Funcs
                 // These cycles count only when the condition failed and execution fell through.
                 Scheduler.Cycles += 8;
             }
-            ctx.R0 = (u32)(ctx.R0);
+            ctx.R0 = (uint)(ctx.R0);
             {
-                u32 _cmp_l = ctx.R0;
-                u32 _cmp_r = /*0x2*/2;
-                u32 _cmp_res = _cmp_l - _cmp_r;
-                ctx.N = (s32)_cmp_res < 0;
+                uint _cmp_l = ctx.R0;
+                uint _cmp_r = /*0x2*/2;
+                uint _cmp_res = _cmp_l - _cmp_r;
+                ctx.N = (int)_cmp_res < 0;
                 ctx.Z = _cmp_res == 0;
                 ctx.C = _cmp_l >= _cmp_r;
-                ctx.V = (s32)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
+                ctx.V = (int)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
                 if (ctx.Z)
                 {
                     ctx.R0 = /*0x0*/0;
-                    Memory.Write16(ctx.R2 + /*0x1a*/26, (u16)ctx.R0);
+                    Memory.Write16(ctx.R2 + /*0x1a*/26, (ushort)ctx.R0);
                 }
                 if (ctx.Z)
                 {
@@ -87,15 +84,15 @@ public static partial class Funcs
                 }
                 Scheduler.Cycles += 8;
             }
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R2 + /*0xc*/12));
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R2 + /*0xc*/12));
             {
-                u32 _cmp_l = ctx.R0;
-                u32 _cmp_r = /*0x2*/2;
-                u32 _cmp_res = _cmp_l - _cmp_r;
-                ctx.N = (s32)_cmp_res < 0;
+                uint _cmp_l = ctx.R0;
+                uint _cmp_r = /*0x2*/2;
+                uint _cmp_res = _cmp_l - _cmp_r;
+                ctx.N = (int)_cmp_res < 0;
                 ctx.Z = _cmp_res == 0;
                 ctx.C = _cmp_l >= _cmp_r;
-                ctx.V = (s32)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
+                ctx.V = (int)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
                 // Execution continues only when the halfword at R2+12 equals 2.
                 if (!ctx.Z)
                 {
@@ -103,15 +100,15 @@ public static partial class Funcs
                 }
                 Scheduler.Cycles += 12;
             }
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R2 + /*0x8*/8));
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R2 + /*0x8*/8));
             {
-                u32 _cmp_l = ctx.R0;
-                u32 _cmp_r = /*0x40*/64;
-                u32 _cmp_res = _cmp_l - _cmp_r;
-                ctx.N = (s32)_cmp_res < 0;
+                uint _cmp_l = ctx.R0;
+                uint _cmp_r = /*0x40*/64;
+                uint _cmp_res = _cmp_l - _cmp_r;
+                ctx.N = (int)_cmp_res < 0;
                 ctx.Z = _cmp_res == 0;
                 ctx.C = _cmp_l >= _cmp_r;
-                ctx.V = (s32)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
+                ctx.V = (int)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
                 // Zero is written to R1+56 only when the halfword at R2+8 is not 64. At 64,
                 // nothing is written.
                 if (!ctx.Z)
@@ -120,7 +117,7 @@ public static partial class Funcs
                 }
                 if (!ctx.Z)
                 {
-                    Memory.Write16(ctx.R1 + /*0x38*/56, (u16)ctx.R0);
+                    Memory.Write16(ctx.R1 + /*0x38*/56, (ushort)ctx.R0);
                 }
                 uint _jumpTarget = ctx.R14; Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u); if ((_jumpTarget & ~1u) != _seEntryKey_R14) { if ((_jumpTarget & ~1u) - 0x037f95aa < 0x6a) throw Recomp.JumpError("FUN_037F95A8", 0x037f9608, _jumpTarget); uint _saveLR = ctx.R14; Recomp.IndirectJump(ctx, _jumpTarget); Recomp.TailJump(ctx, _saveLR, _seEntryKey_R14); } ctx.WriteCPSR((ctx.CPSR & ~0x20u) | ((ctx.R14 & 1u) << 5), 0xFFu); return;
             }
@@ -146,7 +143,7 @@ public static partial class Funcs
                 // The two pushed words go to consecutive addresses, so part of the store cost is
                 // refunded through SequentialSaving.
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(_pushAddr, 2);
-                ctx.R13 =(u32)(_pushSp - /*0x8*/8);
+                ctx.R13 =(uint)(_pushSp - /*0x8*/8);
                 Scheduler.Cycles += 22;
                 // The return address doubles as the resume key checked after the call, so both
                 // must stay 0x037f961c.
@@ -161,14 +158,14 @@ public static partial class Funcs
             ctx.R2 = Loads.Word(/*0x37f9640*/0x037f9640);
             // R0 lies 412 bytes below the address in R1. R2 is written to R1 first, then 48 to R0.
             ctx.R0 = ctx.R1 - /*0x19c*/412;
-            Memory.Write16(ctx.R1, (u16)ctx.R2);
+            Memory.Write16(ctx.R1, (ushort)ctx.R2);
             ctx.R1 = /*0x30*/48;
-            Memory.Write16(ctx.R0, (u16)ctx.R1);
+            Memory.Write16(ctx.R0, (ushort)ctx.R1);
             uint _popSp = ctx.R13;
             ctx.R3 = Memory.Read32(_popSp);
             ctx.R14 = Memory.Read32(_popSp + /*0x4*/4);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_popSp, 2);
-            ctx.R13 =(u32)(_popSp + /*0x8*/8);
+            ctx.R13 =(uint)(_popSp + /*0x8*/8);
             {
                 // The in-routine range 0x037f9616 + 0x26 ends at 0x037f963c, where the words
                 // loaded above begin.
@@ -204,21 +201,21 @@ public static partial class Funcs
             Memory.Write32(ctx.R0 + /*0x14*/20, /*ctx.R14*/ctx.R14);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(ctx.R0, 6);
             // Six words (R3-R7, R14) take 24 bytes. SP moves only after all stores.
-            ctx.R13 =(u32)(ctx.R0);
+            ctx.R13 =(uint)(ctx.R0);
             ctx.R1 = Loads.Word(/*0x37f9744*/0x037f9744);
             ctx.R2 = /*0x8*/8;
             ctx.R0 = Loads.Word(/*0x37f9748*/0x037f9748);
-            Memory.Write16(ctx.R1, (u16)ctx.R2);
+            Memory.Write16(ctx.R1, (ushort)ctx.R2);
             ctx.R0 = Loads.Word(ctx.R0);
             ctx.R0 = ctx.R0 + /*0x300*/768;
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R0 + /*0x3a*/58));
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R0 + /*0x3a*/58));
             // LSL 27 then LSR 31 isolate bit 4 of the halfword: 0x0010 << 27 = 0x80000000, and >>
             // 31 = 1. C takes bit 30 of the shifted value, which is bit 3 of the halfword.
             ctx.R0 = ctx.R0 << 27;
             uint _lsrResult = ctx.R0 >> 31;
             ctx.Z = (_lsrResult & 0xFFFFFFFFu) == 0;
             ctx.C = (ctx.R0 & 0x40000000u) != 0;
-            ctx.R0 = (u32)(_lsrResult);
+            ctx.R0 = (uint)(_lsrResult);
             if (ctx.Z)
             {
                 Scheduler.Cycles += 4;
@@ -227,7 +224,7 @@ public static partial class Funcs
             {
                 Scheduler.Cycles += 16;
                 ctx.R0 = ctx.R1 + /*0x18c*/396;
-                ctx.R0 = (u32)(Loads.Halfword(ctx.R0));
+                ctx.R0 = (uint)(Loads.Halfword(ctx.R0));
                 ctx.Z = (ctx.R0 & /*0x1*/1) == 0;
                 // Bit 0 of the halfword at R1+640 is toggled only when bit 0 of the halfword at
                 // R1+396 is clear. For example, 0x0005 becomes 0x0004.
@@ -238,7 +235,7 @@ public static partial class Funcs
                 if (ctx.Z)
                 {
                     Scheduler.Cycles += 2;
-                    ctx.R0 = (u32)(Loads.Halfword(ctx.R1));
+                    ctx.R0 = (uint)(Loads.Halfword(ctx.R1));
                 }
                 if (ctx.Z)
                 {
@@ -246,7 +243,7 @@ public static partial class Funcs
                 }
                 if (ctx.Z)
                 {
-                    Memory.Write16(ctx.R1, (u16)ctx.R0);
+                    Memory.Write16(ctx.R1, (ushort)ctx.R0);
                 }
             }
             L_37f968c:;
@@ -254,9 +251,9 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(/*0x37f9748*/0x037f9748);
             ctx.R1 = Loads.Word(ctx.R0);
             ctx.R0 = ctx.R1 + /*0x600*/1536;
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R0 + /*0x94*/148));
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R0 + /*0x94*/148));
             // The mask has no sign bit, so N is always cleared here.
-            ctx.N = (s32)(ctx.R0 & /*0x8*/8) < 0;
+            ctx.N = (int)(ctx.R0 & /*0x8*/8) < 0;
             ctx.Z = (ctx.R0 & /*0x8*/8) == 0;
             if (ctx.Z)
             {
@@ -284,7 +281,7 @@ public static partial class Funcs
             // The multiply timing depends on the value in R12, the stride operand.
             Scheduler.Cycles += CPUTiming.Multiply(ctx.R12);
             ctx.R6 = ctx.R2 * ctx.R12;
-            ctx.R0 = (u32)(Loads.Halfword(ctx.R3 + ctx.R6));
+            ctx.R0 = (uint)(Loads.Halfword(ctx.R3 + ctx.R6));
             ctx.R6 = ctx.R3 + ctx.R6;
             ctx.Z = (ctx.R0 & 0xFFFFFFFFu) == 0;
             if (ctx.Z)
@@ -295,7 +292,7 @@ public static partial class Funcs
             {
                 Scheduler.Cycles += 12;
                 ctx.R0 = Loads.Word(ctx.R6 + /*0x8*/8);
-                ctx.R6 = (u32)(Loads.Halfword(ctx.R0 + /*0xc*/12));
+                ctx.R6 = (uint)(Loads.Halfword(ctx.R0 + /*0xc*/12));
                 ctx.Z = (ctx.R6 & /*0x4000*/16384) == 0;
                 if (ctx.Z)
                 {
@@ -304,7 +301,7 @@ public static partial class Funcs
                 else
                 {
                     Scheduler.Cycles += 8;
-                    ctx.R6 = (u32)(Loads.Halfword(ctx.R0 + /*0x4*/4));
+                    ctx.R6 = (uint)(Loads.Halfword(ctx.R0 + /*0x4*/4));
                     ctx.Z = (ctx.R6 & /*0xff*/255) == 0;
                     if (ctx.Z)
                     {
@@ -313,7 +310,7 @@ public static partial class Funcs
                     else
                     {
                         Scheduler.Cycles += 34;
-                        ctx.R6 = (u32)(Loads.Halfword(ctx.R0 + /*0xa*/10));
+                        ctx.R6 = (uint)(Loads.Halfword(ctx.R0 + /*0xa*/10));
                         ctx.R7 = ctx.R0 + /*0xc*/12;
                         ctx.R6 = ctx.R7 + ctx.R6;
                         // Address of the pair of halfwords tested next: R0 + 12 + the halfword at
@@ -321,12 +318,12 @@ public static partial class Funcs
                         // R0+10: 0x1000 + 12 + 0x20 - 7 = 0x1025, aligned to 0x1024.
                         ctx.R6 = ctx.R6 - /*0x7*/7;
                         ctx.R7 = ctx.R6 & 0xFFFFFFFEu;
-                        ctx.R6 = (u32)(Loads.Halfword(ctx.R7));
+                        ctx.R6 = (uint)(Loads.Halfword(ctx.R7));
                         ctx.Z = (ctx.R6 & 0xFFFFFFFFu) == 0;
                         if (ctx.Z)
                         {
                             Scheduler.Cycles += 2;
-                            ctx.R6 = (u32)(Loads.Halfword(ctx.R7 + /*0x2*/2));
+                            ctx.R6 = (uint)(Loads.Halfword(ctx.R7 + /*0x2*/2));
                         }
                         // The second halfword is read and tested only when the first is zero. Z
                         // therefore stays set only when both are zero.
@@ -336,21 +333,21 @@ public static partial class Funcs
                         }
                         if (ctx.Z)
                         {
-                            Memory.Write16(ctx.R0 + /*0x4*/4, (u16)ctx.R5);
+                            Memory.Write16(ctx.R0 + /*0x4*/4, (ushort)ctx.R5);
                         }
                         if (ctx.Z)
                         {
                             // Writes 0 and then 0x8000 to the same halfword, in this order.
-                            Memory.Write16(ctx.R4, (u16)ctx.R5);
+                            Memory.Write16(ctx.R4, (ushort)ctx.R5);
                         }
                         if (ctx.Z)
                         {
-                            Memory.Write16(ctx.R4, (u16)ctx.R14);
+                            Memory.Write16(ctx.R4, (ushort)ctx.R14);
                         }
                         if (ctx.Z)
                         {
                             Scheduler.Cycles += 2;
-                            ctx.R0 = (u32)(Loads.Halfword(ctx.R1 + /*0xba*/186));
+                            ctx.R0 = (uint)(Loads.Halfword(ctx.R1 + /*0xba*/186));
                         }
                         if (ctx.Z)
                         {
@@ -359,7 +356,7 @@ public static partial class Funcs
                         }
                         if (ctx.Z)
                         {
-                            Memory.Write16(ctx.R1 + /*0xba*/186, (u16)ctx.R0);
+                            Memory.Write16(ctx.R1 + /*0xba*/186, (ushort)ctx.R0);
                         }
                     }
                 }
@@ -368,13 +365,13 @@ public static partial class Funcs
             Scheduler.Cycles += 6;
             ctx.R2 = ctx.R2 + /*0x1*/1;
             {
-                u32 _cmp_l = ctx.R2;
-                u32 _cmp_r = /*0x3*/3;
-                u32 _cmp_res = _cmp_l - _cmp_r;
-                ctx.N = (s32)_cmp_res < 0;
+                uint _cmp_l = ctx.R2;
+                uint _cmp_r = /*0x3*/3;
+                uint _cmp_res = _cmp_l - _cmp_r;
+                ctx.N = (int)_cmp_res < 0;
                 ctx.Z = _cmp_res == 0;
                 ctx.C = _cmp_l >= _cmp_r;
-                ctx.V = (s32)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
+                ctx.V = (int)((_cmp_l ^ _cmp_r) & (_cmp_l ^ _cmp_res)) < 0;
                 // Loops while R2 < 3 unsigned (carry clear), so indices 0, 1 and 2 run once each.
                 if (!ctx.C)
                 {
@@ -392,7 +389,7 @@ public static partial class Funcs
             ctx.R7 = Memory.Read32(_popSp + /*0x10*/16);
             ctx.R14 = Memory.Read32(_popSp + /*0x14*/20);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(_popSp, 6);
-            ctx.R13 =(u32)(_popSp + /*0x18*/24);
+            ctx.R13 =(uint)(_popSp + /*0x18*/24);
             {
                 uint _jumpTarget = ctx.R14; Scheduler.Cycles += CPUTiming.JumpCycles(_jumpTarget, (_jumpTarget & 1u) != 0u);
                 if ((_jumpTarget & ~1u) != _seEntryKey_R14)

@@ -3,7 +3,6 @@ using NTRModern;
 using NTRModern.ARM7;
 using LibRecomp.ARM7;
 using RecompContext = LibRecomp.RecompContext;
-using reg32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM7 {
     public static partial class Funcs {
@@ -23,8 +22,8 @@ namespace RecompiledFuncs.ARM7 {
                 Recomp.NoteBlock(ctx, 58700100);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700100);
                 // push r2-r4, lr
-                reg32 sp94 = ctx.R13;
-                reg32 addr96 = sp94 - 16;
+                uint sp94 = ctx.R13;
+                uint addr96 = sp94 - 16;
                 Memory.Write32(addr96, ctx.R2);
                 Memory.Write32(addr96 + 4, ctx.R3);
                 Memory.Write32(addr96 + 8, ctx.R4);
@@ -94,9 +93,9 @@ namespace RecompiledFuncs.ARM7 {
                     ctx.R0 = Loads.Word(ctx.R13 + (0x4));
                     // cmp
                     {
-                        reg32 rn = ctx.R0;
-                        reg32 op2 = 0;
-                        reg32 res = rn - op2;
+                        uint rn = ctx.R0;
+                        uint op2 = 0;
+                        uint res = rn - op2;
                         ctx.N = (int)res < 0;
                         ctx.Z = res == 0;
                         ctx.C = rn >= op2;
@@ -107,15 +106,15 @@ namespace RecompiledFuncs.ARM7 {
                     } else {
                         Scheduler.Cycles += 6;
                         // pop r2-r4, pc
-                        reg32 sp156 = ctx.R13;
-                        reg32 addr158 = sp156;
+                        uint sp156 = ctx.R13;
+                        uint addr158 = sp156;
                         ctx.R2 = Memory.Read32(addr158);
                         ctx.R3 = Memory.Read32(addr158 + 4);
                         ctx.R4 = Memory.Read32(addr158 + 8);
                         ctx.R14 = Memory.Read32(addr158 + 12);
                         Scheduler.Cycles -= CPUTiming.SequentialSaving(addr158, 4);
                         ctx.R13 = sp156 + 16;
-                        reg32 target160 = ctx.R14;
+                        uint target160 = ctx.R14;
                         Scheduler.Cycles += CPUTiming.JumpCycles(target160, (target160 & 1) != 0);
                         if ((target160 & ~1u) != lr) {
                             uint target = target160;
@@ -148,8 +147,8 @@ namespace RecompiledFuncs.ARM7 {
                 Recomp.NoteBlock(ctx, 58700216);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700216);
                 // push r3-r5, lr
-                reg32 sp308 = ctx.R13;
-                reg32 addr310 = sp308 - 16;
+                uint sp308 = ctx.R13;
+                uint addr310 = sp308 - 16;
                 Memory.Write32(addr310, ctx.R3);
                 Memory.Write32(addr310 + 4, ctx.R4);
                 Memory.Write32(addr310 + 8, ctx.R5);
@@ -165,7 +164,7 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R3 = ctx.R1 + 372;
                 ctx.R12 = 0;
                 Scheduler.Cycles += 4;
-                reg32 target338 = ctx.R14;
+                uint target338 = ctx.R14;
                 FUN_037FB20C(ctx);
                 Recomp.TailJump(ctx, target338, lr);
             }
@@ -186,9 +185,9 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R0 = ctx.R0 & 0x3;
                 // cmp
                 {
-                    reg32 rn = ctx.R0;
-                    reg32 op2 = 3u;
-                    reg32 res = rn - op2;
+                    uint rn = ctx.R0;
+                    uint op2 = 3u;
+                    uint res = rn - op2;
                     ctx.N = (int)res < 0;
                     ctx.Z = res == 0;
                     ctx.C = rn >= op2;
@@ -203,9 +202,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (!ctx.Z) {
                     // cmp
                     {
-                        reg32 rn = ctx.R0;
-                        reg32 op2 = 5u;
-                        reg32 res = rn - op2;
+                        uint rn = ctx.R0;
+                        uint op2 = 5u;
+                        uint res = rn - op2;
                         ctx.N = (int)res < 0;
                         ctx.Z = res == 0;
                         ctx.C = rn >= op2;
@@ -215,9 +214,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (!ctx.Z) {
                     // cmp
                     {
-                        reg32 rn = ctx.R0;
-                        reg32 op2 = 7u;
-                        reg32 res = rn - op2;
+                        uint rn = ctx.R0;
+                        uint op2 = 7u;
+                        uint res = rn - op2;
                         ctx.N = (int)res < 0;
                         ctx.Z = res == 0;
                         ctx.C = rn >= op2;
@@ -227,9 +226,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (!ctx.Z) {
                     // cmp
                     {
-                        reg32 rn = ctx.R0;
-                        reg32 op2 = 8u;
-                        reg32 res = rn - op2;
+                        uint rn = ctx.R0;
+                        uint op2 = 8u;
+                        uint res = rn - op2;
                         ctx.N = (int)res < 0;
                         ctx.Z = res == 0;
                         ctx.C = rn >= op2;
@@ -261,9 +260,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700300);
                 // cmp
                 {
-                    reg32 rn = ctx.R5;
-                    reg32 op2 = 0;
-                    reg32 res = rn - op2;
+                    uint rn = ctx.R5;
+                    uint op2 = 0;
+                    uint res = rn - op2;
                     ctx.N = (int)res < 0;
                     ctx.Z = res == 0;
                     ctx.C = rn >= op2;
@@ -271,22 +270,22 @@ namespace RecompiledFuncs.ARM7 {
                 }
                 if (!ctx.Z) {
                     Scheduler.Cycles += 4;
-                    reg32 target338 = ctx.R14;
+                    uint target338 = ctx.R14;
                     static_1_037FB1D8(ctx);
                     Recomp.TailJump(ctx, target338, lr);
                     return;
                 }
                 Scheduler.Cycles += 6;
                 // pop r3-r5, pc
-                reg32 sp350 = ctx.R13;
-                reg32 addr352 = sp350;
+                uint sp350 = ctx.R13;
+                uint addr352 = sp350;
                 ctx.R3 = Memory.Read32(addr352);
                 ctx.R4 = Memory.Read32(addr352 + 4);
                 ctx.R5 = Memory.Read32(addr352 + 8);
                 ctx.R14 = Memory.Read32(addr352 + 12);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(addr352, 4);
                 ctx.R13 = sp350 + 16;
-                reg32 target354 = ctx.R14;
+                uint target354 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target354, (target354 & 1) != 0);
                 if ((target354 & ~1u) != lr) {
                     uint target = target354;
@@ -313,7 +312,7 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R1 = Loads.Word(58700372);
                 ctx.R2 = 0;
                 Scheduler.Cycles += 4;
-                reg32 target370 = ctx.R14;
+                uint target370 = ctx.R14;
                 FUN_037FB244(ctx);
                 Recomp.TailJump(ctx, target370, lr);
             }
@@ -326,14 +325,14 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R0 = Loads.Halfword(ctx.R1);
                 // tst
                 {
-                    reg32 rn = ctx.R0 & 1u;
+                    uint rn = ctx.R0 & 1u;
                     ctx.N = (int)rn < 0;
                     ctx.Z = rn == 0;
                 }
                 // R0 is forced to zero because it may still hold other set bits of the halfword.
                 if (ctx.Z) ctx.R0 = 0;
                 if (ctx.Z) {
-                    reg32 target382 = ctx.R14;
+                    uint target382 = ctx.R14;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target382, (target382 & 1) != 0);
                     if ((target382 & ~1u) != lr) {
                         uint target = target382;
@@ -358,9 +357,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700356);
                 // cmp
                 {
-                    reg32 rn = ctx.R2;
-                    reg32 op2 = 10240u;
-                    reg32 res = rn - op2;
+                    uint rn = ctx.R2;
+                    uint op2 = 10240u;
+                    uint res = rn - op2;
                     ctx.N = (int)res < 0;
                     ctx.Z = res == 0;
                     ctx.C = rn >= op2;
@@ -369,14 +368,14 @@ namespace RecompiledFuncs.ARM7 {
                 // C clear means R2 < 10240 unsigned, so polling continues.
                 if (!ctx.C) {
                     Scheduler.Cycles += 4;
-                    reg32 target370 = ctx.R14;
+                    uint target370 = ctx.R14;
                     static_1_037FB230(ctx);
                     Recomp.TailJump(ctx, target370, lr);
                     return;
                 }
                 Scheduler.Cycles += 4;
                 ctx.R0 = 1;
-                reg32 target376 = ctx.R14;
+                uint target376 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target376, (target376 & 1) != 0);
                 if ((target376 & ~1u) != lr) {
                     uint target = target376;
@@ -400,7 +399,7 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R1 = Loads.Word(58700424);
                 ctx.R2 = 0;
                 Scheduler.Cycles += 4;
-                reg32 target422 = ctx.R14;
+                uint target422 = ctx.R14;
                 FUN_037FB278(ctx);
                 Recomp.TailJump(ctx, target422, lr);
             }
@@ -413,13 +412,13 @@ namespace RecompiledFuncs.ARM7 {
                 ctx.R0 = Loads.Halfword(ctx.R1);
                 // tst
                 {
-                    reg32 rn = ctx.R0 & 1u;
+                    uint rn = ctx.R0 & 1u;
                     ctx.N = (int)rn < 0;
                     ctx.Z = rn == 0;
                 }
                 if (ctx.Z) ctx.R0 = 0;
                 if (ctx.Z) {
-                    reg32 target434 = ctx.R14;
+                    uint target434 = ctx.R14;
                     Scheduler.Cycles += CPUTiming.JumpCycles(target434, (target434 & 1) != 0);
                     if ((target434 & ~1u) != lr) {
                         uint target = target434;
@@ -443,9 +442,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700408);
                 // cmp
                 {
-                    reg32 rn = ctx.R2;
-                    reg32 op2 = 10240u;
-                    reg32 res = rn - op2;
+                    uint rn = ctx.R2;
+                    uint op2 = 10240u;
+                    uint res = rn - op2;
                     ctx.N = (int)res < 0;
                     ctx.Z = res == 0;
                     ctx.C = rn >= op2;
@@ -453,14 +452,14 @@ namespace RecompiledFuncs.ARM7 {
                 }
                 if (!ctx.C) {
                     Scheduler.Cycles += 4;
-                    reg32 target422 = ctx.R14;
+                    uint target422 = ctx.R14;
                     static_1_037FB264(ctx);
                     Recomp.TailJump(ctx, target422, lr);
                     return;
                 }
                 Scheduler.Cycles += 4;
                 ctx.R0 = 1;
-                reg32 target428 = ctx.R14;
+                uint target428 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target428, (target428 & 1) != 0);
                 if ((target428 & ~1u) != lr) {
                     uint target = target428;
@@ -484,7 +483,7 @@ namespace RecompiledFuncs.ARM7 {
                 Scheduler.Cycles += 4;
                 Recomp.NoteBlock(ctx, 58700434);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700434);
-                reg32 target452 = ctx.R14;
+                uint target452 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target452, (target452 & 1) != 0);
                 if ((target452 & ~1u) != lr) {
                     uint target = target452;
@@ -506,7 +505,7 @@ namespace RecompiledFuncs.ARM7 {
                 Scheduler.Cycles += 4;
                 Recomp.NoteBlock(ctx, 58700460);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700460);
-                reg32 target478 = ctx.R14;
+                uint target478 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target478, (target478 & 1) != 0);
                 if ((target478 & ~1u) != lr) {
                     uint target = target478;
@@ -528,7 +527,7 @@ namespace RecompiledFuncs.ARM7 {
                 Scheduler.Cycles += 4;
                 Recomp.NoteBlock(ctx, 58700464);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700464);
-                reg32 target482 = ctx.R14;
+                uint target482 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target482, (target482 & 1) != 0);
                 if ((target482 & ~1u) != lr) {
                     uint target = target482;
@@ -550,9 +549,9 @@ namespace RecompiledFuncs.ARM7 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700470);
                 // adds
                 {
-                    reg32 lhs = ctx.R0;
-                    reg32 rhs = 0u;
-                    reg32 sum = lhs + rhs;
+                    uint lhs = ctx.R0;
+                    uint rhs = 0u;
+                    uint sum = lhs + rhs;
                     // Adding zero never carries or overflows, so C and V end up clear. N and Z
                     // come from the move of 1 and are clear as well.
                     ctx.C = sum < lhs;
@@ -561,7 +560,7 @@ namespace RecompiledFuncs.ARM7 {
                 }
                 // movs
                 {
-                    reg32 value = 1u;
+                    uint value = 1u;
                     ctx.N = (int)value < 0;
                     ctx.Z = value == 0;
                     ctx.R0 = value;
@@ -571,7 +570,7 @@ namespace RecompiledFuncs.ARM7 {
                 Scheduler.Cycles += 4;
                 Recomp.NoteBlock(ctx, 58700476);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 58700476);
-                reg32 target500 = ctx.R14;
+                uint target500 = ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target500, (target500 & 1) != 0);
                 if ((target500 & ~1u) != lr) {
                     uint target = target500;

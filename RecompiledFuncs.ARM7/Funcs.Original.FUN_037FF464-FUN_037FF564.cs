@@ -7,7 +7,6 @@ using static NTRModern.ARM7.Memory;
 using static LibRecomp.ARM7.Loads;
 using static LibRecomp.ARM7.Recomp;
 using static NTRModern.ARM7.Scheduler;
-using r32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM7;
 
@@ -46,8 +45,8 @@ public static partial class Funcs {
             NoteBlock(ctx, 0x037FF464);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x037FF464);
-            r32 r12 = /*reg*/ctx.R13;
-            r32 r1 = r12 - 24;
+            uint r12 = /*reg*/ctx.R13;
+            uint r1 = r12 - 24;
             Write32(r1, /*reg*/ctx.R3);
             Write32(r1 + 4, /*reg*/ctx.R4);
             Write32(r1 + 8, /*reg*/ctx.R5);
@@ -64,7 +63,7 @@ public static partial class Funcs {
             ctx.R0 = Word(0x037FF4FC);
             ctx.R1 = Word(0x037FF500);
             ctx.R2 = 8;
-            r32 r0 = /*imm*/ctx.R2;
+            uint r0 = /*imm*/ctx.R2;
             ctx.N = (int)r0 < 0;
             ctx.Z = r0 == 0;
             ctx.R5 = r0;
@@ -83,8 +82,8 @@ public static partial class Funcs {
             Scheduler.Cycles += 10;
             ctx.R7 = Word(0x037FF504);
             r0 = /*reg*/ctx.R7;
-            r32 r2 = 0;
-            r32 r12_1 = r0 + r2;
+            uint r2 = 0;
+            uint r12_1 = r0 + r2;
             ctx.N = (int)r12_1 < 0;
             ctx.Z = r12_1 == 0;
             ctx.C = r12_1 < r0;
@@ -183,12 +182,12 @@ public static partial class Funcs {
             Write32(ctx.R13 + 8, ctx.R4);
             // With R5 still holding the 8 set before the first call, this is 8 << 13 = 0x10000,
             // the low word added to the returned value.
-            ctx.R1 = (r32)((r32)ctx.R5 << 13);
+            ctx.R1 = (uint)((uint)ctx.R5 << 13);
             ctx.R0 = /*reg*/ctx.R7;
-            r32 r3 = /*reg*/ctx.R2;
-            r32 r2_1 = r3;
-            r32 r12_2 = /*reg*/ctx.R1;
-            r32 r2_2 = r2_1 + r12_2;
+            uint r3 = /*reg*/ctx.R2;
+            uint r2_1 = r3;
+            uint r12_2 = /*reg*/ctx.R1;
+            uint r2_2 = r2_1 + r12_2;
             ctx.C = r2_2 < r2_1;
             ctx.R1 = r2_2;
             // Upper half of a 64-bit add: the R0:R1 pair returned by FUN_037FEACC plus R4:(R5 <<
@@ -197,7 +196,7 @@ public static partial class Funcs {
             ctx.R3 = Word(0x037FF50C);
             r0 = /*reg*/ctx.R6;
             r2 = 0;
-            r32 r12_3 = r0 + r2;
+            uint r12_3 = r0 + r2;
             ctx.N = (int)r12_3 < 0;
             ctx.Z = r12_3 == 0;
             ctx.C = r12_3 < r0;
@@ -225,9 +224,9 @@ public static partial class Funcs {
             if (Scheduler.Cycles >= Scheduler.NextEvent)
                 HandleEvents(ctx, 0x037FF4C4);
             // R5 starts each pass equal to R4; adding 0 copies it while setting flags.
-            r32 r0_2 = /*reg*/ctx.R4;
-            r32 r2_3 = 0;
-            r32 r1_2 = r0_2 + r2_3;
+            uint r0_2 = /*reg*/ctx.R4;
+            uint r2_3 = 0;
+            uint r1_2 = r0_2 + r2_3;
             ctx.N = (int)r1_2 < 0;
             ctx.Z = r1_2 == 0;
             ctx.C = r1_2 < r0_2;
@@ -251,14 +250,14 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R13 + 12);
             r0 = /*imm*/ctx.R0 - 1;
             ctx.Z = r0 == 0;
-            r32 r0_3;
+            uint r0_3;
             if (ctx.Z) {
                 Scheduler.Cycles += 4;
             }
             else {
                 Scheduler.Cycles += 4;
                 r0_3 = /*reg*/ctx.R0;
-                r32 r2_4 = 2;
+                uint r2_4 = 2;
                 r0 = r0_3 - r2_4;
                 ctx.N = (int)r0 < 0;
                 ctx.Z = r0 == 0;
@@ -270,8 +269,8 @@ public static partial class Funcs {
             }
             resume_0x037FF4DA:
             Scheduler.Cycles += 2;
-            r32 r0_4 = /*reg*/ctx.R7;
-            r32 r2_5 = 0;
+            uint r0_4 = /*reg*/ctx.R7;
+            uint r2_5 = 0;
             r0 = r0_4 + r2_5;
             ctx.N = (int)r0 < 0;
             ctx.Z = r0 == 0;
@@ -301,7 +300,7 @@ public static partial class Funcs {
             // R5 is passed in R0 to FUN_037FFEF8 and, copied again afterwards, to FUN_037FF6F4.
             r0 = /*reg*/ctx.R5;
             r2 = 0;
-            r32 r5 = r0 + r2;
+            uint r5 = r0 + r2;
             ctx.N = (int)r5 < 0;
             ctx.Z = r5 == 0;
             ctx.C = r5 < r0;
@@ -364,7 +363,7 @@ public static partial class Funcs {
         public static void FUN_037FF510(RecompContext ctx) {
             NoteEntry(0x037FF510);
             // Caller's return address without the Thumb bit, compared against each jump target.
-            r32 r14_1 = /*reg*/ctx.R14 & ~1u;
+            uint r14_1 = /*reg*/ctx.R14 & ~1u;
             // On resume at 0x037FF514 the entry cycles and event check were already counted, so
             // only the jump is redone.
             if (!HasPendingResume || !TakePendingResume(0x037FF514)) {
@@ -376,7 +375,7 @@ public static partial class Funcs {
             }
             while (true) {
                 Scheduler.Cycles += 4;
-                r32 r0_1 = /*abs32*/Word(0x037FF518);
+                uint r0_1 = /*abs32*/Word(0x037FF518);
                 Scheduler.Cycles += CPUTiming.JumpCycles(r0_1, false);
                 if ((r0_1 & ~1u) != r14_1) {
                     // Target is this routine's own resume point, so the load and jump are
@@ -387,7 +386,7 @@ public static partial class Funcs {
                     // 0x037FF512 to 0x037FF517 land mid-routine and cannot be followed.
                     if (((r0_1 & ~1u) - 0x037FF512) < 6)
                         throw JumpError("FUN_037FF510", 0x037FF514, r0_1);
-                    r32 tailRet = /*reg*/ctx.R14;
+                    uint tailRet = /*reg*/ctx.R14;
                     IndirectJump(ctx, r0_1);
                     TailJump(ctx, tailRet, r14_1);
                 }
@@ -404,7 +403,7 @@ public static partial class Funcs {
         /// </summary>
         public static void FUN_037FF51C(RecompContext ctx) {
             NoteEntry(0x037FF51C);
-            r32 r14_1 = /*reg*/ctx.R14 & ~1u;
+            uint r14_1 = /*reg*/ctx.R14 & ~1u;
             if (!HasPendingResume || !TakePendingResume(0x037FF520)) {
                 Scheduler.Cycles += 2;
                 NoteBlock(ctx, 0x037FF51C);
@@ -414,14 +413,14 @@ public static partial class Funcs {
             }
             while (true) {
                 Scheduler.Cycles += 4;
-                r32 r0_1 = /*abs32*/Word(0x037FF524);
+                uint r0_1 = /*abs32*/Word(0x037FF524);
                 Scheduler.Cycles += CPUTiming.JumpCycles(r0_1, false);
                 if ((r0_1 & ~1u) != r14_1) {
                     if ((r0_1 & ~1u) == 0x037FF520)
                         continue;
                     if (((r0_1 & ~1u) - 0x037FF51E) < 6)
                         throw JumpError("FUN_037FF51C", 0x037FF520, r0_1);
-                    r32 tailRet = /*reg*/ctx.R14;
+                    uint tailRet = /*reg*/ctx.R14;
                     IndirectJump(ctx, r0_1);
                     TailJump(ctx, tailRet, r14_1);
                 }
@@ -439,14 +438,14 @@ public static partial class Funcs {
         /// </summary>
         public static void FUN_037FF528(RecompContext ctx) {
             NoteEntry(0x037FF528);
-            r32 r14_2 = /*reg*/ctx.R14 & ~1u;
+            uint r14_2 = /*reg*/ctx.R14 & ~1u;
             if (!HasPendingResume || !TakePendingResume(0x037FF53C)) {
                 Scheduler.Cycles += 20;
                 NoteBlock(ctx, 0x037FF528);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     HandleEvents(ctx, 0x037FF528);
-                r32 r12 = /*reg*/ctx.R13;
-                r32 r0_1 = r12 - 24;
+                uint r12 = /*reg*/ctx.R13;
+                uint r0_1 = r12 - 24;
                 Write32(r0_1, /*reg*/ctx.R3);
                 Write32(r0_1 + 4, /*reg*/ctx.R4);
                 Write32(r0_1 + 8, /*reg*/ctx.R5);
@@ -461,9 +460,9 @@ public static partial class Funcs {
                 // The first stacked argument sits just above the 24 bytes pushed here. R5 becomes
                 // 1 only when this argument is zero.
                 ctx.R2 = Word(ctx.R13 + 24);
-                ctx.R3 = (r32)((r32)ctx.R4 << 3);
+                ctx.R3 = (uint)((uint)ctx.R4 << 3);
                 ctx.R5 = 0;
-                r32 r0_2 = /*reg*/ctx.R2;
+                uint r0_2 = /*reg*/ctx.R2;
                 ctx.Z = r0_2 == 0;
                 if (!ctx.Z) {
                     Scheduler.Cycles += 4;
@@ -476,10 +475,10 @@ public static partial class Funcs {
             while (true) {
                 Scheduler.Cycles += 46;
                 ctx.R7 = Word(ctx.R13 + 28);
-                ctx.R1 = (r32)((r32)ctx.R1 << 3);
-                ctx.R5 = (r32)((r32)ctx.R5 << 2);
+                ctx.R1 = (uint)((uint)ctx.R1 << 3);
+                ctx.R5 = (uint)((uint)ctx.R5 << 2);
                 ctx.R2 = Word(ctx.R13 + 32);
-                ctx.R7 = (r32)((r32)ctx.R7 << 1);
+                ctx.R7 = (uint)((uint)ctx.R7 << 1);
                 // Packed byte = R1<<3 | R5<<2 | (word at SP+28)<<1 | (word at SP+32). With all
                 // four equal to 1 this gives 8|4|2|1 = 0x0F. Any bits above bit 7 are dropped by
                 // the byte store.
@@ -491,9 +490,9 @@ public static partial class Funcs {
                 ctx.R1 = /*reg*/ctx.R2;
                 ctx.R1 = ctx.R1 + 8;
                 Write32(ctx.R3 + ctx.R1, ctx.R0);
-                r32 r0_2 = /*reg*/ctx.R2;
-                r32 r2 = 12;
-                r32 r12_1 = r0_2 + r2;
+                uint r0_2 = /*reg*/ctx.R2;
+                uint r2 = 12;
+                uint r12_1 = r0_2 + r2;
                 ctx.N = (int)r12_1 < 0;
                 ctx.Z = r12_1 == 0;
                 ctx.C = r12_1 < r0_2;
@@ -501,8 +500,8 @@ public static partial class Funcs {
                 ctx.R2 = r12_1;
                 Write16(ctx.R3 + ctx.R2, (ushort)ctx.R6);
                 // Pops R3-R7, then pops the saved R14 into R3 as the return target checked below.
-                r32 r13 = /*reg*/ctx.R13;
-                r32 r0_3 = r13;
+                uint r13 = /*reg*/ctx.R13;
+                uint r0_3 = r13;
                 ctx.R3 = Read32(r0_3);
                 ctx.R4 = Read32(r0_3 + 4);
                 ctx.R5 = Read32(r0_3 + 8);
@@ -510,11 +509,11 @@ public static partial class Funcs {
                 ctx.R7 = Read32(r0_3 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(r0_3, 5);
                 ctx.R13 = r13 + 20;
-                r32 r0_4 = ctx.R13;
-                r32 r12_2 = r0_4;
+                uint r0_4 = ctx.R13;
+                uint r12_2 = r0_4;
                 ctx.R3 = Read32(r12_2);
                 ctx.R13 = r0_4 + 4;
-                r32 r3_1 = ctx.R3;
+                uint r3_1 = ctx.R3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r3_1, (r3_1 & 1) != 0);
                 if ((r3_1 & ~1u) != r14_2) {
                     // 0x037FF53C is a resume point inside this routine, so the body is run again
@@ -525,7 +524,7 @@ public static partial class Funcs {
                     // rejected.
                     if (((r3_1 & ~1u) - 0x037FF52A) < 54)
                         throw JumpError("FUN_037FF528", 0x037FF55E, r3_1);
-                    r32 tailRet = /*reg*/ctx.R14;
+                    uint tailRet = /*reg*/ctx.R14;
                     IndirectJump(ctx, r3_1);
                     TailJump(ctx, tailRet, r14_2);
                 }
@@ -541,7 +540,7 @@ public static partial class Funcs {
         /// </summary>
         public static void FUN_037FF564(RecompContext ctx) {
             NoteEntry(0x037FF564);
-            r32 r14_2 = /*reg*/ctx.R14 & ~1u;
+            uint r14_2 = /*reg*/ctx.R14 & ~1u;
             if (!HasPendingResume || !TakePendingResume(0x037FF572)) {
                 Scheduler.Cycles += 14;
                 NoteBlock(ctx, 0x037FF564);
@@ -550,25 +549,25 @@ public static partial class Funcs {
                 ctx.R1 = Word(0x037FF578);
                 ctx.R1 = Read8(ctx.R0 + ctx.R1);
                 ctx.R0 = 128;
-                r32 r4_1 = ctx.R0 & ctx.R1;
+                uint r4_1 = ctx.R0 & ctx.R1;
                 ctx.Z = r4_1 == 0;
                 if (ctx.Z) {
                     Scheduler.Cycles += 4;
                 }
                 else {
                     Scheduler.Cycles += 4;
-                    r32 r0_2 = 1;
+                    uint r0_2 = 1;
                     ctx.N = (int)r0_2 < 0;
                     ctx.Z = r0_2 == 0;
                     ctx.R0 = r0_2;
-                    r32 r3_1 = /*reg*/ctx.R14;
+                    uint r3_1 = /*reg*/ctx.R14;
                     Scheduler.Cycles += CPUTiming.JumpCycles(r3_1, (r3_1 & 1) != 0);
                     if ((r3_1 & ~1u) != r14_2) {
                         if ((r3_1 & ~1u) == 0x037FF572)
                             goto resume_0x037FF572;
                         if (((r3_1 & ~1u) - 0x037FF566) < 16u)
                             throw JumpError("FUN_037FF564", 0x037FF570, r3_1);
-                        r32 tailRet = /*reg*/ctx.R14;
+                        uint tailRet = /*reg*/ctx.R14;
                         IndirectJump(ctx, r3_1);
                         TailJump(ctx, tailRet, r14_2);
                     }
@@ -580,18 +579,18 @@ public static partial class Funcs {
             resume_0x037FF572:
             while (true) {
                 Scheduler.Cycles += 4;
-                r32 r0_4 = 0;
+                uint r0_4 = 0;
                 ctx.N = (int)r0_4 < 0;
                 ctx.Z = r0_4 == 0;
                 ctx.R0 = r0_4;
-                r32 r15_1 = /*reg*/ctx.R14;
+                uint r15_1 = /*reg*/ctx.R14;
                 Scheduler.Cycles += CPUTiming.JumpCycles(r15_1, (r15_1 & 1) != 0);
                 if ((r15_1 & ~1u) != r14_2) {
                     if ((r15_1 & ~1u) == 0x037FF572)
                         continue;
                     if (((r15_1 & ~1u) - 0x037FF566) < 16u)
                         throw JumpError("FUN_037FF564", 0x037FF574, r15_1);
-                    r32 tailRet = /*reg*/ctx.R14;
+                    uint tailRet = /*reg*/ctx.R14;
                     IndirectJump(ctx, r15_1);
                     TailJump(ctx, tailRet, r14_2);
                 }

@@ -1,5 +1,4 @@
 using System;
-using FuncOverride = global::RecompiledFuncs.ARM9.Funcs;
 using CPUTiming = global::LibRecomp.ARM9.CPUTiming;
 using Scheduler = global::NTRModern.ARM9.Scheduler;
 

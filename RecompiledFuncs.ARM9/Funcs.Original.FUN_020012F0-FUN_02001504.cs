@@ -2,7 +2,6 @@ using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using LR = LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {

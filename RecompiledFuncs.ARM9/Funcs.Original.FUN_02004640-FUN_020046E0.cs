@@ -3,16 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.Scheduler;
-using f32 = System.Single;
-using f64 = System.Double;
-using s8 = System.SByte;
-using s16 = System.Int16;
-using s32 = System.Int32;
-using s64 = System.Int64;
-using u8 = System.Byte;
-using u16 = System.UInt16;
-using u32 = System.UInt32;
-using u64 = System.UInt64;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

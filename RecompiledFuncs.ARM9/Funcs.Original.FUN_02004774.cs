@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using LoadsARM9 = global::LibRecomp.ARM9.Loads;
-using StoresARM9 = global::LibRecomp.ARM9.Stores;
 using MemoryARM9 = global::NTRModern.ARM9.Memory;
 using SchedulerARM9 = global::NTRModern.ARM9.Scheduler;
 

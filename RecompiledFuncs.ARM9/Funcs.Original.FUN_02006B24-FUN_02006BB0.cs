@@ -5,7 +5,6 @@ using LibRecomp;
 using ARM = LibRecomp.ARM9;
 using ARM9 = NTRModern.ARM9;
 using Loads = LibRecomp.ARM9.Loads;
-using Recomp = LibRecomp.ARM9.Recomp;
 
 public static partial class Funcs
 {

@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using LibRecomp;
 using NTRModern;
-using Rude = LibRecomp.ARM9.Recomp;
+using Recomp = LibRecomp.ARM9.Recomp;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Memory = NTRModern.ARM9.Memory;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
@@ -23,37 +23,37 @@ public static partial class Funcs
     {
         public static void FUN_020077F4(RecompContext ctx)
         {
-            Rude.NoteEntry(0x020077f4);
+            Recomp.NoteEntry(0x020077f4);
             // Return address with the Thumb bit cleared, compared against the popped PC to
             // recognise a normal return.
             var ret = ctx.R14 & ~1u;
 
             // Re-entry after an unwind: each address is a point just after a call, and it must
             // also appear among the labels in the switch after the final pop.
-            if (Rude.HasPendingResume)
+            if (Recomp.HasPendingResume)
             {
-                if (Rude.TakePendingResume(0x02007818))
+                if (Recomp.TakePendingResume(0x02007818))
                     goto L_02007818;
-                if (Rude.TakePendingResume(0x0200783a))
+                if (Recomp.TakePendingResume(0x0200783a))
                     goto L_0200783a;
-                if (Rude.TakePendingResume(0x0200784e))
+                if (Recomp.TakePendingResume(0x0200784e))
                     goto L_0200784e;
-                if (Rude.TakePendingResume(0x02007862))
+                if (Recomp.TakePendingResume(0x02007862))
                     goto L_02007862;
-                if (Rude.TakePendingResume(0x02007866))
+                if (Recomp.TakePendingResume(0x02007866))
                     goto L_02007866;
-                if (Rude.TakePendingResume(0x02007868))
+                if (Recomp.TakePendingResume(0x02007868))
                     goto L_02007868;
-                if (Rude.TakePendingResume(0x02007876))
+                if (Recomp.TakePendingResume(0x02007876))
                     goto L_02007876;
-                if (Rude.TakePendingResume(0x02007878))
+                if (Recomp.TakePendingResume(0x02007878))
                     goto L_02007878;
             }
 
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020077E0, 6, true) + CPUTiming.FetchCycles(0x02007800, 10, true);
-            Rude.NoteBlock(ctx, 0x020077f4);
+            Recomp.NoteBlock(ctx, 0x020077f4);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
-                Rude.HandleEvents(ctx, 0x020077f4);
+                Recomp.HandleEvents(ctx, 0x020077f4);
             {
                 // Saves R4-R7 and LR as five words below SP, the lowest register at the lowest
                 // address; the pop at the end reads them back in the same order.
@@ -118,12 +118,12 @@ public static partial class Funcs
                 // Bit 0 of the target selects Thumb or ARM timing for the jump.
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                 ctx.R14 = 0x02007819u;
-                var functionPtr = Rude.LookupFunc(target);
+                var functionPtr = Recomp.LookupFunc(target);
                 functionPtr.Invoke(ctx);
             }
             // While unwinding, execution goes on only if the unwind resumes at this call's return
             // point; otherwise the unwind passes up to the caller.
-            if (Rude.IsUnwinding && !Rude.TryResumeAt(0x02007818))
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02007818))
             {
                 return;
             }
@@ -270,10 +270,10 @@ public static partial class Funcs
                 ctx.R14 = 0x02007863u;
                 Scheduler.Cycles += CPUTiming.JumpCycles(target, (target & 1u) != 0u);
                 ctx.R14 = 0x02007863u;
-                var functionPtr = Rude.LookupFunc(target);
+                var functionPtr = Recomp.LookupFunc(target);
                 functionPtr.Invoke(ctx);
             }
-            if (Rude.IsUnwinding && !Rude.TryResumeAt(0x02007862))
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02007862))
             {
                 return;
             }
@@ -314,10 +314,10 @@ public static partial class Funcs
             ctx.R14 = 0x02007877u;
             // The call is bracketed by push and pop so an unwind can be matched to return point
             // 0x02007876.
-            Rude.PushActiveCall(0x02007876);
+            Recomp.PushActiveCall(0x02007876);
             Funcs.FUN_020061F4(ctx);
-            Rude.PopActiveCall();
-            if (Rude.IsUnwinding && !Rude.TryResumeAt(0x02007876))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02007876))
             {
                 return;
             }
@@ -383,11 +383,11 @@ public static partial class Funcs
                 // inside this body that is not a label above throws instead of running on.
                 if ((newPC & ~1u) - 0x020077f6u < 0x92u)
                 {
-                    throw Rude.JumpError("FUN_020077F4", 0x0200787cu, newPC);
+                    throw Recomp.JumpError("FUN_020077F4", 0x0200787cu, newPC);
                 }
                 var lr = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, newPC);
-                Rude.TailJump(ctx, lr, ret);
+                Recomp.TailJump(ctx, lr, ret);
             }
             // Bit 5 of CPSR, the Thumb bit, is set from bit 0 of the return address.
             RET:
@@ -397,21 +397,21 @@ public static partial class Funcs
 
         public static void FUN_02007888(RecompContext ctx)
         {
-            Rude.NoteEntry(0x02007888);
+            Recomp.NoteEntry(0x02007888);
             var ret = ctx.R14 & ~1u;
 
-            if (Rude.HasPendingResume)
+            if (Recomp.HasPendingResume)
             {
-                if (Rude.TakePendingResume(0x0200789a))
+                if (Recomp.TakePendingResume(0x0200789a))
                     goto L_0200789a;
-                if (Rude.TakePendingResume(0x020078ac))
+                if (Recomp.TakePendingResume(0x020078ac))
                     goto L_020078ac;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(0x02007880, 8, true);
-            Rude.NoteBlock(ctx, 0x02007888);
+            Recomp.NoteBlock(ctx, 0x02007888);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
-                Rude.HandleEvents(ctx, 0x02007888);
+                Recomp.HandleEvents(ctx, 0x02007888);
             {
                 var ea = ctx.R13;
                 var ptr = ea - 8;
@@ -471,10 +471,10 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020077f4, true);
             ctx.R14 = 0x020078adu;
-            Rude.PushActiveCall(0x020078ac);
+            Recomp.PushActiveCall(0x020078ac);
             Funcs.FUN_020077F4(ctx);
-            Rude.PopActiveCall();
-            if (Rude.IsUnwinding && !Rude.TryResumeAt(0x020078ac))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020078ac))
             {
                 return;
             }
@@ -501,11 +501,11 @@ public static partial class Funcs
                 // a known label throws.
                 if ((newPC & ~1u) - 0x0200788au < 0x24u)
                 {
-                    throw Rude.JumpError("FUN_02007888", 0x020078acu, newPC);
+                    throw Recomp.JumpError("FUN_02007888", 0x020078acu, newPC);
                 }
                 var lr = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, newPC);
-                Rude.TailJump(ctx, lr, ret);
+                Recomp.TailJump(ctx, lr, ret);
             }
             RET:
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 255);
@@ -514,21 +514,21 @@ public static partial class Funcs
 
         public static void FUN_020078B0(RecompContext ctx)
         {
-            Rude.NoteEntry(0x020078b0);
+            Recomp.NoteEntry(0x020078b0);
             var ret = ctx.R14 & ~1u;
 
-            if (Rude.HasPendingResume)
+            if (Recomp.HasPendingResume)
             {
-                if (Rude.TakePendingResume(0x020078c2))
+                if (Recomp.TakePendingResume(0x020078c2))
                     goto L_020078c2;
-                if (Rude.TakePendingResume(0x020078d4))
+                if (Recomp.TakePendingResume(0x020078d4))
                     goto L_020078d4;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020078A0, 8, true);
-            Rude.NoteBlock(ctx, 0x020078b0);
+            Recomp.NoteBlock(ctx, 0x020078b0);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
-                Rude.HandleEvents(ctx, 0x020078b0);
+                Recomp.HandleEvents(ctx, 0x020078b0);
             {
                 var ea = ctx.R13;
                 var ptr = ea - 8;
@@ -579,10 +579,10 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020077f4, true);
             ctx.R14 = 0x020078d5u;
-            Rude.PushActiveCall(0x020078d4);
+            Recomp.PushActiveCall(0x020078d4);
             Funcs.FUN_020077F4(ctx);
-            Rude.PopActiveCall();
-            if (Rude.IsUnwinding && !Rude.TryResumeAt(0x020078d4))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020078d4))
             {
                 return;
             }
@@ -609,11 +609,11 @@ public static partial class Funcs
                 // a known label throws.
                 if ((newPC & ~1u) - 0x020078b2u < 0x24u)
                 {
-                    throw Rude.JumpError("FUN_020078B0", 0x020078d4u, newPC);
+                    throw Recomp.JumpError("FUN_020078B0", 0x020078d4u, newPC);
                 }
                 var lr = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, newPC);
-                Rude.TailJump(ctx, lr, ret);
+                Recomp.TailJump(ctx, lr, ret);
             }
             RET:
             ctx.WriteCPSR((ctx.CPSR & ~0x20u) | (newPC & 1) << 5, 255);

@@ -3,7 +3,6 @@ using NTRModern.ARM9;
 using RecompiledFuncs.ARM9;
 using static LibRecomp.ARM9.Loads;
 using static NTRModern.ARM9.Memory;
-using Math = System.Math;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
 

@@ -5,7 +5,6 @@ using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
 using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;
 using RecompContext = LibRecomp.RecompContext;
 

@@ -3,9 +3,7 @@ namespace RecompiledFuncs.ARM9;
 using System;
 using Recomp = LibRecomp.ARM9.Recomp;
 using static LibRecomp.Shifter;
-using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using Loads = LibRecomp.ARM9.Loads;
 using Timing = LibRecomp.ARM9.CPUTiming;
 using RecompContext = LibRecomp.RecompContext;
 

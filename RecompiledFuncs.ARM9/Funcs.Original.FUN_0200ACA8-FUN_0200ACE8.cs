@@ -2,7 +2,7 @@ using System;
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using Re = LibRecomp.ARM9.Recomp;
+using Recomp = LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {
@@ -16,23 +16,23 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0200ACA8(RecompContext ctx)
             {
-                Re.NoteEntry(0x0200ACA8);
+                Recomp.NoteEntry(0x0200ACA8);
                 const uint _RetMask = 0xFFFFFFFEU;
                 // _RetMasked is the caller's return address without the state bit. A jump target
                 // that masks to this value is an ordinary return and needs no dispatch.
                 uint _RetMasked = ctx.R14 & _RetMask;
                 // When an unwind resumes at 0x0200ACB4, the first block is skipped and only the
                 // exit block that sets R0 to 3 runs.
-                bool resumeAtExit = Re.HasPendingResume && Re.TakePendingResume(0x0200ACB4);
+                bool resumeAtExit = Recomp.HasPendingResume && Recomp.TakePendingResume(0x0200ACB4);
                 if (!resumeAtExit)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x0200ACA0, 4, true);
-                    Re.NoteBlock(ctx, 0x0200ACA8);
+                    Recomp.NoteBlock(ctx, 0x0200ACA8);
                     // Pending scheduler events are handled before the block body runs, as soon as
                     // the cycle counter reaches the next event time.
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                     {
-                        Re.HandleEvents(ctx, 0x0200ACA8);
+                        Recomp.HandleEvents(ctx, 0x0200ACA8);
                     }
                     Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0200ACB8);
                     ctx.R0 = 0x021166AC;
@@ -78,11 +78,11 @@ namespace RecompiledFuncs.ARM9
                                 // they raise a jump error.
                                 if (((tmp_5_1 & _RetMask) >= 0x0200ACAA) && ((tmp_5_1 & _RetMask) < 0x0200ACBC))
                                 {
-                                    throw Re.JumpError("FUN_0200ACA8", 0x0200ACB2, tmp_5_1);
+                                    throw Recomp.JumpError("FUN_0200ACA8", 0x0200ACB2, tmp_5_1);
                                 }
                                 var tmp_jr = ctx.R14;
-                                Re.IndirectJump(ctx, tmp_5_1);
-                                Re.TailJump(ctx, tmp_jr, _RetMasked);
+                                Recomp.IndirectJump(ctx, tmp_5_1);
+                                Recomp.TailJump(ctx, tmp_jr, _RetMasked);
                             }
                         }
                         if (!jumpToExit)
@@ -112,11 +112,11 @@ namespace RecompiledFuncs.ARM9
                         }
                         if (((tmp_7_1 & _RetMask) >= 0x0200ACAA) && ((tmp_7_1 & _RetMask) < 0x0200ACBC))
                         {
-                            throw Re.JumpError("FUN_0200ACA8", 0x0200ACB6, tmp_7_1);
+                            throw Recomp.JumpError("FUN_0200ACA8", 0x0200ACB6, tmp_7_1);
                         }
                         var tmp_8_1 = ctx.R14;
-                        Re.IndirectJump(ctx, tmp_7_1);
-                        Re.TailJump(ctx, tmp_8_1, _RetMasked);
+                        Recomp.IndirectJump(ctx, tmp_7_1);
+                        Recomp.TailJump(ctx, tmp_8_1, _RetMasked);
                     }
                     break;
                 }
@@ -132,28 +132,28 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0200ACBC(RecompContext ctx)
             {
-                Re.NoteEntry(0x0200ACBC);
+                Recomp.NoteEntry(0x0200ACBC);
                 const uint _RetMask = 0xFFFFFFFEU;
                 uint _RetMasked = ctx.R14 & _RetMask;
                 // resume numbers the entry points: 0 is the start, 1 follows the first call
                 // (0x0200ACC2), 2 follows the second call (0x0200ACD2), 3 is the label that zeroes
                 // R0 (0x0200ACE0) and 4 is the final pop (0x0200ACE2).
                 int resume = 0;
-                if (Re.HasPendingResume)
+                if (Recomp.HasPendingResume)
                 {
-                    if (Re.TakePendingResume(0x0200ACC2))
+                    if (Recomp.TakePendingResume(0x0200ACC2))
                     {
                         resume = 1;
                     }
-                    else if (Re.TakePendingResume(0x0200ACD2))
+                    else if (Recomp.TakePendingResume(0x0200ACD2))
                     {
                         resume = 2;
                     }
-                    else if (Re.TakePendingResume(0x0200ACE0))
+                    else if (Recomp.TakePendingResume(0x0200ACE0))
                     {
                         resume = 3;
                     }
-                    else if (Re.TakePendingResume(0x0200ACE2))
+                    else if (Recomp.TakePendingResume(0x0200ACE2))
                     {
                         resume = 4;
                     }
@@ -161,10 +161,10 @@ namespace RecompiledFuncs.ARM9
                 if (resume == 0)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x0200ACA0, 2, true) + CPUTiming.FetchCycles(0x0200ACC0, 1, true);
-                    Re.NoteBlock(ctx, 0x0200ACBC);
+                    Recomp.NoteBlock(ctx, 0x0200ACBC);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                     {
-                        Re.HandleEvents(ctx, 0x0200ACBC);
+                        Recomp.HandleEvents(ctx, 0x0200ACBC);
                     }
                     var tmp_1_1 = ctx.R13;
                     var tmp_2_1 = tmp_1_1 - 8;
@@ -181,12 +181,12 @@ namespace RecompiledFuncs.ARM9
                     // The active call is recorded so an unwind can resume at 0x0200ACC2. If
                     // unwinding is under way and this frame is not the resume point, the routine
                     // returns at once and leaves the unwind to outer frames.
-                    Re.PushActiveCall(0x0200ACC2);
+                    Recomp.PushActiveCall(0x0200ACC2);
                     Funcs.FUN_0200ACA8(ctx);
-                    Re.PopActiveCall();
-                    if (Re.IsUnwinding)
+                    Recomp.PopActiveCall();
+                    if (Recomp.IsUnwinding)
                     {
-                        if (!Re.TryResumeAt(0x0200ACC2))
+                        if (!Recomp.TryResumeAt(0x0200ACC2))
                         {
                             return;
                         }
@@ -221,12 +221,12 @@ namespace RecompiledFuncs.ARM9
                         ctx.R0 = Loads.Word(ctx.R0 + 4);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x02003B80, false);
                         ctx.R14 = 0x0200ACD3;
-                        Re.PushActiveCall(0x0200ACD2);
+                        Recomp.PushActiveCall(0x0200ACD2);
                         Funcs.FUN_02003B80(ctx);
-                        Re.PopActiveCall();
-                        if (Re.IsUnwinding)
+                        Recomp.PopActiveCall();
+                        if (Recomp.IsUnwinding)
                         {
-                            if (!Re.TryResumeAt(0x0200ACD2))
+                            if (!Recomp.TryResumeAt(0x0200ACD2))
                             {
                                 return;
                             }
@@ -290,11 +290,11 @@ namespace RecompiledFuncs.ARM9
                             {
                                 if (((tmp_20_1 & _RetMask) >= 0x0200ACBE) && ((tmp_20_1 & _RetMask) < 0x0200ACE8))
                                 {
-                                    throw Re.JumpError("FUN_0200ACBC", 0x0200ACDE, tmp_20_1);
+                                    throw Recomp.JumpError("FUN_0200ACBC", 0x0200ACDE, tmp_20_1);
                                 }
                                 var tmp_21_1 = ctx.R14;
-                                Re.IndirectJump(ctx, tmp_20_1);
-                                Re.TailJump(ctx, tmp_21_1, _RetMasked);
+                                Recomp.IndirectJump(ctx, tmp_20_1);
+                                Recomp.TailJump(ctx, tmp_21_1, _RetMasked);
                             }
                         }
                         if (!reentered)
@@ -342,11 +342,11 @@ namespace RecompiledFuncs.ARM9
                     }
                     if (((tmp_25_1 & _RetMask) >= 0x0200ACBE) && ((tmp_25_1 & _RetMask) < 0x0200ACE8))
                     {
-                        throw Re.JumpError("FUN_0200ACBC", 0x0200ACE2, tmp_25_1);
+                        throw Recomp.JumpError("FUN_0200ACBC", 0x0200ACE2, tmp_25_1);
                     }
                     var tmp_27_1 = ctx.R14;
-                    Re.IndirectJump(ctx, tmp_25_1);
-                    Re.TailJump(ctx, tmp_27_1, _RetMasked);
+                    Recomp.IndirectJump(ctx, tmp_25_1);
+                    Recomp.TailJump(ctx, tmp_27_1, _RetMasked);
                     break;
                 }
                 ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_25_1 & 0b1) << 5), 0xFF);
@@ -360,29 +360,29 @@ namespace RecompiledFuncs.ARM9
             /// </summary>
             public static void FUN_0200ACE8(RecompContext ctx)
             {
-                Re.NoteEntry(0x0200ACE8);
+                Recomp.NoteEntry(0x0200ACE8);
                 const uint _RetMask = 0xFFFFFFFEU;
                 uint _RetMasked = ctx.R14 & _RetMask;
                 int resume = 0;
-                if (Re.HasPendingResume)
+                if (Recomp.HasPendingResume)
                 {
-                    if (Re.TakePendingResume(0x0200ACF0))
+                    if (Recomp.TakePendingResume(0x0200ACF0))
                     {
                         resume = 1;
                     }
-                    else if (Re.TakePendingResume(0x0200AD00))
+                    else if (Recomp.TakePendingResume(0x0200AD00))
                     {
                         resume = 2;
                     }
-                    else if (Re.TakePendingResume(0x0200AD18))
+                    else if (Recomp.TakePendingResume(0x0200AD18))
                     {
                         resume = 3;
                     }
-                    else if (Re.TakePendingResume(0x0200AD24))
+                    else if (Recomp.TakePendingResume(0x0200AD24))
                     {
                         resume = 4;
                     }
-                    else if (Re.TakePendingResume(0x0200AD2A))
+                    else if (Recomp.TakePendingResume(0x0200AD2A))
                     {
                         resume = 5;
                     }
@@ -390,10 +390,10 @@ namespace RecompiledFuncs.ARM9
                 if (resume == 0)
                 {
                     Scheduler.Cycles += CPUTiming.FetchCycles(0x0200ACE0, 4, true);
-                    Re.NoteBlock(ctx, 0x0200ACE8);
+                    Recomp.NoteBlock(ctx, 0x0200ACE8);
                     if (Scheduler.Cycles >= Scheduler.NextEvent)
                     {
-                        Re.HandleEvents(ctx, 0x0200ACE8);
+                        Recomp.HandleEvents(ctx, 0x0200ACE8);
                     }
                     var tmp_1_1 = ctx.R13;
                     // R0 to R3 are spilled just below the caller's stack arguments. This makes the
@@ -419,12 +419,12 @@ namespace RecompiledFuncs.ARM9
                     ctx.R13 = tmp_3_1 - 16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x0200ACA8, true);
                     ctx.R14 = 0x0200ACF1;
-                    Re.PushActiveCall(0x0200ACF0);
+                    Recomp.PushActiveCall(0x0200ACF0);
                     Funcs.FUN_0200ACA8(ctx);
-                    Re.PopActiveCall();
-                    if (Re.IsUnwinding)
+                    Recomp.PopActiveCall();
+                    if (Recomp.IsUnwinding)
                     {
-                        if (!Re.TryResumeAt(0x0200ACF0))
+                        if (!Recomp.TryResumeAt(0x0200ACF0))
                         {
                             return;
                         }
@@ -459,12 +459,12 @@ namespace RecompiledFuncs.ARM9
                         ctx.R0 = Loads.Word(ctx.R0 + 4);
                         Scheduler.Cycles += CPUTiming.JumpCycles(0x02003B80, false);
                         ctx.R14 = 0x0200AD01;
-                        Re.PushActiveCall(0x0200AD00);
+                        Recomp.PushActiveCall(0x0200AD00);
                         Funcs.FUN_02003B80(ctx);
-                        Re.PopActiveCall();
-                        if (Re.IsUnwinding)
+                        Recomp.PopActiveCall();
+                        if (Recomp.IsUnwinding)
                         {
-                            if (!Re.TryResumeAt(0x0200AD00))
+                            if (!Recomp.TryResumeAt(0x0200AD00))
                             {
                                 return;
                             }
@@ -518,10 +518,10 @@ namespace RecompiledFuncs.ARM9
                         if (resume == 3)
                         {
                             Scheduler.Cycles += CPUTiming.FetchCycles(0x0200AD00, 4, true) + CPUTiming.FetchCycles(0x0200AD20, 1, true);
-                            Re.NoteBlock(ctx, 0x0200AD18);
+                            Recomp.NoteBlock(ctx, 0x0200AD18);
                             if (Scheduler.Cycles >= Scheduler.NextEvent)
                             {
-                                Re.HandleEvents(ctx, 0x0200AD18);
+                                Recomp.HandleEvents(ctx, 0x0200AD18);
                             }
                             // R5 is advanced before the load, and the word read is at R5 - 4. Each
                             // pass therefore reads the next value exactly once.
@@ -606,11 +606,11 @@ namespace RecompiledFuncs.ARM9
                     }
                     if (((tmp_29_1 & _RetMask) >= 0x0200ACEA) && ((tmp_29_1 & _RetMask) < 0x0200AD38))
                     {
-                        throw Re.JumpError("FUN_0200ACE8", 0x0200AD30, tmp_29_1);
+                        throw Recomp.JumpError("FUN_0200ACE8", 0x0200AD30, tmp_29_1);
                     }
                     var tmp_30_1 = ctx.R14;
-                    Re.IndirectJump(ctx, tmp_29_1);
-                    Re.TailJump(ctx, tmp_30_1, _RetMasked);
+                    Recomp.IndirectJump(ctx, tmp_29_1);
+                    Recomp.TailJump(ctx, tmp_30_1, _RetMasked);
                     break;
                 }
                 ctx.WriteCPSR((ctx.CPSR & ~0x20U) | ((tmp_29_1 & 0b1) << 5), 0xFF);

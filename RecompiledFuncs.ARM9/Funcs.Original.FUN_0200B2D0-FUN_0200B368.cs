@@ -3,7 +3,6 @@ using LR = LibRecomp.ARM9.Recomp;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Loads = LibRecomp.ARM9.Loads;
 using RecompContext = LibRecomp.RecompContext;
-using Unsafe = System.Runtime.CompilerServices.Unsafe;
 using NTRModern.ARM9;
 
 namespace RecompiledFuncs.ARM9;

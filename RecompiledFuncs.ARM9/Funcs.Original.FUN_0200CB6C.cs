@@ -1,7 +1,6 @@
 using System;
 using LibRecomp;
 using LibRecomp.ARM9;
-using Debugger = System.Diagnostics.Debugger;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Stores;
 using static NTRModern.ARM9.Memory;

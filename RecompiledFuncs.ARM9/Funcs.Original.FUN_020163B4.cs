@@ -1,7 +1,6 @@
 using System;
 using LibRecomp;
 using LibRecomp.ARM9;
-using Debug = global::System.Diagnostics.Debug;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static LibRecomp.ARM9.CPUTiming;

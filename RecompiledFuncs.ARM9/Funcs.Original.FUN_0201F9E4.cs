@@ -1,5 +1,4 @@
 using static NTRModern.ARM9.Memory;
-using Memory = NTRModern.ARM9.Memory;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Recomp = LibRecomp.ARM9.Recomp;

@@ -20,8 +20,6 @@ using static NTRModern.ARM9.Scheduler;
 
 
 
-using Memory = NTRModern.ARM9.Memory;
-using Scheduler = NTRModern.ARM9.Scheduler;
 using Funcs = RecompiledFuncs.ARM9.Funcs;
 
 namespace RecompiledFuncs.ARM9;

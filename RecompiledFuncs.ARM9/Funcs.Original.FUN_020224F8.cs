@@ -1,4 +1,3 @@
-using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -17,7 +16,7 @@ public static partial class Funcs
             LibRecomp.ARM9.Recomp.NoteEntry(0x20224f8);
             // The return address with the Thumb bit cleared. Every exit compares the popped LR
             // against it to tell an ordinary return from a jump elsewhere.
-            u32 caller_mode = ctx.R14 & ~1u;
+            uint caller_mode = ctx.R14 & ~1u;
             // When an unwind is being resumed, control re-enters at the call site that
             // PushActiveCall recorded and skips the prologue. It relies on the stack frame written
             // on the first entry still being in emulated memory. Some resume points go to loc_
@@ -49,10 +48,10 @@ public static partial class Funcs
             if (NTRModern.ARM9.Scheduler.Cycles >= NTRModern.ARM9.Scheduler.NextEvent)
                 LibRecomp.ARM9.Recomp.HandleEvents(ctx, 0x20224f8);
             // PUSH { r4, r5, r6, r7, lr }
-            u32 sp_1 = ctx.R13;
+            uint sp_1 = ctx.R13;
             // R4 goes at the lowest address and LR at SP-4, which matches the order POP reads them
             // back.
-            u32 addr_3 = sp_1 - 20u;
+            uint addr_3 = sp_1 - 20u;
             NTRModern.ARM9.Memory.Write32(addr_3, ctx.R4);
             NTRModern.ARM9.Memory.Write32(addr_3 + 4, ctx.R5);
             NTRModern.ARM9.Memory.Write32(addr_3 + 8, ctx.R6);
@@ -72,16 +71,16 @@ public static partial class Funcs
             // MOV r1, r5
             ctx.R1 = ctx.R5;
             // ADD r1, r1, #176
-            u32 op1_6 = ctx.R1;
-            u32 op2_6 = 0xb0;
-            u32 result_6 = unchecked(op1_6 + op2_6);
+            uint op1_6 = ctx.R1;
+            uint op2_6 = 0xb0;
+            uint result_6 = unchecked(op1_6 + op2_6);
             ctx.C = result_6 < op1_6;
             ctx.V = (int)((op1_6 ^ result_6) & (op2_6 ^ result_6)) < 0;
             ctx.R1 = result_6;
             // MOV r2, #64
             ctx.R2 = 0x40;
             // MOV r3, #0
-            u32 result_8 = 0x0;
+            uint result_8 = 0x0;
             ctx.N = (int)result_8 < 0;
             ctx.Z = result_8 == 0;
             ctx.R3 = result_8;
@@ -100,11 +99,11 @@ public static partial class Funcs
         recomp__resume_0x202250e:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022500, 2, true);
             // SUBS r0, r0, #64
-            u32 op1_12 = ctx.R0;
-            u32 op2_12 = 0x40;
+            uint op1_12 = ctx.R0;
+            uint op2_12 = 0x40;
             // The difference is zero only when the call returned exactly 64. Any other count,
             // smaller or larger, takes the failure path.
-            u32 result_12 = unchecked(op1_12 - op2_12);
+            uint result_12 = unchecked(op1_12 - op2_12);
             ctx.Z = result_12 == 0;
             ctx.C = op1_12 >= op2_12;
             ctx.V = (int)((op1_12 ^ op2_12) & (op1_12 ^ result_12)) < 0;
@@ -118,18 +117,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_19 = 0x0;
+            uint result_19 = 0x0;
             ctx.N = (int)result_19 < 0;
             ctx.Z = result_19 == 0;
             ctx.R0 = result_19;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_22 = ctx.R13;
-            u32 addr_22 = sp_22;
+            uint sp_22 = ctx.R13;
+            uint addr_22 = sp_22;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_22);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_22 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_22 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_22 + 12);
-            u32 value_24 = NTRModern.ARM9.Memory.Read32(addr_22 + 16);
+            uint value_24 = NTRModern.ARM9.Memory.Read32(addr_22 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_22, 5, false);
             ctx.R13 = sp_22 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_24, (value_24 & 1) != 0); // indirect
@@ -154,7 +153,7 @@ public static partial class Funcs
                 // below 0xA0, so that address goes on to IndirectJump instead.
                 if (((value_24 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x2022516, value_24); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 // Any other target is handed to IndirectJump. TailJump then gets R14 as it was
                 // before that jump, so the mode can be restored.
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_24); // switch end
@@ -170,11 +169,11 @@ public static partial class Funcs
             // ADD r4, sp, #4
             ctx.R4 = ctx.R13 + 4;
             // ADDS r0, r4, #0
-            u32 op1_26 = ctx.R4;
+            uint op1_26 = ctx.R4;
             // ADDS with #0 acts as a move that sets N and Z for the branch that follows. C and V
             // always come out false, because adding zero cannot carry or overflow.
-            u32 op2_26 = 0x0;
-            u32 result_26 = unchecked(op1_26 + op2_26);
+            uint op2_26 = 0x0;
+            uint result_26 = unchecked(op1_26 + op2_26);
             ctx.N = (int)result_26 < 0;
             ctx.Z = result_26 == 0;
             ctx.C = result_26 < op1_26;
@@ -192,16 +191,16 @@ public static partial class Funcs
             // MOV r0, r5
             ctx.R0 = ctx.R5;
             // ADDS r0, r0, #100
-            u32 op1_33 = ctx.R0;
-            u32 op2_33 = 0x64;
-            u32 result_33 = unchecked(op1_33 + op2_33);
+            uint op1_33 = ctx.R0;
+            uint op2_33 = 0x64;
+            uint result_33 = unchecked(op1_33 + op2_33);
             ctx.N = (int)result_33 < 0;
             ctx.Z = result_33 == 0;
             ctx.C = result_33 < op1_33;
             ctx.V = (int)((op1_33 ^ result_33) & (op2_33 ^ result_33)) < 0;
             ctx.R0 = result_33;
             // LDMIA r4!, { r1, r2 }
-            u32 addr_35 = ctx.R4;
+            uint addr_35 = ctx.R4;
             // Loads the two words at [sp+4] and [sp+8] as R1 and R2 and advances R4 to sp+12. R4
             // is not read again before it is overwritten.
             ctx.R1 = NTRModern.ARM9.Memory.Read32(addr_35);
@@ -219,9 +218,9 @@ public static partial class Funcs
         recomp__resume_0x202252a:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022520, 2, true);
             // CMP r0, #0
-            u32 op1_43 = ctx.R0;
-            u32 op2_43 = 0x0;
-            u32 result_43 = unchecked(op1_43 - op2_43);
+            uint op1_43 = ctx.R0;
+            uint op2_43 = 0x0;
+            uint result_43 = unchecked(op1_43 - op2_43);
             ctx.N = (int)result_43 < 0;
             ctx.Z = result_43 == 0;
             ctx.C = op1_43 >= op2_43;
@@ -244,9 +243,9 @@ public static partial class Funcs
         recomp__resume_0x2022532:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022520, 2, true);
             // ADDS r7, r0, #0
-            u32 op1_48 = ctx.R0;
-            u32 op2_48 = 0x0;
-            u32 result_48 = unchecked(op1_48 + op2_48);
+            uint op1_48 = ctx.R0;
+            uint op2_48 = 0x0;
+            uint result_48 = unchecked(op1_48 + op2_48);
             ctx.N = (int)result_48 < 0;
             ctx.Z = result_48 == 0;
             ctx.C = result_48 < op1_48;
@@ -262,18 +261,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_57 = 0x0;
+            uint result_57 = 0x0;
             ctx.N = (int)result_57 < 0;
             ctx.Z = result_57 == 0;
             ctx.R0 = result_57;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_60 = ctx.R13;
-            u32 addr_60 = sp_60;
+            uint sp_60 = ctx.R13;
+            uint addr_60 = sp_60;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_60);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_60 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_60 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_60 + 12);
-            u32 value_62 = NTRModern.ARM9.Memory.Read32(addr_60 + 16);
+            uint value_62 = NTRModern.ARM9.Memory.Read32(addr_60 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_60, 5, false);
             ctx.R13 = sp_60 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_62, (value_62 & 1) != 0); // indirect
@@ -290,7 +289,7 @@ public static partial class Funcs
                 }
                 if (((value_62 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x202253a, value_62); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_62); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
@@ -309,9 +308,9 @@ public static partial class Funcs
         recomp__resume_0x2022540:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022540, 3, true);
             // ADDS r4, r0, #0
-            u32 op1_72 = ctx.R0;
-            u32 op2_72 = 0x0;
-            u32 result_72 = unchecked(op1_72 + op2_72);
+            uint op1_72 = ctx.R0;
+            uint op2_72 = 0x0;
+            uint result_72 = unchecked(op1_72 + op2_72);
             ctx.N = (int)result_72 < 0;
             ctx.Z = result_72 == 0;
             ctx.C = result_72 < op1_72;
@@ -331,9 +330,9 @@ public static partial class Funcs
             // MOV r6, r0
             ctx.R6 = ctx.R0;
             // CMP r4, #0
-            u32 op1_76 = ctx.R4;
-            u32 op2_76 = 0x0;
-            u32 result_76 = unchecked(op1_76 - op2_76);
+            uint op1_76 = ctx.R4;
+            uint op2_76 = 0x0;
+            uint result_76 = unchecked(op1_76 - op2_76);
             ctx.Z = result_76 == 0;
             ctx.C = op1_76 >= op2_76;
             ctx.V = (int)((op1_76 ^ op2_76) & (op1_76 ^ result_76)) < 0;
@@ -347,18 +346,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_80 = 0x0;
+            uint result_80 = 0x0;
             ctx.N = (int)result_80 < 0;
             ctx.Z = result_80 == 0;
             ctx.R0 = result_80;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_83 = ctx.R13;
-            u32 addr_83 = sp_83;
+            uint sp_83 = ctx.R13;
+            uint addr_83 = sp_83;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_83);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_83 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_83 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_83 + 12);
-            u32 value_85 = NTRModern.ARM9.Memory.Read32(addr_83 + 16);
+            uint value_85 = NTRModern.ARM9.Memory.Read32(addr_83 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_83, 5, false);
             ctx.R13 = sp_83 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_85, (value_85 & 1) != 0); // indirect
@@ -375,7 +374,7 @@ public static partial class Funcs
                 }
                 if (((value_85 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x2022550, value_85); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_85); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
@@ -384,9 +383,9 @@ public static partial class Funcs
         loc_2022552:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022540, 2, true);
             // CMP r6, #0
-            u32 op1_88 = ctx.R6;
-            u32 op2_88 = 0x0;
-            u32 result_88 = unchecked(op1_88 - op2_88);
+            uint op1_88 = ctx.R6;
+            uint op2_88 = 0x0;
+            uint result_88 = unchecked(op1_88 - op2_88);
             ctx.Z = result_88 == 0;
             ctx.C = op1_88 >= op2_88;
             ctx.V = (int)((op1_88 ^ op2_88) & (op1_88 ^ result_88)) < 0;
@@ -400,18 +399,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_90 = 0x0;
+            uint result_90 = 0x0;
             ctx.N = (int)result_90 < 0;
             ctx.Z = result_90 == 0;
             ctx.R0 = result_90;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_92 = ctx.R13;
-            u32 addr_92 = sp_92;
+            uint sp_92 = ctx.R13;
+            uint addr_92 = sp_92;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_92);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_92 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_92 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_92 + 12);
-            u32 value_93 = NTRModern.ARM9.Memory.Read32(addr_92 + 16);
+            uint value_93 = NTRModern.ARM9.Memory.Read32(addr_92 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_92, 5, false);
             ctx.R13 = sp_92 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_93, (value_93 & 1) != 0); // indirect
@@ -428,7 +427,7 @@ public static partial class Funcs
                 }
                 if (((value_93 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x202255a, value_93); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_93); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
@@ -441,14 +440,14 @@ public static partial class Funcs
             // ADD r0, r0, #100
             ctx.R0 = ctx.R0 + 100;
             // ADD r1, r7, #0
-            u32 op1_95 = ctx.R7;
-            u32 op2_95 = 0x0;
-            u32 result_95 = unchecked(op1_95 + op2_95);
+            uint op1_95 = ctx.R7;
+            uint op2_95 = 0x0;
+            uint result_95 = unchecked(op1_95 + op2_95);
             ctx.C = result_95 < op1_95;
             ctx.V = (int)((op1_95 ^ result_95) & (op2_95 ^ result_95)) < 0;
             ctx.R1 = result_95;
             // MOV r2, #1
-            u32 result_97 = 0x1;
+            uint result_97 = 0x1;
             ctx.N = (int)result_97 < 0;
             ctx.Z = result_97 == 0;
             ctx.R2 = result_97;
@@ -470,9 +469,9 @@ public static partial class Funcs
             // MOV r1, r4
             ctx.R1 = ctx.R4;
             // ADDS r2, r6, #0
-            u32 op1_102 = ctx.R6;
-            u32 op2_102 = 0x0;
-            u32 result_102 = unchecked(op1_102 + op2_102);
+            uint op1_102 = ctx.R6;
+            uint op2_102 = 0x0;
+            uint result_102 = unchecked(op1_102 + op2_102);
             ctx.N = (int)result_102 < 0;
             ctx.Z = result_102 == 0;
             ctx.C = result_102 < op1_102;
@@ -490,9 +489,9 @@ public static partial class Funcs
         recomp__resume_0x2022576:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022560, 2, true);
             // CMP r7, #0
-            u32 op1_112 = ctx.R7;
-            u32 op2_112 = 0x0;
-            u32 result_112 = unchecked(op1_112 - op2_112);
+            uint op1_112 = ctx.R7;
+            uint op2_112 = 0x0;
+            uint result_112 = unchecked(op1_112 - op2_112);
             ctx.Z = result_112 == 0;
             ctx.C = op1_112 >= op2_112;
             ctx.V = (int)((op1_112 ^ op2_112) & (op1_112 ^ result_112)) < 0;
@@ -506,18 +505,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_117 = 0x0;
+            uint result_117 = 0x0;
             ctx.N = (int)result_117 < 0;
             ctx.Z = result_117 == 0;
             ctx.R0 = result_117;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_120 = ctx.R13;
-            u32 addr_120 = sp_120;
+            uint sp_120 = ctx.R13;
+            uint addr_120 = sp_120;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_120);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_120 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_120 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_120 + 12);
-            u32 value_122 = NTRModern.ARM9.Memory.Read32(addr_120 + 16);
+            uint value_122 = NTRModern.ARM9.Memory.Read32(addr_120 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_120, 5, false);
             ctx.R13 = sp_120 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_122, (value_122 & 1) != 0); // indirect
@@ -534,7 +533,7 @@ public static partial class Funcs
                 }
                 if (((value_122 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x202257e, value_122); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_122); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
@@ -543,9 +542,9 @@ public static partial class Funcs
         loc_2022580:
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022580, 2, true);
             // CMP r0, #0
-            u32 op1_138 = ctx.R0;
-            u32 op2_138 = 0x0;
-            u32 result_138 = unchecked(op1_138 - op2_138);
+            uint op1_138 = ctx.R0;
+            uint op2_138 = 0x0;
+            uint result_138 = unchecked(op1_138 - op2_138);
             ctx.N = (int)result_138 < 0;
             ctx.Z = result_138 == 0;
             ctx.C = op1_138 >= op2_138;
@@ -560,18 +559,18 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // MOV r0, #0
-            u32 result_143 = 0x0;
+            uint result_143 = 0x0;
             ctx.N = (int)result_143 < 0;
             ctx.Z = result_143 == 0;
             ctx.R0 = result_143;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_146 = ctx.R13;
-            u32 addr_146 = sp_146;
+            uint sp_146 = ctx.R13;
+            uint addr_146 = sp_146;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_146);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_146 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_146 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_146 + 12);
-            u32 value_148 = NTRModern.ARM9.Memory.Read32(addr_146 + 16);
+            uint value_148 = NTRModern.ARM9.Memory.Read32(addr_146 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_146, 5, false);
             ctx.R13 = sp_146 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_148, (value_148 & 1) != 0); // indirect
@@ -588,7 +587,7 @@ public static partial class Funcs
                 }
                 if (((value_148 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x2022588, value_148); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_148); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }
@@ -608,19 +607,19 @@ public static partial class Funcs
         recomp__resume_0x2022590:
             NTRModern.ARM9.Scheduler.Cycles += 1 + LibRecomp.ARM9.CPUTiming.FetchCycles(0x2022580, 5, true);
             // ADD r5, r5, #172
-            u32 op1_164 = ctx.R5;
+            uint op1_164 = ctx.R5;
             // 0xAC is four bytes below the 0xB0 offset passed to FUN_02020860. For arg0 =
             // 0x02100000 the result goes to 0x021000AC, and the 64-byte range starts at
             // 0x021000B0.
-            u32 op2_164 = 0xac;
-            u32 result_164 = unchecked(op1_164 + op2_164);
+            uint op2_164 = 0xac;
+            uint result_164 = unchecked(op1_164 + op2_164);
             ctx.C = result_164 < op1_164;
             ctx.V = (int)((op1_164 ^ result_164) & (op2_164 ^ result_164)) < 0;
             ctx.R5 = result_164;
             // STR r0, [r5, #0]
             NTRModern.ARM9.Memory.Write32(ctx.R5, ctx.R0);
             // MOV r0, #1
-            u32 result_170 = 0x1;
+            uint result_170 = 0x1;
             // Success returns 1. This is the only path that writes to arg0 + 0xAC.
             ctx.N = (int)result_170 < 0;
             ctx.Z = result_170 == 0;
@@ -628,13 +627,13 @@ public static partial class Funcs
             // ADD sp, sp, #12
             ctx.R13 = ctx.R13 + 12;
             // POP { r4, r5, r6, r7, pc }
-            u32 sp_175 = ctx.R13;
-            u32 addr_175 = sp_175;
+            uint sp_175 = ctx.R13;
+            uint addr_175 = sp_175;
             ctx.R4 = NTRModern.ARM9.Memory.Read32(addr_175);
             ctx.R5 = NTRModern.ARM9.Memory.Read32(addr_175 + 4);
             ctx.R6 = NTRModern.ARM9.Memory.Read32(addr_175 + 8);
             ctx.R7 = NTRModern.ARM9.Memory.Read32(addr_175 + 12);
-            u32 value_177 = NTRModern.ARM9.Memory.Read32(addr_175 + 16);
+            uint value_177 = NTRModern.ARM9.Memory.Read32(addr_175 + 16);
             NTRModern.ARM9.Scheduler.Cycles -= LibRecomp.ARM9.CPUTiming.SequentialSaving(addr_175, 5, false);
             ctx.R13 = sp_175 + 20u;
             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(value_177, (value_177 & 1) != 0); // indirect
@@ -652,7 +651,7 @@ public static partial class Funcs
                 // Same bounds check as on the failure exits, applied to the success return.
                 if (((value_177 & ~1u) - 0x20224fa) < 0xa0u)
                     throw LibRecomp.ARM9.Recomp.JumpError(nameof(FUN_020224F8), 0x2022598, value_177); // return table bounds check
-                u32 return_caller_mode = ctx.R14;
+                uint return_caller_mode = ctx.R14;
                 LibRecomp.ARM9.Recomp.IndirectJump(ctx, value_177); // switch end
                 LibRecomp.ARM9.Recomp.TailJump(ctx, return_caller_mode, caller_mode); // indirect tail
             }

@@ -1,6 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using RuntimeHelpers = NTRModern.ARM9;
+using NTR = NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9;
@@ -21,19 +21,19 @@ public static partial class Funcs
                 if (TakePendingResume(0x2025210u)) goto L2;
                 if (TakePendingResume(0x2025216u)) goto L3;
             }
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251c0u, 2, true) + CPUTiming.FetchCycles(0x20251e0u, 5, true);
+            NTR.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251c0u, 2, true) + CPUTiming.FetchCycles(0x20251e0u, 5, true);
             NoteBlock(ctx, 0x20251dcu);
-            if (RuntimeHelpers.Scheduler.Cycles >= RuntimeHelpers.Scheduler.NextEvent) HandleEvents(ctx, 0x20251dcu);
+            if (NTR.Scheduler.Cycles >= NTR.Scheduler.NextEvent) HandleEvents(ctx, 0x20251dcu);
             
             // This frame layout must match both restore sequences: R3, R4, R5, then LR, ascending
             // from SP-16.
             uint stackPtr = (uint)ctx.R13;
             uint frameAddr = stackPtr - 16;
-            RuntimeHelpers.Memory.Write32(frameAddr, (uint)ctx.R3);
-            RuntimeHelpers.Memory.Write32(frameAddr + 4, (uint)ctx.R4);
-            RuntimeHelpers.Memory.Write32(frameAddr + 8, (uint)ctx.R5);
-            RuntimeHelpers.Memory.Write32(frameAddr + 12, (uint)ctx.R14);
-            RuntimeHelpers.Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, true);
+            NTR.Memory.Write32(frameAddr, (uint)ctx.R3);
+            NTR.Memory.Write32(frameAddr + 4, (uint)ctx.R4);
+            NTR.Memory.Write32(frameAddr + 8, (uint)ctx.R5);
+            NTR.Memory.Write32(frameAddr + 12, (uint)ctx.R14);
+            NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(frameAddr, 4, true);
             
             ctx.R13 = stackPtr - 16;
             ctx.R4 = ctx.R0;
@@ -44,7 +44,7 @@ public static partial class Funcs
             // word is at or above it.
             ctx.C = ctx.R2 >= ctx.R0;
             if (ctx.C) {
-                RuntimeHelpers.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251e0u, 4, true);
+                NTR.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251e0u, 4, true);
                 // The handler address is the word at offset 4 of the object that R4+0x18 points
                 // to. R0 = R4+4 is passed to it.
                 ctx.R2 = Loads.Word(ctx.R4 + 0x18u);
@@ -57,24 +57,24 @@ public static partial class Funcs
                 uint addr_242 = (uint)ctx.R2;
                 // The odd return address marks a Thumb return to 0x20251F2.
                 ctx.R14 = 0x20251f3u;
-                RuntimeHelpers.Scheduler.Cycles += CPUTiming.JumpCycles(addr_242, (addr_242 & 1u) != 0);
+                NTR.Scheduler.Cycles += CPUTiming.JumpCycles(addr_242, (addr_242 & 1u) != 0);
                 ctx.R14 = 0x20251f3u;
                 LookupFunc(addr_242)(ctx);
                 if (IsUnwinding && !TryResumeAt(0x20251f2u)) return;
             } else {
-                RuntimeHelpers.Scheduler.Cycles += CPUTiming.JumpCycles(0x20251f4u, true);
+                NTR.Scheduler.Cycles += CPUTiming.JumpCycles(0x20251f4u, true);
                 goto L1;
             }
             L0:;
-            RuntimeHelpers.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20251e0u, 1, true);
+            NTR.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x20251e0u, 1, true);
             uint addr_28 = (uint)ctx.R13;
-            ctx.R3 = RuntimeHelpers.Memory.Read32(addr_28);
-            ctx.R4 = RuntimeHelpers.Memory.Read32(addr_28 + 4);
-            ctx.R5 = RuntimeHelpers.Memory.Read32(addr_28 + 8);
-            uint returnAddr = RuntimeHelpers.Memory.Read32(addr_28 + 12);
-            RuntimeHelpers.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_28, 4, false);
+            ctx.R3 = NTR.Memory.Read32(addr_28);
+            ctx.R4 = NTR.Memory.Read32(addr_28 + 4);
+            ctx.R5 = NTR.Memory.Read32(addr_28 + 8);
+            uint returnAddr = NTR.Memory.Read32(addr_28 + 12);
+            NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_28, 4, false);
             ctx.R13 = addr_28 + 16;
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0);
+            NTR.Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr, (returnAddr & 1u) != 0);
             uint v28;
             if ((returnAddr & ~1u) != local_LR) {
                 switch (returnAddr & ~1u) {
@@ -93,7 +93,7 @@ public static partial class Funcs
             ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | (((uint)returnAddr & 1u) << 5), 0xff);
             return;
             L1:;
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251e0u, 6, true) + CPUTiming.FetchCycles(0x2025200u, 8, true);
+            NTR.Scheduler.Cycles += CPUTiming.FetchCycles(0x20251e0u, 6, true) + CPUTiming.FetchCycles(0x2025200u, 8, true);
             ctx.R5 = Loads.Word(ctx.R4 + 0x8);
             ctx.R3 = Loads.Word(ctx.R4 + 0xc);
             // On the path from the size check, R2 still holds the word at R4+4, so it becomes the
@@ -105,7 +105,7 @@ public static partial class Funcs
             // 512 / 8 = 64.
             uint r3_val = ctx.R5 * ctx.R3;
             ctx.R3 = r3_val;
-            ctx.R2 = RuntimeHelpers.Memory.Read8(ctx.R4 + 0x10);
+            ctx.R2 = NTR.Memory.Read8(ctx.R4 + 0x10);
             ctx.R3 = ctx.R3 << 6;
             uint r4_val_2 = ctx.R2 * ctx.R3;
             ctx.R3 = r4_val_2;
@@ -123,36 +123,36 @@ public static partial class Funcs
             // C takes bit 2, the last bit shifted out by the arithmetic shift of 3.
             ctx.N = (int)shifted_res < 0; ctx.Z = shifted_res == 0; ctx.C = (ctx.R2 & 4) != 0;
             ctx.R2 = shifted_res;
-            RuntimeHelpers.Scheduler.Cycles += 1 + 1;
+            NTR.Scheduler.Cycles += 1 + 1;
             ctx.R14 = 0x2025211u;
             PushActiveCall(0x2025210u);
              Funcs.FUN_01FF9814(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x2025210u)) return;
             L2:;
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.FetchCycles(0x2025200u, 3, true);
+            NTR.Scheduler.Cycles += CPUTiming.FetchCycles(0x2025200u, 3, true);
             uint r4_next = ctx.R4;
             uint imm_2 = 4;
             uint r4_offset = r4_next + imm_2;
             ctx.N = (int)r4_offset < 0; ctx.Z = r4_offset == 0; ctx.C = r4_offset < r4_next; ctx.V = (int)((r4_next ^ r4_offset) & (imm_2 ^ r4_offset)) < 0;
             ctx.R0 = r4_offset;
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.JumpCycles(0x2058a74u, true);
+            NTR.Scheduler.Cycles += CPUTiming.JumpCycles(0x2058a74u, true);
             ctx.R14 = 0x2025217u;
             PushActiveCall(0x2025216u);
              Funcs.FUN_02058A74(ctx);
             PopActiveCall();
             if (IsUnwinding && !TryResumeAt(0x2025216u)) return;
             L3:;
-            RuntimeHelpers.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2025200u, 1, true);
+            NTR.Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x2025200u, 1, true);
             uint stackPtr_next = ctx.R13;
             uint addr_10c = stackPtr_next;
-            ctx.R3 = RuntimeHelpers.Memory.Read32(addr_10c);
-            ctx.R4 = RuntimeHelpers.Memory.Read32(addr_10c + 4);
-            ctx.R5 = RuntimeHelpers.Memory.Read32(addr_10c + 8);
-            uint returnAddr_2 = RuntimeHelpers.Memory.Read32(addr_10c + 12);
-            RuntimeHelpers.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_10c, 4, false);
+            ctx.R3 = NTR.Memory.Read32(addr_10c);
+            ctx.R4 = NTR.Memory.Read32(addr_10c + 4);
+            ctx.R5 = NTR.Memory.Read32(addr_10c + 8);
+            uint returnAddr_2 = NTR.Memory.Read32(addr_10c + 12);
+            NTR.Scheduler.Cycles -= CPUTiming.SequentialSaving(addr_10c, 4, false);
             ctx.R13 = stackPtr_next + 16;
-            RuntimeHelpers.Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr_2, (returnAddr_2 & 1u) != 0);
+            NTR.Scheduler.Cycles += CPUTiming.JumpCycles(returnAddr_2, (returnAddr_2 & 1u) != 0);
             if ((returnAddr_2 & ~1u) != local_LR) {
                 switch (returnAddr_2 & ~1u) {
                     case 0x20251f2u: goto L0;

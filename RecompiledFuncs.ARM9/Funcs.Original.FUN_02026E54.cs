@@ -4,7 +4,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 
-using SR = System.RuntimeMethodHandle;
 
 public static unsafe partial class Funcs
 {

@@ -5,7 +5,6 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using sysarm9 = global::System.Runtime.CompilerServices.Unsafe;
 
 
 

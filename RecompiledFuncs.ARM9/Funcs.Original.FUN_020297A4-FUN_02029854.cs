@@ -2,12 +2,11 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using Loads = LibRecomp.ARM9.Loads;
-using Stores = LibRecomp.ARM9.Stores;
 using NTRModern.ARM9;
 using static NTRModern.ARM9.CP15;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using OP = LibRecomp.ARM9.Recomp;
+using Recomp = LibRecomp.ARM9.Recomp;
 
 namespace RecompiledFuncs.ARM9
 {
@@ -18,18 +17,18 @@ public static partial class Funcs
         public static void FUN_020297A4(RecompContext ctx)
         {
             string name = "FUN_020297A4";
-            OP.NoteEntry(33724324u /* 0x20297A4 */);
+            Recomp.NoteEntry(33724324u /* 0x20297A4 */);
             // Bit 0 is stripped so the return test compares addresses regardless of the Thumb bit.
             uint entryReturn = ctx.R14 & ~1u;
             // A resume at 0x20297B2 skips the whole body and goes straight to the return sequence.
-            if (!OP.HasPendingResume || !OP.TakePendingResume(33724338u /* 0x20297B2 */))
+            if (!Recomp.HasPendingResume || !Recomp.TakePendingResume(33724338u /* 0x20297B2 */))
             {
                 Scheduler.Cycles += CPUTiming.FetchCycles(33724320u /* 0x20297A0 */, 5, true);
-                OP.NoteBlock(ctx, 33724324u /* 0x20297A4 */);
+                Recomp.NoteBlock(ctx, 33724324u /* 0x20297A4 */);
                 // Pending scheduler events are serviced at block entry once the cycle count
                 // reaches NextEvent.
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
-                    OP.HandleEvents(ctx, 33724324u /* 0x20297A4 */);
+                    Recomp.HandleEvents(ctx, 33724324u /* 0x20297A4 */);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(33724340u /* 0x20297B4 */);
                 ctx.R1 = 34581676u /* 0x20FACAC */;
                 ctx.R2 = Loads.Word(ctx.R0 + 4u); // LDR R2, [R0, #0x04]
@@ -74,12 +73,12 @@ public static partial class Funcs
                     // error. Lower targets wrap to large values and fall through to the indirect
                     // jump.
                     if (((_jumpTarget & ~1u) - 33724326u) < 18u /* 0x20297A6..0x20297B7 */)
-                        throw OP.JumpError(name, 33724338u, _jumpTarget);
+                        throw Recomp.JumpError(name, 33724338u, _jumpTarget);
                     // R14 is captured before the indirect jump, since that runs other code that
                     // may overwrite it.
                     uint _next = ctx.R14;
-                    OP.IndirectJump(ctx, _jumpTarget);
-                    OP.TailJump(ctx, _next, entryReturn);
+                    Recomp.IndirectJump(ctx, _jumpTarget);
+                    Recomp.TailJump(ctx, _next, entryReturn);
                 }
                 break;
             }
@@ -92,39 +91,39 @@ public static partial class Funcs
         public static void FUN_020297B8(RecompContext ctx)
         {
             string name = "FUN_020297B8";
-            OP.NoteEntry(33724344u /* 0x20297B8 */);
+            Recomp.NoteEntry(33724344u /* 0x20297B8 */);
             uint entryReturn = ctx.R14 & ~1u;
             // A pending resume skips the prologue and enters at the matching label. The 32 pushed
             // bytes and the words at [SP] and [SP+4] must already be in place from the earlier
             // run.
-            if (OP.HasPendingResume)
+            if (Recomp.HasPendingResume)
             {
-                if (OP.TakePendingResume(33724362u))
+                if (Recomp.TakePendingResume(33724362u))
                     goto L_020297CA;
-                if (OP.TakePendingResume(33724382u))
+                if (Recomp.TakePendingResume(33724382u))
                     goto L_020297DE;
-                if (OP.TakePendingResume(33724404u))
+                if (Recomp.TakePendingResume(33724404u))
                     goto L_020297F4;
-                if (OP.TakePendingResume(33724408u))
+                if (Recomp.TakePendingResume(33724408u))
                     goto L_020297F8;
-                if (OP.TakePendingResume(33724444u))
+                if (Recomp.TakePendingResume(33724444u))
                     goto L_0202981C;
-                if (OP.TakePendingResume(33724448u))
+                if (Recomp.TakePendingResume(33724448u))
                     goto L_02029820;
-                if (OP.TakePendingResume(33724450u))
+                if (Recomp.TakePendingResume(33724450u))
                     goto L_02029822;
-                if (OP.TakePendingResume(33724464u))
+                if (Recomp.TakePendingResume(33724464u))
                     goto L_02029830;
-                if (OP.TakePendingResume(33724474u))
+                if (Recomp.TakePendingResume(33724474u))
                     goto L_0202983A;
             }
 
             // Fetch cost is counted per 32-byte-aligned run. The 9 fetches of this block split as
             // 4 before the 0x20297C0 boundary and 5 after it.
             Scheduler.Cycles += CPUTiming.FetchCycles(33724320u /* 0x20297A0 */, 4, true) + CPUTiming.FetchCycles(33724352u /* 0x20297C0 */, 5, true);
-            OP.NoteBlock(ctx, 33724344u /* 0x20297B8 */);
+            Recomp.NoteBlock(ctx, 33724344u /* 0x20297B8 */);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
-                OP.HandleEvents(ctx, 33724344u /* 0x20297B8 */);
+                Recomp.HandleEvents(ctx, 33724344u /* 0x20297B8 */);
             uint _swBase = ctx.R13;
             uint _swAddr = _swBase - 32u;
             Write32(_swAddr, ctx.R1); // STMDB R13!
@@ -160,12 +159,12 @@ public static partial class Funcs
             // Bit 0 of R14 marks a Thumb return. The active-call and resume address is the same
             // value with bit 0 cleared, which matches the label below.
             ctx.R14 = 33724363u /* 0x20297CB */;
-            OP.PushActiveCall(33724362u /* 0x20297CA */);
+            Recomp.PushActiveCall(33724362u /* 0x20297CA */);
             Funcs.FUN_02004984(ctx);
-            OP.PopActiveCall();
+            Recomp.PopActiveCall();
             // While unwinding, this frame continues only if the resume target is the label below.
             // Otherwise it returns at once and leaves its stack frame untouched.
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724362u /* 0x20297CA */))
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724362u /* 0x20297CA */))
                 return;
 L_020297CA:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724352u /* 0x20297C0 */, 5, true);
@@ -238,10 +237,10 @@ L_020297F4:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724384u /* 0x20297E0 */, 2, true);
             Scheduler.Cycles += CPUTiming.JumpCycles(33723432u /* 0x2029428 */, true);
             ctx.R14 = 33724409u /* 0x20297F9 */;
-            OP.PushActiveCall(33724408u /* 0x20297F8 */);
+            Recomp.PushActiveCall(33724408u /* 0x20297F8 */);
             Funcs.FUN_02029428(ctx);
-            OP.PopActiveCall();
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724408u /* 0x20297F8 */))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724408u /* 0x20297F8 */))
                 return;
 L_020297F8:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724384u /* 0x20297E0 */, 4, true) + CPUTiming.FetchCycles(33724416u /* 0x2029800 */, 8, true);
@@ -327,10 +326,10 @@ L_02029822:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33724448u /* 0x2029820 */, 2, true);
                 Scheduler.Cycles += CPUTiming.JumpCycles(33723972u /* 0x2029644 */, true);
                 ctx.R14 = 33724465u /* 0x2029831 */;
-                OP.PushActiveCall(33724464u /* 0x2029830 */);
+                Recomp.PushActiveCall(33724464u /* 0x2029830 */);
                 Funcs.FUN_02029644(ctx);
-                OP.PopActiveCall();
-                if (OP.IsUnwinding && !OP.TryResumeAt(33724464u /* 0x2029830 */))
+                Recomp.PopActiveCall();
+                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724464u /* 0x2029830 */))
                     return;
             }
 L_02029830:
@@ -344,10 +343,10 @@ L_02029830:
             ctx.R0 = Loads.Word(ctx.R13 + 4u); // LDR R0, [R13, #0x04]
             Scheduler.Cycles += CPUTiming.JumpCycles(33573272u /* 0x2004998 */, false);
             ctx.R14 = 33724475u /* 0x202983B */;
-            OP.PushActiveCall(33724474u /* 0x202983A */);
+            Recomp.PushActiveCall(33724474u /* 0x202983A */);
             Funcs.FUN_02004998(ctx);
-            OP.PopActiveCall();
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724474u /* 0x202983A */))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724474u /* 0x202983A */))
                 return;
 L_0202983A:
             Scheduler.Cycles += (1L /* N */) + CPUTiming.FetchCycles(33724448u /* 0x2029820 */, 2, true);
@@ -394,10 +393,10 @@ L_0202983A:
                 // 0x20297BA..0x2029853 inside this routine raises a jump error. Known labels are
                 // taken by the switch first.
                 if (((_ldmTarget & ~1u) - 33724346u) < 154u /* 0x20297BA..0x2029853 */)
-                    throw OP.JumpError(name, 33724476u, _ldmTarget);
+                    throw Recomp.JumpError(name, 33724476u, _ldmTarget);
                 uint _next = ctx.R14;
-                OP.IndirectJump(ctx, _ldmTarget);
-                OP.TailJump(ctx, _next, entryReturn);
+                Recomp.IndirectJump(ctx, _ldmTarget);
+                Recomp.TailJump(ctx, _next, entryReturn);
             }
 
             ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((_ldmTarget & 1u) << 5), 0x000000FF /* EbiFsxc */);
@@ -406,24 +405,24 @@ L_0202983A:
         public static void FUN_02029854(RecompContext ctx)
         {
             string name = "FUN_02029854";
-            OP.NoteEntry(33724500u /* 0x2029854 */);
+            Recomp.NoteEntry(33724500u /* 0x2029854 */);
             uint entryReturn = ctx.R14 & ~1u;
-            if (OP.HasPendingResume)
+            if (Recomp.HasPendingResume)
             {
-                if (OP.TakePendingResume(33724512u))
+                if (Recomp.TakePendingResume(33724512u))
                     goto L_02029860;
-                if (OP.TakePendingResume(33724518u))
+                if (Recomp.TakePendingResume(33724518u))
                     goto L_02029866;
-                if (OP.TakePendingResume(33724536u))
+                if (Recomp.TakePendingResume(33724536u))
                     goto L_02029878;
-                if (OP.TakePendingResume(33724546u))
+                if (Recomp.TakePendingResume(33724546u))
                     goto L_02029882;
             }
 
             Scheduler.Cycles += CPUTiming.FetchCycles(33724480u /* 0x2029840 */, 6, true);
-            OP.NoteBlock(ctx, 33724500u /* 0x2029854 */);
+            Recomp.NoteBlock(ctx, 33724500u /* 0x2029854 */);
             if (Scheduler.Cycles >= Scheduler.NextEvent)
-                OP.HandleEvents(ctx, 33724500u /* 0x2029854 */);
+                Recomp.HandleEvents(ctx, 33724500u /* 0x2029854 */);
             // R2, R3, R4 and R14 take 16 bytes, so [SP] and [SP+4] below are scratch words in this
             // frame.
             uint _swBase = ctx.R13;
@@ -447,20 +446,20 @@ L_0202983A:
             Write32(ctx.R13, ctx.R0); // STR R0, [R13]
             Scheduler.Cycles += CPUTiming.JumpCycles(33573252u /* 0x2004984 */, false);
             ctx.R14 = 33724513u /* 0x2029861 */;
-            OP.PushActiveCall(33724512u /* 0x2029860 */);
+            Recomp.PushActiveCall(33724512u /* 0x2029860 */);
             Funcs.FUN_02004984(ctx);
-            OP.PopActiveCall();
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724512u /* 0x2029860 */))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724512u /* 0x2029860 */))
                 return;
 L_02029860:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724512u /* 0x2029860 */, 3, true);
             Write32(ctx.R13 + 4u, ctx.R0); // STR R0, [R13, #0x04]
             Scheduler.Cycles += CPUTiming.JumpCycles(33723432u /* 0x2029428 */, true);
             ctx.R14 = 33724519u /* 0x2029867 */;
-            OP.PushActiveCall(33724518u /* 0x2029866 */);
+            Recomp.PushActiveCall(33724518u /* 0x2029866 */);
             Funcs.FUN_02029428(ctx);
-            OP.PopActiveCall();
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724518u /* 0x2029866 */))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724518u /* 0x2029866 */))
                 return;
 L_02029866:
             Scheduler.Cycles += CPUTiming.FetchCycles(33724512u /* 0x2029860 */, 7, true);
@@ -490,10 +489,10 @@ L_02029866:
                 Scheduler.Cycles += CPUTiming.FetchCycles(33724512u /* 0x2029860 */, 2, true);
                 Scheduler.Cycles += CPUTiming.JumpCycles(33723972u /* 0x2029644 */, true);
                 ctx.R14 = 33724537u /* 0x2029879 */;
-                OP.PushActiveCall(33724536u /* 0x2029878 */);
+                Recomp.PushActiveCall(33724536u /* 0x2029878 */);
                 Funcs.FUN_02029644(ctx);
-                OP.PopActiveCall();
-                if (OP.IsUnwinding && !OP.TryResumeAt(33724536u /* 0x2029878 */))
+                Recomp.PopActiveCall();
+                if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724536u /* 0x2029878 */))
                     return;
             }
 L_02029878:
@@ -504,10 +503,10 @@ L_02029878:
             ctx.R0 = Loads.Word(ctx.R13 + 4u); // LDR R0, [R13, #0x04]
             Scheduler.Cycles += CPUTiming.JumpCycles(33573272u /* 0x2004998 */, false);
             ctx.R14 = 33724547u /* 0x2029883 */;
-            OP.PushActiveCall(33724546u /* 0x2029882 */);
+            Recomp.PushActiveCall(33724546u /* 0x2029882 */);
             Funcs.FUN_02004998(ctx);
-            OP.PopActiveCall();
-            if (OP.IsUnwinding && !OP.TryResumeAt(33724546u /* 0x2029882 */))
+            Recomp.PopActiveCall();
+            if (Recomp.IsUnwinding && !Recomp.TryResumeAt(33724546u /* 0x2029882 */))
                 return;
 L_02029882:
             Scheduler.Cycles += (1L /* N */) + CPUTiming.FetchCycles(33724544u /* 0x2029880 */, 1, true);
@@ -529,10 +528,10 @@ L_02029882:
                     goto L_02029878;
                 }
                 if (((_ldmTarget & ~1u) - 33724502u) < 54u /* 0x2029856..0x202988B */)
-                    throw OP.JumpError(name, 33724546u, _ldmTarget);
+                    throw Recomp.JumpError(name, 33724546u, _ldmTarget);
                 uint _next = ctx.R14;
-                OP.IndirectJump(ctx, _ldmTarget);
-                OP.TailJump(ctx, _next, entryReturn);
+                Recomp.IndirectJump(ctx, _ldmTarget);
+                Recomp.TailJump(ctx, _next, entryReturn);
             }
 
             ctx.WriteCPSR((ctx.CPSR & ~((uint)0x00000020 /* T */)) | ((_ldmTarget & 1u) << 5), 0x000000FF /* EbiFsxc */);

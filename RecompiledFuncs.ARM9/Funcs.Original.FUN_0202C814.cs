@@ -4,9 +4,6 @@ using LibRecomp.ARM9;
 using Mem = NTRModern.ARM9.Memory;
 using Sched = NTRModern.ARM9.Scheduler;
 using Timing = LibRecomp.ARM9.CPUTiming;
-using u32 = System.UInt32;
-using i32 = System.Int32;
-using u16 = System.UInt16;
 using static LibRecomp.ARM9.Recomp;
 
 
@@ -22,7 +19,7 @@ public static partial class Funcs
             // The low bit of lr only selects Thumb state, so it is cleared here; every exit
             // compares the popped return address against this value to tell a plain return from a
             // jump elsewhere.
-            u32 returnAddress = ctx.R14 & 0xFFFFFFFEu;
+            uint returnAddress = ctx.R14 & 0xFFFFFFFEu;
             // After an unwind, execution re-enters at the matching call-return point or branch
             // target instead of running the prologue again, so the frame pushed below is not
             // pushed twice.
@@ -71,10 +68,10 @@ public static partial class Funcs
             {
                 HandleEvents(ctx, 0x0202C814u);
             }
-            u32 sp = ctx.R13;
+            uint sp = ctx.R13;
             // Pushes r4, r5, r6 and lr as 16 bytes; every exit pops the same four words in the
             // same order, so this layout must stay in step with all four epilogues.
-            u32 frame = sp - 0x10u;
+            uint frame = sp - 0x10u;
             Mem.Write32(frame, ctx.R4);
             Mem.Write32(frame + 0x4u, ctx.R5);
             Mem.Write32(frame + 0x8u, ctx.R6);
@@ -91,7 +88,7 @@ public static partial class Funcs
             ctx.R6 = ctx.R2;
             // Field value 2 takes the first branch, 3 the second; 0 and 1 fall through to an
             // immediate return with nothing changed.
-            u32 rsbResult = ctx.R0 - 0x02u;
+            uint rsbResult = ctx.R0 - 0x02u;
             ctx.Z = rsbResult == 0;
             if (ctx.Z)
             {
@@ -100,13 +97,13 @@ public static partial class Funcs
             }
 
             Sched.Cycles += Timing.FetchCycles(0x0202C820u, 2, true);
-            u32 modeValue = ctx.R0;
-            u32 modeThree = 0x03u;
-            u32 modeDifference = modeValue - modeThree;
-            ctx.N = (i32)modeDifference < 0;
+            uint modeValue = ctx.R0;
+            uint modeThree = 0x03u;
+            uint modeDifference = modeValue - modeThree;
+            ctx.N = (int)modeDifference < 0;
             ctx.Z = modeDifference == 0;
             ctx.C = modeValue >= modeThree;
-            ctx.V = ((i32)((modeValue ^ modeThree) & (modeValue ^ modeDifference)) < 0);
+            ctx.V = ((int)((modeValue ^ modeThree) & (modeValue ^ modeDifference)) < 0);
             if (ctx.Z)
             {
                 Sched.Cycles += Timing.JumpCycles(0x0202C886u, true);
@@ -114,21 +111,21 @@ public static partial class Funcs
             }
 
             Sched.Cycles += 1 + Timing.FetchCycles(0x0202C820u, 1, true);
-            u32 popSp = ctx.R13;
-            u32 popBase = popSp;
+            uint popSp = ctx.R13;
+            uint popBase = popSp;
             ctx.R4 = Mem.Read32(popBase);
             ctx.R5 = Mem.Read32(popBase + 0x4u);
             ctx.R6 = Mem.Read32(popBase + 0x8u);
-            u32 popReturn = Mem.Read32(popBase + 0xCu);
+            uint popReturn = Mem.Read32(popBase + 0xCu);
             Sched.Cycles -= Timing.SequentialSaving(popBase, 4, false);
             ctx.R13 = popSp + 0x10u;
             Sched.Cycles += Timing.JumpCycles(popReturn, (popReturn & 0x01) != 0);
             // A popped address that differs from the caller's lr is first matched against this
             // routine's own labels; any other address from 0x0202C816 up to 0x0202C917 (0x0202C816
             // + 0x102 - 1) is an error, and anything else leaves through an indirect jump.
-            if ((popReturn & unchecked((u32)~0x01L)) != returnAddress)
+            if ((popReturn & unchecked((uint)~0x01L)) != returnAddress)
             {
-                u32 popTarget = popReturn & unchecked((u32)~0x01L);
+                uint popTarget = popReturn & unchecked((uint)~0x01L);
                 if (popTarget <= 0x0202C868u)
                 {
                     switch (popTarget)
@@ -160,12 +157,12 @@ public static partial class Funcs
 
                 // The unsigned subtraction wraps addresses below 0x0202C816 to large values, so
                 // one comparison tests both ends of the range.
-                if ((popReturn & unchecked((u32)~0x01L)) - 0x0202C816u < 0x0102u)
+                if ((popReturn & unchecked((uint)~0x01L)) - 0x0202C816u < 0x0102u)
                 {
                     throw JumpError("FUN_0202C814", 0x0202C82Au, popReturn);
                 }
 
-                u32 popLink = ctx.R14;
+                uint popLink = ctx.R14;
                 IndirectJump(ctx, popReturn);
                 TailJump(ctx, popLink, returnAddress);
             }
@@ -181,14 +178,14 @@ public static partial class Funcs
             ctx.R0 = 0x02u;
             // Signed byte at offset 2 of the object held at +0x4C; zero skips all the work and
             // only restores and returns.
-            ctx.R0 = (u32)(sbyte)Mem.Read8(ctx.R1 + ctx.R0);
-            u32 firstCount = ctx.R0;
-            u32 firstZero = 0x00u;
-            u32 firstDifference = firstCount - firstZero;
-            ctx.N = (i32)firstDifference < 0;
+            ctx.R0 = (uint)(sbyte)Mem.Read8(ctx.R1 + ctx.R0);
+            uint firstCount = ctx.R0;
+            uint firstZero = 0x00u;
+            uint firstDifference = firstCount - firstZero;
+            ctx.N = (int)firstDifference < 0;
             ctx.Z = firstDifference == 0;
             ctx.C = firstCount >= firstZero;
-            ctx.V = ((i32)((firstCount ^ firstZero) & (firstCount ^ firstDifference)) < 0);
+            ctx.V = ((int)((firstCount ^ firstZero) & (firstCount ^ firstDifference)) < 0);
             if (ctx.Z)
             {
                 Sched.Cycles += Timing.JumpCycles(0x0202C90Eu, true);
@@ -200,14 +197,14 @@ public static partial class Funcs
             // r0 = object + 0x24, r1 = object + 0x4, r2 = 0x20; the ranges 0x04-0x23 and 0x24-0x43
             // meet without overlap.
             ctx.R0 += 0x24u;
-            u32 sourceBase = ctx.R5;
-            u32 sourceOffset = 0x04u;
-            u32 sourceAddress = sourceBase + sourceOffset;
+            uint sourceBase = ctx.R5;
+            uint sourceOffset = 0x04u;
+            uint sourceAddress = sourceBase + sourceOffset;
             ctx.C = sourceAddress < sourceBase;
-            ctx.V = ((i32)((sourceBase ^ sourceAddress) & (sourceOffset ^ sourceAddress)) < 0);
+            ctx.V = ((int)((sourceBase ^ sourceAddress) & (sourceOffset ^ sourceAddress)) < 0);
             ctx.R1 = sourceAddress;
-            u32 copySize = 0x20u;
-            ctx.N = (i32)copySize < 0;
+            uint copySize = 0x20u;
+            ctx.N = (int)copySize < 0;
             ctx.Z = copySize == 0;
             ctx.R2 = copySize;
             Sched.Cycles += 2;
@@ -237,8 +234,8 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(ctx.R5 + 0x48u);
             ctx.R1 = Loads.Word(ctx.R5 + 0x58u);
             // Fourth argument is 2 << 30 = 0x80000000.
-            u32 firstShifted = ctx.R3 << 30;
-            ctx.N = (i32)firstShifted < 0;
+            uint firstShifted = ctx.R3 << 30;
+            ctx.N = (int)firstShifted < 0;
             ctx.Z = firstShifted == 0;
             ctx.C = ((ctx.R3 & 0x04u) != 0);
             ctx.R3 = firstShifted;
@@ -257,8 +254,8 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(ctx.R5 + 0x64u);
             ctx.R0 <<= 27;
             // Bit 4 of the word at +0x64; when it is set, the call to FUN_02022F58 is skipped.
-            u32 flagBit = ctx.R0 >> 31;
-            ctx.N = (i32)flagBit < 0;
+            uint flagBit = ctx.R0 >> 31;
+            ctx.N = (int)flagBit < 0;
             ctx.Z = flagBit == 0;
             ctx.C = ((ctx.R0 & 0x40000000u) != 0);
             ctx.R0 = flagBit;
@@ -287,8 +284,8 @@ public static partial class Funcs
             ctx.R0 = Loads.Word(ctx.R5 + 0x50u);
             ctx.R1 = Loads.Word(ctx.R5 + 0x5Cu);
             ctx.R2 = 0x00u;
-            u32 secondShifted = ctx.R3 << 30;
-            ctx.N = (i32)secondShifted < 0;
+            uint secondShifted = ctx.R3 << 30;
+            ctx.N = (int)secondShifted < 0;
             ctx.Z = secondShifted == 0;
             ctx.C = ((ctx.R3 & 0x04u) != 0);
             ctx.R3 = secondShifted;
@@ -312,27 +309,27 @@ public static partial class Funcs
             // Similar to bic.w r1, r1, #0x180
             ctx.R1 &= ctx.R0;
             ctx.R0 = 0x06u;
-            u32 modeBits = ctx.R0 << 6;
+            uint modeBits = ctx.R0 << 6;
             ctx.C = ((ctx.R0 & 0x04000000u) != 0);
             ctx.R0 = modeBits;
-            u32 mergedFlags = ctx.R0 | ctx.R1;
-            ctx.N = (i32)mergedFlags < 0;
+            uint mergedFlags = ctx.R0 | ctx.R1;
+            ctx.N = (int)mergedFlags < 0;
             ctx.Z = mergedFlags == 0;
             ctx.R0 = mergedFlags;
             Mem.Write32(ctx.R5 + 0x64u, ctx.R0);
-            u32 exitSp = ctx.R13;
-            u32 exitBase = exitSp;
+            uint exitSp = ctx.R13;
+            uint exitBase = exitSp;
             ctx.R4 = Mem.Read32(exitBase);
             ctx.R5 = Mem.Read32(exitBase + 0x4u);
             ctx.R6 = Mem.Read32(exitBase + 0x8u);
-            u32 exitReturn = Mem.Read32(exitBase + 0xCu);
+            uint exitReturn = Mem.Read32(exitBase + 0xCu);
             Sched.Cycles -= Timing.SequentialSaving(exitBase, 4, false);
             ctx.R13 = exitSp + 0x10u;
             Sched.Cycles += Timing.JumpCycles(exitReturn, (exitReturn & 0x01) != 0);
-            u32 exitLink;
-            if ((exitReturn & unchecked((u32)~0x01L)) != returnAddress)
+            uint exitLink;
+            if ((exitReturn & unchecked((uint)~0x01L)) != returnAddress)
             {
-                u32 exitTarget = exitReturn & unchecked((u32)~0x01L);
+                uint exitTarget = exitReturn & unchecked((uint)~0x01L);
                 if (exitTarget <= 0x0202C868u)
                 {
                     switch (exitTarget)
@@ -362,7 +359,7 @@ public static partial class Funcs
                     }
                 }
 
-                if ((exitReturn & unchecked((u32)~0x01L)) - 0x0202C816u < 0x0102u)
+                if ((exitReturn & unchecked((uint)~0x01L)) - 0x0202C816u < 0x0102u)
                 {
                     throw JumpError("FUN_0202C814", 0x0202C884u, exitReturn);
                 }
@@ -380,14 +377,14 @@ public static partial class Funcs
             ctx.R1 = Loads.Word(ctx.R5 + 0x48u);
             ctx.R0 = 0x02u;
             // Same zero test as above, on the object held at +0x48.
-            ctx.R0 = (u32)(sbyte)Mem.Read8(ctx.R1 + ctx.R0);
-            u32 secondCount = ctx.R0;
-            u32 secondZero = 0x00u;
-            u32 secondDifference = secondCount - secondZero;
-            ctx.N = (i32)secondDifference < 0;
+            ctx.R0 = (uint)(sbyte)Mem.Read8(ctx.R1 + ctx.R0);
+            uint secondCount = ctx.R0;
+            uint secondZero = 0x00u;
+            uint secondDifference = secondCount - secondZero;
+            ctx.N = (int)secondDifference < 0;
             ctx.Z = secondDifference == 0;
             ctx.C = secondCount >= secondZero;
-            ctx.V = ((i32)((secondCount ^ secondZero) & (secondCount ^ secondDifference)) < 0);
+            ctx.V = ((int)((secondCount ^ secondZero) & (secondCount ^ secondDifference)) < 0);
             if (ctx.Z)
             {
                 Sched.Cycles += Timing.JumpCycles(0x0202C90Eu, true);
@@ -414,7 +411,7 @@ public static partial class Funcs
             ctx.R2 = 0x07u;
             ctx.R2 &= ctx.R3;
             ctx.R0 |= ctx.R2;
-            Mem.Write16(ctx.R1 + 0x06u, (u16)ctx.R0);
+            Mem.Write16(ctx.R1 + 0x06u, (ushort)ctx.R0);
             ctx.R1 = Loads.Word(ctx.R5 + 0x48u);
             ctx.R2 = 0x38u;
             ctx.R0 = Loads.Halfword(ctx.R1 + 0x06u);
@@ -428,7 +425,7 @@ public static partial class Funcs
             ctx.R2 <<= 29;
             ctx.R2 >>= 26;
             ctx.R0 |= ctx.R2;
-            Mem.Write16(ctx.R1 + 0x06u, (u16)ctx.R0);
+            Mem.Write16(ctx.R1 + 0x06u, (ushort)ctx.R0);
             ctx.R2 = Loads.Word(ctx.R5 + 0x4Cu);
             ctx.R1 = Loads.Word(ctx.R5 + 0x48u);
             ctx.R2 = Loads.Halfword(ctx.R2 + 0x06u);
@@ -440,15 +437,15 @@ public static partial class Funcs
             ctx.R0 &= ctx.R4;
             ctx.R2 >>= 23;
             ctx.R0 |= ctx.R2;
-            Mem.Write16(ctx.R1 + 0x06u, (u16)ctx.R0);
+            Mem.Write16(ctx.R1 + 0x06u, (ushort)ctx.R0);
             ctx.R1 = Loads.Word(ctx.R5 + 0x48u);
             ctx.R0 = ctx.R4;
             ctx.R2 = Loads.Halfword(ctx.R1 + 0x06u);
-            u32 maskValue = ctx.R0;
-            u32 maskStep = 0x40u;
+            uint maskValue = ctx.R0;
+            uint maskStep = 0x40u;
             // 0xFFFFFE3F - 0x40 = 0xFFFFFDFF, which clears only bit 9 of the target.
-            u32 maskResult = maskValue - maskStep;
-            ctx.V = ((i32)((maskValue ^ maskStep) & (maskValue ^ maskResult)) < 0);
+            uint maskResult = maskValue - maskStep;
+            ctx.V = ((int)((maskValue ^ maskStep) & (maskValue ^ maskResult)) < 0);
             ctx.R0 = maskResult;
             ctx.R0 &= ctx.R2;
             ctx.R2 = Loads.Word(ctx.R5 + 0x4Cu);
@@ -458,14 +455,14 @@ public static partial class Funcs
             ctx.R2 <<= 22;
             ctx.R2 >>= 31;
             ctx.R2 <<= 31;
-            u32 attributeBit = ctx.R2 >> 22;
+            uint attributeBit = ctx.R2 >> 22;
             ctx.C = ((ctx.R2 & 0x00200000u) != 0);
             ctx.R2 = attributeBit;
-            u32 mergedAttributes = ctx.R0 | ctx.R2;
-            ctx.N = (i32)mergedAttributes < 0;
+            uint mergedAttributes = ctx.R0 | ctx.R2;
+            ctx.N = (int)mergedAttributes < 0;
             ctx.Z = mergedAttributes == 0;
             ctx.R0 = mergedAttributes;
-            Mem.Write16(ctx.R1 + 0x06u, (u16)ctx.R0);
+            Mem.Write16(ctx.R1 + 0x06u, (ushort)ctx.R0);
             ctx.R0 = Loads.Word(ctx.R5 + 0x70u);
             Mem.Write32(ctx.R5 + 0x7Cu, ctx.R0);
             // The word at +0x54 is passed to FUN_0202364C before it is cleared below.
@@ -482,8 +479,8 @@ public static partial class Funcs
 
         L_0202C8FA:
             Sched.Cycles += Timing.FetchCycles(0x0202C8E0u, 3, true) + Timing.FetchCycles(0x0202C900u, 2, true);
-            u32 zeroValue = 0x00u;
-            ctx.N = (i32)zeroValue < 0;
+            uint zeroValue = 0x00u;
+            ctx.N = (int)zeroValue < 0;
             ctx.Z = zeroValue == 0;
             ctx.R6 = zeroValue;
             // The old value at +0x4C must be loaded as the argument before +0x4C is zeroed;
@@ -503,34 +500,34 @@ public static partial class Funcs
         L_0202C904:
             Sched.Cycles += Timing.FetchCycles(0x0202C900u, 5, true);
             ctx.R0 = Loads.Word(ctx.R5 + 0x64u);
-            u32 restoreBase = ctx.R4;
-            u32 restoreStep = 0x40u;
+            uint restoreBase = ctx.R4;
+            uint restoreStep = 0x40u;
             // 0xFFFFFE3F + 0x40 = 0xFFFFFE7F clears bits 7-8 of +0x64, resetting the field to 0;
             // this depends on r4 keeping 0xFFFFFE3F across the two calls above.
-            u32 restoredMask = restoreBase + restoreStep;
+            uint restoredMask = restoreBase + restoreStep;
             ctx.C = restoredMask < restoreBase;
-            ctx.V = ((i32)((restoreBase ^ restoredMask) & (restoreStep ^ restoredMask)) < 0);
+            ctx.V = ((int)((restoreBase ^ restoredMask) & (restoreStep ^ restoredMask)) < 0);
             ctx.R4 = restoredMask;
-            u32 clearedFlags = ctx.R0 & ctx.R4;
-            ctx.N = (i32)clearedFlags < 0;
+            uint clearedFlags = ctx.R0 & ctx.R4;
+            ctx.N = (int)clearedFlags < 0;
             ctx.Z = clearedFlags == 0;
             ctx.R0 = clearedFlags;
             Mem.Write32(ctx.R5 + 0x4Cu, ctx.R6);
             Mem.Write32(ctx.R5 + 0x64u, ctx.R0);
         L_0202C90E:
             Sched.Cycles += 1 + Timing.FetchCycles(0x0202C900u, 1, true);
-            u32 finalSp = ctx.R13;
-            u32 finalBase = finalSp;
+            uint finalSp = ctx.R13;
+            uint finalBase = finalSp;
             ctx.R4 = Mem.Read32(finalBase);
             ctx.R5 = Mem.Read32(finalBase + 0x4u);
             ctx.R6 = Mem.Read32(finalBase + 0x8u);
-            u32 finalReturn = Mem.Read32(finalBase + 0xCu);
+            uint finalReturn = Mem.Read32(finalBase + 0xCu);
             Sched.Cycles -= Timing.SequentialSaving(finalBase, 4, false);
             ctx.R13 = finalSp + 0x10u;
             Sched.Cycles += Timing.JumpCycles(finalReturn, (finalReturn & 0x01) != 0);
-            if ((finalReturn & unchecked((u32)~0x01L)) != returnAddress)
+            if ((finalReturn & unchecked((uint)~0x01L)) != returnAddress)
             {
-                u32 finalTarget = finalReturn & unchecked((u32)~0x01L);
+                uint finalTarget = finalReturn & unchecked((uint)~0x01L);
                 if (finalTarget <= 0x0202C868u)
                 {
                     switch (finalTarget)
@@ -554,12 +551,12 @@ public static partial class Funcs
                     goto L_0202C90E;
                 }
 
-                if ((finalReturn & unchecked((u32)~0x01L)) - 0x0202C816u < 0x0102u)
+                if ((finalReturn & unchecked((uint)~0x01L)) - 0x0202C816u < 0x0102u)
                 {
                     throw JumpError("FUN_0202C814", 0x0202C90Eu, finalReturn);
                 }
 
-                u32 finalLink = ctx.R14;
+                uint finalLink = ctx.R14;
                 IndirectJump(ctx, finalReturn);
                 TailJump(ctx, finalLink, returnAddress);
             }

@@ -2,9 +2,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using XInt = System.UInt32;
-using XUInt = System.UInt32;
-using XHalf = System.UInt16;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -39,23 +36,23 @@ public static partial class Funcs
                 var __sp = ctx.R13;
                 // Six registers take 24 bytes, with the lowest-numbered register at the lowest
                 // address to match the pop order. R13 is updated only after every slot is written.
-                var __spAfterPush = __sp - (XInt)24;
+                var __spAfterPush = __sp - (uint)24;
                 Memory.Write32(__spAfterPush, ctx.R1);
-                Memory.Write32(__spAfterPush + (XInt)4, ctx.R2);
-                Memory.Write32(__spAfterPush + (XInt)8, ctx.R3);
-                Memory.Write32(__spAfterPush + (XInt)12, ctx.R4);
-                Memory.Write32(__spAfterPush + (XInt)16, ctx.R5);
-                Memory.Write32(__spAfterPush + (XInt)20, ctx.R14);
+                Memory.Write32(__spAfterPush + (uint)4, ctx.R2);
+                Memory.Write32(__spAfterPush + (uint)8, ctx.R3);
+                Memory.Write32(__spAfterPush + (uint)12, ctx.R4);
+                Memory.Write32(__spAfterPush + (uint)16, ctx.R5);
+                Memory.Write32(__spAfterPush + (uint)20, ctx.R14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAfterPush, 6, true);
                 ctx.R13 = __spAfterPush;
             }
             // mov r5, r0
             ctx.R5 = ctx.R0;
             // ldr r2, [r5, #0x64]
-            ctx.R2 = Loads.Word(ctx.R5 + (XInt)0x64);
+            ctx.R2 = Loads.Word(ctx.R5 + (uint)0x64);
             // adds r4, r1, #0
             {
-                var __result = (uint)(ctx.R1 + (XUInt)0x0);
+                var __result = (uint)(ctx.R1 + (uint)0x0);
                 ctx.V = (int)(((ulong)ctx.R1 ^ 0x0 ^ __result) & (0x0 ^ __result)) < 0;
                 // r4 keeps the incoming r1 until its low 16 bits are stored at offset 0x20.
                 ctx.R4 = __result;
@@ -69,7 +66,7 @@ public static partial class Funcs
                 var __result = ctx.R1 >> 31;
                 ctx.N = (int)(__result) < 0;
                 ctx.Z = __result == 0;
-                ctx.C = ((XUInt)(ctx.R1 << 1)) >= 0x80000000;
+                ctx.C = ((uint)(ctx.R1 << 1)) >= 0x80000000;
 
                 ctx.R1 = __result;
             }
@@ -81,7 +78,7 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c920, 3, true);
             // ldr r1, [r5, #0x44]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x44);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x44);
             {
                 // cmp r1, #0
                 var __left = (uint)(ctx.R1);
@@ -101,13 +98,13 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c920, 7, true);
             // ldr r1, [r5, #0x48]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x48);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x48);
             // The word at 0x48 overwrites the saved-r1 slot, and the word at 0x50 overwrites the
             // saved-r2 slot. The pop later loads these slots into r1 and r2 instead of the
             // caller's values.
-            Memory.Write32(ctx.R13 + (XInt)0x4, ctx.R1);
+            Memory.Write32(ctx.R13 + (uint)0x4, ctx.R1);
             // ldr r1, [r5, #0x50]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x50);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x50);
             Memory.Write32(ctx.R13, ctx.R1);
             // lsls r1, r2, #0x17
             ctx.R1 = ctx.R2 << 23;
@@ -118,7 +115,7 @@ public static partial class Funcs
                 var __result = ctx.R1 >> 30;
                 ctx.N = (int)(__result) < 0;
                 ctx.Z = __result == 0;
-                ctx.C = ((XUInt)(ctx.R1 << 2)) >= 0x80000000;
+                ctx.C = ((uint)(ctx.R1 << 2)) >= 0x80000000;
 
                 ctx.R1 = __result;
             }
@@ -131,7 +128,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c920, 3, true);
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c940, 1, true);
             // add r1, sp, #0x4
-            ctx.R1 = ctx.R13 + (XUInt)0x4;
+            ctx.R1 = ctx.R13 + (uint)0x4;
             // mov r2, sp
             ctx.R2 = ctx.R13;
             // bl 0x0202c814
@@ -150,7 +147,7 @@ public static partial class Funcs
         L_0202c942:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c940, 3, true);
             // ldr r0, [sp, #0x4]
-            ctx.R0 = Loads.Word(ctx.R13 + (XInt)0x4);
+            ctx.R0 = Loads.Word(ctx.R13 + (uint)0x4);
             // bl 0x0202c0a0
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0202c0a0, true);
             ctx.R14 = 0x0202c949;
@@ -181,7 +178,7 @@ public static partial class Funcs
         L_0202c950:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c940, 8, true);
             // strh r4, [r5, #0x20]
-            Memory.Write16(ctx.R5 + (XInt)0x20, (XHalf)(ctx.R4));
+            Memory.Write16(ctx.R5 + (uint)0x20, (ushort)(ctx.R4));
             // movs r1, #0x80
             ctx.R1 = 0x80;
             // movs r2, #0x82
@@ -194,7 +191,7 @@ public static partial class Funcs
             {
                 // r0 points 4 bytes into the object. r1 and r2 are the sign-extended halfwords at
                 // 0x80 and 0x82.
-                var __result = (uint)(ctx.R5 + (XUInt)0x4);
+                var __result = (uint)(ctx.R5 + (uint)0x4);
                 ctx.N = (int)(__result) < 0;
                 ctx.Z = __result == 0;
                 ctx.C = (uint)__result < (uint)ctx.R5;
@@ -217,14 +214,14 @@ public static partial class Funcs
                 {
                     var __sp = ctx.R13;
                     var __spRead = __sp;
-                    ctx.R1 = Memory.Read32(__spRead + (XInt)0x0);
-                    ctx.R2 = Memory.Read32(__spRead + (XInt)0x4);
-                    ctx.R3 = Memory.Read32(__spRead + (XInt)0x8);
-                    ctx.R4 = Memory.Read32(__spRead + (XInt)0xc);
-                    ctx.R5 = Memory.Read32(__spRead + (XInt)0x10);
-                    __returnAddress = Memory.Read32(__spRead + (XInt)0x14);
+                    ctx.R1 = Memory.Read32(__spRead + (uint)0x0);
+                    ctx.R2 = Memory.Read32(__spRead + (uint)0x4);
+                    ctx.R3 = Memory.Read32(__spRead + (uint)0x8);
+                    ctx.R4 = Memory.Read32(__spRead + (uint)0xc);
+                    ctx.R5 = Memory.Read32(__spRead + (uint)0x10);
+                    __returnAddress = Memory.Read32(__spRead + (uint)0x14);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__spRead, 6, false);
-                    __sp = __sp + (XUInt)24;
+                    __sp = __sp + (uint)24;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
                     ctx.R13 = __sp;
                     // A popped address equal to the entry return address is an ordinary return.
@@ -245,7 +242,7 @@ public static partial class Funcs
             }
             // CPSR bit 5 (Thumb) is set from bit 0 of the return address, and the other bits are
             // kept.
-            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using XInt = System.UInt32;
-using XUInt = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -34,22 +32,22 @@ public static partial class Funcs
             {
                 var __sp = ctx.R13;
                 // Four registers take 16 bytes, and r3's slot lies at the new sp.
-                var __spAfterPush = __sp - (XInt)16;
+                var __spAfterPush = __sp - (uint)16;
                 Memory.Write32(__spAfterPush, ctx.R3);
-                Memory.Write32(__spAfterPush + (XInt)4, ctx.R4);
-                Memory.Write32(__spAfterPush + (XInt)8, ctx.R5);
-                Memory.Write32(__spAfterPush + (XInt)12, ctx.R14);
+                Memory.Write32(__spAfterPush + (uint)4, ctx.R4);
+                Memory.Write32(__spAfterPush + (uint)8, ctx.R5);
+                Memory.Write32(__spAfterPush + (uint)12, ctx.R14);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(__spAfterPush, 4, true);
                 ctx.R13 = __spAfterPush;
             }
             // adds r5, r0, #0
             {
-                var __result = (uint)(ctx.R0 + (XUInt)0x0);
+                var __result = (uint)(ctx.R0 + (uint)0x0);
                 ctx.V = (int)(((ulong)ctx.R0 ^ 0x0 ^ __result) & (0x0 ^ __result)) < 0;
                 ctx.R5 = __result;
             }
             // ldr r1, [r5, #0x64]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x64);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x64);
             // lsls r0, r1, #0x1d
             ctx.R0 = ctx.R1 << 29;
             // lsrs r0, r0, #0x1f
@@ -59,7 +57,7 @@ public static partial class Funcs
                 var __result = ctx.R0 >> 31;
                 ctx.N = (int)(__result) < 0;
                 ctx.Z = __result == 0;
-                ctx.C = ((XUInt)(ctx.R0 << 1)) >= 0x80000000;
+                ctx.C = ((uint)(ctx.R0 << 1)) >= 0x80000000;
 
                 ctx.R0 = __result;
             }
@@ -71,7 +69,7 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c960, 3, true);
             // ldr r0, [r5, #0x44]
-            ctx.R0 = Loads.Word(ctx.R5 + (XInt)0x44);
+            ctx.R0 = Loads.Word(ctx.R5 + (uint)0x44);
             {
                 // cmp r0, #0
                 var __left = (uint)(ctx.R0);
@@ -117,7 +115,7 @@ public static partial class Funcs
             // ldr r2, [pc, #0x40]
             ctx.R2 = 0xFFFFFE7F;
             // ldr r0, [r5, #0x4c]
-            ctx.R0 = Loads.Word(ctx.R5 + (XInt)0x4c);
+            ctx.R0 = Loads.Word(ctx.R5 + (uint)0x4c);
             // ands r2, r1
             ctx.R2 = ctx.R2 & ctx.R1;
             // movs r1, #0x1
@@ -127,9 +125,9 @@ public static partial class Funcs
             // orrs r1, r2
             ctx.R1 = ctx.R1 | ctx.R2;
             // ldr r4, [r5, #0x54]
-            ctx.R4 = Loads.Word(ctx.R5 + (XInt)0x54);
+            ctx.R4 = Loads.Word(ctx.R5 + (uint)0x54);
             // str r1, [r5, #0x64]
-            Memory.Write32(ctx.R5 + (XInt)0x64, ctx.R1);
+            Memory.Write32(ctx.R5 + (uint)0x64, ctx.R1);
             // b 0x0202c992
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0202c992, true);
             goto L_0202c992;
@@ -137,16 +135,16 @@ public static partial class Funcs
         L_0202c98e:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c980, 2, true);
             // ldr r0, [r5, #0x48]
-            ctx.R0 = Loads.Word(ctx.R5 + (XInt)0x48);
+            ctx.R0 = Loads.Word(ctx.R5 + (uint)0x48);
             // ldr r4, [r5, #0x50]
-            ctx.R4 = Loads.Word(ctx.R5 + (XInt)0x50);
+            ctx.R4 = Loads.Word(ctx.R5 + (uint)0x50);
         // Both paths join here with r0 and r4 set, and r5 still holding the object pointer.
         L_0202c992:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c980, 6, true);
             // movs r3, #0x2
             ctx.R3 = 0x2;
             // ldr r1, [r5, #0x58]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x58);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x58);
             // movs r2, #0
             ctx.R2 = 0x0;
             // lsls r3, r3, #0x1e
@@ -172,7 +170,7 @@ public static partial class Funcs
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c980, 1, true);
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c9a0, 3, true);
             // ldr r0, [r5, #0x64]
-            ctx.R0 = Loads.Word(ctx.R5 + (XInt)0x64);
+            ctx.R0 = Loads.Word(ctx.R5 + (uint)0x64);
             // lsls r0, r0, #0x1b
             ctx.R0 = ctx.R0 << 27;
             // lsrs r0, r0, #0x1f
@@ -182,7 +180,7 @@ public static partial class Funcs
                 var __result = ctx.R0 >> 31;
                 ctx.N = (int)(__result) < 0;
                 ctx.Z = __result == 0;
-                ctx.C = ((XUInt)(ctx.R0 << 1)) >= 0x80000000;
+                ctx.C = ((uint)(ctx.R0 << 1)) >= 0x80000000;
 
                 ctx.R0 = __result;
             }
@@ -194,9 +192,9 @@ public static partial class Funcs
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0202c9a0, 4, true);
             // ldr r0, [r5, #0x44]
-            ctx.R0 = Loads.Word(ctx.R5 + (XInt)0x44);
+            ctx.R0 = Loads.Word(ctx.R5 + (uint)0x44);
             // ldr r1, [r5, #0x5c]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x5c);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x5c);
             // bl 0x02022f58
             Scheduler.Cycles += CPUTiming.JumpCycles(0x02022f58, true);
             ctx.R14 = 0x0202c9af;
@@ -209,11 +207,11 @@ public static partial class Funcs
             // movs r3, #0x2
             ctx.R3 = 0x2;
             // ldr r1, [r5, #0x5c]
-            ctx.R1 = Loads.Word(ctx.R5 + (XInt)0x5c);
+            ctx.R1 = Loads.Word(ctx.R5 + (uint)0x5c);
             // adds r0, r4, #0
             {
                 // r4, from whichever path was taken, becomes the first argument of FUN_02029B08.
-                var __result = (uint)(ctx.R4 + (XUInt)0x0);
+                var __result = (uint)(ctx.R4 + (uint)0x0);
                 ctx.V = (int)(((ulong)ctx.R4 ^ 0x0 ^ __result) & (0x0 ^ __result)) < 0;
                 ctx.R0 = __result;
             }
@@ -245,12 +243,12 @@ public static partial class Funcs
                 {
                     var __sp = ctx.R13;
                     var __spRead = __sp;
-                    ctx.R3 = Memory.Read32(__spRead + (XInt)0x0);
-                    ctx.R4 = Memory.Read32(__spRead + (XInt)0x4);
-                    ctx.R5 = Memory.Read32(__spRead + (XInt)0x8);
-                    __returnAddress = Memory.Read32(__spRead + (XInt)0xc);
+                    ctx.R3 = Memory.Read32(__spRead + (uint)0x0);
+                    ctx.R4 = Memory.Read32(__spRead + (uint)0x4);
+                    ctx.R5 = Memory.Read32(__spRead + (uint)0x8);
+                    __returnAddress = Memory.Read32(__spRead + (uint)0xc);
                     Scheduler.Cycles -= CPUTiming.SequentialSaving(__spRead, 4, false);
-                    __sp = __sp + (XUInt)16;
+                    __sp = __sp + (uint)16;
                     Scheduler.Cycles += CPUTiming.JumpCycles(__returnAddress, (__returnAddress & 1) != 0);
                     ctx.R13 = __sp;
                     // A popped address equal to the entry return address is an ordinary return.
@@ -273,7 +271,7 @@ public static partial class Funcs
             }
             // The Thumb bit of CPSR is set from bit 0 of the return address, and the other bits are
             // kept.
-            ctx.WriteCPSR((XUInt)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
+            ctx.WriteCPSR((uint)(ctx.CPSR & ~0x20u | (uint)((__returnAddress & 1) << 5)), 255);
         }
     }
 }

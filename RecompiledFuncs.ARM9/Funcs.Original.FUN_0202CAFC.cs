@@ -1,7 +1,6 @@
 using NTRModern.ARM9;
 using Recomp = LibRecomp.ARM9.Recomp;
 using Loads = LibRecomp.ARM9.Loads;
-using Stores2 = LibRecomp.ARM9.Stores;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
 
 namespace RecompiledFuncs.ARM9;

@@ -1,7 +1,5 @@
 using LibRecomp;
 using LibRecomp.ARM9;
-using Loads = LibRecomp.ARM9.Loads;
-using Stores = LibRecomp.ARM9.Stores;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using Memory = NTRModern.ARM9.Memory;
 using NTRModern.ARM9;

@@ -3,9 +3,6 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
-using gpr = System.UInt32;
-using ret = System.UInt32;
-using addr = System.UInt32;
 using NTRModern;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
@@ -63,7 +60,7 @@ public static unsafe partial class Funcs
             bool PopFrame(uint errorAddress)
             {
                 var stack = ctx.R13;
-                addr frame = stack;
+                uint frame = stack;
                 ctx.R3 = Memory.Read32(frame);
                 ctx.R4 = Memory.Read32(frame + 4);
                 ctx.R5 = Memory.Read32(frame + 8);

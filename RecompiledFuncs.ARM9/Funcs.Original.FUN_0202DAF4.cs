@@ -8,7 +8,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using MathF = System.MathF;
 
 public static unsafe partial class Funcs {
     public static partial class Original {

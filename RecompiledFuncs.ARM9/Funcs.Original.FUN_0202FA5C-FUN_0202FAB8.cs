@@ -3,8 +3,8 @@ using LibRecomp.ARM9;
 using NTRModern;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Recomp;
-using r9 = NTRModern.ARM9.Memory;
-using s9 = NTRModern.ARM9.Scheduler;
+using Memory = NTRModern.ARM9.Memory;
+using Scheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9 {
 	public static partial class Funcs {
@@ -27,35 +27,35 @@ namespace RecompiledFuncs.ARM9 {
 					if (TakePendingResume(0x202FA7A)) goto L_0x202FA7A;
 				}
 				/* 0202FA5C push {r4, lr} */
-				s9.Cycles += FetchCycles(0x202FA40, 2, true) + FetchCycles(0x202FA60, 6, true);
+				Scheduler.Cycles += FetchCycles(0x202FA40, 2, true) + FetchCycles(0x202FA60, 6, true);
 				// Pending events are serviced only here, before the routine changes any state.
-				NoteBlock(ctx, 0x202FA5C); if (s9.Cycles >= s9.NextEvent) HandleEvents(ctx, 0x202FA5C);
+				NoteBlock(ctx, 0x202FA5C); if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x202FA5C);
 				{
 					// Both words are written before SP moves. With SP at 0x02FFF000, R4 goes to
 					// 0x02FFEFF8, R14 to 0x02FFEFFC, and SP ends at 0x02FFEFF8. The pop at the end
 					// reads the same two slots back.
 					uint sp = ctx.R13, a = sp - 8;
-					r9.Write32(a, ctx.R4);
-					r9.Write32(a+0x4, ctx.R14);
-					s9.Cycles -= SequentialSaving(a, 2, true);
+					Memory.Write32(a, ctx.R4);
+					Memory.Write32(a+0x4, ctx.R14);
+					Scheduler.Cycles -= SequentialSaving(a, 2, true);
 					ctx.R13 = sp - 8;
 				}
 				/* 0202FA5E ldr r1, [0x202fa80] */
-				s9.Cycles += ReadWordCycles(0x202FA80);
+				Scheduler.Cycles += ReadWordCycles(0x202FA80);
 				// The word at 0x202FA80 is not read; its value is stored directly and only the
 				// load's cycles are charged.
 				ctx.R1 = 0x20fb06c;
 				/* 0202FA60 adds r4, r0, #0 */
 				{ var (a, b) = (ctx.R0, 0u); ctx.R4 = a + b; ctx.N = (int)ctx.R4 < 0; ctx.Z = ctx.R4 == 0; ctx.C = ctx.R4 < a; ctx.V = (int)((a ^ ctx.R4) & (b ^ ctx.R4)) < 0; }
 				/* 0202FA62 str r1, [r4] */
-				r9.Write32(ctx.R4, ctx.R1);
+				Memory.Write32(ctx.R4, ctx.R1);
 				/* 0202FA64 ldr r1, [0x202fa84] */
-				s9.Cycles += ReadWordCycles(0x202FA84);
+				Scheduler.Cycles += ReadWordCycles(0x202FA84);
 				ctx.R1 = 0x20fb098;
 				/* 0202FA66 str r1, [r4, #0x18] */
-				r9.Write32(ctx.R4 + 0x18, ctx.R1);
+				Memory.Write32(ctx.R4 + 0x18, ctx.R1);
 				/* 0202FA68 bl #0x202fae4 */
-				s9.Cycles += JumpCycles(0x202FAE4, true);
+				Scheduler.Cycles += JumpCycles(0x202FAE4, true);
 				// Bit 0 of the return address marks Thumb, so 0x202FA6C + 1 = 0x202FA6D. The
 				// address given to PushActiveCall must match a resume check at the top.
 				ctx.R14 = 0x202FA6C + 1; PushActiveCall(0x202FA6C);
@@ -67,36 +67,36 @@ namespace RecompiledFuncs.ARM9 {
 				L_0x202FA6C:
 				/* 0202FA6C mov r0, r4 */
 				/* 0202FA6E adds r0, #0x18 */
-				s9.Cycles += FetchCycles(0x202FA60, 4, true);
+				Scheduler.Cycles += FetchCycles(0x202FA60, 4, true);
 				{ var (a, b) = (ctx.R4, 0x18u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FA70 bl #0x202fe80 */
-				s9.Cycles += JumpCycles(0x202FE80, true);
+				Scheduler.Cycles += JumpCycles(0x202FE80, true);
 				ctx.R14 = 0x202FA74 + 1; PushActiveCall(0x202FA74);
 				Funcs.FUN_0202FE80(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FA74)) return;
 				L_0x202FA74:
 				/* 0202FA74 adds r0, r4, #0 */
-				s9.Cycles += FetchCycles(0x202FA60, 3, true);
+				Scheduler.Cycles += FetchCycles(0x202FA60, 3, true);
 				{ var (a, b) = (ctx.R4, 0u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FA76 bl #0x202b05c */
-				s9.Cycles += JumpCycles(0x202B05C, true);
+				Scheduler.Cycles += JumpCycles(0x202B05C, true);
 				ctx.R14 = 0x202FA7A + 1; PushActiveCall(0x202FA7A);
 				Funcs.FUN_0202B05C(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FA7A)) return;
 				L_0x202FA7A:
 				/* 0202FA7A adds r0, r4, #0 */
-				s9.Cycles += 1 + FetchCycles(0x202FA60, 2, true);
+				Scheduler.Cycles += 1 + FetchCycles(0x202FA60, 2, true);
 				{ uint a = ctx.R4, b = 0; ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FA7C pop	{r4, pc} */
 				{
 					uint sp = ctx.R13, a = sp;
-					ctx.R4 = r9.Read32(a);
-					uint t = r9.Read32(a+0x4);
-					s9.Cycles -= SequentialSaving(a, 2, false);
+					ctx.R4 = Memory.Read32(a);
+					uint t = Memory.Read32(a+0x4);
+					Scheduler.Cycles -= SequentialSaving(a, 2, false);
 					ctx.R13 = sp + 8;
-					s9.Cycles += JumpCycles(t, (t & 1) != 0);
+					Scheduler.Cycles += JumpCycles(t, (t & 1) != 0);
 					// A popped target other than the caller's return address is handled as a tail
 					// jump rather than a return.
 					if ((t & ~1u) != lr) {
@@ -129,29 +129,29 @@ namespace RecompiledFuncs.ARM9 {
 					if (TakePendingResume(0x202FAAC)) goto L_0x202FAAC;
 				}
 				/* 0202FA88 push {r4, lr} */
-				s9.Cycles += FetchCycles(0x202FA80, 8, true);
-				NoteBlock(ctx, 0x202FA88); if (s9.Cycles >= s9.NextEvent) HandleEvents(ctx, 0x202FA88);
+				Scheduler.Cycles += FetchCycles(0x202FA80, 8, true);
+				NoteBlock(ctx, 0x202FA88); if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x202FA88);
 				{
 					uint sp = ctx.R13, a = sp - 8;
-					r9.Write32(a, ctx.R4);
-					r9.Write32(a+0x4, ctx.R14);
-					s9.Cycles -= SequentialSaving(a, 2, true);
+					Memory.Write32(a, ctx.R4);
+					Memory.Write32(a+0x4, ctx.R14);
+					Scheduler.Cycles -= SequentialSaving(a, 2, true);
 					ctx.R13 = sp - 8;
 				}
 				/* 0202FA8A ldr r1, [0x202fab0] */
-				s9.Cycles += ReadWordCycles(0x202FAB0);
+				Scheduler.Cycles += ReadWordCycles(0x202FAB0);
 				ctx.R1 = 0x20fb06c;
 				/* 0202FA8C adds r4, r0, #0 */
 				{ var (a, b) = (ctx.R0, 0u); ctx.R4 = a + b; ctx.N = (int)ctx.R4 < 0; ctx.Z = ctx.R4 == 0; ctx.C = ctx.R4 < a; ctx.V = (int)((a ^ ctx.R4) & (b ^ ctx.R4)) < 0; }
 				/* 0202FA8E str r1, [r4] */
-				r9.Write32(ctx.R4, ctx.R1);
+				Memory.Write32(ctx.R4, ctx.R1);
 				/* 0202FA90 ldr r1, [0x202fab4] */
-				s9.Cycles += ReadWordCycles(0x202FAB4);
+				Scheduler.Cycles += ReadWordCycles(0x202FAB4);
 				ctx.R1 = 0x20fb098;
 				/* 0202FA92 str r1, [r4, #0x18] */
-				r9.Write32(ctx.R4 + 0x18, ctx.R1);
+				Memory.Write32(ctx.R4 + 0x18, ctx.R1);
 				/* 0202FA94 bl #0x202fae4 */
-				s9.Cycles += JumpCycles(0x202FAE4, true);
+				Scheduler.Cycles += JumpCycles(0x202FAE4, true);
 				ctx.R14 = 0x202FA98 + 1; PushActiveCall(0x202FA98);
 				Funcs.FUN_0202FAE4(ctx);
 				PopActiveCall();
@@ -159,30 +159,30 @@ namespace RecompiledFuncs.ARM9 {
 				L_0x202FA98:
 				/* 0202FA98 mov r0, r4 */
 				/* 0202FA9A adds r0, #0x18 */
-				s9.Cycles += FetchCycles(0x202FA80, 4, true);
+				Scheduler.Cycles += FetchCycles(0x202FA80, 4, true);
 				{ var (a, b) = (ctx.R4, 0x18u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FA9C bl #0x202fe80 */
-				s9.Cycles += JumpCycles(0x202FE80, true);
+				Scheduler.Cycles += JumpCycles(0x202FE80, true);
 				ctx.R14 = 0x202FAA0 + 1; PushActiveCall(0x202FAA0);
 				Funcs.FUN_0202FE80(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FAA0)) return;
 				L_0x202FAA0:
 				/* 0202FAA0 adds r0, r4, #0 */
-				s9.Cycles += FetchCycles(0x202FAA0, 3, true);
+				Scheduler.Cycles += FetchCycles(0x202FAA0, 3, true);
 				{ var (a, b) = (ctx.R4, 0u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FAA2 bl #0x202b05c */
-				s9.Cycles += JumpCycles(0x202B05C, true);
+				Scheduler.Cycles += JumpCycles(0x202B05C, true);
 				ctx.R14 = 0x202FAA6 + 1; PushActiveCall(0x202FAA6);
 				Funcs.FUN_0202B05C(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FAA6)) return;
 				L_0x202FAA6:
 				/* 0202FAA6 adds r0, r4, #0 */
-				s9.Cycles += FetchCycles(0x202FAA0, 3, true);
+				Scheduler.Cycles += FetchCycles(0x202FAA0, 3, true);
 				{ uint a = ctx.R4, b = 0; ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FAA8 bl #0x205799c */
-				s9.Cycles += JumpCycles(0x205799C, true);
+				Scheduler.Cycles += JumpCycles(0x205799C, true);
 				ctx.R14 = 0x202FAAC + 1; PushActiveCall(0x202FAAC);
 				// This fourth call adds the extra resume label 0x202FAAC checked at the top.
 				Funcs.FUN_0205799C(ctx);
@@ -190,16 +190,16 @@ namespace RecompiledFuncs.ARM9 {
 				if (IsUnwinding && !TryResumeAt(0x202FAAC)) return;
 				L_0x202FAAC:
 				/* 0202FAAC adds r0, r4, #0 */
-				s9.Cycles += 1 + FetchCycles(0x202FAA0, 2, true);
+				Scheduler.Cycles += 1 + FetchCycles(0x202FAA0, 2, true);
 				{ uint a = ctx.R4, b = 0; ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FAAE pop	{r4, pc} */
 				{
 					uint sp = ctx.R13, a = sp;
-					ctx.R4 = r9.Read32(a);
-					uint t = r9.Read32(a+0x4);
-					s9.Cycles -= SequentialSaving(a, 2, false);
+					ctx.R4 = Memory.Read32(a);
+					uint t = Memory.Read32(a+0x4);
+					Scheduler.Cycles -= SequentialSaving(a, 2, false);
 					ctx.R13 = sp + 8;
-					s9.Cycles += JumpCycles(t, (t & 1) != 0);
+					Scheduler.Cycles += JumpCycles(t, (t & 1) != 0);
 					if ((t & ~1u) != lr) {
 						if ((t & ~1u) >= 0x202FA8A && (t & ~1u) < 0x202FAB8) {
 							throw JumpError("FUN_0202FA88", 0x202FAAE, t);
@@ -224,29 +224,29 @@ namespace RecompiledFuncs.ARM9 {
 					if (TakePendingResume(0x202FAD6)) goto L_0x202FAD6;
 				}
 				/* 0202FAB8 push {r4, lr} */
-				s9.Cycles += FetchCycles(0x202FAA0, 4, true) + FetchCycles(0x202FAC0, 4, true);
-				NoteBlock(ctx, 0x202FAB8); if (s9.Cycles >= s9.NextEvent) HandleEvents(ctx, 0x202FAB8);
+				Scheduler.Cycles += FetchCycles(0x202FAA0, 4, true) + FetchCycles(0x202FAC0, 4, true);
+				NoteBlock(ctx, 0x202FAB8); if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x202FAB8);
 				{
 					uint sp = ctx.R13, a = sp - 8;
-					r9.Write32(a, ctx.R4);
-					r9.Write32(a+0x4, ctx.R14);
-					s9.Cycles -= SequentialSaving(a, 2, true);
+					Memory.Write32(a, ctx.R4);
+					Memory.Write32(a+0x4, ctx.R14);
+					Scheduler.Cycles -= SequentialSaving(a, 2, true);
 					ctx.R13 = sp - 8;
 				}
 				/* 0202FABA ldr r1, [0x202fadc] */
-				s9.Cycles += ReadWordCycles(0x202FADC);
+				Scheduler.Cycles += ReadWordCycles(0x202FADC);
 				ctx.R1 = 0x20fb06c;
 				/* 0202FABC adds r4, r0, #0 */
 				{ var (a, b) = (ctx.R0, 0u); ctx.R4 = a + b; ctx.N = (int)ctx.R4 < 0; ctx.Z = ctx.R4 == 0; ctx.C = ctx.R4 < a; ctx.V = (int)((a ^ ctx.R4) & (b ^ ctx.R4)) < 0; }
 				/* 0202FABE str r1, [r4] */
-				r9.Write32(ctx.R4, ctx.R1);
+				Memory.Write32(ctx.R4, ctx.R1);
 				/* 0202FAC0 ldr r1, [0x202fae0] */
-				s9.Cycles += ReadWordCycles(0x202FAE0);
+				Scheduler.Cycles += ReadWordCycles(0x202FAE0);
 				ctx.R1 = 0x20fb098;
 				/* 0202FAC2 str r1, [r4, #0x18] */
-				r9.Write32(ctx.R4 + 0x18, ctx.R1);
+				Memory.Write32(ctx.R4 + 0x18, ctx.R1);
 				/* 0202FAC4 bl #0x202fae4 */
-				s9.Cycles += JumpCycles(0x202FAE4, true);
+				Scheduler.Cycles += JumpCycles(0x202FAE4, true);
 				ctx.R14 = 0x202FAC8 + 1; PushActiveCall(0x202FAC8);
 				Funcs.FUN_0202FAE4(ctx);
 				PopActiveCall();
@@ -254,36 +254,36 @@ namespace RecompiledFuncs.ARM9 {
 				L_0x202FAC8:
 				/* 0202FAC8 mov r0, r4 */
 				/* 0202FACA adds r0, #0x18 */
-				s9.Cycles += FetchCycles(0x202FAC0, 4, true);
+				Scheduler.Cycles += FetchCycles(0x202FAC0, 4, true);
 				{ var (a, b) = (ctx.R4, 0x18u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FACC bl #0x202fe80 */
-				s9.Cycles += JumpCycles(0x202FE80, true);
+				Scheduler.Cycles += JumpCycles(0x202FE80, true);
 				ctx.R14 = 0x202FAD0 + 1; PushActiveCall(0x202FAD0);
 				Funcs.FUN_0202FE80(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FAD0)) return;
 				L_0x202FAD0:
 				/* 0202FAD0 adds r0, r4, #0 */
-				s9.Cycles += FetchCycles(0x202FAC0, 3, true);
+				Scheduler.Cycles += FetchCycles(0x202FAC0, 3, true);
 				{ var (a, b) = (ctx.R4, 0u); ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FAD2 bl #0x202b05c */
-				s9.Cycles += JumpCycles(0x202B05C, true);
+				Scheduler.Cycles += JumpCycles(0x202B05C, true);
 				ctx.R14 = 0x202FAD6 + 1; PushActiveCall(0x202FAD6);
 				Funcs.FUN_0202B05C(ctx);
 				PopActiveCall();
 				if (IsUnwinding && !TryResumeAt(0x202FAD6)) return;
 				L_0x202FAD6:
 				/* 0202FAD6 adds r0, r4, #0 */
-				s9.Cycles += 1 + FetchCycles(0x202FAC0, 2, true);
+				Scheduler.Cycles += 1 + FetchCycles(0x202FAC0, 2, true);
 				{ uint a = ctx.R4, b = 0; ctx.R0 = a + b; ctx.N = (int)ctx.R0 < 0; ctx.Z = ctx.R0 == 0; ctx.C = ctx.R0 < a; ctx.V = (int)((a ^ ctx.R0) & (b ^ ctx.R0)) < 0; }
 				/* 0202FAD8 pop	{r4, pc} */
 				{
 					uint sp = ctx.R13, a = sp;
-					ctx.R4 = r9.Read32(a);
-					uint t = r9.Read32(a+0x4);
-					s9.Cycles -= SequentialSaving(a, 2, false);
+					ctx.R4 = Memory.Read32(a);
+					uint t = Memory.Read32(a+0x4);
+					Scheduler.Cycles -= SequentialSaving(a, 2, false);
 					ctx.R13 = sp + 8;
-					s9.Cycles += JumpCycles(t, (t & 1) != 0);
+					Scheduler.Cycles += JumpCycles(t, (t & 1) != 0);
 					if ((t & ~1u) != lr) {
 						if ((t & ~1u) >= 0x202FABA && (t & ~1u) < 0x202FAE4) {
 							throw JumpError("FUN_0202FAB8", 0x202FAD8, t);

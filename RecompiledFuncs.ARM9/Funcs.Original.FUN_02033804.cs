@@ -5,18 +5,6 @@ using System.Security.Cryptography;
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using u8 = byte;
-using s8 = sbyte;
-using u16 = ushort;
-using s16 = short;
-using u32 = uint;
-using s32 = int;
-using u64 = ulong;
-using s64 = long;
-using f32 = float;
-using f64 = double;
-using bool8 = bool;
-using ptr = uint;
 namespace RecompiledFuncs.ARM9;
 
 public static partial class Funcs
@@ -64,7 +52,7 @@ ctx.R13 = v_0 - 24;
 ctx.R13 = ctx.R13 - 16;
 var v_2 = ctx.R0;
 var v_3 = v_2 + 0;
-ctx.N = (s32)(v_3) < 0; ctx.Z = (v_3) == 0; ctx.C = v_3 < v_2; ctx.V = (s32)((v_2 ^ v_3) & (0 ^ v_3)) < 0;
+ctx.N = (int)(v_3) < 0; ctx.Z = (v_3) == 0; ctx.C = v_3 < v_2; ctx.V = (int)((v_2 ^ v_3) & (0 ^ v_3)) < 0;
 ctx.R4 = v_3;
 Scheduler.Cycles += CPUTiming.JumpCycles(0x20A532Cu, true);
 // Bit 0 set marks a Thumb return address. The label is that address with the bit cleared.
@@ -80,10 +68,10 @@ Memory.Write32(ctx.R13+8, ctx.R0);
 Memory.Write32(ctx.R13, ctx.R0);
 var v_4 = ctx.R7;
 var v_5 = v_4 + 0;
-ctx.C = v_5 < v_4; ctx.V = (s32)((v_4 ^ v_5) & (0 ^ v_5)) < 0;
+ctx.C = v_5 < v_4; ctx.V = (int)((v_4 ^ v_5) & (0 ^ v_5)) < 0;
 ctx.R0 = v_5;
 var v_6 = 0u;
-ctx.N = (s32)(v_6) < 0; ctx.Z = (v_6) == 0;
+ctx.N = (int)(v_6) < 0; ctx.Z = (v_6) == 0;
 ctx.R1 = v_6;
 Memory.Write32(ctx.R13+12, ctx.R4);
 Memory.Write32(ctx.R13+4, ctx.R4);
@@ -99,14 +87,14 @@ ctx.R6 = ctx.R0;
 ctx.R5 = 1;
 var v_7 = ctx.R7;
 var v_8 = v_7 + 0;
-ctx.C = v_8 < v_7; ctx.V = (s32)((v_7 ^ v_8) & (0 ^ v_8)) < 0;
+ctx.C = v_8 < v_7; ctx.V = (int)((v_7 ^ v_8) & (0 ^ v_8)) < 0;
 ctx.R0 = v_8;
 var v_9 = 1u;
-ctx.N = (s32)(v_9) < 0; ctx.Z = (v_9) == 0;
+ctx.N = (int)(v_9) < 0; ctx.Z = (v_9) == 0;
 ctx.R1 = v_9;
 // R4 is read through the pointer returned by FUN_02032CE4 before the next call. R4 and R6 survive
 // calls, so the byte stays usable afterwards.
-ctx.R4 = (uint)(s8)Memory.Read8(ctx.R6+ctx.R5);
+ctx.R4 = (uint)(sbyte)Memory.Read8(ctx.R6+ctx.R5);
 Scheduler.Cycles += CPUTiming.JumpCycles(0x2032D04u, true);
 ctx.R14 = 0x203382F;
 Recomp.PushActiveCall(0x203382E);
@@ -119,7 +107,7 @@ ctx.R1 = 3;
 // Packs this signed byte above the low half of the call result and keeps only 16 bits. For
 // example, byte 0x05 and result 0x00AB give R2 = 0x05AB. A negative byte fills the top eight bits
 // with 0xFF.
-ctx.R1 = (uint)(s8)Memory.Read8(ctx.R6+ctx.R1);
+ctx.R1 = (uint)(sbyte)Memory.Read8(ctx.R6+ctx.R1);
 ctx.R0 = ctx.R0 << 16;
 ctx.R0 = ctx.R0 >> 16;
 ctx.R1 = ctx.R1 << 8;
@@ -130,7 +118,7 @@ Scheduler.Cycles += CPUTiming.ReadWordCycles(0x2033880u);
 ctx.R0 = 0x219C0D0;
 var v_10 = ctx.R4;
 var v_11 = v_10 + 0;
-ctx.N = (s32)(v_11) < 0; ctx.Z = (v_11) == 0; ctx.C = v_11 < v_10; ctx.V = (s32)((v_10 ^ v_11) & (0 ^ v_11)) < 0;
+ctx.N = (int)(v_11) < 0; ctx.Z = (v_11) == 0; ctx.C = v_11 < v_10; ctx.V = (int)((v_10 ^ v_11) & (0 ^ v_11)) < 0;
 ctx.R1 = v_11;
 ctx.R0 = Loads.Word(ctx.R0);
 ctx.R3 = Loads.Word(ctx.R0);
@@ -170,7 +158,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x2033840u, 2, true);
 var v_13 = ctx.R5;
 var v_14 = 0u;
 var v_15 = v_13 - v_14;
-ctx.N = (s32)(v_15) < 0; ctx.Z = (v_15) == 0; ctx.C = v_13 >= v_14; ctx.V = (s32)((v_13 ^ v_14) & (v_13 ^ v_15)) < 0;
+ctx.N = (int)(v_15) < 0; ctx.Z = (v_15) == 0; ctx.C = v_13 >= v_14; ctx.V = (int)((v_13 ^ v_14) & (v_13 ^ v_15)) < 0;
 // R5 is 0 only when that bit was clear. Only then does FUN_0203356C decide the flag.
 if (ctx.Z) {
 Scheduler.Cycles += CPUTiming.JumpCycles(0x2033864u, true);
@@ -205,7 +193,7 @@ Scheduler.Cycles += CPUTiming.FetchCycles(0x2033860u, 4, true);
 ctx.R0 = Loads.Word(ctx.R13+4);
 var v_16 = ctx.R5;
 var v_17 = v_16 + 0;
-ctx.N = (s32)(v_17) < 0; ctx.Z = (v_17) == 0; ctx.C = v_17 < v_16; ctx.V = (s32)((v_16 ^ v_17) & (0 ^ v_17)) < 0;
+ctx.N = (int)(v_17) < 0; ctx.Z = (v_17) == 0; ctx.C = v_17 < v_16; ctx.V = (int)((v_16 ^ v_17) & (0 ^ v_17)) < 0;
 ctx.R1 = v_17;
 Scheduler.Cycles += CPUTiming.JumpCycles(0x20A4490u, true);
 ctx.R14 = 0x2033879;
@@ -216,7 +204,7 @@ if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x2033878)) return;
 l_0_2033878:
 Scheduler.Cycles += 1L + CPUTiming.FetchCycles(0x2033860u, 3, true);
 var v_18 = 1u;
-ctx.N = (s32)(v_18) < 0; ctx.Z = (v_18) == 0;
+ctx.N = (int)(v_18) < 0; ctx.Z = (v_18) == 0;
 ctx.R0 = v_18;
 ctx.R13 = ctx.R13 + 16;
 var v_19 = ctx.R13;
@@ -233,14 +221,14 @@ tmp_func_ptr = v_21;
 Scheduler.Cycles += CPUTiming.JumpCycles(tmp_func_ptr, (tmp_func_ptr & 1) == 1);
 // A popped address equal to the entry LR is a normal return. Other addresses inside this routine
 // are local branches.
-if ((tmp_func_ptr & ~((u32)1)) != r14) {
-switch (tmp_func_ptr & ~((u32)1)) {
+if ((tmp_func_ptr & ~((uint)1)) != r14) {
+switch (tmp_func_ptr & ~((uint)1)) {
 case 0x203384Au: goto l_0_203384A;
 case 0x203385Cu: goto l_0_203385C;
 case 0x2033864u: goto l_0_2033864;
 case 0x2033870u: goto l_0_2033870;
 default: // Unable to resolve jump target
-if ((tmp_func_ptr & ~((u32)1)) - 0x2033806 < 0x7E) throw Recomp.JumpError("FUN_02033804", 0x203387Cu, tmp_func_ptr);
+if ((tmp_func_ptr & ~((uint)1)) - 0x2033806 < 0x7E) throw Recomp.JumpError("FUN_02033804", 0x203387Cu, tmp_func_ptr);
 var r11 = ctx.R14;
 Recomp.IndirectJump(ctx, tmp_func_ptr);
 Recomp.TailJump(ctx, r11, r14);

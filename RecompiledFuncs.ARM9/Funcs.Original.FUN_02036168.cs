@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 
-using Unsafe = System.Runtime.CompilerServices.Unsafe;
 
 using LibRecomp;
 using LibRecomp.ARM9;

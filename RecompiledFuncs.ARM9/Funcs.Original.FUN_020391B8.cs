@@ -5,8 +5,6 @@ using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static RecompiledFuncs.ARM9.Funcs;
-using u32 = System.UInt32;
-using s32 = System.Int32;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
@@ -39,11 +37,11 @@ namespace RecompiledFuncs.ARM9 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x020391B8u);
                 }
-                { u32 _ = ctx.R13; u32 __ = _ - 8u; Memory.Write32(__, ctx.R4); Memory.Write32(__ + 4, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(__, 2, true); ctx.R13 -= 8u; }
+                { uint _ = ctx.R13; uint __ = _ - 8u; Memory.Write32(__, ctx.R4); Memory.Write32(__ + 4, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(__, 2, true); ctx.R13 -= 8u; }
                 // With the push above, SP ends 24 bytes below its entry value: saved R4 and LR at
                 // the top, the record below them.
                 ctx.R13 -= 0x10u;
-                { u32 __l = ctx.R0, __r = 0x0u, __sum = __l + __r; ctx.N = (s32)__sum < 0; ctx.Z = __sum == 0; ctx.C = __sum < __l; ctx.V = (s32)((__l ^ __sum) & (__r ^ __sum)) < 0; ctx.R4 = __sum; }
+                { uint __l = ctx.R0, __r = 0x0u, __sum = __l + __r; ctx.N = (int)__sum < 0; ctx.Z = __sum == 0; ctx.C = __sum < __l; ctx.V = (int)((__l ^ __sum) & (__r ^ __sum)) < 0; ctx.R4 = __sum; }
                 // R4 keeps the incoming R0 because the call overwrites R0 with its result; adding
                 // 0 leaves C and V clear.
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532Cu, true);
@@ -60,7 +58,7 @@ namespace RecompiledFuncs.ARM9 {
                 // and 12.
                 Memory.Write32(ctx.R13 + 8u, ctx.R0);
                 Memory.Write32(ctx.R13, ctx.R0);
-                { u32 __val = 0x1u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
+                { uint __val = 0x1u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
                 Memory.Write32(ctx.R13 + 12u, ctx.R4);
                 Memory.Write32(ctx.R13 + 4u, ctx.R4);
                 // FUN_0205C264 is called with 1 here and with 0 just before returning.
@@ -72,7 +70,7 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020391D0u)) return;
                 L_020391D0:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391C0u, 1, true);
-                { u32 __val = 0x14u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R4 = __val; }
+                { uint __val = 0x14u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R4 = __val; }
                 // Loop head: starting from R4 = 20, FUN_020249A8 is called 20 times, and events
                 // are checked once per pass.
                 L_020391D2:
@@ -90,7 +88,7 @@ namespace RecompiledFuncs.ARM9 {
                 L_020391D6:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391C0u, 3, true);
                 ctx.R4--;
-                { u32 __l = ctx.R4, __r = 0x0u, __diff = __l - __r; ctx.N = (s32)__diff < 0; ctx.Z = __diff == 0; ctx.C = __l >= __r; ctx.V = (s32)((__l ^ __r) & (__l ^ __diff)) < 0; }
+                { uint __l = ctx.R4, __r = 0x0u, __diff = __l - __r; ctx.N = (int)__diff < 0; ctx.Z = __diff == 0; ctx.C = __l >= __r; ctx.V = (int)((__l ^ __r) & (__l ^ __diff)) < 0; }
                 // !Z && N == V is signed greater-than against 0, so the loop ends on the pass that
                 // brings R4 from 1 to 0.
                 if (!ctx.Z && ctx.N == ctx.V) {
@@ -100,7 +98,7 @@ namespace RecompiledFuncs.ARM9 {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391C0u, 2, true) + CPUTiming.FetchCycles(0x020391E0u, 2, true);
                 // The first argument is the record's own address, the second is 0.
                 ctx.R0 = ctx.R13;
-                { u32 __val = 0x0u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R1 = __val; }
+                { uint __val = 0x0u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R1 = __val; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04u, true);
                 ctx.R14 = 0x020391E5u;
                 Recomp.PushActiveCall(0x020391E4u);
@@ -117,7 +115,7 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020391E8u)) return;
                 L_020391E8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391E0u, 1, true);
-                { u32 __val = 0x37u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R4 = __val; }
+                { uint __val = 0x37u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R4 = __val; }
                 // Same loop with R4 = 55, so FUN_020249A8 is called 55 more times.
                 L_020391EA:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391E0u, 2, true);
@@ -134,13 +132,13 @@ namespace RecompiledFuncs.ARM9 {
                 L_020391EE:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391E0u, 3, true);
                 ctx.R4--;
-                { u32 __l = ctx.R4, __r = 0x0u, __diff = __l - __r; ctx.N = (s32)__diff < 0; ctx.Z = __diff == 0; ctx.C = __l >= __r; ctx.V = (s32)((__l ^ __r) & (__l ^ __diff)) < 0; }
+                { uint __l = ctx.R4, __r = 0x0u, __diff = __l - __r; ctx.N = (int)__diff < 0; ctx.Z = __diff == 0; ctx.C = __l >= __r; ctx.V = (int)((__l ^ __r) & (__l ^ __diff)) < 0; }
                 if (!ctx.Z && ctx.N == ctx.V) {
                     Scheduler.Cycles += CPUTiming.JumpCycles(0x020391EAu, true);
                     goto L_020391EA;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020391E0u, 3, true);
-                { u32 __val = 0x0u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
+                { uint __val = 0x0u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0205C264u, true);
                 ctx.R14 = 0x020391FBu;
                 Recomp.PushActiveCall(0x020391FAu);
@@ -149,12 +147,12 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020391FAu)) return;
                 L_020391FA:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020391E0u, 3, true);
-                { u32 __val = 0x0u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
+                { uint __val = 0x0u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
                 // The record must be released before the pop, or the saved R4 and return value
                 // would be read from record words.
                 ctx.R13 += 0x10u;
-                u32 __pc;
-                { u32 __tmpAddr = ctx.R13; ctx.R4 = Memory.Read32(__tmpAddr); __pc = Memory.Read32(__tmpAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmpAddr, 2, false); ctx.R13 = __tmpAddr + 8u; }
+                uint __pc;
+                { uint __tmpAddr = ctx.R13; ctx.R4 = Memory.Read32(__tmpAddr); __pc = Memory.Read32(__tmpAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmpAddr, 2, false); ctx.R13 = __tmpAddr + 8u; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0);
                 // A popped address other than the caller's link is treated as a jump. Loop heads
                 // map to their labels, and any other address inside this function throws because
@@ -167,7 +165,7 @@ namespace RecompiledFuncs.ARM9 {
                     }
                     if ((__pc & ~1u) >= 0x020391BAu && (__pc & ~1u) < 0x02039200u) throw Recomp.JumpError(nameof(FUN_020391B8), 0x020391FEu, __pc);
                     {
-                        u32 __fnParentLink = ctx.R14;
+                        uint __fnParentLink = ctx.R14;
                         Recomp.IndirectJump(ctx, __pc);
                         Recomp.TailJump(ctx, __fnParentLink, returnAddr);
                     }

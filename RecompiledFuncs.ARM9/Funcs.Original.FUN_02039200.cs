@@ -5,8 +5,6 @@ using LibRecomp.ARM9;
 using static NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
 using static RecompiledFuncs.ARM9.Funcs;
-using u32 = System.UInt32;
-using s32 = System.Int32;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {
@@ -28,9 +26,9 @@ namespace RecompiledFuncs.ARM9 {
                 if (Scheduler.Cycles >= Scheduler.NextEvent) {
                     Recomp.HandleEvents(ctx, 0x02039200u);
                 }
-                { u32 _ = ctx.R13; u32 __ = _ - 8u; Memory.Write32(__, ctx.R4); Memory.Write32(__ + 4, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(__, 2, true); ctx.R13 -= 8u; }
+                { uint _ = ctx.R13; uint __ = _ - 8u; Memory.Write32(__, ctx.R4); Memory.Write32(__ + 4, ctx.R14); Scheduler.Cycles -= CPUTiming.SequentialSaving(__, 2, true); ctx.R13 -= 8u; }
                 ctx.R13 -= 0x10u;
-                { u32 __l = ctx.R0, __r = 0x0u, __sum = __l + __r; ctx.N = (s32)__sum < 0; ctx.Z = __sum == 0; ctx.C = __sum < __l; ctx.V = (s32)((__l ^ __sum) & (__r ^ __sum)) < 0; ctx.R4 = __sum; }
+                { uint __l = ctx.R0, __r = 0x0u, __sum = __l + __r; ctx.N = (int)__sum < 0; ctx.Z = __sum == 0; ctx.C = __sum < __l; ctx.V = (int)((__l ^ __sum) & (__r ^ __sum)) < 0; ctx.R4 = __sum; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020A532Cu, true);
                 ctx.R14 = 0x0203920Bu;
                 Recomp.PushActiveCall(0x0203920Au);
@@ -45,8 +43,8 @@ namespace RecompiledFuncs.ARM9 {
                 ctx.R1 = ctx.R13;
                 Memory.Write32(ctx.R13 + 8u, ctx.R0);
                 Memory.Write32(ctx.R13, ctx.R0);
-                { u32 __valR0 = ctx.R1, __valIn = 0x0u, __sum = __valR0 + __valIn; ctx.C = __sum < __valR0; ctx.V = (s32)((__valR0 ^ __sum) & (__valIn ^ __sum)) < 0; ctx.R0 = __sum; }
-                { u32 __val = 0x0u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R1 = __val; }
+                { uint __valR0 = ctx.R1, __valIn = 0x0u, __sum = __valR0 + __valIn; ctx.C = __sum < __valR0; ctx.V = (int)((__valR0 ^ __sum) & (__valIn ^ __sum)) < 0; ctx.R0 = __sum; }
+                { uint __val = 0x0u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R1 = __val; }
                 Memory.Write32(ctx.R13 + 12u, ctx.R4);
                 Memory.Write32(ctx.R13 + 4u, ctx.R4);
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x02032D04u, true);
@@ -66,10 +64,10 @@ namespace RecompiledFuncs.ARM9 {
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02039220u)) return;
                 L_02039220:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02039220u, 3, true);
-                { u32 __val = 0x0u; ctx.N = (s32)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
+                { uint __val = 0x0u; ctx.N = (int)__val < 0; ctx.Z = __val == 0; ctx.R0 = __val; }
                 ctx.R13 += 0x10u;
-                u32 __pc;
-                { u32 __tmpAddr = ctx.R13; ctx.R4 = Memory.Read32(__tmpAddr); __pc = Memory.Read32(__tmpAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmpAddr, 2, false); ctx.R13 = __tmpAddr + 8u; }
+                uint __pc;
+                { uint __tmpAddr = ctx.R13; ctx.R4 = Memory.Read32(__tmpAddr); __pc = Memory.Read32(__tmpAddr + 4u); Scheduler.Cycles -= CPUTiming.SequentialSaving(__tmpAddr, 2, false); ctx.R13 = __tmpAddr + 8u; }
                 Scheduler.Cycles += CPUTiming.JumpCycles(__pc, (__pc & 1u) != 0);
                 if ((__pc & ~1u) != returnAddr) {
                     // No label exists inside this function for a popped address, so any address in
@@ -77,7 +75,7 @@ namespace RecompiledFuncs.ARM9 {
                     // return to the caller.
                     if ((__pc & ~1u) >= 0x02039202u && (__pc & ~1u) < 0x02039226u) throw Recomp.JumpError(nameof(FUN_02039200), 0x02039224u, __pc);
                     {
-                        u32 __fnParentLink = ctx.R14;
+                        uint __fnParentLink = ctx.R14;
                         Recomp.IndirectJump(ctx, __pc);
                         Recomp.TailJump(ctx, __fnParentLink, returnAddr);
                     }

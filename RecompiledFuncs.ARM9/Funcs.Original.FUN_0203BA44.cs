@@ -1,7 +1,6 @@
 using RecompContext = LibRecomp.RecompContext;
 using Recomp = LibRecomp.ARM9.Recomp;
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
-using Loads = LibRecomp.ARM9.Loads;
 using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
 

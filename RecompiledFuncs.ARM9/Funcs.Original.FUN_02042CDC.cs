@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using Unsafe = System.Runtime.CompilerServices.Unsafe;
 #pragma warning disable CS0162
 namespace RecompiledFuncs.ARM9
 {

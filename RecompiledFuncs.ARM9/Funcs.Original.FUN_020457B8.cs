@@ -6,7 +6,6 @@ using Memory = NTRModern.ARM9.Memory;
 using Recomp = LibRecomp.ARM9.Recomp;
 using RecompContext = LibRecomp.RecompContext;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using Shifter = LibRecomp.Shifter;
 
 public static partial class Funcs
 {

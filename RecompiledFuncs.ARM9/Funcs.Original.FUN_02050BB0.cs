@@ -1,7 +1,3 @@
-using u8 = byte;
-using u16 = ushort;
-using u32 = uint;
-using u64 = ulong;
 using LibRecomp;
 using LibRecomp.ARM9;
 using System.Runtime.Intrinsics.Arm;
@@ -19,7 +15,7 @@ namespace RecompiledFuncs.ARM9
                 Recomp.NoteEntry(0x02050bb0);
                 // Entry R14 with the Thumb bit cleared. The exit compares the popped return
                 // address against it to tell an ordinary return from a redirected one.
-                u32 func_addr = ctx.R14 & ~1u;
+                uint func_addr = ctx.R14 & ~1u;
                 // On re-entry, execution jumps straight to the recorded label without rerunning
                 // the prologue. The frame at R13 and registers R4-R7 must therefore still hold
                 // what they held when the routine was left.
@@ -58,10 +54,10 @@ namespace RecompiledFuncs.ARM9
                 Recomp.NoteBlock(ctx, 0x02050bb0);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x02050bb0);
-                u32 r13_103 = ctx.R13;
+                uint r13_103 = ctx.R13;
                 // Five words are pushed with the lowest register lowest: R4 at R13-20 up to R14 at
                 // R13-4.
-                u32 saveAddr15 = r13_103 - 20;
+                uint saveAddr15 = r13_103 - 20;
                 Memory.Write32(saveAddr15, ctx.R4);
                 Memory.Write32(saveAddr15 + 4, ctx.R5);
                 Memory.Write32(saveAddr15 + 8, ctx.R6);
@@ -76,9 +72,9 @@ namespace RecompiledFuncs.ARM9
                 // passed by address. sp+40 holds a nine-word index list, and sp+76 is another area
                 // passed by address.
                 ctx.R13 = ctx.R13 - 92;
-                u32 op1_66 = ctx.R0;
-                u32 op2_73 = 0;
-                u32 reg_r4_23 = op1_66 + op2_73;
+                uint op1_66 = ctx.R0;
+                uint op2_73 = 0;
+                uint reg_r4_23 = op1_66 + op2_73;
                 // These flag writes mirror the processor's flag-setting move. Nothing in this
                 // routine tests them before they are set again.
                 ctx.N = (int)reg_r4_23 < 0;
@@ -113,8 +109,8 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050bc8)) return;
                 L_02050bc8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050bc0, 5, true);
-                u32 op1_94 = 0;
-                u32 op2_106 = op1_94;
+                uint op1_94 = 0;
+                uint op2_106 = op1_94;
                 ctx.N = (int)op2_106 < 0;
                 ctx.Z = op2_106 == 0;
                 ctx.R5 = op2_106;
@@ -131,14 +127,14 @@ namespace RecompiledFuncs.ARM9
                 L_02050bd2:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050bc0, 7, true) + CPUTiming.FetchCycles(0x02050be0, 1, true);
                 Memory.Write32(((ctx.R13) + (4)), ctx.R0);
-                u32 op2_123 = 0;
+                uint op2_123 = 0;
                 ctx.R0 = op2_123;
                 // The word at sp starts at 0 and is changed only inside the first loop, so it
                 // stays 0 unless some entry passes the FUN_0203D588 test.
                 Memory.Write32(((ctx.R13)), ctx.R0);
                 ctx.R0 = ((ctx.R13) + (40));
                 ctx.R1 = 0;
-                u32 op2_135 = 36;
+                uint op2_135 = 36;
                 ctx.N = (int)op2_135 < 0;
                 ctx.Z = op2_135 == 0;
                 ctx.R2 = op2_135;
@@ -153,7 +149,7 @@ namespace RecompiledFuncs.ARM9
                 // This word holds the result of FUN_0203D608. A value of 0 skips both table loops,
                 // 1 runs both, and any other value runs only the summing loop.
                 ctx.R0 = Loads.Word(ctx.R13 + 4);
-                u32 result_198 = ctx.R0;
+                uint result_198 = ctx.R0;
                 ctx.Z = result_198 == 0;
                 if (ctx.Z)
                 {
@@ -161,7 +157,7 @@ namespace RecompiledFuncs.ARM9
                     goto L_02050cce;
                 }
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050be0, 2, true);
-                u32 op2_206 = ctx.R0 - 1;
+                uint op2_206 = ctx.R0 - 1;
                 ctx.Z = op2_206 == 0;
                 if (!ctx.Z)
                 {
@@ -182,15 +178,15 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d18);
                 ctx.R0 = 35256324;
                 ctx.R1 = 0;
-                u32 op2_219 = ctx.R0 + ctx.R7;
+                uint op2_219 = ctx.R0 + ctx.R7;
                 ctx.R4 = op2_219;
                 // Signed byte load: a 0xFF entry becomes 0xFFFFFFFF and equals R1 = ~0, which
                 // marks an entry to skip.
-                ctx.R0 = (u32)(sbyte)Memory.Read8(((ctx.R0) + (ctx.R7)));
+                ctx.R0 = (uint)(sbyte)Memory.Read8(((ctx.R0) + (ctx.R7)));
                 ctx.R1 = ~ctx.R1;
-                u32 op1_228 = ctx.R0;
-                u32 op2_233 = ctx.R1;
-                u32 result_236 = op1_228 - op2_233;
+                uint op1_228 = ctx.R0;
+                uint op2_233 = ctx.R1;
+                uint result_236 = op1_228 - op2_233;
                 ctx.N = (int)result_236 < 0;
                 ctx.Z = result_236 == 0;
                 ctx.C = op1_228 >= op2_233;
@@ -211,7 +207,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050c00)) return;
                 L_02050c00:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c00, 2, true);
-                u32 op2_302 = ctx.R0 - 1;
+                uint op2_302 = ctx.R0 - 1;
                 ctx.Z = op2_302 == 0;
                 if (!ctx.Z)
                 {
@@ -222,7 +218,7 @@ namespace RecompiledFuncs.ARM9
                 // R0 counts collected slots and restarts at 0 for each table entry, so a later
                 // entry overwrites the list from its first word.
                 ctx.R0 = 0;
-                ctx.R3 = (u32)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R0)));
+                ctx.R3 = (uint)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R0)));
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d1c);
                 ctx.R2 = 598;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d20);
@@ -230,7 +226,7 @@ namespace RecompiledFuncs.ARM9
                 // Record address = 35265420 + 598 * entry. For entry 3 that is 35265420 + 1794 =
                 // 35267214. The entry is sign-extended, so a negative entry wraps to an address
                 // below the base.
-                u32 reg_r3_11_314 = ctx.R3 * ctx.R2;
+                uint reg_r3_11_314 = ctx.R3 * ctx.R2;
                 ctx.R2 = reg_r3_11_314;
                 ctx.R2 = ((ctx.R1) + (ctx.R2));
                 ctx.R1 = 0;
@@ -243,11 +239,11 @@ namespace RecompiledFuncs.ARM9
                 // its byte at record + 20*R1 + 26; for example, slot 8 reads record+180 and
                 // record+186.
                 ctx.R3 = 20;
-                u32 reg_r3_22_325 = ctx.R1 * ctx.R3;
+                uint reg_r3_22_325 = ctx.R1 * ctx.R3;
                 ctx.R3 = reg_r3_22_325;
                 ctx.R6 = ((ctx.R2) + (ctx.R3));
                 ctx.R3 = Loads.Halfword((((ctx.R6) + (20))));
-                u32 result_329 = ctx.R3;
+                uint result_329 = ctx.R3;
                 ctx.Z = result_329 == 0;
                 if (ctx.Z)
                 {
@@ -258,8 +254,8 @@ namespace RecompiledFuncs.ARM9
                 // Unsigned compare: a slot is kept only when its halfword is nonzero and its byte
                 // is 20 or more.
                 ctx.R3 = Memory.Read8(((ctx.R6) + (26)));
-                u32 op1_350 = ctx.R3;
-                u32 op2_355 = 20;
+                uint op1_350 = ctx.R3;
+                uint op2_355 = 20;
                 ctx.C = op1_350 >= op2_355;
                 if (!ctx.C)
                 {
@@ -278,9 +274,9 @@ namespace RecompiledFuncs.ARM9
                 // Scans nine slots, 0..8. N != V is a signed less-than, so the loop exits when R1
                 // reaches 9.
                 ctx.R1 = ((ctx.R1) + (1));
-                u32 op1_373 = ctx.R1;
-                u32 op2_378 = 9;
-                u32 result_379 = op1_373 - op2_378;
+                uint op1_373 = ctx.R1;
+                uint op2_378 = 9;
+                uint result_379 = op1_373 - op2_378;
                 ctx.N = (int)result_379 < 0;
                 ctx.V = (int)((op1_373 ^ op2_378) & (op1_373 ^ result_379)) < 0;
                 if (ctx.N != ctx.V)
@@ -293,14 +289,14 @@ namespace RecompiledFuncs.ARM9
                 // case the word holds whatever FUN_0200E480 left at sp+40.
                 ctx.R3 = Loads.Word(ctx.R13 + 40);
                 ctx.R1 = 20;
-                u32 reg_r3_40_402 = ctx.R3 * ctx.R1;
+                uint reg_r3_40_402 = ctx.R3 * ctx.R1;
                 ctx.R1 = reg_r3_40_402;
                 ctx.R1 = ((ctx.R2) + (ctx.R1));
                 ctx.R1 = Loads.Halfword((((ctx.R1) + (20))));
                 ctx.R6 = ((ctx.R13) + (76));
-                u32 op1_411 = ctx.R6;
-                u32 op2_416 = 0;
-                u32 reg_r0_49_418 = op1_411 + op2_416;
+                uint op1_411 = ctx.R6;
+                uint op2_416 = 0;
+                uint reg_r0_49_418 = op1_411 + op2_416;
                 ctx.N = (int)reg_r0_49_418 < 0;
                 ctx.Z = reg_r0_49_418 == 0;
                 ctx.C = reg_r0_49_418 < op1_411;
@@ -314,9 +310,9 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050c44)) return;
                 L_02050c44:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c40, 3, true);
-                u32 op1_445 = ctx.R6;
-                u32 op2_450 = 0;
-                u32 reg_r0_50_452 = op1_445 + op2_450;
+                uint op1_445 = ctx.R6;
+                uint op2_450 = 0;
+                uint reg_r0_50_452 = op1_445 + op2_450;
                 ctx.N = (int)reg_r0_50_452 < 0;
                 ctx.Z = reg_r0_50_452 == 0;
                 ctx.C = reg_r0_50_452 < op1_445;
@@ -330,14 +326,14 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050c4a)) return;
                 L_02050c4a:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c40, 5, true);
-                u32 op1_478 = ctx.R0;
-                u32 op2_483 = 0;
-                u32 reg_r1_14_485 = op1_478 + op2_483;
+                uint op1_478 = ctx.R0;
+                uint op2_483 = 0;
+                uint reg_r1_14_485 = op1_478 + op2_483;
                 ctx.C = reg_r1_14_485 < op1_478;
                 ctx.V = (int)((op1_478 ^ reg_r1_14_485) & (op2_483 ^ reg_r1_14_485)) < 0;
                 ctx.R1 = reg_r1_14_485;
                 ctx.R6 = 0;
-                u32 op2_491 = 0;
+                uint op2_491 = 0;
                 ctx.N = (int)op2_491 < 0;
                 ctx.Z = op2_491 == 0;
                 ctx.R0 = op2_491;
@@ -351,17 +347,17 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c40, 6, true) + CPUTiming.FetchCycles(0x02050c60, 8, true);
                 // R4 still points at this table entry because R4-R7 are callee-saved under the ARM
                 // calling convention. R6 = 0 serves as the zero offset.
-                ctx.R1 = (u32)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R6)));
+                ctx.R1 = (uint)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R6)));
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d1c);
                 ctx.R0 = 598;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d20);
                 ctx.R2 = 35265420;
-                u32 op2_531 = ctx.R1;
-                u32 reg_r3_32_533 = ctx.R0 * op2_531;
+                uint op2_531 = ctx.R1;
+                uint reg_r3_32_533 = ctx.R0 * op2_531;
                 ctx.R3 = reg_r3_32_533;
                 ctx.R0 = Loads.Word(ctx.R13 + 40);
                 ctx.R1 = 20;
-                u32 reg_r1_18_541 = ctx.R0 * ctx.R1;
+                uint reg_r1_18_541 = ctx.R0 * ctx.R1;
                 ctx.R1 = reg_r1_18_541;
                 ctx.R0 = ((ctx.R2) + (ctx.R3));
                 ctx.R0 = ((ctx.R1) + (ctx.R0));
@@ -371,9 +367,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d24);
                 // R1 stays 34598562 when the byte is exactly 100 and becomes 34598568 otherwise.
                 ctx.R1 = 34598562;
-                u32 op1_570 = ctx.R6;
-                u32 op2_575 = 100;
-                u32 result_576 = op1_570 - op2_575;
+                uint op1_570 = ctx.R6;
+                uint op2_575 = 100;
+                uint result_576 = op1_570 - op2_575;
                 ctx.Z = result_576 == 0;
                 ctx.C = op1_570 >= op2_575;
                 ctx.V = (int)((op1_570 ^ op2_575) & (op1_570 ^ result_576)) < 0;
@@ -387,7 +383,7 @@ namespace RecompiledFuncs.ARM9
                 ctx.R1 = 34598568;
                 L_02050c72:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c60, 3, true);
-                u32 op2_592 = 1;
+                uint op2_592 = 1;
                 ctx.N = (int)op2_592 < 0;
                 ctx.Z = op2_592 == 0;
                 ctx.R0 = op2_592;
@@ -400,7 +396,7 @@ namespace RecompiledFuncs.ARM9
                 L_02050c78:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c60, 4, true) + CPUTiming.FetchCycles(0x02050c80, 7, true);
                 ctx.R2 = 0;
-                ctx.R3 = (u32)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R2)));
+                ctx.R3 = (uint)(sbyte)Memory.Read8(((ctx.R4) + (ctx.R2)));
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d1c);
                 ctx.R2 = 598;
                 // The word at sp is left as 2 when the byte is 100 and rewritten to 1 below
@@ -409,12 +405,12 @@ namespace RecompiledFuncs.ARM9
                 Memory.Write32(((ctx.R13)), ctx.R0);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d20);
                 ctx.R1 = 35265420;
-                u32 reg_r2_16_634 = ctx.R3 * ctx.R2;
+                uint reg_r2_16_634 = ctx.R3 * ctx.R2;
                 ctx.R2 = reg_r2_16_634;
                 ctx.R0 = 2;
-                u32 op1_636 = ctx.R1;
-                u32 op2_641 = ctx.R2;
-                u32 reg_r0_68_643 = op1_636 + op2_641;
+                uint op1_636 = ctx.R1;
+                uint op2_641 = ctx.R2;
+                uint reg_r0_68_643 = op1_636 + op2_641;
                 ctx.N = (int)reg_r0_68_643 < 0;
                 ctx.Z = reg_r0_68_643 == 0;
                 ctx.C = reg_r0_68_643 < op1_636;
@@ -428,7 +424,7 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050c8e)) return;
                 L_02050c8e:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c80, 2, true);
-                u32 op2_668 = ctx.R6 - 100;
+                uint op2_668 = ctx.R6 - 100;
                 ctx.Z = op2_668 == 0;
                 if (ctx.Z)
                 {
@@ -442,9 +438,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c80, 3, true);
                 // The extra call with 34598584 happens only when the first collected index is 0.
                 ctx.R0 = Loads.Word(ctx.R13 + 40);
-                u32 op1_687 = ctx.R0;
-                u32 op2_692 = 0;
-                u32 result_694 = op1_687 - op2_692;
+                uint op1_687 = ctx.R0;
+                uint op2_692 = 0;
+                uint result_694 = op1_687 - op2_692;
                 ctx.Z = result_694 == 0;
                 ctx.C = op1_687 >= op2_692;
                 ctx.V = (int)((op1_687 ^ op2_692) & (op1_687 ^ result_694)) < 0;
@@ -456,7 +452,7 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050c80, 2, true) + CPUTiming.FetchCycles(0x02050ca0, 2, true);
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d2c);
                 ctx.R1 = 34598584;
-                u32 op2_710 = 0;
+                uint op2_710 = 0;
                 ctx.N = (int)op2_710 < 0;
                 ctx.Z = op2_710 == 0;
                 ctx.R0 = op2_710;
@@ -471,9 +467,9 @@ namespace RecompiledFuncs.ARM9
                 // Walks four table entries, 0..3, with a signed compare. The words at sp and sp+40
                 // keep the values from the last entry that got this far.
                 ctx.R7 = ((ctx.R7) + (1));
-                u32 op1_731 = ctx.R7;
-                u32 op2_736 = 4;
-                u32 result_737 = op1_731 - op2_736;
+                uint op1_731 = ctx.R7;
+                uint op2_736 = 4;
+                uint result_737 = op1_731 - op2_736;
                 ctx.N = (int)result_737 < 0;
                 ctx.V = (int)((op1_731 ^ op2_736) & (op1_731 ^ result_737)) < 0;
                 if (ctx.N != ctx.V)
@@ -494,13 +490,13 @@ namespace RecompiledFuncs.ARM9
                 Recomp.NoteBlock(ctx, 0x02050cae);
                 if (Scheduler.Cycles >= Scheduler.NextEvent)
                     Recomp.HandleEvents(ctx, 0x02050cae);
-                ctx.R0 = (u32)(sbyte)Memory.Read8(((ctx.R7) + (ctx.R4)));
+                ctx.R0 = (uint)(sbyte)Memory.Read8(((ctx.R7) + (ctx.R4)));
                 ctx.R1 = 0;
                 ctx.R1 = ~ctx.R1;
                 ctx.R6 = ((ctx.R7) + (ctx.R4));
-                u32 op1_778 = ctx.R0;
-                u32 op2_781 = ctx.R1;
-                u32 result_784 = op1_778 - op2_781;
+                uint op1_778 = ctx.R0;
+                uint op2_781 = ctx.R1;
+                uint result_784 = op1_778 - op2_781;
                 ctx.N = (int)result_784 < 0;
                 ctx.Z = result_784 == 0;
                 ctx.C = op1_778 >= op2_781;
@@ -521,19 +517,19 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050ca0, 1, true) + CPUTiming.FetchCycles(0x02050cc0, 4, true);
                 // Sums the FUN_0203D5BC results over non-skipped entries, wrapping modulo 2^32.
                 // The sum stays 0 when the word at sp+4 is 0.
-                u32 op1_798 = ctx.R5;
-                u32 op2_803 = ctx.R0;
-                u32 result_805 = op1_798 + op2_803;
+                uint op1_798 = ctx.R5;
+                uint op2_803 = ctx.R0;
+                uint result_805 = op1_798 + op2_803;
                 ctx.C = result_805 < op1_798;
                 ctx.V = (int)((op1_798 ^ result_805) & (op2_803 ^ result_805)) < 0;
                 ctx.R5 = result_805;
-                u32 op2_811 = 0;
+                uint op2_811 = 0;
                 ctx.N = (int)op2_811 < 0;
                 ctx.Z = op2_811 == 0;
                 ctx.R0 = op2_811;
                 // The entry is reloaded through R6 (callee-saved) and passed to FUN_0203D684 after
                 // its value was added.
-                ctx.R0 = (u32)(sbyte)Memory.Read8(((ctx.R6) + (ctx.R0)));
+                ctx.R0 = (uint)(sbyte)Memory.Read8(((ctx.R6) + (ctx.R0)));
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0203d684, true);
                 ctx.R14 = 0x02050cc9;
                 Recomp.PushActiveCall(0x02050cc8);
@@ -543,9 +539,9 @@ namespace RecompiledFuncs.ARM9
                 L_02050cc8:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050cc0, 3, true);
                 ctx.R4 = ((ctx.R4) + (1));
-                u32 op1_828 = ctx.R4;
-                u32 op2_833 = 4;
-                u32 result_834 = op1_828 - op2_833;
+                uint op1_828 = ctx.R4;
+                uint op2_833 = 4;
+                uint result_834 = op1_828 - op2_833;
                 ctx.N = (int)result_834 < 0;
                 ctx.V = (int)((op1_828 ^ op2_833) & (op1_828 ^ result_834)) < 0;
                 if (ctx.N != ctx.V)
@@ -562,9 +558,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d30);
                 ctx.R1 = 34593863;
                 ctx.R2 = Loads.Word(ctx.R13 + 4);
-                u32 op1_845 = ctx.R4;
-                u32 op2_850 = 0;
-                u32 reg_r0_88_852 = op1_845 + op2_850;
+                uint op1_845 = ctx.R4;
+                uint op2_850 = 0;
+                uint reg_r0_88_852 = op1_845 + op2_850;
                 ctx.N = (int)reg_r0_88_852 < 0;
                 ctx.Z = reg_r0_88_852 == 0;
                 ctx.C = reg_r0_88_852 < op1_845;
@@ -581,9 +577,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d34);
                 ctx.R1 = 34593868;
                 ctx.R0 = ctx.R4;
-                u32 op1_863 = ctx.R5;
-                u32 op2_868 = 0;
-                u32 reg_r2_26_870 = op1_863 + op2_868;
+                uint op1_863 = ctx.R5;
+                uint op2_868 = 0;
+                uint reg_r2_26_870 = op1_863 + op2_868;
                 ctx.N = (int)reg_r2_26_870 < 0;
                 ctx.Z = reg_r2_26_870 == 0;
                 ctx.C = reg_r2_26_870 < op1_863;
@@ -600,9 +596,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d38);
                 ctx.R1 = 34593873;
                 ctx.R2 = Loads.Word(ctx.R13);
-                u32 op1_896 = ctx.R4;
-                u32 op2_901 = 0;
-                u32 reg_r0_92_903 = op1_896 + op2_901;
+                uint op1_896 = ctx.R4;
+                uint op2_901 = 0;
+                uint reg_r0_92_903 = op1_896 + op2_901;
                 ctx.N = (int)reg_r0_92_903 < 0;
                 ctx.Z = reg_r0_92_903 == 0;
                 ctx.C = reg_r0_92_903 < op1_896;
@@ -619,9 +615,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d3c);
                 ctx.R1 = 34593879;
                 ctx.R2 = Loads.Word(ctx.R13 + 40);
-                u32 op1_928 = ctx.R4;
-                u32 op2_933 = 0;
-                u32 reg_r0_94_935 = op1_928 + op2_933;
+                uint op1_928 = ctx.R4;
+                uint op2_933 = 0;
+                uint reg_r0_94_935 = op1_928 + op2_933;
                 ctx.N = (int)reg_r0_94_935 < 0;
                 ctx.Z = reg_r0_94_935 == 0;
                 ctx.C = reg_r0_94_935 < op1_928;
@@ -638,9 +634,9 @@ namespace RecompiledFuncs.ARM9
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x02050d40);
                 ctx.R1 = 34593886;
                 ctx.R2 = Loads.Word(ctx.R13 + 8);
-                u32 op1_961 = ctx.R4;
-                u32 op2_966 = 0;
-                u32 reg_r0_96_968 = op1_961 + op2_966;
+                uint op1_961 = ctx.R4;
+                uint op2_966 = 0;
+                uint reg_r0_96_968 = op1_961 + op2_966;
                 ctx.N = (int)reg_r0_96_968 < 0;
                 ctx.Z = reg_r0_96_968 == 0;
                 ctx.C = reg_r0_96_968 < op1_961;
@@ -659,8 +655,8 @@ namespace RecompiledFuncs.ARM9
                 // argument, saved at sp+16.
                 ctx.R3 = ((ctx.R13) + (32));
                 ctx.R0 = Loads.Word(ctx.R13 + 16);
-                u32 r3_15 = ctx.R3;
-                u32 loadAddr22 = r3_15;
+                uint r3_15 = ctx.R3;
+                uint loadAddr22 = r3_15;
                 ctx.R1 = Memory.Read32(loadAddr22);
                 ctx.R2 = Memory.Read32(loadAddr22 + 4);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddr22, 2, false);
@@ -673,9 +669,9 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050d0c)) return;
                 L_02050d0c:
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x02050d00, 3, true);
-                u32 op1_1018 = ctx.R4;
-                u32 op2_1023 = 0;
-                u32 reg_r0_101_1025 = op1_1018 + op2_1023;
+                uint op1_1018 = ctx.R4;
+                uint op2_1023 = 0;
+                uint reg_r0_101_1025 = op1_1018 + op2_1023;
                 ctx.N = (int)reg_r0_101_1025 < 0;
                 ctx.Z = reg_r0_101_1025 == 0;
                 ctx.C = reg_r0_101_1025 < op1_1018;
@@ -689,20 +685,20 @@ namespace RecompiledFuncs.ARM9
                 if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x02050d12)) return;
                 L_02050d12:
                 Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x02050d00, 3, true);
-                u32 op2_1035 = 1;
+                uint op2_1035 = 1;
                 ctx.N = (int)op2_1035 < 0;
                 ctx.Z = op2_1035 == 0;
                 ctx.R0 = op2_1035;
                 // Drops the 92 bytes of locals, then pops R4-R7 and the saved return address from
                 // the five words above them.
                 ctx.R13 = ctx.R13 + 92;
-                u32 r13_1041 = ctx.R13;
-                u32 loadAddr13 = r13_1041;
+                uint r13_1041 = ctx.R13;
+                uint loadAddr13 = r13_1041;
                 ctx.R4 = Memory.Read32(loadAddr13);
                 ctx.R5 = Memory.Read32(loadAddr13 + 4);
                 ctx.R6 = Memory.Read32(loadAddr13 + 8);
                 ctx.R7 = Memory.Read32(loadAddr13 + 12);
-                u32 loadResult12 = Memory.Read32(loadAddr13 + 16);
+                uint loadResult12 = Memory.Read32(loadAddr13 + 16);
                 Scheduler.Cycles -= CPUTiming.SequentialSaving(loadAddr13, 5, false);
                 ctx.R13 = r13_1041 + 20;
                 Scheduler.Cycles += CPUTiming.JumpCycles(loadResult12, (loadResult12 & 1u) != 0);
@@ -741,7 +737,7 @@ namespace RecompiledFuncs.ARM9
                         throw LibRecomp.ARM9.Recomp.JumpError("FUN_02050BB0", 0x02050d16, loadResult12);
                     // Targets outside the routine run via IndirectJump. TailJump then gets R14 as
                     // it was before that jump, together with func_addr.
-                    u32 r14_8_528 = ctx.R14;
+                    uint r14_8_528 = ctx.R14;
                     LibRecomp.ARM9.Recomp.IndirectJump(ctx, loadResult12);
                     LibRecomp.ARM9.Recomp.TailJump(ctx, r14_8_528, func_addr);
                 }

@@ -5,7 +5,6 @@ using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using Math = System.Math;
 namespace RecompiledFuncs.ARM9
 {
     public static partial class Funcs

@@ -4,9 +4,7 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static NTRModern.ARM9.Memory;
-using Memory = NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Scheduler;
-using Scheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 

@@ -4,7 +4,6 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -22,7 +21,7 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += FetchCycles(0x02076120, 4, true);
             NoteBlock(ctx, 0x02076124);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02076124);
-            u32 tmp20 = ctx.R0 << 2;
+            uint tmp20 = ctx.R0 << 2;
             ctx.N = (tmp20 >> 31) != 0;
             ctx.Z = tmp20 == 0;
             // Carry is the last bit shifted out, which is bit 30 of R0.

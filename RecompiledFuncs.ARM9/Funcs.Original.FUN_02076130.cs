@@ -5,7 +5,6 @@ using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Stores;
-using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -29,7 +28,7 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += FetchCycles(0x02076120, 8, true) + FetchCycles(0x02076140, 1, true);
             NoteBlock(ctx, 0x02076130);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02076130);
-            u32 tmp21 = ctx.R13;
+            uint tmp21 = ctx.R13;
             var sp2095 = tmp21 - 0x10;
             Memory.Write32(sp2095, ctx.R4);
             Memory.Write32(sp2095 + 4, ctx.R5);
@@ -86,7 +85,7 @@ _2094aft_zM:
             ctx.R4 = Halfword(ctx.R4 + 6);
             ctx.R0 = ctx.R0 + 0x50;
             ctx.R1 = Halfword(ctx.R0);
-            u32 tmp28 = ctx.R1;
+            uint tmp28 = ctx.R1;
             ctx.Z = tmp28 == 0;
             // A zero halfword at offset 0x50 skips the second pair of calls, so only the first
             // halfword is returned.

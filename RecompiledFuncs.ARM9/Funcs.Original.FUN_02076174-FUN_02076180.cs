@@ -4,7 +4,6 @@ using NTRModern.ARM9;
 using static LibRecomp.ARM9.CPUTiming;
 using static LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
-using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -55,7 +54,7 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += FetchCycles(0x02076180, 4, true);
             NoteBlock(ctx, 0x02076180);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02076180);
-            u32 tmp20 = ctx.R13;
+            uint tmp20 = ctx.R13;
             var sp2082 = tmp20 - 8;
             Memory.Write32(sp2082, ctx.R4);
             Memory.Write32(sp2082 + 4, ctx.R14);
@@ -71,7 +70,7 @@ _2081aft_4y:
             NoteBlock(ctx, 0x02076188);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x02076188);
             ctx.R3 = ctx.R4;
-            u32 tmp21 = ctx.R2 * ctx.R3;
+            uint tmp21 = ctx.R2 * ctx.R3;
             ctx.R3 = tmp21;
             ctx.R3 = ctx.R0 + ctx.R3;
             // For example, R4 = 2 reads the halfword at R0 + 2*6 + 6 = R0 + 18.

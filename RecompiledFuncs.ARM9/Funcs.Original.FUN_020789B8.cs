@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using Cpu = LibRecomp.ARM9.Recomp;
-using Master = RecompiledFuncs.ARM9.Funcs;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -2,7 +2,7 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using Cpu = LibRecomp.ARM9.Recomp;
-using Master = RecompiledFuncs.ARM9.Funcs;
+using Funcs = RecompiledFuncs.ARM9.Funcs;
 
 namespace RecompiledFuncs.ARM9
 {
@@ -49,7 +49,7 @@ namespace RecompiledFuncs.ARM9
                     // 0x020789DD is the return point 0x020789DC with bit 0 set for Thumb.
                     ctx.R14 = 0x020789DD;
                     Cpu.PushActiveCall(0x020789DCu);
-                    Master.FUN_020789B8(ctx);
+                    Funcs.FUN_020789B8(ctx);
                     Cpu.PopActiveCall();
                     // If an unwind is in progress and cannot resume at 0x020789DC, this routine
                     // returns at once and leaves the unwind to its caller.

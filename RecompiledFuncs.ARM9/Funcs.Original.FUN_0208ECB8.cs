@@ -6,8 +6,6 @@ using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.X86;
 using LibRecomp;
 using LibRecomp.ARM9;
-using u32 = System.UInt32;
-using u8 = System.Byte;
 
 public static unsafe partial class Funcs {
     public static partial class Original {
@@ -40,19 +38,19 @@ public static unsafe partial class Funcs {
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0208ECB8);
             var TEMP_0208ECC0 = ctx.R13;
             ctx.R13 = ctx.R13 - 0x14;
-            Memory.Write32((u32)(TEMP_0208ECC0 - 0x14), (u32)ctx.R4);
-            Memory.Write32((u32)(TEMP_0208ECC0 - 0x10), (u32)ctx.R5);
-            Memory.Write32((u32)(TEMP_0208ECC0 - 0xC), (u32)ctx.R6);
-            Memory.Write32((u32)(TEMP_0208ECC0 - 0x8), (u32)ctx.R7);
-            Memory.Write32((u32)(TEMP_0208ECC0 - 0x4), (u32)ctx.R14);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((u32)(TEMP_0208ECC0 - 0x14), 5, true);
-            ctx.R13 = (u32)(TEMP_0208ECC0 - 0x14);
+            Memory.Write32((uint)(TEMP_0208ECC0 - 0x14), (uint)ctx.R4);
+            Memory.Write32((uint)(TEMP_0208ECC0 - 0x10), (uint)ctx.R5);
+            Memory.Write32((uint)(TEMP_0208ECC0 - 0xC), (uint)ctx.R6);
+            Memory.Write32((uint)(TEMP_0208ECC0 - 0x8), (uint)ctx.R7);
+            Memory.Write32((uint)(TEMP_0208ECC0 - 0x4), (uint)ctx.R14);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)(TEMP_0208ECC0 - 0x14), 5, true);
+            ctx.R13 = (uint)(TEMP_0208ECC0 - 0x14);
             // The 0x1C bytes hold the retry sentinel at sp and the six weights at sp+4 to sp+0x1B.
             ctx.R13 = ctx.R13 - 0x1C;
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208ED34);
             ctx.R4 = 0x020F03C8;
             ctx.R7 = ctx.R0;
-            ctx.R3 = (u32)(ctx.R13 + 0x4);
+            ctx.R3 = (uint)(ctx.R13 + 0x4);
             // Three passes of two words each copy all six weights.
             ctx.R2 = 0x3;
             L_0208ECC4:
@@ -61,20 +59,20 @@ public static unsafe partial class Funcs {
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0208ECC4);
             var TEMP_0208ECE4 = ctx.R4;
             var ADDRESS_0208ECE4 = TEMP_0208ECE4;
-            ctx.R0 = (u32)Memory.Read32((u32)ADDRESS_0208ECE4);
-            ctx.R1 = (u32)Memory.Read32((u32)(ADDRESS_0208ECE4 + 0x4));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((u32)ADDRESS_0208ECE4, 2, false);
-            ctx.R4 = (u32)(TEMP_0208ECE4 + 0x8);
+            ctx.R0 = (uint)Memory.Read32((uint)ADDRESS_0208ECE4);
+            ctx.R1 = (uint)Memory.Read32((uint)(ADDRESS_0208ECE4 + 0x4));
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)ADDRESS_0208ECE4, 2, false);
+            ctx.R4 = (uint)(TEMP_0208ECE4 + 0x8);
             var TEMP_0208ECF0 = ctx.R3;
             var ADDRESS_0208ECF0 = TEMP_0208ECF0;
-            Memory.Write32((u32)ADDRESS_0208ECF0, (u32)ctx.R0);
-            Memory.Write32((u32)(ADDRESS_0208ECF0 + 0x4), (u32)ctx.R1);
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((u32)ADDRESS_0208ECF0, 2, true);
-            ctx.R3 = (u32)(TEMP_0208ECF0 + 0x8);
+            Memory.Write32((uint)ADDRESS_0208ECF0, (uint)ctx.R0);
+            Memory.Write32((uint)(ADDRESS_0208ECF0 + 0x4), (uint)ctx.R1);
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)ADDRESS_0208ECF0, 2, true);
+            ctx.R3 = (uint)(TEMP_0208ECF0 + 0x8);
             // Z is taken from the value before the decrement, matching a flag-setting subtract, so
             // the loop ends after the third pair.
             ctx.Z = ((ctx.R2 - 1) & 0xFFFFFFFFu) == 0;
-            ctx.R2 = (u32)(ctx.R2 - 1);
+            ctx.R2 = (uint)(ctx.R2 - 1);
             if (!ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0208ECC4, true);
                 goto L_0208ECC4;
@@ -88,10 +86,10 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x0208ED38);
             ctx.R1 = 0x021A5EE8;
             // Records are 0xB0 bytes apart. Index 2 gives 0x021A5EE8 + 0x160 = 0x021A6048.
-            var TEMP_0208ED18 = (u32)(ctx.R7 * ctx.R0);
+            var TEMP_0208ED18 = (uint)(ctx.R7 * ctx.R0);
             ctx.R0 = TEMP_0208ED18;
-            ctx.R5 = (u32)(ctx.R1 + ctx.R0);
-            Memory.Write32((u32)(ctx.R13), (u32)ctx.R4);
+            ctx.R5 = (uint)(ctx.R1 + ctx.R0);
+            Memory.Write32((uint)(ctx.R13), (uint)ctx.R4);
             Scheduler.Cycles += CPUTiming.JumpCycles(0x0208ED28, true);
             goto L_0208ED28;
             L_0208ECDC:
@@ -107,24 +105,24 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ECE0, 5, true);
             Recomp.NoteBlock(ctx, 0x0208ECE2);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0208ECE2);
-            ctx.R3 = (u32)(ctx.R1 << 2);
-            ctx.R2 = (u32)(ctx.R13 + 0x4);
+            ctx.R3 = (uint)(ctx.R1 << 2);
+            ctx.R2 = (uint)(ctx.R13 + 0x4);
             ctx.R2 = Loads.Word(ctx.R2 + ctx.R3);
-            ctx.R1 = (u32)(ctx.R1 + 0x1);
-            ctx.R0 = (u32)(ctx.R0 + ctx.R2);
+            ctx.R1 = (uint)(ctx.R1 + 0x1);
+            ctx.R0 = (uint)(ctx.R0 + ctx.R2);
             L_0208ECEC:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ECE0, 7, true);
             ctx.R2 = 0x6;
-            var TEMP_0208ED3A = (u32)(ctx.R1 * ctx.R2);
+            var TEMP_0208ED3A = (uint)(ctx.R1 * ctx.R2);
             ctx.R2 = TEMP_0208ED3A;
-            ctx.R2 = (u32)(ctx.R5 + ctx.R2);
-            ctx.R2 = (u32)(ctx.R2 + 0x70);
+            ctx.R2 = (uint)(ctx.R5 + ctx.R2);
+            ctx.R2 = (uint)(ctx.R2 + 0x70);
             // Slot entries are 6 bytes apart from record offset 0x70. Slot 2's halfword is at
             // +0x7C.
             ctx.R2 = Loads.Halfword(ctx.R2);
             var TEMP_0208ED40 = ctx.R2;
             var TEMP_0208ED40_2 = 0x0;
-            var TEMP_0208ED40_3 = (u32)(TEMP_0208ED40 - TEMP_0208ED40_2);
+            var TEMP_0208ED40_3 = (uint)(TEMP_0208ED40 - TEMP_0208ED40_2);
             ctx.N = (int)TEMP_0208ED40_3 < 0;
             ctx.Z = TEMP_0208ED40_3 == 0;
             ctx.C = TEMP_0208ED40 >= TEMP_0208ED40_2;
@@ -158,13 +156,13 @@ public static unsafe partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ED00, 6, true);
             Recomp.NoteBlock(ctx, 0x0208ED06);
             if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 0x0208ED06);
-            ctx.R1 = (u32)(ctx.R6 << 2);
-            ctx.R0 = (u32)(ctx.R13 + 0x4);
+            ctx.R1 = (uint)(ctx.R6 << 2);
+            ctx.R0 = (uint)(ctx.R13 + 0x4);
             ctx.R0 = Loads.Word(ctx.R0 + ctx.R1);
-            ctx.R3 = (u32)(ctx.R3 + ctx.R0);
+            ctx.R3 = (uint)(ctx.R3 + ctx.R0);
             var TEMP_0208EDA0 = ctx.R2;
             var TEMP_0208EDA0_2 = ctx.R3;
-            var TEMP_0208EDA0_3 = (u32)(TEMP_0208EDA0 - TEMP_0208EDA0_2);
+            var TEMP_0208EDA0_3 = (uint)(TEMP_0208EDA0 - TEMP_0208EDA0_2);
             ctx.N = (int)TEMP_0208EDA0_3 < 0;
             ctx.Z = TEMP_0208EDA0_3 == 0;
             ctx.V = ((TEMP_0208EDA0 ^ TEMP_0208EDA0_2) & (TEMP_0208EDA0 ^ TEMP_0208EDA0_3)) >> 31 != 0;
@@ -177,15 +175,15 @@ public static unsafe partial class Funcs {
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ED00, 6, true);
             ctx.R0 = ctx.R5;
-            ctx.R0 = (u32)(ctx.R0 + 0x2B);
+            ctx.R0 = (uint)(ctx.R0 + 0x2B);
             // The picked slot index is stored as a byte at record offset 0x2B before the check
             // runs.
-            Memory.Write8((u32)ctx.R0, (u8)ctx.R6);
+            Memory.Write8((uint)ctx.R0, (byte)ctx.R6);
             var TEMP_0208EDC0 = ctx.R7;
             var TEMP_0208EDC0_2 = 0x0;
             // Adding zero copies R7 into R0 and sets the flags, so the check receives the record
             // index.
-            var TEMP_0208EDC0_3 = (u32)(TEMP_0208EDC0 + TEMP_0208EDC0_2);
+            var TEMP_0208EDC0_3 = (uint)(TEMP_0208EDC0 + TEMP_0208EDC0_2);
             ctx.N = (int)TEMP_0208EDC0_3 < 0;
             ctx.Z = TEMP_0208EDC0_3 == 0;
             ctx.C = TEMP_0208EDC0_3 < TEMP_0208EDC0;
@@ -204,12 +202,12 @@ public static unsafe partial class Funcs {
             goto L_0208ED28;
             L_0208ED22:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ED20, 1, true);
-            ctx.R6 = (u32)(ctx.R6 + 0x1);
+            ctx.R6 = (uint)(ctx.R6 + 0x1);
             L_0208ED24:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x0208ED20, 2, true);
             var TEMP_0208ED48 = ctx.R6;
             var TEMP_0208ED48_2 = 0x6;
-            var TEMP_0208ED48_3 = (u32)(TEMP_0208ED48 - TEMP_0208ED48_2);
+            var TEMP_0208ED48_3 = (uint)(TEMP_0208ED48 - TEMP_0208ED48_2);
             ctx.N = (int)TEMP_0208ED48_3 < 0;
             ctx.V = ((TEMP_0208ED48 ^ TEMP_0208ED48_2) & (TEMP_0208ED48 ^ TEMP_0208ED48_3)) >> 31 != 0;
             // This is a signed less-than test, so at most six slots are tried. If none is picked,
@@ -223,7 +221,7 @@ public static unsafe partial class Funcs {
             ctx.R0 = Loads.Word(ctx.R13);
             var TEMP_0208ED44 = ctx.R4;
             var TEMP_0208ED44_2 = ctx.R0;
-            var TEMP_0208ED44_3 = (u32)(TEMP_0208ED44 - TEMP_0208ED44_2);
+            var TEMP_0208ED44_3 = (uint)(TEMP_0208ED44 - TEMP_0208ED44_2);
             ctx.N = (int)TEMP_0208ED44_3 < 0;
             ctx.Z = TEMP_0208ED44_3 == 0;
             ctx.C = TEMP_0208ED44 >= TEMP_0208ED44_2;
@@ -234,16 +232,16 @@ public static unsafe partial class Funcs {
                 goto L_0208ECDC;
             }
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x0208ED20, 2, true);
-            ctx.R13 = (u32)(ctx.R13 + 0x1C);
+            ctx.R13 = (uint)(ctx.R13 + 0x1C);
             var TEMP_0208EDE4 = ctx.R13;
             var ADDRESS_0208EDE4 = TEMP_0208EDE4;
-            ctx.R4 = (u32)Memory.Read32((u32)ADDRESS_0208EDE4);
-            ctx.R5 = (u32)Memory.Read32((u32)(ADDRESS_0208EDE4 + 0x4));
-            ctx.R6 = (u32)Memory.Read32((u32)(ADDRESS_0208EDE4 + 0x8));
-            ctx.R7 = (u32)Memory.Read32((u32)(ADDRESS_0208EDE4 + 0xC));
-            var TEMP_0208EDEC = (u32)Memory.Read32((u32)(ADDRESS_0208EDE4 + 0x10));
-            Scheduler.Cycles -= CPUTiming.SequentialSaving((u32)ADDRESS_0208EDE4, 5, false);
-            ctx.R13 = (u32)(TEMP_0208EDE4 + 0x14);
+            ctx.R4 = (uint)Memory.Read32((uint)ADDRESS_0208EDE4);
+            ctx.R5 = (uint)Memory.Read32((uint)(ADDRESS_0208EDE4 + 0x4));
+            ctx.R6 = (uint)Memory.Read32((uint)(ADDRESS_0208EDE4 + 0x8));
+            ctx.R7 = (uint)Memory.Read32((uint)(ADDRESS_0208EDE4 + 0xC));
+            var TEMP_0208EDEC = (uint)Memory.Read32((uint)(ADDRESS_0208EDE4 + 0x10));
+            Scheduler.Cycles -= CPUTiming.SequentialSaving((uint)ADDRESS_0208EDE4, 5, false);
+            ctx.R13 = (uint)(TEMP_0208EDE4 + 0x14);
             Scheduler.Cycles += CPUTiming.JumpCycles(TEMP_0208EDEC, (TEMP_0208EDEC & 0x1) != 0);
             var __switch_value_0208ED48 = TEMP_0208EDEC & ~0x1u;
             // The common case is a return to the caller. Any other popped address is dispatched

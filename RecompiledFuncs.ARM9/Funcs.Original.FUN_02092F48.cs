@@ -3,10 +3,6 @@ using System.Runtime.Intrinsics;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
 using Memory = NTRModern.ARM9.Memory;
-using double_t = double;
-using __off64_t = long;
-using __off_t = int;
-using _Bool = bool;
 
 namespace RecompiledFuncs.ARM9
 {

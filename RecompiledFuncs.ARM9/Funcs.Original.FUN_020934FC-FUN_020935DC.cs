@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using MemoryMarshal = System.Runtime.InteropServices.MemoryMarshal;
 
 public static partial class Funcs {
     public static partial class Original {

@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using CP = System.Diagnostics.CodeAnalysis.ConstantExpectedAttribute;
 
 // ReSharper disable InconsistentNaming, RedundantAssignment, RedundantCast
 namespace RecompiledFuncs.ARM9;

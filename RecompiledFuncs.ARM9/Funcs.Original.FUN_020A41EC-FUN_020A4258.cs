@@ -4,7 +4,6 @@ using Recomp = LibRecomp.ARM9.Recomp;
 using M = NTRModern.ARM9.Memory;
 using C = LibRecomp.ARM9.CPUTiming;
 using L = LibRecomp.ARM9.Loads;
-using S = LibRecomp.ARM9.Stores;
 using Scheduler = NTRModern.ARM9.Scheduler;
 namespace RecompiledFuncs.ARM9;
 

@@ -4,7 +4,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static LibRecomp.ARM9.Recomp;
-using S = LibRecomp.ARM9.Stores;
 
 namespace RecompiledFuncs.ARM9;
 

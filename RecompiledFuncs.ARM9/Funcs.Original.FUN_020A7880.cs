@@ -13,11 +13,6 @@ using static RecompiledFuncs.ARM9.Funcs;
 namespace RecompiledFuncs.ARM9;
 
 using CPUTiming = LibRecomp.ARM9.CPUTiming;
-using uint8_t = byte;
-using uint16_t = ushort;
-using uint32_t = uint;
-using int32_t = int;
-using f32 = float;
 
 /// <summary>
 /// Recompiled program functions for ARM9
@@ -33,7 +28,7 @@ public static partial class Funcs {
         public static void FUN_020A7880(RecompContext ctx) {
             NoteEntry(0x020a7880);
             // Bit 0 is cleared so that the comparison on return ignores the Thumb bit.
-            uint32_t saved_r14 = ctx.R14 & ~(uint32_t)1;
+            uint saved_r14 = ctx.R14 & ~(uint)1;
             // A pending resume jumps straight to the saved point and skips the prologue, because
             // the frame already sits on the emulated stack. The code after each label reads only
             // ctx, the locals it assigns itself, and saved_r14. Each address listed here must have
@@ -116,8 +111,8 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7880, 6, true);
             NoteBlock(ctx, 0x020a7880);
             if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x020a7880);
-            uint32_t r13_1 = ctx.R13;
-            uint32_t zz_cmt_0x0 = r13_1 - 0x18;
+            uint r13_1 = ctx.R13;
+            uint zz_cmt_0x0 = r13_1 - 0x18;
             // R3 sits at the lowest address and R14 at the highest. The epilogue reads them back
             // from the same offsets in the same order, so the two lists must stay in step.
             Write32(zz_cmt_0x0, ctx.R3);
@@ -132,12 +127,12 @@ public static partial class Funcs {
             // sit every 8 bytes from SP+0x8 to SP+0x98, and SP+0xa0 and SP+0xa4 hold the two words
             // taken from the FUN_020B0034 result.
             ctx.R13 = ctx.R13 - 0xa8;
-            uint32_t r0_34 = ctx.R0;
-            uint32_t b_11 = 0x0;
+            uint r0_34 = ctx.R0;
+            uint b_11 = 0x0;
             // Adding 0 copies R0 into R5 and sets the flags like a move, so C and V always come
             // out clear. Most later calls take their first argument from the word at R5+0x8c.
-            uint32_t r5_23 = r0_34 + b_11;
-            ctx.N = (int32_t)(r5_23) < 0;
+            uint r5_23 = r0_34 + b_11;
+            ctx.N = (int)(r5_23) < 0;
             ctx.Z = r5_23 == 0;
             ctx.C = r5_23 < r0_34;
             ctx.V = (((r0_34 ^ r5_23) & (b_11 ^ r5_23)) & (1 << 31)) != 0;
@@ -165,15 +160,15 @@ public static partial class Funcs {
             Write32(ctx.R13 + 0xa0, ctx.R1);
             Write32(ctx.R13 + 0xa4, ctx.R0);
             ctx.R0 = ctx.R5;
-            uint32_t r0_47 = ctx.R0;
-            uint32_t b_18 = 0x8c;
-            uint32_t r5_34 = r0_47 + b_18;
+            uint r0_47 = ctx.R0;
+            uint b_18 = 0x8c;
+            uint r5_34 = r0_47 + b_18;
             ctx.C = r5_34 < r0_47;
             ctx.V = (((r0_47 ^ r5_34) & (b_18 ^ r5_34)) & (1 << 31)) != 0;
             ctx.R0 = r5_34;
             ctx.R4 = Word(ctx.R0);
-            uint32_t b_19 = 0x2c;
-            ctx.N = (int32_t)(b_19) < 0;
+            uint b_19 = 0x2c;
+            ctx.N = (int)(b_19) < 0;
             ctx.Z = b_19 == 0;
             ctx.R0 = b_19;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8ba0, true);
@@ -187,7 +182,7 @@ public static partial class Funcs {
             // The FUN_020A8BA0 result, from a call with 0x2c in R0, stays in R6 for the rest of
             // the routine and is the first argument of every FUN_020AC33C call. When it is zero,
             // the FUN_020AC0DC call is skipped.
-            uint32_t r1_5 = ctx.R0;
+            uint r1_5 = ctx.R0;
             ctx.Z = r1_5 == 0;
             ctx.R6 = r1_5;
             if (ctx.Z) {
@@ -197,14 +192,14 @@ public static partial class Funcs {
             } else {
                 Scheduler.Cycles += CPUTiming.FetchCycles(0x020a78a0, 4, true);
                 // FUN_020AC0DC gets R0 = R6, R1 = the word read from R5+0x8c, and R2 = 4.
-                uint32_t r0_5 = ctx.R4;
-                uint32_t b_2 = 0x0;
-                uint32_t r1_8 = r0_5 + b_2;
+                uint r0_5 = ctx.R4;
+                uint b_2 = 0x0;
+                uint r1_8 = r0_5 + b_2;
                 ctx.C = r1_8 < r0_5;
                 ctx.V = (((r0_5 ^ r1_8) & (b_2 ^ r1_8)) & (1 << 31)) != 0;
                 ctx.R1 = r1_8;
-                uint32_t b_3 = 0x4;
-                ctx.N = (int32_t)(b_3) < 0;
+                uint b_3 = 0x4;
+                ctx.N = (int)(b_3) < 0;
                 ctx.Z = b_3 == 0;
                 ctx.R2 = b_3;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020ac0dc, true);
@@ -229,7 +224,7 @@ public static partial class Funcs {
             Write32(ctx.R6 + 0x18, ctx.R4);
             // Only equality is tested. A match continues at 0x020a78ba, and any other value takes
             // the path at 0x020a7a1a.
-            uint32_t r1_12 = ctx.R1 - ctx.R0;
+            uint r1_12 = ctx.R1 - ctx.R0;
             ctx.Z = r1_12 == 0;
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020a78ba, true);
@@ -243,7 +238,7 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R13 + 0xa4);
             ctx.R7 = Word(ctx.R0 + 0x28);
             ctx.R0 = Word(ctx.R7 + 0x24);
-            uint32_t r0_11 = ctx.R0;
+            uint r0_11 = ctx.R0;
             ctx.Z = r0_11 == 0;
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020a78c6, true);
@@ -260,10 +255,10 @@ public static partial class Funcs {
             ctx.R0 = ctx.R0 + ctx.R4;
             Write32(ctx.R13, ctx.R0);
             ctx.R0 = ctx.R5;
-            uint32_t r0_17 = ctx.R0;
-            uint32_t b_9 = 0x8c;
-            uint32_t r0_23 = r0_17 + b_9;
-            ctx.N = (int32_t)(r0_23) < 0;
+            uint r0_17 = ctx.R0;
+            uint b_9 = 0x8c;
+            uint r0_23 = r0_17 + b_9;
+            ctx.N = (int)(r0_23) < 0;
             ctx.Z = r0_23 == 0;
             ctx.C = r0_23 < r0_17;
             ctx.V = (((r0_17 ^ r0_23) & (b_9 ^ r0_23)) & (1 << 31)) != 0;
@@ -278,10 +273,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a78d8)) return;
         resume_0x020a78d8:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a78c0, 4, true);
-            uint32_t r0_28 = ctx.R0;
-            uint32_t b_16 = 0x0;
-            uint32_t r1_21 = r0_28 + b_16;
-            ctx.N = (int32_t)(r1_21) < 0;
+            uint r0_28 = ctx.R0;
+            uint b_16 = 0x0;
+            uint r1_21 = r0_28 + b_16;
+            ctx.N = (int)(r1_21) < 0;
             ctx.Z = r1_21 == 0;
             ctx.C = r1_21 < r0_28;
             ctx.V = (((r0_28 ^ r1_21) & (b_16 ^ r1_21)) & (1 << 31)) != 0;
@@ -315,10 +310,10 @@ public static partial class Funcs {
             // R0 is reloaded from SP+0x9c on each pass because the call may change R0-R3.
             ctx.R0 = Word(ctx.R13 + 0x9c);
             ctx.R1 = ctx.R4;
-            uint32_t r3_5 = ctx.R3;
-            uint32_t r2_3 = ctx.R2;
-            uint32_t r2_4 = r3_5 + r2_3;
-            ctx.N = (int32_t)(r2_4) < 0;
+            uint r3_5 = ctx.R3;
+            uint r2_3 = ctx.R2;
+            uint r2_4 = r3_5 + r2_3;
+            ctx.N = (int)(r2_4) < 0;
             ctx.Z = r2_4 == 0;
             ctx.C = r2_4 < r3_5;
             ctx.V = (((r3_5 ^ r2_4) & (r2_3 ^ r2_4)) & (1 << 31)) != 0;
@@ -335,13 +330,13 @@ public static partial class Funcs {
         resume_0x020a78f4:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a78e0, 3, true);
             ctx.R0 = Word(ctx.R7 + 0x40);
-            uint32_t r4_2 = ctx.R4;
-            uint32_t r0_52 = ctx.R0;
+            uint r4_2 = ctx.R4;
+            uint r0_52 = ctx.R0;
             // The loop test is a signed less-than (N != V after R4 - count). A count of zero, or
             // one with bit 31 set, runs no iterations. The count is read again from R7+0x40 on
             // every pass, so a change to it during the loop changes the trip count.
-            uint32_t r0_53 = r4_2 - r0_52;
-            ctx.N = (int32_t)(r0_53) < 0;
+            uint r0_53 = r4_2 - r0_52;
+            ctx.N = (int)(r0_53) < 0;
             ctx.V = (((r4_2 ^ r0_52) & (r4_2 ^ r0_53)) & (1 << 31)) != 0;
             if (ctx.N != ctx.V) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020a78e4, true);
@@ -351,7 +346,7 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R7 + 0x24);
             // When the word at R7+0x24 is zero, the extra entry at index count is skipped,
             // matching the 0 added to SP+0 earlier.
-            uint32_t r0_55 = ctx.R0;
+            uint r0_55 = ctx.R0;
             ctx.Z = r0_55 == 0;
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020a792c, true);
@@ -359,9 +354,9 @@ public static partial class Funcs {
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7900, 8, true);
             ctx.R0 = ctx.R5;
-            uint32_t r0_58 = ctx.R0;
-            uint32_t b_26 = 0x8c;
-            uint32_t r0_64 = r0_58 + b_26;
+            uint r0_58 = ctx.R0;
+            uint b_26 = 0x8c;
+            uint r0_64 = r0_58 + b_26;
             ctx.C = r0_64 < r0_58;
             ctx.V = (((r0_58 ^ r0_64) & (b_26 ^ r0_64)) & (1 << 31)) != 0;
             ctx.R0 = r0_64;
@@ -370,8 +365,8 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b78);
             ctx.R1 = 0x2109477;
             // R2 = ~0 = 0xffffffff is the third argument.
-            uint32_t r2_10 = ~ctx.R2;
-            ctx.N = (int32_t)(r2_10) < 0;
+            uint r2_10 = ~ctx.R2;
+            ctx.N = (int)(r2_10) < 0;
             ctx.Z = r2_10 == 0;
             ctx.R2 = r2_10;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8d4c, true);
@@ -386,10 +381,10 @@ public static partial class Funcs {
             // without recomputing the address.
             ctx.R4 = ctx.R13 + 0x88;
             ctx.R1 = ctx.R0;
-            uint32_t r1_37 = ctx.R4;
-            uint32_t b_32 = 0x0;
-            uint32_t r1_43 = r1_37 + b_32;
-            ctx.N = (int32_t)(r1_43) < 0;
+            uint r1_37 = ctx.R4;
+            uint b_32 = 0x0;
+            uint r1_43 = r1_37 + b_32;
+            ctx.N = (int)(r1_43) < 0;
             ctx.Z = r1_43 == 0;
             ctx.C = r1_43 < r1_37;
             ctx.V = (((r1_37 ^ r1_43) & (b_32 ^ r1_43)) & (1 << 31)) != 0;
@@ -406,10 +401,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R13 + 0x9c);
             // This subtracts the 1 added to SP+0, so the index passed equals the count.
             ctx.R1 = ctx.R1 - 0x1;
-            uint32_t r2_14 = ctx.R4;
-            uint32_t b_34 = 0x0;
-            uint32_t r2_19 = r2_14 + b_34;
-            ctx.N = (int32_t)(r2_19) < 0;
+            uint r2_14 = ctx.R4;
+            uint b_34 = 0x0;
+            uint r2_19 = r2_14 + b_34;
+            ctx.N = (int)(r2_19) < 0;
             ctx.Z = r2_19 == 0;
             ctx.C = r2_19 < r2_14;
             ctx.V = (((r2_14 ^ r2_19) & (b_34 ^ r2_19)) & (1 << 31)) != 0;
@@ -422,10 +417,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7926)) return;
         resume_0x020a7926:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7920, 3, true);
-            uint32_t r2_22 = ctx.R4;
-            uint32_t b_37 = 0x0;
-            uint32_t r0_87 = r2_22 + b_37;
-            ctx.N = (int32_t)(r0_87) < 0;
+            uint r2_22 = ctx.R4;
+            uint b_37 = 0x0;
+            uint r0_87 = r2_22 + b_37;
+            ctx.N = (int)(r0_87) < 0;
             ctx.Z = r0_87 == 0;
             ctx.C = r0_87 < r2_22;
             ctx.V = (((r2_22 ^ r0_87) & (b_37 ^ r0_87)) & (1 << 31)) != 0;
@@ -451,10 +446,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b7c);
             ctx.R1 = 0x210947b;
-            uint32_t r2_42 = ctx.R4;
-            uint32_t b_87 = 0x0;
-            uint32_t r2_43 = r2_42 + b_87;
-            ctx.N = (int32_t)(r2_43) < 0;
+            uint r2_42 = ctx.R4;
+            uint b_87 = 0x0;
+            uint r2_43 = r2_42 + b_87;
+            ctx.N = (int)(r2_43) < 0;
             ctx.Z = r2_43 == 0;
             ctx.C = r2_43 < r2_42;
             ctx.V = (((r2_42 ^ r2_43) & (b_87 ^ r2_43)) & (1 << 31)) != 0;
@@ -467,10 +462,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a793e)) return;
         resume_0x020a793e:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7920, 1, true) + CPUTiming.FetchCycles(0x020a7940, 3, true);
-            uint32_t r0_101 = ctx.R0;
-            uint32_t b_101 = 0x0;
-            uint32_t r1_101 = r0_101 + b_101;
-            ctx.N = (int32_t)(r1_101) < 0;
+            uint r0_101 = ctx.R0;
+            uint b_101 = 0x0;
+            uint r1_101 = r0_101 + b_101;
+            ctx.N = (int)(r1_101) < 0;
             ctx.Z = r1_101 == 0;
             ctx.C = r1_101 < r0_101;
             ctx.V = (((r0_101 ^ r1_101) & (b_101 ^ r1_101)) & (1 << 31)) != 0;
@@ -492,10 +487,10 @@ public static partial class Funcs {
             Write32(ctx.R13 + 0x78, ctx.R0);
             ctx.R0 = 0x0;
             Write32(ctx.R13 + 0x7c, ctx.R0);
-            uint32_t r6_102 = ctx.R6;
-            uint32_t b_102 = 0x0;
-            uint32_t r0_102 = r6_102 + b_102;
-            ctx.N = (int32_t)(r0_102) < 0;
+            uint r6_102 = ctx.R6;
+            uint b_102 = 0x0;
+            uint r0_102 = r6_102 + b_102;
+            ctx.N = (int)(r0_102) < 0;
             ctx.Z = r0_102 == 0;
             ctx.C = r0_102 < r6_102;
             ctx.V = (((r6_102 ^ r0_102) & (b_102 ^ r0_102)) & (1 << 31)) != 0;
@@ -532,10 +527,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b84);
             ctx.R1 = 0x2109482;
-            uint32_t r4_103 = ctx.R4;
-            uint32_t b_103 = 0x0;
-            uint32_t r2_103 = r4_103 + b_103;
-            ctx.N = (int32_t)(r2_103) < 0;
+            uint r4_103 = ctx.R4;
+            uint b_103 = 0x0;
+            uint r2_103 = r4_103 + b_103;
+            ctx.N = (int)(r2_103) < 0;
             ctx.Z = r2_103 == 0;
             ctx.C = r2_103 < r4_103;
             ctx.V = (((r4_103 ^ r2_103) & (b_103 ^ r2_103)) & (1 << 31)) != 0;
@@ -548,10 +543,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7972)) return;
         resume_0x020a7972:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7960, 4, true);
-            uint32_t r0_104 = ctx.R0;
-            uint32_t b_104 = 0x0;
-            uint32_t r1_104 = r0_104 + b_104;
-            ctx.N = (int32_t)(r1_104) < 0;
+            uint r0_104 = ctx.R0;
+            uint b_104 = 0x0;
+            uint r1_104 = r0_104 + b_104;
+            ctx.N = (int)(r1_104) < 0;
             ctx.Z = r1_104 == 0;
             ctx.C = r1_104 < r0_104;
             ctx.V = (((r0_104 ^ r1_104) & (b_104 ^ r1_104)) & (1 << 31)) != 0;
@@ -569,10 +564,10 @@ public static partial class Funcs {
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R13 + 0x70;
             // R2 points 0x14 bytes into the R7 object rather than at a stack record.
-            uint32_t r2_105 = ctx.R2;
-            uint32_t b_105 = 0x14;
-            uint32_t r2_106 = r2_105 + b_105;
-            ctx.N = (int32_t)(r2_106) < 0;
+            uint r2_105 = ctx.R2;
+            uint b_105 = 0x14;
+            uint r2_106 = r2_105 + b_105;
+            ctx.N = (int)(r2_106) < 0;
             ctx.Z = r2_106 == 0;
             ctx.C = r2_106 < r2_105;
             ctx.V = (((r2_105 ^ r2_106) & (b_105 ^ r2_106)) & (1 << 31)) != 0;
@@ -599,10 +594,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b88);
             ctx.R1 = 0x210931c;
-            uint32_t r4_107 = ctx.R4;
-            uint32_t b_107 = 0x0;
-            uint32_t r2_107 = r4_107 + b_107;
-            ctx.N = (int32_t)(r2_107) < 0;
+            uint r4_107 = ctx.R4;
+            uint b_107 = 0x0;
+            uint r2_107 = r4_107 + b_107;
+            ctx.N = (int)(r2_107) < 0;
             ctx.Z = r2_107 == 0;
             ctx.C = r2_107 < r4_107;
             ctx.V = (((r4_107 ^ r2_107) & (b_107 ^ r2_107)) & (1 << 31)) != 0;
@@ -615,10 +610,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a799a)) return;
         resume_0x020a799a:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7980, 3, true) + CPUTiming.FetchCycles(0x020a79a0, 1, true);
-            uint32_t r0_108 = ctx.R0;
-            uint32_t b_108 = 0x0;
-            uint32_t r1_108 = r0_108 + b_108;
-            ctx.N = (int32_t)(r1_108) < 0;
+            uint r0_108 = ctx.R0;
+            uint b_108 = 0x0;
+            uint r1_108 = r0_108 + b_108;
+            ctx.N = (int)(r1_108) < 0;
             ctx.Z = r1_108 == 0;
             ctx.C = r1_108 < r0_108;
             ctx.V = (((r0_108 ^ r1_108) & (b_108 ^ r1_108)) & (1 << 31)) != 0;
@@ -636,10 +631,10 @@ public static partial class Funcs {
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R13 + 0x68;
             // R2 points 0xc bytes into the R7 object.
-            uint32_t r2_109 = ctx.R2;
-            uint32_t b_109 = 0xc;
-            uint32_t r2_110 = r2_109 + b_109;
-            ctx.N = (int32_t)(r2_110) < 0;
+            uint r2_109 = ctx.R2;
+            uint b_109 = 0xc;
+            uint r2_110 = r2_109 + b_109;
+            ctx.N = (int)(r2_110) < 0;
             ctx.Z = r2_110 == 0;
             ctx.C = r2_110 < r2_109;
             ctx.V = (((r2_109 ^ r2_110) & (b_109 ^ r2_110)) & (1 << 31)) != 0;
@@ -666,10 +661,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b8c);
             ctx.R1 = 0x2109487;
-            uint32_t r4_111 = ctx.R4;
-            uint32_t b_111 = 0x0;
-            uint32_t r2_111 = r4_111 + b_111;
-            ctx.N = (int32_t)(r2_111) < 0;
+            uint r4_111 = ctx.R4;
+            uint b_111 = 0x0;
+            uint r2_111 = r4_111 + b_111;
+            ctx.N = (int)(r2_111) < 0;
             ctx.Z = r2_111 == 0;
             ctx.C = r2_111 < r4_111;
             ctx.V = (((r4_111 ^ r2_111) & (b_111 ^ r2_111)) & (1 << 31)) != 0;
@@ -682,10 +677,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a79c2)) return;
         resume_0x020a79c2:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a79c0, 4, true);
-            uint32_t r0_112 = ctx.R0;
-            uint32_t b_112 = 0x0;
-            uint32_t r1_112 = r0_112 + b_112;
-            ctx.N = (int32_t)(r1_112) < 0;
+            uint r0_112 = ctx.R0;
+            uint b_112 = 0x0;
+            uint r1_112 = r0_112 + b_112;
+            ctx.N = (int)(r1_112) < 0;
             ctx.Z = r1_112 == 0;
             ctx.C = r1_112 < r0_112;
             ctx.V = (((r0_112 ^ r1_112) & (b_112 ^ r1_112)) & (1 << 31)) != 0;
@@ -699,10 +694,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a79ca)) return;
         resume_0x020a79ca:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a79c0, 5, true);
-            uint32_t r6_113 = ctx.R6;
-            uint32_t b_113 = 0x0;
-            uint32_t r0_113 = r6_113 + b_113;
-            ctx.N = (int32_t)(r0_113) < 0;
+            uint r6_113 = ctx.R6;
+            uint b_113 = 0x0;
+            uint r0_113 = r6_113 + b_113;
+            ctx.N = (int)(r0_113) < 0;
             ctx.Z = r0_113 == 0;
             ctx.C = r0_113 < r6_113;
             ctx.V = (((r6_113 ^ r0_113) & (b_113 ^ r0_113)) & (1 << 31)) != 0;
@@ -732,10 +727,10 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b90);
             ctx.R1 = 0x2109492;
-            uint32_t r4_114 = ctx.R4;
-            uint32_t b_114 = 0x0;
-            uint32_t r2_114 = r4_114 + b_114;
-            ctx.N = (int32_t)(r2_114) < 0;
+            uint r4_114 = ctx.R4;
+            uint b_114 = 0x0;
+            uint r2_114 = r4_114 + b_114;
+            ctx.N = (int)(r2_114) < 0;
             ctx.Z = r2_114 == 0;
             ctx.C = r2_114 < r4_114;
             ctx.V = (((r4_114 ^ r2_114) & (b_114 ^ r2_114)) & (1 << 31)) != 0;
@@ -751,10 +746,10 @@ public static partial class Funcs {
             // R4 is reassigned here, which ends its use as 0xffffffff.
             ctx.R4 = ctx.R13 + 0x58;
             ctx.R1 = ctx.R0;
-            uint32_t r4_115 = ctx.R4;
-            uint32_t b_115 = 0x0;
-            uint32_t r0_115 = r4_115 + b_115;
-            ctx.N = (int32_t)(r0_115) < 0;
+            uint r4_115 = ctx.R4;
+            uint b_115 = 0x0;
+            uint r0_115 = r4_115 + b_115;
+            ctx.N = (int)(r0_115) < 0;
             ctx.Z = r0_115 == 0;
             ctx.C = r0_115 < r4_115;
             ctx.V = (((r4_115 ^ r0_115) & (b_115 ^ r0_115)) & (1 << 31)) != 0;
@@ -777,10 +772,10 @@ public static partial class Funcs {
             Write32(ctx.R13 + 0x54, ctx.R1);
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R4;
-            uint32_t r7_116 = ctx.R7;
-            uint32_t b_116 = 0x0;
-            uint32_t r2_116 = r7_116 + b_116;
-            ctx.N = (int32_t)(r2_116) < 0;
+            uint r7_116 = ctx.R7;
+            uint b_116 = 0x0;
+            uint r2_116 = r7_116 + b_116;
+            ctx.N = (int)(r2_116) < 0;
             ctx.Z = r2_116 == 0;
             ctx.C = r2_116 < r7_116;
             ctx.V = (((r7_116 ^ r2_116) & (b_116 ^ r2_116)) & (1 << 31)) != 0;
@@ -793,10 +788,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7a06)) return;
         resume_0x020a7a06:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a00, 3, true);
-            uint32_t r7_117 = ctx.R7;
-            uint32_t b_117 = 0x0;
-            uint32_t r0_117 = r7_117 + b_117;
-            ctx.N = (int32_t)(r0_117) < 0;
+            uint r7_117 = ctx.R7;
+            uint b_117 = 0x0;
+            uint r0_117 = r7_117 + b_117;
+            ctx.N = (int)(r0_117) < 0;
             ctx.Z = r0_117 == 0;
             ctx.C = r0_117 < r7_117;
             ctx.V = (((r7_117 ^ r0_117) & (b_117 ^ r0_117)) & (1 << 31)) != 0;
@@ -809,10 +804,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7a0c)) return;
         resume_0x020a7a0c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a00, 3, true);
-            uint32_t r4_118 = ctx.R4;
-            uint32_t b_118 = 0x0;
-            uint32_t r0_118 = r4_118 + b_118;
-            ctx.N = (int32_t)(r0_118) < 0;
+            uint r4_118 = ctx.R4;
+            uint b_118 = 0x0;
+            uint r0_118 = r4_118 + b_118;
+            ctx.N = (int)(r0_118) < 0;
             ctx.Z = r0_118 == 0;
             ctx.C = r0_118 < r4_118;
             ctx.V = (((r4_118 ^ r0_118) & (b_118 ^ r0_118)) & (1 << 31)) != 0;
@@ -843,10 +838,10 @@ public static partial class Funcs {
             ctx.R0 = ctx.R5;
             ctx.R0 = ctx.R0 + 0x8c;
             ctx.R0 = Word(ctx.R0);
-            uint32_t r0_115_s = ctx.R4;
-            uint32_t b_119 = 0x1;
-            uint32_t r0_116 = r0_115_s - b_119;
-            ctx.N = (int32_t)(r0_116) < 0;
+            uint r0_115_s = ctx.R4;
+            uint b_119 = 0x1;
+            uint r0_116 = r0_115_s - b_119;
+            ctx.N = (int)(r0_116) < 0;
             ctx.Z = r0_116 == 0;
             ctx.C = r0_115_s >= b_119;
             ctx.V = (((r0_115_s ^ b_119) & (r0_115_s ^ r0_116)) & (1 << 31)) != 0;
@@ -869,10 +864,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7a2c)) return;
         resume_0x020a7a2c:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a20, 4, true);
-            uint32_t r0_132 = ctx.R0;
-            uint32_t b_135 = 0x0;
-            uint32_t r1_225 = r0_132 + b_135;
-            ctx.N = (int32_t)(r1_225) < 0;
+            uint r0_132 = ctx.R0;
+            uint b_135 = 0x0;
+            uint r1_225 = r0_132 + b_135;
+            ctx.N = (int)(r1_225) < 0;
             ctx.Z = r1_225 == 0;
             ctx.C = r1_225 < r0_132;
             ctx.V = (((r0_132 ^ r1_225) & (b_135 ^ r1_225)) & (1 << 31)) != 0;
@@ -894,10 +889,10 @@ public static partial class Funcs {
             // second word.
             ctx.R0 = 0x1;
             Write32(ctx.R13 + 0x44, ctx.R0);
-            uint32_t r6_120 = ctx.R6;
-            uint32_t b_120 = 0x0;
-            uint32_t r0_120 = r6_120 + b_120;
-            ctx.N = (int32_t)(r0_120) < 0;
+            uint r6_120 = ctx.R6;
+            uint b_120 = 0x0;
+            uint r0_120 = r6_120 + b_120;
+            ctx.N = (int)(r0_120) < 0;
             ctx.Z = r0_120 == 0;
             ctx.C = r0_120 < r6_120;
             ctx.V = (((r6_120 ^ r0_120) & (b_120 ^ r0_120)) & (1 << 31)) != 0;
@@ -930,10 +925,10 @@ public static partial class Funcs {
         resume_0x020a7a52:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a40, 7, true);
             ctx.R0 = ctx.R5;
-            uint32_t r0_148 = ctx.R0;
-            uint32_t b_153 = 0x8c;
-            uint32_t r0_154 = r0_148 + b_153;
-            ctx.N = (int32_t)(r0_154) < 0;
+            uint r0_148 = ctx.R0;
+            uint b_153 = 0x8c;
+            uint r0_154 = r0_148 + b_153;
+            ctx.N = (int)(r0_154) < 0;
             ctx.Z = r0_154 == 0;
             ctx.C = r0_154 < r0_148;
             ctx.V = (((r0_148 ^ r0_154) & (b_153 ^ r0_154)) & (1 << 31)) != 0;
@@ -950,10 +945,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7a60)) return;
         resume_0x020a7a60:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a60, 4, true);
-            uint32_t r0_121 = ctx.R0;
-            uint32_t b_121 = 0x0;
-            uint32_t r1_121 = r0_121 + b_121;
-            ctx.N = (int32_t)(r1_121) < 0;
+            uint r0_121 = ctx.R0;
+            uint b_121 = 0x0;
+            uint r1_121 = r0_121 + b_121;
+            ctx.N = (int)(r1_121) < 0;
             ctx.Z = r1_121 == 0;
             ctx.C = r1_121 < r0_121;
             ctx.V = (((r0_121 ^ r1_121) & (b_121 ^ r1_121)) & (1 << 31)) != 0;
@@ -971,10 +966,10 @@ public static partial class Funcs {
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R13 + 0x38;
             // R2 = R7 + 0x40, an address inside the object loaded from SP+0xa4.
-            uint32_t r2_67 = ctx.R2;
-            uint32_t b_141 = 0x40;
-            uint32_t r2_73 = r2_67 + b_141;
-            ctx.N = (int32_t)(r2_73) < 0;
+            uint r2_67 = ctx.R2;
+            uint b_141 = 0x40;
+            uint r2_73 = r2_67 + b_141;
+            ctx.N = (int)(r2_73) < 0;
             ctx.Z = r2_73 == 0;
             ctx.C = r2_73 < r2_67;
             ctx.V = (((r2_67 ^ r2_73) & (b_141 ^ r2_73)) & (1 << 31)) != 0;
@@ -997,10 +992,10 @@ public static partial class Funcs {
         resume_0x020a7a7a:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a60, 3, true) + CPUTiming.FetchCycles(0x020a7a80, 4, true);
             ctx.R0 = ctx.R5;
-            uint32_t r0_122 = ctx.R0;
-            uint32_t b_122 = 0x8c;
-            uint32_t r0_123 = r0_122 + b_122;
-            ctx.N = (int32_t)(r0_123) < 0;
+            uint r0_122 = ctx.R0;
+            uint b_122 = 0x8c;
+            uint r0_123 = r0_122 + b_122;
+            ctx.N = (int)(r0_123) < 0;
             ctx.Z = r0_123 == 0;
             ctx.C = r0_123 < r0_122;
             ctx.V = (((r0_122 ^ r0_123) & (b_122 ^ r0_123)) & (1 << 31)) != 0;
@@ -1017,10 +1012,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7a88)) return;
         resume_0x020a7a88:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7a80, 4, true);
-            uint32_t r0_159 = ctx.R0;
-            uint32_t b_158 = 0x0;
-            uint32_t r1_252 = r0_159 + b_158;
-            ctx.N = (int32_t)(r1_252) < 0;
+            uint r0_159 = ctx.R0;
+            uint b_158 = 0x0;
+            uint r1_252 = r0_159 + b_158;
+            ctx.N = (int)(r1_252) < 0;
             ctx.Z = r1_252 == 0;
             ctx.C = r1_252 < r0_159;
             ctx.V = (((r0_159 ^ r1_252) & (b_158 ^ r1_252)) & (1 << 31)) != 0;
@@ -1040,10 +1035,10 @@ public static partial class Funcs {
             ctx.R0 = 0x5000002;
             Write32(ctx.R13 + 0x2c, ctx.R1);
             Write32(ctx.R13 + 0x28, ctx.R0);
-            uint32_t r6_124 = ctx.R6;
-            uint32_t b_168 = 0x0;
-            uint32_t r0_174 = r6_124 + b_168;
-            ctx.N = (int32_t)(r0_174) < 0;
+            uint r6_124 = ctx.R6;
+            uint b_168 = 0x0;
+            uint r0_174 = r6_124 + b_168;
+            ctx.N = (int)(r0_174) < 0;
             ctx.Z = r0_174 == 0;
             ctx.C = r0_174 < r6_124;
             ctx.V = (((r6_124 ^ r0_174) & (b_168 ^ r0_174)) & (1 << 31)) != 0;
@@ -1084,7 +1079,7 @@ public static partial class Funcs {
             ctx.R0 = ctx.R0 - 0x7;
             Write32(ctx.R13 + 0x90, ctx.R0);
             ctx.R1 = Word(ctx.R7 + 0x20);
-            uint32_t r1_125 = ctx.R1;
+            uint r1_125 = ctx.R1;
             ctx.Z = r1_125 == 0;
             // When the count at R7+0x20 is zero, both the setup calls and the loop are skipped.
             if (ctx.Z) {
@@ -1093,10 +1088,10 @@ public static partial class Funcs {
             }
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7aa0, 2, true) + CPUTiming.FetchCycles(0x020a7ac0, 3, true);
             ctx.R0 = ctx.R5;
-            uint32_t r0_126 = ctx.R0;
-            uint32_t b_126 = 0x8c;
-            uint32_t r0_127 = r0_126 + b_126;
-            ctx.N = (int32_t)(r0_127) < 0;
+            uint r0_126 = ctx.R0;
+            uint b_126 = 0x8c;
+            uint r0_127 = r0_126 + b_126;
+            ctx.N = (int)(r0_127) < 0;
             ctx.Z = r0_127 == 0;
             ctx.C = r0_127 < r0_126;
             ctx.V = (((r0_126 ^ r0_127) & (b_126 ^ r0_127)) & (1 << 31)) != 0;
@@ -1110,10 +1105,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7ac6)) return;
         resume_0x020a7ac6:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7ac0, 4, true);
-            uint32_t r0_128 = ctx.R0;
-            uint32_t b_128 = 0x0;
-            uint32_t r1_128 = r0_128 + b_128;
-            ctx.N = (int32_t)(r1_128) < 0;
+            uint r0_128 = ctx.R0;
+            uint b_128 = 0x0;
+            uint r1_128 = r0_128 + b_128;
+            ctx.N = (int)(r1_128) < 0;
             ctx.Z = r1_128 == 0;
             ctx.C = r1_128 < r0_128;
             ctx.V = (((r0_128 ^ r1_128) & (b_128 ^ r1_128)) & (1 << 31)) != 0;
@@ -1163,10 +1158,10 @@ public static partial class Funcs {
             Write32(ctx.R13 + 0x18, ctx.R0);
             // R0 is reloaded from SP+0x94 on each pass because the calls may change R0-R3.
             ctx.R0 = Word(ctx.R13 + 0x94);
-            uint32_t r1_275 = ctx.R4;
-            uint32_t b_198 = 0x0;
-            uint32_t r0_249 = r1_275 + b_198;
-            ctx.N = (int32_t)(r0_249) < 0;
+            uint r1_275 = ctx.R4;
+            uint b_198 = 0x0;
+            uint r0_249 = r1_275 + b_198;
+            ctx.N = (int)(r0_249) < 0;
             ctx.Z = r0_249 == 0;
             ctx.C = r0_249 < r1_275;
             ctx.V = (((r1_275 ^ r0_249) & (b_198 ^ r0_249)) & (1 << 31)) != 0;
@@ -1194,8 +1189,8 @@ public static partial class Funcs {
         resume_0x020a7afc:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7ae0, 2, true) + CPUTiming.FetchCycles(0x020a7b00, 1, true);
             ctx.R0 = Word(ctx.R7 + 0x20);
-            uint32_t r4_37 = ctx.R4;
-            uint32_t r0_263 = ctx.R0;
+            uint r4_37 = ctx.R4;
+            uint r0_263 = ctx.R0;
             // This loop compares unsigned (C set means R4 >= count), unlike the earlier loop. It
             // reads the count from R7+0x20 again on every pass. R4 is not reset before the first
             // test, so the first index is whatever R4 holds on arrival.
@@ -1207,9 +1202,9 @@ public static partial class Funcs {
         resume_0x020a7b02:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7b00, 8, true);
             ctx.R0 = ctx.R5;
-            uint32_t r0_267 = ctx.R0;
-            uint32_t b_209 = 0x8c;
-            uint32_t r0_273 = r0_267 + b_209;
+            uint r0_267 = ctx.R0;
+            uint b_209 = 0x8c;
+            uint r0_273 = r0_267 + b_209;
             ctx.C = r0_273 < r0_267;
             ctx.V = (((r0_267 ^ r0_273) & (b_209 ^ r0_273)) & (1 << 31)) != 0;
             ctx.R0 = r0_273;
@@ -1217,8 +1212,8 @@ public static partial class Funcs {
             ctx.R0 = Word(ctx.R0);
             Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7b9c);
             ctx.R1 = 0x21094a6;
-            uint32_t r2_99 = ~ctx.R2;
-            ctx.N = (int32_t)(r2_99) < 0;
+            uint r2_99 = ~ctx.R2;
+            ctx.N = (int)(r2_99) < 0;
             ctx.Z = r2_99 == 0;
             ctx.R2 = r2_99;
             Scheduler.Cycles += CPUTiming.JumpCycles(0x020a8d4c, true);
@@ -1231,10 +1226,10 @@ public static partial class Funcs {
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7b00, 5, true);
             ctx.R4 = ctx.R13 + 0x10;
             ctx.R1 = ctx.R0;
-            uint32_t r1_294 = ctx.R4;
-            uint32_t b_216 = 0x0;
-            uint32_t r1_300 = r1_294 + b_216;
-            ctx.N = (int32_t)(r1_300) < 0;
+            uint r1_294 = ctx.R4;
+            uint b_216 = 0x0;
+            uint r1_300 = r1_294 + b_216;
+            ctx.N = (int)(r1_300) < 0;
             ctx.Z = r1_300 == 0;
             ctx.C = r1_300 < r1_294;
             ctx.V = (((r1_294 ^ r1_300) & (b_216 ^ r1_300)) & (1 << 31)) != 0;
@@ -1251,10 +1246,10 @@ public static partial class Funcs {
             ctx.R7 = ctx.R13 + 0x90;
             ctx.R0 = ctx.R6;
             ctx.R1 = ctx.R4;
-            uint32_t r1_310 = ctx.R7;
-            uint32_t b_219 = 0x0;
-            uint32_t r2_122 = r1_310 + b_219;
-            ctx.N = (int32_t)(r2_122) < 0;
+            uint r1_310 = ctx.R7;
+            uint b_219 = 0x0;
+            uint r2_122 = r1_310 + b_219;
+            ctx.N = (int)(r2_122) < 0;
             ctx.Z = r2_122 == 0;
             ctx.C = r2_122 < r1_310;
             ctx.V = (((r1_310 ^ r2_122) & (b_219 ^ r2_122)) & (1 << 31)) != 0;
@@ -1267,10 +1262,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7b28)) return;
         resume_0x020a7b28:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7b20, 3, true);
-            uint32_t r0_289 = ctx.R4;
-            uint32_t b_231 = 0x0;
-            uint32_t r0_295 = r0_289 + b_231;
-            ctx.N = (int32_t)(r0_295) < 0;
+            uint r0_289 = ctx.R4;
+            uint b_231 = 0x0;
+            uint r0_295 = r0_289 + b_231;
+            ctx.N = (int)(r0_295) < 0;
             ctx.Z = r0_295 == 0;
             ctx.C = r0_295 < r0_289;
             ctx.V = (((r0_289 ^ r0_295) & (b_231 ^ r0_295)) & (1 << 31)) != 0;
@@ -1283,10 +1278,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7b2e)) return;
         resume_0x020a7b2e:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7b20, 3, true);
-            uint32_t r7_129 = ctx.R7;
-            uint32_t b_129 = 0x0;
-            uint32_t r0_129 = r7_129 + b_129;
-            ctx.N = (int32_t)(r0_129) < 0;
+            uint r7_129 = ctx.R7;
+            uint b_129 = 0x0;
+            uint r0_129 = r7_129 + b_129;
+            ctx.N = (int)(r0_129) < 0;
             ctx.Z = r0_129 == 0;
             ctx.C = r0_129 < r7_129;
             ctx.V = (((r7_129 ^ r0_129) & (b_129 ^ r0_129)) & (1 << 31)) != 0;
@@ -1304,9 +1299,9 @@ public static partial class Funcs {
             // SP+0x8 becomes {0xa000020, R6}; this record goes to FUN_020B0008 together with R5.
             Write32(ctx.R13 + 0xc, ctx.R6);
             Write32(ctx.R13 + 0x8, ctx.R0);
-            uint32_t r7_2 = ctx.R6;
-            uint32_t b_238 = 0x0;
-            uint32_t r1_311 = r7_2 - b_238;
+            uint r7_2 = ctx.R6;
+            uint b_238 = 0x0;
+            uint r1_311 = r7_2 - b_238;
             ctx.Z = r1_311 == 0;
             ctx.C = r7_2 >= b_238;
             ctx.V = (((r7_2 ^ b_238) & (r7_2 ^ r1_311)) & (1 << 31)) != 0;
@@ -1322,8 +1317,8 @@ public static partial class Funcs {
                 ctx.R1 = 0x2108f6c;
                 Scheduler.Cycles += CPUTiming.ReadWordCycles(0x020a7bac);
                 ctx.R2 = 0x2109107;
-                uint32_t b_239 = 0x9d;
-                ctx.N = (int32_t)(b_239) < 0;
+                uint b_239 = 0x9d;
+                ctx.N = (int)(b_239) < 0;
                 ctx.Z = b_239 == 0;
                 ctx.R3 = b_239;
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x0200dfc8, true);
@@ -1340,7 +1335,7 @@ public static partial class Funcs {
             ctx.R0 = 0x2;
             ctx.R1 = Word(ctx.R13 + 0x8);
             ctx.R0 = ctx.R0 << 0x1a;
-            uint32_t r1_318 = ctx.R0 & ctx.R1;
+            uint r1_318 = ctx.R0 & ctx.R1;
             ctx.Z = r1_318 == 0;
             if (ctx.Z) {
                 Scheduler.Cycles += CPUTiming.JumpCycles(0x020a7b5c, true);
@@ -1358,10 +1353,10 @@ public static partial class Funcs {
             // R4 holds SP+0x8 so the record can go to FUN_020B0008 and then to FUN_020A414C.
             ctx.R4 = ctx.R13 + 0x8;
             ctx.R0 = ctx.R5;
-            uint32_t r1_325 = ctx.R4;
-            uint32_t b_244 = 0x0;
-            uint32_t r1_331 = r1_325 + b_244;
-            ctx.N = (int32_t)(r1_331) < 0;
+            uint r1_325 = ctx.R4;
+            uint b_244 = 0x0;
+            uint r1_331 = r1_325 + b_244;
+            ctx.N = (int)(r1_331) < 0;
             ctx.Z = r1_331 == 0;
             ctx.C = r1_331 < r1_325;
             ctx.V = (((r1_325 ^ r1_331) & (b_244 ^ r1_331)) & (1 << 31)) != 0;
@@ -1374,10 +1369,10 @@ public static partial class Funcs {
             if (IsUnwinding && !TryResumeAt(0x020a7b66)) return;
         resume_0x020a7b66:
             Scheduler.Cycles += CPUTiming.FetchCycles(0x020a7b60, 3, true);
-            uint32_t r0_316 = ctx.R4;
-            uint32_t b_246 = 0x0;
-            uint32_t r0_322 = r0_316 + b_246;
-            ctx.N = (int32_t)(r0_322) < 0;
+            uint r0_316 = ctx.R4;
+            uint b_246 = 0x0;
+            uint r0_322 = r0_316 + b_246;
+            ctx.N = (int)(r0_322) < 0;
             ctx.Z = r0_322 == 0;
             ctx.C = r0_322 < r0_316;
             ctx.V = (((r0_316 ^ r0_322) & (b_246 ^ r0_322)) & (1 << 31)) != 0;
@@ -1391,22 +1386,22 @@ public static partial class Funcs {
         resume_0x020a7b6c:
             Scheduler.Cycles += 1 + CPUTiming.FetchCycles(0x020a7b60, 3, true);
             // The routine always returns 1 in R0.
-            uint32_t r0_322_2 = 0x1;
-            ctx.N = (int32_t)(r0_322_2) < 0;
+            uint r0_322_2 = 0x1;
+            ctx.N = (int)(r0_322_2) < 0;
             ctx.Z = r0_322_2 == 0;
             ctx.R0 = r0_322_2;
             // Locals are freed before the registers are popped, which is the reverse of the
             // prologue.
             ctx.R13 = ctx.R13 + 0xa8;
-            uint32_t r13_17 = ctx.R13;
-            uint32_t zz_cmt_0xaa = r13_17;
+            uint r13_17 = ctx.R13;
+            uint zz_cmt_0xaa = r13_17;
             ctx.R3 = Read32(zz_cmt_0xaa);
             ctx.R4 = Read32(zz_cmt_0xaa + 0x4);
             ctx.R5 = Read32(zz_cmt_0xaa + 0x8);
             ctx.R6 = Read32(zz_cmt_0xaa + 0xc);
             ctx.R7 = Read32(zz_cmt_0xaa + 0x10);
             // The saved R14 slot is popped into the program counter value, not into R14.
-            uint32_t next_pc_0 = Read32(zz_cmt_0xaa + 0x14);
+            uint next_pc_0 = Read32(zz_cmt_0xaa + 0x14);
             Scheduler.Cycles -= CPUTiming.SequentialSaving(zz_cmt_0xaa, 6, false);
             ctx.R13 = r13_17 + 0x18;
             // Bit 0 of the popped address selects Thumb timing for the return jump.
@@ -1415,8 +1410,8 @@ public static partial class Funcs {
             // cleared. They differ only if the saved slot on the emulated stack was overwritten
             // while the routine ran. In that case control follows the popped value instead of
             // returning to the caller.
-            if ((next_pc_0 & ~(uint32_t)1) != saved_r14) {
-                uint32_t _target = next_pc_0 & ~(uint32_t)1;
+            if ((next_pc_0 & ~(uint)1) != saved_r14) {
+                uint _target = next_pc_0 & ~(uint)1;
                 // Only labels that are branch targets in this routine are listed. Labels that
                 // follow a call and are never branched to are left out.
                 switch (_target) {
@@ -1439,19 +1434,19 @@ public static partial class Funcs {
                 // this routine but have no label here, so they throw. A target below the start
                 // wraps to a huge value and reaches the indirect jump instead. For example,
                 // 0x020a7880 - 0x020a7882 = 0xfffffffe.
-                if ((next_pc_0 & ~(uint32_t)1) - 0x020a7882 < 0x32e) {
+                if ((next_pc_0 & ~(uint)1) - 0x020a7882 < 0x32e) {
                     throw JumpError("FUN_020A7880", 0x020a7b70, next_pc_0);
                 }
                 // R14 is read before the jump so that TailJump gets its current value together
                 // with the entry return address.
-                uint32_t jmp_lr = ctx.R14;
+                uint jmp_lr = ctx.R14;
                 IndirectJump(ctx, next_pc_0);
                 TailJump(ctx, jmp_lr, saved_r14);
             }
             // CPSR bit 5, the Thumb state bit, is replaced by bit 0 of the return address. If the
             // return address still holds 0x020a7b6d, the last return address written above, bit 5
             // becomes 1.
-            ctx.WriteCPSR((ctx.CPSR & ~(uint32_t)0x20) | ((next_pc_0 & 1) << 5), 0xff);
+            ctx.WriteCPSR((ctx.CPSR & ~(uint)0x20) | ((next_pc_0 & 1) << 5), 0xff);
         }
     }
 }

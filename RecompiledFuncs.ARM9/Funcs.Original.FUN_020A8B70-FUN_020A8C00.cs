@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using NTR = NTRModern.ARM9;
 
 public static partial class Funcs
 {

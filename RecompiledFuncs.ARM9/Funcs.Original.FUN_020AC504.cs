@@ -1,7 +1,7 @@
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using SrcFuncs = RecompiledFuncs.ARM9.Funcs;
+using Funcs = RecompiledFuncs.ARM9.Funcs;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs
 {
@@ -77,7 +77,7 @@ public static partial class Funcs
             // bl 0x020a4174
             ctx.R14 = 0x020ac51f;
             Recomp.PushActiveCall(0x020AC51E);
-            SrcFuncs.FUN_020A4174(ctx);
+            Funcs.FUN_020A4174(ctx);
             Recomp.PopActiveCall();
             // If a callee is unwinding and this frame is not the resume target, leave at once and
             // touch no registers.
@@ -103,7 +103,7 @@ public static partial class Funcs
             // bl 0x020a4174
             ctx.R14 = 0x020ac529;
             Recomp.PushActiveCall(0x020AC528);
-            SrcFuncs.FUN_020A4174(ctx);
+            Funcs.FUN_020A4174(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AC528)) return;
             _rs0x020AC528:;

@@ -1,7 +1,7 @@
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using SrcFuncs = RecompiledFuncs.ARM9.Funcs;
+using Funcs = RecompiledFuncs.ARM9.Funcs;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs
 {
@@ -43,7 +43,7 @@ public static partial class Funcs
             // bl 0x020ac504
             ctx.R14 = 0x020ac541;
             Recomp.PushActiveCall(0x020AC540);
-            SrcFuncs.FUN_020AC504(ctx);
+            Funcs.FUN_020AC504(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AC540)) return;
             _rs0x020AC540:;

@@ -1,7 +1,7 @@
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;
-using SrcFuncs = RecompiledFuncs.ARM9.Funcs;
+using Funcs = RecompiledFuncs.ARM9.Funcs;
 namespace RecompiledFuncs.ARM9;
 public static partial class Funcs
 {
@@ -103,7 +103,7 @@ public static partial class Funcs
             // bl 0x020ABB38
             ctx.R14 = 0x020AC587;
             Recomp.PushActiveCall(0x020AC586);
-            SrcFuncs.FUN_020ABB38(ctx);
+            Funcs.FUN_020ABB38(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AC586)) return;
             _l0x020ac586:;
@@ -138,7 +138,7 @@ public static partial class Funcs
             // bl 0x020ac258
             ctx.R14 = 0x020AC599;
             Recomp.PushActiveCall(0x020AC598);
-            SrcFuncs.FUN_020AC258(ctx);
+            Funcs.FUN_020AC258(ctx);
             Recomp.PopActiveCall();
             if (Recomp.IsUnwinding && !Recomp.TryResumeAt(0x020AC598)) return;
             _rs0x020AC598:;

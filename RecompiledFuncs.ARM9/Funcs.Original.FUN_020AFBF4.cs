@@ -3,7 +3,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
-using u32 = System.UInt32;
 
 namespace RecompiledFuncs.ARM9
 {
@@ -53,10 +52,10 @@ namespace RecompiledFuncs.ARM9
                 NoteBlock(ctx, 0x20AFBF4);
                 if (Scheduler.Cycles >= Scheduler.NextEvent) HandleEvents(ctx, 0x20AFBF4);
                 /* 020afbf4: push { r3-r7, r14 } */
-                u32 addr_0x20afbf4 = ctx.R13;
+                uint addr_0x20afbf4 = ctx.R13;
                 // The push stores six words upward from sp-24, lowest register first. The saved
                 // R14 lands at +0x14, which is where the epilogue reads the return address.
-                u32 addr_0x20afbf4_1 = addr_0x20afbf4 - 0x00000018U;
+                uint addr_0x20afbf4_1 = addr_0x20afbf4 - 0x00000018U;
                 Memory.Write32(addr_0x20afbf4_1, ctx.R3);
                 Memory.Write32(addr_0x20afbf4_1 + 0x00000004U, ctx.R4);
                 Memory.Write32(addr_0x20afbf4_1 + 0x00000008U, ctx.R5);
@@ -88,8 +87,8 @@ namespace RecompiledFuncs.ARM9
                 ctx.R4 = Loads.Word(ctx.R13 + 0x00000040U);
                 /* cmp r6, r5 */
                 {
-                    u32 _cmp_a = ctx.R6;
-                    u32 _cmp_b = ctx.R5;
+                    uint _cmp_a = ctx.R6;
+                    uint _cmp_b = ctx.R5;
                     uint _cmp_r = _cmp_a - _cmp_b;
                     ctx.Z = _cmp_r == 0;
                     ctx.C = _cmp_a >= _cmp_b;
@@ -107,8 +106,8 @@ namespace RecompiledFuncs.ARM9
                 /* cmp r6, r5 */
                 /* beq 020afc26 */
                 {
-                    u32 _cmp_a = ctx.R6;
-                    u32 _cmp_b = ctx.R5;
+                    uint _cmp_a = ctx.R6;
+                    uint _cmp_b = ctx.R5;
                     uint _cmp_r = _cmp_a - _cmp_b;
                     ctx.N = (int)_cmp_r < 0;
                     ctx.Z = _cmp_r == 0;
@@ -126,8 +125,8 @@ namespace RecompiledFuncs.ARM9
                 /* cmp r6, r2 */
                 /* beq 020afc34 */
                 {
-                    u32 _cmp_a = ctx.R6;
-                    u32 _cmp_b = ctx.R2;
+                    uint _cmp_a = ctx.R6;
+                    uint _cmp_b = ctx.R2;
                     uint _cmp_r = _cmp_a - _cmp_b;
                     ctx.Z = _cmp_r == 0;
                     ctx.C = _cmp_a >= _cmp_b;
@@ -234,8 +233,8 @@ namespace RecompiledFuncs.ARM9
                 ctx.R2 = ctx.R4;
                 /* add r3, r6, #0 */
                 {
-                    u32 _add_a = ctx.R6;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R6;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -261,8 +260,8 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = Loads.Word(ctx.R13 + 0x00000020U);
                 /* cmp r0, r5 */
                 {
-                    u32 _cmp_a = ctx.R0;
-                    u32 _cmp_b = ctx.R5;
+                    uint _cmp_a = ctx.R0;
+                    uint _cmp_b = ctx.R5;
                     uint _cmp_r = _cmp_a - _cmp_b;
                     ctx.N = (int)_cmp_r < 0;
                     ctx.Z = _cmp_r == 0;
@@ -282,13 +281,13 @@ namespace RecompiledFuncs.ARM9
                 /* ldr r1, [r7, #0x18] */
                 ctx.R1 = Loads.Word(ctx.R7 + 0x00000018U);
                 /* lsl r0, r0, #3 */
-                ctx.R0 = (u32)((int)(ctx.R0) << (int)(0x00000003U));
+                ctx.R0 = (uint)((int)(ctx.R0) << (int)(0x00000003U));
                 /* add r0, r1, r0 */
                 ctx.R0 = ctx.R1 + ctx.R0;
                 /* add r1, r4, #0 */
                 {
-                    u32 _add_a = ctx.R4;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R4;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -327,8 +326,8 @@ namespace RecompiledFuncs.ARM9
                 ctx.R0 = ctx.R7;
                 /* add r1, r6, #0 */
                 {
-                    u32 _add_a = ctx.R6;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R6;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -354,8 +353,8 @@ namespace RecompiledFuncs.ARM9
                 ctx.R5 = ctx.R0;
                 /* add r0, r4, #0 */
                 {
-                    u32 _add_a = ctx.R4;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R4;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -377,8 +376,8 @@ namespace RecompiledFuncs.ARM9
 
                 /* add r0, r6, #0 */
                 {
-                    u32 _add_a = ctx.R6;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R6;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -400,8 +399,8 @@ namespace RecompiledFuncs.ARM9
 
                 /* add r0, r5, #0 */
                 {
-                    u32 _add_a = ctx.R5;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R5;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -431,8 +430,8 @@ namespace RecompiledFuncs.ARM9
 
                 /* add r0, r6, #0 */
                 {
-                    u32 _add_a = ctx.R6;
-                    u32 _add_b = 0x00000000U;
+                    uint _add_a = ctx.R6;
+                    uint _add_b = 0x00000000U;
                     uint _add_r = _add_a + _add_b;
                     ctx.N = (int)_add_r < 0;
                     ctx.Z = _add_r == 0;
@@ -476,9 +475,9 @@ namespace RecompiledFuncs.ARM9
                 /* pop { r3-r7, pc } */
                 ctx.R13 = ctx.R13 + 0x00000028U;
                 /* Epilogue: ( pop {...pc} ) */
-                u32 _ret;
+                uint _ret;
                 {
-                    u32 _addr = ctx.R13;
+                    uint _addr = ctx.R13;
                     ctx.R3 = Memory.Read32(_addr);
                     ctx.R4 = Memory.Read32(_addr + 0x00000004U);
                     ctx.R5 = Memory.Read32(_addr + 0x00000008U);
@@ -509,7 +508,7 @@ namespace RecompiledFuncs.ARM9
                     if ((_ret & ~1U) - 0x020AFBF6U < 0x000000B6U) throw JumpError("FUN_020AFBF4", 0x020AFC9AU, _ret);
                     // R14 is captured before the indirect jump, because that jump can change
                     // ctx.R14 and the tail jump needs this value.
-                    u32 ua_0x20afc9a = ctx.R14;
+                    uint ua_0x20afc9a = ctx.R14;
                     IndirectJump(ctx, _ret);
                     TailJump(ctx, ua_0x20afc9a, entryR14);
                 }

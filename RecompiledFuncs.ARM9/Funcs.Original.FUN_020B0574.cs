@@ -2,7 +2,6 @@ using LibRecomp;
 using static LibRecomp.ARM9.Recomp;
 using NTRModern.ARM9;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using CP15 = NTRModern.ARM9.CP15;
 
 namespace RecompiledFuncs.ARM9 {
     public static partial class Funcs {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using Scheduler = NTRModern.ARM9.Scheduler;
 using Memory = NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9;

@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using Scheduler = NTRModern.ARM9.Scheduler;
 
 namespace RecompiledFuncs.ARM9;
 

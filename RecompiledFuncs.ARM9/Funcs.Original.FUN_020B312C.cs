@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using ARM7 = NTRModern.ARM7;
 
 namespace RecompiledFuncs.ARM9
 {

@@ -1,4 +1,3 @@
-using bool8 = System.Byte;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;

@@ -6,15 +6,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern;
 using Memory = NTRModern.ARM9.Memory;
-using uint8 = byte;
-using int8  = sbyte;
-using uint16  = ushort;
-using int16   = short;
-using uint32  = uint;
-using int32   = int;
-using uint64  = ulong;
-using int64   = long;
-using float32 = float;
 
 public static partial class Funcs
 {
@@ -416,7 +407,7 @@ public static partial class Funcs
             // R0 becomes 0xFFFFFFFF (-1) as the compare value, so a -1 byte skips the slot without
             // counting it in R4.
             ctx.R0 = 35256324u;
-            ctx.R2 = ((uint)((int8)Memory.Read8(ctx.R0 + ctx.R7)));
+            ctx.R2 = ((uint)((sbyte)Memory.Read8(ctx.R0 + ctx.R7)));
             ctx.R0 = 0u;
             ctx.R0 = ~ctx.R0;
             uint ba_ = ctx.R2 - ctx.R0;

@@ -2,7 +2,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using static RecompiledFuncs.ARM9.Funcs;
-using I32 = System.Int32;
 
 namespace RecompiledFuncs.ARM9;
 
@@ -96,11 +95,11 @@ public static partial class Funcs
     ctx.R13 = ctx.R13 - 508;
     ctx.R13 = ctx.R13 - 4;
     ctx.R1 = 1;
-    I32 i374 = (I32)ctx.R0;
-    I32 i375 = (I32)0;
+    int i374 = (int)ctx.R0;
+    int i375 = (int)0;
     // The argument is kept in R6 because that register is saved here and survives the calls below.
     // R0 is later restored from R6 for FUN_020CA1A8 and FUN_020CA26C.
-    I32 i376 = i374 + i375;
+    int i376 = i374 + i375;
 
     ctx.N = i376 < 0;
     ctx.Z = i376 == 0;
@@ -131,8 +130,8 @@ public static partial class Funcs
     Recomp.NoteBlock(ctx, 34386278u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34386278u);
     ctx.R0 = ctx.R5;
-    I32 i378 = (I32)ctx.R0;
-    I32 i379 = (I32)ctx.R7;
+    int i378 = (int)ctx.R0;
+    int i379 = (int)ctx.R7;
     // Entry offset is index × 112. For index 2 that is 224, so the flag byte read next is at
     // base+236.
     ctx.R0 = unchecked((uint)(i378 * i379));
@@ -155,9 +154,9 @@ public static partial class Funcs
     ctx.R5 = ctx.R5 + 1;
     r7:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386272u, 2, true);
-    I32 i401 = (I32)ctx.R5;
-    I32 i402 = (I32)32;
-    I32 i403 = i401 - i402;
+    int i401 = (int)ctx.R5;
+    int i402 = (int)32;
+    int i403 = i401 - i402;
 
     ctx.N = i403 < 0;
     ctx.V = ((i401 ^ i402) & (i401 ^ i403)) < 0;
@@ -180,9 +179,9 @@ public static partial class Funcs
     Scheduler.Cycles += CPUTiming.FetchCycles(34386304u, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34386436u);
     ctx.R1 = 34658896;
-    I32 i404 = (I32)ctx.R4;
-    I32 i405 = (I32)0;
-    I32 i406 = i404 + i405;
+    int i404 = (int)ctx.R4;
+    int i405 = (int)0;
+    int i406 = i404 + i405;
 
     ctx.N = i406 < 0;
     ctx.Z = i406 == 0;
@@ -195,9 +194,9 @@ public static partial class Funcs
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34386314u)) { return; }
     r12:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386304u, 3, true);
-    I32 i407 = (I32)ctx.R4;
-    I32 i408 = (I32)0;
-    I32 i409 = i407 + i408;
+    int i407 = (int)ctx.R4;
+    int i408 = (int)0;
+    int i409 = i407 + i408;
 
     ctx.N = i409 < 0;
     ctx.Z = i409 == 0;
@@ -212,11 +211,11 @@ public static partial class Funcs
     Scheduler.Cycles += CPUTiming.FetchCycles(34386304u, 2, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34386440u);
     ctx.R1 = 34658920;
-    I32 i410 = (I32)ctx.R4;
-    I32 i411 = (I32)ctx.R0;
+    int i410 = (int)ctx.R4;
+    int i411 = (int)ctx.R0;
     // FUN_0200FD20's result is added to the buffer start, so the next call receives a pointer that
     // many bytes into the buffer.
-    I32 i412 = i410 + i411;
+    int i412 = i410 + i411;
 
     ctx.N = i412 < 0;
     ctx.Z = i412 == 0;
@@ -234,9 +233,9 @@ public static partial class Funcs
     r18:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386304u, 4, true);
     ctx.R0 = ctx.R6;
-    I32 i413 = (I32)ctx.R4;
-    I32 i414 = (I32)0;
-    I32 i415 = i413 + i414;
+    int i413 = (int)ctx.R4;
+    int i414 = (int)0;
+    int i415 = i413 + i414;
 
     ctx.N = i415 < 0;
     ctx.Z = i415 == 0;
@@ -261,9 +260,9 @@ public static partial class Funcs
     goto r44;
     }
     Scheduler.Cycles += CPUTiming.FetchCycles(34386336u, 2, true);
-    I32 i416 = (I32)ctx.R3;
-    I32 i417 = (I32)0;
-    I32 i418 = i416 - i417;
+    int i416 = (int)ctx.R3;
+    int i417 = (int)0;
+    int i418 = i416 - i417;
 
     ctx.Z = i418 == 0;
     ctx.C = unchecked((uint)i416) >= unchecked((uint)i417);
@@ -273,9 +272,9 @@ public static partial class Funcs
     goto r24;
     }
     Scheduler.Cycles += CPUTiming.FetchCycles(34386336u, 2, true);
-    I32 i419 = (I32)ctx.R3;
-    I32 i420 = (I32)1;
-    I32 i421 = i419 - i420;
+    int i419 = (int)ctx.R3;
+    int i420 = (int)1;
+    int i421 = i419 - i420;
 
     ctx.Z = i421 == 0;
     if (ctx.Z) {
@@ -290,7 +289,7 @@ public static partial class Funcs
     Scheduler.Cycles += CPUTiming.FetchCycles(34386336u, 4, true);
     ctx.R0 = 7;
     ctx.R5 = 0;
-    ctx.N = (I32)ctx.R5 < 0;
+    ctx.N = (int)ctx.R5 < 0;
     ctx.Z = ctx.R5 == 0;
     Scheduler.Cycles += CPUTiming.JumpCycles(34381836u, true);
     ctx.R14 = 34386359u;
@@ -309,9 +308,9 @@ public static partial class Funcs
     Recomp.NoteBlock(ctx, 34386362u);
     if (Scheduler.Cycles >= Scheduler.NextEvent) Recomp.HandleEvents(ctx, 34386362u);
     ctx.R0 = 7;
-    I32 i422 = (I32)ctx.R5;
-    I32 i423 = (I32)0;
-    I32 i424 = i422 + i423;
+    int i422 = (int)ctx.R5;
+    int i423 = (int)0;
+    int i424 = i422 + i423;
 
     ctx.N = i424 < 0;
     ctx.Z = i424 == 0;
@@ -339,9 +338,9 @@ public static partial class Funcs
     ctx.R5 = ctx.R5 + 1;
     r32:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386368u, 2, true);
-    I32 i426 = (I32)ctx.R5;
-    I32 i427 = (I32)ctx.R7;
-    I32 i428 = i426 - i427;
+    int i426 = (int)ctx.R5;
+    int i427 = (int)ctx.R7;
+    int i428 = i426 - i427;
 
     ctx.N = i428 < 0;
     ctx.V = ((i426 ^ i427) & (i426 ^ i428)) < 0;
@@ -356,9 +355,9 @@ public static partial class Funcs
     Scheduler.Cycles += CPUTiming.FetchCycles(34386368u, 5, true);
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34386444u);
     ctx.R1 = 34623292;
-    I32 i429 = (I32)ctx.R4;
-    I32 i430 = (I32)0;
-    I32 i431 = i429 + i430;
+    int i429 = (int)ctx.R4;
+    int i430 = (int)0;
+    int i431 = i429 + i430;
 
     ctx.N = i431 < 0;
     ctx.Z = i431 == 0;
@@ -384,9 +383,9 @@ public static partial class Funcs
     ctx.R4 = ctx.R13;
     Scheduler.Cycles += CPUTiming.ReadWordCycles(34386448u);
     ctx.R1 = 34658807;
-    I32 i433 = (I32)ctx.R4;
-    I32 i434 = (I32)0;
-    I32 i435 = i433 + i434;
+    int i433 = (int)ctx.R4;
+    int i434 = (int)0;
+    int i435 = i433 + i434;
 
     ctx.N = i435 < 0;
     ctx.Z = i435 == 0;
@@ -399,9 +398,9 @@ public static partial class Funcs
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34386408u)) { return; }
     r40:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386400u, 3, true);
-    I32 i436 = (I32)ctx.R4;
-    I32 i437 = (I32)0;
-    I32 i438 = i436 + i437;
+    int i436 = (int)ctx.R4;
+    int i437 = (int)0;
+    int i438 = i436 + i437;
 
     ctx.N = i438 < 0;
     ctx.Z = i438 == 0;
@@ -414,9 +413,9 @@ public static partial class Funcs
     if (Recomp.IsUnwinding && !Recomp.TryResumeAt(34386414u)) { return; }
     r42:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386400u, 3, true);
-    I32 i439 = (I32)ctx.R4;
-    I32 i440 = (I32)ctx.R0;
-    I32 i441 = i439 + i440;
+    int i439 = (int)ctx.R4;
+    int i440 = (int)ctx.R0;
+    int i441 = i439 + i440;
 
     ctx.N = i441 < 0;
     ctx.Z = i441 == 0;
@@ -431,9 +430,9 @@ public static partial class Funcs
     goto r16;
     r44:
     Scheduler.Cycles += CPUTiming.FetchCycles(34386400u, 3, true);
-    I32 i442 = (I32)ctx.R6;
-    I32 i443 = (I32)0;
-    I32 i444 = i442 + i443;
+    int i442 = (int)ctx.R6;
+    int i443 = (int)0;
+    int i444 = i442 + i443;
 
     ctx.N = i444 < 0;
     ctx.Z = i444 == 0;

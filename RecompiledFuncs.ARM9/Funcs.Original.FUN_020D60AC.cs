@@ -3,8 +3,6 @@ using System.Runtime.Intrinsics;
 using LibRecomp;
 using LibRecomp.ARM9;
 using Loads = LibRecomp.ARM9.Loads;
-using Stores = LibRecomp.ARM9.Stores;
-using CP15 = NTRModern.ARM9.CP15;
 using Memory = NTRModern.ARM9.Memory;
 using Scheduler = NTRModern.ARM9.Scheduler;
 using NTRModern.ARM9;

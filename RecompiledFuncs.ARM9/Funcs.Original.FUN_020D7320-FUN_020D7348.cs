@@ -4,7 +4,6 @@ using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
 using Scheduler = NTRModern.ARM9.Scheduler;
-using Memory = NTRModern.ARM9.Memory;
 using static NTRModern.ARM9.Memory;
 
 namespace RecompiledFuncs.ARM9;

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 namespace RecompiledFuncs.ARM9;
 
-using RC = LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.Loads;
 using Loads = LibRecomp.ARM9.Loads;
@@ -12,14 +11,6 @@ using Memory = NTRModern.ARM9.Memory;
 using Shifter = LibRecomp.Shifter;
 using RecompContext = LibRecomp.RecompContext;
 
-using u32 = System.UInt32;
-using s32 = System.Int32;
-using u16 = System.UInt16;
-using s16 = System.Int16;
-using u8 = System.Byte;
-using s8 = System.SByte;
-using u64 = System.UInt64;
-using s64 = System.Int64;
 
 public static partial class Funcs
 {
@@ -29,7 +20,7 @@ public static partial class Funcs
         /// Every block start except the entry. A pending resume enters at the first one, in this
         /// order, that TakePendingResume accepts.
         /// </summary>
-        private static readonly u32[] ResumePoints_020DC600 =
+        private static readonly uint[] ResumePoints_020DC600 =
         {
             0x20DC626, 0x20DC632, 0x20DC64C, 0x20DC666, 0x20DC66A, 0x20DC670,
             0x20DC68C, 0x20DC698, 0x20DC69E, 0x20DC6BA, 0x20DC6D4, 0x20DC6DA,
@@ -43,7 +34,7 @@ public static partial class Funcs
         /// Block starts that a popped return address may land on. The call-return points 0x20DC632,
         /// 0x20DC64C, 0x20DC720, 0x20DC782 and 0x20DC7D6 are not in this set.
         /// </summary>
-        private static readonly HashSet<u32> ReturnTargets_020DC600 = new HashSet<u32>
+        private static readonly HashSet<uint> ReturnTargets_020DC600 = new HashSet<uint>
         {
             0x20DC626, 0x20DC666, 0x20DC66A, 0x20DC670, 0x20DC68C, 0x20DC698,
             0x20DC69E, 0x20DC6BA, 0x20DC6D4, 0x20DC6DA, 0x20DC6E0, 0x20DC6FC,
@@ -66,7 +57,7 @@ public static partial class Funcs
             // Bit 0 of LR is the Thumb flag. It is cleared so LR can be compared with popped
             // return addresses.
             var returnAddress = ctx.R14 & ~1u;
-            u32 block = 0x20DC600;
+            uint block = 0x20DC600;
             // Nothing is set up on resume. The chosen block runs on whatever ctx and stack memory
             // hold.
             if (HasPendingResume)
@@ -131,10 +122,10 @@ public static partial class Funcs
                         var cmp_lhs = ctx.R0;
                         var cmp_rhs = 0x6u;
                         var cmp_diff = cmp_lhs - cmp_rhs;
-                        ctx.N = (s32)cmp_diff < 0;
+                        ctx.N = (int)cmp_diff < 0;
                         ctx.Z = cmp_diff == 0;
                         ctx.C = cmp_lhs >= cmp_rhs;
-                        ctx.V = (s32)((cmp_lhs ^ cmp_rhs) & (cmp_lhs ^ cmp_diff)) < 0;
+                        ctx.V = (int)((cmp_lhs ^ cmp_rhs) & (cmp_lhs ^ cmp_diff)) < 0;
                         // A record whose halfword at offset 4 is below 6 returns 0 at once, before
                         // any state is touched.
                         if (ctx.C)
@@ -195,12 +186,12 @@ public static partial class Funcs
                         var temp_r0 = 0x0u;
                         var sum = temp_r1 + temp_r0;
                         ctx.C = sum < temp_r1;
-                        ctx.V = (s32)((temp_r1 ^ sum) & (temp_r0 ^ sum)) < 0;
+                        ctx.V = (int)((temp_r1 ^ sum) & (temp_r0 ^ sum)) < 0;
                         ctx.R0 = sum;
                         ctx.R0 = Loads.Word(ctx.R0);
                         ctx.R1 = ctx.R13 + 0x20u;
                         var temp_r2 = 0x6u;
-                        ctx.N = ((s32)temp_r2) < 0;
+                        ctx.N = ((int)temp_r2) < 0;
                         ctx.Z = temp_r2 == 0;
                         ctx.R2 = temp_r2;
                         NTRModern.ARM9.Scheduler.Cycles += 0x2;
@@ -244,7 +235,7 @@ public static partial class Funcs
                         Memory.Write32(ctx.R13 + 0x4u, ctx.R2);
                         ctx.R1 = ctx.R13 + 0x1Cu;
                         var temp_r2_1 = 0x4u;
-                        ctx.N = ((s32)temp_r2_1) < 0;
+                        ctx.N = ((int)temp_r2_1) < 0;
                         ctx.Z = temp_r2_1 == 0;
                         ctx.R2 = temp_r2_1;
                         NTRModern.ARM9.Scheduler.Cycles += 0x2;
@@ -407,7 +398,7 @@ public static partial class Funcs
                         ctx.R0 = ctx.R0 + 0x20DC6AAu;
                         ctx.R0 = Loads.Halfword(ctx.R0 + 0x6u);
                         ctx.R0 = ctx.R0 << 16;
-                        ctx.R0 = (u32)((s32)ctx.R0 >> 16);
+                        ctx.R0 = (uint)((int)ctx.R0 >> 16);
                         var tmp_pc = 0x20DC6B2u + ctx.R0;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(tmp_pc, true);
                         var caseTarget = tmp_pc & ~1u;
@@ -440,7 +431,7 @@ public static partial class Funcs
                         // and the exit.
                         Memory.Write32(ctx.R6 + 0x8u, ctx.R7);
                         ctx.R0 = Loads.Word(ctx.R13 + 0xCu);
-                        Memory.Write16(ctx.R6 + 0x1Cu, (u16)ctx.R0);
+                        Memory.Write16(ctx.R6 + 0x1Cu, (ushort)ctx.R0);
                         ctx.R0 = Loads.Word(ctx.R6 + 0x4u);
                         Memory.Write32(ctx.R6 + 0x14u, ctx.R5);
                         var cmp_lhs = ctx.R0;
@@ -569,10 +560,10 @@ public static partial class Funcs
                         var temp_r0_16 = ctx.R0;
                         var imm_1 = 0x1u;
                         var sub_result = temp_r0_16 - imm_1;
-                        ctx.N = ((s32)sub_result) < 0;
+                        ctx.N = ((int)sub_result) < 0;
                         ctx.Z = sub_result == 0;
                         ctx.C = temp_r0_16 >= imm_1;
-                        ctx.V = (s32)((temp_r0_16 ^ imm_1) & (temp_r0_16 ^ sub_result)) < 0;
+                        ctx.V = (int)((temp_r0_16 ^ imm_1) & (temp_r0_16 ^ sub_result)) < 0;
                         ctx.R0 = sub_result;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20187F4, false);
                         ctx.R14 = 0x20DC721;
@@ -597,10 +588,10 @@ public static partial class Funcs
                         var temp_r1_4 = ctx.R1;
                         var imm_13 = 0x34u;
                         var sum = temp_r1_4 + imm_13;
-                        ctx.N = ((s32)sum) < 0;
+                        ctx.N = ((int)sum) < 0;
                         ctx.Z = sum == 0;
                         ctx.C = sum < temp_r1_4;
-                        ctx.V = (s32)((temp_r1_4 ^ sum) & (imm_13 ^ sum)) < 0;
+                        ctx.V = (int)((temp_r1_4 ^ sum) & (imm_13 ^ sum)) < 0;
                         ctx.R1 = sum;
                         NTRModern.ARM9.Scheduler.Cycles += 0x2;
                         ctx.R14 = 0x20DC72F;
@@ -732,10 +723,10 @@ public static partial class Funcs
                         var temp_r3_2 = ctx.R3;
                         var temp_r1_9 = ctx.R1;
                         var sum = temp_r3_2 + temp_r1_9;
-                        ctx.N = ((s32)sum) < 0;
+                        ctx.N = ((int)sum) < 0;
                         ctx.Z = sum == 0;
                         ctx.C = sum < temp_r3_2;
-                        ctx.V = (s32)((temp_r3_2 ^ sum) & (temp_r1_9 ^ sum)) < 0;
+                        ctx.V = (int)((temp_r3_2 ^ sum) & (temp_r1_9 ^ sum)) < 0;
                         ctx.R1 = sum;
                         NTRModern.ARM9.Scheduler.Cycles += 0x2;
                         ctx.R14 = 0x20DC783;
@@ -869,10 +860,10 @@ public static partial class Funcs
                         var imm_1 = 0x1u;
                         var sub_result = temp_r0_28 - imm_1;
                         ctx.C = temp_r0_28 >= imm_1;
-                        ctx.V = (s32)((temp_r0_28 ^ imm_1) & (temp_r0_28 ^ sub_result)) < 0;
+                        ctx.V = (int)((temp_r0_28 ^ imm_1) & (temp_r0_28 ^ sub_result)) < 0;
                         ctx.R0 = sub_result;
                         var lowestBits = ctx.R0 & ctx.R1;
-                        ctx.N = ((s32)lowestBits) < 0;
+                        ctx.N = ((int)lowestBits) < 0;
                         ctx.Z = lowestBits == 0;
                         ctx.R0 = lowestBits;
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x200C6C0, false);
@@ -1068,10 +1059,10 @@ public static partial class Funcs
                         var temp_r0_38 = ctx.R0;
                         var imm_0 = 0x0u;
                         var cmp_19 = temp_r0_38 - imm_0;
-                        ctx.N = ((s32)cmp_19) < 0;
+                        ctx.N = ((int)cmp_19) < 0;
                         ctx.Z = cmp_19 == 0;
                         ctx.C = temp_r0_38 >= imm_0;
-                        ctx.V = (s32)((temp_r0_38 ^ imm_0) & (temp_r0_38 ^ cmp_19)) < 0;
+                        ctx.V = (int)((temp_r0_38 ^ imm_0) & (temp_r0_38 ^ cmp_19)) < 0;
                         if (ctx.Z)
                         {
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20DC854, true);
@@ -1088,7 +1079,7 @@ public static partial class Funcs
                         var cmp_20 = temp_r0_39 - imm_0_1;
                         ctx.Z = cmp_20 == 0;
                         ctx.C = temp_r0_39 >= imm_0_1;
-                        ctx.V = (s32)((temp_r0_39 ^ imm_0_1) & (temp_r0_39 ^ cmp_20)) < 0;
+                        ctx.V = (int)((temp_r0_39 ^ imm_0_1) & (temp_r0_39 ^ cmp_20)) < 0;
                         if (!ctx.Z)
                         {
                             NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.JumpCycles(0x20DC84C, true);
@@ -1116,7 +1107,7 @@ public static partial class Funcs
                         NTRModern.ARM9.Scheduler.Cycles += LibRecomp.ARM9.CPUTiming.FetchCycles(0x20DC840, 3, true);
                         Memory.Write32(ctx.R4 + 0x14u, ctx.R0);
                         var temp_one = 0x1u;
-                        ctx.N = ((s32)temp_one) < 0;
+                        ctx.N = ((int)temp_one) < 0;
                         ctx.Z = temp_one == 0;
                         ctx.R0 = temp_one;
                         Memory.Write32(ctx.R4 + 0x10u, ctx.R0);

@@ -1,7 +1,7 @@
 using System;
 using LibRecomp;
 using NTRModern.ARM9;
-using X = LibRecomp.ARM9.Loads;
+using Loads = LibRecomp.ARM9.Loads;
 using static LibRecomp.ARM9.Recomp;
 using static LibRecomp.ARM9.CPUTiming;
 
@@ -109,13 +109,13 @@ public static partial class Funcs
             Scheduler.Cycles += ReadWordCycles(36176660u);
             ctx.R1 = 35250668u;
             ctx.R0 = 193u;
-            ctx.R2 = X.Word(ctx.R1);
+            ctx.R2 = Loads.Word(ctx.R1);
             ctx.R3 = 193u;
             // 193 + 75 = 268, so 193 is stored at offset 0x10C of the structure whose address is
             // loaded from 35250668.
             ctx.R0 = ctx.R0 + 75u;
             Memory.Write32(ctx.R2 + ctx.R0, ctx.R3);
-            ctx.R0 = X.Word(ctx.R1);
+            ctx.R0 = Loads.Word(ctx.R1);
             ctx.R1 = 1u;
             uint aq_1 = ctx.R0;
             uint aq_2 = 240u;

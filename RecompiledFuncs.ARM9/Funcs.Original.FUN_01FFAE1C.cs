@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using System.Runtime.ExceptionServices;
 using LibRecomp;
 using NTRModern;
 using NTRModern.ARM9;

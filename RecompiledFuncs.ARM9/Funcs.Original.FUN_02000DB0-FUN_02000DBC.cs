@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;
-using System.Security.Cryptography;
 using System.Runtime.CompilerServices;
 using System.Numerics;
 

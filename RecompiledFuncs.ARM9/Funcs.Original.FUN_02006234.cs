@@ -1,6 +1,5 @@
 #nullable disable
 using global::System;
-using global::System.Diagnostics;
 using global::System.Runtime.CompilerServices;
 using global::LibRecomp;
 using global::LibRecomp.ARM9;

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
-using System.Runtime.Intrinsics.Wasm;
 using NTRModern.ARM9;
 using LibRecomp;
 using LibRecomp.ARM9;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;

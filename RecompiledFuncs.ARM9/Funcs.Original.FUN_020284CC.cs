@@ -4,7 +4,6 @@ using NTRModern.ARM9;
 using System;
 using System.Buffers.Binary;
 using System.Diagnostics.CodeAnalysis;
-using System.IO.Compression;
 using System.Numerics;
 using System.Runtime;
 using System.Runtime.Intrinsics.Arm;

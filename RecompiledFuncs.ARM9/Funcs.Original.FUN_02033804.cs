@@ -1,7 +1,6 @@
 using System;
 using System.Numerics;
 using System.Runtime.CompilerServices;
-using System.Security.Cryptography;
 using LibRecomp;
 using NTRModern.ARM9;
 using LibRecomp.ARM9;

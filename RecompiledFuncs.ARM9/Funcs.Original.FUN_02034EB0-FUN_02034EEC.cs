@@ -1,6 +1,5 @@
 using System;
 using System.Buffers.Binary;
-using System.Runtime.ExceptionServices;
 using System.Runtime.Intrinsics;
 using LibRecomp;
 using LibRecomp.ARM9;

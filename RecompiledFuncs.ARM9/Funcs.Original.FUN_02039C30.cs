@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.ExceptionServices;
 using LibRecomp;
 using NTRModern;
 using NTRModern.ARM9;

@@ -1,4 +1,3 @@
-using global::System.Diagnostics;
 using global::System.Runtime.CompilerServices;
 using global::System.Runtime.InteropServices;
 using global::NTRModern.ARM9;

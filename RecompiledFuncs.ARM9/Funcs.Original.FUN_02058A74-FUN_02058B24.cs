@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.ConstrainedExecution;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.CompilerServices;
 using LibRecomp;

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Concurrent;
-using System.Collections.Immutable;
 using System.Numerics;
 using LibRecomp;
 using LibRecomp.ARM9;

@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using LibRecomp;
 using LibRecomp.ARM9;
 namespace RecompiledFuncs.ARM9;

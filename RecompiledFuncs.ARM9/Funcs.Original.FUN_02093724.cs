@@ -1,9 +1,7 @@
 using System.Runtime.CompilerServices;
-using System.Runtime.ExceptionServices;
 using System.Runtime.Intrinsics;
 using System.Runtime.Intrinsics.Arm;
 using System.Runtime.Intrinsics.X86;
-using System.Runtime.Intrinsics.Wasm;
 using System.Buffers.Binary;
 using LibRecomp;
 using LibRecomp.ARM9;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
 using LibRecomp;
 using LibRecomp.ARM9;
 using static LibRecomp.ARM9.Recomp;

@@ -1,7 +1,6 @@
 using LibRecomp;
 using LibRecomp.ARM9;
 using System.Runtime.CompilerServices;
-using System.Runtime.ExceptionServices;
 using _Memory = NTRModern.ARM9.Memory;
 using _Scheduler = NTRModern.ARM9.Scheduler;
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Frozen;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using NTRModern.ARM9;

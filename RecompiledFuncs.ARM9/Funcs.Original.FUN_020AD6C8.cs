@@ -1,6 +1,5 @@
 #pragma warning disable CS0028
 using System;
-using System.Runtime.ExceptionServices;
 using System.Runtime.Intrinsics;
 using LibRecomp;
 using LibRecomp.ARM9;

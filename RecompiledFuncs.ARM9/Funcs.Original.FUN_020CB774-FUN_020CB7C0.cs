@@ -1,6 +1,4 @@
 using System;
-using System.Formats.Asn1;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using LibRecomp;
 using LibRecomp.ARM9;

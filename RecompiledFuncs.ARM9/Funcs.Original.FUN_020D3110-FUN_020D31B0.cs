@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Frozen;
 using LibRecomp;
 using LibRecomp.ARM9;
 using NTRModern.ARM9;

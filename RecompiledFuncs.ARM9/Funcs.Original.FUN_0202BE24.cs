@@ -589,10 +589,10 @@ L19:
                 Recomp.IndirectJump(ctx, _retVal0);
                 Recomp.TailJump(ctx, _rtaddr0, _return_addr);
             }
-            // The T bit (0x20) is made to follow bit 0 of R14, and only the low control byte is
-            // written.
+            // The T bit (0x20) is made to follow bit 0 of the popped return address, and only the
+            // low control byte is written.
             ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) |
-                (((ctx.R14 & 0x1u) != 0) ? 0x20u : 0u), 0xff);
+                (((_retVal0 & 0x1u) != 0) ? 0x20u : 0u), 0xff);
             return;
 L20:
             Cycles += CPUTiming.FetchCycles(0x0202BF80, 2, true);
@@ -665,7 +665,7 @@ L22:
                 Recomp.TailJump(ctx, _rtaddr, _return_addr);
             }
             ctx.WriteCPSR((ctx.CPSR & 0xffffffdf) |
-                (((ctx.R14 & 0x1u) != 0) ? 0x20u : 0u), 0xff);
+                (((_retVal & 0x1u) != 0) ? 0x20u : 0u), 0xff);
         }
     }
 }

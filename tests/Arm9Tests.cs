@@ -417,10 +417,10 @@ public class Arm9Tests
 	[Fact]
 	public void ThumbRoutinesReturnToAnArmCallerInArmStateAfterTheirCalls()
 	{
-		// FUN_0201B944 and FUN_020A1FA0 are Thumb routines that return with pop {..., pc}, which
-		// leaves R14 at the odd link of their last call. The state they return in comes from the
-		// popped address.
-		const uint Params = 0x0210_0000, Tile = 0x0210_0100, Object = 0x0210_0200, Table = 0x0210_0300;
+		// FUN_0201B944, FUN_020A1FA0 and FUN_0202BE24 are Thumb routines that return with
+		// pop {..., pc}, which leaves R14 at the odd link of their last call. The state they
+		// return in comes from the popped address.
+		const uint Params = 0x0210_0000, Tile = 0x0210_0100, Object = 0x0210_0200, Table = 0x0210_0300, Holder = 0x0210_0400;
 		const uint Method = 0x023F_0101, ArmReturn = 0x0238_0100;
 		// FUN_0201B944 draws one 4-bit pixel at column 0, row 0 of the tile; FUN_0201C074 reads it
 		// from the stream as 0, which leaves the tile as it was.
@@ -431,6 +431,10 @@ public class Arm9Tests
 		// method at +0x18 of its table, then FUN_020C4CC8.
 		ARM9Memory.Write32(Object, Table);
 		ARM9Memory.Write32(Table + 0x18, Method);
+		// FUN_0202BE24 with a null resource in R1 detaches the holder's resource at +68, the
+		// object, after calling the method at +12 of its table.
+		ARM9Memory.Write32(Holder + 68, Object);
+		ARM9Memory.Write32(Table + 12, Method);
 		int methodCalls = 0;
 		ARM9Recomp.RegisterOverlayFunc(Method, _ => methodCalls++);
 		var saved = (ARM9Funcs.Patches.FUN_0201C074, ARM9Funcs.Patches.FUN_020C4CC8);
@@ -438,7 +442,7 @@ public class Arm9Tests
 		ARM9Funcs.Patches.FUN_020C4CC8 = _ => { };
 		try
 		{
-			foreach (var (routine, r0) in new (Action<RecompContext>, uint)[] { (ARM9Funcs.FUN_0201B944, Params), (ARM9Funcs.FUN_020A1FA0, Object) })
+			foreach (var (routine, r0) in new (Action<RecompContext>, uint)[] { (ARM9Funcs.FUN_0201B944, Params), (ARM9Funcs.FUN_020A1FA0, Object), (ARM9Funcs.FUN_0202BE24, Holder) })
 			{
 				var ctx = new RecompContext(Processor.ARM9) { R0 = r0, R13 = 0x0218_0000, R14 = ArmReturn };
 				ctx.WriteCPSR(ctx.CPSR | RecompContext.ThumbBit, 1);
@@ -448,7 +452,7 @@ public class Arm9Tests
 				Assert.Equal(0x0218_0000u, ctx.R13);
 				Assert.Equal(0u, ctx.CPSR & RecompContext.ThumbBit);
 			}
-			Assert.Equal(1, methodCalls);
+			Assert.Equal((2, 0u), (methodCalls, ARM9Memory.Read32(Holder + 68)));
 		}
 		finally
 		{
